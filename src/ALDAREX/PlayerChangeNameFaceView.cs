@@ -1,0 +1,9 @@
+namespace ALDAREX
+{
+	/// <summary>
+	/// Adds nothing to its base panel.
+	/// </summary>
+	public class PlayerChangeNameFaceView : PlayerChangeNameUIPanel
+	{
+	}
+}

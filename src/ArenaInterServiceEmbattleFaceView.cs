@@ -1,0 +1,43 @@
+using UnityEngine;
+
+public class ArenaInterServiceEmbattleFaceView : ArenaInterServiceEmbattleUIPanel
+{
+	/// <summary>
+	/// Two lineup groups, index 0 and 1, built from the panel's two hero roots.
+	/// </summary>
+	public BattleHeroGroupView[] battleViews;
+
+	public override void OnAwake(UnityEngine.GameObject viewGO)
+	{
+		base.OnAwake(viewGO);
+		battleViews = new BattleHeroGroupView[2];
+		battleViews[0] = new BattleHeroGroupView(battle_hero1_go);
+		battleViews[1] = new BattleHeroGroupView(battle_hero2_go);
+	}
+
+	/// <summary>
+	/// Linear search of every slot in both groups. Returns null when the object is no slot.
+	/// </summary>
+	public BattleHeroGroupView.HeroItem GetHeroItemByBtn(GameObject go)
+	{
+		int num = 0;
+		while (num < battleViews.Length)
+		{
+			for (int i = 0; i < battleViews[num].heroItems.Length; i++)
+			{
+				if (battleViews[num].heroItems[i].itemObj == go)
+				{
+					return battleViews[num].heroItems[i];
+				}
+			}
+			num++;
+		}
+		return null;
+	}
+
+	public override void OnDestroy()
+	{
+		base.OnDestroy();
+		battleViews = null;
+	}
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+using ZhuMuGuaJiSanGuo;
+using DeepCore;
+
+/// <summary>
+/// Only forwards its lifecycle calls to ArenaInterServiceRankInfoPanel.
+/// </summary>
+public class ArenaInterServiceRankInfoFaceView : ArenaInterServiceRankInfoPanel
+{
+
+    public override void OnAwake(GameObject viewGO)
+    {
+        base.OnAwake(viewGO);
+
+    }
+
+    public override void OnDestroy()
+    {
+        base.OnDestroy();
+    }
+}

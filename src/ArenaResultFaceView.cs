@@ -1,0 +1,35 @@
+using UI;
+using UnityEngine;
+
+public class ArenaResultFaceView : ArenaResultPanel
+{
+	public InstanceIconItem Icon1;
+	public InstanceIconItem Icon2;
+	public InstanceIconItem Icon3;
+
+	public UITexture loseBG;
+
+    public override void OnAwake(GameObject viewGO)
+    {
+		base.OnAwake(viewGO);
+		Icon1 = new InstanceIconItem(Icon1_inicon, IconType.Icon_goods);
+		Icon2 = new InstanceIconItem(Icon2_inicon, IconType.Icon_goods);
+		Icon3 = new InstanceIconItem(Icon3_inicon, IconType.Icon_goods);
+		loseBG = mTransform.Find("lose_go/BG").GetComponent<UITexture>();
+	}
+
+    /// <summary>
+    /// The icons are destroyed before base.OnDestroy, while their transforms still exist.
+    /// </summary>
+    public override void OnDestroy()
+    {
+		Icon1.OnDestroy();
+        Icon2.OnDestroy();
+        Icon3.OnDestroy();
+		base.OnDestroy();
+		Icon1 = null;
+        Icon2 = null;
+        Icon3 = null;
+		loseBG = null;
+	}
+}

@@ -1,0 +1,15 @@
+using System;
+using LitJson;
+
+public class ArmsBookAttUnit
+{
+    /// <summary>
+    /// Plain data holder. Fields are filled after construction, for example by LitJson mapping.
+    /// </summary>
+    public String armsBookAttType;
+    public int armsBookAttNum;
+
+    public ArmsBookAttUnit()
+    {
+    }
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+using DG.Tweening;
+using ALDAREX;
+using CEvent;
+using UI;
+
+/// <summary>
+/// Empty subclass; the behaviour comes from ChatSetFaceUIPanel.
+/// </summary>
+public class ChatSetFaceView : ChatSetFaceUIPanel
+{
+    void Start()
+    {
+
+    }
+
+    void Update()
+    {
+
+    }
+}

@@ -1,0 +1,6 @@
+#region 模块二合一脚本
+public class CommonSelectTypeFaceView : CommonSelectTypeUIPanel
+#endregion
+{
+
+}

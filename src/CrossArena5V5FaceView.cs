@@ -1,0 +1,10 @@
+using UnityEngine;
+using UI;
+using ZMFace;
+using ALDAREX;
+
+/// <summary>
+/// View for the main 5v5 panel; all fields come from the base panel.
+/// </summary>
+public class CrossArena5V5FaceView : CrossArena5V5UIPanel {
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+using UI;
+using ZMFace;
+using ALDAREX;
+
+/// <summary>
+/// View for the 5v5 fight record panel; all fields come from the base panel.
+/// </summary>
+public class CrossArena5V5FightRecordFaceView : CrossArena5V5FightRecordUIPanel
+{
+}

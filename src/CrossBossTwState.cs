@@ -1,0 +1,6 @@
+/// <summary>
+/// Empty marker type with no members.
+/// </summary>
+public class CrossBossTwState
+{
+}

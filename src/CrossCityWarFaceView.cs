@@ -1,0 +1,6 @@
+/// <summary>
+/// Empty subclass that binds the panel type to this view name.
+/// </summary>
+public class CrossCityWarFaceView : CrossCityWarUIPanel
+{
+}

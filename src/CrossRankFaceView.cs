@@ -1,0 +1,15 @@
+using UnityEngine;
+using UI;
+using CEvent;
+using Bleach;
+using Ixlarel.Asset;
+using ZG;
+
+
+/// <summary>
+/// 跨服排行面板view层，不含任何业务逻辑
+/// </summary>
+public class CrossRankFaceView : CrossRankUIPanel
+{
+
+}

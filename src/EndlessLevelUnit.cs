@@ -1,0 +1,6 @@
+public class EndlessLevelUnit
+{
+	public int bigtype;
+	public int childtype;
+	public int level;
+}

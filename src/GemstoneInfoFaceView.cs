@@ -1,0 +1,9 @@
+using UI;
+using ZMT;
+
+/// <summary>
+/// Gem info panel; all behaviour comes from GemstoneInfoUIPanel.
+/// </summary>
+public class GemstoneInfoFaceView : GemstoneInfoUIPanel
+{
+}

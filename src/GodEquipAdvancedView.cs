@@ -1,0 +1,6 @@
+/// <summary>
+/// Empty subclass; all behaviour comes from GodEquipAdvancedUIPanel.
+/// </summary>
+public class GodEquipAdvancedView : GodEquipAdvancedUIPanel
+{
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+using DRARIRO;
+using ALDAREX;
+
+
+/// <summary>
+/// This class only forwards to the generated panel.
+/// </summary>
+public class GrabInterServiceRankFaceView : GrabInterServiceRankUIPanel 
+{
+    public override void OnAwake(GameObject viewGO)
+    {
+        base.OnAwake(viewGO);
+    }
+
+    public override void OnDestroy()
+    {
+        base.OnDestroy();
+    }
+
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class GveEntranceFaceView : GveEntranceUIPanel
+{
+    /// <summary>
+    /// Only forwards to the base panel.
+    /// </summary>
+    public override void OnAwake(GameObject viewGO)
+    {
+        base.OnAwake(viewGO);
+    }
+
+    public override void OnDestroy()
+    {
+        base.OnDestroy();
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// No members beyond the generated base panel.
+/// </summary>
+public class HaremMainView : HaremMainUIPanel
+{
+
+}

@@ -1,0 +1,29 @@
+using Expand;
+
+public class JSCCharacterGrowthCfg : JsCfgBase
+{
+	public int id;
+	public int heroid;
+	public string name;
+	public float atk_growth;
+	public float phydef_growth;
+	public float magdef_gowth;
+	public float hp_growth;
+
+	/// <summary>
+	/// Seven columns. The four growth values are floats parsed with the current culture.
+	/// </summary>
+	public override void Init(string[] _info)
+	{
+		int cell = 0;
+		id = int.Parse(_info[cell++]);//id
+		heroid = int.Parse(_info[cell++]);//角色ID
+		name = _info[cell++];//RMB战士
+		// A growth value like "1.2" reads as expected only where the decimal separator is a dot.
+		atk_growth = float.Parse(_info[cell++]);//atk_growth
+		phydef_growth = float.Parse(_info[cell++]);//phydef_growth
+		magdef_gowth = float.Parse(_info[cell++]);//magdef_gowth
+		hp_growth = float.Parse(_info[cell++]);//hp_growth
+	}
+
+}

@@ -1,0 +1,73 @@
+using UnityEngine;
+
+/// <summary>
+/// 官职配置表
+/// </summary>
+[CSVConfigAttribute("fightfor_hero_station", "_id")]
+public class JSCFightforHeroStationCfg : JsCfgBase
+{
+    /// <summary>
+    /// The field groups below (model placement, cf placement, UI tile) are read in consecutive
+    /// blocks of columns, 21 cells in all.
+    /// </summary>
+    public int id;
+    public string officeName;
+    public int heroId;
+    
+    public float scale;
+    public float rotate_y;
+    public float pos_x;
+    public float pos_y;
+    public float pos_z;
+
+    public float cfScale;
+    public float cfRotate_y;
+    public float cfPos_x;
+    public float cfPos_y;
+    public float cfPos_z;
+    public string animation;
+
+    public int uiTile_dic;
+    public float uiTile_x;
+    public float uiTile_y;
+    public int uiTile_len;
+    public float uiTile_name_x;
+    public float uiTile_salary_x;
+
+	/// <summary>
+	/// The float cells are parsed with the current culture. A culture that uses a comma as the
+	/// decimal separator reads "1.5" differently or throws.
+	/// </summary>
+	public override void Init(string[] _info)
+	{
+        int pos = 0;
+		id = int.Parse(_info[pos++]);
+        officeName = _info[pos++];
+        heroId = int.Parse(_info[pos++]);
+
+        // The first transform block starts at column 3, right after the three identity columns.
+        scale = float.Parse(_info[pos++]);
+        rotate_y = float.Parse(_info[pos++]);
+        pos_x = float.Parse(_info[pos++]);
+        pos_y = float.Parse(_info[pos++]);
+        pos_z = float.Parse(_info[pos++]);
+
+        // The second transform block follows directly. Swapping the two blocks in the table would
+        // swap the values without raising any error.
+        cfScale = float.Parse(_info[pos++]);
+        cfRotate_y = float.Parse(_info[pos++]);
+        cfPos_x = float.Parse(_info[pos++]);
+        cfPos_y = float.Parse(_info[pos++]);
+        cfPos_z = float.Parse(_info[pos++]);
+        animation = _info[pos++];
+
+        // uiTile_dic and uiTile_len are integer columns between float columns. A decimal value
+        // there makes int.Parse throw.
+        uiTile_dic = int.Parse(_info[pos++]);
+        uiTile_x = float.Parse(_info[pos++]);
+        uiTile_y = float.Parse(_info[pos++]);
+        uiTile_len = int.Parse(_info[pos++]);
+        uiTile_name_x = float.Parse(_info[pos++]);
+        uiTile_salary_x = float.Parse(_info[pos++]);
+	}
+}

@@ -1,0 +1,23 @@
+public class JSCUIEffectCfg : JsCfgBase
+{
+	/// <summary>
+	/// Reads 4 cells. lasttime uses float.Parse with the current culture, so a cell such as "1.5"
+	/// may fail or parse differently where a comma is the decimal separator.
+	/// </summary>
+	public override void Init(string[] _info)
+	{
+		int num = 0;
+		this.id = int.Parse(_info[num++]);
+		this.name = _info[num++];
+		this.rageres = _info[num++];
+		this.lasttime = float.Parse(_info[num++]);
+	}
+
+	public int id;
+
+	public string name;
+
+	public string rageres;
+
+	public float lasttime;
+}

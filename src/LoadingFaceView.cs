@@ -1,0 +1,7 @@
+using ALDAREX;
+
+/// <summary>
+/// Empty view; all widgets come from LoadingUIPanel.
+/// </summary>
+public class LoadingFaceView : LoadingUIPanel {
+}

@@ -1,0 +1,904 @@
+using UnityEngine;
+using System.Collections;
+using FastBuf;
+using System.Collections.Generic;
+using CEvent;
+using DRARIRO;
+using ALDAREX;
+
+public partial class MsgLogin {
+
+    /// <summary>
+    /// A lazily created singleton that is not thread-guarded. Init must run once on it to register
+    /// the handlers.
+    /// </summary>
+    protected static MsgLogin _instance;
+    public static MsgLogin Instance { get { if (_instance == null) { _instance = new MsgLogin(); } return _instance; } }
+    /// <summary>
+    /// Three ':'-separated fields. ReqLogin appends more fields to this string.
+    /// </summary>
+    public string channel_adid_data = "unknown:unknown:unknown"; //渠道id：广告id：科學渠道
+
+	bool IsFristCheckGroup =true;
+
+    public void Init()
+    {
+        JsClient.instance.AddEventListener("10001", ResLogin);
+        JsClient.instance.AddEventListener("10002", ResPushPlayer);
+        JsClient.instance.AddEventListener("10004", ResPustMessage);
+        JsClient.instance.AddEventListener("10003", ResInitPlayer);
+        JsClient.instance.AddEventListener("10053", ResChangeIcon);
+
+        JsClient.instance.AddEventListener("10018", PushCheckPointCount);
+
+        JsClient.instance.AddEventListener("10071", ResInitGame);
+        JsClient.instance.AddEventListener("10083", ResInitGame02);
+        JsClient.instance.AddEventListener("10073", ResInitPVP);
+        JsClient.instance.AddEventListener("10075", ResInitMail);
+        JsClient.instance.AddEventListener("10077", ResInitChat);
+		JsClient.instance.AddEventListener("10079", ResInitSociety);
+
+        //注销
+        JsClient.instance.AddEventListener("20000", PushGetOutGame);
+        JsClient.instance.AddEventListener("10824", PushGameDurcation);
+
+        IsFristCheckGroup = true;
+    }
+
+    public void ReqChangeIcon(string newRoleIcon)
+    {
+        Request10053 request = new Request10053();
+        request.newRoleIcon = newRoleIcon;
+        JsClient.instance.Request("10053", request);
+    }
+
+    public void ResChangeIcon(ServerMessage serverMsg)
+    {
+        if (serverMsg.code == 0)
+        {
+            Request10053 request = (Request10053)serverMsg.self;
+            GameDataMgr.playerData.Icon = request.newRoleIcon;
+
+            CEvent.ZEvent evn = new CEvent.ZEvent("EV_PLAYER_CHANGEICON_OK");
+            CEvent.ZEventCenter.DispatchEvent(evn);
+        }
+    }
+
+    public void ReqLogin(string token, uint id, uint userType, string checkId)
+    {
+        // A userType from VersionMgr greater than zero takes precedence over the caller's
+        // argument.
+        userType = VersionMgr.Instance.userType > 0 ? VersionMgr.Instance.userType : userType;
+
+        //IOS热更
+        if (VersionMgr.enabled)
+        {
+            // Only the first '|' segment containing the prefix is used. Its remainder replaces
+            // checkId, and if no segment matches, the caller's checkId is kept.
+            string[] arr = VersionMgr.Instance.currentVS.sdkinfo.Split('|');
+            for (int i = 0; i < arr.Length; i++)
+            {
+                if (arr[i].Contains("welvetixAddRyType_"))
+                {
+                    checkId = arr[i].Replace("welvetixAddRyType_", "");
+                    break;
+                }
+            }
+        }
+        if (!string.IsNullOrEmpty(channel_adid_data))
+        {
+            EDebug.Log("channel_adid_data parsing");
+            EDebug.Log("ReqLogin-------------channel_adid_data:" + channel_adid_data);
+        }
+
+        EDebug.Log(EString.EFormat("游戏登录:{0}\t{1}\t{2}", id, userType, checkId));
+
+        Request10001 request = new Request10001();
+        request.token = token;
+        request.uid = id;
+        request.userType = userType;
+        request.version = Application.version;
+        request.checkID = checkId;
+        request.serverID = GameDataMgr.loginData.CurrentServerUnit.server_id;
+        request.deviceInfo = new Request10001.DeviceInfo();
+        request.deviceInfo.deviceid = PluginsSdkMgr.Instance.Game_getDeviceId();
+        request.deviceInfo.cch_id = VersionMgr.Instance.cch_id;
+        request.deviceInfo.md_id = VersionMgr.Instance.md_id;
+        request.deviceInfo.extra = channel_adid_data;
+        request.deviceInfo.idfa = PluginsSdkMgr.Instance.Kochava_getDeviceId();
+        request.deviceInfo.android_id = PluginsSdkMgr.Instance.Kochava_getAndroidId();
+        // This overwrites the extra value set above, appending tracking keys separated by ':'. Any
+        // empty SDK value still leaves its ':' slot, so the field positions stay fixed.
+        request.deviceInfo.extra = channel_adid_data + ":unknown:" + PluginsSdkMgr.Instance.AppsFlyer_getKey() + ":" + PluginsSdkMgr.Instance.Adjust_getKey() + ":" + PluginsSdkMgr.Instance.AppsFlyer_getUID() + ":"
+            + PluginsSdkMgr.Instance.Adjust_getAdid() + ":" + PluginsSdkMgr.Instance.Getgps_adid() + ":GB:" + Application.identifier;
+
+        EDebug.Log(request.deviceInfo.extra);
+        EDebug.Log("gameLoginMsg:" + PluginsSdkMgr.Instance.Kochava_getDeviceId() + "------" + PluginsSdkMgr.Instance.Kochava_getAndroidId());
+        if (VersionMgr.Instance.kochavaKey != string.Empty)
+        {
+            request.kochavaKey = VersionMgr.Instance.kochavaKey;
+        }
+        if (VersionMgr.Instance.kochavaGUID != string.Empty)
+        {
+            request.kochavaGUID = VersionMgr.Instance.kochavaGUID;
+        }
+
+        if (Application.platform == RuntimePlatform.Android)
+        {
+            request.deviceType = "0";
+        }
+        else if (Application.platform == RuntimePlatform.IPhonePlayer)
+        {
+            request.deviceType = "1";
+        }
+        else
+        {
+            request.deviceType = "1";
+        }
+
+        // The idfa read from the SDK earlier is always replaced here, so the server never receives
+        // it from this request.
+        request.deviceInfo.idfa = "unknown";
+        request.deviceInfo.idfv = "unknown";
+        JsClient.instance.DoRequest("10001", request);
+    }
+
+    public void ResLogin(ServerMessage serverMsg)
+    {
+        EDebug.Log(EString.EFormat("登录状态{0}", serverMsg.code));
+
+        if (serverMsg.code == (int)(ErrorCode.eSucess))
+        {
+			CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("TLOG_INIT",GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.cchOpenID ,GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.tclient,GameDataMgr.loginData.CurrentServerUnit.server_id.ToString(),GameDataMgr.loginData.CurrentServerUnit.showname.ToString()));
+            // Login succeeded, so the player data is requested next. The 337 is a fixed value and
+            // does not come from the response.
+            Instance.ReqInitPlayer(337);
+        }
+        else
+        {
+            switch (serverMsg.code)
+            {
+                case ((int)ErrorCode.eResLoginServerClose):    //服务器已经关闭
+                    JsClient.instance.Logout();
+                    FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_MOREWARDC,0, JSUtil.FormatUIString(30010));                               
+                    break;
+
+                case ((int)ErrorCode.eResLoginServerOpenTime):    //服务器开服时间还没到
+                    JsClient.instance.Logout();
+                     
+                    if (string.IsNullOrEmpty(GameDataMgr.loginData.CurrentServerUnit.startTime))
+                    {
+                        FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_MOREWARDC,0, JSUtil.FormatUIString(30012));  
+                    }
+                    else
+                    {
+                        // startTime is expected to have at least five '-'-separated parts. With
+                        // fewer parts, strArray[1..4] throws IndexOutOfRangeException.
+                        string[] strArray = GameDataMgr.loginData.CurrentServerUnit.startTime.Split('-');
+                        FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_MOREWARDC, 0, JSUtil.FormatUIString(30011, strArray[0], strArray[1], strArray[2], strArray[3], strArray[4])); 
+                    }
+
+                    break;
+
+                case ((int)ErrorCode.eResLoginServerMaintenance):    //服务器维护中
+                    JsClient.instance.Logout();
+                    FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_MOREWARDC,0, JSUtil.FormatUIString(40621));
+                    break;
+                case ((int)ErrorCode.ReqLoginAccountCertCheckClosed):    //实名认证系统维护中
+                    // When certification is off, these two codes fall through with no logout and
+                    // no message, and only Login.isLoging is reset.
+                    if (JSSDKMgr.isOpenCertification)
+                    {
+                        JsClient.instance.Logout();
+                        FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_MOREWARDC, 0, JSUtil.FormatUIString(500349));
+                    }
+                    break;
+                case ((int)ErrorCode.ReqLoginAccountCertCheckIncorrect):    //实名认证验证参数错误
+                    if (JSSDKMgr.isOpenCertification)
+                    {
+                        JsClient.instance.Logout();
+                        FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_MOREWARDC, 0, JSUtil.FormatUIString(500336));                        
+                    }                       
+                    break;
+                default:
+                    // An explicit login click hands control back to the SDK login flow. Otherwise
+                    // the code treats the failure as a kick: it logs out and reopens user login
+                    // with auto-login set.
+                    if (PluginsSdkMgr.IsLoginClick)
+                        PluginsSdkMgr.Instance.SendMessage("OnLogoutSuccess", "ingame", SendMessageOptions.DontRequireReceiver);//重新登录
+                    else
+                        Logout(() =>
+                        {
+                            EDebug.Log("被踢下线注销");
+                            Login.isLogout = true;
+                            Login.isAutoLogin = true;
+                            JsClient.instance.Logout();
+                            PluginsSdkMgr.Instance.OpenUserLogin();
+                        });//被踢下线注销
+                    Debug.LogError(EString.EFormat("登录状态{0}", serverMsg.code));
+					break;
+            }
+
+            // This runs for every non-success code, so the login-in-progress flag clears even when
+            // no message is shown.
+            Login.isLoging = false;
+        }
+    }
+
+    public void TokenRunOut()
+    {
+        EDebug.Log("登录token 失效--------------");
+        // This is a one-shot listener, and ReLogin removes itself on the first SDKLOGINSUCCESS.
+        // Calling TokenRunOut twice before a success would register it twice.
+        ZEventCenter.AddEventListener("SDKLOGINSUCCESS", ReLogin);
+        if (VersionMgr.Instance.isSdkLogin)
+            PluginsSdkMgr.Instance.ReqSDKHttpLogin();   //who认证
+        else
+            JSSDKMgr.ReqHttpLogin("", "123456");
+    }
+
+    private void ReLogin(ZEvent ev)
+    {
+        ZEventCenter.RemoveEventListener("SDKLOGINSUCCESS", ReLogin);
+
+        string content = ev.arg.ToString();
+        SDKData.HTTPData data = JSON.parse<SDKData.HTTPData>(content);
+        if (data.code == 0)
+        {
+            GameDataMgr.loginData.SDKLoginSuccess(data);
+            if (ev.arg1 != null)
+            {
+                string[] splits = new string[] { "-fgf-" };
+                // arg1 and arg2 are parallel lists split on "-fgf-". idsNew must have at least as
+                // many entries as contentsNew, or indexing throws. The slot index starts at 1.
+                string[] contentsNew = ev.arg1.ToString().Split(splits, System.StringSplitOptions.None);
+                string[] idsNew = ev.arg2.ToString().Split(splits, System.StringSplitOptions.None);
+                for (int i = 0; i < contentsNew.Length; i++)
+                {
+                    SDKData.HTTPData dataNew = JSON.parse<SDKData.HTTPData>(contentsNew[i]);
+                    GameDataMgr.loginData.SDKLoginSuccessNew(dataNew, idsNew[i], i + 1);
+                }
+            }
+            // The SDK path logs in as userType 3 and the HTTP path as 2. Even so, ReqLogin lets a
+            // positive VersionMgr.userType override either.
+            if (VersionMgr.Instance.isSdkLogin)
+                ReqLogin(GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.token, (uint)(GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.uid), 3, PluginsSdkMgr.Instance.DeviceID);
+            else
+                ReqLogin(GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.token, (uint)(GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.uid), 2, PluginsSdkMgr.Instance.DeviceID);
+        }
+    }
+
+    //初始化玩家数据
+    public void ReqInitPlayer(uint uid)
+    {
+        Request10003 request = new Request10003();
+        request.uid = uid;
+
+        JsClient.instance.DoRequest("10003", request);
+    }
+
+    //初始化玩家数据回调
+    public void ResInitPlayer(ServerMessage serverMsg)
+    {     
+        // Any positive code aborts init: it logs out, then reopens the server connection after 0.2
+        // s rather than on the same frame.
+        if (serverMsg.code > 0)
+        {
+            Response10003 msg = (Response10003)serverMsg.msgBody;
+            JsClient.instance.Logout();
+
+            BehaviourUtil.JSDelayCall(0.2f,()=>
+            { //直接登录报错,显示原界面
+                FaceCenter.loginMdt.StartServerConnection();
+            });
+                       
+            return;
+        }
+        else
+        {
+            if (serverMsg.hasMsgbody)
+            {
+                Response10003 msg = (Response10003)serverMsg.msgBody;
+                // mergeServerTime is only updated when a body is present. Otherwise the previous
+                // value stays.
+                TimeMgr.mergeServerTime = msg.mergeServerTime;
+            }
+
+            // The listener must be attached before MsgRequestMgr.Reste and the init chain, so that
+            // MSG_REQUEST_END from this batch reaches ResloadScene.
+            ZEventCenter.AddEventListener("MSG_REQUEST_END", this.ResloadScene);
+            MsgRequestMgr.Reste();
+
+            // This starts the chain 10071 → 10083 → hero online. Each response handler triggers
+            // the next step regardless of its code.
+            Instance.ReqInitGame();//服务器返回数据
+        }
+    }
+
+    public bool ReqInitGame()
+    {
+        Request10071 request = new Request10071();
+        JsClient.instance.DoRequest("10071", request);
+        return true;
+    }
+
+    /// <summary>
+    /// The response code is ignored, and the next init step is always requested.
+    /// </summary>
+    public void ResInitGame(ServerMessage serverMsg)
+    {
+        Instance.ReqInitGame02();
+    }
+
+    public void ReqInitGame02()
+    {
+        Request10083 request = new Request10083();
+        JsClient.instance.DoRequest("10083", request);
+    }
+
+    public void ResInitGame02(ServerMessage serverMsg)
+    {
+        MsgHero.Instance.ReqHeroOnline(true);
+
+    }
+
+    public bool ReqInitPVP()
+    {
+        Request10073 request = new Request10073();
+        JsClient.instance.DoRequest("10073", request);
+        return true;
+    }
+
+    public void ResInitPVP(ServerMessage serverMsg)
+    {
+    }
+
+    public bool ReqInitMail()
+    {
+        Request10075 request = new Request10075();
+        JsClient.instance.DoRequest("10075", request);
+        return true;
+    }
+
+    public void ResInitMail(ServerMessage serverMsg)
+    {
+    }
+
+    public bool ReqInitChat()
+    {
+        Request10077 request = new Request10077();
+        JsClient.instance.DoRequest("10077", request);
+        return true;
+    }
+
+    public void ResInitChat(ServerMessage serverMsg)
+    {
+    }
+
+    public bool ReqInitSociety()
+    {
+        Request10079 request = new Request10079();
+        JsClient.instance.DoRequest("10079", request);
+        return true;
+    }
+
+    public void ResInitSociety(ServerMessage serverMsg)
+    {
+    }
+
+    //玩家信息推送10002
+    public void ResPushPlayer(ServerMessage serverMsg)
+    {
+        Push10002 push = (Push10002)serverMsg.msgBody;
+        GameDataMgr.playerData.ID = push.roleID;
+        GameDataMgr.playerData.Name = push.name;
+        GameDataMgr.playerData.Copper = push.copper;
+        GameDataMgr.playerData.TrigramNote = push.trigramNote;
+        GameDataMgr.playerData.SnatchProtect = push.snatchProtect;
+        GameDataMgr.playerData.Gold = push.gold;
+        GameDataMgr.playerData.Icon = push.icon;
+        GameDataMgr.playerData.CreateRoleTime = push.createTime;
+        GameDataMgr.playerData.Salary = push.fightSalary;
+        GameDataMgr.playerData.Country = (COUNTRY)push.fightNation;
+        GameDataMgr.playerData.Office = (OFFICE_NAME)push.fightOfficeType;
+        GameDataMgr.playerData.isAddVipProp = push.ByVipItem != 0;
+        GameDataMgr.playerData.CreditGoldNum = push.creditGoldNum;
+        GameDataMgr.playerData.RechargeCount = push.creditTimes;
+        GameDataMgr.playerData.Prosperity = push.prosperity;
+        GameDataMgr.playerData.Head = push.head;
+        GameDataMgr.playerData.Frame = push.headFrame;
+        GameDataMgr.playerData.HeaddEbris = push.iconSystemPieces;
+        GameDataMgr.vipData.rechargeCount = push.doubleGoldRecord;
+        GameDataMgr.playerData.isFirstLogin = push.isFirstLogin == 1;
+
+        // The server time and time zone are set before the level-up handling, so any event fired
+        // below sees the current server clock. The offset is applied negated.
+        TimeMgr.SetServerTime(push.roleLoginTime);
+        JSUtil.SetTimeZoneOffset(-push.timezoneOffset);
+		TimeMgr.SetServerStarTime((double)push.serverStartTime); 
+        uint orgLv = push.lv;
+        bool isUpPlayer = false;
+        // The previous level and Jingli are captured before they are overwritten, so level-up
+        // handlers can compare old and new values.
+        GameDataMgr.playerData.LastLv = GameDataMgr.playerData.Level;
+        GameDataMgr.playerData.LastJingLi = GameDataMgr.playerData.Jingli;
+
+        // A level-up only counts when a level was already known (Level > 0). The first push after
+        // login therefore sets the level without firing level-up events.
+        if (orgLv > GameDataMgr.playerData.Level && GameDataMgr.playerData.Level > 0)
+        {
+            isUpPlayer = true;
+        }
+        // Level must be assigned before UndateLevelUp runs, because that method reports
+        // playerData.Level as the new level.
+        GameDataMgr.playerData.Level = push.lv;
+        if (isUpPlayer)
+        {
+            UndateLevelUp();
+            GameDataMgr.playerData.IsUpLv = true;
+            ZEvent evnt = new ZEvent("UPGRADE_LV", (int)orgLv);
+            CEvent.ZEventCenter.DispatchEvent(evnt);
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("PRO_UPLEVL"));
+            // The level-up panel opens only when bigType is -1 and the panel is not already
+            // opening.
+            if (SceneMgr.checkPoint.bigType == -1 && !GameDataMgr.playerData.IsUpLvFaceOpening)
+            {
+                FaceCenter.OpenZhanDuiShengJi();
+            }
+        }
+        GameDataMgr.playerData.Tili = push.energy;
+        GameDataMgr.playerData.Jingli = push.vigour;
+        GameDataMgr.playerData.PetResolve = push.petElites;
+        GameDataMgr.playerData.Exp = push.exp;
+        GameDataMgr.playerData.Power = push.power;
+        GameDataMgr.playerData.SkillPoint = push.skillPoint;
+        GameDataMgr.playerData.Activeness = push.activeness;
+        GameDataMgr.playerData.UnionID = push.unionID;
+        GameDataMgr.playerData.UnionName = push.unionName;
+        GameDataMgr.playerData.unionChatId = push.unionChatId;
+		GameDataMgr.playerData.campChatId = push.campChatId;
+		GameDataMgr.playerData.worldChatId = push.worldChatId;
+		// serverChatId deliberately reuses worldChatId, so CheckChatGroup lists the same id under
+		// both _1 and _4.
+		GameDataMgr.playerData.serverChatId = push.worldChatId;
+		Debug.Log("===========worldChatId:"+push.worldChatId+"     campChatId:"+push.campChatId+"      unionChatId:"+push.unionChatId);
+        // If the chat plugin is not logged in yet, group checking waits for XunFei_CheckGroup. If
+        // the plugin is null, no group check is scheduled.
+        if (PluginsSdkMgr.Instance.xunfeiPlugin != null)
+        {
+            Debug.Log("===========PluginsSdkMgr.Instance.xunfeiPlugin.IsLoginSuccess:" + PluginsSdkMgr.Instance.xunfeiPlugin.IsLoginSuccess.ToString());
+            if (PluginsSdkMgr.Instance.xunfeiPlugin.IsLoginSuccess)
+            {                
+                CheckChatGroup(null);
+                // A player who is in a union but has no union chat id asks the server for one.
+                if (GameDataMgr.playerData.UnionID > 0 && string.IsNullOrEmpty (GameDataMgr.playerData.unionChatId))//有公会又没公会群id的。
+                {
+                    MsgShiLi.Instance.Req12179();
+                }
+            }
+            else
+            {
+                CEvent.ZEventCenter.AddEventListener("XunFei_CheckGroup", CheckChatGroup);
+            }
+        }
+        GameDataMgr.playerData.Contribute = push.contribute;
+        GameDataMgr.shiLiData.scienceContributeValue = push.contributeCoin;
+        GameDataMgr.playerData.Feat = push.feat;
+        GameDataMgr.playerData.Honor = push.arenaHonor;
+        GameDataMgr.playerData.receiveFriendGift = push.receiveFriendGift;
+        GameDataMgr.playerData.HeavenElites = push.heavenElites;
+
+        // VIP-change events fire only on an actual change, but EV_VIP_SETVIPLV fires on every
+        // push.
+        uint vipLevBefore = GameDataMgr.playerData.VipLevel;
+
+        if (push.vipLv != vipLevBefore)
+        {
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_QIANDAO_UPDATAVIP"));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_VIP_UPDARA"));
+        }
+
+        GameDataMgr.playerData.VipLevel = push.vipLv;
+        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_VIP_SETVIPLV"));
+        Push10002.Fighting[] fightings = push.fightingList;
+        List<PlayerData.FightingPos> arr_fight = new List<PlayerData.FightingPos>();  //防守
+
+        for (int i = 0; i < fightings.Length; i++)
+        {
+            PlayerData.FightingPos obj = new PlayerData.FightingPos();
+            obj.location = fightings[i].location;
+            obj.heroID = fightings[i].heroID;
+            arr_fight.Add(obj);
+        }
+
+		// The formation list is ordered by location ascending. Equal locations compare as 0, so
+		// their relative order is not guaranteed by List.Sort.
+		arr_fight.Sort((PlayerData.FightingPos f1, PlayerData.FightingPos f2) =>{return f1.location > f2.location ? 1 : f1.location == f2.location ? 0 : -1;} );
+
+        // These comparisons convert the uint counts to long. Both counts are stored as int, and a
+        // single changed count dispatches the event once.
+        if (GameDataMgr.liaoTianData.lastFreeNum != push.dailyChatCount)
+        {
+            GameDataMgr.liaoTianData.lastFreeNum = (int)push.dailyChatCount;
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_LIAOTIAN_XIAOXITUISONG"));
+        }
+        if (GameDataMgr.liaoTianData.crossLastFreeNum != push.dailyPVPChatCount)
+        {
+            GameDataMgr.liaoTianData.crossLastFreeNum = (int)push.dailyPVPChatCount;
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_LIAOTIAN_XIAOXITUISONG"));
+        }
+        GameDataMgr.playerData.Fighting = arr_fight.ToArray();
+
+        GameDataMgr.robData.SetOverTime((int)push.snatchProtect);
+        GameDataMgr.playerData.TotemEssence = push.totemEssence;
+        // Union build levels are only applied when the player belongs to a union (UnionID > 0).
+        if (GameDataMgr.playerData.UnionID > 0)
+            GameDataMgr.shiLiData.PushUnionBuildLevel(push);
+
+        ZEventCenter.DispatchEvent(new ZEvent("EV_PLAYER_INFO"));
+    }
+
+	void CheckChatGroup(ZEvent ev)
+	{
+		// This runs at most once per Init. Init resets the flag, so a new login checks the groups
+		// again.
+		if (!IsFristCheckGroup)
+			return;
+		IsFristCheckGroup = false;
+            string groups = "";
+        if (!string.IsNullOrEmpty(GameDataMgr.playerData.worldChatId))
+        {
+            // Each entry has the form id_type; with type 1 = world, 2 = union, 3 = camp, 4 =
+            // server. For example, "a_1;b_2;" becomes "a_1;b_2" after the trailing ';' is trimmed.
+            groups+= GameDataMgr.playerData.worldChatId+"_1;";
+        }
+        if (!string.IsNullOrEmpty(GameDataMgr.playerData.unionChatId))
+        {
+            groups += GameDataMgr.playerData.unionChatId + "_2;";
+        }
+        if (!string.IsNullOrEmpty(GameDataMgr.playerData.campChatId))
+        {
+            groups += GameDataMgr.playerData.campChatId + "_3;";
+		}
+		if (!string.IsNullOrEmpty(GameDataMgr.playerData.serverChatId))
+		{
+            groups += GameDataMgr.playerData.serverChatId + "_4;";
+		}
+		if (!string.IsNullOrEmpty(groups)) {
+			groups = groups.Remove(groups.Length-1);
+			if (PluginsSdkMgr.Instance.xunfeiPlugin != null) {
+				PluginsSdkMgr.Instance.xunfeiPlugin.CheckGroups (groups);
+			}
+		}
+
+		// Only one missing id is requested per call. World takes priority, and camp is requested
+		// only when the world id is present.
+		if (string.IsNullOrEmpty (GameDataMgr.playerData.worldChatId))
+			MsgLiaoTian.Instance.ReqGetGroup11173 (0);
+		else if (string.IsNullOrEmpty (GameDataMgr.playerData.campChatId))
+			MsgLiaoTian.Instance.ReqGetGroup11173 (1);
+		
+
+		// The listener is removed even on the early path that follows, since the first call clears
+		// IsFristCheckGroup.
+		CEvent.ZEventCenter.RemoveEventListener("XunFei_CheckGroup", CheckChatGroup);
+	}
+
+    private void ResloadScene(CEvent.ZEvent ev)
+    {
+        ZEventCenter.RemoveEventListener("MSG_REQUEST_END", this.ResloadScene);
+        
+        // A role whose Name is still its numeric ID at level 1 is treated as not yet created, so
+        // the enter-game and property reports are skipped.
+        if (GameDataMgr.playerData.ID.ToString() != GameDataMgr.playerData.Name || GameDataMgr.playerData.Level > 1)
+        {
+            ZEventCenter.DispatchEvent(new ZEvent("ROLEENTERGAME"
+                , GameDataMgr.playerData.ID, GameDataMgr.playerData.Name, GameDataMgr.playerData.Level, GameDataMgr.loginData.CurrentServerUnit.server_id
+                , GameDataMgr.loginData.CurrentServerUnit.showname, GameDataMgr.playerData.CreateRoleTime, "-1", GameDataMgr.playerData.Balance, GameDataMgr.playerData.VipLevel
+                , string.IsNullOrEmpty(GameDataMgr.playerData.UnionName) ? JSUtil.FormatUIString(41) : GameDataMgr.playerData.UnionName, JSUtil.FormatUIString(38, GameDataMgr.playerData.Name)
+                , ItemData.GOLD, GameDataMgr.playerData.Gold, GameDataMgr.playerData.Power, GameDataMgr.playerData.UnionID
+                , GameDataMgr.buddyData.BuddyListToJson_360(), GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.token));
+
+            ZEventCenter.DispatchEvent(new ZEvent("TLOG_ROLE_PROPERTY", GameDataMgr.playerData.Level.ToString()
+                , GameDataMgr.playerData.Name, GameDataMgr.playerData.Power.ToString()
+                , GameDataMgr.playerData.CreditGoldNum.ToString(), GameDataMgr.playerData.Gold.ToString(), GameDataMgr.playerData.Copper.ToString(), GameDataMgr.playerData.VipLevel.ToString()));
+        }
+
+        // On a message reconnect, only the loading spinner closes. Scene loading runs only on a
+        // fresh entry.
+        if (LoadingWhirlMgr.IsReMsgConnection)
+        {
+            FaceCenter.CloseLoadingWhirlFace();   //IOS重进游戏需关闭菊花界面
+        }
+        else
+            CheckLoadScene(null);
+    }
+
+    /// <summary>
+    /// 初始化完毕, 加载场景
+    /// </summary>
+    /// <param name="ev"></param>
+    private void CheckLoadScene(CEvent.ZEvent ev)
+    {
+        GlobalGOMgr.ClearLock();
+        SubAssetJSMgr.CheckDown();  //访问检测
+    }
+
+    public void ResloadScene()
+    {
+        FaceCenter.OpenLoadingFace();
+        // Guide group 999999 or a level above 1 goes straight to scene 100. Otherwise the player
+        // enters checkpoint 3.
+        if (GameDataMgr.guideData.IsActivedGuideGroup(999999) || GameDataMgr.playerData.Level > 1)
+        {
+            SceneMgr.LoadScene(100);
+        }
+        else
+        {
+            GameDataMgr.levelData.EnterCheckPoint(3);
+        }
+    }
+
+    //增量变化的推送10004
+    public void ResPustMessage(ServerMessage serverMsg)
+    {
+        Push10004 msg = (Push10004)serverMsg.msgBody;
+
+        switch (msg.key)
+        {
+            case "uid": GameDataMgr.playerData.ID = (uint)msg.value; break;
+            case "copper": GameDataMgr.playerData.Copper = (uint)msg.value; break;
+            case "trigramNote": GameDataMgr.playerData.TrigramNote = msg.value; break;
+            case "snatchProtect":
+                int timeout = (int)msg.value;
+                GameDataMgr.playerData.SnatchProtect = (uint)timeout;
+                GameDataMgr.robData.SetOverTime(timeout);
+                break;
+            case "gold":
+                // A drop in gold counts as spending. The accumulated-spend activity is refreshed
+                // only when such an activity exists (id not 0).
+                if (GameDataMgr.playerData.Gold > (uint)msg.value)
+                {
+                    int acID = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.LJXF_NEW);
+                    if (acID != 0)
+                    {
+                        MsgActivity.Instance.ReqLJXFData12903(acID);
+                    }
+                }
+                GameDataMgr.playerData.Gold = (uint)msg.value;
+                break;
+            case "creditGoldNum":
+                // The bool flags the first top-up, meaning CreditGoldNum was 0 before this
+                // increase.
+                if (msg.value > GameDataMgr.playerData.CreditGoldNum)
+                {
+                    CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("PRO_VIP_000001", GameDataMgr.playerData.CreditGoldNum == 0));//更新VIP信息                    
+                }
+                GameDataMgr.playerData.isAddVipProp = msg.ByVipItem != 0;
+                GameDataMgr.playerData.CreditGoldNum = (uint)msg.value;
+                break;
+            case "energy": GameDataMgr.playerData.Tili = (uint)msg.value; break;
+            case "vigour": GameDataMgr.playerData.Jingli = (uint)msg.value; break;
+            case "lv":
+                bool isUpPlayer = false;
+                // Despite its name, orgLv holds the new level from the push. Unlike the full push,
+                // this path raises level-up even when the stored Level is 0.
+                uint orgLv = (uint)msg.value;
+                GameDataMgr.playerData.LastLv = GameDataMgr.playerData.Level;
+                GameDataMgr.playerData.LastJingLi = GameDataMgr.playerData.Jingli;
+                if (orgLv > GameDataMgr.playerData.Level)
+                {
+                    isUpPlayer = true;
+                }
+                // Level is stored before UndateLevelUp so the ROLEUPGRADE event carries the new
+                // level.
+                GameDataMgr.playerData.Level = (uint)msg.value;
+                if (isUpPlayer)
+                {
+                    UndateLevelUp();
+                    GameDataMgr.playerData.IsUpLv = true;
+                    ZEvent evnt = new ZEvent("UPGRADE_LV", (int)orgLv);
+                    CEvent.ZEventCenter.DispatchEvent(evnt);
+                    CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("PRO_UPLEVL"));
+                    if (SceneMgr.checkPoint.bigType == -1 && !GameDataMgr.playerData.IsUpLvFaceOpening)
+                    {
+                        FaceCenter.OpenZhanDuiShengJi();
+                    }
+                }
+                GameDataMgr.exploreLandData.ChangeMaxAction((int)msg.value);
+                break;
+            case "feat": GameDataMgr.playerData.Feat = (uint)msg.value; break;
+            case "power":
+                int oldPower = (int)GameDataMgr.playerData.Power;
+                int newPower = (int)msg.value;
+                // The power-change float shows only in the checkpoint-100 scene, after
+                // HBConnectTime, when power actually changed and neither the team nor the equip
+                // panel is open.
+                if (!LoadingWhirlMgr.powerChangeHide                    
+                    && (TimeMgr.serverTime>GameDataMgr.handBookData.HBConnectTime)
+                    && Mathf.Abs(newPower - oldPower) > 0
+                    && SceneMgr.curSceneName == CfgMgr.Instance.GetCheckpointCfg(100).sceneName
+                    && !UIMgr.isOpenFace(PanelID.TeamFace)
+                    && !UIMgr.isOpenFace(PanelID.EquipInfoFace))
+                {
+                    FloatTextMgr.FloatText((FLOAT_TEXT_ID)25, -390, (int)GameDataMgr.playerData.Power, (int)msg.value);
+                }
+
+                GameDataMgr.playerData.Power = (uint)msg.value;
+                break;
+            case "skillPoint": GameDataMgr.playerData.SkillPoint = (uint)msg.value; break;
+            case "activeness": GameDataMgr.playerData.Activeness = (uint)msg.value; break;
+            case "unionID": GameDataMgr.playerData.UnionID = (uint)msg.value; break;
+            case "contribute": GameDataMgr.playerData.Contribute = (uint)msg.value; break;
+            case "contributeCoin": GameDataMgr.shiLiData.scienceContributeValue = (uint)msg.value; break;
+            case "receiveFriendGift": GameDataMgr.playerData.receiveFriendGift = (uint)msg.value; break;
+            case "arenaHonor": GameDataMgr.playerData.Honor = (uint)msg.value; break;
+            case "vipLv":
+                uint vipLevBefore = GameDataMgr.playerData.VipLevel;
+                if (msg.value != vipLevBefore)
+                {
+                    CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_QIANDAO_UPDATAVIP"));
+                    CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_VIP_UPDARA"));
+                }
+                GameDataMgr.playerData.VipLevel = (uint)msg.value;
+                CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_VIP_SETVIPLV"));
+                break;
+            case "fightSalary": GameDataMgr.playerData.Salary = (uint)msg.value; break;
+            case "fightNation": GameDataMgr.playerData.Country = (COUNTRY)(int)msg.value; break;
+            case "fightOfficeType":
+                GameDataMgr.playerData.Office = (OFFICE_NAME)(int)msg.value;
+                // The office is stored before the event is built, because GetOfficeName reads it
+                // back from playerData.
+                ZEventCenter.DispatchEvent(new ZEvent("TLOG_HONOR", ((int)GameDataMgr.playerData.Office).ToString(), FightForData.GetOfficeName(GameDataMgr.playerData.Country, GameDataMgr.playerData.Office)));
+                break;
+            case "petElites": GameDataMgr.playerData.PetResolve = (int)msg.value; break;
+            case "heavenElites": GameDataMgr.playerData.HeavenElites = (int)msg.value; break;
+            case "dailyChatCount":
+                {
+                    if (GameDataMgr.liaoTianData.lastFreeNum != (int)msg.value)
+                    {
+                        GameDataMgr.liaoTianData.lastFreeNum = (int)msg.value;
+                        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_LIAOTIAN_XIAOXITUISONG"));
+                    }
+                    break;
+                }
+            case "dailyPVPChatCount":
+                {
+                    if (GameDataMgr.liaoTianData.crossLastFreeNum != (int)msg.value)
+                    {
+                        GameDataMgr.liaoTianData.crossLastFreeNum = (int)msg.value;
+                        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_LIAOTIAN_XIAOXITUISONG"));
+                    }
+                    break;
+                }
+            case "totemEssence": GameDataMgr.playerData.TotemEssence = (int)msg.value; break;
+            case "prosperity": GameDataMgr.playerData.Prosperity = (uint)msg.value; break;
+            case "iconSystemPieces": GameDataMgr.playerData.HeaddEbris = (int)msg.value; break;
+            case "headFrame": GameDataMgr.playerData.Frame = (int)msg.value; break;
+            case "head": GameDataMgr.playerData.Head = (int)msg.value; break;
+            // Unknown keys are only logged. EV_PLAYER_INFO below still fires with that key.
+            default: EDebug.Log(EString.EFormat("客户端还未接入{0}字段", msg.value)); break;
+        }
+        // Every 10004 push ends with EV_PLAYER_INFO carrying "10004" and the changed key, so
+        // listeners can filter by field.
+        ZEventCenter.DispatchEvent(new ZEvent("EV_PLAYER_INFO", "10004", msg.key));
+    }
+
+    private void UndateLevelUp()
+    {
+        ZEventCenter.DispatchEvent(new ZEvent("ROLEUPGRADE", GameDataMgr.playerData.ID.ToString(), GameDataMgr.playerData.Name
+            , GameDataMgr.playerData.Level.ToString(), GameDataMgr.loginData.CurrentServerUnit.server_id, GameDataMgr.loginData.CurrentServerUnit.showname
+            , GameDataMgr.playerData.CreateRoleTime.ToString(), "-1"
+            , GameDataMgr.playerData.Balance, GameDataMgr.playerData.VipLevel.ToString()
+            , string.IsNullOrEmpty(GameDataMgr.playerData.UnionName) ? JSUtil.FormatUIString(41) : GameDataMgr.playerData.UnionName
+            , JSUtil.FormatUIString(39, GameDataMgr.playerData.Name), ItemData.GOLD, GameDataMgr.playerData.Gold, GameDataMgr.playerData.Power, GameDataMgr.playerData.UnionID
+            , GameDataMgr.buddyData.BuddyListToJson_360(), GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.token));
+        NotifyMgr.Notify(NotifyType.NT_RushLevel, GameDataMgr.activityData.GetActivityRedPoint(ActitityType.DJLB), 0);
+    }
+
+    private void OnLevelUp(CEvent.ZEvent ev)
+    {
+        ZEventCenter.RemoveEventListener("PLAYER_UP", OnLevelUp);        
+    }
+
+    //挑战副本次数
+    public void PushCheckPointCount(ServerMessage serMessage)
+    {
+        Push10018 push = (Push10018)serMessage.msgBody;
+
+        for (int i = 0; i < push.records.Length; i++)
+        {
+            // Records are applied in order. A repeated key keeps its last value, and unknown keys
+            // only log a warning.
+            switch (push.records[i].key)
+            {
+                case "fightTimes": GameDataMgr.fightforData.FightforCount = push.records[i].value; break;
+                case "fightBuyTimes": GameDataMgr.fightforData.Rest_count = push.records[i].value; break;
+                case "lastEnergyTime": GameDataMgr.playerData.LastEnergyTime = push.records[i].value; break;
+                case "lastVigourTime": GameDataMgr.playerData.LastVigourTime = push.records[i].value; break;
+                default: EDebug.LogWarning(EString.EFormat("协议10018，没有key:{0}的值", push.records[i].key)); break;
+            }
+        }
+        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_PUSH_CHECKPOINT_COUNT"));
+    }
+
+
+    public IEnumerator ReqServerList()
+    {
+        WWWForm form = new WWWForm();
+        form.AddField("test", "1");
+        // The form field is needed so that WWW sends a POST, not a GET.
+        WWW www = new WWW("http://192.168.0.132:22101/login?cmdID=6005", form);
+
+        yield return www;
+        // Only a transport error is checked here. A parse result without data or servers would
+        // throw in the loop below.
+        if (www.error == null)
+        {
+            Debug.Log(www.text);
+            ResponseServerList data = CreateMessage(www.text);
+            for (int i = 0; i < data.data.servers.Length; i++)
+            {
+                GameDataMgr.loginData.AddServer(data.data.servers[i]);
+            }
+        }
+        else
+        {
+            Debug.Log(www.error);
+        }
+    }
+
+    private ResponseServerList CreateMessage(string jsonString)
+    {
+        ResponseServerList data = JSON.parse<ResponseServerList>(jsonString);
+        return data;
+    }
+
+
+    //注销角色
+    public void PushGetOutGame(ServerMessage serMessage)
+    {
+        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_GETOUTGAME"));
+        // The dialog's only button quits the app, so there is no way to stay in the game after
+        // this push.
+        PluginsSdkMgr.Instance.ShowDialog(JSUtil.FormatUIString(200354), JSUtil.FormatUIString(200355), false, JSUtil.FormatUIString(23), "", () =>
+        {
+            Application.Quit();
+        }, null);
+    }
+
+    /// <summary>
+    /// 游戏时长变化 10824是平台时长推送
+    /// </summary>
+    private void PushGameDurcation(ServerMessage serMessage)
+    {
+        // Push types 0–3 each map to one dialog text, and any other value is ignored.
+        if (serMessage.code == 0 && serMessage.hasMsgbody)
+        {
+            Push10824 cgd = (Push10824)serMessage.msgBody;
+            switch (cgd.pushTimeType)
+            {
+                case 0: DialogFaceSet(500333); break;
+                case 1: DialogFaceSet(500334); break;
+                case 2: DialogFaceSet(500335); break;
+                case 3: DialogFaceSet(500327); break;
+                default: break;
+            }
+        }
+    }
+
+    private void DialogFaceSet(int textStingId)
+    {
+        FaceCenter.OpenDialogFace(JSUtil.FormatUIString(textStingId), DialogType.Middle_Sure, new System.Action[] { OnLogout });
+    }
+
+    private void OnLogout()
+    {
+        //清除服务器信息
+        if (!VersionMgr.enabled || !VersionMgr.Instance.isSdkLogin)
+        {
+            Logout(null);
+        }
+        PluginsSdkMgr.Instance.SendMessage("OnLogoutSuccess", "ingame", SendMessageOptions.DontRequireReceiver);//重新登录
+    }
+}

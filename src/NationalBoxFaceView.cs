@@ -1,0 +1,9 @@
+using UnityEngine;
+using UI;
+
+/// <summary>
+/// View type for the national box face.
+/// </summary>
+public class NationalBoxFaceView : NationalBoxUIPanel
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty subclass; all behaviour comes from PreviewUIPanel.
+/// </summary>
+public class PreviewFaceView : PreviewUIPanel
+{
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+using ALDAREX;
+using CSprotocol;
+
+/// <summary>
+/// Empty subclass; all behaviour comes from PropTipsUIPanel.
+/// </summary>
+public class PropTipsFaceView : PropTipsUIPanel
+{
+
+}

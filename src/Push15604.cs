@@ -1,0 +1,56 @@
+/// <summary>
+/// Stats of one mount.
+/// </summary>
+public class Push15604 : Message
+{
+    /// <summary>
+    /// 坐骑ID
+    /// </summary>
+    public string petID;
+
+    /// <summary>
+    /// Attributes of the mount.
+    /// </summary>
+    public Att att;
+
+    /// <summary>
+    /// All stats are unsigned.
+    /// </summary>
+    public class Att
+    {
+        /// <summary>
+        /// 战力
+        /// </summary>
+        public uint power;
+
+        /// <summary>
+        /// 攻击
+        /// </summary>
+        public uint attack;
+
+        /// <summary>
+        /// 物防
+        /// </summary>
+        public uint phyDef;
+
+        /// <summary>
+        /// 法防
+        /// </summary>
+        public uint magDef;
+
+        /// <summary>
+        /// 生命
+        /// </summary>
+        public uint hp;
+
+        /// <summary>
+        /// 增伤
+        /// </summary>
+        public uint damageBonus;
+
+        /// <summary>
+        /// 减伤
+        /// </summary>
+        public uint damageReduce;
+    }
+}

@@ -1,0 +1,7 @@
+public class Request12309 : Message
+{
+    /// <summary>
+    /// Same roleID shape as 12305; only the message type differs.
+    /// </summary>
+    public uint roleID ;
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// No fields; sending this message type is the whole request.
+/// </summary>
+public class Request12325 : Message
+{
+
+}

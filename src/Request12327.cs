@@ -1,0 +1,7 @@
+public class Request12327 : Message
+{
+    /// <summary>
+    /// One uint roleID; an unset value stays 0.
+    /// </summary>
+    public uint roleID ;
+}

@@ -1,0 +1,7 @@
+public class Request12655 : Message
+{
+    /// <summary>
+    /// Same single type field as 12653; only the message type differs.
+    /// </summary>
+    public uint type ;
+}

@@ -1,0 +1,7 @@
+public class Request12697 : Message
+{
+    /// <summary>
+    /// A single uint activityID; the message type names the call.
+    /// </summary>
+    public uint activityID ;
+}

@@ -1,0 +1,7 @@
+public class Request12817 : Message
+{
+    /// <summary>
+    /// A single uint activityID; an unset value stays 0.
+    /// </summary>
+    public uint activityID ;
+}

@@ -1,0 +1,8 @@
+public class Request12867 : Message
+{
+    /// <summary>
+    /// A single uint activityID; an unset value stays 0.
+    /// </summary>
+    public uint activityID ;
+
+}

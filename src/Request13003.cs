@@ -1,0 +1,6 @@
+/// <summary>
+/// No fields; sending this message type is the whole request.
+/// </summary>
+public class Request13003 : Message
+{
+}

@@ -1,0 +1,7 @@
+public class Request13101 : Message
+{
+    /// <summary>
+    /// nation is a uint code; an unset value stays 0.
+    /// </summary>
+    public uint nation ;
+}

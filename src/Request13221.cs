@@ -1,0 +1,6 @@
+/// <summary>
+/// Empty request; the message type by itself names the server call.
+/// </summary>
+public class Request13221 : Message
+{
+}

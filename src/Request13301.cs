@@ -1,0 +1,7 @@
+public class Request13301 : Message
+{
+    /// <summary>
+    /// A single uint activityID; the message type names the call.
+    /// </summary>
+    public uint activityID ;
+}

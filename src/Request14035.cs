@@ -1,0 +1,7 @@
+/// <summary>
+/// Empty request; the message type by itself names the server call.
+/// </summary>
+public class Request14035 : Message
+{
+
+}

@@ -1,0 +1,7 @@
+public class Request15505 : Message
+{
+    /// <summary>
+    /// Same activityID shape as 15501; only the message type differs.
+    /// </summary>
+    public uint activityID;
+}

@@ -1,0 +1,7 @@
+public class Request16159 : Message
+{
+    /// <summary>
+    /// A single uint activityID; the message type names the call.
+    /// </summary>
+    public uint activityID;
+}

@@ -1,0 +1,9 @@
+using MessageProtocol;
+
+/// <summary>
+/// Adds only an activity ID to what Message carries.
+/// </summary>
+public class Request16277 : Message
+{
+	public uint activityID;
+}

@@ -1,0 +1,9 @@
+using MessageProtocol;
+
+public class Request16353 : Message
+{
+	/// <summary>
+	/// Adds only a handbook ID to what Message carries.
+	/// </summary>
+	public uint handBookID;
+}

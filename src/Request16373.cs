@@ -1,0 +1,10 @@
+using MessageProtocol;
+
+public class Request16373 : Message
+{
+	public uint activityID;
+	/// <summary>
+	/// The count is unsigned, so it cannot be negative.
+	/// </summary>
+	public uint times;
+}

@@ -1,0 +1,9 @@
+using MessageProtocol;
+
+public class Request16385 : Message
+{
+	/// <summary>
+	/// Hallows IDs are strings here, not numbers.
+	/// </summary>
+	public string hallowsID;
+}

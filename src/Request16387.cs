@@ -1,0 +1,11 @@
+using MessageProtocol;
+
+public class Request16387 : Message
+{
+	public string hallowsID;
+	/// <summary>
+	/// The protect stone count is an unsigned integer.
+	/// </summary>
+	public uint protectStoneNum;
+	public uint isStrengthTicket;
+}

@@ -1,0 +1,9 @@
+using MessageProtocol;
+
+public class Request16425 : Message
+{
+	/// <summary>
+	/// Adds only a custom ID to what Message carries.
+	/// </summary>
+	public uint customID;
+}

@@ -1,0 +1,9 @@
+using MessageProtocol;
+
+public class Request16557 : Message
+{
+	/// <summary>
+	/// Adds only a position ID to what Message carries.
+	/// </summary>
+	public uint positionID;
+}

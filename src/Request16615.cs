@@ -1,0 +1,9 @@
+using MessageProtocol;
+
+public class Request16615 : Message
+{
+	/// <summary>
+	/// Adds only a team ID to what Message carries.
+	/// </summary>
+	public uint teamID;
+}

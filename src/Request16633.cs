@@ -1,0 +1,8 @@
+using MessageProtocol;
+
+/// <summary>
+/// Declares no fields of its own beyond those from Message.
+/// </summary>
+public class Request16633 : Message
+{
+}

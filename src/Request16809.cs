@@ -1,0 +1,9 @@
+using MessageProtocol;
+
+public class Request16809 : Message
+{
+	/// <summary>
+	/// Adds only a string ID to what Message carries.
+	/// </summary>
+	public string id;
+}

@@ -1,0 +1,9 @@
+using MessageProtocol;
+
+public class Request16853 : Message
+{
+	/// <summary>
+	/// Adds only a map ID to what Message carries.
+	/// </summary>
+	public uint mapID;
+}

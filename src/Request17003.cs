@@ -1,0 +1,9 @@
+using MessageProtocol;
+
+public class Request17003 : Message
+{
+	/// <summary>
+	/// Adds only an exchange ID to what Message carries.
+	/// </summary>
+	public uint exchangeID;
+}

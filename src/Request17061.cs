@@ -1,0 +1,9 @@
+using MessageProtocol;
+
+public class Request17061 : Message
+{
+	/// <summary>
+	/// Adds only an activity ID to what Message carries.
+	/// </summary>
+	public uint activityID;
+}

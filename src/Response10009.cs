@@ -1,0 +1,18 @@
+using MessageProtocol;
+
+public class Response10009 : Message
+{
+	/// <summary>
+	/// Has the same fields as the next two responses.
+	/// </summary>
+	public string equipID;
+	public uint itemID;
+	public uint strengthenLevel;
+	public uint refineLevel;
+	public uint refineValue;
+	public uint state;
+	public uint heroID;
+	public uint strengthenValue;
+	public uint usedCopper;
+	public uint starLevel;
+}

@@ -1,0 +1,10 @@
+using MessageProtocol;
+
+public class Response10047 : Message
+{
+	public uint times;
+	/// <summary>
+	/// The time is signed here, so negative values can be represented.
+	/// </summary>
+	public int timeSec;
+}

@@ -1,0 +1,14 @@
+using System;
+
+public class Response12027 : Message
+{
+    /// <summary>
+    /// Array of item and count pairs. It may be null or empty.
+    /// </summary>
+    public Response12027.Item[] itemList;
+    public class Item
+    {
+        public UInt32 itemID;
+        public UInt32 itemNum;
+    }
+}

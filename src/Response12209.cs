@@ -1,0 +1,6 @@
+/// <summary>
+/// Carries no fields. Only its type and the Message base hold meaning.
+/// </summary>
+public class Response12209 : Message
+{
+}

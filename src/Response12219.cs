@@ -1,0 +1,9 @@
+using System;
+
+public class Response12219 : Message
+{
+    /// <summary>
+    /// Signed result, so negative values can be carried.
+    /// </summary>
+    public Int32 rollResult;
+}

@@ -1,0 +1,14 @@
+using System;
+
+public class Response12257 : Message
+{
+    /// <summary>
+    /// Array of item and count pairs. It may be null or empty.
+    /// </summary>
+    public Response12257.ItemList[] itemList;
+    public class ItemList
+    {
+        public UInt32 itemID;
+        public UInt32 itemNum;
+    }
+}

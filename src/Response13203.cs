@@ -1,0 +1,15 @@
+public class Response13203 : Message {
+	/// <summary>
+	/// Team fields are the same as Response13205.Team, declared separately.
+	/// </summary>
+	public Response13203.Team[] teamList;
+	#region details
+	public class Team {
+		public uint nation;
+		public uint city;
+		public string peakName;
+		public uint power;
+		public uint score;
+	}
+	#endregion
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Stage and time fields only.
+/// </summary>
+public class Response13223 : Message {
+	public uint stage;
+	public uint time;
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+/// <summary>
+/// 历练_宠物驯化加经验
+/// </summary>
+public class Response15627 : Message {
+	/// <summary>
+	/// The level and experience after the gain, followed by signed stat deltas.
+	/// </summary>
+	public uint domesticateLv;
+	public uint domesticateExp;
+	public int domesticateAttack;//驯化攻击增量
+	public int domesticateHp;//驯化生命增量
+	public int domesticateDefPhy;//驯化物防增量
+	public int domesticateDefMag;//驯化魔防增量
+	public int domesticateDamageBonus;//驯化额外加成增量
+	public int domesticateDamageReduce;//驯化额外减免增量
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Updated inspire count.
+/// </summary>
+public class Response16305 : Message
+{
+	public uint inspireTimes;
+}

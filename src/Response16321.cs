@@ -1,0 +1,6 @@
+/// <summary>
+/// Carries no fields.
+/// </summary>
+public class Response16321 : Message
+{
+}

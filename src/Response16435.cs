@@ -1,0 +1,7 @@
+/// <summary>
+/// Reply holding a single open flag.
+/// </summary>
+public class Response16435 : Message
+{
+	public uint isOpen;
+}

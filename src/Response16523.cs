@@ -1,0 +1,8 @@
+/// <summary>
+/// One granted item and its count.
+/// </summary>
+public class Response16523 : Message
+{
+	public uint itemID;
+	public uint itemNum;
+}

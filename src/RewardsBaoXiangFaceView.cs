@@ -1,0 +1,8 @@
+using UnityEngine;
+using ALDAREX;
+using CSprotocol;
+
+public class RewardsBaoXiangFaceView : RewardsBaoXiangUIPanel
+{
+
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+using ALDAREX;
+
+public class RewardsDrawFaceView : RewardsDrawUIPanel
+{
+
+	
+}

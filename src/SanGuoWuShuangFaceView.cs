@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty view; all widgets come from the base panel.
+/// </summary>
+public class SanGuoWuShuangFaceView : SanGuoWuShuangUIPanel
+{
+}

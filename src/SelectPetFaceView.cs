@@ -1,0 +1,8 @@
+using UI;
+using UnityEngine;
+public class SelectPetFaceView : SelectPetUIPanel
+{
+    public SelectPetFaceView()
+    {
+    }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Adds nothing to its base panel.
+/// </summary>
+public class TeamReinInfoFaceView : TeamReinInfoUIPanel
+{
+	
+}

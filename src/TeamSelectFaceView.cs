@@ -1,0 +1,6 @@
+/// <summary>
+/// Adds nothing to its base panel.
+/// </summary>
+public class TeamSelectFaceView: TeamSelectUIPanel
+{
+}

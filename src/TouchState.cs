@@ -1,0 +1,8 @@
+/// <summary>
+/// NoTouch is 0 and is the default value.
+/// </summary>
+public enum TouchState
+{
+	NoTouch,
+	Touch
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+using ALDAREX;
+using MH;
+
+/// <summary>
+/// Plain data holder with public fields and no behavior.
+/// </summary>
+public class TurntableUnit
+{
+    public int npcType;
+    public int RoundIndex;
+    public int npcNum;
+    public int NumIndex;
+}

@@ -1,0 +1,8 @@
+using ALDAREX;
+using UnityEngine;
+/// <summary>
+/// Guild details panel; all behaviour comes from UnionInfoPanel.
+/// </summary>
+public class UnionInfoFaceView : UnionInfoPanel
+{
+}
