@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ALDAREX;
 
 /// <summary>
 /// Per-player state for an inter-server arena match: three hero teams keyed by hero id, plus one
@@ -279,17 +278,17 @@ public class AISPlayerData
     public void RoundEndSaveHurtInfo(bool isWin, bool isDropout, bool isCheat, string selfHeroStr, string enemyHeroStr)
     {
         int currentRound = 0;
-        if (GameDataMgr.crossCityWarData.isCrossCity)
+        if (ALDAREX.GameDataMgr.crossCityWarData.isCrossCity)
         {
-            currentRound = GameDataMgr.crossCityWarData.CurrentRound;
+            currentRound = ALDAREX.GameDataMgr.crossCityWarData.CurrentRound;
         }
-        else if (GameDataMgr.crossArena5V5Data.isCrossArena5V5)
+        else if (ALDAREX.GameDataMgr.crossArena5V5Data.isCrossArena5V5)
         {
-            currentRound = GameDataMgr.crossArena5V5Data.CurrentRound;
+            currentRound = ALDAREX.GameDataMgr.crossArena5V5Data.CurrentRound;
         }
         else
         {
-            currentRound = GameDataMgr.arenaInterServiceData.CurrentRound;
+            currentRound = ALDAREX.GameDataMgr.arenaInterServiceData.CurrentRound;
         }
 
         HurtRoundInfo roundInfo = new HurtRoundInfo();
@@ -664,7 +663,7 @@ public class AISHeroInfo : Ixlarel.JSObjectPool.IJSObject
     public void Reset()
     {
         heroId = 0;
-        fighting = GameDataMgr.crossCityWarData.fightPool.GetObj();
+        fighting = ALDAREX.GameDataMgr.crossCityWarData.fightPool.GetObj();
         heroUnit = null;
         isDeath = false;
     }
@@ -672,7 +671,7 @@ public class AISHeroInfo : Ixlarel.JSObjectPool.IJSObject
     public void Cleanup()
     {
         heroId = 0;
-        GameDataMgr.crossCityWarData.fightPool.Recycle(fighting);
+        ALDAREX.GameDataMgr.crossCityWarData.fightPool.Recycle(fighting);
         heroUnit = null;
         isDeath = false;
     }

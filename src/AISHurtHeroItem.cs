@@ -1,5 +1,4 @@
 using UnityEngine;
-using JSTable;
 
 /// <summary>
 /// One hero's damage entry, with icon, level, damage number and a fill bar scaled to the round's

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// One player row in the ranking list.
@@ -105,7 +104,7 @@ public class AISRankItem : TopItem
 			}
 			// The player's own row needs both role ID and server ID to match, because role IDs can
 			// repeat across servers. The highlight is shown and the row's click is cleared.
-			if (roleId == (long)GameDataMgr.playerData.ID && rankInfo.serverID == GameDataMgr.loginData.CurrentServerUnit.server_id)
+			if (roleId == (long)ALDAREX.GameDataMgr.playerData.ID && rankInfo.serverID == ALDAREX.GameDataMgr.loginData.CurrentServerUnit.server_id)
 			{
 				mysp.gameObject.SetActive(true);
 				UIEventListener.Get(mTransform.gameObject).onClick = null;
@@ -121,7 +120,7 @@ public class AISRankItem : TopItem
 			sroce.text = JSUtil.GetBrownTxt(JSUtil.FormatUIString(157)) + rankInfo.score;
 			// The tier icon comes from the player's arenaLv. A type with no config would fail
 			// here.
-			group.spriteName = GameDataMgr.arenaInterServiceData.GetCrosspvpRankCfgByType((int)rankInfo.arenaLv).icon;
+			group.spriteName = ALDAREX.GameDataMgr.arenaInterServiceData.GetCrosspvpRankCfgByType((int)rankInfo.arenaLv).icon;
 			// The head is set through a callback, so the icon loads before it is filled.
 			icon.SetIconType(delegate
 			{

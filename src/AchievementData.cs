@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using ClientProtocol;
 
 /// <summary>
 /// Overall achievement level and the red-dot checks over its task list.

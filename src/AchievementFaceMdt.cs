@@ -1,7 +1,5 @@
 using CEvent;
-using Expand;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Mediator for the achievement panel: eight task rows, the level-up bonus preview and the three
@@ -74,10 +72,10 @@ public class AchievementFaceMdt : UI.MediatorBase<AchievementFaceView>
     bool isHaveData = true;
     public override void OnInit()
     {
-        Expand.JSUtil.AddUIAnchorByPixel(view.mTransform.Find("Obj_Down").gameObject,
+        JSUtil.AddUIAnchorByPixel(view.mTransform.Find("Obj_Down").gameObject,
             UIAnchor.Side.Center, UnityEngine.Vector2.zero, go, -1);
 
-        data = GameDataMgr.achievementData;
+        data = ALDAREX.GameDataMgr.achievementData;
         data.targetPos = view.ProgressBar_txt.transform.position;
         // The panel has exactly eight rows; any other count means data is not ready, so request it
         // and wait for the update event.
@@ -114,13 +112,13 @@ public class AchievementFaceMdt : UI.MediatorBase<AchievementFaceView>
         UIEventListener.Get(view.OneKeyReward_sp.gameObject).onClick = OnOneKeyRewardClick;
         UIEventListener.Get(view.UpLv_sp.gameObject).onClick = OnUpLvClick;
 
-        NotifyMgr.CreatNotifyPrefabMC(view.UpLv_sp.gameObject, 60, NotifyType.NT_Achievement_up, new UnityEngine.Vector3(110, 30, 0));
-        NotifyMgr.CreatNotifyPrefabMC(view.OneKeyReward_sp.gameObject, 60, NotifyType.NT_Achievement_reward, new UnityEngine.Vector3(110,40, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.UpLv_sp.gameObject, 60, NotifyType.NT_Achievement_up, new UnityEngine.Vector3(110, 30, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.OneKeyReward_sp.gameObject, 60, NotifyType.NT_Achievement_reward, new UnityEngine.Vector3(110,40, 0));
     }
 
     void OnHelpClick(UnityEngine.GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(40878), JSUtil.FormatUIString(40879));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(40878), JSUtil.FormatUIString(40879));
     }
 
     void OnOneKeyRewardClick(UnityEngine.GameObject go)

@@ -85,10 +85,10 @@ public class AchievementItem : ItemBase
         if (unit.ScoreLv >= 200)
             ProgressBar_txt.text = "MAX";
         else if(unit.ScoreNow>=unit.ScoreMax)
-            ProgressBar_txt.text = DRARIRO.EString.EFormat("[00ff00]{0}/{1}[-]", unit.ScoreNow, unit.ScoreMax);
+            ProgressBar_txt.text = EString.EFormat("[00ff00]{0}/{1}[-]", unit.ScoreNow, unit.ScoreMax);
         else
-            ProgressBar_txt.text = DRARIRO.EString.EFormat("{0}/{1}", unit.ScoreNow, unit.ScoreMax);
-        AddExp_txt.text = Expand.JSUtil.FormatUIString(40880,unit.addExp);
+            ProgressBar_txt.text = EString.EFormat("{0}/{1}", unit.ScoreNow, unit.ScoreMax);
+        AddExp_txt.text = JSUtil.FormatUIString(40880,unit.addExp);
         Reward_sp.gameObject.SetActive(unit.state == 1);
     }
 

@@ -1,6 +1,4 @@
 using System;
-using ClientProtocol;
-using XMLConfData;
 /// <summary>
 /// Client view of one achievement track; Type doubles as the ACHIEVEMENT_KIND value, so the enum
 /// and the config ids must stay aligned.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UI;
-using CFloatEvent;
 
 /// <summary>
 /// Confirmation after a war drum is activated; its only action closes the dialog.

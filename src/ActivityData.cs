@@ -457,7 +457,7 @@ public class ActivityData
         // Picks the slot from the server clock hour: before 10 gives ACTIVE_ID_15, 10-13 gives 16,
         // 14-19 gives 17, 20-22 gives 18, and 23 falls back to the initial value 15. For example,
         // 15:00 yields ACTIVE_ID_17.
-        int hour = JSDateUtil.GetHour(DRARIRO.TimeMgr.serverTime);
+        int hour = JSDateUtil.GetHour(ZMG.TimeMgr.serverTime);
         TimeLimitActivityID curActiveId = TimeLimitActivityID.ACTIVE_ID_15;
         if (hour < 10)
         {
@@ -484,7 +484,7 @@ public class ActivityData
         // Uses earlier boundaries than GetReceiveSECurShowActiveId (8, 12, 18, 21), so across an
         // hour such as 9 this returns 16 while the current slot is still 15. Hours 21 and later
         // fall back to 15. The activeId argument is not read.
-        int hour = JSDateUtil.GetHour(DRARIRO.TimeMgr.serverTime);
+        int hour = JSDateUtil.GetHour(ZMG.TimeMgr.serverTime);
         TimeLimitActivityID nextActiveId = TimeLimitActivityID.ACTIVE_ID_15;
         if (hour < 8)
         {

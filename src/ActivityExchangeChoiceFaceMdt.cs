@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using COM.Proto;
 
 /// <summary>
 /// Picker that lets the player choose which owned item fills the current slot of the selected

@@ -1,9 +1,7 @@
 using UnityEngine;
-using ALDAREX;
 using UI;
-using DRARIRO;
+using ZMG;
 using CEvent;
-using JSGame;
 /// <summary>
 /// 活动兑换  
 /// </summary>
@@ -39,7 +37,7 @@ public class ActivityExchangeFaceMdt : MediatorBase<ActivityExchangeFaceView>,IZ
 	}
 	
 	public override void OnOpen() {
-		curUnit = GameDataMgr.activityData.curExchangeUnit;
+		curUnit = ALDAREX.GameDataMgr.activityData.curExchangeUnit;
 		SetDataInit();
 		SetInfoInit();
 		UpdateFace();
@@ -49,7 +47,7 @@ public class ActivityExchangeFaceMdt : MediatorBase<ActivityExchangeFaceView>,IZ
 	
 	public override void OnInit() {
 		Icon = new InstanceIconItem(view.Icon_inicon,IconType.Icon_goods);
-		data = GameDataMgr.propData;
+		data = ALDAREX.GameDataMgr.propData;
 		UIEventListener.Get (view.Button_Addone_go).onClick = AddOne;
 		UIEventListener.Get (view.Button_Addten_go).onPress = AddTenPress;
 
@@ -125,7 +123,7 @@ public class ActivityExchangeFaceMdt : MediatorBase<ActivityExchangeFaceView>,IZ
 	void OnCancel(GameObject go)
 	{
 
-		FaceCenter.CloseActivityExchangeFace ();
+		ALDAREX.FaceCenter.CloseActivityExchangeFace ();
 	}
 
 	void SetDataInit(){
@@ -136,7 +134,7 @@ public class ActivityExchangeFaceMdt : MediatorBase<ActivityExchangeFaceView>,IZ
 
 		if (type == ExchangeType.chargeMall) {
 			// Charge-mall limit is remaining points over the unit price, for example 250 / 60 = 4.
-			limitMaxNum = Mathf.Min (maxnum, (int)GameDataMgr.chargeMallData.leftChargeIntegral / curUnit.needItem01Num);
+			limitMaxNum = Mathf.Min (maxnum, (int)ALDAREX.GameDataMgr.chargeMallData.leftChargeIntegral / curUnit.needItem01Num);
 			
 		} else if(curUnit.needItem02ID == 0){
 			limitMaxNum = Mathf.Min (maxnum, data.GetMaxCount (curUnit.needItem01ID, curUnit.needItem01Num)); 
@@ -173,7 +171,7 @@ public class ActivityExchangeFaceMdt : MediatorBase<ActivityExchangeFaceView>,IZ
 			
 		// Item 4000002 shows the player's copper instead of a bag count.
 		if (curUnit.itemID == 4000002) {
-			view.had_txt.text = JSUtil.NumToString (GameDataMgr.playerData.Copper, 1);
+			view.had_txt.text = JSUtil.NumToString (ALDAREX.GameDataMgr.playerData.Copper, 1);
 		} else {
 			view.had_txt.text = data.GetPropUnitCount ((uint)curUnit.itemID).ToString ();
 		}
@@ -278,7 +276,7 @@ public class ActivityExchangeFaceMdt : MediatorBase<ActivityExchangeFaceView>,IZ
 
 	void OnBuyBtn(GameObject go){
 		// An activity ID of 0 skips the active-activity check.
-		if(curUnit.activityID != 0 && !GameDataMgr.activityData.isHaveActivity(curUnit.activityID)){
+		if(curUnit.activityID != 0 && !ALDAREX.GameDataMgr.activityData.isHaveActivity(curUnit.activityID)){
 			FloatTextMgr.FloatText(FLOAT_TEXT_ID.STR, 0, new object[] { JSUtil.FormatUIString(10000) });
 			return;
 		}
@@ -290,7 +288,7 @@ public class ActivityExchangeFaceMdt : MediatorBase<ActivityExchangeFaceView>,IZ
 			MsgChargeMall.Instance.ReqExchange((uint)curUnit.activityID,(uint)curUnit.id,(uint)curExchangeNum);
 			break;
 		case ExchangeType.XianShiZheKou:
-			MsgActivity.Instance.ResTiaoZhanGouMai ((uint)GameDataMgr.activityData.curSeleteTaskUnit.paramater2, (uint)curUnit.id,(uint)curUnit.activityID ,curExchangeNum);
+			MsgActivity.Instance.ResTiaoZhanGouMai ((uint)ALDAREX.GameDataMgr.activityData.curSeleteTaskUnit.paramater2, (uint)curUnit.id,(uint)curUnit.activityID ,curExchangeNum);
 			break;
 		}
 		// The dialog closes after every send without waiting for a reply; a type with no case

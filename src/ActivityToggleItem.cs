@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 using UI;
 
 /// <summary>
@@ -51,10 +50,10 @@ public class ActivityToggleItem : ItemBase {
     {
         if(unit != null)
         {
-            GameDataMgr.activityData.curSeleteType = unit.activityType;
+            ALDAREX.GameDataMgr.activityData.curSeleteType = unit.activityType;
             new_sp.gameObject.SetActive(false);
             // Records that the new badge was seen; hiding the sprite alone would not persist.
-            GameDataMgr.activityData.SetNewTips(unit.activityType);
+            ALDAREX.GameDataMgr.activityData.SetNewTips(unit.activityType);
         }
     }
 
@@ -70,7 +69,7 @@ public class ActivityToggleItem : ItemBase {
 
     private void SetToggle()
     {
-        if(GameDataMgr.activityData.curSeleteType == unit.activityType)
+        if(ALDAREX.GameDataMgr.activityData.curSeleteType == unit.activityType)
         {
             toggle.Set(true);
         }
@@ -83,8 +82,8 @@ public class ActivityToggleItem : ItemBase {
         font_txt.text = unit.name;
         // The selected tab gets a larger font (32 versus 28) and no gradient; the others keep the
         // gradient.
-        font_txt.fontSize = GameDataMgr.activityData.curSeleteType == unit.activityType ? 32 : 28;
-        font_txt.applyGradient = GameDataMgr.activityData.curSeleteType == unit.activityType ? false : true;
+        font_txt.fontSize = ALDAREX.GameDataMgr.activityData.curSeleteType == unit.activityType ? 32 : 28;
+        font_txt.applyGradient = ALDAREX.GameDataMgr.activityData.curSeleteType == unit.activityType ? false : true;
     }
 
     void SetRedPoint()

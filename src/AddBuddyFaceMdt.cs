@@ -1,4 +1,5 @@
 using UnityEngine;
+using ZMG;
 
 /// <summary>
 /// 添加好友界面

@@ -1,7 +1,7 @@
 using CEvent;
 using UI;
 using UnityEngine;
-using Utils;
+using ZMG;
 
 public class AdvSelectTimeItem : UI.ItemBase
 {

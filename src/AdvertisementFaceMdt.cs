@@ -1,7 +1,6 @@
 using CEvent;
 using System.Collections.Generic;
 using DRARIRO;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the ad pop-up that pages through ad images, one per entry in namelist and idlist.
@@ -61,8 +60,8 @@ public class AdvertisementFaceMdt : UI.MediatorBase<AdvertisementFaceView>
         scroll = view.Obj_move_go.GetComponent<MScrollView>();
         // The texture asset must already be loaded; it is fetched synchronously here.
         bgAsset = Ixlarel.Asset.AssetMgr.GetLoadedAsset<UnityEngine.GameObject>(BG_ASSET_PATH).GetComponent<TexturesStaticLoad>();
-        namelist = GameDataMgr.activityData.GetADTexName();
-        idlist = GameDataMgr.activityData.GetADIDs();
+        namelist = ALDAREX.GameDataMgr.activityData.GetADTexName();
+        idlist = ALDAREX.GameDataMgr.activityData.GetADIDs();
         UIEventListener.Get(view.Sure_btn.gameObject).onClick = OnSureClick;
         UIEventListener.Get(view.Goface_btn.gameObject).onClick = OnGoFaceClick;
         // Page count equals the number of ad names; idlist is read with the same index, so both
@@ -94,7 +93,7 @@ public class AdvertisementFaceMdt : UI.MediatorBase<AdvertisementFaceView>
         }
         else
         {
-            FaceCenter.CloseAdvertisementFace();
+            ALDAREX.FaceCenter.CloseAdvertisementFace();
         }
     }
 
@@ -116,21 +115,21 @@ public class AdvertisementFaceMdt : UI.MediatorBase<AdvertisementFaceView>
 
     void OnGoFaceClick(UnityEngine.GameObject go)
     {
-        if (GameDataMgr.activityData.isHK && idlist[scroll.Index] == -1)
+        if (ALDAREX.GameDataMgr.activityData.isHK && idlist[scroll.Index] == -1)
         {
             if (VersionMgr.enabled)
             {
                 // The first field of the '|'-separated sdk info is the URL prefix, followed by
                 // server id, player id and user type joined by colons.
                 string[] info = VersionMgr.Instance.currentVS.sdkinfo.Split('|');
-                string urlParameter = EString.EFormat("{0}:{1}:{2}", GameDataMgr.loginData.CurrentServerUnit.server_id, GameDataMgr.playerData.ID, VersionMgr.Instance.userType);
+                string urlParameter = EString.EFormat("{0}:{1}:{2}", ALDAREX.GameDataMgr.loginData.CurrentServerUnit.server_id, ALDAREX.GameDataMgr.playerData.ID, VersionMgr.Instance.userType);
                 string parameter = info[0] + urlParameter;
                 UnityEngine.Application.OpenURL(parameter);
             }
         }
         else
         {
-            GameDataMgr.faceGotoData.FaceGoto(idlist[scroll.Index], "");
+            ALDAREX.GameDataMgr.faceGotoData.FaceGoto(idlist[scroll.Index], "");
         }
     }
 }

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using ClientProtocol;
-using XMLConfData;
 using CEvent;
 using DRARIRO;
 

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using CEvent;
 using Ixlarel.Asset;
 using UI;
-using UI.PropItemWithHeadPortrait;
 using UnityEngine;
-using ALDAREX;
 
 public class ArenaFaceMdt : MediatorBase<ArenaFaceView>
 {
@@ -69,13 +67,13 @@ public class ArenaFaceMdt : MediatorBase<ArenaFaceView>
     //领取积分
     private void Req10811(ZEvent e)
     {
-        GameDataMgr.functionData.IsFirst = false;
-        NotifyMgr.Notify(NotifyType.NotityTip_Arena_Jifen, GameDataMgr.arenaData.NotifyTip_Integral());
+        ALDAREX.GameDataMgr.functionData.IsFirst = false;
+        ALDAREX.NotifyMgr.Notify(NotifyType.NotityTip_Arena_Jifen, ALDAREX.GameDataMgr.arenaData.NotifyTip_Integral());
     }
 
     private void BattleLog(ZEvent e)
     {
-        NotifyMgr.Notify(NotifyType.NotityTip_Arena_Battle_Log, GameDataMgr.arenaData.NotifyTip_BattleLog());
+        ALDAREX.NotifyMgr.Notify(NotifyType.NotityTip_Arena_Battle_Log, ALDAREX.GameDataMgr.arenaData.NotifyTip_BattleLog());
     }
 
     public override void OnDestroy()
@@ -118,7 +116,7 @@ public class ArenaFaceMdt : MediatorBase<ArenaFaceView>
         view.loading_pn.depth = view.depth + 2;
         OpenLoading(false);
         view.OpponentGrid_go.SetActive(false);
-        view.VipGift_sp.gameObject.SetActive(GameDataMgr.vipData.IsHaveGifg(VipGiftType.Gift_2));
+        view.VipGift_sp.gameObject.SetActive(ALDAREX.GameDataMgr.vipData.IsHaveGifg(VipGiftType.Gift_2));
 
         UIEventListener.Get(view.Infor_sp.gameObject).onClick = OnClick_HelpInfoBtn;
         UIEventListener.Get(view.BattleInfo_sp.gameObject).onClick = OnClick_BattleInfoBtn;
@@ -131,9 +129,9 @@ public class ArenaFaceMdt : MediatorBase<ArenaFaceView>
         ZEventCenter.AddEventListener("PVP_ARENA_BATTLE_INFO", BattleLog);
         ZEventCenter.AddEventListener("PVP_ARENA_ResArenaInfo", ResArenaInfo);
 
-        NotifyMgr.CreatNotifyPrefabOnBack(view.JiFenReward_sp.gameObject, view.JiFenReward_sp.depth + 2,
+        ALDAREX.NotifyMgr.CreatNotifyPrefabOnBack(view.JiFenReward_sp.gameObject, view.JiFenReward_sp.depth + 2,
             NotifyType.NotityTip_Arena_Jifen, new Vector3(91f, 35, 0));
-        NotifyMgr.CreatNotifyPrefabOnBack(view.BattleInfo_sp.gameObject, view.BattleInfo_sp.depth + 2,
+        ALDAREX.NotifyMgr.CreatNotifyPrefabOnBack(view.BattleInfo_sp.gameObject, view.BattleInfo_sp.depth + 2,
             NotifyType.NotityTip_Arena_Battle_Log, new Vector3(91f, 35, 0));
         // The screen stays without opponents until the server reply raises PVP_ARENA_ResArenaInfo,
         // which calls ResArenaInfo.
@@ -201,7 +199,7 @@ public class ArenaFaceMdt : MediatorBase<ArenaFaceView>
     public void ResArenaInfo(ZEvent ze)
     {
         view.OpponentGrid_go.SetActive(true);
-        ArenaData data = GameDataMgr.arenaData;
+        ArenaData data = ALDAREX.GameDataMgr.arenaData;
         SetViewData(data);
         otherPlayerRankInfos = new List<OtherPlayer>(data.otherPlayerDic.Values);
         // Opponents are sorted by rank ascending, so index zero is the best rank.
@@ -209,7 +207,7 @@ public class ArenaFaceMdt : MediatorBase<ArenaFaceView>
         int selectIndex = 0;
         for (int j = 0; j < otherPlayerRankInfos.Count; j++)
         {
-            if (otherPlayerRankInfos[j].roleId == GameDataMgr.playerData.ID)
+            if (otherPlayerRankInfos[j].roleId == ALDAREX.GameDataMgr.playerData.ID)
             {
                 // selectIndex is one-based, so zero means the player is not in the list.
                 selectIndex = j + 1;
@@ -290,7 +288,7 @@ public class ArenaFaceMdt : MediatorBase<ArenaFaceView>
         for (int i = 0; i < datas.Count; i++)
         {
             OtherPlayer temp = datas[i].playerInfo;
-            bool isOwner = temp.roleId == GameDataMgr.playerData.ID;
+            bool isOwner = temp.roleId == ALDAREX.GameDataMgr.playerData.ID;
             if (isOwner)
             {
                 if (i > 0)
@@ -316,7 +314,7 @@ public class ArenaFaceMdt : MediatorBase<ArenaFaceView>
         // A tier with ranking_end zero shows an empty rank bound.
         view.Prize_txt.text = JSUtil.FormatUIString(101, JSUtil.GetGreenTxt(pvpRewardCfg.ranking_end != 0 ? pvpRewardCfg.ranking_end.ToString() : ""));
         view.PrizeCoinsNum_txt.text = pvpRewardCfg.reward2.ToString();
-        if (GameDataMgr.activityData.isHaveActivity(ActitityType.GrabInServerArea))
+        if (ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.GrabInServerArea))
         {
             // The config value is stored as a percentage and divided by 100, so 150 shows as "x
             // 1.5".
@@ -338,30 +336,30 @@ public class ArenaFaceMdt : MediatorBase<ArenaFaceView>
         // The daily rank reward screen opens whenever the reply carries daily rank info.
         if (data.dayRankInfo != null)
         {
-            FaceCenter.OpenRankRewardFace(0,data.dayRankInfo);
+            ALDAREX.FaceCenter.OpenRankRewardFace(0,data.dayRankInfo);
         }
     }
 
     private void OnClick_BattleInfoBtn(GameObject obj)
     {
         int depth = view.mTransform.GetComponent<UIPanel>().depth;
-        FaceCenter.OpenBattleInfoFace();
+        ALDAREX.FaceCenter.OpenBattleInfoFace();
     }
 
     private void OnClick_BattleRankBtn(GameObject obj)
     {
-        FaceCenter.OpenTopInfoFace((int)TopRankType.ArenaRank);
+        ALDAREX.FaceCenter.OpenTopInfoFace((int)TopRankType.ArenaRank);
     }
 
     private void OnClick_JiFenRewardBtn(GameObject obj)
     {
-        FaceCenter.OpenJiFenRewardFace(arenaData == null? 0 : arenaData.jifen);
+        ALDAREX.FaceCenter.OpenJiFenRewardFace(arenaData == null? 0 : arenaData.jifen);
     }
 
     private void OnClick_ReputationShopBtn(GameObject obj)
     {
-        if (GameDataMgr.functionData.IsOpenShop(true))
-            FaceCenter.OpenShopFace((int)ShopType.EvilForces);
+        if (ALDAREX.GameDataMgr.functionData.IsOpenShop(true))
+            ALDAREX.FaceCenter.OpenShopFace((int)ShopType.EvilForces);
     }
 
     private void OnClick_HelpInfoBtn(GameObject obj)
@@ -380,12 +378,12 @@ public class ArenaFaceMdt : MediatorBase<ArenaFaceView>
         // The order here must match the datas[0..4] indexes read by HelpInfoPnlFaceMdt.SetView;
         // the best rank falls back to the current rank when it is not positive.
         object[] objs = new object[5] { arenaData.rank, pvpRewardCfg.ranking_end, pvpRewardCfg.reward1, pvpRewardCfg.reward2, arenaData.maxRank <= 0 ? arenaData.rank : arenaData.maxRank };
-        FaceCenter.OpenHelpInfoPnlFace(objs);
+        ALDAREX.FaceCenter.OpenHelpInfoPnlFace(objs);
     }
 
     private void OnClick_VipGiftBtn(GameObject obj)
     {
-        FaceCenter.OpenVipGiftAttFace();
+        ALDAREX.FaceCenter.OpenVipGiftAttFace();
     }
     #endregion
 }

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using CEvent;
 using Ixlarel.Asset;
 using UI;
-using UI.PropItemWithHeadPortrait;
 using UnityEngine;
-using ALDAREX;
 
 public class ArenaFinishFaceMdt : MediatorBase<ArenaFinishFaceView>
 {
@@ -70,7 +68,7 @@ public class ArenaFinishFaceMdt : MediatorBase<ArenaFinishFaceView>
         }
         view.Grid_grd.repositionNow = true;
         // The energy cost is green when the player's Jingli covers it, and red otherwise.
-        view.EnergyNum_txt.text = GameDataMgr.playerData.Jingli >= energy
+        view.EnergyNum_txt.text = ALDAREX.GameDataMgr.playerData.Jingli >= energy
         ? JSUtil.GetGreenTxt(energy.ToString())
         : JSUtil.GetRedTxt(energy.ToString());
         IsBtnView(true);
@@ -79,15 +77,15 @@ public class ArenaFinishFaceMdt : MediatorBase<ArenaFinishFaceView>
 
     private void RefreshPlayerInfo(ZEvent ev)
     {
-        view.EnergyNum_txt.text = GameDataMgr.playerData.Jingli >= energy
+        view.EnergyNum_txt.text = ALDAREX.GameDataMgr.playerData.Jingli >= energy
                 ? JSUtil.GetGreenTxt(energy.ToString())
                 : JSUtil.GetRedTxt(energy.ToString());
     }
 
     private void ResArenaInfo(ZEvent ev)
     {
-        energy = GameDataMgr.arenaData.energy;
-        view.EnergyNum_txt.text = GameDataMgr.playerData.Jingli >= energy
+        energy = ALDAREX.GameDataMgr.arenaData.energy;
+        view.EnergyNum_txt.text = ALDAREX.GameDataMgr.playerData.Jingli >= energy
                 ? JSUtil.GetGreenTxt(energy.ToString())
                 : JSUtil.GetRedTxt(energy.ToString());
     }
@@ -96,7 +94,7 @@ public class ArenaFinishFaceMdt : MediatorBase<ArenaFinishFaceView>
     {
         // A rematch is only sent when the player has enough energy; the buttons are hidden until
         // the next result arrives.
-        if (!GameDataMgr.playerData.IsJingLiFulfil(energy))
+        if (!ALDAREX.GameDataMgr.playerData.IsJingLiFulfil(energy))
         {
             return;
         }
@@ -106,12 +104,12 @@ public class ArenaFinishFaceMdt : MediatorBase<ArenaFinishFaceView>
 
     private void OnBtn_Sure(GameObject obj)
     {
-        FaceCenter.CloseArenaFinishFace();
+        ALDAREX.FaceCenter.CloseArenaFinishFace();
     }
 
     private void OnBtn_Close(GameObject obj)
     {
-        FaceCenter.CloseArenaFinishFace();
+        ALDAREX.FaceCenter.CloseArenaFinishFace();
     }
 
     /// <summary>

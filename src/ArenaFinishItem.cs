@@ -1,6 +1,6 @@
 using UI;
 using UnityEngine;
-using DRARIRO;
+using ZMG;
 
 /// <summary>
 /// One row in the arena finish list showing exp, copper, score gain, a time label and an optional

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Battle-record list: six pooled rows are recycled by the wrap content across all records.
@@ -88,7 +87,7 @@ public class ArenaInterServiceBattleInfoPnlFaceMdt : MediatorBase<ArenaInterServ
         this.view.BattleGridScrollView_pn.depth = this.view.depth + 1;
         UIEventListener.Get(this.view.Close_sp.gameObject).onClick = delegate (GameObject go)
         {
-            FaceCenter.CloseArenaInterServiceBattleInfoPnlFace();
+            ALDAREX.FaceCenter.CloseArenaInterServiceBattleInfoPnlFace();
         };
         MsgArenaInterService.Instance.Req15017();
         // The listener is added after the request, so it relies on the reply arriving later, not

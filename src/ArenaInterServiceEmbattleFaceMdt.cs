@@ -3,8 +3,7 @@ using System;
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Team line-up screen: heroes are placed into team slots, filtered by faction, and the line-up is
@@ -33,7 +32,7 @@ public class ArenaInterServiceEmbattleFaceMdt : MediatorBase<ArenaInterServiceEm
         get
         {
             // Closing is blocked with a tip until the player data reports placed heroes.
-            bool flag = GameDataMgr.arenaInterServiceData.ourPlayerData.IsLocationHero();
+            bool flag = ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.IsLocationHero();
             if (!flag)
             {
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.Tips, 0, new object[]
@@ -54,7 +53,7 @@ public class ArenaInterServiceEmbattleFaceMdt : MediatorBase<ArenaInterServiceEm
     {
         ZEventCenter.RemoveEventListener("PVP_ARENAINTERSERVICE_REFRESH_LOCATION", new EventFunc<ZEvent>(this.RefreshLoction));
         // Closing always sends the current line-up; CanClosePanle is what gates closing.
-        MsgArenaInterService.Instance.Req15009(GameDataMgr.arenaInterServiceData.ourPlayerData.GetAllFightings());
+        MsgArenaInterService.Instance.Req15009(ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.GetAllFightings());
     }
 
     public override void OnOpen()
@@ -95,7 +94,7 @@ public class ArenaInterServiceEmbattleFaceMdt : MediatorBase<ArenaInterServiceEm
                         // otherwise the matching list item is selected instead.
                         if ((int)heroItemByBtn.heroUnit.state < 4)
                         {
-                            GameDataMgr.arenaInterServiceData.ourPlayerData.RemoveHeroToFighting(heroItemByBtn.heroUnit);
+                            ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.RemoveHeroToFighting(heroItemByBtn.heroUnit);
                             ZEventCenter.DispatchEvent(new ZEvent("PVP_ARENAINTERSERVICE_REFRESH_LOCATION"));
                         }
                         else
@@ -164,7 +163,7 @@ public class ArenaInterServiceEmbattleFaceMdt : MediatorBase<ArenaInterServiceEm
             for (int j = 0; j < this.view.battleViews[i].heroItems.Length; j++)
             {
                 // Team and slot are 1-based in the data, so loop index i maps to team i + 1.
-                HeroUnit heroByTeamAndLocation = GameDataMgr.arenaInterServiceData.GetHeroByTeamAndLocation(i + 1, j + 1);
+                HeroUnit heroByTeamAndLocation = ALDAREX.GameDataMgr.arenaInterServiceData.GetHeroByTeamAndLocation(i + 1, j + 1);
                 if (j == 0)
                 {
                     heroUnit = heroByTeamAndLocation;
@@ -199,7 +198,7 @@ public class ArenaInterServiceEmbattleFaceMdt : MediatorBase<ArenaInterServiceEm
         this.HideSelectSprite();
         selectSprite.gameObject.SetActive(true);
         // The list is replaced on every tab change; pooled items are reused, not rebuilt.
-        this.heroDatalist = GameDataMgr.heroData.GetHeroList(heroCountry, false, false);
+        this.heroDatalist = ALDAREX.GameDataMgr.heroData.GetHeroList(heroCountry, false, false);
         this.RefreshUIGrid();
     }
 

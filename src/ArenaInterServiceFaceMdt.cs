@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Ixlarel.Asset;
-using ALDAREX;
 using JS;
 using ZMG;
 using CEvent;
@@ -101,23 +100,23 @@ public class ArenaInterServiceFaceMdt : MediatorBase<ArenaInterServiceFaceView>,
 
         UIEventListener.Get(view.shopBtn_sp.gameObject).onClick = (go) =>
         {
-            FaceCenter.OpenShopFace(3);
+            ALDAREX.FaceCenter.OpenShopFace(3);
         };
         UIEventListener.Get(view.EmbattleBtn_sp.gameObject).onClick = (go) =>
         {
-            FaceCenter.OpenArenaInterServiceEmbattleFace();
+            ALDAREX.FaceCenter.OpenArenaInterServiceEmbattleFace();
         };
         UIEventListener.Get(view.PromotionInfoBtn_sp.gameObject).onClick = (go) =>
         {
-            FaceCenter.OpenArenaInterServiceHelpInfoFaceMdt();
+            ALDAREX.FaceCenter.OpenArenaInterServiceHelpInfoFaceMdt();
         };
         UIEventListener.Get(view.rankicon_sp.gameObject).onClick = (go) =>
         {
-            FaceCenter.OpenArenaInterServicePromotionInfoFace();
+            ALDAREX.FaceCenter.OpenArenaInterServicePromotionInfoFace();
         };
         UIEventListener.Get(view.TopBtn_sp.gameObject).onClick = (go) =>
         {
-            MsgArenaInterService.Instance.Req15015((int)GameDataMgr.arenaInterServiceData.ourPlayerData.arenaLv);
+            MsgArenaInterService.Instance.Req15015((int)ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.arenaLv);
         };
 
         UIEventListener.Get(view.ChangeBtn_sp.gameObject).onClick = (go) =>
@@ -134,17 +133,17 @@ public class ArenaInterServiceFaceMdt : MediatorBase<ArenaInterServiceFaceView>,
 
         UIEventListener.Get(view.BattleInfo_sp.gameObject).onClick = (go) =>
         {
-            FaceCenter.OpenArenaInterServiceBattleInfoPnlFace();
+            ALDAREX.FaceCenter.OpenArenaInterServiceBattleInfoPnlFace();
         };
 
         UIEventListener.Get(view.ScoreInfo_sp.gameObject).onClick = (go) =>
         {
-            FaceCenter.OpenJiFenRewardFace(GameDataMgr.arenaInterServiceData.integral, true);
+            ALDAREX.FaceCenter.OpenJiFenRewardFace(ALDAREX.GameDataMgr.arenaInterServiceData.integral, true);
         };
-        NotifyMgr.CreatNotifyPrefabOnBack(view.ScoreInfo_sp.gameObject, view.ScoreInfo_sp.depth + 2, NotifyType.NotityTip_Arena_Inter_Service_Jifen, new Vector3(50, 50, 0));
-        NotifyMgr.CreatNotifyPrefabOnBack(view.BattleInfo_sp.gameObject, view.BattleInfo_sp.depth + 2, NotifyType.NotityTip_Arena_Inter_Service_BattleLog, new Vector3(50, 50, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabOnBack(view.ScoreInfo_sp.gameObject, view.ScoreInfo_sp.depth + 2, NotifyType.NotityTip_Arena_Inter_Service_Jifen, new Vector3(50, 50, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabOnBack(view.BattleInfo_sp.gameObject, view.BattleInfo_sp.depth + 2, NotifyType.NotityTip_Arena_Inter_Service_BattleLog, new Vector3(50, 50, 0));
 
-        NotifyMgr.Notify(NotifyType.NotityTip_Arena_Inter_Service_Jifen, GameDataMgr.arenaInterServiceData.NotifyTip_Integral());
+        ALDAREX.NotifyMgr.Notify(NotifyType.NotityTip_Arena_Inter_Service_Jifen, ALDAREX.GameDataMgr.arenaInterServiceData.NotifyTip_Integral());
 
         for (int i = 0; i < view.servicePlayerInfoViews.Length; i++)
         {
@@ -157,7 +156,7 @@ public class ArenaInterServiceFaceMdt : MediatorBase<ArenaInterServiceFaceView>,
                 {
                     if (view.servicePlayerInfoViews[i1].item_go == go)
                     {
-                        FaceCenter.OpenArenaInterServiceFightingFace(view.servicePlayerInfoViews[i1].aisPlayerData);
+                        ALDAREX.FaceCenter.OpenArenaInterServiceFightingFace(view.servicePlayerInfoViews[i1].aisPlayerData);
                     }
                 }
             };
@@ -174,11 +173,11 @@ public class ArenaInterServiceFaceMdt : MediatorBase<ArenaInterServiceFaceView>,
     }
     private void UpdatePowerView(ZEvent ev)
     {
-        view.mineServicePlayerInfoView.power_txt.text = GameDataMgr.arenaInterServiceData.ourPlayerData.power.ToString();
+        view.mineServicePlayerInfoView.power_txt.text = ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.power.ToString();
     }
     private void OnOpenArenaInterServiceRankInfoFace(ZEvent ev)
     {
-        FaceCenter.OpenArenaInterServiceRankInfoFace((object[])ev.args);
+        ALDAREX.FaceCenter.OpenArenaInterServiceRankInfoFace((object[])ev.args);
     }
     public void ZUpdate()
     {
@@ -202,21 +201,21 @@ public class ArenaInterServiceFaceMdt : MediatorBase<ArenaInterServiceFaceView>,
             }
         }
         // This shows the time left until the cross-server arena closes, based on server time.
-        view.time_txt.text = JSUtil.FormatUIString(50557, "\n\t\t" + JSUtil.FormatStrTime_CH_day((int)(GameDataMgr.arenaInterServiceData.closeArenaInterServiceTime - TimeMgr.serverTime)));
+        view.time_txt.text = JSUtil.FormatUIString(50557, "\n\t\t" + JSUtil.FormatStrTime_CH_day((int)(ALDAREX.GameDataMgr.arenaInterServiceData.closeArenaInterServiceTime - TimeMgr.serverTime)));
     }
     /// <summary>
     /// 我方信息
     /// </summary>
     private void SetView(ZEvent ev)
     {
-        view.rankicon_sp.spriteName = GetArenaLvIcon((int)GameDataMgr.arenaInterServiceData.ourPlayerData.arenaLv);
-        view.myscore_txt.text = JSUtil.FormatUIString(50501, GameDataMgr.arenaInterServiceData.ourPlayerData.score);
+        view.rankicon_sp.spriteName = GetArenaLvIcon((int)ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.arenaLv);
+        view.myscore_txt.text = JSUtil.FormatUIString(50501, ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.score);
         // The rank text gets an extra suffix when canLvUp is set.
-        string value = GameDataMgr.arenaInterServiceData.ourPlayerData.rank.ToString() + (GameDataMgr.arenaInterServiceData.canLvUp ? JSUtil.FormatUIString(50530) : "");
+        string value = ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.rank.ToString() + (ALDAREX.GameDataMgr.arenaInterServiceData.canLvUp ? JSUtil.FormatUIString(50530) : "");
         view.myrank_txt.text = JSUtil.FormatUIString(50502, JSUtil.GetGreenTxt(value));
 
         // The player's own card is filled the same way as an opponent card, model included.
-        SetPlayerView(view.mineServicePlayerInfoView, GameDataMgr.arenaInterServiceData.ourPlayerData);
+        SetPlayerView(view.mineServicePlayerInfoView, ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData);
         SetButtonState(view.QuickSweepBtn_sp.gameObject, true);
         UpdateChallenge(null);
         SetViewOtherPlayerData(null);
@@ -226,7 +225,7 @@ public class ArenaInterServiceFaceMdt : MediatorBase<ArenaInterServiceFaceView>,
     {
         // There are 5 base challenges plus purchased ones, minus those used. For example, buyTimes
         // 2 and challengeTimes 4 leave 3. A negative result is shown as 0.
-        int co = 5 + (int)GameDataMgr.arenaInterServiceData.buyTimes - (int)GameDataMgr.arenaInterServiceData.challengeTimes;
+        int co = 5 + (int)ALDAREX.GameDataMgr.arenaInterServiceData.buyTimes - (int)ALDAREX.GameDataMgr.arenaInterServiceData.challengeTimes;
         view.challcetCount_txt.text = JSUtil.FormatUIString(50504, co <= 0 ? 0 : co, 5);
     }
 
@@ -241,9 +240,9 @@ public class ArenaInterServiceFaceMdt : MediatorBase<ArenaInterServiceFaceView>,
             view.servicePlayerInfoViews[i].succeed_sp.gameObject.SetActive(false);
             view.servicePlayerInfoViews[i].effect_boom_go.SetActive(false);
             // Slots beyond the opponent list, or all slots when the list is null, are hidden.
-            if (GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas != null && i < GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas.Length)
+            if (ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas != null && i < ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas.Length)
             {
-                SetPlayerView(view.servicePlayerInfoViews[i], GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas[i]);
+                SetPlayerView(view.servicePlayerInfoViews[i], ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas[i]);
             }
             else
             {
@@ -270,7 +269,7 @@ public class ArenaInterServiceFaceMdt : MediatorBase<ArenaInterServiceFaceView>,
 
     string GetArenaLvIcon(int arenalv)
     {
-        return GameDataMgr.arenaInterServiceData.GetCrosspvpRankCfgByType(arenalv).icon;
+        return ALDAREX.GameDataMgr.arenaInterServiceData.GetCrosspvpRankCfgByType(arenalv).icon;
     }
     void CreateModel(string modelName, float size, Vector3 rotation, Vector3 pos, GameObject parentObj, ServicePlayerInfoView infoView, bool isLock = false)
     {
@@ -345,8 +344,8 @@ public class ArenaInterServiceFaceMdt : MediatorBase<ArenaInterServiceFaceView>,
 
     private void OnBuyChallengeTimes(GameObject go)
     {
-        int ChallengeTime = 5 + (int)GameDataMgr.arenaInterServiceData.buyTimes;
-        int a = ChallengeTime - (int)GameDataMgr.arenaInterServiceData.challengeTimes;
+        int ChallengeTime = 5 + (int)ALDAREX.GameDataMgr.arenaInterServiceData.buyTimes;
+        int a = ChallengeTime - (int)ALDAREX.GameDataMgr.arenaInterServiceData.challengeTimes;
         // Buying is refused while the remaining count is still at least the base of 5.
         if (a >=5)
         {
@@ -370,9 +369,9 @@ public class ArenaInterServiceFaceMdt : MediatorBase<ArenaInterServiceFaceView>,
             }
         }
 
-        if (GameDataMgr.playerData.IsGoldFulfil(g))
+        if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil(g))
         {
-            FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50554, g), DialogType.None, new System.Action[] { OnBuyChallengeTime }, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50554, g), DialogType.None, new System.Action[] { OnBuyChallengeTime }, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
         }
     }
     private void OnBuyChallengeTime()
@@ -388,8 +387,8 @@ public class ArenaInterServiceFaceMdt : MediatorBase<ArenaInterServiceFaceView>,
     bool IsArenaSweep()
     {
         bool isSweep = false;
-        uint ourPlayerInfoPower = GameDataMgr.arenaInterServiceData.ourPlayerData.power;
-        AISPlayerData[] aisEnemyData = GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas;
+        uint ourPlayerInfoPower = ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.power;
+        AISPlayerData[] aisEnemyData = ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas;
         if (aisEnemyData == null) { return isSweep; }
         for (int i = 0; i < aisEnemyData.Length; ++i)
         {
@@ -403,8 +402,8 @@ public class ArenaInterServiceFaceMdt : MediatorBase<ArenaInterServiceFaceView>,
     }
     private void ResUpdateSweep(ZEvent ev)
     {
-        Response15019.Target[] arenaArr = GameDataMgr.quickSweepData.arenaSweepInfo;
-        AISPlayerData[] aisEnemyData = GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas;
+        Response15019.Target[] arenaArr = ALDAREX.GameDataMgr.quickSweepData.arenaSweepInfo;
+        AISPlayerData[] aisEnemyData = ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas;
         for (int i = 0; i < arenaArr.Length; ++i)//服务器返回闯关结果
         {
             for (int j = 0; j < aisEnemyData.Length; ++j)//跨服数据
@@ -424,7 +423,7 @@ public class ArenaInterServiceFaceMdt : MediatorBase<ArenaInterServiceFaceView>,
         // allDelayID so OnClose can cancel them.
         allDelayID.Add(BehaviourUtil.DelayCall(0.5f + 0.5f * arenaArr.Length, () =>
         {
-            FaceCenter.OpenRewardsFace();
+            ALDAREX.FaceCenter.OpenRewardsFace();
         }));
     }
     private void UpdateButtonState(ZEvent ev)
@@ -436,7 +435,7 @@ public class ArenaInterServiceFaceMdt : MediatorBase<ArenaInterServiceFaceView>,
         string[] nums = numString.Split(new char[] { '.' });
         int num1 = int.Parse(nums[0]);
         int num2 = int.Parse(nums[1]);
-        Response15019.Target[] arenaArr = GameDataMgr.quickSweepData.arenaSweepInfo;
+        Response15019.Target[] arenaArr = ALDAREX.GameDataMgr.quickSweepData.arenaSweepInfo;
         view.servicePlayerInfoViews[num2].effect_boom_go.SetActive(true);
         // The win or loss sprite appears 0.2 s after the hit effect. Only an isWin value of
         // exactly 1 counts as a win.

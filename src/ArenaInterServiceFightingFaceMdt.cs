@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Expand;
 using Ixlarel.Asset;
 using UI;
 using UnityEngine;
-using ZM_Data;
 using CEvent;
 /// <summary>
 /// Mediator for the pre-fight screen: shows both line-ups, lets the player drag own heroes between

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Expand;
 using Ixlarel.Asset;
 using UI;
 using UnityEngine;

@@ -1,6 +1,4 @@
 using UnityEngine;
-using ZhuMuGuaJiSanGuo;
-using DeepCore;
 
 /// <summary>
 /// Adds nothing to its base panel; all behaviour comes from ArenaInterServiceHelpInfoPanel.

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Expand;
 using UI;
 using UnityEngine;
 /// <summary>

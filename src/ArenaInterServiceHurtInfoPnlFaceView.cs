@@ -1,5 +1,4 @@
 using UnityEngine;
-using ZhuMuGuaJiSanGuo;
 
 /// <summary>
 /// Builds the three round rows from the panel's Item1_go to Item3_go objects.

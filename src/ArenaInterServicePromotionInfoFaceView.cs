@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using ZhuMuGuaJiSanGuo;
 
 /// <summary>
 /// Gathers the seven name, content and effect widgets into lists in slot order, so index i in each

@@ -4,7 +4,6 @@ using CEvent;
 using Ixlarel.Asset;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Ranking panel for the cross-server arena: a tab strip of rank tiers and a recycled list of
@@ -200,7 +199,7 @@ public class ArenaInterServiceRankInfoFaceMdt : MediatorBase<ArenaInterServiceRa
 		// With no tab clicked yet, the player's own tier is selected.
 		if (nextCfg == null)
 		{
-			selectCrosspvpRankCfg = GameDataMgr.arenaInterServiceData.GetCrosspvpRankCfgByType((int)num);
+			selectCrosspvpRankCfg = ALDAREX.GameDataMgr.arenaInterServiceData.GetCrosspvpRankCfgByType((int)num);
 		}
 		else
 		{

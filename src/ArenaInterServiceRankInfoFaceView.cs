@@ -1,6 +1,4 @@
 using UnityEngine;
-using ZhuMuGuaJiSanGuo;
-using DeepCore;
 
 /// <summary>
 /// Only forwards its lifecycle calls to ArenaInterServiceRankInfoPanel.

@@ -1,7 +1,5 @@
 using UnityEngine;
-using Expand;
 using ZMG;
-using ALDAREX;
 using UI;
 using CEvent;
 using System.Collections.Generic;
@@ -67,7 +65,7 @@ public class ArenaResultFaceMdt : MediatorBase<ArenaResultFaceView>
     {
         // Cleared on every open so a flag left by an earlier fight cannot turn this win into a
         // loss in RefreshData.
-        GameDataMgr.arenaData.isWinAndCheat = false;
+        ALDAREX.GameDataMgr.arenaData.isWinAndCheat = false;
 
         // Puts the chest panel two depth steps above this panel so the chests draw over the result
         // page.
@@ -94,17 +92,17 @@ public class ArenaResultFaceMdt : MediatorBase<ArenaResultFaceView>
 
         // Statistics and share are hidden when the opponent type is 1; share also needs isWin, so
         // SetData must run before OnOpen for a win to show it.
-        view.TatisticsBtn_sp.gameObject.SetActive(GameDataMgr.playerData.currentOtherPlayer.type != 1u);
-        view.ShareBtn_sp.gameObject.SetActive(GameDataMgr.playerData.currentOtherPlayer.type != 1u && isWin);
+        view.TatisticsBtn_sp.gameObject.SetActive(ALDAREX.GameDataMgr.playerData.currentOtherPlayer.type != 1u);
+        view.ShareBtn_sp.gameObject.SetActive(ALDAREX.GameDataMgr.playerData.currentOtherPlayer.type != 1u && isWin);
 
         // Chest sequence starts when the panel's scale tween ends, e.g. duration 0.3 plus delay
         // 0.2 starts it at 0.5 seconds.
         float boxAnimTime = view.box_pn.GetComponent<TweenScale>().duration + view.box_pn.GetComponent<TweenScale>().delay;
         delayCallIds.Add(BehaviourUtil.DelayCall(boxAnimTime, OnBoxFinish));
 
-        if (GameDataMgr.playerData.IsUpLv && !GameDataMgr.playerData.IsUpLvFaceOpening)
+        if (ALDAREX.GameDataMgr.playerData.IsUpLv && !ALDAREX.GameDataMgr.playerData.IsUpLvFaceOpening)
         {
-            FaceCenter.OpenZhanDuiShengJi();
+            ALDAREX.FaceCenter.OpenZhanDuiShengJi();
         }
 
         view.baoxiang1_ani.gameObject.SetActive(false);
@@ -123,13 +121,13 @@ public class ArenaResultFaceMdt : MediatorBase<ArenaResultFaceView>
     void RefreshData(ZEvent ev)
     {
         // No win data from the server always ends as a loss, whatever SetData passed in.
-        if (GameDataMgr.arenaData.arenaWinData == null)
+        if (ALDAREX.GameDataMgr.arenaData.arenaWinData == null)
         {
             isWin = false;
         }
 
         // A win flagged as cheating is shown as a loss.
-        isWin = isWin && !GameDataMgr.arenaData.isWinAndCheat;
+        isWin = isWin && !ALDAREX.GameDataMgr.arenaData.isWinAndCheat;
 
         // Chests refuse clicks until the FightArenaResultOpenBox event arrives; only a win
         // requests that data.
@@ -268,7 +266,7 @@ public class ArenaResultFaceMdt : MediatorBase<ArenaResultFaceView>
 
         GameObjectVisitor.FindChild(obj, "shengli_jiesuan").SetActive(true);
 
-        Item[] vs = GameDataMgr.arenaData.itemList;
+        Item[] vs = ALDAREX.GameDataMgr.arenaData.itemList;
 
         // Exactly three items are needed, one per chest; any other count logs and leaves the
         // chests clickable.
@@ -417,17 +415,17 @@ public class ArenaResultFaceMdt : MediatorBase<ArenaResultFaceView>
             // The experience group moves under the visible win or lose root so it shows with that
             // result.
             view.TeamAddEXP_go.transform.parent = view.win_go.transform;
-            view.player01_win_txt.text = GameDataMgr.playerData.Name;
+            view.player01_win_txt.text = ALDAREX.GameDataMgr.playerData.Name;
             view.player01_lose_txt.text = string.Empty;
-            view.player02_txt.text = GameDataMgr.playerData.currentOtherPlayer.name;
+            view.player02_txt.text = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.name;
             view.player02_lose_txt.text = string.Empty;
 
             // A lower challengerRank than maxRank means a new best rank; the shown gain is the
             // difference, e.g. maxRank 120 and rank 100 shows +20.
-            if (GameDataMgr.arenaData.challengerRank < GameDataMgr.arenaData.maxRank)
+            if (ALDAREX.GameDataMgr.arenaData.challengerRank < ALDAREX.GameDataMgr.arenaData.maxRank)
             {
                 view.UpHightRank_sp.gameObject.SetActive(true);
-                view.UpHightRank_txt.text = "+" + (GameDataMgr.arenaData.maxRank - GameDataMgr.arenaData.challengerRank);
+                view.UpHightRank_txt.text = "+" + (ALDAREX.GameDataMgr.arenaData.maxRank - ALDAREX.GameDataMgr.arenaData.challengerRank);
             }
             else
             {
@@ -474,24 +472,24 @@ public class ArenaResultFaceMdt : MediatorBase<ArenaResultFaceView>
             }
             view.ShareBtn_sp.transform.localScale = Vector3.one;
 
-            view.player01_lose_txt.text = GameDataMgr.playerData.Name;
+            view.player01_lose_txt.text = ALDAREX.GameDataMgr.playerData.Name;
             view.player01_win_txt.text = string.Empty;
-            view.player02_lose_txt.text = GameDataMgr.playerData.currentOtherPlayer.name;
+            view.player02_lose_txt.text = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.name;
             view.player02_txt.text = string.Empty;
         }
         
-        if (GameDataMgr.arenaData.arenaWinData != null)
+        if (ALDAREX.GameDataMgr.arenaData.arenaWinData != null)
         {
-            view.EXPLabel_txt.text = GameDataMgr.arenaData.arenaWinData.addExp.ToString();
-            view.CoinsLabel_txt.text = GameDataMgr.arenaData.arenaWinData.addCopper.ToString();
-            view.ShenWangLabel_txt.text = GameDataMgr.arenaData.arenaWinData.addHonor.ToString();
+            view.EXPLabel_txt.text = ALDAREX.GameDataMgr.arenaData.arenaWinData.addExp.ToString();
+            view.CoinsLabel_txt.text = ALDAREX.GameDataMgr.arenaData.arenaWinData.addCopper.ToString();
+            view.ShenWangLabel_txt.text = ALDAREX.GameDataMgr.arenaData.arenaWinData.addHonor.ToString();
         }
 
-        view.LvLabel_txt.text = JSUtil.FormatUIString(8, GameDataMgr.playerData.Level);
+        view.LvLabel_txt.text = JSUtil.FormatUIString(8, ALDAREX.GameDataMgr.playerData.Level);
         // UpExp of zero fills the bar; the percentage below still divides by UpExp, guarded only
         // by the level being below MaxLevel, and shows empty text at max level.
-        view.ExpBar_sp.fillAmount = GameDataMgr.playerData.UpExp == 0 ? 1 : GameDataMgr.playerData.Exp / GameDataMgr.playerData.UpExp;
-        view.Lv_Exp_txt.text = GameDataMgr.playerData.Level < GameDataMgr.playerData.MaxLevel ? Mathf.RoundToInt((GameDataMgr.playerData.Exp / GameDataMgr.playerData.UpExp) * 100) + "%" : "";
+        view.ExpBar_sp.fillAmount = ALDAREX.GameDataMgr.playerData.UpExp == 0 ? 1 : ALDAREX.GameDataMgr.playerData.Exp / ALDAREX.GameDataMgr.playerData.UpExp;
+        view.Lv_Exp_txt.text = ALDAREX.GameDataMgr.playerData.Level < ALDAREX.GameDataMgr.playerData.MaxLevel ? Mathf.RoundToInt((ALDAREX.GameDataMgr.playerData.Exp / ALDAREX.GameDataMgr.playerData.UpExp) * 100) + "%" : "";
     }
 
     void OnClick_ShareBtn(GameObject obj) 
@@ -504,10 +502,10 @@ public class ArenaResultFaceMdt : MediatorBase<ArenaResultFaceView>
         }
         // Chat content type 9 carries the type and both names, joined by the $@& separator.
         string str =
-            GameDataMgr.liaoTianData.GetJumpChatContent(9,
-                EString.EFormat("{0}$@&{1}$@&{2}", 9, GameDataMgr.playerData.Name, GameDataMgr.playerData.currentOtherPlayer.name));
+            ALDAREX.GameDataMgr.liaoTianData.GetJumpChatContent(9,
+                EString.EFormat("{0}$@&{1}$@&{2}", 9, ALDAREX.GameDataMgr.playerData.Name, ALDAREX.GameDataMgr.playerData.currentOtherPlayer.name));
 
-        MsgArena.Instance.Req11157(str, GameDataMgr.playerData.currentOtherPlayer.videoId);
+        MsgArena.Instance.Req11157(str, ALDAREX.GameDataMgr.playerData.currentOtherPlayer.videoId);
         isShare = false;
         delayCallIds.Add(BehaviourUtil.DelayCall(15, ()=>
         {
@@ -517,11 +515,11 @@ public class ArenaResultFaceMdt : MediatorBase<ArenaResultFaceView>
 
     void OnClick_TatisticsBtn(GameObject obj) 
     {
-        FaceCenter.OpenHurtInfoFace(new object[]{this.isWin});
+        ALDAREX.FaceCenter.OpenHurtInfoFace(new object[]{this.isWin});
     }
 
     void OnClick_BackBtn(GameObject obj) 
     {
-        LevelMgr.ExitCheckPoint(false);
+        ALDAREX.LevelMgr.ExitCheckPoint(false);
     }
 }

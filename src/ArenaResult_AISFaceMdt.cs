@@ -1,8 +1,7 @@
-using Expand;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using DRARIRO;
+using ZMG;
 
 /// <summary>
 /// Arena result panel: shows win or lose, then on a win asks for three chest rewards and lets the

@@ -1,4 +1,5 @@
 using UnityEngine;
+using ZMG;
 
 /// <summary>
 /// Arena leaderboard row: rank badge, level, name, power and up to four team icons, which show hero

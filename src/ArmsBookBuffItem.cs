@@ -1,7 +1,5 @@
 using UnityEngine;
 using UI;
-using JSTable;
-using ZhuMuGuaJiSanGuo;
 
 /// <summary>
 /// One buff row, whose marker is lit once the book being trained reaches the buff's level.

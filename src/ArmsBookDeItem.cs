@@ -1,8 +1,6 @@
-using Expand;
 using UI;
 using UnityEngine;
 using DRARIRO;
-using ALDAREX;
 
 /// <summary>
 /// List entry for picking weapon books to break down; a pick is recorded by writing the unit ID
@@ -52,23 +50,23 @@ public class ArmsBookDeItem:ItemBase
             iconItem.GoodsIcon.SetTipsFace(false);
         });
 
-        PropUnit pu = GameDataMgr.propData.GetPropUnitInCfg((uint)unit.ItemID);
+        PropUnit pu = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)unit.ItemID);
         // The name is coloured with the colour of the prop config entry for the book's item ID, so
         // that entry has to exist.
         labelName.text = JSUtil.FormatUIString(500282, pu.TxtColor, unit.ArmsBookName);
         labelLv.text = JSUtil.FormatUIString(5305, ut.ArmsBooklv);
         labelAdvance.text = ut.ArmsBookStar.ToString();
 
-        for (int i = 0; i < GameDataMgr.recoveryData.CurSelectArmsBookDeIDList.Length; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.recoveryData.CurSelectArmsBookDeIDList.Length; i++)
         {
-            if (unit.ID == GameDataMgr.recoveryData.CurSelectArmsBookDeIDList[i])
+            if (unit.ID == ALDAREX.GameDataMgr.recoveryData.CurSelectArmsBookDeIDList[i])
             {
                 UpdateSeleteState(true);
             }
         }
         // Refreshed on every bind so the count shown on the select screen follows the shared
         // array.
-        FaceCenter.recoverySelectMdt.RefreshEquipNum();
+        ALDAREX.FaceCenter.recoverySelectMdt.RefreshEquipNum();
     }
 
     public void UpdateSeleteState(bool isSelete)
@@ -89,11 +87,11 @@ public class ArmsBookDeItem:ItemBase
 
         if (isSelect)
         {
-            for (int i = 0; i < GameDataMgr.recoveryData.CurSelectArmsBookDeIDList.Length; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.recoveryData.CurSelectArmsBookDeIDList.Length; i++)
             {
-                if (string.IsNullOrEmpty(GameDataMgr.recoveryData.CurSelectArmsBookDeIDList[i]))
+                if (string.IsNullOrEmpty(ALDAREX.GameDataMgr.recoveryData.CurSelectArmsBookDeIDList[i]))
                 {
-                    GameDataMgr.recoveryData.CurSelectArmsBookDeIDList[i] = unit.ID;
+                    ALDAREX.GameDataMgr.recoveryData.CurSelectArmsBookDeIDList[i] = unit.ID;
                     break;
                 }
             }
@@ -102,16 +100,16 @@ public class ArmsBookDeItem:ItemBase
         {
             // Clears every slot holding this ID, so a duplicate ID in the array is removed in one
             // click.
-            for (int i = 0; i < GameDataMgr.recoveryData.CurSelectArmsBookDeIDList.Length; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.recoveryData.CurSelectArmsBookDeIDList.Length; i++)
             {
-                if (unit.ID == GameDataMgr.recoveryData.CurSelectArmsBookDeIDList[i])
+                if (unit.ID == ALDAREX.GameDataMgr.recoveryData.CurSelectArmsBookDeIDList[i])
                 {
-                    GameDataMgr.recoveryData.CurSelectArmsBookDeIDList[i] = "";
+                    ALDAREX.GameDataMgr.recoveryData.CurSelectArmsBookDeIDList[i] = "";
                 }
             }
         }
 
-        FaceCenter.recoverySelectMdt.RefreshEquipNum();
+        ALDAREX.FaceCenter.recoverySelectMdt.RefreshEquipNum();
     }
 
     public override void OnDestroy()

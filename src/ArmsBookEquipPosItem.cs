@@ -1,8 +1,5 @@
 using UnityEngine;
 using UI;
-using JSTable;
-using ZhuMuGuaJiSanGuo;
-using DataTable;
 
 /// <summary>
 /// One equip slot for a manual on a hero.

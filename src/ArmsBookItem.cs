@@ -1,7 +1,5 @@
 using UnityEngine;
 using UI;
-using JSTable;
-using ZhuMuGuaJiSanGuo;
 
 /// <summary>
 /// One row in the manual list: name, level, star dots, icon and a selection marker.

@@ -1,8 +1,6 @@
-using Expand;
 using UI;
 using UnityEngine;
 using DRARIRO;
-using ALDAREX;
 
 /// <summary>
 /// List entry for choosing the single weapon book to return; picking stores one ID and closes the
@@ -53,8 +51,8 @@ public class ArmsBookReItem:ItemBase
     void OnClickSeleteBtn(GameObject go)
     {
         // Overwrites any earlier choice; only one book is held.
-        GameDataMgr.recoveryData.CurSelectArmsBookReID = unit.ID;
-        FaceCenter.CloseRecoverySelectFace();
+        ALDAREX.GameDataMgr.recoveryData.CurSelectArmsBookReID = unit.ID;
+        ALDAREX.FaceCenter.CloseRecoverySelectFace();
     }
 
     public override void OnDestroy()

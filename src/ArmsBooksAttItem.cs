@@ -1,7 +1,5 @@
 using UnityEngine;
 using UI;
-using JSTable;
-using ZhuMuGuaJiSanGuo;
 
 /// <summary>
 /// Shows current and next-level values for one attribute of a manual.

@@ -1,7 +1,5 @@
 using UnityEngine;
 using UI;
-using JSTable;
-using ZhuMuGuaJiSanGuo;
 
 /// <summary>
 /// One manual in the pack, marked when it is the book being trained.

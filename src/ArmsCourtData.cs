@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ZMDP;
 using UnityEngine;
-using FlatBuffers;
-using gprotoMessage;
-using SXB;
 
 public class ArmsCourtData
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using System.Linq;
 using CEvent;
-using ALDAREX;
 using ZMG;
 
 public class ArmsCourtFaceMdt : UI.MediatorBase<ArmsCourtView>
@@ -39,7 +38,7 @@ public class ArmsCourtFaceMdt : UI.MediatorBase<ArmsCourtView>
 
     public override void OnInit()
     {
-        data = GameDataMgr.armsCourtData;
+        data = ALDAREX.GameDataMgr.armsCourtData;
         resHerogo = Ixlarel.Asset.AssetMgr.GetLoadedAsset<GameObject>("UI/ArmsCourtUI/TeamUIHeroIcon.prefab");
 
         UIEventListener.Get(view.EquipCloseBtn_sp.gameObject).onClick = OnClickEquipClose;
@@ -205,9 +204,9 @@ public class ArmsCourtFaceMdt : UI.MediatorBase<ArmsCourtView>
     /// </summary>
     private void UpdataMainData()
     {
-        packArmsBookList = data.ReturnPackArmsBook(GameDataMgr.heroData.CurSeleteHeroId);
+        packArmsBookList = data.ReturnPackArmsBook(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         data.SortRuleUpdata(packArmsBookList);
-        heroUnit = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+        heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
     }
 
     /// <summary>
@@ -415,7 +414,7 @@ public class ArmsCourtFaceMdt : UI.MediatorBase<ArmsCourtView>
             if (fight.heroID > 0)
             {
                 icon.UnLockSlot();
-                icon.UpdateView(GameDataMgr.heroData.GetHeroUnit((uint)fight.heroID), true);
+                icon.UpdateView(ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)fight.heroID), true);
             }
             else
             {
@@ -576,12 +575,12 @@ public class ArmsCourtFaceMdt : UI.MediatorBase<ArmsCourtView>
         if (heroId == 0)
         {
             //打开动态上阵界面
-            FaceCenter.OpenTeamSelectFace(icon.GetSlotPage());
+            ALDAREX.FaceCenter.OpenTeamSelectFace(icon.GetSlotPage());
             return;
         }
 
 
-        GameDataMgr.heroData.CurSeleteHeroId = heroId;
+        ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = heroId;
         data.nowEquipPos = EquipPosEnum.ordinary01;
 
         view.iconBGPit_go.transform.position = go.transform.position;
@@ -701,7 +700,7 @@ public class ArmsCourtFaceMdt : UI.MediatorBase<ArmsCourtView>
     {
         // A hero taking part in the peak trial cannot change books; the same check guards equip
         // and one-key uninstall.
-        if (GameDataMgr.peakTrialData.IsBattlePeakTrial((int)heroUnit.id))
+        if (ALDAREX.GameDataMgr.peakTrialData.IsBattlePeakTrial((int)heroUnit.id))
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.FTF, 0, JSUtil.FormatUIString(500262));
             return;//是否处于出战状态
@@ -721,7 +720,7 @@ public class ArmsCourtFaceMdt : UI.MediatorBase<ArmsCourtView>
     /// </summary>
     private void OnClickEquipArmsBook(GameObject go)
     {
-        if (GameDataMgr.peakTrialData.IsBattlePeakTrial((int)heroUnit.id))
+        if (ALDAREX.GameDataMgr.peakTrialData.IsBattlePeakTrial((int)heroUnit.id))
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.FTF, 0, JSUtil.FormatUIString(500262));
             return;//是否处于出战状态
@@ -741,7 +740,7 @@ public class ArmsCourtFaceMdt : UI.MediatorBase<ArmsCourtView>
     /// </summary>
     private void OnClickOneKeyUninstall(GameObject go)
     {
-        if (GameDataMgr.peakTrialData.IsBattlePeakTrial((int)heroUnit.id))
+        if (ALDAREX.GameDataMgr.peakTrialData.IsBattlePeakTrial((int)heroUnit.id))
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.FTF, 0, JSUtil.FormatUIString(500262));
             return;//是否处于出战状态
@@ -805,12 +804,12 @@ public class ArmsCourtFaceMdt : UI.MediatorBase<ArmsCourtView>
     private void OnClickTrainEquip(GameObject go)
     {
         data.nowTrainArmsBookUnit = data.nowEquipArmsBookUnit;
-        FaceCenter.OpenArmsCourtTrainFace();
+        ALDAREX.FaceCenter.OpenArmsCourtTrainFace();
     }
     private void OnClickTrainBack(GameObject go)
     {
         data.nowTrainArmsBookUnit = data.nowPackArmsBookUnit;
-        FaceCenter.OpenArmsCourtTrainFace();
+        ALDAREX.FaceCenter.OpenArmsCourtTrainFace();
     }
 
 

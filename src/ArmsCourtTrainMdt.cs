@@ -1,8 +1,8 @@
-using ALDAREX;
 using System.Collections.Generic;
 using UnityEngine;
 using Ixlarel.Asset;
 using CEvent;
+using ZMG;
 
 /// <summary>
 /// Mediator for the training screen: one tab levels up the selected book, the other advances it,
@@ -54,7 +54,7 @@ public class ArmsCourtTrainMdt : UI.MediatorBase<ArmsCourtTrainView>
     //mediator回调
     public override void OnInit()
     {
-        data = GameDataMgr.armsCourtData;
+        data = ALDAREX.GameDataMgr.armsCourtData;
         // Set here for the async prefab callbacks that read unit; OnOpen sets it again because the
         // selection can change while the screen is closed.
         unit = data.nowTrainArmsBookUnit;
@@ -169,9 +169,9 @@ public class ArmsCourtTrainMdt : UI.MediatorBase<ArmsCourtTrainView>
         // level 4 gives 12005. At max level the current config stands in, so the slots still have
         // data.
         JSCDepositaryExpCfg nextCfg = unit.IsMaxLevel ? nowCfg : CfgMgr.Instance.GetDepositaryExpCfg((int)(unit.depositaryExpCfgID * 1000 + (long)unit.ArmsBooklv + 1));
-        isLvPropFull01 = GameDataMgr.propData.IshavePropByNum((uint)nextCfg.lvMaterial1, nextCfg.lvMaterialNum1);
-        isLvPropFull02 = GameDataMgr.propData.IshavePropByNum((uint)nextCfg.lvMaterial2, nextCfg.lvMaterialNum2);
-        isLvPropFull03 = GameDataMgr.propData.IshavePropByNum((uint)nextCfg.lvMaterial3, nextCfg.lvMaterialNum3);
+        isLvPropFull01 = ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)nextCfg.lvMaterial1, nextCfg.lvMaterialNum1);
+        isLvPropFull02 = ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)nextCfg.lvMaterial2, nextCfg.lvMaterialNum2);
+        isLvPropFull03 = ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)nextCfg.lvMaterial3, nextCfg.lvMaterialNum3);
 
         SetItem(nextCfg.lvMaterial1, nextCfg.lvMaterialNum1, view.Sprite_item1_sp, view.Label_Item1Num_txt, unit.IsMaxLevel, isLvPropFull01);
         SetItem(nextCfg.lvMaterial2, nextCfg.lvMaterialNum2, view.Sprite_item2_sp, view.Label_Item2Num_txt, unit.IsMaxLevel, isLvPropFull02);
@@ -199,8 +199,8 @@ public class ArmsCourtTrainMdt : UI.MediatorBase<ArmsCourtTrainView>
         // the prop store.
         int canAdvaceNum = data.ReturnCanAdvaceArms(unit.ItemID, unit.ID).Count;
         isAdPropFull01 = canAdvaceNum >= nextCfg.lvMaterialNum1;
-        isAdPropFull02 = GameDataMgr.propData.IshavePropByNum((uint)nextCfg.lvMaterial2, nextCfg.lvMaterialNum2);
-        isAdPropFull03 = GameDataMgr.propData.IshavePropByNum((uint)nextCfg.lvMaterial3, nextCfg.lvMaterialNum3);
+        isAdPropFull02 = ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)nextCfg.lvMaterial2, nextCfg.lvMaterialNum2);
+        isAdPropFull03 = ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)nextCfg.lvMaterial3, nextCfg.lvMaterialNum3);
 
         SetItem(nextCfg.lvMaterial1, nextCfg.lvMaterialNum1, view.Sprite_item1_sp, view.Label_Item1Num_txt, unit.IsMaxAdvance, isAdPropFull01);
         SetItem(nextCfg.lvMaterial2, nextCfg.lvMaterialNum2, view.Sprite_item2_sp, view.Label_Item2Num_txt, unit.IsMaxAdvance, isAdPropFull02);
@@ -361,7 +361,7 @@ public class ArmsCourtTrainMdt : UI.MediatorBase<ArmsCourtTrainView>
     }
     void OnClickClose(GameObject go)
     {
-        FaceCenter.CloseArmsCourtTrainFace();
+        ALDAREX.FaceCenter.CloseArmsCourtTrainFace();
     }
     void OnClickTrain(GameObject go)
     {

@@ -1,8 +1,7 @@
 using UnityEngine;
 using UI;
 using CEvent;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 using UnityEngine.SceneManagement;
 
 /// <summary>
@@ -79,7 +78,7 @@ public class AutoBtnItem :PanelBase
 		{
 			// The skill button is shown only in auto mode and only once one of the two guide
 			// groups is active.
-			autoSkillBtnItem.SetShow(GameMgr.instance.isAuto && (GameDataMgr.guideData.IsActivedGuideGroup(999995u) || GameDataMgr.guideData.IsActivedGuideGroup(9998u)));
+			autoSkillBtnItem.SetShow(GameMgr.instance.isAuto && (ALDAREX.GameDataMgr.guideData.IsActivedGuideGroup(999995u) || ALDAREX.GameDataMgr.guideData.IsActivedGuideGroup(9998u)));
 		}
 	}
 

@@ -3,9 +3,7 @@
  */
 using UnityEngine;
 using System.Collections.Generic;
-using ZR.Util;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Confirmation panel listing the items to be auto-bought and their summed price.
@@ -34,7 +32,7 @@ public class AutoShopFaceMdt : UI.MediatorBase<AutoShopFaceView>
 
     public override void OnOpen()
     {
-        autoShopList = GameDataMgr.propData.GetAutoShopProp();
+        autoShopList = ALDAREX.GameDataMgr.propData.GetAutoShopProp();
         for (int i = 0; i < view.IconArr.Length; i++)
         {
             if (i < autoShopList.Count)
@@ -124,11 +122,11 @@ public class AutoShopFaceMdt : UI.MediatorBase<AutoShopFaceView>
     {
         // Sends the list to the server before closing, because OnClose clears the list.
         MsgShop.Instance.ReqAutoShopList(autoShopList);
-        FaceCenter.CloseAutoShopFace();
+        ALDAREX.FaceCenter.CloseAutoShopFace();
         ZMG.SoundMgr.PlaySound(237);
     }
     void OnBackClick(GameObject go)
     {
-        FaceCenter.CloseAutoShopFace();
+        ALDAREX.FaceCenter.CloseAutoShopFace();
     }
 }

@@ -1,8 +1,7 @@
 using UnityEngine;
 using UI;
 using CEvent;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Auto-skill toggle. The on/off choice is saved to the player's system settings and is restored
@@ -42,7 +41,7 @@ public class AutoSkillBtnItem : PanelBase
 			// The old trail is cleared first, so a stale streak from the last time the button was
 			// shown does not appear.
 			ClearEff();
-			if (GameDataMgr.playerData.isGameAutoSkill)
+			if (ALDAREX.GameDataMgr.playerData.isGameAutoSkill)
 			{
 				mTransform.gameObject.SetActive(true);
 				// If auto-skill was saved as on, this toggles it on, assuming
@@ -67,7 +66,7 @@ public class AutoSkillBtnItem : PanelBase
 		AutoSkillEffRefresh(GameMgr.instance.isAutoSkill);
 
 		// Stored as 1 or 0 under game_auto_skill.
-		GameDataMgr.playerData.WriteSystemSetData(GameSystermType.game_auto_skill, GameMgr.instance.isAutoSkill ? 1 : 0);
+		ALDAREX.GameDataMgr.playerData.WriteSystemSetData(GameSystermType.game_auto_skill, GameMgr.instance.isAutoSkill ? 1 : 0);
 	}
 
 

@@ -1,6 +1,7 @@
 using System;
 using UI;
 using UnityEngine;
+using ZMG;
 
 /// <summary>
 /// One row in the bag list: shows a prop's icon, name, count and description, and dispatches a use

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using CEvent;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Reward chest in the faction activity display; it unlocks once the faction's activity value
@@ -61,13 +60,13 @@ public class BaoXiangItem : ItemBase
 		this.baoXiang_txt.text = string.Concat(this.huoYueZhi);
 		// The activity value is widened to long for the comparison with the int threshold; equal
 		// values count as unlocked.
-		this.state = (((long)(ulong)GameDataMgr.shiLiData.jiBaiXingXi.activeValue >= this.huoYueZhi) ? REWARD_BOX_STATE.RBS_UNLOCK : REWARD_BOX_STATE.RBS_LOCK);
+		this.state = (((long)(ulong)ALDAREX.GameDataMgr.shiLiData.jiBaiXingXi.activeValue >= this.huoYueZhi) ? REWARD_BOX_STATE.RBS_UNLOCK : REWARD_BOX_STATE.RBS_LOCK);
 		this.RefreshPanel(null);
 	}
 
 	public void RefreshPanel(ZEvent ev)
 	{
-		RewardBoxUnit rewardBoxUnit = GameDataMgr.boxRewardData.GetRewardBoxUnit(this.ID);
+		RewardBoxUnit rewardBoxUnit = ALDAREX.GameDataMgr.boxRewardData.GetRewardBoxUnit(this.ID);
 		UIEventListener.Get(this.mTransform.gameObject).onClick = new Action<GameObject>(this.LookBoxReward);
 		// A count of zero shows the closed chest; any count above zero shows the open chest.
 		if (rewardBoxUnit.count <= 0u)
@@ -88,12 +87,12 @@ public class BaoXiangItem : ItemBase
 		string curProgress = EString.EFormat("{0}{1}/{2}", new object[]
 		{
 			JSUtil.FormatUIString(2111, new object[0]),
-			GameDataMgr.shiLiData.jiBaiXingXi.activeValue,
+			ALDAREX.GameDataMgr.shiLiData.jiBaiXingXi.activeValue,
 			this.huoYueZhi
 		});
 		// Passes the locked or unlocked state to the reward data before the reward window is
 		// opened.
-		GameDataMgr.boxRewardData.RefreshRewardBoxState(this.ID, this.state);
-		FaceCenter.OpenBoxRewardsFace(this.ID, curProgress, 0u, 0u, false);
+		ALDAREX.GameDataMgr.boxRewardData.RefreshRewardBoxState(this.ID, this.state);
+		ALDAREX.FaceCenter.OpenBoxRewardsFace(this.ID, curProgress, 0u, 0u, false);
 	}
 }

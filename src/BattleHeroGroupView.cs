@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// One lineup group with a power label, skill and content text, and seven fixed hero slots.
@@ -38,10 +37,10 @@ public class BattleHeroGroupView
 			this.heroUnit = heroUnit;
 			// Lock state comes from the slot location. A locked slot shows its unlock text and
 			// ignores heroUnit.
-			isLock = !GameDataMgr.arenaInterServiceData.IsOpenLocation(location);
+			isLock = !ALDAREX.GameDataMgr.arenaInterServiceData.IsOpenLocation(location);
 			if (isLock)
 			{
-				lable.text = GameDataMgr.arenaInterServiceData.GetNoOpenContent(location);
+				lable.text = ALDAREX.GameDataMgr.arenaInterServiceData.GetNoOpenContent(location);
 				heroIcon.mTransform.gameObject.SetActive(false);
 				lock_sp.spriteName = "weikaifangkuangjia";
 				// lock_sp is not reactivated on this path. It stays in whatever state it was left.

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using CEvent;
 using Ixlarel.Asset;
 using UI;
-using UI.PropItemWithHeadPortrait;
 using UnityEngine;
-using ALDAREX;
 
 public class BattleInfoFaceMdt : MediatorBase<BattleInfoFaceView>
 {
@@ -26,7 +24,7 @@ public class BattleInfoFaceMdt : MediatorBase<BattleInfoFaceView>
     public override void OnClose()
     {
         // The title screen is hidden while this screen is open and shown again on close.
-        FaceCenter.ShowTileFace(true);
+        ALDAREX.FaceCenter.ShowTileFace(true);
         ZEventCenter.RemoveEventListener("GET_REPLAYDATA", GetReplayData);
         ClearItems();
     }
@@ -37,7 +35,7 @@ public class BattleInfoFaceMdt : MediatorBase<BattleInfoFaceView>
 
     public override void OnOpen()
     {
-        FaceCenter.ShowTileFace(false);
+        ALDAREX.FaceCenter.ShowTileFace(false);
         view.BattleGridScrollView_pn.depth = view.depth + 1;
         // The handler is added with +=, so each open adds one more click handler to the same
         // button.
@@ -45,7 +43,7 @@ public class BattleInfoFaceMdt : MediatorBase<BattleInfoFaceView>
         ZEventCenter.AddEventListener("GET_REPLAYDATA", GetReplayData);
         SetData();
         // Opening the screen marks the battle log as read.
-        GameDataMgr.arenaData.isNewBattleLog = false;
+        ALDAREX.GameDataMgr.arenaData.isNewBattleLog = false;
     }
 
     public override int needPanelNum
@@ -62,7 +60,7 @@ public class BattleInfoFaceMdt : MediatorBase<BattleInfoFaceView>
 
     public void SetData()
     {
-        List<BattleLog> datas = GameDataMgr.arenaData.battleLogList;
+        List<BattleLog> datas = ALDAREX.GameDataMgr.arenaData.battleLogList;
         // With no log yet, the list stays empty.
         if (datas == null)
         {
@@ -100,6 +98,6 @@ public class BattleInfoFaceMdt : MediatorBase<BattleInfoFaceView>
 
     private void OnClick_Close(GameObject go)
     {
-        FaceCenter.CloseBattleInfoFace();
+        ALDAREX.FaceCenter.CloseBattleInfoFace();
     }
 }

@@ -2,8 +2,7 @@ using UnityEngine;
 
 using SharpKit.JavaScript;
 using UI;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 [JsType(JsMode.Clr, "~/Assets/Scripts/JavaScript/SharpKitGeneratedFiles.javascript")]
 [ExecuteInEditMode]
@@ -117,7 +116,7 @@ public class BattleItem : ItemBase
     {
         // The listener removes itself so that one response opens the team view only once.
         CEvent.ZEventCenter.RemoveEventListener("GET_OTHEE_PLAYER_DATA", GetOtherPlayerDataBack);
-        FaceCenter.OpenTeamFace(battleLog.rivalID, false);
+        ALDAREX.FaceCenter.OpenTeamFace(battleLog.rivalID, false);
     }
 
     void OnCheckInfo(GameObject go)
@@ -131,7 +130,7 @@ public class BattleItem : ItemBase
         if (CanPlayREC)
         {
             // Sets where to return after the replay, before the request is sent.
-            GameDataMgr.levelData.ExitToPanelID = PanelID.ArenaFace;
+            ALDAREX.GameDataMgr.levelData.ExitToPanelID = PanelID.ArenaFace;
             MsgArena.Instance.ReqGetReplayData(battleLog.videoID);
             CanPlayREC = false;
         }

@@ -2,7 +2,6 @@ using System;
 using UI;
 using CEvent;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// One emoji button in the emoji picker; clicking it sends that emoji's character string to the
@@ -41,7 +40,7 @@ public class BiaoQingItem : ItemBase
         string chat = go.gameObject.name;
         // Only world, union, camp and cross chat dispatch the push event; private and GVE chat
         // skip it, and any other tab sends nothing.
-        switch (GameDataMgr.liaoTianData.uiTogType)
+        switch (ALDAREX.GameDataMgr.liaoTianData.uiTogType)
         {
             case ChatType.World: 
                 //世界聊天
@@ -50,7 +49,7 @@ public class BiaoQingItem : ItemBase
                 break;
             case ChatType.privateChat:
                 //私聊
-                MsgLiaoTian.Instance.ReqPrivateChat((uint)GameDataMgr.liaoTianData.sendID, chat, 0, "", 0, "");
+                MsgLiaoTian.Instance.ReqPrivateChat((uint)ALDAREX.GameDataMgr.liaoTianData.sendID, chat, 0, "", 0, "");
                 break;
             case ChatType.Union: 
                 //公会聊天
@@ -74,7 +73,7 @@ public class BiaoQingItem : ItemBase
         }
         // Dispatched and the picker closed whatever the tab, even when no request went out.
         ZEventCenter.DispatchEvent(new ZEvent("EV_LIAOTIAN_FASONGBIAOQING"));
-        FaceCenter.CloseLiaoTianBiaoQing();
+        ALDAREX.FaceCenter.CloseLiaoTianBiaoQing();
     }
 
     public void iconClear()

@@ -1,4 +1,3 @@
-using ALDAREX;
 using UnityEngine;
 using Ixlarel.Asset;
 
@@ -56,7 +55,7 @@ public class BiaocheArmsBookFaceMdt : UI.MediatorBase<BiaocheArmsBookUIPanel>
     //关闭
     private void OnClickClose(GameObject go)
     {
-        FaceCenter.CloseBiaocheArmsBookFace();
+        ALDAREX.FaceCenter.CloseBiaocheArmsBookFace();
     }
 
     public override void OnClose()

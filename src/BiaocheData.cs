@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using System;
-using ALDAREX;
 
 /// <summary>
 /// Per-frame data holder for escort carts: counters come from pushes, the robbable cart list from a
@@ -130,7 +129,7 @@ public class BiaocheData : IZUpdate
         // they never enter the robbable list; this changes the caller's array.
         for (int i = 0; i < data.cartList.Length; i++)
         {
-            if (data.cartList[i].ownerID == GameDataMgr.playerData.ID)
+            if (data.cartList[i].ownerID == ALDAREX.GameDataMgr.playerData.ID)
             {
                 data.cartList[i] = null;
                 continue;
@@ -179,7 +178,7 @@ public class BiaocheData : IZUpdate
             cur = MAX_WITHSCREEN_NUM;
         }
         else { cur = biaocheList.Count; }
-        if (GameDataMgr.playerData.UnionID == 0)
+        if (ALDAREX.GameDataMgr.playerData.UnionID == 0)
         {
             for (int i = 0; i < cur; i++)
             {
@@ -192,7 +191,7 @@ public class BiaocheData : IZUpdate
         // others plus the first 2 union carts.
         for (int i = 0; i < biaocheList.Count; i++)
         {
-            if (biaocheList[i].unionName != GameDataMgr.playerData.UnionName)
+            if (biaocheList[i].unionName != ALDAREX.GameDataMgr.playerData.UnionName)
             {
                 other.Add(biaocheList[i]);
             }
@@ -231,7 +230,7 @@ public class BiaocheData : IZUpdate
     {
         if (isHide)
         {
-            if (GameDataMgr.playerData.UnionID == 0)
+            if (ALDAREX.GameDataMgr.playerData.UnionID == 0)
             {
                 return biaocheList;
             }
@@ -239,7 +238,7 @@ public class BiaocheData : IZUpdate
             biaocheUnitList = new List<BiaocheUnit>();
             for (int i = 0; i < biaocheList.Count; i++)
             {
-                if (biaocheList[i].unionName != GameDataMgr.playerData.UnionName)
+                if (biaocheList[i].unionName != ALDAREX.GameDataMgr.playerData.UnionName)
                 {
                     biaocheUnitList.Add(biaocheList[i]);
                 }
@@ -292,7 +291,7 @@ public class BiaocheData : IZUpdate
     {
         // Double rewards apply from 12:00 up to 14:00 and from 18:00 up to 20:00 by server hour,
         // with both end hours excluded.
-        var n = DRARIRO.TimeMgr.serverTime;
+        var n = ZMG.TimeMgr.serverTime;
         int h = JSDateUtil.GetHour(n);
         if ((h >= 12 && h < 14) || (h >= 18 && h < 20))
         {
@@ -307,7 +306,7 @@ public class BiaocheData : IZUpdate
     /// </summary>
     public int GetCurDoubleTimeRange()
     {
-        var n = DRARIRO.TimeMgr.serverTime;
+        var n = ZMG.TimeMgr.serverTime;
         int h = JSDateUtil.GetHour(n);
         if (h < 12)
         {
@@ -322,7 +321,7 @@ public class BiaocheData : IZUpdate
 
     public bool CanTransportBiaoche()
     {
-        if (!GameDataMgr.functionData.IsOpenFunction(109))
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction(109))
         {
             return false;
         }
@@ -342,20 +341,20 @@ public class BiaocheData : IZUpdate
     {
         // Returns false whenever escorts are short and instead opens either the VIP dialog, once
         // the VIP purchase cap is reached, or the buy dialog priced by the current purchase count.
-        if (GameDataMgr.biaocheData.ConveyTimes < times)
+        if (ALDAREX.GameDataMgr.biaocheData.ConveyTimes < times)
         {
-            int buyTimes = (int)GameDataMgr.biaocheData.BuyConveyTimes;
-            VipUnit vipUnit = GameDataMgr.vipData.GetVipUnit();
+            int buyTimes = (int)ALDAREX.GameDataMgr.biaocheData.BuyConveyTimes;
+            VipUnit vipUnit = ALDAREX.GameDataMgr.vipData.GetVipUnit();
             if (buyTimes >= vipUnit.cfg.escort_buy_times)
             {
-                FaceCenter.OpenDialogFace(JSUtil.FormatUIString(4949), DialogType.None, new Action[] { OnSureTOVipPanel }, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
+                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(4949), DialogType.None, new Action[] { OnSureTOVipPanel }, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
                 return false;
             }
             else
             {
                 // The purchase count indexes the cost array, so the config needs at least as many
                 // entries as the highest VIP escort_buy_times allows.
-                FaceCenter.OpenDialogFace(JSUtil.FormatUIString(4947, GameDataMgr.biaocheData.BUY_ESCORT_TIMES_COST[buyTimes]), DialogType.None, new Action[] { OnSureBuyEscortTimes }, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
+                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(4947, ALDAREX.GameDataMgr.biaocheData.BUY_ESCORT_TIMES_COST[buyTimes]), DialogType.None, new Action[] { OnSureBuyEscortTimes }, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
                  return false;
             }
         }
@@ -363,18 +362,18 @@ public class BiaocheData : IZUpdate
     }
     public bool IsFullRobTimes( uint times)
     {
-        if (GameDataMgr.biaocheData.RobTimes < times)
+        if (ALDAREX.GameDataMgr.biaocheData.RobTimes < times)
         {
-            int buyTimes = (int)GameDataMgr.biaocheData.BuyRobTimes;
-            VipUnit vipUnit = GameDataMgr.vipData.GetVipUnit();
+            int buyTimes = (int)ALDAREX.GameDataMgr.biaocheData.BuyRobTimes;
+            VipUnit vipUnit = ALDAREX.GameDataMgr.vipData.GetVipUnit();
             if (buyTimes >= vipUnit.cfg.escort_rob_times)
             {
-                FaceCenter.OpenDialogFace(JSUtil.FormatUIString(4949), DialogType.None, new Action[] { OnSureTOVipPanel }, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
+                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(4949), DialogType.None, new Action[] { OnSureTOVipPanel }, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
                 return false;
             }
             else
             {
-                FaceCenter.OpenDialogFace(JSUtil.FormatUIString(4948, GameDataMgr.biaocheData.BUY_ROB_TIMES_COST[buyTimes]), DialogType.None, new Action[] { OnSureBuyRobTimes }, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
+                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(4948, ALDAREX.GameDataMgr.biaocheData.BUY_ROB_TIMES_COST[buyTimes]), DialogType.None, new Action[] { OnSureBuyRobTimes }, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
                 return false;
             }
         }
@@ -383,16 +382,16 @@ public class BiaocheData : IZUpdate
 
     private void OnSureTOVipPanel()
     {
-        FaceCenter.OpenVipFace(1);
+        ALDAREX.FaceCenter.OpenVipFace(1);
     }
 
     private void OnSureBuyEscortTimes()
     {
         // The price is read again at confirm time from the current purchase count, and the request
         // is only sent if the player has enough gold.
-        int buyTimes = (int)GameDataMgr.biaocheData.BuyConveyTimes;
-        int costGold = GameDataMgr.biaocheData.BUY_ESCORT_TIMES_COST[buyTimes];
-        bool flag= GameDataMgr.playerData.IsGoldFulfil((uint)costGold);
+        int buyTimes = (int)ALDAREX.GameDataMgr.biaocheData.BuyConveyTimes;
+        int costGold = ALDAREX.GameDataMgr.biaocheData.BUY_ESCORT_TIMES_COST[buyTimes];
+        bool flag= ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)costGold);
         if (!flag)
         {
             return;
@@ -402,9 +401,9 @@ public class BiaocheData : IZUpdate
 
     private void OnSureBuyRobTimes()
     {
-        int buyTimes = (int)GameDataMgr.biaocheData.BuyRobTimes;
-        int costGold = GameDataMgr.biaocheData.BUY_ROB_TIMES_COST[buyTimes];
-        bool flag=GameDataMgr.playerData.IsGoldFulfil((uint)costGold);
+        int buyTimes = (int)ALDAREX.GameDataMgr.biaocheData.BuyRobTimes;
+        int costGold = ALDAREX.GameDataMgr.biaocheData.BUY_ROB_TIMES_COST[buyTimes];
+        bool flag=ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)costGold);
         if (!flag)
         {
             return;
@@ -419,7 +418,7 @@ public class BiaocheData : IZUpdate
         // start; type 0 from 20:00 targets 36*3600, which is noon of the next day; the rest, 12:00
         // to 14:00 and 18:00 to 20:00, is -1, meaning a window is open now.
         int type=0;
-        var n = DRARIRO.TimeMgr.serverTime;
+        var n = ZMG.TimeMgr.serverTime;
         int h = JSDateUtil.GetHour(n);
         if (h < 12)
         {
@@ -438,9 +437,9 @@ public class BiaocheData : IZUpdate
             type = -1;
         }
         
-        double hour = JSDateUtil.GetHour(DRARIRO.TimeMgr.serverTime);
-        double minu= JSDateUtil.GetMinute(DRARIRO.TimeMgr.serverTime);
-        double second= JSDateUtil.GetSecond(DRARIRO.TimeMgr.serverTime);
+        double hour = JSDateUtil.GetHour(ZMG.TimeMgr.serverTime);
+        double minu= JSDateUtil.GetMinute(ZMG.TimeMgr.serverTime);
+        double second= JSDateUtil.GetSecond(ZMG.TimeMgr.serverTime);
         double nowtime=hour*3600+minu*60+second;
         double time;
         switch (type)
@@ -463,19 +462,19 @@ public class BiaocheData : IZUpdate
         }
         // Start time is the server time plus the seconds left until the target. Example: at 10:00
         // nowtime is 36000, so the start is serverTime + 7200 for 12:00.
-        var starttime = DRARIRO.TimeMgr.serverTime + ((time - nowtime));
+        var starttime = ZMG.TimeMgr.serverTime + ((time - nowtime));
         if (time == -1)
         {
             // Events are only dispatched when the open state has to flip, so repeated reads do not
             // re-raise them.
-            if (!GameDataMgr.biaocheData.IsOpenCrossServer)
+            if (!ALDAREX.GameDataMgr.biaocheData.IsOpenCrossServer)
             {
                 CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_BIAOCHE_OPENCROSSSERVER", true));
             }
         }
         else
         {
-            if (GameDataMgr.biaocheData.IsOpenCrossServer)
+            if (ALDAREX.GameDataMgr.biaocheData.IsOpenCrossServer)
             {
                 CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_BIAOCHE_OPENCROSSSERVER", false));
             }

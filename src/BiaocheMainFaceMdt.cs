@@ -3,7 +3,7 @@ using UnityEngine;
 using CEvent;
 using System.Collections.Generic;
 using Ixlarel.Asset;
-using ALDAREX;
+using ZMG;
 
 public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
 {
@@ -103,7 +103,7 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
         {
             // When the cooldown has run out the button is re-enabled, which also hides this label
             // and stops further countdown.
-            if (GameDataMgr.biaocheData.UpdateFunctionTime <= 0)
+            if (ALDAREX.GameDataMgr.biaocheData.UpdateFunctionTime <= 0)
             {
                 SetUpdateBtnState(true);
                 return;
@@ -113,33 +113,33 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
             if (ZMG.TimeMgr.serverTime - curTime >= 1)
             {
                 curTime = ZMG.TimeMgr.serverTime;
-                GameDataMgr.biaocheData.UpdateFunctionTime--;
-                GameDataMgr.biaocheData.UpdateFunctionTime = Mathf.Max(GameDataMgr.biaocheData.UpdateFunctionTime, 0);
+                ALDAREX.GameDataMgr.biaocheData.UpdateFunctionTime--;
+                ALDAREX.GameDataMgr.biaocheData.UpdateFunctionTime = Mathf.Max(ALDAREX.GameDataMgr.biaocheData.UpdateFunctionTime, 0);
             }            
-            view.Label_updateTime_txt.text = EString.EFormat("{0}s", GameDataMgr.biaocheData.UpdateFunctionTime.ToString());
+            view.Label_updateTime_txt.text = EString.EFormat("{0}s", ALDAREX.GameDataMgr.biaocheData.UpdateFunctionTime.ToString());
         }
     }
 
     private void RefreshOwnBiaocheState()
     {        
-        if (GameDataMgr.biaocheData.OwnBiaocheUnit == null || GameDataMgr.biaocheData.OwnBiaocheUnit.timing <= 0)
+        if (ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit == null || ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit.timing <= 0)
         {
             view.Label_time_txt.text = "";
             view.Obj_slider_uis.value = 1f;
-            view.Obj_sliderKuaFu_uis.value = GameDataMgr.biaocheData.IsOpenCrossServer ? 1 : 0;
+            view.Obj_sliderKuaFu_uis.value = ALDAREX.GameDataMgr.biaocheData.IsOpenCrossServer ? 1 : 0;
             view.ButtonBenFu_Name_txt.text = JSUtil.FormatUIString(400035);
             view.ButtonKuaFu_Name_txt.text = JSUtil.FormatUIString(400036);
             SetStartCrossServerBiaoCheFlag(false);
         }
         else
         {
-            view.Label_time_txt.text = JSUtil.FormatUIString(4904, JSUtil.GetTime02((int)GameDataMgr.biaocheData.OwnBiaocheUnit.timing));
+            view.Label_time_txt.text = JSUtil.FormatUIString(4904, JSUtil.GetTime02((int)ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit.timing));
 
-            if (GameDataMgr.biaocheData.OwnBiaocheUnit.crossServer == 0)
+            if (ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit.crossServer == 0)
             {
                 // Progress along the local route: timing is seconds left and cfg.time is in
                 // minutes, so a 10-minute cart with 150 s left gives 1 - 150/10/60 = 0.75.
-                view.Obj_slider_uis.value = 1 - 1.0f * GameDataMgr.biaocheData.OwnBiaocheUnit.timing / GameDataMgr.biaocheData.OwnBiaocheUnit.cfg.time / 60;
+                view.Obj_slider_uis.value = 1 - 1.0f * ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit.timing / ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit.cfg.time / 60;
                 view.Obj_sliderKuaFu_uis.value = 0f;
                 view.ButtonBenFu_Name_txt.text = JSUtil.FormatUIString(400037);
             }
@@ -147,7 +147,7 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
             {
                 // Cross-server carts run for time plus time_add minutes; with 10 + 5 minutes and
                 // 450 s left the bar reads 1 - 450/15/60 = 0.5.
-                view.Obj_sliderKuaFu_uis.value = 1 - 1.0f * GameDataMgr.biaocheData.OwnBiaocheUnit.timing / (GameDataMgr.biaocheData.OwnBiaocheUnit.cfg.time + GameDataMgr.biaocheData.OwnBiaocheUnit.cfg.time_add) / 60;
+                view.Obj_sliderKuaFu_uis.value = 1 - 1.0f * ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit.timing / (ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit.cfg.time + ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit.cfg.time_add) / 60;
                 view.Obj_slider_uis.value = 0f;
                 view.ButtonKuaFu_Name_txt.text = JSUtil.FormatUIString(400037);
             }
@@ -157,7 +157,7 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
                 ownItem3d.UpdateItem();
             }
 
-            if (GameDataMgr.biaocheData.OwnBiaocheUnit.crossServer == 1)
+            if (ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit.crossServer == 1)
             {
                 SetStartCrossServerBiaoCheFlag(true);
             }
@@ -185,7 +185,7 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
         if (ZMG.TimeMgr.serverTime - curUpdateDoubleTipTime >= UPDATE_DOUBLE_TIP_CD)
         {
             curUpdateDoubleTipTime = ZMG.TimeMgr.serverTime;
-            if (GameDataMgr.biaocheData.IsDouble())
+            if (ALDAREX.GameDataMgr.biaocheData.IsDouble())
             {
                 view.Label_doubleTip_txt.text = JSUtil.FormatUIString(4909);
                 view.Sprite_up_sp.gameObject.SetActive(true);
@@ -194,7 +194,7 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
             {
                 // 0 means no tip, 1 and 2 choose between two texts; any other value leaves the
                 // previous text in place.
-                int order = GameDataMgr.biaocheData.GetCurDoubleTimeRange();
+                int order = ALDAREX.GameDataMgr.biaocheData.GetCurDoubleTimeRange();
                 if (order == 0)
                 {
                     view.Label_doubleTip_txt.text = "";
@@ -218,10 +218,10 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
 
     private void ReqLoopBiaocheList()
     {
-        List<BiaocheUnit> list = GameDataMgr.biaocheData.GetBiaocheList();
+        List<BiaocheUnit> list = ALDAREX.GameDataMgr.biaocheData.GetBiaocheList();
 
         // The list is re-requested at most once per UPDATE_LOOP_CD seconds of server time.
-        bool cd = ZMG.TimeMgr.serverTime - curReqBiaocheListTime >= GameDataMgr.biaocheData.UPDATE_LOOP_CD;
+        bool cd = ZMG.TimeMgr.serverTime - curReqBiaocheListTime >= ALDAREX.GameDataMgr.biaocheData.UPDATE_LOOP_CD;
 
         if (cd)
         {
@@ -239,7 +239,7 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
     /// <param name="ev"></param>
     private void ResOwnBiaocheInfo(ZEvent ev)
     {
-        if (GameDataMgr.biaocheData.OwnBiaocheUnit == null || GameDataMgr.biaocheData.OwnBiaocheUnit.timing <= 0)
+        if (ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit == null || ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit.timing <= 0)
         {
             if (ownItem3d != null)
             {
@@ -256,7 +256,7 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
                 ownItem3d.OnAwake(ownItem3dGo);
             }
 
-            ownItem3d.Init(GameDataMgr.biaocheData.OwnBiaocheUnit, view.Grid_start_go, view.Grid_end_go);
+            ownItem3d.Init(ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit, view.Grid_start_go, view.Grid_end_go);
         }
     }
     /// <summary>
@@ -275,9 +275,9 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
             }
             return;
         }
-        List<BiaocheUnit> list = GameDataMgr.biaocheData.GetBiaocheEnemyList();
+        List<BiaocheUnit> list = ALDAREX.GameDataMgr.biaocheData.GetBiaocheEnemyList();
 
-        bc2dList = GameDataMgr.biaocheData.GetBiaocheList(isHideShili);
+        bc2dList = ALDAREX.GameDataMgr.biaocheData.GetBiaocheList(isHideShili);
 
         // Surplus 3D carts are destroyed from the end so the remaining indices stay valid while
         // removing.
@@ -321,11 +321,11 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
         // once.
         if (isOpenRobPanel)
         {
-            if (GameDataMgr.biaocheData.OwnBiaocheUnit != null && GameDataMgr.biaocheData.OwnBiaocheUnit.cartID == robCartID)
+            if (ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit != null && ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit.cartID == robCartID)
             {
-                FaceCenter.OpenBiaocheMyInfoFace();
+                ALDAREX.FaceCenter.OpenBiaocheMyInfoFace();
             }
-            else if (GameDataMgr.biaocheData.GetBiaocheUnit(robCartID, false) != null)
+            else if (ALDAREX.GameDataMgr.biaocheData.GetBiaocheUnit(robCartID, false) != null)
             {
                 // The listener is added before the request so the reply cannot arrive unheard;
                 // ResBiaocheInfo removes it again.
@@ -344,13 +344,13 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
     #region 按钮点击处理
     private void OnClickStarBtn(GameObject go)
     {
-        if (GameDataMgr.biaocheData.OwnBiaocheUnit == null || GameDataMgr.biaocheData.OwnBiaocheUnit.timing <= 0)
+        if (ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit == null || ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit.timing <= 0)
         {
             // With cross-server closed the escort is forced local and the cross-server button only
             // shows a notice.
-            if (!GameDataMgr.biaocheData.IsOpenCrossServer)
+            if (!ALDAREX.GameDataMgr.biaocheData.IsOpenCrossServer)
             {
-                GameDataMgr.biaocheData.IsCrossServer = 0;
+                ALDAREX.GameDataMgr.biaocheData.IsCrossServer = 0;
                 if (go.name == view.Button_kuaFuStart_go.name)
                 {
                     ZMG.FloatTextMgr.FloatText((FLOAT_TEXT_ID)1, 0, JSUtil.FormatUIString(400038));
@@ -359,23 +359,23 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
             }
 
             //判断押镖次数
-            if (!GameDataMgr.biaocheData.IsFullEscortTimes(1u))
+            if (!ALDAREX.GameDataMgr.biaocheData.IsFullEscortTimes(1u))
             {
                 return;
             }
 
-            if (GameDataMgr.biaocheData.IsOpenCrossServer)
+            if (ALDAREX.GameDataMgr.biaocheData.IsOpenCrossServer)
             {
                 // Which button was pressed decides local (0) or cross-server (1), compared by
                 // GameObject name.
-                GameDataMgr.biaocheData.IsCrossServer = (uint)(go.name == view.Button_start_go.name ? 0 : 1);
+                ALDAREX.GameDataMgr.biaocheData.IsCrossServer = (uint)(go.name == view.Button_start_go.name ? 0 : 1);
             }
 
-            FaceCenter.OpenBiaocheTransportFace();
+            ALDAREX.FaceCenter.OpenBiaocheTransportFace();
         }
         else
         {
-            FaceCenter.OpenBiaocheMyInfoFace();
+            ALDAREX.FaceCenter.OpenBiaocheMyInfoFace();
         }
     }
     private void OnClickUpdateBtn(GameObject go)
@@ -384,7 +384,7 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
         MsgBiaoche.Instance.ReqBiaocheList();
 
         // Starts the refresh cooldown that RefreshUpdateBtnCdTime counts down each second.
-        GameDataMgr.biaocheData.UpdateFunctionTime = GameDataMgr.biaocheData.UPDATE_TIME_CD;
+        ALDAREX.GameDataMgr.biaocheData.UpdateFunctionTime = ALDAREX.GameDataMgr.biaocheData.UPDATE_TIME_CD;
 
         SetUpdateBtnState(false);
 
@@ -408,12 +408,12 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
     /// <param name="go"></param>
     private void OnClickHelpBtn(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(4957), JSUtil.FormatUIString(4958));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(4957), JSUtil.FormatUIString(4958));
     }
 
     private void OnClickStartCrossServerBiaoCheFlag(GameObject go)
     {
-        FaceCenter.OpenDialogFace(JSUtil.FormatUIString(400054), DialogType.Middle_Sure, null, new string[1] { JSUtil.FormatUIString(23) });
+        ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(400054), DialogType.Middle_Sure, null, new string[1] { JSUtil.FormatUIString(23) });
     }
 
     private void OnClickHideBtn(GameObject go)
@@ -449,11 +449,11 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
         bool isopen = (bool)ev.arg;
 
         // Cross-server cannot count as open without a server list, whatever the event says.
-        if (!GameDataMgr.biaocheData.IsHaveServerList)
+        if (!ALDAREX.GameDataMgr.biaocheData.IsHaveServerList)
         {
             isopen = false;
         }
-        GameDataMgr.biaocheData.IsOpenCrossServer = isopen;
+        ALDAREX.GameDataMgr.biaocheData.IsOpenCrossServer = isopen;
 
         // The countdown to cross-server opening runs only while it is closed.
         IsCountdown = !isopen;
@@ -472,7 +472,7 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
     /// </summary>    
     private void Countdown()
     {
-        if (!GameDataMgr.biaocheData.IsHaveServerList)
+        if (!ALDAREX.GameDataMgr.biaocheData.IsHaveServerList)
         {
             view.KuaFuYaoBiaoTip_txt.alignment = NGUIText.Alignment.Center;
             view.KuaFuYaoBiaoTip_txt.text = JSUtil.FormatUIString(400052);
@@ -482,7 +482,7 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
         if (IsCountdown && ZMG.TimeMgr.serverTime - currentCountDownTime >= 1)
         {
             currentCountDownTime = ZMG.TimeMgr.serverTime;
-            if (GameDataMgr.biaocheData.startTime_KuaFu == 0)
+            if (ALDAREX.GameDataMgr.biaocheData.startTime_KuaFu == 0)
             {
                 view.KuaFuYaoBiaoTip_txt.alignment = NGUIText.Alignment.Center;
                 view.KuaFuYaoBiaoTip_txt.text = JSUtil.FormatUIString(400039);
@@ -492,7 +492,7 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
                 view.KuaFuYaoBiaoTip_txt.alignment = NGUIText.Alignment.Left;
                 // Remaining time until cross-server start, from startTime_KuaFu minus current
                 // server seconds; 0 means no start time is known.
-                view.KuaFuYaoBiaoTip_txt.text = JSUtil.FormatUIString(400040, JSUtil.FormatStrTime(GameDataMgr.biaocheData.startTime_KuaFu - (int)ZMG.TimeMgr.serverTime));
+                view.KuaFuYaoBiaoTip_txt.text = JSUtil.FormatUIString(400040, JSUtil.FormatStrTime(ALDAREX.GameDataMgr.biaocheData.startTime_KuaFu - (int)ZMG.TimeMgr.serverTime));
             }
         }
     }
@@ -536,14 +536,14 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
         #region 报警
         // While cooling down with cross-server open, the share button shows whole seconds left; at
         // zero the cooldown resets to the full value and the button re-enables.
-        if (isShareCDTime && GameDataMgr.biaocheData.IsOpenCrossServer)
+        if (isShareCDTime && ALDAREX.GameDataMgr.biaocheData.IsOpenCrossServer)
         {
             shareCD -= Time.deltaTime;
             view.Button_Share_txt.text = EString.EFormat("{0}s", (int)shareCD);
             if (shareCD <= 0)
             {
                 shareCD = shareCDValue;
-                isShareCDTime = !GameDataMgr.biaocheData.IsOpenCrossServer;
+                isShareCDTime = !ALDAREX.GameDataMgr.biaocheData.IsOpenCrossServer;
                 SetButtonState(view.Button_share_go.gameObject, !isShareCDTime);
                 return;
             }
@@ -562,14 +562,14 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
         JSCChatShareCfg chatCfg = CfgMgr.Instance.GetChatShareCfg(5);
         ChatType curType = (ChatType)chatCfg.channel;
 
-        if (GameDataMgr.liaoTianData.IsChatLimit(curType, true))
+        if (ALDAREX.GameDataMgr.liaoTianData.IsChatLimit(curType, true))
         {
             return;
         }
 
-        GameDataMgr.liaoTianData.SendShare($"{5}$@&{402}");
+        ALDAREX.GameDataMgr.liaoTianData.SendShare($"{5}$@&{402}");
 
-        GameDataMgr.liaoTianData.AddCDToShareDic(ChatJumpType.OpenYaBiao.ToString(), ZMG.TimeMgr.serverTime);
+        ALDAREX.GameDataMgr.liaoTianData.AddCDToShareDic(ChatJumpType.OpenYaBiao.ToString(), ZMG.TimeMgr.serverTime);
         setPanel();
     }
 
@@ -577,8 +577,8 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
     {
         // Sharing is blocked while fewer than shareCDValue seconds have passed since the last
         // share, and always while cross-server is closed.
-        isShareCDTime = ZMG.TimeMgr.serverTime - GameDataMgr.liaoTianData.GetCDTimeByShareCDDic(ChatJumpType.OpenYaBiao.ToString()) < shareCDValue;
-        isShareCDTime = isShareCDTime || !GameDataMgr.biaocheData.IsOpenCrossServer;
+        isShareCDTime = ZMG.TimeMgr.serverTime - ALDAREX.GameDataMgr.liaoTianData.GetCDTimeByShareCDDic(ChatJumpType.OpenYaBiao.ToString()) < shareCDValue;
+        isShareCDTime = isShareCDTime || !ALDAREX.GameDataMgr.biaocheData.IsOpenCrossServer;
         SetButtonState(view.Button_share_go.gameObject, !isShareCDTime);
     }
 
@@ -644,7 +644,7 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
         ZEventCenter.AddEventListener("EV_BIAOCHE_OPENCROSSSERVER", IsOpenCrossServerYaBiao);
 
 
-        if (GameDataMgr.biaocheData.GetBiaocheList().Count <= 0)
+        if (ALDAREX.GameDataMgr.biaocheData.GetBiaocheList().Count <= 0)
         {
             MsgBiaoche.Instance.ReqBiaocheList();
         }
@@ -661,27 +661,27 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
 
         ResOwnBiaocheInfo(null);
 
-        if (GameDataMgr.biaocheData.IsShowRewardPanel && GameDataMgr.biaocheData.IsBackReward && LevelMgr.resFinishData.itemList.Count > 0)
+        if (ALDAREX.GameDataMgr.biaocheData.IsShowRewardPanel && ALDAREX.GameDataMgr.biaocheData.IsBackReward && ALDAREX.LevelMgr.resFinishData.itemList.Count > 0)
         {
             //弹出镖车领奖界面
-            FaceCenter.OpenBiaocheRewardsFace(LevelMgr.resFinishData.itemList);
+            ALDAREX.FaceCenter.OpenBiaocheRewardsFace(ALDAREX.LevelMgr.resFinishData.itemList);
         }
         // The reward flags are cleared whether or not the reward screen opened, so it shows at
         // most once per return.
-        GameDataMgr.biaocheData.IsShowRewardPanel = false;
-        GameDataMgr.biaocheData.IsBackReward = false;
+        ALDAREX.GameDataMgr.biaocheData.IsShowRewardPanel = false;
+        ALDAREX.GameDataMgr.biaocheData.IsBackReward = false;
 
         UpdateHideBtn();
 
         // Opening the small chat screen is delayed briefly; OnClose stops this delay by its id.
         delayID = BehaviourUtil.DelayCall(0.1f, () =>
         {
-            FaceCenter.OpenChatSmallFace(ChatSmallPanelType.YaBiao, false);
+            ALDAREX.FaceCenter.OpenChatSmallFace(ChatSmallPanelType.YaBiao, false);
         });
 
         setPanel();
 
-        double ptime = ZMG.TimeMgr.serverTime - GameDataMgr.liaoTianData.GetCDTimeByShareCDDic(ChatJumpType.OpenYaBiao.ToString());
+        double ptime = ZMG.TimeMgr.serverTime - ALDAREX.GameDataMgr.liaoTianData.GetCDTimeByShareCDDic(ChatJumpType.OpenYaBiao.ToString());
 
         // Remaining share cooldown at open: with a 60 s CD shared 20 s ago it starts at 40; once
         // the CD has passed it holds the full 60 ready for the next share.
@@ -692,12 +692,12 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
         // that branch.
         if (isOpenRobPanel)
         {
-            if (GameDataMgr.biaocheData.OwnBiaocheUnit != null && GameDataMgr.biaocheData.OwnBiaocheUnit.cartID == robCartID)
+            if (ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit != null && ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit.cartID == robCartID)
             {
                 isOpenRobPanel = false;
-                FaceCenter.OpenBiaocheMyInfoFace();
+                ALDAREX.FaceCenter.OpenBiaocheMyInfoFace();
             }
-            else if (GameDataMgr.biaocheData.GetBiaocheUnit(robCartID, false) != null)
+            else if (ALDAREX.GameDataMgr.biaocheData.GetBiaocheUnit(robCartID, false) != null)
             {
                 ZEventCenter.AddEventListener("PRO_BIAOCHE_INFOR", ResBiaocheInfo);
                 isOpenRobPanel = false;
@@ -715,7 +715,7 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
         // The listener removes itself on the first reply so a later info reply does not open the
         // screen again.
         ZEventCenter.RemoveEventListener("PRO_BIAOCHE_INFOR", ResBiaocheInfo);
-        FaceCenter.OpenBiaocheRobFace(robCartID);
+        ALDAREX.FaceCenter.OpenBiaocheRobFace(robCartID);
     }
 
     public override void OnClose()
@@ -742,7 +742,7 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
 
         BehaviourUtil.StopCoroutine(delayID);
 
-        FaceCenter.CloseChatSmallFace();
+        ALDAREX.FaceCenter.CloseChatSmallFace();
     }
 
     public override void OnDestroy()
@@ -845,7 +845,7 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
         private void ResBiaocheInfo(ZEvent ev)
         {
             ZEventCenter.RemoveEventListener("PRO_BIAOCHE_INFOR", ResBiaocheInfo);
-            FaceCenter.OpenBiaocheRobFace(data.cartID);
+            ALDAREX.FaceCenter.OpenBiaocheRobFace(data.cartID);
         }
     }
     #endregion
@@ -965,9 +965,9 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
 
         private void OnClickBtn(GameObject go)
         {
-            if (GameDataMgr.biaocheData.OwnBiaocheUnit != null && GameDataMgr.biaocheData.OwnBiaocheUnit.cartID == data.cartID)
+            if (ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit != null && ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit.cartID == data.cartID)
             {
-                FaceCenter.OpenBiaocheMyInfoFace();
+                ALDAREX.FaceCenter.OpenBiaocheMyInfoFace();
             }
             else
             {
@@ -979,7 +979,7 @@ public class BiaocheMainFaceMdt : UI.MediatorBase<BiaocheMainUIPanel>, IZUpdate
         private void ResBiaocheInfo(ZEvent ev)
         {
             ZEventCenter.RemoveEventListener("PRO_BIAOCHE_INFOR", ResBiaocheInfo);
-            FaceCenter.OpenBiaocheRobFace(data.cartID);
+            ALDAREX.FaceCenter.OpenBiaocheRobFace(data.cartID);
         }
     }
     #endregion

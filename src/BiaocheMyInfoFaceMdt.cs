@@ -1,9 +1,6 @@
 using System;
 using UI;
 using ZMG;
-using ALDAREX;
-using GameDefine;
-using Expand;
 using Ixlarel.Asset;
 using System.Collections.Generic;
 
@@ -93,7 +90,7 @@ public class BiaocheMyInfoFaceMdt : MediatorBase<BiaocheMyInfoFaceView>, IZUpdat
     {
         // Resets the tick reference so the first decrement comes one full second after opening.
         curTime = TimeMgr.serverTime;
-        BiaocheUnit data = GameDataMgr.biaocheData.OwnBiaocheUnit;
+        BiaocheUnit data = ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit;
         // The effect loads asynchronously; any effect already attached is destroyed in the
         // callback so reopening never stacks two.
         AssetMgr.LoadAssetAsync("Effect/biaoche/" + EString.EFormat("{0}.prefab", data.cfg.quality_effect), (ao) =>
@@ -111,7 +108,7 @@ public class BiaocheMyInfoFaceMdt : MediatorBase<BiaocheMyInfoFaceView>, IZUpdat
         view.Sprite_state_sp.gameObject.SetActive(data.isFighting);
         view.Label_player_txt.text = data.playerName;
         view.Label_quatily_txt.text = data.cfg.horse_name;
-        view.Label_jiebiao_txt.text = JSUtil.FormatUIString(4920, data.robbedTimes, GameDataMgr.biaocheData.MAX_ROBED_TIMES);
+        view.Label_jiebiao_txt.text = JSUtil.FormatUIString(4920, data.robbedTimes, ALDAREX.GameDataMgr.biaocheData.MAX_ROBED_TIMES);
         surplusTime = (int)data.timing;
         view.Label_time_txt.text = JSUtil.GetTime02(surplusTime);
         List<Items> goodsList = data.GetGoodList();
@@ -192,7 +189,7 @@ public class BiaocheMyInfoFaceMdt : MediatorBase<BiaocheMyInfoFaceView>, IZUpdat
 
     private void OnClickCloseBtn(UnityEngine.GameObject go)
     {
-        FaceCenter.CloseBiaocheMyInfoFace();
+        ALDAREX.FaceCenter.CloseBiaocheMyInfoFace();
     }
 }
 

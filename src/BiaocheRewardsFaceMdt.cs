@@ -1,8 +1,5 @@
 using System;
-using GameDefine;
 using UI;
-using ALDAREX;
-using Expand;
 using System.Collections.Generic;
 
 public class BiaocheRewardsFaceMdt : MediatorBase<BiaocheRewardsUIPanel>

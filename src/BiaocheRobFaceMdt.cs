@@ -2,9 +2,6 @@ using System;
 using UI;
 using CEvent;
 using ZMG;
-using ALDAREX;
-using GameDefine;
-using Expand;
 using Ixlarel.Asset;
 using System.Collections.Generic;
 
@@ -35,7 +32,7 @@ public class BiaocheRobFaceMdt : MediatorBase<BiaocheRobFaceView>, IZUpdate
     /// </summary>
     public void SetData(string cartId)
     {
-        data = GameDataMgr.biaocheData.GetBiaocheUnit(cartId, false);
+        data = ALDAREX.GameDataMgr.biaocheData.GetBiaocheUnit(cartId, false);
     }
 
     public override void OnInit()
@@ -127,7 +124,7 @@ public class BiaocheRobFaceMdt : MediatorBase<BiaocheRobFaceView>, IZUpdate
         view.Sprite_state_sp.gameObject.SetActive(data.isFighting);
         view.Label_player_txt.text = data.playerName;
         view.Label_quatily_txt.text = data.cfg.horse_name;
-        view.Label_jiebiao_txt.text = JSUtil.FormatUIString(4920, data.robbedTimes, GameDataMgr.biaocheData.MAX_ROBED_TIMES);
+        view.Label_jiebiao_txt.text = JSUtil.FormatUIString(4920, data.robbedTimes, ALDAREX.GameDataMgr.biaocheData.MAX_ROBED_TIMES);
         surplusTime = (int)data.timing;
         view.Label_time_txt.text = JSUtil.GetTime02(surplusTime);
         // Old rows are cleared first so refreshing does not duplicate them.
@@ -220,7 +217,7 @@ public class BiaocheRobFaceMdt : MediatorBase<BiaocheRobFaceView>, IZUpdate
     private void ResOtherPlayerInfo(ZEvent ev)
     {
         ZEventCenter.RemoveEventListener("GET_OTHEE_PLAYER_DATA", ResOtherPlayerInfo);
-        FaceCenter.OpenTeamFace(data.playerID, false);
+        ALDAREX.FaceCenter.OpenTeamFace(data.playerID, false);
     }
 
     /// <summary>
@@ -229,7 +226,7 @@ public class BiaocheRobFaceMdt : MediatorBase<BiaocheRobFaceView>, IZUpdate
     /// </summary>
     private void ResOtherPlayerInfoEnterCheck(ZEvent ev)
     {
-        if (LevelMgr.IsLoading)
+        if (ALDAREX.LevelMgr.IsLoading)
         {
             return;
         }
@@ -237,9 +234,9 @@ public class BiaocheRobFaceMdt : MediatorBase<BiaocheRobFaceView>, IZUpdate
         // Subscribes to the chapter-entry result before entering so a failure code can be
         // reported.
         ZEventCenter.AddEventListener("EV_CHAPTER_ENTER", ResEnterChapter);
-        GameDataMgr.levelData.curMapID = GameDataMgr.biaocheData.CheckId;
+        ALDAREX.GameDataMgr.levelData.curMapID = ALDAREX.GameDataMgr.biaocheData.CheckId;
         ReplayMgr.Instance.StartRecording();
-        LevelMgr.EnterCheckPoint(GameDataMgr.levelData.curMapID, "", COUNTRY.NONE, OFFICE_NAME.NONE, "", 0, 0, data.cartID);
+        ALDAREX.LevelMgr.EnterCheckPoint(ALDAREX.GameDataMgr.levelData.curMapID, "", COUNTRY.NONE, OFFICE_NAME.NONE, "", 0, 0, data.cartID);
     }
 
     private void ResEnterChapter(ZEvent ev)
@@ -264,18 +261,18 @@ public class BiaocheRobFaceMdt : MediatorBase<BiaocheRobFaceView>, IZUpdate
         if (!string.IsNullOrEmpty(str))
         {
             // Closing the dialog also closes this panel.
-            FaceCenter.OpenDialogFace(str, DialogType.Middle_Close, new System.Action[] { FaceCenter.CloseBiaocheRobFace }, new string[] { JSUtil.FormatUIString(23) });
+            ALDAREX.FaceCenter.OpenDialogFace(str, DialogType.Middle_Close, new System.Action[] { ALDAREX.FaceCenter.CloseBiaocheRobFace }, new string[] { JSUtil.FormatUIString(23) });
         }
     }
 
     private void OnClickCloseBtn(UnityEngine.GameObject go)
     {
-        FaceCenter.CloseBiaocheRobFace();
+        ALDAREX.FaceCenter.CloseBiaocheRobFace();
     }
 
     private void OnClickTeamBtn(UnityEngine.GameObject go)
     {
-        FaceCenter.OpenTeamFace();
+        ALDAREX.FaceCenter.OpenTeamFace();
     }
 
     /// <summary>
@@ -284,12 +281,12 @@ public class BiaocheRobFaceMdt : MediatorBase<BiaocheRobFaceView>, IZUpdate
     /// </summary>
     private void OnClickRobBtn(UnityEngine.GameObject go)
     {
-        if (GameDataMgr.biaocheData.MAX_ROBED_TIMES - (long)data.robbedTimes <= 0)
+        if (ALDAREX.GameDataMgr.biaocheData.MAX_ROBED_TIMES - (long)data.robbedTimes <= 0)
         {
             // This only warns; it does not return, so the later checks still run.
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_MSG, 0, JSUtil.FormatUIString(4946));
         }
-        if (!GameDataMgr.biaocheData.IsFullRobTimes())
+        if (!ALDAREX.GameDataMgr.biaocheData.IsFullRobTimes())
         {
             return;
         }
@@ -297,15 +294,15 @@ public class BiaocheRobFaceMdt : MediatorBase<BiaocheRobFaceView>, IZUpdate
         {
             // Robbing a cross-server cart needs the player's own cross-server cart with time
             // remaining.
-            if (GameDataMgr.biaocheData.OwnBiaocheUnit == null || GameDataMgr.biaocheData.OwnBiaocheUnit.crossServer != 1 || GameDataMgr.biaocheData.OwnBiaocheUnit.timing <= 0)
+            if (ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit == null || ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit.crossServer != 1 || ALDAREX.GameDataMgr.biaocheData.OwnBiaocheUnit.timing <= 0)
             {
-                FaceCenter.OpenDialogFace(JSUtil.FormatUIString(400053), DialogType.Middle_Sure, null, new string[] { JSUtil.FormatUIString(23) });
+                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(400053), DialogType.Middle_Sure, null, new string[] { JSUtil.FormatUIString(23) });
                 return;
             }
         }
         // When the target's data is already cached, the check proceeds at once; otherwise it waits
         // for the player-data event.
-        if (GameDataMgr.playerData.currentOtherPlayer != null && GameDataMgr.playerData.currentOtherPlayer.roleId == data.playerID)
+        if (ALDAREX.GameDataMgr.playerData.currentOtherPlayer != null && ALDAREX.GameDataMgr.playerData.currentOtherPlayer.roleId == data.playerID)
         {
             MsgHero.Instance.ReqCheckPlayerInfo(data.playerID);
             ResOtherPlayerInfoEnterCheck(null);

@@ -1,14 +1,11 @@
 using UnityEngine;
-using ProtoBuf;
 using System.Collections.Generic;
 using CEvent;
-using DRARIRO;
+using ZMG;
 using System;
-using ALDAREX;
 using UI;
-using ZFrame.Asset;
 using Ixlarel.Asset;
-using Ixlarel.Asset.ABLoadOperation;
+using static Ixlarel.Asset.ABLoadOperation;
 
 /// <summary>
 /// Panel where the player picks a cart quality, loads escort goods within level, stock and type
@@ -119,25 +116,25 @@ public class BiaocheTransportFaceMdt : MediatorBase<BiaocheTransportUIPanel>
         view.Sprite_biaoche_sp.spriteName = data.horse_quatily;
         view.Sprite_cart_sp.transform.GetComponent<UISpriteAnimation>().namePrefix = data.spriteNamePrefix;
         view.Sprite_state_sp.gameObject.SetActive(false);
-        view.Label_player_txt.text = GameDataMgr.playerData.Name;
+        view.Label_player_txt.text = ALDAREX.GameDataMgr.playerData.Name;
         view.Label_quatily_txt.text = data.horse_name;
-        view.Label_jiebiao_txt.text = JSUtil.FormatUIString(4920, 0, GameDataMgr.biaocheData.MAX_ROBED_TIMES);
+        view.Label_jiebiao_txt.text = JSUtil.FormatUIString(4920, 0, ALDAREX.GameDataMgr.biaocheData.MAX_ROBED_TIMES);
         // Config times are in minutes and are converted to seconds. Cross server adds time_add, so
         // time 30 and time_add 10 give (30 + 10) * 60 = 2400 s.
-        view.Label_time_txt.text = JSUtil.GetTime02((GameDataMgr.biaocheData.IsOpenCrossServer && GameDataMgr.biaocheData.IsCrossServer == 1) ? (data.time + data.time_add) * 60 : data.time * 60);
+        view.Label_time_txt.text = JSUtil.GetTime02((ALDAREX.GameDataMgr.biaocheData.IsOpenCrossServer && ALDAREX.GameDataMgr.biaocheData.IsCrossServer == 1) ? (data.time + data.time_add) * 60 : data.time * 60);
         view.Label_cost_txt.text = EString.EFormat("{0}", data.gold_need);
         // Exactly one of the cost and free titles is visible. A gold_need of zero or below counts
         // as free.
         view.Label_costTile_txt.gameObject.SetActive(data.gold_need > 0);
         view.Label_freeTile_txt.gameObject.SetActive(data.gold_need <= 0);
-        view.Sprite_armsBook_sp.gameObject.SetActive(curSeleteId == 5 && GameDataMgr.biaocheData.IsCrossServer == 1);
+        view.Sprite_armsBook_sp.gameObject.SetActive(curSeleteId == 5 && ALDAREX.GameDataMgr.biaocheData.IsCrossServer == 1);
         for (int i = 0; i < propItemList.Count; i++)
         {
             // Called after the toggle reset, so each row recomputes its limits for the current
             // level and cart and may auto-add its minimum.
-            propItemList[i].UpdateItem((int)GameDataMgr.playerData.Level, curSeleteId);
+            propItemList[i].UpdateItem((int)ALDAREX.GameDataMgr.playerData.Level, curSeleteId);
         }
-        view.Sprite_double_sp.gameObject.SetActive(GameDataMgr.biaocheData.IsDouble());
+        view.Sprite_double_sp.gameObject.SetActive(ALDAREX.GameDataMgr.biaocheData.IsDouble());
     }
 
     private void UpdateTogBtnState()
@@ -178,7 +175,7 @@ public class BiaocheTransportFaceMdt : MediatorBase<BiaocheTransportUIPanel>
     /// <param name="go"></param>
     private void OnClickCloseBtn(GameObject go)
     {
-        FaceCenter.CloseBiaocheTransportFace();
+        ALDAREX.FaceCenter.CloseBiaocheTransportFace();
     }
 
     /// <summary>
@@ -211,16 +208,16 @@ public class BiaocheTransportFaceMdt : MediatorBase<BiaocheTransportUIPanel>
             }
         }
 
-        if (!GameDataMgr.playerData.IsGoldFulfil((uint)totalGold))
+        if (!ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)totalGold))
         {
             return;
         }
 
         // Loading fewer kinds than allowed is permitted, but the player must confirm first.
         // OnSureEscort runs only from the dialog's button.
-        if (BCseletePropItem.PropTypeNum < GameDataMgr.biaocheData.MAX_PROP_TYPE_NUM)
+        if (BCseletePropItem.PropTypeNum < ALDAREX.GameDataMgr.biaocheData.MAX_PROP_TYPE_NUM)
         {
-            FaceCenter.OpenDialogFace(JSUtil.FormatUIString(4943,GameDataMgr.biaocheData.MAX_PROP_TYPE_NUM , BCseletePropItem.PropTypeNum), DialogType.None, new Action[] { OnSureEscort }, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(4943,ALDAREX.GameDataMgr.biaocheData.MAX_PROP_TYPE_NUM , BCseletePropItem.PropTypeNum), DialogType.None, new Action[] { OnSureEscort }, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
             return;
         }
 
@@ -233,7 +230,7 @@ public class BiaocheTransportFaceMdt : MediatorBase<BiaocheTransportUIPanel>
     /// <param name="go"></param>
     private void OnClickArmsBook(GameObject go)
     {
-        FaceCenter.OpenBiaocheArmsBookFace();
+        ALDAREX.FaceCenter.OpenBiaocheArmsBookFace();
     }
 
     private void OnSureEscort()
@@ -247,10 +244,10 @@ public class BiaocheTransportFaceMdt : MediatorBase<BiaocheTransportUIPanel>
                 list.Add(new Items((uint)propItemList[i].cfg.id, (uint)propItemList[i].seleteNum));
             }
         }
-        MsgBiaoche.Instance.ReqStartEscort((uint)curSeleteId, list, GameDataMgr.biaocheData.IsCrossServer);
+        MsgBiaoche.Instance.ReqStartEscort((uint)curSeleteId, list, ALDAREX.GameDataMgr.biaocheData.IsCrossServer);
         // The panel closes right after the request is sent, without waiting for the server's
         // reply.
-        FaceCenter.CloseBiaocheTransportFace();
+        ALDAREX.FaceCenter.CloseBiaocheTransportFace();
     }
     #endregion
 
@@ -409,7 +406,7 @@ public class BiaocheTransportFaceMdt : MediatorBase<BiaocheTransportUIPanel>
         {
             this.playerLv = playerLv;
             this.cartId = cartId;
-            if (GameDataMgr.biaocheData.IsOpenCrossServer && GameDataMgr.biaocheData.IsCrossServer == 1)
+            if (ALDAREX.GameDataMgr.biaocheData.IsOpenCrossServer && ALDAREX.GameDataMgr.biaocheData.IsCrossServer == 1)
             {
                 propNumArr = propNumArrCrossServer;
             }
@@ -440,7 +437,7 @@ public class BiaocheTransportFaceMdt : MediatorBase<BiaocheTransportUIPanel>
                 int profit = GetPropProfit();
                 // Profit values are stored in units of one ten-thousandth.
                 labelProfit.text = EString.EFormat("[00FF00]{0}%[-]", JSUtil.GetPercentValue(profit, 100, 2));
-                int doubleValue = GameDataMgr.biaocheData.IsDouble() ? 2 : 1;
+                int doubleValue = ALDAREX.GameDataMgr.biaocheData.IsDouble() ? 2 : 1;
                 // Expected gain is amount * profit / 10000, doubled during double events. For
                 // example, 1000 * 0.0001 * 500 * 2 = 100.
                 labelExpectProfit.text = EString.EFormat("{0}", Mathf.RoundToInt(seleteNum * 0.0001f * profit * doubleValue));
@@ -564,11 +561,11 @@ public class BiaocheTransportFaceMdt : MediatorBase<BiaocheTransportUIPanel>
             // treated as zero stock.
             if (cfg.type == 1)
             {
-                selfProp = GameDataMgr.playerData.GetCountByItemId((uint)cfg.id);
+                selfProp = ALDAREX.GameDataMgr.playerData.GetCountByItemId((uint)cfg.id);
             }
             else if (cfg.type == 2)
             {
-                selfProp = GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.id, 0).num;
+                selfProp = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.id, 0).num;
             }
             // The uint and int operands both widen to long, so this can go negative instead of
             // wrapping. Stock left after the current amount must still cover one more unit.
@@ -588,11 +585,11 @@ public class BiaocheTransportFaceMdt : MediatorBase<BiaocheTransportUIPanel>
             uint selfProp = 0;
             if (cfg.type == 1)
             {
-                selfProp = GameDataMgr.playerData.GetCountByItemId((uint)cfg.id);
+                selfProp = ALDAREX.GameDataMgr.playerData.GetCountByItemId((uint)cfg.id);
             }
             else if (cfg.type == 2)
             {
-                selfProp = GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.id, 0).num;
+                selfProp = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.id, 0).num;
             }
             if (selfProp < cfg.minNum)
             {
@@ -606,11 +603,11 @@ public class BiaocheTransportFaceMdt : MediatorBase<BiaocheTransportUIPanel>
             uint selfProp = 0;
             if (cfg.type == 1)
             {
-                selfProp = GameDataMgr.playerData.GetCountByItemId((uint)cfg.id);
+                selfProp = ALDAREX.GameDataMgr.playerData.GetCountByItemId((uint)cfg.id);
             }
             else if (cfg.type == 2)
             {
-                selfProp = GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.id, 0).num;
+                selfProp = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.id, 0).num;
             }
             int maxEscortNum = GetMaxEscortNum();
             // The result is the smaller of stock and the level cap.
@@ -631,11 +628,11 @@ public class BiaocheTransportFaceMdt : MediatorBase<BiaocheTransportUIPanel>
         /// <returns></returns>
         public bool IsfullMaxTypeNum(bool isFloat)
         {
-            if (PropTypeNum >= GameDataMgr.biaocheData.MAX_PROP_TYPE_NUM)
+            if (PropTypeNum >= ALDAREX.GameDataMgr.biaocheData.MAX_PROP_TYPE_NUM)
             {
                 if (isFloat)
                 {
-                    FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_INFO, 0, new object[] { JSUtil.FormatUIString(4942,GameDataMgr.biaocheData.MAX_PROP_TYPE_NUM) });
+                    FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_INFO, 0, new object[] { JSUtil.FormatUIString(4942,ALDAREX.GameDataMgr.biaocheData.MAX_PROP_TYPE_NUM) });
                 }
                 return false;
             }

@@ -4,8 +4,7 @@
 
 using UnityEngine;
 using System.Collections.Generic;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// One escort cart seen on the client. The remaining time is computed from the server time when
@@ -268,8 +267,8 @@ public class BiaocheUnit
     public void Assin(Push14104 data)
     {
         cartID = data.cartID;
-        playerName = GameDataMgr.playerData.Name;
-        unionName = GameDataMgr.playerData.UnionName;
+        playerName = ALDAREX.GameDataMgr.playerData.Name;
+        unionName = ALDAREX.GameDataMgr.playerData.UnionName;
         level = data.level;
         timing = data.timing;
         birthTime = TimeMgr.serverTime;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using DRARIRO;
-using ALDAREX;
 
 /// <summary>
 /// Map marker for a clickable bonus or treasure event. Idle effects are chosen by eventtype in
@@ -177,7 +176,7 @@ public class BigMapBuffItem : UI.ItemBase
 
     public void SetEffectScale()
     {
-        curScale = GameDataMgr.crossCityWarData.realScaleFloat;
+        curScale = ALDAREX.GameDataMgr.crossCityWarData.realScaleFloat;
         for (int i = 0; i < EffectPsArr.Length; i++)
         {
             

@@ -1,6 +1,5 @@
 using UnityEngine;
 using DRARIRO;
-using ALDAREX;
 
 /// <summary>
 /// Pooled city marker. isFree tells the pool whether the instance can be given to another city.
@@ -58,8 +57,8 @@ public class BigMapCityItem : UI.ItemBase
 
     public void OnCityClick(GameObject go)
     {
-        GameDataMgr.crossCityWarData.curCityUnit = unit;
-        FaceCenter.OpenCrossCityWarInfoFace();
+        ALDAREX.GameDataMgr.crossCityWarData.curCityUnit = unit;
+        ALDAREX.FaceCenter.OpenCrossCityWarInfoFace();
     }
     
 
@@ -89,7 +88,7 @@ public class BigMapCityItem : UI.ItemBase
             InfoBg_sp.gameObject.SetActive(true);
             // The name is green only when the owner belongs to the local player's union. A union
             // id of 0 means no union, so 0 never matches.
-            if (unit.unionID > 0 && unit.unionID == GameDataMgr.playerData.UnionID)
+            if (unit.unionID > 0 && unit.unionID == ALDAREX.GameDataMgr.playerData.UnionID)
             {
                 PlayerName_txt.text = string.Format("[00ff00]{0}[-]", unit.roleName);
             }
@@ -139,9 +138,9 @@ public class BigMapCityItem : UI.ItemBase
         smoke_ps.gameObject.SetActive(unit.fog == 1);
         // The smoke is rescaled only when the map scale has changed since the last rescale, which
         // avoids touching the transform on every update.
-        if (unit.fog == 1 && GameDataMgr.crossCityWarData.realScaleFloat != curScale)
+        if (unit.fog == 1 && ALDAREX.GameDataMgr.crossCityWarData.realScaleFloat != curScale)
         {
-            curScale = GameDataMgr.crossCityWarData.realScaleFloat;
+            curScale = ALDAREX.GameDataMgr.crossCityWarData.realScaleFloat;
             smoke_ps.transform.localScale = new Vector3(curScale,curScale,curScale);
         }
     }

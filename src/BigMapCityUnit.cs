@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Occupied city on the cross-server map, with its heroes, buffs and time-based income.
@@ -61,7 +60,7 @@ public class BigMapCityUnit
 
 	public int flowerOutputHours;
 
-	public bool isSelfCity => roleID == GameDataMgr.playerData.ID;
+	public bool isSelfCity => roleID == ALDAREX.GameDataMgr.playerData.ID;
 
 	/// <summary>
 	/// Seconds since robTime by server time. It is 0 when there is no robTime or the time is still
@@ -232,7 +231,7 @@ public class BigMapCityUnit
 
 	private float GetBuffAdd()
 	{
-		float ourBuffAddValue = GameDataMgr.crossCityWarData.GetOurBuffAddValue(3);
+		float ourBuffAddValue = ALDAREX.GameDataMgr.crossCityWarData.GetOurBuffAddValue(3);
 		return ourBuffAddValue;
 	}
 }

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
-using ALDAREX;
 
 public class BossUnitCsObj
 {
@@ -245,7 +244,7 @@ public class BossData
             {
                 if (_bossDic[_bossActiveList[i]].progress == 1)
                 {
-                    FaceCenter.OpenBossTriggerTipFace();
+                    ALDAREX.FaceCenter.OpenBossTriggerTipFace();
                     break;
                 }
             }
@@ -268,11 +267,11 @@ public class BossData
         if (_bossDieTipOpening) return;
         // The tip is skipped in the scene of checkpoint 100, outside checkpoints of bigType 12,
         // and for any boss other than the current selection.
-        if (DRARIRO.SceneMgr.curSceneName == CfgMgr.Instance.GetCheckpointCfg(100).sceneName)
+        if (ZMG.SceneMgr.curSceneName == CfgMgr.Instance.GetCheckpointCfg(100).sceneName)
         {
             return;
         }
-        CheckPointUnit curpoint = GameDataMgr.levelData.GetCheckPointUnit();
+        CheckPointUnit curpoint = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit();
         if (curpoint == null || curpoint.cfg.bigType != 12)
         {
             return;
@@ -281,18 +280,18 @@ public class BossData
         if (CurSeleteBossId != (ev.arg as string)) return;
         // Time is paused under the "BOSSDATA" key until CallOk removes it, so that key must stay
         // paired with the release.
-        DRARIRO.TimeMgr.AddTimeScale(0, "BOSSDATA");
-        FaceCenter.OpenDialogFace(JSUtil.FormatUIString(3629), DialogType.Middle_Sure, new Action[] { CallOk }, null, false, true);
+        ZMG.TimeMgr.AddTimeScale(0, "BOSSDATA");
+        ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(3629), DialogType.Middle_Sure, new Action[] { CallOk }, null, false, true);
         _bossDieTipOpening = true;
     }
 
     private void CallOk()
     {
         _bossDieTipOpening = false;
-        DRARIRO.TimeMgr.DelTimeScale(0, "BOSSDATA");
-        LevelMgr.reqFinishData.state = 3;
-        GameDataMgr.levelData.ExitToPanelID = PanelID.MainFace;
-        LevelMgr.ExitCheckPoint(true);
+        ZMG.TimeMgr.DelTimeScale(0, "BOSSDATA");
+        ALDAREX.LevelMgr.reqFinishData.state = 3;
+        ALDAREX.GameDataMgr.levelData.ExitToPanelID = PanelID.MainFace;
+        ALDAREX.LevelMgr.ExitCheckPoint(true);
     }
 
     public BossUnitCsObj ToCSObj()

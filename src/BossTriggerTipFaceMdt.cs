@@ -1,6 +1,5 @@
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 using UI;
 
 /// <summary>
@@ -41,7 +40,7 @@ public class BossTriggerTipFaceMdt : MediatorBase<BossTriggerTipUIPanel>
 
 	void OnBtnClosePanel(GameObject go)
 	{
-		FaceCenter.CloseBossTriggerTipFace();
+		ALDAREX.FaceCenter.CloseBossTriggerTipFace();
 	}
 
 	void OnBtnGotoBossFace(GameObject go)
@@ -50,13 +49,13 @@ public class BossTriggerTipFaceMdt : MediatorBase<BossTriggerTipUIPanel>
 		// screen after the exit, because the boss screen can be opened directly only from the
 		// house scene.
 		if(SceneMgr.curSceneName == CfgMgr.Instance.GetCheckpointCfg((uint)CHECKID.CHECKID_MYHOUSE).sceneName)
-			FaceCenter.OpenFriendBossFace();
+			ALDAREX.FaceCenter.OpenFriendBossFace();
 		else{
-			GameDataMgr.levelData.ExitToPanelID = PanelID.FriendBossFace;
-			LevelMgr.ExitCheckPoint(false);
+			ALDAREX.GameDataMgr.levelData.ExitToPanelID = PanelID.FriendBossFace;
+			ALDAREX.LevelMgr.ExitCheckPoint(false);
 		}
 		// The tip closes on both paths.
-		FaceCenter.CloseBossTriggerTipFace();
+		ALDAREX.FaceCenter.CloseBossTriggerTipFace();
 	}
 
 	#endregion

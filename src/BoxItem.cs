@@ -1,11 +1,5 @@
 using CEvent;
-using Games.GlobeDefine;
-using GCGame;
-using GCGame.Table;
-using ZMDataHelper;
 using UnityEngine;
-using DataCenter;
-using ALDAREX;
 
 /// <summary>
 /// One donation box in the holiday pack panel: shows the points it needs, its open state, and opens
@@ -35,7 +29,7 @@ public class BoxItem : UI.ItemBase
         {
             OnClickOpenDonateBox(go);
         };
-        data = GameDataMgr.newHolidayPackData;
+        data = ALDAREX.GameDataMgr.newHolidayPackData;
     }
 
     public void UpdateBoxItem(int id)
@@ -67,42 +61,42 @@ public class BoxItem : UI.ItemBase
     /// </summary>
     void OnClickOpenDonateBox(GameObject go)
     {
-        GameDataMgr.commonData.curBoxReward.btnState = false;
-        GameDataMgr.commonData.curBoxReward.downTipsStr = JSUtil.FormatUIString(500085, data.currentDonate, cfg.point);
-        GameDataMgr.commonData.curBoxReward.btnStr = JSUtil.FormatUIString(27);
-        GameDataMgr.commonData.curBoxReward.tipsStr = JSUtil.FormatUIString(500093, cfg.rank);
-        GameDataMgr.commonData.curBoxReward.btnClick = ReqReceiveBox;
+        ALDAREX.GameDataMgr.commonData.curBoxReward.btnState = false;
+        ALDAREX.GameDataMgr.commonData.curBoxReward.downTipsStr = JSUtil.FormatUIString(500085, data.currentDonate, cfg.point);
+        ALDAREX.GameDataMgr.commonData.curBoxReward.btnStr = JSUtil.FormatUIString(27);
+        ALDAREX.GameDataMgr.commonData.curBoxReward.tipsStr = JSUtil.FormatUIString(500093, cfg.rank);
+        ALDAREX.GameDataMgr.commonData.curBoxReward.btnClick = ReqReceiveBox;
         if (data.boxStateDic[boxID] == 0 && data.currentDonate >= cfg.point)
         {
-            GameDataMgr.commonData.curBoxReward.btnState = true;
+            ALDAREX.GameDataMgr.commonData.curBoxReward.btnState = true;
         }
         if (data.boxStateDic[boxID] == 1)
         {
-            GameDataMgr.commonData.curBoxReward.btnStr = JSUtil.FormatUIString(28);
+            ALDAREX.GameDataMgr.commonData.curBoxReward.btnStr = JSUtil.FormatUIString(28);
         }
         // Only reward slots with an id above zero are added, so empty config slots never reach the
         // popup. Items are appended to propItems, which is not cleared here.
         if (cfg.itemID1 > 0)
         {
             Items Item1 = new Items((uint)cfg.itemID1, (uint)cfg.itemNum1);
-            GameDataMgr.commonData.curBoxReward.propItems.Add(Item1);
+            ALDAREX.GameDataMgr.commonData.curBoxReward.propItems.Add(Item1);
         }
         if (cfg.itemID2 > 0)
         {
             Items Item2 = new Items((uint)cfg.itemID2, (uint)cfg.itemNum2);
-            GameDataMgr.commonData.curBoxReward.propItems.Add(Item2);
+            ALDAREX.GameDataMgr.commonData.curBoxReward.propItems.Add(Item2);
         }
         if (cfg.itemID3 > 0)
         {
             Items Item3 = new Items((uint)cfg.itemID3, (uint)cfg.itemNum3);
-            GameDataMgr.commonData.curBoxReward.propItems.Add(Item3);
+            ALDAREX.GameDataMgr.commonData.curBoxReward.propItems.Add(Item3);
         }
         if (cfg.itemID4 > 0)
         {
             Items Item4 = new Items((uint)cfg.itemID4, (uint)cfg.itemNum4);
-            GameDataMgr.commonData.curBoxReward.propItems.Add(Item4);
+            ALDAREX.GameDataMgr.commonData.curBoxReward.propItems.Add(Item4);
         }
-        FaceCenter.OpenCommonBoxRewardsFace();
+        ALDAREX.FaceCenter.OpenCommonBoxRewardsFace();
     }
 
     /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ALDAREX;
 
 
 
@@ -158,7 +157,7 @@ public class BoxRewardsData
     /// </summary>
     public bool IsHaveUnReceiveBox_ctType(FunctionType type)
     {
-        List<ChapterUnit> lst = GameDataMgr.levelData.GetChapterList(type);
+        List<ChapterUnit> lst = ALDAREX.GameDataMgr.levelData.GetChapterList(type);
         for (int i = 0; i < lst.Count; i++)
         {
             if (IsHaveUnReceiveBox_chapter(lst[i].id))
@@ -173,8 +172,8 @@ public class BoxRewardsData
     {
         // chapterUnit and each checkpoint unit are used without a null check, so the chapter id
         // and checkpoint ids must resolve.
-        ChapterUnit chapterUnit = GameDataMgr.levelData.GetChapterUnit(id);
-        JSCChapterRewardCfg chapterRewardCfg = GameDataMgr.levelData.GetChapterRewardCfgByChapterId(id);
+        ChapterUnit chapterUnit = ALDAREX.GameDataMgr.levelData.GetChapterUnit(id);
+        JSCChapterRewardCfg chapterRewardCfg = ALDAREX.GameDataMgr.levelData.GetChapterRewardCfgByChapterId(id);
         if (chapterRewardCfg != null)
         {
             RewardBoxUnit box = GetRewardBoxUnit((uint)chapterRewardCfg.reward);
@@ -204,7 +203,7 @@ public class BoxRewardsData
         }
         for (int i = 0; i < chapterUnit.chckArr.Length; i++)
         {
-            CheckPointUnit chp = GameDataMgr.levelData.GetCheckPointUnit((uint)chapterUnit.chckArr[i]);
+            CheckPointUnit chp = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)chapterUnit.chckArr[i]);
             if (chp.cfg.boxID > 0)
             {
                 RewardBoxUnit box = GetRewardBoxUnit((uint)chp.cfg.boxID);

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
 /// <summary>
 /// 箱子单元
 /// </summary>
@@ -49,7 +48,7 @@ public class BoxUnitDig : BoxUnitBase
     /// </summary>
     public override void OnOpen()
     {
-        data = GameDataMgr.digTreasureData;
+        data = ALDAREX.GameDataMgr.digTreasureData;
     }
     public override void OnClose()
     {

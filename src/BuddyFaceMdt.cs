@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using ZNet;
-using Ixlarel.GameData.Resource;
 using CEvent;
-using ALDAREX;
 using ZMG;
 public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
 {
@@ -101,10 +98,10 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
 
         // This is a provisional range for a two-per-row layout: 7 entries give -(ceil(3.5)-1) =
         // -3. The Update*Panel call for the shown tab replaces it with the one-per-row range.
-        view.MUI_BuddyList_warp.minIndex = -(Mathf.CeilToInt(GameDataMgr.buddyData.GetBuddyList().Count * 0.5f) - 1);
-        view.MUI_Recommend_warp.minIndex = -(Mathf.CeilToInt(GameDataMgr.buddyData.GetRecommendList().Count * 0.5f) - 1);
-        view.MUI_BlackList_warp.minIndex = -(Mathf.CeilToInt(GameDataMgr.buddyData.GetBlackList().Count * 0.5f) - 1);
-        view.MUI_WaitingList_warp.minIndex = -(Mathf.CeilToInt(GameDataMgr.buddyData.GetWaitingList().Count * 0.5f) - 1);
+        view.MUI_BuddyList_warp.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.buddyData.GetBuddyList().Count * 0.5f) - 1);
+        view.MUI_Recommend_warp.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.buddyData.GetRecommendList().Count * 0.5f) - 1);
+        view.MUI_BlackList_warp.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.buddyData.GetBlackList().Count * 0.5f) - 1);
+        view.MUI_WaitingList_warp.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.buddyData.GetWaitingList().Count * 0.5f) - 1);
         showRecommend = false;
         // A fresh open always lands on the friends tab, because FaceToggle is set just before the
         // switch. Any other open type refreshes the tab that is already selected.
@@ -144,8 +141,8 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
         BtnCD = false;
         view.OtherBatch_txt.text = JSUtil.FormatUIString(40240);
         SetButton(view.OtherBatch_btn, true);
-        Buddy_redHint_ny.SetShowState(GameDataMgr.buddyData.IsCanGetGift(false));
-        Waiting_redHint_ny.SetShowState(GameDataMgr.buddyData.WaitingRedHint());
+        Buddy_redHint_ny.SetShowState(ALDAREX.GameDataMgr.buddyData.IsCanGetGift(false));
+        Waiting_redHint_ny.SetShowState(ALDAREX.GameDataMgr.buddyData.WaitingRedHint());
     }
     #endregion
 
@@ -259,7 +256,7 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
     /// </summary>
     public void RecommendBack(ZEvent e)
     {
-        if (GameDataMgr.buddyData.GetRecommendList().Count == 0)
+        if (ALDAREX.GameDataMgr.buddyData.GetRecommendList().Count == 0)
         {
             if (showRecommend)
             {
@@ -271,8 +268,8 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
     }
     public void UpdatePanel(ZEvent e)
     {
-        Buddy_redHint_ny.SetShowState(GameDataMgr.buddyData.IsCanGetGift(false));
-        Waiting_redHint_ny.SetShowState(GameDataMgr.buddyData.WaitingRedHint());
+        Buddy_redHint_ny.SetShowState(ALDAREX.GameDataMgr.buddyData.IsCanGetGift(false));
+        Waiting_redHint_ny.SetShowState(ALDAREX.GameDataMgr.buddyData.WaitingRedHint());
         // Only the tab whose toggle is on is rebuilt. The other tabs are rebuilt when they are
         // selected, because each Toggle method reloads its own list.
         if (view.Toggle_BuddyList_tog.value)
@@ -294,21 +291,21 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
     }
     public void UpdateBuddyPanel()
     {
-        list = GameDataMgr.buddyData.GetBuddyList();
+        list = ALDAREX.GameDataMgr.buddyData.GetBuddyList();
         int num = list.Count;
         view.BuddyListInfo_txt.gameObject.SetActive(false);
         if (num == 0)
         {
             view.BuddyListInfo_txt.gameObject.SetActive(true);
         }
-        view.BuddyNum_txt.text = EString.EFormat("{0}/{1}", num, GameDataMgr.buddyData.GetBuddyLimit());
-        view.Energy_txt.text = EString.EFormat("{0}/{1}", GameDataMgr.buddyData.GetAway(), GameDataMgr.buddyData.GetAwayLimit());
+        view.BuddyNum_txt.text = EString.EFormat("{0}/{1}", num, ALDAREX.GameDataMgr.buddyData.GetBuddyLimit());
+        view.Energy_txt.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.buddyData.GetAway(), ALDAREX.GameDataMgr.buddyData.GetAwayLimit());
         // Wrap content counts rows downwards with negative indices, so a list of n rows spans
         // realIndex 0 to -(n-1). For example, 7 buddies give minIndex -6. CeilToInt of an int
         // count leaves it unchanged.
         view.MUI_BuddyList_warp.minIndex = -(Mathf.CeilToInt((float)num) - 1);
 
-        if (GameDataMgr.buddyData.blackIndex == -1)
+        if (ALDAREX.GameDataMgr.buddyData.blackIndex == -1)
         {
             view.MUI_BuddyList_warp.ResetAllItem(false);
             view.BuddyList_sv.ResetPosition();
@@ -320,17 +317,17 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
     }
     public void UpdateRecommendPanel()
     {
-        list = GameDataMgr.buddyData.GetRecommendList();
+        list = ALDAREX.GameDataMgr.buddyData.GetRecommendList();
         int num = list.Count;
         view.MUI_Recommend_warp.minIndex = -(Mathf.CeilToInt((float)num) - 1);
         // When blackIndex equals the new count and there are more than three rows, the list is
         // rebuilt and nudged by 0.3. Any other non -1 value rebuilds the rows in place.
-        if (GameDataMgr.buddyData.blackIndex == -1)
+        if (ALDAREX.GameDataMgr.buddyData.blackIndex == -1)
         {
             view.MUI_Recommend_warp.ResetAllItem(false);
             view.Recommend_sv.ResetPosition();
         }
-        else if (GameDataMgr.buddyData.blackIndex == num && num > 3)
+        else if (ALDAREX.GameDataMgr.buddyData.blackIndex == num && num > 3)
         {
             view.MUI_Recommend_warp.ResetAllItem(false);
             view.Recommend_sv.Scroll(0.3f);
@@ -343,17 +340,17 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
     }
     public void UpdateBlackPanel()
     {
-        list = GameDataMgr.buddyData.GetBlackList();
+        list = ALDAREX.GameDataMgr.buddyData.GetBlackList();
         int num = list.Count;
-        view.BlackNum_txt.text = EString.EFormat("{0}/{1}", num, GameDataMgr.buddyData.GetBlackLimit());
+        view.BlackNum_txt.text = EString.EFormat("{0}/{1}", num, ALDAREX.GameDataMgr.buddyData.GetBlackLimit());
         view.MUI_BlackList_warp.minIndex = -(Mathf.CeilToInt((float)num) - 1);
 
-        if (GameDataMgr.buddyData.blackIndex == -1)
+        if (ALDAREX.GameDataMgr.buddyData.blackIndex == -1)
         {
             view.MUI_BlackList_warp.ResetAllItem(false);
             view.BlackList_sv.ResetPosition();
         }
-        else if (GameDataMgr.buddyData.blackIndex == num && num > 3)
+        else if (ALDAREX.GameDataMgr.buddyData.blackIndex == num && num > 3)
         {
             view.MUI_BlackList_warp.ResetAllItem(false);
             view.BlackList_sv.Scroll(0.3f);
@@ -368,15 +365,15 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
     }
     public void UpdateWaitingPanel()
     {
-        list = GameDataMgr.buddyData.GetWaitingList();
+        list = ALDAREX.GameDataMgr.buddyData.GetWaitingList();
         int num = list.Count;
         view.MUI_WaitingList_warp.minIndex = -(Mathf.CeilToInt((float)num) - 1);
-        if (GameDataMgr.buddyData.blackIndex == -1)
+        if (ALDAREX.GameDataMgr.buddyData.blackIndex == -1)
         {
             view.MUI_WaitingList_warp.ResetAllItem(false);
             view.WaitingList_sv.ResetPosition();
         }
-        else if (GameDataMgr.buddyData.blackIndex == num && num > 3)
+        else if (ALDAREX.GameDataMgr.buddyData.blackIndex == num && num > 3)
         {
             view.MUI_WaitingList_warp.ResetAllItem(false);
             view.WaitingList_sv.Scroll(0.3f);
@@ -479,7 +476,7 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
         // rebuilt and scrolled back to the top. It is set to 0 after the rebuild, so later
         // refreshes driven by events keep the current scroll position. Keep the -1, update, 0
         // order.
-        GameDataMgr.buddyData.blackIndex = -1;
+        ALDAREX.GameDataMgr.buddyData.blackIndex = -1;
         view.Toggle_BuddyList_tog.value = true;
         FaceToggle = BuddyToggle.BuddyList;
         view.Obj_BuddyList_go.SetActive(true);
@@ -491,11 +488,11 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
         JSUtil.Lablehui(view.Label_BlackList_txt);
         JSUtil.Lablehui(view.Label_WaitingList_txt);
         UpdateBuddyPanel();
-        GameDataMgr.buddyData.blackIndex = 0;
+        ALDAREX.GameDataMgr.buddyData.blackIndex = 0;
     }
     private void ToggleRecommend(GameObject go)
     {
-        GameDataMgr.buddyData.blackIndex = -1;
+        ALDAREX.GameDataMgr.buddyData.blackIndex = -1;
         view.Toggle_Recommend_tog.value = true;
         FaceToggle = BuddyToggle.Recommend;
         view.Obj_BuddyList_go.SetActive(false);
@@ -507,11 +504,11 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
         JSUtil.Lablehui(view.Label_BlackList_txt);
         JSUtil.Lablehui(view.Label_WaitingList_txt);
         UpdateRecommendPanel();
-        GameDataMgr.buddyData.blackIndex = 0;
+        ALDAREX.GameDataMgr.buddyData.blackIndex = 0;
     }
     private void ToggleBlackList(GameObject go)
     {
-        GameDataMgr.buddyData.blackIndex = -1;
+        ALDAREX.GameDataMgr.buddyData.blackIndex = -1;
         view.Toggle_BlackList_tog.value = true;
         FaceToggle = BuddyToggle.BlackList;
         view.Obj_BuddyList_go.SetActive(false);
@@ -523,11 +520,11 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
         JSUtil.Lableliang(view.Label_BlackList_txt);
         JSUtil.Lablehui(view.Label_WaitingList_txt);
         UpdateBlackPanel();
-        GameDataMgr.buddyData.blackIndex = 0;
+        ALDAREX.GameDataMgr.buddyData.blackIndex = 0;
     }
     private void ToggleWaitingList(GameObject go)
     {
-        GameDataMgr.buddyData.blackIndex = -1;
+        ALDAREX.GameDataMgr.buddyData.blackIndex = -1;
         view.Toggle_WaitingList_tog.value = true;
         FaceToggle = BuddyToggle.WaitingList;
         view.Obj_BuddyList_go.SetActive(false);
@@ -539,15 +536,15 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
         JSUtil.Lablehui(view.Label_BlackList_txt);
         JSUtil.Lableliang(view.Label_WaitingList_txt);
         UpdateWaitingPanel();
-        GameDataMgr.buddyData.blackIndex = 0;
+        ALDAREX.GameDataMgr.buddyData.blackIndex = 0;
     }
     private void AddBuddyClick(GameObject go)
     {
-        FaceCenter.OpenAddBuddyFace();
+        ALDAREX.FaceCenter.OpenAddBuddyFace();
     }
     private void OneKeyAwayClick(GameObject go)
     {
-        if (GameDataMgr.buddyData.CanGetGift(true))
+        if (ALDAREX.GameDataMgr.buddyData.CanGetGift(true))
         {
              MsgBuddy.Instance.ReqOneKeyAway();
         }
@@ -559,9 +556,9 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
     private void OneKeyGetClick(GameObject go)
     {
         
-        if (GameDataMgr.buddyData.IsCanGetGift(true))
+        if (ALDAREX.GameDataMgr.buddyData.IsCanGetGift(true))
         {
-            if (GameDataMgr.playerData.Tili >= GameDataMgr.playerData.MaxEnergy)
+            if (ALDAREX.GameDataMgr.playerData.Tili >= ALDAREX.GameDataMgr.playerData.MaxEnergy)
             {
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.PLAYER_LEVEL_UP, 0, JSUtil.FormatUIString(10022));
                 return;
@@ -575,11 +572,11 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
     /// </summary>
     private void OneKeyAddBuddy(GameObject go)
     {
-        List<BuddyUnit> recommendlist = GameDataMgr.buddyData.GetRecommendList();
+        List<BuddyUnit> recommendlist = ALDAREX.GameDataMgr.buddyData.GetRecommendList();
         List<object> idlist = new List<object>();
         if (recommendlist.Count != 0) 
         {
-            if (GameDataMgr.buddyData.CanAddBuddy(recommendlist[0].id, true))
+            if (ALDAREX.GameDataMgr.buddyData.CanAddBuddy(recommendlist[0].id, true))
             {
                 for (int i = 0; i < recommendlist.Count; i++)
                 {

@@ -1,7 +1,5 @@
 using UI;
 using UnityEngine;
-using ALDAREX;
-using Task;
 using Ixlarel.Asset;
 
 /// <summary>
@@ -118,7 +116,7 @@ public class CFAddAttributeItem : ItemBase
         }
 
         // Stops without sending a request when the player lacks the gold cost.
-        if (!GameDataMgr.playerData.IsGoldFulfil((uint)data.cfg.itemnum))
+        if (!ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)data.cfg.itemnum))
         {
             return;
         }

@@ -1,7 +1,6 @@
 using Ixlarel.Asset;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Row in the personal score ranking with a medal or a number, the player icon, and fight stats.

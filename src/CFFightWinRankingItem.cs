@@ -1,6 +1,5 @@
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 public class CFFightWinRankingItem : ItemBase
 {

@@ -1,6 +1,5 @@
 using UI;
 using UnityEngine;
-using ALDAREX;
 using System.Collections.Generic;
 
 /// <summary>
@@ -75,7 +74,7 @@ public class CFLookTeamItem : ItemBase
         CEvent.ZEventCenter.RemoveEventListener("EV_CAMPFIGHT_TEAM_PLAYER", ResPlayerList);
         // The member list is read from the shared fight data after the reply, keyed by the row's
         // team country and city.
-        List<CFPlayerUnit> playerList = GameDataMgr.campFightData.GetPlayerList(teamData.teamCountry, teamData.byCityId);
-        FaceCenter.OpenCampFightTeamInfoFace(playerList);
+        List<CFPlayerUnit> playerList = ALDAREX.GameDataMgr.campFightData.GetPlayerList(teamData.teamCountry, teamData.byCityId);
+        ALDAREX.FaceCenter.OpenCampFightTeamInfoFace(playerList);
     }
 }

@@ -1,7 +1,6 @@
 using Ixlarel.Asset;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Hero model slot for a player in the fight view; enemy slots also show text labels and a
@@ -102,7 +101,7 @@ public class CFMyFightItem  : ItemBase
         heroStationCfg = CfgMgr.Instance.GetFightforHeroStationCfg(heroStationId);
         int heroId = heroStationCfg.heroId;
         AssetMgr.LoadAssetAsync(
-            "CombatUnit/"+ GameDataMgr.heroData.GetHeroUnit((uint)heroStationCfg.heroId).ResourcesName + ".prefab",
+            "CombatUnit/"+ ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)heroStationCfg.heroId).ResourcesName + ".prefab",
             (ao) => {
                 // A late load is ignored if a newer refresh has switched the slot to a different
                 // hero.
@@ -114,7 +113,7 @@ public class CFMyFightItem  : ItemBase
 
     private void LoadModelFinish(Ixlarel.Asset.ABLoadOperation.AssetOperation ao)
     {
-        HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit((uint)heroStationCfg.heroId);
+        HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)heroStationCfg.heroId);
         // The model is attached under the info node and moved to the UIHero layer so the UI camera
         // renders it.
         objHeroModel = (GameObject_Instantiate.Instantiate(((GameObject)ao.GetAsset())) as GameObject);
@@ -144,7 +143,7 @@ public class CFMyFightItem  : ItemBase
     private void OnClickEnterBtn(GameObject go)
     {
         // Clicking your own model does nothing; only other players open the fight-ready view.
-        if (data.id == GameDataMgr.playerData.ID) return;
-        FaceCenter.OpenCampFightingReadyFace(data);
+        if (data.id == ALDAREX.GameDataMgr.playerData.ID) return;
+        ALDAREX.FaceCenter.OpenCampFightingReadyFace(data);
     }
 }

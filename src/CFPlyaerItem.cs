@@ -1,8 +1,6 @@
 using System;
 using UI;
 using UnityEngine;
-using ALDAREX;
-using Task;
 
 /// <summary>
 /// Row for one team member showing the icon, name, power, fight count and score.

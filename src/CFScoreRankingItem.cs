@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// Row for one score reward band showing the rank range and up to four reward items.

@@ -1,7 +1,5 @@
 using UI;
 using UnityEngine;
-using ALDAREX;
-using Task;
 
 /// <summary>
 /// Selectable row for a teammate; ID holds the shown player's id so a selection can be matched back

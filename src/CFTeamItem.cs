@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
 using UI;
 using CEvent;
 
@@ -76,7 +75,7 @@ public class CFTeamItem : ItemBase
 
         // The member list is read from shared game data, which the event signals is filled for
         // this country and city.
-        List<CFPlayerUnit> playerUnitList = GameDataMgr.campFightData.GetPlayerList(teamData.teamCountry, teamData.byCityId);
-        FaceCenter.OpenCampFightTeamInfoFace(playerUnitList);
+        List<CFPlayerUnit> playerUnitList = ALDAREX.GameDataMgr.campFightData.GetPlayerList(teamData.teamCountry, teamData.byCityId);
+        ALDAREX.FaceCenter.OpenCampFightTeamInfoFace(playerUnitList);
     }
 }

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 //玩家天下头目界面战报信息内容
 public class CampFightData
@@ -65,7 +64,7 @@ public class CampFightData
     public CFPlayerUnit GetPlayerUnit(bool isAssin = false)
     {
         // Looks up the unit of the logged-in player by its own ID.
-        return GetPlayerUnit(GameDataMgr.playerData.ID, isAssin);
+        return GetPlayerUnit(ALDAREX.GameDataMgr.playerData.ID, isAssin);
     }
 
     /// <summary>
@@ -191,7 +190,7 @@ public class CampFightData
     {
         CAMPFIGHT_OPEN_STATE state = CAMPFIGHT_OPEN_STATE.UNOPEN;
 
-        double serverDateTime = DRARIRO.TimeMgr.serverTime;
+        double serverDateTime = ZMG.TimeMgr.serverTime;
         DayOfWeek dayOfWeek = JSDateUtil.GetDayOfWeek(serverDateTime);
         int hour = JSDateUtil.GetHour(serverDateTime);        
         switch (dayOfWeek)
@@ -232,12 +231,12 @@ public class CampFightData
     //系统是否开启
     public bool IsOpenTalk(bool isFloat = false)
     {
-        EDebug.Log(EString.EFormat("合服时间戳{0},当前时间{1}", DRARIRO.TimeMgr.mergeServerTime, DRARIRO.TimeMgr.serverTime));
+        EDebug.Log(EString.EFormat("合服时间戳{0},当前时间{1}", ZMG.TimeMgr.mergeServerTime, ZMG.TimeMgr.serverTime));
         // Checks run in order and stop at the first failure, so at most one message is floated.
         // Merged servers stay closed for 7 days (604800 seconds) after mergeServerTime. The check
         // only applies when mergeServerTime is above 0.
-        double t = DRARIRO.TimeMgr.serverTime - DRARIRO.TimeMgr.mergeServerTime;
-        if (DRARIRO.TimeMgr.mergeServerTime > 0 && t < 7*24*3600)
+        double t = ZMG.TimeMgr.serverTime - ZMG.TimeMgr.mergeServerTime;
+        if (ZMG.TimeMgr.mergeServerTime > 0 && t < 7*24*3600)
         {
             if(isFloat)
             {
@@ -245,11 +244,11 @@ public class CampFightData
             }
             return false;
         }
-        if (!GameDataMgr.functionData.IsOpenFunction(102, isFloat))
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction(102, isFloat))
         {
             return false;
         }
-        if (GameDataMgr.playerData.Office == POSITION.UNKNOWN)
+        if (ALDAREX.GameDataMgr.playerData.Office == POSITION.UNKNOWN)
         {
              if (isFloat)
              {
@@ -257,7 +256,7 @@ public class CampFightData
              }
              return false;
         }
-        CAMPFIGHT_OPEN_STATE state = GameDataMgr.campFightData.GetCampFightSysState();
+        CAMPFIGHT_OPEN_STATE state = ALDAREX.GameDataMgr.campFightData.GetCampFightSysState();
         if (state == CAMPFIGHT_OPEN_STATE.UNOPEN)
         {
             if (isFloat)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using ALDAREX;
 
 //选择玩家面板--点击指定人数，指定地点弹出的面板，可进入与离开
 public class CampFightJoinCityFaceMdt: UI.MediatorBase<CampFightJoinCityUIPanel>
@@ -13,9 +12,9 @@ public class CampFightJoinCityFaceMdt: UI.MediatorBase<CampFightJoinCityUIPanel>
     {
         this.city = city;
     }
-    public override UI.PanelVO uiData
+    public override PanelVO uiData
     {
-        get { return PanelData.GetPanelVO(UI.PanelID.CampFightJoinCityFace); }
+        get { return PanelData.GetPanelVO(PanelID.CampFightJoinCityFace); }
     }
     List<CFPlayerUnit> dataList = new List<CFPlayerUnit>();
     public override int needPanelNum
@@ -63,7 +62,7 @@ public class CampFightJoinCityFaceMdt: UI.MediatorBase<CampFightJoinCityUIPanel>
     //更新面板
     void UpdatePanel(CEvent.ZEvent ev)
     {
-        dataList = GameDataMgr.campFightData.GetPlayerList(GameDataMgr.playerData.Country, city);
+        dataList = ALDAREX.GameDataMgr.campFightData.GetPlayerList(ALDAREX.GameDataMgr.playerData.Country, city);
         // The wrap list runs over indices from -(count-1) to 0, and RefreshItem uses the absolute
         // value. With 3 players, for example, the indices are -2 to 0, which map to entries 2, 1
         // and 0.
@@ -74,9 +73,9 @@ public class CampFightJoinCityFaceMdt: UI.MediatorBase<CampFightJoinCityUIPanel>
         // Resetting the scroll view puts the list back at its start after the data changes.
         view.Panel_playerList_pn.transform.GetComponent<UIScrollView>().ResetPosition();  //重置面板位置--直接 设置GridWrapList的depth深度会遮挡层级关系
         view.Label_cityName_txt.text = CampFightData.GetCityName(city);
-        CFCityUnit mCFCityUnit = GameDataMgr.campFightData.GetCityUnit(city,false);
+        CFCityUnit mCFCityUnit = ALDAREX.GameDataMgr.campFightData.GetCityUnit(city,false);
         view.Label_playerNum_txt.text = JSUtil.FormatUIString(4115, dataList.Count, mCFCityUnit.cfg.maxPersonNum);
-        view.Label_power_txt.text = EString.EFormat("{0}",GameDataMgr.campFightData.GetPlayerSumPower(GameDataMgr.playerData.Country, city));       
+        view.Label_power_txt.text = EString.EFormat("{0}",ALDAREX.GameDataMgr.campFightData.GetPlayerSumPower(ALDAREX.GameDataMgr.playerData.Country, city));       
         // The button is enabled only while the city has room. The label then shows join or leave
         // depending on membership, or the full-city text when there is no room.
         SetJoinBtnState(dataList.Count<mCFCityUnit.cfg.maxPersonNum);
@@ -99,7 +98,7 @@ public class CampFightJoinCityFaceMdt: UI.MediatorBase<CampFightJoinCityUIPanel>
         {
             for (int i = 0; i < dataList.Count; i++)
             {
-                if (GameDataMgr.playerData.ID == dataList[i].id)
+                if (ALDAREX.GameDataMgr.playerData.ID == dataList[i].id)
                 {
                     return true;
                 }
@@ -111,7 +110,7 @@ public class CampFightJoinCityFaceMdt: UI.MediatorBase<CampFightJoinCityUIPanel>
     //点击关闭按钮
     void OnClickCloseBtn(GameObject go)
     {
-        FaceCenter.CloseCampFightJoinCityFace();
+        ALDAREX.FaceCenter.CloseCampFightJoinCityFace();
     }
     //点击进入按钮
     void OnClickJoinBtn(GameObject go)

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using CEvent;
 using Ixlarel.Asset;
 using UnityEngine;
-using ALDAREX;
+using ZMG;
 
 public partial class CampFightMainFaceMdt : UI.MediatorBase<CampFightMainUIPanel>, IZUpdate
 {
@@ -55,8 +55,8 @@ public partial class CampFightMainFaceMdt : UI.MediatorBase<CampFightMainUIPanel
     List<NotifyType> ntList = new List<NotifyType>();
     ntList.Add(NotifyType.NT_campfightLiaotian);
     // The chat button shows a red-dot notice for faction chat messages.
-    NotifyMgr.CreatNotifyPrefabMC(view.Button_talk_go, 80, ntList, new Vector3(-459.0f, 28.0f, 0.0f));
-    NotifyMgr.CreatNotifyPrefabOnBack(view.Button_myFight_go, 80, NotifyType.NT_pvp_campfight, new Vector3(62.0f, 62.0f, 0.0f));
+    ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.Button_talk_go, 80, ntList, new Vector3(-459.0f, 28.0f, 0.0f));
+    ALDAREX.NotifyMgr.CreatNotifyPrefabOnBack(view.Button_myFight_go, 80, NotifyType.NT_pvp_campfight, new Vector3(62.0f, 62.0f, 0.0f));
   }
 
   public override void OnOpen()
@@ -75,23 +75,23 @@ public partial class CampFightMainFaceMdt : UI.MediatorBase<CampFightMainUIPanel
     MsgCampFight.Instance.ReqCityInfo();
 
     // On return from the battle scene, go straight back into the player's own fight screen.
-    if (GameDataMgr.campFightData.IsSceneExit)
+    if (ALDAREX.GameDataMgr.campFightData.IsSceneExit)
     {
-      GameDataMgr.campFightData.IsSceneExit = false;
+      ALDAREX.GameDataMgr.campFightData.IsSceneExit = false;
       OnClickMyFightBtn(null);
     }
     // Opened a frame later, after this panel is up; the id lets OnClose cancel it if the panel
     // closes first.
     delayID = BehaviourUtil.DelayCall(0.1f, () =>
     {
-      FaceCenter.OpenChatSmallFace(ChatSmallPanelType.CampWar, false);
+      ALDAREX.FaceCenter.OpenChatSmallFace(ChatSmallPanelType.CampWar, false);
     });
   }
 
   public void ZUpdate()
   {
     // Before the event opens, show only the not-open text and send no periodic requests.
-    if (GameDataMgr.campFightData.GetCampFightSysState() == CAMPFIGHT_OPEN_STATE.UNOPEN)
+    if (ALDAREX.GameDataMgr.campFightData.GetCampFightSysState() == CAMPFIGHT_OPEN_STATE.UNOPEN)
     {
       view.Label_activeTime_txt.text = JSUtil.FormatUIString(4009);
       return;
@@ -115,7 +115,7 @@ public partial class CampFightMainFaceMdt : UI.MediatorBase<CampFightMainUIPanel
     ZEventCenter.RemoveEventListener("EV_ACTIVE_TIME", ResActiveTime);
     BehaviourUtil.StopCoroutine(delayID);
 
-    FaceCenter.CloseChatSmallFace();
+    ALDAREX.FaceCenter.CloseChatSmallFace();
   }
 
   public override void OnDestroy()
@@ -131,15 +131,15 @@ public partial class CampFightMainFaceMdt : UI.MediatorBase<CampFightMainUIPanel
   /// </summary>
   private void UpdatePanel(ZEvent ev)
   {
-    view.Button_signCity_go.SetActive(GameDataMgr.campFightData.GetCampFightSysState() != CAMPFIGHT_OPEN_STATE.FIGHTING);
-    view.Effect_myFight_go.SetActive(GameDataMgr.campFightData.GetCampFightSysState() == CAMPFIGHT_OPEN_STATE.FIGHTING);
+    view.Button_signCity_go.SetActive(ALDAREX.GameDataMgr.campFightData.GetCampFightSysState() != CAMPFIGHT_OPEN_STATE.FIGHTING);
+    view.Effect_myFight_go.SetActive(ALDAREX.GameDataMgr.campFightData.GetCampFightSysState() == CAMPFIGHT_OPEN_STATE.FIGHTING);
 
     for (int i = 0; i < cityItemList.Count; i++)
     {
       cityItemList[i].UpdateView();
     }
     view.Obj_winPointRank_go.SetActive(false);
-    if (GameDataMgr.campFightData.GetCampFightSysState() == CAMPFIGHT_OPEN_STATE.FIGHTING)
+    if (ALDAREX.GameDataMgr.campFightData.GetCampFightSysState() == CAMPFIGHT_OPEN_STATE.FIGHTING)
     {
       view.Obj_winPointRank_go.SetActive(true);
       Dictionary<COUNTRY, CFFightWinRankingItem.WinPointData> winPointDic = new Dictionary<COUNTRY, CFFightWinRankingItem.WinPointData>();
@@ -151,12 +151,12 @@ public partial class CampFightMainFaceMdt : UI.MediatorBase<CampFightMainUIPanel
       // out of the ranking.
       winPointDic.Add(COUNTRY.NONE, new CFFightWinRankingItem.WinPointData(COUNTRY.NONE));
 
-      List<CFCityUnit> cityList = GameDataMgr.campFightData.GetCityList();
+      List<CFCityUnit> cityList = ALDAREX.GameDataMgr.campFightData.GetCityList();
       for (int i = 0; i < cityList.Count; i++)
       {
         // Each city adds its configured winPoint to whichever faction holds it, e.g. two cities
         // worth 3 and 5 give that faction 8.
-        winPointDic[cityList[i].country].AddWinPoint(GameDataMgr.campFightData.GetCityUnit(cityList[i].cityId).cfg.winPoint);
+        winPointDic[cityList[i].country].AddWinPoint(ALDAREX.GameDataMgr.campFightData.GetCityUnit(cityList[i].cityId).cfg.winPoint);
       }
       List<CFFightWinRankingItem.WinPointData> sortList = new List<CFFightWinRankingItem.WinPointData>();
       foreach (var item in winPointDic)
@@ -216,7 +216,7 @@ public partial class CampFightMainFaceMdt : UI.MediatorBase<CampFightMainUIPanel
       view.Label_activeTime_txt.text = EString.EFormat("{0}{1}", JSUtil.FormatUIString(peopleId), JSUtil.GetTime((int)activeTime));
       // When the local phase no longer matches the phase the countdown was given for, ask again
       // for time and city data.
-      if (activeState != (ulong)GameDataMgr.campFightData.GetCampFightSysState())
+      if (activeState != (ulong)ALDAREX.GameDataMgr.campFightData.GetCampFightSysState())
       {
         MsgCampFight.Instance.ReqActiveTime();
         MsgCampFight.Instance.ReqCityInfo();
@@ -230,15 +230,15 @@ public partial class CampFightMainFaceMdt : UI.MediatorBase<CampFightMainUIPanel
   /// </summary>
   private void ReqCityInfo()
   {
-    CAMPFIGHT_OPEN_STATE fightState = GameDataMgr.campFightData.GetCampFightSysState();
+    CAMPFIGHT_OPEN_STATE fightState = ALDAREX.GameDataMgr.campFightData.GetCampFightSysState();
     float cdTime = 0.0f;
     if (fightState == CAMPFIGHT_OPEN_STATE.FREE_JOIN || fightState == CAMPFIGHT_OPEN_STATE.ALLOCATION)
     {
-      cdTime = GameDataMgr.campFightData.CF_REQCITYINFO_CD_MIN;
+      cdTime = ALDAREX.GameDataMgr.campFightData.CF_REQCITYINFO_CD_MIN;
     }
     else if (fightState == CAMPFIGHT_OPEN_STATE.FIGHTING)
     {
-      cdTime = GameDataMgr.campFightData.CF_REQCITYINFO_CD_MAX;
+      cdTime = ALDAREX.GameDataMgr.campFightData.CF_REQCITYINFO_CD_MAX;
     }
     // A cdTime of zero means no polling in this phase.
     if (cdTime != 0 && ZMG.TimeMgr.serverTime - curTime >= cdTime)
@@ -250,17 +250,17 @@ public partial class CampFightMainFaceMdt : UI.MediatorBase<CampFightMainUIPanel
 
   private void OnClickHelpBtn(GameObject go)
   {
-    FaceCenter.OpenHelpFace(JSUtil.FormatUIString(4019), JSUtil.FormatUIString(4020));
+    ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(4019), JSUtil.FormatUIString(4020));
   }
 
   private void OnClickRewardsBtn(GameObject go)
   {
-    FaceCenter.OpenCampFightRewardsFace();
+    ALDAREX.FaceCenter.OpenCampFightRewardsFace();
   }
 
   private void OnClickRankingBtn(GameObject go)
   {
-    if (GameDataMgr.campFightData.GetCampFightSysState() == CAMPFIGHT_OPEN_STATE.FIGHTING)
+    if (ALDAREX.GameDataMgr.campFightData.GetCampFightSysState() == CAMPFIGHT_OPEN_STATE.FIGHTING)
     {
       ZEventCenter.AddEventListener("EV_CAMPFIGHT_PERSON_RANKING", ResScolRanking);
       MsgCampFight.Instance.ReqPersonScoreRanking();
@@ -273,9 +273,9 @@ public partial class CampFightMainFaceMdt : UI.MediatorBase<CampFightMainUIPanel
 
   private void OnClickSignCityBtn(GameObject go)
   {
-    if (GameDataMgr.campFightData.GetCampFightSysState() == CAMPFIGHT_OPEN_STATE.FREE_JOIN)
+    if (ALDAREX.GameDataMgr.campFightData.GetCampFightSysState() == CAMPFIGHT_OPEN_STATE.FREE_JOIN)
     {
-      FaceCenter.OpenCampFightSignCityFace();
+      ALDAREX.FaceCenter.OpenCampFightSignCityFace();
     }
     else
     {
@@ -292,14 +292,14 @@ public partial class CampFightMainFaceMdt : UI.MediatorBase<CampFightMainUIPanel
   private void OnClickLookTeamBtn(GameObject go)
   {
     ZEventCenter.AddEventListener("EV_CAMPFIGHT_COUNTRY_TEAM", ResCountryTeams);
-    MsgCampFight.Instance.ReqCountryTeams((uint)GameDataMgr.playerData.Country);
+    MsgCampFight.Instance.ReqCountryTeams((uint)ALDAREX.GameDataMgr.playerData.Country);
   }
 
   private void OnClickMyFightBtn(GameObject go)
   {
-    if (GameDataMgr.campFightData.GetCampFightSysState() == CAMPFIGHT_OPEN_STATE.FIGHTING)
+    if (ALDAREX.GameDataMgr.campFightData.GetCampFightSysState() == CAMPFIGHT_OPEN_STATE.FIGHTING)
     {
-      FaceCenter.OpenCampFightMyFightFace();
+      ALDAREX.FaceCenter.OpenCampFightMyFightFace();
     }
     else
     {
@@ -309,13 +309,13 @@ public partial class CampFightMainFaceMdt : UI.MediatorBase<CampFightMainUIPanel
 
   private void OnClickTaklBtn(GameObject go)
   {
-    FaceCenter.OpenLiaoTian(ChatType.CampChat);
+    ALDAREX.FaceCenter.OpenLiaoTian(ChatType.CampChat);
   }
 
   private void ResScolRanking(ZEvent ev)
   {
     ZEventCenter.RemoveEventListener("EV_CAMPFIGHT_PERSON_RANKING", ResScolRanking);
-    FaceCenter.OpenCampFightRankingFace();
+    ALDAREX.FaceCenter.OpenCampFightRankingFace();
   }
 
   private void ResCountryTeams(ZEvent ev)
@@ -327,13 +327,13 @@ public partial class CampFightMainFaceMdt : UI.MediatorBase<CampFightMainUIPanel
     {
       teamList.Add(teamDataArry[i]);
     }
-    FaceCenter.OpenCampFightLookTeamFace(teamList);
+    ALDAREX.FaceCenter.OpenCampFightLookTeamFace(teamList);
   }
 
   private void ResAddAttribute(ZEvent ev)
   {
     ZEventCenter.RemoveEventListener("EV_CAMPFIGHT_PERSONINFOR", ResAddAttribute);
-    FaceCenter.OpenCampFightAddAttributeFace(CF_ADD_ATTRIBUTE_TYPE.add_personal_attribute);
+    ALDAREX.FaceCenter.OpenCampFightAddAttributeFace(CF_ADD_ATTRIBUTE_TYPE.add_personal_attribute);
   }
 
   /// <summary>

@@ -4,8 +4,7 @@
 using System;
 using System.Collections.Generic;
 using CEvent;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 using UI;
 using Ixlarel.Asset;
 using UnityEngine;
@@ -82,9 +81,9 @@ public class CampFightMyFightFaceMdt : 	MediatorBase<CampFightMyFightUIPanel>, I
     {
         // Remaining cooldown is the configured value minus the time since the last click. For
         // example, with a cooldown of 10 and 3.4 elapsed, 6.6 remains and shows as "6s".
-        if (TimeMgr.serverTime - cacheSerTime < GameDataMgr.campFightData.CF_REST_ENEMY_CD)
+        if (TimeMgr.serverTime - cacheSerTime < ALDAREX.GameDataMgr.campFightData.CF_REST_ENEMY_CD)
         {
-            double second = GameDataMgr.campFightData.CF_REST_ENEMY_CD - (TimeMgr.serverTime - cacheSerTime);
+            double second = ALDAREX.GameDataMgr.campFightData.CF_REST_ENEMY_CD - (TimeMgr.serverTime - cacheSerTime);
             view.Label_change_tile_txt.text = EString.EFormat("{0}s", (int)second);
             SetChangeEnemyState(false);
         }
@@ -119,26 +118,26 @@ public class CampFightMyFightFaceMdt : 	MediatorBase<CampFightMyFightUIPanel>, I
 	#region 按钮响应
 	private void OnClickHelpBtn(GameObject go)
 	{
-		FaceCenter.OpenHelpFace(JSUtil.FormatUIString(4226), JSUtil.FormatUIString(4227));
+		ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(4226), JSUtil.FormatUIString(4227));
 	}
 
 	private void OnClickBuyCountBtn(GameObject go)
 	{
 		// myData is set only by ResPersonInfo, so this button depends on the person-info reply
 		// having arrived first.
-		FaceCenter.OpenDialogFace(JSUtil.FormatUIString(4023, myData.restCostGold), DialogType.No_Yes, new Action[] { OnSureRestEnterCount });
+		ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(4023, myData.restCostGold), DialogType.No_Yes, new Action[] { OnSureRestEnterCount });
 	}
 
 	private void OnClickAddAttributeBtn(GameObject go)
 	{
-		FaceCenter.OpenCampFightAddAttributeFace(CF_ADD_ATTRIBUTE_TYPE.add_personal_attribute);
+		ALDAREX.FaceCenter.OpenCampFightAddAttributeFace(CF_ADD_ATTRIBUTE_TYPE.add_personal_attribute);
 	}
 
 	private void OnClickChangePlayerBtn(GameObject go)
 	{
         // This repeats the cooldown check from ZUpdate, because a click can arrive in the same
         // frame before the collider is disabled.
-        if (TimeMgr.serverTime - cacheSerTime < GameDataMgr.campFightData.CF_REST_ENEMY_CD)
+        if (TimeMgr.serverTime - cacheSerTime < ALDAREX.GameDataMgr.campFightData.CF_REST_ENEMY_CD)
         {
             return;
         }
@@ -159,7 +158,7 @@ public class CampFightMyFightFaceMdt : 	MediatorBase<CampFightMyFightUIPanel>, I
 	private void OnSureRestEnterCount()
 	{
 		// The request goes out only if the player has enough gold for the current entry price.
-		if (!GameDataMgr.playerData.IsGoldFulfil((uint)myData.restCostGold))
+		if (!ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)myData.restCostGold))
 		{
 			return;
 		}
@@ -174,11 +173,11 @@ public class CampFightMyFightFaceMdt : 	MediatorBase<CampFightMyFightUIPanel>, I
 	/// </summary>
 	private void ResPersonInfo(ZEvent ev)
 	{
-		myData = GameDataMgr.campFightData.GetPlayerUnit();
+		myData = ALDAREX.GameDataMgr.campFightData.GetPlayerUnit();
 		//战斗城市
 		view.Label_city_txt.text = CampFightData.GetCityName(myData.byCityId);
 		//军团加成
-		string addPercent = JSUtil.GetPercentValue(GameDataMgr.fightforData.GetOfficeScorePlus(myData.office));
+		string addPercent = JSUtil.GetPercentValue(ALDAREX.GameDataMgr.fightforData.GetOfficeScorePlus(myData.office));
         view.Label_team_txt.text = JSUtil.FormatUIString(4097, addPercent);
 		//主将
 		view.Label_commander_txt.text = FightForData.GetOfficeName(myData.country, myData.office);
@@ -187,13 +186,13 @@ public class CampFightMyFightFaceMdt : 	MediatorBase<CampFightMyFightUIPanel>, I
 		//胜利个数
         view.Label_winCount_txt.text = EString.EFormat("{0}", myData.winCount);
 		//剩余进入次数
-        view.Label_enterCount_txt.text = EString.EFormat("{0}/{1}", myData.surpEnterCount, GameDataMgr.campFightData.CF_MAX_ENTER_COUNT);
+        view.Label_enterCount_txt.text = EString.EFormat("{0}/{1}", myData.surpEnterCount, ALDAREX.GameDataMgr.campFightData.CF_MAX_ENTER_COUNT);
         // The buy-entries button shows only when no entries are left.
         view.Button_addCount_go.SetActive(myData.surpEnterCount == 0);
 		//增加生命攻击防御
 		view.Label_attribute_txt.text = GetAddAttributeTip();
 		//敌手更换次数
-        view.Label_change_txt.text = EString.EFormat("{0}/{1}", myData.changeEnemyCount, GameDataMgr.campFightData.CF_MAX_CHANGE_COUNT);
+        view.Label_change_txt.text = EString.EFormat("{0}/{1}", myData.changeEnemyCount, ALDAREX.GameDataMgr.campFightData.CF_MAX_CHANGE_COUNT);
 		//自己模型
 		myItem.UpdateViewOwn(myData);
 		// The opponent list needs the player's city, so it is requested only after this first
@@ -215,7 +214,7 @@ public class CampFightMyFightFaceMdt : 	MediatorBase<CampFightMyFightUIPanel>, I
 		List<CFPlayerUnit> userList = new List<CFPlayerUnit>();
 		for (int i = 0; i < ev.args.Length; i++)
 		{
-			userList.Add(GameDataMgr.campFightData.GetPlayerUnit((uint)ev.args[i]));
+			userList.Add(ALDAREX.GameDataMgr.campFightData.GetPlayerUnit((uint)ev.args[i]));
 		}
 		for (int i = 0; i < userList.Count; i++)
 		{
@@ -234,7 +233,7 @@ public class CampFightMyFightFaceMdt : 	MediatorBase<CampFightMyFightUIPanel>, I
 		float hpPercent = 0;
 		float atkPercent = 0;
 		float defPercent = 0;
-		var list = GameDataMgr.campFightData.GetPlayerUnit().GetAddAttributeList();
+		var list = ALDAREX.GameDataMgr.campFightData.GetPlayerUnit().GetAddAttributeList();
 		for (int i = 0; i < list.Count; i++)
 		{
 			var data = list[i];

@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using DRARIRO;
-using ALDAREX;
 using UI;
 using Ixlarel.Asset;
 using UnityEngine;
@@ -96,7 +95,7 @@ public class CampFightRankingFaceMdt : MediatorBase<CampFightRankingUIPanel>
 	{
 		// Keeps the scroll panel drawn above the base panel each time the screen opens.
 		view.Panel_scoreList_pn.depth = view.panel.depth + 1;
-		playerDataList = GameDataMgr.campFightData.GetPlayerList();
+		playerDataList = ALDAREX.GameDataMgr.campFightData.GetPlayerList();
 		// The full list is sorted by score once per open. The "all" filter then returns this list
 		// directly, without sorting it again.
 		playerDataList.Sort(CampFightData.SortByScore);
@@ -159,10 +158,10 @@ public class CampFightRankingFaceMdt : MediatorBase<CampFightRankingUIPanel>
 	{
 		SetCityToggleState();
 		//获取龙椅
-		List<CFPlayerUnit> weiList = GameDataMgr.campFightData.GetPlayerList(COUNTRY.WEI, curCityType);
-		List<CFPlayerUnit> shuList = GameDataMgr.campFightData.GetPlayerList(COUNTRY.SHU, curCityType);
-		List<CFPlayerUnit> wuList = GameDataMgr.campFightData.GetPlayerList(COUNTRY.WU, curCityType);
-		List<CFPlayerUnit> qunList = GameDataMgr.campFightData.GetPlayerList(COUNTRY.QUN, curCityType);
+		List<CFPlayerUnit> weiList = ALDAREX.GameDataMgr.campFightData.GetPlayerList(COUNTRY.WEI, curCityType);
+		List<CFPlayerUnit> shuList = ALDAREX.GameDataMgr.campFightData.GetPlayerList(COUNTRY.SHU, curCityType);
+		List<CFPlayerUnit> wuList = ALDAREX.GameDataMgr.campFightData.GetPlayerList(COUNTRY.WU, curCityType);
+		List<CFPlayerUnit> qunList = ALDAREX.GameDataMgr.campFightData.GetPlayerList(COUNTRY.QUN, curCityType);
 		
 		weiList.Sort(CampFightData.SortByScore);
 		shuList.Sort(CampFightData.SortByScore);
@@ -221,11 +220,11 @@ public class CampFightRankingFaceMdt : MediatorBase<CampFightRankingUIPanel>
 		winDic.Add(COUNTRY.NONE, new CFFightWinRankingItem.WinPointData(COUNTRY.NONE, 0));
 		//获胜点基础值是五个城市各自的表格数据
 		//获取龙椅
-		winDic[GetCityWiner(CITY_ID.CT_LUOYANG)].AddWinPoint(GameDataMgr.campFightData.GetCityUnit(CITY_ID.CT_LUOYANG).cfg.winPoint);
-		winDic[GetCityWiner(CITY_ID.CT_CHANGAN)].AddWinPoint(GameDataMgr.campFightData.GetCityUnit(CITY_ID.CT_CHANGAN).cfg.winPoint);
-		winDic[GetCityWiner(CITY_ID.CT_CHENGDU)].AddWinPoint(GameDataMgr.campFightData.GetCityUnit(CITY_ID.CT_CHENGDU).cfg.winPoint);
-		winDic[GetCityWiner(CITY_ID.CT_XUCHANG)].AddWinPoint(GameDataMgr.campFightData.GetCityUnit(CITY_ID.CT_XUCHANG).cfg.winPoint);
-		winDic[GetCityWiner(CITY_ID.CT_JIANYE)].AddWinPoint(GameDataMgr.campFightData.GetCityUnit(CITY_ID.CT_JIANYE).cfg.winPoint);
+		winDic[GetCityWiner(CITY_ID.CT_LUOYANG)].AddWinPoint(ALDAREX.GameDataMgr.campFightData.GetCityUnit(CITY_ID.CT_LUOYANG).cfg.winPoint);
+		winDic[GetCityWiner(CITY_ID.CT_CHANGAN)].AddWinPoint(ALDAREX.GameDataMgr.campFightData.GetCityUnit(CITY_ID.CT_CHANGAN).cfg.winPoint);
+		winDic[GetCityWiner(CITY_ID.CT_CHENGDU)].AddWinPoint(ALDAREX.GameDataMgr.campFightData.GetCityUnit(CITY_ID.CT_CHENGDU).cfg.winPoint);
+		winDic[GetCityWiner(CITY_ID.CT_XUCHANG)].AddWinPoint(ALDAREX.GameDataMgr.campFightData.GetCityUnit(CITY_ID.CT_XUCHANG).cfg.winPoint);
+		winDic[GetCityWiner(CITY_ID.CT_JIANYE)].AddWinPoint(ALDAREX.GameDataMgr.campFightData.GetCityUnit(CITY_ID.CT_JIANYE).cfg.winPoint);
 		//排序
 		List<CFFightWinRankingItem.WinPointData> winList = new List<CFFightWinRankingItem.WinPointData>();
         foreach (var data in winDic)
@@ -313,7 +312,7 @@ public class CampFightRankingFaceMdt : MediatorBase<CampFightRankingUIPanel>
 	#region 按钮响应
 	private void OnClickCloseBtn(GameObject go)
 	{
-		FaceCenter.CloseCampFightRankingFace();
+		ALDAREX.FaceCenter.CloseCampFightRankingFace();
 	}
 
 	private void OnClickScoreToggleBtn(GameObject go)
@@ -458,7 +457,7 @@ public class CampFightRankingFaceMdt : MediatorBase<CampFightRankingUIPanel>
 	/// </summary>
 	private COUNTRY GetCityWiner(CITY_ID id)
 	{
-		List<CFPlayerUnit> playerList = GameDataMgr.campFightData.GetPlayerList();
+		List<CFPlayerUnit> playerList = ALDAREX.GameDataMgr.campFightData.GetPlayerList();
 		Dictionary<COUNTRY, uint> tempDic = new Dictionary<COUNTRY, uint>();
 		tempDic.Add(COUNTRY.WEI, 0);
 		tempDic.Add(COUNTRY.SHU, 0);

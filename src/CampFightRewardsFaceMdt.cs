@@ -1,8 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using IxlaRelHotFix;
-using Expand;
 using Ixlarel.Asset;
 
 

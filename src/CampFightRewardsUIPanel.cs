@@ -1,6 +1,5 @@
 using UnityEngine;
 using UI;
-using DataContract;
 /// <summary>
 /// 阵营战排行奖励。
 /// </summary>

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Ixlarel.Asset;
 using UI;
 using UnityEngine;
+using ZMG;
 
 /// <summary>
 /// Mediator for choosing which team members defend one city: joinList holds the city's defenders,

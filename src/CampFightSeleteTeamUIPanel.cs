@@ -1,6 +1,5 @@
 using UnityEngine;
 using UI;
-using DataContract;
 /// <summary>
 /// 阵营战主界面。
 /// </summary>

@@ -191,9 +191,9 @@ public class CampFightingReadyFaceMdt: UI.MediatorBase<CampFightingReadyUIPanel>
 
     List<UITweener> tweenStartList = new List<UITweener>();
     List<UITweener> tweenEndList = new List<UITweener>();
-    public override UI.PanelVO uiData
+    public override PanelVO uiData
     {
-        get { return PanelData.GetPanelVO(UI.PanelID.CampFightingReady); }
+        get { return PanelData.GetPanelVO(PanelID.CampFightingReady); }
     }
     #region 接口
     /// <summary>

@@ -1,6 +1,5 @@
 using CEvent;
 using DRARIRO;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the card ad pop-up; tapping the background or the close button closes it.
@@ -34,12 +33,12 @@ public class CardAdsUIFaceMdt : UI.MediatorBase<CardAdsUIFaceView>
         // Handlers are set by assignment, so reopening replaces them instead of adding more.
         UIEventListener.Get(view.Ads_bg_go.gameObject).onClick = (go) =>
         {
-            FaceCenter.CloseCardAdsUIFace();
+            ALDAREX.FaceCenter.CloseCardAdsUIFace();
         };
 
         UIEventListener.Get(view.Ads_close_go.gameObject).onClick = (go) =>
         {
-            FaceCenter.CloseCardAdsUIFace();
+            ALDAREX.FaceCenter.CloseCardAdsUIFace();
         };
     }
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using DRARIRO;
-using ALDAREX;
 
 public class CardData
 {
@@ -127,8 +126,8 @@ public class CardData
     /// </summary>
     public double commonCardTimeLeft
     {
-        get { return (int)(_commonCardTimeLeft - DRARIRO.TimeMgr.serverTime); }
-        set { _commonCardTimeLeft = value + DRARIRO.TimeMgr.serverTime; }
+        get { return (int)(_commonCardTimeLeft - ZMG.TimeMgr.serverTime); }
+        set { _commonCardTimeLeft = value + ZMG.TimeMgr.serverTime; }
     }
     //时间点
 
@@ -139,8 +138,8 @@ public class CardData
     /// </summary>
     public double prayTimeLeft
     {
-        get { return (int)(_prayTimeLeft - DRARIRO.TimeMgr.serverTime); }
-        set { _prayTimeLeft = value + DRARIRO.TimeMgr.serverTime; }
+        get { return (int)(_prayTimeLeft - ZMG.TimeMgr.serverTime); }
+        set { _prayTimeLeft = value + ZMG.TimeMgr.serverTime; }
     }
     public uint commonFree;
     public int previewType;     //0 是不显示 1 是可点击普通 2 是可点击精英
@@ -172,7 +171,7 @@ public class CardData
 
     public void SetSoulBoxActivityID()
     {
-        soulBoxActivityID = GameDataMgr.activityData.GetActivityIDByType(ActitityType.SoulBox);
+        soulBoxActivityID = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.SoulBox);
         soulBoxOneCost = CfgMgr.Instance.GetAllConfigCfg(1081).int_value;
         soulBoxFiveCost = CfgMgr.Instance.GetAllConfigCfg(1082).int_value;
         souBoxLuckyMax = CfgMgr.Instance.GetAllConfigCfg(1311).int_value;//1311  抽奖开启幸运SS //1 2 3 4 5 
@@ -182,8 +181,8 @@ public class CardData
         // reset to 0.
         if (soulBoxActivityID != 0)
         {
-            SShitHeroID = GameDataMgr.activityData.GetActivityUnit(ActitityType.SoulBox).paramater1;
-            SSShitHeroID = GameDataMgr.activityData.GetActivityUnit(ActitityType.SoulBox).paramater2;
+            SShitHeroID = ALDAREX.GameDataMgr.activityData.GetActivityUnit(ActitityType.SoulBox).paramater1;
+            SSShitHeroID = ALDAREX.GameDataMgr.activityData.GetActivityUnit(ActitityType.SoulBox).paramater2;
         }
         else
         {
@@ -239,7 +238,7 @@ public class CardData
         {
             return true;
         }
-        else if(GameDataMgr.propData.GetPropUnitInCfg(1130005).num > 0)
+        else if(ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(1130005).num > 0)
         {//免费卡
             return true;
         }
@@ -249,7 +248,7 @@ public class CardData
     //免费10次普通
     public bool CommonTenFreeRedHint()
     {
-        if(GameDataMgr.propData.GetPropUnitInCfg(1130005).num >= 10)
+        if(ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(1130005).num >= 10)
         {
             return true;
         }
@@ -259,7 +258,7 @@ public class CardData
     //免费10次精英
     public bool EliteTenFreeRedHint()
     {
-        if (GameDataMgr.propData.GetPropUnitInCfg(1130006).num >= 10)
+        if (ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(1130006).num >= 10)
         {
             return true;
         }
@@ -273,7 +272,7 @@ public class CardData
         {
             return true;
         }
-        else if(GameDataMgr.propData.GetPropUnitInCfg(1130006).num > 0)
+        else if(ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(1130006).num > 0)
         {//免费卡
             return true;
         }
@@ -284,7 +283,7 @@ public class CardData
     {
         // int minus uint is computed as long, so more uses than the limit give a negative result,
         // not a wrap.
-        if(CfgMgr.Instance.GetAllConfigCfg(16).int_value - GameDataMgr.cardData.prayGetTimes > 0)
+        if(CfgMgr.Instance.GetAllConfigCfg(16).int_value - ALDAREX.GameDataMgr.cardData.prayGetTimes > 0)
         { 
             return true;
         }
@@ -295,7 +294,7 @@ public class CardData
     public bool SoulboxOneRedHint()
     {
         // isFrist is a separate flag from isFirst.
-        return GameDataMgr.activityData.isHaveActivity(ActitityType.SoulBox) && GameDataMgr.functionData.IsOpenFunction(62, false) && isFrist;
+        return ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.SoulBox) && ALDAREX.GameDataMgr.functionData.IsOpenFunction(62, false) && isFrist;
     }
 
     //魂匣春节五连抽
@@ -310,7 +309,7 @@ public class CardData
         if (isFirst)
         {
             MsgCard.Instance.ReqFaceInfo();
-            bool isOpen = GameDataMgr.functionData.IsOpenFunction(20, false);
+            bool isOpen = ALDAREX.GameDataMgr.functionData.IsOpenFunction(20, false);
             if (isOpen)
             {
                 MsgMingGe.Instance.ReqqiFu();

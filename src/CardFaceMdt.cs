@@ -1,10 +1,8 @@
-using ALDAREX;
 using ZMG;
 using CEvent;
 using UI;
 using UnityEngine;
 using System;
-using Expand;
 
 public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
 {
@@ -131,27 +129,27 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
         view.PrayBox_go.SetActive(false);
         view.CardSure_btn.gameObject.SetActive (false);
 		view.Obj_PublicUp_go.SetActive (true);
-        CommonFree_ny.SetShowState(GameDataMgr.cardData.CommonFreeRedHint());
-        EliteFree_ny.SetShowState(GameDataMgr.cardData.EliteFreeRedHint());
-        CardFree_ny.SetShowState(GameDataMgr.cardData.EliteFreeRedHint() || GameDataMgr.cardData.CommonFreeRedHint() || GameDataMgr.cardData.CommonTenFreeRedHint() || GameDataMgr.cardData.EliteTenFreeRedHint());
-        CommonTenFree_ny.SetShowState(GameDataMgr.cardData.CommonTenFreeRedHint());
-        EliteTenFree_ny.SetShowState(GameDataMgr.cardData.EliteTenFreeRedHint());
+        CommonFree_ny.SetShowState(ALDAREX.GameDataMgr.cardData.CommonFreeRedHint());
+        EliteFree_ny.SetShowState(ALDAREX.GameDataMgr.cardData.EliteFreeRedHint());
+        CardFree_ny.SetShowState(ALDAREX.GameDataMgr.cardData.EliteFreeRedHint() || ALDAREX.GameDataMgr.cardData.CommonFreeRedHint() || ALDAREX.GameDataMgr.cardData.CommonTenFreeRedHint() || ALDAREX.GameDataMgr.cardData.EliteTenFreeRedHint());
+        CommonTenFree_ny.SetShowState(ALDAREX.GameDataMgr.cardData.CommonTenFreeRedHint());
+        EliteTenFree_ny.SetShowState(ALDAREX.GameDataMgr.cardData.EliteTenFreeRedHint());
         view.PrayTenCost_txt.text = EString.EFormat("{0}", CfgMgr.Instance.GetAllConfigCfg(19).int_value);
         view.hero3D_fbx.gameObject.SetActive (false);
 		// Function 20 gates prayer. The prayer info request and the red dots depend on it.
-		bool isOpen = GameDataMgr.functionData.IsOpenFunction(20);
-        bool isOpenSoulBox = GameDataMgr.activityData.isHaveActivity(ActitityType.SoulBox);
+		bool isOpen = ALDAREX.GameDataMgr.functionData.IsOpenFunction(20);
+        bool isOpenSoulBox = ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.SoulBox);
         if(isOpen)
         {
             MsgMingGe.Instance.ReqqiFu();
         }
 		view.Toggle_Pray_tog.GetComponent<UISprite>().color = isOpen ? Color.white : Color.gray;
-        PrayFree_ny.SetShowState(isOpen && GameDataMgr.cardData.PrayFreeRedHint());
-        PrayOneFree_ny.SetShowState(isOpen && GameDataMgr.cardData.PrayFreeRedHint());
+        PrayFree_ny.SetShowState(isOpen && ALDAREX.GameDataMgr.cardData.PrayFreeRedHint());
+        PrayOneFree_ny.SetShowState(isOpen && ALDAREX.GameDataMgr.cardData.PrayFreeRedHint());
         view.Toggle_Pray_tog.Set (isOpen);
 		view.Toggle_Pray_tog.enabled = isOpen;
 
-        bool isOpenPetGain = GameDataMgr.functionData.IsOpenFunction(66);
+        bool isOpenPetGain = ALDAREX.GameDataMgr.functionData.IsOpenFunction(66);
         view.Toggle_bulie_tog.GetComponent<UISprite>().color = isOpenPetGain ? Color.white : Color.gray;
         view.Toggle_bulie_tog.Set(isOpenPetGain);
         view.Toggle_bulie_tog.enabled = isOpenPetGain;
@@ -163,13 +161,13 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
         view.Toggle_SoulBox_tog.gameObject.SetActive(isOpenSoulBox);
         if (isOpenSoulBox)
         {
-            SoulBoxToggle_ny.SetShowState(GameDataMgr.cardData.SoulboxOneRedHint());
-            GameDataMgr.cardData.SetSoulBoxActivityID();
-            soulBoxHitProp = GameDataMgr.propData.GetPropUnitInCfg((uint)GameDataMgr.cardData.SShitHeroID, 0);
+            SoulBoxToggle_ny.SetShowState(ALDAREX.GameDataMgr.cardData.SoulboxOneRedHint());
+            ALDAREX.GameDataMgr.cardData.SetSoulBoxActivityID();
+            soulBoxHitProp = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)ALDAREX.GameDataMgr.cardData.SShitHeroID, 0);
             // An `SSShitHeroID` of 0 means there is no SSS target. The soul box then displays the
             // ordinary target hero instead.
-            if (GameDataMgr.cardData.SSShitHeroID != 0)
-                soulBoxSSSHitProp = GameDataMgr.propData.GetPropUnitInCfg((uint)GameDataMgr.cardData.SSShitHeroID, 0);
+            if (ALDAREX.GameDataMgr.cardData.SSShitHeroID != 0)
+                soulBoxSSSHitProp = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)ALDAREX.GameDataMgr.cardData.SSShitHeroID, 0);
             else
                 soulBoxSSSHitProp = null;
         }
@@ -214,7 +212,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
 	{
         // Players below level 10 never see the ad, and nothing is stored for them. Their first
         // visit after reaching level 10 therefore takes the first-time branch.
-        if (GameDataMgr.playerData.Level < 10)
+        if (ALDAREX.GameDataMgr.playerData.Level < 10)
         {
             return;
         }
@@ -223,7 +221,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
 		if (!PlayerPrefs.HasKey(CardAdsDate_key))
 		{
 			PlayerPrefs.SetString (CardAdsDate_key,JSDateUtil.ToShortDateString(TimeMgr.serverTime).ToString ());
-			FaceCenter.OpenCardAdsUIFace ();
+			ALDAREX.FaceCenter.OpenCardAdsUIFace ();
 		} else 
 		{
             string[] today = JSDateUtil.ToShortDateString(TimeMgr.serverTime).ToString().Split (new char[]{'/'});
@@ -237,19 +235,19 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
 			if (int.Parse(today[2]) > int.Parse(old[2]))
 			{
 				PlayerPrefs.SetString (CardAdsDate_key, JSDateUtil.ToShortDateString(TimeMgr.serverTime).ToString ());
-				FaceCenter.OpenCardAdsUIFace ();
+				ALDAREX.FaceCenter.OpenCardAdsUIFace ();
 			}else if(int.Parse(today[2]) == int.Parse(old[2]))
 			{
 				if (int.Parse(today[0]) > int.Parse(old[0])) 
 				{
 					PlayerPrefs.SetString (CardAdsDate_key,JSDateUtil.ToShortDateString(TimeMgr.serverTime).ToString ());
-					FaceCenter.OpenCardAdsUIFace ();
+					ALDAREX.FaceCenter.OpenCardAdsUIFace ();
 				} else if (int.Parse(today[0]) == int.Parse(old[0])) 
 				{
 					if (int.Parse(today[1]) > int.Parse(old[1])) 
 					{
 						PlayerPrefs.SetString (CardAdsDate_key, JSDateUtil.ToShortDateString(TimeMgr.serverTime).ToString ());
-						FaceCenter.OpenCardAdsUIFace ();		
+						ALDAREX.FaceCenter.OpenCardAdsUIFace ();		
 					}
 				}
 			}
@@ -289,7 +287,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
         // The id is stored in `delayID`, which the prayer reveal also uses, so a later prayer
         // overwrites it.
         delayID = BehaviourUtil.DelayCall(1f, OnAdsShow);
-        data = GameDataMgr.cardData;
+        data = ALDAREX.GameDataMgr.cardData;
 
         CardFree_ny = new NotifyItem(view.CardFree_ny.transform);
         PrayFree_ny = new NotifyItem(view.PrayFree_ny.transform);
@@ -305,9 +303,9 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
 
         HeroCardNum_ts = view.HeroCardNum_txt.GetComponent<TweenScale>();
 
-        if (GameDataMgr.activityData.isHaveActivity(ActitityType.SoulBox))
+        if (ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.SoulBox))
         {
-            GameDataMgr.cardData.SetSoulBoxActivityID();
+            ALDAREX.GameDataMgr.cardData.SetSoulBoxActivityID();
             MsgCard.Instance.ReqSoulBoxInfo();
         }
 
@@ -348,7 +346,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
 	{
         // The snapshot list belongs to the shared card data, so it is emptied here rather than
         // left for the next panel.
-        GameDataMgr.cardData.beforeHeroList.Clear();
+        ALDAREX.GameDataMgr.cardData.beforeHeroList.Clear();
         CardFree_ny.Clear();
         CardFree_ny = null;
         PrayFree_ny.Clear();
@@ -420,7 +418,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
             return;
         }
 
-        if (!GameDataMgr.functionData.IsOpenFunction(20,true))
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction(20,true))
 		{
 			return;
 		}
@@ -469,7 +467,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
 
         // The SSS target takes priority for the displayed model. When it is null, the ordinary
         // target is used, and `soulBoxHitProp` must then be set.
-        hero = soulBoxSSSHitProp != null ? GameDataMgr.heroData.GetHeroUnit((uint)soulBoxSSSHitProp.config.hero_id) : GameDataMgr.heroData.GetHeroUnit((uint)soulBoxHitProp.config.hero_id);
+        hero = soulBoxSSSHitProp != null ? ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)soulBoxSSSHitProp.config.hero_id) : ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)soulBoxHitProp.config.hero_id);
         UIModelDisplayMgr.Instance.AttachObject(UIModelDisplayType.CardReward, (int)hero.id, delegate () 
         {
             UIModelDisplayMgr.Instance.SetTransform(hero.OffsetPos, hero.OffsetRot, UIModelDisplayType.CardReward, (int)hero.id);
@@ -485,7 +483,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
             return;
         }
 
-        if (!GameDataMgr.functionData.IsOpenFunction(66, true))
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction(66, true))
         {
             return;
         }
@@ -516,8 +514,8 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
         {
             return;
         }
-		GameDataMgr.cardData.previewType = 2;
-		FaceCenter.OpenPrayPreviewFace ();
+		ALDAREX.GameDataMgr.cardData.previewType = 2;
+		ALDAREX.FaceCenter.OpenPrayPreviewFace ();
 	}
     /// <summary>
     /// 进入命格
@@ -525,7 +523,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
     /// <param name="go"></param>
     private void OnClickJumpMingGe(GameObject go)
     {
-        FaceCenter.OpenMingGeFace();
+        ALDAREX.FaceCenter.OpenMingGeFace();
     }
     /// <summary>
     /// 打开抽卡的预览界面
@@ -543,8 +541,8 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
         {
             ZEventCenter.RemoveEventListener("EV_BACK_SOUL_BOX", BackUpdateSoulBox);
         }
-        GameDataMgr.cardData.previewType = 1;
-		FaceCenter.OpenCardPreviewFace ();
+        ALDAREX.GameDataMgr.cardData.previewType = 1;
+		ALDAREX.FaceCenter.OpenCardPreviewFace ();
 	}
 
     private void OnClickSoulBoxPreview(GameObject go)
@@ -553,8 +551,8 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
         {
             return;
         }
-        GameDataMgr.cardData.previewType = 3;
-        FaceCenter.OpenCardPreviewFace();
+        ALDAREX.GameDataMgr.cardData.previewType = 3;
+        ALDAREX.FaceCenter.OpenCardPreviewFace();
     }
 
 	/// <summary>
@@ -562,23 +560,23 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
 	/// </summary>
 	private void UpdateCardFace(ZEvent e)
 	{
-        view.EliteBubble_txt.text = GameDataMgr.cardData.eliteTenStrNoRed;
-        view.eliteInvevit_txt.text = EString.EFormat("{0}", GameDataMgr.cardData.eliteOne);
+        view.EliteBubble_txt.text = ALDAREX.GameDataMgr.cardData.eliteTenStrNoRed;
+        view.eliteInvevit_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.cardData.eliteOne);
 
-        CommonTenFree_ny.SetShowState(GameDataMgr.cardData.CommonTenFreeRedHint());
-        EliteTenFree_ny.SetShowState(GameDataMgr.cardData.EliteTenFreeRedHint());
-        CommonFree_ny.SetShowState(GameDataMgr.cardData.CommonFreeRedHint());
-        EliteFree_ny.SetShowState(GameDataMgr.cardData.EliteFreeRedHint());
-        CardFree_ny.SetShowState(GameDataMgr.cardData.EliteFreeRedHint() || GameDataMgr.cardData.CommonFreeRedHint() || GameDataMgr.cardData.CommonTenFreeRedHint() || GameDataMgr.cardData.EliteTenFreeRedHint());
+        CommonTenFree_ny.SetShowState(ALDAREX.GameDataMgr.cardData.CommonTenFreeRedHint());
+        EliteTenFree_ny.SetShowState(ALDAREX.GameDataMgr.cardData.EliteTenFreeRedHint());
+        CommonFree_ny.SetShowState(ALDAREX.GameDataMgr.cardData.CommonFreeRedHint());
+        EliteFree_ny.SetShowState(ALDAREX.GameDataMgr.cardData.EliteFreeRedHint());
+        CardFree_ny.SetShowState(ALDAREX.GameDataMgr.cardData.EliteFreeRedHint() || ALDAREX.GameDataMgr.cardData.CommonFreeRedHint() || ALDAREX.GameDataMgr.cardData.CommonTenFreeRedHint() || ALDAREX.GameDataMgr.cardData.EliteTenFreeRedHint());
  
 		isCardUpdateTime = false;
-        cardCommonProp = GameDataMgr.propData.GetPropUnitInCfg(1130005, 0);
-        cardEliteProp = GameDataMgr.propData.GetPropUnitInCfg(1130006, 0);
+        cardCommonProp = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(1130005, 0);
+        cardEliteProp = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(1130006, 0);
 
 		// This is the number of free common draws left: the config value minus the free draws
 		// used. Example: config 5 and 2 used gives 3, shown as "3/5". At 0 or below, the button
 		// falls back to tokens.
-		int commonTime = (int)(CfgMgr.Instance.GetAllConfigCfg(38).int_value - (long)GameDataMgr.cardData.commonFree);
+		int commonTime = (int)(CfgMgr.Instance.GetAllConfigCfg(38).int_value - (long)ALDAREX.GameDataMgr.cardData.commonFree);
         int timeTen = CfgMgr.Instance.GetAllConfigCfg(38).int_value;
 
 		if (commonTime > 0) 
@@ -613,7 +611,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
 		
 		view.CommonCardTenCost_sp.spriteName = "icon_zhaomulingdiji";
 
-		int eliteTime = (int)GameDataMgr.cardData.eliteFree;
+		int eliteTime = (int)ALDAREX.GameDataMgr.cardData.eliteFree;
 		view.EliteCardTime_txt.text = JSUtil.FormatUIString(40306);
 
 		// An `eliteFree` of 0 is treated as a free elite draw being available, both here and in
@@ -661,14 +659,14 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
 	/// </summary>
 	private void UpdatePrayFace(ZEvent e)
 	{
-        PrayFree_ny.SetShowState(GameDataMgr.cardData.PrayFreeRedHint());
-        PrayOneFree_ny.SetShowState(GameDataMgr.cardData.PrayFreeRedHint());
+        PrayFree_ny.SetShowState(ALDAREX.GameDataMgr.cardData.PrayFreeRedHint());
+        PrayOneFree_ny.SetShowState(ALDAREX.GameDataMgr.cardData.PrayFreeRedHint());
 		view.PrayOneCost_sp.gameObject.SetActive(true);
         // This shows how many more prayers remain until `prayInvevit` reaches 10.
-        view.PrayInfo_txt.text = JSUtil.FormatUIString(60021,10 - GameDataMgr.cardData.prayInvevit);
+        view.PrayInfo_txt.text = JSUtil.FormatUIString(60021,10 - ALDAREX.GameDataMgr.cardData.prayInvevit);
 		// These are the free prayers left: the config 16 value minus the prayers used. When none
 		// remain, the one-prayer cost from config 18 is shown.
-		int prayTime = (int)(CfgMgr.Instance.GetAllConfigCfg(16).int_value - (long)GameDataMgr.cardData.prayGetTimes);
+		int prayTime = (int)(CfgMgr.Instance.GetAllConfigCfg(16).int_value - (long)ALDAREX.GameDataMgr.cardData.prayGetTimes);
 		int prayTime0 = CfgMgr.Instance.GetAllConfigCfg(16).int_value;
 		isPrayUpdateTime = false;
 		if (prayTime > 0) 
@@ -687,7 +685,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
 
     private void BackUpdateSoulBox (ZEvent e)
     {
-        HeroUnit hero = soulBoxSSSHitProp != null ? GameDataMgr.heroData.GetHeroUnit((uint)soulBoxSSSHitProp.config.hero_id) : GameDataMgr.heroData.GetHeroUnit((uint)soulBoxHitProp.config.hero_id);
+        HeroUnit hero = soulBoxSSSHitProp != null ? ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)soulBoxSSSHitProp.config.hero_id) : ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)soulBoxHitProp.config.hero_id);
         UIModelDisplayMgr.Instance.AttachObject(UIModelDisplayType.CardReward, (int)hero.id, delegate ()
         {
             UIModelDisplayMgr.Instance.SetTransform(hero.OffsetPos, hero.OffsetRot, UIModelDisplayType.CardReward, (int)hero.id);
@@ -701,32 +699,32 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
     /// <param name="e"></param>
     private void UpdateSoulBox(ZEvent e)
     {
-        if (GameDataMgr.playerData.Gold >= GameDataMgr.cardData.soulBoxOneCost)
+        if (ALDAREX.GameDataMgr.playerData.Gold >= ALDAREX.GameDataMgr.cardData.soulBoxOneCost)
         {
-            view.SoulBoxOneCost_txt.text = EString.EFormat("{0}", GameDataMgr.cardData.soulBoxOneCost);
+            view.SoulBoxOneCost_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.cardData.soulBoxOneCost);
         }
         else
         {
-            view.SoulBoxOneCost_txt.text = EString.EFormat("[ff0000]{0}[-]", GameDataMgr.cardData.soulBoxOneCost);
+            view.SoulBoxOneCost_txt.text = EString.EFormat("[ff0000]{0}[-]", ALDAREX.GameDataMgr.cardData.soulBoxOneCost);
         }
-        if (GameDataMgr.playerData.Gold >= GameDataMgr.cardData.soulBoxFiveCost)
+        if (ALDAREX.GameDataMgr.playerData.Gold >= ALDAREX.GameDataMgr.cardData.soulBoxFiveCost)
         {
-            view.SoulBoxFiveCost_txt.text = EString.EFormat("{0}", GameDataMgr.cardData.soulBoxFiveCost);
+            view.SoulBoxFiveCost_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.cardData.soulBoxFiveCost);
         }
         else
         {
-            view.SoulBoxFiveCost_txt.text = EString.EFormat("[ff0000]{0}[-]", GameDataMgr.cardData.soulBoxFiveCost);
+            view.SoulBoxFiveCost_txt.text = EString.EFormat("[ff0000]{0}[-]", ALDAREX.GameDataMgr.cardData.soulBoxFiveCost);
         }
         view.HitHeroName_txt.text = soulBoxSSSHitProp == null ? EString.EFormat("{0}", soulBoxHitProp.config.name) : EString.EFormat("{0}", soulBoxSSSHitProp.config.name);
-        SoulBoxToggle_ny.SetShowState(GameDataMgr.cardData.SoulboxOneRedHint());
-        SoulBoxOne_ny.SetShowState(GameDataMgr.cardData.SoulboxOneRedHint());
-        SoulBoxFive_ny.SetShowState(GameDataMgr.cardData.SoulboxFiveRedHint());
-        view.SoulboxVip_txt.text = JSUtil.FormatUIString(40835, GameDataMgr.vipData.GetSoulBox());
+        SoulBoxToggle_ny.SetShowState(ALDAREX.GameDataMgr.cardData.SoulboxOneRedHint());
+        SoulBoxOne_ny.SetShowState(ALDAREX.GameDataMgr.cardData.SoulboxOneRedHint());
+        SoulBoxFive_ny.SetShowState(ALDAREX.GameDataMgr.cardData.SoulboxFiveRedHint());
+        view.SoulboxVip_txt.text = JSUtil.FormatUIString(40835, ALDAREX.GameDataMgr.vipData.GetSoulBox());
 
         // The float cast avoids integer division. Example: luck 30 of 100 fills 0.3 rather than 0.
-        view.SoulboxBar_sp.fillAmount = (float)GameDataMgr.cardData.curSouBoxLucky / GameDataMgr.cardData.souBoxLuckyMax;
+        view.SoulboxBar_sp.fillAmount = (float)ALDAREX.GameDataMgr.cardData.curSouBoxLucky / ALDAREX.GameDataMgr.cardData.souBoxLuckyMax;
         view.SoulboxBar_txt.text = JSUtil.FormatUIString(40868, soulBoxHitProp.config.name,
-            GameDataMgr.cardData.curSouBoxLucky, GameDataMgr.cardData.souBoxLuckyMax);
+            ALDAREX.GameDataMgr.cardData.curSouBoxLucky, ALDAREX.GameDataMgr.cardData.souBoxLuckyMax);
         // The second bar appears only when an SSS target exists. It also needs `hero`, which
         // `ToggleSoulBox` sets.
         if (soulBoxSSSHitProp != null && hero != null)
@@ -738,14 +736,14 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
             switch (hero.config.intelligence)
             {
                 case 21:
-                    view.SoulboxBarSSS_sp.fillAmount = (float)GameDataMgr.cardData.curSouBoxSSSLucky / GameDataMgr.cardData.souBoxSSSLuckyMax;
+                    view.SoulboxBarSSS_sp.fillAmount = (float)ALDAREX.GameDataMgr.cardData.curSouBoxSSSLucky / ALDAREX.GameDataMgr.cardData.souBoxSSSLuckyMax;
                     view.SoulboxBarSSS_txt.text = JSUtil.FormatUIString(40868, soulBoxSSSHitProp.config.name,
-                    GameDataMgr.cardData.curSouBoxSSSLucky, GameDataMgr.cardData.souBoxSSSLuckyMax);
+                    ALDAREX.GameDataMgr.cardData.curSouBoxSSSLucky, ALDAREX.GameDataMgr.cardData.souBoxSSSLuckyMax);
                     break;
                 case 23:
-                    view.SoulboxBarSSS_sp.fillAmount = (float)GameDataMgr.cardData.curSouBoxSSSLucky / GameDataMgr.cardData.souBoxExLuckyMax;
+                    view.SoulboxBarSSS_sp.fillAmount = (float)ALDAREX.GameDataMgr.cardData.curSouBoxSSSLucky / ALDAREX.GameDataMgr.cardData.souBoxExLuckyMax;
                     view.SoulboxBarSSS_txt.text = JSUtil.FormatUIString(40868, soulBoxSSSHitProp.config.name,
-                    GameDataMgr.cardData.curSouBoxSSSLucky, GameDataMgr.cardData.souBoxExLuckyMax);
+                    ALDAREX.GameDataMgr.cardData.curSouBoxSSSLucky, ALDAREX.GameDataMgr.cardData.souBoxExLuckyMax);
                     break;
             }
         }
@@ -766,7 +764,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
     {
         // If the soul box event has ended while the panel is open, its tab is hidden and the view
         // falls back to the card tab.
-        if (!GameDataMgr.activityData.isHaveActivity(ActitityType.SoulBox))
+        if (!ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.SoulBox))
         {
             view.Toggle_SoulBox_tog.gameObject.SetActive(false);
             _curToggle = view.Toggle_Card_tog;
@@ -779,8 +777,8 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
         view.CardAgainOneInfo_txt.gameObject.SetActive (isElite);
         view.CardAgainTenInfo_txt.gameObject.SetActive (isElite);
 
-        view.CardAgainOneInfo_txt.text = GameDataMgr.cardData.eliteOneStr;
-        view.CardAgainTenInfo_txt.text = GameDataMgr.cardData.eliteTenStr;
+        view.CardAgainOneInfo_txt.text = ALDAREX.GameDataMgr.cardData.eliteOneStr;
+        view.CardAgainTenInfo_txt.text = ALDAREX.GameDataMgr.cardData.eliteTenStr;
 
 		if (isElite)
 		{
@@ -929,10 +927,10 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
         // compares the drawn hero against the snapshot to decide between "converted to pieces"
         // text and opening the fate face. If the snapshot were taken after the draw, every hero
         // would look like a duplicate.
-        GameDataMgr.cardData.beforeHeroList = GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.HERO_COUNTRY_NONE);
+        ALDAREX.GameDataMgr.cardData.beforeHeroList = ALDAREX.GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.HERO_COUNTRY_NONE);
         // The free common draw is requested with id 0. Otherwise a token is needed, and with none
         // a float text is shown and no request is sent.
-        if (GameDataMgr.cardData.commonFree < CfgMgr.Instance.GetAllConfigCfg(38).int_value)
+        if (ALDAREX.GameDataMgr.cardData.commonFree < CfgMgr.Instance.GetAllConfigCfg(38).int_value)
         {
             MsgCard.Instance.ReqOneCard(0, 1);
             return;
@@ -951,7 +949,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
     {
         clickTime = Time.time;
         isElite = false;
-        GameDataMgr.cardData.beforeHeroList = GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.HERO_COUNTRY_NONE);
+        ALDAREX.GameDataMgr.cardData.beforeHeroList = ALDAREX.GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.HERO_COUNTRY_NONE);
         if (cardCommonProp.num >= 10)
         {
             MsgCard.Instance.ReqTenCard(cardCommonProp.id);
@@ -966,8 +964,8 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
     {
         clickTime = Time.time;
         isElite = true;
-        GameDataMgr.cardData.beforeHeroList = GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.HERO_COUNTRY_NONE);
-        if (GameDataMgr.cardData.eliteFree == 0)
+        ALDAREX.GameDataMgr.cardData.beforeHeroList = ALDAREX.GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.HERO_COUNTRY_NONE);
+        if (ALDAREX.GameDataMgr.cardData.eliteFree == 0)
         {
             MsgCard.Instance.ReqOneCard(1, 1);
         }
@@ -978,7 +976,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
         else
         {
             // Gold is requested only if `IsGoldFulfil` passes. If it fails, no request is sent.
-            if (GameDataMgr.playerData.IsGoldFulfil((uint)CfgMgr.Instance.GetAllConfigCfg(41).int_value))
+            if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)CfgMgr.Instance.GetAllConfigCfg(41).int_value))
             {
                 MsgCard.Instance.ReqOneCard((uint)ItemData.GOLD, 1);
             }
@@ -989,14 +987,14 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
     {
         clickTime = Time.time;
         isElite = true;
-        GameDataMgr.cardData.beforeHeroList = GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.HERO_COUNTRY_NONE);
+        ALDAREX.GameDataMgr.cardData.beforeHeroList = ALDAREX.GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.HERO_COUNTRY_NONE);
         if (cardEliteProp.num >= 10)
         {
             MsgCard.Instance.ReqTenCard(cardEliteProp.id);
         }
         else
         {
-            if (GameDataMgr.playerData.IsGoldFulfil((uint)CfgMgr.Instance.GetAllConfigCfg(45).int_value))
+            if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)CfgMgr.Instance.GetAllConfigCfg(45).int_value))
             {
                 MsgCard.Instance.ReqTenCard((uint)ItemData.GOLD);
             }
@@ -1065,7 +1063,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
         SoundMgr.PlaySound(239);
 		index = -1;
 		// `OneList` must hold at least one entry when this runs, or the indexer throws.
-		view.cardone.Init (GameDataMgr.cardData.OneList[0].id, GameDataMgr.cardData.OneList[0].num);
+		view.cardone.Init (ALDAREX.GameDataMgr.cardData.OneList[0].id, ALDAREX.GameDataMgr.cardData.OneList[0].num);
 		if (view.cardone.type == PROP_TYPE.PT_HERO)
 		{
 			view.cardone.ts.ResetToBeginning();
@@ -1136,7 +1134,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
             view.cards[i].mTransform.localScale = Vector3.zero;
             // `TenList` needs at least `cards.Length` entries. Every card starts at zero scale and
             // hidden, so `PlayIConTween` can grow them in one at a time.
-            view.cards[i].Init(GameDataMgr.cardData.TenList[i].id, GameDataMgr.cardData.TenList[i].num);
+            view.cards[i].Init(ALDAREX.GameDataMgr.cardData.TenList[i].id, ALDAREX.GameDataMgr.cardData.TenList[i].num);
             view.cards[i].gameObject.SetActive(false);
             view.cards[i].tp.ResetToBeginning();
             view.cards[i].ts.ResetToBeginning();
@@ -1201,7 +1199,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
         SoundMgr.PlaySound(238);
 		// Moves past the hero's slot. For a single draw this takes -1 to 0.
 		index++;
-		HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(heroID);
+		HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
 		view.HeroType_sp.spriteName = HeroData.GetHeroType(hero.HeroType);
 		view.HeroType_sp.MakePixelPerfect();
 		HeroData.SetGrade(view.HeroQuality01_sp,view.HeroQuality02_sp,hero.IntelligenceTip);
@@ -1209,7 +1207,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
 
         // A hero that was already owned before this draw shows the piece-conversion amount from
         // its config. A new hero hides the label.
-        if (GameDataMgr.cardData.beforeHeroList.Contains(hero))
+        if (ALDAREX.GameDataMgr.cardData.beforeHeroList.Contains(hero))
         {
             view.HeroCardNum_txt.gameObject.SetActive(true);
             view.HeroCardNum_txt.text = JSUtil.FormatUIString(40314, hero.config.piece_change);
@@ -1251,7 +1249,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
         BehaviourUtil.DelayCall(view.heroTs.duration + view.heroTs.delay - 0.8f, delegate () 
         {
             UIModelDisplayMgr.Instance.PlayAniamtion(UIModelDisplayType.CardReward, (int)heroID, AnimationRunner.AniType.wait);
-            GameDataMgr.heroData.PlayTake001Effect((int)heroID, view.hero3D_fbx.gameObject, 99);
+            ALDAREX.GameDataMgr.heroData.PlayTake001Effect((int)heroID, view.hero3D_fbx.gameObject, 99);
             SoundMgr.PlaySound (hero.config.line);
         });
 
@@ -1279,13 +1277,13 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
     void OpenFateFace()
     {
         // The fate face opens only for heroes that were new before this draw.
-        if(!GameDataMgr.cardData.beforeHeroList.Contains(GameDataMgr.heroData.GetHeroUnit(heroID)))
-            FaceCenter.OpenHeroActiveFateFace(GameDataMgr.heroData.GetFateIds(heroID, 1, 0).ToArray());
+        if(!ALDAREX.GameDataMgr.cardData.beforeHeroList.Contains(ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID)))
+            ALDAREX.FaceCenter.OpenHeroActiveFateFace(ALDAREX.GameDataMgr.heroData.GetFateIds(heroID, 1, 0).ToArray());
     }
 
     private void CreatModel(uint id)
     {
-        HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(id);
+        HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(id);
         UIModelDisplayMgr.Instance.AttachObject(UIModelDisplayType.CardReward, (int)hero.id, delegate () 
         {
             UIModelDisplayMgr.Instance.SetTransform(hero.OffsetPos, hero.OffsetRot, UIModelDisplayType.CardReward, (int)hero.id);
@@ -1335,12 +1333,12 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
 	{
         // Argument 0 requests a free prayer and 1 a paid one. The paid request is sent only after
         // the gold check.
-        if (CfgMgr.Instance.GetAllConfigCfg(16).int_value - (long)GameDataMgr.cardData.prayGetTimes > 0)
+        if (CfgMgr.Instance.GetAllConfigCfg(16).int_value - (long)ALDAREX.GameDataMgr.cardData.prayGetTimes > 0)
 		{
 			MsgMingGe.Instance.ReqqiFuYiCi (0);
 		} else 
 		{
-			if (GameDataMgr.playerData.IsGoldFulfil((uint)CfgMgr.Instance.GetAllConfigCfg(18).int_value)) 
+			if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)CfgMgr.Instance.GetAllConfigCfg(18).int_value)) 
 			{
 				MsgMingGe.Instance.ReqqiFuYiCi (1);
 			} 
@@ -1350,7 +1348,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
 
     private void PrayTenClick(GameObject go)
 	{
-		if (GameDataMgr.playerData.IsGoldFulfil((uint)CfgMgr.Instance.GetAllConfigCfg(19).int_value))
+		if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)CfgMgr.Instance.GetAllConfigCfg(19).int_value))
         {
 			MsgMingGe.Instance.ReqqiFuShiCi ();
             clickTime = Time.time;
@@ -1394,11 +1392,11 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
         }
 
         // Function 62 gates the soul box draw buttons separately from the tab.
-        if (!GameDataMgr.functionData.IsOpenFunction(62, true))
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction(62, true))
         {
             return;
         }
-        if (GameDataMgr.playerData.IsGoldFulfil((uint)GameDataMgr.cardData.soulBoxOneCost))
+        if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)ALDAREX.GameDataMgr.cardData.soulBoxOneCost))
         {
             MsgCard.Instance.ReqSoulBox(1);
         }
@@ -1412,13 +1410,13 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
             return;
         }
 
-        if (!GameDataMgr.functionData.IsOpenFunction(62, true))
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction(62, true))
         {
             return;
         }
         // The five-draw soul box request uses type 2, and the one-draw uses type 1. Each is sent
         // only after the gold check.
-        if (GameDataMgr.playerData.IsGoldFulfil((uint)GameDataMgr.cardData.soulBoxFiveCost))
+        if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)ALDAREX.GameDataMgr.cardData.soulBoxFiveCost))
         {
             MsgCard.Instance.ReqSoulBox(2);
         }
@@ -1427,7 +1425,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
 
     private void OnHelpClick(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(40833), JSUtil.FormatUIString(40834));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(40833), JSUtil.FormatUIString(40834));
     }
 
     /// <summary>
@@ -1501,9 +1499,9 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
 		{
 			// Counts down each frame while enabled. At zero it stops ticking and rebuilds the face
 			// to pick up the new state.
-			if (GameDataMgr.cardData.commonCardTimeLeft > 0)
+			if (ALDAREX.GameDataMgr.cardData.commonCardTimeLeft > 0)
 			{
-				view.CommonCardTime_txt.text = JSUtil.FormatUIString(40307,JSUtil.GetTime((int)GameDataMgr.cardData.commonCardTimeLeft));
+				view.CommonCardTime_txt.text = JSUtil.FormatUIString(40307,JSUtil.GetTime((int)ALDAREX.GameDataMgr.cardData.commonCardTimeLeft));
 			} else 
 			{
 				isCardUpdateTime = false;
@@ -1513,9 +1511,9 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
 
 		if (isPrayUpdateTime) 
 		{
-			if (GameDataMgr.cardData.prayTimeLeft > 0)
+			if (ALDAREX.GameDataMgr.cardData.prayTimeLeft > 0)
 			{
-				view.PrayFreeNum_txt.text = JSUtil.FormatUIString(40307,JSUtil.GetTime((int)GameDataMgr.cardData.prayTimeLeft));
+				view.PrayFreeNum_txt.text = JSUtil.FormatUIString(40307,JSUtil.GetTime((int)ALDAREX.GameDataMgr.cardData.prayTimeLeft));
 			} else 
 			{
 				isPrayUpdateTime = false;
@@ -1528,7 +1526,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
 
             // Time left until the event ends. It is clamped to 0 once the server time passes
             // `endTime`, so the unsigned subtraction never wraps.
-            Soulboxdowntime = JSUtil.GetRedTxt(JSUtil.FormatStrTime_CH_day(GameDataMgr.cardData.endTime >= TimeMgr.serverTime ? (int)(GameDataMgr.cardData.endTime - TimeMgr.serverTime) : 0));
+            Soulboxdowntime = JSUtil.GetRedTxt(JSUtil.FormatStrTime_CH_day(ALDAREX.GameDataMgr.cardData.endTime >= TimeMgr.serverTime ? (int)(ALDAREX.GameDataMgr.cardData.endTime - TimeMgr.serverTime) : 0));
             view.Soulboxdowntime_txt.text = JSUtil.FormatUIString(50141, Soulboxdowntime);//时间
         }
     }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 using CEvent;
 using UI;
 using System;
@@ -81,8 +80,8 @@ public class CardItem : ItemBase
         // the next_ship item id, with piece_change as the count.
         if(type==PROP_TYPE.PT_HERO)
         {
-            HeroUnit hero = GameDataMgr.heroData.GetHeroUnit((uint)prop.hero_id);
-            if (GameDataMgr.cardData.beforeHeroList.Contains(hero))
+            HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)prop.hero_id);
+            if (ALDAREX.GameDataMgr.cardData.beforeHeroList.Contains(hero))
             {
                 itemID = (uint)hero.config.next_ship;
                 num = (uint)hero.config.piece_change;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ALDAREX;
 
 public class CardPreviewFaceView : CardPreviewUIPanel
 {
@@ -47,7 +46,7 @@ public class CardPreviewFaceMdt : UI.MediatorBase<CardPreviewFaceView>
         view.Tips_txt.text = cfg.Comment;
         // Until the async prefab load has finished, the card panel is not chosen even for
         // previewType 1; the load callback then picks the right panel itself.
-        if (GameDataMgr.cardData.previewType == 1 && isHaveEnd)
+        if (ALDAREX.GameDataMgr.cardData.previewType == 1 && isHaveEnd)
         {
             view.dragScroll_go.GetComponent<UIDragScrollView>().scrollView = cardSV;
             view.Panel_Card_pn.gameObject.SetActive(true); view.Panel_SoulBox_pn.gameObject.SetActive(false);
@@ -202,9 +201,9 @@ public class CardPreviewFaceMdt : UI.MediatorBase<CardPreviewFaceView>
             // activity_id matches the running SoulBox activity, if there is one.
             int soulBoxID = 3;
             Dictionary<int, JSCGachaLookCfg>.Enumerator iter = CfgMgr.Instance.GetGachaLookCfgDic().GetEnumerator();
-            if (GameDataMgr.activityData.isHaveActivity(ActitityType.SoulBox))
+            if (ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.SoulBox))
             {
-                int activityID = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.SoulBox);
+                int activityID = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.SoulBox);
                 while (iter.MoveNext())
                 {
                     if (iter.Current.Value.activity_id == activityID)
@@ -331,7 +330,7 @@ public class CardPreviewFaceMdt : UI.MediatorBase<CardPreviewFaceView>
             isHaveEnd = true;
             // This repeats OnOpen's panel choice, because OnOpen may already have run before this
             // asynchronous load completed.
-            if (GameDataMgr.cardData.previewType == 1)
+            if (ALDAREX.GameDataMgr.cardData.previewType == 1)
             {
                 view.dragScroll_go.GetComponent<UIDragScrollView>().scrollView = cardSV;
                 view.Panel_Card_pn.gameObject.SetActive(true); view.Panel_SoulBox_pn.gameObject.SetActive(false);

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UI;
 using System;
-using ALDAREX;
 
 /// <summary>
 /// Preview tile for one hero: icon, name and element. Clicking it opens the hero chip info screen
@@ -29,8 +28,8 @@ public class CardPreviewItem : ItemBase
         HeroChipInfoMdt.heroType = HeroChipInfoMdt.HeroType.hero;
         // The info screen reads the hero from CurSeleteHeroId, so that value must be set before
         // the face opens.
-        GameDataMgr.heroData.CurSeleteHeroId = hero.id;
-        FaceCenter.OpenHeroChipInfoFace();
+        ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = hero.id;
+        ALDAREX.FaceCenter.OpenHeroChipInfoFace();
     }
 
     /// <summary>

@@ -3,8 +3,6 @@ using SDKData;
 using UI;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
-using ZNet;
 
 /// <summary>
 /// Real-name check panel. It validates the name and ID number locally, sends them with userId, then
@@ -68,10 +66,10 @@ public class CertificationMdt : MediatorBase<CertificationUIPanel>
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.LOT_ITEM, 0, "实名认证成功");
             // Marks the cached login as verified and no longer a guest before the panel closes.
-            GameDataMgr.loginData.isAuth = 1u;
-            GameDataMgr.loginData.isTourists = 0u;
-            GameDataMgr.loginData.isTime = 0u;
-            FaceCenter.CloseCertificationFace();
+            ALDAREX.GameDataMgr.loginData.isAuth = 1u;
+            ALDAREX.GameDataMgr.loginData.isTourists = 0u;
+            ALDAREX.GameDataMgr.loginData.isTime = 0u;
+            ALDAREX.FaceCenter.CloseCertificationFace();
         }
         else
         {
@@ -83,7 +81,7 @@ public class CertificationMdt : MediatorBase<CertificationUIPanel>
     {
         // A transport failure closes the panel, so the player must reopen it to try again.
         FloatTextMgr.FloatText(FLOAT_TEXT_ID.LOT_ITEM, 0, "实名认证失败，连接HTTP异常");
-        FaceCenter.CloseCertificationFace();
+        ALDAREX.FaceCenter.CloseCertificationFace();
     }
 
     private bool CheckInfoIdCard(bool isIdCard = false)
@@ -131,13 +129,13 @@ public class CertificationMdt : MediatorBase<CertificationUIPanel>
         }
         else if (CheckInfoIdCard(isIdCard: true) && CheckInfoIdCard())
         {
-            JSSDKMgr.ReqCerCertification(userId, userInput.value, pwInput.value);
+            ALDAREX.JSSDKMgr.ReqCerCertification(userId, userInput.value, pwInput.value);
         }
     }
 
     private void OnClickClose(GameObject go)
     {
-        FaceCenter.CloseCertificationFace();
+        ALDAREX.FaceCenter.CloseCertificationFace();
     }
 
     public override void OnClose()

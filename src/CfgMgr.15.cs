@@ -1,5 +1,3 @@
-using ClientProtocol;
-using ClientProtocol.ConfData;
 
 public partial class CfgMgr
 {

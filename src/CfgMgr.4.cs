@@ -1,4 +1,3 @@
-using JSonConfig;
 using System;
 using System.Collections.Generic;
 using System.Linq;

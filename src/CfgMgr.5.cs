@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using JSCSharpConfig.Runtime;
 using System;
 using UnityEngine;
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using ZMG;
 
 /// <summary>
 /// 提供缓冲的功能

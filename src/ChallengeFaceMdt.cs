@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using UI;
 using CEvent;
-using ALDAREX;
 
 /// <summary>
 /// Challenge hub: modes two per page, unlocked modes first, with page-step scrolling, reminder
@@ -52,7 +51,7 @@ public class ChallengeFaceMdt : MediatorBase<ChallengeFaceView>
     public override void OnOpen()
     {
         ZEventCenter.AddEventListener("EV_GVEWEEKINFO", ResetView);
-        if (GameDataMgr.functionData.IsOpenFunction((int)Fuid.BLACK, false))
+        if (ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)Fuid.BLACK, false))
         {
             MsgGve.Instance.ReqGveIsOpen();
         }
@@ -195,9 +194,9 @@ public class ChallengeFaceMdt : MediatorBase<ChallengeFaceView>
             // pages may result.
             if(VersionMgr.Instance.isReview)
             {
-                if (!JSSDKMgr.isHideFunctionID(flist[i]))
+                if (!ALDAREX.JSSDKMgr.isHideFunctionID(flist[i]))
                 {
-                    if (GameDataMgr.functionData.IsOpenFunction(flist[i], false))
+                    if (ALDAREX.GameDataMgr.functionData.IsOpenFunction(flist[i], false))
                     {
                         oflist.Add(flist[i]);
                     }
@@ -209,7 +208,7 @@ public class ChallengeFaceMdt : MediatorBase<ChallengeFaceView>
             }
             else
             {
-                if (GameDataMgr.functionData.IsOpenFunction(flist[i], false))
+                if (ALDAREX.GameDataMgr.functionData.IsOpenFunction(flist[i], false))
                 {
                     oflist.Add(flist[i]);
                 }
@@ -243,9 +242,9 @@ public class ChallengeFaceMdt : MediatorBase<ChallengeFaceView>
 
     void Notify(ZEvent e)
     {        
-        NotifyMgr.Notify(NotifyType.NotifyTip_Challenge_Rob, GameDataMgr.robData.NotifyRob(null), 0);
-        NotifyMgr.Notify(NotifyType.NotifyTip_Challenge_Kruunu, GameDataMgr.kruunuData.NotifyKruunu(null), 0);
-        NotifyMgr.Notify(NotifyType.NotifyTip_ProvingGrounps, GameDataMgr.provingGroundsData.IsNotify(), 0);
+        ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_Challenge_Rob, ALDAREX.GameDataMgr.robData.NotifyRob(null), 0);
+        ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_Challenge_Kruunu, ALDAREX.GameDataMgr.kruunuData.NotifyKruunu(null), 0);
+        ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_ProvingGrounps, ALDAREX.GameDataMgr.provingGroundsData.IsNotify(), 0);
     }
 
     public void ResetView(ZEvent ev)
@@ -293,7 +292,7 @@ public class ChallengeFaceMdt : MediatorBase<ChallengeFaceView>
         ZEventCenter.RemoveEventListener("EV_TAIXU_ENTER_COUNT", ResTaixuhuanjingEnterCount);
         // Remaining entries shown as "left/max": max 5 with 2 used gives "3/5". The argument is
         // cast to uint, so a value above max wraps around.
-        string countstr = EString.EFormat("{0}/{1}", GameDataMgr.levelData.TAIXU_MAX_ENTER_COUNT - (uint)ev.arg, GameDataMgr.levelData.TAIXU_MAX_ENTER_COUNT);
+        string countstr = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.levelData.TAIXU_MAX_ENTER_COUNT - (uint)ev.arg, ALDAREX.GameDataMgr.levelData.TAIXU_MAX_ENTER_COUNT);
         foreach (var item in challengeItems)
         {
             // Only pages holding the TAIXU mode get the count text.
@@ -301,7 +300,7 @@ public class ChallengeFaceMdt : MediatorBase<ChallengeFaceView>
             if(kk!=null)
             {
                 // When the mode is closed, another message replaces the count.
-                kk.Reward_txt.text =GameDataMgr.functionData.IsOpenTaiXu(false)? JSUtil.FormatUIString(2305, countstr) : JSUtil.FormatUIString(2301);
+                kk.Reward_txt.text =ALDAREX.GameDataMgr.functionData.IsOpenTaiXu(false)? JSUtil.FormatUIString(2305, countstr) : JSUtil.FormatUIString(2301);
             }
         }
     }

@@ -2,6 +2,7 @@ using UnityEngine;
 using SharpKit.JavaScript;
 using System.Collections.Generic;
 using System;
+using ZMG;
 
 [JsType(JsMode.Clr, Filename = "~/Assets/Scripts/JavaScript/SharpKitGeneratedFiles.javascript")]
 [ExecuteInEditMode]
@@ -174,40 +175,40 @@ public class ChallengeItem : UI.ItemBase
                     {
                         switch (functionId)
                         {
-                            case ZMGame.FunctionData.FUNCTION_ARENA:
+                            case FunctionData.FUNCTION_ARENA:
                                 ALDAREX.FaceCenter.OpenArenaFace();
                                 break;
-                            case ZMGame.FunctionData.FUNCTION_ROB:
+                            case FunctionData.FUNCTION_ROB:
                                 ALDAREX.FaceCenter.OpenRobFace();
                                 break;
-                            case ZMGame.FunctionData.FUNCTION_KRUUNU:
+                            case FunctionData.FUNCTION_KRUUNU:
                                 ALDAREX.FaceCenter.OpenKruunnuFaceMdt();
                                 break;
-                            case ZMGame.FunctionData.FUNCTION_FRIEND_BOSS:
+                            case FunctionData.FUNCTION_FRIEND_BOSS:
                                 ALDAREX.FaceCenter.OpenFriendBossFace();
                                 break;
-                            case ZMGame.FunctionData.FUNCTION_DEKARON_DAILY:
+                            case FunctionData.FUNCTION_DEKARON_DAILY:
                                 ALDAREX.FaceCenter.OpenDailyDekaronFace();
                                 break;
-                            case ZMGame.FunctionData.FUNCTION_TAIXUHUANJIN:
+                            case FunctionData.FUNCTION_TAIXUHUANJIN:
                                 ALDAREX.FaceCenter.OpenTaixuFace();
                                 break;
-                            case ZMGame.FunctionData.FUNCTION_PROVING_GROUPS:
+                            case FunctionData.FUNCTION_PROVING_GROUPS:
                                 MsgProvingGrounds.Instance.Req14031(true);
                                 break;
-                            case ZMGame.FunctionData.FUNCTION_HALLOFFAME:
+                            case FunctionData.FUNCTION_HALLOFFAME:
                                 ALDAREX.FaceCenter.OpenHallOfFameFace();
                                 break;
-                            case ZMGame.FunctionData.FUNCTION_STYUNAIR:
+                            case FunctionData.FUNCTION_STYUNAIR:
                                 MsgArenaInterService.Instance.Req15001();
                                 break;
-                            case ZMGame.FunctionData.FUNCTION_PVP_FIGHT_FOR:
+                            case FunctionData.FUNCTION_PVP_FIGHT_FOR:
                                 ALDAREX.FaceCenter.OpenFightForFace();
                                 break;
-                        case ZMGame.FunctionData.FUNCTION_CROSSBOSS:
+                        case FunctionData.FUNCTION_CROSSBOSS:
                                 ALDAREX.FaceCenter.OpenCrossReadyFace();
                                 break;
-                            case ZMGame.FunctionData.FUNCTION_GVE:
+                            case FunctionData.FUNCTION_GVE:
                                 // Only GVE checks a second, event-level open flag before sending
                                 // its request, and it shows an error text when that flag is off.
                                 if (ALDAREX.GameDataMgr.gveData.isGveOpen)
@@ -219,25 +220,25 @@ public class ChallengeItem : UI.ItemBase
                                     ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TYPE_ERROR, 0, JSUtil.FormatUIString(200329));
                                 }
                                 break;
-                        case ZMGame.FunctionData.FUNCTION_PEAK_TRIAL:
+                        case FunctionData.FUNCTION_PEAK_TRIAL:
                                 ALDAREX.FaceCenter.OpenPeakTrialFace();
                                 break;
-                            case ZMGame.FunctionData.FUNCTION_BIAOCHE:
+                            case FunctionData.FUNCTION_BIAOCHE:
                                 ALDAREX.FaceCenter.OpenBiaocheMainFace();
                                 break;
-                        case ZMGame.FunctionData.FUNCTION_PVP_CAMP_FIGHT:
+                        case FunctionData.FUNCTION_PVP_CAMP_FIGHT:
                                 ALDAREX.FaceCenter.OpenCampFightMainFace();
                                 break;
-                        case ZMGame.FunctionData.FUNCTION_PVP_CROSS_CITY_WAR:
+                        case FunctionData.FUNCTION_PVP_CROSS_CITY_WAR:
                         // Sets openMethod before the enter request, presumably so the response
                         // handler knows this entry started it.
                         ALDAREX.GameDataMgr.haremData.openMethod = 1;
                                 MsgCrossCityWar.Instance.ReqCrossCityWarInto();
                             break;
-                            case ZMGame.FunctionData.FUNCTION_METIER:
+                            case FunctionData.FUNCTION_METIER:
                                 MsgCrossArena5V5.Instance.ReqInto();
                                 break;
-                            case ZMGame.FunctionData.FUNCTION_EXPLORE_LAND:
+                            case FunctionData.FUNCTION_EXPLORE_LAND:
                                 ALDAREX.GameDataMgr.exploreLandData.isPlayEffect = true;
                                 ALDAREX.FaceCenter.OpenExploreLandFace();
                                 break;
@@ -266,7 +267,7 @@ public class ChallengeItem : UI.ItemBase
             UnityEngine.Vector3 nfpos = UnityEngine.Vector3.zero;
             switch (functionId)
             {
-                case ZMGame.FunctionData.FUNCTION_ROB:
+                case FunctionData.FUNCTION_ROB:
                     nfType = NotifyType.NotifyTip_Challenge_Rob;
                     this.Reward_txt.text = JSUtil.FormatUIString(2304);
                     this.Reward_sp.spriteName = "sptips";
@@ -274,7 +275,7 @@ public class ChallengeItem : UI.ItemBase
                     this.item_go.name = "Rob";
                     nfpos = new UnityEngine.Vector3(150, 383, 0);
                     break;
-                case ZMGame.FunctionData.FUNCTION_DEKARON_DAILY:
+                case FunctionData.FUNCTION_DEKARON_DAILY:
                     nfType = NotifyType.NT_dailyDekaron;
                     this.Reward_txt.text = JSUtil.FormatUIString(2300);
                     this.Reward_sp.spriteName = "icon_qianbi";
@@ -282,7 +283,7 @@ public class ChallengeItem : UI.ItemBase
                     this.item_go.name = "dailyDekaron";
                     nfpos = new UnityEngine.Vector3(150, 383, 0);
                     break;
-                case ZMGame.FunctionData.FUNCTION_KRUUNU:
+                case FunctionData.FUNCTION_KRUUNU:
                     {
                         nfType = NotifyType.NotifyTip_Challenge_Kruunu;
                         // Remaining resets are the VIP tower allowance minus resets used. Example:
@@ -297,7 +298,7 @@ public class ChallengeItem : UI.ItemBase
                         nfpos = new UnityEngine.Vector3(150, 383, 0);
                         break;
                     }
-                case ZMGame.FunctionData.FUNCTION_FRIEND_BOSS:
+                case FunctionData.FUNCTION_FRIEND_BOSS:
                     nfType = NotifyType.NT_Challenge_friend_boss;
                     this.Reward_txt.text = JSUtil.FormatUIString(2307);
                     this.Reward_sp.spriteName = "sptips";
@@ -305,14 +306,14 @@ public class ChallengeItem : UI.ItemBase
                     this.item_go.name = "friend_boss";
                     nfpos = new UnityEngine.Vector3(150, 383, 0);
                     break;
-                case ZMGame.FunctionData.FUNCTION_TAIXUHUANJIN:
+                case FunctionData.FUNCTION_TAIXUHUANJIN:
                     this.Reward_txt.text = JSUtil.FormatUIString(2301);
                     this.Reward_sp.spriteName = "icon_wuhun";
                     this.icon.spriteName = "taixuhuanjing";
                     this.item_go.name = "taixu";
                     nfpos = new UnityEngine.Vector3(150, 383, 0);
                     break;
-                case ZMGame.FunctionData.FUNCTION_PROVING_GROUPS:
+                case FunctionData.FUNCTION_PROVING_GROUPS:
                     nfType = NotifyType.NotifyTip_ProvingGrounps;
                     Reward_txt.text = JSUtil.FormatUIString(50208);
                     this.Reward_sp.spriteName = "icon_qhscheng";
@@ -320,33 +321,33 @@ public class ChallengeItem : UI.ItemBase
                     this.item_go.name = "ProvingGrounps";
                     nfpos = new UnityEngine.Vector3(150, 383, 0);
                     break;
-                case ZMGame.FunctionData.FUNCTION_HALLOFFAME:
+                case FunctionData.FUNCTION_HALLOFFAME:
                     this.Reward_txt.text = JSUtil.FormatUIString(2308);
                     this.Reward_sp.spriteName = "icon_hunjing";
                     this.icon.spriteName = "mingrentang";
                     this.item_go.name = "hallOfFame";
                     nfpos = new UnityEngine.Vector3(150, 383, 0);
                     break;
-                case ZMGame.FunctionData.FUNCTION_ARENA:
+                case FunctionData.FUNCTION_ARENA:
                     nfType = NotifyType.NotityTip_Challenge_Arena;
                     Reward_txt.text = JSUtil.FormatUIString(2302);
                     this.Reward_sp.spriteName = "icon_shengwang";
                     this.icon.spriteName = "jingjichang";
                     this.item_go.name = "Arena";
                     nfpos = new UnityEngine.Vector3(150, 383, 0);
-                    CEvent.ZEventCenter.AddEventListener(CEvent.EventType.PVP_AREAN_INTEGRAL_INFO, Notify_Arena);
-                    CEvent.ZEventCenter.AddEventListener(CEvent.EventType.PVP_ARENA_BATTLE_INFO, Notify_Arena);
+                    CEvent.ZEventCenter.AddEventListener(PanelEventID.PVP_AREAN_INTEGRAL_INFO, Notify_Arena);
+                    CEvent.ZEventCenter.AddEventListener(PanelEventID.PVP_ARENA_BATTLE_INFO, Notify_Arena);
                     break;
-                case ZMGame.FunctionData.FUNCTION_STYUNAIR:
+                case FunctionData.FUNCTION_STYUNAIR:
                     nfType = NotifyType.NotityTip_Challenge_Arena_Inter_Service;
                     Reward_txt.text = JSUtil.FormatUIString(2302);
                     this.Reward_sp.spriteName = "icon_shengwang";
                     this.icon.spriteName = "kuafujingjichang";
                     this.item_go.name = "ArenaInterService";
                     nfpos = new UnityEngine.Vector3(150, 383, 0);
-                    CEvent.ZEventCenter.AddEventListener(CEvent.EventType.PVP_ARENAINTERSERVICE_Notify_Integral, Notify_Arena_Inter_Service);
+                    CEvent.ZEventCenter.AddEventListener(PanelEventID.PVP_ARENAINTERSERVICE_Notify_Integral, Notify_Arena_Inter_Service);
                     break;
-                case ZMGame.FunctionData.FUNCTION_PVP_FIGHT_FOR:
+                case FunctionData.FUNCTION_PVP_FIGHT_FOR:
                     nfType = NotifyType.NT_PVP_fightfor;
                     Reward_txt.text = JSUtil.FormatUIString(3703);
                     this.Reward_sp.spriteName = "icon_fenglu";
@@ -354,7 +355,7 @@ public class ChallengeItem : UI.ItemBase
                     this.item_go.name = "fightfor";
                     nfpos = new UnityEngine.Vector3(150, 383, 0);
                     break;
-                case ZMGame.FunctionData.FUNCTION_PVP_CAMP_FIGHT:
+                case FunctionData.FUNCTION_PVP_CAMP_FIGHT:
                     nfType = NotifyType.NT_pvp_campfight;
                     Reward_txt.text = JSUtil.FormatUIString(4022);
                     this.Reward_sp.spriteName = "0000";
@@ -362,7 +363,7 @@ public class ChallengeItem : UI.ItemBase
                     this.item_go.name = "campfight";
                     nfpos = new UnityEngine.Vector3(150, 383, 0);
                     break;
-                case ZMGame.FunctionData.FUNCTION_BIAOCHE:
+                case FunctionData.FUNCTION_BIAOCHE:
                     nfType = NotifyType.NT_pvp_biaoche;
                     Reward_txt.text = "";
                     this.Reward_sp.spriteName = "0000";
@@ -371,22 +372,22 @@ public class ChallengeItem : UI.ItemBase
                     nfpos = new UnityEngine.Vector3(150, 383, 0);
                     // Listener is added before the request, so a fast server-list reply is still
                     // caught.
-                    CEvent.ZEventCenter.AddEventListener(CEvent.EventType.EV_BIAOCHE_SERVERLIST, UpDateServerList);
+                    CEvent.ZEventCenter.AddEventListener(PanelEventID.EV_BIAOCHE_SERVERLIST, UpDateServerList);
                     MsgBiaoche.Instance.ReqServerList();
                     break;
-                case ZMGame.FunctionData.FUNCTION_PVP_CROSS_CITY_WAR:
+                case FunctionData.FUNCTION_PVP_CROSS_CITY_WAR:
                     nfType = NotifyType.NotityTip_Cross_City_War;
                     Reward_txt.text = JSUtil.FormatUIString(40937);
                     this.Reward_sp.spriteName = "icon_fanrong";
                     this.icon.spriteName = "kuafuchengchizhengduo";
                     this.item_go.name = "CrossCityWar";
                     nfpos = new UnityEngine.Vector3(150, 383, 0);
-                    CEvent.ZEventCenter.AddEventListener(CEvent.EventType.EV_CROSSCITYWAR_UPDATE_FACE, NotifyCrossCity);
+                    CEvent.ZEventCenter.AddEventListener(PanelEventID.EV_CROSSCITYWAR_UPDATE_FACE, NotifyCrossCity);
                     // Called once right away so the red dot is correct without waiting for the
                     // first update event.
                     NotifyCrossCity(null);
                     break;
-                case ZMGame.FunctionData.FUNCTION_CROSSBOSS:
+                case FunctionData.FUNCTION_CROSSBOSS:
                     nfType = NotifyType.CrossBossPVPNf;
                     // With no reward icon, the text is centred across the cell; the countdown text
                     // itself is written later by ZUpdate.
@@ -396,9 +397,9 @@ public class ChallengeItem : UI.ItemBase
                     this.icon.spriteName = "kuafuboss";
                     this.item_go.name = "CrossBoss";
                     nfpos = new UnityEngine.Vector3(150, 383, 0);
-                    CEvent.ZEventCenter.AddEventListener(CEvent.EventType.EV_CROSSBOSSPVPNF, Notify_CrossBoss);
+                    CEvent.ZEventCenter.AddEventListener(PanelEventID.EV_CROSSBOSSPVPNF, Notify_CrossBoss);
                     break;
-                case ZMGame.FunctionData.FUNCTION_GVE:
+                case FunctionData.FUNCTION_GVE:
                     nfType = NotifyType.GveEnterNf;
                     if (ALDAREX.GameDataMgr.gveData.isGveOpen)
                     {
@@ -436,7 +437,7 @@ public class ChallengeItem : UI.ItemBase
                     Notify_Gve();
                     break;
 
-                case ZMGame.FunctionData.FUNCTION_PEAK_TRIAL:
+                case FunctionData.FUNCTION_PEAK_TRIAL:
                     Reward_txt.text = JSUtil.FormatUIString(600080);
                     nfType = NotifyType.NF_PeakTrial;
                     this.Reward_sp.spriteName = "icon_minggebaoxiang";
@@ -446,7 +447,7 @@ public class ChallengeItem : UI.ItemBase
                     Notify_PeakTrial();
                     break;
 
-                case ZMGame.FunctionData.FUNCTION_METIER:
+                case FunctionData.FUNCTION_METIER:
                     nfType = NotifyType.NT_none;
                     Reward_txt.text = "";
                     Info2_txt.text = JSUtil.FormatUIString(43144);
@@ -457,7 +458,7 @@ public class ChallengeItem : UI.ItemBase
 
                     break;
 
-                case ZMGame.FunctionData.FUNCTION_EXPLORE_LAND:
+                case FunctionData.FUNCTION_EXPLORE_LAND:
                     // This branch uses the PeakTrial notify type and text.
                     nfType = NotifyType.NF_PeakTrial;
                     Reward_txt.text = JSUtil.FormatUIString(600080);
@@ -510,7 +511,7 @@ public class ChallengeItem : UI.ItemBase
         void Notify_Gve(CEvent.ZEvent ev = null)
         {
             ALDAREX.NotifyMgr.Notify(NotifyType.GveEnterNf, ALDAREX.GameDataMgr.gveData.isCanEnterAllFb_Today()
-                        && ALDAREX.GameDataMgr.functionData.IsOpenFunction(ZMGame.FunctionData.FUNCTION_GVE, false));
+                        && ALDAREX.GameDataMgr.functionData.IsOpenFunction(FunctionData.FUNCTION_GVE, false));
         }
         void Notify_PeakTrial(CEvent.ZEvent ev = null)
         {
@@ -537,7 +538,7 @@ public class ChallengeItem : UI.ItemBase
         void UpDateServerList(CEvent.ZEvent ev)
         {
             uint[] data = ALDAREX.GameDataMgr.biaocheData.ServerList;
-            if (functionId == ZMGame.FunctionData.FUNCTION_BIAOCHE)
+            if (functionId == FunctionData.FUNCTION_BIAOCHE)
             {
                 // Null or empty list sets a message and clears IsHaveServerList, which ZUpdate
                 // reads to stop the countdown.
@@ -585,13 +586,13 @@ public class ChallengeItem : UI.ItemBase
             this.item_go = null;
             this.Reward_txt = null;
             currentCountDownTime = 0;
-            CEvent.ZEventCenter.RemoveEventListener(CEvent.EventType.PVP_AREAN_INTEGRAL_INFO, Notify_Arena);
-            CEvent.ZEventCenter.RemoveEventListener(CEvent.EventType.PVP_ARENA_BATTLE_INFO, Notify_Arena);
-            CEvent.ZEventCenter.RemoveEventListener(CEvent.EventType.PVP_ARENAINTERSERVICE_Notify_Integral
+            CEvent.ZEventCenter.RemoveEventListener(PanelEventID.PVP_AREAN_INTEGRAL_INFO, Notify_Arena);
+            CEvent.ZEventCenter.RemoveEventListener(PanelEventID.PVP_ARENA_BATTLE_INFO, Notify_Arena);
+            CEvent.ZEventCenter.RemoveEventListener(PanelEventID.PVP_ARENAINTERSERVICE_Notify_Integral
                , Notify_Arena_Inter_Service);
-            CEvent.ZEventCenter.RemoveEventListener(CEvent.EventType.EV_CROSSCITYWAR_UPDATE_FACE, NotifyCrossCity);
-            CEvent.ZEventCenter.RemoveEventListener(CEvent.EventType.EV_CROSSBOSSPVPNF, Notify_CrossBoss);
-            CEvent.ZEventCenter.RemoveEventListener(CEvent.EventType.EV_BIAOCHE_SERVERLIST, UpDateServerList);
+            CEvent.ZEventCenter.RemoveEventListener(PanelEventID.EV_CROSSCITYWAR_UPDATE_FACE, NotifyCrossCity);
+            CEvent.ZEventCenter.RemoveEventListener(PanelEventID.EV_CROSSBOSSPVPNF, Notify_CrossBoss);
+            CEvent.ZEventCenter.RemoveEventListener(PanelEventID.EV_BIAOCHE_SERVERLIST, UpDateServerList);
         }
 
         /// <summary>
@@ -601,7 +602,7 @@ public class ChallengeItem : UI.ItemBase
         {
             switch (functionId)
             {
-                case ZMGame.FunctionData.FUNCTION_BIAOCHE:
+                case FunctionData.FUNCTION_BIAOCHE:
                     {
                         // With no server list, a fixed text replaces the countdown and the timer
                         // is not advanced.
@@ -631,7 +632,7 @@ public class ChallengeItem : UI.ItemBase
                         }
                     }
                     break;
-                case ZMGame.FunctionData.FUNCTION_CROSSBOSS:
+                case FunctionData.FUNCTION_CROSSBOSS:
                     switch (ALDAREX.GameDataMgr.crossBossData.ActivityState)
                     {
                         case CrossBossType.Ready: //跨服boss：准备阶段（xx:xx:xx）

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ALDAREX;
 
 
 public class ChargeMallData
@@ -75,7 +74,7 @@ public class ChargeMallData
     /// </summary>
     public bool ComperChange()
     {
-        curActivityUnit = GameDataMgr.activityData.GetActivityUnit(ActitityType.ChargeMall);
+        curActivityUnit = ALDAREX.GameDataMgr.activityData.GetActivityUnit(ActitityType.ChargeMall);
         if (curActivityUnit != null)
         {
             if (activityID != curActivityUnit.activityID)
@@ -131,7 +130,7 @@ public class ChargeMallPropUnit
             exchangeUnit.needItem01Num = needExchangeIntegral = cfg.needIntegral;
             // Reads the global chargeMallData, whose activityID is set in OnInit before InitCfg
             // runs.
-            exchangeUnit.activityID = (int)GameDataMgr.chargeMallData.activityID;
+            exchangeUnit.activityID = (int)ALDAREX.GameDataMgr.chargeMallData.activityID;
             exchangeUnit.titleText = 0;
         }
     }

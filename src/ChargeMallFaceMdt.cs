@@ -3,9 +3,6 @@ using CEvent;
 using UnityEngine;
 using UI;
 using ZMG;
-using ALDAREX;
-using ZUI.Popup;
-using ZUINEW;
 
 /// <summary>
 /// Mediator for the top-up points shop: shows points, exchange rate, countdown and the exchangeable
@@ -31,7 +28,7 @@ public class ChargeMallFaceMdt : MediatorBase<ChargeMallFaceView>, IZUpdate
     }
     public override void OnInit()
     {
-        data = GameDataMgr.chargeMallData;
+        data = ALDAREX.GameDataMgr.chargeMallData;
         UIEventListener.Get(view.gotoBtn_go).onClick = OnClickOpenVipFace;
         UIEventListener.Get(view.HelpInfo_sp.gameObject).onClick = OnClickHelpBtn;
     }
@@ -148,22 +145,22 @@ public class ChargeMallFaceMdt : MediatorBase<ChargeMallFaceView>, IZUpdate
         ResetView(null);
         if (data.exchangeRewardList.Count > 0)
         {
-            GameDataMgr.propData.AddRewardsList(data.exchangeRewardList);
-            FaceCenter.AutoOpenRewardsFace();
+            ALDAREX.GameDataMgr.propData.AddRewardsList(data.exchangeRewardList);
+            ALDAREX.FaceCenter.AutoOpenRewardsFace();
             data.exchangeRewardList.Clear();
         }
     }
     public void OnClickOpenVipFace(GameObject go)
     {
-        FaceCenter.OpenVipFace(1);
+        ALDAREX.FaceCenter.OpenVipFace(1);
     }
     public void OnClickHelpBtn(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(200399), JSUtil.FormatUIString(200400));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(200399), JSUtil.FormatUIString(200400));
     }
     public void OnClickCloseFace()
     {
-        FaceCenter.CloseChargeMallFace();
+        ALDAREX.FaceCenter.CloseChargeMallFace();
     }
     #region 继承ZUpdate
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ZUINEW;
 
 /// <summary>
 /// View for the points shop; adds nothing beyond its base panel.

@@ -1,4 +1,5 @@
 using UnityEngine;
+using ZMG;
 
 /// <summary>
 /// One exchange cell showing an icon, point cost and sold-out state; tapping it opens the exchange

@@ -1,6 +1,5 @@
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// One row of the damage ranking: the top ranks show a sprite, later ranks show the number as text.
@@ -62,6 +61,6 @@ public class ChartsItem : PanelBase
 		}
 		this.Name_txt.text = unit.roleName;
 		// A null result from HurtToString becomes an empty label.
-		this.Hurt_txt.text = (GameDataMgr.haremData.HurtToString(unit.hurtValue) ?? "");
+		this.Hurt_txt.text = (ALDAREX.GameDataMgr.haremData.HurtToString(unit.hurtValue) ?? "");
 	}
 }

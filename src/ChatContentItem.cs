@@ -4,7 +4,7 @@ using SharpKit.JavaScript;
 using CEvent;
 using UI;
 using UnityEngine;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Also compiled to JavaScript by SharpKit, so the code sticks to CLR features that translate.
@@ -139,7 +139,7 @@ public class ChatContentItem : ItemBase
             return;
         }
         chat = _chat;
-        var isMe = chat.sendID == GameDataMgr.playerData.ID;
+        var isMe = chat.sendID == ALDAREX.GameDataMgr.playerData.ID;
         // Emoji messages are recognised by either marker string, in upper or lower case, and are
         // then parsed as marker@configId.
         var isSprite = chat.chatContent.Contains("！*y^(%￥&*&%￥#@") || chat.chatContent.Contains("！*Y^(%￥&*&%￥#@");
@@ -275,7 +275,7 @@ public class ChatContentItem : ItemBase
         MeTime_txt.text = chat.chatType == ChatType.UnKnowWhat
             ? JSUtil.FormatTimeYYMMDD(chat.chatTime)
             : JSUtil.FormatTimeYYMMDD(chat.chatTime + 3600 * 8);
-        MyVIP_sp.spriteName = JSUtil.FormatUIString(200345, GameDataMgr.playerData.VipLevel);
+        MyVIP_sp.spriteName = JSUtil.FormatUIString(200345, ALDAREX.GameDataMgr.playerData.VipLevel);
         woPlayer.SetIconType(() =>
         {
             woPlayer.PlayerIcon.InitHeadOrFrame();
@@ -303,7 +303,7 @@ public class ChatContentItem : ItemBase
                 Myname_txt.text = JSUtil.FormatUIString(60034, chat.recvFightNation != 0 ? JSUtil.FormatUIString(60236, FightForData.GetCountryName((COUNTRY)chat.recvFightNation), FightForData.GetOfficeColourName((COUNTRY)chat.recvFightNation, (OFFICE_NAME)chat.recvFightOfficeType), chat.recvName) : JSUtil.FormatUIString(60264, chat.recvName));
                 break;
             default:
-                Myname_txt.text = GameDataMgr.playerData.Country != COUNTRY.NONE ? JSUtil.FormatUIString(60236, FightForData.GetCountryName(GameDataMgr.playerData.Country), FightForData.GetOfficeColourName(GameDataMgr.playerData.Country, GameDataMgr.playerData.Office), chat.sendName) : JSUtil.FormatUIString(60264, chat.sendName);
+                Myname_txt.text = ALDAREX.GameDataMgr.playerData.Country != COUNTRY.NONE ? JSUtil.FormatUIString(60236, FightForData.GetCountryName(ALDAREX.GameDataMgr.playerData.Country), FightForData.GetOfficeColourName(ALDAREX.GameDataMgr.playerData.Country, ALDAREX.GameDataMgr.playerData.Office), chat.sendName) : JSUtil.FormatUIString(60264, chat.sendName);
                 break;
         }
     }
@@ -342,12 +342,12 @@ public class ChatContentItem : ItemBase
     /// </summary>
     void HyperlinkClick(GameObject go)
     {
-        if (LevelMgr.IsLoading || GameDataMgr.liaoTianData.IsFightingScene || GameDataMgr.gveData.isInGveUI)
+        if (ALDAREX.LevelMgr.IsLoading || ALDAREX.GameDataMgr.liaoTianData.IsFightingScene || ALDAREX.GameDataMgr.gveData.isInGveUI)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.短提示, 0, JSUtil.FormatUIString(400274));
             return;
         }
-        var isMe = chat.sendID == GameDataMgr.playerData.ID;
+        var isMe = chat.sendID == ALDAREX.GameDataMgr.playerData.ID;
         var label = isMe ? MeContent_txt : OtherContent_txt;
         // Picks the label that is currently visible for this row, since only one of them is
         // active.
@@ -359,13 +359,13 @@ public class ChatContentItem : ItemBase
             switch (jumpType)
             {
                 case (int)ChatJumpType.CrossBoss:
-                    if (UIMgr.isOpenFace(PanelID.CrossBossMainFace) || UIMgr.isOpenFace(PanelID.CrossBossReadyFace))
+                    if (ALDAREX.UIMgr.isOpenFace(PanelID.CrossBossMainFace) || ALDAREX.UIMgr.isOpenFace(PanelID.CrossBossReadyFace))
                     {
                         return;
                     }
                     //跨服boss
                     BehaviourUtil.StopCoroutine(svDelayID);
-                    GameDataMgr.faceGotoData.FaceGoto(int.Parse(res[1]));
+                    ALDAREX.GameDataMgr.faceGotoData.FaceGoto(int.Parse(res[1]));
                     // The event goes out 0.2 s after the panel jump, giving the target panel time
                     // to open first.
                     svDelayID = BehaviourUtil.DelayCall(0.2f, () =>
@@ -375,7 +375,7 @@ public class ChatContentItem : ItemBase
                     break;
                 case (int)ChatJumpType.DartCar:
                     {
-                        if (UIMgr.isOpenFace(PanelID.BiaocheMainFace) || UIMgr.isOpenFace(PanelID.BiaocheRobFace))
+                        if (ALDAREX.UIMgr.isOpenFace(PanelID.BiaocheMainFace) || ALDAREX.UIMgr.isOpenFace(PanelID.BiaocheRobFace))
                         {
                             return;
                         }
@@ -384,26 +384,26 @@ public class ChatContentItem : ItemBase
                         // Fields 2 and 3 are joined again with the same "$@&" separator before
                         // being passed on.
                         var str = EString.EFormat("{0}$@&{1}", res[2], res[3]);
-                        GameDataMgr.faceGotoData.FaceGoto(int.Parse(res[1]), str);
+                        ALDAREX.GameDataMgr.faceGotoData.FaceGoto(int.Parse(res[1]), str);
                     }
                     break;
                 case (int)ChatJumpType.CrossCity:
                     {
-                        if (UIMgr.isOpenFace(PanelID.CrossCityWarFace))
+                        if (ALDAREX.UIMgr.isOpenFace(PanelID.CrossCityWarFace))
                         {
                             return;
                         }
                         //秦陵争霸
                         var id = int.Parse(res[1]);
-                        GameDataMgr.crossCityWarData.jumpCityID = id;
+                        ALDAREX.GameDataMgr.crossCityWarData.jumpCityID = id;
                         // Jump and open city IDs are set before the request, so the war panel
                         // opens on the linked city.
-                        GameDataMgr.crossCityWarData.openCityID = GameDataMgr.crossCityWarData.jumpCityID;
-                        GameDataMgr.haremData.openMethod = 1;
-                        if (UIMgr.isOpenFace(PanelID.CrossCityWarFace))
+                        ALDAREX.GameDataMgr.crossCityWarData.openCityID = ALDAREX.GameDataMgr.crossCityWarData.jumpCityID;
+                        ALDAREX.GameDataMgr.haremData.openMethod = 1;
+                        if (ALDAREX.UIMgr.isOpenFace(PanelID.CrossCityWarFace))
                         {
-                            FaceCenter.CloseYouJian();
-                            FaceCenter.CloseYouJianChaKan();
+                            ALDAREX.FaceCenter.CloseYouJian();
+                            ALDAREX.FaceCenter.CloseYouJianChaKan();
                             ZEventCenter.DispatchEvent(new ZEvent("EV_CROSSCITYWAR_JUMP"));
                             break;
                         }
@@ -412,18 +412,18 @@ public class ChatContentItem : ItemBase
                     break;
                 case (int)ChatJumpType.UnionWar:
                     {
-                        if (UIMgr.isOpenFace(PanelID.GrabInterServiceChildFace) || UIMgr.isOpenFace(PanelID.GrabInterServiceFace))
+                        if (ALDAREX.UIMgr.isOpenFace(PanelID.GrabInterServiceChildFace) || ALDAREX.UIMgr.isOpenFace(PanelID.GrabInterServiceFace))
                         {
                             return;
                         }
                         //攻城战势力
                         BehaviourUtil.StopCoroutine(svDelayID);
-                        GameDataMgr.faceGotoData.FaceGoto(int.Parse(res[1]));
+                        ALDAREX.GameDataMgr.faceGotoData.FaceGoto(int.Parse(res[1]));
                         svDelayID = BehaviourUtil.DelayCall(0.2f, () =>
                         {
                             // The join request is sent only when no start time is recorded;
                             // otherwise a tip is shown instead.
-                            if (GameDataMgr.grabInterServiceData.startTime <= 0)
+                            if (ALDAREX.GameDataMgr.grabInterServiceData.startTime <= 0)
                                 MsgGrabInterService.Instance.Req15103();
                             else
                                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.短提示, 0, JSUtil.FormatUIString(400270));
@@ -431,11 +431,11 @@ public class ChatContentItem : ItemBase
                     }
                     break;
                 case (int)ChatJumpType.OpenYaBiao:
-                    if (UIMgr.isOpenFace(PanelID.BiaocheMainFace) || UIMgr.isOpenFace(PanelID.BiaocheRobFace))
+                    if (ALDAREX.UIMgr.isOpenFace(PanelID.BiaocheMainFace) || ALDAREX.UIMgr.isOpenFace(PanelID.BiaocheRobFace))
                     {
                         return;
                     }
-                    GameDataMgr.faceGotoData.FaceGoto(int.Parse(res[1]));
+                    ALDAREX.GameDataMgr.faceGotoData.FaceGoto(int.Parse(res[1]));
                     break;
                 case (int)ChatJumpType.VideoWorld:
                     //视频录像
@@ -450,7 +450,7 @@ public class ChatContentItem : ItemBase
                         }
                         // Tells the level flow to come back to the chat panel when the replay
                         // ends.
-                        GameDataMgr.levelData.ExitToPanelID = PanelID.LiaoTianFace;
+                        ALDAREX.GameDataMgr.levelData.ExitToPanelID = PanelID.LiaoTianFace;
                         MsgArena.Instance.ReqGetReplayData(chat.videoID);
                         CanPlayREC = false;
                     }
@@ -463,25 +463,25 @@ public class ChatContentItem : ItemBase
                     {
                         // Checks run in order: level, existing team, power, then the per-team
                         // request cooldown.
-                        if (GameDataMgr.playerData.Level < GameDataMgr.gveData.MINGVEOPENLV)
+                        if (ALDAREX.GameDataMgr.playerData.Level < ALDAREX.GameDataMgr.gveData.MINGVEOPENLV)
                         {
-                            FloatTextMgr.FloatText(FLOAT_TEXT_ID.短提示, 0, JSUtil.FormatUIString(200341, GameDataMgr.gveData.MINGVEOPENLV));
+                            FloatTextMgr.FloatText(FLOAT_TEXT_ID.短提示, 0, JSUtil.FormatUIString(200341, ALDAREX.GameDataMgr.gveData.MINGVEOPENLV));
                         }
-                        else if (!String.IsNullOrEmpty(GameDataMgr.gveData.selfTeamUid))
+                        else if (!String.IsNullOrEmpty(ALDAREX.GameDataMgr.gveData.selfTeamUid))
                         {
                             FloatTextMgr.FloatText(FLOAT_TEXT_ID.短提示, 0, JSUtil.FormatUIString(200344));
                         }
-                        else if (GameDataMgr.playerData.Power < chat.gveContent.LimitReqPower)
+                        else if (ALDAREX.GameDataMgr.playerData.Power < chat.gveContent.LimitReqPower)
                         {
                             FloatTextMgr.FloatText(FLOAT_TEXT_ID.短提示, 0, JSUtil.FormatUIString(200340));
                         }
                         else
                         {
-                            if (!GameDataMgr.gveData.IsCanReqRadioTeam(chat.gveContent.TeamUid))
+                            if (!ALDAREX.GameDataMgr.gveData.IsCanReqRadioTeam(chat.gveContent.TeamUid))
                             {
                                 // Remaining cooldown in seconds, floored at 0; e.g. a 30 limit
                                 // with 12 elapsed shows 18.
-                                var leftTime = (int)(GameDataMgr.gveData.WORLDRADIO_LIMITTIME - (TimeMgr.serverTime - GameDataMgr.gveData.lastReqRadioTeamTimeDic[chat.gveContent.TeamUid]));
+                                var leftTime = (int)(ALDAREX.GameDataMgr.gveData.WORLDRADIO_LIMITTIME - (TimeMgr.serverTime - ALDAREX.GameDataMgr.gveData.lastReqRadioTeamTimeDic[chat.gveContent.TeamUid]));
                                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.短提示, 0, JSUtil.FormatUIString(200339, leftTime < 0 ? 0 : leftTime));
                             }
                             else
@@ -497,16 +497,16 @@ public class ChatContentItem : ItemBase
 
     void siLiaoTiaoZhuan(GameObject go)
     {
-        if (LevelMgr.IsLoading || GameDataMgr.liaoTianData.IsFightingScene || GameDataMgr.gveData.isInGveUI)
+        if (ALDAREX.LevelMgr.IsLoading || ALDAREX.GameDataMgr.liaoTianData.IsFightingScene || ALDAREX.GameDataMgr.gveData.isInGveUI)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.短提示, 0, JSUtil.FormatUIString(400274));
             return;
         }
-        GameDataMgr.wanJiaXinXiData.sendID = otherPlayerID;
-        GameDataMgr.wanJiaXinXiData.sendName = otherPlayerName;
-        FaceCenter.OpenWanJiaXinXi(otherPlayerID, otherPlayerName);
+        ALDAREX.GameDataMgr.wanJiaXinXiData.sendID = otherPlayerID;
+        ALDAREX.GameDataMgr.wanJiaXinXiData.sendName = otherPlayerName;
+        ALDAREX.FaceCenter.OpenWanJiaXinXi(otherPlayerID, otherPlayerName);
         // Marks where the player info panel was opened from; it is set after opening.
-        GameDataMgr.playerData.PlayerInformation = 3;
+        ALDAREX.GameDataMgr.playerData.PlayerInformation = 3;
     }
 
     public override void OnDestroy()

@@ -1,5 +1,3 @@
-using IxlaRelClient.Base;
-using IxlaRelClient.ZFace;
 using CEvent;
 using UnityEngine;
 

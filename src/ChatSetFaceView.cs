@@ -1,6 +1,4 @@
 using UnityEngine;
-using DG.Tweening;
-using ALDAREX;
 using CEvent;
 using UI;
 

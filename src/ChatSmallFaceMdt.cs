@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
 using CEvent;
-using ZMForce;
-using ZM_BigNum;
 
 /// <summary>
 /// Mediator for the compact chat strip: either the collapsed Chat_go button or the expanded list is
@@ -24,7 +21,7 @@ public class ChatSmallFaceMdt : UI.MediatorBase<ChatSmallFaceView>
 
     public override void OnInit()
     {
-        liaoTianData = GameDataMgr.liaoTianData;
+        liaoTianData = ALDAREX.GameDataMgr.liaoTianData;
 
         compontent = new JSMUIWrapContent();
         compontent.cellHeight = 2;
@@ -174,7 +171,7 @@ public class ChatSmallFaceMdt : UI.MediatorBase<ChatSmallFaceView>
         notifytypelist.Add(NotifyType.NT_shiJianLiaoTian);
         notifytypelist.Add(NotifyType.NT_campfightLiaotian);
         notifytypelist.Add(NotifyType.NT_kuaFuLiaoTian);
-        NotifyMgr.CreatNotifyPrefabMC(view.Chat_go, depth, notifytypelist, pos);
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.Chat_go, depth, notifytypelist, pos);
     }
     void AdaptiveView()
     {
@@ -249,7 +246,7 @@ public class ChatSmallFaceMdt : UI.MediatorBase<ChatSmallFaceView>
         {
             // On the first fill outside a fight scene the reset waits 0.1 s, and the list snaps to
             // the top instead of the bottom.
-            if (isFirst && !GameDataMgr.liaoTianData.IsFightingScene)
+            if (isFirst && !ALDAREX.GameDataMgr.liaoTianData.IsFightingScene)
             {
                 svDelayID = BehaviourUtil.DelayCall(0.1f, () =>
                 {

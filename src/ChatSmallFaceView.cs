@@ -1,8 +1,5 @@
 using UnityEngine;
-using ZM;
-using ZM.UI;
 using ZMG;
-using ALDAREX;
 using Object = System.Object;
 
 /// <summary>

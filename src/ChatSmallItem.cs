@@ -1,14 +1,8 @@
 using System;
 using UnityEngine;
-using UIWidget = ZMG.UIWidget;
-using ChatJumpType = ET.PBStruct.ChatJumpType;
-using ZM;
-using ZM.UI;
 using CEvent;
 using ZMG;
-using ALDAREX;
-using UICamera = ZMG.UICamera;
-using UILabel = ZMG.UILabel;
+using UI;
 
 /// <summary>
 /// One row of the chat strip: shows text and an optional emoji sprite and routes clicks on the
@@ -50,7 +44,7 @@ public class chatSmallItem : ItemBase
         originalBiaoQingPos = BiaoQing.transform.localPosition;
 
         headSp.gameObject.SetActive(false);
-        ZMG.UIEventListener.Get(dragView.gameObject).onClick = HyperlinkClick;
+        UIEventListener.Get(dragView.gameObject).onClick = HyperlinkClick;
     }
 
     public override void OnDestroy()
@@ -82,11 +76,11 @@ public class chatSmallItem : ItemBase
         unit = data;
         // Dragging is turned off while the strip is in PVP mode so the list cannot be scrolled
         // there.
-        dragView.enabled = (GameDataMgr.liaoTianData.chatSmallPanelType != ChatSmallPanelType.PVP);//活动无法滑动
+        dragView.enabled = (ALDAREX.GameDataMgr.liaoTianData.chatSmallPanelType != ChatSmallPanelType.PVP);//活动无法滑动
         bool isBiaoQing = unit.chatContent.Contains("！*y^(%￥&*&%￥#@") || unit.chatContent.Contains("！*Y^(%￥&*&%￥#@");
         string src = string.Empty;
 
-        src = GameDataMgr.liaoTianData.GetTotalChatTxt(unit);
+        src = ALDAREX.GameDataMgr.liaoTianData.GetTotalChatTxt(unit);
 
 
         BiaoQing.gameObject.SetActive(isBiaoQing);
@@ -151,7 +145,7 @@ public class chatSmallItem : ItemBase
         if (!string.IsNullOrEmpty(urlStr))
         {
             //活动面板或者战斗中锁定链接跳转
-            if (LevelMgr.IsLoading || GameDataMgr.liaoTianData.IsFightingScene || GameDataMgr.gveData.isInGveUI)
+            if (ALDAREX.LevelMgr.IsLoading || ALDAREX.GameDataMgr.liaoTianData.IsFightingScene || ALDAREX.GameDataMgr.gveData.isInGveUI)
             {
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.FTT_WENHAO, 0, JSUtil.FormatUIString(400274));
                 return;
@@ -167,14 +161,14 @@ public class chatSmallItem : ItemBase
                 case ChatJumpType.CrossBoss:
                     {
                         //限制在跨服BOSS界面不能再跳进去
-                        if (UIMgr.isOpenFace(PanelID.CrossBossMainFace) || UIMgr.isOpenFace(PanelID.CrossBossReadyFace))
+                        if (ALDAREX.UIMgr.isOpenFace(PanelID.CrossBossMainFace) || ALDAREX.UIMgr.isOpenFace(PanelID.CrossBossReadyFace))
                             return;
 
                         // Cancels an earlier pending follow-up so two quick clicks dispatch the
                         // event only once.
                         BehaviourUtil.StopCoroutine(svDelayID);
 
-                        GameDataMgr.faceGotoData.FaceGoto(int.Parse(strs[1]), "");
+                        ALDAREX.GameDataMgr.faceGotoData.FaceGoto(int.Parse(strs[1]), "");
                         // The event is delayed 0.2 s, presumably to give the opened face time to
                         // exist and receive it.
                         svDelayID = BehaviourUtil.DelayCall(0.2f, () =>
@@ -188,28 +182,28 @@ public class chatSmallItem : ItemBase
                 //跨服宝石运镖
                 case ChatJumpType.DartCar:
                     {
-                        if (UIMgr.isOpenFace(PanelID.BiaocheMainFace) || UIMgr.isOpenFace(PanelID.BiaocheRobFace))
+                        if (ALDAREX.UIMgr.isOpenFace(PanelID.BiaocheMainFace) || ALDAREX.UIMgr.isOpenFace(PanelID.BiaocheRobFace))
                             return;
                         BehaviourUtil.StopCoroutine(svDelayID);
                         // This link needs four fields; the last two are rejoined with the same
                         // separator as the goto argument.
-                        GameDataMgr.faceGotoData.FaceGoto(int.Parse(strs[1]), strs[2] + "$@&" + strs[3]);
+                        ALDAREX.GameDataMgr.faceGotoData.FaceGoto(int.Parse(strs[1]), strs[2] + "$@&" + strs[3]);
                         break;
                     }
                 //跨服战战场
                 case ChatJumpType.CrossCity:
                     {
-                        if (UIMgr.isOpenFace(PanelID.CrossCityWarFace))
+                        if (ALDAREX.UIMgr.isOpenFace(PanelID.CrossCityWarFace))
                             return;
-                        GameDataMgr.crossCityWarData.jumpCityID = int.Parse(strs[1]);
-                        GameDataMgr.crossCityWarData.openCityID = GameDataMgr.crossCityWarData.jumpCityID;
-                        GameDataMgr.haremData.openMethod = 1;//道具打开
+                        ALDAREX.GameDataMgr.crossCityWarData.jumpCityID = int.Parse(strs[1]);
+                        ALDAREX.GameDataMgr.crossCityWarData.openCityID = ALDAREX.GameDataMgr.crossCityWarData.jumpCityID;
+                        ALDAREX.GameDataMgr.haremData.openMethod = 1;//道具打开
                         // The early return above means this test is always false here, so only the
                         // enter request is sent.
-                        if (UIMgr.isOpenFace(PanelID.CrossCityWarFace))
+                        if (ALDAREX.UIMgr.isOpenFace(PanelID.CrossCityWarFace))
                         {
-                            FaceCenter.CloseYouJian();
-                            FaceCenter.CloseYouJianChaKan();
+                            ALDAREX.FaceCenter.CloseYouJian();
+                            ALDAREX.FaceCenter.CloseYouJianChaKan();
                             ZEvent ev = new ZEvent("EV_CROSSCITYWAR_JUMP");
                             ZEventCenter.DispatchEvent(ev);
                         }
@@ -224,17 +218,17 @@ public class chatSmallItem : ItemBase
                 //军团战
                 case ChatJumpType.UnionWar:
                     {
-                        if (UIMgr.isOpenFace(PanelID.GrabInterServiceChildFace) || UIMgr.isOpenFace(PanelID.GrabInterServiceFace))
+                        if (ALDAREX.UIMgr.isOpenFace(PanelID.GrabInterServiceChildFace) || ALDAREX.UIMgr.isOpenFace(PanelID.GrabInterServiceFace))
                             return;
 
                         BehaviourUtil.StopCoroutine(svDelayID);
 
-                        GameDataMgr.faceGotoData.FaceGoto(int.Parse(strs[1]), "");
+                        ALDAREX.GameDataMgr.faceGotoData.FaceGoto(int.Parse(strs[1]), "");
                         svDelayID = BehaviourUtil.DelayCall(0.2f, () =>
                         {
                             // A start time of zero or less means no war is scheduled yet, so the
                             // request is sent; otherwise a notice is shown.
-                            if (GameDataMgr.grabInterServiceData.startTime <= 0)
+                            if (ALDAREX.GameDataMgr.grabInterServiceData.startTime <= 0)
                             {
                                 MsgGrabInterService.Instance.Req15103();
                             }
@@ -250,9 +244,9 @@ public class chatSmallItem : ItemBase
                 //洗点运镖，普通，军团
                 case ChatJumpType.OpenYaBiao:
                     {
-                        if (UIMgr.isOpenFace(PanelID.BiaocheMainFace) || UIMgr.isOpenFace(PanelID.BiaocheRobFace))
+                        if (ALDAREX.UIMgr.isOpenFace(PanelID.BiaocheMainFace) || ALDAREX.UIMgr.isOpenFace(PanelID.BiaocheRobFace))
                             return;
-                        GameDataMgr.faceGotoData.FaceGoto(int.Parse(strs[1]), "");
+                        ALDAREX.GameDataMgr.faceGotoData.FaceGoto(int.Parse(strs[1]), "");
                         break;
                     }
                 case ChatJumpType.VideoWorld:
@@ -261,7 +255,7 @@ public class chatSmallItem : ItemBase
                         {
                             if (CanPlayREC)
                             {
-                                GameDataMgr.levelData.ExitToPanelID = PanelID.LiaoTianFace;
+                                ALDAREX.GameDataMgr.levelData.ExitToPanelID = PanelID.LiaoTianFace;
                                 MsgArena.Instance.ReqGetReplayData(unit.videoID);
                                 // Blocks further replay requests from any row until the flag is
                                 // reset.
@@ -282,29 +276,29 @@ public class chatSmallItem : ItemBase
                         // Recruit links do nothing when the message carries no team data.
                         if (unit.gveContent != null)
                         {
-                            if (GameDataMgr.playerData.Level < GameDataMgr.gveData.MINGVEOPENLV)
+                            if (ALDAREX.GameDataMgr.playerData.Level < ALDAREX.GameDataMgr.gveData.MINGVEOPENLV)
                             {
-                                FloatTextMgr.FloatText(FLOAT_TEXT_ID.FTT_WENHAO, 0, JSUtil.FormatUIString(200341, GameDataMgr.gveData.MINGVEOPENLV.ToString()));
+                                FloatTextMgr.FloatText(FLOAT_TEXT_ID.FTT_WENHAO, 0, JSUtil.FormatUIString(200341, ALDAREX.GameDataMgr.gveData.MINGVEOPENLV.ToString()));
                                 return;
                             }
-                            if (!string.IsNullOrEmpty(GameDataMgr.gveData.selfTeamUid))//是否已经在队伍中
+                            if (!string.IsNullOrEmpty(ALDAREX.GameDataMgr.gveData.selfTeamUid))//是否已经在队伍中
                             {
                                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.FTT_WENHAO, 0, JSUtil.FormatUIString(200344));
                                 return;
                             }
 
-                            if (GameDataMgr.playerData.Power < unit.gveContent.LimitReqPower)//战力限制
+                            if (ALDAREX.GameDataMgr.playerData.Power < unit.gveContent.LimitReqPower)//战力限制
                             {
                                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.FTT_WENHAO, 0, JSUtil.FormatUIString(200340));
                                 return;
                             }
 
-                            if (!GameDataMgr.gveData.IsCanReqRadioTeam(unit.gveContent.TeamUid))//招募间隔时间判定
+                            if (!ALDAREX.GameDataMgr.gveData.IsCanReqRadioTeam(unit.gveContent.TeamUid))//招募间隔时间判定
                             {
 
                                 // Seconds left in the recruit cooldown for this team, clamped at
                                 // 0; with a limit of 60 and 45 s elapsed it shows 15.
-                                int timep = (int)(GameDataMgr.gveData.WORLDRADIO_LIMITTIME - (TimeMgr.serverTime - GameDataMgr.gveData.lastReqRadioTeamTimeDic[unit.gveContent.TeamUid]));
+                                int timep = (int)(ALDAREX.GameDataMgr.gveData.WORLDRADIO_LIMITTIME - (TimeMgr.serverTime - ALDAREX.GameDataMgr.gveData.lastReqRadioTeamTimeDic[unit.gveContent.TeamUid]));
                                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.FTT_WENHAO, 0, JSUtil.FormatUIString(200339, (timep < 0 ? 0 : timep).ToString()));
                                 return;
                             }
@@ -321,7 +315,7 @@ public class chatSmallItem : ItemBase
         }
         else//打开世界聊天
         {
-            FaceCenter.OpenLiaoTian(ChatType.World);
+            ALDAREX.FaceCenter.OpenLiaoTian(ChatType.World);
         }
     }
 }

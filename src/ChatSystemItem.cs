@@ -1,12 +1,6 @@
-using SVGAPlayer;
 using UnityEngine;
-using ZM;
-using ZM.UI;
-using UICamera = ZMG.UICamera;
-using UILabel = ZMG.UILabel;
-using ALDAREX;
 using UnityEngine.Events;
-using ET.PBStruct;
+using UI;
 
 //聊天系统Item
 public class ChatSystemItem : ItemBase

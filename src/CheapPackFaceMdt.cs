@@ -1,8 +1,7 @@
 using UnityEngine;
 using CEvent;
-using game.main;
-using IxlaRelJSTable;
 using UI;
+using ZMG;
 
 
 /// <summary>

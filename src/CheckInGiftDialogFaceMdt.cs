@@ -1,7 +1,5 @@
 using UnityEngine;
 using UI;
-using ALDAREX;
-using ZUINEW;
 
 /// <summary>
 /// Shared confirmation dialog. It reads everything from commonData.checkInDialogUnit, which the
@@ -20,7 +18,7 @@ public class CheckInGiftDialogFaceMdt : MediatorBase<CheckInGiftDialogUIPanel>
     }
     public override void OnInit()
     {
-        data = GameDataMgr.commonData;
+        data = ALDAREX.GameDataMgr.commonData;
         icon01 = new InstanceIconItem(view.Icon_go, IconType.Icon_goods);
         UIEventListener.Get(view.OKBtn_sp.gameObject).onClick = OnClick_Ok;
         UIEventListener.Get(view.CancelBtn_sp.gameObject).onClick = OnClick_Close;
@@ -79,11 +77,11 @@ public class CheckInGiftDialogFaceMdt : MediatorBase<CheckInGiftDialogUIPanel>
         {
             data.checkInDialogUnit.btnClick();
         }
-        FaceCenter.CloseCheckInGiftDialogFace();
+        ALDAREX.FaceCenter.CloseCheckInGiftDialogFace();
     }
     private void OnClick_Close(GameObject obj)
     {
-        FaceCenter.CloseCheckInGiftDialogFace();
+        ALDAREX.FaceCenter.CloseCheckInGiftDialogFace();
     }
     /// <summary>
     /// Reset on every close so a later caller does not inherit the previous buttons, texts or

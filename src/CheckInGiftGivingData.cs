@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
 
 //连续签到免费送
 public class CheckInGiftGivingData 

@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Ixlarel.Asset;
 using UI;
-using ALDAREX;
-using ZUINEW;
-using ZUI.Popup;
 using CEvent;
 
 /// <summary>
@@ -33,7 +30,7 @@ public class CheckInGiftGivingFaceMdt : MediatorBase<CheckInGiftGivingView>, IZU
     public override void OnInit()
     {
         JSUtil.SetAnchor(view.NationalMap_go.GetComponent<UIWidget>(), 540, -540, -2, 2, go, 2);
-        data = GameDataMgr.checkInGiftGivingData;
+        data = ALDAREX.GameDataMgr.checkInGiftGivingData;
         // Day items are made once, one per entry of daysRewardList at load time; later redraws
         // reuse this count and never add items if the list grows.
         AssetMgr.LoadAssetAsync(DayCheckInItem.NAME, (ao) =>
@@ -87,7 +84,7 @@ public class CheckInGiftGivingFaceMdt : MediatorBase<CheckInGiftGivingView>, IZU
     /// </summary>
     public override void OnOpen()
     {
-        curActivity = GameDataMgr.activityData.GetActivityUnit((int)data.activityID);
+        curActivity = ALDAREX.GameDataMgr.activityData.GetActivityUnit((int)data.activityID);
         AllUpdate.AddUpdate(this);
         ZEventCenter.AddEventListener("EV_CHECKINMAIN_UPDATE", UpdataMain);
         MsgCheckInGiftGiving.Instance.ReqMainInterfaceData(data.activityID);
@@ -158,7 +155,7 @@ public class CheckInGiftGivingFaceMdt : MediatorBase<CheckInGiftGivingView>, IZU
         view.Label_time_txt.text = curActivity.countdown;
         if (curActivity.countdown_double == 0)
         {
-            FaceCenter.CloseCheckInGiftGivingFace();
+            ALDAREX.FaceCenter.CloseCheckInGiftGivingFace();
         }
     }
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ZUINEW;
 /// <summary>
 /// View for the check-in face; caches the grid, wrap content and scroll views found on the
 /// generated child objects.

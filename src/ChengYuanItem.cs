@@ -1,6 +1,5 @@
 using UnityEngine;
 using UI;
-using ALDAREX;
 /// <summary>
 /// 军团成员item脚本
 /// </summary>
@@ -281,18 +280,18 @@ public class ChengYuanItem : ItemBase
   {
     // Records the clicked member's index in the shared list for the panel opened next; if the ID
     // is absent the previous index stays.
-    for (int i = 0; i < GameDataMgr.shiLiData.chenYuanXinXiList.Count; i++)
+    for (int i = 0; i < ALDAREX.GameDataMgr.shiLiData.chenYuanXinXiList.Count; i++)
     {
-      if (chengYuanId == GameDataMgr.shiLiData.chenYuanXinXiList[i].roleID)
+      if (chengYuanId == ALDAREX.GameDataMgr.shiLiData.chenYuanXinXiList[i].roleID)
       {
-        GameDataMgr.shiLiData.findPositionIndex = i;
+        ALDAREX.GameDataMgr.shiLiData.findPositionIndex = i;
         break;
       }
     }
     // Clicking your own row only updates the index and opens no management panel.
-    if (chengYuanId != GameDataMgr.playerData.ID)
+    if (chengYuanId != ALDAREX.GameDataMgr.playerData.ID)
     {
-      FaceCenter.OpenShiLiGuanLiCaoZuo(
+      ALDAREX.FaceCenter.OpenShiLiGuanLiCaoZuo(
           chengYuanId, position, uName, uLevel, banner, uHead, uHeadFrame, uVipLv);
     }
   }

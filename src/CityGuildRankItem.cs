@@ -1,7 +1,5 @@
-using Foundation;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// One row of the guild ranking list; fields are looked up by child name, so the prefab's child

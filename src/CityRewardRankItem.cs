@@ -1,7 +1,5 @@
-using Foundation;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// One row of the reward ranking list, with a rank badge and four goods icons.

@@ -1,5 +1,4 @@
 using System;
-using Foundation;
 using UI;
 using UnityEngine;
 

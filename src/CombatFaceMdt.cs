@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.Expand;
 using System.Linq;
 using CEvent;
 using Ixlarel.Asset;
 using UI;
 using UnityEngine;
 using UnityEngine.EventSystems;
+using ZMG;
 
 public class CombatFaceMdt : UI.MediatorBase<CombatFaceView>, IZUpdate
 {

@@ -101,7 +101,7 @@ public class CombatInfoMgr
     {
         // Only the list whose title matches UI string 4402 is rescaled, and only for players
         // owning VIP gift 2.
-        if (str[0] == Util.FormatUIString(4402))
+        if (str[0] == JSUtil.FormatUIString(4402))
         {
             bool isGrow = ALDAREX.GameDataMgr.vipData.IsHaveGifg(VipGiftType.Gift_2);
             if (isGrow)

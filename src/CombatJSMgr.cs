@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using DRARIRO;
 using UnityEngine;
-using ALDAREX;
 using CEvent;
+using ZMG;
 
 /// <summary>
 /// Runs the battle-wide buff setup, the timed AI PvP buffs, the fifth fighter per side and the
@@ -53,10 +53,10 @@ public class CombatJSMgr : IZUpdate
                     if (isHeroZhuge) {
                         // The delay is divided by game speed so the buff lands at the same point
                         // in the animation; at speed 2 a 1 s delay becomes 0.5 s.
-                        heroAddBuffDelay = BehaviourUtil.DelayCall(delayTime / LevelMgr.GameSpeed, HeroAddBuff);
+                        heroAddBuffDelay = BehaviourUtil.DelayCall(delayTime / ALDAREX.LevelMgr.GameSpeed, HeroAddBuff);
                     }
                     if (isNpcZhuge) {
-                        npcAddBuffDelay  = BehaviourUtil.DelayCall(delayTime / LevelMgr.GameSpeed, NpcAddBuff);
+                        npcAddBuffDelay  = BehaviourUtil.DelayCall(delayTime / ALDAREX.LevelMgr.GameSpeed, NpcAddBuff);
                     }
                 }
             }
@@ -65,7 +65,7 @@ public class CombatJSMgr : IZUpdate
         // isChecking latches after the first hit so the error dialog is scheduled only once per
         // combat until StartCombat resets it.
         if (!isChecking) {
-            if (GameDataMgr.gveData.isInGveFighting) {
+            if (ALDAREX.GameDataMgr.gveData.isInGveFighting) {
                 // GVE fights allow up to 1.1x time scale, other modes up to 1.6x; anything above
                 // is treated as abnormal.
                 if (Time.timeScale > 1.1f) {
@@ -187,13 +187,13 @@ public class CombatJSMgr : IZUpdate
     private void OnGameWin(ZEvent e) {
         // Runs the shared cleanup before the win-only power check.
         OnGameOver(null);
-        if (GameDataMgr.levelData.functionType == FunctionType.Harem) {
+        if (ALDAREX.GameDataMgr.levelData.functionType == FunctionType.Harem) {
             // Harem fights entered from combat skip the power advice check.
-            if (GameDataMgr.haremData.comeInFighting == 1) {
+            if (ALDAREX.GameDataMgr.haremData.comeInFighting == 1) {
                 return;
             }
         }
-        GameDataMgr.levelData.CheakAdvisePower();
+        ALDAREX.GameDataMgr.levelData.CheakAdvisePower();
     }
 
     private void OnGameOver(ZEvent e) {
@@ -243,7 +243,7 @@ public class CombatJSMgr : IZUpdate
                 Vector3 middlePoint= (heroList[0].position + heroList[1].position) / 2 + (heroList[0].position - heroList[2].position).normalized * dis;
                 heroList[4].tr.position = middlePoint;
                 heroList[4].tr.rotation = heroList[0].tr.rotation;
-                if (GameDataMgr.crossArena5V5Data.isCrossArena5V5) {
+                if (ALDAREX.GameDataMgr.crossArena5V5Data.isCrossArena5V5) {
                     HeroCross5v5Position();
                 }
             }
@@ -259,7 +259,7 @@ public class CombatJSMgr : IZUpdate
                 Vector3 middlePoint = (npcList[0].position + npcList[1].position) / 2 + (npcList[0].position - npcList[2].position).normalized * dis;
                 npcList[4].tr.position = middlePoint;
                 npcList[4].tr.rotation = npcList[0].tr.rotation;
-                if (GameDataMgr.crossArena5V5Data.isCrossArena5V5) {
+                if (ALDAREX.GameDataMgr.crossArena5V5Data.isCrossArena5V5) {
                     NpcHeroCrossv5Position();
                 }
             }
@@ -311,7 +311,7 @@ public class CombatJSMgr : IZUpdate
         for (int i = 0; i < list.Count; i++) {
             // Buffs come from each unit's skills, its worn pet's talents and its equipped arms
             // books.
-            HeroUnit builderUnit = GameDataMgr.levelData.GetHeroUnitByFunction(GameDataMgr.levelData.functionType, isHero, list[i].id);
+            HeroUnit builderUnit = ALDAREX.GameDataMgr.levelData.GetHeroUnitByFunction(ALDAREX.GameDataMgr.levelData.functionType, isHero, list[i].id);
             if (builderUnit != null) {
                 List<SkillData> skillList = builderUnit.skillList;
                 for (int j = 0; j < skillList.Count; j++) {
@@ -332,7 +332,7 @@ public class CombatJSMgr : IZUpdate
                     petUnit = builderUnit.wearPet;
                 }
                 else if (!string.IsNullOrEmpty(builderUnit.wearPetId)){
-                    petUnit = GameDataMgr.petsData.GetPetUnit(builderUnit.wearPetId);
+                    petUnit = ALDAREX.GameDataMgr.petsData.GetPetUnit(builderUnit.wearPetId);
                 }
                 if (petUnit != null) {
                     var ids = petUnit.TalentSkillArr;
@@ -422,7 +422,7 @@ public class CombatJSMgr : IZUpdate
             NpcMgr.instance.scrAtkInAllBuff = atkPower;
             for (int i = 0; i < all.Count; i++) {
                 // In harem fights entered from combat this buff is blocked on monsters.
-                if (GameDataMgr.haremData.comeInFighting == 1 && buffID == 1076018) {
+                if (ALDAREX.GameDataMgr.haremData.comeInFighting == 1 && buffID == 1076018) {
                     EDebug.LogWarning(isHero + "---后宫BOSS屏蔽buff，"+buffID + "---");
                 }
                 else {

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using UI;
 using UnityEngine;
-using XLua;
 
 /// <summary>
 /// Binds the main battle screen's widgets by hierarchy path. Each field is hidden in the Inspector

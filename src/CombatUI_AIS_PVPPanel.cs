@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using UI;
 using UnityEngine;
-using XLua;
 
 /// <summary>
 /// Binds the AIS PVP battle screen. Unlike CombatUI_PVPPanel, each side's name, power and helper

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using UI;
 using UnityEngine;
-using XLua;
 
 /// <summary>
 /// Binds the PVP battle screen. Each side's name, power and helper nodes are children of

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using UI;
 using UnityEngine;
-using XLua;
 
 /// <summary>
 /// Binds the rob battle screen. Side B has no helper node, so only HelpSupers_A_go is bound.

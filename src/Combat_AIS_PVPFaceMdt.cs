@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 using CEvent;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 using UI;
 
 public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpdate
@@ -23,8 +22,8 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
     private string heroNpcStr;
     private JSCCheckpointCfg checkPointCfg;
 
-    private List<CSHeroUnit> heroUnits = new List<CSHeroUnit>();
-    private List<CSHeroUnit> monsterUnits = new List<CSHeroUnit>();
+    private List<HeroUnitCsObj> heroUnits = new List<HeroUnitCsObj>();
+    private List<HeroUnitCsObj> monsterUnits = new List<HeroUnitCsObj>();
 
     public override PanelVO uiData
     {
@@ -59,7 +58,7 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
         _timeTween = null;
 
         // The buff added in OnInit is removed here.
-        CombatJSMgr.RemoveAISPVPBuff();
+        ALDAREX.CombatJSMgr.RemoveAISPVPBuff();
     }
 
     public override void OnInit()
@@ -67,7 +66,7 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
         // The fighter count is 4, or 5 when the fifth-hero mode is active. It must be set before
         // SetData builds the items in OnOpen.
         showFightCount = 4;
-        if (CombatJSMgr.isFifthHero)
+        if (ALDAREX.CombatJSMgr.isFifthHero)
         {
             showFightCount = 5;
         }
@@ -86,7 +85,7 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
         UIEventListener.Get(view.OnOffEffect_sp.gameObject).onClick = OnOffEffectClick;
 
         // Added once per init and removed in OnDestroy, so the two calls stay paired.
-        CombatJSMgr.AddAISPVPBuff(1174);
+        ALDAREX.CombatJSMgr.AddAISPVPBuff(1174);
     }
 
     public override void OnClose()
@@ -102,7 +101,7 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
 
         AllUpdate.RemoveUpdate(this);
 
-        FaceCenter.CloseChatSmallFace();
+        ALDAREX.FaceCenter.CloseChatSmallFace();
     }
 
     public override void OnOpen()
@@ -118,10 +117,10 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
         view.gameSpeed_sp.spriteName = "x1";
         view.StartFight_go.gameObject.SetActive(false);
 
-        CheckPointUnit unit = GameDataMgr.levelData.GetCheckPointUnit();
+        CheckPointUnit unit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit();
         checkPointCfg = unit.cfg;
 
-        view.gameSpeed_sp.gameObject.SetActive(LevelMgr.checkPointCfg.isSpeedup == 1);
+        view.gameSpeed_sp.gameObject.SetActive(ALDAREX.LevelMgr.checkPointCfg.isSpeedup == 1);
         IsPlayPuGongEffect = checkPointCfg.attack_effect == 1;
         view.OnOffEffect_sp.spriteName = IsPlayPuGongEffect ? "texiaogb" : "texiaokq";
 
@@ -143,11 +142,11 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
 
         AllUpdate.AddUpdate(this);
 
-        view.PauseBtn_sp.gameObject.SetActive(!GameDataMgr.crossCityWarData.isCrossCity);
+        view.PauseBtn_sp.gameObject.SetActive(!ALDAREX.GameDataMgr.crossCityWarData.isCrossCity);
 
         // delayID keeps only the latest delayed call, so it is this call that OnClose and
         // OnGameRound can stop.
-        delayID = BehaviourUtil.DelayCall(0.1f, () => { FaceCenter.OpenChatSmallFace(ChatSmallPanelType.PVP); });
+        delayID = BehaviourUtil.DelayCall(0.1f, () => { ALDAREX.FaceCenter.OpenChatSmallFace(ChatSmallPanelType.PVP); });
     }
 
     private bool IsPlayPuGongEffect;
@@ -161,7 +160,7 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
         // whole fight as a loss.
         if(Time.timeScale > 0)
         {
-            FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50552), DialogType.View_ExitREC, new System.Action[] { () =>
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50552), DialogType.View_ExitREC, new System.Action[] { () =>
             {
                 
             }, () =>
@@ -176,7 +175,7 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
         heroUnits.Clear();
         monsterUnits.Clear();
 
-        if (GameDataMgr.crossCityWarData.isCrossCity)
+        if (ALDAREX.GameDataMgr.crossCityWarData.isCrossCity)
         {
             uint ourSum = 0;
             uint enemSum = 0;
@@ -192,21 +191,21 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
                 enemSum += CSGameDataMgr.arenaInterServiceData.enemyPlayerData.heroGroups[i].power;
             }
 
-            view.PartyA_Name_txt.text = GameDataMgr.crossCityWarData.ourPlayerData.name;
+            view.PartyA_Name_txt.text = ALDAREX.GameDataMgr.crossCityWarData.ourPlayerData.name;
             view.PartyA_Zhanli_txt.text = ourSum.ToString();
 
-            view.PartyB_Name_txt.text = GameDataMgr.crossCityWarData.enemyPlayerData.name;
+            view.PartyB_Name_txt.text = ALDAREX.GameDataMgr.crossCityWarData.enemyPlayerData.name;
             view.PartyB_Zhanli_txt.text = enemSum.ToString();
-            view.round_txt.text = JSUtil.FormatUIString(50525, GameDataMgr.crossCityWarData.CurrentRound);
+            view.round_txt.text = JSUtil.FormatUIString(50525, ALDAREX.GameDataMgr.crossCityWarData.CurrentRound);
         }
-        else if (GameDataMgr.crossArena5V5Data.isCrossArena5V5)  //跨服竞技战斗
+        else if (ALDAREX.GameDataMgr.crossArena5V5Data.isCrossArena5V5)  //跨服竞技战斗
         {
-            view.PartyA_Name_txt.text = GameDataMgr.crossArena5V5Data.ourPlayerData.name;
-            view.PartyA_Zhanli_txt.text = GameDataMgr.crossArena5V5Data.ourPlayerData.power.ToString();
+            view.PartyA_Name_txt.text = ALDAREX.GameDataMgr.crossArena5V5Data.ourPlayerData.name;
+            view.PartyA_Zhanli_txt.text = ALDAREX.GameDataMgr.crossArena5V5Data.ourPlayerData.power.ToString();
 
-            view.PartyB_Name_txt.text = GameDataMgr.crossArena5V5Data.enemyPlayerData.name;
-            view.PartyB_Zhanli_txt.text = GameDataMgr.crossArena5V5Data.enemyPlayerData.power.ToString();
-            view.round_txt.text = JSUtil.FormatUIString(50525, GameDataMgr.crossArena5V5Data.CurrentRound);
+            view.PartyB_Name_txt.text = ALDAREX.GameDataMgr.crossArena5V5Data.enemyPlayerData.name;
+            view.PartyB_Zhanli_txt.text = ALDAREX.GameDataMgr.crossArena5V5Data.enemyPlayerData.power.ToString();
+            view.round_txt.text = JSUtil.FormatUIString(50525, ALDAREX.GameDataMgr.crossArena5V5Data.CurrentRound);
 
             for (int i = 0; i < CSGameDataMgr.arenaInterServiceData.ourPlayerData.heroGroups.Length; i++)
             {
@@ -220,12 +219,12 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
         }
         else
         {
-            view.PartyA_Name_txt.text = GameDataMgr.arenaInterServiceData.ourPlayerData.name;
-            view.PartyA_Zhanli_txt.text = GameDataMgr.arenaInterServiceData.ourPlayerData.power.ToString();
+            view.PartyA_Name_txt.text = ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.name;
+            view.PartyA_Zhanli_txt.text = ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.power.ToString();
 
-            view.PartyB_Name_txt.text = GameDataMgr.arenaInterServiceData.enemyPlayerData.name;
-            view.PartyB_Zhanli_txt.text = GameDataMgr.arenaInterServiceData.enemyPlayerData.power.ToString();
-            view.round_txt.text = JSUtil.FormatUIString(50525, GameDataMgr.arenaInterServiceData.CurrentRound);
+            view.PartyB_Name_txt.text = ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerData.name;
+            view.PartyB_Zhanli_txt.text = ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerData.power.ToString();
+            view.round_txt.text = JSUtil.FormatUIString(50525, ALDAREX.GameDataMgr.arenaInterServiceData.CurrentRound);
 
             for (int i = 0; i < CSGameDataMgr.arenaInterServiceData.ourPlayerData.heroGroups.Length; i++)
             {
@@ -243,7 +242,7 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
         superItems_monster = PartyData(monsterUnits, false);
     }
 
-    int SortHeroUnit(CSHeroUnit hu1, CSHeroUnit hu2)
+    int SortHeroUnit(HeroUnitCsObj hu1, HeroUnitCsObj hu2)
     {
         // Null units sort last, and the rest sort by ascending location. This order decides which
         // units are fighters and where each one is placed.
@@ -274,7 +273,7 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
             JSUtil.SetHui(view.gameSpeed_sp);
     }
 
-    private Dictionary<int, ItemBase> PartyData(List<CSHeroUnit> mList, bool isPartyAData = true)
+    private Dictionary<int, ItemBase> PartyData(List<HeroUnitCsObj> mList, bool isPartyAData = true)
     {
         Dictionary<int, ItemBase> dic = new Dictionary<int, UI.ItemBase>();
         for (int i = 0; i < mList.Count; i++)
@@ -298,7 +297,7 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
         return dic;
     }
 
-    private SuperItem CreateSuperItem(CSHeroUnit heroUnit, bool isPartyAData, int index)
+    private SuperItem CreateSuperItem(HeroUnitCsObj heroUnit, bool isPartyAData, int index)
     {
         GameObject itemObj = GameObject_Instantiate.Instantiate(superItemObj);
 
@@ -339,7 +338,7 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
         return mSuperItem;
     }
 
-    private HelpItem CreateHelpItem(CSHeroUnit heroUnit, bool isPartyAData, int index)
+    private HelpItem CreateHelpItem(HeroUnitCsObj heroUnit, bool isPartyAData, int index)
     {
         int indexs = index - showFightCount;
         GameObject itemObj = GameObject_Instantiate.Instantiate(helpItemObj);
@@ -477,44 +476,44 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
         // ends cancels any queued checkpoint change or start banner.
         if (isFightEnd) return;
 
-        bool isCrossCity = GameDataMgr.crossCityWarData.isCrossCity;
-        bool isCrossArena = GameDataMgr.crossArena5V5Data.isCrossArena5V5;
+        bool isCrossCity = ALDAREX.GameDataMgr.crossCityWarData.isCrossCity;
+        bool isCrossArena = ALDAREX.GameDataMgr.crossArena5V5Data.isCrossArena5V5;
 
         if (isCrossCity)
         {
             for (int i = 0; i < heroUnits.Count; i++)
             {
                 //刷新己方英雄数据
-                GameDataMgr.crossCityWarData.ourPlayerData.RefreshHeroState((int)heroUnits[i].id);
+                ALDAREX.GameDataMgr.crossCityWarData.ourPlayerData.RefreshHeroState((int)heroUnits[i].id);
             }
             for (int i = 0; i < monsterUnits.Count; i++)
             {
                 //刷新敌方英雄数据
-                GameDataMgr.crossCityWarData.enemyPlayerData.RefreshHeroState((int)monsterUnits[i].id);
+                ALDAREX.GameDataMgr.crossCityWarData.enemyPlayerData.RefreshHeroState((int)monsterUnits[i].id);
             }
             SetRoundIsCheatInfo(isWin);
             // The enemy side records the opposite result, with the two id strings swapped, so each
             // side stores its own ids first.
-            GameDataMgr.crossCityWarData.enemyPlayerData.RoundEndSaveHurtInfo(!isWin, isEnd, isCheat, heroNpcStr, heroStr);
-            GameDataMgr.crossCityWarData.ourPlayerData.RoundEndSaveHurtInfo(isWin, isEnd, isCheat, heroStr, heroNpcStr);
-            GameDataMgr.crossCityWarData.RoundNext(isWin);
+            ALDAREX.GameDataMgr.crossCityWarData.enemyPlayerData.RoundEndSaveHurtInfo(!isWin, isEnd, isCheat, heroNpcStr, heroStr);
+            ALDAREX.GameDataMgr.crossCityWarData.ourPlayerData.RoundEndSaveHurtInfo(isWin, isEnd, isCheat, heroStr, heroNpcStr);
+            ALDAREX.GameDataMgr.crossCityWarData.RoundNext(isWin);
         }
         else if (isCrossArena)
         {
             for (int i = 0; i < heroUnits.Count; i++)
             {
                 //刷新己方英雄数据
-                GameDataMgr.crossArena5V5Data.ourPlayerData.RefreshHeroState((int)heroUnits[i].id);
+                ALDAREX.GameDataMgr.crossArena5V5Data.ourPlayerData.RefreshHeroState((int)heroUnits[i].id);
             }
             for (int i = 0; i < monsterUnits.Count; i++)
             {
                 //刷新敌方英雄数据
-                GameDataMgr.crossArena5V5Data.enemyPlayerData.RefreshHeroState((int)monsterUnits[i].id);
+                ALDAREX.GameDataMgr.crossArena5V5Data.enemyPlayerData.RefreshHeroState((int)monsterUnits[i].id);
             }
             SetRoundIsCheatInfo(isWin);
-            GameDataMgr.crossArena5V5Data.enemyPlayerData.RoundEndSaveHurtInfo(!isWin, isEnd, isCheat, heroNpcStr, heroStr);
-            GameDataMgr.crossArena5V5Data.ourPlayerData.RoundEndSaveHurtInfo(isWin, isEnd, isCheat, heroStr, heroNpcStr);
-            GameDataMgr.crossArena5V5Data.RoundNext();
+            ALDAREX.GameDataMgr.crossArena5V5Data.enemyPlayerData.RoundEndSaveHurtInfo(!isWin, isEnd, isCheat, heroNpcStr, heroStr);
+            ALDAREX.GameDataMgr.crossArena5V5Data.ourPlayerData.RoundEndSaveHurtInfo(isWin, isEnd, isCheat, heroStr, heroNpcStr);
+            ALDAREX.GameDataMgr.crossArena5V5Data.RoundNext();
         }
         else      //竞技
         {
@@ -527,7 +526,7 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
                     for (int i = 0; i < heroUnits.Count; i++)
                     {
                         //刷新站场数据 
-                        GameDataMgr.arenaInterServiceData.ourPlayerData.RefreshHeroState((int)heroUnits[i].id);
+                        ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.RefreshHeroState((int)heroUnits[i].id);
                     }
                 }
                 else
@@ -535,28 +534,28 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
                     for (int i = 0; i < monsterUnits.Count; i++)
                     {
                         //刷新站场数据 
-                        GameDataMgr.arenaInterServiceData.enemyPlayerData.RefreshHeroState((int)monsterUnits[i].id);
+                        ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerData.RefreshHeroState((int)monsterUnits[i].id);
                     }
                 }
             }
             SetRoundIsCheatInfo(isWin);
-            GameDataMgr.arenaInterServiceData.enemyPlayerData.RoundEndSaveHurtInfo(!isWin, isEnd, isCheat, heroNpcStr, heroStr);
-            GameDataMgr.arenaInterServiceData.ourPlayerData.RoundEndSaveHurtInfo(isWin, isEnd, isCheat, heroStr, heroNpcStr);
-            GameDataMgr.arenaInterServiceData.RoundNext();
+            ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerData.RoundEndSaveHurtInfo(!isWin, isEnd, isCheat, heroNpcStr, heroStr);
+            ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.RoundEndSaveHurtInfo(isWin, isEnd, isCheat, heroStr, heroNpcStr);
+            ALDAREX.GameDataMgr.arenaInterServiceData.RoundNext();
         }
 
         bool isAllOver = false;
         if (isCrossCity)
         {
-            isAllOver = GameDataMgr.crossCityWarData.IsRoundEnd();
+            isAllOver = ALDAREX.GameDataMgr.crossCityWarData.IsRoundEnd();
         }
         else if (isCrossArena)
         {
-            isAllOver = GameDataMgr.crossArena5V5Data.IsRoundEnd();
+            isAllOver = ALDAREX.GameDataMgr.crossArena5V5Data.IsRoundEnd();
         }
         else
         {
-            isAllOver = GameDataMgr.arenaInterServiceData.IsRoundEnd();
+            isAllOver = ALDAREX.GameDataMgr.arenaInterServiceData.IsRoundEnd();
         }
         // If more rounds remain, the round banner is shown, pause is blocked, and the next
         // checkpoint is loaded after 2 seconds.
@@ -579,15 +578,15 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
                 if (isFightEnd) return;
                 if (isCrossCity)
                 {
-                    LevelMgr.ChangeCheckPoint(GameDataMgr.crossCityWarData.checkPointId);
+                    ALDAREX.LevelMgr.ChangeCheckPoint(ALDAREX.GameDataMgr.crossCityWarData.checkPointId);
                 }
                 else if (isCrossArena)
                 {
-                    LevelMgr.ChangeCheckPoint(GameDataMgr.crossArena5V5Data.checkPointId);
+                    ALDAREX.LevelMgr.ChangeCheckPoint(ALDAREX.GameDataMgr.crossArena5V5Data.checkPointId);
                 }
                 else
                 {
-                    LevelMgr.ChangeCheckPoint(GameDataMgr.arenaInterServiceData.checkPointId);
+                    ALDAREX.LevelMgr.ChangeCheckPoint(ALDAREX.GameDataMgr.arenaInterServiceData.checkPointId);
                 }
             }); 
             return;
@@ -602,17 +601,17 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
         {
             // In the cross-city war, the final result is recomputed: two round wins are needed,
             // whatever the last round's outcome.
-            isWin = GameDataMgr.crossCityWarData.winNum >= 2;
-            GameDataMgr.crossCityWarData.RoundEnd();
-            string str= GameDataMgr.crossCityWarData.ourPlayerData.ToHurtRoundInfoString()+"*"+ GameDataMgr.crossCityWarData.enemyPlayerData.ToHurtRoundInfoString();
+            isWin = ALDAREX.GameDataMgr.crossCityWarData.winNum >= 2;
+            ALDAREX.GameDataMgr.crossCityWarData.RoundEnd();
+            string str= ALDAREX.GameDataMgr.crossCityWarData.ourPlayerData.ToHurtRoundInfoString()+"*"+ ALDAREX.GameDataMgr.crossCityWarData.enemyPlayerData.ToHurtRoundInfoString();
 
-            int cityId = GameDataMgr.crossCityWarData.curCityUnit.cityID;
+            int cityId = ALDAREX.GameDataMgr.crossCityWarData.curCityUnit.cityID;
             MsgCrossCityWar.Instance.ReqCrossCityWarFightEnd(cityId, isWin?1:0);
         }
         else if (isCrossArena)
         {
-            GameDataMgr.crossArena5V5Data.RoundEnd();
-            string str = GameDataMgr.crossArena5V5Data.ourPlayerData.ToHurtRoundInfoString() + "*" + GameDataMgr.crossArena5V5Data.enemyPlayerData.ToHurtRoundInfoString();
+            ALDAREX.GameDataMgr.crossArena5V5Data.RoundEnd();
+            string str = ALDAREX.GameDataMgr.crossArena5V5Data.ourPlayerData.ToHurtRoundInfoString() + "*" + ALDAREX.GameDataMgr.crossArena5V5Data.enemyPlayerData.ToHurtRoundInfoString();
 
             // The cross-arena request uses 1 for a win and 2 for a loss, while the other two modes
             // send 1 and 0.
@@ -620,18 +619,18 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
         }
         else  //竞技修改战报
         {
-            GameDataMgr.arenaInterServiceData.RoundEnd();
-            string str = GameDataMgr.arenaInterServiceData.ourPlayerData.ToHurtRoundInfoString() + "*" + GameDataMgr.arenaInterServiceData.enemyPlayerData.ToHurtRoundInfoString();
-            string cheatInfo = GameDataMgr.arenaInterServiceData.ourPlayerData.GetCheatInfo();
+            ALDAREX.GameDataMgr.arenaInterServiceData.RoundEnd();
+            string str = ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.ToHurtRoundInfoString() + "*" + ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerData.ToHurtRoundInfoString();
+            string cheatInfo = ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.GetCheatInfo();
             // The arena report carries both sides' round data joined by "*", along with the cheat
             // info from our side.
-            MsgArenaInterService.Instance.Req15005((uint)(isWin ? 1 : 0), GameDataMgr.arenaInterServiceData.enemyPlayerData.roleId, GameDataMgr.arenaInterServiceData.enemyPlayerData.serviceId, str, cheatInfo); 
+            MsgArenaInterService.Instance.Req15005((uint)(isWin ? 1 : 0), ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerData.roleId, ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerData.serviceId, str, cheatInfo); 
         }
     }
 
     private void OnArenaResult(ZEvent ev)
     {
-        FaceCenter.OpenArenaResult_AISFace((object[])ev.args);
+        ALDAREX.FaceCenter.OpenArenaResult_AISFace((object[])ev.args);
     }
 
     public void ZUpdate()
@@ -657,12 +656,12 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
     private void OnGameSpeedClick(GameObject obj)
     {
         // The speed button never changes speed here; each mode only shows its own message.
-        if (GameDataMgr.crossCityWarData.isCrossCity)
+        if (ALDAREX.GameDataMgr.crossCityWarData.isCrossCity)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_CODE, 0, JSUtil.FormatUIString(42014));
             return;
         }
-        else if (GameDataMgr.crossArena5V5Data.isCrossArena5V5)
+        else if (ALDAREX.GameDataMgr.crossArena5V5Data.isCrossArena5V5)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_CODE, 0, JSUtil.FormatUIString(43091));
             return;

@@ -2,10 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using CEvent;
 using UI;
-using JSTable;
-using ZM_GF_Battle;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Player-versus-player fight panel, also used for replays. Time scale, listeners and the per-frame
@@ -71,9 +68,9 @@ public class Combat_PVPFaceMdt : MediatorBase<Combat_PVPFaceView>, IZUpdate
         ZEventCenter.RemoveEventListener("SETTING_GAME_SPEED", SettingGameSpeed);
         AllUpdate.RemoveUpdate(this);
         // Removes the time scale entry added under the same key in OnOpen.
-        DRARIRO.TimeMgr.DelTimeScale(LevelMgr.GameSpeed, "GAMESPEED");
+        ZMG.TimeMgr.DelTimeScale(ALDAREX.LevelMgr.GameSpeed, "GAMESPEED");
         BehaviourUtil.StopCoroutine(delayID);
-        FaceCenter.CloseChatSmallFace();
+        ALDAREX.FaceCenter.CloseChatSmallFace();
     }
     uint delayID = 0;
 
@@ -82,15 +79,15 @@ public class Combat_PVPFaceMdt : MediatorBase<Combat_PVPFaceView>, IZUpdate
     {
         ZEventCenter.AddEventListener("REFRESH_FIGHTUI", RefreshShowData);
         ZEventCenter.AddEventListener("SETTING_GAME_SPEED", SettingGameSpeed);
-        DRARIRO.TimeMgr.AddTimeScale(LevelMgr.GameSpeed, "GAMESPEED");
+        ZMG.TimeMgr.AddTimeScale(ALDAREX.LevelMgr.GameSpeed, "GAMESPEED");
 
-        view.gameSpeed_sp.spriteName = "x" + LevelMgr.PaserGameSpeed(LevelMgr.GameSpeed).ToString();
+        view.gameSpeed_sp.spriteName = "x" + ALDAREX.LevelMgr.PaserGameSpeed(ALDAREX.LevelMgr.GameSpeed).ToString();
 
         view.StartFight_go.gameObject.SetActive(false);
 
-        CheckPointUnit checkPointUnit = GameDataMgr.levelData.GetCheckPointUnit();
+        CheckPointUnit checkPointUnit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit();
         checkPointCfg = checkPointUnit.cfg;
-        view.gameSpeed_sp.gameObject.SetActive(LevelMgr.checkPointCfg.isSpeedup == 1);
+        view.gameSpeed_sp.gameObject.SetActive(ALDAREX.LevelMgr.checkPointCfg.isSpeedup == 1);
 
         IsPlayPuGongEffect = checkPointCfg.attack_effect == 1;
         view.OnOffEffect_sp.spriteName = IsPlayPuGongEffect ? "texiaogb" : "texiaokq";
@@ -107,7 +104,7 @@ public class Combat_PVPFaceMdt : MediatorBase<Combat_PVPFaceView>, IZUpdate
 
         // A short delay before the chat panel opens; its handle is kept so OnClose can stop it if
         // the panel closes first.
-        delayID = BehaviourUtil.DelayCall(0.1f, () => { FaceCenter.OpenChatSmallFace(ChatSmallPanelType.PVP); });
+        delayID = BehaviourUtil.DelayCall(0.1f, () => { ALDAREX.FaceCenter.OpenChatSmallFace(ChatSmallPanelType.PVP); });
     }
 
     void OnPauseButtonClick(GameObject go)
@@ -115,7 +112,7 @@ public class Combat_PVPFaceMdt : MediatorBase<Combat_PVPFaceView>, IZUpdate
         // The exit-replay dialog is offered only while time is running.
         if (Time.timeScale > 0)
         {
-            FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50178), DialogType.View_ExitREC, new System.Action[] {
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50178), DialogType.View_ExitREC, new System.Action[] {
                     new System.Action(()=> { }),
                     new System.Action(()=> {
                         ReplayMgr.Instance.ExitREC();
@@ -144,9 +141,9 @@ public class Combat_PVPFaceMdt : MediatorBase<Combat_PVPFaceView>, IZUpdate
         {
             otherPlayerUnit CFOtherPlayer = new otherPlayerUnit();
 
-            if (LevelMgr.functionType == (int)GameFunctionType.CampFight)//鏖战斗
+            if (ALDAREX.LevelMgr.functionType == (int)GameFunctionType.CampFight)//鏖战斗
             {
-                CFPlayerUnit CFPlayer = GameDataMgr.campFightData.GetPlayerUnit(GameDataMgr.campFightData.CurEnemyPlayerID);
+                CFPlayerUnit CFPlayer = ALDAREX.GameDataMgr.campFightData.GetPlayerUnit(ALDAREX.GameDataMgr.campFightData.CurEnemyPlayerID);
                 CFOtherPlayer.id = CFPlayer.id;
                 CFOtherPlayer.name = CFPlayer.name;
                 CFOtherPlayer.power = CFPlayer.power;
@@ -162,23 +159,23 @@ public class Combat_PVPFaceMdt : MediatorBase<Combat_PVPFaceView>, IZUpdate
                 }
                 else
                 {
-                    CFOtherPlayer.heroList = GameDataMgr.playerData.currentOtherPlayer.GetHeroIDList();
+                    CFOtherPlayer.heroList = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.GetHeroIDList();
                 }
             }
             else
             {
-                CFOtherPlayer.id = GameDataMgr.playerData.currentOtherPlayer.roleId;
-                CFOtherPlayer.name = GameDataMgr.playerData.currentOtherPlayer.name;
-                CFOtherPlayer.power = GameDataMgr.playerData.currentOtherPlayer.power;
-                CFOtherPlayer.heroList = GameDataMgr.playerData.currentOtherPlayer.GetHeroIDList();
+                CFOtherPlayer.id = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.roleId;
+                CFOtherPlayer.name = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.name;
+                CFOtherPlayer.power = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power;
+                CFOtherPlayer.heroList = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.GetHeroIDList();
             }
 
             view.PauseBtn_sp.gameObject.SetActive(false);
-            heroList = GameDataMgr.playerData.GetHeroIDList();
+            heroList = ALDAREX.GameDataMgr.playerData.GetHeroIDList();
             monsterList = CFOtherPlayer.heroList;
 
-            view.PartyA_Name_txt.text = GameDataMgr.playerData.Name;
-            view.PartyA_Zhanli_txt.text = GameDataMgr.playerData.Power.ToString();
+            view.PartyA_Name_txt.text = ALDAREX.GameDataMgr.playerData.Name;
+            view.PartyA_Zhanli_txt.text = ALDAREX.GameDataMgr.playerData.Power.ToString();
             view.PartyB_Name_txt.text = CFOtherPlayer.name;
             view.PartyB_Zhanli_txt.text = CFOtherPlayer.power.ToString();
         }
@@ -229,7 +226,7 @@ public class Combat_PVPFaceMdt : MediatorBase<Combat_PVPFaceView>, IZUpdate
                 superItemgo.transform.localPosition = new Vector3(0, -superItemSpace * i, 0);
                 // The fifth hero goes beside the first slot, on the right for side A and on the
                 // left for side B.
-                if (CombatJSMgr.isFifthHero && i == 4)
+                if (ALDAREX.CombatJSMgr.isFifthHero && i == 4)
                 {
                     if (isPartyAData)
                     {
@@ -265,7 +262,7 @@ public class Combat_PVPFaceMdt : MediatorBase<Combat_PVPFaceView>, IZUpdate
 
         // Camp-fight robot heroes are indexed by the same position as mList, so both lists must
         // line up.
-        CFPlayerUnit CFRobot = GameDataMgr.campFightData.GetPlayerUnit(GameDataMgr.campFightData.CurEnemyPlayerID);
+        CFPlayerUnit CFRobot = ALDAREX.GameDataMgr.campFightData.GetPlayerUnit(ALDAREX.GameDataMgr.campFightData.CurEnemyPlayerID);
         List<CFHeroUnit> heros = CFRobot.GetRobotHeroList();
 
         for (int i = 0; i < mList.Count; i++)
@@ -282,7 +279,7 @@ public class Combat_PVPFaceMdt : MediatorBase<Combat_PVPFaceView>, IZUpdate
                 helpItemgo.transform.localPosition = new Vector3(isPartyAData ? dis : -dis, 0, 0);
                 HelpItem helpItem = new HelpItem();
                 helpItem.OnAwake(helpItemgo);
-                if (LevelMgr.functionType == (int)GameFunctionType.CampFight)//鏖战斗
+                if (ALDAREX.LevelMgr.functionType == (int)GameFunctionType.CampFight)//鏖战斗
                 {
                     // The second argument counts from the end: with 7 entries, entry 6 gets 1.
                     helpItem.SetCFData(heros[i], mList.Count - i, 0.8f - (i - index) * 0.1f);
@@ -367,7 +364,7 @@ public class Combat_PVPFaceMdt : MediatorBase<Combat_PVPFaceView>, IZUpdate
 
     public override void OnInit()
     {
-        if (CombatJSMgr.isFifthHero)
+        if (ALDAREX.CombatJSMgr.isFifthHero)
         {
             showFightCount = 5;
         }
@@ -412,10 +409,10 @@ public class Combat_PVPFaceMdt : MediatorBase<Combat_PVPFaceView>, IZUpdate
     {
         // The speed value comes from Time.timeScale after this call. It is saved, recorded for
         // replay, then shown on the button.
-        GameDataMgr.functionData.IsOpenGameSpeed(LevelMgr.PaserGameSpeed(Time.timeScale));
-        LevelMgr.GameSpeed = Time.timeScale;
+        ALDAREX.GameDataMgr.functionData.IsOpenGameSpeed(ALDAREX.LevelMgr.PaserGameSpeed(Time.timeScale));
+        ALDAREX.LevelMgr.GameSpeed = Time.timeScale;
         // 记录
         ReplayMgr.Instance.AddData(ReplayExecuteType.ChangeGameSpeed, new object[1] { Time.timeScale });
-        view.gameSpeed_sp.spriteName = "x" + LevelMgr.PaserGameSpeed(Time.timeScale).ToString();
+        view.gameSpeed_sp.spriteName = "x" + ALDAREX.LevelMgr.PaserGameSpeed(Time.timeScale).ToString();
     }
 }

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using IL;
 using CEvent;
-using DRARIRO;
+using ZMG;
 using Ixlarel.Asset;
-using ALDAREX;
-using Ixlarel.Assets;
 using UI;
 
 /// <summary>
@@ -66,16 +63,16 @@ public class Combat_RobFaceMdt : MediatorBase<Combat_RobFaceView>, IZUpdate
         ZEventCenter.RemoveEventListener("REFRESH_FIGHTUI", RefreshShowData);
         ZEventCenter.RemoveEventListener("SETTING_GAME_SPEED", SettingGameSpeed);
         ZEventCenter.RemoveEventListener("GAME_PAUSE", OnPauseBack);
-        TimeMgr.DelTimeScale(LevelMgr.GameSpeed, "GAMESPEED");
+        TimeMgr.DelTimeScale(ALDAREX.LevelMgr.GameSpeed, "GAMESPEED");
         BehaviourUtil.StopCoroutine(delayID);
-        FaceCenter.CloseChatSmallFace();
+        ALDAREX.FaceCenter.CloseChatSmallFace();
     }
     public override void OnOpen()
     {
         // OnClose removes this same "GAMESPEED" entry, so the open and close calls must stay
         // paired.
-        TimeMgr.AddTimeScale(LevelMgr.GameSpeed, "GAMESPEED");
-        view.gameSpeed_sp.spriteName = "x"+LevelMgr.PaserGameSpeed (Time.timeScale).ToString ();
+        TimeMgr.AddTimeScale(ALDAREX.LevelMgr.GameSpeed, "GAMESPEED");
+        view.gameSpeed_sp.spriteName = "x"+ALDAREX.LevelMgr.PaserGameSpeed (Time.timeScale).ToString ();
         ZEventCenter.AddEventListener("REFRESH_FIGHTUI", RefreshShowData);
         ZEventCenter.AddEventListener("SETTING_GAME_SPEED", SettingGameSpeed);
         ZEventCenter.AddEventListener("GAME_PAUSE", OnPauseBack);
@@ -89,11 +86,11 @@ public class Combat_RobFaceMdt : MediatorBase<Combat_RobFaceView>, IZUpdate
                 // The pause is pushed under the same key and value that OnPauseBack removes when
                 // the pause face returns.
                 TimeMgr.AddTimeScale(0, "GAMESPEED");
-                FaceCenter.OpenCombatPauseeFace();
+                ALDAREX.FaceCenter.OpenCombatPauseeFace();
             }
         };
 
-        CheckPointUnit unit = GameDataMgr.levelData.GetCheckPointUnit();
+        CheckPointUnit unit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit();
         checkPointCfg = unit.cfg;
         // The start-fight banner waits for the checkpoint's camera time, so it appears after the
         // opening camera move.
@@ -113,7 +110,7 @@ public class Combat_RobFaceMdt : MediatorBase<Combat_RobFaceView>, IZUpdate
         // The ID is kept so OnClose can stop this call if the panel closes within the 0.1 seconds.
         delayID = BehaviourUtil.DelayCall(0.1f, () =>
         {
-            FaceCenter.OpenChatSmallFace(ChatSmallPanelType.CommonLevel);
+            ALDAREX.FaceCenter.OpenChatSmallFace(ChatSmallPanelType.CommonLevel);
         });
 
     }
@@ -349,11 +346,11 @@ public class Combat_RobFaceMdt : MediatorBase<Combat_RobFaceView>, IZUpdate
         // Clicking the timer leaves the checkpoint.
         UIEventListener.Get(view.time_txt.gameObject).onClick = (GameObject obj) =>
         {
-            LevelMgr.ExitCheckPoint();
+            ALDAREX.LevelMgr.ExitCheckPoint();
         };
         view.StartFight_go.gameObject.SetActive(false);
         UIEventListener.Get(view.gameSpeed_sp.gameObject).onClick = OnGameSpeedClick;
-        view.gameSpeed_sp.gameObject.SetActive(LevelMgr.checkPointCfg.isSpeedup == 1);
+        view.gameSpeed_sp.gameObject.SetActive(ALDAREX.LevelMgr.checkPointCfg.isSpeedup == 1);
     }
 
     /// <summary>
@@ -404,8 +401,8 @@ public class Combat_RobFaceMdt : MediatorBase<Combat_RobFaceView>, IZUpdate
     private void OnGameSpeedClick(GameObject obj)
     {
         // The time scale is read again after this call, so the call is expected to change it.
-        GameDataMgr.functionData.IsOpenGameSpeed(LevelMgr.PaserGameSpeed(Time.timeScale), true);
-        LevelMgr.GameSpeed = Time.timeScale;
-        view.gameSpeed_sp.spriteName = "x"+LevelMgr.PaserGameSpeed(Time.timeScale).ToString();
+        ALDAREX.GameDataMgr.functionData.IsOpenGameSpeed(ALDAREX.LevelMgr.PaserGameSpeed(Time.timeScale), true);
+        ALDAREX.LevelMgr.GameSpeed = Time.timeScale;
+        view.gameSpeed_sp.spriteName = "x"+ALDAREX.LevelMgr.PaserGameSpeed(Time.timeScale).ToString();
     }
 }

@@ -1,8 +1,6 @@
 using UnityEngine;
 using UI;
-using ILFramework;
 using DRARIRO;
-using ALDAREX;
 
 /// <summary>
 /// Raid combat view with no members of its own.

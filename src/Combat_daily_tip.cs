@@ -57,7 +57,7 @@ public class Combat_daily_tip : ItemBase, IZUpdate
                 _spriteFont.spriteName = "宝物精炼石挑战";
                 break;
             case FunctionType.equip_stone:
-                _spriteFont.spriteName = GameDataMgr.levelData.DailyDisEquipType == 0 ? "装备精炼石挑战" : "战锤挑战";
+                _spriteFont.spriteName = ALDAREX.GameDataMgr.levelData.DailyDisEquipType == 0 ? "装备精炼石挑战" : "战锤挑战";
                 break;
         }
         _spriteFont.MakePixelPerfect();

@@ -1,8 +1,7 @@
 using UnityEngine;
 using CEvent;
 using UI;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 public class Combat_pauseFaceMdt : MediatorBase<CombatPauseUIPanel>
 {
@@ -30,13 +29,13 @@ public class Combat_pauseFaceMdt : MediatorBase<CombatPauseUIPanel>
     public override void OnOpen()
     {
         //战斗第一章点了引导退出时
-        isCanBack = GameDataMgr.levelData.GetCheckPointUnit().cfg.guide_or_not == 1 && GameDataMgr.levelData.GetCheckPointUnit().stars == 0;
+        isCanBack = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit().cfg.guide_or_not == 1 && ALDAREX.GameDataMgr.levelData.GetCheckPointUnit().stars == 0;
         view.Button_quilt_go.transform.GetComponent<UISprite>().color = new Color(isCanBack ? 0 : 1, 1, 1);
         // Opening unlocks time and closing locks it again, so this flag always matches whether the
         // pause panel is shown.
         GameMgr.instance.IsTimeLock = false;
 
-        SetGameQuatilyToggle((int)GameDataMgr.playerData.gameQuatilly);
+        SetGameQuatilyToggle((int)ALDAREX.GameDataMgr.playerData.gameQuatilly);
     }
     public override void OnClose()
     {
@@ -65,16 +64,16 @@ public class Combat_pauseFaceMdt : MediatorBase<CombatPauseUIPanel>
         }
         GameMgr.instance.ReActiveGameSpeedBtn(false);
         // The finish request carries state 3 for a quit fight.
-        LevelMgr.reqFinishData.state = 3;
+        ALDAREX.LevelMgr.reqFinishData.state = 3;
         // The argument is false for peak trial and explore land checkpoints and true for every
         // other one.
-        LevelMgr.ExitCheckPoint((!GameDataMgr.peakTrialData.IsPeakTrialCheckPoint() && !GameDataMgr.exploreLandData.IsExploreLandCheckPoint()));
+        ALDAREX.LevelMgr.ExitCheckPoint((!ALDAREX.GameDataMgr.peakTrialData.IsPeakTrialCheckPoint() && !ALDAREX.GameDataMgr.exploreLandData.IsExploreLandCheckPoint()));
         ZEventCenter.DispatchEvent(new ZEvent("EV_FIGHTINGBACK"));
     }
 
     void OnClickContinueBtn(GameObject go)
     {
-        FaceCenter.CloseCombatPauseFace();
+        ALDAREX.FaceCenter.CloseCombatPauseFace();
         // Resuming closes the panel first, then toggles pause back off through the same event used
         // on quit.
         ZEventCenter.DispatchEvent(new ZEvent("GAME_PAUSE"));
@@ -83,21 +82,21 @@ public class Combat_pauseFaceMdt : MediatorBase<CombatPauseUIPanel>
     void OnClickQualityLowBtn(GameObject go)
     {
         SetGameQuatilyToggle(0);
-        GameDataMgr.playerData.WriteSystemSetData(GameSystermType.gameQuatily, 0);
+        ALDAREX.GameDataMgr.playerData.WriteSystemSetData(GameSystermType.gameQuatily, 0);
         ZEventCenter.DispatchEvent(new ZEvent("SET_GAME_QUATILY", 0));
     }
 
     void OnClickQualityMediumBtn(GameObject go)
     {
         SetGameQuatilyToggle(1);
-        GameDataMgr.playerData.WriteSystemSetData(GameSystermType.gameQuatily, 1);
+        ALDAREX.GameDataMgr.playerData.WriteSystemSetData(GameSystermType.gameQuatily, 1);
         ZEventCenter.DispatchEvent(new ZEvent("SET_GAME_QUATILY", 1));
     }
 
     void OnClickQualityHighBtn(GameObject go)
     {
         SetGameQuatilyToggle(2);
-        GameDataMgr.playerData.WriteSystemSetData(GameSystermType.gameQuatily, 2);
+        ALDAREX.GameDataMgr.playerData.WriteSystemSetData(GameSystermType.gameQuatily, 2);
         ZEventCenter.DispatchEvent(new ZEvent("SET_GAME_QUATILY", 2));
     }
     /// <summary>

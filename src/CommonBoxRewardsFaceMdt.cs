@@ -1,5 +1,4 @@
 using System;
-using ALDAREX;
 using UI;
 
 
@@ -158,13 +157,13 @@ public class CommonBoxRewardsFaceMdt : MediatorBase<CommonBoxRewardsFaceView>
 		{
             data.curBoxReward.btnClick();
 		}
-		FaceCenter.CloseCommonBoxRewardsFace();
+		ALDAREX.FaceCenter.CloseCommonBoxRewardsFace();
     }
 
     // 当面板类创建时调用。一般界面组件查找可以放在这里。
     public override void OnInit()
 	{
-        data = GameDataMgr.commonData;
+        data = ALDAREX.GameDataMgr.commonData;
         icon01 = new InstanceIconItem(view.reward1_go, IconType.Icon_goods);
         icon02 = new InstanceIconItem(view.reward2_go, IconType.Icon_goods);
         icon03 = new InstanceIconItem(view.reward3_go, IconType.Icon_goods);

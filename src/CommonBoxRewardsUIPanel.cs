@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using UI;
 using UnityEngine;
-using XLua;
 
 /// <summary>
 /// Binds the reward box popup. It holds exactly four reward slots under one grid.

@@ -1,4 +1,3 @@
-using ALDAREX;
 using UI;
 using UnityEngine;
 
@@ -41,7 +40,7 @@ public class CommonFloatTipsFaceMdt : MediatorBase<CommonFloatTipsFaceView>
     // 当面板类创建时调用。一般界面组件查找可以放在这里。
     public override void OnInit()
 	{
-        data = GameDataMgr.commonData;
+        data = ALDAREX.GameDataMgr.commonData;
         tp = view.TipsBg_go.GetComponent<TweenPosition>();
 
     }
@@ -58,6 +57,6 @@ public class CommonFloatTipsFaceMdt : MediatorBase<CommonFloatTipsFaceView>
     // 关闭界面
     private void CloseFace()
     {
-        FaceCenter.CloseCommonFloatTipsFace();
+        ALDAREX.FaceCenter.CloseCommonFloatTipsFace();
     }
 }

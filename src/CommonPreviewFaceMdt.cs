@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ALDAREX;
 using UI;
 using UnityEngine;
 
@@ -60,7 +59,7 @@ public class CommonPreviewFaceMdt : MediatorBase<CommonPreviewFaceView>
     // 当面板类创建时调用。一般界面组件查找可以放在这里。
     public override void OnInit()
 	{
-        data = GameDataMgr.commonData;
+        data = ALDAREX.GameDataMgr.commonData;
     }
 
 	// 当面板类被销毁时调用。

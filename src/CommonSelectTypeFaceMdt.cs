@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 using UI;
 
 /// <summary>
@@ -38,7 +37,7 @@ public class CommonSelectTypeFaceMdt : MediatorBase<CommonSelectTypeFaceView>
 
     public override void OnInit()
     {
-        data = GameDataMgr.commonData;
+        data = ALDAREX.GameDataMgr.commonData;
 
         UIEventListener.Get(view.LeftBtn_sp.gameObject).onClick = OnLeftClick;
         UIEventListener.Get(view.RightBtn_sp.gameObject).onClick = OnRightClick;
@@ -53,7 +52,7 @@ public class CommonSelectTypeFaceMdt : MediatorBase<CommonSelectTypeFaceView>
             // The callback runs before the dialog closes, so it sees the dialog still open.
             curUnit.leftBtnClick();
         }
-        FaceCenter.CloseCommonSelectTypeFace();
+        ALDAREX.FaceCenter.CloseCommonSelectTypeFace();
     }
 
     private void OnRightClick(GameObject go)
@@ -62,12 +61,12 @@ public class CommonSelectTypeFaceMdt : MediatorBase<CommonSelectTypeFaceView>
         {
             curUnit.rightBtnClick();
         }
-        FaceCenter.CloseCommonSelectTypeFace();
+        ALDAREX.FaceCenter.CloseCommonSelectTypeFace();
     }
 
     private void OnCloseClick(GameObject go)
     {
-        FaceCenter.CloseCommonSelectTypeFace();
+        ALDAREX.FaceCenter.CloseCommonSelectTypeFace();
     }
 
     public override void OnDestroy()

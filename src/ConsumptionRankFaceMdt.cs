@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using CEvent;
 using UI;
-using ALDAREX;
 using UnityEngine;
 using Ixlarel.Asset;
+using ZMG;
 
 /// <summary>
 /// Mediator for the spending-ranking event: a 16-cell prize wheel for single or ten draws, a
@@ -71,7 +71,7 @@ public class ConsumptionRankFaceMdt : MediatorBase<ConsumptionRankFaceView>, IZU
         // Anchors the background to the panel so a tap anywhere on it can stop the spin.
         JSUtil.SetAnchor(view.NationalMap_go.GetComponent<UIWidget>(), 540, -540, -2, 2, this.go);
 
-        data = GameDataMgr.consumptionRankData;
+        data = ALDAREX.GameDataMgr.consumptionRankData;
 
         data.InitData();
 
@@ -349,7 +349,7 @@ public class ConsumptionRankFaceMdt : MediatorBase<ConsumptionRankFaceView>, IZU
 
     private void OnStatePoolClick(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(500040), JSUtil.FormatUIString(500041));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(500040), JSUtil.FormatUIString(500041));
     }
 
     private void UpdateDrawOnce(ZEvent ev)
@@ -448,19 +448,19 @@ public class ConsumptionRankFaceMdt : MediatorBase<ConsumptionRankFaceView>, IZU
         // waits for the slow interval.
         if (data.consumptionItem.Length <= 1 && Drawing == true)
         {
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
             PropUnit unit = new PropUnit();
             unit.id = data.consumptionItem[0].id;
             unit.num = data.consumptionItem[0].itemNum;
-            GameDataMgr.propData.AddRewardsList(unit);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
             delayID = BehaviourUtil.DelayCall(ROTATE_INTERVAL_SLOW, () =>
             {
-                FaceCenter.OpenRewardsFace();
+                ALDAREX.FaceCenter.OpenRewardsFace();
             });
         }
         else if (data.consumptionItem.Length > 1 && Drawing == true)
         {
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
             List<PropUnit> unitArr = new List<PropUnit>();
             for (int i = 0; i < data.consumptionItem.Length; i++)
             {
@@ -469,10 +469,10 @@ public class ConsumptionRankFaceMdt : MediatorBase<ConsumptionRankFaceView>, IZU
                 unit.num = data.consumptionItem[i].itemNum;
                 unitArr.Add(unit);
             }
-            GameDataMgr.propData.AddRewardsList(unitArr);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(unitArr);
             delayID = BehaviourUtil.DelayCall(ROTATE_INTERVAL_SLOW, () =>
             {
-                FaceCenter.OpenRewardsDrawFace();
+                ALDAREX.FaceCenter.OpenRewardsDrawFace();
             });
         }
         // Buttons come back after 1.5 s even when no prize was shown. This call overwrites
@@ -491,7 +491,7 @@ public class ConsumptionRankFaceMdt : MediatorBase<ConsumptionRankFaceView>, IZU
         view.TimeLabel_txt.text = JSUtil.FormatUIString(4902, curActivity.countdown_real);
         if (curActivity.countdown_double == 0)
         {
-            FaceCenter.CloseConsumptionRankFace();
+            ALDAREX.FaceCenter.CloseConsumptionRankFace();
         }
     }
 

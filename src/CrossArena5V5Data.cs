@@ -1,10 +1,7 @@
-using Cfg;
 using CEvent;
-using Google.Protobuf.Collections;
 using Net;
 using System;
 using System.Collections.Generic;
-using ALDAREX;
 
 public class CrossArena5V5Data
 {
@@ -475,7 +472,7 @@ public class CrossArena5V5Data
                         soulJadeList.Add(herodata.hallowsList[i].soulJade[j].type);
                     }
                 }
-                hallowsRewardUnit.type = GameDataMgr.hallowsData.GetHallowsType(soulJadeList);
+                hallowsRewardUnit.type = ALDAREX.GameDataMgr.hallowsData.GetHallowsType(soulJadeList);
 
                 // 处理圣物
                 HallowsUnit hallowsUnit = new HallowsUnit();
@@ -490,11 +487,11 @@ public class CrossArena5V5Data
                     SoulJadeUnit soulJadeUnit = new SoulJadeUnit();
                     soulJadeUnit.type = herodata.hallowsList[i].soulJade[j].type;
                     soulJadeUnit.initValue = herodata.hallowsList[i].soulJade[j].initValue;
-                    GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJadeUnit);
+                    ALDAREX.GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJadeUnit);
                     hallowsUnit.soulJadeUnitList.Add(soulJadeUnit);
 
                 }
-                GameDataMgr.hallowsData.CalImageNameDes(hallowsRewardUnit, hallowsUnit);
+                ALDAREX.GameDataMgr.hallowsData.CalImageNameDes(hallowsRewardUnit, hallowsUnit);
 
                 heroUnit.AssinHallowsData(hallowsUnit, hallowsUnit.hallowsRewardUnit.EquipType);
             }
@@ -813,9 +810,9 @@ public class CrossArena5V5EnemyUnit
     {
         // The entry for the local player's own team on this platform is marked -1 and excluded
         // from result lookup.
-        if (GameDataMgr.crossArena5V5Data.curTeamID == teamID
-            && GameDataMgr.playerData.ID == roleID
-            && GameDataMgr.crossArena5V5Data.cch == cch)
+        if (ALDAREX.GameDataMgr.crossArena5V5Data.curTeamID == teamID
+            && ALDAREX.GameDataMgr.playerData.ID == roleID
+            && ALDAREX.GameDataMgr.crossArena5V5Data.cch == cch)
         {
             winOrLoseSelf = -1;
             return;

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using CEvent;
-using JSONClass;
 using UI;
 using UnityEngine;
 using ZEngine;
+using ZMG;
 
 /// <summary>
 /// Team editing screen. Slots 0-4 hold team one and slots 5-9 hold team two. The scrolling list

@@ -1,13 +1,10 @@
-using EService;
-using ALDAREX;
 using UI;
 using UnityEngine;
 using Ixlarel.Asset;
 using ZMG;
 using CEvent;
 using Debug = UnityEngine.Debug;
-using ABLoadOperation;
-using Expand;
+using static Ixlarel.Asset.ABLoadOperation;
 
 public class CrossArena5V5EntryFaceMdt : MediatorBase<CrossArena5V5EntryFaceView>
 {
@@ -51,7 +48,7 @@ public class CrossArena5V5EntryFaceMdt : MediatorBase<CrossArena5V5EntryFaceView
 			// The main face opens after a 0.01 second delay, not inside OnOpen, and the flag is
 			// cleared at once so it opens a single time.
 			BehaviourUtil.DelayCall(0.01f,delegate {
-				FaceCenter.OpenCrossArena5V5Face();
+				ALDAREX.FaceCenter.OpenCrossArena5V5Face();
 			});
 			data.isOpenMainFace = false;
 		}
@@ -90,7 +87,7 @@ public class CrossArena5V5EntryFaceMdt : MediatorBase<CrossArena5V5EntryFaceView
 		JSUtil.AddUIAnchorByPixel(view.bg_left_go, UIAnchor.Side.Left, new Vector2(-1, -541), go, -1);
 		JSUtil.AddUIAnchorByPixel(view.bg_right_go, UIAnchor.Side.Right, new Vector2(1, -541), go, -1);
 		
-		data = GameDataMgr.crossArena5V5Data;
+		data = ALDAREX.GameDataMgr.crossArena5V5Data;
 		data.InitData();
 		aoCache = new AssetOperation[3];
 		heroModelObj = new GameObject[3];
@@ -106,7 +103,7 @@ public class CrossArena5V5EntryFaceMdt : MediatorBase<CrossArena5V5EntryFaceView
 	
 	private void OnHelpClick(GameObject go)
 	{
-		FaceCenter.OpenCrossArena5V5HelpFace();
+		ALDAREX.FaceCenter.OpenCrossArena5V5HelpFace();
 	}
 	
 	private float btnTime = 0;
@@ -115,7 +112,7 @@ public class CrossArena5V5EntryFaceMdt : MediatorBase<CrossArena5V5EntryFaceView
 		if(Time.time - btnTime < 0.6f)
 			return;
 		
-		FaceCenter.OpenCrossArena5V5RankFace();
+		ALDAREX.FaceCenter.OpenCrossArena5V5RankFace();
 	}
 	
 	/// <summary>
@@ -126,7 +123,7 @@ public class CrossArena5V5EntryFaceMdt : MediatorBase<CrossArena5V5EntryFaceView
 	{
 		if(data.canStart == 1)
 		{
-			FaceCenter.OpenCrossArena5V5EmbattleFace();
+			ALDAREX.FaceCenter.OpenCrossArena5V5EmbattleFace();
 		}
 		else if(data.canStart == 2)
 		{
@@ -140,7 +137,7 @@ public class CrossArena5V5EntryFaceMdt : MediatorBase<CrossArena5V5EntryFaceView
 			}
 			else
 			{
-				FaceCenter.OpenCrossArena5V5Face();
+				ALDAREX.FaceCenter.OpenCrossArena5V5Face();
 			}
 		}
 	}

@@ -1,10 +1,8 @@
-using EService;
-using ALDAREX;
 using UI;
 using UnityEngine;
 using Ixlarel.Asset;
 using CEvent;
-using ABLoadOperation;
+using static Ixlarel.Asset.ABLoadOperation;
 using System.Collections.Generic;
 using ZMG;
 
@@ -40,7 +38,7 @@ public class CrossArena5V5FaceMdt : MediatorBase<CrossArena5V5FaceView>
 	public override void OnInit()
 	{
 		JSUtil.SetAnchor(view.bg_go.GetComponent<UIWidget>(), 540, -540, -2, 2, go, 2);
-		data = GameDataMgr.crossArena5V5Data;
+		data = ALDAREX.GameDataMgr.crossArena5V5Data;
 		
 		enemyItemList = new List<CrossArena5V5EnemyItem>();
 		AssetMgr.LoadAssetAsync("UI/CrossArena5V5UI/CrossArena5V5EnemyItem.prefab", (AssetOperation ao) =>
@@ -173,14 +171,14 @@ public class CrossArena5V5FaceMdt : MediatorBase<CrossArena5V5FaceView>
 	
 	private void OnFightInfoClick(GameObject go)
 	{
-		FaceCenter.OpenCrossArena5V5FightRecordFace();
+		ALDAREX.FaceCenter.OpenCrossArena5V5FightRecordFace();
 	}
 	
 	private void OnOneKeyFight(GameObject go)
 	{
 		// Finds the player's own unit in the current team by cch and player ID, and compares its
 		// power with the enemies.
-		CrossArena5V5EnemyUnit curCch = data.GetEnemyUnit(data.curTeamID, data.cch, GameDataMgr.playerData.ID);
+		CrossArena5V5EnemyUnit curCch = data.GetEnemyUnit(data.curTeamID, data.cch, ALDAREX.GameDataMgr.playerData.ID);
 		if(data.curTeamID == 1)
 		{
 			if(CanOneKeyFight(curCch, data.enemyOneList))

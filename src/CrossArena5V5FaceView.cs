@@ -1,7 +1,5 @@
 using UnityEngine;
 using UI;
-using ZMFace;
-using ALDAREX;
 
 /// <summary>
 /// View for the main 5v5 panel; all fields come from the base panel.

@@ -1,5 +1,3 @@
-using EService;
-using ALDAREX;
 using UI;
 using System.Collections.Generic;
 using UnityEngine;
@@ -48,7 +46,7 @@ public class CrossArena5V5FightRecordFaceMdt : MediatorBase<CrossArena5V5FightRe
 	public override void OnInit()
 	{
 		JSUtil.SetAnchor(view.bg_go.GetComponent<UIWidget>(), 540, -540, -2, 2, go, 2);
-		data = GameDataMgr.crossArena5V5Data;
+		data = ALDAREX.GameDataMgr.crossArena5V5Data;
 		
 		upFightEnemyItemArr = new CrossArena5V5FightEnemyItem[10];
 		// Both arrays hold 10 entries, and both loops use the top container's child count. The

@@ -1,5 +1,3 @@
-using EService;
-using ALDAREX;
 using UI;
 using CEvent;
 using UnityEngine;
@@ -42,7 +40,7 @@ public class CrossArena5V5FightingFaceMdt : MediatorBase<CrossArena5V5FightingFa
 	public override void OnInit()
 	{
 		JSUtil.SetAnchor(view.BG_go.GetComponent<UIWidget>(), 540, -540, -2, 2, go, 2);
-		data = GameDataMgr.crossArena5V5Data;
+		data = ALDAREX.GameDataMgr.crossArena5V5Data;
 		mCamera = UICamera.currentCamera;
 		
 		ourGroupItem = new CrossArena5V5HeroItem[5];
@@ -128,7 +126,7 @@ public class CrossArena5V5FightingFaceMdt : MediatorBase<CrossArena5V5FightingFa
 		view.OurGroupPower_txt.text = ourPower.ToString();
 		view.EnemyGroupPower_txt.text = enemyPower.ToString();
 		
-		view.OurGroupName_txt.text = GameDataMgr.playerData.Name;
+		view.OurGroupName_txt.text = ALDAREX.GameDataMgr.playerData.Name;
 		view.EnemyGroupName_txt.text = data.curEnemy.roleName;
 	}
 	

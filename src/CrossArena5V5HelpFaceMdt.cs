@@ -1,5 +1,3 @@
-using EService;
-using ALDAREX;
 using UI;
 using System.Collections.Generic;
 
@@ -27,7 +25,7 @@ public class CrossArena5V5HelpFaceMdt : MediatorBase<CrossArena5V5HelpFaceView >
 	
 	public override void OnInit()
 	{
-		data = GameDataMgr.crossArena5V5Data;
+		data = ALDAREX.GameDataMgr.crossArena5V5Data;
 		dayItem = new List<CrossArena5V5RewardItem>();
 		weekItem = new List<CrossArena5V5RewardItem>();
 		
@@ -55,7 +53,7 @@ public class CrossArena5V5HelpFaceMdt : MediatorBase<CrossArena5V5HelpFaceView >
 	
 	private void OnCloseClick(UnityEngine.GameObject go)
 	{
-		FaceCenter.CloseCrossArena5V5HelpFace();
+		ALDAREX.FaceCenter.CloseCrossArena5V5HelpFace();
 	}
 	
 	public override void OnDestroy()

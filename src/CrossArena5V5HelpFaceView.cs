@@ -1,7 +1,5 @@
 using UnityEngine;
 using UI;
-using ZMFace;
-using ALDAREX;
 
 /// <summary>
 /// View for the 5v5 help panel; all fields come from the base panel.

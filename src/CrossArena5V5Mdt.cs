@@ -1,9 +1,5 @@
 using CEvent;
-using JSONClass;
-using Response16601;
-using Response16615;
-using Response16621;
-using Response16623;
+using static Response16621;
 using UI;
 using UnityEngine;
 using ZEngine;

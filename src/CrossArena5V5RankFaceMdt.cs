@@ -1,11 +1,9 @@
 using UnityEngine;
 using UI;
-using ZMFace;
 using System.Collections.Generic;
-using ALDAREX;
 using ZMG;
 using Ixlarel.Asset;
-using Ixlarel.Asset.ABLoadOperation;
+using static Ixlarel.Asset.ABLoadOperation;
 using CEvent;
 
 
@@ -66,7 +64,7 @@ public class CrossArena5V5RankFaceMdt:MediatorBase<CrossArena5V5RankFaceView> {
 
 	public override void OnInit() {
 		CrossRank_sv = view.CrossRank_pn.GetComponent<UIScrollView> ();
-		data = GameDataMgr.crossArena5V5Data;
+		data = ALDAREX.GameDataMgr.crossArena5V5Data;
 		// Rows are created only after the prefab loads asynchronously, so the wrap callback can
 		// fire later than OnInit returns.
 		AssetMgr.LoadAssetAsync ("UI/CrossArena5V5UI/CrossArena5V5RankItem.prefab", (ABLoadOperation.AssetOperation ao) => {
@@ -141,7 +139,7 @@ public class CrossArena5V5RankFaceMdt:MediatorBase<CrossArena5V5RankFaceView> {
 	}
 
 	private void OnBackClick(GameObject go) {
-		FaceCenter.CloseCrossArena5V5RankFace ();
+		ALDAREX.FaceCenter.CloseCrossArena5V5RankFace ();
 	}
 
 	/// <summary>

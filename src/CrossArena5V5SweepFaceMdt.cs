@@ -1,11 +1,9 @@
 using UnityEngine;
 using UI;
-using ZMFace;
 using System.Collections.Generic;
-using ALDAREX;
 using ZMG;
 using Ixlarel.Asset;
-using Ixlarel.Asset.ABLoadOperation;
+using static Ixlarel.Asset.ABLoadOperation;
 using CEvent;
 
 
@@ -50,7 +48,7 @@ public class CrossArena5V5SweepFaceMdt:MediatorBase<CrossArena5V5SweepFaceView>,
 	}
 
 	public override void OnInit() {
-		data = GameDataMgr.crossArena5V5Data;
+		data = ALDAREX.GameDataMgr.crossArena5V5Data;
 		SweepReward_sv = view.SweepReward_pn.GetComponent<UIScrollView> ();
 		GameObject prefabGO = view.mTransform.GetComponent<AssetGOList> ().goList [0];
 		// Five pooled rows come from the first prefab in the panel's AssetGOList.
@@ -69,7 +67,7 @@ public class CrossArena5V5SweepFaceMdt:MediatorBase<CrossArena5V5SweepFaceView>,
 	}
 
 	private void OnSureClick(GameObject go) {
-		FaceCenter.CloseCrossArena5V5SweepFace ();
+		ALDAREX.FaceCenter.CloseCrossArena5V5SweepFace ();
 	}
 
 	public override void OnDestroy () {

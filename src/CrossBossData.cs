@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using CEvent;
-using Expand;
 using ZMG;
 
 public enum CrossBossType

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UI;
 using CEvent;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the daily gift list; the scroll list reuses a fixed pool of item objects, one per
@@ -44,7 +43,7 @@ public class CrossBossGiftFaceMdt : MediatorBase<CrossBossGiftFaceView>
     public override void OnOpen()
     {
         view.PanelInfo_pn.depth = view.depth + 1;
-        _data = GameDataMgr.crossBossData;
+        _data = ALDAREX.GameDataMgr.crossBossData;
         _data.isOpenGiftFace = true;
         ZEventCenter.DispatchEvent(new ZEvent("EV_CSPUSHSELFGIFTINFO"));
         ZEventCenter.AddEventListener("EV_CSPUSHSELFGIFTINFO", ResetView);
@@ -139,7 +138,7 @@ public class CrossBossGiftFaceMdt : MediatorBase<CrossBossGiftFaceView>
 
     private void OnClickCloseBtn(GameObject go)
     {
-        FaceCenter.CloseCrossBossGiftFace();
+        ALDAREX.FaceCenter.CloseCrossBossGiftFace();
     }
 
 }

@@ -1,7 +1,5 @@
 using UnityEngine;
 using UI;
-using ALDAREX;
-using ZM_Data;
 
 /// <summary>
 /// One cross-server boss gift box row showing icon, name, drop chance, the player's count and
@@ -30,7 +28,7 @@ public class CrossBossGiftItem : ItemBase
 		myNum_txt = mTransform.Find("myNum_txt").GetComponent<UILabel>();
 		leftNum_txt = mTransform.Find("leftNum_txt").GetComponent<UILabel>();
 		allNum_txt = mTransform.Find("allNum_txt").GetComponent<UILabel>();
-		_data = GameDataMgr.crossBossData;
+		_data = ALDAREX.GameDataMgr.crossBossData;
 		iconItem = new InstanceIconItem(icon_go,IconType.Icon_goods);
 	}
 

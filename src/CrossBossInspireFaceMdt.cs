@@ -1,6 +1,5 @@
 using UnityEngine;
 using UI;
-using ALDAREX;
 using CEvent;
 
 /// <summary>
@@ -66,7 +65,7 @@ public class CrossBossInspireFaceMdt : MediatorBase<CrossBossInspireFaceView>
             // argument is logged and the UI is refreshed anyway.
             if (null != ev && (bool)ev.arg && data.isMaxInspire())
             {
-                FaceCenter.CloseCrossInspireFace();
+                ALDAREX.FaceCenter.CloseCrossInspireFace();
                 return;
             }
         }catch(System.Exception err)
@@ -140,12 +139,12 @@ public class CrossBossInspireFaceMdt : MediatorBase<CrossBossInspireFaceView>
     /// <returns></returns>
     public bool isMoneyEnougth(int needGold)
     {
-        if (GameDataMgr.playerData.Gold < needGold)
+        if (ALDAREX.GameDataMgr.playerData.Gold < needGold)
         {
             // Shows the not-enough-gold dialog; its first action opens the VIP face.
-            FaceCenter.OpenDialogFace(JSUtil.FormatUIString(20008), DialogType.None, new System.Action[] { delegate 
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(20008), DialogType.None, new System.Action[] { delegate 
                 {
-                    FaceCenter.OpenVipFace( 1);
+                    ALDAREX.FaceCenter.OpenVipFace( 1);
                 } }, new string[] { JSUtil.FormatUIString(1006), JSUtil.FormatUIString(1007) });
             return false;
         }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 using UI;
 
 /// <summary>
@@ -60,9 +59,9 @@ public class CrossBossLiveFaceMdt : MediatorBase<CrossBossLiveFaceView>,IZUpdate
     {
         if (ALDAREX.GameDataMgr.playerData.Gold < needGold)
         {
-            FaceCenter.OpenDialogFace(JSUtil.FormatUIString(20008), DialogType.None, new System.Action[] { delegate 
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(20008), DialogType.None, new System.Action[] { delegate 
                 {
-                    FaceCenter.OpenVipFace(1);
+                    ALDAREX.FaceCenter.OpenVipFace(1);
                 } }, new string[] { JSUtil.FormatUIString(1006), JSUtil.FormatUIString(1007) });
             return false;
         }
@@ -79,7 +78,7 @@ public class CrossBossLiveFaceMdt : MediatorBase<CrossBossLiveFaceView>,IZUpdate
         }else
         {
             MsgCrossBoss.Instance.ReqFuHuo(1);
-            FaceCenter.CloseCrossLiveFace();
+            ALDAREX.FaceCenter.CloseCrossLiveFace();
         }
     }
 }

@@ -3,7 +3,6 @@ using CEvent;
 using System.Collections.Generic;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpdate
 {
@@ -45,7 +44,7 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
     }
     public override void OnOpen()
     {
-        data = GameDataMgr.crossBossData;
+        data = ALDAREX.GameDataMgr.crossBossData;
         view.Model_fbx.Bind();
         JSUtil.SetAnchor(view.mTransform.Find("CommonUI/NationalMapBg").GetComponent<UIWidget>(), 540, -540, -2, -2, go);
         ZEventCenter.AddEventListener(PushEventType.EV_CSRESPLUNDEROK, OpenBattleFace);
@@ -69,7 +68,7 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
         //弹出聊天小窗
         delayID = BehaviourUtil.DelayCall(0.1f, () =>
         {
-            FaceCenter.OpenChatSmallFace(ChatSmallPanelType.CrossBoss);
+            ALDAREX.FaceCenter.OpenChatSmallFace(ChatSmallPanelType.CrossBoss);
         });
 
         // Must run before shareCD is computed so isShareCDTime and the button state already match
@@ -78,7 +77,7 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
         // A negative deltaTime, from a stored share time ahead of the server clock, makes
         // shareCDValue - deltaTime exceed the cooldown; the Mathf.Min on the next line caps it
         // back to shareCDValue.
-        double deltaTime = TimeMgr.serverTime - GameDataMgr.liaoTianData.GetCDTimeByShareCDDic(ChatJumpType.CrossBoss.ToString());
+        double deltaTime = TimeMgr.serverTime - ALDAREX.GameDataMgr.liaoTianData.GetCDTimeByShareCDDic(ChatJumpType.CrossBoss.ToString());
         // Clamps the remaining share cooldown to [0, shareCDValue]. Example with a 60s cooldown:
         // shared 20s ago gives 40; shared 90s ago gives 60, but isShareCDTime is then false, so
         // the counter only starts from a full 60 on the next share.
@@ -118,7 +117,7 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
         MsgCrossBoss.Instance.ReqQuit();
         AllUpdate.RemoveUpdate(this);
         BehaviourUtil.StopCoroutine(delayID);
-        FaceCenter.CloseChatSmallFace();
+        ALDAREX.FaceCenter.CloseChatSmallFace();
     }
 
     public override void OnDestroy()
@@ -150,7 +149,7 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
     bool isMute;
     void SetMusicMute()
     {
-        isMute = GameDataMgr.playerData.gameMusic;
+        isMute = ALDAREX.GameDataMgr.playerData.gameMusic;
         // Muting is deferred one tick and the ID kept in IEnumeratorIDlist, so OnClose stops it if
         // the face closes at once. isMute holds the player's music setting, and OnClose restores
         // music with SetMute(!isMute).
@@ -315,7 +314,7 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
     public void SetTopTitle()
     {
         // Before selfData arrives from the server, the local player's power is shown instead.
-        view.FightNum_txt.text = data.selfData == null ? GameDataMgr.playerData.Power.ToString() : data.selfData.rolePower.ToString();
+        view.FightNum_txt.text = data.selfData == null ? ALDAREX.GameDataMgr.playerData.Power.ToString() : data.selfData.rolePower.ToString();
         view.HelpTimes_txt.text = JSUtil.FormatUIString(916, data.leftHelpCount, data.maxHelpCount);
     }
 
@@ -569,24 +568,24 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
 
     void OnClick_WarPaper(GameObject go)
     {
-        FaceCenter.OpenCrossWarPaperFace();
+        ALDAREX.FaceCenter.OpenCrossWarPaperFace();
     }
 
     void OnClick_AddBuff(GameObject go)
     {
         data.isRedPoint = false;
         CheckInspireRedPoint();
-        FaceCenter.OpenCrossInspireFace();
+        ALDAREX.FaceCenter.OpenCrossInspireFace();
     }
 
     void OnClick_Chat(GameObject go)
     {
-        FaceCenter.OpenLiaoTian(ChatType.Union);
+        ALDAREX.FaceCenter.OpenLiaoTian(ChatType.Union);
     }
 
     void OnCLick_GiftButton(GameObject go)
     {
-        FaceCenter.OpenCrossBossGiftFace(false);
+        ALDAREX.FaceCenter.OpenCrossBossGiftFace(false);
     }
 
     #endregion
@@ -754,9 +753,9 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
         if (data.ActivityState == CrossBossType.Ready && TimeMgr.serverTime - data.lastLinkTimeOfMsg16302 >= 5)
         {
             data.lastLinkTimeOfMsg16302 = TimeMgr.serverTime;
-            GameDataMgr.crossBossData.Reset();
-            GameDataMgr.crossBossData.Init();
-            data = GameDataMgr.crossBossData;
+            ALDAREX.GameDataMgr.crossBossData.Reset();
+            ALDAREX.GameDataMgr.crossBossData.Init();
+            data = ALDAREX.GameDataMgr.crossBossData;
             isBossShakeing = false;
             data.isCanPlayKillEff = true;
             data.isCanOpenLiveFace = true;
@@ -827,11 +826,11 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
             {
                 if (data.selfKillTipsQueue.Count > 0)
                 {
-                    JSTextMgr.SetText(TEXT_ID.Text_CrossBossKillTips, killPrefabStartPos, view.depth + 3, data.selfKillTipsQueue.Dequeue());
+                    ALDAREX.JSTextMgr.SetText(TEXT_ID.Text_CrossBossKillTips, killPrefabStartPos, view.depth + 3, data.selfKillTipsQueue.Dequeue());
                 }
                 else if (data.killTipsQueue.Count > 0)
                 {
-                    JSTextMgr.SetText(TEXT_ID.Text_CrossBossKillTips, killPrefabStartPos, view.depth + 3, data.killTipsQueue.Dequeue());
+                    ALDAREX.JSTextMgr.SetText(TEXT_ID.Text_CrossBossKillTips, killPrefabStartPos, view.depth + 3, data.killTipsQueue.Dequeue());
                 }
             }
             ));
@@ -857,7 +856,7 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
                     randomCount = 0;
 
                     HurtBossInfo hurtBossInfo = data.hurtBossQueue.Dequeue();
-                    JSTextMgr.SetText(TEXT_ID.Text_CrossBossDropHP, Vector3.zero, (int)view.depth + 3, RandomDirectionType(),
+                    ALDAREX.JSTextMgr.SetText(TEXT_ID.Text_CrossBossDropHP, Vector3.zero, (int)view.depth + 3, RandomDirectionType(),
                         (int)hurtBossInfo.harmNum, hurtBossInfo.roleName, hurtBossInfo.unionName, hurtBossInfo.isOneSocation, true);
                 }
             }
@@ -944,8 +943,8 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
         }
         UpdateView(null);
         //tips
-        JSTextMgr.SetText(TEXT_ID.Text_CrossBossDropHP, Vector3.zero, (int)view.depth + 3, RandomDirectionType(),
-                        harmNum, GameDataMgr.playerData.Name, GameDataMgr.playerData.UnionName, true, false);
+        ALDAREX.JSTextMgr.SetText(TEXT_ID.Text_CrossBossDropHP, Vector3.zero, (int)view.depth + 3, RandomDirectionType(),
+                        harmNum, ALDAREX.GameDataMgr.playerData.Name, ALDAREX.GameDataMgr.playerData.UnionName, true, false);
 
         BossShake();
 
@@ -994,7 +993,7 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
         // again, so queued messages play one after another until both lists are empty.
         if (!isPlayPaoMaDeng)
         {
-            LiaoTianData liaoTianData = GameDataMgr.liaoTianData;
+            LiaoTianData liaoTianData = ALDAREX.GameDataMgr.liaoTianData;
             bool isActive = liaoTianData.systemCrossBossGiftList.Count > 0 || liaoTianData.selfCrossBossGiftList.Count > 0;
             view.PaoMaDeng_go.SetActive(isActive);
 
@@ -1054,18 +1053,18 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
 
     public void OpenBattleFace(ZEvent ev)
     {
-        FaceCenter.OpenCrossBattleFace();
+        ALDAREX.FaceCenter.OpenCrossBattleFace();
     }
 
     public void GetOutUnion(ZEvent ev)
     {
-        FloatTextMgr.FloatText(FLOAT_TEXT_ID.ftSuccess, 0, JSUtil.FormatUIString(200173, GameDataMgr.shiLiData.unionName));
+        FloatTextMgr.FloatText(FLOAT_TEXT_ID.ftSuccess, 0, JSUtil.FormatUIString(200173, ALDAREX.GameDataMgr.shiLiData.unionName));
         data.OnFinish();
     }
 
     void CloseFace()
     {
-        FaceCenter.CloseCrossBossMainFace();
+        ALDAREX.FaceCenter.CloseCrossBossMainFace();
     }
     #region 分享
 
@@ -1074,14 +1073,14 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
         JSCChatShareCfg cfg = CfgMgr.Instance.GetChatShareCfg(3);
         // Returns early when chat on the share channel is limited; the cooldown is recorded only
         // after a successful send in Battle.
-        if (GameDataMgr.liaoTianData.IsChatLimit((ChatType)cfg.channel, true)) return;
+        if (ALDAREX.GameDataMgr.liaoTianData.IsChatLimit((ChatType)cfg.channel, true)) return;
         switch (data.ActivityState)
         {
             case CrossBossType.Battle:
                 {
                     // The share payload is the jump type and 802 joined by the "$@&" separator.
-                    GameDataMgr.liaoTianData.SendShare((int)ChatJumpType.CrossBoss + "$@&" + 802);
-                    GameDataMgr.liaoTianData.AddCDToShareDic(ChatJumpType.CrossBoss.ToString(), TimeMgr.serverTime);
+                    ALDAREX.GameDataMgr.liaoTianData.SendShare((int)ChatJumpType.CrossBoss + "$@&" + 802);
+                    ALDAREX.GameDataMgr.liaoTianData.AddCDToShareDic(ChatJumpType.CrossBoss.ToString(), TimeMgr.serverTime);
                     SetShareBtn();
                     break;
                 }
@@ -1095,7 +1094,7 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
 
     void SetShareBtn()
     {
-        isShareCDTime = TimeMgr.serverTime - GameDataMgr.liaoTianData.GetCDTimeByShareCDDic(ChatJumpType.CrossBoss.ToString()) < shareCDValue;
+        isShareCDTime = TimeMgr.serverTime - ALDAREX.GameDataMgr.liaoTianData.GetCDTimeByShareCDDic(ChatJumpType.CrossBoss.ToString()) < shareCDValue;
         SetButtonState(view.Button_Share_go.gameObject, !isShareCDTime);
     }
 

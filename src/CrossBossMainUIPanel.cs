@@ -1,5 +1,4 @@
 using UnityEngine;
-using Game.UI;
 
 /// <summary>
 /// 跨服boss主ui界面

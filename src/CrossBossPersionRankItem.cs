@@ -1,7 +1,5 @@
 using UnityEngine;
 using UI;
-using ALDAREX;
-using TopData;
 
 /// <summary>
 /// One row of the cross-server boss personal ranking: rank, level, name, inspire bonus, score and
@@ -106,7 +104,7 @@ public class CrossBossPersionRankItem : ItemBase
 			sorceDes_txt.text = JSUtil.FormatUIString(157);
 			sorceNum_txt.text = info.score.ToString();
 			// The highlight shows only on the local player's own row.
-			myBg_sp.gameObject.SetActive(info.roleID == GameDataMgr.playerData.ID);
+			myBg_sp.gameObject.SetActive(info.roleID == ALDAREX.GameDataMgr.playerData.ID);
 			belongSp_go.SetActive(info.isBelongBuff);
 
 		}

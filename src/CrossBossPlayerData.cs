@@ -1,6 +1,4 @@
-using Expand;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Row for one player in the cross-server boss event. Several setters write back into
@@ -75,11 +73,11 @@ public class CrossBossPlayerData
 		set
 		{
 			_roleID = value;
-			IsMe = GameDataMgr.playerData.ID == _roleID;
+			IsMe = ALDAREX.GameDataMgr.playerData.ID == _roleID;
 			if (IsMe)
 			{
-				GameDataMgr.crossBossData.selfData = this;
-				GameDataMgr.crossBossData.OnlyChangeDieState(isDie);
+				ALDAREX.GameDataMgr.crossBossData.selfData = this;
+				ALDAREX.GameDataMgr.crossBossData.OnlyChangeDieState(isDie);
 			}
 		}
 	}
@@ -96,7 +94,7 @@ public class CrossBossPlayerData
 		{
 			if (IsMe && _isHaveBossBelong != value)
 			{
-				GameDataMgr.crossBossData.PushHelpOrAtt(new SmallTipsInfo
+				ALDAREX.GameDataMgr.crossBossData.PushHelpOrAtt(new SmallTipsInfo
 				{
 					type = (uint)(value ? 1001 : 1002)
 				});
@@ -104,7 +102,7 @@ public class CrossBossPlayerData
 			_isHaveBossBelong = value;
 			if (_isHaveBossBelong)
 			{
-				GameDataMgr.crossBossData.topPlayer = this;
+				ALDAREX.GameDataMgr.crossBossData.topPlayer = this;
 			}
 		}
 	}
@@ -152,7 +150,7 @@ public class CrossBossPlayerData
 		set
 		{
 			_sociatyID = value;
-			IsOneSociaty = _sociatyID == GameDataMgr.shiLiData.unionID && !IsMe;
+			IsOneSociaty = _sociatyID == ALDAREX.GameDataMgr.shiLiData.unionID && !IsMe;
 		}
 	}
 
@@ -204,7 +202,7 @@ public class CrossBossPlayerData
 		{
 			return Color.black;
 		}
-		CrossBossData crossBossData = GameDataMgr.crossBossData;
+		CrossBossData crossBossData = ALDAREX.GameDataMgr.crossBossData;
 		if (IsMe)
 		{
 			if (crossBossData.GetHelpWhoName(RoleID) != crossBossData.defaultHelpName)
@@ -212,7 +210,7 @@ public class CrossBossPlayerData
 				return greenColor;
 			}
 		}
-		else if (GameDataMgr.crossBossData.selfData != null && RoleID == GameDataMgr.crossBossData.selfData.helpRoleID)
+		else if (ALDAREX.GameDataMgr.crossBossData.selfData != null && RoleID == ALDAREX.GameDataMgr.crossBossData.selfData.helpRoleID)
 		{
 			return greenColor;
 		}
@@ -225,7 +223,7 @@ public class CrossBossPlayerData
 		{
 			return Color.black;
 		}
-		CrossBossData crossBossData = GameDataMgr.crossBossData;
+		CrossBossData crossBossData = ALDAREX.GameDataMgr.crossBossData;
 		if (IsMe)
 		{
 			if (crossBossData.GetHelpWhoName(RoleID) != crossBossData.defaultHelpName)
@@ -239,11 +237,11 @@ public class CrossBossPlayerData
 		}
 		else
 		{
-			if (GameDataMgr.crossBossData.selfData != null && RoleID == GameDataMgr.crossBossData.selfData.helpRoleID)
+			if (ALDAREX.GameDataMgr.crossBossData.selfData != null && RoleID == ALDAREX.GameDataMgr.crossBossData.selfData.helpRoleID)
 			{
 				return greenColor;
 			}
-			if (GameDataMgr.crossBossData.selfData != null && helpRoleID == GameDataMgr.crossBossData.selfData.RoleID)
+			if (ALDAREX.GameDataMgr.crossBossData.selfData != null && helpRoleID == ALDAREX.GameDataMgr.crossBossData.selfData.RoleID)
 			{
 				return greenColor;
 			}
@@ -259,7 +257,7 @@ public class CrossBossPlayerData
 	{
 		get
 		{
-			CrossBossData crossBossData = GameDataMgr.crossBossData;
+			CrossBossData crossBossData = ALDAREX.GameDataMgr.crossBossData;
 			if (crossBossData != null)
 			{
 				if (isDie)
@@ -274,7 +272,7 @@ public class CrossBossPlayerData
 				{
 					return PlunderState.CanHelp;
 				}
-				if (GameDataMgr.crossBossData.isMe(helpRoleID))
+				if (ALDAREX.GameDataMgr.crossBossData.isMe(helpRoleID))
 				{
 					return PlunderState.SelfHelp;
 				}

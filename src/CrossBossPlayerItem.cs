@@ -1,8 +1,7 @@
 using UnityEngine;
 using System;
 using UI;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// One row of the cross-server boss player ranking; it refreshes its action button every frame
@@ -110,7 +109,7 @@ public class CrossBossPlayerItem : ItemBase, IZUpdate
         UIEventListener.Get(Button_YuanHu_go).onPress = OnClickBuffIcon;
         UIEventListener.Get(Button_Foe_go).onPress = OnClickBuffIcon;
 
-        data = GameDataMgr.crossBossData;
+        data = ALDAREX.GameDataMgr.crossBossData;
         iconItem = new InstanceIconItem(UIIcon_go, IconType.Icon_player);
 
         // Registered here and removed in OnDestroy; without the removal the update list would keep
@@ -228,7 +227,7 @@ public class CrossBossPlayerItem : ItemBase, IZUpdate
                 // Refusals are checked in order (already rescuing, then cooldown); only the first
                 // one that applies is reported.
                 if (isHelpOhter){
-                    FloatTextMgr.FloatText(FLOAT_TEXT_ID.TOP_INFO, 0, new object[]{JSUtil.FormatUIString(200130, new object[]{ data.GetHelpWhoName(GameDataMgr.playerData.ID) })});
+                    FloatTextMgr.FloatText(FLOAT_TEXT_ID.TOP_INFO, 0, new object[]{JSUtil.FormatUIString(200130, new object[]{ data.GetHelpWhoName(ALDAREX.GameDataMgr.playerData.ID) })});
                 }else if(!data.isCanAttOtherPlayer){
                     FloatTextMgr.FloatText(FLOAT_TEXT_ID.TOP_INFO, 0, new object[]{JSUtil.FormatUIString(200138, new object[]{ data.LeftAttPlayerCD() })});
                 }else{
@@ -238,7 +237,7 @@ public class CrossBossPlayerItem : ItemBase, IZUpdate
                 break;
             case CrossBossPlayerData.PlunderState.CanHelp:      //救援
                 if (isHelpOhter)
-                    FloatTextMgr.FloatText(FLOAT_TEXT_ID.TOP_INFO, 0, new object[]{JSUtil.FormatUIString(200130, new object[]{ data.GetHelpWhoName(GameDataMgr.playerData.ID) })});
+                    FloatTextMgr.FloatText(FLOAT_TEXT_ID.TOP_INFO, 0, new object[]{JSUtil.FormatUIString(200130, new object[]{ data.GetHelpWhoName(ALDAREX.GameDataMgr.playerData.ID) })});
                 else if (data.isHaveHelper())
                     FloatTextMgr.FloatText(FLOAT_TEXT_ID.TOP_INFO, 0, new object[]{JSUtil.FormatUIString(200152, new object[]{ data.GetWhoHelpName(data.selfData.helpRoleID) })});
                 else if(!data.isHaveLeftHelpCount)
@@ -253,7 +252,7 @@ public class CrossBossPlayerItem : ItemBase, IZUpdate
                         CrossBossPlayerData helpRole  = new CrossBossPlayerData();
                         helpRole.RoleID   = player.RoleID;
                         helpRole.roleName = player.roleName;                        
-                        FaceCenter.OpenSureAgainFace(JSUtil.FormatUIString(200217), JSUtil.FormatUIString(200218, new object[]{ helpRole.roleName }), JSUtil.FormatUIString(400062), JSUtil.FormatUIString(1006), new Action[]{ () => { MsgCrossBoss.Instance.ReqHelpOtherPlayer(helpRole); } }, false);
+                        ALDAREX.FaceCenter.OpenSureAgainFace(JSUtil.FormatUIString(200217), JSUtil.FormatUIString(200218, new object[]{ helpRole.roleName }), JSUtil.FormatUIString(400062), JSUtil.FormatUIString(1006), new Action[]{ () => { MsgCrossBoss.Instance.ReqHelpOtherPlayer(helpRole); } }, false);
                     }
                 }
                 break;

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using JSGame;
-using ALDAREX;
 using UnityEngine;
 using UI;
 

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using CEvent;
 using UI;
 using UnityEngine;
-using ZE;
 using ZMG;
-using ALDAREX;
 
 
 /// <summary>
@@ -91,7 +89,7 @@ public class CrossBossRankFaceMdt : MediatorBase<CrossBossRankFaceView>
         ZEventCenter.AddEventListener("TOP_INFO", UpdateViewData);
         ZEventCenter.AddEventListener("TOP_INFO_ERROR", SetTile);
 
-        data = GameDataMgr.crossBossData;
+        data = ALDAREX.GameDataMgr.crossBossData;
         // Both scroll panels sit one depth above the screen so their rows draw over the
         // background.
         view.SvCrossBossPersion_pn.depth = view.depth + 1;
@@ -184,7 +182,7 @@ public class CrossBossRankFaceMdt : MediatorBase<CrossBossRankFaceView>
                 view.MyRankDes_txt.text = JSUtil.FormatUIString(50306);
                 view.MySorceDes_txt.text = JSUtil.FormatUIString(200214);
 
-                var pd = GameDataMgr.topData.crossBossPersionData;
+                var pd = ALDAREX.GameDataMgr.topData.crossBossPersionData;
                 // A null block or a rank or score of zero or less shows the placeholder string
                 // instead of a number.
                 view.MyRankNum_txt.text = pd == null ? JSUtil.FormatUIString(145) : pd.rank <= 0 ? JSUtil.FormatUIString(145) : pd.rank.ToString();
@@ -192,7 +190,7 @@ public class CrossBossRankFaceMdt : MediatorBase<CrossBossRankFaceView>
 
                 break;
             case Tog.union:
-                var ud = GameDataMgr.topData.crossBossUnionData;
+                var ud = ALDAREX.GameDataMgr.topData.crossBossUnionData;
 
                 // The guild tab hides the rank label and number and shows the guild's rank in the
                 // score slot instead.
@@ -222,7 +220,7 @@ public class CrossBossRankFaceMdt : MediatorBase<CrossBossRankFaceView>
         {
             go.SetActive(true);
         }
-        item.SetData(new object[] { GameDataMgr.topData.crossBossPersionData.rankList[ind] });
+        item.SetData(new object[] { ALDAREX.GameDataMgr.topData.crossBossPersionData.rankList[ind] });
     }
 
     public void ResetUnionItem(GameObject go, int wrapIndex, int realIndex)
@@ -237,7 +235,7 @@ public class CrossBossRankFaceMdt : MediatorBase<CrossBossRankFaceView>
             return;
         };
         if (!go.activeSelf) go.SetActive(true);
-        item.SetData(new object[] { GameDataMgr.topData.crossBossUnionData.rankList[ind] });
+        item.SetData(new object[] { ALDAREX.GameDataMgr.topData.crossBossUnionData.rankList[ind] });
     }
 
     public void OnClickPersonTogBtn(GameObject go)
@@ -260,6 +258,6 @@ public class CrossBossRankFaceMdt : MediatorBase<CrossBossRankFaceView>
     // 关闭界面 点击关闭按钮
     public void OnClickCloseBtn(GameObject go)
     {
-        FaceCenter.CloseCrossBossRankFace();
+        ALDAREX.FaceCenter.CloseCrossBossRankFace();
     }
 }

@@ -1,9 +1,8 @@
 using System.Collections.Generic;
 using CEvent;
 using UnityEngine;
-using ZE;
 using ZMG;
-using ALDAREX;
+using UI;
 
 /// <summary>
 /// Lobby mediator for the boss event: shows the boss model, polls event state every frame through
@@ -46,7 +45,7 @@ public class CrossBossReadyFaceMdt : MediatorBase<CrossBossReadyFaceView>, IZUpd
         ZEventCenter.AddEventListener("EV_CSRESCANOPENMAINUI", CanOpenCrossBoss); //请求开始时间的返回
         ZEventCenter.AddEventListener("EV_CHATSHARE_ENTERGVEMAIN", EnterMainFace);
 
-        _data = GameDataMgr.crossBossData;
+        _data = ALDAREX.GameDataMgr.crossBossData;
         // Starts the 5-second retry clock from opening, so ZUpdate does not send a retry in its
         // first frame.
         _data.lastLinkTimeOfMsg16323 = TimeMgr.serverTime;
@@ -62,7 +61,7 @@ public class CrossBossReadyFaceMdt : MediatorBase<CrossBossReadyFaceView>, IZUpd
 
 		// 跨服boss进入界面时打开聊天框,延迟0.1s调用,防止聊天界面被叠着
 		delayID = BehaviourUtil.DelayCall(0.1f, ()=>{
-			FaceCenter.OpenChatSmallFace(ChatSmallPanelType.CrossBoss);
+			ALDAREX.FaceCenter.OpenChatSmallFace(ChatSmallPanelType.CrossBoss);
 		});
     }
 
@@ -91,7 +90,7 @@ public class CrossBossReadyFaceMdt : MediatorBase<CrossBossReadyFaceView>, IZUpd
 		// Cancels the chat delay in case the screen closes within 0.1s, before the chat box would
 		// open.
 		BehaviourUtil.StopCoroutine(delayID);
-		FaceCenter.CloseChatSmallFace();
+		ALDAREX.FaceCenter.CloseChatSmallFace();
     }
 
     public override void OnDestroy()
@@ -108,7 +107,7 @@ public class CrossBossReadyFaceMdt : MediatorBase<CrossBossReadyFaceView>, IZUpd
     {
         // The player's music setting is captured first, because the music channel gets muted next
         // and OnClose restores it from this flag.
-        isMute = GameDataMgr.playerData.gameMusic;
+        isMute = ALDAREX.GameDataMgr.playerData.gameMusic;
         IEnumeratorIDList.Add(BehaviourUtil.DelayCall(0.001f, () =>
         {
             // 开启背景音乐
@@ -226,7 +225,7 @@ public class CrossBossReadyFaceMdt : MediatorBase<CrossBossReadyFaceView>, IZUpd
         // other state shows the configured start and end times.
         if (_data.ActivityState == CrossBossType.ReadyOK || _data.ActivityState == CrossBossType.Battle)
         {
-            FaceCenter.OpenCrossBossMainFace();
+            ALDAREX.FaceCenter.OpenCrossBossMainFace();
         }
         else if (_data.ActivityState == CrossBossType.Finish)
         {
@@ -300,18 +299,18 @@ public class CrossBossReadyFaceMdt : MediatorBase<CrossBossReadyFaceView>, IZUpd
 
     private void OnClick_HelpInfo(UnityEngine.GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(500022), JSUtil.FormatUIString(200174));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(500022), JSUtil.FormatUIString(200174));
     }
 
 
     private void OnClick_Chat(UnityEngine.GameObject go)
     {
-        FaceCenter.OpenLiaoTian(ChatType.Union);
+        ALDAREX.FaceCenter.OpenLiaoTian(ChatType.Union);
     }
 
     public void OnClick_RankInfo(UnityEngine.GameObject go)
     {
-        FaceCenter.OpenCrossBossRankFace();
+        ALDAREX.FaceCenter.OpenCrossBossRankFace();
     }
 
     // 退出公会 弹窗
@@ -322,11 +321,11 @@ public class CrossBossReadyFaceMdt : MediatorBase<CrossBossReadyFaceView>, IZUpd
 
     private void OnCLick_GiftButton(GameObject go)
     {
-        FaceCenter.OpenCrossBossGiftFace(true);
+        ALDAREX.FaceCenter.OpenCrossBossGiftFace(true);
     }
 
     private void CloseFace()
     {
-        FaceCenter.CloseCrossReadyFace();
+        ALDAREX.FaceCenter.CloseCrossReadyFace();
     }
 }

@@ -1,4 +1,3 @@
-using ALDAREX;
 
 /// <summary>
 /// Guild row for the boss event. The local guild's row registers itself as selfSociatyData when
@@ -33,10 +32,10 @@ public class CrossBossSociatyData
 		set
 		{
 			_sociatyID = value;
-			isMySociaty = value == GameDataMgr.shiLiData.unionID;
+			isMySociaty = value == ALDAREX.GameDataMgr.shiLiData.unionID;
 			if (isMySociaty)
 			{
-				GameDataMgr.crossBossData.selfSociatyData = this;
+				ALDAREX.GameDataMgr.crossBossData.selfSociatyData = this;
 			}
 		}
 	}
@@ -53,7 +52,7 @@ public class CrossBossSociatyData
 			_isHaveBossBelong = value;
 			if (_isHaveBossBelong)
 			{
-				GameDataMgr.crossBossData.topSociaty = this;
+				ALDAREX.GameDataMgr.crossBossData.topSociaty = this;
 			}
 		}
 	}

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using UI;
 using DRARIRO;
-using ALDAREX;
 /// <summary>
 /// One row of the guild ranking. It shows only the guild panel (SLTog_go), and its only interactive
 /// part is the ownership-bonus icon.
@@ -163,7 +162,7 @@ public class CrossBossSociatyItem : ItemBase
         {
             // Shows 0 when no guild has been set yet or the guild has no boss ownership, so the
             // tooltip never reads from a null guild.
-            float persent = sociaty != null ? (sociaty.IsHaveBossBelong ? GameDataMgr.crossBossData.sociatyBelongBuffPre : 0) : 0 ;
+            float persent = sociaty != null ? (sociaty.IsHaveBossBelong ? ALDAREX.GameDataMgr.crossBossData.sociatyBelongBuffPre : 0) : 0 ;
             ContentTip_txt.text = JSUtil.FormatUIString(200193, new object[]{ persent});
         }
     }

@@ -1,8 +1,5 @@
 using UnityEngine;
 using UI;
-using ALDAREX;
-using TopData;
-using ZM_Data;
 
 /// <summary>
 /// One row of the cross-server boss guild ranking: rank, guild icon, level, name and score.
@@ -70,7 +67,7 @@ public class CrossBossUnionRankItem : ItemBase
 			}
 			Icon_sp.spriteName = info.icon;
 			// The highlight marks the row of the player's own guild.
-			myBg_sp.gameObject.SetActive(info.unionID == GameDataMgr.playerData.UnionID);
+			myBg_sp.gameObject.SetActive(info.unionID == ALDAREX.GameDataMgr.playerData.UnionID);
 			roleLv_txt.text =  JSUtil.FormatUIString(7,info.unionLv.ToString());
 			roleName_txt.text = info.unionName +"";
 			powerDes_txt.text = JSUtil.FormatUIString(200196);

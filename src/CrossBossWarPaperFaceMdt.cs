@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using CEvent;
 using UI;
 using UnityEngine;
-using ZE;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the war report list, which rebuilds on the reply to its own request and on server
@@ -39,7 +37,7 @@ public class CrossBossWarPaperFaceMdt : MediatorBase<CrossBossWarPaperFaceView>
 
     public override void OnOpen()
     {
-        data = GameDataMgr.crossBossData;
+        data = ALDAREX.GameDataMgr.crossBossData;
 
         JSUtil.ResetPanel(view.ItemList_pn, view.depth + 1);
         ZEventCenter.AddEventListener("EV_CSRESWARPAPEROK", ResetWarp);
@@ -100,6 +98,6 @@ public class CrossBossWarPaperFaceMdt : MediatorBase<CrossBossWarPaperFaceView>
     // 关闭界面 点击关闭按钮
     public void OnClickCloseBtn(UnityEngine.GameObject go)
     {
-        FaceCenter.CloseCrossWarPaperFace();
+        ALDAREX.FaceCenter.CloseCrossWarPaperFace();
     }
 }

@@ -1,5 +1,3 @@
-using JSGame;
-using ALDAREX;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using ALDAREX;
 
 /// <summary>
 /// beautyRate holds "id,weight" pairs split by ';'. Weight with id 0 means no drop.

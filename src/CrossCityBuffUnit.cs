@@ -1,4 +1,3 @@
-using ALDAREX;
 
 /// <summary>
 /// Timed or counted city event shown as a map buff.

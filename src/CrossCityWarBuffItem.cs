@@ -1,8 +1,6 @@
 using CEvent;
-using Foundation;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// A buff icon whose press-and-hold tooltip refreshes once a second while held.
@@ -42,11 +40,11 @@ public class CrossCityWarBuffItem : UI.ItemBase, IZUpdate
 	{
 		if (state)
 		{
-			GameDataMgr.propData.curtipsType = TIPS_TYPE.TP_Info;
-			GameDataMgr.propData.tipsStr = unit.cfg.name;
-			GameDataMgr.propData.tipsInfoStr = unit.GetTips();
-			GameDataMgr.propData.curtipsPos = tipsPosition.transform.position;
-			FaceCenter.OpenPropTipsFace();
+			ALDAREX.GameDataMgr.propData.curtipsType = TIPS_TYPE.TP_Info;
+			ALDAREX.GameDataMgr.propData.tipsStr = unit.cfg.name;
+			ALDAREX.GameDataMgr.propData.tipsInfoStr = unit.GetTips();
+			ALDAREX.GameDataMgr.propData.curtipsPos = tipsPosition.transform.position;
+			ALDAREX.FaceCenter.OpenPropTipsFace();
 			// Buffs that are not count-based are per-frame updated, presumably for text that
 			// changes over time, so the tooltip text is rebuilt each second.
 			if (!unit.isCountType)
@@ -59,7 +57,7 @@ public class CrossCityWarBuffItem : UI.ItemBase, IZUpdate
 		{
 			// Removing from the update list on release stops the refresh after the tip closes.
 			AllUpdate.RemoveUpdate(this);
-			FaceCenter.ClosePropTipsFace();
+			ALDAREX.FaceCenter.ClosePropTipsFace();
 		}
 	}
 
@@ -93,7 +91,7 @@ public class CrossCityWarBuffItem : UI.ItemBase, IZUpdate
 		if (time > 1f)
 		{
 			time = 0f;
-			GameDataMgr.propData.tipsInfoStr = unit.GetTips();
+			ALDAREX.GameDataMgr.propData.tipsInfoStr = unit.GetTips();
 			ZEventCenter.DispatchEvent(new ZEvent("EV_PROP_TIPS_UPDATE"));
 		}
 	}

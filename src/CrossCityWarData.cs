@@ -2,7 +2,6 @@ using Ixlarel.JSObjectPool;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
 using ZMG;
 using CEvent;
 
@@ -199,7 +198,7 @@ public class CrossCityWarData : IZUpdate
     /// <returns></returns>
     public List<HeroUnit> GetEmbattleHeroList(int cityID, HERO_COUNTRY curCountry)
     {
-        var tempHeroList = GameDataMgr.heroData.GetHeroList(curCountry);
+        var tempHeroList = ALDAREX.GameDataMgr.heroData.GetHeroList(curCountry);
         BigMapCityUnit selectBm = mapCityDic[cityID];
         if (selectBm.isSelfCity)
         {
@@ -297,7 +296,7 @@ public class CrossCityWarData : IZUpdate
         }
         isUpdateHeroData = false;
         ResetPlayerHeroGroupsData(ourPlayerData);
-        var tempHeroUnit = GameDataMgr.heroData.GetHeroList(0, false, false);
+        var tempHeroUnit = ALDAREX.GameDataMgr.heroData.GetHeroList(0, false, false);
         tempHeroUnit.Sort(HeroSort);
         int tempIndex = 0;
         for (int i = 0; i < tempHeroUnit.Count; i++)
@@ -340,7 +339,7 @@ public class CrossCityWarData : IZUpdate
     /// </summary>
     public bool CrossRedPoint()
     {
-        if (!GameDataMgr.functionData.IsOpenFunction(110))
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction(110))
         {
             return false;
         }
@@ -419,17 +418,17 @@ public class CrossCityWarData : IZUpdate
     /// </summary>
     public void UpdateOurPlayer()
     {
-        ourPlayerData.roleId = GameDataMgr.playerData.ID;
-        ourPlayerData.name = GameDataMgr.playerData.Name;
-        ourPlayerData.unionId = GameDataMgr.playerData.UnionID;
-        ourPlayerData.unionName = GameDataMgr.playerData.UnionName;
-        ourPlayerData.icon = GameDataMgr.playerData.Icon;
-        ourPlayerData.lv = GameDataMgr.playerData.Level;
-        ourPlayerData.vipLv = GameDataMgr.playerData.VipLevel;
-        ourPlayerData.exp = GameDataMgr.playerData.Exp;
-        ourPlayerData.serviceId = GameDataMgr.loginData.CurrentServerUnit.server_id;
-        ourPlayerData.serviceName = GameDataMgr.loginData.CurrentServerUnit.name;
-        ourPlayerData.fightOfficeType = (uint)GameDataMgr.playerData.Office;
+        ourPlayerData.roleId = ALDAREX.GameDataMgr.playerData.ID;
+        ourPlayerData.name = ALDAREX.GameDataMgr.playerData.Name;
+        ourPlayerData.unionId = ALDAREX.GameDataMgr.playerData.UnionID;
+        ourPlayerData.unionName = ALDAREX.GameDataMgr.playerData.UnionName;
+        ourPlayerData.icon = ALDAREX.GameDataMgr.playerData.Icon;
+        ourPlayerData.lv = ALDAREX.GameDataMgr.playerData.Level;
+        ourPlayerData.vipLv = ALDAREX.GameDataMgr.playerData.VipLevel;
+        ourPlayerData.exp = ALDAREX.GameDataMgr.playerData.Exp;
+        ourPlayerData.serviceId = ALDAREX.GameDataMgr.loginData.CurrentServerUnit.server_id;
+        ourPlayerData.serviceName = ALDAREX.GameDataMgr.loginData.CurrentServerUnit.name;
+        ourPlayerData.fightOfficeType = (uint)ALDAREX.GameDataMgr.playerData.Office;
     }
 
     /// <summary>
@@ -519,7 +518,7 @@ public class CrossCityWarData : IZUpdate
                                 typeList.Add(item.soulJade[j].type);
                             }
                         };
-                        hallowsRewardUnit.type = GameDataMgr.hallowsData.GetHallowsType(typeList);
+                        hallowsRewardUnit.type = ALDAREX.GameDataMgr.hallowsData.GetHallowsType(typeList);
                         var hallowsUnit = new HallowsUnit();
                         hallowsUnit.hallowsRewardUnit = hallowsRewardUnit;
                         hallowsUnit.hallowsID = hallowsRewardUnit.hallowsID;
@@ -531,10 +530,10 @@ public class CrossCityWarData : IZUpdate
                                 type = item.soulJade[j].type,
                                 initValue = item.soulJade[j].initValue,
                             };
-                            GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJadeUnit);
+                            ALDAREX.GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJadeUnit);
                             hallowsUnit.soulJadeUnitList.Add(soulJadeUnit);
                         }
-                        GameDataMgr.hallowsData.CalImageNameDes(hallowsRewardUnit, hallowsUnit);
+                        ALDAREX.GameDataMgr.hallowsData.CalImageNameDes(hallowsRewardUnit, hallowsUnit);
                         tempAIHeroInfo.heroUnit.AssinHallowsData(hallowsUnit, hallowsUnit.hallowsRewardUnit.EquipType);
                     }
                 }
@@ -624,10 +623,10 @@ public class CrossCityWarData : IZUpdate
                 aisPlayerHeroInfo.fighting.team = (uint)(cityUnit.heroMapArr[i].location - 1) / 4 + 1;
                 aisPlayerHeroInfo.fighting.power = cityUnit.heroMapArr[i].power;
                 aisPlayerHeroInfo.fighting.godStarLv = cityUnit.heroMapArr[i].godStarLv;
-                if (payer.roleId == GameDataMgr.playerData.ID)
+                if (payer.roleId == ALDAREX.GameDataMgr.playerData.ID)
                 {
-                    aisPlayerHeroInfo.UpdateHeroInfo(aisPlayerHeroInfo.fighting.heroID, GameDataMgr.heroData.GetHeroUnit((uint)aisPlayerHeroInfo.fighting.heroID), aisPlayerHeroInfo.fighting);
-                    aisPlayerHeroInfo.UpdateHeroInfo(aisPlayerHeroInfo.fighting.heroID, GameDataMgr.heroData.GetHeroUnit((uint)aisPlayerHeroInfo.fighting.heroID), aisPlayerHeroInfo.fighting);
+                    aisPlayerHeroInfo.UpdateHeroInfo(aisPlayerHeroInfo.fighting.heroID, ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)aisPlayerHeroInfo.fighting.heroID), aisPlayerHeroInfo.fighting);
+                    aisPlayerHeroInfo.UpdateHeroInfo(aisPlayerHeroInfo.fighting.heroID, ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)aisPlayerHeroInfo.fighting.heroID), aisPlayerHeroInfo.fighting);
                 }
                 else
                 {
@@ -909,7 +908,7 @@ public class CrossCityWarData : IZUpdate
                 {
                     if (tempHero[i].IsRequestInfoed == false)
                     {
-                        GameDataMgr.heroData.GetHeroUnitSer(tempHero[i].id);
+                        ALDAREX.GameDataMgr.heroData.GetHeroUnitSer(tempHero[i].id);
                         EDebug.Log(EString.EFormat("跨服夺城获取武将信息，武将ID：{0},武将名字{1}",tempHero[i].id, tempHero[i].name));
                         return;
                     }

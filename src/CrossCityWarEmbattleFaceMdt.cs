@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UI;
+using ZMG;
 
 public class CrossCityWarEmbattleFaceMdt : MediatorBase<CrossCityWarEmbattleFaceView>, IZUpdate
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CEvent;
-using ALDAREX;
 using UnityEngine;
 using UI;
 
@@ -90,7 +89,7 @@ public class CrossCityWarFaceMdt : MediatorBase<CrossCityWarFaceView>, IZUpdate
             data.RemoveUpdateHeroData();
         }
         BehaviourUtil.StopCoroutine(delayID);
-        FaceCenter.CloseChatSmallFace();
+        ALDAREX.FaceCenter.CloseChatSmallFace();
     }
 
     public override void OnOpen()
@@ -124,7 +123,7 @@ public class CrossCityWarFaceMdt : MediatorBase<CrossCityWarFaceView>, IZUpdate
         // above its own panels.
         delayID = BehaviourUtil.DelayCall(Time.deltaTime, () =>
             {
-                FaceCenter.OpenChatSmallFace(ChatSmallPanelType.CrossCity,false, view.panel.depth + needPanelNum + 1);
+                ALDAREX.FaceCenter.OpenChatSmallFace(ChatSmallPanelType.CrossCity,false, view.panel.depth + needPanelNum + 1);
             });
     }
 
@@ -268,27 +267,27 @@ public class CrossCityWarFaceMdt : MediatorBase<CrossCityWarFaceView>, IZUpdate
 
     void OnMailClick(GameObject go)
     {
-        FaceCenter.OpenYouJian();
+        ALDAREX.FaceCenter.OpenYouJian();
     }
 
     void OnRankClick(GameObject go)
     {
-        FaceCenter.OpenCrossCityWarRankFace();
+        ALDAREX.FaceCenter.OpenCrossCityWarRankFace();
     }
 
     void OnExchangeClick(GameObject go)
     {
-        FaceCenter.OpenShopFace(new object[] { 12 });
+        ALDAREX.FaceCenter.OpenShopFace(new object[] { 12 });
     }
 
     void OnExplainClick(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(40912), JSUtil.FormatUIString(40913));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(40912), JSUtil.FormatUIString(40913));
     }
 
     void OnBackClick(GameObject go)
     {
-        FaceCenter.CloseCrossCityWarFace();
+        ALDAREX.FaceCenter.CloseCrossCityWarFace();
     }
 
     void UpdateFace(CEvent.ZEvent e)
@@ -311,18 +310,18 @@ public class CrossCityWarFaceMdt : MediatorBase<CrossCityWarFaceView>, IZUpdate
             delayID = BehaviourUtil.DelayCall(0.1f, () =>
             {
                 data.curCityUnit = data.mapCityDic[data.openCityID];
-                FaceCenter.OpenCrossCityWarInfoFace();
+                ALDAREX.FaceCenter.OpenCrossCityWarInfoFace();
             });
         }
     }
 
     void UpdateEmailReadPoint(CEvent.ZEvent go)
     {
-        if (GameDataMgr.youJianData.setWeiDuShuLiang() > 0)
+        if (ALDAREX.GameDataMgr.youJianData.setWeiDuShuLiang() > 0)
         {
             view.EmailReadPoint_go.SetActive(true);
             // Counts above 99 are shown as "99+" so the badge text stays short.
-            view.EmailReadPoint_txt.text = GameDataMgr.youJianData.weiDuShuLiang > 99? "99+" : GameDataMgr.youJianData.weiDuShuLiang.ToString();
+            view.EmailReadPoint_txt.text = ALDAREX.GameDataMgr.youJianData.weiDuShuLiang > 99? "99+" : ALDAREX.GameDataMgr.youJianData.weiDuShuLiang.ToString();
             data.SetSelfCityList();
             if (data.selfCityList.Count>0 && go != null)
             {
@@ -426,7 +425,7 @@ public class CrossCityWarFaceMdt : MediatorBase<CrossCityWarFaceView>, IZUpdate
     void UpdataHaremHero(CEvent.ZEvent e)
     {
         // Below the unlock level, no boss models or icons are built or refreshed.
-        if (GameDataMgr.playerData.Level < haremData.openCrossBeauty)
+        if (ALDAREX.GameDataMgr.playerData.Level < haremData.openCrossBeauty)
         {
             return;
         }
@@ -538,7 +537,7 @@ public class CrossCityWarFaceMdt : MediatorBase<CrossCityWarFaceView>, IZUpdate
         {
             delayID = BehaviourUtil.DelayCall(0.1f, () =>
                 {
-                    FaceCenter.OpenHaremSnatchBeautyFace();
+                    ALDAREX.FaceCenter.OpenHaremSnatchBeautyFace();
                     haremData.isOpenBeautySan = false;
                 });
         }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using ZMG;
 
 /// <summary>
 /// 攻占城市

@@ -1,6 +1,5 @@
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// One hero slot on the fighting layout; its icon can be pressed and dragged to another slot.
@@ -152,24 +151,24 @@ public class CrossCityWarHeroItem : UI.ItemBase
 	public void OnIconClick(GameObject go, bool state)
 	{
 		// Every press or release clears the saved previous slot index.
-		GameDataMgr.crossCityWarData.beforeHeroItemIndex = -1;
+		ALDAREX.GameDataMgr.crossCityWarData.beforeHeroItemIndex = -1;
 		if (state)
 		{
 			// Only one icon can be dragged at once; a press while another drag is active is
 			// ignored.
-			if (GameDataMgr.crossCityWarData.curHeroItem == null)
+			if (ALDAREX.GameDataMgr.crossCityWarData.curHeroItem == null)
 			{
-				GameDataMgr.crossCityWarData.isIconDraging = true;
-				GameDataMgr.crossCityWarData.curHeroItem = this;
+				ALDAREX.GameDataMgr.crossCityWarData.isIconDraging = true;
+				ALDAREX.GameDataMgr.crossCityWarData.curHeroItem = this;
 				SetDepth(100);
 			}
 		}
-		else if (GameDataMgr.crossCityWarData.curHeroItem != null)
+		else if (ALDAREX.GameDataMgr.crossCityWarData.curHeroItem != null)
 		{
 			// On release the dragged icon, which may not be this one, goes back to its slot.
-			GameDataMgr.crossCityWarData.curHeroItem.ResetPosition();
-			GameDataMgr.crossCityWarData.curHeroItem = null;
-			GameDataMgr.crossCityWarData.isIconDraging = false;
+			ALDAREX.GameDataMgr.crossCityWarData.curHeroItem.ResetPosition();
+			ALDAREX.GameDataMgr.crossCityWarData.curHeroItem = null;
+			ALDAREX.GameDataMgr.crossCityWarData.isIconDraging = false;
 		}
 	}
 

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 public class CrossCityWarInfoFaceMdt : UI.MediatorBase<CrossCityWarInfoFaceView>, IZUpdate
 {
@@ -41,7 +40,7 @@ public class CrossCityWarInfoFaceMdt : UI.MediatorBase<CrossCityWarInfoFaceView>
 
 	public override void OnInit()
 	{
-		this.data = GameDataMgr.crossCityWarData;
+		this.data = ALDAREX.GameDataMgr.crossCityWarData;
 		UIEventListener.Get(this.view.Capture_sp.gameObject).onClick = new Action<GameObject>(this.OnCaptureClick);
 		UIEventListener.Get(this.view.FightAdjustment_go).onClick = new Action<GameObject>(this.OnFightAdjustmentClick);
 		UIEventListener.Get(this.view.GiveUp_txt.gameObject).onClick = new Action<GameObject>(this.GiveUpCity);
@@ -57,8 +56,8 @@ public class CrossCityWarInfoFaceMdt : UI.MediatorBase<CrossCityWarInfoFaceView>
 
 	public void ExtraEarning(string earnStr)
 	{
-		GameDataMgr.commonData.curBoxReward.btnStr = JSUtil.FormatUIString(23, new object[0]);
-		GameDataMgr.commonData.curBoxReward.downTipsStr = JSUtil.FormatUIString(42016, new object[0]);
+		ALDAREX.GameDataMgr.commonData.curBoxReward.btnStr = JSUtil.FormatUIString(23, new object[0]);
+		ALDAREX.GameDataMgr.commonData.curBoxReward.downTipsStr = JSUtil.FormatUIString(42016, new object[0]);
 		// The reward string is read as flat pairs of (item id, count). For example, 5 ints make 2
 		// items, and the odd last value is ignored.
 		int[] article_Int = JSUtil.GetArticle_Int(earnStr);
@@ -67,9 +66,9 @@ public class CrossCityWarInfoFaceMdt : UI.MediatorBase<CrossCityWarInfoFaceView>
 		for (int i = 0; i < num; i++)
 		{
 			Items items = new Items((uint)article_Int[i * 2], (uint)article_Int[i * 2 + 1]);
-			GameDataMgr.commonData.curBoxReward.propItems.Add(items);
+			ALDAREX.GameDataMgr.commonData.curBoxReward.propItems.Add(items);
 		}
-		FaceCenter.OpenCommonBoxRewardsFace();
+		ALDAREX.FaceCenter.OpenCommonBoxRewardsFace();
 	}
 
 	public void ExtraEarning01(GameObject go)
@@ -92,7 +91,7 @@ public class CrossCityWarInfoFaceMdt : UI.MediatorBase<CrossCityWarInfoFaceView>
 
 	private void AdjustmentTime(GameObject go)
 	{
-		if (GameDataMgr.playerData.IsGoldFulfil((uint)this.data.curCityUnit.AdjustCost))
+		if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)this.data.curCityUnit.AdjustCost))
 		{
 			// Asks for the next extend level. UpdateFace disables this button once extendType
 			// reaches 3, so the request only goes out from levels below that.
@@ -102,12 +101,12 @@ public class CrossCityWarInfoFaceMdt : UI.MediatorBase<CrossCityWarInfoFaceView>
 
 	private void OnFightAdjustmentClick(GameObject go)
 	{
-		FaceCenter.OpenCrossCityWarEmbattleFace();
+		ALDAREX.FaceCenter.OpenCrossCityWarEmbattleFace();
 	}
 
 	private void OnCloseClick(GameObject go)
 	{
-		FaceCenter.CloseCrossCityWarInfoFace();
+		ALDAREX.FaceCenter.CloseCrossCityWarInfoFace();
 	}
 
 	private void OnCaptureClick(GameObject go)
@@ -142,12 +141,12 @@ public class CrossCityWarInfoFaceMdt : UI.MediatorBase<CrossCityWarInfoFaceView>
 			});
 			return;
 		}
-		FaceCenter.OpenCrossCityWarFightingFace();
+		ALDAREX.FaceCenter.OpenCrossCityWarFightingFace();
 	}
 
 	private void GiveUpCity(GameObject go)
 	{
-		FaceCenter.OpenDialogFace(JSUtil.FormatUIString(40959, new object[0]), DialogType.Sure_Cancel, new Action[]
+		ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(40959, new object[0]), DialogType.Sure_Cancel, new Action[]
 		{
 			delegate
 			{
@@ -168,7 +167,7 @@ public class CrossCityWarInfoFaceMdt : UI.MediatorBase<CrossCityWarInfoFaceView>
 			});
 			return;
 		}
-		FaceCenter.OpenDialogFace(JSUtil.FormatUIString(42029, new object[]
+		ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(42029, new object[]
 		{
 			this.data.extraRobTimesCostArr[this.data.extraRobTimes]
 		}), DialogType.Cancel_Sure, new Action[]
@@ -181,7 +180,7 @@ public class CrossCityWarInfoFaceMdt : UI.MediatorBase<CrossCityWarInfoFaceView>
 	{
 		// Reads the price again when the player confirms, using extraRobTimes at that moment
 		// rather than at the time the dialog opened.
-		if (GameDataMgr.playerData.IsGoldFulfil((uint)this.data.extraRobTimesCostArr[this.data.extraRobTimes]))
+		if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)this.data.extraRobTimesCostArr[this.data.extraRobTimes]))
 		{
 			MsgCrossCityWar.Instance.ReqCrossCityWarCityBuyRobTime(this.data.curCityUnit.cityID);
 		}
@@ -198,12 +197,12 @@ public class CrossCityWarInfoFaceMdt : UI.MediatorBase<CrossCityWarInfoFaceView>
 			return;
 		}
 		// When the VIP check passes, the fog is offered at price 0 with its own message text.
-		if (GameDataMgr.vipData.GetKuaFuChengChiBool())
+		if (ALDAREX.GameDataMgr.vipData.GetKuaFuChengChiBool())
 		{
 			// The price is kept in a field so that OnBuyFog checks gold against the same amount
 			// the dialog showed.
 			this.fogprice = 0;
-			FaceCenter.OpenDialogFace(JSUtil.FormatUIString(42068, new object[]
+			ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(42068, new object[]
 			{
 				this.fogprice
 			}), DialogType.Cancel_Sure, new Action[]
@@ -213,7 +212,7 @@ public class CrossCityWarInfoFaceMdt : UI.MediatorBase<CrossCityWarInfoFaceView>
 			return;
 		}
 		this.fogprice = this.data.curCityUnit.cfg.fogprice;
-		FaceCenter.OpenDialogFace(JSUtil.FormatUIString(42027, new object[]
+		ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(42027, new object[]
 		{
 			this.fogprice
 		}), DialogType.Cancel_Sure, new Action[]
@@ -224,7 +223,7 @@ public class CrossCityWarInfoFaceMdt : UI.MediatorBase<CrossCityWarInfoFaceView>
 
 	private void OnBuyFog()
 	{
-		if (GameDataMgr.playerData.IsGoldFulfil((uint)this.fogprice))
+		if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)this.fogprice))
 		{
 			MsgCrossCityWar.Instance.ReqCrossCityWarCityBuyFog(this.data.curCityUnit.cityID);
 		}
@@ -345,7 +344,7 @@ public class CrossCityWarInfoFaceMdt : UI.MediatorBase<CrossCityWarInfoFaceView>
 		this.view.OutputFlowersIcon_sp.gameObject.SetActive(this.data.curCityUnit.flowerOutputHours > 0);
 		// The beauty marker needs all of these: a city not owned by the player, an occupied city,
 		// a probability above 0, isGetBeauty equal to 0, and function 131 open.
-		this.view.Beatuy_go.SetActive(!this.data.curCityUnit.isSelfCity && null != this.crossCityBeauty && this.crossCityBeauty.obtainProbability > 0f && this.data.curCityUnit.roleID > 0 && this.data.isGetBeauty == 0 && GameDataMgr.mainUIFunctionData.IsOpeningOfFuntion(131));
+		this.view.Beatuy_go.SetActive(!this.data.curCityUnit.isSelfCity && null != this.crossCityBeauty && this.crossCityBeauty.obtainProbability > 0f && this.data.curCityUnit.roleID > 0 && this.data.isGetBeauty == 0 && ALDAREX.GameDataMgr.mainUIFunctionData.IsOpeningOfFuntion(131));
 		this.view.Capture_sp.color = ((this.data.shieldState == 1 && this.data.curCityUnit.roleID > 0) ? Color.black : Color.white);
 		this.view.Label_protectionTime_txt.gameObject.SetActive(this.data.shieldState == 1 && this.data.curCityUnit.roleID > 0 && !this.data.curCityUnit.isSelfCity);
 		this.view.Label_protectionTime_txt.text = JSUtil.FormatUIString(500234, new object[]

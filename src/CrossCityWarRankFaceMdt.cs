@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
 
 public class CrossCityWarRankFaceMdt : UI.MediatorBase<CrossCityWarRankFaceView>
 {
@@ -40,7 +39,7 @@ public class CrossCityWarRankFaceMdt : UI.MediatorBase<CrossCityWarRankFaceView>
 
 	public override void OnInit()
 	{
-		this.data = GameDataMgr.crossCityWarData;
+		this.data = ALDAREX.GameDataMgr.crossCityWarData;
 		this.guildRankSv = this.view.GuildRank_pn.GetComponent<UIScrollView>();
 		this.rewardRankSv = this.view.RewardRank_pn.GetComponent<UIScrollView>();
 		UIEventListener.Get(this.view.Back_go).onClick = new Action<GameObject>(this.OnBackClick);
@@ -138,7 +137,7 @@ public class CrossCityWarRankFaceMdt : UI.MediatorBase<CrossCityWarRankFaceView>
 
 	public void OnBackClick(GameObject go)
 	{
-		FaceCenter.CloseCrossCityWarRankFace();
+		ALDAREX.FaceCenter.CloseCrossCityWarRankFace();
 	}
 
 	public void RefreshGuildRank(GameObject go, int wrapIndex, int realIndex)

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using ZMG;
 using CEvent;
 using Ixlarel.Asset;
-using ALDAREX;
-using ZMDO;
 using UI;
 
 public class CrossRankFaceMdt : MediatorBase<CrossRankFaceView>
@@ -80,7 +78,7 @@ public class CrossRankFaceMdt : MediatorBase<CrossRankFaceView>
     public override void OnInit()
     {
         JSUtil.SetAnchor(view.BigBG_go.GetComponent<UIWidget>(), 540, -540, -2, 2, go);
-        data = GameDataMgr.crossRankData;
+        data = ALDAREX.GameDataMgr.crossRankData;
 
         modelObjects = new GameObject[3];
 
@@ -161,7 +159,7 @@ public class CrossRankFaceMdt : MediatorBase<CrossRankFaceView>
     /// <param name="go"></param>
     void OnHelpClick(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(42023), JSUtil.FormatUIString(42024));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(42023), JSUtil.FormatUIString(42024));
     }
 
     /// <summary>
@@ -170,7 +168,7 @@ public class CrossRankFaceMdt : MediatorBase<CrossRankFaceView>
     /// <param name="go"></param>
     void OnBackClick(GameObject go)
     {
-        FaceCenter.CloseCrossRankFace();
+        ALDAREX.FaceCenter.CloseCrossRankFace();
     }
 
     /// <summary>
@@ -249,12 +247,12 @@ public class CrossRankFaceMdt : MediatorBase<CrossRankFaceView>
         // from the compare button.
         if (data.checkType == 1)
         {
-            FaceCenter.OpenTeamFace(roleId, false);
+            ALDAREX.FaceCenter.OpenTeamFace(roleId, false);
         }
         else if (data.checkType == 2)
         {
-            GameDataMgr.playerData.PlayerInformation = 2;
-            FaceCenter.OpenDialogFace(
+            ALDAREX.GameDataMgr.playerData.PlayerInformation = 2;
+            ALDAREX.FaceCenter.OpenDialogFace(
                 JSUtil.FormatUIString(43077),
                 DialogType.None,
                 new System.Action[]
@@ -271,16 +269,16 @@ public class CrossRankFaceMdt : MediatorBase<CrossRankFaceView>
 
     void CompareType()
     {
-        LevelMgr.EnterCheckPoint
+        ALDAREX.LevelMgr.EnterCheckPoint
         (
-           GameDataMgr.levelData.GetRandomIdByList(GameDataMgr.levelData.GetCheckpointCfgListByBigType(20))
+           ALDAREX.GameDataMgr.levelData.GetRandomIdByList(ALDAREX.GameDataMgr.levelData.GetCheckpointCfgListByBigType(20))
         );
     }
     void FifthCompareType()
     {
-        LevelMgr.EnterCheckPoint
+        ALDAREX.LevelMgr.EnterCheckPoint
         (
-           GameDataMgr.levelData.GetRandomIdByList(GameDataMgr.levelData.GetCheckpointCfgListByBigType(20)), "", COUNTRY.NONE, OFFICE_NAME.NONE, "", 0, 0, "", true
+           ALDAREX.GameDataMgr.levelData.GetRandomIdByList(ALDAREX.GameDataMgr.levelData.GetCheckpointCfgListByBigType(20)), "", COUNTRY.NONE, OFFICE_NAME.NONE, "", 0, 0, "", true
         );
     }
 
@@ -343,7 +341,7 @@ public class CrossRankFaceMdt : MediatorBase<CrossRankFaceView>
             view.MyCroosRank_txt.text = JSUtil.FormatUIString(42018, JSUtil.FormatUIString(145));
         }
 
-        view.MyPowerNum_txt.text = JSUtil.FormatUIString(42019, GameDataMgr.playerData.Power);
+        view.MyPowerNum_txt.text = JSUtil.FormatUIString(42019, ALDAREX.GameDataMgr.playerData.Power);
 
         if (data.rankArr.Length != 0)
         {
@@ -384,7 +382,7 @@ public class CrossRankFaceMdt : MediatorBase<CrossRankFaceView>
                         190,
                         JSUtil.FormatVector3ByStr(hCfg.offsetRob, ','),
                         Vector3.zero,
-                        view.CrossRankFirsFBX_go, GameDataMgr.heroData.IsHaveHero((uint)hCfg.id));
+                        view.CrossRankFirsFBX_go, ALDAREX.GameDataMgr.heroData.IsHaveHero((uint)hCfg.id));
         }
         else
         {
@@ -401,7 +399,7 @@ public class CrossRankFaceMdt : MediatorBase<CrossRankFaceView>
                        190,
                        JSUtil.FormatVector3ByStr(hCfg.offsetRob, ','),
                        Vector3.zero,
-                       view.CrossRankSecondFBX_go, GameDataMgr.heroData.IsHaveHero((uint)hCfg.id));
+                       view.CrossRankSecondFBX_go, ALDAREX.GameDataMgr.heroData.IsHaveHero((uint)hCfg.id));
         }
         else
         {
@@ -418,7 +416,7 @@ public class CrossRankFaceMdt : MediatorBase<CrossRankFaceView>
                        190,
                        JSUtil.FormatVector3ByStr(hCfg.offsetRob, ','),
                        Vector3.zero,
-                       view.CrossRankThirdFBX_go, GameDataMgr.heroData.IsHaveHero((uint)hCfg.id));
+                       view.CrossRankThirdFBX_go, ALDAREX.GameDataMgr.heroData.IsHaveHero((uint)hCfg.id));
         }
         else
         {

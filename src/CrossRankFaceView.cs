@@ -1,9 +1,7 @@
 using UnityEngine;
 using UI;
 using CEvent;
-using Bleach;
 using Ixlarel.Asset;
-using ZG;
 
 
 /// <summary>

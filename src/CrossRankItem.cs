@@ -1,8 +1,5 @@
 using UnityEngine;
 using UI;
-using ZG;
-using ZGJS;
-using ALDAREX;
 using ZMG;
 using CEvent;
 
@@ -72,7 +69,7 @@ public class CrossRankItem : ItemBase
     {
         // curRank is shared with the mediator; the event makes the face re-resolve rankUnit and
         // redraw the rows, so the clicked row gets the highlight background.
-        GameDataMgr.crossRankData.curRank = (int)rankUnit.rank;
+        ALDAREX.GameDataMgr.crossRankData.curRank = (int)rankUnit.rank;
         ZEventCenter.DispatchEvent(new ZEvent("EV_CROSSRANK_UPDATE"));
     }
 
@@ -80,25 +77,25 @@ public class CrossRankItem : ItemBase
     {
         // A player cannot compare against themselves; the check button instead opens their own
         // team with id 0.
-        if(rankUnit.roleID == GameDataMgr.playerData.ID)
+        if(rankUnit.roleID == ALDAREX.GameDataMgr.playerData.ID)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.INFORMATION, 0, JSUtil.FormatUIString(42056));
             return;
         }
         // checkType must be set before the request so RoleInfoBack, run on the reply, opens the
         // compare dialog rather than the team view.
-        GameDataMgr.crossRankData.checkType = 2;
+        ALDAREX.GameDataMgr.crossRankData.checkType = 2;
         MsgHero.Instance.ReqCrossRankRoleInfo(rankUnit.roleID);
     }
 
     private void OnCheckClick(GameObject go)
     {
-        if (rankUnit.roleID == GameDataMgr.playerData.ID)
+        if (rankUnit.roleID == ALDAREX.GameDataMgr.playerData.ID)
         {
-            FaceCenter.OpenTeamFace(0, false);
+            ALDAREX.FaceCenter.OpenTeamFace(0, false);
             return;
         }
-        GameDataMgr.crossRankData.checkType = 1;
+        ALDAREX.GameDataMgr.crossRankData.checkType = 1;
         MsgHero.Instance.ReqCrossRankRoleInfo(rankUnit.roleID);
     }
 
@@ -107,7 +104,7 @@ public class CrossRankItem : ItemBase
         rankUnit = _unit;
         // The selected row is marked by comparing its rank with the shared curRank, so after a row
         // click every visible row is redrawn to move the highlight.
-        if (rankUnit.rank == GameDataMgr.crossRankData.curRank)
+        if (rankUnit.rank == ALDAREX.GameDataMgr.crossRankData.curRank)
         {
             BG_sp.spriteName = "paimingbg2";
         }
@@ -132,7 +129,7 @@ public class CrossRankItem : ItemBase
         vip_sp.spriteName = "vip" + _unit.vipLv;
         // The player's own row gets a different button sprite and label, matching OnCheckClick
         // opening their own team.
-        Check_sp.spriteName = rankUnit.roleID == GameDataMgr.playerData.ID ? "dalvanniu" : "tongyonganniuhuang";
-        Check_txt.text = rankUnit.roleID == GameDataMgr.playerData.ID ? JSUtil.FormatUIString(42053) : JSUtil.FormatUIString(4003);
+        Check_sp.spriteName = rankUnit.roleID == ALDAREX.GameDataMgr.playerData.ID ? "dalvanniu" : "tongyonganniuhuang";
+        Check_txt.text = rankUnit.roleID == ALDAREX.GameDataMgr.playerData.ID ? JSUtil.FormatUIString(42053) : JSUtil.FormatUIString(4003);
     }
 }

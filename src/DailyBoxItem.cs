@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// One chest slot in the daily task panel; a panel wrapper over an existing child object, not a
@@ -51,10 +50,10 @@ public class DailyBoxItem : UI.PanelBase
         // its contents come from the special box config for that unit's id.
         cfg = CfgMgr.Instance.GetDailytreasureCfg(id);
         Lable_BoxInfo.text = EString.EFormat("{0}", JSUtil.FormatUIString(2105, cfg.activeness));
-        boxUnit = GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)cfg.treasureID);
+        boxUnit = ALDAREX.GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)cfg.treasureID);
         boxcfg = CfgMgr.Instance.GetSpecialBoxCfg((int)boxUnit.id);
         // The threshold is inclusive: activity equal to cfg.activeness already lights the chest.
-        if(GameDataMgr.playerData.Activeness >= cfg.activeness)
+        if(ALDAREX.GameDataMgr.playerData.Activeness >= cfg.activeness)
         {
             PS_Box.gameObject.SetActive(true);
             SetLabelLiang(Lable_BoxInfo);
@@ -79,7 +78,7 @@ public class DailyBoxItem : UI.PanelBase
 
         // The hint shows only for a chest that is reachable and still unopened, the same test
         // OpenBox uses to send the request.
-        Notify.SetShowState(GameDataMgr.playerData.Activeness >= cfg.activeness && boxUnit.count == 0);
+        Notify.SetShowState(ALDAREX.GameDataMgr.playerData.Activeness >= cfg.activeness && boxUnit.count == 0);
     }
 
     void SetLabelLiang(UILabel label)
@@ -95,19 +94,19 @@ public class DailyBoxItem : UI.PanelBase
     {
         // This branch and the next exclude each other, and an opened chest (count nonzero) does
         // nothing on click.
-        if (GameDataMgr.playerData.Activeness >= cfg.activeness && boxUnit.count == 0)
+        if (ALDAREX.GameDataMgr.playerData.Activeness >= cfg.activeness && boxUnit.count == 0)
         {
-            GameDataMgr.heroData.CacheBeforHeroList();
+            ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
             MsgTask.Instance.ReqOpenBox((uint)cfg.id);
             // The listener is added on every qualifying click and removed when the reply arrives,
             // so each reply serves one request.
             CEvent.ZEventCenter.AddEventListener("TASK_OPENBOX", OpenBoxBack);
         }
-        if(GameDataMgr.playerData.Activeness < cfg.activeness && boxUnit.count == 0)
+        if(ALDAREX.GameDataMgr.playerData.Activeness < cfg.activeness && boxUnit.count == 0)
         {
             // A locked chest previews its rewards with a progress text such as "<prefix>30/60".
-            string tpstr = EString.EFormat("{0}{1}/{2}", JSUtil.FormatUIString(2111), GameDataMgr.playerData.Activeness, cfg.activeness);
-            FaceCenter.OpenBoxRewardsFace((uint)boxcfg.id, tpstr);
+            string tpstr = EString.EFormat("{0}{1}/{2}", JSUtil.FormatUIString(2111), ALDAREX.GameDataMgr.playerData.Activeness, cfg.activeness);
+            ALDAREX.FaceCenter.OpenBoxRewardsFace((uint)boxcfg.id, tpstr);
         }
     }
     /// <summary>
@@ -119,28 +118,28 @@ public class DailyBoxItem : UI.PanelBase
         CEvent.ZEventCenter.RemoveEventListener("TASK_OPENBOX", OpenBoxBack);
         // The list is cleared first so rewards from an earlier grant do not show up again in the
         // rewards window.
-        GameDataMgr.propData.ClearRewardsList();
+        ALDAREX.GameDataMgr.propData.ClearRewardsList();
         if(boxcfg.itemID_1!=0)
         {
             PropUnit p = new PropUnit();
             p.id = (uint)boxcfg.itemID_1;
             p.num = (uint)boxcfg.itemNum_1;
-            GameDataMgr.propData.AddRewardsList(p);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(p);
         }
         if (boxcfg.itemID_2 != 0)
         {
             PropUnit p = new PropUnit();
             p.id = (uint)boxcfg.itemID_2;
             p.num = (uint)boxcfg.itemNum_2;
-            GameDataMgr.propData.AddRewardsList(p);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(p);
         }
         if (boxcfg.itemID_3 != 0)
         {
             PropUnit p = new PropUnit();
             p.id = (uint)boxcfg.itemID_3;
             p.num = (uint)boxcfg.itemNum_3;
-            GameDataMgr.propData.AddRewardsList(p);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(p);
         }
-        FaceCenter.OpenRewardsFace();
+        ALDAREX.FaceCenter.OpenRewardsFace();
     }
 }

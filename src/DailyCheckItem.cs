@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UI;
 using UnityEngine;
 using DRARIRO;
-using ALDAREX;
 using CEvent;
 
 /// <summary>
@@ -56,23 +55,23 @@ public class DailyCheckItem : ItemBase
     {
         ID = id;
 
-        int curIndex = GameDataMgr.levelData.DailyEndlessLevel;
+        int curIndex = ALDAREX.GameDataMgr.levelData.DailyEndlessLevel;
 
         // -1 marks the endless stage, whose checkpoint follows the current endless level.
         if (ID == -1)
         {
-            int checkPointId = GameDataMgr.levelData.GetCfgJointId(GameDataMgr.levelData.curChapterId
+            int checkPointId = ALDAREX.GameDataMgr.levelData.GetCfgJointId(ALDAREX.GameDataMgr.levelData.curChapterId
                 , curIndex == 101 ? 100 : (curIndex == 0 ? 1 : curIndex));
             curCfg = CfgMgr.Instance.GetEndlessCheckpointCfg(checkPointId);
-            _checkUnit = GameDataMgr.levelData.GetCheckPointUnit((uint)curCfg.checkpointid);
+            _checkUnit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)curCfg.checkpointid);
         }
         else
         {
-            _checkUnit = GameDataMgr.levelData.GetCheckPointUnit((uint)ID);
+            _checkUnit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)ID);
         }
 
         endless_level.gameObject.SetActive(false);
-        if (_checkUnit.cfg.need_role_level > GameDataMgr.playerData.Level)
+        if (_checkUnit.cfg.need_role_level > ALDAREX.GameDataMgr.playerData.Level)
         {
             _label_level.text = JSUtil.FormatUIString(3002, _checkUnit.cfg.need_role_level);
             _button_sweep.gameObject.SetActive(false);
@@ -91,14 +90,14 @@ public class DailyCheckItem : ItemBase
 
                     // Sweeping needs at least one endless level passed.
                     _button_sweep.gameObject.SetActive(curIndex > 1 && (uint)_checkUnit.state != 0);
-                    _button_enter.gameObject.SetActive(curIndex <= GameDataMgr.levelData.GetEndlessCheckMax(_checkUnit.cfg.bigType, _checkUnit.cfg.child_type)  && (uint)_checkUnit.state != 0);
+                    _button_enter.gameObject.SetActive(curIndex <= ALDAREX.GameDataMgr.levelData.GetEndlessCheckMax(_checkUnit.cfg.bigType, _checkUnit.cfg.child_type)  && (uint)_checkUnit.state != 0);
                 }
                 else
                 {
                     _label_level.text = "";
                     // Enter and sweep are never shown together for normal stages.
-                    _button_sweep.gameObject.SetActive(LevelMgr.IsSweepOpening(_checkUnit, false, false));
-                    _button_enter.gameObject.SetActive(!LevelMgr.IsSweepOpening(_checkUnit, false, false));
+                    _button_sweep.gameObject.SetActive(ALDAREX.LevelMgr.IsSweepOpening(_checkUnit, false, false));
+                    _button_enter.gameObject.SetActive(!ALDAREX.LevelMgr.IsSweepOpening(_checkUnit, false, false));
                 }
             }
             else
@@ -112,7 +111,7 @@ public class DailyCheckItem : ItemBase
 
     private void OnClickEnterBtn(GameObject go)
     {
-        GameDataMgr.levelData.curMapID = (uint)(ID == -1 ? curCfg.checkpointid : ID);
+        ALDAREX.GameDataMgr.levelData.curMapID = (uint)(ID == -1 ? curCfg.checkpointid : ID);
 
         FunctionFightType functionFightType = FunctionFightType.FFT_None;
         if(ID == -1)
@@ -120,12 +119,12 @@ public class DailyCheckItem : ItemBase
             // Endless runs carry their drop coefficient and buff into the fight.
             functionFightType = FunctionFightType.FFT_DailyEndless;
 
-            GameDataMgr.levelData.DailyEndlessDropCoefficient = curCfg.reward_k;
-            GameDataMgr.levelData.recordDailyEndlessBuff = curCfg.buff;
+            ALDAREX.GameDataMgr.levelData.DailyEndlessDropCoefficient = curCfg.reward_k;
+            ALDAREX.GameDataMgr.levelData.recordDailyEndlessBuff = curCfg.buff;
         }
 
-        if(GameDataMgr.levelData.curMapID > 0)
-            LevelMgr.EnterCheckPoint(GameDataMgr.levelData.curMapID, "", COUNTRY.NONE, OFFICE_NAME.NONE, "", 0, 0, "", false, functionFightType);
+        if(ALDAREX.GameDataMgr.levelData.curMapID > 0)
+            ALDAREX.LevelMgr.EnterCheckPoint(ALDAREX.GameDataMgr.levelData.curMapID, "", COUNTRY.NONE, OFFICE_NAME.NONE, "", 0, 0, "", false, functionFightType);
     }
 
     private void OnClickSweepBtn(GameObject go)
@@ -135,25 +134,25 @@ public class DailyCheckItem : ItemBase
             return;
         }
 
-        if(!LevelMgr.CanEnterCP_action(_checkUnit, 1, true))
+        if(!ALDAREX.LevelMgr.CanEnterCP_action(_checkUnit, 1, true))
         {
             return;
         }
 
         // Listener is removed in ResSweep; it stays if no reply arrives.
         ZEventCenter.AddEventListener("EV_CHPATER_SWEEP", ResSweep);
-        GameDataMgr.levelData.curMapID = (uint)(ID == -1 ? curCfg.checkpointid : ID);
+        ALDAREX.GameDataMgr.levelData.curMapID = (uint)(ID == -1 ? curCfg.checkpointid : ID);
         // Sweeps once per request.
-        MsgLevel.Instance.ReqChapterSweep(GameDataMgr.levelData.curMapID, 1, 1);
+        MsgLevel.Instance.ReqChapterSweep(ALDAREX.GameDataMgr.levelData.curMapID, 1, 1);
         //扫荡每次1次 可以扫荡n次
     }
 
     private void ResSweep(ZEvent ev)
     {
-        FaceCenter.CloseDailyDekaronInfoFace();
+        ALDAREX.FaceCenter.CloseDailyDekaronInfoFace();
         ZEventCenter.RemoveEventListener("EV_CHPATER_SWEEP", ResSweep);
         // Results are stored before the sweep screen that shows them is opened.
-        GameDataMgr.levelData.SweepDataList = (List<ResChapterFinishData>)ev.arg;
-        FaceCenter.OpenSceneSweepFace(_checkUnit, 1, 0, 0);
+        ALDAREX.GameDataMgr.levelData.SweepDataList = (List<ResChapterFinishData>)ev.arg;
+        ALDAREX.FaceCenter.OpenSceneSweepFace(_checkUnit, 1, 0, 0);
     }
 }

@@ -3,9 +3,7 @@ using Ixlarel.Asset;
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
-using ZBase.UnityPipeline;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Mediator for the daily challenge screen: one tab per unlocked chapter, its rewards, entries left
@@ -53,8 +51,8 @@ public class DailyDekaronFaceMdt : MediatorBase<DailyDekaronUIPanel>, IZUpdate
         UIEventListener.Get(view.Button_enter_go, 223).onClick = OnClickEnterBtn;
         UIEventListener.Get(view.Button_help_go).onClick = OnClickHelpBtn;
 
-        if(GameDataMgr.levelData.isInitEndlessLevelCfg == true)
-            GameDataMgr.levelData.InitEndlessData();
+        if(ALDAREX.GameDataMgr.levelData.isInitEndlessLevelCfg == true)
+            ALDAREX.GameDataMgr.levelData.InitEndlessData();
 
         //奖励列表
         for (int i = 0; i < view.Grid_gold_reward_grd.transform.childCount; i++)
@@ -76,13 +74,13 @@ public class DailyDekaronFaceMdt : MediatorBase<DailyDekaronUIPanel>, IZUpdate
         ZEventCenter.AddEventListener("ONCLICK_EVENT_TOGGLE", OnClickEventToggle);
         ZEventCenter.AddEventListener("EV_DAILY_PUSH_INFO", UpdatePanel);
 
-        List<ChapterUnit> daylist = GameDataMgr.levelData.GetDailyChapterList();
+        List<ChapterUnit> daylist = ALDAREX.GameDataMgr.levelData.GetDailyChapterList();
 
         for (int i = 0; i < daylist.Count; i++)
         {
             // Only chapters whose open level the player has reached get a tab, so togItemList can
             // be empty if none qualify.
-            if (daylist[i].cfg.openLevel <= GameDataMgr.playerData.Level)
+            if (daylist[i].cfg.openLevel <= ALDAREX.GameDataMgr.playerData.Level)
             {
                 GameObject goItem = GameObject_Instantiate.Instantiate(view.Button_item_go);
                 GameObject_Hierarchy.ChangeParent(goItem, view.Grid_fuben_grd.gameObject, true);
@@ -112,7 +110,7 @@ public class DailyDekaronFaceMdt : MediatorBase<DailyDekaronUIPanel>, IZUpdate
         {
             // Falls back to the chapter selected last time, since OnClickEventToggle stores
             // curChapterId.
-            var current = GameDataMgr.levelData.GetChapterUnit(GameDataMgr.levelData.curChapterId);
+            var current = ALDAREX.GameDataMgr.levelData.GetChapterUnit(ALDAREX.GameDataMgr.levelData.curChapterId);
             if (current != null)
             {
                 OpenPanelByType((FunctionType)current.cfg.type, childtype);
@@ -172,7 +170,7 @@ public class DailyDekaronFaceMdt : MediatorBase<DailyDekaronUIPanel>, IZUpdate
         // current server time.
         _aimSerTime = TimeMgr.serverTime + curActive.TimeCD;
 
-        view.Label_count_txt.text = EString.EFormat("{0}/{1}", curActive.surpCount, GameDataMgr.levelData.DAILY_MAX_ENTER_COUNT);
+        view.Label_count_txt.text = EString.EFormat("{0}/{1}", curActive.surpCount, ALDAREX.GameDataMgr.levelData.DAILY_MAX_ENTER_COUNT);
         view.Label_time_txt.text = "00:00:00";
         // Enter is usable only with no cooldown and at least one entry left.
         SetBtnColor(view.Button_enter_go, curActive.TimeCD <= 0 && curActive.surpCount != 0);
@@ -188,7 +186,7 @@ public class DailyDekaronFaceMdt : MediatorBase<DailyDekaronUIPanel>, IZUpdate
     //和服务器无关的UI规则
     private void UpdateStaticDataPanel()
     {
-        VipUnit vipUnit = GameDataMgr.vipData.GetVipUnit();
+        VipUnit vipUnit = ALDAREX.GameDataMgr.vipData.GetVipUnit();
         //vip加成没有开启
         if (vipUnit.cfg.dailyInstanceDropRate == 0)
         {
@@ -228,7 +226,7 @@ public class DailyDekaronFaceMdt : MediatorBase<DailyDekaronUIPanel>, IZUpdate
             case FunctionType.FT_DayRingEquip:
                 // The equipment chapter has two looks, chosen by the type2 of its first
                 // checkpoint, stored in OnClickEventToggle.
-                if(GameDataMgr.levelData.DailyDisEquipType == 0)
+                if(ALDAREX.GameDataMgr.levelData.DailyDisEquipType == 0)
                 {
                     view.TextureBGcenter_tex.mainTexture = resTextures.GetTexture("zbjlbgpic");
                     view.Label_shuoming_txt.text = JSUtil.FormatUIString(3028);
@@ -255,7 +253,7 @@ public class DailyDekaronFaceMdt : MediatorBase<DailyDekaronUIPanel>, IZUpdate
                 iconList[i].SetIconType(rewards[i], (icon) =>
                 {
                     // Evaluated when the icon is set up, reading curChapter at that time.
-                    bool isBrand = GameDataMgr.levelData.IsOpenDoubleRewards((FunctionType)curChapter.cfg.type);
+                    bool isBrand = ALDAREX.GameDataMgr.levelData.IsOpenDoubleRewards((FunctionType)curChapter.cfg.type);
                     (icon as UI_Icon_goods).SetTipsFace(true);
                     (icon as UI_Icon_goods).SetDoubleActive(isBrand,false);
                 });
@@ -286,27 +284,27 @@ public class DailyDekaronFaceMdt : MediatorBase<DailyDekaronUIPanel>, IZUpdate
                 break;
             case FunctionType.FT_DayRingEquip:
                 // Same two-variant split as in UpdateStaticDataPanel.
-                helpId = GameDataMgr.levelData.DailyDisEquipType == 0 ? 420 : 600300;
+                helpId = ALDAREX.GameDataMgr.levelData.DailyDisEquipType == 0 ? 420 : 600300;
                 break;
             case FunctionType.FT_DayRingMagic:
                 helpId = 421;
                 break;
         }
 
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(60124), JSUtil.FormatUIString(helpId));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(60124), JSUtil.FormatUIString(helpId));
     }
 
     private void OnClickEnterBtn(GameObject go)
     {
         // enter_surp_cound is written in OnClickEventToggle from the selected chapter's remaining
         // count.
-        if(GameDataMgr.levelData.enter_surp_cound <= 0)
+        if(ALDAREX.GameDataMgr.levelData.enter_surp_cound <= 0)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.FTT_COMM_WARN, 0, JSUtil.FormatUIString(3013));
             return;
         }
 
-        FaceCenter.OpenDailyDekaronInfoFace();
+        ALDAREX.FaceCenter.OpenDailyDekaronInfoFace();
     }
 
     private void OnClickEventToggle(ZEvent ev)
@@ -319,7 +317,7 @@ public class DailyDekaronFaceMdt : MediatorBase<DailyDekaronUIPanel>, IZUpdate
 
         curChapter = data;
         // Stored so the info screen and the next OnOpen use the same chapter.
-        GameDataMgr.levelData.curChapterId = curChapter.id;
+        ALDAREX.GameDataMgr.levelData.curChapterId = curChapter.id;
 
         for (int j = 0; j < togItemList.Count; j++)
         {
@@ -328,15 +326,15 @@ public class DailyDekaronFaceMdt : MediatorBase<DailyDekaronUIPanel>, IZUpdate
 
         // Checkpoint index 1 is the chapter's first stage; its type2 decides the equipment variant
         // and must be set before GetDailyActiveUnit reads it.
-        int checkPointId = GameDataMgr.levelData.GetCfgJointId(GameDataMgr.levelData.curChapterId, 1);
-        GameDataMgr.levelData.DailyDisEquipType = CfgMgr.Instance.GetEndlessCheckpointCfg(checkPointId).type2;
+        int checkPointId = ALDAREX.GameDataMgr.levelData.GetCfgJointId(ALDAREX.GameDataMgr.levelData.curChapterId, 1);
+        ALDAREX.GameDataMgr.levelData.DailyDisEquipType = CfgMgr.Instance.GetEndlessCheckpointCfg(checkPointId).type2;
 
-        if (GameDataMgr.levelData.IsFuncOpening(curChapter.id))
+        if (ALDAREX.GameDataMgr.levelData.IsFuncOpening(curChapter.id))
         {
             _isOpening = true;
 
-            curActive = GameDataMgr.levelData.GetDailyActiveUnit((FunctionType)curChapter.cfg.type, GameDataMgr.levelData.DailyDisEquipType);
-            GameDataMgr.levelData.enter_surp_cound = (int)curActive.surpCount;
+            curActive = ALDAREX.GameDataMgr.levelData.GetDailyActiveUnit((FunctionType)curChapter.cfg.type, ALDAREX.GameDataMgr.levelData.DailyDisEquipType);
+            ALDAREX.GameDataMgr.levelData.enter_surp_cound = (int)curActive.surpCount;
 
             // UpdatePanel reads curActive, so it has to be assigned first.
             UpdatePanel(null);
@@ -351,7 +349,7 @@ public class DailyDekaronFaceMdt : MediatorBase<DailyDekaronUIPanel>, IZUpdate
         // Shows zero entries and a disabled button for a function that is not open.
         _isOpening = false;
         view.Label_time_txt.text = "00:00:00";
-        view.Label_count_txt.text = EString.EFormat("{0}/{1}", 0, GameDataMgr.levelData.DAILY_MAX_ENTER_COUNT);
+        view.Label_count_txt.text = EString.EFormat("{0}/{1}", 0, ALDAREX.GameDataMgr.levelData.DAILY_MAX_ENTER_COUNT);
         SetBtnColor(view.Button_enter_go, false);
 
         UpdateStaticDataPanel();
@@ -371,7 +369,7 @@ public class DailyDekaronFaceMdt : MediatorBase<DailyDekaronUIPanel>, IZUpdate
             // Negative ids in the list are skipped.
             if(checkPointArr[i] >= 0)
             {
-                CheckPointUnit checkUnit = GameDataMgr.levelData.GetCheckPointUnit((uint)checkPointArr[i]);
+                CheckPointUnit checkUnit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)checkPointArr[i]);
                 // Stages with no reward string add nothing.
                 if (!string.IsNullOrEmpty(checkUnit.cfg.rewardArr))
                 {
@@ -410,7 +408,7 @@ public class DailyDekaronFaceMdt : MediatorBase<DailyDekaronUIPanel>, IZUpdate
                 // checkpoint's type2.
                 if (type == FunctionType.FT_DayRingEquip)
                 {
-                    int checkPointId = GameDataMgr.levelData.GetCfgJointId(togItemList[i].ChapterData.cfg.id, 1);
+                    int checkPointId = ALDAREX.GameDataMgr.levelData.GetCfgJointId(togItemList[i].ChapterData.cfg.id, 1);
                     int typeChild = CfgMgr.Instance.GetEndlessCheckpointCfg(checkPointId).type2;
                     if (typeChild == childtype)
                     {

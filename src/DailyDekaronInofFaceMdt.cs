@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UI;
 using UnityEngine;
 using CEvent;
-using ALDAREX;
 
 /// <summary>
 /// Stage list for the selected chapter, filled when the server answers the endless level request.
@@ -28,7 +27,7 @@ public class DailyDekaronInofFaceMdt : MediatorBase<DailyDekaronInfoUIPanel>
 
         UIEventListener.Get(view.Button_close_go).onClick = (go) =>
         {
-            FaceCenter.CloseDailyDekaronInfoFace();
+            ALDAREX.FaceCenter.CloseDailyDekaronInfoFace();
         };
     }
 
@@ -36,7 +35,7 @@ public class DailyDekaronInofFaceMdt : MediatorBase<DailyDekaronInfoUIPanel>
     {
         // List panel is drawn above this panel.
         view.list_pn.depth = view.depth + 1;
-        ct = GameDataMgr.levelData.GetChapterUnit(GameDataMgr.levelData.curChapterId);
+        ct = ALDAREX.GameDataMgr.levelData.GetChapterUnit(ALDAREX.GameDataMgr.levelData.curChapterId);
 
         ZEventCenter.AddEventListener("PT_UPDATE_CHECKLIST", OnUpdateCheckList);
 
@@ -54,11 +53,11 @@ public class DailyDekaronInofFaceMdt : MediatorBase<DailyDekaronInfoUIPanel>
 
     private void ReqDailyEndlessLevel()
     {
-        int curIndex = GameDataMgr.levelData.DailyEndlessLevel;
-        int checkPointId = GameDataMgr.levelData.GetCfgJointId(GameDataMgr.levelData.curChapterId, 1);
+        int curIndex = ALDAREX.GameDataMgr.levelData.DailyEndlessLevel;
+        int checkPointId = ALDAREX.GameDataMgr.levelData.GetCfgJointId(ALDAREX.GameDataMgr.levelData.curChapterId, 1);
         JSCEndlessCheckpointCfg curCfg = CfgMgr.Instance.GetEndlessCheckpointCfg(checkPointId);
 
-        CheckPointUnit ccVo = GameDataMgr.levelData.GetCheckPointUnit((uint)curCfg.checkpointid);
+        CheckPointUnit ccVo = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)curCfg.checkpointid);
 
         // Asks the server for data of the chapter's first checkpoint; the reply raises
         // PT_UPDATE_CHECKLIST.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using CEvent;
 using UI;
 using UnityEngine;
-using ALDAREX;
 using ZMG;
 
 /// <summary>
@@ -68,7 +67,7 @@ public class DailyFinishFaceMdt : MediatorBase<DailyFinishUIPanel>
         UIEventListener.Get(view.Button_back_go).onClick = OnClickBackBtn;
         UIEventListener.Get(view.Button_hurt_go).onClick = OnHurtRecordClick;
 
-        view.Obj_copper_double_go.SetActive(GameDataMgr.levelData.IsOpenDoubleRewardByCurCheck());
+        view.Obj_copper_double_go.SetActive(ALDAREX.GameDataMgr.levelData.IsOpenDoubleRewardByCurCheck());
 
         // Registered at init, not on open, so a result that arrives before the panel opens is
         // still caught.
@@ -92,7 +91,7 @@ public class DailyFinishFaceMdt : MediatorBase<DailyFinishUIPanel>
         {
             view.Sprite_copper_sp.gameObject.SetActive(true);
             view.Sprite_copper_sp.spriteName = "获得金币底板";
-            if (GameDataMgr.levelData.IsDailyEndlessFight())
+            if (ALDAREX.GameDataMgr.levelData.IsDailyEndlessFight())
             {
                 view.Sprite_copper_sp.gameObject.SetActive(false);
             }
@@ -110,7 +109,7 @@ public class DailyFinishFaceMdt : MediatorBase<DailyFinishUIPanel>
         }
         // Fighting[0] is assumed to exist; the victory model is taken from the first hero in the
         // fighting list.
-        UIModelDisplayMgr.Instance.AttachObject(UIModelDisplayType.UI, GameDataMgr.playerData.Fighting[0].heroID, LoadModelFinish, true);
+        UIModelDisplayMgr.Instance.AttachObject(UIModelDisplayType.UI, ALDAREX.GameDataMgr.playerData.Fighting[0].heroID, LoadModelFinish, true);
     }
 
     public override void OnClose()
@@ -125,10 +124,10 @@ public class DailyFinishFaceMdt : MediatorBase<DailyFinishUIPanel>
         tweenList.Clear();
         // Daily endless buff and drop coefficient are reset on close as well as on the back
         // button, so whichever way the screen is left the values do not carry over.
-        if (GameDataMgr.levelData.IsDailyEndlessFight())
+        if (ALDAREX.GameDataMgr.levelData.IsDailyEndlessFight())
         {
-            GameDataMgr.levelData.recordDailyEndlessBuff = "";
-            GameDataMgr.levelData.DailyEndlessDropCoefficient = 0;
+            ALDAREX.GameDataMgr.levelData.recordDailyEndlessBuff = "";
+            ALDAREX.GameDataMgr.levelData.DailyEndlessDropCoefficient = 0;
         }
     }
 
@@ -146,7 +145,7 @@ public class DailyFinishFaceMdt : MediatorBase<DailyFinishUIPanel>
 
     private void LoadModelFinish()
     {
-        HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit((uint)GameDataMgr.playerData.Fighting[0].heroID);
+        HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)ALDAREX.GameDataMgr.playerData.Fighting[0].heroID);
         UIModelDisplayMgr.Instance.ChangeGaoliangShader(UIModelDisplayType.UI, (int)heroUnit.id, true);
         UIModelDisplayMgr.Instance.SetTransform(heroUnit.OffsetPos, heroUnit.OffsetRot, UIModelDisplayType.UI, (int)heroUnit.id);
         UIModelDisplayMgr.Instance.PlayAniamtion(UIModelDisplayType.UI, (int)heroUnit.id, AnimationRunner.AniType.VICTORY);
@@ -154,15 +153,15 @@ public class DailyFinishFaceMdt : MediatorBase<DailyFinishUIPanel>
 
     private void UpdateView()
     {
-        if (LevelMgr.resFinishData != null)
+        if (ALDAREX.LevelMgr.resFinishData != null)
         {
              for (int i = 0; i < iconList.Count; i++)
              {
                  // Slots without a matching reward are cleared so icons from an earlier result do
                  // not stay visible.
-                 if (i < LevelMgr.resFinishData.itemList.Count)
+                 if (i < ALDAREX.LevelMgr.resFinishData.itemList.Count)
                  {
-                     iconList[i].SetIconType(LevelMgr.resFinishData.itemList[i].id, LoadIcon);
+                     iconList[i].SetIconType(ALDAREX.LevelMgr.resFinishData.itemList[i].id, LoadIcon);
                  }
                  else
                  {
@@ -173,7 +172,7 @@ public class DailyFinishFaceMdt : MediatorBase<DailyFinishUIPanel>
             view.Label_copper_txt.text = "0";
             // The counter starts after the last icon has popped: with 3 items the delay is 3 * 0.3
             // + 0.3 = 1.2 s.
-            BehaviourUtil.DelayCall(LevelMgr.resFinishData.itemList.Count * 0.3f + 0.3f, AddCopperAnimation);
+            BehaviourUtil.DelayCall(ALDAREX.LevelMgr.resFinishData.itemList.Count * 0.3f + 0.3f, AddCopperAnimation);
         }
 
     }
@@ -182,15 +181,15 @@ public class DailyFinishFaceMdt : MediatorBase<DailyFinishUIPanel>
     {
         uint tempNum = 0;
         // Quantity is looked up by item id; if the same id appears twice the last entry wins.
-        for (int i = 0; i < LevelMgr.resFinishData.itemList.Count; i++)
+        for (int i = 0; i < ALDAREX.LevelMgr.resFinishData.itemList.Count; i++)
         {
-            if (LevelMgr.resFinishData.itemList[i].id == icon.UID)
-                tempNum = LevelMgr.resFinishData.itemList[i].num;
+            if (ALDAREX.LevelMgr.resFinishData.itemList[i].id == icon.UID)
+                tempNum = ALDAREX.LevelMgr.resFinishData.itemList[i].num;
         }
         // When double reward is active the displayed count is halved and marked as doubled
         // instead, e.g. 40 received shows as 20 with the double badge. Integer division drops an
         // odd remainder.
-        bool isShuangBei = GameDataMgr.levelData.IsOpenDoubleRewardByCurCheck();
+        bool isShuangBei = ALDAREX.GameDataMgr.levelData.IsOpenDoubleRewardByCurCheck();
 
         (icon as UI_Icon_goods).SetGoodNum(isShuangBei ? (tempNum / 2) : tempNum);
         (icon as UI_Icon_goods).SetDoubleActive(isShuangBei);
@@ -212,15 +211,15 @@ public class DailyFinishFaceMdt : MediatorBase<DailyFinishUIPanel>
         }
         view.Sprite_copper_sp.gameObject.SetActive(true);
         int rollNum;
-        bool isShuangBei = GameDataMgr.levelData.IsOpenDoubleRewardByCurCheck();
+        bool isShuangBei = ALDAREX.GameDataMgr.levelData.IsOpenDoubleRewardByCurCheck();
         // Endless mode rolls role experience instead of copper into the same label.
         if (GameMgr.instance.functionType == FunctionType.Endless)
         {
-            rollNum = (int)LevelMgr.resFinishData.roleExp;
+            rollNum = (int)ALDAREX.LevelMgr.resFinishData.roleExp;
         }
         else
         {
-            rollNum = (int)LevelMgr.resFinishData.addCopper;
+            rollNum = (int)ALDAREX.LevelMgr.resFinishData.addCopper;
         }
         // Rolls from 0 over 0.4 s; the delayed set writes the exact final text after the roll
         // ends, so the label does not rest on an intermediate value.
@@ -286,12 +285,12 @@ public class DailyFinishFaceMdt : MediatorBase<DailyFinishUIPanel>
     /// <param name="go"></param>
     void OnClickBackBtn(GameObject go)
     {
-        if (GameDataMgr.levelData.IsDailyEndlessFight())
+        if (ALDAREX.GameDataMgr.levelData.IsDailyEndlessFight())
         {
-            GameDataMgr.levelData.recordDailyEndlessBuff = "";
-            GameDataMgr.levelData.DailyEndlessDropCoefficient = 0;
+            ALDAREX.GameDataMgr.levelData.recordDailyEndlessBuff = "";
+            ALDAREX.GameDataMgr.levelData.DailyEndlessDropCoefficient = 0;
         }
-        GameDataMgr.levelData.ExitCheckPoint();
+        ALDAREX.GameDataMgr.levelData.ExitCheckPoint();
     }
 
     /// <summary>
@@ -300,6 +299,6 @@ public class DailyFinishFaceMdt : MediatorBase<DailyFinishUIPanel>
     /// <param name="go"></param>
     void OnHurtRecordClick(GameObject go)
     {
-        FaceCenter.OpenHurtRecordFace();
+        ALDAREX.FaceCenter.OpenHurtRecordFace();
     }
 }

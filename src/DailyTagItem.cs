@@ -1,8 +1,6 @@
 using CEvent;
-using JSTable;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 public class DailyTagItem : ItemBase
 {
@@ -46,7 +44,7 @@ public class DailyTagItem : ItemBase
     {
         // The first level's config (level 1 of this chapter) drives the title, icon variant, hint
         // and red dot, so a chapter without level 1 config fails here.
-        var levelcfg = CfgMgr.Instance.GetEndlessCheckpointCfg(GameDataMgr.levelData.GetCfgJointId(ChapterData.cfg.id, 1));
+        var levelcfg = CfgMgr.Instance.GetEndlessCheckpointCfg(ALDAREX.GameDataMgr.levelData.GetCfgJointId(ChapterData.cfg.id, 1));
         label_tile.text = JSUtil.GetCheckPointFunctionName((FunctionType)ChapterData.cfg.type, levelcfg.type2);
         // Types not listed here keep whatever icon and hint the item showed before.
         switch ((FunctionType)ChapterData.cfg.type)
@@ -81,7 +79,7 @@ public class DailyTagItem : ItemBase
                 label_openTip.text = JSUtil.FormatUIString(3025);
                 break;
         }
-        redPoint.SetShowState(GameDataMgr.levelData.CanDailyDekaronActive(ChapterData.id, levelcfg.type2));
+        redPoint.SetShowState(ALDAREX.GameDataMgr.levelData.CanDailyDekaronActive(ChapterData.id, levelcfg.type2));
         sprite_icon.MakePixelPerfect();
     }
 

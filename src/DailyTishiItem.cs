@@ -1,8 +1,5 @@
-using CustomLog;
-using Expand;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 public class DailyTishiItem : ItemBase, IZUpdate
 {

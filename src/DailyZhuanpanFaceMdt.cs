@@ -3,7 +3,6 @@ using UnityEngine;
 using CEvent;
 using Ixlarel.Asset;
 using DRARIRO;
-using ALDAREX;
 
 /// <summary>
 /// Bonus round wheel: counts down, spins the outer and inner rings onto the chosen result, then
@@ -54,8 +53,8 @@ public class DailyZhuanpanFaceMdt : MediatorBase<DailyDekaronZhuanpanUIPanel>, I
     public override void OnInit()
     {   
         // Degrees per slot; e.g. 8 slots give 45 degrees.
-        _waiceAngle = 360f / DailyTurntableMgr.WaiceScaleNum;
-        _neiceAngle = 360f / DailyTurntableMgr.NeiceScaleNum;
+        _waiceAngle = 360f / ALDAREX.DailyTurntableMgr.WaiceScaleNum;
+        _neiceAngle = 360f / ALDAREX.DailyTurntableMgr.NeiceScaleNum;
         //角标适配问题
         JSUtil.SetAnchor(view.mTransform.Find("TextureBG").GetComponent<UITexture>(), 336, -448, -2, 2, go, 2);
         UIEventListener.Get(view.Button_start_go, 251).onClick = OnStartRotationBtn;
@@ -80,7 +79,7 @@ public class DailyZhuanpanFaceMdt : MediatorBase<DailyDekaronZhuanpanUIPanel>, I
 
     private void UpdatePanel()
     {
-        view.Label_count_txt.text = DailyTurntableMgr.SurpCount.ToString();
+        view.Label_count_txt.text = ALDAREX.DailyTurntableMgr.SurpCount.ToString();
     }
 
     public void ZUpdate()
@@ -117,13 +116,13 @@ public class DailyZhuanpanFaceMdt : MediatorBase<DailyDekaronZhuanpanUIPanel>, I
     public void Play()
     {
         // 生成转盘数据
-        DailyTurntableMgr.PlayRotate();
+        ALDAREX.DailyTurntableMgr.PlayRotate();
 
         // Two full turns plus the target slot; the extra 180 lines the outer ring up with the
         // pointer. E.g. slot 3 of 45 degrees gives 720+135+180 = 1035.
-        _sum_wai_angle = 720 + DailyTurntableMgr.CurTurntableData.NumIndex * _waiceAngle + 180;
+        _sum_wai_angle = 720 + ALDAREX.DailyTurntableMgr.CurTurntableData.NumIndex * _waiceAngle + 180;
         // The inner ring's angle is applied negated, so it turns the other way.
-        _sum_nei_angle = 720 + DailyTurntableMgr.CurTurntableData.RoundIndex * _neiceAngle; // 内圈为了与指针不重名 逆时针播放防止重名 角度为负
+        _sum_nei_angle = 720 + ALDAREX.DailyTurntableMgr.CurTurntableData.RoundIndex * _neiceAngle; // 内圈为了与指针不重名 逆时针播放防止重名 角度为负
         _is_wai_play = true;
         _is_nei_play = true;
         _cur_wai_angle = 0;
@@ -150,9 +149,9 @@ public class DailyZhuanpanFaceMdt : MediatorBase<DailyDekaronZhuanpanUIPanel>, I
                 GameObject_Hierarchy.ChangeParent(go, view.mTransform.parent.gameObject, true);
                 DailyTishiItem item = new DailyTishiItem();
                 item.OnAwake(go);
-                item.Init(DailyTurntableMgr.CurTurntableData.npcNum, DailyTurntableMgr.CurTurntableData.npcType);
+                item.Init(ALDAREX.DailyTurntableMgr.CurTurntableData.npcNum, ALDAREX.DailyTurntableMgr.CurTurntableData.npcType);
 
-                BehaviourUtil.DelayCall(3f, FaceCenter.CloseDailyZhuanpanFace);
+                BehaviourUtil.DelayCall(3f, ALDAREX.FaceCenter.CloseDailyZhuanpanFace);
             });
         }
     }
@@ -174,7 +173,7 @@ public class DailyZhuanpanFaceMdt : MediatorBase<DailyDekaronZhuanpanUIPanel>, I
             {
                 _isStartTime = false;
 
-                DRARIRO.SoundMgr.PlaySound(251);
+                ZMG.SoundMgr.PlaySound(251);
                 OnStartRotationBtn(view.Button_start_go);
             }
             view.Label_time_txt.text = JSUtil.FormatUIString(3009, _waitTime);

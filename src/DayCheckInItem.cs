@@ -1,9 +1,6 @@
 using UnityEngine;
 using UI;
-using ZUINEW;
 using ZMG;
-using ALDAREX;
-using ZUI.Popup;
 
 /// <summary>
 /// One day cell of the check-in grid, driven by the entry at its index in daysRewardList.
@@ -28,7 +25,7 @@ public class DayCheckInItem : ItemBase
         RedPoint_go = mTransform.Find("RedPoint_go").gameObject;
         boxCollider = mTransform.GetComponent<BoxCollider>();
         icon = new InstanceIconItem(Icon_go.gameObject, IconType.Icon_goods);
-        data = GameDataMgr.checkInGiftGivingData;
+        data = ALDAREX.GameDataMgr.checkInGiftGivingData;
         UIEventListener.Get(mTransform.gameObject).onClick = OnClickCheckIn;
     }
     /// <summary>
@@ -95,19 +92,19 @@ public class DayCheckInItem : ItemBase
             case CheckState.CanSupplement:
                 {
                     string tips = JSUtil.FormatUIString(500108, data.complementCost);
-                    GameDataMgr.commonData.checkInDialogUnit.btnClick = ReqCanSupplement;
-                    GameDataMgr.commonData.checkInDialogUnit.buttonState = buttonState.Default;
-                    GameDataMgr.commonData.checkInDialogUnit.downTipsStr = tips;
-                    GameDataMgr.commonData.checkInDialogUnit.centerTipsStr = "";
+                    ALDAREX.GameDataMgr.commonData.checkInDialogUnit.btnClick = ReqCanSupplement;
+                    ALDAREX.GameDataMgr.commonData.checkInDialogUnit.buttonState = buttonState.Default;
+                    ALDAREX.GameDataMgr.commonData.checkInDialogUnit.downTipsStr = tips;
+                    ALDAREX.GameDataMgr.commonData.checkInDialogUnit.centerTipsStr = "";
                     // Two labels for the dialog: parms[0] is Cancel and parms[1] is OK under the
                     // Default layout.
-                    GameDataMgr.commonData.checkInDialogUnit.parms = new string[2] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) };
+                    ALDAREX.GameDataMgr.commonData.checkInDialogUnit.parms = new string[2] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) };
                     if (cfg.rewardItem > 0)
                     {
                         Items propItem = new Items((uint)cfg.rewardItem, (uint)cfg.itemNum);
-                        GameDataMgr.commonData.checkInDialogUnit.propItems.Add(propItem);
+                        ALDAREX.GameDataMgr.commonData.checkInDialogUnit.propItems.Add(propItem);
                     }
-                    FaceCenter.OpenCheckInGiftDialogFace();
+                    ALDAREX.FaceCenter.OpenCheckInGiftDialogFace();
                 }
                 break;
             default:
@@ -123,7 +120,7 @@ public class DayCheckInItem : ItemBase
     /// </summary>
     public void ReqCanSupplement()
     {
-        if (GameDataMgr.playerData.Gold >= data.complementCost)
+        if (ALDAREX.GameDataMgr.playerData.Gold >= data.complementCost)
         {
             MsgCheckInGiftGiving.Instance.ReqCanSupplement((uint)cfg.signDays, data.activityID);
         }

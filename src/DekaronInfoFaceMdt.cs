@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using Ixlarel.Asset;
 using UI;
-using UI.PropItemWithHeadPortrait;
 using UnityEngine;
-using ALDAREX;
 
 public class DekaronInfoFaceMdt : MediatorBase<DekaronInfoFaceView>
 {
@@ -69,6 +67,6 @@ public class DekaronInfoFaceMdt : MediatorBase<DekaronInfoFaceView>
     private void OnClick_Close(GameObject go)
     {
         // This closes the battle info screen, not this one.
-        FaceCenter.CloseBattleInfoFace();
+        ALDAREX.FaceCenter.CloseBattleInfoFace();
     }
 }

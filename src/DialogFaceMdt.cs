@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using ALDAREX;
 using CEvent;
 using UI;
 
@@ -53,12 +52,12 @@ public class DialogFaceMdt : MediatorBase<DialogFaceView>
         // Runs before the ticked state is read, so no content update arrives while the dialog is
         // being torn down.
         ZEventCenter.RemoveEventListener("EV_DIALOG_SETCONTENT", SetContent);
-        GameDataMgr.dialogData.Clear();
+        ALDAREX.GameDataMgr.dialogData.Clear();
         // A ticked state at close time is stored as haveNotTips = 1. After that the flag is reset,
         // so the next dialog hides the tick unless a caller sets it again.
         if (checkState == 1)
         {
-            GameDataMgr.raidersTurntableData.haveNotTips = 1;
+            ALDAREX.GameDataMgr.raidersTurntableData.haveNotTips = 1;
         }
         checkState = -1;
         LoginCheckStateMethod = null;
@@ -73,11 +72,11 @@ public class DialogFaceMdt : MediatorBase<DialogFaceView>
         ZEventCenter.AddEventListener("EV_DIALOG_SETCONTENT", SetContent);
         // The data is read once here and cleared straight after SetData. Any later reads of
         // GameDataMgr.dialogData by this dialog see the cleared values.
-        DialogData data = GameDataMgr.dialogData;
+        DialogData data = ALDAREX.GameDataMgr.dialogData;
         SetData(data.content, data.dialogType, data.backCalls, data.parms, data.isCloseBtn, data.isLeft, data.type, data.layerz);
         // This sets the whole local position to (0, y, 0). It therefore also resets the z value
         // that SetData has just applied from layerz.
-        SetOffsetY(GameDataMgr.dialogData.offsetY);
+        SetOffsetY(ALDAREX.GameDataMgr.dialogData.offsetY);
         data.Clear();
 
     }
@@ -354,10 +353,10 @@ public class DialogFaceMdt : MediatorBase<DialogFaceView>
         view.HaveTips_go.SetActive(checkState >= 0);
         view.TipsCheck_sp.gameObject.SetActive(checkState == 1);
 
-        view.CurLoginTips_go.SetActive(GameDataMgr.dialogData.isCurLoginTip);
+        view.CurLoginTips_go.SetActive(ALDAREX.GameDataMgr.dialogData.isCurLoginTip);
         // The current-login tick always starts unticked (0) when shown, and stays hidden (-1)
         // otherwise.
-        curLoginCheckState = GameDataMgr.dialogData.isCurLoginTip ? 0 : -1;
+        curLoginCheckState = ALDAREX.GameDataMgr.dialogData.isCurLoginTip ? 0 : -1;
         view.CurLoginTipsCheck_sp.gameObject.SetActive(curLoginCheckState == 1);
     }
     #region LocalEvent
@@ -396,7 +395,7 @@ public class DialogFaceMdt : MediatorBase<DialogFaceView>
     }
     void OnClick_Close(GameObject obj)
     {
-        FaceCenter.CloseDialogFace();
+        ALDAREX.FaceCenter.CloseDialogFace();
     }
     #endregion
     #region newClick

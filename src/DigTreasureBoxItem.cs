@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 using UI;
 
 /// <summary>
@@ -36,7 +35,7 @@ public class DigTreasureBoxItem : ItemBase
         this.unit = unit;
         if (unit != null && unit.cfg != null)
         {
-            bool bIntegralok = GameDataMgr.digTreasureData.curIntger >= unit.cfg.needIntegral;
+            bool bIntegralok = ALDAREX.GameDataMgr.digTreasureData.curIntger >= unit.cfg.needIntegral;
             bool bIsGet = unit.boxState == DigBoxState.Get;
             IntegralBox_txt.color = bIntegralok ? Color.green : Color.white;
             IntegralBox_sp.spriteName = bIsGet ? "baoxiang03K" : "baoxiang03";
@@ -56,7 +55,7 @@ public class DigTreasureBoxItem : ItemBase
     {
         if (unit != null && unit.cfg != null)
         {
-            FaceCenter.OpenNationalBoxFace(new BoxUnitDig(unit));
+            ALDAREX.FaceCenter.OpenNationalBoxFace(new BoxUnitDig(unit));
         }
     }
 }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System;
-using JSGame;
 
 /// <summary>
 /// Client state of the new-server treasure dig activity: consume item, preview rows, reward boxes

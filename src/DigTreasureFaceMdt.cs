@@ -4,6 +4,7 @@ using UI;
 using CEvent;
 using System.Collections.Generic;
 using System.Linq;
+using ZMG;
 
 /// <summary>
 /// Dig event screen: draw buttons, prize preview with a hopping highlight, points boxes and a
@@ -389,7 +390,7 @@ public class DigTreasureFaceMdt : MediatorBase<DigTreasureFaceView>, IZUpdate
     {
         // The remaining time is clamped to zero once the server time passes the event end.
         int endTime = data.activityEndTime >= ZMG.TimeMgr.serverTime ? (int)(data.activityEndTime - ZMG.TimeMgr.serverTime) : 0;
-        view.DownTime_txt.text = Util.FormatUIString(50080, JSUtil.FormatStrTime_CH_day(endTime));
+        view.DownTime_txt.text = JSUtil.FormatUIString(50080, JSUtil.FormatStrTime_CH_day(endTime));
         if (isCanPlay)
         {
             // Each hop waits until stayT reaches jumpT, then MoveNext resets stayT and picks the

@@ -1,11 +1,5 @@
 using CEvent;
-using Games.GlobeDefine;
-using GCGame;
-using GCGame.Table;
-using ZMDataHelper;
 using UnityEngine;
-using DataCenter;
-using ALDAREX;
 
 /// <summary>
 /// One row of the donation ranking list: rank, name and donated amount.
@@ -41,7 +35,7 @@ public class DonateRankingItem : UI.ItemBase
         RankInfoNum_txt.text = rankInfo.donate.ToString();
         // The player's own row is tinted green so it stands out; every other row gets the default
         // light colour.
-        if (rankInfo.roleID == GameDataMgr.playerData.ID)
+        if (rankInfo.roleID == ALDAREX.GameDataMgr.playerData.ID)
         {
             SetColor(new Color(46 / 255f, 243 / 255f, 27 / 255f, 1));
         }

@@ -1,11 +1,5 @@
 using CEvent;
-using Games.GlobeDefine;
-using GCGame;
-using GCGame.Table;
-using ZMDataHelper;
 using UnityEngine;
-using DataCenter;
-using ALDAREX;
 
 /// <summary>
 /// One tier row of the donation rank rewards: tier text, minimum points, and up to five reward

@@ -1,7 +1,5 @@
-using AppDto;
 using UnityEngine;
 using UI;
-using ALDAREX;
 
 public class DrumAttitudeItem : ItemBase
 {
@@ -24,7 +22,7 @@ public class DrumAttitudeItem : ItemBase
     /// </summary>
     public void UpdateView(JSCJuntuanZhanguCfg cfg)
     {
-        int level = GameDataMgr.drumSystemData.DrumStarLevel;
+        int level = ALDAREX.GameDataMgr.drumSystemData.DrumStarLevel;
         // Level 3 lights ids 1 to 3, marks id 4 and greys 5 and up.
         if (cfg.id <= level)
         {

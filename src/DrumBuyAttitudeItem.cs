@@ -1,5 +1,4 @@
 using UnityEngine;
-using UI_data;
 using UnityEngine.EventSystems;
 using CEvent;
 using UI;

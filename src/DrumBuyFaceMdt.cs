@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using System.Collections.Generic;
 using UI;
-using CFloatEvent;
 using ZMG;
 using CEvent;
 

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
+using ZMG;
 
 /// <summary>
 /// War-drum data: legion drum levels and hero drum level and star configs grouped by hero quality.

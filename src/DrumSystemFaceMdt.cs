@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using CEvent;
 using UI;
-using UI_data;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the army drum screen: star progress, per-level bonus list, next-star cost and level
@@ -39,7 +37,7 @@ public class DrumSystemFaceMdt : MediatorBase<DrumSystemView>
         // Pooled rows must exist before the wrap content gets its callback, or the first refresh
         // finds no entry in DrumAttitudeItemDic.
         CreateDrumAttitudeItem();
-        drumSystemData = GameDataMgr.drumSystemData;
+        drumSystemData = ALDAREX.GameDataMgr.drumSystemData;
         view.AttitudeWrap_warp.onInitializeItem = DrumAttitudeItemRefreshEquip;
         view.AttitudeWrap_warp.LieShu = 1;
         view.AttitudeWrap_warp.maxIndex = 0;
@@ -111,10 +109,10 @@ public class DrumSystemFaceMdt : MediatorBase<DrumSystemView>
 
     private void OnClickHeroDrum(GameObject go)
     {
-        GameDataMgr.heroData.CurIndexTogger = HeroInfoFaceMdt.HeroInfoPanelToggle.hpt_wardrum;
+        ALDAREX.GameDataMgr.heroData.CurIndexTogger = HeroInfoFaceMdt.HeroInfoPanelToggle.hpt_wardrum;
         // Preselects the first hero in the list, so this throws if the player has no heroes.
-        GameDataMgr.heroData.CurSeleteHeroId = GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.HERO_NULL, false, false)[0].id;
-        FaceCenter.OpenHeroInfoFace();
+        ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = ALDAREX.GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.HERO_NULL, false, false)[0].id;
+        ALDAREX.FaceCenter.OpenHeroInfoFace();
     }
 
     private void OnClickLevelStar(GameObject go)
@@ -158,14 +156,14 @@ public class DrumSystemFaceMdt : MediatorBase<DrumSystemView>
         // At max there is no next level, so config 1 is read only to avoid a missing lookup; the
         // block is hidden anyway.
         view.ConsumNum_txt.text = CfgMgr.Instance.GetJuntuanZhanguCfg((drumSystemData.DrumStarLevel + 1) > drumSystemData.juntuanZhanguCfgList.Count ? 1 : (drumSystemData.DrumStarLevel + 1)).needgold.ToString();
-        rewardBoxUnit = GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)drumSystemData.GetSpecialBoxID(drumSystemData.DrumStarLevel));
+        rewardBoxUnit = ALDAREX.GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)drumSystemData.GetSpecialBoxID(drumSystemData.DrumStarLevel));
         int Level = CfgMgr.Instance.GetJuntuanZhanguCfg((drumSystemData.DrumStarLevel + 1) > drumSystemData.juntuanZhanguCfgList.Count ? 1 : (drumSystemData.DrumStarLevel + 1)).need_lv;
-        view.LevelStarBtnTxt_txt.text = (GameDataMgr.playerData.Level) >= Level ? JSUtil.FormatUIString(400184) : JSUtil.FormatUIString(400194, Level);
+        view.LevelStarBtnTxt_txt.text = (ALDAREX.GameDataMgr.playerData.Level) >= Level ? JSUtil.FormatUIString(400184) : JSUtil.FormatUIString(400194, Level);
         // At max star this overrides the level-gate text set on the line above.
         view.LevelStarBtnTxt_txt.text = drumSystemData.juntuanZhanguCfgList.Count != drumSystemData.DrumStarLevel ? view.LevelStarBtnTxt_txt.text : JSUtil.FormatUIString(2070);
         // The button works only below max star and when the player level meets the next level's
         // need_lv.
-        SetButtonState(view.LevelStarBtn_go, (drumSystemData.juntuanZhanguCfgList.Count != drumSystemData.DrumStarLevel) && (GameDataMgr.playerData.Level >= Level));
+        SetButtonState(view.LevelStarBtn_go, (drumSystemData.juntuanZhanguCfgList.Count != drumSystemData.DrumStarLevel) && (ALDAREX.GameDataMgr.playerData.Level >= Level));
         if (rewardBoxUnit != null && rewardBoxUnit.count > 0)
         {
             view.SpecialBox_sp.spriteName = "baoxiang2";
@@ -176,7 +174,7 @@ public class DrumSystemFaceMdt : MediatorBase<DrumSystemView>
         }
         // The shared drum red dot lights if the drum is not yet active, a box can be claimed, or a
         // star can be raised.
-        NotifyMgr.Notify(NotifyType.NT_RedWarDrumSystem, !drumSystemData.IsActiveDrum || drumSystemData.IsAllowBox() || drumSystemData.IsAllowLevelStarJunTuan(false), 0);
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_RedWarDrumSystem, !drumSystemData.IsActiveDrum || drumSystemData.IsAllowBox() || drumSystemData.IsAllowLevelStarJunTuan(false), 0);
         boxRedPoint.SetShowState(drumSystemData.IsAllowBox());
         drumLevelRedPoint.SetShowState(drumSystemData.IsAllowLevelStarJunTuan(false));
     }
@@ -210,7 +208,7 @@ public class DrumSystemFaceMdt : MediatorBase<DrumSystemView>
     private void OpenBoxCallBack(ZEvent arg)
     {
         ZEventCenter.RemoveEventListener("EV_OPEN_DRUM_BOX", OpenBoxCallBack);
-        GameDataMgr.propData.ClearRewardsList();
+        ALDAREX.GameDataMgr.propData.ClearRewardsList();
         // The event payload is expected to be a Response16635; any other type throws on the cast.
         Response16635.Item[] rewardItems = ((Response16635)arg.arg).itemList;
         for (int i = 0; i < rewardItems.Length; i++)
@@ -218,9 +216,9 @@ public class DrumSystemFaceMdt : MediatorBase<DrumSystemView>
             PropUnit PropUnit = new PropUnit();
             PropUnit.id = rewardItems[i].itemID;
             PropUnit.num = rewardItems[i].itemNum;
-            GameDataMgr.propData.AddRewardsList(PropUnit);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(PropUnit);
         }
-        FaceCenter.OpenRewardsFace();
+        ALDAREX.FaceCenter.OpenRewardsFace();
         // Redraws after opening the reward face so the box sprite and red dots show the claimed
         // state.
         UpdateView(null);

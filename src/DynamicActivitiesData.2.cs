@@ -1,4 +1,3 @@
-using DataConfig;
 using System.Collections.Generic;
 
 /// <summary>

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using Ixlarel.Asset;
 using UnityEngine;
 using UI;
-using IxlaRelJSLogic;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the carnival event's main screen: day tabs (1 to 5), four task tabs per day, a
@@ -65,7 +63,7 @@ public class DynamicActivitiesFaceMdt : MediatorBase<DynamicActivitiesFaceView>,
 
     private void OnClick_Close(GameObject obj)
     {
-        FaceCenter.CloseEmbattleFace();
+        ALDAREX.FaceCenter.CloseEmbattleFace();
     }
 
     public override int needPanelNum
@@ -77,10 +75,10 @@ public class DynamicActivitiesFaceMdt : MediatorBase<DynamicActivitiesFaceView>,
     {
         // Red-dot notifiers for the four task tabs, attached once per mediator lifetime rather
         // than on each open.
-        NotifyMgr.CreatNotifyPrefabMC(view.btn_1_sp.gameObject, 80,                                     NotifyType.NT_DynamicActivityTab1, new Vector3(100f, 27f));
-        NotifyMgr.CreatNotifyPrefabMC(view.btn_2_sp.gameObject, 80,                                     NotifyType.NT_DynamicActivityTab2, new Vector3(100f, 27f));
-        NotifyMgr.CreatNotifyPrefabMC(view.btn_3_sp.gameObject, 80,                                     NotifyType.NT_DynamicActivityTab3, new Vector3(100f, 27f));
-        NotifyMgr.CreatNotifyPrefabMC(view.btn_4_sp.gameObject, 80,                                     NotifyType.NT_DynamicActivityTab4, new Vector3(100f, 27f));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.btn_1_sp.gameObject, 80,                                     NotifyType.NT_DynamicActivityTab1, new Vector3(100f, 27f));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.btn_2_sp.gameObject, 80,                                     NotifyType.NT_DynamicActivityTab2, new Vector3(100f, 27f));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.btn_3_sp.gameObject, 80,                                     NotifyType.NT_DynamicActivityTab3, new Vector3(100f, 27f));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.btn_4_sp.gameObject, 80,                                     NotifyType.NT_DynamicActivityTab4, new Vector3(100f, 27f));
         mList.Clear();
         for (int i = 1; i <= 5; i++)
         {
@@ -103,8 +101,8 @@ public class DynamicActivitiesFaceMdt : MediatorBase<DynamicActivitiesFaceView>,
         // not exist in the new event; reopening the same activity keeps them.
         if (actityId != activityInfo.activityID)
         {
-            selectDay = GameDataMgr.dynamicActivitiesData.SelectDay = 1;
-            selectTask = GameDataMgr.dynamicActivitiesData.SelectTask = 1;
+            selectDay = ALDAREX.GameDataMgr.dynamicActivitiesData.SelectDay = 1;
+            selectTask = ALDAREX.GameDataMgr.dynamicActivitiesData.SelectTask = 1;
         }
         actityId = (uint)activityInfo.activityID;
         if (datas.Length > 1)
@@ -115,8 +113,8 @@ public class DynamicActivitiesFaceMdt : MediatorBase<DynamicActivitiesFaceView>,
 
     private void CloseDynamicActivities(CEvent.ZEvent ev)
     {
-        FaceCenter.CloseDynamicActivitiesHelpFace();
-        FaceCenter.CloseDynamicActivitiesFace();
+        ALDAREX.FaceCenter.CloseDynamicActivitiesHelpFace();
+        ALDAREX.FaceCenter.CloseDynamicActivitiesFace();
     }
 
     /// <summary>
@@ -144,30 +142,30 @@ public class DynamicActivitiesFaceMdt : MediatorBase<DynamicActivitiesFaceView>,
             {
                 return;
             }
-            if (!GameDataMgr.playerData.IsGoldFulfil((uint)goodCfg.presentprice))
+            if (!ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)goodCfg.presentprice))
             {
                 return;
             }
             // Buying is refused for a day the event has not reached yet; 50114 shows the selected
             // day against the current day.
-            if (GameDataMgr.dynamicActivitiesData.daHelpData.days < selectDay)
+            if (ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.days < selectDay)
             {
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.DEFAULT, 0,
-                    JSUtil.FormatUIString(50114, selectDay, GameDataMgr.dynamicActivitiesData.daHelpData.days));
+                    JSUtil.FormatUIString(50114, selectDay, ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.days));
                 return;
             }
             MsgDynamicActivities.Instance.Req12707((uint)goodCfg.id, (uint)activityInfo.activityID,
                 (uint)carnivalCfgList[0].id);
         };
         //界面右上角的活动亿下事非列表按钮
-        UIEventListener.Get(view.Btn_qmbjl_sp.gameObject).onClick = delegate { FaceCenter.OpenDynamicActivitiesHelpFace(actityId); };
+        UIEventListener.Get(view.Btn_qmbjl_sp.gameObject).onClick = delegate { ALDAREX.FaceCenter.OpenDynamicActivitiesHelpFace(actityId); };
         //关闭见面
         UIEventListener.Get(view.btn_close_sp.gameObject).onClick =
-            delegate { FaceCenter.CloseDynamicActivitiesFace(); };
+            delegate { ALDAREX.FaceCenter.CloseDynamicActivitiesFace(); };
 
         // ActityId must be set before GetTaskListOrder, which reads it to pick the task list.
-        GameDataMgr.dynamicActivitiesData.ActityId = (int)actityId;
-        carnivalCfgList = GameDataMgr.dynamicActivitiesData.GetTaskListOrder(selectDay, selectTask);
+        ALDAREX.GameDataMgr.dynamicActivitiesData.ActityId = (int)actityId;
+        carnivalCfgList = ALDAREX.GameDataMgr.dynamicActivitiesData.GetTaskListOrder(selectDay, selectTask);
 
         // The four reusable task rows are created only once; on later opens the children already
         // exist and only the wrap indices are refreshed in SetBtnTabData.
@@ -233,7 +231,7 @@ public class DynamicActivitiesFaceMdt : MediatorBase<DynamicActivitiesFaceView>,
         {
             // Days beyond the fifth are clamped to 5 because only five day tabs exist; day 8
             // selects tab 5.
-            selectDay = (int)GameDataMgr.dynamicActivitiesData.daHelpData.days;
+            selectDay = (int)ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.days;
             selectDay = selectDay >= 5 ? 5 :  selectDay;
             IsDefault = false;
         }
@@ -245,13 +243,13 @@ public class DynamicActivitiesFaceMdt : MediatorBase<DynamicActivitiesFaceView>,
     private void JinDuUpdateData(CEvent.ZEvent ev)
     {
         // A start time of 0 or less means the event is over, so both event screens close.
-        if (GameDataMgr.dynamicActivitiesData.daHelpData.startTime <= 0)
+        if (ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.startTime <= 0)
         {
             CloseDynamicActivities(null);
         }
         // Shown as an integer percent of the total points; 450 of 1000 gives 45.
         view.qmbjl_txt.text = JSUtil.FormatUIString(50112,
-            (int)((float)GameDataMgr.dynamicActivitiesData.daHelpData.goalPoint /
+            (int)((float)ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.goalPoint /
                   (CfgMgr.Instance.GetCarnivalAllRewardCfg(1).allgoalpoint)*100));
 		view.wrapContent.minIndex = ((this.mList!= null) && (this.mList.Count > 0) ) ? (-(mList.Count-1)) : 0;
 		view.wrapContent.ResetAllItemAndResetPositions();
@@ -267,17 +265,17 @@ public class DynamicActivitiesFaceMdt : MediatorBase<DynamicActivitiesFaceView>,
     {
         // Copies the claimed task's rewards into the shared rewards list before the rewards screen
         // opens, then removes that task unit.
-        uint taskRwardId = GameDataMgr.taskData.taskRwardId;
-        List<PropUnit> propUnitList = GameDataMgr.taskData.GetRewardList(taskRwardId);
-        GameDataMgr.propData.ClearRewardsList();
+        uint taskRwardId = ALDAREX.GameDataMgr.taskData.taskRwardId;
+        List<PropUnit> propUnitList = ALDAREX.GameDataMgr.taskData.GetRewardList(taskRwardId);
+        ALDAREX.GameDataMgr.propData.ClearRewardsList();
         for (int i = 0; i < propUnitList.Count; i++)
         {
-            GameDataMgr.propData.AddRewardsList(propUnitList[i]);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(propUnitList[i]);
         }
-        GameDataMgr.taskData.DeleteArchieveUnit(taskRwardId);
-        FaceCenter.OpenRewardsFace();
+        ALDAREX.GameDataMgr.taskData.DeleteArchieveUnit(taskRwardId);
+        ALDAREX.FaceCenter.OpenRewardsFace();
 
-        GameDataMgr.dynamicActivitiesData.NotifyTab(false);
+        ALDAREX.GameDataMgr.dynamicActivitiesData.NotifyTab(false);
     }
 
     private void RefreshListData()
@@ -329,7 +327,7 @@ public class DynamicActivitiesFaceMdt : MediatorBase<DynamicActivitiesFaceView>,
                     type = NotifyType.NT_DynamicActivityDay4;
                 else if (i == 4)
                     type = NotifyType.NT_DynamicActivityDay5;
-                NotifyMgr.CreatNotifyPrefabMC(child, 80, type, new Vector3(160f, 40f));
+                ALDAREX.NotifyMgr.CreatNotifyPrefabMC(child, 80, type, new Vector3(160f, 40f));
                 UISprite go = child.GetComponent<UISprite>();
                 if (!itemTabDic.ContainsKey(child))
                 {
@@ -375,7 +373,7 @@ public class DynamicActivitiesFaceMdt : MediatorBase<DynamicActivitiesFaceView>,
             // the day order; OnTab and SelectTab read it back.
             sp.Data = mList[itemIndex];
             // Days not reached yet are blacked out and lose their click handler.
-            if (mList[itemIndex] <= GameDataMgr.dynamicActivitiesData.daHelpData.days)
+            if (mList[itemIndex] <= ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.days)
             {
                 sp.color = Color.white;
                 UIEventListener.Get(go).onClick = OnTab;
@@ -417,7 +415,7 @@ public class DynamicActivitiesFaceMdt : MediatorBase<DynamicActivitiesFaceView>,
         // This local shadows the field; SetBtnTabData writes the field.
         int selectDay = (int)sprite.Data;
         SetBtnTabData(selectDay, 1);
-        GameDataMgr.dynamicActivitiesData.NotifyTab(true);
+        ALDAREX.GameDataMgr.dynamicActivitiesData.NotifyTab(true);
     }
 
     /// <summary>
@@ -426,20 +424,20 @@ public class DynamicActivitiesFaceMdt : MediatorBase<DynamicActivitiesFaceView>,
     /// <param name="day"></param>
     private void SetBtnTabData(int day, int tabTask,bool isReset = true)
     {
-        selectDay = GameDataMgr.dynamicActivitiesData.SelectDay = day;
+        selectDay = ALDAREX.GameDataMgr.dynamicActivitiesData.SelectDay = day;
         // Falls back to task 1 when the requested task tab is not available for that day.
-        selectTask = GameDataMgr.dynamicActivitiesData.SelectTask = GameDataMgr.dynamicActivitiesData.CanBtnTab(day, tabTask) ? tabTask : 1;
+        selectTask = ALDAREX.GameDataMgr.dynamicActivitiesData.SelectTask = ALDAREX.GameDataMgr.dynamicActivitiesData.CanBtnTab(day, tabTask) ? tabTask : 1;
         view.btn_1_sp.spriteName = selectTask == 1 ? "byqdbt01" : "byqdbt02";
-        view.btn_1_1_txt.text = JSUtil.GetColorTxt(GameDataMgr.dynamicActivitiesData.GetTaskName(selectDay, 1), selectTask == 1 ? mColorSelectText : mColorText);
+        view.btn_1_1_txt.text = JSUtil.GetColorTxt(ALDAREX.GameDataMgr.dynamicActivitiesData.GetTaskName(selectDay, 1), selectTask == 1 ? mColorSelectText : mColorText);
         view.btn_2_sp.spriteName = selectTask == 2 ? "byqdbt01" : "byqdbt02";
-        view.btn_2_1_txt.text = JSUtil.GetColorTxt(GameDataMgr.dynamicActivitiesData.GetTaskName(selectDay, 2), selectTask == 2 ? mColorSelectText : mColorText);
+        view.btn_2_1_txt.text = JSUtil.GetColorTxt(ALDAREX.GameDataMgr.dynamicActivitiesData.GetTaskName(selectDay, 2), selectTask == 2 ? mColorSelectText : mColorText);
         view.btn_3_sp.spriteName = selectTask == 3 ? "byqdbt01" : "byqdbt02";
-        view.btn_3_1_txt.text = JSUtil.GetColorTxt(GameDataMgr.dynamicActivitiesData.GetTaskName(selectDay, 3), selectTask == 3 ? mColorSelectText : mColorText);
+        view.btn_3_1_txt.text = JSUtil.GetColorTxt(ALDAREX.GameDataMgr.dynamicActivitiesData.GetTaskName(selectDay, 3), selectTask == 3 ? mColorSelectText : mColorText);
         view.btn_4_sp.spriteName = selectTask == 4 ? "byqdbt01" : "byqdbt02";
-        view.btn_4_1_txt.text = JSUtil.GetColorTxt(GameDataMgr.dynamicActivitiesData.GetTaskName(selectDay, 4), selectTask == 4 ? mColorSelectText : mColorText);
+        view.btn_4_1_txt.text = JSUtil.GetColorTxt(ALDAREX.GameDataMgr.dynamicActivitiesData.GetTaskName(selectDay, 4), selectTask == 4 ? mColorSelectText : mColorText);
         //刷新
 
-        carnivalCfgList = GameDataMgr.dynamicActivitiesData.GetTaskListOrder(selectDay, selectTask);
+        carnivalCfgList = ALDAREX.GameDataMgr.dynamicActivitiesData.GetTaskListOrder(selectDay, selectTask);
         // With no tasks the tab art is updated but the content panels keep their previous state.
         if (carnivalCfgList == null || carnivalCfgList.Count <= 0)
         {
@@ -451,8 +449,8 @@ public class DynamicActivitiesFaceMdt : MediatorBase<DynamicActivitiesFaceView>,
         {
             view.Obj_equip_go.SetActive(false);
             view.Obj_Shop_go.SetActive(true);
-            GameDataMgr.dynamicActivitiesData.UpdateTab4State(carnivalCfgList[0]);
-            GameDataMgr.dynamicActivitiesData.Notify();
+            ALDAREX.GameDataMgr.dynamicActivitiesData.UpdateTab4State(carnivalCfgList[0]);
+            ALDAREX.GameDataMgr.dynamicActivitiesData.Notify();
             RefreshShop();
         }
         else
@@ -490,7 +488,7 @@ public class DynamicActivitiesFaceMdt : MediatorBase<DynamicActivitiesFaceView>,
     {
         // Shop data follows selectDay, and the "already bought" state is read from the first task
         // entry of the current list.
-        goodCfg = GameDataMgr.dynamicActivitiesData.GetCarnivalGoodsCfgByDay(selectDay);
+        goodCfg = ALDAREX.GameDataMgr.dynamicActivitiesData.GetCarnivalGoodsCfgByDay(selectDay);
         JSCItemCfg itemCfg = CfgMgr.Instance.GetItemCfg(goodCfg.Item1_ID);
         view.ShopName_txt.text = itemCfg.name;
         view.OldPrice_txt.text = EString.EFormat("[s]{0}[/s]", goodCfg.originalprice);
@@ -503,12 +501,12 @@ public class DynamicActivitiesFaceMdt : MediatorBase<DynamicActivitiesFaceView>,
                 goodCfg.Item1_Num);
             view.Shop_Icon_Inicon.GoodsIcon.SetTipsFace(true);
         });
-        bool isBuy = GameDataMgr.dynamicActivitiesData.IsFinishMission(carnivalCfgList[0].id, carnivalCfgList[0].taskid);
+        bool isBuy = ALDAREX.GameDataMgr.dynamicActivitiesData.IsFinishMission(carnivalCfgList[0].id, carnivalCfgList[0].taskid);
         view.DisBuy_sp.gameObject.SetActive(isBuy);
         view.Buy_btn.gameObject.SetActive(!isBuy);
         if (!isBuy)
         {
-            if (GameDataMgr.dynamicActivitiesData.daHelpData.days < selectDay)
+            if (ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.days < selectDay)
             {
                 view.Buy_btn.enabled = false;
                 view.Buy_btn.GetComponent<UISprite>().color = Color.black;
@@ -564,8 +562,8 @@ public class DynamicActivitiesFaceMdt : MediatorBase<DynamicActivitiesFaceView>,
             if (timer >= 1f)
             {
                 // Remaining seconds to startTime, never negative; 0 once the time has passed.
-                view.daoJiShi_txt.text = JSUtil.FormatStrTime_CH_day(GameDataMgr.dynamicActivitiesData.daHelpData.startTime >= TimeMgr.serverTime ?
-                    GameDataMgr.dynamicActivitiesData.daHelpData.startTime - (int)TimeMgr.serverTime : 0);
+                view.daoJiShi_txt.text = JSUtil.FormatStrTime_CH_day(ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.startTime >= TimeMgr.serverTime ?
+                    ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.startTime - (int)TimeMgr.serverTime : 0);
                 timer = 0f;
             }
         }

@@ -1,9 +1,7 @@
-using IxlaRelJSLogic;
 using UnityEngine;
 using CEvent;
 using UI;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Help panel for the event's final reward: shows overall progress and the next tier, and enables
@@ -35,7 +33,7 @@ public class DynamicActivitiesHelpFaceMdt : MediatorBase<DynamicActivitiesHelpFa
 
     private void OnClick_Close(GameObject obj)
     {
-        FaceCenter.CloseEmbattleFace();
+        ALDAREX.FaceCenter.CloseEmbattleFace();
     }
 
     public override int needPanelNum
@@ -69,13 +67,13 @@ public class DynamicActivitiesHelpFaceMdt : MediatorBase<DynamicActivitiesHelpFa
         UIEventListener.Get(view.btn_lingQu_sp.gameObject).onClick = go =>
         {
             //领取了就不让再领取
-            if (GameDataMgr.dynamicActivitiesData.daHelpData.canReward != 0)
+            if (ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.canReward != 0)
             {
                 return;
             }
             //积分不够
             if (CfgMgr.Instance.GetCarnivalAllRewardCfg(1).needgoalpoint >
-                GameDataMgr.dynamicActivitiesData.daHelpData.goalPoint)
+                ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.goalPoint)
             {
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.DEFAULT, 0, JSUtil.FormatUIString(60233));
                 return;
@@ -89,7 +87,7 @@ public class DynamicActivitiesHelpFaceMdt : MediatorBase<DynamicActivitiesHelpFa
             MsgDynamicActivities.Instance.Re12705(activityId);
         };
         UIEventListener.Get(view.btn_close_sp.gameObject).onClick =
-            delegate { FaceCenter.CloseDynamicActivitiesHelpFace(); };
+            delegate { ALDAREX.FaceCenter.CloseDynamicActivitiesHelpFace(); };
         view.conext_txt.text = CfgMgr.Instance.GetActivityCfg((int) activityId).Des;
 		AllUpdate.AddUpdate (this);
         btn = view.btn_lingQu_sp.GetComponent<UIButton>();
@@ -115,21 +113,21 @@ public class DynamicActivitiesHelpFaceMdt : MediatorBase<DynamicActivitiesHelpFa
     private void setPanel(ZEvent go = null)
     {
         // Seconds left until rewardTime, never negative.
-        dTime = GameDataMgr.dynamicActivitiesData.daHelpData.rewardTime >= TimeMgr.serverTime
-            ? GameDataMgr.dynamicActivitiesData.daHelpData.rewardTime - (int)TimeMgr.serverTime
+        dTime = ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.rewardTime >= TimeMgr.serverTime
+            ? ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.rewardTime - (int)TimeMgr.serverTime
             : 0;
-        RefreshBtnState(GameDataMgr.dynamicActivitiesData.daHelpData.canReward == 0 && dTime == 0 &&
+        RefreshBtnState(ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.canReward == 0 && dTime == 0 &&
                         !(CfgMgr.Instance.GetCarnivalAllRewardCfg(1).needgoalpoint >
-                          GameDataMgr.dynamicActivitiesData.daHelpData.goalPoint));
+                          ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.goalPoint));
         view.btn_lingQu_sp.gameObject.SetActive(true);
         // Stored as float so the percents below use float division; 300 of 1200 gives 25.
         float curMissionGoalPoint = CfgMgr.Instance.GetCarnivalAllRewardCfg(1).allgoalpoint;
-        view.dangQianJinDu_txt.text = GameDataMgr.dynamicActivitiesData.daHelpData.goalPoint + "/" + curMissionGoalPoint;
+        view.dangQianJinDu_txt.text = ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.goalPoint + "/" + curMissionGoalPoint;
         view.yiDaJinDu_txt.text = JSUtil.FormatUIString(50112,
-            GameDataMgr.dynamicActivitiesData.daHelpData.goalPoint * 100 / curMissionGoalPoint);
+            ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.goalPoint * 100 / curMissionGoalPoint);
         // The tier reached for the current points; tier cfgID + 1 is the next one, and when it is
         // missing the "max reached" texts show.
-        int cfgID = GameDataMgr.dynamicActivitiesData.GetAllRewardCfgId((int) GameDataMgr.dynamicActivitiesData.daHelpData.goalPoint);
+        int cfgID = ALDAREX.GameDataMgr.dynamicActivitiesData.GetAllRewardCfgId((int) ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.goalPoint);
         JSCCarnivalAllRewardCfg curRewardCfg = CfgMgr.Instance.GetCarnivalAllRewardCfg(cfgID);
         view.dangQianKeLin_txt.text = curRewardCfg != null ? curRewardCfg.itemnum.ToString() : "0";
         JSCCarnivalAllRewardCfg nextRewardCfg = CfgMgr.Instance.GetCarnivalAllRewardCfg(cfgID + 1);
@@ -146,7 +144,7 @@ public class DynamicActivitiesHelpFaceMdt : MediatorBase<DynamicActivitiesHelpFa
 
         }
 
-        JSCCarnivalAllRewardCfg rewardLastCfg = GameDataMgr.dynamicActivitiesData.GetLastRewardCfg();
+        JSCCarnivalAllRewardCfg rewardLastCfg = ALDAREX.GameDataMgr.dynamicActivitiesData.GetLastRewardCfg();
         view.InsIcon.SetIconType(delegate ()
         {
             view.InsIcon.GoodsIcon.Initialize((uint) rewardLastCfg.itemid);
@@ -171,11 +169,11 @@ public class DynamicActivitiesHelpFaceMdt : MediatorBase<DynamicActivitiesHelpFa
         timer += Time.deltaTime;
         if (timer >= 1f)
         {
-            dTime = GameDataMgr.dynamicActivitiesData.daHelpData.rewardTime >= TimeMgr.serverTime ? GameDataMgr.dynamicActivitiesData.daHelpData.rewardTime - (int)TimeMgr.serverTime : 0;
+            dTime = ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.rewardTime >= TimeMgr.serverTime ? ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.rewardTime - (int)TimeMgr.serverTime : 0;
             view.daoJiShi_txt.text = JSUtil.FormatStrTime_CH_day(dTime);
             // Once claimable, the button is enabled and the per-second checks stop.
-            if (dTime <= 0 && GameDataMgr.dynamicActivitiesData.daHelpData.canReward == 0
-                && !(CfgMgr.Instance.GetCarnivalAllRewardCfg(1).needgoalpoint > GameDataMgr.dynamicActivitiesData.daHelpData.goalPoint))
+            if (dTime <= 0 && ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.canReward == 0
+                && !(CfgMgr.Instance.GetCarnivalAllRewardCfg(1).needgoalpoint > ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.goalPoint))
             {
                 RefreshBtnState(true);
                 isUpDate = false;

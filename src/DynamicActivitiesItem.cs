@@ -1,6 +1,5 @@
 using UnityEngine;
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// One task row: requirement text, progress, up to four reward icons and a go, claim or claimed
@@ -45,14 +44,14 @@ public class DynamicActivitiesItem : ItemBase
             // taskUnit is only set when the task is not finished, so the jump is skipped for rows
             // with no task unit.
             if (taskUnit != null)
-                GameDataMgr.faceGotoData.FaceGoto( taskUnit.JumpID, string.Empty);
+                ALDAREX.GameDataMgr.faceGotoData.FaceGoto( taskUnit.JumpID, string.Empty);
         };
 
         UIEventListener.Get(btn_lingQu_sp.gameObject).onClick = (GameObject go) =>
         {
             // The hero list is cached before the reward request goes out. The claim button is only
             // shown when taskUnit exists with state 2.
-            GameDataMgr.heroData.CacheBeforHeroList();
+            ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
             MsgTask.Instance.ReqTaskReward((uint)carnivalcfg.taskid, taskUnit.king);
         };
     }
@@ -94,7 +93,7 @@ public class DynamicActivitiesItem : ItemBase
 
         // A finished mission shows full progress and only the claimed marker, whatever the live
         // task state is.
-        bool getbutt = GameDataMgr.dynamicActivitiesData.IsFinishMission(cfg.id, cfg.taskid);
+        bool getbutt = ALDAREX.GameDataMgr.dynamicActivitiesData.IsFinishMission(cfg.id, cfg.taskid);
 
         yaoQiu_txt.text = activityTaskCfg.content;
 
@@ -117,7 +116,7 @@ public class DynamicActivitiesItem : ItemBase
         }
         else
         {
-            taskUnit = GameDataMgr.taskData.GetTaskUnit((uint)cfg.taskid);
+            taskUnit = ALDAREX.GameDataMgr.taskData.GetTaskUnit((uint)cfg.taskid);
 
             if (null != taskUnit)
             {
@@ -126,13 +125,13 @@ public class DynamicActivitiesItem : ItemBase
                 {
                     // Type 1 reads the checkpoint in paramater1: 1/1 once it is complete,
                     // otherwise 0/1.
-                    wanChengDu_txt.text = EString.EFormat("{0}/{1}", GameDataMgr.levelData.GetCheckPointUnit((uint)activityTaskCfg.paramater1).state == CHECK_POINT_STATE.CPS_COMPLETE ? 1 : 0, 1);
+                    wanChengDu_txt.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)activityTaskCfg.paramater1).state == CHECK_POINT_STATE.CPS_COMPLETE ? 1 : 0, 1);
                 }
                 else if (activityTaskCfg.mtype == 2)
                 {
                     // Type 2 compares the player level with the task sum, for example level 12
                     // against 20 shows 12/20.
-                    wanChengDu_txt.text = EString.EFormat("{0}/{1}", GameDataMgr.playerData.Level, taskUnit.sum);
+                    wanChengDu_txt.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.playerData.Level, taskUnit.sum);
                 }
                 else if (activityTaskCfg.mtype == 22)
                 {

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UI;
 using ZMG;
-using ALDAREX;
-using UIWidgetBind;
 
 /// <summary>
 /// EmbattleAttrInfoFace界面--UI逻辑部分
@@ -127,7 +125,7 @@ public class EmbattleAttrInfoFaceMdt : MediatorBase<EmbattleAttrInfoFaceView>, I
         CEvent.ZEventCenter.AddEventListener("Embattle_UpDataAttitudeInfoPanel", ClickUpDatePanel);
 
         //重设面板位置
-        view.mTransform.position = GameDataMgr.embattleData.curtipsPos;
+        view.mTransform.position = ALDAREX.GameDataMgr.embattleData.curtipsPos;
 
         currentPanelState = PanelState.Opening;
         // Restarts the five-second countdown; ClickUpDatePanel goes through OnOpen, so every
@@ -165,7 +163,7 @@ public class EmbattleAttrInfoFaceMdt : MediatorBase<EmbattleAttrInfoFaceView>, I
         IsClose = TimeMgr.serverTime - currentTime >= CloseCDTime ? true : false;
         if (currentPanelState == PanelState.Opening && IsClose)
         {
-            FaceCenter.CloseEmbattleAttrInfoFace();
+            ALDAREX.FaceCenter.CloseEmbattleAttrInfoFace();
         }
     }
 
@@ -219,17 +217,17 @@ public class EmbattleAttrInfoFaceMdt : MediatorBase<EmbattleAttrInfoFaceView>, I
             return;
         // Cost rises linearly with level: costbase + nodeLevel * costid_1. Example: costbase 10,
         // costid_1 5, level 3 costs 25.
-        if (GameDataMgr.playerData.TrigramNote >= (embattleNodeCfg.costbase + embattleNode.nodeLevel * embattleNodeCfg.costid_1))
+        if (ALDAREX.GameDataMgr.playerData.TrigramNote >= (embattleNodeCfg.costbase + embattleNode.nodeLevel * embattleNodeCfg.costid_1))
         {
             List<Request10707.EmbattleNodeIDList> notelist = new List<Request10707.EmbattleNodeIDList>();
             // The request sends every pre-upgraded slot held in embattleData, not only the slot
             // this panel shows.
-            for (int i = 0; i < GameDataMgr.embattleData.PreUpgradeNodeList.Count; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.embattleData.PreUpgradeNodeList.Count; i++)
             {
                 notelist.Add(new Request10707.EmbattleNodeIDList()
                 {
-                    embattleNodeID = GameDataMgr.embattleData.PreUpgradeNodeList[i].embattleNodeID,
-                    level = (uint)GameDataMgr.embattleData.PreUpgradeNodeList[i].nodeLevel
+                    embattleNodeID = ALDAREX.GameDataMgr.embattleData.PreUpgradeNodeList[i].embattleNodeID,
+                    level = (uint)ALDAREX.GameDataMgr.embattleData.PreUpgradeNodeList[i].nodeLevel
                 });
             }
             MsgEmbattle.Instance.ReqEmbattleExpend(notelist.ToArray(), (uint)embattleID);
@@ -238,8 +236,8 @@ public class EmbattleAttrInfoFaceMdt : MediatorBase<EmbattleAttrInfoFaceView>, I
         {
             // When currency is short, the acquisition panel opens, an error floats, and this
             // tooltip closes.
-            GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Wealth, ItemData.TRIGTAMNOTE);//暂时直接打开道具的获取途径
-            FaceCenter.OpenPropGetwayFace();
+            ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Wealth, ItemData.TRIGTAMNOTE);//暂时直接打开道具的获取途径
+            ALDAREX.FaceCenter.OpenPropGetwayFace();
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR, 0, JSUtil.FormatUIString(50038));
             OnClick_Close(obj);
         }
@@ -251,7 +249,7 @@ public class EmbattleAttrInfoFaceMdt : MediatorBase<EmbattleAttrInfoFaceView>, I
     /// <param name="obj"></param>
     void OnClick_Close(GameObject obj)
     {
-        FaceCenter.CloseEmbattleAttrInfoFace();
+        ALDAREX.FaceCenter.CloseEmbattleAttrInfoFace();
     }
 
     /// <summary>
@@ -387,7 +385,7 @@ public class EmbattleAttrInfoFaceMdt : MediatorBase<EmbattleAttrInfoFaceView>, I
             //升级消耗
             int nNextLevelCostValue = (embattleNodeCfg.costbase + embattleNode.nodeLevel * embattleNodeCfg.costid_1);
             //TrigramNote只有1个
-            if (nNextLevelCostValue > GameDataMgr.playerData.TrigramNote)
+            if (nNextLevelCostValue > ALDAREX.GameDataMgr.playerData.TrigramNote)
             {
                 view.cost_txt.text = JSUtil.GetRedTxt(nNextLevelCostValue.ToString());
             }
@@ -423,7 +421,7 @@ public class EmbattleAttrInfoFaceMdt : MediatorBase<EmbattleAttrInfoFaceView>, I
                 {
                     // A prerequisite line turns green once that slot is at full level in the
                     // current formation, and stays grey otherwise.
-                    result += (FaceCenter.embattleFaceMdt.IsFullLevelNode(cfg.id) ? (JSUtil.GetGreenTxt(JSUtil.FormatUIString(50030, cfg.name, strs[1]))) : JSUtil.GetGrayTxt(JSUtil.FormatUIString(50030, cfg.name, strs[1]))) + "\n";
+                    result += (ALDAREX.FaceCenter.embattleFaceMdt.IsFullLevelNode(cfg.id) ? (JSUtil.GetGreenTxt(JSUtil.FormatUIString(50030, cfg.name, strs[1]))) : JSUtil.GetGrayTxt(JSUtil.FormatUIString(50030, cfg.name, strs[1]))) + "\n";
                 }
             }
             // Removes the trailing newline before the closing hint is appended.

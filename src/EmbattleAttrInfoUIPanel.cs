@@ -1,5 +1,4 @@
 using UnityEngine;
-using cselement;
 
 /// <summary>
 /// Binds the formation attribute info window to its prefab. Every field is found by a path relative

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using game.main;
-using DataConfig;
 
 
 /// <summary>

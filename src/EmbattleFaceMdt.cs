@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UI;
 using ZMG;
-using ALDAREX;
-using UIWidgetBind;
 using Ixlarel.Asset;
 
 /// <summary>
@@ -105,12 +103,12 @@ public class EmbattleFaceMdt : MediatorBase<EmbattleFaceView>, IZUpdate
         // Tapping the background box closes the slot tooltip.
         UIEventListener.Get(view.Box_go.gameObject).onClick = (go) =>
         {
-            FaceCenter.CloseEmbattleAttrInfoFace();
+            ALDAREX.FaceCenter.CloseEmbattleAttrInfoFace();
         };
         UIEventListener.Get(view.Button_add_btn.gameObject).onClick = (go) =>
         {
-            GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Wealth, ItemData.TRIGTAMNOTE);//暂时直接打开道具的获取途径
-            FaceCenter.OpenPropGetwayFace();
+            ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Wealth, ItemData.TRIGTAMNOTE);//暂时直接打开道具的获取途径
+            ALDAREX.FaceCenter.OpenPropGetwayFace();
         };
 
         // The screen is filled only after the server reply raises "EmbattleInfo", which OnData
@@ -120,7 +118,7 @@ public class EmbattleFaceMdt : MediatorBase<EmbattleFaceView>, IZUpdate
         AllUpdate.AddUpdate(this);
 
 
-        GameDataMgr.vipData.PastGiftEmbattle();
+        ALDAREX.GameDataMgr.vipData.PastGiftEmbattle();
     }
 
     /// <summary>
@@ -129,16 +127,16 @@ public class EmbattleFaceMdt : MediatorBase<EmbattleFaceView>, IZUpdate
     /// <param name="ev"></param>
     void EmbattleFloatTextShow(CEvent.ZEvent ev)
     {
-        if (GameDataMgr.embattleData.floatStringList.Count != 0)
+        if (ALDAREX.GameDataMgr.embattleData.floatStringList.Count != 0)
         {
-            for (int i = 0; i < GameDataMgr.embattleData.floatStringList.Count; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.embattleData.floatStringList.Count; i++)
             {
                 // Float texts are staggered 0.15 s apart, e.g. the third one appears at 0.45 s, so
                 // they do not overlap; the list is cleared once all calls are queued.
-                BehaviourUtil.JSDelayCall(0.15f * (i + 1), PlayAddAttributeFloatFont, GameDataMgr.embattleData.floatStringList[i]);
+                BehaviourUtil.JSDelayCall(0.15f * (i + 1), PlayAddAttributeFloatFont, ALDAREX.GameDataMgr.embattleData.floatStringList[i]);
             }
         }
-        GameDataMgr.embattleData.floatStringList.Clear();
+        ALDAREX.GameDataMgr.embattleData.floatStringList.Clear();
     }
 
     /// <summary>
@@ -164,7 +162,7 @@ public class EmbattleFaceMdt : MediatorBase<EmbattleFaceView>, IZUpdate
             {
                 // The effect plays only when the formation position reports IsLock; the instance
                 // is destroyed after 2 seconds.
-                EmbattlePosition pos = GameDataMgr.embattleData.GetEmbattlePosition((int)objs[0]);
+                EmbattlePosition pos = ALDAREX.GameDataMgr.embattleData.GetEmbattlePosition((int)objs[0]);
                 if (pos.IsLock)
                 {
                     GameObject effect = GameObject_Instantiate.Instantiate(AssetMgr.GetLoadedAsset<UnityEngine.GameObject>("UI/EmbattleUI/EmbattleEffect.prefab"));
@@ -184,7 +182,7 @@ public class EmbattleFaceMdt : MediatorBase<EmbattleFaceView>, IZUpdate
     /// <param name="obj"></param>
     void OnClick_Close(GameObject obj)
     {
-        FaceCenter.CloseEmbattleFace();
+        ALDAREX.FaceCenter.CloseEmbattleFace();
     }
 
     /// <summary>
@@ -193,11 +191,11 @@ public class EmbattleFaceMdt : MediatorBase<EmbattleFaceView>, IZUpdate
     /// <param name="obj"></param>
     void OnClick_Reset(GameObject obj)
     {
-        FaceCenter.CloseEmbattleAttrInfoFace();
+        ALDAREX.FaceCenter.CloseEmbattleAttrInfoFace();
         //reset
-        if (GameDataMgr.embattleData.CurrentNodeState == 0)
+        if (ALDAREX.GameDataMgr.embattleData.CurrentNodeState == 0)
         {
-            GameDataMgr.embattleData.Reset();
+            ALDAREX.GameDataMgr.embattleData.Reset();
             for (int i = 0; i < curEmbattlePosition.embattleNodeList.Count; i++)
             {
                 // A reset is offered only when at least one slot has a level above zero; if none
@@ -207,18 +205,18 @@ public class EmbattleFaceMdt : MediatorBase<EmbattleFaceView>, IZUpdate
                     JSCItemCfg cfg = CfgMgr.Instance.GetItemCfg(curEmbattleCfg.recostid);
                     // When GetBaZhenTuBool is true the reset is requested directly; otherwise the
                     // player confirms the cost first.
-                    if (GameDataMgr.vipData.GetBaZhenTuBool())
+                    if (ALDAREX.GameDataMgr.vipData.GetBaZhenTuBool())
                     {
                         MsgEmbattle.Instance.ReqEmbattleReset((uint)curEmbattleCfg.id);
                     }
                     else
                     {
-                        FaceCenter.OpenDialogFace(JSUtil.FormatUIString(131, curEmbattleCfg.recost, cfg.name, curEmbattleCfg.name).Replace("\\n", "\n"),
+                        ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(131, curEmbattleCfg.recost, cfg.name, curEmbattleCfg.name).Replace("\\n", "\n"),
                         DialogType.Cancel_Sure, () =>
                         {
                             // The cost is checked after confirmation, so the request is not sent
                             // when the player cannot pay.
-                            if (!GameDataMgr.playerData.IsMeetConsumption(curEmbattleCfg.recostid, (uint)curEmbattleCfg.recost))
+                            if (!ALDAREX.GameDataMgr.playerData.IsMeetConsumption(curEmbattleCfg.recostid, (uint)curEmbattleCfg.recost))
                             {
                                 return;
                             }
@@ -241,7 +239,7 @@ public class EmbattleFaceMdt : MediatorBase<EmbattleFaceView>, IZUpdate
     /// <param name="obj"></param>
     void OnClick_AttributeInfo(GameObject obj)
     {
-        FaceCenter.OpenAttributeInfoFace(curEmbattleCfg, curEmbattlePosition);
+        ALDAREX.FaceCenter.OpenAttributeInfoFace(curEmbattleCfg, curEmbattlePosition);
     }
 
     public override int needPanelNum
@@ -256,15 +254,15 @@ public class EmbattleFaceMdt : MediatorBase<EmbattleFaceView>, IZUpdate
     /// <param name="e"></param>
     void OnData(CEvent.ZEvent e)
     {
-        embattleData = GameDataMgr.embattleData;
+        embattleData = ALDAREX.GameDataMgr.embattleData;
         if (embattleData == null) return;
         id = embattleData.curEmbattleIndex;
         // An index of 0 means no formation is current yet; the default is requested and the screen
         // waits for the next reply.
         if (id == 0)
         {
-            MsgEmbattle.Instance.ReqEmbattleInfo(GameDataMgr.embattleData.EmbattleDefaultIndex);
-            id = (int)GameDataMgr.embattleData.EmbattleDefaultIndex;
+            MsgEmbattle.Instance.ReqEmbattleInfo(ALDAREX.GameDataMgr.embattleData.EmbattleDefaultIndex);
+            id = (int)ALDAREX.GameDataMgr.embattleData.EmbattleDefaultIndex;
             return;
         }
         // Pending previews are discarded before the screen switches to the formation the server
@@ -332,18 +330,18 @@ public class EmbattleFaceMdt : MediatorBase<EmbattleFaceView>, IZUpdate
     /// </summary>
     public void ZUpdate()
     {
-        if (GameDataMgr.embattleData.CurrentNodeState == 0)
+        if (ALDAREX.GameDataMgr.embattleData.CurrentNodeState == 0)
         {
             // The label text is compared first so the string is not reassigned every frame.
-            if (view.count_txt.text != GameDataMgr.playerData.TrigramNote.ToString())
+            if (view.count_txt.text != ALDAREX.GameDataMgr.playerData.TrigramNote.ToString())
             {
-                view.count_txt.text = GameDataMgr.playerData.TrigramNote.ToString();
+                view.count_txt.text = ALDAREX.GameDataMgr.playerData.TrigramNote.ToString();
             }
         }
         else
         {
             // During a preview the count shows the balance left after the previewed upgrades.
-            view.count_txt.text = (GameDataMgr.playerData.TrigramNote - GameDataMgr.embattleData.TrigramNotePreChange).ToString();
+            view.count_txt.text = (ALDAREX.GameDataMgr.playerData.TrigramNote - ALDAREX.GameDataMgr.embattleData.TrigramNotePreChange).ToString();
         }
     }
 
@@ -364,7 +362,7 @@ public class EmbattleFaceMdt : MediatorBase<EmbattleFaceView>, IZUpdate
         // An unknown id falls back to the default formation.
         if (curEmbattleCfg == null)
         {
-            curEmbattleCfg = CfgMgr.Instance.GetEmbattleCfg((int)GameDataMgr.embattleData.EmbattleDefaultIndex);
+            curEmbattleCfg = CfgMgr.Instance.GetEmbattleCfg((int)ALDAREX.GameDataMgr.embattleData.EmbattleDefaultIndex);
         }
         curEmbattlePosition = GetEmbattlePositionByID(curEmbattleCfg.id);
         view.content_txt.text = curEmbattleCfg.content;
@@ -395,9 +393,9 @@ public class EmbattleFaceMdt : MediatorBase<EmbattleFaceView>, IZUpdate
         RefreshEmbattleItemSelect(id);
         // Without a pending preview the reset button shows reset text and Submit is hidden; with
         // one it acts as cancel and Submit is shown.
-        if (GameDataMgr.embattleData.CurrentNodeState == 0)
+        if (ALDAREX.GameDataMgr.embattleData.CurrentNodeState == 0)
         {
-            view.ResetingBtn_txt.text = GameDataMgr.vipData.GetBaZhenTuBool() ? JSUtil.FormatUIString(600037) : JSUtil.FormatUIString(502);
+            view.ResetingBtn_txt.text = ALDAREX.GameDataMgr.vipData.GetBaZhenTuBool() ? JSUtil.FormatUIString(600037) : JSUtil.FormatUIString(502);
             view.SubmitBtn_sp.gameObject.SetActive(false);
         }
         else
@@ -598,17 +596,17 @@ public class EmbattleFaceMdt : MediatorBase<EmbattleFaceView>, IZUpdate
     void OnClick_Submit(GameObject go)
     {
         List<Request10707.EmbattleNodeIDList> notelist = new List<Request10707.EmbattleNodeIDList>();
-        for (int i = 0; i < GameDataMgr.embattleData.PreUpgradeNodeList.Count; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.embattleData.PreUpgradeNodeList.Count; i++)
         {
             notelist.Add(new Request10707.EmbattleNodeIDList()
             {
-                embattleNodeID = GameDataMgr.embattleData.PreUpgradeNodeList[i].embattleNodeID,
-                level = (uint)GameDataMgr.embattleData.PreUpgradeNodeList[i].nodeLevel
+                embattleNodeID = ALDAREX.GameDataMgr.embattleData.PreUpgradeNodeList[i].embattleNodeID,
+                level = (uint)ALDAREX.GameDataMgr.embattleData.PreUpgradeNodeList[i].nodeLevel
             });
         }
         // The request uses embattleData.currentEmbattleID rather than the id shown on this screen.
-        MsgEmbattle.Instance.ReqEmbattleExpend(notelist.ToArray(), (uint)GameDataMgr.embattleData.currentEmbattleID);
-        FaceCenter.CloseEmbattleAttrInfoFace();
+        MsgEmbattle.Instance.ReqEmbattleExpend(notelist.ToArray(), (uint)ALDAREX.GameDataMgr.embattleData.currentEmbattleID);
+        ALDAREX.FaceCenter.CloseEmbattleAttrInfoFace();
         view.UI_quanti_shuxingzengjia_biankuang_da_go.SetActive(false);
     }
 
@@ -617,12 +615,12 @@ public class EmbattleFaceMdt : MediatorBase<EmbattleFaceView>, IZUpdate
     /// </summary>
     public void ResetDataView()
     {
-        FaceCenter.CloseEmbattleAttrInfoFace();
+        ALDAREX.FaceCenter.CloseEmbattleAttrInfoFace();
         CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("Embattle_SetNodeLiZi", false));
         // The data reset happens before RefreshShow so the view is rebuilt from the restored
         // state.
-        GameDataMgr.embattleData.Reset();
-        RefreshShow(GameDataMgr.embattleData.currentEmbattleID);
+        ALDAREX.GameDataMgr.embattleData.Reset();
+        RefreshShow(ALDAREX.GameDataMgr.embattleData.currentEmbattleID);
     }
 
     /// <summary>
@@ -632,7 +630,7 @@ public class EmbattleFaceMdt : MediatorBase<EmbattleFaceView>, IZUpdate
     {
         view.UI_quanti_shuxingzengjia_biankuang_da_go.SetActive(false);
         // Node data is restored before ResetDataView clears the preview state and redraws.
-        GameDataMgr.embattleData.RestoreNodeData();
+        ALDAREX.GameDataMgr.embattleData.RestoreNodeData();
 
         ResetDataView();
     }

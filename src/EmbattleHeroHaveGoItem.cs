@@ -1,7 +1,6 @@
 using CEvent;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// One hero slot in the team setup; tapping takes the hero off, pressing starts a drag.
@@ -67,34 +66,34 @@ public class EmbattleHeroHaveGoItem : UI.ItemBase
 
 	private void OnIconPress(GameObject go, bool state)
 	{
-		GameDataMgr.crossCityWarData.beforeHeroItemIndex = -1;
+		ALDAREX.GameDataMgr.crossCityWarData.beforeHeroItemIndex = -1;
 		if (state)
 		{
-			if (GameDataMgr.crossCityWarData.curEmbattleHeroItem == null)
+			if (ALDAREX.GameDataMgr.crossCityWarData.curEmbattleHeroItem == null)
 			{
-				GameDataMgr.crossCityWarData.isIconDraging = true;
-				GameDataMgr.crossCityWarData.curEmbattleHeroItem = this;
+				ALDAREX.GameDataMgr.crossCityWarData.isIconDraging = true;
+				ALDAREX.GameDataMgr.crossCityWarData.curEmbattleHeroItem = this;
 				SetDepth(100);
 			}
 		}
-		else if (GameDataMgr.crossCityWarData.curEmbattleHeroItem != null)
+		else if (ALDAREX.GameDataMgr.crossCityWarData.curEmbattleHeroItem != null)
 		{
-			GameDataMgr.crossCityWarData.curEmbattleHeroItem.ResetPosition();
-			GameDataMgr.crossCityWarData.curEmbattleHeroItem = null;
-			GameDataMgr.crossCityWarData.isIconDraging = false;
+			ALDAREX.GameDataMgr.crossCityWarData.curEmbattleHeroItem.ResetPosition();
+			ALDAREX.GameDataMgr.crossCityWarData.curEmbattleHeroItem = null;
+			ALDAREX.GameDataMgr.crossCityWarData.isIconDraging = false;
 		}
 	}
 
 	private void OnIconClick(GameObject go)
 	{
 		// On the player's own city the team cannot be changed by tapping here.
-		if (GameDataMgr.crossCityWarData.curCityUnit.isSelfCity)
+		if (ALDAREX.GameDataMgr.crossCityWarData.curCityUnit.isSelfCity)
 		{
 			return;
 		}
 		if (heroInfo != null)
 		{
-			GameDataMgr.crossCityWarData.ourPlayerData.RemoveHeroToFighting(heroInfo.heroUnit);
+			ALDAREX.GameDataMgr.crossCityWarData.ourPlayerData.RemoveHeroToFighting(heroInfo.heroUnit);
 		}
 		// The update event is sent even for an empty slot so the team view redraws.
 		ZEventCenter.DispatchEvent(new ZEvent("EV_CROSSCITYWAR_UPDATEEMBATTLE"));

@@ -1,8 +1,7 @@
 using CEvent;
 using UI;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// A hero card in the pick list; tapping adds or removes the hero from the fighting team.
@@ -55,16 +54,16 @@ public class EmbattleHeroItem : UI.ItemBase
 		if (isSelect)
 		{
 			// nullLocation holds a free team and slot; zero means no slot is free.
-			Vector2 vector = GameDataMgr.crossCityWarData.nullLocation;
+			Vector2 vector = ALDAREX.GameDataMgr.crossCityWarData.nullLocation;
 			if (vector != Vector2.zero)
 			{
 				// Hero details are requested before the hero is added if they have not been
 				// loaded.
 				if (!heroUnit.IsRequestInfoed)
 				{
-					GameDataMgr.heroData.GetHeroUnitSer(heroUnit.id);
+					ALDAREX.GameDataMgr.heroData.GetHeroUnitSer(heroUnit.id);
 				}
-				GameDataMgr.crossCityWarData.ourPlayerData.AddHeroToFighting(heroUnit, (uint)vector.x, (uint)vector.y);
+				ALDAREX.GameDataMgr.crossCityWarData.ourPlayerData.AddHeroToFighting(heroUnit, (uint)vector.x, (uint)vector.y);
 			}
 			else
 			{
@@ -76,7 +75,7 @@ public class EmbattleHeroItem : UI.ItemBase
 		}
 		else
 		{
-			GameDataMgr.crossCityWarData.ourPlayerData.RemoveHeroToFighting(heroUnit);
+			ALDAREX.GameDataMgr.crossCityWarData.ourPlayerData.RemoveHeroToFighting(heroUnit);
 		}
 		ZEventCenter.DispatchEvent(new ZEvent("EV_CROSSCITYWAR_UPDATEEMBATTLE"));
 	}
@@ -94,13 +93,13 @@ public class EmbattleHeroItem : UI.ItemBase
 		HeroName_txt.text = heroUnit.name;
 		Element_sp.spriteName = HeroData.GetHeroElement(heroUnit.HeroElement);
 		// On the player's own city every listed hero shows as selected.
-		if (GameDataMgr.crossCityWarData.curCityUnit.isSelfCity)
+		if (ALDAREX.GameDataMgr.crossCityWarData.curCityUnit.isSelfCity)
 		{
 			isSelect = true;
 		}
 		else
 		{
-			isSelect = GameDataMgr.crossCityWarData.ourPlayerData.IsFighting(heroUnit);
+			isSelect = ALDAREX.GameDataMgr.crossCityWarData.ourPlayerData.IsFighting(heroUnit);
 		}
 		Select_go.gameObject.SetActive(isSelect);
 	}

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Ixlarel.Asset;
-using UITools;
 using UI;
 using ZMG;
 

@@ -1,9 +1,6 @@
-using UITools;
 using UI;
 using Ixlarel.Asset;
 using UnityEngine;
-using ClientDataMsg;
-using Expand;
 using ZMG;
 
 /// <summary>

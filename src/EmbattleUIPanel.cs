@@ -1,5 +1,4 @@
 using UnityEngine;
-using cselement;
 
 /// <summary>
 /// Binds the formation window. This class only looks up its widgets, so layout changes in the

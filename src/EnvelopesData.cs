@@ -1,6 +1,5 @@
 using System.Collections.Generic;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Holds the player's guild red envelopes: ones received that can be grabbed and ones sent, each
@@ -236,7 +235,7 @@ public class RedEnvelopesData
         unit.sendTime = sendTime;
         // Envelopes sent by the local player are always marked as grabbed, so they never show up
         // in canGrabList.
-        if (GameDataMgr.playerData.ID != roleID)
+        if (ALDAREX.GameDataMgr.playerData.ID != roleID)
         {
             unit.isRobbed = isRobbed;
         }

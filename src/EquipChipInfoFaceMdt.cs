@@ -3,9 +3,7 @@ using UnityEngine;
 using Ixlarel.Asset;
 using ZMG;
 using System;
-using UITools;
 using UI;
-using Expand;
 
 /// <summary>
 /// Info panel for an equipment piece or fragment. It shows stats, suit pieces, collection progress

@@ -1,5 +1,4 @@
 using UnityEngine;
-using cselement;
 
 /// <summary>
 /// Binds the equipment fragment info window. It has a left summary, a get-way list and a detail

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
 using CEvent;
-using CEC;
 using ZMG;
 
 /// <summary>
@@ -149,9 +147,9 @@ public class EquipData
     // 装备强化大师等级提升时准备飘字
     public void TeamSetEquipMaster()
     {
-            if (CurEquipStrengMasterLv < getEquipStrengMaster(GameDataMgr.heroData.CurSeleteHeroId))
+            if (CurEquipStrengMasterLv < getEquipStrengMaster(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId))
             {
-                uint master = getEquipStrengMaster(GameDataMgr.heroData.CurSeleteHeroId);
+                uint master = getEquipStrengMaster(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
                 floatArr[1] = JSUtil.FormatUIString(2091, master);
                 floatArr[2] = JSUtil.FormatUIString(2040, (master) * 10);
             }
@@ -190,7 +188,7 @@ public class EquipData
             GetMasterStr();
             // 套装飘字
             string[] s = new string[4];
-            s = GetSuitAttByHeroID(GameDataMgr.heroData.CurSeleteHeroId);
+            s = GetSuitAttByHeroID(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
             floatArr[5] = s[0];
             floatArr[6] = s[1];
             floatArr[9] = s[2];
@@ -212,10 +210,10 @@ public class EquipData
     /// </summary>
     private void SetWithEage()
     {
-        List<int> withEageList = GameDataMgr.heroData.GetFateIds(GameDataMgr.heroData.CurSeleteHeroId, 2, 0);
+        List<int> withEageList = ALDAREX.GameDataMgr.heroData.GetFateIds(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId, 2, 0);
         for (int i = 0; i < withEageList.Count; i++)
         {
-            if (!GameDataMgr.heroData.beforWithEageList.Contains(withEageList[i]))
+            if (!ALDAREX.GameDataMgr.heroData.beforWithEageList.Contains(withEageList[i]))
             {
                 JSCHeroWithEageCfg withCfg = CfgMgr.Instance.GetHeroWithEageCfg(withEageList[i]);
                 floatArr[7] += withCfg.name;
@@ -232,7 +230,7 @@ public class EquipData
         // Runs only when an item was just changed and a hero is selected. Equipment fills slots
         // 1-4 from the equip masters and treasure fills them from the treasure masters. A master
         // level of 0 leaves its slots empty.
-        if (!string.IsNullOrEmpty(changeEquip) && GameDataMgr.heroData.CurSeleteHeroId != 0)
+        if (!string.IsNullOrEmpty(changeEquip) && ALDAREX.GameDataMgr.heroData.CurSeleteHeroId != 0)
         {
             EquipUnit changeUnit = GetEquipUnit(changeEquip);
             if (changeUnit != null)
@@ -241,7 +239,7 @@ public class EquipData
 
                 if (changeUnit.Type == PROP_TYPE.PT_EQUIP)
                 {
-                    master = getEquipStrengMaster(GameDataMgr.heroData.CurSeleteHeroId);
+                    master = getEquipStrengMaster(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
                     if (master != 0)
                     {
                         floatArr[1] = JSUtil.FormatUIString(2091, master);
@@ -251,7 +249,7 @@ public class EquipData
                         floatArr[2] = JSUtil.FormatUIString(2040, (master) * 10);
                     }
 
-                    master = getEquipRefineMaster(GameDataMgr.heroData.CurSeleteHeroId);
+                    master = getEquipRefineMaster(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
                     if (master != 0)
                     {
                         floatArr[3] = JSUtil.FormatUIString(2092, master );
@@ -261,14 +259,14 @@ public class EquipData
 
                 if (changeUnit.Type == PROP_TYPE.PT_BAOWU)
                 {
-                    master = getTreasureStrengMaster(GameDataMgr.heroData.CurSeleteHeroId);
+                    master = getTreasureStrengMaster(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
                     if (master != 0)
                     {
                         floatArr[1] = JSUtil.FormatUIString(2093, master);
                         floatArr[2] = JSUtil.FormatUIString(2042, (master) * 5);
                     }
 
-                    master = getTreasureRefineMaster(GameDataMgr.heroData.CurSeleteHeroId);
+                    master = getTreasureRefineMaster(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
                     if (master != 0)
                     {
                         floatArr[3] = JSUtil.FormatUIString(2094, master);
@@ -286,7 +284,7 @@ public class EquipData
     public string GetAddAttribute()
     {
         string str = "";
-        HeroUnit heroCur = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+        HeroUnit heroCur = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         // Captures the power before the change so the float can show before and after values.
         beforPower = (uint)heroCur.beforHeroAtt.power;
         if (heroCur.attack - heroCur.beforHeroAtt.attack != 0)
@@ -331,7 +329,7 @@ public class EquipData
     public string GetAddAttributeArr()
     {
         string str = "";
-        HeroUnit heroCur = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+        HeroUnit heroCur = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         if (heroCur.attack - heroCur.beforHeroAtt.attack != 0)
         {
             //攻击力     			
@@ -575,14 +573,14 @@ public class EquipData
     public List<EquipPutUnit> GetEquipPutList(bool isHidWearEquip)
     {
         List<EquipPutUnit> life = new List<EquipPutUnit>();
-        List<EquipUnit> enablelife = GameDataMgr.equipData.GetEnablePutList();
-        List<EquipUnit> havelife = GameDataMgr.equipData.GetHavePutList(GameDataMgr.heroData.CurSeleteHeroId);
+        List<EquipUnit> enablelife = ALDAREX.GameDataMgr.equipData.GetEnablePutList();
+        List<EquipUnit> havelife = ALDAREX.GameDataMgr.equipData.GetHavePutList(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         if (enablelife.Count == 0)
         {
             EquipPutUnit recommend = new EquipPutUnit();
             recommend.isRecommendEquip = true;
             recommend.moveTimes = 0;
-            recommend.id = GameDataMgr.equipData.GetRecommendedEquipment();
+            recommend.id = ALDAREX.GameDataMgr.equipData.GetRecommendedEquipment();
             recommend.isDownNoPut = true;
             if (havelife.Count == 0)
             {
@@ -688,7 +686,7 @@ public class EquipData
     /// </summary>
     public bool IsEage(string equipID, uint heroID)
     {
-        HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(heroID);
+        HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
         if (string.IsNullOrEmpty(equipID))
         {
             return false;
@@ -1415,16 +1413,16 @@ public class EquipData
     public int EquipHavePutSort(EquipUnit a, EquipUnit b)
     {
         int result = 0;
-        if (GameDataMgr.heroData.GetHeroUnit(a.heroId).state == HERO_STATE.BASE_PANEL)
+        if (ALDAREX.GameDataMgr.heroData.GetHeroUnit(a.heroId).state == HERO_STATE.BASE_PANEL)
         {
-            if (GameDataMgr.heroData.GetHeroUnit(b.heroId).state != HERO_STATE.BASE_PANEL)
+            if (ALDAREX.GameDataMgr.heroData.GetHeroUnit(b.heroId).state != HERO_STATE.BASE_PANEL)
             {
                 result = -1;
             }
         }
         else
         {
-            if (GameDataMgr.heroData.GetHeroUnit(b.heroId).state == HERO_STATE.BASE_PANEL)
+            if (ALDAREX.GameDataMgr.heroData.GetHeroUnit(b.heroId).state == HERO_STATE.BASE_PANEL)
             {
                 result = 1;
             }
@@ -1432,16 +1430,16 @@ public class EquipData
 
         if (result == 0)
         {
-            if (GameDataMgr.heroData.GetHeroUnit(a.heroId).state == HERO_STATE.ZHENFA_CHANGE)
+            if (ALDAREX.GameDataMgr.heroData.GetHeroUnit(a.heroId).state == HERO_STATE.ZHENFA_CHANGE)
             {
-                if (GameDataMgr.heroData.GetHeroUnit(b.heroId).state != HERO_STATE.ZHENFA_CHANGE)
+                if (ALDAREX.GameDataMgr.heroData.GetHeroUnit(b.heroId).state != HERO_STATE.ZHENFA_CHANGE)
                 {
                     result = -1;
                 }
             }
             else
             {
-                if (GameDataMgr.heroData.GetHeroUnit(b.heroId).state == HERO_STATE.ZHENFA_CHANGE)
+                if (ALDAREX.GameDataMgr.heroData.GetHeroUnit(b.heroId).state == HERO_STATE.ZHENFA_CHANGE)
                 {
                     result = 1;
                 }
@@ -1450,16 +1448,16 @@ public class EquipData
 
         if (result==0)
         {
-            if (GameDataMgr.heroData.GetHeroUnit(a.heroId).state == HERO_STATE.FORMATION)
+            if (ALDAREX.GameDataMgr.heroData.GetHeroUnit(a.heroId).state == HERO_STATE.FORMATION)
             {
-                if (GameDataMgr.heroData.GetHeroUnit(b.heroId).state != HERO_STATE.FORMATION)
+                if (ALDAREX.GameDataMgr.heroData.GetHeroUnit(b.heroId).state != HERO_STATE.FORMATION)
                 {
                     result = -1;
                 }
             }
             else
             {
-                if (GameDataMgr.heroData.GetHeroUnit(b.heroId).state == HERO_STATE.FORMATION)
+                if (ALDAREX.GameDataMgr.heroData.GetHeroUnit(b.heroId).state == HERO_STATE.FORMATION)
                 {
                     result = 1;
                 }
@@ -1539,7 +1537,7 @@ public class EquipData
     /// <returns></returns>
     public uint getEquipStrengMaster(uint heroID)
     {
-        HeroUnit heroUit = GameDataMgr.heroData.GetHeroUnit(heroID);
+        HeroUnit heroUit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
         if (!string.IsNullOrEmpty(heroUit.wearEquip[0]) && !string.IsNullOrEmpty(heroUit.wearEquip[1]) && !string.IsNullOrEmpty(heroUit.wearEquip[2]) && !string.IsNullOrEmpty(heroUit.wearEquip[3]))
         {
             uint master = 1000;
@@ -1560,7 +1558,7 @@ public class EquipData
     /// <returns></returns>
     public uint getEquipRefineMaster(uint heroID)
     {
-        HeroUnit heroUit = GameDataMgr.heroData.GetHeroUnit(heroID);
+        HeroUnit heroUit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
         if (!string.IsNullOrEmpty(heroUit.wearEquip[0]) && !string.IsNullOrEmpty(heroUit.wearEquip[1]) && !string.IsNullOrEmpty(heroUit.wearEquip[2]) && !string.IsNullOrEmpty(heroUit.wearEquip[3]))
         {
             uint master = 1000;
@@ -1604,7 +1602,7 @@ public class EquipData
     /// <returns></returns>
     public uint getTreasureStrengMaster(uint heroID)
     {
-        HeroUnit heroUit = GameDataMgr.heroData.GetHeroUnit(heroID);
+        HeroUnit heroUit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
         if (!string.IsNullOrEmpty(heroUit.wearEquip[4]) && !string.IsNullOrEmpty(heroUit.wearEquip[5]))
         {
             uint master = (uint)Mathf.Min(GetEquipUnit(heroUit.wearEquip[4]).strengthenLv, GetEquipUnit(heroUit.wearEquip[5]).strengthenLv);
@@ -1642,7 +1640,7 @@ public class EquipData
     /// <returns></returns>
     public uint getTreasureRefineMaster(uint heroID)
     {
-        HeroUnit heroUit = GameDataMgr.heroData.GetHeroUnit(heroID);
+        HeroUnit heroUit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
         if (!string.IsNullOrEmpty(heroUit.wearEquip[4]) && !string.IsNullOrEmpty(heroUit.wearEquip[5]))
         {
             uint master = (uint)Mathf.Min(GetEquipUnit(heroUit.wearEquip[4]).refineLv, GetEquipUnit(heroUit.wearEquip[5]).refineLv);
@@ -2007,7 +2005,7 @@ public class EquipData
         }
         List<EquipAtt> list = getSuitAtt(unit.SuitId);
         string str = "";
-        HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(unit.heroId);
+        HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(unit.heroId);
         int num = getSuitNum(equipID);
         
         for (int i = 0; i < list.Count; i++)
@@ -2077,7 +2075,7 @@ public class EquipData
             return 0;
         }
         List<EquipAtt> life = getSuitAtt(unit.SuitId);
-        HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(unit.heroId);
+        HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(unit.heroId);
         int num = 0;
         for (int i = 0; i < 4; i++)
         {
@@ -2097,7 +2095,7 @@ public class EquipData
         {
             return false;
         }
-        HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(unit.heroId);
+        HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(unit.heroId);
         if (!string.IsNullOrEmpty(hero.wearEquip[(int)equipType]) && (int)GetEquipUnit(hero.wearEquip[(int)equipType]).id == unit.SuitArr[(int)equipType])
         {
             return true;
@@ -2109,7 +2107,7 @@ public class EquipData
     public List<SuitInfo> GetCurSuitInfoList(uint heroID)
     {
         List<SuitInfo> life = new List<SuitInfo>();
-        HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(heroID);
+        HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
         if(hero == null)
         {
             return life;
@@ -2167,7 +2165,7 @@ public class EquipData
         {
             life[i] = "";
         }
-        HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(heroID);
+        HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
         if (hero == null)
         {
            return life;
@@ -2224,7 +2222,7 @@ public class EquipData
         {
             return false;
         }
-        HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(unit.heroId);
+        HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(unit.heroId);
         if (unit.Type != PROP_TYPE.PT_EQUIP)
         {
             return false;
@@ -2344,7 +2342,7 @@ public class EquipData
             else if (life[i].config.level <= 3)
             {
                 autolist.Add(life[i]);
-            }else if(life[i].config.level == 4 && GameDataMgr.playerData.Level >= 40)
+            }else if(life[i].config.level == 4 && ALDAREX.GameDataMgr.playerData.Level >= 40)
             {
                 autolist.Add(life[i]);
             }
@@ -2764,7 +2762,7 @@ public class EquipData
             return false;
         }
         //功能是否开启
-        if (!GameDataMgr.functionData.IsOpenFunction(17, false))
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction(17, false))
         {
             return false;
         }
@@ -2780,10 +2778,10 @@ public class EquipData
         }
         //显示需求和金币
         PropUnit[] costID = new PropUnit[4];
-        costID[0] = GameDataMgr.propData.GetPropUnitInCfg((uint)curUnit.refineCfg.costitem_1, 0);
-        costID[1] = GameDataMgr.propData.GetPropUnitInCfg((uint)curUnit.refineCfg.costitem_2, 0);
-        costID[2] = GameDataMgr.propData.GetPropUnitInCfg((uint)curUnit.refineCfg.costitem_3, 0);
-        costID[3] = GameDataMgr.propData.GetPropUnitInCfg((uint)curUnit.refineCfg.costitem_4, 0);
+        costID[0] = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)curUnit.refineCfg.costitem_1, 0);
+        costID[1] = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)curUnit.refineCfg.costitem_2, 0);
+        costID[2] = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)curUnit.refineCfg.costitem_3, 0);
+        costID[3] = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)curUnit.refineCfg.costitem_4, 0);
 
         int ab = 0;
 
@@ -2874,7 +2872,7 @@ public class EquipData
         }
         if (unit.isHaveUpstars(istips))
         {
-            if (!GameDataMgr.functionData.IsOpenFunction(((int)FUNCTION_ID.UPSTAR_ACTION), istips))
+            if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction(((int)FUNCTION_ID.UPSTAR_ACTION), istips))
             {
                 return false;
             }
@@ -2897,7 +2895,7 @@ public class EquipData
             JSCItemCfg cfg = CfgMgr.Instance.GetItemCfg(unit.equipStarsCfg.costitem_1);
             if (cfg.type == 99)
             {
-                if (GameDataMgr.playerData.GetCountByItemId((uint)unit.equipStarsCfg.costitem_1) < unit.equipStarsCfg.cost_1)
+                if (ALDAREX.GameDataMgr.playerData.GetCountByItemId((uint)unit.equipStarsCfg.costitem_1) < unit.equipStarsCfg.cost_1)
                 {
                     if (istips)
                     {
@@ -2908,7 +2906,7 @@ public class EquipData
             }
             else
             {
-                if (!GameDataMgr.propData.IshavePropByNum((uint)unit.equipStarsCfg.costitem_1, unit.equipStarsCfg.cost_1))
+                if (!ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)unit.equipStarsCfg.costitem_1, unit.equipStarsCfg.cost_1))
                 {
                     if (istips)
                     {
@@ -2934,8 +2932,8 @@ public class EquipData
             return false;
         }
         // 是否可以强化
-        if (GameDataMgr.playerData.Copper >= curUnit.GetEquipStrengthenCost(curUnit.strengthenLv)
-            && GameDataMgr.playerData.Level * 2 > curUnit.strengthenLv)
+        if (ALDAREX.GameDataMgr.playerData.Copper >= curUnit.GetEquipStrengthenCost(curUnit.strengthenLv)
+            && ALDAREX.GameDataMgr.playerData.Level * 2 > curUnit.strengthenLv)
         {
             return true;
         }
@@ -3007,7 +3005,7 @@ public class EquipData
 
         // Refine level below 20, enough spare copies and cost_1 props, and copper strictly more
         // than the gold cost.
-        if (curEquip.refineLv < 20 && GetEquipNumOnRefine(curEquip.equipId) >= curEquip.treasureRefineCfg.cost_2 && propNum >= curEquip.treasureRefineCfg.cost_1 && curEquip.treasureRefineCfg.costgold < GameDataMgr.playerData.Copper)
+        if (curEquip.refineLv < 20 && GetEquipNumOnRefine(curEquip.equipId) >= curEquip.treasureRefineCfg.cost_2 && propNum >= curEquip.treasureRefineCfg.cost_1 && curEquip.treasureRefineCfg.costgold < ALDAREX.GameDataMgr.playerData.Copper)
         {
             return true;
         }
@@ -3035,7 +3033,7 @@ public class EquipData
     public List<EquipUnit> GetHeroEquipList(uint heroID)
     {
         List<EquipUnit> lif = new List<EquipUnit>();
-        HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit(heroID);
+        HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
         for (int i = 0; i < heroUnit.wearEquipList.Length; i++)
         {
             if (heroUnit.wearEquipList[i] != null && !string.IsNullOrEmpty(heroUnit.wearEquipList[i].equipId))
@@ -3053,7 +3051,7 @@ public class EquipData
     public List<EquipUnit> GetHeroMasterEquipList(uint heroID)
     {
         List<EquipUnit> lif = new List<EquipUnit>();
-        HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit(heroID);
+        HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
         for (int i = 0; i < heroUnit.wearEquipList.Length; i++)
         {
             if (heroUnit.wearEquipList[i] != null && !string.IsNullOrEmpty(heroUnit.wearEquipList[i].equipId) && heroUnit.wearEquipList[i].Type == PROP_TYPE.PT_EQUIP)
@@ -3071,7 +3069,7 @@ public class EquipData
     public List<EquipUnit> GetHeroMasterTreasureList(uint heroID)
     {
         List<EquipUnit> lif = new List<EquipUnit>();
-        HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit(heroID);
+        HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
         for (int i = 0; i < heroUnit.wearEquipList.Length; i++)
         {
             if (heroUnit.wearEquipList[i] != null && !string.IsNullOrEmpty(heroUnit.wearEquipList[i].equipId) && heroUnit.wearEquipList[i].Type == PROP_TYPE.PT_BAOWU)
@@ -3104,15 +3102,15 @@ public class EquipData
             }
             else if (NextType == NextEquipType.NT_hero)
             {
-                return GetHeroEquipList(GameDataMgr.heroData.CurSeleteHeroId);
+                return GetHeroEquipList(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
             }
             else if (NextType == NextEquipType.NT_Master_Equip)
             {
-                return GetHeroMasterEquipList(GameDataMgr.heroData.CurSeleteHeroId);
+                return GetHeroMasterEquipList(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
             }
             else if (NextType == NextEquipType.NT_Master_Baowu)
             {
-                return GetHeroMasterTreasureList(GameDataMgr.heroData.CurSeleteHeroId);
+                return GetHeroMasterTreasureList(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
             }
             return new List<EquipUnit>();
         }

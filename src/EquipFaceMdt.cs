@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using Ixlarel.Asset;
 using UnityEngine;
 using UI;
-using ALDAREX;
+using ZMG;
 
 //装备界面
 public class EquipFaceMdt : MediatorBase<EquipFaceView> {
@@ -91,31 +91,31 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
             // The first row's index is 0 and later rows count down, so a two-column grid of n
             // entries spans indexes 0 down to -(ceil(n/2)-1). With 7 entries that is ceil(3.5)=4
             // rows, so minIndex is -3; with 0 entries ceil(0)=0 gives +1.
-            minIndex = -(Mathf.CeilToInt(GameDataMgr.equipData.GetEquipList().Count * 0.5f) - 1);
+            minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.equipData.GetEquipList().Count * 0.5f) - 1);
         }
         else if (view.Toggle_baowu_tog.value)
         {
-            minIndex = -(Mathf.CeilToInt(GameDataMgr.equipData.GetBaowuList().Count * 0.5f) - 1);
+            minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.equipData.GetBaowuList().Count * 0.5f) - 1);
         }
         else if (view.Toggle_equip_chip_tog.value)
         {
-            minIndex = -(Mathf.CeilToInt(GameDataMgr.propData.GetEquipChipList().Count * 0.5f) - 1);
+            minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetEquipChipList().Count * 0.5f) - 1);
         }
         else if (view.Toggle_Prop_tog.value)
         {
-            minIndex = -(Mathf.CeilToInt(GameDataMgr.propData.GetPropItemList().Count * 0.5f) - 1);
+            minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetPropItemList().Count * 0.5f) - 1);
         }
         else if (view.Toggle_shipin_tog.value)
         {
-            minIndex = -(Mathf.CeilToInt(GameDataMgr.propData.GetGemstoneList().Count * 0.5f) - 1);
+            minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetGemstoneList().Count * 0.5f) - 1);
         }
         else if (view.Toggle_god_equip_tog.value)
         {
-            minIndex = -(Mathf.CeilToInt(GameDataMgr.propData.GetGodEquipList().Count * 0.5f) - 1);
+            minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetGodEquipList().Count * 0.5f) - 1);
         }
         else if (view.Toggle_hallows_tog.value)
         {
-            minIndex = -(Mathf.CeilToInt(GameDataMgr.hallowsData.GetHallowsList().Count * 0.5f) - 1);
+            minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.hallowsData.GetHallowsList().Count * 0.5f) - 1);
         }
     }
 
@@ -152,37 +152,37 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
             // top.
             if (view.Toggle_equip_tog.value)
             {
-                int max =  -(Mathf.CeilToInt(GameDataMgr.equipData.GetEquipList().Count * 0.5f) - 1);
+                int max =  -(Mathf.CeilToInt(ALDAREX.GameDataMgr.equipData.GetEquipList().Count * 0.5f) - 1);
                 isResetPosition = minIndex != max;
             }
             else if (view.Toggle_baowu_tog.value)
             {
-                int max = -(Mathf.CeilToInt(GameDataMgr.equipData.GetBaowuList().Count * 0.5f) - 1);
+                int max = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.equipData.GetBaowuList().Count * 0.5f) - 1);
                 isResetPosition = minIndex != max;
             }
             else if (view.Toggle_equip_chip_tog.value)
             {
-                int max = -(Mathf.CeilToInt(GameDataMgr.propData.GetEquipChipList().Count * 0.5f) - 1);
+                int max = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetEquipChipList().Count * 0.5f) - 1);
                 isResetPosition = minIndex != max;
             }
             else if (view.Toggle_Prop_tog.value)
             {
-                int max = -(Mathf.CeilToInt(GameDataMgr.propData.GetPropItemList().Count * 0.5f) - 1);
+                int max = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetPropItemList().Count * 0.5f) - 1);
                 isResetPosition = minIndex != max;
             }
             else if (view.Toggle_shipin_tog.value)
             {
-                int max = -(Mathf.CeilToInt(GameDataMgr.propData.GetGemstoneList().Count * 0.5f) - 1);
+                int max = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetGemstoneList().Count * 0.5f) - 1);
                 isResetPosition = minIndex != max;
             }
             else if (view.Toggle_god_equip_tog.value)
             {
-                int max = -(Mathf.CeilToInt(GameDataMgr.propData.GetGodEquipList().Count * 0.5f) - 1);
+                int max = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetGodEquipList().Count * 0.5f) - 1);
                 isResetPosition = minIndex != max;
             }
             else if (view.Toggle_hallows_tog.value)
             {
-                int max = -(Mathf.CeilToInt(GameDataMgr.hallowsData.GetHallowsList().Count * 0.5f) - 1);
+                int max = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.hallowsData.GetHallowsList().Count * 0.5f) - 1);
                 isResetPosition = minIndex != max;
             }
         }
@@ -228,7 +228,7 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
         // Set after the Toggle call, which already set _curToggle and its value, so this keeps the
         // checked NGUI toggle in step with the tab just shown.
         _curToggle.value = true;//默认用装备界面
-        EquipRecovery_redHint_ny.SetShowState(GameDataMgr.recoveryData.isRecoveryEquipRedHint());
+        EquipRecovery_redHint_ny.SetShowState(ALDAREX.GameDataMgr.recoveryData.isRecoveryEquipRedHint());
     }
 
     /// <summary>
@@ -244,34 +244,34 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
         {
             // Every salvage entry button is gated by the same function id 22. When it is not open
             // the click does nothing else; the second argument is passed as true.
-            if (!GameDataMgr.functionData.IsOpenFunction(22, true))
+            if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction(22, true))
             {
                 return;
             }
             // The recovery type has to be set before the recovery screen opens, because that
             // screen reads it to choose which list to show.
-            GameDataMgr.recoveryData.recoveryType = RecoveryData.RecoveryType.Equip;
-            FaceCenter.OpenRecoveryFace();
+            ALDAREX.GameDataMgr.recoveryData.recoveryType = RecoveryData.RecoveryType.Equip;
+            ALDAREX.FaceCenter.OpenRecoveryFace();
         };
         //装备重塑按钮背包点击事件
         UIEventListener.Get(view.Button_chongsheng_btn.gameObject).onClick = go =>
         {
-            if (!GameDataMgr.functionData.IsOpenFunction(22, true))
+            if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction(22, true))
             {
                 return;
             }
-            GameDataMgr.recoveryData.recoveryType = RecoveryData.RecoveryType.Treasure;
-            FaceCenter.OpenRecoveryFace();
+            ALDAREX.GameDataMgr.recoveryData.recoveryType = RecoveryData.RecoveryType.Treasure;
+            ALDAREX.FaceCenter.OpenRecoveryFace();
         };
         //法宝重塑按钮背包点击事件
         UIEventListener.Get(view.Button_HallowsRecovery_btn.gameObject).onClick = go =>
         {
-            if (!GameDataMgr.functionData.IsOpenFunction(22, true))
+            if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction(22, true))
             {
                 return;
             }
-            GameDataMgr.recoveryData.recoveryType = RecoveryData.RecoveryType.Hallows;
-            FaceCenter.OpenRecoveryFace();
+            ALDAREX.GameDataMgr.recoveryData.recoveryType = RecoveryData.RecoveryType.Hallows;
+            ALDAREX.FaceCenter.OpenRecoveryFace();
         };
         //左侧item--装备
         AssetMgr.LoadAssetAsync("UI/EquipUI/EquipItem.prefab", delegate (Ixlarel.Asset.ABLoadOperation.AssetOperation ao)
@@ -288,7 +288,7 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
                 equipItemDic.Add(obj, item);
             }
             view.Equipwrap.onInitializeItem = RefreshEquip;
-            view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.equipData.GetEquipList().Count * 0.5f) - 1);
+            view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.equipData.GetEquipList().Count * 0.5f) - 1);
             view.Equipwrap.maxIndex = 0;
             view.Equipwrap.LieShu = 2;
             view.Equipwrap.enabled = true;
@@ -306,7 +306,7 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
                 equipItemDic.Add(obj, item);
             }
             view.Baowuwrap.onInitializeItem = RefreshBaowu;
-            view.Baowuwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.equipData.GetBaowuList().Count * 0.5f) - 1);
+            view.Baowuwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.equipData.GetBaowuList().Count * 0.5f) - 1);
             view.Baowuwrap.maxIndex = 0;
             view.Baowuwrap.LieShu = 2;
             view.Baowuwrap.cullContent = false;
@@ -326,7 +326,7 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
                 equipChipItemDic.Add(obj, item);
             }
             view.Chipwrap.onInitializeItem = RefreshChip;
-            view.Chipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.propData.GetEquipChipList().Count * 0.5f) - 1);
+            view.Chipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetEquipChipList().Count * 0.5f) - 1);
             view.Chipwrap.maxIndex = 0;
             view.Chipwrap.LieShu = 2;
             view.Chipwrap.enabled = true;
@@ -346,7 +346,7 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
                 bagItemDic.Add(obj, item);
             }
             view.Propwrap.onInitializeItem = RefreshProp_Item;
-            view.Propwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.propData.GetPropItemList().Count * 0.5f) - 1);
+            view.Propwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetPropItemList().Count * 0.5f) - 1);
             view.Propwrap.maxIndex = 0;
             view.Propwrap.LieShu = 2;
             view.Propwrap.enabled = true;
@@ -366,7 +366,7 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
                 ornamentItemDic.Add(obj, item);
             }
             view.Shipinwrap.onInitializeItem = RefreshOrnament;
-            view.Shipinwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.propData.GetGemstoneList().Count * 0.5f) - 1);
+            view.Shipinwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetGemstoneList().Count * 0.5f) - 1);
             view.Shipinwrap.maxIndex = 0;
             view.Shipinwrap.LieShu = 2;
             view.Shipinwrap.enabled = true;
@@ -387,7 +387,7 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
                 godEquipItemDic.Add(obj, item);
             }
             view.Godequipwrap.onInitializeItem = RefreshGodequip;
-            view.Godequipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.propData.GetGodEquipList().Count * 0.5f) - 1);
+            view.Godequipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetGodEquipList().Count * 0.5f) - 1);
             view.Godequipwrap.maxIndex = 0;
             view.Godequipwrap.LieShu = 2;
             view.Godequipwrap.enabled = true;
@@ -410,7 +410,7 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
                 hallowsItemDic.Add(obj, item);
             }
             view.Hallowswrap.onInitializeItem = RefreshHallowsequip;
-            view.Hallowswrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.hallowsData.GetHallowsList().Count * 0.5f) - 1);
+            view.Hallowswrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.hallowsData.GetHallowsList().Count * 0.5f) - 1);
             view.Hallowswrap.maxIndex = 0;
             view.Hallowswrap.LieShu = 2;
             view.Hallowswrap.enabled = true;
@@ -423,7 +423,7 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
         nty.Add(NotifyType.NT_prop_chip_com);
         // This adds a red-dot notifier to the fragment tab for NT_prop_chip_com, placed at the
         // given offset.
-        NotifyMgr.CreatNotifyPrefabMC(view.Toggle_equip_chip_tog.gameObject, 20, nty, new Vector3(80, 40, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.Toggle_equip_chip_tog.gameObject, 20, nty, new Vector3(80, 40, 0));
     }
 
     /// <summary>
@@ -467,13 +467,13 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
     /// </summary>
     public void UpdatePanel(ZEvent e)
     {
-        view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.equipData.GetEquipList().Count * 0.5f) - 1);
-        view.Baowuwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.equipData.GetBaowuList().Count * 0.5f) - 1);
-        view.Chipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.propData.GetEquipChipList().Count * 0.5f) - 1);
-        view.Shipinwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.propData.GetGemstoneList().Count * 0.5f) - 1);
-        view.Propwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.propData.GetPropItemList().Count * 0.5f) - 1);
-        view.Godequipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.propData.GetGodEquipList().Count * 0.5f) - 1);
-        view.Hallowswrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.hallowsData.GetHallowsList().Count * 0.5f) - 1);
+        view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.equipData.GetEquipList().Count * 0.5f) - 1);
+        view.Baowuwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.equipData.GetBaowuList().Count * 0.5f) - 1);
+        view.Chipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetEquipChipList().Count * 0.5f) - 1);
+        view.Shipinwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetGemstoneList().Count * 0.5f) - 1);
+        view.Propwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetPropItemList().Count * 0.5f) - 1);
+        view.Godequipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetGodEquipList().Count * 0.5f) - 1);
+        view.Hallowswrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.hallowsData.GetHallowsList().Count * 0.5f) - 1);
         if (view.Toggle_equip_tog.value)
         {
             view.Equipwrap.ResetAllItem(true);
@@ -508,7 +508,7 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
     #region 装备
     private void RefreshEquip(GameObject go, int wrapIndex, int realIndex)
     {
-        List<EquipUnit> equipWrapList = GameDataMgr.equipData.GetEquipList();
+        List<EquipUnit> equipWrapList = ALDAREX.GameDataMgr.equipData.GetEquipList();
         // The cast relies on this GameObject having been added to equipItemDic by the equipment
         // prefab load; an unknown GameObject throws KeyNotFoundException.
         EquipItem item = (EquipItem)equipItemDic[go];
@@ -535,7 +535,7 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
     #region 装备碎片
     private void RefreshChip(GameObject go, int wrapIndex, int realIndex)
     {
-        List<PropUnit> equipWrapList = GameDataMgr.propData.GetEquipChipList();
+        List<PropUnit> equipWrapList = ALDAREX.GameDataMgr.propData.GetEquipChipList();
         EquipChipItem item = (EquipChipItem)equipChipItemDic[go];
         int index = Mathf.Abs(realIndex * 2) + wrapIndex % 2;
         if (index >= equipWrapList.Count)
@@ -555,7 +555,7 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
     #region 宝物
     private void RefreshBaowu(GameObject go, int wrapIndex, int realIndex)
     {
-        List<EquipUnit> wrapList = GameDataMgr.equipData.GetBaowuList();
+        List<EquipUnit> wrapList = ALDAREX.GameDataMgr.equipData.GetBaowuList();
         // Treasure cells share equipItemDic with the equipment cells, since both grids are built
         // from the same prefab inside one load callback.
         EquipItem item = (EquipItem)equipItemDic[go];
@@ -586,10 +586,10 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
         // straight to uint, so any other boxed type throws InvalidCastException.
         uint attach_id = (uint)ev.arg;
         uint attach_num = (uint)ev.arg1;
-        PropUnit unit = GameDataMgr.propData.GetPropUnitInCfg(attach_id);
+        PropUnit unit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(attach_id);
         // The rewards list is cleared before the branch, so even the cases that show nothing leave
         // it empty.
-        GameDataMgr.propData.ClearRewardsList();
+        ALDAREX.GameDataMgr.propData.ClearRewardsList();
         switch (unit.Type)
         {
             case PROP_TYPE.PT_BAOWUDAIZI:
@@ -598,14 +598,14 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
                 // The reward is the converted item, with quantity equal to the per-use value times
                 // the uses. For example Add_value 5 with 3 uses gives 15.
                 p.num = (uint)unit.Add_value * attach_num;
-                GameDataMgr.propData.AddRewardsList(p);
-                FaceCenter.OpenRewardsFace();
+                ALDAREX.GameDataMgr.propData.AddRewardsList(p);
+                ALDAREX.FaceCenter.OpenRewardsFace();
                 break;
 
             case PROP_TYPE.PT_TOYUANSTONE:
                 // Setting rechargeCount to null here is the only response for this prop type; no
                 // popup is shown.
-                GameDataMgr.vipData.rechargeCount = null;
+                ALDAREX.GameDataMgr.vipData.rechargeCount = null;
                 break;
 
             default:
@@ -622,29 +622,29 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
         // registration.
         ZEventCenter.RemoveEventListener("USING_PROP", RefreshProp);
         //需要弹出打开的宝箱奖励
-        if (GameDataMgr.propData.usingPropID > 0)
+        if (ALDAREX.GameDataMgr.propData.usingPropID > 0)
         {
             PropUnit p = new PropUnit();
-            p.id = GameDataMgr.propData.usingPropID;
-            p.num = (uint)GameDataMgr.propData.usingPropNum;
-            GameDataMgr.propData.AddRewardsList(p);
-            FaceCenter.OpenRewardsFace();
-            GameDataMgr.propData.usingPropID = 0;
+            p.id = ALDAREX.GameDataMgr.propData.usingPropID;
+            p.num = (uint)ALDAREX.GameDataMgr.propData.usingPropNum;
+            ALDAREX.GameDataMgr.propData.AddRewardsList(p);
+            ALDAREX.FaceCenter.OpenRewardsFace();
+            ALDAREX.GameDataMgr.propData.usingPropID = 0;
         }
         else
         {
             // If there is no chest reward, a pending resource text floats up and a pending
             // activation message opens a dialog. Each string is emptied after it is shown, so it
             // appears only once.
-            if (!string.IsNullOrEmpty(GameDataMgr.propData.UsingRes))
+            if (!string.IsNullOrEmpty(ALDAREX.GameDataMgr.propData.UsingRes))
             {
-                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.PUBLIC_COST, -200, GameDataMgr.propData.UsingRes);
-                GameDataMgr.propData.UsingRes = "";
+                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.PUBLIC_COST, -200, ALDAREX.GameDataMgr.propData.UsingRes);
+                ALDAREX.GameDataMgr.propData.UsingRes = "";
             }
-            if (!string.IsNullOrEmpty(GameDataMgr.propData.UsActive))
+            if (!string.IsNullOrEmpty(ALDAREX.GameDataMgr.propData.UsActive))
             {
-                FaceCenter.OpenDialogFace(GameDataMgr.propData.UsActive, DialogType.Middle_Sure, null, new string[] { JSUtil.FormatUIString(600075) }, false, true, 0, 0, false);
-                GameDataMgr.propData.UsActive = "";
+                ALDAREX.FaceCenter.OpenDialogFace(ALDAREX.GameDataMgr.propData.UsActive, DialogType.Middle_Sure, null, new string[] { JSUtil.FormatUIString(600075) }, false, true, 0, 0, false);
+                ALDAREX.GameDataMgr.propData.UsActive = "";
             }
         }
         // Both bag and fragment grids are redrawn, since using a prop can change either list.
@@ -661,7 +661,7 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
     #region 道具
     private void RefreshProp_Item(GameObject go, int wrapIndex, int realIndex)
     {
-        List<PropUnit> equipWrapList = GameDataMgr.propData.GetPropItemList();
+        List<PropUnit> equipWrapList = ALDAREX.GameDataMgr.propData.GetPropItemList();
         BagItem item = (BagItem)bagItemDic[go];
         int index = Mathf.Abs(realIndex * 2) + wrapIndex % 2;
         if (index >= equipWrapList.Count)
@@ -682,7 +682,7 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
 
     private void RefreshOrnament(GameObject go, int wrapIndex, int realIndex)
     {
-        List<PropUnit> wrapList = GameDataMgr.propData.GetGemstoneList();
+        List<PropUnit> wrapList = ALDAREX.GameDataMgr.propData.GetGemstoneList();
         OrnamentItem item = (OrnamentItem)ornamentItemDic[go];
         int index = Mathf.Abs(realIndex * 2) + wrapIndex % 2;
         if (index >= wrapList.Count)
@@ -702,7 +702,7 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
     #region 神装
     private void RefreshGodequip(GameObject go, int wrapIndex, int realIndex)
     {
-        List<PropUnit> equipWrapList = GameDataMgr.propData.GetGodEquipList();
+        List<PropUnit> equipWrapList = ALDAREX.GameDataMgr.propData.GetGodEquipList();
         GodEquipItem item = (GodEquipItem)godEquipItemDic[go];
         int index = Mathf.Abs(realIndex * 2) + wrapIndex % 2;
         if (index >= equipWrapList.Count)
@@ -722,7 +722,7 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
     #region 法宝（自动生成的）
     private void RefreshHallowsequip(GameObject go, int wrapIndex, int realIndex)
     {
-        List<HallowsUnit> equipWrapList = GameDataMgr.hallowsData.GetHallowsList();
+        List<HallowsUnit> equipWrapList = ALDAREX.GameDataMgr.hallowsData.GetHallowsList();
         HallowsItem item = (HallowsItem)hallowsItemDic[go];
         int index = Mathf.Abs(realIndex * 2) + wrapIndex % 2;
         if (index >= equipWrapList.Count)
@@ -769,7 +769,7 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
 
         if (isResetPosition || go != null)
         {
-            view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.equipData.GetEquipList().Count * 0.5f) - 1);
+            view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.equipData.GetEquipList().Count * 0.5f) - 1);
         }
 
         // The argument is the inverse of isResetPosition: the grid is told to keep its place only
@@ -803,7 +803,7 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
 
         if (isResetPosition || go != null)
         {
-            view.Chipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.propData.GetEquipChipList().Count * 0.5f) - 1);
+            view.Chipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetEquipChipList().Count * 0.5f) - 1);
         }
 
         view.Chipwrap.ResetAllItem(!isResetPosition);
@@ -836,7 +836,7 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
 
         if (isResetPosition || go != null)
         {
-            view.Baowuwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.equipData.GetBaowuList().Count * 0.5f) - 1);
+            view.Baowuwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.equipData.GetBaowuList().Count * 0.5f) - 1);
         }
         view.Baowuwrap.ResetAllItem(!isResetPosition);
         if (isResetPosition)
@@ -869,7 +869,7 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
 
         if (isResetPosition || go != null)
         {
-            view.Propwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.propData.GetPropItemList().Count * 0.5f) - 1);
+            view.Propwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetPropItemList().Count * 0.5f) - 1);
         }
 
         view.Propwrap.ResetAllItem(!isResetPosition);
@@ -901,7 +901,7 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
 
         if (isResetPosition || go != null)
         {
-            view.Shipinwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.propData.GetGemstoneList().Count * 0.5f) - 1);
+            view.Shipinwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetGemstoneList().Count * 0.5f) - 1);
         }
 
         view.Shipinwrap.ResetAllItem(!isResetPosition);
@@ -934,7 +934,7 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
 
         if (isResetPosition || go != null)
         {
-            view.Godequipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.propData.GetGodEquipList().Count * 0.5f) - 1);
+            view.Godequipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetGodEquipList().Count * 0.5f) - 1);
         }
 
         view.Godequipwrap.ResetAllItem(!isResetPosition);
@@ -965,11 +965,11 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
         view.Obj_hallowsequip_go.gameObject.SetActive(true);
         // Sorting runs before the row bound and the redraw so the grid shows the list in its new
         // order.
-        GameDataMgr.hallowsData.HallowsSort();
-        GameDataMgr.hallowsData.IsAllowsActiveUnLoadAndChange = false;
+        ALDAREX.GameDataMgr.hallowsData.HallowsSort();
+        ALDAREX.GameDataMgr.hallowsData.IsAllowsActiveUnLoadAndChange = false;
         if (isResetPosition || go != null)
         {
-            view.Hallowswrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.hallowsData.GetHallowsList().Count * 0.5f) - 1);
+            view.Hallowswrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.hallowsData.GetHallowsList().Count * 0.5f) - 1);
         }
 
         view.Hallowswrap.ResetAllItem(!isResetPosition);
@@ -1025,8 +1025,8 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
             view.Equip_sv.ResetPosition();   //归零
 
             int index = -1;
-            EquipUnit equip = GameDataMgr.equipData.GetEquipByIteamID(itemID);
-            List<EquipUnit> data = GameDataMgr.equipData.GetEquipList();
+            EquipUnit equip = ALDAREX.GameDataMgr.equipData.GetEquipByIteamID(itemID);
+            List<EquipUnit> data = ALDAREX.GameDataMgr.equipData.GetEquipList();
 
             // When no equipment matches itemID, the target becomes the first unrefined entry
             // (refineLv below 1).
@@ -1100,12 +1100,12 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
             view.Baowu_sv.ResetPosition();   //归零
 
             int index = 0;
-            EquipUnit equip = GameDataMgr.equipData.GetEquipByIteamID(itemID);
+            EquipUnit equip = ALDAREX.GameDataMgr.equipData.GetEquipByIteamID(itemID);
             if (equip == null)
             {
                 EDebug.Log("新手引导--未找到指定ID的item"); return null;
             }
-            List<EquipUnit> data = GameDataMgr.equipData.GetBaowuList();
+            List<EquipUnit> data = ALDAREX.GameDataMgr.equipData.GetBaowuList();
             // This loop does not break, so the last match wins, and with no match index stays 0.
             for (int i = 0; i < data.Count; i++)
             {
@@ -1133,12 +1133,12 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
             view.Chip_sv.ResetPosition();   //归零
 
             int index = 0;
-            PropUnit unit = GameDataMgr.propData.GetPropUnit(itemID);
+            PropUnit unit = ALDAREX.GameDataMgr.propData.GetPropUnit(itemID);
             if (unit == null)
             {
                 EDebug.Log("新手引导--未找到指定ID的item"); return null;
             }
-            List<PropUnit> data = GameDataMgr.propData.GetEquipChipList();
+            List<PropUnit> data = ALDAREX.GameDataMgr.propData.GetEquipChipList();
             // IndexOf compares references, so the unit from GetPropUnit must be the same object
             // stored in the fragment list; otherwise it returns -1.
             index = data.IndexOf(unit);

@@ -1,11 +1,7 @@
 using UI;
-using CUI;
 using UnityEngine;
 using UnityEngine.UI;
 using CEvent;
-using CFunction;
-using ALRIMEX;
-using ALDAREX;
 
 public class EquipGemMasterFaceMdt : MediatorBase<EquipGemMasterFaceView>
 {
@@ -23,7 +19,7 @@ public class EquipGemMasterFaceMdt : MediatorBase<EquipGemMasterFaceView>
     {
         // The equip is read again on every open because CurSeleteEquipId may have changed while
         // the panel was hidden.
-        curEquip = GameDataMgr.equipData.GetEquipUnit(GameDataMgr.equipData.CurSeleteEquipId);
+        curEquip = ALDAREX.GameDataMgr.equipData.GetEquipUnit(ALDAREX.GameDataMgr.equipData.CurSeleteEquipId);
         UpdateFace();
     }
 
@@ -38,7 +34,7 @@ public class EquipGemMasterFaceMdt : MediatorBase<EquipGemMasterFaceView>
 
     void OnClickClose(GameObject go)
     {
-        FaceCenter.CloseEquipGemMasterFace();
+        ALDAREX.FaceCenter.CloseEquipGemMasterFace();
     }
 
     public void UpdateFace()
@@ -52,15 +48,15 @@ public class EquipGemMasterFaceMdt : MediatorBase<EquipGemMasterFaceView>
         {
             // The current tier is left as a blank line here and shown only in the CurInfo labels,
             // so both column pairs keep one row per tier and stay aligned.
-            strInfo += (i + 1 == maxLv) ? "\n" : JSUtil.FormatUIString(40875, curEquip.maxlvAtEquipQuatily(curEquip, i + 1), GameDataMgr.equipData.GetGemMasterAtt(curEquip, i + 1)) + "\n";
-            strInfoAtt += (i + 1 == maxLv) ? "\n" : GameDataMgr.equipData.GetGemMasterAtt(curEquip, i + 1) + "\n";
+            strInfo += (i + 1 == maxLv) ? "\n" : JSUtil.FormatUIString(40875, curEquip.maxlvAtEquipQuatily(curEquip, i + 1), ALDAREX.GameDataMgr.equipData.GetGemMasterAtt(curEquip, i + 1)) + "\n";
+            strInfoAtt += (i + 1 == maxLv) ? "\n" : ALDAREX.GameDataMgr.equipData.GetGemMasterAtt(curEquip, i + 1) + "\n";
 
 
             // This is the mirror of the loop above: only the row where i + 1 equals maxLv gets
             // text, and every other row is a bare newline. With equipGemMaxlv 5 and maxLv 3, the
             // result is "\n\n<tier 3>\n\n\n".
             strCurInfoLv += (i + 1 != maxLv) ? "\n" : JSUtil.FormatUIString(40875, curEquip.maxlvAtEquipQuatily(curEquip, i + 1)) + "\n";
-            strCurInfoAtt += (i + 1 != maxLv) ? "\n" : GameDataMgr.equipData.GetGemMasterAtt(curEquip, i + 1) + "\n";
+            strCurInfoAtt += (i + 1 != maxLv) ? "\n" : ALDAREX.GameDataMgr.equipData.GetGemMasterAtt(curEquip, i + 1) + "\n";
         }
         view.Info_txt.text = strInfo;
         view.InfoAtt_txt.text = strInfoAtt;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using cselement;
 
 /// <summary>
 /// Binds the gem mastery window. It has a close sprite and four labels, all direct children of the

@@ -1,15 +1,9 @@
 using System.Collections.Generic;
 using UI;
-using CUI;
 using UnityEngine;
 using UnityEngine.UI;
-using DG.Tweening;
-using CFunction;
 using CEvent;
-using CObjectPool;
-using GaldeMex;
-using ALDAREX;
-using DRARIRO;
+using ZMG;
 
 public class EquipInfoFaceMdt : MediatorBase<EquipInfoFaceView>
 {
@@ -49,7 +43,7 @@ public class EquipInfoFaceMdt : MediatorBase<EquipInfoFaceView>
         // data[0] chooses between two modes. When it is true, data[1] is an owned equip id string.
         // When it is false, data[1] is a uint prop id with no owned instance behind it.
         ishave = (bool)data[0];
-        if (ishave){ GameDataMgr.equipData.CurSeleteEquipId = (string)data[1]; }
+        if (ishave){ ALDAREX.GameDataMgr.equipData.CurSeleteEquipId = (string)data[1]; }
         else {propID = (uint)data[1];}
         if(data.Length > 2 && data[2] != null) { closeCall = (System.Action)data[2]; }
         // Putting on, effects, strengthening and next-browsing are each forced off for an item the
@@ -60,14 +54,14 @@ public class EquipInfoFaceMdt : MediatorBase<EquipInfoFaceView>
 
         if (data.Length > 6 && data[6] != null) 
         {
-            GameDataMgr.equipData.NextType = (NextEquipType)data[6];
-            isNext = (GameDataMgr.equipData.NextType != NextEquipType.None && ishave);
+            ALDAREX.GameDataMgr.equipData.NextType = (NextEquipType)data[6];
+            isNext = (ALDAREX.GameDataMgr.equipData.NextType != NextEquipType.None && ishave);
         }
         else
         {
             // NextType is shared state on equipData, so it is reset here when the caller gives no
             // mode. This keeps a mode left over from an earlier open from applying to this one.
-            GameDataMgr.equipData.NextType = NextEquipType.None;
+            ALDAREX.GameDataMgr.equipData.NextType = NextEquipType.None;
         }
     }
 
@@ -134,63 +128,63 @@ public class EquipInfoFaceMdt : MediatorBase<EquipInfoFaceView>
         streng_red_ny = new NotifyItem(view.streng_red_ny.transform);
         UIEventListener.Get(view.Button_close_btn.gameObject).onClick = (GameObject go) =>
         {
-            FaceCenter.CloseEquipInfoFace();
+            ALDAREX.FaceCenter.CloseEquipInfoFace();
         };
 
         UIEventListener.Get(view.Button_exchange_btn.gameObject).onClick = (GameObject go) =>
         {
             // Swapping and removing are blocked while the selected hero is in a peak-trial battle.
-            if (GameDataMgr.peakTrialData.IsBattlePeakTrial((int)GameDataMgr.heroData.CurSeleteHeroId))
+            if (ALDAREX.GameDataMgr.peakTrialData.IsBattlePeakTrial((int)ALDAREX.GameDataMgr.heroData.CurSeleteHeroId))
             {
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.FTT_COMMON_ICON_AND_TEXT, 0, JSUtil.FormatUIString(400174));
                 return;
             }
             // This panel is closed before the selection face opens so the two panels are not
             // stacked.
-            UIMgr.Close(PanelID.EquipInfoFace);
+            ALDAREX.UIMgr.Close(PanelID.EquipInfoFace);
             EquipSeleteFaceMdt.FaceType = EquipSeleteFaceMdt.OpenType.equip;
-            FaceCenter.OpenEquipSeleteFace();
+            ALDAREX.FaceCenter.OpenEquipSeleteFace();
         };
 
         UIEventListener.Get(view.Button_unload_btn.gameObject).onClick = (GameObject go) =>
         {
-            if (GameDataMgr.peakTrialData.IsBattlePeakTrial((int)GameDataMgr.heroData.CurSeleteHeroId))
+            if (ALDAREX.GameDataMgr.peakTrialData.IsBattlePeakTrial((int)ALDAREX.GameDataMgr.heroData.CurSeleteHeroId))
             {
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.FTT_COMMON_ICON_AND_TEXT, 0, JSUtil.FormatUIString(400174));
                 return;
             }
-            HeroUnit curHero = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
-            EquipUnit curEquip = GameDataMgr.equipData.GetEquipUnit(GameDataMgr.equipData.CurSeleteEquipId);
+            HeroUnit curHero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
+            EquipUnit curEquip = ALDAREX.GameDataMgr.equipData.GetEquipUnit(ALDAREX.GameDataMgr.equipData.CurSeleteEquipId);
 
             // The hero's stats, fate ids and suit list are cached before the take request is sent.
             // PlayAddAttribute runs on the next EV_HERO_INFO and can then compare the before and
             // after values.
             curHero.CacheBeforHeroAtt();
-            GameDataMgr.heroData.beforWithEageList = GameDataMgr.heroData.GetFateIds(curHero.id, 2);
-            GameDataMgr.equipData.beforeSuitList = GameDataMgr.equipData.GetCurSuitInfoList(curHero.id);
+            ALDAREX.GameDataMgr.heroData.beforWithEageList = ALDAREX.GameDataMgr.heroData.GetFateIds(curHero.id, 2);
+            ALDAREX.GameDataMgr.equipData.beforeSuitList = ALDAREX.GameDataMgr.equipData.GetCurSuitInfoList(curHero.id);
             MsgEquip.Instance.ReqEquipTake(curHero.id, curEquip.equipId);
-            GameDataMgr.equipData.changeEquip = curEquip.equipId;
-            ZEventCenter.AddEventListener("EV_HERO_INFO", GameDataMgr.equipData.PlayAddAttribute);
+            ALDAREX.GameDataMgr.equipData.changeEquip = curEquip.equipId;
+            ZEventCenter.AddEventListener("EV_HERO_INFO", ALDAREX.GameDataMgr.equipData.PlayAddAttribute);
 
-            FaceCenter.CloseEquipInfoFace();
+            ALDAREX.FaceCenter.CloseEquipInfoFace();
         };
 
         UIEventListener.Get(view.Button_streng_btn.gameObject).onClick = (GameObject go) =>
         {
             EquipStrengthenFaceMdt.openType = EquipStrengthenFaceMdt.ShowType.ST_streng;
-            FaceCenter.OpenEquipStrengFace();
+            ALDAREX.FaceCenter.OpenEquipStrengFace();
         };
         //新加切换下一件装备按键逻辑
         UIEventListener.Get(view.Button_Right_btn.gameObject, 225).onClick = (GameObject go) =>
         {
             // GetNextIndex returns an equip id, not an index, and the result becomes the new
             // selection. Redrawing also updates which arrow is visible.
-            GameDataMgr.equipData.CurSeleteEquipId = GameDataMgr.equipData.GetNextIndex(GameDataMgr.equipData.CurSeleteEquipId, false);
+            ALDAREX.GameDataMgr.equipData.CurSeleteEquipId = ALDAREX.GameDataMgr.equipData.GetNextIndex(ALDAREX.GameDataMgr.equipData.CurSeleteEquipId, false);
             UpdatePanel(null);
         };
         UIEventListener.Get(view.Button_Left_btn.gameObject, 225).onClick = (GameObject go) =>
         {
-            GameDataMgr.equipData.CurSeleteEquipId = GameDataMgr.equipData.GetLastIndex(GameDataMgr.equipData.CurSeleteEquipId, false);
+            ALDAREX.GameDataMgr.equipData.CurSeleteEquipId = ALDAREX.GameDataMgr.equipData.GetLastIndex(ALDAREX.GameDataMgr.equipData.CurSeleteEquipId, false);
             UpdatePanel(null);
         };
         
@@ -201,7 +195,7 @@ public class EquipInfoFaceMdt : MediatorBase<EquipInfoFaceView>
         //1元旦信息修改是否是自己拥有的物品
         if (ishave)
         {
-            equip = GameDataMgr.equipData.GetEquipUnit(GameDataMgr.equipData.CurSeleteEquipId);
+            equip = ALDAREX.GameDataMgr.equipData.GetEquipUnit(ALDAREX.GameDataMgr.equipData.CurSeleteEquipId);
         }
         else { 
             // An unowned item is shown through a fresh EquipUnit that has only its id set. All
@@ -233,9 +227,9 @@ public class EquipInfoFaceMdt : MediatorBase<EquipInfoFaceView>
             SuitId = equip.SuitArr;
             // The strengthen cap is shown as twice the player level. For example, at level 30 it
             // reads "lv/60".
-            view.Label_strengLevel_txt.text = EString.EFormat("{0}/{1}", equip.strengthenLv, GameDataMgr.playerData.Level * 2);
+            view.Label_strengLevel_txt.text = EString.EFormat("{0}/{1}", equip.strengthenLv, ALDAREX.GameDataMgr.playerData.Level * 2);
             view.Label_refine_txt.text = EString.EFormat("{0}", equip.config.quality);
-            view.Label_jichu01_value_txt.text = EString.EFormat("{0}/{1}", equip.strengthenLv, GameDataMgr.playerData.Level * 2);
+            view.Label_jichu01_value_txt.text = EString.EFormat("{0}/{1}", equip.strengthenLv, ALDAREX.GameDataMgr.playerData.Level * 2);
 
             //jichu02
             string nameStr = "";
@@ -252,7 +246,7 @@ public class EquipInfoFaceMdt : MediatorBase<EquipInfoFaceView>
 
             //refine01
             view.Label_refine01_key_txt.text = EString.EFormat("{0}", JSUtil.FormatUIString(2016));
-            view.Label_refine01_value_txt.text = EString.EFormat("{0}", equip.refineLv, GameDataMgr.playerData.Level / 2);
+            view.Label_refine01_value_txt.text = EString.EFormat("{0}", equip.refineLv, ALDAREX.GameDataMgr.playerData.Level / 2);
 
             //refine02
             view.Label_refine02_key_txt.text = EString.EFormat("{0}", equip.attRefineList[0].key);
@@ -263,17 +257,17 @@ public class EquipInfoFaceMdt : MediatorBase<EquipInfoFaceView>
             
             if (ishave)
             {
-                view.Label_taozhuang_txt.text = GameDataMgr.equipData.getSuitAttStrAndActive(equip.equipId);
-                view.Label_tz_tile_txt.text = GameDataMgr.equipData.getSuitAttStrTile(equip.equipId);
+                view.Label_taozhuang_txt.text = ALDAREX.GameDataMgr.equipData.getSuitAttStrAndActive(equip.equipId);
+                view.Label_tz_tile_txt.text = ALDAREX.GameDataMgr.equipData.getSuitAttStrTile(equip.equipId);
             }
             else {
                 // An unowned item shows its suit text in one grey colour, because no suit piece
                 // can count as active.
-                view.Label_taozhuang_txt.text = EString.EFormat("[7C6C64FF]{0}[-]", GameDataMgr.equipData.getSuitAttStr(equip));
-                view.Label_tz_tile_txt.text = EString.EFormat("[7C6C64]{0}[-]", GameDataMgr.equipData.getSuitAttStrTileAndNo());
+                view.Label_taozhuang_txt.text = EString.EFormat("[7C6C64FF]{0}[-]", ALDAREX.GameDataMgr.equipData.getSuitAttStr(equip));
+                view.Label_tz_tile_txt.text = EString.EFormat("[7C6C64]{0}[-]", ALDAREX.GameDataMgr.equipData.getSuitAttStrTileAndNo());
             }
 
-            string[] Awaken = GameDataMgr.equipData.GetAwakenAtt(equip);
+            string[] Awaken = ALDAREX.GameDataMgr.equipData.GetAwakenAtt(equip);
             if (string.IsNullOrEmpty(Awaken[0]) || string.IsNullOrEmpty(Awaken[1]))
             {
                 view.Obj_Awaken_go.SetActive(false);
@@ -293,19 +287,19 @@ public class EquipInfoFaceMdt : MediatorBase<EquipInfoFaceView>
                 // SuitArr is read by slot in this order: weapon, head, chest, foot. An unowned
                 // item shows all four in full colour.
                 view.InsIcons[0].EquipIcon.Initialize((uint)SuitId[0]);
-                view.InsIcons[0].EquipIcon.SetIconColor(!ishave || GameDataMgr.equipData.isSuitByType(equip.equipId, EQUIP_TYPE.ET_WEAPON));
+                view.InsIcons[0].EquipIcon.SetIconColor(!ishave || ALDAREX.GameDataMgr.equipData.isSuitByType(equip.equipId, EQUIP_TYPE.ET_WEAPON));
             });
             view.InsIcons[1].SetIconType(() => {
                 view.InsIcons[1].EquipIcon.Initialize((uint)SuitId[1]);
-                view.InsIcons[1].EquipIcon.SetIconColor(!ishave || GameDataMgr.equipData.isSuitByType(equip.equipId, EQUIP_TYPE.ET_HEAD));
+                view.InsIcons[1].EquipIcon.SetIconColor(!ishave || ALDAREX.GameDataMgr.equipData.isSuitByType(equip.equipId, EQUIP_TYPE.ET_HEAD));
             });
             view.InsIcons[2].SetIconType(() => {
                 view.InsIcons[2].EquipIcon.Initialize((uint)SuitId[2]);
-                view.InsIcons[2].EquipIcon.SetIconColor(!ishave || GameDataMgr.equipData.isSuitByType(equip.equipId, EQUIP_TYPE.ET_CHEST));
+                view.InsIcons[2].EquipIcon.SetIconColor(!ishave || ALDAREX.GameDataMgr.equipData.isSuitByType(equip.equipId, EQUIP_TYPE.ET_CHEST));
             });
             view.InsIcons[3].SetIconType(() => {
                 view.InsIcons[3].EquipIcon.Initialize((uint)SuitId[3]);
-                view.InsIcons[3].EquipIcon.SetIconColor(!ishave || GameDataMgr.equipData.isSuitByType(equip.equipId, EQUIP_TYPE.ET_FOOT));
+                view.InsIcons[3].EquipIcon.SetIconColor(!ishave || ALDAREX.GameDataMgr.equipData.isSuitByType(equip.equipId, EQUIP_TYPE.ET_FOOT));
             });
 
             //装备宝石第一个和第三个开放时间不同时：会导致宝石位置错位，使用逻辑替换。
@@ -364,7 +358,7 @@ public class EquipInfoFaceMdt : MediatorBase<EquipInfoFaceView>
             view.Label_bwrefine03_key_txt.text = EString.EFormat("{0}", equip.attRefineList[1].key);
             view.Label_bwrefine03_value_txt.text = EString.EFormat("+{0}", equip.attRefineList[1].value);
 
-            string[] Awaken = GameDataMgr.equipData.GetAwakenAtt(equip);
+            string[] Awaken = ALDAREX.GameDataMgr.equipData.GetAwakenAtt(equip);
             if (string.IsNullOrEmpty(Awaken[0]) || string.IsNullOrEmpty(Awaken[1]))
             {
                 view.Obj_baowuAwaken_go.SetActive(false);
@@ -389,7 +383,7 @@ public class EquipInfoFaceMdt : MediatorBase<EquipInfoFaceView>
         if (isHavePutBtn)
         {
             // The better-equip hint is checked only when the swap button is visible.
-            exchange_red_ny.SetShowState(GameDataMgr.equipData.isBetterEquipRedHint(equip.equipId));
+            exchange_red_ny.SetShowState(ALDAREX.GameDataMgr.equipData.isBetterEquipRedHint(equip.equipId));
         }
         view.zhuangbeisuipian_ps.gameObject.SetActive(false);
         if (isHaveEff)
@@ -417,15 +411,15 @@ public class EquipInfoFaceMdt : MediatorBase<EquipInfoFaceView>
         {
             if (equip.Type == PROP_TYPE.PT_EQUIP)
             {
-                streng_red_ny.SetShowState(GameDataMgr.equipData.isEquipStrengthenRedHint(equip.equipId) ||
-                GameDataMgr.equipData.isEquipRefineRedHint(equip.equipId) || GameDataMgr.equipData.isEquipUpstarsRedHint(equip) ||
-                GameDataMgr.equipData.isEquipGemstoneRedHint(equip));
+                streng_red_ny.SetShowState(ALDAREX.GameDataMgr.equipData.isEquipStrengthenRedHint(equip.equipId) ||
+                ALDAREX.GameDataMgr.equipData.isEquipRefineRedHint(equip.equipId) || ALDAREX.GameDataMgr.equipData.isEquipUpstarsRedHint(equip) ||
+                ALDAREX.GameDataMgr.equipData.isEquipGemstoneRedHint(equip));
 
             }
             else if (equip.Type == PROP_TYPE.PT_BAOWU)
             {
-                streng_red_ny.SetShowState( GameDataMgr.equipData.isTreasureStrengRedHint(equip.equipId) ||
-                GameDataMgr.equipData.isTreasureRefineRedHint(equip.equipId));
+                streng_red_ny.SetShowState( ALDAREX.GameDataMgr.equipData.isTreasureStrengRedHint(equip.equipId) ||
+                ALDAREX.GameDataMgr.equipData.isTreasureRefineRedHint(equip.equipId));
             }
         }
         view.Button_Left_btn.gameObject.SetActive(isNext);
@@ -433,15 +427,15 @@ public class EquipInfoFaceMdt : MediatorBase<EquipInfoFaceView>
         if (isNext) {
             // With one item or none, both arrows are hidden. At the last index the right arrow is
             // hidden, and at index 0 the left arrow is hidden.
-            if (GameDataMgr.equipData.NextList.Count <= 1) {
+            if (ALDAREX.GameDataMgr.equipData.NextList.Count <= 1) {
                 view.Button_Left_btn.gameObject.SetActive(false);
                 view.Button_Right_btn.gameObject.SetActive(false);
             }
-            else if (GameDataMgr.equipData.GetCurNextIndex(equip.equipId) == GameDataMgr.equipData.NextList.Count - 1)
+            else if (ALDAREX.GameDataMgr.equipData.GetCurNextIndex(equip.equipId) == ALDAREX.GameDataMgr.equipData.NextList.Count - 1)
             {
                 view.Button_Right_btn.gameObject.SetActive(false);
             }
-            else if (GameDataMgr.equipData.GetCurNextIndex(equip.equipId) == 0){
+            else if (ALDAREX.GameDataMgr.equipData.GetCurNextIndex(equip.equipId) == 0){
                 view.Button_Left_btn.gameObject.SetActive(false);
             }
         }

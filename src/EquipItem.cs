@@ -1,7 +1,6 @@
 using CEvent;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// List entry for one equipment or treasure piece. In the main screen it offers a go-to-strengthen
@@ -152,7 +151,7 @@ public class EquipItem : UI.ItemBase
         {
             // A hero taking part in the peak trial battle cannot change gear. A float hint is
             // shown and nothing else happens.
-            if(ALDAREX.GameDataMgr.peakTrialData.IsBattlePeakTrial((int)GameDataMgr.heroData.CurSeleteHeroId))
+            if(ALDAREX.GameDataMgr.peakTrialData.IsBattlePeakTrial((int)ALDAREX.GameDataMgr.heroData.CurSeleteHeroId))
             {
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.ExtraFocusText, 0, JSUtil.FormatUIString(400174));
                 return;
@@ -164,38 +163,38 @@ public class EquipItem : UI.ItemBase
                 // 如果没有 跳转到获取界面
                 if (unit.Type == PROP_TYPE.PT_EQUIP)
                 {
-                    GameDataMgr.getwayData.id = equipPutUnit.id;
-                    GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Equip, GameDataMgr.equipData.CurSeleteEquipType);
-                     FaceCenter.OpenPropGetwayFace();
+                    ALDAREX.GameDataMgr.getwayData.id = equipPutUnit.id;
+                    ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Equip, ALDAREX.GameDataMgr.equipData.CurSeleteEquipType);
+                     ALDAREX.FaceCenter.OpenPropGetwayFace();
 
                 }
                 else
                 {
-                    FaceCenter.OpenRobFace();
+                    ALDAREX.FaceCenter.OpenRobFace();
                 }
                 return;
             }
             
             // The hero's attributes, fate list and suit list are saved before the request is sent,
             // so the change can be shown once the reply arrives.
-            HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+            HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
 			heroUnit.CacheBeforHeroAtt();
             MsgEquip.Instance.ReqEquipPut(heroUnit.id, new string[] { equipID });
-            FaceCenter.CloseEquipSeleteFace();
-            FaceCenter.CloseEquipInfoFace();
-            GameDataMgr.equipData.changeEquip = equipID;
-            GameDataMgr.heroData.beforWithEageList = GameDataMgr.heroData.GetFateIds(heroUnit.id);
-            GameDataMgr.equipData.beforeSuitList = GameDataMgr.equipData.GetCurSuitInfoList(heroUnit.id);
+            ALDAREX.FaceCenter.CloseEquipSeleteFace();
+            ALDAREX.FaceCenter.CloseEquipInfoFace();
+            ALDAREX.GameDataMgr.equipData.changeEquip = equipID;
+            ALDAREX.GameDataMgr.heroData.beforWithEageList = ALDAREX.GameDataMgr.heroData.GetFateIds(heroUnit.id);
+            ALDAREX.GameDataMgr.equipData.beforeSuitList = ALDAREX.GameDataMgr.equipData.GetCurSuitInfoList(heroUnit.id);
             // A nonzero heroId means the piece is taken from another hero. That case is flagged as
             // a replacement.
             if (unit.heroId != 0)
             {
-                GameDataMgr.equipData.isReplace = true;
+                ALDAREX.GameDataMgr.equipData.isReplace = true;
             }
             
             // The attribute gain is played when EV_HERO_INFO arrives, that is, after the server
             // confirms the change.
-            ZEventCenter.AddEventListener("EV_HERO_INFO", GameDataMgr.equipData.PlayAddAttribute);
+            ZEventCenter.AddEventListener("EV_HERO_INFO", ALDAREX.GameDataMgr.equipData.PlayAddAttribute);
         };
 
         UIEventListener.Get(_button_go.gameObject).onClick += onClickOpendBtn;
@@ -209,16 +208,16 @@ public class EquipItem : UI.ItemBase
     {
         if (unit.Type == PROP_TYPE.PT_EQUIP)
         {
-            GameDataMgr.equipData.NextType = NextEquipType.NT_BagEquip;
+            ALDAREX.GameDataMgr.equipData.NextType = NextEquipType.NT_BagEquip;
         }
         else
         {
-            GameDataMgr.equipData.NextType = NextEquipType.NT_BagBaowu;
+            ALDAREX.GameDataMgr.equipData.NextType = NextEquipType.NT_BagBaowu;
         }
         EquipStrengthenFaceMdt.openType = EquipStrengthenFaceMdt.ShowType.ST_streng;
-        GameDataMgr.equipData.CurSeleteEquipId = equipID;
-		GameDataMgr.equipData.CurSeleteItemId = (uint)itemID;
-        FaceCenter.OpenEquipStrengFace();
+        ALDAREX.GameDataMgr.equipData.CurSeleteEquipId = equipID;
+		ALDAREX.GameDataMgr.equipData.CurSeleteItemId = (uint)itemID;
+        ALDAREX.FaceCenter.OpenEquipStrengFace();
     }
 
     /// <summary>
@@ -348,7 +347,7 @@ public class EquipItem : UI.ItemBase
         }
         else
         {
-            unit = GameDataMgr.equipData.GetEquipUnit(equipID);
+            unit = ALDAREX.GameDataMgr.equipData.GetEquipUnit(equipID);
 
             // heroId 0 means nobody wears the piece. The button reads as wear when it is free and
             // as replace when it is taken.
@@ -424,13 +423,13 @@ public class EquipItem : UI.ItemBase
         // of its type-2 fates includes this item. The first match ends the search.
         if (Open == OpenTheway.wear_equip)
         {
-            HeroUnit curHeroUnit = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+            HeroUnit curHeroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
             if(curHeroUnit!=null&&(int)curHeroUnit.state>=(int)HeroHeroState.HHS_Pass_Train_Rang)
             {
             for (int i = 0; i < curHeroUnit.WithEage.Length; i++)
             {
-                HeroWithEageUnit withEage = GameDataMgr.heroData.GetHeroEageUnit((int)curHeroUnit.WithEage[i]);
-                if (withEage.cfg.type == 2&&GameDataMgr.heroData.IsHaveEageId(withEage, (int)unit.id))
+                HeroWithEageUnit withEage = ALDAREX.GameDataMgr.heroData.GetHeroEageUnit((int)curHeroUnit.WithEage[i]);
+                if (withEage.cfg.type == 2&&ALDAREX.GameDataMgr.heroData.IsHaveEageId(withEage, (int)unit.id))
                 {
                     Label_refine.gameObject.SetActive(true);
                     Label_refine.text = JSUtil.FormatUIString(40639);
@@ -447,7 +446,7 @@ public class EquipItem : UI.ItemBase
         _labAttribute_value.text = value;
         // The state label stays empty when the piece is unworn, and otherwise names the hero
         // wearing it.
-        _labState.text = unit.heroId == 0 ? "" : JSUtil.FormatUIString(40011, GameDataMgr.heroData.GetHeroUnit(unit.heroId).name);
+        _labState.text = unit.heroId == 0 ? "" : JSUtil.FormatUIString(40011, ALDAREX.GameDataMgr.heroData.GetHeroUnit(unit.heroId).name);
 
     }
     

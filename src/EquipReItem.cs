@@ -1,8 +1,6 @@
-using Expand;
 using UI;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// List entry for picking gear to return; picks go into the shared five-slot gear array by ID.
@@ -69,17 +67,17 @@ public class EquipReItem : ItemBase
         {
             // The search starts at the slot the player opened and wraps round, so with index 3 it
             // tries 3, 4, 0, 1, 2 and fills the nearest free slot after the chosen one.
-            int index = GameDataMgr.recoveryData.index;
+            int index = ALDAREX.GameDataMgr.recoveryData.index;
             // The loop count and modulus are both five, so the array is taken to hold at least
             // five slots.
             for(int i=0;i<5;i++)
             {
-                if (string.IsNullOrEmpty(GameDataMgr.recoveryData.CurSeleteEquipList[index]))
+                if (string.IsNullOrEmpty(ALDAREX.GameDataMgr.recoveryData.CurSeleteEquipList[index]))
                 {
-                    GameDataMgr.recoveryData.CurSeleteEquipList[index] = ID;
+                    ALDAREX.GameDataMgr.recoveryData.CurSeleteEquipList[index] = ID;
                     isCheck = true;
                     Sprite_check.gameObject.SetActive(isCheck);
-                    FaceCenter.recoverySelectMdt.RefreshEquipNum();
+                    ALDAREX.FaceCenter.recoverySelectMdt.RefreshEquipNum();
                     return;
                 }
                 index = (++index) % 5;
@@ -92,18 +90,18 @@ public class EquipReItem : ItemBase
         }
         else
         {
-            for (int i = 0; i < GameDataMgr.recoveryData.CurSeleteEquipList.Length; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.recoveryData.CurSeleteEquipList.Length; i++)
             {
-                if (GameDataMgr.recoveryData.CurSeleteEquipList[i] == ID)
+                if (ALDAREX.GameDataMgr.recoveryData.CurSeleteEquipList[i] == ID)
                 {
-                    GameDataMgr.recoveryData.CurSeleteEquipList[i] = string.Empty;
+                    ALDAREX.GameDataMgr.recoveryData.CurSeleteEquipList[i] = string.Empty;
                 }
             }
             isCheck = false;
             Sprite_check.gameObject.SetActive(isCheck);
         }
 
-        FaceCenter.recoverySelectMdt.RefreshEquipNum();
+        ALDAREX.FaceCenter.recoverySelectMdt.RefreshEquipNum();
     }
 
     /// <summary>
@@ -114,7 +112,7 @@ public class EquipReItem : ItemBase
         if(!string.IsNullOrEmpty(id))
         {
             ID = id;
-            unit = GameDataMgr.equipData.GetEquipUnit(ID);
+            unit = ALDAREX.GameDataMgr.equipData.GetEquipUnit(ID);
             InsIcon.SetIconType(() => {
                 InsIcon.EquipIcon.Initialize(ID);
                 InsIcon.EquipIcon.SetLevelState(true);
@@ -135,9 +133,9 @@ public class EquipReItem : ItemBase
             Label_AttKey.text = attKey;
             Label_AttValue.text = attValue;
             isCheck = false;
-            for (int i = 0; i < GameDataMgr.recoveryData.CurSeleteEquipList.Length; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.recoveryData.CurSeleteEquipList.Length; i++)
             {
-                if (GameDataMgr.recoveryData.CurSeleteEquipList[i] == ID)
+                if (ALDAREX.GameDataMgr.recoveryData.CurSeleteEquipList[i] == ID)
                 {
                     isCheck = true;
                 }

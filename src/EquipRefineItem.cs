@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 using DRARIRO;
 
 /// <summary>
@@ -53,8 +52,8 @@ public class EquipRefineItem
 
     private void OnClickEvent(GameObject go)
     {
-        GameDataMgr.getwayData.AssinGotoData(DRARIRO.EPropGetwayType.PGT_Prop, ID);
-        FaceCenter.OpenPropGetwayFace();
+        ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, ID);
+        ALDAREX.FaceCenter.OpenPropGetwayFace();
 
     }
 
@@ -65,7 +64,7 @@ public class EquipRefineItem
     public void Init(uint id, int index)
     {
         ID = id;
-        unit = GameDataMgr.propData.GetPropUnitInCfg(id);        
+        unit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(id);        
         this.index = index;
         InsIcon.SetIconType(() =>
          {
@@ -78,7 +77,7 @@ public class EquipRefineItem
         LabNum.text = EString.EFormat("X{0}", unit.num);
 
 
-        _curEquipUnit = GameDataMgr.equipData.GetEquipUnit(GameDataMgr.equipData.CurSeleteEquipId);
+        _curEquipUnit = ALDAREX.GameDataMgr.equipData.GetEquipUnit(ALDAREX.GameDataMgr.equipData.CurSeleteEquipId);
         if (index == 0)
         {
             LabExp.text = EString.EFormat("[00ff00]+{0}[-]\n[c600ff]{1}[-]", _curEquipUnit.refineCfg.costitemValue_1, JSUtil.FormatUIString(2031));
@@ -114,9 +113,9 @@ public class EquipRefineItem
     {
         bool isHave = false;
 
-        if (GameDataMgr.propData.IsHavePropUnit(id))
+        if (ALDAREX.GameDataMgr.propData.IsHavePropUnit(id))
         {
-            if (GameDataMgr.propData.GetPropUnit(id).num != 0)
+            if (ALDAREX.GameDataMgr.propData.GetPropUnit(id).num != 0)
             {
                 isHave = true;
             }

@@ -1,7 +1,6 @@
 using UnityEngine;
 using CEvent;
 using System.Collections.Generic;
-using ALDAREX;
 using Ixlarel.Asset;
 
 /// <summary>
@@ -81,7 +80,7 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
             // The grid shows two items per row and scrolls with negative real indices, so minIndex
             // is minus (rows - 1). Example: 7 items give CeilToInt(3.5) = 4 rows, minIndex = -3; 0
             // items give rows 0 and minIndex = 1, above maxIndex 0.
-            view.Equipwrap.minIndex = -(Mathf.CeilToInt((float)GameDataMgr.equipData.GetEquipPutList(isHidWearEquip).Count * 0.5f) - 1);
+            view.Equipwrap.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.equipData.GetEquipPutList(isHidWearEquip).Count * 0.5f) - 1);
             view.Equipwrap.ResetAllItem(false);
             view.Equip_sv.ResetPosition();
         }
@@ -93,8 +92,8 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
             view.Obj_loyalty_go.SetActive(false);
             // The hallows list is sorted before its length is read, because minIndex below is
             // computed from hallowsSelectList as left by this call.
-            GameDataMgr.hallowsData.HallowsSelectSort(GameDataMgr.hallowsData.currentSelectHallowsType, true);
-            view.Hallowswarp.minIndex = -(Mathf.CeilToInt((float)GameDataMgr.hallowsData.hallowsSelectList.Count * 0.5f) - 1);
+            ALDAREX.GameDataMgr.hallowsData.HallowsSelectSort(ALDAREX.GameDataMgr.hallowsData.currentSelectHallowsType, true);
+            view.Hallowswarp.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.hallowsData.hallowsSelectList.Count * 0.5f) - 1);
             view.Hallowswarp.ResetAllItem(false);
             view.Hallows_sv.ResetPosition();
         }
@@ -106,12 +105,12 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
             view.Obj_loyalty_go.SetActive(true);
             // Sorts for the hero currently selected, so the list and the row count below match
             // that hero.
-            GameDataMgr.loyaltySoulData.LoyaltySoulSelectSort(GameDataMgr.heroData.CurSeleteHeroId, true);
-            view.Loyaltywarp.minIndex = -(Mathf.CeilToInt((float)GameDataMgr.loyaltySoulData.loyaltySoulSelectList.Count * 0.5f) - 1);
+            ALDAREX.GameDataMgr.loyaltySoulData.LoyaltySoulSelectSort(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId, true);
+            view.Loyaltywarp.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.loyaltySoulData.loyaltySoulSelectList.Count * 0.5f) - 1);
             view.Loyaltywarp.ResetAllItem(false);
             view.Loyalty_sv.ResetPosition();
             // The tip panel shows only when the spirit list is empty.
-            view.Panel_LoyaltySoulTip_pn.gameObject.SetActive(GameDataMgr.loyaltySoulData.loyaltySoulSelectList.Count <= 0);
+            view.Panel_LoyaltySoulTip_pn.gameObject.SetActive(ALDAREX.GameDataMgr.loyaltySoulData.loyaltySoulSelectList.Count <= 0);
         }
         else
         {
@@ -121,7 +120,7 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
             view.Obj_loyalty_go.SetActive(false);
             // Row count comes from the same GetEatableList call that RefreshTreasure uses, so both
             // agree on the item count.
-            view.Treasurewrap.minIndex = -(Mathf.CeilToInt((float)GameDataMgr.equipData.GetEatableList(GameDataMgr.equipData.CurSeleteEquipId, false).Count * 0.5f) - 1);
+            view.Treasurewrap.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.equipData.GetEatableList(ALDAREX.GameDataMgr.equipData.CurSeleteEquipId, false).Count * 0.5f) - 1);
             view.Treasurewrap.ResetAllItem(false);
             view.Treasure_sv.ResetPosition();
         }
@@ -170,7 +169,7 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
             view.Sprite_confirm_sp.gameObject.SetActive(false);
             view.Loyaltywarp.ResetAllItem(false);
             view.Loyalty_sv.ResetPosition();
-            view.Panel_LoyaltySoulTip_pn.gameObject.SetActive(GameDataMgr.loyaltySoulData.loyaltySoulSelectList.Count <= 0);
+            view.Panel_LoyaltySoulTip_pn.gameObject.SetActive(ALDAREX.GameDataMgr.loyaltySoulData.loyaltySoulSelectList.Count <= 0);
         }
         else
         {
@@ -191,7 +190,7 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
         // chosen material.
         if (FaceType == OpenType.treasure)
         {
-            FaceCenter.equipStrengthenFaceMdt.UpdatePanel();
+            ALDAREX.FaceCenter.equipStrengthenFaceMdt.UpdatePanel();
         }
         // Hallows and spirit hide flags reset on close, while isHidWearEquip keeps its value
         // between openings.
@@ -210,7 +209,7 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
 
         UIEventListener.Get(view.Button_Close_btn.gameObject).onClick += (GameObject go) =>
         {
-            FaceCenter.CloseEquipSeleteFace();
+            ALDAREX.FaceCenter.CloseEquipSeleteFace();
         };
 
         AssetMgr.LoadAssetAsync("UI/EquipUI/EquipItem.prefab", (ao) =>
@@ -262,7 +261,7 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
             GameObject item = (GameObject)ao.GetAsset();
             // Sorts hallows before cells exist so hallowsSelectList is filled when the grid first
             // draws.
-            GameDataMgr.hallowsData.HallowsSelectSort(GameDataMgr.hallowsData.currentSelectHallowsType, true);
+            ALDAREX.GameDataMgr.hallowsData.HallowsSelectSort(ALDAREX.GameDataMgr.hallowsData.currentSelectHallowsType, true);
             for (int i = 0; i < 10; ++i)
             {
                 GameObject obj = NGUITools.AddChild(view.Hallowswarp.gameObject, item.gameObject);
@@ -303,7 +302,7 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
         {
             isHidWearEquip = !isHidWearEquip;
             view.hideCheck_sp.gameObject.SetActive(isHidWearEquip);
-            int count = GameDataMgr.equipData.GetEquipPutList(isHidWearEquip).Count;
+            int count = ALDAREX.GameDataMgr.equipData.GetEquipPutList(isHidWearEquip).Count;
             // The row count is read after the flag flips, so it matches the list RefreshEuip will
             // read.
             view.Equipwrap.minIndex = -(Mathf.CeilToInt((float)count * 0.5f) - 1);
@@ -319,9 +318,9 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
             view.hideHallowsCheck_sp.gameObject.SetActive(isHideWearHallows);
             // The sort gets the inverse of the hide flag: true keeps worn hallows, false drops
             // them.
-            GameDataMgr.hallowsData.HallowsSelectSort(GameDataMgr.hallowsData.currentSelectHallowsType, !isHideWearHallows);
-            int count = GameDataMgr.hallowsData.hallowsSelectList.Count;
-            view.Hallowswarp.minIndex = -(Mathf.CeilToInt((float)GameDataMgr.hallowsData.hallowsSelectList.Count * 0.5f) - 1);
+            ALDAREX.GameDataMgr.hallowsData.HallowsSelectSort(ALDAREX.GameDataMgr.hallowsData.currentSelectHallowsType, !isHideWearHallows);
+            int count = ALDAREX.GameDataMgr.hallowsData.hallowsSelectList.Count;
+            view.Hallowswarp.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.hallowsData.hallowsSelectList.Count * 0.5f) - 1);
             view.Hallowswarp.ResetAllItem(false);
             view.Hallows_sv.ResetPosition();
         };
@@ -333,9 +332,9 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
             isHideWearLoyaltySoul = !isHideWearLoyaltySoul;
             view.hideLoyaltyCheck_sp.gameObject.SetActive(isHideWearLoyaltySoul);
             // Same inverted flag as for hallows; the list is rebuilt for the current hero.
-            GameDataMgr.loyaltySoulData.LoyaltySoulSelectSort(GameDataMgr.heroData.CurSeleteHeroId, !isHideWearLoyaltySoul);
-            int count = GameDataMgr.loyaltySoulData.loyaltySoulSelectList.Count;
-            view.Loyaltywarp.minIndex = -(Mathf.CeilToInt((float)GameDataMgr.loyaltySoulData.loyaltySoulSelectList.Count * 0.5f) - 1);
+            ALDAREX.GameDataMgr.loyaltySoulData.LoyaltySoulSelectSort(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId, !isHideWearLoyaltySoul);
+            int count = ALDAREX.GameDataMgr.loyaltySoulData.loyaltySoulSelectList.Count;
+            view.Loyaltywarp.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.loyaltySoulData.loyaltySoulSelectList.Count * 0.5f) - 1);
             view.Loyaltywarp.ResetAllItem(false);
             view.Loyalty_sv.ResetPosition();
         };
@@ -351,20 +350,20 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
     /// </summary>
     public void OnClickGoToShop(GameObject go)
     {
-        FaceCenter.OpenShopFace(16);
+        ALDAREX.FaceCenter.OpenShopFace(16);
     }
 
     public void OnClickGoToExplore(GameObject go)
     {
-        GameDataMgr.faceGotoData.FaceGoto(810, "");
+        ALDAREX.GameDataMgr.faceGotoData.FaceGoto(810, "");
     }
 
     private void OnConfirmBtn(GameObject go)
     {
         // The strengthen screen refreshes before this one closes; OnClose in treasure mode
         // refreshes it too.
-        FaceCenter.equipStrengthenFaceMdt.UpdatePanel();
-        FaceCenter.CloseEquipSeleteFace();
+        ALDAREX.FaceCenter.equipStrengthenFaceMdt.UpdatePanel();
+        ALDAREX.FaceCenter.CloseEquipSeleteFace();
     }
 
     public override void OnDestroy()
@@ -388,7 +387,7 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
     /// <param name="realIndex"></param>
     private void RefreshTreasure(GameObject go, int wrapIndex, int realIndex)
     {
-        List<EquipUnit> aList = GameDataMgr.equipData.GetEatableList(GameDataMgr.equipData.CurSeleteEquipId, false);
+        List<EquipUnit> aList = ALDAREX.GameDataMgr.equipData.GetEatableList(ALDAREX.GameDataMgr.equipData.CurSeleteEquipId, false);
         TreasureItem treasure = (TreasureItem)treasureItemDic[go];
         // Maps a recycled cell to a list position: row is -realIndex (realIndex counts down from
         // 0), column is wrapIndex % 2. Example: realIndex -3, wrapIndex 5 gives 3*2 + 1 = 7. Cells
@@ -419,7 +418,7 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
     /// <param name="realIndex"></param>
     private void RefreshEuip(GameObject go, int wrapIndex, int realIndex)
     {
-        List<EquipPutUnit> aList = GameDataMgr.equipData.GetEquipPutList(isHidWearEquip);
+        List<EquipPutUnit> aList = ALDAREX.GameDataMgr.equipData.GetEquipPutList(isHidWearEquip);
         EquipItem eqItem = (EquipItem)equipItemDic[go];
         // Same two-column mapping as in RefreshTreasure, stored in a field instead of a local.
         equipIndex = Mathf.Abs(realIndex * 2) + (wrapIndex % 2);
@@ -445,7 +444,7 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
     /// <param name="realIndex"></param>
     private void RefreshHallows(GameObject go, int wrapIndex, int realIndex)
     {
-        List<HallowsUnit> aList = GameDataMgr.hallowsData.hallowsSelectList;
+        List<HallowsUnit> aList = ALDAREX.GameDataMgr.hallowsData.hallowsSelectList;
         HallowsItem hallows = (HallowsItem)hallowsItemDic[go];
         // Same two-column mapping as in RefreshTreasure.
         int index = Mathf.Abs(realIndex * 2) + (wrapIndex % 2);
@@ -471,7 +470,7 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
     /// <param name="realIndex"></param>
     private void RefreshLoyalty(GameObject go, int wrapIndex, int realIndex)
     {
-        List<LoyaltySoulUnit> aList = GameDataMgr.loyaltySoulData.loyaltySoulSelectList;
+        List<LoyaltySoulUnit> aList = ALDAREX.GameDataMgr.loyaltySoulData.loyaltySoulSelectList;
         LoyaltySoulEquipItem loyaltySoul = (LoyaltySoulEquipItem)loyaltyItemDic[go];
         // Same two-column mapping as in RefreshTreasure.
         int index = Mathf.Abs(realIndex * 2) + (wrapIndex % 2);
@@ -491,8 +490,8 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
 
     public void RefreshExp()
     {
-        EquipUnit equipUnit = GameDataMgr.equipData.GetEquipUnit(GameDataMgr.equipData.CurSeleteEquipId);
-        view.Lable_AddExp_txt.text = EString.EFormat("{0}", JSUtil.FormatUIString(2073, GameDataMgr.equipData.GetTreasureAddEXP()));
+        EquipUnit equipUnit = ALDAREX.GameDataMgr.equipData.GetEquipUnit(ALDAREX.GameDataMgr.equipData.CurSeleteEquipId);
+        view.Lable_AddExp_txt.text = EString.EFormat("{0}", JSUtil.FormatUIString(2073, ALDAREX.GameDataMgr.equipData.GetTreasureAddEXP()));
         // Shows the experience still needed, strengNeenGold minus strengthenCurExp. Example: 500
         // and 320 show 180.
         view.Lable_UpgradeExp_txt.text = EString.EFormat("{0}", JSUtil.FormatUIString(2090, equipUnit.strengNeenGold - equipUnit.strengthenCurExp));
@@ -512,7 +511,7 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
         if (type == 10)  //获取装备或宝物在装备选择界面的动态按钮路径
         {
             //找到需要的装备索引
-            List<EquipUnit> aList = GameDataMgr.equipData.GetEnablePutList();  //可装备的装备列表
+            List<EquipUnit> aList = ALDAREX.GameDataMgr.equipData.GetEnablePutList();  //可装备的装备列表
             for (int i = 0; i < aList.Count; i++)
             {
                 if (aList[i].id == itemID)

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Progress row for one worn piece toward the hero's next strengthen or refine master level.
@@ -37,7 +36,7 @@ public class EquipStrengJinduItem : UI.ItemBase
     public void Init(string id, EquipStrengthenFaceMdt.ShowType type, EquipStrengMasterMdt.StrengMasterToggle curTog)
     {
         ID = id;
-        equip = GameDataMgr.equipData.GetEquipUnit(ID);
+        equip = ALDAREX.GameDataMgr.equipData.GetEquipUnit(ID);
         JSUtil.SetNameStr(_lab_name, equip);
         this.curTog = curTog;
         UpdatePane();
@@ -50,17 +49,17 @@ public class EquipStrengJinduItem : UI.ItemBase
 
         UIEventListener.Get(mTransform.gameObject).onClick = (go) =>
          {
-             GameDataMgr.equipData.CurSeleteEquipId = ID;
+             ALDAREX.GameDataMgr.equipData.CurSeleteEquipId = ID;
              EquipStrengthenFaceMdt.openType = type;
              if (equip.Type == PROP_TYPE.PT_EQUIP)
              {
-                 GameDataMgr.equipData.NextType = NextEquipType.NT_Master_Equip;
+                 ALDAREX.GameDataMgr.equipData.NextType = NextEquipType.NT_Master_Equip;
              }
              else
              {
-                 GameDataMgr.equipData.NextType = NextEquipType.NT_Master_Baowu;
+                 ALDAREX.GameDataMgr.equipData.NextType = NextEquipType.NT_Master_Baowu;
              }
-             FaceCenter.OpenEquipStrengFace();
+             ALDAREX.FaceCenter.OpenEquipStrengFace();
          };
     }
 
@@ -75,44 +74,44 @@ public class EquipStrengJinduItem : UI.ItemBase
         switch (curTog)
         {
             case EquipStrengMasterMdt.StrengMasterToggle.equip_streng:
-                curMaster = Mathf.Min((int)GameDataMgr.equipData.getEquipStrengMaster(equip.heroId) + 1, GameDataMgr.equipData.masterMaxLv_EquipStreng);
+                curMaster = Mathf.Min((int)ALDAREX.GameDataMgr.equipData.getEquipStrengMaster(equip.heroId) + 1, ALDAREX.GameDataMgr.equipData.masterMaxLv_EquipStreng);
                 // Equipment strengthen needs 10 levels per master level. For example, master 3
                 // gives a target of 30, so level 25 reads 25/30.
-                _lab_jindu.text = EString.EFormat("{0}/{1}", GameDataMgr.equipData.GetEquipUnit(ID).strengthenLv, curMaster * 10);
-                _slider_jindu.value = (float)GameDataMgr.equipData.GetEquipUnit(ID).strengthenLv / (float)(curMaster * 10);
+                _lab_jindu.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.equipData.GetEquipUnit(ID).strengthenLv, curMaster * 10);
+                _slider_jindu.value = (float)ALDAREX.GameDataMgr.equipData.GetEquipUnit(ID).strengthenLv / (float)(curMaster * 10);
                 break;
             case EquipStrengMasterMdt.StrengMasterToggle.equip_refine:
-                curMaster = Mathf.Min((int)GameDataMgr.equipData.getEquipRefineMaster(equip.heroId) + 1, GameDataMgr.equipData.masterMaxLv_EquipRefine);
+                curMaster = Mathf.Min((int)ALDAREX.GameDataMgr.equipData.getEquipRefineMaster(equip.heroId) + 1, ALDAREX.GameDataMgr.equipData.masterMaxLv_EquipRefine);
                 // Equipment refine targets come from the suit config id 2000 + level, for example
                 // 2003 for master level 3. Treasure strengthen uses 3000 + level.
                 suitcfg = CfgMgr.Instance.GetSuitCfg(curMaster + 2000);
-                _lab_jindu.text = EString.EFormat("{0}/{1}", GameDataMgr.equipData.GetEquipUnit(ID).refineLv, suitcfg.activate_star);
-                _slider_jindu.value = (float)GameDataMgr.equipData.GetEquipUnit(ID).refineLv / suitcfg.activate_star;
+                _lab_jindu.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.equipData.GetEquipUnit(ID).refineLv, suitcfg.activate_star);
+                _slider_jindu.value = (float)ALDAREX.GameDataMgr.equipData.GetEquipUnit(ID).refineLv / suitcfg.activate_star;
                 break;
             case EquipStrengMasterMdt.StrengMasterToggle.baowu_streng:
-                curMaster = Mathf.Min((int)GameDataMgr.equipData.getTreasureStrengMaster(equip.heroId) + 1, GameDataMgr.equipData.masterMaxLv_BaoWuStreng);
+                curMaster = Mathf.Min((int)ALDAREX.GameDataMgr.equipData.getTreasureStrengMaster(equip.heroId) + 1, ALDAREX.GameDataMgr.equipData.masterMaxLv_BaoWuStreng);
                 suitcfg = CfgMgr.Instance.GetSuitCfg(curMaster + 3000);
-                _lab_jindu.text = EString.EFormat("{0}/{1}", GameDataMgr.equipData.GetEquipUnit(ID).strengthenLv, suitcfg.activate_star);
-                _slider_jindu.value = (float)GameDataMgr.equipData.GetEquipUnit(ID).strengthenLv / suitcfg.activate_star;
+                _lab_jindu.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.equipData.GetEquipUnit(ID).strengthenLv, suitcfg.activate_star);
+                _slider_jindu.value = (float)ALDAREX.GameDataMgr.equipData.GetEquipUnit(ID).strengthenLv / suitcfg.activate_star;
                 // At the treasure strengthen cap, the bar is measured against the cap so it reads
                 // full.
-                if (GameDataMgr.equipData.GetEquipUnit(ID).strengthenLv == EquipData.baowuStrengMaxLv)
+                if (ALDAREX.GameDataMgr.equipData.GetEquipUnit(ID).strengthenLv == EquipData.baowuStrengMaxLv)
                 {
-                    _lab_jindu.text= EString.EFormat("{0}/{1}", GameDataMgr.equipData.GetEquipUnit(ID).strengthenLv, EquipData.baowuStrengMaxLv);
-                    _slider_jindu.value = (float)GameDataMgr.equipData.GetEquipUnit(ID).strengthenLv / EquipData.baowuStrengMaxLv;
+                    _lab_jindu.text= EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.equipData.GetEquipUnit(ID).strengthenLv, EquipData.baowuStrengMaxLv);
+                    _slider_jindu.value = (float)ALDAREX.GameDataMgr.equipData.GetEquipUnit(ID).strengthenLv / EquipData.baowuStrengMaxLv;
                 }
                 else
                 {
-                    _lab_jindu.text = EString.EFormat("{0}/{1}", GameDataMgr.equipData.GetEquipUnit(ID).strengthenLv, suitcfg.activate_star);
-                    _slider_jindu.value = (float)GameDataMgr.equipData.GetEquipUnit(ID).strengthenLv / suitcfg.activate_star;
+                    _lab_jindu.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.equipData.GetEquipUnit(ID).strengthenLv, suitcfg.activate_star);
+                    _slider_jindu.value = (float)ALDAREX.GameDataMgr.equipData.GetEquipUnit(ID).strengthenLv / suitcfg.activate_star;
                 }
                 break;
             case EquipStrengMasterMdt.StrengMasterToggle.baowu_refine:
-                curMaster = Mathf.Min((int)GameDataMgr.equipData.getTreasureRefineMaster(equip.heroId) + 1, GameDataMgr.equipData.masterMaxLv_BaoWuRefine);
+                curMaster = Mathf.Min((int)ALDAREX.GameDataMgr.equipData.getTreasureRefineMaster(equip.heroId) + 1, ALDAREX.GameDataMgr.equipData.masterMaxLv_BaoWuRefine);
                 // Treasure refine uses the master level itself as the target, with no config
                 // lookup.
-                _lab_jindu.text = EString.EFormat("{0}/{1}", GameDataMgr.equipData.GetEquipUnit(ID).refineLv, curMaster);
-                _slider_jindu.value = (float)GameDataMgr.equipData.GetEquipUnit(ID).refineLv / curMaster;
+                _lab_jindu.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.equipData.GetEquipUnit(ID).refineLv, curMaster);
+                _slider_jindu.value = (float)ALDAREX.GameDataMgr.equipData.GetEquipUnit(ID).refineLv / curMaster;
                 break;
 
 

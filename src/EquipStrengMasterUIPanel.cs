@@ -1,5 +1,4 @@
 using UnityEngine;
-using Expand;
 
 /// <summary>
 /// Panel view for the strengthening master screen: it holds references to the grid, the current and

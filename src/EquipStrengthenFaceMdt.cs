@@ -1,11 +1,10 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Ixlarel.Asset;
-using Ixlarel.Asset.ABLoadOperation;
+using static Ixlarel.Asset.ABLoadOperation;
 using System.Linq;
 using CEvent;
 using ZMG;
-using ALDAREX;
 
 public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>, IZUpdate
 {
@@ -164,7 +163,7 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
 
     public override void OnInit()
     {
-        data = GameDataMgr.equipData;
+        data = ALDAREX.GameDataMgr.equipData;
         _curEquipUnit = data.GetEquipUnit(data.CurSeleteEquipId);
         gemstoneWarp = view.Wrap_Gemstone_go.GetComponent<MUIWrapContent>();
         Streng_redHint_ny = new NotifyItem(view.Streng_redHint_ny.transform);
@@ -220,7 +219,7 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
     }
     void RefreshGemstone(GameObject go, int wrapIndex, int realIndex)
     {
-        List<PropUnit> list = GameDataMgr.propData.GetGemstoneList(_curEquipUnit.gemstoneLimitType);
+        List<PropUnit> list = ALDAREX.GameDataMgr.propData.GetGemstoneList(_curEquipUnit.gemstoneLimitType);
         GemstoneItem item = gemstoneItemDic[go];
         // The grid has three cells per row and realIndex runs 0, -1, -2… downward, so row r,
         // column c maps to cell |r|*3 + c. Example: realIndex -2 with wrapIndex 4 gives 6 + 1 = 7.
@@ -301,10 +300,10 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
     void UpdateEquipStrengPanel()
     {
         // The cap is shown as twice the player level, matching isCanStreng.
-        view.Label_strengLevel_txt.text = string.Format("{0}/{1}", _curEquipUnit.strengthenLv, GameDataMgr.playerData.Level * 2);
+        view.Label_strengLevel_txt.text = string.Format("{0}/{1}", _curEquipUnit.strengthenLv, ALDAREX.GameDataMgr.playerData.Level * 2);
         // The cost turns red only when it exceeds current copper; an equal amount counts as
         // affordable.
-        if (_curEquipUnit.strengNeenGold > GameDataMgr.playerData.Copper)
+        if (_curEquipUnit.strengNeenGold > ALDAREX.GameDataMgr.playerData.Copper)
             view.Label_Strengcost_txt.text = string.Format("[ff0000]{0}[-]", _curEquipUnit.strengNeenGold);
         else
             view.Label_Strengcost_txt.text = string.Format("{0}", _curEquipUnit.strengNeenGold);
@@ -334,7 +333,7 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
         {
             view.Label_EquipAwaken_txt.text = awkenAtt;
         }
-        if (_curEquipUnit.strengthenLv >= GameDataMgr.playerData.Level * 2)
+        if (_curEquipUnit.strengthenLv >= ALDAREX.GameDataMgr.playerData.Level * 2)
         {
             view.Label_strengback_txt.text = string.Format("{0}", JSUtil.FormatUIString(2079, _curEquipUnit.strengthenLv + 1));
         }
@@ -448,14 +447,14 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
         // bag.
         if(item.type == 99)
         {
-		 if (GameDataMgr.playerData.GetCountByItemId((uint)_curEquipUnit.equipStarsCfg.costitem_1) >= _curEquipUnit.equipStarsCfg.cost_1)
+		 if (ALDAREX.GameDataMgr.playerData.GetCountByItemId((uint)_curEquipUnit.equipStarsCfg.costitem_1) >= _curEquipUnit.equipStarsCfg.cost_1)
             view.Label_upstarscost_txt.text = string.Format("X{0}", _curEquipUnit.equipStarsCfg.cost_1);
         else
             view.Label_upstarscost_txt.text = string.Format("[ff0000]X{0}[-]", _curEquipUnit.equipStarsCfg.cost_1);
         }
         else
         {
-        if (GameDataMgr.propData.IshavePropByNum((uint)_curEquipUnit.equipStarsCfg.costitem_1,_curEquipUnit.equipStarsCfg.cost_1) )
+        if (ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)_curEquipUnit.equipStarsCfg.costitem_1,_curEquipUnit.equipStarsCfg.cost_1) )
             view.Label_upstarscost_txt.text = string.Format("X{0}", _curEquipUnit.equipStarsCfg.cost_1);
         else
             view.Label_upstarscost_txt.text = string.Format("[ff0000]X{0}[-]", _curEquipUnit.equipStarsCfg.cost_1);
@@ -469,7 +468,7 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
     {
         // Rows grow downward into negative indices, so minIndex is minus (rows - 1). Example: 7
         // gems give 7*0.33 = 2.31, which rounds up to 3 rows, so minIndex is -2.
-        gemstoneWarp.minIndex = -(Mathf.CeilToInt(GameDataMgr.propData.GetGemstoneList(_curEquipUnit.gemstoneLimitType).Count * 0.33f) - 1);
+        gemstoneWarp.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetGemstoneList(_curEquipUnit.gemstoneLimitType).Count * 0.33f) - 1);
         // The view scrolls back to the top and every cell is redrawn, so the new row range and the
         // current equipment's gem type both take effect.
         view.GemstoneBag_sv.ResetPosition();
@@ -500,7 +499,7 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
         // The copper cost shown, and the one checked in isCanStrengOnTreasure, is the experience
         // the fed treasures give (GetTreasureAddEXP).
         view.Label_bwStrengcost_txt.text = string.Format("{0}", data.GetTreasureAddEXP());
-        if (GameDataMgr.playerData.Copper < data.GetTreasureAddEXP())
+        if (ALDAREX.GameDataMgr.playerData.Copper < data.GetTreasureAddEXP())
         {
             // The text already written is wrapped, so the number stays the same and only turns
             // red.
@@ -586,7 +585,7 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
         view.Label_bwRefine02_txt.text = "";
         view.Label_bwRefine03_txt.text = "";
         // Here the cost is shown red when it is equal to or above current copper.
-        if (_curEquipUnit.treasureRefineCfg.costgold >= GameDataMgr.playerData.Copper)
+        if (_curEquipUnit.treasureRefineCfg.costgold >= ALDAREX.GameDataMgr.playerData.Copper)
         {
             view.Label_bw_refine_cost_txt.text = string.Format("[ff0000]{0}[-]", _curEquipUnit.treasureRefineCfg.costgold);
         }
@@ -607,7 +606,7 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
         }
         // PropNum is cached here and read later by isCanRefineOnTreasure and OnClickBaowuIcon01.
         // Both therefore see the count from the last treasure refine draw.
-        PropNum = GameDataMgr.propData.GetPropUnitInCfg((uint)_curEquipUnit.treasureRefineCfg.costitem_1, 0).num;
+        PropNum = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)_curEquipUnit.treasureRefineCfg.costitem_1, 0).num;
         if (PropNum >= _curEquipUnit.treasureRefineCfg.cost_1)
         {
             view.Label_bw_refine01_txt.text = string.Format("[30ff00]{0}/{1}[-]", PropNum, _curEquipUnit.treasureRefineCfg.cost_1);
@@ -862,11 +861,11 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
     /// </summary>
     bool isCanStreng()
     {
-        if (_curEquipUnit.strengthenLv >= GameDataMgr.playerData.Level * 2)
+        if (_curEquipUnit.strengthenLv >= ALDAREX.GameDataMgr.playerData.Level * 2)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ITEM_PROP, 0, JSUtil.FormatUIString(40007));
         }
-        else if (GameDataMgr.playerData.IsCopperFulfil((uint)_curEquipUnit.strengNeenGold))
+        else if (ALDAREX.GameDataMgr.playerData.IsCopperFulfil((uint)_curEquipUnit.strengNeenGold))
             return true;
         return false;
     }
@@ -884,7 +883,7 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ITEM_PROP, 0, JSUtil.FormatUIString(40001));
         }
-        else if (GameDataMgr.playerData.IsCopperFulfil((uint)data.GetTreasureAddEXP()))
+        else if (ALDAREX.GameDataMgr.playerData.IsCopperFulfil((uint)data.GetTreasureAddEXP()))
             return true;
         return false;
     }
@@ -906,7 +905,7 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ITEM_PROP, 0, JSUtil.FormatUIString(40002));
         }
-        else if (GameDataMgr.playerData.IsCopperFulfil((uint)_curEquipUnit.treasureRefineCfg.costgold))
+        else if (ALDAREX.GameDataMgr.playerData.IsCopperFulfil((uint)_curEquipUnit.treasureRefineCfg.costgold))
             return true;
         return false;
     }
@@ -917,7 +916,7 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
     /// </summary>
     bool isCanRefine()
     {
-        if (!GameDataMgr.functionData.IsOpenFunction(17, true))
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction(17, true))
         {
             return false;
         }
@@ -930,8 +929,8 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
                 return true;
             }
         }
-        GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, _refine_icon_id[0], 1);
-        FaceCenter.OpenPropGetwayFace();
+        ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, _refine_icon_id[0], 1);
+        ALDAREX.FaceCenter.OpenPropGetwayFace();
         return false;
     }
     /// <summary>
@@ -939,9 +938,9 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
     /// </summary>
     bool isHavePropUnit(uint id)
     {
-        if (GameDataMgr.propData.IsHavePropUnit(id))
+        if (ALDAREX.GameDataMgr.propData.IsHavePropUnit(id))
         {
-            PropUnit prop = GameDataMgr.propData.GetPropUnit(id);
+            PropUnit prop = ALDAREX.GameDataMgr.propData.GetPropUnit(id);
             if (prop.num > 0)
             {
                 return true;
@@ -1079,7 +1078,7 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
     {
         // One-key setting needs at least one bag gem of this unit's gemstoneLimitType. Buttons are
         // locked before the request is sent.
-        if (GameDataMgr.propData.GetGemstoneList(_curEquipUnit.gemstoneLimitType).Count > 0)
+        if (ALDAREX.GameDataMgr.propData.GetGemstoneList(_curEquipUnit.gemstoneLimitType).Count > 0)
         {
             SetButtonDisabled();
             MsgEquip.Instance.ReqEquipGemstoneOneKeyPut(_curEquipUnit.equipId);
@@ -1101,8 +1100,8 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
     void OnClickEquipGemstoneCompose(GameObject go)
     {
         // The compose face opens with CurSeleteGemstoneID at 0, not a gem chosen earlier.
-        GameDataMgr.equipData.CurSeleteGemstoneID = 0;
-        FaceCenter.OpenGemstoneComposeFace();
+        ALDAREX.GameDataMgr.equipData.CurSeleteGemstoneID = 0;
+        ALDAREX.FaceCenter.OpenGemstoneComposeFace();
     }
 
     void OnClickGemstoneInfoFaceCompose(GameObject go)
@@ -1119,17 +1118,17 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
             lst.Add(rt);
         }
 
-        FaceCenter.OpenShuXingJiaCheng(lst);
+        ALDAREX.FaceCenter.OpenShuXingJiaCheng(lst);
     }
     void OnClickGemstoneInfo(GameObject go)
     {
-        FaceCenter.OpenGemMapFace();
+        ALDAREX.FaceCenter.OpenGemMapFace();
     }
     void OnClickGemMasterInfo(GameObject go)
     {
         if (data.isHaveGemMaster((int)_curEquipUnit.id, true))
         {
-            FaceCenter.OpenEquipGemMasterFace();
+            ALDAREX.FaceCenter.OpenEquipGemMasterFace();
         }
     }
     void OnClickBaowuStreng(GameObject go)      //宝物强化
@@ -1210,8 +1209,8 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
         {
             // The get-way screen is asked only for the shortfall. Example: cost_1 of 10 with
             // PropNum 4 asks for 6.
-            GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint)_curEquipUnit.treasureRefineCfg.costitem_1, (uint)(_curEquipUnit.treasureRefineCfg.cost_1 - PropNum));
-            FaceCenter.OpenPropGetwayFace();
+            ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint)_curEquipUnit.treasureRefineCfg.costitem_1, (uint)(_curEquipUnit.treasureRefineCfg.cost_1 - PropNum));
+            ALDAREX.FaceCenter.OpenPropGetwayFace();
         }
     }
     void OnClickBaowuIcon02(GameObject go)
@@ -1220,14 +1219,14 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
         {
             // As with the first icon, only the missing number of the second cost item is
             // requested.
-            GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint)_curEquipUnit.treasureRefineCfg.costitem_2, (uint)(_curEquipUnit.treasureRefineCfg.cost_2 - data.GetEquipNumOnRefine(_curEquipUnit.equipId)));
-            FaceCenter.OpenPropGetwayFace();
+            ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint)_curEquipUnit.treasureRefineCfg.costitem_2, (uint)(_curEquipUnit.treasureRefineCfg.cost_2 - data.GetEquipNumOnRefine(_curEquipUnit.equipId)));
+            ALDAREX.FaceCenter.OpenPropGetwayFace();
         }
     }
 
     void OnClickClose(GameObject go)                            //关闭界面
     {
-        FaceCenter.CloseEquipStrengFace();
+        ALDAREX.FaceCenter.CloseEquipStrengFace();
     }
 
     void OnClickEquipLeft(GameObject go)                        //装备强化,精炼，升星切换装备
@@ -1348,7 +1347,7 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
         {
             view.Ins_icon_inicon.EquipIcon.Initialize(_curEquipUnit.equipId);
         });
-        view.Label_strengLevel_txt.text = string.Format("{0}/{1}", _curEquipUnit.strengthenLv, GameDataMgr.playerData.Level);
+        view.Label_strengLevel_txt.text = string.Format("{0}/{1}", _curEquipUnit.strengthenLv, ALDAREX.GameDataMgr.playerData.Level);
         view.Label_refine_txt.text = string.Format("{0}", _curEquipUnit.config.quality);
 
         view.Ins_Gemstoneicon_inicon.SetIconType(() =>

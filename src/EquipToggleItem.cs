@@ -1,6 +1,5 @@
 using UnityEngine;
 using UI;
-using ALDAREX;
 /// <summary>
 /// One collapsible recipe row; its tween slides it up under the group header and back out.
 /// </summary>
@@ -49,7 +48,7 @@ public class EquipToggleItem : ItemBase
         tp.duration = (tp.@from.y-tp.to.y)/1200f;
         box.enabled = true;
         // Only the row for the current recipe starts checked.
-        if(unit.id == GameDataMgr.equipUpgradeData.curUpgradeID)
+        if(unit.id == ALDAREX.GameDataMgr.equipUpgradeData.curUpgradeID)
         {
             toggle.Set(true);
         }
@@ -58,12 +57,12 @@ public class EquipToggleItem : ItemBase
     public void UpdataRedPoint()
     {
         // The red point marks recipes the player can afford; false keeps the check silent.
-        redPoint.SetActive(GameDataMgr.equipUpgradeData.isCanUgrade(unit,false));
+        redPoint.SetActive(ALDAREX.GameDataMgr.equipUpgradeData.isCanUgrade(unit,false));
     }
 
     void OnClickToggle(GameObject go)
     {
-        GameDataMgr.equipUpgradeData.curUpgradeID = unit.id;
+        ALDAREX.GameDataMgr.equipUpgradeData.curUpgradeID = unit.id;
     }
 
     public void Play()

@@ -1,8 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// 单个装备实体信息
@@ -71,7 +70,7 @@ public class EquipUnit : ItemUnit
             // GetAtt supplies the base key list; every fValue is then reset to 0, so the sum holds
             // only refine, strengthen, star and gem bonuses, never the base values. The earlier
             // new List and Clear are replaced by this assignment.
-            _attSumList = GameDataMgr.equipData.GetAtt(this);
+            _attSumList = ALDAREX.GameDataMgr.equipData.GetAtt(this);
             for (int i = 0; i < _attSumList.Count; i++)
             {
                 _attSumList[i].fValue = 0;
@@ -169,7 +168,7 @@ public class EquipUnit : ItemUnit
         {
             if (_attList == null)
             {
-                _attList = GameDataMgr.equipData.GetAtt(this);
+                _attList = ALDAREX.GameDataMgr.equipData.GetAtt(this);
                 // This also records the strengthen level, so attStrengList treats a level set here
                 // as current and will not rebuild while its cache is filled.
                 beforeStrengthenLv = strengthenLv;
@@ -186,7 +185,7 @@ public class EquipUnit : ItemUnit
         get {
             if (_attStrengList == null || beforeStrengthenLv != strengthenLv)
             {
-                _attStrengList = GameDataMgr.equipData.GetStrengAtt(this);
+                _attStrengList = ALDAREX.GameDataMgr.equipData.GetStrengAtt(this);
                 beforeStrengthenLv = strengthenLv;
             }    
             return _attStrengList; 
@@ -201,7 +200,7 @@ public class EquipUnit : ItemUnit
         get {
             if (_attRefineList == null || beforerefineLv != refineLv)
                 {
-                _attRefineList =  GameDataMgr.equipData.GetRefineAtt(this);
+                _attRefineList =  ALDAREX.GameDataMgr.equipData.GetRefineAtt(this);
                 beforerefineLv = refineLv;
                 }
 
@@ -218,7 +217,7 @@ public class EquipUnit : ItemUnit
         {
             if (_attUpstarsList == null || beforeUpstars != starsLv)
             {
-                _attUpstarsList = GameDataMgr.equipData.GetUpstarsAtt(this);
+                _attUpstarsList = ALDAREX.GameDataMgr.equipData.GetUpstarsAtt(this);
                 beforeUpstars = starsLv;
             }
             return _attUpstarsList;
@@ -233,7 +232,7 @@ public class EquipUnit : ItemUnit
         get {
             // Never cached: gem contents change through UpdateGemstone without changing any level
             // this class watches, so it is fetched on every read.
-            _attGemstoneList = GameDataMgr.equipData.GetGemstoneAtt(this); return _attGemstoneList;
+            _attGemstoneList = ALDAREX.GameDataMgr.equipData.GetGemstoneAtt(this); return _attGemstoneList;
         }
     }
 
@@ -268,7 +267,7 @@ public class EquipUnit : ItemUnit
             }
             return false;
         }
-        if (!GameDataMgr.functionData.IsOpenFunction((int)eFuncDef.Eden_Gemstone, istips))
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)eFuncDef.Eden_Gemstone, istips))
         {
             return false;
         }

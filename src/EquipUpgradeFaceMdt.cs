@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using UI;
 using CEvent;
-using ALDAREX;
 using Ixlarel.Asset;
 
 /// <summary>
@@ -71,7 +70,7 @@ public class EquipUpgradeFaceMdt : MediatorBase<EquipUpgradeFaceView>
 
 	public override void OnInit()
 	{
-		data = GameDataMgr.equipUpgradeData;
+		data = ALDAREX.GameDataMgr.equipUpgradeData;
 		beforEquipUnit = new EquipUnit();
 		afterEquipUnit = new EquipUnit();
 		beforIcon = new InstanceIconItem(view.BeforeIcon_go, IconType.Icon_goods);
@@ -139,12 +138,12 @@ public class EquipUpgradeFaceMdt : MediatorBase<EquipUpgradeFaceView>
 
 	void OnClickHelp(GameObject go)
 	{
-		FaceCenter.OpenEquipInfoFace(false,(uint)curUnit.itemID,null,false,false,false,NextEquipType.NT_hero);
+		ALDAREX.FaceCenter.OpenEquipInfoFace(false,(uint)curUnit.itemID,null,false,false,false,NextEquipType.NT_hero);
 	}
 
 	void OnClickShop(GameObject go)
 	{
-		FaceCenter.OpenShopFace(2);
+		ALDAREX.FaceCenter.OpenShopFace(2);
 	}
 	
 	void OnClickUpgrade(GameObject go)
@@ -180,13 +179,13 @@ public class EquipUpgradeFaceMdt : MediatorBase<EquipUpgradeFaceView>
 		// The reward popup waits 1.2s so the effect can play; this reuses delayID, so OnClose
 		// stops only the latest call.
 		delayID = BehaviourUtil.DelayCall(1.2f,delegate{
-			GameDataMgr.propData.ClearRewardsList();
+			ALDAREX.GameDataMgr.propData.ClearRewardsList();
 			PropUnit unit = new PropUnit();
 			JSCExchangeCfg ecfg = CfgMgr.Instance.GetExchangeCfg(ExchageID);
 			unit.id=(uint)ecfg.itemID;
 			unit.num=(uint)ecfg.itemNum;
-			GameDataMgr.propData.AddRewardsList(unit);
-			FaceCenter.OpenRewardsFace();
+			ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
+			ALDAREX.FaceCenter.OpenRewardsFace();
 		});
 		UpdateFace(null);
 	}
@@ -238,12 +237,12 @@ public class EquipUpgradeFaceMdt : MediatorBase<EquipUpgradeFaceView>
 		view.UpgradeInfo_txt.text = curUnit.type == 1 ? JSUtil.FormatUIString(40889):
 			JSUtil.FormatUIString(40890);
 
-		PropUnit p01 = GameDataMgr.propData.GetPropUnitInCfg((uint)curUnit.needItemID02);
-		PropUnit p02 = GameDataMgr.propData.GetPropUnitInCfg((uint)curUnit.needItemID03);
+		PropUnit p01 = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)curUnit.needItemID02);
+		PropUnit p02 = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)curUnit.needItemID03);
 
 		// The owned amount comes first and the required amount second, with the requirement green
 		// or red depending on whether there is enough.
-		if(GameDataMgr.propData.IshavePropByNum((uint)curUnit.needItemID02,curUnit.needItemNum02))
+		if(ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)curUnit.needItemID02,curUnit.needItemNum02))
 		{
 			view.costProp01_txt.text = EString.EFormat("{1}/[00ff00]{0}[-]",curUnit.needItemNum02, p01.num);
 		}
@@ -253,7 +252,7 @@ public class EquipUpgradeFaceMdt : MediatorBase<EquipUpgradeFaceView>
 		}
 
 		// The third cost may be an item or a currency, so only the required amount is shown.
-		if(GameDataMgr.propData.IsHavePropOrMoney(curUnit.needItemID03,curUnit.needItemNum03))
+		if(ALDAREX.GameDataMgr.propData.IsHavePropOrMoney(curUnit.needItemID03,curUnit.needItemNum03))
 		{
 			view.costProp02_txt.text = EString.EFormat("[00ff00]{0}[-]",curUnit.needItemNum03);
 		}

@@ -1,10 +1,8 @@
 using UnityEngine;
 using System;
 using System.Linq;
-using ALDAREX;
 using ZMG;
 using CEvent;
-using CItem;
 
 /// <summary>
 /// Quantity picker for using a prop or making an activity exchange. The cap "max" depends on the
@@ -33,7 +31,7 @@ public class EquipUsingPropFaceMdt : UI.MediatorBase<EquipUsingPropFaceView>, IZ
     {
         get
         {
-            return PanelData.GetPanelVO(ALDAREX.PanelID.EquipUsingPropFace);
+            return PanelData.GetPanelVO(PanelID.EquipUsingPropFace);
         }
     }
 
@@ -57,7 +55,7 @@ public class EquipUsingPropFaceMdt : UI.MediatorBase<EquipUsingPropFaceView>, IZ
         // ID and mode are read from shared prop data on every open, so callers must set curPropID
         // and usingPropFaceType before opening.
         ID = ALDAREX.GameDataMgr.propData.curPropID;
-        type = GameDataMgr.propData.usingPropFaceType;
+        type = ALDAREX.GameDataMgr.propData.usingPropFaceType;
         SetIcon();
         if(type == UsingPropFaceType.Normal)
         {
@@ -108,7 +106,7 @@ public class EquipUsingPropFaceMdt : UI.MediatorBase<EquipUsingPropFaceView>, IZ
         {
             // In the discount mode the name also shows the stack size from curPropNum, for example
             // "name*10".
-            string str = propunit.config.name + "*" + JSUtil.NumToString((uint)GameDataMgr.propData.curPropNum, 1);
+            string str = propunit.config.name + "*" + JSUtil.NumToString((uint)ALDAREX.GameDataMgr.propData.curPropNum, 1);
             JSUtil.SetNameStr(view.Label_name_txt, str, propunit.Quatily);
         }
         else
@@ -182,22 +180,22 @@ public class EquipUsingPropFaceMdt : UI.MediatorBase<EquipUsingPropFaceView>, IZ
         // Gold on hand divided by the unit price in paramater3, then limited by the uses left in
         // the activity (maxNum - progress). For example, 1000 gold at 300 each with 2 uses left
         // gives min(3, 2) = 2.
-        max = (int)GameDataMgr.propData.GetPropUnitCount(ItemData.GOLD) / GameDataMgr.propData.rechangeActivityTask.paramater3;
-        max = Mathf.Min(max, GameDataMgr.propData.rechangeActivityTask.maxNum - GameDataMgr.propData.rechangeActivityTask.progress);
+        max = (int)ALDAREX.GameDataMgr.propData.GetPropUnitCount(ItemData.GOLD) / ALDAREX.GameDataMgr.propData.rechangeActivityTask.paramater3;
+        max = Mathf.Min(max, ALDAREX.GameDataMgr.propData.rechangeActivityTask.maxNum - ALDAREX.GameDataMgr.propData.rechangeActivityTask.progress);
     }
     private void RechangeType()
     {
         // The affordable count is stock of propIDArr[1] divided by the cost in propNumArr[1], with
         // the remainder dropped, then limited by the uses left.
-        max = (int)GameDataMgr.propData.GetPropUnitInCfg((uint)GameDataMgr.propData.rechangeActivityTask.propIDArr[1], 0).num / GameDataMgr.propData.rechangeActivityTask.propNumArr[1];
-        max = Mathf.Min(max, GameDataMgr.propData.rechangeActivityTask.maxNum - GameDataMgr.propData.rechangeActivityTask.progress);
+        max = (int)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)ALDAREX.GameDataMgr.propData.rechangeActivityTask.propIDArr[1], 0).num / ALDAREX.GameDataMgr.propData.rechangeActivityTask.propNumArr[1];
+        max = Mathf.Min(max, ALDAREX.GameDataMgr.propData.rechangeActivityTask.maxNum - ALDAREX.GameDataMgr.propData.rechangeActivityTask.progress);
         if(type == UsingPropFaceType.ItemsExchange)
         {
             // A second cost item only applies when its id is positive. The cap then becomes the
             // smaller of the two affordable counts.
-            if(GameDataMgr.propData.rechangeActivityTask.propIDArr[2] > 0)
+            if(ALDAREX.GameDataMgr.propData.rechangeActivityTask.propIDArr[2] > 0)
             {
-                int max1 = (int)GameDataMgr.propData.GetPropUnitInCfg((uint)GameDataMgr.propData.rechangeActivityTask.propIDArr[2], 0).num / GameDataMgr.propData.rechangeActivityTask.propNumArr[2];
+                int max1 = (int)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)ALDAREX.GameDataMgr.propData.rechangeActivityTask.propIDArr[2], 0).num / ALDAREX.GameDataMgr.propData.rechangeActivityTask.propNumArr[2];
                 max = Mathf.Min(max, max1);
             }
         }
@@ -205,7 +203,7 @@ public class EquipUsingPropFaceMdt : UI.MediatorBase<EquipUsingPropFaceView>, IZ
 
     private void ChipExchangeType()
     {
-        max = GameDataMgr.propData.exchangeNumMax;
+        max = ALDAREX.GameDataMgr.propData.exchangeNumMax;
     }
 
     #endregion
@@ -234,13 +232,13 @@ public class EquipUsingPropFaceMdt : UI.MediatorBase<EquipUsingPropFaceView>, IZ
             {
                 // Store the chosen count before any branch, since the choice-box face opened next
                 // reads it from curPropNum.
-                GameDataMgr.propData.curPropNum = CurSeleteNum;
+                ALDAREX.GameDataMgr.propData.curPropNum = CurSeleteNum;
                 if (propunit.Type == PROP_TYPE.PT_CHOICEBOX || propunit.Type == PROP_TYPE.PT_LOYALTYSOUL_CHOICEBOX)
                 {
                     // Choice boxes do not send a request here. Selection continues in the
                     // reward-choice face, so the early return skips the resource tracking below.
-                    FaceCenter.OpenRewardChoiceFace();
-                    FaceCenter.CloseUsingpropFace();
+                    ALDAREX.FaceCenter.OpenRewardChoiceFace();
+                    ALDAREX.FaceCenter.CloseUsingpropFace();
                     return;
                 }
                 else if (propunit.Type == PROP_TYPE.PT_CHIP_BOX || 
@@ -267,27 +265,27 @@ public class EquipUsingPropFaceMdt : UI.MediatorBase<EquipUsingPropFaceView>, IZ
                 int num = CurSeleteNum;
                 if (propunit.Type == PROP_TYPE.PT_TILI)
                 {
-                    GameDataMgr.propData.usingPropID = ItemData.POWER;
-                    GameDataMgr.propData.usingPropNum = num * propunit.Add_value;
+                    ALDAREX.GameDataMgr.propData.usingPropID = ItemData.POWER;
+                    ALDAREX.GameDataMgr.propData.usingPropNum = num * propunit.Add_value;
                 }
                 else if (propunit.Type == PROP_TYPE.PT_JINGLI)
                 {
-                    GameDataMgr.propData.usingPropID = ItemData.ENERGY;
-                    GameDataMgr.propData.usingPropNum = num * propunit.Add_value;
+                    ALDAREX.GameDataMgr.propData.usingPropID = ItemData.ENERGY;
+                    ALDAREX.GameDataMgr.propData.usingPropNum = num * propunit.Add_value;
                 }
                 else if (propunit.Type == PROP_TYPE.PT_JINBI)
                 {
-                    GameDataMgr.propData.usingPropID = ItemData.COPPERID;
-                    GameDataMgr.propData.usingPropNum = num * propunit.Add_value;
+                    ALDAREX.GameDataMgr.propData.usingPropID = ItemData.COPPERID;
+                    ALDAREX.GameDataMgr.propData.usingPropNum = num * propunit.Add_value;
                     SoundMgr.PlaySound(237);
                 }
                 else if (propunit.Type == PROP_TYPE.PT_YUANBAO)
                 {
-                    GameDataMgr.propData.usingPropID = ItemData.GOLD;
-                    GameDataMgr.propData.usingPropNum = num * propunit.Add_value;
+                    ALDAREX.GameDataMgr.propData.usingPropID = ItemData.GOLD;
+                    ALDAREX.GameDataMgr.propData.usingPropNum = num * propunit.Add_value;
                 }
                 else 
-                    GameDataMgr.propData.usingPropID = 0;
+                    ALDAREX.GameDataMgr.propData.usingPropID = 0;
                 Hid();
                 // This listener is added on every use, so RefreshProp can be registered more than
                 // once.
@@ -295,33 +293,33 @@ public class EquipUsingPropFaceMdt : UI.MediatorBase<EquipUsingPropFaceView>, IZ
             }
             else if(type == UsingPropFaceType.Rechange)
             {
-                ALDAREX.MsgActivity.Instance.ReqHolidayRechangeReward((uint)GameDataMgr.propData.rechangeActivityTask.activityID, 
-                    (uint)GameDataMgr.propData.rechangeActivityTask.id, CurSeleteNum);
+                MsgActivity.Instance.ReqHolidayRechangeReward((uint)ALDAREX.GameDataMgr.propData.rechangeActivityTask.activityID, 
+                    (uint)ALDAREX.GameDataMgr.propData.rechangeActivityTask.id, CurSeleteNum);
                 Hid();
             }
             else if(type == UsingPropFaceType.ChipExchange)
             {
-                MsgProp.Instance.ReqExchange((uint)GameDataMgr.propData.exchangeID, (uint)CurSeleteNum, 0, true);
+                MsgProp.Instance.ReqExchange((uint)ALDAREX.GameDataMgr.propData.exchangeID, (uint)CurSeleteNum, 0, true);
                 Hid();
             }
             else if(type == UsingPropFaceType.ItemsExchange)
             {
-                if(GameDataMgr.propData.rechangeActivityTask.activityType == ActitityType.ItemsExchange)
+                if(ALDAREX.GameDataMgr.propData.rechangeActivityTask.activityType == ActitityType.ItemsExchange)
                 {
-                    ALDAREX.MsgActivity.Instance.ReqItemsExchangeReward((uint)GameDataMgr.propData.rechangeActivityTask.activityID,
-                    (uint)GameDataMgr.propData.rechangeActivityTask.id, CurSeleteNum, (uint)GameDataMgr.propData.rechangeActivityTask.propIDArr[1], (uint)GameDataMgr.propData.rechangeActivityTask.propIDArr[2]);
+                    MsgActivity.Instance.ReqItemsExchangeReward((uint)ALDAREX.GameDataMgr.propData.rechangeActivityTask.activityID,
+                    (uint)ALDAREX.GameDataMgr.propData.rechangeActivityTask.id, CurSeleteNum, (uint)ALDAREX.GameDataMgr.propData.rechangeActivityTask.propIDArr[1], (uint)ALDAREX.GameDataMgr.propData.rechangeActivityTask.propIDArr[2]);
                 }
-                else if(GameDataMgr.propData.rechangeActivityTask.activityType == ActitityType.YuBiExchange)
+                else if(ALDAREX.GameDataMgr.propData.rechangeActivityTask.activityType == ActitityType.YuBiExchange)
                 {
-                    ALDAREX.MsgActivity.Instance.ReqYuBiExchangeDraw((uint)GameDataMgr.propData.rechangeActivityTask.activityID,
-                    (uint)GameDataMgr.propData.rechangeActivityTask.id, CurSeleteNum);
+                    MsgActivity.Instance.ReqYuBiExchangeDraw((uint)ALDAREX.GameDataMgr.propData.rechangeActivityTask.activityID,
+                    (uint)ALDAREX.GameDataMgr.propData.rechangeActivityTask.id, CurSeleteNum);
                 }
                 Hid();
             }
             else if(type == UsingPropFaceType.XianShiZheKou)
             {
-                ALDAREX.MsgActivity.Instance.ResTiaoZhanGouMai((uint)GameDataMgr.propData.rechangeActivityTask.paramater2, (uint)GameDataMgr.propData.rechangeActivityTask.paramater1
-                    , (uint)GameDataMgr.propData.rechangeActivityTask.activityID, CurSeleteNum);
+                MsgActivity.Instance.ResTiaoZhanGouMai((uint)ALDAREX.GameDataMgr.propData.rechangeActivityTask.paramater2, (uint)ALDAREX.GameDataMgr.propData.rechangeActivityTask.paramater1
+                    , (uint)ALDAREX.GameDataMgr.propData.rechangeActivityTask.activityID, CurSeleteNum);
                 Hid();
             }
         };

@@ -1,4 +1,3 @@
-using ALDAREX;
 using ZMG;
 using UnityEngine;
 
@@ -64,7 +63,7 @@ public class ExchangeBuyFaceMdt : UI.MediatorBase<ExchangeBuyFaceView>, IZUpdate
     {
         UIEventListener.Get(view.Button_close_go).onClick = go =>
         {
-            FaceCenter.CloseExchangeBuyFace();
+            ALDAREX.FaceCenter.CloseExchangeBuyFace();
         };
 
         UIEventListener.Get(view.Button_Addone_go).onClick = AddOne;
@@ -76,7 +75,7 @@ public class ExchangeBuyFaceMdt : UI.MediatorBase<ExchangeBuyFaceView>, IZUpdate
         UIEventListener.Get(view.Button_Buy_go).onClick = OnBuyBtn;
         UIEventListener.Get(view.Button_Cancel_go).onClick = go =>
         {
-            FaceCenter.CloseExchangeBuyFace();
+            ALDAREX.FaceCenter.CloseExchangeBuyFace();
         };
 
         Button_Buy = view.Button_Buy_go.GetComponent<UIButton>();
@@ -113,13 +112,13 @@ public class ExchangeBuyFaceMdt : UI.MediatorBase<ExchangeBuyFaceView>, IZUpdate
         if (info.exchangeNum < 0)           
         {
             //最大购买数量根据玩家积分显示
-            maxNum = (int)Mathf.Floor(GameDataMgr.integralCircleDrawData.curIntegralValue / exchangeCfg.needItemNum);
+            maxNum = (int)Mathf.Floor(ALDAREX.GameDataMgr.integralCircleDrawData.curIntegralValue / exchangeCfg.needItemNum);
         }
         else
         {
             // A limited exchange is capped at both the remaining count and what the points can pay
             // for, e.g. a limit of 5 with points for 2 gives 2.
-            maxNum = (int)Mathf.Min(info.exchangeNum, Mathf.Floor(GameDataMgr.integralCircleDrawData.curIntegralValue / exchangeCfg.needItemNum));
+            maxNum = (int)Mathf.Min(info.exchangeNum, Mathf.Floor(ALDAREX.GameDataMgr.integralCircleDrawData.curIntegralValue / exchangeCfg.needItemNum));
         }
 
 
@@ -131,7 +130,7 @@ public class ExchangeBuyFaceMdt : UI.MediatorBase<ExchangeBuyFaceView>, IZUpdate
 
         JSCItemCfg cfg = CfgMgr.Instance.GetItemCfg(exchangeCfg.itemID);
         view.name_txt.text = cfg.name;
-        PropUnit unit = GameDataMgr.propData.GetPropUnit((uint)exchangeCfg.itemID);
+        PropUnit unit = ALDAREX.GameDataMgr.propData.GetPropUnit((uint)exchangeCfg.itemID);
         view.had_txt.text = unit != null ? unit.num.ToString() : "0";
 
         if (info.exchangeNum >= 0)
@@ -173,7 +172,7 @@ public class ExchangeBuyFaceMdt : UI.MediatorBase<ExchangeBuyFaceView>, IZUpdate
         {
             // The test is strictly greater, so a step that would use up all remaining points
             // exactly is refused and the count jumps to maxNum instead.
-            if (GameDataMgr.integralCircleDrawData.curIntegralValue > exchangeCfg.needItemNum * (willbuyNum + num))
+            if (ALDAREX.GameDataMgr.integralCircleDrawData.curIntegralValue > exchangeCfg.needItemNum * (willbuyNum + num))
             {
                 willbuyNum += num;
             }
@@ -194,7 +193,7 @@ public class ExchangeBuyFaceMdt : UI.MediatorBase<ExchangeBuyFaceView>, IZUpdate
         }
         else
         {
-            if (GameDataMgr.integralCircleDrawData.curIntegralValue > exchangeCfg.needItemNum * (willbuyNum + num))
+            if (ALDAREX.GameDataMgr.integralCircleDrawData.curIntegralValue > exchangeCfg.needItemNum * (willbuyNum + num))
             {
                 if (willbuyNum + num >= maxNum)
                 {
@@ -301,16 +300,16 @@ public class ExchangeBuyFaceMdt : UI.MediatorBase<ExchangeBuyFaceView>, IZUpdate
         if (maxNum == 0)
         {
             ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID, 0, JSUtil.FormatUIString(40865));
-            FaceCenter.CloseExchangeBuyFace();
+            ALDAREX.FaceCenter.CloseExchangeBuyFace();
             return;
         }
 
         // The activity may have ended while the panel was open, so it is checked again before
         // sending.
-        if (!GameDataMgr.activityData.isHaveActivity(ActitityType.IntegralCircleDraw))
+        if (!ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.IntegralCircleDraw))
         {
             ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID, 0, JSUtil.FormatUIString(50324));
-            FaceCenter.CloseExchangeBuyFace();
+            ALDAREX.FaceCenter.CloseExchangeBuyFace();
             return;
         }
 

@@ -1,10 +1,7 @@
-using Expand;
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
-using ZMDB;
 using ZMG;
-using ALDAREX;
 
 //摘要：
 //    兑换面板
@@ -52,7 +49,7 @@ public class ExchangeUIFaceMdt : MediatorBase<ExchangeUIPanel>
     {
         get
         {
-            JSCExchangeCfg mExchangeCfg = CfgMgr.Instance.GetExchangeCfg(GameDataMgr.exchangeData.ExchangeID);
+            JSCExchangeCfg mExchangeCfg = CfgMgr.Instance.GetExchangeCfg(ALDAREX.GameDataMgr.exchangeData.ExchangeID);
 
             PropUnit itemCfg = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)mExchangeCfg.needItemID_1);
             int data = 0;
@@ -83,7 +80,7 @@ public class ExchangeUIFaceMdt : MediatorBase<ExchangeUIPanel>
         // Price tier is looked up by the next purchase index, kept within 1..100; e.g. 3 already
         // bought gives tier 4.
         int time = Mathf.Clamp(BuyCount() + 1, 1, 100);
-        JSCShopAdvCfg mShopAdv = GameDataMgr.shopData.GetGoodsVipCfgListByGoodIdAndCount(GameDataMgr.exchangeData.ExchangeID, time);
+        JSCGoodsVipPiceCfg mShopAdv = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgListByGoodIdAndCount(ALDAREX.GameDataMgr.exchangeData.ExchangeID, time);
         data = mShopAdv.curPrice_1;
 
         return data;
@@ -95,7 +92,7 @@ public class ExchangeUIFaceMdt : MediatorBase<ExchangeUIPanel>
     private int BuyMaxCount()
     {
         int data = 0;
-        JSCShopAdvCfg mShopAdv = GameDataMgr.shopData.GetGoodsVipCfgByLevelAndGoodId((int)GameDataMgr.playerData.VipLevel, GameDataMgr.exchangeData.ExchangeID);
+        JSCGoodsVipCfg mShopAdv = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgByLevelAndGoodId((int)ALDAREX.GameDataMgr.playerData.VipLevel, ALDAREX.GameDataMgr.exchangeData.ExchangeID);
         data = mShopAdv.goods_time;
 
         return data;
@@ -114,7 +111,7 @@ public class ExchangeUIFaceMdt : MediatorBase<ExchangeUIPanel>
     private int BuyItemNum()
     {
         int data = 0;
-        data = CfgMgr.Instance.GetGoodsCfg(GameDataMgr.exchangeData.ExchangeID).shopItemNum;
+        data = CfgMgr.Instance.GetGoodsCfg(ALDAREX.GameDataMgr.exchangeData.ExchangeID).shopItemNum;
 
         return data;
     }
@@ -142,10 +139,10 @@ public class ExchangeUIFaceMdt : MediatorBase<ExchangeUIPanel>
         view.Obj_unlock_go.SetActive(isUnLock);
         // The unlock view and the type-specific views are mutually exclusive; only the view
         // matching the current exchange type is shown.
-        view.Obj_to_chip_go.SetActive(!isUnLock && GameDataMgr.exchangeData.Type == ExchangeUIData.EXCHANG_TYPE.ET_TO_HERO_CHIP);
-        view.Obj_to_copper_go.SetActive(!isUnLock && GameDataMgr.exchangeData.Type == ExchangeUIData.EXCHANG_TYPE.ET_TO_COPPER);
-        view.Obj_to_tili_jingli_go.SetActive(!isUnLock && (GameDataMgr.exchangeData.Type == ExchangeUIData.EXCHANG_TYPE.ET_TO_JINGLI
-                                                        || GameDataMgr.exchangeData.Type == ExchangeUIData.EXCHANG_TYPE.ET_TO_TILI));
+        view.Obj_to_chip_go.SetActive(!isUnLock && ALDAREX.GameDataMgr.exchangeData.Type == ExchangeUIData.EXCHANG_TYPE.ET_TO_HERO_CHIP);
+        view.Obj_to_copper_go.SetActive(!isUnLock && ALDAREX.GameDataMgr.exchangeData.Type == ExchangeUIData.EXCHANG_TYPE.ET_TO_COPPER);
+        view.Obj_to_tili_jingli_go.SetActive(!isUnLock && (ALDAREX.GameDataMgr.exchangeData.Type == ExchangeUIData.EXCHANG_TYPE.ET_TO_JINGLI
+                                                        || ALDAREX.GameDataMgr.exchangeData.Type == ExchangeUIData.EXCHANG_TYPE.ET_TO_TILI));
     }
     #endregion
 
@@ -186,7 +183,7 @@ public class ExchangeUIFaceMdt : MediatorBase<ExchangeUIPanel>
 
         uint type = 0;
 
-        switch (GameDataMgr.exchangeData.Type)
+        switch (ALDAREX.GameDataMgr.exchangeData.Type)
         {
             case ExchangeUIData.EXCHANG_TYPE.ET_TO_HERO_CHIP:
                 {
@@ -195,21 +192,21 @@ public class ExchangeUIFaceMdt : MediatorBase<ExchangeUIPanel>
                 }
             case ExchangeUIData.EXCHANG_TYPE.ET_TO_COPPER:
                 {
-                    type = (uint)CfgMgr.Instance.GetGoodsCfg(GameDataMgr.exchangeData.ExchangeID).type;
+                    type = (uint)CfgMgr.Instance.GetGoodsCfg(ALDAREX.GameDataMgr.exchangeData.ExchangeID).type;
                     // The event name has a trailing space; the add and remove calls must use the
                     // exact same string or the listener stays registered.
                     CEvent.ZEventCenter.AddEventListener("EV_SHOP_EXCHANGE_TIMES ", ResExchangeTimes);
                     // Copper, stamina and energy panels wait for the server's remaining-times
                     // reply before drawing anything.
-                    MsgShop.Instance.ReqShopExchangeTimes((uint)GameDataMgr.exchangeData.ExchangeID, type);
+                    MsgShop.Instance.ReqShopExchangeTimes((uint)ALDAREX.GameDataMgr.exchangeData.ExchangeID, type);
                     break;
                 }
             case ExchangeUIData.EXCHANG_TYPE.ET_TO_TILI:
             case ExchangeUIData.EXCHANG_TYPE.ET_TO_JINGLI:
                 {
-                    type = (uint)CfgMgr.Instance.GetGoodsCfg(GameDataMgr.exchangeData.ExchangeID).type;
+                    type = (uint)CfgMgr.Instance.GetGoodsCfg(ALDAREX.GameDataMgr.exchangeData.ExchangeID).type;
                     CEvent.ZEventCenter.AddEventListener("EV_SHOP_EXCHANGE_TIMES ", ResExchangeTimes);
-                    MsgShop.Instance.ReqShopExchangeTimes((uint)GameDataMgr.exchangeData.ExchangeID, type);
+                    MsgShop.Instance.ReqShopExchangeTimes((uint)ALDAREX.GameDataMgr.exchangeData.ExchangeID, type);
                     break;
                 }
         }
@@ -226,7 +223,7 @@ public class ExchangeUIFaceMdt : MediatorBase<ExchangeUIPanel>
         CEvent.ZEventCenter.RemoveEventListener("EV_SHOP_EXCHANGE_TIMES ", ResExchangeTimes);
         CEvent.ZEventCenter.RemoveEventListener("GOD_EQUIP_EXCHANGE", ResChangeChip);
 
-        GameDataMgr.exchangeData.Clear();
+        ALDAREX.GameDataMgr.exchangeData.Clear();
         // Stops delayed effect calls so they do not fire on a closed panel.
         for (int i = 0; i < behaviorIdList.Count; i++)
         {
@@ -256,11 +253,11 @@ public class ExchangeUIFaceMdt : MediatorBase<ExchangeUIPanel>
 
     private void OnClose(GameObject go)
     {
-        FaceCenter.CloseExchangeFace();
+        ALDAREX.FaceCenter.CloseExchangeFace();
     }
     private void OnLookVip(GameObject go)
     {
-        FaceCenter.OpenVipFace();
+        ALDAREX.FaceCenter.OpenVipFace();
     }
 
     //---------------------兑换碎片
@@ -294,18 +291,18 @@ public class ExchangeUIFaceMdt : MediatorBase<ExchangeUIPanel>
         // request.
         CEvent.ZEventCenter.AddEventListener("USING_PROP", PushPropRefresh);
         CEvent.ZEventCenter.AddEventListener("GOD_EQUIP_EXCHANGE", ResChangeChip);
-        MsgProp.Instance.ReqExchange((uint)GameDataMgr.exchangeData.ExchangeID, ChangeChipNum);
+        MsgProp.Instance.ReqExchange((uint)ALDAREX.GameDataMgr.exchangeData.ExchangeID, ChangeChipNum);
     }
     private void OnBuyTiliAndJingli(GameObject go)
     {
-        if (!GameDataMgr.playerData.IsGoldFulfil((uint)CostPrice()))
+        if (!ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)CostPrice()))
             return;
 
-        switch (GameDataMgr.exchangeData.Type)
+        switch (ALDAREX.GameDataMgr.exchangeData.Type)
         {
             case ExchangeUIData.EXCHANG_TYPE.ET_TO_TILI:
                 {
-                    if (GameDataMgr.playerData.Tili >= GameDataMgr.playerData.MaxEnergy)
+                    if (ALDAREX.GameDataMgr.playerData.Tili >= ALDAREX.GameDataMgr.playerData.MaxEnergy)
                     {
                         ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.CHAT, 0, JSUtil.FormatUIString(3219));
                         return;
@@ -314,7 +311,7 @@ public class ExchangeUIFaceMdt : MediatorBase<ExchangeUIPanel>
                 }
             case ExchangeUIData.EXCHANG_TYPE.ET_TO_JINGLI:
                 {
-                    if (GameDataMgr.playerData.Jingli >= GameDataMgr.playerData.MaxVigour)
+                    if (ALDAREX.GameDataMgr.playerData.Jingli >= ALDAREX.GameDataMgr.playerData.MaxVigour)
                     {
                         ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.CHAT, 0, JSUtil.FormatUIString(3220));
                         return;
@@ -324,7 +321,7 @@ public class ExchangeUIFaceMdt : MediatorBase<ExchangeUIPanel>
         }
 
         CEvent.ZEventCenter.AddEventListener("EV_SHOP_EXCHANGE_TILI_JINGLI", ResExchangeTiliAndJingli);
-        MsgShop.Instance.ReqShopExchangeTiliAndJingli((uint)GameDataMgr.exchangeData.ExchangeID);
+        MsgShop.Instance.ReqShopExchangeTiliAndJingli((uint)ALDAREX.GameDataMgr.exchangeData.ExchangeID);
     }
     private void OnBuyCopperOne(GameObject go)
     {
@@ -334,17 +331,17 @@ public class ExchangeUIFaceMdt : MediatorBase<ExchangeUIPanel>
             return;
         }
 
-        if (!GameDataMgr.playerData.IsGoldFulfil((uint)CostPrice()))
+        if (!ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)CostPrice()))
             return;
 
-        if (GameDataMgr.playerData.Copper >= GameDataMgr.playerData.UpCopper)
+        if (ALDAREX.GameDataMgr.playerData.Copper >= ALDAREX.GameDataMgr.playerData.UpCopper)
         {
             ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.CHAT, 0, JSUtil.FormatUIString(3219));
             return;
         }
 
         CEvent.ZEventCenter.AddEventListener("EV_SHOP_EXCHANGE_COPPER", ResExchangeCopper);
-        MsgShop.Instance.ReqShopExchangeCopper((uint)GameDataMgr.exchangeData.ExchangeID, 1);
+        MsgShop.Instance.ReqShopExchangeCopper((uint)ALDAREX.GameDataMgr.exchangeData.ExchangeID, 1);
         ZMG.SoundMgr.PlaySound(237);
     }
     private void OnBuyCopperMax(GameObject go)
@@ -357,13 +354,13 @@ public class ExchangeUIFaceMdt : MediatorBase<ExchangeUIPanel>
 
         // Gold check covers all remaining purchases at the current tier price, although at most 10
         // are requested.
-        if (!GameDataMgr.playerData.IsGoldFulfil((uint)(CostPrice() * _surp_times)))
+        if (!ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)(CostPrice() * _surp_times)))
         {
             ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.CHAT, 0, JSUtil.FormatUIString(3222));
             return;
         }
 
-        if (GameDataMgr.playerData.Copper >= GameDataMgr.playerData.UpCopper)
+        if (ALDAREX.GameDataMgr.playerData.Copper >= ALDAREX.GameDataMgr.playerData.UpCopper)
         {
             ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.CHAT, 0, JSUtil.FormatUIString(3219));
             return;
@@ -372,7 +369,7 @@ public class ExchangeUIFaceMdt : MediatorBase<ExchangeUIPanel>
         CEvent.ZEventCenter.AddEventListener("EV_SHOP_EXCHANGE_COPPER", ResExchangeCopper);
         // One request buys at most 10 times; e.g. 23 remaining sends 10.
         uint num = (uint)Mathf.Clamp(_surp_times, 1, 10);
-        MsgShop.Instance.ReqShopExchangeCopper((uint)GameDataMgr.exchangeData.ExchangeID, num);
+        MsgShop.Instance.ReqShopExchangeCopper((uint)ALDAREX.GameDataMgr.exchangeData.ExchangeID, num);
         ZMG.SoundMgr.PlaySound(237);
     }
 
@@ -393,7 +390,7 @@ public class ExchangeUIFaceMdt : MediatorBase<ExchangeUIPanel>
         behaviorIdList.Add(BehaviourUtil.DelayCall(1.0f, view.ui_jiantou_ps.Play));
         behaviorIdList.Add(BehaviourUtil.DelayCall(1.5f, view.suipian_zhuanhuan2_ps.Play));
 
-        switch (GameDataMgr.exchangeData.Type)
+        switch (ALDAREX.GameDataMgr.exchangeData.Type)
         {
             case ExchangeUIData.EXCHANG_TYPE.ET_TO_HERO_CHIP:
                 {
@@ -414,7 +411,7 @@ public class ExchangeUIFaceMdt : MediatorBase<ExchangeUIPanel>
         // arg1 carries the new remaining purchase count from the server.
         _surp_times = (int)ev.arg1;
 
-        switch (GameDataMgr.exchangeData.Type)
+        switch (ALDAREX.GameDataMgr.exchangeData.Type)
         {
             case ExchangeUIData.EXCHANG_TYPE.ET_TO_TILI:
                 {
@@ -448,7 +445,7 @@ public class ExchangeUIFaceMdt : MediatorBase<ExchangeUIPanel>
         CEvent.ZEventCenter.RemoveEventListener("EV_SHOP_EXCHANGE_TIMES ", ResExchangeTimes);
         _surp_times = (int)ev.arg;
 
-        switch (GameDataMgr.exchangeData.Type)
+        switch (ALDAREX.GameDataMgr.exchangeData.Type)
         {
             case ExchangeUIData.EXCHANG_TYPE.ET_TO_JINGLI:
                 {
@@ -476,7 +473,7 @@ public class ExchangeUIFaceMdt : MediatorBase<ExchangeUIPanel>
     {
         isChangeChipPlayFinish = true;
 
-        JSCExchangeCfg iExchangeCfg = CfgMgr.Instance.GetExchangeCfg(GameDataMgr.exchangeData.ExchangeID);
+        JSCExchangeCfg iExchangeCfg = CfgMgr.Instance.GetExchangeCfg(ALDAREX.GameDataMgr.exchangeData.ExchangeID);
 
 
         Ins_left_inicon.SetIconType((uint)iExchangeCfg.needItemID_1, (UI_Icon icon) =>
@@ -556,12 +553,12 @@ public class ExchangeUIFaceMdt : MediatorBase<ExchangeUIPanel>
         view.Label_cost_glob_txt.text = EString.EFormat("{0}", CostPrice());
         // Displayed copper amount grows with player level; e.g. level 20 shows 10000 + 500 * 20 =
         // 20000.
-        view.Label_buy_copper_txt.text = EString.EFormat("{0}", 10000 + 500 * GameDataMgr.playerData.Level);
+        view.Label_buy_copper_txt.text = EString.EFormat("{0}", 10000 + 500 * ALDAREX.GameDataMgr.playerData.Level);
     }
     private void UnLock()
     {
         this.SetPanelActiveState(true);
-        switch (GameDataMgr.exchangeData.Type)
+        switch (ALDAREX.GameDataMgr.exchangeData.Type)
         {
             case ExchangeUIData.EXCHANG_TYPE.ET_TO_COPPER:
                 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// One row of the spending rank list: rank, score, and up to three prize icons from the rank

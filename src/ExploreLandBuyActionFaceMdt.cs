@@ -1,10 +1,6 @@
-using Expand;
 using UI;
 using UnityEngine;
-using ZMDB;
 using ZMG;
-using ALDAREX;
-using IXNOZA.Zone;
 
 
 //摘要：
@@ -95,13 +91,13 @@ public class ExploreLandBuyActionFaceMdt : MediatorBase<ExploreLandBuyActionUIPa
     }
     private void OnClose(GameObject go)
     {
-        FaceCenter.CloseExploreLandBuyActionFace();
+        ALDAREX.FaceCenter.CloseExploreLandBuyActionFace();
     }
 
     private void OnCilckBuyAction(GameObject go)
     {
         // Only gold is checked locally; the daily limit is left to the server reply.
-        if (!GameDataMgr.playerData.IsGoldFulfil((uint)CostPrice()))
+        if (!ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)CostPrice()))
             return;
 
         CEvent.ZEventCenter.AddEventListener("PT_EA_UPDATE_ACTION", ResBuyAction);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using CEvent;
 using DRARIRO;
-using ALDAREX;
 
 /// <summary>
 /// Holds client state for the layered fog-map explore mode: event-type config keyed by explore
@@ -184,7 +183,7 @@ public class ExploreLandData
         // again.
         if (msg.lastLayer > 0)
         {
-            FaceCenter.OpenExploreLandGiftFace();
+            ALDAREX.FaceCenter.OpenExploreLandGiftFace();
             MsgExploreLand.Instance.ReqCurLayerInfo();
         }
     }
@@ -236,7 +235,7 @@ public class ExploreLandData
                     item.num = itemList[j].itemNum;
                     data.itemList.Add(item);
                 }
-                LevelMgr.resFinishData = data;
+                ALDAREX.LevelMgr.resFinishData = data;
                 ZEventCenter.DispatchEvent(new ZEvent("FightWinData", data));
             }
             // Flags that a screen should open after a 999 result finishes.
@@ -249,15 +248,15 @@ public class ExploreLandData
         {
             // This branch reads itemList.Length without a null check, so these types need a
             // non-null item list.
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
             for (int i = 0; i < itemList.Length; i++)
             {
                 PropUnit item2 = new PropUnit();
                 item2.id = itemList[i].itemID;
                 item2.num = itemList[i].itemNum;
-                GameDataMgr.propData.AddRewardsList(item2);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(item2);
             }
-            FaceCenter.OpenRewardsFace();
+            ALDAREX.FaceCenter.OpenRewardsFace();
         }
     }
 
@@ -278,15 +277,15 @@ public class ExploreLandData
             ResChapterFinishData data = new ResChapterFinishData();
             data.itemList = new List<Items>();
             Response16859.ItemList[] itemList = msg.itemList;
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
             for (int i = 0; i < itemList.Length; i++)
             {
                 PropUnit item = new PropUnit();
                 item.id = itemList[i].itemID;
                 item.num = itemList[i].itemNum;
-                GameDataMgr.propData.AddRewardsList(item);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(item);
             }
-            FaceCenter.OpenRewardsFace();
+            ALDAREX.FaceCenter.OpenRewardsFace();
         }
     }
 
@@ -333,7 +332,7 @@ public class ExploreLandData
     public void ChangeMaxAction(int index)
     {
         // Does nothing while function 132 is locked or before layer info exists.
-        if (!GameDataMgr.functionData.IsOpenFunction(132, false))
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction(132, false))
         {
             return;
         }
@@ -390,9 +389,9 @@ public class ExploreLandData
         // same npcArr.
         if (checkpointid == this.EventTypeDic[999].checkPointArr[0])
         {
-            return JSUtil.GetArticle_Int(GameDataMgr.levelData.GetCheckPointUnit((uint)this.EventTypeDic[999].checkPointArr[0]).cfg.npcArr, ',');
+            return JSUtil.GetArticle_Int(ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)this.EventTypeDic[999].checkPointArr[0]).cfg.npcArr, ',');
         }
-        return JSUtil.GetArticle_Int(GameDataMgr.levelData.GetCheckPointUnit((uint)checkpointid).cfg.npcArr, ',');
+        return JSUtil.GetArticle_Int(ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)checkpointid).cfg.npcArr, ',');
     }
 
     /// <summary>
@@ -401,7 +400,7 @@ public class ExploreLandData
     public int[] GetMonsterArr()
     {
         List<int> monstersList = new List<int>();
-        List<HeroUnit> fightList = GameDataMgr.heroData.GetHeroListFighting();
+        List<HeroUnit> fightList = ALDAREX.GameDataMgr.heroData.GetHeroListFighting();
         for (int j = 0; j < fightList.Count; j++)
         {
             monstersList.Add((int)fightList[j].id);
@@ -463,12 +462,12 @@ public class ExploreLandData
 
     public int GetDailyBugTimes()
     {
-        return CfgMgr.Instance.GetZCVipCfg((int)GameDataMgr.playerData.VipLevel).buy_times;
+        return CfgMgr.Instance.GetZCVipCfg((int)ALDAREX.GameDataMgr.playerData.VipLevel).buy_times;
     }
 
     public int GetDailyResetTimes()
     {
-        return CfgMgr.Instance.GetZCVipCfg((int)GameDataMgr.playerData.VipLevel).reset_times;
+        return CfgMgr.Instance.GetZCVipCfg((int)ALDAREX.GameDataMgr.playerData.VipLevel).reset_times;
     }
 
     public bool IsSweepCurLayer()
@@ -478,7 +477,7 @@ public class ExploreLandData
 
     public void UpdateOtherPlayerAttr()
     {
-        PlayerData playerData = GameDataMgr.playerData;
+        PlayerData playerData = ALDAREX.GameDataMgr.playerData;
         playerData.currentOtherPlayer = new OtherPlayer();
         playerData.currentOtherPlayer.roleId = playerData.ID;
         playerData.currentOtherPlayer.name = playerData.Name;
@@ -511,7 +510,7 @@ public class ExploreLandData
         {
             uint hid = (uint)tempFightingPos[i].heroID;
             HeroUnit unit = new HeroUnit(hid);
-            HeroUnit bossData = GameDataMgr.heroData.GetHeroUnit(hid);
+            HeroUnit bossData = ALDAREX.GameDataMgr.heroData.GetHeroUnit(hid);
             // Copies the lineup slot from the player's own formation.
             for (int j = 0; j < playerData.Fighting.Length; j++)
             {
@@ -733,7 +732,7 @@ public class ExploreLayerInfo
     {
         get
         {
-            return CfgMgr.Instance.GetZCActionSpeedCfg((int)GameDataMgr.playerData.Level).speed;
+            return CfgMgr.Instance.GetZCActionSpeedCfg((int)ALDAREX.GameDataMgr.playerData.Level).speed;
         }
     }
 
@@ -745,7 +744,7 @@ public class ExploreLayerInfo
             // read.
             if (this.maxAction == 0)
             {
-                this.maxAction = CfgMgr.Instance.GetZCActionSpeedCfg((int)GameDataMgr.playerData.Level).action_max;
+                this.maxAction = CfgMgr.Instance.GetZCActionSpeedCfg((int)ALDAREX.GameDataMgr.playerData.Level).action_max;
             }
             return this.maxAction;
         }

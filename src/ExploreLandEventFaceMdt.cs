@@ -1,6 +1,5 @@
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 using CEvent;
 
 
@@ -36,7 +35,7 @@ public class ExploreLandEventFaceMdt : UI.MediatorBase<ExploreLandEventUIPanel>,
 	}
 	public override void OnInit()
 	{
-		data = GameDataMgr.exploreLandData;
+		data = ALDAREX.GameDataMgr.exploreLandData;
 		JSUtil.SetAnchor(view.NationalMap_go.GetComponent<UIWidget>(), 540, -540, -2, 2, go, 2);
 		OnInitClick();
 	}
@@ -106,7 +105,7 @@ public class ExploreLandEventFaceMdt : UI.MediatorBase<ExploreLandEventUIPanel>,
 	/// <summary>体力恢复信息赋值</summary>
 	public void ActionUpdateView()
 	{
-		PlayerData playerData = GameDataMgr.playerData;
+		PlayerData playerData = ALDAREX.GameDataMgr.playerData;
 		// Example: actionTimeAtOne 300, 700 s since actionReplyTime, cur 5 of max 10: remainder
 		// 100, next point in 200 s, full in 5*300-100 = 1400 s.
 		int actionalreadyTime = (int)(TimeMgr.serverTime - data.curLayerInfo.actionReplyTime);
@@ -128,7 +127,7 @@ public class ExploreLandEventFaceMdt : UI.MediatorBase<ExploreLandEventUIPanel>,
 		// Listener is one-shot: removed on first close event so repeated choices do not stack
 		// closes.
 		ZEventCenter.RemoveEventListener("PT_EA_CLOSE_FACE",CloseFace);
-		FaceCenter.CloseExploreLandEventFace();
+		ALDAREX.FaceCenter.CloseExploreLandEventFace();
 	}
 
 
@@ -169,7 +168,7 @@ public class ExploreLandEventFaceMdt : UI.MediatorBase<ExploreLandEventUIPanel>,
 			ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR, 0, JSUtil.FormatUIString(600417));
 			return;
 		}
-		FaceCenter.OpenExploreLandBuyActionFace();
+		ALDAREX.FaceCenter.OpenExploreLandBuyActionFace();
 	}
 
 	/// <summary>更新信息</summary>

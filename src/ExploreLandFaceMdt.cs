@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using ZMG;
-using ALDAREX;
 using CEvent;
 
 /// <summary>
@@ -47,7 +46,7 @@ public class ExploreLandFaceMdt : UI.MediatorBase<ExploreLandFaceView>, IZUpdate
 	{}
 	public override void OnInit()
 	{
-		data = GameDataMgr.exploreLandData;
+		data = ALDAREX.GameDataMgr.exploreLandData;
 		JSUtil.SetAnchor(view.NationalMap_go.GetComponent<UIWidget>(), 540, -540, -2, 2, go, 2);
 		InitOnClick();
 		InitItem();
@@ -165,7 +164,7 @@ public class ExploreLandFaceMdt : UI.MediatorBase<ExploreLandFaceView>, IZUpdate
 		if(data.OpenUpFace)
 		{
 			data.OpenUpFace = false;
-			FaceCenter.OpenExploreLandUpFace();
+			ALDAREX.FaceCenter.OpenExploreLandUpFace();
 		}
 	}
 	/// <summary>更新四周迷雾信息</summary>
@@ -201,17 +200,17 @@ public class ExploreLandFaceMdt : UI.MediatorBase<ExploreLandFaceView>, IZUpdate
 	/// <summary>按钮响应</summary>
 	private void OnClickHelpBtn(GameObject go)
 	{
-		FaceCenter.OpenHelpFace(JSUtil.FormatUIString(600117), JSUtil.FormatUIString(600400));
+		ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(600117), JSUtil.FormatUIString(600400));
 	}
 	/// <summary>ShopBtn</summary>
 	public void OnClickShopBtn(GameObject go)
 	{
-		GameDataMgr.faceGotoData.FaceGoto(221);
+		ALDAREX.GameDataMgr.faceGotoData.FaceGoto(221);
 	}
 	/// <summary>BagBtn</summary>
 	public void OnClickBagBtn(GameObject go)
 	{
-		GameDataMgr.faceGotoData.FaceGoto(813);
+		ALDAREX.GameDataMgr.faceGotoData.FaceGoto(813);
 	}
 	/// <summary>ResetBtn</summary>
 	public void OnClickResetBtn(GameObject go)
@@ -222,7 +221,7 @@ public class ExploreLandFaceMdt : UI.MediatorBase<ExploreLandFaceView>, IZUpdate
 			ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR, 0, JSUtil.FormatUIString(600445));
 			return;
 		}
-		FaceCenter.OpenDialogFace(JSUtil.FormatUIString(600418, (data.GetDailyResetTimes() - data.curLayerInfo.resetTimes)), DialogType.Cancel_Sure, new System.Action[] { () =>
+		ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(600418, (data.GetDailyResetTimes() - data.curLayerInfo.resetTimes)), DialogType.Cancel_Sure, new System.Action[] { () =>
 		{
 			MsgExploreLand.Instance.ReqResetCurLayer();
 		}});
@@ -233,7 +232,7 @@ public class ExploreLandFaceMdt : UI.MediatorBase<ExploreLandFaceView>, IZUpdate
 		// Boss exploration opens only when progress has reached the requirement.
 		if (data.curLayerInfo.curExplore >= data.curLayerInfo.NeedExplore)
 		{
-			FaceCenter.OpenExploreLandInfoFace(0, 999);
+			ALDAREX.FaceCenter.OpenExploreLandInfoFace(0, 999);
 			return;
 		}
 		ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR, 0, JSUtil.FormatUIString(600425));
@@ -247,7 +246,7 @@ public class ExploreLandFaceMdt : UI.MediatorBase<ExploreLandFaceView>, IZUpdate
 			ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR, 0, JSUtil.FormatUIString(600417));
 			return;
 		}
-		FaceCenter.OpenExploreLandBuyActionFace();
+		ALDAREX.FaceCenter.OpenExploreLandBuyActionFace();
 	}
 	/// <summary>查看体力按钮</summary>
 	public void OnClickCheckActionInfo(GameObject go,bool isPress)
@@ -267,7 +266,7 @@ public class ExploreLandFaceMdt : UI.MediatorBase<ExploreLandFaceView>, IZUpdate
 	/// <summary>体力恢复信息赋值</summary>
 	public void ActionUpdateView()
 	{
-		PlayerData playerData = GameDataMgr.playerData;
+		PlayerData playerData = ALDAREX.GameDataMgr.playerData;
 		int actionalreadyTime = (int)(TimeMgr.serverTime - data.curLayerInfo.actionReplyTime);
 		// Same recovery arithmetic as the event screen; actionTimeAtOne must be non-zero.
 		int nextActionTime = actionalreadyTime % data.curLayerInfo.actionTimeAtOne;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 
 
 /// <summary>
@@ -22,7 +21,7 @@ public class ExploreLandGiftFaceMdt : UI.MediatorBase<ExploreLandGiftUIPanel>
 	}
 	public override void OnInit()
 	{
-		data = GameDataMgr.exploreLandData;
+		data = ALDAREX.GameDataMgr.exploreLandData;
 		JSUtil.SetAnchor(view.BG_go.GetComponent<UIWidget>(), 414, -458, -2, 2, go, 2);
 		UIEventListener.Get(view.Ensure_go).onClick = OnEnsurButton;
 	}
@@ -53,6 +52,6 @@ public class ExploreLandGiftFaceMdt : UI.MediatorBase<ExploreLandGiftUIPanel>
 	}
 	private void OnEnsurButton(GameObject go)
 	{
-		FaceCenter.CloseExploreLandGiftFace();
+		ALDAREX.FaceCenter.CloseExploreLandGiftFace();
 	}
 }

@@ -1,11 +1,8 @@
 using UnityEngine;
-using CfgHelper;
 using UI;
-using TableHelper;
-using ALDAREX;
-using AnimationRunner;
+using static AnimationRunner;
 using CEvent;
-using DRARIRO;
+using ZMG;
 
 /// <summary>
 /// Detail panel for a revealed fog tile: lineup, recommended power, rewards, a 3D model, and enter
@@ -48,7 +45,7 @@ public class ExploreLandInfoFaceMdt : MediatorBase<ExploreLandInfoUIPanel>, IZUp
 
 	public override void OnInit()
 	{
-		data = GameDataMgr.exploreLandData;
+		data = ALDAREX.GameDataMgr.exploreLandData;
 		JSUtil.SetAnchor(view.NationalMap_go.GetComponent<UIWidget>(), 540, -540, -2, 2, go, 2);
 		// Icon slots are wrapped once per child of each grid, so the grid child counts set how
 		// many lineup and reward entries can be shown.
@@ -133,7 +130,7 @@ public class ExploreLandInfoFaceMdt : MediatorBase<ExploreLandInfoUIPanel>, IZUp
 		}
 		// The player's own power shows green when it meets or beats the recommendation and red
 		// when it falls short.
-		view.Label_fight_txt.text = fight <= GameDataMgr.playerData.Power ? JSUtil.GetGreenTxt(GameDataMgr.playerData.Power.ToString()) : JSUtil.GetRedTxt(GameDataMgr.playerData.Power.ToString());
+		view.Label_fight_txt.text = fight <= ALDAREX.GameDataMgr.playerData.Power ? JSUtil.GetGreenTxt(ALDAREX.GameDataMgr.playerData.Power.ToString()) : JSUtil.GetRedTxt(ALDAREX.GameDataMgr.playerData.Power.ToString());
 		view.Label_fight_tuijian_txt.text = fight.ToString();
 		view.Button_sweep_go.SetActive(data.IsSweepCurLayer());
 		UpdateMonster();
@@ -147,7 +144,7 @@ public class ExploreLandInfoFaceMdt : MediatorBase<ExploreLandInfoUIPanel>, IZUp
 	/// </summary>
 	public void ActionUpdateView()
 	{
-		PlayerData playerdata = GameDataMgr.playerData;
+		PlayerData playerdata = ALDAREX.GameDataMgr.playerData;
 		int timePassBeiTiLiTime = (int)(TimeMgr.serverTime - data.curLayerInfo.actionReplyTime);
 		// Seconds already spent on the current point. With a 300 s interval and 700 s elapsed,
 		// that is 100.
@@ -228,7 +225,7 @@ public class ExploreLandInfoFaceMdt : MediatorBase<ExploreLandInfoUIPanel>, IZUp
 	{
 		// Unsubscribes before closing, because OnClose does not remove this listener.
 		CEvent.ZEventCenter.RemoveEventListener(EventNames.PT_EA_CLOSE_FACE, CloseFace);
-		FaceCenter.CloseExploreLandInfoFace();
+		ALDAREX.FaceCenter.CloseExploreLandInfoFace();
 	}
 
 	void OnEnterCheck(GameObject go)
@@ -250,7 +247,7 @@ public class ExploreLandInfoFaceMdt : MediatorBase<ExploreLandInfoUIPanel>, IZUp
 	
 	private void OnOpenBuzhenPanel(GameObject go)
 	{
-		FaceCenter.OpenTeamSelectFace(0);
+		ALDAREX.FaceCenter.OpenTeamSelectFace(0);
 	}
 
 	public void OnClickBuyActionBtn(GameObject go)
@@ -262,7 +259,7 @@ public class ExploreLandInfoFaceMdt : MediatorBase<ExploreLandInfoUIPanel>, IZUp
 			FloatTextMgr.FloatText(FLOAT_TEXT_ID.ANCHOR_MID_1000, 0, JSUtil.FormatUIString(600417));
 			return;
 		}
-		FaceCenter.OpenExploreLandBuyActionFace(0);
+		ALDAREX.FaceCenter.OpenExploreLandBuyActionFace(0);
 	}
 
 	/// <summary>
@@ -289,7 +286,7 @@ public class ExploreLandInfoFaceMdt : MediatorBase<ExploreLandInfoUIPanel>, IZUp
 		{
 			// For hero events, the first lineup id is looked up as a hero unit, and its own
 			// offsets are used.
-			HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit((uint)npcActModelID);
+			HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)npcActModelID);
 			UIModelDisplayMgr.Instance.SetTransform(heroUnit.OffsetPos, heroUnit.OffsetRot, UIModelDisplayType.EXPLORE_LAND_INFO_FACE, (int)heroUnit.id, 1f);			
 			UIModelDisplayMgr.Instance.ChangeGaoliangShader(UIModelDisplayType.EXPLORE_LAND_INFO_FACE, (int)heroUnit.id, true);
 			UIModelDisplayMgr.Instance.PlayAniamtion(UIModelDisplayType.EXPLORE_LAND_INFO_FACE, (int)heroUnit.id, AniType.LiDai);		

@@ -1,11 +1,8 @@
 using UnityEngine;
-using CfgHelper;
 using UI;
-using TableHelper;
-using ALDAREX;
-using AnimationRunner;
+using static AnimationRunner;
 using CEvent;
-using DRARIRO;
+using ZMG;
 
 /// <summary>
 /// Thief encounter panel: fight enters the event, run just closes the panel. It shares the action
@@ -39,7 +36,7 @@ public class ExploreLandThiefFaceMdt : MediatorBase<ExploreLandThiefUIPanel>, IZ
 
 	public override void OnInit()
 	{
-		data = GameDataMgr.exploreLandData;
+		data = ALDAREX.GameDataMgr.exploreLandData;
 		JSUtil.SetAnchor(view.NationalMap_go.GetComponent<UIWidget>(), 540, -540, -2, 2, go, 2);
 		OnInitAddListener();
 	}
@@ -104,7 +101,7 @@ public class ExploreLandThiefFaceMdt : MediatorBase<ExploreLandThiefUIPanel>, IZ
 
 	public void ActionUpdateView()
 	{
-		PlayerData playerdata = GameDataMgr.playerData;
+		PlayerData playerdata = ALDAREX.GameDataMgr.playerData;
 		// Same recovery math as the info panel: remainder of elapsed time over the interval, then
 		// time to the next point and time until full.
 		int timePassBeiTiLiTime = (int)(TimeMgr.serverTime - data.curLayerInfo.actionReplyTime);
@@ -138,7 +135,7 @@ public class ExploreLandThiefFaceMdt : MediatorBase<ExploreLandThiefUIPanel>, IZ
 			FloatTextMgr.FloatText(FLOAT_TEXT_ID.ANCHOR_MID_1000, 0, JSUtil.FormatUIString(600417));
 			return;
 		}
-		FaceCenter.OpenExploreLandBuyActionFace(0);
+		ALDAREX.FaceCenter.OpenExploreLandBuyActionFace(0);
 	}
 
 	public void OnClickCheckActionInfo(GameObject go, bool isPress)
@@ -159,7 +156,7 @@ public class ExploreLandThiefFaceMdt : MediatorBase<ExploreLandThiefUIPanel>, IZ
 	void OnClickRun(GameObject go)
 	{
 		// Fleeing sends no request. It only closes the panel.
-		FaceCenter.CloseExploreLandThiefFace();
+		ALDAREX.FaceCenter.CloseExploreLandThiefFace();
 	}
 
 	public void ZUpdate()

@@ -1,9 +1,6 @@
 using UnityEngine;
-using DRARIRO;
-using CfgHelper;
+using ZMG;
 using UI;
-using TableHelper;
-using ALDAREX;
 
 /// <summary>
 /// Notice shown when exploration moves to a new layer.
@@ -23,7 +20,7 @@ public class ExploreLandUpFaceMdt : MediatorBase<ExploreLandUpUIPanel>
 	
 	public override void OnInit()
 	{
-		data = GameDataMgr.exploreLandData;
+		data = ALDAREX.GameDataMgr.exploreLandData;
 		JSUtil.SetAnchor(view.BG_go.GetComponent<UIWidget>(), 414, -458, -2, 2, go, 2);
 		UIEventListener.Get(view.Ensure_go).onClick = this.OnEnsurButton;
 	}
@@ -49,6 +46,6 @@ public class ExploreLandUpFaceMdt : MediatorBase<ExploreLandUpUIPanel>
 
 	private void OnEnsurButton(GameObject go)
 	{
-		FaceCenter.CloseExploreLandUpFace();
+		ALDAREX.FaceCenter.CloseExploreLandUpFace();
 	}
 }

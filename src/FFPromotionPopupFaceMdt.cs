@@ -1,10 +1,7 @@
 using UI;
-using FightFor;
-using ConfigSpace;
 using Ixlarel.Asset;
 using DRARIRO;
 using CEvent;
-using ALDAREX;
 
     /// <summary>
     /// Promotion popup showing the player's current kingdom flag, office badge and kingdom name,
@@ -23,11 +20,11 @@ using ALDAREX;
         }
         public override void OnOpen()
         {
-            view.Sprite_flag_sp.spriteName = GetFlagSpriteName(GameDataMgr.playerData.Country);
-            view.Sprite_office_sp.spriteName = GetOfficeSpriteName(GameDataMgr.playerData.Office);
+            view.Sprite_flag_sp.spriteName = GetFlagSpriteName(ALDAREX.GameDataMgr.playerData.Country);
+            view.Sprite_office_sp.spriteName = GetOfficeSpriteName(ALDAREX.GameDataMgr.playerData.Office);
             // The same office sprite is set on both the upper and lower badge.
-            view.Sprite_office_down_sp.spriteName = GetOfficeSpriteName(GameDataMgr.playerData.Office);
-            view.Label_count_txt.text = FightForData.GetCountryName(GameDataMgr.playerData.Country);
+            view.Sprite_office_down_sp.spriteName = GetOfficeSpriteName(ALDAREX.GameDataMgr.playerData.Office);
+            view.Label_count_txt.text = FightForData.GetCountryName(ALDAREX.GameDataMgr.playerData.Country);
         }
 
 

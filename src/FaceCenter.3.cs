@@ -1,4 +1,3 @@
-using Framework.Common.Debug;
 using static ALDAREX;
 using UnityEngine;
 
@@ -176,20 +175,20 @@ public partial class FaceCenter
             case (int)SceneToggle.Elite:
                 // These assignments must come before UIMgr.Open and before the reward lookup
                 // below, because both read curChapterId.
-                GameDataMgr.levelData.curChapterId = GameDataMgr.levelData.GetMaxChapterID(FunctionType.Elite);
+                ALDAREX.GameDataMgr.levelData.curChapterId = ALDAREX.GameDataMgr.levelData.GetMaxChapterID(FunctionType.Elite);
                 break;
             case (int)SceneToggle.Endless:
-                GameDataMgr.levelData.curChapterId = GameDataMgr.levelData.GetMaxChapterID(FunctionType.Endless);
+                ALDAREX.GameDataMgr.levelData.curChapterId = ALDAREX.GameDataMgr.levelData.GetMaxChapterID(FunctionType.Endless);
                 break;
             case (int)SceneToggle.TreasureChest:
-                GameDataMgr.levelData.curChapterId = GameDataMgr.levelData.GetMaxChapterID(FunctionType.TreasureMap);
+                ALDAREX.GameDataMgr.levelData.curChapterId = ALDAREX.GameDataMgr.levelData.GetMaxChapterID(FunctionType.TreasureMap);
                 break;
         }
         // The screen opens first and the pop-ups below open afterwards, so they appear over the
         // scene screen.
         UIMgr.Open(sceneFaceMdt.uiData);
         //判断章节奖励领取或者
-        JSCChapterRewardCfg tmpCfg = GameDataMgr.levelData.GetChapterRewardCfgByChapterId(GameDataMgr.levelData.curChapterId);
+        JSCChapterRewardCfg tmpCfg = ALDAREX.GameDataMgr.levelData.GetChapterRewardCfgByChapterId(ALDAREX.GameDataMgr.levelData.curChapterId);
         // The chapter target chest pops up automatically only when yes_or_no is 1 and no
         // PlayerPrefs key exists yet for this reward id. The key is the text "zjbx" followed by
         // the id, so reward id 12 uses "zjbx12". Once the key is stored, this chest never pops up
@@ -210,12 +209,12 @@ public partial class FaceCenter
         // Both conditions must hold. The player level must be strictly above 10, so a level 10
         // player does not see the animation. The flag is cleared before the animation opens, so it
         // plays at most once while the flag stays false.
-        if (GameDataMgr.levelData.IsFirstOpenSceneFace && GameDataMgr.playerData.Level > 10u)
+        if (ALDAREX.GameDataMgr.levelData.IsFirstOpenSceneFace && ALDAREX.GameDataMgr.playerData.Level > 10u)
         {
-            GameDataMgr.levelData.IsFirstOpenSceneFace = false;
+            ALDAREX.GameDataMgr.levelData.IsFirstOpenSceneFace = false;
             // openType 0 means the new-chapter opening animation, as the parameter documentation
             // on OpenCheckStartAndEndAniFace says.
-            ALDAREX.FaceCenter.OpenCheckStartAndEndAniFace(GameDataMgr.levelData.GetCurShowChapterId(), 0);
+            ALDAREX.FaceCenter.OpenCheckStartAndEndAniFace(ALDAREX.GameDataMgr.levelData.GetCurShowChapterId(), 0);
         }
         #endregion
     }
@@ -614,7 +613,7 @@ public partial class FaceCenter
         }
         // The tab type is saved in the chat data before the open check, so both branches below see
         // the new tab.
-        GameDataMgr.liaoTianData.uiTogType = _chatType;
+        ALDAREX.GameDataMgr.liaoTianData.uiTogType = _chatType;
         // If the chat screen is already open, it is not opened again. Only its buttons and main
         // view are refreshed for the new tab.
         if (liaoTianFaceMdt.isOpen)
@@ -665,7 +664,7 @@ public partial class FaceCenter
     {
         // The flag is set even when the screen was never created, so calling this always records
         // where the home screen goes next.
-        GameDataMgr.shiLiData.isMainMsg = isMainMsg;
+        ALDAREX.GameDataMgr.shiLiData.isMainMsg = isMainMsg;
         if (shiLiFaceMdt != null)
         {
             UIMgr.Close(shiLiFaceMdt.uiData);

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using ALDAREX;
 
 public partial class FaceCenter
 {
@@ -14,11 +13,11 @@ public partial class FaceCenter
     {
         if (arenaFinishFaceMdt == null)
         {
-            UIMgr.Register(arenaFinishFaceMdt = new ArenaFinishFaceMdt());
+            ALDAREX.UIMgr.Register(arenaFinishFaceMdt = new ArenaFinishFaceMdt());
         }
 
         arenaFinishFaceMdt.SetData(data);
-        UIMgr.Open(arenaFinishFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(arenaFinishFaceMdt.uiData);
     }
 
     /// <summary>
@@ -29,7 +28,7 @@ public partial class FaceCenter
     {
         if (arenaFinishFaceMdt != null)
         {
-            UIMgr.Close(arenaFinishFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(arenaFinishFaceMdt.uiData);
         }
     }
 
@@ -37,27 +36,27 @@ public partial class FaceCenter
     {
         if (arenaFaceMdt == null)
         {
-            UIMgr.Register(arenaFaceMdt = new ArenaFaceMdt());
+            ALDAREX.UIMgr.Register(arenaFaceMdt = new ArenaFaceMdt());
         }
-        UIMgr.Open(arenaFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(arenaFaceMdt.uiData);
     }
 
     public void OpenJiFenRewardFace(params object[] datas)
     {
         if (jiFenRewardFaceMdt == null)
         {
-            UIMgr.Register(jiFenRewardFaceMdt = new JiFenRewardFaceMdt());
+            ALDAREX.UIMgr.Register(jiFenRewardFaceMdt = new JiFenRewardFaceMdt());
         }
 
         jiFenRewardFaceMdt.SetData(datas);
-        UIMgr.Open(jiFenRewardFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(jiFenRewardFaceMdt.uiData);
     }
 
     public void CloseJiFenRewardFace()
     {
         if (jiFenRewardFaceMdt != null)
         {
-            UIMgr.Close(jiFenRewardFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(jiFenRewardFaceMdt.uiData);
         }
     }
 
@@ -89,29 +88,29 @@ public partial class FaceCenter
     {
         if (arenaResultFaceMdt == null)
         {
-            UIMgr.Register(arenaResultFaceMdt = new ArenaResultFaceMdt());
+            ALDAREX.UIMgr.Register(arenaResultFaceMdt = new ArenaResultFaceMdt());
         }
 
         arenaResultFaceMdt.SetData(datas);
-        UIMgr.Open(arenaResultFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(arenaResultFaceMdt.uiData);
     }
 
     public void OpenRobResultFace(params object[] datas)
     {
         if (robResultFaceMdt == null)
         {
-            UIMgr.Register(robResultFaceMdt = new RobResultFaceMdt());
+            ALDAREX.UIMgr.Register(robResultFaceMdt = new RobResultFaceMdt());
         }
 
         robResultFaceMdt.SetData(datas);
-        UIMgr.Open(robResultFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(robResultFaceMdt.uiData);
     }
 
     public void CloseArenaResultFace()
     {
         if (arenaResultFaceMdt != null)
         {
-            UIMgr.Close(arenaResultFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(arenaResultFaceMdt.uiData);
         }
     }
 
@@ -122,17 +121,17 @@ public partial class FaceCenter
     {
         if (battleInfoFaceMdt == null)
         {
-            UIMgr.Register(battleInfoFaceMdt = new BattleInfoFaceMdt());
+            ALDAREX.UIMgr.Register(battleInfoFaceMdt = new BattleInfoFaceMdt());
         }
 
-        UIMgr.Open(battleInfoFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(battleInfoFaceMdt.uiData);
     }
 
     public void CloseBattleInfoFace()
     {
         if (battleInfoFaceMdt != null)
         {
-            UIMgr.Close(battleInfoFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(battleInfoFaceMdt.uiData);
         }
     }
 
@@ -144,18 +143,18 @@ public partial class FaceCenter
     {
         if (helpInfoPnlFaceMdt == null)
         {
-            UIMgr.Register(helpInfoPnlFaceMdt = new HelpInfoPnlFaceMdt());
+            ALDAREX.UIMgr.Register(helpInfoPnlFaceMdt = new HelpInfoPnlFaceMdt());
         }
 
         helpInfoPnlFaceMdt.SetData(datas);
-        UIMgr.Open(helpInfoPnlFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(helpInfoPnlFaceMdt.uiData);
     }
 
     public void CloseHelpInfoPnlFace()
     {
         if (helpInfoPnlFaceMdt != null)
         {
-            UIMgr.Close(helpInfoPnlFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(helpInfoPnlFaceMdt.uiData);
         }
     }
 
@@ -163,7 +162,7 @@ public partial class FaceCenter
     {
         if (arenaFaceMdt != null)
         {
-            UIMgr.Close(arenaFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(arenaFaceMdt.uiData);
         }
     }
 
@@ -174,17 +173,17 @@ public partial class FaceCenter
     {
         if (equipFaceMdt == null)
         {
-            UIMgr.Register(equipFaceMdt = new EquipFaceMdt());
+            ALDAREX.UIMgr.Register(equipFaceMdt = new EquipFaceMdt());
         }
         equipFaceMdt.setData(faceToggle);
-        UIMgr.Open(equipFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(equipFaceMdt.uiData);
     }
 
     public void CloseEquipFace()
     {
         if (equipFaceMdt != null)
         {
-            UIMgr.Close(equipFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(equipFaceMdt.uiData);
         }
     }
 
@@ -192,16 +191,16 @@ public partial class FaceCenter
     {
         if (equipStrengthenFaceMdt == null)
         {
-            UIMgr.Register(equipStrengthenFaceMdt = new EquipStrengthenFaceMdt());
+            ALDAREX.UIMgr.Register(equipStrengthenFaceMdt = new EquipStrengthenFaceMdt());
         }
-        UIMgr.Open(equipStrengthenFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(equipStrengthenFaceMdt.uiData);
     }
 
     public void CloseEquipStrengFace()
     {
         if (equipStrengthenFaceMdt != null)
         {
-            UIMgr.Close(equipStrengthenFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(equipStrengthenFaceMdt.uiData);
         }
     }
 
@@ -209,18 +208,18 @@ public partial class FaceCenter
     {
         if (equipInfoFaceMdt == null)
         {
-            UIMgr.Register(equipInfoFaceMdt = new EquipInfoFaceMdt());
+            ALDAREX.UIMgr.Register(equipInfoFaceMdt = new EquipInfoFaceMdt());
         }
 
         equipInfoFaceMdt.SetData(data);
-        UIMgr.Open(equipInfoFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(equipInfoFaceMdt.uiData);
     }
 
     public void CloseEquipInfoFace()
     {
         if (equipInfoFaceMdt != null)
         {
-            UIMgr.Close(equipInfoFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(equipInfoFaceMdt.uiData);
         }
     }
 
@@ -228,50 +227,50 @@ public partial class FaceCenter
     {
         if (equipStrengMasterFaceMdt == null)
         {
-            UIMgr.Register(equipStrengMasterFaceMdt = new EquipStrengMasterMdt());
+            ALDAREX.UIMgr.Register(equipStrengMasterFaceMdt = new EquipStrengMasterMdt());
         }
 
-        UIMgr.Open(equipStrengMasterFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(equipStrengMasterFaceMdt.uiData);
     }
 
     public void CloseEquipStrengMasterFace()
     {
         if (equipStrengMasterFaceMdt != null)
         {
-            UIMgr.Close(equipStrengMasterFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(equipStrengMasterFaceMdt.uiData);
         }
     }
     public void OpenEquipSeleteFace()
     {
         if (equipSeleteFaceMdt == null)
         {
-            UIMgr.Register(equipSeleteFaceMdt = new EquipSeleteFaceMdt());
+            ALDAREX.UIMgr.Register(equipSeleteFaceMdt = new EquipSeleteFaceMdt());
         }
 
-        UIMgr.Open(equipSeleteFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(equipSeleteFaceMdt.uiData);
     }
     public void CloseEquipSeleteFace()
     {
         if (equipSeleteFaceMdt != null)
         {
-            UIMgr.Close(equipSeleteFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(equipSeleteFaceMdt.uiData);
         }
     }
     public void OpensanGuoZhiFace()
     {
         if (sanGuoZhiFaceMdt == null)
         {
-            UIMgr.Register(sanGuoZhiFaceMdt = new SanGuoZhiFaceMdt());
+            ALDAREX.UIMgr.Register(sanGuoZhiFaceMdt = new SanGuoZhiFaceMdt());
         }
 
-        UIMgr.Open(sanGuoZhiFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(sanGuoZhiFaceMdt.uiData);
     }
 
     public void ClosesanGuoZhiFace()
     {
         if (sanGuoZhiFaceMdt != null)
         {
-            UIMgr.Close(sanGuoZhiFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(sanGuoZhiFaceMdt.uiData);
         }
     }
 
@@ -279,15 +278,15 @@ public partial class FaceCenter
     {
         if (sanGuoWuShuangFaceMdt == null)
         {
-            UIMgr.Register(sanGuoWuShuangFaceMdt = new SanGuoWuShuangFaceMdt());
+            ALDAREX.UIMgr.Register(sanGuoWuShuangFaceMdt = new SanGuoWuShuangFaceMdt());
         }
-        UIMgr.Open(sanGuoWuShuangFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(sanGuoWuShuangFaceMdt.uiData);
     }
     public void ClosesanGuoWuShuangFace()
     {
         if (sanGuoWuShuangFaceMdt != null)
         {
-            UIMgr.Close(sanGuoWuShuangFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(sanGuoWuShuangFaceMdt.uiData);
         }
     }
 
@@ -295,17 +294,17 @@ public partial class FaceCenter
     {
         if (plotFixedDownFaceMdt == null)
         {
-            UIMgr.Register(plotFixedDownFaceMdt = new PlotFixedDownFaceMdt());
+            ALDAREX.UIMgr.Register(plotFixedDownFaceMdt = new PlotFixedDownFaceMdt());
         }
 
-        UIMgr.Open(plotFixedDownFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(plotFixedDownFaceMdt.uiData);
     }
 
     public void ClosePlotFace_fixed_down()
     {
         if (plotFixedDownFaceMdt != null)
         {
-            UIMgr.Close(plotFixedDownFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(plotFixedDownFaceMdt.uiData);
         }
     }
 
@@ -313,17 +312,17 @@ public partial class FaceCenter
     {
         if (plotFixedDown2DFaceMdt == null)
         {
-            UIMgr.Register(plotFixedDown2DFaceMdt = new PlotFixedDown2DFaceMdt());
+            ALDAREX.UIMgr.Register(plotFixedDown2DFaceMdt = new PlotFixedDown2DFaceMdt());
         }
 
-        UIMgr.Open(plotFixedDown2DFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(plotFixedDown2DFaceMdt.uiData);
     }
 
     public void ClosePlotFace_fixed_down_2d()
     {
         if (plotFixedDown2DFaceMdt != null)
         {
-            UIMgr.Close(plotFixedDown2DFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(plotFixedDown2DFaceMdt.uiData);
         }
     }
 
@@ -331,35 +330,35 @@ public partial class FaceCenter
     {
         if (loadingFaceMdt == null)
         {
-            UIMgr.Register(loadingFaceMdt = new LoadingFaceMdt());
+            ALDAREX.UIMgr.Register(loadingFaceMdt = new LoadingFaceMdt());
         }
 
-        UIMgr.Open(loadingFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(loadingFaceMdt.uiData);
     }
 
     public void CloseLoadingFace()
     {
         if (loadingFaceMdt != null)
         {
-            UIMgr.Close(loadingFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(loadingFaceMdt.uiData);
         }
     }
     public void OpenCardFace(CardFaceMdt.CardToggle toggle)
     {
         if (cardFaceMdt == null)
         {
-            UIMgr.Register(cardFaceMdt = new CardFaceMdt());
+            ALDAREX.UIMgr.Register(cardFaceMdt = new CardFaceMdt());
         }
 
         cardFaceMdt.SetData(toggle);
-        UIMgr.Open(cardFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(cardFaceMdt.uiData);
     }
 
     public void CloseCardFace()
     {
         if (cardFaceMdt != null)
         {
-            UIMgr.Close(cardFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(cardFaceMdt.uiData);
         }
     }
     /// <summary>
@@ -370,18 +369,18 @@ public partial class FaceCenter
     {
         if (challengeFaceMdt == null)
         {
-            UIMgr.Register(challengeFaceMdt = new ChallengeFaceMdt());
+            ALDAREX.UIMgr.Register(challengeFaceMdt = new ChallengeFaceMdt());
         }
 
         challengeFaceMdt.SetData(isReqTaixuData, isFirst);
-        UIMgr.Open(challengeFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(challengeFaceMdt.uiData);
     }
 
     public void CloseChallengeFace()
     {
         if (challengeFaceMdt != null)
         {
-            UIMgr.Close(challengeFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(challengeFaceMdt.uiData);
         }
     }
 
@@ -389,18 +388,18 @@ public partial class FaceCenter
     {
         if (loadingWhirlMdt == null)
         {
-            UIMgr.Register(loadingWhirlMdt = new LoadingWhirlFaceMdt());
+            ALDAREX.UIMgr.Register(loadingWhirlMdt = new LoadingWhirlFaceMdt());
         }
 
         loadingWhirlMdt.SetData(datas);
-        UIMgr.Open(loadingWhirlMdt.uiData);
+        ALDAREX.UIMgr.Open(loadingWhirlMdt.uiData);
     }
 
     public void CloseLoadingWhirlFace()
     {
         if (loadingWhirlMdt != null)
         {
-            UIMgr.Close(loadingWhirlMdt.uiData);
+            ALDAREX.UIMgr.Close(loadingWhirlMdt.uiData);
         }
     }
 
@@ -408,16 +407,16 @@ public partial class FaceCenter
     {
         if (equipUsingPropFaceMdt == null)
         {
-            UIMgr.Register(equipUsingPropFaceMdt = new EquipUsingPropFaceMdt());
+            ALDAREX.UIMgr.Register(equipUsingPropFaceMdt = new EquipUsingPropFaceMdt());
         }
 
-        UIMgr.Open(equipUsingPropFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(equipUsingPropFaceMdt.uiData);
     }
     public void CloseUsingpropFace()
     {
         if (equipUsingPropFaceMdt != null)
         {
-            UIMgr.Close(equipUsingPropFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(equipUsingPropFaceMdt.uiData);
         }
     }
 
@@ -428,18 +427,18 @@ public partial class FaceCenter
     {
         if (propBigToolTipFaceMdt == null)
         {
-            UIMgr.Register(propBigToolTipFaceMdt = new PropBigToolTipFaceMdt());
+            ALDAREX.UIMgr.Register(propBigToolTipFaceMdt = new PropBigToolTipFaceMdt());
         }
 
         propBigToolTipFaceMdt.SetData(type);
-        UIMgr.Open(propBigToolTipFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(propBigToolTipFaceMdt.uiData);
     }
 
     public void ClosePropBigToolTipFace()
     {
         if (propBigToolTipFaceMdt != null)
         {
-            UIMgr.Close(propBigToolTipFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(propBigToolTipFaceMdt.uiData);
         }
     }
 
@@ -451,18 +450,18 @@ public partial class FaceCenter
     {
         if (rewardsBaoXiangFaceMdt == null)
         {
-            UIMgr.Register(rewardsBaoXiangFaceMdt = new RewardsBaoXiangFaceMdt());
+            ALDAREX.UIMgr.Register(rewardsBaoXiangFaceMdt = new RewardsBaoXiangFaceMdt());
         }
 
         rewardsBaoXiangFaceMdt.SetData(data);
-        UIMgr.Open(rewardsBaoXiangFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(rewardsBaoXiangFaceMdt.uiData);
     }
 
     public void CloseRewardsFace()
     {
         if (rewardsBaoXiangFaceMdt != null)
         {
-            UIMgr.Close(rewardsBaoXiangFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(rewardsBaoXiangFaceMdt.uiData);
         }
     }
 
@@ -470,17 +469,17 @@ public partial class FaceCenter
     {
         if (handBookActiveFaceMdt == null)
         {
-            UIMgr.Register(handBookActiveFaceMdt = new HandBookActiveFaceMdt());
+            ALDAREX.UIMgr.Register(handBookActiveFaceMdt = new HandBookActiveFaceMdt());
         }
 
         handBookActiveFaceMdt.SetData(data);
-        UIMgr.Open(handBookActiveFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(handBookActiveFaceMdt.uiData);
     }
     public void CloseHandBookActiveFace()
     {
         if (handBookActiveFaceMdt != null)
         {
-            UIMgr.Close(handBookActiveFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(handBookActiveFaceMdt.uiData);
         }
     }
 
@@ -488,118 +487,118 @@ public partial class FaceCenter
     {
         if (taixuFaceMdt == null)
         {
-            UIMgr.Register(taixuFaceMdt = new TaixuFaceMdt());
+            ALDAREX.UIMgr.Register(taixuFaceMdt = new TaixuFaceMdt());
         }
 
-        UIMgr.Open(taixuFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(taixuFaceMdt.uiData);
     }
 
     public void CloseTaixuFace()
     {
         if (taixuFaceMdt != null)
         {
-            UIMgr.Close(taixuFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(taixuFaceMdt.uiData);
         }
     }
     public void OpenTaixuInfoFace()
     {
         if (taixuInfoFaceMdt == null)
         {
-            UIMgr.Register(taixuInfoFaceMdt = new TaixuInfoFaceMdt());
+            ALDAREX.UIMgr.Register(taixuInfoFaceMdt = new TaixuInfoFaceMdt());
         }
 
-        UIMgr.Open(taixuInfoFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(taixuInfoFaceMdt.uiData);
     }
     public void CloseTaixuInfoFace()
     {
         if (taixuInfoFaceMdt != null)
         {
-            UIMgr.Close(taixuInfoFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(taixuInfoFaceMdt.uiData);
         }
     }
     public void OpenTaixuFinishFace(params object[] datas)
     {
         if (taixuFinishFaceMdt == null)
         {
-            UIMgr.Register(taixuFinishFaceMdt = new TaixuFinishFaceMdt());
+            ALDAREX.UIMgr.Register(taixuFinishFaceMdt = new TaixuFinishFaceMdt());
         }
 
         taixuFinishFaceMdt.SetData(datas);
-        UIMgr.Open(taixuFinishFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(taixuFinishFaceMdt.uiData);
     }
 
     public void CloseTaixuFinishFace()
     {
         if (taixuFinishFaceMdt != null)
         {
-            UIMgr.Close(taixuFinishFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(taixuFinishFaceMdt.uiData);
         }
     }
     public void OpenPropGetwayFace()
     {
         if (propGetwayFaceMdt == null)
         {
-            UIMgr.Register(propGetwayFaceMdt = new PropGetwayFaceMdt());
+            ALDAREX.UIMgr.Register(propGetwayFaceMdt = new PropGetwayFaceMdt());
         }
-        UIMgr.Open(propGetwayFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(propGetwayFaceMdt.uiData);
     }
 
     public void ClosePropGetwayFace()
     {
         if (propGetwayFaceMdt != null)
         {
-            UIMgr.Close(propGetwayFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(propGetwayFaceMdt.uiData);
         }
     }
     public void OpenEquipChipInfoFace()
     {
         if (equipChipInfoFaceMdt == null)
         {
-            UIMgr.Register(equipChipInfoFaceMdt = new EquipChipInfoFaceMdt());
+            ALDAREX.UIMgr.Register(equipChipInfoFaceMdt = new EquipChipInfoFaceMdt());
         }
 
-        UIMgr.Open(equipChipInfoFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(equipChipInfoFaceMdt.uiData);
     }
 
     public void CloseEquipChipInfoFace()
     {
         if (equipChipInfoFaceMdt != null)
         {
-            UIMgr.Close(equipChipInfoFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(equipChipInfoFaceMdt.uiData);
         }
     }
     public void OpenPropTipsFace()
     {
         if (propTipsFaceMdt == null)
         {
-            UIMgr.Register(propTipsFaceMdt = new PropTipsFaceMdt());
+            ALDAREX.UIMgr.Register(propTipsFaceMdt = new PropTipsFaceMdt());
         }
 
-        UIMgr.Open(propTipsFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(propTipsFaceMdt.uiData);
     }
 
     public void ClosePropTipsFace()
     {
         if (propTipsFaceMdt != null)
         {
-            UIMgr.Close(propTipsFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(propTipsFaceMdt.uiData);
         }
     }
     public void OpenHeroChipInfoFace(params object[] datas)
     {
         if (heroChipInfoMdt == null)
         {
-            UIMgr.Register(heroChipInfoMdt = new HeroChipInfoMdt());
+            ALDAREX.UIMgr.Register(heroChipInfoMdt = new HeroChipInfoMdt());
         }
 
         heroChipInfoMdt.SetData(datas);
-        UIMgr.Open(heroChipInfoMdt.uiData);
+        ALDAREX.UIMgr.Open(heroChipInfoMdt.uiData);
     }
     public void CloseHeroChipInfoFace()
     {
         if (heroChipInfoMdt != null)
         {
-            UIMgr.Close(heroChipInfoMdt.uiData);
+            ALDAREX.UIMgr.Close(heroChipInfoMdt.uiData);
         }
     }
     /// <summary>
@@ -609,17 +608,17 @@ public partial class FaceCenter
     {
         if (taskFaceMdt == null)
         {
-            UIMgr.Register(taskFaceMdt = new TaskFaceMdt());
+            ALDAREX.UIMgr.Register(taskFaceMdt = new TaskFaceMdt());
         }
 
         taskFaceMdt.SetData(type);
-        UIMgr.Open(taskFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(taskFaceMdt.uiData);
     }
     public void CloseTaskFace()
     {
         if (taskFaceMdt != null)
         {
-            UIMgr.Close(taskFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(taskFaceMdt.uiData);
         }
     }
 
@@ -631,18 +630,18 @@ public partial class FaceCenter
     {
         if (boxRewardsMdt == null)
         {
-            UIMgr.Register(boxRewardsMdt = new BoxRewardsFaceMdt());
+            ALDAREX.UIMgr.Register(boxRewardsMdt = new BoxRewardsFaceMdt());
         }
 
         boxRewardsMdt.SetData(id, parameter1, parameter2, termDes, isActive);
-        UIMgr.Open(boxRewardsMdt.uiData);
+        ALDAREX.UIMgr.Open(boxRewardsMdt.uiData);
     }
 
     public void CloseBoxRewardsFace()
     {
         if (boxRewardsMdt != null)
         {
-            UIMgr.Close(boxRewardsMdt.uiData);
+            ALDAREX.UIMgr.Close(boxRewardsMdt.uiData);
         }
     }
     /// <summary>
@@ -653,208 +652,208 @@ public partial class FaceCenter
     {
         // Function 25 must be unlocked before anything else happens; when it is locked the method
         // returns before registering or updating the mediator.
-        if (!GameDataMgr.functionData.IsOpenFunction(25, true)) return;
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction(25, true)) return;
 
         if (dailyDekaronMdt == null)
         {
-            UIMgr.Register(dailyDekaronMdt = new DailyDekaronFaceMdt());
+            ALDAREX.UIMgr.Register(dailyDekaronMdt = new DailyDekaronFaceMdt());
         }
         dailyDekaronMdt.SetData(type, childType);
-        UIMgr.Open(dailyDekaronMdt.uiData);
+        ALDAREX.UIMgr.Open(dailyDekaronMdt.uiData);
     }
     public void CloseDailyDekaronFace()
     {
         if (dailyDekaronMdt != null)
         {
-            UIMgr.Close(dailyDekaronMdt.uiData);
+            ALDAREX.UIMgr.Close(dailyDekaronMdt.uiData);
         }
     }
     public void OpenDailyDekaronInfoFace()
     {
         if (dailyDekaronInfoMdt == null)
         {
-            UIMgr.Register(dailyDekaronInfoMdt = new DailyDekaronInofFaceMdt());
+            ALDAREX.UIMgr.Register(dailyDekaronInfoMdt = new DailyDekaronInofFaceMdt());
         }
 
-        UIMgr.Open(dailyDekaronInfoMdt.uiData);
+        ALDAREX.UIMgr.Open(dailyDekaronInfoMdt.uiData);
     }
     public void CloseDailyDekaronInfoFace()
     {
         if (dailyDekaronInfoMdt != null)
         {
-            UIMgr.Close(dailyDekaronInfoMdt.uiData);
+            ALDAREX.UIMgr.Close(dailyDekaronInfoMdt.uiData);
         }
     }
     public void OpenDailyZhuanpanFace()
     {
         if (dailyZhuanpanMdt == null)
         {
-            UIMgr.Register(dailyZhuanpanMdt = new DailyZhuanpanFaceMdt());
+            ALDAREX.UIMgr.Register(dailyZhuanpanMdt = new DailyZhuanpanFaceMdt());
         }
 
-        UIMgr.Open(dailyZhuanpanMdt.uiData);
+        ALDAREX.UIMgr.Open(dailyZhuanpanMdt.uiData);
     }
     public void CloseDailyZhuanpanFace()
     {
         if (dailyZhuanpanMdt != null)
         {
-            UIMgr.Close(dailyZhuanpanMdt.uiData);
+            ALDAREX.UIMgr.Close(dailyZhuanpanMdt.uiData);
         }
     }
     public void OpenDailyFinishFace(params object[] datas)
     {
         if (dailyFinishMdt == null)
         {
-            UIMgr.Register(dailyFinishMdt = new DailyFinishFaceMdt());
+            ALDAREX.UIMgr.Register(dailyFinishMdt = new DailyFinishFaceMdt());
         }
 
         dailyFinishMdt.SetData(datas);
-        UIMgr.Open(dailyFinishMdt.uiData);
+        ALDAREX.UIMgr.Open(dailyFinishMdt.uiData);
     }
     public void CloseDailyFinishFace()
     {
         if (dailyFinishMdt != null)
         {
-            UIMgr.Close(dailyFinishMdt.uiData);
+            ALDAREX.UIMgr.Close(dailyFinishMdt.uiData);
         }
     }
     public void OpenSkillInfoFace(SkillData skill)
     {
         // The skill to show is stored on the shared hero data instead of being passed to the
         // mediator, and it is stored before the face opens so the face can read it.
-        GameDataMgr.heroData.CurLookSkillData = skill;
+        ALDAREX.GameDataMgr.heroData.CurLookSkillData = skill;
 
         if (skillInfoMdt == null)
         {
-            UIMgr.Register(skillInfoMdt = new SkillInofFaceMdt());
+            ALDAREX.UIMgr.Register(skillInfoMdt = new SkillInofFaceMdt());
         }
 
-        UIMgr.Open(skillInfoMdt.uiData);
+        ALDAREX.UIMgr.Open(skillInfoMdt.uiData);
     }
     public void CloseSkillInfoFace()
     {
         if (skillInfoMdt != null)
         {
-            UIMgr.Close(skillInfoMdt.uiData);
+            ALDAREX.UIMgr.Close(skillInfoMdt.uiData);
         }
     }
     public void OpenRobFace()
     {
         if (robFaceMdt == null)
         {
-            UIMgr.Register(robFaceMdt = new RobFaceMdt());
+            ALDAREX.UIMgr.Register(robFaceMdt = new RobFaceMdt());
         }
-        UIMgr.Open(robFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(robFaceMdt.uiData);
     }
 
     public void CloseRobFace()
     {
         if (robFaceMdt != null)
         {
-            UIMgr.Close(robFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(robFaceMdt.uiData);
         }
     }
     public void OpenRobLogFace()
     {
         if (roblogFaceMdt == null)
         {
-            UIMgr.Register(roblogFaceMdt = new RobLogFaceMdt());
+            ALDAREX.UIMgr.Register(roblogFaceMdt = new RobLogFaceMdt());
         }
-        UIMgr.Open(roblogFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(roblogFaceMdt.uiData);
     }
 
     public void CloseRobLogFace()
     {
         if (roblogFaceMdt != null)
         {
-            UIMgr.Close(roblogFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(roblogFaceMdt.uiData);
         }
     }
     public void OpenRobFinishFace(params object[] data)
     {
         if (robfinishFaceMdt == null)
         {
-            UIMgr.Register(robfinishFaceMdt = new RobFinishFaceMdt());
+            ALDAREX.UIMgr.Register(robfinishFaceMdt = new RobFinishFaceMdt());
         }
 
         robfinishFaceMdt.SetData(data);
-        UIMgr.Open(robfinishFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(robfinishFaceMdt.uiData);
     }
 
     public void CloseRobFinishFace()
     {
         if (robfinishFaceMdt != null)
         {
-            UIMgr.Close(robfinishFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(robfinishFaceMdt.uiData);
         }
     }
     public void OpenRobNonWarFace()
     {
         if (robnonWarFaceMdt == null)
         {
-            UIMgr.Register(robnonWarFaceMdt = new RobNonWarFaceMdt());
+            ALDAREX.UIMgr.Register(robnonWarFaceMdt = new RobNonWarFaceMdt());
         }
-        UIMgr.Open(robnonWarFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(robnonWarFaceMdt.uiData);
     }
 
     public void CloseRobNonWarFace()
     {
         if (robnonWarFaceMdt != null)
         {
-            UIMgr.Close(robnonWarFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(robnonWarFaceMdt.uiData);
         }
     }
     public void OpenRobOtherFace(params object[] data)
     {
         if (robotherFaceMdt == null)
         {
-            UIMgr.Register(robotherFaceMdt = new RobOtherFaceMdt());
+            ALDAREX.UIMgr.Register(robotherFaceMdt = new RobOtherFaceMdt());
         }
 
         robotherFaceMdt.SetData(data);
 
-        UIMgr.Open(robotherFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(robotherFaceMdt.uiData);
     }
     public void CloseRobOtherFace()
     {
         if (robotherFaceMdt != null)
         {
-            UIMgr.Close(robotherFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(robotherFaceMdt.uiData);
         }
     }
     public void OpenRobBuyNonWarFace(params object[] data)
     {
         if (robbuyNonWarFaceMdt == null)
         {
-            UIMgr.Register(robbuyNonWarFaceMdt = new RobBuyNonWarFaceMdt());
+            ALDAREX.UIMgr.Register(robbuyNonWarFaceMdt = new RobBuyNonWarFaceMdt());
         }
 
         robbuyNonWarFaceMdt.SetData(data);
 
-        UIMgr.Open(robbuyNonWarFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(robbuyNonWarFaceMdt.uiData);
     }
     public void CloseRobBuyNonWarFace()
     {
         if (robbuyNonWarFaceMdt != null)
         {
-            UIMgr.Close(robbuyNonWarFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(robbuyNonWarFaceMdt.uiData);
         }
     }
     public void OpenRecoveryFace()
     {
         if (recoveryFaceMdt == null)
         {
-            UIMgr.Register(recoveryFaceMdt = new RecoveryFaceMdt());
+            ALDAREX.UIMgr.Register(recoveryFaceMdt = new RecoveryFaceMdt());
         }
 
-        UIMgr.Open(recoveryFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(recoveryFaceMdt.uiData);
     }
 
     public void CloseRecoveryFace()
     {
         if (recoveryFaceMdt != null)
         {
-            UIMgr.Close(recoveryFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(recoveryFaceMdt.uiData);
         }
     }
 
@@ -862,33 +861,33 @@ public partial class FaceCenter
     {
         if (previewFaceMdt == null)
         {
-            UIMgr.Register(previewFaceMdt = new PreviewFaceMdt());
+            ALDAREX.UIMgr.Register(previewFaceMdt = new PreviewFaceMdt());
         }
 
-        UIMgr.Open(previewFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(previewFaceMdt.uiData);
     }
 
     public void ClosePreviewFace()
     {
         if (previewFaceMdt != null)
         {
-            UIMgr.Close(previewFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(previewFaceMdt.uiData);
         }
     }
     public void OpenRecoverySelectFace()
     {
         if (recoverySelectMdt == null)
         {
-            UIMgr.Register(recoverySelectMdt = new RecoverySelectMdt());
+            ALDAREX.UIMgr.Register(recoverySelectMdt = new RecoverySelectMdt());
         }
 
-        UIMgr.Open(recoverySelectMdt.uiData);
+        ALDAREX.UIMgr.Open(recoverySelectMdt.uiData);
     }
     public void CloseRecoverySelectFace()
     {
         if (recoverySelectMdt != null)
         {
-            UIMgr.Close(recoverySelectMdt.uiData);
+            ALDAREX.UIMgr.Close(recoverySelectMdt.uiData);
         }
     }
 
@@ -902,40 +901,40 @@ public partial class FaceCenter
         {
             case ExchangeUIData.EXCHANG_TYPE.ET_TO_TILI:
                 {
-                    if (!GameDataMgr.functionData.IsOpenFunction(41, true)) return;
+                    if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction(41, true)) return;
                 }
                 break;
             case ExchangeUIData.EXCHANG_TYPE.ET_TO_JINGLI:
                 {
-                    if (!GameDataMgr.functionData.IsOpenFunction(42, true)) return;
+                    if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction(42, true)) return;
                 }
                 break;
             case ExchangeUIData.EXCHANG_TYPE.ET_TO_COPPER:
                 {
-                    if (!GameDataMgr.functionData.IsOpenFunction(40, true)) return;
+                    if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction(40, true)) return;
                 }
                 break;
         }
 
         if (exchangeFaceMdt == null)
         {
-            UIMgr.Register(exchangeFaceMdt = new ExchangeUIFaceMdt());
+            ALDAREX.UIMgr.Register(exchangeFaceMdt = new ExchangeUIFaceMdt());
         }
 
         // The exchange face takes its parameters from the shared GameDataMgr.exchangeData rather
         // than from SetData, so these three values must be written before Open. maxNum defaults to
         // -1 when the caller gives no cap.
-        GameDataMgr.exchangeData.Type = type;
-        GameDataMgr.exchangeData.ExchangeID = exchangeId;
-        GameDataMgr.exchangeData.MaxPropNum = maxNum;
-        UIMgr.Open(exchangeFaceMdt.uiData);
+        ALDAREX.GameDataMgr.exchangeData.Type = type;
+        ALDAREX.GameDataMgr.exchangeData.ExchangeID = exchangeId;
+        ALDAREX.GameDataMgr.exchangeData.MaxPropNum = maxNum;
+        ALDAREX.UIMgr.Open(exchangeFaceMdt.uiData);
     }
 
     public void CloseExchangeFace()
     {
         if (exchangeFaceMdt != null)
         {
-            UIMgr.Close(exchangeFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(exchangeFaceMdt.uiData);
         }
     }
     /// <summary>
@@ -945,35 +944,35 @@ public partial class FaceCenter
     {
         if (shopFaceMdt == null)
         {
-            UIMgr.Register(shopFaceMdt = new ShopFaceMdt());
+            ALDAREX.UIMgr.Register(shopFaceMdt = new ShopFaceMdt());
         }
         shopFaceMdt.SetData(datas);
 
-        UIMgr.Open(shopFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(shopFaceMdt.uiData);
     }
     public void CloseShopFace()
     {
         if (shopFaceMdt != null)
         {
-            UIMgr.Close(shopFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(shopFaceMdt.uiData);
         }
     }
     public void OpenBuyShopFace(params object[] data)
     {
         if (shopBuyFaceMdt == null)
         {
-            UIMgr.Register(shopBuyFaceMdt = new ShopBuyFaceMdt());
+            ALDAREX.UIMgr.Register(shopBuyFaceMdt = new ShopBuyFaceMdt());
         }
 
         shopBuyFaceMdt.SetData(data);
-        UIMgr.Open(shopBuyFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(shopBuyFaceMdt.uiData);
     }
 
     public void CloseBuyShopFace()
     {
         if (shopBuyFaceMdt != null)
         {
-            UIMgr.Close(shopBuyFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(shopBuyFaceMdt.uiData);
         }
     }
 
@@ -981,17 +980,17 @@ public partial class FaceCenter
     {
         if (shopMysteryOpenFaceMdt == null)
         {
-            UIMgr.Register(shopMysteryOpenFaceMdt = new OpenMysteryShopFaceMdt());
+            ALDAREX.UIMgr.Register(shopMysteryOpenFaceMdt = new OpenMysteryShopFaceMdt());
         }
 
-        UIMgr.Open(shopMysteryOpenFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(shopMysteryOpenFaceMdt.uiData);
     }
 
     public void CloseMysteryShopFace()
     {
         if (shopMysteryOpenFaceMdt != null)
         {
-            UIMgr.Close(shopMysteryOpenFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(shopMysteryOpenFaceMdt.uiData);
         }
     }
 
@@ -999,50 +998,50 @@ public partial class FaceCenter
     {
         if (buddyFaceMdt == null)
         {
-            UIMgr.Register(buddyFaceMdt = new BuddyFaceMdt());
+            ALDAREX.UIMgr.Register(buddyFaceMdt = new BuddyFaceMdt());
         }
 
-        UIMgr.Open(buddyFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(buddyFaceMdt.uiData);
     }
 
     public void CloseBuddyFace()
     {
         if (buddyFaceMdt != null)
         {
-            UIMgr.Close(buddyFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(buddyFaceMdt.uiData);
         }
     }
     public void OpenAddBuddyFace()
     {
         if (addBuddyFaceMdt == null)
         {
-            UIMgr.Register(addBuddyFaceMdt = new AddBuddyFaceMdt());
+            ALDAREX.UIMgr.Register(addBuddyFaceMdt = new AddBuddyFaceMdt());
         }
 
-        UIMgr.Open(addBuddyFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(addBuddyFaceMdt.uiData);
     }
 
     public void CloseAddBuddyFace()
     {
         if (addBuddyFaceMdt != null)
         {
-            UIMgr.Close(addBuddyFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(addBuddyFaceMdt.uiData);
         }
     }
     public void OpenYaoshaiziFace()
     {
         if (yaoshaiziFaceMdt == null)
         {
-            UIMgr.Register(yaoshaiziFaceMdt = new YaoshaiziMdtFace());
+            ALDAREX.UIMgr.Register(yaoshaiziFaceMdt = new YaoshaiziMdtFace());
         }
 
-        UIMgr.Open(yaoshaiziFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(yaoshaiziFaceMdt.uiData);
     }
     public void CloseYaoshaiziFace()
     {
         if (yaoshaiziFaceMdt != null)
         {
-            UIMgr.Close(yaoshaiziFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(yaoshaiziFaceMdt.uiData);
         }
     }
     /// <summary>
@@ -1053,15 +1052,15 @@ public partial class FaceCenter
     {
         // When the hidden activity types contain -1, the VIP face is blocked entirely: a floating
         // message is shown and no mediator is created or updated.
-        if (GameDataMgr.activityData.hideActivityType.Contains(-1))
+        if (ALDAREX.GameDataMgr.activityData.hideActivityType.Contains(-1))
         {
-            DRARIRO.FloatTextMgr.FloatText(DRARIRO.FLOAT_TEXT_ID.ID_COMMON_COLOR_HIGH_1, 0, JSUtil.FormatUIString(153, 10));
+            ZMG.FloatTextMgr.FloatText(ZMG.FLOAT_TEXT_ID.ID_COMMON_COLOR_HIGH_1, 0, JSUtil.FormatUIString(153, 10));
             return;
         }
 
         if (vipFaceMdt == null)
         {
-            UIMgr.Register(vipFaceMdt = new VipFaceMdt());
+            ALDAREX.UIMgr.Register(vipFaceMdt = new VipFaceMdt());
         }
         // SetData runs before either branch below, so the tab handlers and the opened face both
         // see the new type and lookVipLv.
@@ -1084,7 +1083,7 @@ public partial class FaceCenter
         }
         else
         {
-            UIMgr.Open(vipFaceMdt.uiData);
+            ALDAREX.UIMgr.Open(vipFaceMdt.uiData);
         }
     }
 
@@ -1092,14 +1091,14 @@ public partial class FaceCenter
     {
         if (vipFaceMdt != null)
         {
-            UIMgr.Close(vipFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(vipFaceMdt.uiData);
         }
     }
     public void OpenGuideFace()
     {
         if (guideFaceMdt == null)
         {
-            UIMgr.Register(guideFaceMdt = new GuideFaceMdt());
+            ALDAREX.UIMgr.Register(guideFaceMdt = new GuideFaceMdt());
         }
 
         // If the guide face is already open, Refresh redraws it in place instead of passing
@@ -1110,7 +1109,7 @@ public partial class FaceCenter
         }
         else
         {
-            UIMgr.Open(guideFaceMdt.uiData);
+            ALDAREX.UIMgr.Open(guideFaceMdt.uiData);
         }
     }
 
@@ -1118,7 +1117,7 @@ public partial class FaceCenter
     {
         if (guideFaceMdt != null)
         {
-            UIMgr.Close(guideFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(guideFaceMdt.uiData);
         }
     }
 
@@ -1130,10 +1129,10 @@ public partial class FaceCenter
     {
         if (guide3dFightMdt == null)
         {
-            UIMgr.Register(guide3dFightMdt = new Guide3dFightFaceMdt());
+            ALDAREX.UIMgr.Register(guide3dFightMdt = new Guide3dFightFaceMdt());
         }
         guide3dFightMdt.SetData(targer, name);
-        UIMgr.Open(guide3dFightMdt.uiData);
+        ALDAREX.UIMgr.Open(guide3dFightMdt.uiData);
     }
 
 
@@ -1144,17 +1143,17 @@ public partial class FaceCenter
     {
         if (guide3dFightMdt == null)
         {
-            UIMgr.Register(guide3dFightMdt = new Guide3dFightFaceMdt());
+            ALDAREX.UIMgr.Register(guide3dFightMdt = new Guide3dFightFaceMdt());
         }
         guide3dFightMdt.SetData(pos, name, isHaveGo);
-        UIMgr.Open(guide3dFightMdt.uiData);
+        ALDAREX.UIMgr.Open(guide3dFightMdt.uiData);
     }
 
     public void CloseGuide3dFightFace()
     {
         if (guide3dFightMdt != null)
         {
-            UIMgr.Close(guide3dFightMdt.uiData);
+            ALDAREX.UIMgr.Close(guide3dFightMdt.uiData);
         }
     }
 }

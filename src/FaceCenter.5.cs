@@ -71,7 +71,7 @@ public partial class FaceCenter
             return false;
         // The panel only opens while the "MainUI" scene is current. Any other scene, including one
         // with a slightly different name, makes this return false.
-        if (DRARIRO.SceneMgr.curSceneName != "MainUI")
+        if (ZMG.SceneMgr.curSceneName != "MainUI")
             return false;
         if (!ALDAREX.GameDataMgr.shakeData.CanShake())
             return false;

@@ -1,5 +1,4 @@
 using System;
-using ObmelioGameTools;
 using UI;
 
 public partial class FaceCenter

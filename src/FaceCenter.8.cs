@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// 界面管理
@@ -17,7 +16,7 @@ public partial class FaceCenter
         if (haremMainMdt != null)
         {
             // Closing keeps the controller, so a later open reuses it without registering again.
-            UIMgr.Close(haremMainMdt.uiData);
+            ALDAREX.UIMgr.Close(haremMainMdt.uiData);
         }
     }
     #endregion
@@ -33,10 +32,10 @@ public partial class FaceCenter
         {
             // Assignment inside the call creates and registers the controller exactly once; every
             // later open skips this branch and reuses the same instance.
-            UIMgr.Register(haremBeautyMainMdt = new HaremBeautyMainMdt() );
+            ALDAREX.UIMgr.Register(haremBeautyMainMdt = new HaremBeautyMainMdt() );
         }
         // Runs on every call, including the first, right after registration.
-        UIMgr.Open(haremBeautyMainMdt.uiData);
+        ALDAREX.UIMgr.Open(haremBeautyMainMdt.uiData);
     }
     /// <summary>
     /// 关闭后宫主界面
@@ -46,7 +45,7 @@ public partial class FaceCenter
         // Guard avoids a null dereference when the screen was never opened.
         if (haremBeautyMainMdt != null)
         {
-            UIMgr.Close(haremBeautyMainMdt.uiData);
+            ALDAREX.UIMgr.Close(haremBeautyMainMdt.uiData);
         }
     }
     #endregion
@@ -60,9 +59,9 @@ public partial class FaceCenter
         // 第一次开启该界面
         if (haremBeautyInfoMdt == null)
         {
-            UIMgr.Register(haremBeautyInfoMdt = new HaremBeautyInfoMdt());
+            ALDAREX.UIMgr.Register(haremBeautyInfoMdt = new HaremBeautyInfoMdt());
         }
-        UIMgr.Open(haremBeautyInfoMdt.uiData);
+        ALDAREX.UIMgr.Open(haremBeautyInfoMdt.uiData);
     }
     /// <summary>
     /// 关闭个人信息面板
@@ -71,7 +70,7 @@ public partial class FaceCenter
     {
         if (haremBeautyInfoMdt != null)
         {
-            UIMgr.Close(haremBeautyInfoMdt.uiData);
+            ALDAREX.UIMgr.Close(haremBeautyInfoMdt.uiData);
         }
     }
     #endregion
@@ -85,9 +84,9 @@ public partial class FaceCenter
         // 第一次开启该界面
         if (haremBeautyTitleMdt == null)
         {
-            UIMgr.Register(haremBeautyTitleMdt = new HaremBeautyTitleMdt());
+            ALDAREX.UIMgr.Register(haremBeautyTitleMdt = new HaremBeautyTitleMdt());
         }
-        UIMgr.Open(haremBeautyTitleMdt.uiData);
+        ALDAREX.UIMgr.Open(haremBeautyTitleMdt.uiData);
     }
     /// <summary>
     /// 关闭称号面板
@@ -96,7 +95,7 @@ public partial class FaceCenter
     {
         if (haremBeautyTitleMdt != null)
         {
-            UIMgr.Close(haremBeautyTitleMdt.uiData);
+            ALDAREX.UIMgr.Close(haremBeautyTitleMdt.uiData);
         }
     }
     #endregion
@@ -111,9 +110,9 @@ public partial class FaceCenter
         if (haremUpStarMdt == null)
         {
             // Same create-once pattern: the field doubles as the "already registered" flag.
-            UIMgr.Register(haremUpStarMdt = new HaremUpStarMdt());
+            ALDAREX.UIMgr.Register(haremUpStarMdt = new HaremUpStarMdt());
         }
-        UIMgr.Open(haremUpStarMdt.uiData);
+        ALDAREX.UIMgr.Open(haremUpStarMdt.uiData);
     }
     /// <summary>
     /// 关闭升星界面
@@ -122,7 +121,7 @@ public partial class FaceCenter
     {
         if (haremUpStarMdt != null)
         {
-            UIMgr.Close(haremUpStarMdt.uiData);
+            ALDAREX.UIMgr.Close(haremUpStarMdt.uiData);
         }
     }
     #endregion
@@ -138,9 +137,9 @@ public partial class FaceCenter
         {
             // Registered only when the field is null, so the manager never receives a second
             // controller for this screen.
-            UIMgr.Register(haremSnatchBeautyFaceMdt = new HaremSnatchBeautyFaceMdt());
+            ALDAREX.UIMgr.Register(haremSnatchBeautyFaceMdt = new HaremSnatchBeautyFaceMdt());
         }
-        UIMgr.Open(haremSnatchBeautyFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(haremSnatchBeautyFaceMdt.uiData);
     }
     /// <summary>
     /// 关闭夺取美女界面
@@ -149,7 +148,7 @@ public partial class FaceCenter
     {
         if (haremSnatchBeautyFaceMdt != null)
         {
-            UIMgr.Close(haremSnatchBeautyFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(haremSnatchBeautyFaceMdt.uiData);
         }
     }
     #endregion
@@ -163,16 +162,16 @@ public partial class FaceCenter
         {
             // The field stays set for the life of this object, so the screen is registered once
             // even if opened many times.
-            UIMgr.Register(newFirstRechargeMdt = new NewFirstRechargeMdt());
+            ALDAREX.UIMgr.Register(newFirstRechargeMdt = new NewFirstRechargeMdt());
         }
-        UIMgr.Open(newFirstRechargeMdt.uiData);
+        ALDAREX.UIMgr.Open(newFirstRechargeMdt.uiData);
     }
     /// <summary> 关闭新充值界面 </summary>
     public void CloseNewRechargeFace()
     {
         if (newFirstRechargeMdt != null)
         {
-            UIMgr.Close(newFirstRechargeMdt.uiData);
+            ALDAREX.UIMgr.Close(newFirstRechargeMdt.uiData);
         }
     }
     #endregion
@@ -186,16 +185,16 @@ public partial class FaceCenter
     {
         if (armsCourtFaceMdt == null)
         {
-            UIMgr.Register(armsCourtFaceMdt = new ArmsCourtFaceMdt());
+            ALDAREX.UIMgr.Register(armsCourtFaceMdt = new ArmsCourtFaceMdt());
         }
-        UIMgr.Open(armsCourtFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(armsCourtFaceMdt.uiData);
     }
 
     public void CloseArmsCourtFace()
     {
         if (armsCourtFaceMdt != null)
         {
-            UIMgr.Close(armsCourtFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(armsCourtFaceMdt.uiData);
         }
     }
 
@@ -208,16 +207,16 @@ public partial class FaceCenter
     {
         if (armsCourtTrainMdt == null)
         {
-            UIMgr.Register(armsCourtTrainMdt = new ArmsCourtTrainMdt());
+            ALDAREX.UIMgr.Register(armsCourtTrainMdt = new ArmsCourtTrainMdt());
         }
-        UIMgr.Open(armsCourtTrainMdt.uiData);
+        ALDAREX.UIMgr.Open(armsCourtTrainMdt.uiData);
     }
 
     public void CloseArmsCourtTrainFace()
     {
         if (armsCourtTrainMdt != null)
         {
-            UIMgr.Close(armsCourtTrainMdt.uiData);
+            ALDAREX.UIMgr.Close(armsCourtTrainMdt.uiData);
         }
     }
 
@@ -233,19 +232,19 @@ public partial class FaceCenter
     {
         if (haremBossWinFaceMdt == null)
         {
-            UIMgr.Register(haremBossWinFaceMdt = new HaremBossWinFaceMdt());
+            ALDAREX.UIMgr.Register(haremBossWinFaceMdt = new HaremBossWinFaceMdt());
         }
         // Data must be set before Open so the screen shows this battle's results rather than the
         // previous ones.
         haremBossWinFaceMdt.SetData(datas);
-        UIMgr.Open(haremBossWinFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(haremBossWinFaceMdt.uiData);
     }
 
     public void CloseHaremBossWinFace()
     {
         if (haremBossWinFaceMdt != null)
         {
-            UIMgr.Close(haremBossWinFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(haremBossWinFaceMdt.uiData);
         }
     }
 
@@ -260,17 +259,17 @@ public partial class FaceCenter
     {
         if (starQuestMdt == null)
         {
-            UIMgr.Register(starQuestMdt = new StarQuestMdt());
+            ALDAREX.UIMgr.Register(starQuestMdt = new StarQuestMdt());
         }
 
-        UIMgr.Open(starQuestMdt.uiData);
+        ALDAREX.UIMgr.Open(starQuestMdt.uiData);
     }
 
     public void CloseStarQuestFace()
     {
         if (starQuestMdt != null)
         {
-            UIMgr.Close(starQuestMdt.uiData);
+            ALDAREX.UIMgr.Close(starQuestMdt.uiData);
         }
     }
 
@@ -285,17 +284,17 @@ public partial class FaceCenter
     {
         if (biaocheArmsBookFaceMdt == null)
         {
-            UIMgr.Register(biaocheArmsBookFaceMdt = new BiaocheArmsBookFaceMdt());
+            ALDAREX.UIMgr.Register(biaocheArmsBookFaceMdt = new BiaocheArmsBookFaceMdt());
         }
 
-        UIMgr.Open(biaocheArmsBookFaceMdt.uiData);
+        ALDAREX.UIMgr.Open(biaocheArmsBookFaceMdt.uiData);
     }
 
     public void CloseBiaocheArmsBookFace()
     {
         if (biaocheArmsBookFaceMdt != null)
         {
-            UIMgr.Close(biaocheArmsBookFaceMdt.uiData);
+            ALDAREX.UIMgr.Close(biaocheArmsBookFaceMdt.uiData);
         }
     }
 
@@ -310,12 +309,12 @@ public partial class FaceCenter
     {
         if (certificationMdt == null)
         {
-            UIMgr.Register(certificationMdt = new CertificationMdt());
+            ALDAREX.UIMgr.Register(certificationMdt = new CertificationMdt());
         }
         // Overwritten on every open, before Open, so a reopened screen never shows the previous
         // user id; null is stored as given.
         certificationMdt.userId = userId;
-        UIMgr.Open(certificationMdt.uiData);
+        ALDAREX.UIMgr.Open(certificationMdt.uiData);
     }
 
     /// <summary>
@@ -326,7 +325,7 @@ public partial class FaceCenter
         // Skipped when certification was never shown, because the controller would still be null.
         if (certificationMdt != null)
         {
-            UIMgr.Close(certificationMdt.uiData);
+            ALDAREX.UIMgr.Close(certificationMdt.uiData);
         }
     }
 

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using System.Collections;
-using ALDAREX;
-using Expand;
-using VideoAdsDemo;
 /// <summary>
 /// 界面主调度中心，集成各功能界面的主函数，以及界面调度
 /// </summary>
@@ -525,14 +522,14 @@ public partial class FaceCenter
         // The title bar and the main screen are both registered under the scene name "MainUI", so
         // both belong to that one scene. The assignment inside the call fills the slot before
         // registration, so the field and the registered object are the same instance.
-        UIMgr.RegisterSceneOpen("MainUI", tileFaceMdt = new UITileFaceMdt());
-        UIMgr.RegisterSceneOpen("MainUI", mainFaceMdt = new MainFaceMdt());
+        ALDAREX.UIMgr.RegisterSceneOpen("MainUI", tileFaceMdt = new UITileFaceMdt());
+        ALDAREX.UIMgr.RegisterSceneOpen("MainUI", mainFaceMdt = new MainFaceMdt());
         // The login screen is registered with the "Login" scene here instead of being created
         // lazily. That is why OpenLogin can use loginMdt without a null check.
-        UIMgr.RegisterSceneOpen("Login", loginMdt = new Login());
+        ALDAREX.UIMgr.RegisterSceneOpen("Login", loginMdt = new Login());
         // The loading whirl is registered at startup along with the other scene screens, so it
         // exists before any loading step needs it.
-        UIMgr.RegisterSceneOpen("LoadingWhirlUI", loadingWhirlMdt = new LoadingWhirlFaceMdt());
+        ALDAREX.UIMgr.RegisterSceneOpen("LoadingWhirlUI", loadingWhirlMdt = new LoadingWhirlFaceMdt());
     }
 
     /// <summary>
@@ -542,7 +539,7 @@ public partial class FaceCenter
     {
         // This relies on loginMdt having been set by InitSceneOpen. If that call is removed or
         // reordered after this method runs, this line throws a null reference.
-        UIMgr.Open(loginMdt.uiData);
+        ALDAREX.UIMgr.Open(loginMdt.uiData);
     }
 
     /// <summary>
@@ -558,14 +555,14 @@ public partial class FaceCenter
         {
             // The assignment happens inside the Register call, so the slot is set before
             // registration and refers to the registered instance.
-            UIMgr.Register(paySelectMdt = new PaySelectMdt());
+            ALDAREX.UIMgr.Register(paySelectMdt = new PaySelectMdt());
         }
         // The data is set on every call, before Open, so the window shows the current event name
         // and title instead of those from an earlier call. The array order is event name first,
         // then title; any change must match how PaySelectMdt reads it.
         paySelectMdt.SetData(new object[] { eventName, title });
         // Open comes after SetData so the window already has its arguments when it is shown.
-        UIMgr.Open(paySelectMdt.uiData);
+        ALDAREX.UIMgr.Open(paySelectMdt.uiData);
     }
 
 
@@ -582,9 +579,9 @@ public partial class FaceCenter
             // opens reuse it.
             if (gmMdt == null)
             {
-                UIMgr.Register(gmMdt = new GMMdt());
+                ALDAREX.UIMgr.Register(gmMdt = new GMMdt());
             }
-            UIMgr.Open(gmMdt.uiData);
+            ALDAREX.UIMgr.Open(gmMdt.uiData);
         }
     }
 
@@ -598,7 +595,7 @@ public partial class FaceCenter
         // unregistered or cleared, so a later OpenGM reuses it.
         if (gmMdt != null)
         {
-            UIMgr.Close(gmMdt.uiData);
+            ALDAREX.UIMgr.Close(gmMdt.uiData);
         }
     }
 
@@ -611,9 +608,9 @@ public partial class FaceCenter
         // later open.
         if (subAssetMdt == null)
         {
-            UIMgr.Register(subAssetMdt = new SubAssetMdt());
+            ALDAREX.UIMgr.Register(subAssetMdt = new SubAssetMdt());
         }
-        UIMgr.Open(subAssetMdt.uiData);
+        ALDAREX.UIMgr.Open(subAssetMdt.uiData);
     }
 
     /// <summary>
@@ -626,7 +623,7 @@ public partial class FaceCenter
         // opened again without registering a second time.
         if (subAssetMdt != null)
         {
-            UIMgr.Close(subAssetMdt.uiData);
+            ALDAREX.UIMgr.Close(subAssetMdt.uiData);
         }
     }
     /// <summary>
@@ -639,8 +636,8 @@ public partial class FaceCenter
         // instance.
         if (superGiftMdt == null)
         {
-            UIMgr.Register(superGiftMdt = new SuperGiftMdt());
+            ALDAREX.UIMgr.Register(superGiftMdt = new SuperGiftMdt());
         }
-        UIMgr.Open(superGiftMdt.uiData);
+        ALDAREX.UIMgr.Open(superGiftMdt.uiData);
     }
 }

@@ -1,8 +1,6 @@
 using System.Runtime.CompilerServices;
 using System;
 using System.Collections.Generic;
-using ZM_Data;
-using ZM_Logic;
 
 /// <summary>
 /// Client-side state for the office contest: the office holders of every country, the fight

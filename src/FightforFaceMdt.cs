@@ -1,10 +1,7 @@
 using UI;
-using FightFor;
-using ConfigSpace;
 using Ixlarel.Asset;
 using DRARIRO;
 using CEvent;
-using ALDAREX;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -68,13 +65,13 @@ using UnityEngine;
 
             // No saved choice (0) or ALL falls back to WEI; otherwise the last viewed kingdom is
             // restored.
-            if (GameDataMgr.fightforData.CurSeleteCountry == 0 || GameDataMgr.fightforData.CurSeleteCountry == COUNTRY.ALL)
+            if (ALDAREX.GameDataMgr.fightforData.CurSeleteCountry == 0 || ALDAREX.GameDataMgr.fightforData.CurSeleteCountry == COUNTRY.ALL)
             {
                 curCountry = COUNTRY.WEI;
             }
             else
             {
-                curCountry = GameDataMgr.fightforData.CurSeleteCountry;
+                curCountry = ALDAREX.GameDataMgr.fightforData.CurSeleteCountry;
             }
 
             // The request asks for NONE, and the reply event redraws using curCountry, so toggling
@@ -82,7 +79,7 @@ using UnityEngine;
             MsgFightfor.Instance.ReqGetCountInfo(COUNTRY.NONE);
             // The delay ID is kept so OnClose can stop the call if the panel closes within 0.1
             // seconds.
-            delayID= BehaviourUtil.DelayCall(0.1f, () => { FaceCenter.OpenChatSmallFace(ChatSmallPanelType.Fight); });
+            delayID= BehaviourUtil.DelayCall(0.1f, () => { ALDAREX.FaceCenter.OpenChatSmallFace(ChatSmallPanelType.Fight); });
 
         }
 
@@ -110,7 +107,7 @@ using UnityEngine;
 
             BehaviourUtil.StopCoroutine(delayID);
 
-            FaceCenter.CloseChatSmallFace();
+            ALDAREX.FaceCenter.CloseChatSmallFace();
         }
 
         public override void OnDestroy()
@@ -122,7 +119,7 @@ using UnityEngine;
         private void UpdatePanel()
         {
             // Stores the choice so the next open restores this kingdom.
-            GameDataMgr.fightforData.CurSeleteCountry = curCountry;
+            ALDAREX.GameDataMgr.fightforData.CurSeleteCountry = curCountry;
 
             // Passing null is fine because ResUpdateEnterCount ignores its event argument.
             ResUpdateEnterCount(null);
@@ -137,43 +134,43 @@ using UnityEngine;
         {
             List<NotifyType> tmpList = new List<NotifyType>();
             tmpList.Add(NotifyType.NT_heroSetTeam);
-            NotifyMgr.CreatNotifyPrefabMC(view.Button_buzhen_go, 40, tmpList, new Vector3(65, 18, 0));
+            ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.Button_buzhen_go, 40, tmpList, new Vector3(65, 18, 0));
         }
 
         void OnMyOfficeBtn(GameObject go)
         {
-            FaceCenter.OpenMyOfficeFace();
+            ALDAREX.FaceCenter.OpenMyOfficeFace();
         }
 
         void OnShopBtn(GameObject go)
         {
-            FaceCenter.OpenShopFace(7);
+            ALDAREX.FaceCenter.OpenShopFace(7);
         }
 
         void OnRecordBtn(GameObject go)
         {
-            FaceCenter.OpenRecordFace();
+            ALDAREX.FaceCenter.OpenRecordFace();
         }
 
         void OnRuleBtn(GameObject go)
         {
-            FaceCenter.OpenHelpFace(JSUtil.FormatUIString(3882), JSUtil.FormatUIString(3883));
+            ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(3882), JSUtil.FormatUIString(3883));
         }
 
         void OnBuzhenBtn(GameObject go)
         {
-            FaceCenter.OpenTeamSelectFace(0);
+            ALDAREX.FaceCenter.OpenTeamSelectFace(0);
         }
 
         void OnRestEnterCountBtn(GameObject go)
         {
             // Confirming only sends the request if IsGoldFulfil passes for Rest_cost_gold.
-            FaceCenter.OpenDialogFace(JSUtil.FormatUIString(3889, GameDataMgr.fightforData.Rest_cost_gold), DialogType.No_Yes, OnSureRestEnterCount);
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(3889, ALDAREX.GameDataMgr.fightforData.Rest_cost_gold), DialogType.No_Yes, OnSureRestEnterCount);
         }
 
         void OnSureRestEnterCount()
         {
-            if (!GameDataMgr.playerData.IsGoldFulfil((uint)GameDataMgr.fightforData.Rest_cost_gold)) { return; }
+            if (!ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)ALDAREX.GameDataMgr.fightforData.Rest_cost_gold)) { return; }
             MsgFightfor.Instance.ReqRestEnterCount();
         }
 
@@ -239,11 +236,11 @@ using UnityEngine;
 
         private void ResUpdateEnterCount(ZEvent ev)
         {
-            view.Label_count_txt.text = EString.EFormat("{0}/{1}", GameDataMgr.fightforData.FightforCount, GameDataMgr.fightforData.MAX_FIGHTFOR_COUNT);
+            view.Label_count_txt.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.fightforData.FightforCount, ALDAREX.GameDataMgr.fightforData.MAX_FIGHTFOR_COUNT);
 
             // The buy button shows only when no entries remain, for example "0/5" when the maximum
             // is 5.
-            view.Button_buyCount_go.SetActive(GameDataMgr.fightforData.FightforCount == 0);
+            view.Button_buyCount_go.SetActive(ALDAREX.GameDataMgr.fightforData.FightforCount == 0);
         }
 
         private void ResGetCountryInfo(ZEvent ev)

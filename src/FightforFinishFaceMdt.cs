@@ -1,7 +1,6 @@
 using CEvent;
 using UI;
 using UnityEngine;
-using ALDAREX;
 using ZMG;
 
 /// <summary>
@@ -74,37 +73,37 @@ public class FightforFinishFaceMdt : MediatorBase<FightforFinishUIPanel>
 
     void UpdatePanel()
     {
-        view.Label_level_txt.text = JSUtil.FormatUIString((uint)3601, (object)GameDataMgr.playerData.Level);
+        view.Label_level_txt.text = JSUtil.FormatUIString((uint)3601, (object)ALDAREX.GameDataMgr.playerData.Level);
 
         // Guards against dividing by zero when no experience is needed for the next level.
-        if (GameDataMgr.playerData.UpExp == 0)
+        if (ALDAREX.GameDataMgr.playerData.UpExp == 0)
         {
             view.Sprite_exp_sp.fillAmount = 0;
             view.Label_preExp_txt.text = "0/0";
         }
         else
         {
-            view.Sprite_exp_sp.fillAmount = 1.0f * GameDataMgr.playerData.Exp / GameDataMgr.playerData.UpExp;
-            view.Label_preExp_txt.text = JSUtil.GetPercent(1.0f * GameDataMgr.playerData.Exp / GameDataMgr.playerData.UpExp, 2);
+            view.Sprite_exp_sp.fillAmount = 1.0f * ALDAREX.GameDataMgr.playerData.Exp / ALDAREX.GameDataMgr.playerData.UpExp;
+            view.Label_preExp_txt.text = JSUtil.GetPercent(1.0f * ALDAREX.GameDataMgr.playerData.Exp / ALDAREX.GameDataMgr.playerData.UpExp, 2);
         }
 
 
-        view.Label_player01_txt.text = GameDataMgr.playerData.Name;
-        view.Label_player02_txt.text = GameDataMgr.fightforData.seletePlayer.name;
+        view.Label_player01_txt.text = ALDAREX.GameDataMgr.playerData.Name;
+        view.Label_player02_txt.text = ALDAREX.GameDataMgr.fightforData.seletePlayer.name;
 
         // Only the first reward item is shown; with an empty list the icon and salary label keep
         // their previous contents.
-        if (LevelMgr.resFinishData != null && LevelMgr.resFinishData.itemList.Count > 0)
+        if (ALDAREX.LevelMgr.resFinishData != null && ALDAREX.LevelMgr.resFinishData.itemList.Count > 0)
         {
-            InsIcon_inicon.SetIconType(LevelMgr.resFinishData.itemList[0].id);
+            InsIcon_inicon.SetIconType(ALDAREX.LevelMgr.resFinishData.itemList[0].id);
             SoundMgr.PlaySound(248);
-            view.Label_salary_txt.text = EString.EFormat("+{0}", LevelMgr.resFinishData.itemList[0].num);
+            view.Label_salary_txt.text = EString.EFormat("+{0}", ALDAREX.LevelMgr.resFinishData.itemList[0].num);
         }
         view.Obj_uiData_go.SetActive(true);
     }
 
     void OnBtnBack(GameObject go)
     {
-        GameDataMgr.levelData.ExitCheckPoint();
+        ALDAREX.GameDataMgr.levelData.ExitCheckPoint();
     }
 }

@@ -1,10 +1,7 @@
 using UI;
-using FightFor;
-using ConfigSpace;
 using Ixlarel.Asset;
-using DRARIRO;
+using ZMG;
 using CEvent;
-using ALDAREX;
 using UnityEngine;
 
     /// <summary>
@@ -83,7 +80,7 @@ using UnityEngine;
 
            
 
-            FightforOfficeData fod = GameDataMgr.fightforData.GetOfficeData(countryType,officeIndex);
+            FightforOfficeData fod = ALDAREX.GameDataMgr.fightforData.GetOfficeData(countryType,officeIndex);
             if (fod == null)
             {
                 Debug.Log(EString.EFormat("FightForData._officeList中没有国家:{0},官职:{1}的数据", countryType, officeIndex));
@@ -105,7 +102,7 @@ using UnityEngine;
 
             //设置位置
             labelName.transform.localPosition = new Vector3(labelOffice.transform.position.x + labelOffice.localSize.x + 2, labelName.transform.localPosition.y, labelName.transform.localPosition.z);
-            spnSalary.spriteName = GameDataMgr.propData.GetPropUnitInCfg(ItemData.SALARY).config.largeIcon;
+            spnSalary.spriteName = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(ItemData.SALARY).config.largeIcon;
 
             labelOffice.text = FightForData.GetOfficeName(countryType, officeIndex);
 
@@ -118,7 +115,7 @@ using UnityEngine;
             // Captures the hero id so a load that finishes after a kingdom switch is dropped when
             // fs has changed.
             int id = fs.heroId;
-            AssetMgr.LoadAssetAsync("CombatUnit/" + GameDataMgr.heroData.GetHeroUnit((uint)fs.heroId).ResourcesName + ".prefab",
+            AssetMgr.LoadAssetAsync("CombatUnit/" + ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)fs.heroId).ResourcesName + ".prefab",
                 (ABLoadOperation.AssetOperation ao) => 
                 {
                     if (id == fs.heroId)
@@ -131,7 +128,7 @@ using UnityEngine;
         private void LoadModelFinish(ABLoadOperation.AssetOperation  ao)
         {
 
-            var _heroUnit = GameDataMgr.heroData.GetHeroUnit((uint)fs.heroId);
+            var _heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)fs.heroId);
             heroModel = GameObject_Instantiate.Instantiate((GameObject)ao.GetAsset());
             heroModel.transform.parent = (mTransform);
             NGUITools.SetLayer(heroModel, LayerMask.NameToLayer("UIHero"));
@@ -160,7 +157,7 @@ using UnityEngine;
         private void OnClickOpenOfficPanel(GameObject go)
         {
             //查询是否未开放
-            if (GameDataMgr.fightforData.GetFightForFunctionState() == 0)
+            if (ALDAREX.GameDataMgr.fightforData.GetFightForFunctionState() == 0)
             {
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.CONGRATULATIONS, 0, JSUtil.FormatUIString(3892));
                 return;
@@ -176,7 +173,7 @@ using UnityEngine;
         private void ResOpenOffice(ZEvent ev)
         {
             ZEventCenter.RemoveEventListener("EV_FIGHTFOR_OFFICE_LIST", ResOpenOffice);
-            FaceCenter.OpenOfficeInfoFace(GameDataMgr.fightforData.GetOfficeData(countryType, officeIndex));
+            ALDAREX.FaceCenter.OpenOfficeInfoFace(ALDAREX.GameDataMgr.fightforData.GetOfficeData(countryType, officeIndex));
         }
 
         public override void OnDestroy()

@@ -1,6 +1,5 @@
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// A trial stage tile. The state value selects one of three label sets: 0 normal, 1 greyed with the
@@ -80,7 +79,7 @@ public class FightingItem : ItemBase
         JSUtil.SetNotHui(level_sp);
         if (!fvItemData.isBox)
         {
-            CheckPointUnit unit = GameDataMgr.levelData.GetCheckPointUnit((uint)fvItemData.checkPointId);
+            CheckPointUnit unit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)fvItemData.checkPointId);
             // The star count comes from the level data when a unit exists for this checkpoint.
             // Otherwise the star value already in the item data is kept.
             if (unit != null) fvItemData.star = (int)unit.stars;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ClientProtocol;
 
 /// <summary>
 /// Rewards granted at the end of a fight.

@@ -1,7 +1,5 @@
-using MNGS;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Result screen after a relic's jade upgrade, showing the old values beside the new ones.
@@ -34,10 +32,10 @@ public class ForgingHallowsSuccessFaceMdt : MediatorBase<ForgingHallowsSuccessVi
         // The button only closes the screen.
         UIEventListener.Get(this.view.Ensure_go, 0xe1).onClick = ((GameObject value) =>
         {
-            FaceCenter.CloseForgingHallowsSuccessFace();
+            ALDAREX.FaceCenter.CloseForgingHallowsSuccessFace();
             return;
         });
-        this.hallowsData = GameDataMgr.hallowsData;
+        this.hallowsData = ALDAREX.GameDataMgr.hallowsData;
         this.largeSoulJadeIcon = new InstanceIconItem(this.view.LargeSoulJadeIcon_go, IconType.Icon_hallows);
     }
 

@@ -4,7 +4,6 @@ using Object = UnityEngine.Object;
 using GameObject = UnityEngine.GameObject;
 using ZMG;
 using Ixlarel.Asset;
-using ALDAREX;
 using CEvent;
 using UI;
 
@@ -43,7 +42,7 @@ public class FriendBossFaceMdt : MediatorBase<FriendBossUIPanel>
 		UIEventListener.Get(view.Button_box_go).onClick = OnClickBossBoxBtn;
 		// The reward icons and the stamina cost are read from checkpoint 6001, not from the
 		// selected boss; rewardArr must hold at least two entries.
-		CheckPointUnit cpUnit = GameDataMgr.levelData.GetCheckPointUnit(6001);
+		CheckPointUnit cpUnit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit(6001);
 		uint[] rewardArr = JSUtil.GetArticle_Uint(cpUnit.cfg.rewardArr);
 		Ins_reward1_inicon.SetIconType(rewardArr[0], delegate(UI_Icon icon) {
 			((UI_Icon_goods)icon).SetTipsFace(true);
@@ -127,12 +126,12 @@ public class FriendBossFaceMdt : MediatorBase<FriendBossUIPanel>
 	{
 		ZEventCenter.RemoveEventListener("EV_BOSS_SWEEP", ResFriendBossSweep);
 		BossSweepUnit unit = (BossSweepUnit)ev.arg;
-		FaceCenter.OpenFriendBossSweepFace(unit);
+		ALDAREX.FaceCenter.OpenFriendBossSweepFace(unit);
 	}
 
 	void ResFriendBossInfo(ZEvent ev)
 	{
-		List<BossUnit> bossList = GameDataMgr.bossData.GetBossList();
+		List<BossUnit> bossList = ALDAREX.GameDataMgr.bossData.GetBossList();
 		view.Obj_gotoBossTip_go.SetActive(bossList.Count <= 0);
 		// Extra rows are destroyed from the end, so the remaining rows keep the same indices as
 		// bossList.
@@ -156,7 +155,7 @@ public class FriendBossFaceMdt : MediatorBase<FriendBossUIPanel>
 			// CurSeleteBossId; with an empty list nothing is selected.
 			if(i == 0)
 				go = _bossItemList[i].gameObject;
-			if(GameDataMgr.bossData.CurSeleteBossId == _bossItemList[i].bossUt.bossId)
+			if(ALDAREX.GameDataMgr.bossData.CurSeleteBossId == _bossItemList[i].bossUt.bossId)
 				go = _bossItemList[i].gameObject;
 		}
 		if(null != go)
@@ -164,8 +163,8 @@ public class FriendBossFaceMdt : MediatorBase<FriendBossUIPanel>
 		view.Grid_grd.repositionNow = true;
 		view.Panel_list_pn.transform.GetComponent<UIScrollView>().ResetPosition();
 		view.Panel_boss_pn.gameObject.SetActive(bossList.Count>0);
-		view.Label_rewardCount_txt.text = EString.EFormat("{0}/{1}", GameDataMgr.bossData.CurRewardCount,
-			GameDataMgr.bossData.MAX_REWARD_COUNT);
+		view.Label_rewardCount_txt.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.bossData.CurRewardCount,
+			ALDAREX.GameDataMgr.bossData.MAX_REWARD_COUNT);
 	}
 
 	/// <summary>
@@ -174,24 +173,24 @@ public class FriendBossFaceMdt : MediatorBase<FriendBossUIPanel>
 	/// </summary>
 	void ResBossKillBox(ZEvent ev)
 	{
-		List<BossBoxUnit> boxList = GameDataMgr.bossData.GetBossBoxList();
+		List<BossBoxUnit> boxList = ALDAREX.GameDataMgr.bossData.GetBossBoxList();
 		for(int i = 0; i < boxList.Count; i++){
 			// demandKillBossNum and curBossBoxId are updated on every pass, so they keep the
 			// values of the chest where the loop stopped.
-			GameDataMgr.bossData.demandKillBossNum = boxList[i].skillBossNum;
+			ALDAREX.GameDataMgr.bossData.demandKillBossNum = boxList[i].skillBossNum;
 			curBossBoxId = (uint)boxList[i].boxId;
-			RewardBoxUnit cur = GameDataMgr.boxRewardData.GetRewardBoxUnit(curBossBoxId);
+			RewardBoxUnit cur = ALDAREX.GameDataMgr.boxRewardData.GetRewardBoxUnit(curBossBoxId);
 			if(cur != null){
 				if(cur.count <= 0){
 					// The effect shows only while that chest is still locked.
 					view.Effect_box_go.SetActive(cur.state == REWARD_BOX_STATE.RBS_LOCK);
 					view.Button_box_go.GetComponent<UISprite>().spriteName = "bxg";
-					view.Label_kill_num_txt.text = EString.EFormat("{0}/{1}", GameDataMgr.bossData.bossKillNum, boxList[i].skillBossNum);
+					view.Label_kill_num_txt.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.bossData.bossKillNum, boxList[i].skillBossNum);
 					break;
 				}else if(i == boxList.Count - 1){
 					view.Effect_box_go.SetActive(false);
 					view.Button_box_go.GetComponent<UISprite>().spriteName = "bxk";
-					view.Label_kill_num_txt.text = EString.EFormat("{0}/{1}", GameDataMgr.bossData.bossKillNum, boxList[i].skillBossNum);
+					view.Label_kill_num_txt.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.bossData.bossKillNum, boxList[i].skillBossNum);
 					break;
 				}
 			}
@@ -217,7 +216,7 @@ public class FriendBossFaceMdt : MediatorBase<FriendBossUIPanel>
 	{
 		// The id is stored so the same boss stays selected when the list is rebuilt.
 		_curBossItem = GetFriendBossItem(go.name);
-		GameDataMgr.bossData.CurSeleteBossId = _curBossItem.bossUt.bossId;
+		ALDAREX.GameDataMgr.bossData.CurSeleteBossId = _curBossItem.bossUt.bossId;
 		UIModelDisplayMgr.Instance.AttachObject(UIModelDisplayType.BOSSFACE, (int)_curBossItem.bossUt.monsterID, LoadModelFinish, false);
 		for(int i = 0; i < _bossItemList.Count; i++)
 			_bossItemList[i].SetSeleteState(go.name == _bossItemList[i].gameObject.name);
@@ -231,8 +230,8 @@ public class FriendBossFaceMdt : MediatorBase<FriendBossUIPanel>
 	{
 		// At the reward cap the player is asked to confirm, since the fight still happens but may
 		// give no reward.
-		if(GameDataMgr.bossData.CurRewardCount >= GameDataMgr.bossData.MAX_REWARD_COUNT)
-			FaceCenter.OpenDialogFace(JSUtil.FormatUIString(3604), DialogType.None, new Action[]{
+		if(ALDAREX.GameDataMgr.bossData.CurRewardCount >= ALDAREX.GameDataMgr.bossData.MAX_REWARD_COUNT)
+			ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(3604), DialogType.None, new Action[]{
 				OnSureChallBoss}, new string[]{JSUtil.FormatUIString(23), JSUtil.FormatUIString(24)}, false, true);
 		else
 			OnSureChallBoss();
@@ -240,21 +239,21 @@ public class FriendBossFaceMdt : MediatorBase<FriendBossUIPanel>
 
 	void OnBtnGotoCheck(GameObject go)
 	{
-		GameDataMgr.levelData.curChapterId = 0;
-		FaceCenter.OpenSceneFace(false, 0);
+		ALDAREX.GameDataMgr.levelData.curChapterId = 0;
+		ALDAREX.FaceCenter.OpenSceneFace(false, 0);
 	}
 
 	void OnBtnSweep(GameObject go)
 	{
-		if(!GameDataMgr.functionData.IsOpenFunction(FUNC_FLAG.FF_BOSSWWEEP_DEMAND, true))
+		if(!ALDAREX.GameDataMgr.functionData.IsOpenFunction(FUNC_FLAG.FF_BOSSWWEEP_DEMAND, true))
 			return;
 		// Sweeping needs the function to be unlocked and enough stamina for a single run of the
 		// boss checkpoint.
-		CheckPointUnit cpUnit = GameDataMgr.levelData.GetCheckPointUnit((uint)_curBossItem.bossUt.cfg.CheckpointId);
-		if(!LevelMgr.CanEnterCP_action(cpUnit, 1, true))
+		CheckPointUnit cpUnit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)_curBossItem.bossUt.cfg.CheckpointId);
+		if(!ALDAREX.LevelMgr.CanEnterCP_action(cpUnit, 1, true))
 			return;
-		if(GameDataMgr.bossData.CurRewardCount >= GameDataMgr.bossData.MAX_REWARD_COUNT)
-			FaceCenter.OpenDialogFace(JSUtil.FormatUIString(3604), DialogType.None, new Action[]{
+		if(ALDAREX.GameDataMgr.bossData.CurRewardCount >= ALDAREX.GameDataMgr.bossData.MAX_REWARD_COUNT)
+			ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(3604), DialogType.None, new Action[]{
 				OnSureSweepBoss}, new string[]{JSUtil.FormatUIString(24), JSUtil.FormatUIString(23)});
 		else
 			OnSureSweepBoss();
@@ -262,16 +261,16 @@ public class FriendBossFaceMdt : MediatorBase<FriendBossUIPanel>
 
 	void OnClickBossBoxBtn(GameObject go)
 	{
-		RewardBoxUnit unit = GameDataMgr.boxRewardData.GetRewardBoxUnit(curBossBoxId);
+		RewardBoxUnit unit = ALDAREX.GameDataMgr.boxRewardData.GetRewardBoxUnit(curBossBoxId);
 		if(unit == null)
 			return;
-		string str = JSUtil.FormatUIString(3643, GameDataMgr.bossData.bossKillNum, GameDataMgr.bossData.demandKillBossNum);
-		FaceCenter.OpenBoxRewardsFace(curBossBoxId, str);
+		string str = JSUtil.FormatUIString(3643, ALDAREX.GameDataMgr.bossData.bossKillNum, ALDAREX.GameDataMgr.bossData.demandKillBossNum);
+		ALDAREX.FaceCenter.OpenBoxRewardsFace(curBossBoxId, str);
 	}
 
 	void OnSureChallBoss()
 	{
-		LevelMgr.EnterCheckPoint((uint)_curBossItem.bossUt.cfg.CheckpointId, _curBossItem.bossUt.bossId);
+		ALDAREX.LevelMgr.EnterCheckPoint((uint)_curBossItem.bossUt.cfg.CheckpointId, _curBossItem.bossUt.bossId);
 	}
 
 	void OnSureSweepBoss()

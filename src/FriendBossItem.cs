@@ -1,7 +1,5 @@
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
-using Expand;
+using ZMG;
 
 /// <summary>
 /// One row of the shared boss list, driven each frame by AllUpdate so its countdown can tick;
@@ -130,7 +128,7 @@ public class FriendBossItem: IZUpdate{
     }
     private void OnReceiveReward(GameObject go) {       // 领取BOSS首杀奖励
 		// Checked before the click throttle, so the limit message shows on every press.
-		if(GameDataMgr.bossData.CurRewardCount >= GameDataMgr.bossData.MAX_REWARD_COUNT){
+		if(ALDAREX.GameDataMgr.bossData.CurRewardCount >= ALDAREX.GameDataMgr.bossData.MAX_REWARD_COUNT){
 			FloatTextMgr.FloatText((FLOAT_TEXT_ID)1, 0, JSUtil.FormatUIString((int)UITxt.BOSS_REWARD_FAST));
 			return;
 		}
@@ -139,7 +137,7 @@ public class FriendBossItem: IZUpdate{
 			onClickTime = Time.time;
 			// The hero list is cached before the request, presumably so the reward screen can
 			// compare against it.
-			GameDataMgr.heroData.CacheBeforHeroList();
+			ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
 			// The listener is added per request and removed in the handler, so it must not be
 			// added twice for one response; the one second throttle guards this.
 			CEvent.ZEventCenter.AddEventListener("EV_BOSS_RECEIVE_REWARD", ResReceiveReward);
@@ -152,12 +150,12 @@ public class FriendBossItem: IZUpdate{
        // The event arg must be a List<Items>; an empty list still opens the rewards screen.
        System.Collections.Generic.List<Items> li = (System.Collections.Generic.List<Items>)ev.arg;
        for (int i = 0; i < li.Count; ++i) {
-           ALDAREX.PropUnit pu = new ALDAREX.PropUnit();
+           PropUnit pu = new PropUnit();
            pu.id = li[i].id;
            pu.num = li[i].num;
-           GameDataMgr.propData.AddRewardsList(pu);
+           ALDAREX.GameDataMgr.propData.AddRewardsList(pu);
        }
-       FaceCenter.OpenRewardsFace();
+       ALDAREX.FaceCenter.OpenRewardsFace();
     }
     #endregion
     public void SetSeleteState(bool isSelete) {

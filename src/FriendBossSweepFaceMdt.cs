@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 using CEvent;
 using UI;
 
@@ -128,7 +127,7 @@ public class FriendBossSweepFaceMdt : MediatorBase<FriendBossSweepUIPanel>
 	#region 事件点击
 	void OnClickCloseBtn(GameObject go)
 	{
-		FaceCenter.CloseFriendBossSweepFace();
+		ALDAREX.FaceCenter.CloseFriendBossSweepFace();
 	}
 
 	void OnClickSweepBtn(GameObject go)
@@ -136,9 +135,9 @@ public class FriendBossSweepFaceMdt : MediatorBase<FriendBossSweepUIPanel>
 		// curTime is reset to 0 on open, so the first click is never held back.
 		if(curTime > TimeMgr.serverTime - CD)
 			return;
-		BossUnit curBoss = GameDataMgr.bossData.GetBossUnit(curBossId);
-		CheckPointUnit cpUnit = GameDataMgr.levelData.GetCheckPointUnit((uint)curBoss.cfg.CheckpointId);
-		if(!LevelMgr.CanEnterCP_action(cpUnit, 1, true))
+		BossUnit curBoss = ALDAREX.GameDataMgr.bossData.GetBossUnit(curBossId);
+		CheckPointUnit cpUnit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)curBoss.cfg.CheckpointId);
+		if(!ALDAREX.LevelMgr.CanEnterCP_action(cpUnit, 1, true))
 			return;
 		MsgBoss.Instance.ReqSweepBoss(curBossId);
 		curTime = TimeMgr.serverTime;

@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 using System;
-using ZM.ZMAudioSystem;
+using ZMG;
 
 /// <summary>
 /// Unlock checks for game features, keyed by function config id, with optional floating hints that

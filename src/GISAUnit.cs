@@ -1,6 +1,5 @@
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// One mine slot on the area screen. Instances are reused: SetFaceData marks the slot in use and
@@ -139,7 +138,7 @@ public class GISAUnit : UI.ItemBase
         hero = null;
         if (areaUnit.leader.heroID > 0)
         {
-            hero = GameDataMgr.heroData.GetHeroUnit(areaUnit.leader.heroID);
+            hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(areaUnit.leader.heroID);
         }
 
         mineralDesCfg = CfgMgr.Instance.GetCrossdigMineraldesCfg((int)areaUnit.unitID);
@@ -288,17 +287,17 @@ public class GISAUnit : UI.ItemBase
     /// </summary>
     private void OnClickItem(GameObject go)
     {
-        if (FaceCenter.grabInterServiceAreaFaceMdt.time > 0)
+        if (ALDAREX.FaceCenter.grabInterServiceAreaFaceMdt.time > 0)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_COMMON_SETTING, 0, JSUtil.FormatUIString(50627));
             return;
         }
-        if (GameDataMgr.playerData.ID == areaUnit.roleID)
+        if (ALDAREX.GameDataMgr.playerData.ID == areaUnit.roleID)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_COMMON_SETTING, 0, JSUtil.FormatUIString(50631));
             return;
         }
-        if (GameDataMgr.playerData.UnionID == areaUnit.unionId)
+        if (ALDAREX.GameDataMgr.playerData.UnionID == areaUnit.unionId)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_COMMON_SETTING, 0, JSUtil.FormatUIString(50639));
             return;

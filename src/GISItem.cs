@@ -1,6 +1,5 @@
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 using CEvent;
 
 /// <summary>
@@ -35,17 +34,17 @@ public class GISItem
         {
             // areaInfo is swapped for the latest server copy that has the same location. If none
             // matches, the old one is kept.
-            for (int i = 0; i < GameDataMgr.grabInterServiceData.grabAreaList.Count; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.grabInterServiceData.grabAreaList.Count; i++)
             {
-                if (GameDataMgr.grabInterServiceData.grabAreaList[i].location == areaInfo.location)
+                if (ALDAREX.GameDataMgr.grabInterServiceData.grabAreaList[i].location == areaInfo.location)
                 {
-                    areaInfo = GameDataMgr.grabInterServiceData.grabAreaList[i];
+                    areaInfo = ALDAREX.GameDataMgr.grabInterServiceData.grabAreaList[i];
                 }
             }
 
             if (areaInfo.state == 1u)
             {
-                FaceCenter.OpenGrabInterServiceAreaFaceMdt(new object[] { areaInfo });
+                ALDAREX.FaceCenter.OpenGrabInterServiceAreaFaceMdt(new object[] { areaInfo });
             }
             else
             {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using CEvent;
 using UnityEngine;
 using DRARIRO;
-using ALDAREX;
 using UI;
 
 /// <summary>
@@ -36,7 +35,7 @@ public class GMMdt:MediatorBase<GmUIPanel> {
 	}
 	void OnCloseClickHander(GameObject go){
 
-		FaceCenter.CloseGM ();
+		ALDAREX.FaceCenter.CloseGM ();
 	}
 
 	void OnOkClickHander(GameObject go){
@@ -79,21 +78,21 @@ public class GMMdt:MediatorBase<GmUIPanel> {
 				case "10037":
 					int tonStarMaterialNumber = 0;
 					for (int j = 1; j < 10;j++){
-						tonStarMaterialNumber +=(int)GameDataMgr.equipData.GetEquipUnit("5745a01d6edbefe0100f8974").GetEquipStrengthenCost((uint)j);
+						tonStarMaterialNumber +=(int)ALDAREX.GameDataMgr.equipData.GetEquipUnit("5745a01d6edbefe0100f8974").GetEquipStrengthenCost((uint)j);
 					}
 					EDebug.Log(EString.EFormat("强化花费{0}",tonStarMaterialNumber));
 					break;
 				case "guide":
 					// With an ID, one guide is finished; without it, all guides are.
 					if(strArr.Length == 3){
-						GameDataMgr.guideData.GM_FinishGuideByID(uint.Parse(strArr[2]));
+						ALDAREX.GameDataMgr.guideData.GM_FinishGuideByID(uint.Parse(strArr[2]));
 					}else{
-						GameDataMgr.guideData.GM_FinishGuideAll();
+						ALDAREX.GameDataMgr.guideData.GM_FinishGuideAll();
 					}
 					break;
 				case "guideremove":
 					if(strArr.Length != 3) break;
-					GameDataMgr.guideData.GM_RemoveGuideGroup(uint.Parse(strArr[2]));
+					ALDAREX.GameDataMgr.guideData.GM_RemoveGuideGroup(uint.Parse(strArr[2]));
 					break;
 				case "getlog":
 					if(strArr.Length <= 2) break;
@@ -116,11 +115,11 @@ public class GMMdt:MediatorBase<GmUIPanel> {
 					Application.targetFrameRate = int.Parse(strArr[2]);					
 					break;
 				case "triggerGuide":
-					GuideMgr.OpenGuide(GameDataMgr.guideData.GetGuideVO(int.Parse(strArr[2]), true));
+					ALDAREX.GuideMgr.OpenGuide(ALDAREX.GameDataMgr.guideData.GetGuideVO(int.Parse(strArr[2]), true));
 					break;
 				case "campfight":
-					GameDataMgr.campFightData.cfState = int.Parse(strArr[2]);
-					PlayerPrefs.SetInt("campfightState", GameDataMgr.campFightData.cfState);
+					ALDAREX.GameDataMgr.campFightData.cfState = int.Parse(strArr[2]);
+					PlayerPrefs.SetInt("campfightState", ALDAREX.GameDataMgr.campFightData.cfState);
 					break;		
 				default:
 					b = "没有该指令";
@@ -148,19 +147,19 @@ public class GMMdt:MediatorBase<GmUIPanel> {
 	void OnYijiantongguan(){
 		EDebug.Log ("操作一键通关");
 		//应用英雄数据
-		GameDataMgr.winData.Assin (GameDataMgr.playerData.Level, GameDataMgr.playerData.Exp);
-		for (int i = 0; i < GameDataMgr.playerData.Fighting.Length; i++) {
-			if (GameDataMgr.playerData.Fighting [i].heroID > 0) {
-				HeroUnit heroData = GameDataMgr.heroData.GetHeroUnit ((uint)GameDataMgr.playerData.Fighting [i].heroID);
-				GameDataMgr.winData.SetWinHeroData (new WinUIData.WinHeroData (heroData.id, heroData.lv, heroData.exp));
+		ALDAREX.GameDataMgr.winData.Assin (ALDAREX.GameDataMgr.playerData.Level, ALDAREX.GameDataMgr.playerData.Exp);
+		for (int i = 0; i < ALDAREX.GameDataMgr.playerData.Fighting.Length; i++) {
+			if (ALDAREX.GameDataMgr.playerData.Fighting [i].heroID > 0) {
+				HeroUnit heroData = ALDAREX.GameDataMgr.heroData.GetHeroUnit ((uint)ALDAREX.GameDataMgr.playerData.Fighting [i].heroID);
+				ALDAREX.GameDataMgr.winData.SetWinHeroData (new WinUIData.WinHeroData (heroData.id, heroData.lv, heroData.exp));
 			}
 		}
 
-		LevelMgr.reqFinishData.id = GameDataMgr.levelData.curMapID;
-		LevelMgr.reqFinishData.stars = 3;
-		LevelMgr.reqFinishData.copper = 1000;
-		LevelMgr.reqFinishData.state = 1;
-		MsgLevel.Instance.ReqChapterExit (LevelMgr.reqFinishData);
+		ALDAREX.LevelMgr.reqFinishData.id = ALDAREX.GameDataMgr.levelData.curMapID;
+		ALDAREX.LevelMgr.reqFinishData.stars = 3;
+		ALDAREX.LevelMgr.reqFinishData.copper = 1000;
+		ALDAREX.LevelMgr.reqFinishData.state = 1;
+		MsgLevel.Instance.ReqChapterExit (ALDAREX.LevelMgr.reqFinishData);
 	}
 
 	List<string> outs = new List<string>();

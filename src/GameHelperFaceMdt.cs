@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using UI;
 using UnityEngine;
 using DRARIRO;
-using ALDAREX;
-using Expand;
 using CEvent;
 
 /// <summary>
@@ -97,7 +95,7 @@ public class GameHelperFaceMdt : MediatorBase<GameHelperUIPanel> {
 
     /// <summary>关闭按钮</summary>
     void OnClickCloseBtn(GameObject go) {
-        FaceCenter.CloseGameHelperFace();
+        ALDAREX.FaceCenter.CloseGameHelperFace();
     }
 
     void OnClickToggleBtn(GameObject go) {

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
-using Expand;
+using ZMG;
 using CEvent;
 
 /// <summary>
@@ -85,7 +83,7 @@ public class GameSuggestFaceMdt : MediatorBase<GameSuggestUIPanel> {
 
     /// <summary>关闭按钮</summary>
     void OnClickCloseBtn(GameObject go) {
-        FaceCenter.CloseGameSuggestFace();
+        ALDAREX.FaceCenter.CloseGameSuggestFace();
     }
 
     /// <summary>玩家反馈按钮</summary>

@@ -1,9 +1,6 @@
 using UI;
 using UnityEngine;
-using CSProtocol;
-using ZWUI;
 using CEvent;
-using Expand;
 
 /// <summary>
 /// Gem map panel holding five level sections, each a tips label and a grid inside one scrolling

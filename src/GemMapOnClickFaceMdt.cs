@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 
 
 /// <summary>
@@ -13,7 +12,7 @@ public class GemMapOnClickFaceMdt : UI.MediatorBase<GemMapInfoFaceView>
     {
         get
         {
-            return PanelData.GetPanelVO(ALDAREX.PanelID.GemMapInfoFace);//宝石信息界面
+            return PanelData.GetPanelVO(PanelID.GemMapInfoFace);//宝石信息界面
         }
     }
     
@@ -26,7 +25,7 @@ public class GemMapOnClickFaceMdt : UI.MediatorBase<GemMapInfoFaceView>
         id = GemMapFaceMdt.curSelectGemID;
         // The cast assumes the config entry for a gem id is a GemstoneUnit. Any other prop type
         // throws here.
-        GemstoneUnit gemstone = (GemstoneUnit)GameDataMgr.propData.GetPropUnitInCfg(id,0);
+        GemstoneUnit gemstone = (GemstoneUnit)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(id,0);
 
         
         InsIcon_inicon.SetIconType(() =>

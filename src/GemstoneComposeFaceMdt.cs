@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using CEvent;
 using UI;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the gemstone compose panel: the selected gem sits in the centre, with its required
@@ -115,7 +114,7 @@ public class GemstoneComposeFaceMdt : MediatorBase<GemstoneComposeFaceView>, IZU
 			MsgEquip.Instance.ReqEquipGemstoneCompose((uint)ID,1);
 			// The selection is cleared before the reply, so the next UpdateFace shows an empty
 			// face unless the selection is set again.
-			GameDataMgr.equipData.CurSeleteGemstoneID = 0;
+			ALDAREX.GameDataMgr.equipData.CurSeleteGemstoneID = 0;
 			SetButtonDisabled();
 			
 		}else{
@@ -136,7 +135,7 @@ public class GemstoneComposeFaceMdt : MediatorBase<GemstoneComposeFaceView>, IZU
 			// Bulk compose asks for composeMinNum results, the most that both the gem count and
 			// the extra item count allow.
 			MsgEquip.Instance.ReqEquipGemstoneCompose((uint)ID,(uint)composeMinNum);
-			GameDataMgr.equipData.CurSeleteGemstoneID = 0;
+			ALDAREX.GameDataMgr.equipData.CurSeleteGemstoneID = 0;
 			SetButtonDisabled();
 			
 		}else{
@@ -169,7 +168,7 @@ public class GemstoneComposeFaceMdt : MediatorBase<GemstoneComposeFaceView>, IZU
 	}
 	
 	private void UpdateFace(ZEvent e){
-		int divN = GameDataMgr.propData.GetGemstoneList().Count;
+		int divN = ALDAREX.GameDataMgr.propData.GetGemstoneList().Count;
 		// Multiplying by 0.33 approximates dividing by 3 columns; for example, 7 gems give
 		// ceil(2.31) = 3 rows and minIndex -2.
 		gemstoneWarp.minIndex = -(Mathf.CeilToInt(divN * 0.33f) - 1);
@@ -181,11 +180,11 @@ public class GemstoneComposeFaceMdt : MediatorBase<GemstoneComposeFaceView>, IZU
 			view.GemstoneBag_pn.GetComponent<UIScrollView>().ResetPosition();
 		}
 		
-		ID = GameDataMgr.equipData.CurSeleteGemstoneID;
+		ID = ALDAREX.GameDataMgr.equipData.CurSeleteGemstoneID;
 		view.ComposeEffectBao_go.SetActive(false);
 		
 		if(ID != 0){
-			unit = (GemstoneUnit)GameDataMgr.propData.GetPropUnitInCfg((uint)GameDataMgr.equipData.CurSeleteGemstoneID);
+			unit = (GemstoneUnit)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)ALDAREX.GameDataMgr.equipData.CurSeleteGemstoneID);
 			
 			mainIcon.mTransform.gameObject.SetActive(true);
 			mainIcon.SetIconType(delegate() {
@@ -198,7 +197,7 @@ public class GemstoneComposeFaceMdt : MediatorBase<GemstoneComposeFaceView>, IZU
 			// the gem copies follow it.
 			if(extraID > 0){
 				extraTime = 1;
-				extraNum = (int)GameDataMgr.propData.GetPropUnitInCfg((uint)extraID).num;
+				extraNum = (int)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)extraID).num;
 			}else{
 				extraNum = 0;
 				extraTime = 0;
@@ -260,7 +259,7 @@ public class GemstoneComposeFaceMdt : MediatorBase<GemstoneComposeFaceView>, IZU
 			}
 			
 			view.OneKeyCompose_txt.gameObject.SetActive(composeMinNum > 0);
-			view.OneKeyCompose_txt.text = JSUtil.FormatUIString(40839,composeMinNum,GameDataMgr.propData.GetPropUnitInCfg((uint)unit.gemCfg.next_level_id).Name);
+			view.OneKeyCompose_txt.text = JSUtil.FormatUIString(40839,composeMinNum,ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)unit.gemCfg.next_level_id).Name);
 			
 			view.AttAdd_txt.gameObject.SetActive(true);
 			view.AttAdd_txt.text = EString.EFormat("{0}",unit.GetGamstoneAttAddStr());
@@ -282,7 +281,7 @@ public class GemstoneComposeFaceMdt : MediatorBase<GemstoneComposeFaceView>, IZU
 	/// empty through Init(0); at least 15 slots are always shown.
 	/// </summary>
 	private void RefreshGemstone(GameObject go, int wrapIndex, int realIndex) {
-		List<PropUnit> curList = GameDataMgr.propData.GetGemstoneList();
+		List<PropUnit> curList = ALDAREX.GameDataMgr.propData.GetGemstoneList();
 		GemstoneItem equipPropItem = gemstoneItemDic[go];
 		//最终index
 		int tempIndex = Mathf.Abs(realIndex * 3) + wrapIndex % 3;

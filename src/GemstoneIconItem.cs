@@ -1,9 +1,5 @@
-using ZMT;
-using CSProtocol;
 using UnityEngine;
-using ALDAREX;
 using UI;
-using ZMDP;
 
 /// <summary>
 /// One gem socket drawn in a ring around the equipment, with SetPos called before Init.
@@ -102,10 +98,10 @@ public class GemstoneIconItem : ItemBase
         // reads this socket.
         if (id > 0)
         {
-            GameDataMgr.equipData.CurSeleteGemstoneID = id;
-            GameDataMgr.equipData.CurSeleteGemstoneType = EQUIP_GEMSTONE_TYPE.EQUIP;
-            GameDataMgr.equipData.CurSeleteGemstonePos = pos;
-            FaceCenter.OpenGemstoneInfoFace();
+            ALDAREX.GameDataMgr.equipData.CurSeleteGemstoneID = id;
+            ALDAREX.GameDataMgr.equipData.CurSeleteGemstoneType = EQUIP_GEMSTONE_TYPE.EQUIP;
+            ALDAREX.GameDataMgr.equipData.CurSeleteGemstonePos = pos;
+            ALDAREX.FaceCenter.OpenGemstoneInfoFace();
         }
     }
 }

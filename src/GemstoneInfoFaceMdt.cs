@@ -2,7 +2,6 @@ using UnityEngine;
 using CEvent;
 using UI;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for a gemstone's detail popup. From the bag its button sets the gem into the selected
@@ -21,26 +20,26 @@ public class GemstoneInfoFaceMdt : MediatorBase<GemstoneInfoFaceView> {
 	public override void OnClose() {
 		// Clears any count override set by the opener, so the next popup falls back to the owned
 		// count.
-		GameDataMgr.propData.curPropNum = 0;
+		ALDAREX.GameDataMgr.propData.curPropNum = 0;
 	}
 	
 	private EQUIP_GEMSTONE_TYPE type;
 	private EquipUnit equipUnit;
 	private GemstoneUnit gemstoneUnit;
 	public override void OnOpen() {
-		equipID = GameDataMgr.equipData.CurSeleteEquipId;
-		equipUnit = GameDataMgr.equipData.GetEquipUnit(equipID);
-		id = (uint)GameDataMgr.equipData.CurSeleteGemstoneID;
-		type = GameDataMgr.equipData.CurSeleteGemstoneType;
-		gemstoneUnit = (GemstoneUnit)GameDataMgr.propData.GetPropUnitInCfg(id);
+		equipID = ALDAREX.GameDataMgr.equipData.CurSeleteEquipId;
+		equipUnit = ALDAREX.GameDataMgr.equipData.GetEquipUnit(equipID);
+		id = (uint)ALDAREX.GameDataMgr.equipData.CurSeleteGemstoneID;
+		type = ALDAREX.GameDataMgr.equipData.CurSeleteGemstoneType;
+		gemstoneUnit = (GemstoneUnit)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(id);
 		
 		InsIcon_inicon.SetIconType(delegate() {
 			InsIcon_inicon.GoodsIcon.Initialize((uint)id);
 		});
 		view.Info_txt.text = gemstoneUnit.GetGamstoneAttStr();
 		// A non-zero curPropNum overrides the owned count shown in the label.
-		if(GameDataMgr.propData.curPropNum != 0){
-			view.Label_num_txt.text = GameDataMgr.propData.curPropNum + "";
+		if(ALDAREX.GameDataMgr.propData.curPropNum != 0){
+			view.Label_num_txt.text = ALDAREX.GameDataMgr.propData.curPropNum + "";
 		}else{
 			view.Label_num_txt.text = gemstoneUnit.num + "";
 		}
@@ -52,7 +51,7 @@ public class GemstoneInfoFaceMdt : MediatorBase<GemstoneInfoFaceView> {
 			pos = (uint)equipUnit.GetGemstonePos();
 			view.Function_txt.text = JSUtil.FormatUIString(2002);
 		}else{
-			pos = (uint)GameDataMgr.equipData.CurSeleteGemstonePos;
+			pos = (uint)ALDAREX.GameDataMgr.equipData.CurSeleteGemstonePos;
 			view.Function_txt.text = JSUtil.FormatUIString(2027);
 		}
 	}
@@ -88,6 +87,6 @@ public class GemstoneInfoFaceMdt : MediatorBase<GemstoneInfoFaceView> {
 	}
 	
 	private void OnclickClose(GameObject go) {
-		FaceCenter.CloseGemstoneInfoFace();
+		ALDAREX.FaceCenter.CloseGemstoneInfoFace();
 	}
 }

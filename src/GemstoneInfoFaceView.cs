@@ -1,5 +1,4 @@
 using UI;
-using ZMT;
 
 /// <summary>
 /// Gem info panel; all behaviour comes from GemstoneInfoUIPanel.

@@ -1,12 +1,7 @@
-using ZMT;
 using UI;
-using CSProtocol;
 using UnityEngine;
-using ALDAREX;
 using ZMG;
 using CEvent;
-using ZMDP;
-using ZWUI;
 
 /// <summary>
 /// Gem cell used both in the bag list and in the merge picker; type decides what a click does.
@@ -54,9 +49,9 @@ public class GemstoneItem : ItemBase
         {
             if (ID != 0)
             {
-                GameDataMgr.equipData.CurSeleteGemstoneType = EQUIP_GEMSTONE_TYPE.BAG;
-                GameDataMgr.equipData.CurSeleteGemstoneID = ID;
-                FaceCenter.OpenGemstoneInfoFace();
+                ALDAREX.GameDataMgr.equipData.CurSeleteGemstoneType = EQUIP_GEMSTONE_TYPE.BAG;
+                ALDAREX.GameDataMgr.equipData.CurSeleteGemstoneID = ID;
+                ALDAREX.FaceCenter.OpenGemstoneInfoFace();
             }
         }
         else
@@ -67,8 +62,8 @@ public class GemstoneItem : ItemBase
                 // instead, with type 99 getting its own message.
                 if (unit.gemCfg.next_level_id != 0)
                 {
-                    GameDataMgr.equipData.CurSeleteGemstoneType = EQUIP_GEMSTONE_TYPE.COMPOSE;
-                    GameDataMgr.equipData.CurSeleteGemstoneID = ID;
+                    ALDAREX.GameDataMgr.equipData.CurSeleteGemstoneType = EQUIP_GEMSTONE_TYPE.COMPOSE;
+                    ALDAREX.GameDataMgr.equipData.CurSeleteGemstoneID = ID;
                     ZEvent evt = new ZEvent("EQUIP_GEMSTONE_CHANGE");
                     // Listeners refresh on this event and read CurSeleteGemstoneID set just above.
                     ZEventCenter.DispatchEvent(evt);
@@ -99,14 +94,14 @@ public class GemstoneItem : ItemBase
         {
 
             InsIcon.mTransform.gameObject.SetActive(true);
-            unit = (GemstoneUnit)GameDataMgr.propData.GetPropUnit((uint)ID);
+            unit = (GemstoneUnit)ALDAREX.GameDataMgr.propData.GetPropUnit((uint)ID);
             InsIcon.SetIconType(delegate {
                 InsIcon.GoodsIcon.Initialize((uint)ID);
                 InsIcon.GoodsIcon.SetGoodNum();
                 InsIcon.GoodsIcon.SetName(false);
                 // In merge mode the gem currently selected is drawn with SetColor(false) so it
                 // stands out from the rest.
-                if (type == EQUIP_GEMSTONE_TYPE.COMPOSE && GameDataMgr.equipData.CurSeleteGemstoneID == ID)
+                if (type == EQUIP_GEMSTONE_TYPE.COMPOSE && ALDAREX.GameDataMgr.equipData.CurSeleteGemstoneID == ID)
                 {
                     InsIcon.GoodsIcon.SetColor(false);
                 }

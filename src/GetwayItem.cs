@@ -39,12 +39,12 @@ public class GetwayItem : ItemBase
         // The function-level check runs first; for sysType 1 the checkpoint check that follows
         // overrides the button state.
         if(cfg.Level_limit_show!=0)
-            SetButtonState(GameDataMgr.functionData.IsOpenFunction(cfg.Level_limit_show, false)); 
+            SetButtonState(ALDAREX.GameDataMgr.functionData.IsOpenFunction(cfg.Level_limit_show, false)); 
         if (cfg.sysType == 1)
         {
             // For sysType 1, param2 holds the checkpoint id.
-            CheckPointUnit checkPoint = GameDataMgr.levelData.GetCheckPointUnit((uint)cfg.param2);
-            SetButtonState(LevelMgr.IsOpening(checkPoint, false));
+            CheckPointUnit checkPoint = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)cfg.param2);
+            SetButtonState(ALDAREX.LevelMgr.IsOpening(checkPoint, false));
         }
     }
 
@@ -79,18 +79,18 @@ public class GetwayItem : ItemBase
         uint id = 0;
         // For the POWER id, the goal stays the one already held by faceGotoData instead of this
         // panel's request.
-        if(GameDataMgr.getwayData.id== ItemData.POWER)
+        if(ALDAREX.GameDataMgr.getwayData.id== ItemData.POWER)
         {
-             id = GameDataMgr.faceGotoData.GetAimPropID();
-            num = GameDataMgr.faceGotoData.GetAimPropNum();
+             id = ALDAREX.GameDataMgr.faceGotoData.GetAimPropID();
+            num = ALDAREX.GameDataMgr.faceGotoData.GetAimPropNum();
         }
         else
         {
-            id = GameDataMgr.getwayData.id;
-            num =GameDataMgr.getwayData.demandeNum;
+            id = ALDAREX.GameDataMgr.getwayData.id;
+            num =ALDAREX.GameDataMgr.getwayData.demandeNum;
         }
        
-        GameDataMgr.faceGotoData.AssinAimPropData(id, num);
-        GameDataMgr.faceGotoData.FaceGoto(cfg.id,"");
+        ALDAREX.GameDataMgr.faceGotoData.AssinAimPropData(id, num);
+        ALDAREX.GameDataMgr.faceGotoData.FaceGoto(cfg.id,"");
     }
 }

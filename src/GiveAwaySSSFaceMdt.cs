@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using DRARIRO;
-using ALDAREX;
 using CEvent;
 using Ixlarel.Asset;
 using UI;
@@ -33,7 +32,7 @@ public class GiveAwaySSSFaceMdt: MediatorBase<GiveAwaySSSFaceView>,IZUpdate {
 
     #region UI初始化
     public override void OnInit() {
-        data = GameDataMgr.giveAwaySSSData;
+        data = ALDAREX.GameDataMgr.giveAwaySSSData;
         data.InitCfg();
         fbx_sprite = view.Texture_hero_go.GetComponent<UIFBXDisplaySprite>();
         // Only three row objects are made; the wrap content reuses them for every tier as the list
@@ -67,11 +66,11 @@ public class GiveAwaySSSFaceMdt: MediatorBase<GiveAwaySSSFaceView>,IZUpdate {
         AllUpdate.AddUpdate(this);
         view.Panel_RechargeTask_pn.depth = view.depth + 1;
         view.HeroModel_pn.depth = view.depth + 1;
-        curActivity = GameDataMgr.activityData.GetActivityUnit((int)data.activityID);
+        curActivity = ALDAREX.GameDataMgr.activityData.GetActivityUnit((int)data.activityID);
         ZEventCenter.AddEventListener("ACTIVITY_GIVEAWAY_MAIN", UpdataMain);
         // Binding must come before the model is attached so the display has a target.
         fbx_sprite.Bind(default(UIModelDisplayType));
-        _curHero = GameDataMgr.heroData.GetHeroUnit((uint)data.heroId);
+        _curHero = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)data.heroId);
         CreatModel();
         MsgGiveAwaySSS.Instance.ReqGiveAwaySSS(data.activityID);
     }
@@ -116,14 +115,14 @@ public class GiveAwaySSSFaceMdt: MediatorBase<GiveAwaySSSFaceView>,IZUpdate {
     #endregion
     /// <summary>关闭主面板</summary>
     public void OnClickCloseMain(GameObject go) {
-        FaceCenter.CloseGiveAwaySSSFace();
+        ALDAREX.FaceCenter.CloseGiveAwaySSSFace();
     }
 
     /// <summary>打开全新英雄信息界面</summary>
     public void OnLookHeroClick(GameObject go) {
-        GameDataMgr.heroData.CurSeleteHeroId = (uint)data.heroId;
+        ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = (uint)data.heroId;
         HeroChipInfoMdt.heroType = HeroChipInfoMdt.HeroType.chip;
-        FaceCenter.OpenHeroChipInfoFace();
+        ALDAREX.FaceCenter.OpenHeroChipInfoFace();
     }
 
     public override void OnClose() {
@@ -135,7 +134,7 @@ public class GiveAwaySSSFaceMdt: MediatorBase<GiveAwaySSSFaceView>,IZUpdate {
         view.Countdown_txt.text = curActivity.countdown;
         // Closes the screen once the countdown reaches exactly zero.
         if (curActivity.countdown_double == 0) {//活动倒计时为0，主界面关闭
-            FaceCenter.CloseGiveAwaySSSFace();
+            ALDAREX.FaceCenter.CloseGiveAwaySSSFace();
         }
     }
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Expand;
 using DRARIRO;
 
 /// <summary>

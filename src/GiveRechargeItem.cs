@@ -1,7 +1,5 @@
 using UnityEngine;
-using Expand;
 using DRARIRO;
-using ALDAREX;
 using CEvent;
 using Ixlarel.Asset;
 
@@ -28,7 +26,7 @@ public class GiveRechargeItem : UI.ItemBase {
     #region UI组件
     public override void OnAwake(GameObject viewGO) {
         base.OnAwake(viewGO);
-        data = GameDataMgr.giveAwaySSSData;
+        data = ALDAREX.GameDataMgr.giveAwaySSSData;
         PublicInfo_go  = mTransform.Find("PublicInfo_go").gameObject;
         Icon01_go      = mTransform.Find("PublicInfo_go/Icon01_go").gameObject;
         Icon02_go      = mTransform.Find("PublicInfo_go/Icon02_go").gameObject;
@@ -74,7 +72,7 @@ public class GiveRechargeItem : UI.ItemBase {
     public void OnClickExchange(GameObject go) {
         // Below the tier goal the button opens the recharge screen instead of claiming.
         if (data.totalRecharge < unit.totalRecharge) {
-            FaceCenter.OpenVipFace(1, false);
+            ALDAREX.FaceCenter.OpenVipFace(1, false);
             return;
         }
         if (data.totalRecharge >= unit.totalRecharge && unit.state == 0) {

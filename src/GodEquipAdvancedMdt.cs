@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using CEvent;
+using ZMG;
 
 /// <summary>
 /// Advancement panel with single and automatic advancement; one request at a time is enforced by

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Ixlarel.Asset;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Result screen shown after a divine weapon advances; compares stats of the level just left with
@@ -39,7 +38,7 @@ public class GodEquipAdvancedWindow : MediatorBase<GodEquipAdvancedWindowPanel>
         // Tells other screens the advance result is showing (false); OnClose sends true with the
         // same event name.
         CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("GOD_CLOSEUPSTAR", false));
-        godEquipUnit = GameDataMgr.godEquipData.GetGodEquipUnit(GameDataMgr.godEquipData.curGodEquipID);
+        godEquipUnit = ALDAREX.GameDataMgr.godEquipData.GetGodEquipUnit(ALDAREX.GameDataMgr.godEquipData.curGodEquipID);
         ZMG.SoundMgr.PlaySound(241);
         // The effect loads only once per window instance; GodEffect stays set until OnClose
         // destroys it.
@@ -82,7 +81,7 @@ public class GodEquipAdvancedWindow : MediatorBase<GodEquipAdvancedWindowPanel>
 
     private void UpdatePanel(CEvent.ZEvent ev)
     {
-        godEquipUnit = GameDataMgr.godEquipData.GetGodEquipUnit(GameDataMgr.godEquipData.curGodEquipID);
+        godEquipUnit = ALDAREX.GameDataMgr.godEquipData.GetGodEquipUnit(ALDAREX.GameDataMgr.godEquipData.curGodEquipID);
 
         // One label per line of the text entry; the text needs at least as many lines as there are
         // key labels.

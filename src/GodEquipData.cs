@@ -1,7 +1,5 @@
-using ALDAREX;
 using System;
 using System.Collections.Generic;
-using LuaInterface;
 
 /// <summary>
 /// 神装
@@ -413,7 +411,7 @@ public class GodEquipData
         {
             if (gemIDList[i] > 0)
             {
-                GemstoneUnit gem = (GemstoneUnit)GameDataMgr.propData.GetPropUnitInCfg((uint)gemIDList[i]);
+                GemstoneUnit gem = (GemstoneUnit)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)gemIDList[i]);
                List<EquipAtt> attList = gem.GetGamstoneAtt();
                 for (int p = 0; p < attList.Count; p++)
                 {
@@ -450,7 +448,7 @@ public class GodEquipData
 
         for (int i = 0; i < gemIDList.Count; ++i)
         {
-            GemstoneUnit gem = (GemstoneUnit)GameDataMgr.propData.GetPropUnitInCfg((uint)gemIDList[i]);
+            GemstoneUnit gem = (GemstoneUnit)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)gemIDList[i]);
             // Type 5 marks the special gem. If none is found the result is -1.
             if (gem.gemCfg.type == 5)
                 return (int)gem.id;
@@ -572,7 +570,7 @@ public class GodEquipData
             }
             if (thisGemId > 0 )
             {
-                GemstoneUnit gem = (GemstoneUnit)GameDataMgr.propData.GetPropUnitInCfg(thisGemId);
+                GemstoneUnit gem = (GemstoneUnit)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(thisGemId);
                 if (gem.gemCfg.level < specialGemOpenLv)
                 {
                     return false;
@@ -589,7 +587,7 @@ public class GodEquipData
     public bool isCanEquipGems(GodEquipUnit godEquipUnit)
     {
         if (godEquipUnit == null) return false;
-        List<PropUnit>  propUnits = GameDataMgr.propData.GetGodGemstList();
+        List<PropUnit>  propUnits = ALDAREX.GameDataMgr.propData.GetGodGemstList();
         if (propUnits.Count == 0) return false;
 
         int curLv = 0;
@@ -621,7 +619,7 @@ public class GodEquipData
                 // true.
                 if (godEquipUnit.gemPosItemIdDic[i] > 0)
                 {
-                    curGems01 = (GemstoneUnit)GameDataMgr.propData.GetPropUnit((uint)godEquipUnit.gemPosItemIdDic[i]);
+                    curGems01 = (GemstoneUnit)ALDAREX.GameDataMgr.propData.GetPropUnit((uint)godEquipUnit.gemPosItemIdDic[i]);
                     if( curGems01!= null)
                     {
                         curLv = curGems01.gemCfg.level;
@@ -647,7 +645,7 @@ public class GodEquipData
     /// <param name="heroId">Hero identifier.</param>
     public bool isEquipGem(uint heroId)
     {
-        HeroUnit hero  = GameDataMgr.heroData.GetHeroUnit(heroId);
+        HeroUnit hero  = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroId);
         // A hero with no god equip counts as having no gems and returns true; a true result means
         // nothing is inlaid.
         if (hero.godEquipUnit == null) return true;

@@ -4,10 +4,7 @@ using CEvent;
 using Ixlarel.Asset;
 using UI;
 using UnityEngine;
-using ZM;
-using ZM.Data;
 using ZMG;
-using ALDAREX;
 
 public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
 {
@@ -50,7 +47,7 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
 
     public override void OnInit()
     {
-        godEquipData = GameDataMgr.godEquipData;
+        godEquipData = ALDAREX.GameDataMgr.godEquipData;
 
         UIEventListener.Get(view.Close_btn.gameObject).onClick = CloseClick;
         UIEventListener.Get(view.StrengthOne_btn.gameObject).onClick = StrengOneClick;
@@ -85,7 +82,7 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
         curRefineProp = new PropUnit[godEquipData.refineNeedProp.Length];
         for (var i = 0; i < curRefineProp.Length; i++)
         {
-            curRefineProp[i] = GameDataMgr.propData.GetPropUnitInCfg((uint)godEquipData.refineNeedProp[i]);
+            curRefineProp[i] = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)godEquipData.refineNeedProp[i]);
         }
 
         godEquipData.InitGemType();
@@ -478,7 +475,7 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
 
         if (godEquipUnit.upStarProp[0] > 0)
         {
-            var propUnit = GameDataMgr.propData.GetPropUnitInCfg((uint)godEquipUnit.upStarProp[0]);
+            var propUnit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)godEquipUnit.upStarProp[0]);
             upStarPropList[0].SetIconType(() =>
             {
                 upStarPropList[0].GoodsIcon.Initialize((uint)godEquipUnit.upStarProp[0]);
@@ -491,7 +488,7 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
 
         if (godEquipUnit.upStarProp[1] > 0)
         {
-            var  propUnit = GameDataMgr.propData.GetPropUnitInCfg((uint)godEquipUnit.upStarProp[1]);
+            var  propUnit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)godEquipUnit.upStarProp[1]);
             upStarPropList[1].SetIconType(() =>
             {
                 upStarPropList[1].GoodsIcon.Initialize((uint) godEquipUnit.upStarProp[1]);
@@ -505,16 +502,16 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
 
         if (godEquipUnit.upStarProp[2] > 0)
         {
-            var propUnit = GameDataMgr.propData.GetPropUnitInCfg((uint)godEquipUnit.upStarProp[2]);
+            var propUnit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)godEquipUnit.upStarProp[2]);
             upStarPropList[2].SetIconType(() =>
             {
                 upStarPropList[2].GoodsIcon.Initialize((uint) godEquipUnit.upStarProp[2]);
                 upStarPropList[2].GoodsIcon.SetColor(godEquipUnit.upStarPropnum[2] > 0);
                 // The third material count is read directly and shortened with NumToString. The
                 // first two use propUnit.num captured before the callback.
-                view.Label_mat03_txt.text = JSUtil.NumToString(GameDataMgr.propData.GetPropUnitCount((uint)godEquipUnit.upStarProp[2]), 2) + "/" +
+                view.Label_mat03_txt.text = JSUtil.NumToString(ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)godEquipUnit.upStarProp[2]), 2) + "/" +
                                             JSUtil.NumToString((uint) godEquipUnit.upStarPropnum[2], 2);
-                IconColorUpdata(GameDataMgr.propData.GetPropUnitCount((uint) godEquipUnit.upStarProp[2]),
+                IconColorUpdata(ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint) godEquipUnit.upStarProp[2]),
                     godEquipUnit.upStarPropnum[2], view.Label_mat03_txt);
                 upStarPropList[2].GoodsIcon.SetTipsFace(false);
             });         
@@ -558,7 +555,7 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
         // minIndex is negative because the wrap content scrolls down through negative realIndex.
         // With 3 per row, 10 gems give ceil(3.3) = 4 rows, so minIndex is -3. 0.33f instead of 1/3
         // can round an exact multiple up: 9 gems give ceil(2.97) = 3 rows.
-        view.godGemsWarp.minIndex = -(Mathf.CeilToInt(GameDataMgr.propData.GetGodGemstList().Count*0.33f)-1);
+        view.godGemsWarp.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetGodGemstList().Count*0.33f)-1);
         view.GemstoneBag_sv.ResetPosition();
         view.godGemsWarp.ResetAllItem();
 
@@ -758,7 +755,7 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
 
         for (int i = 0; i < curRefineProp.Length; i++)
         {
-            curRefineProp[i] = GameDataMgr.propData.GetPropUnitInCfg((uint)godEquipData.refineNeedProp[i]);
+            curRefineProp[i] = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)godEquipData.refineNeedProp[i]);
         }
 
         for (int i = 0; i < godEquipUnit.refineAttList.Count; i++)
@@ -814,12 +811,12 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
 
     private void CloseClick(GameObject go)
     {
-        FaceCenter.CloseGodEquipFace();
+        ALDAREX.FaceCenter.CloseGodEquipFace();
     }
 
     private void OpenGodGemsSynthesisFace(GameObject go)
     {
-        FaceCenter.OpenGodGemsSynthesisFace();
+        ALDAREX.FaceCenter.OpenGodGemsSynthesisFace();
     }
 
     /// <summary>
@@ -944,7 +941,7 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
 
         // Strength level is capped at twice the player level, as well as at the global maximum.
         // For a level 20 player the cap is strength 40.
-        if (godEquipUnit.strengthLv >= GameDataMgr.playerData.Level * 2)
+        if (godEquipUnit.strengthLv >= ALDAREX.GameDataMgr.playerData.Level * 2)
         {
             if (isTips)
             {
@@ -974,8 +971,8 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
         {
             // When materials fall short and tips are on, this points the get-way screen at the
             // first strength material.
-            GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, strengPropList[0].ID);
-            FaceCenter.OpenPropGetwayFace();
+            ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, strengPropList[0].ID);
+            ALDAREX.FaceCenter.OpenPropGetwayFace();
         }
 
         return false;
@@ -1036,7 +1033,7 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
         delayID = BehaviourUtil.DelayCall(0.8f, () =>
         {
             UnLockScreen();
-            FaceCenter.OpenGodEquipAwakenInfoFace();
+            ALDAREX.FaceCenter.OpenGodEquipAwakenInfoFace();
         });
 
         view.AwakenEffect_go.SetActive(false);
@@ -1071,14 +1068,14 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
                 // second must be the one that is missing.
                 if (awakenPropList[0].propUnit.num >= godEquipUnit.awakenPropnum[0])
                 {
-                    GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, awakenPropList[1].propUnit.id);
+                    ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, awakenPropList[1].propUnit.id);
                 }
                 else
                 {
-                    GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, awakenPropList[0].propUnit.id);
+                    ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, awakenPropList[0].propUnit.id);
                 }
 
-                FaceCenter.OpenPropGetwayFace();
+                ALDAREX.FaceCenter.OpenPropGetwayFace();
             }
 
             return false;
@@ -1142,8 +1139,8 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
             }
             else
             {
-                GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, curRefineProp[refineType].id);
-                FaceCenter.OpenPropGetwayFace();
+                ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, curRefineProp[refineType].id);
+                ALDAREX.FaceCenter.OpenPropGetwayFace();
             }
         }
     }
@@ -1170,8 +1167,8 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
             }
             else
             {
-                GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, curRefineProp[refineType].id);
-                FaceCenter.OpenPropGetwayFace();
+                ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, curRefineProp[refineType].id);
+                ALDAREX.FaceCenter.OpenPropGetwayFace();
             }
         }
     }
@@ -1196,9 +1193,9 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
             }
             else
             {
-                GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, curRefineProp[refineType].id);
+                ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, curRefineProp[refineType].id);
 
-                FaceCenter.OpenPropGetwayFace();
+                ALDAREX.FaceCenter.OpenPropGetwayFace();
             }
         }
     }
@@ -1243,7 +1240,7 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
 
     private void RefreshGemstone(GameObject go, int wrapIndex, int realIndex)
     {
-        var list = GameDataMgr.propData.GetGodGemstList();
+        var list = ALDAREX.GameDataMgr.propData.GetGodGemstList();
         var item = godGemsItemDic[go];
 
         // Maps the wrap cell to a flat index in the gem bag. Each wrap row holds 3 cells and
@@ -1279,14 +1276,14 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
 
     private void OnPreviewClick(GameObject go)
     {
-        GameDataMgr.commonData.previewUnitList = godEquipData.GetPreViewList();
-        GameDataMgr.commonData.previewStr = JSUtil.FormatUIString(60270);
-        FaceCenter.OpenCommonPreviewFace();
+        ALDAREX.GameDataMgr.commonData.previewUnitList = godEquipData.GetPreViewList();
+        ALDAREX.GameDataMgr.commonData.previewStr = JSUtil.FormatUIString(60270);
+        ALDAREX.FaceCenter.OpenCommonPreviewFace();
     }
 
     private void OnClickGemMasterInfo(GameObject go)
     {
-        FaceCenter.OpenGodGemMasterFace();
+        ALDAREX.FaceCenter.OpenGodGemMasterFace();
     }
 
     private void OnClickGemstoneInfoFaceCompose(GameObject go)
@@ -1302,7 +1299,7 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
             listRune.Add(runeAddAttribute);
         }
 
-        FaceCenter.OpenGodGemTotalFace(listRune, godEquipData.GetSpecialPropId(godEquipUnit, godEquipData.nowGemsTab));
+        ALDAREX.FaceCenter.OpenGodGemTotalFace(listRune, godEquipData.GetSpecialPropId(godEquipUnit, godEquipData.nowGemsTab));
     }
 
     private void OnClickTabSwitch(GameObject go)
@@ -1342,7 +1339,7 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
         // counts the time and unlocks the buttons afterwards.
         if (!isButtonCD)
         {
-            if (GameDataMgr.propData.GetGodGemstList().Count <= 0)
+            if (ALDAREX.GameDataMgr.propData.GetGodGemstList().Count <= 0)
             {
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.INFO,0,JSUtil.FormatUIString(40840));
                 return;
@@ -1413,7 +1410,7 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
 
     private void OpenGodEquipAdvancedFace(GameObject go)
     {
-        FaceCenter.OpenGodEquipAdvancedFace();
+        ALDAREX.FaceCenter.OpenGodEquipAdvancedFace();
     }
 
     private void IconColorUpdata(uint haveNum, int needNum, UILabel txt)
@@ -1480,7 +1477,7 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
             // as bool and throw if the sender passes anything else.
             if ((bool)ev.arg && (bool)ev.arg1)
             {
-                FaceCenter.OpenGodUpStarWindowFace();
+                ALDAREX.FaceCenter.OpenGodUpStarWindowFace();
             }
         });
     }
@@ -1494,9 +1491,9 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
         {
             if (godEquipUnit.starLv < godEquipData.maxStarLv &&
                 godEquipUnit.awakenLv >= godEquipUnit.nowStarCfg.awaken_level &&
-                GameDataMgr.propData.IshavePropByNum((uint)godEquipUnit.upStarProp[0], godEquipUnit.upStarPropnum[0]) &&
-                GameDataMgr.propData.IshavePropByNum((uint)godEquipUnit.upStarProp[1], godEquipUnit.upStarPropnum[1]) && 
-                GameDataMgr.propData.GetPropUnitCount((uint)godEquipUnit.upStarProp[2]) > godEquipUnit.upStarPropnum[2])
+                ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)godEquipUnit.upStarProp[0], godEquipUnit.upStarPropnum[0]) &&
+                ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)godEquipUnit.upStarProp[1], godEquipUnit.upStarPropnum[1]) && 
+                ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)godEquipUnit.upStarProp[2]) > godEquipUnit.upStarPropnum[2])
             {
                 return true;
             }
@@ -1506,8 +1503,8 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
 
         if (godEquipUnit.starLv < godEquipData.maxStarLv &&
             godEquipUnit.awakenLv >= godEquipUnit.nowStarCfg.awaken_level &&
-            GameDataMgr.propData.IshavePropByNum((uint)godEquipUnit.upStarProp[0], godEquipUnit.upStarPropnum[0]) &&
-            GameDataMgr.propData.IshavePropByNum((uint) godEquipUnit.upStarProp[1], godEquipUnit.upStarPropnum[1]))
+            ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)godEquipUnit.upStarProp[0], godEquipUnit.upStarPropnum[0]) &&
+            ALDAREX.GameDataMgr.propData.IshavePropByNum((uint) godEquipUnit.upStarProp[1], godEquipUnit.upStarPropnum[1]))
         {
             return true;
         }
@@ -1521,9 +1518,9 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
         // current train config, and both advance materials in the needed amounts.
         if (godEquipUnit.advanceLv >= godEquipData.maxAdvacneLv ||
             godEquipUnit.starLv < godEquipUnit.nowTrainCfg.star_level ||
-            GameDataMgr.propData.GetPropUnitCount((uint)godEquipUnit.advancedProp[0]) <
+            ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)godEquipUnit.advancedProp[0]) <
             godEquipUnit.advancedPropnum[0] ||
-            GameDataMgr.propData.GetPropUnitCount((uint)godEquipUnit.advancedProp[1]) <
+            ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)godEquipUnit.advancedProp[1]) <
             godEquipUnit.advancedPropnum[1])
         {
             return false;
@@ -1544,15 +1541,15 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
             // The material with this id does not open the get-way screen.
             if (go == view.GridStarPropArray[i] && godEquipUnit.upStarProp[i] != 4000002)
             {
-                GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint)godEquipUnit.upStarProp[i]);
-                FaceCenter.OpenPropGetwayFace();
+                ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint)godEquipUnit.upStarProp[i]);
+                ALDAREX.FaceCenter.OpenPropGetwayFace();
             }
         }
     }
 
     private void OnClickStarIntroduction(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(500156), JSUtil.FormatUIString(500157));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(500156), JSUtil.FormatUIString(500157));
     }
 
     /// <summary>

@@ -1,7 +1,5 @@
-using CSProtocol;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Card for a divine equipment or one of its shards: equipment opens its own face, shards combine
@@ -91,10 +89,10 @@ public class GodEquipItem : ItemBase
             // IsOpenFunction gets true as its second argument.
             if (unit.Type == PROP_TYPE.PT_GODEQUIP)
             {
-                if (GameDataMgr.functionData.IsOpenFunction(108, true))
+                if (ALDAREX.GameDataMgr.functionData.IsOpenFunction(108, true))
                 {
-                    GameDataMgr.godEquipData.curGodEquipID = (int)ID;
-                    FaceCenter.OpenGodEquipFace();
+                    ALDAREX.GameDataMgr.godEquipData.curGodEquipID = (int)ID;
+                    ALDAREX.FaceCenter.OpenGodEquipFace();
                 }
             }
             else
@@ -107,8 +105,8 @@ public class GodEquipItem : ItemBase
                 }
                 else
                 {
-                    GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, unit.id, (uint)needNum);
-                    FaceCenter.OpenPropGetwayFace();
+                    ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, unit.id, (uint)needNum);
+                    ALDAREX.FaceCenter.OpenPropGetwayFace();
                 }
             }
         });
@@ -116,7 +114,7 @@ public class GodEquipItem : ItemBase
     public void Init(uint id)
     {
         ID = id;
-        unit = GameDataMgr.propData.GetPropUnit(ID);
+        unit = ALDAREX.GameDataMgr.propData.GetPropUnit(ID);
         InsIcon.SetIconType(delegate
         {
             InsIcon.GoodsIcon.Initialize(unit.id);

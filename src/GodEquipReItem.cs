@@ -1,8 +1,6 @@
-using Expand;
 using UI;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// List entry for picking divine gear to return; a pick is the pair of item ID and its index under
@@ -69,17 +67,17 @@ public class GodEquipReItem : ItemBase
         {
             // Same wrap-round search as the gear entry: starts at the slot opened and tries all
             // five, e.g. from 4 it tries 4, 0, 1, 2, 3.
-            int index = GameDataMgr.recoveryData.index;
+            int index = ALDAREX.GameDataMgr.recoveryData.index;
             for(int i=0;i<5;i++)
             {
                 // An id of zero marks a free slot, so zero can't be a real item ID here.
-                if (GameDataMgr.recoveryData.CurSeleteGodEquipList[index].id==0)
+                if (ALDAREX.GameDataMgr.recoveryData.CurSeleteGodEquipList[index].id==0)
                 {
-                    GameDataMgr.recoveryData.CurSeleteGodEquipList[index].id = ID;
-                    GameDataMgr.recoveryData.CurSeleteGodEquipList[index].index = reIndex;
+                    ALDAREX.GameDataMgr.recoveryData.CurSeleteGodEquipList[index].id = ID;
+                    ALDAREX.GameDataMgr.recoveryData.CurSeleteGodEquipList[index].index = reIndex;
                     isCheck = true;
                     Sprite_check.gameObject.SetActive(isCheck);
-                    FaceCenter.recoverySelectMdt.RefreshEquipNum();
+                    ALDAREX.FaceCenter.recoverySelectMdt.RefreshEquipNum();
                     return;
                 }
                
@@ -91,21 +89,21 @@ public class GodEquipReItem : ItemBase
         }
         else
         {
-            for (int i = 0; i < GameDataMgr.recoveryData.CurSeleteGodEquipList.Length; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.recoveryData.CurSeleteGodEquipList.Length; i++)
             {
                 // A slot is freed only when both ID and index match, so another copy of the same
                 // item stays picked.
-                if (GameDataMgr.recoveryData.CurSeleteGodEquipList[i].id == ID&&GameDataMgr.recoveryData.CurSeleteGodEquipList[i].index==reIndex)
+                if (ALDAREX.GameDataMgr.recoveryData.CurSeleteGodEquipList[i].id == ID&&ALDAREX.GameDataMgr.recoveryData.CurSeleteGodEquipList[i].index==reIndex)
                 {
-                    GameDataMgr.recoveryData.CurSeleteGodEquipList[i].id = 0;
-                    GameDataMgr.recoveryData.CurSeleteGodEquipList[i].index = 0;
+                    ALDAREX.GameDataMgr.recoveryData.CurSeleteGodEquipList[i].id = 0;
+                    ALDAREX.GameDataMgr.recoveryData.CurSeleteGodEquipList[i].index = 0;
                 }
             }
             isCheck = false;
             Sprite_check.gameObject.SetActive(isCheck);
         }
 
-        FaceCenter.recoverySelectMdt.RefreshEquipNum();
+        ALDAREX.FaceCenter.recoverySelectMdt.RefreshEquipNum();
     }
 
     public void Init(GodEquipReUnit ReUnit)
@@ -115,15 +113,15 @@ public class GodEquipReItem : ItemBase
         {
             ID = ReUnit.id;
             reIndex = ReUnit.index;
-            unit = GameDataMgr.propData.GetPropUnitInCfg(ID);
+            unit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(ID);
             InsIcon.SetIconType(() => {
                 InsIcon.GoodsIcon.Initialize(ID);
             });
             JSUtil.SetNameStr(LabName, unit);
             isCheck = false;
-            for (int i = 0; i < GameDataMgr.recoveryData.CurSeleteGodEquipList.Length; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.recoveryData.CurSeleteGodEquipList.Length; i++)
             {
-                if (GameDataMgr.recoveryData.CurSeleteGodEquipList[i].id == ID && GameDataMgr.recoveryData.CurSeleteGodEquipList[i].index==reIndex)
+                if (ALDAREX.GameDataMgr.recoveryData.CurSeleteGodEquipList[i].id == ID && ALDAREX.GameDataMgr.recoveryData.CurSeleteGodEquipList[i].index==reIndex)
                 {
                     isCheck = true;
                 }

@@ -1,6 +1,4 @@
 using System.Runtime.CompilerServices;
-using ZM_Logic;
-using ZM_Data;
 public class GodEquipRefineUnit
 {
     public int index;

@@ -1,6 +1,5 @@
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Material slot: icon, owned/needed count, and a tap that opens where to get the item.
@@ -42,8 +41,8 @@ public class GodEquipStrengItem : ItemBase
 
     private void OnClickGotoBtn(GameObject go)
     {
-        GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, ID);
-        FaceCenter.OpenPropGetwayFace();
+        ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, ID);
+        ALDAREX.FaceCenter.OpenPropGetwayFace();
     }
 
     /// <summary>
@@ -56,7 +55,7 @@ public class GodEquipStrengItem : ItemBase
         {
             mTransform.gameObject.SetActive(true);
             ID = id;
-            propUnit = GameDataMgr.propData.GetPropUnitInCfg(ID);
+            propUnit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(ID);
             PropAdd.SetActive(false);
             // Skips setup while an earlier icon load is still pending, so the same icon is not
             // loaded twice.

@@ -1,7 +1,6 @@
 using Ixlarel.Asset;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Result screen shown after a star upgrade; compares star percentage bonuses before and after.
@@ -49,7 +48,7 @@ public class GodEquipUpStarWindow : MediatorBase<GodEquipUpStarWindowPanel>
     public override void OnOpen()
     {
         view.GodUpStarEffect_pn.depth = view.depth + 1;
-        godEquipUnit = GameDataMgr.godEquipData.GetGodEquipUnit(GameDataMgr.godEquipData.curGodEquipID);
+        godEquipUnit = ALDAREX.GameDataMgr.godEquipData.GetGodEquipUnit(ALDAREX.GameDataMgr.godEquipData.curGodEquipID);
         CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("GOD_CLOSEUPSTAR", false));
         // The effect loads once; the isOpen check drops a load that finishes after the window has
         // closed.
@@ -97,7 +96,7 @@ public class GodEquipUpStarWindow : MediatorBase<GodEquipUpStarWindowPanel>
 
     private void UpdatePanel(CEvent.ZEvent ev)
     {
-        godEquipUnit = GameDataMgr.godEquipData.GetGodEquipUnit(GameDataMgr.godEquipData.curGodEquipID);
+        godEquipUnit = ALDAREX.GameDataMgr.godEquipData.GetGodEquipUnit(ALDAREX.GameDataMgr.godEquipData.curGodEquipID);
         // Both icons show the same weapon; only the star rows differ.
         Insicon01_inicon.SetIconType(() =>
         {

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using CEvent;
 using UI;
 using UnityEngine;
+using ZMG;
 
 /// <summary>
 /// Popup for one gem: shows its stats and either sockets it from the bag or removes it from the

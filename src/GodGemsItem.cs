@@ -1,5 +1,6 @@
 using CEvent;
 using UnityEngine;
+using ZMG;
 
 /// <summary>
 /// One gem icon in a list; a click opens gem details in BAG mode or picks the gem to combine in

@@ -1,4 +1,3 @@
-using GodSpace;
 using UnityEngine;
 
 /// <summary>

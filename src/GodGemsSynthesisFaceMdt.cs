@@ -4,6 +4,7 @@ using CEvent;
 using Ixlarel.Asset;
 using UI;
 using UnityEngine;
+using ZMG;
 
 /// <summary>
 /// Gem combine screen: a 3-column wrap list of bag gems, the target gem in the centre, and the cost

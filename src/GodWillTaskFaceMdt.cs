@@ -3,8 +3,6 @@ using CEvent;
 using System.Collections.Generic;
 using System;
 using UI;
-using SvrKD;
-using ALDAREX;
 using Ixlarel.Asset;
 
 /// <summary>
@@ -42,7 +40,7 @@ public class GodWillTaskFaceMdt : MediatorBase<GodWillTaskFaceView>
 
     public override void OnInit()
     {
-        data = GameDataMgr.godWillTreasureData;
+        data = ALDAREX.GameDataMgr.godWillTreasureData;
         // The prefab loads asynchronously, so the list is built only when the callback runs; any
         // refresh before that only resets an empty wrap.
         AssetMgr.LoadAssetAsync("UI/GodWillTreasureUI/GodWillTaskItem.prefab", (ao) =>
@@ -101,7 +99,7 @@ public class GodWillTaskFaceMdt : MediatorBase<GodWillTaskFaceView>
 
     public void OnCloseTesk(GameObject go)
     {
-        FaceCenter.CloseGodWillTaskFace();
+        ALDAREX.FaceCenter.CloseGodWillTaskFace();
     }
 
     public void OnKeyCollectionTesk(GameObject go)
@@ -160,8 +158,8 @@ public class GodWillTaskFaceMdt : MediatorBase<GodWillTaskFaceView>
     /// </summary>
     public int Sort(Push16156.Event _a, Push16156.Event _b)
     {
-        TaskUnit a = GameDataMgr.taskData.GetTaskUnit(_a.missionID);
-        TaskUnit b = GameDataMgr.taskData.GetTaskUnit(_b.missionID);
+        TaskUnit a = ALDAREX.GameDataMgr.taskData.GetTaskUnit(_a.missionID);
+        TaskUnit b = ALDAREX.GameDataMgr.taskData.GetTaskUnit(_b.missionID);
         int result = 0;
         if (a.state == 2u)
         {
@@ -228,18 +226,18 @@ public class GodWillTaskFaceMdt : MediatorBase<GodWillTaskFaceView>
 
     public void TaskRewardBack(CEvent.ZEvent e)
     {
-        uint rewardId = GameDataMgr.godWillTreasureData.taskRwardId;
-        List<PropUnit> RewardList = GameDataMgr.taskData.GetRewardList(rewardId);
+        uint rewardId = ALDAREX.GameDataMgr.godWillTreasureData.taskRwardId;
+        List<PropUnit> RewardList = ALDAREX.GameDataMgr.taskData.GetRewardList(rewardId);
         // The shared reward list is cleared before filling so the rewards face shows only this
         // claim.
-        GameDataMgr.propData.ClearRewardsList();
+        ALDAREX.GameDataMgr.propData.ClearRewardsList();
 
         for (int i = 0; i < RewardList.Count; i++)
         {
-            GameDataMgr.propData.AddRewardsList(RewardList[i]);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(RewardList[i]);
         }
 
-        FaceCenter.OpenRewardsFace();
+        ALDAREX.FaceCenter.OpenRewardsFace();
 
         UpdateFace(null);
     }

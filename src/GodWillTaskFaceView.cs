@@ -1,7 +1,5 @@
-using GameCore;
 using UnityEngine;
 using UI;
-using SvrKD;
 
 public class GodWillTaskFaceView : GodWillTaskUIPanel
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UI;
-using ALDAREX;
 
 
 //GodWillTeskItem
@@ -83,7 +82,7 @@ public class GodWillTeskItem : ItemBase
     public void UpdateFace(int eventID, int missionID)
     {
         // 找到成就任务
-        taskUnit1 = GameDataMgr.taskData.GetTaskUnit((uint)missionID);
+        taskUnit1 = ALDAREX.GameDataMgr.taskData.GetTaskUnit((uint)missionID);
         // 读表
         cfg = CfgMgr.Instance.GetActivityChallengeCfg(eventID);//得到任务Cfg类
         // The task row config is keyed by the task unit's own id, not by missionID; a missing task
@@ -134,7 +133,7 @@ public class GodWillTeskItem : ItemBase
     {
         if (taskUnit1.state <= 1)
         {
-            GameDataMgr.faceGotoData.FaceGoto(taskUnit1.JumpID, "");
+            ALDAREX.GameDataMgr.faceGotoData.FaceGoto(taskUnit1.JumpID, "");
         }
 
     }

@@ -1,7 +1,7 @@
 using CEvent;
 using UnityEngine;
 using UI;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// 神威珍宝兑换道具Item
@@ -153,28 +153,28 @@ public class GodWillTreasureBuyItem : ItemBase
     {
         // Either countdown at zero blocks purchase. The activity unit is looked up twice, once per
         // field.
-        if (GameDataMgr.activityData.GetActivityUnit((int)GameDataMgr.godWillTreasureData.activityID).countdown_double_real == 0 || GameDataMgr.activityData.GetActivityUnit((int)GameDataMgr.godWillTreasureData.activityID).countdown_double == 0)
+        if (ALDAREX.GameDataMgr.activityData.GetActivityUnit((int)ALDAREX.GameDataMgr.godWillTreasureData.activityID).countdown_double_real == 0 || ALDAREX.GameDataMgr.activityData.GetActivityUnit((int)ALDAREX.GameDataMgr.godWillTreasureData.activityID).countdown_double == 0)
         {
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_COMMON, 0, JSUtil.FormatUIString(4009));
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_COMMON, 0, JSUtil.FormatUIString(4009));
             return;
         }
         if (rewardPoolInfoUnit.isBought == 1)
         {
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_COMMON, 0, JSUtil.FormatUIString(500002));
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_COMMON, 0, JSUtil.FormatUIString(500002));
             return;
         }
-        if (GameDataMgr.playerData.Gold < cfg.price)
+        if (ALDAREX.GameDataMgr.playerData.Gold < cfg.price)
         {
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_COMMON, 0, JSUtil.FormatUIString(500003));
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_COMMON, 0, JSUtil.FormatUIString(500003));
             return;
         }
         if (rewardPoolInfoUnit.totalShopTimes == rewardPoolInfoUnit.curShopTimes)
         {
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_COMMON, 0, JSUtil.FormatUIString(500004));
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_COMMON, 0, JSUtil.FormatUIString(500004));
             return;
         }
 
         // The request names the item by its pool position, not by its config id.
-        MsgGodWillTreasure.Instance.ReqGodWillTreasurePurchaserItems((int)GameDataMgr.godWillTreasureData.activityID, rewardPoolInfoUnit.position);
+        MsgGodWillTreasure.Instance.ReqGodWillTreasurePurchaserItems((int)ALDAREX.GameDataMgr.godWillTreasureData.activityID, rewardPoolInfoUnit.position);
     }
 }

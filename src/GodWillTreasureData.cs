@@ -1,7 +1,5 @@
-using ALDAREX;
 using System;
 using System.Collections.Generic;
-using LuaInterface;
 
 /// <summary>
 /// 古神夺宝活动-活动数据
@@ -43,11 +41,11 @@ public class GodWillTreasureData
         isOld = false;
         // The new activity type takes priority; the old type is only checked when no new one is
         // open.
-        uint id = GameDataMgr.activityData.GetActivityIDByType(ActitityType.GodWillTreasure_new);
+        uint id = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.GodWillTreasure_new);
         if (id == 0)
         {
             isOld = true;
-            id = GameDataMgr.activityData.GetActivityIDByType(ActitityType.GodWillTreasure_old);
+            id = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.GodWillTreasure_old);
         }
 
         // When neither activity is open, local data is cleared.
@@ -125,7 +123,7 @@ public class GodWillTreasureData
 
         for (int i = 0; i < pushTaskArr.Count; i++)
         {
-            TaskUnit thisTaskUnit = GameDataMgr.taskData.GetTaskUnit(pushTaskArr[i].missionID);
+            TaskUnit thisTaskUnit = ALDAREX.GameDataMgr.taskData.GetTaskUnit(pushTaskArr[i].missionID);
             // Only pushed tasks whose state is 2 are returned, as boxed ids for the caller.
             if (thisTaskUnit.state == 2)
             {
@@ -142,7 +140,7 @@ public class GodWillTreasureData
 
     public int[] GetHerosItemID(int activityID, int cfgID)
     {
-        JSCCommonlyUsedCfg optional = CfgMgr.Instance.GetAllConfigCfg(cfgID);
+        JSCAllConfigCfg optional = CfgMgr.Instance.GetAllConfigCfg(cfgID);
         // Expects the format "activity:items;activity:items". It returns null when no entry
         // matches, and a malformed activity part throws on int.Parse.
         string[] stArray = optional.string_value.Split(new char[] { ';' });

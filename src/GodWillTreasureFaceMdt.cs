@@ -2,10 +2,8 @@ using UnityEngine;
 using CEvent;
 using System.Collections.Generic;
 using System;
-using SvrKD;
 using UI;
 using SharpKit.JavaScript;
-using ALDAREX;
 using ZMG;
 using Ixlarel.Asset;
 
@@ -59,7 +57,7 @@ public class GodWillTreasureFaceMdt : MediatorBase<GodWillTreasureFaceView>, IZU
     {
         JSUtil.SetAnchor(view.NationalMap_go.GetComponent<UIWidget>(), 540, -540, -2, 2, this.go, 2);
 
-        data = GameDataMgr.godWillTreasureData;
+        data = ALDAREX.GameDataMgr.godWillTreasureData;
         // InitData runs before idArr is read, so the hero ids come from reset data.
         data.InitData();
         goodInfo = new GoodInfo();
@@ -223,8 +221,8 @@ public class GodWillTreasureFaceMdt : MediatorBase<GodWillTreasureFaceView>, IZU
     {
         ActivityTime = 0;
         // Taken at open so UpdateFace can see the prop count change later.
-        propNum = (int)GameDataMgr.propData.GetPropUnitCount(1130015);
-        curActivity = GameDataMgr.activityData.GetActivityUnit((int)data.activityID);
+        propNum = (int)ALDAREX.GameDataMgr.propData.GetPropUnitCount(1130015);
+        curActivity = ALDAREX.GameDataMgr.activityData.GetActivityUnit((int)data.activityID);
         view.Panel_PurchaseProps_pn.depth = view.depth + 1;
         view.RankingReward_pn.depth = view.depth + 1;
         view.IntegralRanking_pn.depth = view.depth + 1;
@@ -361,22 +359,22 @@ public class GodWillTreasureFaceMdt : MediatorBase<GodWillTreasureFaceView>, IZU
         view.grid_IntegralRanking_pn_warp.ResetAllItem(false);
         view.integralRanking_sv.ResetPosition();
 
-        view.MyIntegral_txt.text = GameDataMgr.godWillTreasureData.integral.ToString();
+        view.MyIntegral_txt.text = ALDAREX.GameDataMgr.godWillTreasureData.integral.ToString();
         //-1是未上榜
-        if (GameDataMgr.godWillTreasureData.myRank == -1)
+        if (ALDAREX.GameDataMgr.godWillTreasureData.myRank == -1)
         {
             view.MyRanking_txt.text = JSUtil.FormatUIString(500010);
         }
         else {
-            view.MyRanking_txt.text = GameDataMgr.godWillTreasureData.myRank.ToString();
+            view.MyRanking_txt.text = ALDAREX.GameDataMgr.godWillTreasureData.myRank.ToString();
         }
 
-        view.Label_PropNum_txt.text = GameDataMgr.propData.GetPropUnitCount(1130015).ToString();
+        view.Label_PropNum_txt.text = ALDAREX.GameDataMgr.propData.GetPropUnitCount(1130015).ToString();
 
         // The prop count differs from the one taken at open, so fresh activity info is requested.
         // propNum is not updated here, so while the count stays different every UpdateFace sends
         // another request.
-        if (propNum != GameDataMgr.propData.GetPropUnitCount(1130015))
+        if (propNum != ALDAREX.GameDataMgr.propData.GetPropUnitCount(1130015))
         {
             MsgGodWillTreasure.Instance.ReqGodWillTreasureInfo(data.activityID, 1);
         }
@@ -436,8 +434,8 @@ public class GodWillTreasureFaceMdt : MediatorBase<GodWillTreasureFaceView>, IZU
         // When the activity ends, both event faces are closed.
         if (curActivity.countdown_double == 0)
         {
-            FaceCenter.CloseGodWillTreasuresFace();
-            FaceCenter.CloseGodWillTaskFace();
+            ALDAREX.FaceCenter.CloseGodWillTreasuresFace();
+            ALDAREX.FaceCenter.CloseGodWillTaskFace();
         }
     }
 
@@ -467,12 +465,12 @@ public class GodWillTreasureFaceMdt : MediatorBase<GodWillTreasureFaceView>, IZU
         // isOld decides which pair of help strings is shown.
         if (data.isOld)
         {
-            FaceCenter.OpenHelpFace(JSUtil.FormatUIString(500006), JSUtil.FormatUIString(500007));
+            ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(500006), JSUtil.FormatUIString(500007));
             return;
         }
         if(!data.isOld)
         {
-            FaceCenter.OpenHelpFace(JSUtil.FormatUIString(500008), JSUtil.FormatUIString(500009));
+            ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(500008), JSUtil.FormatUIString(500009));
         }
     }
 
@@ -482,7 +480,7 @@ public class GodWillTreasureFaceMdt : MediatorBase<GodWillTreasureFaceView>, IZU
     /// <param name="go"></param>
     private void OnRankTipsClick(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(500013), curActivity.cfg.Des);
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(500013), curActivity.cfg.Des);
     }
 
     /// <summary>
@@ -492,9 +490,9 @@ public class GodWillTreasureFaceMdt : MediatorBase<GodWillTreasureFaceView>, IZU
     public void OnLookHeroClick(GameObject go)
     {
         // Shows the first hero id from list 1217; an empty list throws here.
-        GameDataMgr.heroData.CurSeleteHeroId = (uint)data.GetHerosItemID((int)data.activityID, 1217)[0];
+        ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = (uint)data.GetHerosItemID((int)data.activityID, 1217)[0];
         HeroChipInfoMdt.heroType = HeroChipInfoMdt.HeroType.chip;
-        FaceCenter.OpenHeroChipInfoFace();
+        ALDAREX.FaceCenter.OpenHeroChipInfoFace();
     }
 
     /// <summary>
@@ -518,7 +516,7 @@ public class GodWillTreasureFaceMdt : MediatorBase<GodWillTreasureFaceView>, IZU
             return;
         }
 
-        FaceCenter.OpenBuyShopFace(goodInfo);
+        ALDAREX.FaceCenter.OpenBuyShopFace(goodInfo);
     }
 
     #region 宝箱领取
@@ -558,7 +556,7 @@ public class GodWillTreasureFaceMdt : MediatorBase<GodWillTreasureFaceView>, IZU
     {
         if (data.integral >= CfgMgr.Instance.GetActivityLimitHerosRewardCfg(data.boxList[boxIndex]).needIntegral)
         {
-            GameDataMgr.commonData.curBoxReward.btnState = true;
+            ALDAREX.GameDataMgr.commonData.curBoxReward.btnState = true;
             MsgGodWillTreasure.Instance.ReqGodWillTreasureReceiveChest((int)data.activityID, curBoxCfg.id);
         }
     }
@@ -568,37 +566,37 @@ public class GodWillTreasureFaceMdt : MediatorBase<GodWillTreasureFaceView>, IZU
     {
         curBoxCfg = CfgMgr.Instance.GetActivityLimitHerosRewardCfg(data.boxList[index]);
         boxIndex = index;
-        GameDataMgr.commonData.curBoxReward.btnStr = JSUtil.FormatUIString(27);
+        ALDAREX.GameDataMgr.commonData.curBoxReward.btnStr = JSUtil.FormatUIString(27);
         Items prop1 = new Items((uint)curBoxCfg.itemId1, (uint)curBoxCfg.itemNum1);
         // Items are added to the shared propItems and never cleared here.
-        GameDataMgr.commonData.curBoxReward.propItems.Add(prop1);
+        ALDAREX.GameDataMgr.commonData.curBoxReward.propItems.Add(prop1);
         // Items 2 and 3 are optional; an id of 0 or less means the slot is empty.
         if (curBoxCfg.itemId2 > 0)
         {
             Items prop2 = new Items((uint)curBoxCfg.itemId2, (uint)curBoxCfg.itemNum2);
-            GameDataMgr.commonData.curBoxReward.propItems.Add(prop2);
+            ALDAREX.GameDataMgr.commonData.curBoxReward.propItems.Add(prop2);
         }
         if (curBoxCfg.itemId3 > 0)
         {
             Items prop3 = new Items((uint)curBoxCfg.itemId3, (uint)curBoxCfg.itemNum3);
-            GameDataMgr.commonData.curBoxReward.propItems.Add(prop3);
+            ALDAREX.GameDataMgr.commonData.curBoxReward.propItems.Add(prop3);
         }
 
-        GameDataMgr.commonData.curBoxReward.btnClick = ReqGodWillTreasureReceiveChest;
+        ALDAREX.GameDataMgr.commonData.curBoxReward.btnClick = ReqGodWillTreasureReceiveChest;
 
         if (data.integral < CfgMgr.Instance.GetActivityLimitHerosRewardCfg(data.boxList[index]).needIntegral)
         {
-            GameDataMgr.commonData.curBoxReward.btnState = false;
+            ALDAREX.GameDataMgr.commonData.curBoxReward.btnState = false;
         }
         // Checked after points so a claimed chest always shows the claimed label and a disabled
         // button.
         if (data.boxArr[index].isOpen == 1)
         {
-            GameDataMgr.commonData.curBoxReward.btnState = false;
-            GameDataMgr.commonData.curBoxReward.btnStr = JSUtil.FormatUIString(28);
+            ALDAREX.GameDataMgr.commonData.curBoxReward.btnState = false;
+            ALDAREX.GameDataMgr.commonData.curBoxReward.btnStr = JSUtil.FormatUIString(28);
         }
 
-        FaceCenter.OpenCommonBoxRewardsFace();
+        ALDAREX.FaceCenter.OpenCommonBoxRewardsFace();
     }
 
     /// <summary>
@@ -626,6 +624,6 @@ public class GodWillTreasureFaceMdt : MediatorBase<GodWillTreasureFaceView>, IZU
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.DEFAULTE_ID, 0, JSUtil.FormatUIString(4009));
             return;
         }
-        FaceCenter.OpenGodWillTeskFace();
+        ALDAREX.FaceCenter.OpenGodWillTeskFace();
     }
 }

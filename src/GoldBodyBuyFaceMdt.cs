@@ -3,7 +3,6 @@ using CEvent;
 using System.Collections.Generic;
 using System;
 using UI;
-using ALDAREX;
 /*
 _I_PanelGodBody - 诸神殿
 */
@@ -73,7 +72,7 @@ public class GoldBodyBuyFaceMdt : MediatorBase<GoldBodyBuyFaceView>
     private void CreatTogglePre()
     {
         hallMapData = null;
-        hallMapData = GameDataMgr.hallMapData;
+        hallMapData = ALDAREX.GameDataMgr.hallMapData;
         for (int i = 0; i < hallMapData.maxSecondQuality; i++)
         {
             GameObject tObj = GameObject_Instantiate.Instantiate(view.BuyPre_go);
@@ -108,7 +107,7 @@ public class GoldBodyBuyFaceMdt : MediatorBase<GoldBodyBuyFaceView>
     {
         RefGoldBodyCertifNum(null);
         // Throws if the room or hero id is not in the hall map.
-        List<GoldenBodyData> unitList = GameDataMgr.hallMapData.hallMap_Dic[unit.roonID].RoomHerosDic[unit.heroID];
+        List<GoldenBodyData> unitList = ALDAREX.GameDataMgr.hallMapData.hallMap_Dic[unit.roonID].RoomHerosDic[unit.heroID];
         if (ev != null && ev.arg != null)
         {
             try
@@ -137,9 +136,9 @@ public class GoldBodyBuyFaceMdt : MediatorBase<GoldBodyBuyFaceView>
     /// </summary>
     public void RefGoldBodyCertifNum(ZEvent ev)
     {
-        PropUnit punit = GameDataMgr.propData.GetPropUnitInCfg(4000026u, 0u);
+        PropUnit punit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(4000026u, 0u);
         view.liQuanLabel_txt.text = punit.num.ToString();
-        GameDataMgr.hallMapData.SetMainRedPoint(null);
+        ALDAREX.GameDataMgr.hallMapData.SetMainRedPoint(null);
     }
 
     public void OpenBuyShopFace(GameObject go)
@@ -150,7 +149,7 @@ public class GoldBodyBuyFaceMdt : MediatorBase<GoldBodyBuyFaceView>
         // A leftTimes of -1 is passed for this shop good; canShop set to 1 and goodID 109 are
         // passed as given.
         goodInfo.leftTimes = -1;
-        FaceCenter.OpenBuyShopFace(goodInfo);
+        ALDAREX.FaceCenter.OpenBuyShopFace(goodInfo);
     }
 
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using CEvent;
 using UnityEngine;
 using UI;
-using ZM;
 
 
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using CEvent;
 using UnityEngine;
 using UI;
-using ZM;
 
 
 

@@ -1,5 +1,6 @@
 using CEvent;
 using UI;
+using ZMG;
 
 /// <summary>
 /// Confirmation dialog for buying a statue or switching the equipped one; callers set unit,

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using CEvent;
-using ALDAREX;
 
 /// <summary>
 /// Data for the limited gold-purchase offer, holding two price tiers in ascending price order.
@@ -22,7 +21,7 @@ public class GoldX5Data
         FirstBuyCfg = null;
         SecendBuyCfg = null;
         State = LvGift.Error;
-        activityID = GameDataMgr.activityData.GetActivityIDByType(ActitityType.GoldX5);
+        activityID = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.GoldX5);
         // Server state 0 means the offer is open to buy; 1 means it ended and the bought and ended
         // events fire. Other values leave State at Error.
         switch (state_ser)

@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using ZMG;
 
 /// <summary>
 /// Mediator for the limited-time two-tier gold pack. The data comes from a server request made on
@@ -81,14 +82,14 @@ public class GoldX5FaceMdt : UI.MediatorBase<GoldX5FaceView>
             return;
         }
 
-        view.Firstprice_txt.text = Util.FormatUIString(200027, data.FirstBuyCfg.goldNum);
+        view.Firstprice_txt.text = JSUtil.FormatUIString(200027, data.FirstBuyCfg.goldNum);
         // The configured price is divided by 100 for display, for example 600 is shown as 6.
         view.FirstRMB_txt.text = JSUtil.ConvertFormatUIString(200035, data.FirstBuyCfg.price / 100.0f);
-        view.FirstVip_txt.text = Util.FormatUIString(200028, data.FirstBuyCfg.vipEXP);
+        view.FirstVip_txt.text = JSUtil.FormatUIString(200028, data.FirstBuyCfg.vipEXP);
 
-        view.Secendprice_txt.text = Util.FormatUIString(200027, data.SecendBuyCfg.goldNum);
+        view.Secendprice_txt.text = JSUtil.FormatUIString(200027, data.SecendBuyCfg.goldNum);
         view.SecendRMB_txt.text = JSUtil.ConvertFormatUIString(200035, data.SecendBuyCfg.price / 100.0f);
-        view.SecendVip_txt.text = Util.FormatUIString(200028, data.SecendBuyCfg.vipEXP);
+        view.SecendVip_txt.text = JSUtil.FormatUIString(200028, data.SecendBuyCfg.vipEXP);
 
         RefPropItem();
     }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using ZMG;
 
 /// <summary>
 /// Confirmation dialog for the gold pack. Both buttons send a recharge request, one per tier, and

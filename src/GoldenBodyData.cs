@@ -1,4 +1,3 @@
-using ALDAREX;
 
 /// <summary>
 /// One statue of one hero; State starts as Error until config init sets NeedBuy or Lock.
@@ -52,7 +51,7 @@ public class GoldenBodyData
 		heroID = cfg.statue_hero_id;
 		roonID = cfg.statue_type - 1;
 		// Statues of heroes the player owns start as buyable; others stay locked.
-		if (GameDataMgr.heroData.IsHaveHero((uint)heroID))
+		if (ALDAREX.GameDataMgr.heroData.IsHaveHero((uint)heroID))
 		{
 			State = GoldenBodyState.NeedBuy;
 		}
@@ -65,7 +64,7 @@ public class GoldenBodyData
 	public void UpdateRedPointState()
 	{
 		isHaveRedPoint = false;
-		int level = (int)GameDataMgr.playerData.Level;
+		int level = (int)ALDAREX.GameDataMgr.playerData.Level;
 		// Only state 0 with the level reached can alert.
 		if (State != 0 || level < cfg.unlock_lv)
 		{
@@ -75,10 +74,10 @@ public class GoldenBodyData
 		switch (cfg.itemid)
 		{
 		case 4000002:
-			flag = GameDataMgr.playerData.Copper >= cfg.num;
+			flag = ALDAREX.GameDataMgr.playerData.Copper >= cfg.num;
 			break;
 		case 4000026:
-			flag = GameDataMgr.propData.GetPropUnitInCfg(4000026u, 0u).num >= cfg.num;
+			flag = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(4000026u, 0u).num >= cfg.num;
 			break;
 		default:
 			EDebug.LogError(EString.EFormat("暂无ID：{0}的货币", cfg.itemid));
@@ -88,7 +87,7 @@ public class GoldenBodyData
 		{
 			// Alerts when the hero shows nothing yet or this statue has higher att than the
 			// equipped one.
-			GoldenBodyData equipUnit = GameDataMgr.hallMapData.GetEquipUnit(GameDataMgr.hallMapData.hallMap_Dic[roonID].RoomHerosDic[heroID]);
+			GoldenBodyData equipUnit = ALDAREX.GameDataMgr.hallMapData.GetEquipUnit(ALDAREX.GameDataMgr.hallMapData.hallMap_Dic[roonID].RoomHerosDic[heroID]);
 			if (equipUnit == null)
 			{
 				isHaveRedPoint = true;

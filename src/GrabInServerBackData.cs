@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ALDAREX;
 
         /// <summary>
         /// Server-merge gift event data: daily free gifts (giftType 1), daily paid packs (giftType
@@ -24,7 +23,7 @@ using ALDAREX;
             }
             public void InitData()
             {
-                activityID = GameDataMgr.activityData.GetActivityIDByType(ActitityType.GrabInServerBack);
+                activityID = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.GrabInServerBack);
                 InitFreePropData();
                 InitOfferPackage();
                 InitRechargeID();

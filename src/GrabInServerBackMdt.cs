@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the seven-day event screen. A day's free gift and discounted pack are shown once
@@ -57,7 +56,7 @@ public class GrabInServerBackMdt : UI.MediatorBase<GrabInServerBackFaceView>, IZ
     public override void OnInit()
     {
         //初始化数据
-        grabInServerBackData = GameDataMgr.grabInServerBackData;
+        grabInServerBackData = ALDAREX.GameDataMgr.grabInServerBackData;
         // Must run before InitIcon and the listeners, since every later step reads this shared
         // data object.
         grabInServerBackData.InitData();
@@ -95,7 +94,7 @@ public class GrabInServerBackMdt : UI.MediatorBase<GrabInServerBackFaceView>, IZ
         // The reply arrives as EV_GRABINSERVERBACK_INFO, so the listener above must be added
         // before this request is sent.
         MsgGrabInServerBack.Instance.ReqGrabInServerBackFaceInfo(grabInServerBackData.activityID);
-        curActivity = GameDataMgr.activityData.GetActivityUnit((int)grabInServerBackData.activityID);
+        curActivity = ALDAREX.GameDataMgr.activityData.GetActivityUnit((int)grabInServerBackData.activityID);
         // ZUpdate reads curActivity every frame, so it is registered only after curActivity is
         // assigned.
         AllUpdate.AddUpdate(this);
@@ -375,7 +374,7 @@ public class GrabInServerBackMdt : UI.MediatorBase<GrabInServerBackFaceView>, IZ
         // The screen closes itself once the activity countdown reaches zero.
         if (curActivity.countdown_double == 0)
         {
-            FaceCenter.CloseGrabInServerBackFace();
+            ALDAREX.FaceCenter.CloseGrabInServerBackFace();
         }
     }
 }

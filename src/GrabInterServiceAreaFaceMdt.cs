@@ -4,8 +4,7 @@ using UnityEngine;
 using Ixlarel.Asset;
 using CEvent;
 using UI;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Mediator for a cross-server mining area. It lays out up to 12 plots according to the area's star
@@ -116,14 +115,14 @@ public class GrabInterServiceAreaFaceMdt : MediatorBase<GrabInterServiceAreaFace
 
         UIEventListener.Get(view.chatbtn_sp.gameObject).onClick = go =>
         {
-            FaceCenter.OpenLiaoTian(ChatType.Union);
+            ALDAREX.FaceCenter.OpenLiaoTian(ChatType.Union);
         };
 
         UIEventListener.Get(view.ChangeBtn_sp.gameObject).onClick = (u) =>
         {
             // A cost no higher than the player's gold sends the purchase; otherwise a floating
             // notice is shown instead.
-            if (areaInfo.buffCost <= GameDataMgr.playerData.Gold)
+            if (areaInfo.buffCost <= ALDAREX.GameDataMgr.playerData.Gold)
             {
                 MsgGrabInterService.Instance.Req15113();
             }
@@ -134,8 +133,8 @@ public class GrabInterServiceAreaFaceMdt : MediatorBase<GrabInterServiceAreaFace
         };
         UIEventListener.Get(view.IntegralTopBtn_sp.gameObject).onClick = (g) =>
         {
-            GameDataMgr.grabInterServiceData.curLoation = gisdArea.location;
-            FaceCenter.OpenGrabInterServiceAreaRankFace();
+            ALDAREX.GameDataMgr.grabInterServiceData.curLoation = gisdArea.location;
+            ALDAREX.FaceCenter.OpenGrabInterServiceAreaRankFace();
         };
 
         // This listener is added in OnInit and removed only in OnDestroy, so the area-end event
@@ -325,8 +324,8 @@ public class GrabInterServiceAreaFaceMdt : MediatorBase<GrabInterServiceAreaFace
                 // unit i shows seat i + 1.
                 if (i < curPositionList.Count)
                 {
-                    itemList[i].SetFaceData(GameDataMgr.grabInterServiceData.GetCrossdigMineralCfgByAreaIdAndSeatId((int)gisdArea.areaID, i + 1)
-                        , GameDataMgr.grabInterServiceData.GetAreaUnitInfoByLocation(i + 1, areaInfo), gisdArea, curPositionList[i], curColourList[i]);
+                    itemList[i].SetFaceData(ALDAREX.GameDataMgr.grabInterServiceData.GetCrossdigMineralCfgByAreaIdAndSeatId((int)gisdArea.areaID, i + 1)
+                        , ALDAREX.GameDataMgr.grabInterServiceData.GetAreaUnitInfoByLocation(i + 1, areaInfo), gisdArea, curPositionList[i], curColourList[i]);
                 }
                 else
                 {
@@ -346,7 +345,7 @@ public class GrabInterServiceAreaFaceMdt : MediatorBase<GrabInterServiceAreaFace
         }
         else
         {
-            areaInfo = GameDataMgr.grabInterServiceData.GetAreaInfoByAreaId(gisdArea.location);
+            areaInfo = ALDAREX.GameDataMgr.grabInterServiceData.GetAreaInfoByAreaId(gisdArea.location);
         }
         SetView();
 
@@ -378,22 +377,22 @@ public class GrabInterServiceAreaFaceMdt : MediatorBase<GrabInterServiceAreaFace
     }
     void OnData15106(CEvent.ZEvent ev)
     {
-        for (int i = 0; i < GameDataMgr.grabInterServiceData.grabAreaList.Count; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.grabInterServiceData.grabAreaList.Count; i++)
         {
-            if (GameDataMgr.grabInterServiceData.grabAreaList[i].location == gisdArea.location)
+            if (ALDAREX.GameDataMgr.grabInterServiceData.grabAreaList[i].location == gisdArea.location)
             {
-                gisdArea = GameDataMgr.grabInterServiceData.grabAreaList[i];
+                gisdArea = ALDAREX.GameDataMgr.grabInterServiceData.grabAreaList[i];
             }
         }
         // A state of 0 for this location closes the screen.
         if (gisdArea.state == 0)
         {
-            FaceCenter.CloseGrabInterServiceAreaFaceMdt();
+            ALDAREX.FaceCenter.CloseGrabInterServiceAreaFaceMdt();
         }
     }
     void OnData15108(CEvent.ZEvent ev)
     {
-        FaceCenter.CloseGrabInterServiceAreaFaceMdt();
+        ALDAREX.FaceCenter.CloseGrabInterServiceAreaFaceMdt();
     }
     /// <summary>
     /// 播放光效

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UI;
-using Cfg;
 using CEvent;
-using ALDAREX;
 using Ixlarel.Asset;
 
 /// <summary>
@@ -74,18 +72,18 @@ public class GrabInterServiceAreaRankFaceMdt : UI.MediatorBase<GrabInterServiceR
     view.ItemScrollView_pn.depth = view.depth + 1;
     // The listener is added on open and removed on close, so data only arrives while the panel is
     // visible.
-    ZEventCenter.AddEventListener(EventName.GRABINTERSERVICE_15119, OnData);
+    ZEventCenter.AddEventListener(PanelEventID.GRABINTERSERVICE_15119, OnData);
     UIEventListener.Get(view.Close_sp.gameObject).onClick = delegate(UnityEngine.GameObject go)
     {
-      FaceCenter.CloseGrabInterServiceAreaRankFace();
+      ALDAREX.FaceCenter.CloseGrabInterServiceAreaRankFace();
     };
 
     // The request carries the current location, so the list returned is for that area.
-    MsgGrabInterService.Instance.Req15119((uint)GameDataMgr.grabInterServiceData.curLoation);
+    MsgGrabInterService.Instance.Req15119((uint)ALDAREX.GameDataMgr.grabInterServiceData.curLoation);
   }
   private void OnData(ZEvent ev)
   {
-    rankList = GameDataMgr.grabInterServiceData.unionRankArr;
+    rankList = ALDAREX.GameDataMgr.grabInterServiceData.unionRankArr;
     // minIndex is negative because the grid grows downward: with 5 unions it becomes -4, giving
     // rows 0 to -4.
     view.Grid_warp.minIndex = -(Mathf.CeilToInt(rankList.Length) - 1);
@@ -94,7 +92,7 @@ public class GrabInterServiceAreaRankFaceMdt : UI.MediatorBase<GrabInterServiceR
   }
   public override void OnClose()
   {
-    ZEventCenter.RemoveEventListener(EventName.GRABINTERSERVICE_15119, OnData);
+    ZEventCenter.RemoveEventListener(PanelEventID.GRABINTERSERVICE_15119, OnData);
   }
   public override void OnDestroy()
   {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using DRARIRO;
-using ALDAREX;
 
 /// <summary>
 /// This class only exposes the generated panel.

@@ -1,9 +1,7 @@
 using System;
 using UnityEngine;
 using UI;
-using Cfg;
 using CEvent;
-using ALDAREX;
 
 /// <summary>
 /// 该文件自动生成不可编辑
@@ -41,21 +39,21 @@ public class GrabInterServiceChildFaceMdt : UI.MediatorBase<GrabInterServiceChil
 
     // These two listeners live from init to destroy, so a closed but cached panel still closes on
     // 15108 and redraws on 15103.
-    ZEventCenter.AddEventListener(EventName.GRABINTERSERVICE_15108, OnData15108);
-    ZEventCenter.AddEventListener(EventName.GRABINTERSERVICE_15103, OnData);
+    ZEventCenter.AddEventListener(PanelEventID.GRABINTERSERVICE_15108, OnData15108);
+    ZEventCenter.AddEventListener(PanelEventID.GRABINTERSERVICE_15103, OnData);
     UIEventListener.Get(view.TopBtn_sp.gameObject).onClick = delegate (GameObject go)
      {
-       FaceCenter.OpenTopInfoFace(1001);
+       ALDAREX.FaceCenter.OpenTopInfoFace(1001);
      };
 
     UIEventListener.Get(view.IntegralTopBtn_sp.gameObject).onClick = delegate (UnityEngine.GameObject go)
     {
-      FaceCenter.OpenGrabInterServiceRankFaceMdt();
+      ALDAREX.FaceCenter.OpenGrabInterServiceRankFaceMdt();
     };
 
     UIEventListener.Get(view.chatbtn_sp.gameObject).onClick = delegate (GameObject go)
     {
-      FaceCenter.OpenLiaoTian(ChatType.Union);
+      ALDAREX.FaceCenter.OpenLiaoTian(ChatType.Union);
     };
 
     UIEventListener.Get(view.Button_Share_go.gameObject).onClick = this.OnClickShare;
@@ -69,10 +67,10 @@ public class GrabInterServiceChildFaceMdt : UI.MediatorBase<GrabInterServiceChil
     // it if the panel closes first.
     delayID = BehaviourUtil.DelayCall(0.1f, () =>
     {
-      FaceCenter.OpenChatSmallFace(ChatSmallPanelType.UnionFight, false);
+      ALDAREX.FaceCenter.OpenChatSmallFace(ChatSmallPanelType.UnionFight, false);
     });
     SetShareBtn();
-    double diff = ZMG.TimeMgr.serverTime - GameDataMgr.liaoTianData.GetCDTimeByShareCDDic(ChatJumpType.UnionWar.ToString());
+    double diff = ZMG.TimeMgr.serverTime - ALDAREX.GameDataMgr.liaoTianData.GetCDTimeByShareCDDic(ChatJumpType.UnionWar.ToString());
     // Example: with a cooldown of 60 and 20 seconds since the last share, shareCD is 40; at 60 or
     // more it resets to the full 60, and Min keeps it from going above 60.
     shareCD = Mathf.Min((float)(diff >= shareCDValue ? shareCDValue : shareCDValue - diff), shareCDValue);
@@ -80,7 +78,7 @@ public class GrabInterServiceChildFaceMdt : UI.MediatorBase<GrabInterServiceChil
 
   private void OnData15108(ZEvent ev)
   {
-    FaceCenter.CloseGrabInterServiceChildFaceMdt();
+    ALDAREX.FaceCenter.CloseGrabInterServiceChildFaceMdt();
   }
 
   public void OnData(ZEvent ev)
@@ -94,9 +92,9 @@ public class GrabInterServiceChildFaceMdt : UI.MediatorBase<GrabInterServiceChil
     for (int index = 0; index < view.gisItemList.Count; index++)
     {
 
-      if (index < GameDataMgr.grabInterServiceData.grabAreaList.Count)
+      if (index < ALDAREX.GameDataMgr.grabInterServiceData.grabAreaList.Count)
       {
-        GrabInterServiceData.Area var = GameDataMgr.grabInterServiceData.grabAreaList[index];
+        GrabInterServiceData.Area var = ALDAREX.GameDataMgr.grabInterServiceData.grabAreaList[index];
         // A serverID of 0 means no holder, so the owner banner is hidden.
         view.gisItemList[index].msgbg.gameObject.SetActive(var.serverID != 0);
         view.gisItemList[index].name.text = var.ckCfg.name;
@@ -120,19 +118,19 @@ public class GrabInterServiceChildFaceMdt : UI.MediatorBase<GrabInterServiceChil
     MsgGrabInterService.Instance.Req15107();
     AllUpdate.RemoveUpdate(this);
     BehaviourUtil.StopCoroutine(delayID);
-    FaceCenter.CloseChatSmallFace();
+    ALDAREX.FaceCenter.CloseChatSmallFace();
   }
   public override void OnDestroy()
   {
     base.OnDestroy();
-    ZEventCenter.RemoveEventListener(EventName.GRABINTERSERVICE_15108, OnData15108);
-    ZEventCenter.RemoveEventListener(EventName.GRABINTERSERVICE_15103, OnData);
+    ZEventCenter.RemoveEventListener(PanelEventID.GRABINTERSERVICE_15108, OnData15108);
+    ZEventCenter.RemoveEventListener(PanelEventID.GRABINTERSERVICE_15103, OnData);
   }
   public void ZUpdate()
   {
-    if (GameDataMgr.grabInterServiceData.endTime >= 0)
+    if (ALDAREX.GameDataMgr.grabInterServiceData.endTime >= 0)
     {
-      view.time_txt.text = JSUtil.FormatUIString(50603, JSUtil.FormatStrTime(GameDataMgr.grabInterServiceData.endTime));
+      view.time_txt.text = JSUtil.FormatUIString(50603, JSUtil.FormatStrTime(ALDAREX.GameDataMgr.grabInterServiceData.endTime));
     }
     if (isShareCDTime)
     {
@@ -152,18 +150,18 @@ public class GrabInterServiceChildFaceMdt : UI.MediatorBase<GrabInterServiceChil
   private void OnClickShare(GameObject go)
   {
     JSCChatShareCfg var = CfgMgr.Instance.GetChatShareCfg(4);
-    if (GameDataMgr.liaoTianData.IsChatLimit((ChatType)var.channel, true)) return;
+    if (ALDAREX.GameDataMgr.liaoTianData.IsChatLimit((ChatType)var.channel, true)) return;
     // The share payload combines share entry 4 and 3020 with the "$@&" separator.
-    GameDataMgr.liaoTianData.SendShare(EString.EFormat("{0}$@&{1}", 4, 3020));
+    ALDAREX.GameDataMgr.liaoTianData.SendShare(EString.EFormat("{0}$@&{1}", 4, 3020));
     // The send time is recorded under the UnionWar key; SetShareBtn compares against that time,
     // which starts the countdown.
-    GameDataMgr.liaoTianData.AddCDToShareDic(ChatJumpType.UnionWar.ToString(), ZMG.TimeMgr.serverTime);
+    ALDAREX.GameDataMgr.liaoTianData.AddCDToShareDic(ChatJumpType.UnionWar.ToString(), ZMG.TimeMgr.serverTime);
     SetShareBtn();
   }
 
   void SetShareBtn()
   {
-    isShareCDTime = (ZMG.TimeMgr.serverTime - GameDataMgr.liaoTianData.GetCDTimeByShareCDDic(ChatJumpType.UnionWar.ToString())) < shareCDValue;
+    isShareCDTime = (ZMG.TimeMgr.serverTime - ALDAREX.GameDataMgr.liaoTianData.GetCDTimeByShareCDDic(ChatJumpType.UnionWar.ToString())) < shareCDValue;
     SetButtonState(view.Button_Share_go.gameObject, !isShareCDTime);
   }
   void SetButtonState(GameObject go, bool isState)

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using DRARIRO;
-using ALDAREX;
 using CEvent;
 
 

@@ -1,6 +1,5 @@
 using CEvent;
 using System.Collections.Generic;
-using ALDAREX;
 using ZMG;
 
 /// <summary>

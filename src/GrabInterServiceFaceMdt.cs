@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UI;
-using Cfg;
 using CEvent;
-using ALDAREX;
 
 /// <summary>
 /// 该文件自动生成不可编辑
@@ -26,33 +24,33 @@ public class GrabInterServiceFaceMdt : UI.MediatorBase<GrabInterServiceFaceView>
 
   public override void OnInit()
   {
-    ZEventCenter.AddEventListener(EventName.GRABINTERSERVICE_15108, OnData15108);
+    ZEventCenter.AddEventListener(PanelEventID.GRABINTERSERVICE_15108, OnData15108);
 
     UIEventListener.Get(view.findrewardbtn_sp.gameObject).onClick = delegate (GameObject go)
     {
-      FaceCenter.OpenGrabInterServiceRewardFaceMdt();
+      ALDAREX.FaceCenter.OpenGrabInterServiceRewardFaceMdt();
     };
 
     UIEventListener.Get(view.TopBtn_sp.gameObject).onClick = delegate (GameObject go)
     {
-      FaceCenter.OpenTopInfoFace(1001);
+      ALDAREX.FaceCenter.OpenTopInfoFace(1001);
     };
 
     UIEventListener.Get(view.IntegralTopBtn_sp.gameObject).onClick = delegate (UnityEngine.GameObject go)
      {
-       FaceCenter.OpenGrabInterServiceRankFaceMdt();
+       ALDAREX.FaceCenter.OpenGrabInterServiceRankFaceMdt();
      };
 
     UIEventListener.Get(view.helpbtn_sp.gameObject).onClick = delegate (GameObject go)
      {
-       FaceCenter.OpenGrabInterServiceHelpFaceMdt();
+       ALDAREX.FaceCenter.OpenGrabInterServiceHelpFaceMdt();
      };
 
     UIEventListener.Get(view.ChangeBtn_sp.gameObject).onClick = delegate (GameObject go)
     {
       // Switching is allowed only after the start countdown has ended, and at most once per
       // second, so repeated taps do not send 15103 again.
-      if (GameDataMgr.grabInterServiceData.startTime <= 0 && Time.time - btnTime > 1f)
+      if (ALDAREX.GameDataMgr.grabInterServiceData.startTime <= 0 && Time.time - btnTime > 1f)
       {
         btnTime = Time.time;
         MsgGrabInterService.Instance.Req15103();
@@ -62,14 +60,14 @@ public class GrabInterServiceFaceMdt : UI.MediatorBase<GrabInterServiceFaceView>
   public override void OnOpen()
   {
     AllUpdate.AddUpdate(this);
-    ZEventCenter.AddEventListener(EventName.GRABINTERSERVICE_15101, OnData);
+    ZEventCenter.AddEventListener(PanelEventID.GRABINTERSERVICE_15101, OnData);
     // Opening the child panel is driven by the 15103 reply, not by the click, so a request that
     // fails leaves this panel in place.
-    ZEventCenter.AddEventListener(EventName.GRABINTERSERVICE_15103, OnViewChildFaceData);
+    ZEventCenter.AddEventListener(PanelEventID.GRABINTERSERVICE_15103, OnViewChildFaceData);
     MsgGrabInterService.Instance.Req15101();
     delayID = BehaviourUtil.DelayCall(0.1f, () =>
     {
-      FaceCenter.OpenChatSmallFace(ChatSmallPanelType.UnionFightEntrance, false);
+      ALDAREX.FaceCenter.OpenChatSmallFace(ChatSmallPanelType.UnionFightEntrance, false);
     });
   }
   /// <summary>
@@ -78,7 +76,7 @@ public class GrabInterServiceFaceMdt : UI.MediatorBase<GrabInterServiceFaceView>
   string GetCorssTips()
   {
     string dsc = "";
-    if (GameDataMgr.grabInterServiceData.islocal)
+    if (ALDAREX.GameDataMgr.grabInterServiceData.islocal)
     {
       dsc = JSUtil.FormatUIString(42059);
     }
@@ -86,24 +84,24 @@ public class GrabInterServiceFaceMdt : UI.MediatorBase<GrabInterServiceFaceView>
   }
   private void OnViewChildFaceData(ZEvent ev)
   {
-    FaceCenter.OpenGrabInterServiceChildFaceMdt();
+    ALDAREX.FaceCenter.OpenGrabInterServiceChildFaceMdt();
   }
 
   private void OnData15108(ZEvent ev)
   {
-    FaceCenter.CloseGrabInterServiceFaceMdt();
+    ALDAREX.FaceCenter.CloseGrabInterServiceFaceMdt();
   }
   public override void OnClose()
   {
     AllUpdate.RemoveUpdate(this);
-    ZEventCenter.RemoveEventListener(EventName.GRABINTERSERVICE_15101, OnData);
-    ZEventCenter.RemoveEventListener(EventName.GRABINTERSERVICE_15103, OnViewChildFaceData);
+    ZEventCenter.RemoveEventListener(PanelEventID.GRABINTERSERVICE_15101, OnData);
+    ZEventCenter.RemoveEventListener(PanelEventID.GRABINTERSERVICE_15103, OnViewChildFaceData);
     BehaviourUtil.StopCoroutine(delayID);
-    FaceCenter.CloseChatSmallFace();
+    ALDAREX.FaceCenter.CloseChatSmallFace();
   }
   public override void OnDestroy()
   {
-    ZEventCenter.RemoveEventListener(EventName.GRABINTERSERVICE_15108, OnData15108);
+    ZEventCenter.RemoveEventListener(PanelEventID.GRABINTERSERVICE_15108, OnData15108);
     base.OnDestroy();
   }
   public void OnData(ZEvent ev)
@@ -129,27 +127,27 @@ public class GrabInterServiceFaceMdt : UI.MediatorBase<GrabInterServiceFaceView>
     }
 
     // A rank of 0 or below means unranked and is shown as "--".
-    view.rank_txt.text = GameDataMgr.grabInterServiceData.rank <= 0 ? "--" : JSUtil.FormatUIString(50619, GameDataMgr.grabInterServiceData.rank);
+    view.rank_txt.text = ALDAREX.GameDataMgr.grabInterServiceData.rank <= 0 ? "--" : JSUtil.FormatUIString(50619, ALDAREX.GameDataMgr.grabInterServiceData.rank);
 
     // Up to three held areas get icons, and each slot with no entry in manors falls back to the
     // empty placeholder icon.
-    if (GameDataMgr.grabInterServiceData.manors != null && GameDataMgr.grabInterServiceData.manors.Length > 0)
+    if (ALDAREX.GameDataMgr.grabInterServiceData.manors != null && ALDAREX.GameDataMgr.grabInterServiceData.manors.Length > 0)
     {
       JSCCrossdigKuangqudesCfg kuangqudesCfg = null;
-      kuangqudesCfg = CfgMgr.Instance.GetCrossdigKuangqudesCfg((int)GameDataMgr.grabInterServiceData.manors[0]);
+      kuangqudesCfg = CfgMgr.Instance.GetCrossdigKuangqudesCfg((int)ALDAREX.GameDataMgr.grabInterServiceData.manors[0]);
       view.areaIcon1_sp.spriteName = kuangqudesCfg.icon;
-      if (GameDataMgr.grabInterServiceData.manors.Length > 1)
+      if (ALDAREX.GameDataMgr.grabInterServiceData.manors.Length > 1)
       {
-        kuangqudesCfg = CfgMgr.Instance.GetCrossdigKuangqudesCfg((int)GameDataMgr.grabInterServiceData.manors[1]);
+        kuangqudesCfg = CfgMgr.Instance.GetCrossdigKuangqudesCfg((int)ALDAREX.GameDataMgr.grabInterServiceData.manors[1]);
         view.areaIcon2_sp.spriteName = kuangqudesCfg.icon;
       }
       else
       {
         view.areaIcon2_sp.spriteName = "kongtubiaobg";
       }
-      if (GameDataMgr.grabInterServiceData.manors.Length > 2)
+      if (ALDAREX.GameDataMgr.grabInterServiceData.manors.Length > 2)
       {
-        kuangqudesCfg = CfgMgr.Instance.GetCrossdigKuangqudesCfg((int)GameDataMgr.grabInterServiceData.manors[2]);
+        kuangqudesCfg = CfgMgr.Instance.GetCrossdigKuangqudesCfg((int)ALDAREX.GameDataMgr.grabInterServiceData.manors[2]);
         view.areaIcon3_sp.spriteName = kuangqudesCfg.icon;
       }
       else
@@ -171,7 +169,7 @@ public class GrabInterServiceFaceMdt : UI.MediatorBase<GrabInterServiceFaceView>
     JSCCrossdigBonusCfg rewardCfg = null;
     for (int i = 0; i < cb.Count; i++)
     {
-      if ((GameDataMgr.grabInterServiceData.rank <= cb[i].rank_end) && (GameDataMgr.grabInterServiceData.rank >= cb[i].rank_start))
+      if ((ALDAREX.GameDataMgr.grabInterServiceData.rank <= cb[i].rank_end) && (ALDAREX.GameDataMgr.grabInterServiceData.rank >= cb[i].rank_start))
       {
         rewardCfg = cb[i];
         break;
@@ -228,11 +226,11 @@ public class GrabInterServiceFaceMdt : UI.MediatorBase<GrabInterServiceFaceView>
   {
     // A positive startTime means the event has not started, so the switch button is greyed out and
     // shows the countdown.
-    if (GameDataMgr.grabInterServiceData.startTime > 0)
+    if (ALDAREX.GameDataMgr.grabInterServiceData.startTime > 0)
     {
       JSUtil.SetHui(view.ChangeBtn_sp);
       view.ChangeScale.enabled = false;
-      view.change_txt.text = JSUtil.FormatStrTime(GameDataMgr.grabInterServiceData.startTime);
+      view.change_txt.text = JSUtil.FormatStrTime(ALDAREX.GameDataMgr.grabInterServiceData.startTime);
     }
     else
     {

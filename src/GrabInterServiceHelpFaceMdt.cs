@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UI;
-using Cfg;
 using CEvent;
-using ALDAREX;
 
 /// <summary>
 /// 该文件自动生成不可编辑
@@ -30,7 +28,7 @@ public class GrabInterServiceHelpFaceMdt : UI.MediatorBase<GrabInterServiceHelpF
     view.GridScrollView_pn.depth = view.depth + 1;
     UIEventListener.Get(view.CloseBtn_sp.gameObject).onClick = delegate(UnityEngine.GameObject go)
     {
-      FaceCenter.CloseGrabInterServiceHelpFaceMdt();
+      ALDAREX.FaceCenter.CloseGrabInterServiceHelpFaceMdt();
     };
 
     // The config text stores literal backslash-n sequences, which are turned into real line breaks

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UI;
-using Cfg;
 using CEvent;
-using ALDAREX;
 using Ixlarel.Asset;
 
 /// <summary>
@@ -69,10 +67,10 @@ public class GrabInterServiceRankFaceMdt : UI.MediatorBase<GrabInterServiceRankF
   {
 
     view.ItemScrollView_pn.depth = view.depth + 1;
-    ZEventCenter.AddEventListener(EventName.GRABINTERSERVICE_15117, OnData);
+    ZEventCenter.AddEventListener(PanelEventID.GRABINTERSERVICE_15117, OnData);
     UIEventListener.Get(view.Close_sp.gameObject).onClick = delegate(UnityEngine.GameObject go)
     {
-      FaceCenter.CloseGrabInterServiceRankFaceMdt();
+      ALDAREX.FaceCenter.CloseGrabInterServiceRankFaceMdt();
     };
 
     MsgGrabInterService.Instance.Req15117();
@@ -88,7 +86,7 @@ public class GrabInterServiceRankFaceMdt : UI.MediatorBase<GrabInterServiceRankF
   }
   public override void OnClose()
   {
-    ZEventCenter.RemoveEventListener(EventName.GRABINTERSERVICE_15117, OnData);
+    ZEventCenter.RemoveEventListener(PanelEventID.GRABINTERSERVICE_15117, OnData);
   }
   public override void OnDestroy()
   {

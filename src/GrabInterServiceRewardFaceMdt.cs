@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UI;
-using Cfg;
 using CEvent;
-using ALDAREX;
 using Ixlarel.Asset;
 
 /// <summary>
@@ -54,7 +52,7 @@ public class GrabInterServiceRewardFaceMdt : UI.MediatorBase<GrabInterServiceRew
     view.ItemScrollView_pn.depth = view.depth + 1;
     UIEventListener.Get(view.Close_sp.gameObject).onClick = delegate(UnityEngine.GameObject go)
     {
-      FaceCenter.CloseGrabInterServiceRewardFaceMdt();
+      ALDAREX.FaceCenter.CloseGrabInterServiceRewardFaceMdt();
     };
     // If the prefab has not finished loading, no rows exist yet and this reset draws nothing.
     view.Grid_warp.ResetAllItem(true);

@@ -1,6 +1,5 @@
 using UnityEngine;
 using DRARIRO;
-using ALDAREX;
 using CEvent;
 
 

@@ -1,11 +1,6 @@
 using UnityEngine;
 using Ixlarel.Asset;
 using Net;
-using Proto;
-using PMTenData;
-using WXCallback;
-using ManTen;
-using ManTen.GuideModule;
 
 /// <summary>
 /// One row of the rank reward list: up to four reward icons and a rank label with a gradient chosen

@@ -1,9 +1,6 @@
 using UnityEngine;
 using UI;
-using ZUINEW;
 using ZMG;
-using ALDAREX;
-using ZUI.Popup;
 
 /// <summary>
 /// One cumulative-reward row with up to four reward icons and a claim button.
@@ -31,7 +28,7 @@ public class GrandCheckInItem : ItemBase
         Sprite_Receive_sp = mTransform.Find("Sprite_Receive_sp").GetComponent<UISprite>();
         RedPoint_go = mTransform.Find("RedPoint_go").gameObject;
         Label_Introduction_txt = mTransform.Find("Label_Introduction_txt").GetComponent<UILabel>();
-        data = GameDataMgr.checkInGiftGivingData;
+        data = ALDAREX.GameDataMgr.checkInGiftGivingData;
         Icon01_go = mTransform.Find("Icon01_go").gameObject;
         Icon02_go = mTransform.Find("Icon02_go").gameObject;
         Icon03_go = mTransform.Find("Icon03_go").gameObject;

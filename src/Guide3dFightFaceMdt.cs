@@ -1,9 +1,6 @@
 using UI;
 using UnityEngine;
-using DragonBones;
 using CEvent;
-using ZMDP;
-using ALDAREX;
 using Ixlarel.Asset;
 
 /// <summary>
@@ -192,7 +189,7 @@ public class Guide3dFightFaceMdt : MediatorBase<Guide3dFightUIPanel>
     {
         // The panel closes first, then the tap is replayed 0.05s later so it reaches the game
         // rather than this panel's collider.
-        FaceCenter.CloseGuide3dFightFace();
+        ALDAREX.FaceCenter.CloseGuide3dFightFace();
         //关闭buff
         if (ALDAREX.GuideMgr.guideVO.fight_buff_id > 0)
             _targer.buffCtrl.RemoveBuffByID(ALDAREX.GuideMgr.guideVO.fight_buff_id);

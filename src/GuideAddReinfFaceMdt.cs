@@ -1,6 +1,5 @@
 using UI;
 using UnityEngine;
-using DragonBones;
 
 /// <summary>
 /// Spawns scripted allies (type 1) or enemies (type 2) for a guide round; any other type does

@@ -1,8 +1,6 @@
-using protocol;
 using System.Collections.Generic;
 using UnityEngine;
 using CEvent;
-using ALDAREX;
 
 
 public class GuideDataCsObj
@@ -268,7 +266,7 @@ public class GuideData
         // On a normal login, as opposed to a message reconnect, the completed state is wiped
         // before the server list is added. Otherwise the server list is added to the existing
         // state, possibly creating duplicates.
-        if (LoadingWhirlMgr.IsReMsgConnection == false)
+        if (ALDAREX.LoadingWhirlMgr.IsReMsgConnection == false)
         {
             isReconnect = true;
             this.guideGroup.Clear();
@@ -281,7 +279,7 @@ public class GuideData
         }
         // Groups that were finished locally but are missing from the server's list are sent to the
         // server and merged in.
-        GameDataMgr.playerData.GetGuideData();
+        ALDAREX.GameDataMgr.playerData.GetGuideData();
         //如果用于本地保存的指引组没有服务器上存在，提交服务器
         for (int i = 0; i < localGuideGroup.Count; i++)
         {
@@ -318,7 +316,7 @@ public class GuideData
         {
             this.guideGroup.Add(id);
 			//解决服务器没有记录指引存档，本地修改指引存档失败的问题
-			GameDataMgr.playerData.WriteSystemSetData(GameSystermType.guideGroup, GetGuideGroupStr());
+			ALDAREX.GameDataMgr.playerData.WriteSystemSetData(GameSystermType.guideGroup, GetGuideGroupStr());
         }
         
     }
@@ -431,13 +429,13 @@ public class GuideData
         {
             return false;
         }
-        if (GameDataMgr.playerData.Level < vo.cfg.teamLevel)
+        if (ALDAREX.GameDataMgr.playerData.Level < vo.cfg.teamLevel)
         {
             return false;
         }
         if (vo.cfg.stayFBId > 0)
         {
-            if (GameDataMgr.levelData.curMapID != vo.cfg.stayFBId)
+            if (ALDAREX.GameDataMgr.levelData.curMapID != vo.cfg.stayFBId)
             {
                 return false;
             }
@@ -446,21 +444,21 @@ public class GuideData
         {
             // A stayFBId of -1 requires the current checkpoint to allow motion and auto, and to
             // start in auto.
-            if (GameDataMgr.levelData.GetCheckPointUnit().cfg.ifMotion == 0 || GameDataMgr.levelData.GetCheckPointUnit().cfg.ifAuto == 0 || !GameDataMgr.levelData.GetCheckPointUnit().cfg.ifStartAuto)
+            if (ALDAREX.GameDataMgr.levelData.GetCheckPointUnit().cfg.ifMotion == 0 || ALDAREX.GameDataMgr.levelData.GetCheckPointUnit().cfg.ifAuto == 0 || !ALDAREX.GameDataMgr.levelData.GetCheckPointUnit().cfg.ifStartAuto)
             {
                 return false;
             }
         }
         if (vo.cfg.passFBId > 0)
         {
-            if (GameDataMgr.levelData.GetCheckPointUnit((uint)vo.cfg.passFBId).state != CHECK_POINT_STATE.CLEARANCE)
+            if (ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)vo.cfg.passFBId).state != CHECK_POINT_STATE.CLEARANCE)
             {
                 return false;
             }
         }
         if (vo.cfg.taskFnish > 0)
         {
-            if (!GameDataMgr.taskData.isTaskFnish((uint)vo.cfg.taskFnish))
+            if (!ALDAREX.GameDataMgr.taskData.isTaskFnish((uint)vo.cfg.taskFnish))
             {
                 return false;
             }
@@ -707,8 +705,8 @@ public class GuideData
                     // must be passed.
                     if (vo.cfg.forceOr)
                     {
-                        if (!GameDataMgr.levelData.IsPassLevel(int.Parse(vo.cfg.forceParam1))
-                            && !GameDataMgr.levelData.IsPassLevel(int.Parse(vo.cfg.forceParam2)))
+                        if (!ALDAREX.GameDataMgr.levelData.IsPassLevel(int.Parse(vo.cfg.forceParam1))
+                            && !ALDAREX.GameDataMgr.levelData.IsPassLevel(int.Parse(vo.cfg.forceParam2)))
                         {
                             return 0;
                         }
@@ -717,8 +715,8 @@ public class GuideData
                     else
                     {
 
-                        if (!GameDataMgr.levelData.IsPassLevel(int.Parse(vo.cfg.forceParam1))
-                            || !GameDataMgr.levelData.IsPassLevel(int.Parse(vo.cfg.forceParam2)))
+                        if (!ALDAREX.GameDataMgr.levelData.IsPassLevel(int.Parse(vo.cfg.forceParam1))
+                            || !ALDAREX.GameDataMgr.levelData.IsPassLevel(int.Parse(vo.cfg.forceParam2)))
                         {
                             return 0;
                         }
@@ -740,14 +738,14 @@ public class GuideData
                     break;
 
                 case (int)GuideForceType.level_to://玩家等级
-                    if (GameDataMgr.playerData.Level >= uint.Parse(vo.cfg.forceParam1))
+                    if (ALDAREX.GameDataMgr.playerData.Level >= uint.Parse(vo.cfg.forceParam1))
                     {
                         return 1;
                     }
                     break;
 
                 case (int)GuideForceType.evolved://是否进化
-                    if (GameDataMgr.heroData.isEvolveByHeroID(uint.Parse(vo.cfg.forceParam1)))
+                    if (ALDAREX.GameDataMgr.heroData.isEvolveByHeroID(uint.Parse(vo.cfg.forceParam1)))
                     {
                         return 1;
                     }
@@ -820,7 +818,7 @@ public class GuideData
     {
         // If the level still has 0 stars, the guide points tied to that level are un-finished so
         // those guides can run again.
-        if (GameDataMgr.levelData.GetCheckPointUnit((uint)level).stars == 0)
+        if (ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)level).stars == 0)
         {
             for (int i = 0; i < _guideList.Count; i++)
             {

@@ -1,8 +1,8 @@
 using UnityEngine;
-using DragonBones;
 using CEvent;
 using UI;
 using Ixlarel.Asset;
+using ZMG;
 
 /// <summary>
 /// 指引功能界面

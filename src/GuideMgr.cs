@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
 using CEvent;
-using ProtoBuf;
 using UnityEngine;
-using LITJson;
 using DRARIRO;
-using ALDAREX;
-using CombatLibrary;
-using Expand;
+using ZMG;
 
 /// <summary>
 /// 引导管理类
@@ -106,12 +102,12 @@ public class GuideMgr
 				break;
 
 			case GuideFunctionType.dialogue:
-				PlotMgr.Open (vo.plotId);
+				ALDAREX.PlotMgr.Open (vo.plotId);
 
 				break;
 
 			case GuideFunctionType.force_click:
-				FaceCenter.OpenGuideFace ();
+				ALDAREX.FaceCenter.OpenGuideFace ();
 
 				break;
 
@@ -119,7 +115,7 @@ public class GuideMgr
 				CombatEntity enemy = NpcMgr.instance.GetNpc (vo.fight_enemy_id);
 			
 				if (enemy != null) {
-					FaceCenter.OpenGuide3dFightFace (enemy, "Focus");
+					ALDAREX.FaceCenter.OpenGuide3dFightFace (enemy, "Focus");
 				} else {
 					EDebug.LogError (EString.EFormat ("触发新手指引ID:{0}，无法找到ID:{1}的npc", vo.guideId, vo.fight_enemy_id));
 				}
@@ -143,19 +139,19 @@ public class GuideMgr
 			case GuideFunctionType.fight_interactive:
 				GlobalGOMgr.Lock3DTouchEvent ("LS_GUIDE_LOCK_FUN");
 
-				FaceCenter.OpenGuideFightInteractiveFace (vo.fight_interactive_state);
+				ALDAREX.FaceCenter.OpenGuideFightInteractiveFace (vo.fight_interactive_state);
 
 				isClose = true;
 			
 				break;
 
 			case GuideFunctionType.fight_click_floor:
-				FaceCenter.OpenGuide3dFightFace (vo.fight_floor_pos, "GuideClickFloor", vo.isHaveGO);
+				ALDAREX.FaceCenter.OpenGuide3dFightFace (vo.fight_floor_pos, "GuideClickFloor", vo.isHaveGO);
 
 				break;
 
 			case GuideFunctionType.tanchuang:
-				FaceCenter.OpenGuideTanchuangFace (vo.tip_id);
+				ALDAREX.FaceCenter.OpenGuideTanchuangFace (vo.tip_id);
 
 				break;
 
@@ -198,7 +194,7 @@ public class GuideMgr
 
 			case GuideFunctionType.open_create_role:
 				GlobalGOMgr.Lock2DTouchEvent ("LOCKOPENCREATEROLE");
-				FaceCenter.OpenCreateRoleFace ();
+				ALDAREX.FaceCenter.OpenCreateRoleFace ();
 				
 				break;
 

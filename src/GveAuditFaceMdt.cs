@@ -2,7 +2,6 @@ using CEvent;
 using UI;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Leader window listing pending join requests; it rechecks them every half second while open.
@@ -20,7 +19,7 @@ public class GveAuditFaceMdt : MediatorBase<GveAuditFaceView>, IZUpdate
 
     public override void OnInit()
     {
-        _data = GameDataMgr.gveData;
+        _data = ALDAREX.GameDataMgr.gveData;
 
         view.Info_warp.LieShu = 1;
         view.Info_warp.maxIndex = 0;
@@ -109,7 +108,7 @@ public class GveAuditFaceMdt : MediatorBase<GveAuditFaceView>, IZUpdate
     /// </summary>
     public void OnClickCloseBtn(GameObject go)
     {
-        FaceCenter.CloseGveAuditFace();
+        ALDAREX.FaceCenter.CloseGveAuditFace();
     }
 
     public void OnClickClearBtn(GameObject go)

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DRARIRO;
+using ZMG;
 
 /// <summary>
 /// 任务数据管理

@@ -3,7 +3,6 @@ using UnityEngine;
 using CEvent;
 using UI;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the team creation screen: picks a dungeon type and difficulty toggle, shows weekly
@@ -29,7 +28,7 @@ public class GveCreatTeamFaceMdt : MediatorBase<GveCreatTeamFaceView>
     {
         selectFBType = 1;
         selectTogType = 1;
-        _data = (GveData)(GameDataMgr.gveData);
+        _data = (GveData)(ALDAREX.GameDataMgr.gveData);
         view.Tog_warp.LieShu = 1;
         view.Tog_warp.maxIndex = 0;
         // The wrap content counts real indices downward from 0, so minIndex is the negative item
@@ -160,9 +159,9 @@ public class GveCreatTeamFaceMdt : MediatorBase<GveCreatTeamFaceView>
     }
     public void CreatFBFinish(ZEvent ev)
     {
-        FaceCenter.OpenGveRoomFace();
+        ALDAREX.FaceCenter.OpenGveRoomFace();
         // The creation tween is delayed half a second so it opens after the room screen.
-        BehaviourUtil.DelayCall(0.5f, new Action(() => { FaceCenter.OpenGveTweenFace(GveTwType.CreatTeam); }));
+        BehaviourUtil.DelayCall(0.5f, new Action(() => { ALDAREX.FaceCenter.OpenGveTweenFace(GveTwType.CreatTeam); }));
     }
     #region 滚动列表
 
@@ -181,11 +180,11 @@ public class GveCreatTeamFaceMdt : MediatorBase<GveCreatTeamFaceView>
     #region 事件
     public void OpenChatFace(GameObject go)
     {
-        FaceCenter.OpenLiaoTian(ChatType.World);
+        ALDAREX.FaceCenter.OpenLiaoTian(ChatType.World);
     }
     public void OpenHelpFace(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(200298), JSUtil.FormatUIString(200299));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(200298), JSUtil.FormatUIString(200299));
     }
     public void ResetChatPoint(ZEvent ev)
     {
@@ -194,11 +193,11 @@ public class GveCreatTeamFaceMdt : MediatorBase<GveCreatTeamFaceView>
     }
     public void OnClickCloseFace(GameObject go)
     {
-        FaceCenter.CloseGveCreatTeamFace();
+        ALDAREX.FaceCenter.CloseGveCreatTeamFace();
     }
     public void OpenSureFace(string tile, string content, Action[] backCalls = null)
     {
-        FaceCenter.OpenSureAgainFace(tile, content, JSUtil.FormatUIString(400062), JSUtil.FormatUIString(1006), backCalls);
+        ALDAREX.FaceCenter.OpenSureAgainFace(tile, content, JSUtil.FormatUIString(400062), JSUtil.FormatUIString(1006), backCalls);
     }
     #endregion
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
 
 public class GveCreatTeamFaceView : GveCreatTeamUIPanel
 {
@@ -20,7 +19,7 @@ public class GveCreatTeamFaceView : GveCreatTeamUIPanel
     public override void OnAwake(GameObject viewGO)
     {
         base.OnAwake(viewGO);
-        _data = GameDataMgr.gveData;
+        _data = ALDAREX.GameDataMgr.gveData;
 
         for (int i = 0; i < _data.MaxTypeNum; i++)
         {

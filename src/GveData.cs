@@ -1,6 +1,5 @@
 using System.Collections.Generic;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 using CEvent;
 
 public class GveData
@@ -167,7 +166,7 @@ public class GveData
             _lastPlayTipsTime = TimeMgr.serverTime;
             if (cacheTips.Count > 0)
             {
-                JSTextMgr.SetText(TEXT_ID.Text_GveCommonTips, 0, 11000, cacheTips.Dequeue(), true);
+                ALDAREX.JSTextMgr.SetText(TEXT_ID.Text_GveCommonTips, 0, 11000, cacheTips.Dequeue(), true);
             }
         }
     }
@@ -370,7 +369,7 @@ public class GveData
             {
                 if (item.Value.isActive)
                 {
-                    CombatJSMgr.AddBuffByID((int)item.Value.buffID);
+                    ALDAREX.CombatJSMgr.AddBuffByID((int)item.Value.buffID);
                     battleBuffIDList.Add(item.Value.buffID);
                 }
             }
@@ -419,13 +418,13 @@ public class GveData
                     // refresh; for example 8.0 to 12.5 re-applies, 8.0 to 8.6 does not.
                     if ((temp.leftBuffTime - BuffDic[temp.effectCustomID][chcheBuffID].leftBuffTime) >= 1f)
                     {
-                        CombatJSMgr.AddBuffByID((int)chcheBuffID);
+                        ALDAREX.CombatJSMgr.AddBuffByID((int)chcheBuffID);
                     }
                 }
                 else
                 {
                     battleBuffIDList.Add(chcheBuffID);
-                    CombatJSMgr.AddBuffByID((int)chcheBuffID);
+                    ALDAREX.CombatJSMgr.AddBuffByID((int)chcheBuffID);
                 }
                 cacheID.Add(chcheBuffID);
             }
@@ -436,7 +435,7 @@ public class GveData
         {
             if (!cacheID.Contains(battleBuffIDList[i]))
             {
-                CombatJSMgr.RemoveBuffByID((int)battleBuffIDList[i]);
+                ALDAREX.CombatJSMgr.RemoveBuffByID((int)battleBuffIDList[i]);
                 // Removing at the current index shifts the rest left, so i is stepped back to
                 // re-test the element that moved into this slot.
                 battleBuffIDList.Remove(battleBuffIDList[i]);
@@ -477,19 +476,19 @@ public class GveData
     /// </summary>
     public void OpenFaceByState(ZEvent ev)
     {
-        FaceCenter.CloseTeamFace();
-        FaceCenter.CloseSureAgainFace();
-        FaceCenter.CloseGveAuditFace();
-        FaceCenter.CloseGveInvitationFriendFace();
+        ALDAREX.FaceCenter.CloseTeamFace();
+        ALDAREX.FaceCenter.CloseSureAgainFace();
+        ALDAREX.FaceCenter.CloseGveAuditFace();
+        ALDAREX.FaceCenter.CloseGveInvitationFriendFace();
         MsgGve.Instance.ReqIsOffLine();
         switch (FBState)
         {
             case GveFBState.Ready:
-                FaceCenter.OpenGveRoomFace();
+                ALDAREX.FaceCenter.OpenGveRoomFace();
                 break;
             case GveFBState.Fighting:
             case GveFBState.End:
-                FaceCenter.OpenGveFightingRoomFace();
+                ALDAREX.FaceCenter.OpenGveFightingRoomFace();
                 break;
         }
         if (chapterResult != ChapterResult.Error)
@@ -794,8 +793,8 @@ public class GveData
         if (isInGveFightScene && isInGveFighting)
         {
             GameMgr.instance.ReActiveGameSpeedBtn(false);
-            LevelMgr.reqFinishData.state = 3;
-            LevelMgr.ExitCheckPoint(false);
+            ALDAREX.LevelMgr.reqFinishData.state = 3;
+            ALDAREX.LevelMgr.ExitCheckPoint(false);
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_FIGHTINGBACK"));
         }
     }
@@ -1000,12 +999,12 @@ public class GveData
             if (repulseNum >= 3 && !isRepulseTip)
             {
                 isRepulseTip = true;
-                FaceCenter.OpenSureAgainFace(JSUtil.FormatUIString(200350), JSUtil.FormatUIString(200351), JSUtil.FormatUIString(200352), JSUtil.FormatUIString(200353),
+                ALDAREX.FaceCenter.OpenSureAgainFace(JSUtil.FormatUIString(200350), JSUtil.FormatUIString(200351), JSUtil.FormatUIString(200352), JSUtil.FormatUIString(200353),
                     new System.Action[]
                     {
                         delegate
                         {
-                           GameDataMgr.playerData.WriteSystemSetData(GameSystermType.gveInvation, 0);
+                           ALDAREX.GameDataMgr.playerData.WriteSystemSetData(GameSystermType.gveInvation, 0);
                         },
                         delegate()
                         {
@@ -1020,7 +1019,7 @@ public class GveData
                     isInvationing = true;
 
                     GveInvationInfo info = friendInvationQueue.Dequeue();
-                    FaceCenter.OpenSureAgainFace(JSUtil.FormatUIString(200248), JSUtil.FormatUIString(200249, info.invationLeaderName, info.chapterDifDes, info.chapterName), JSUtil.FormatUIString(400062), JSUtil.FormatUIString(1006), new System.Action[]
+                    ALDAREX.FaceCenter.OpenSureAgainFace(JSUtil.FormatUIString(200248), JSUtil.FormatUIString(200249, info.invationLeaderName, info.chapterDifDes, info.chapterName), JSUtil.FormatUIString(400062), JSUtil.FormatUIString(1006), new System.Action[]
                     {
                         delegate
                         {
@@ -1960,7 +1959,7 @@ public class GveData
         GveRewardBox temp = falseRewardList.Find(p => p.boxID == falseID);
         if(!isGve)
         {
-            temp = GameDataMgr.quickSweepData.falseRewardList.Find(p => p.boxID == falseID);
+            temp = ALDAREX.GameDataMgr.quickSweepData.falseRewardList.Find(p => p.boxID == falseID);
         }
         if (temp != null)
         {
@@ -1972,8 +1971,8 @@ public class GveData
             PropUnit unit = new PropUnit() { id = itemList[i].itemID, num = itemList[i].itemNum };
             _propList.Add(unit);
         }
-        GameDataMgr.propData.AddRewardsList(_propList);
-        FaceCenter.OpenRewardsFace();
+        ALDAREX.GameDataMgr.propData.AddRewardsList(_propList);
+        ALDAREX.FaceCenter.OpenRewardsFace();
     }
     #endregion
 
@@ -2076,7 +2075,7 @@ public class GveData
                 item.Value.isReqState = state;
                 if (state == GveReqState.Reqing)
                 {
-                    item.Value.lastReqTime = DRARIRO.TimeMgr.serverTime;
+                    item.Value.lastReqTime = ZMG.TimeMgr.serverTime;
                 }
             }
         }
@@ -2281,7 +2280,7 @@ public class GveData
         }
         else
         {
-            FaceCenter.CloseGveTweenFace();
+            ALDAREX.FaceCenter.CloseGveTweenFace();
             MsgGve.Instance.ReqBeginFighting();
         }
     }

@@ -4,7 +4,6 @@ using UnityEngine;
 using CEvent;
 using UI;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Entry screen of the mode: opens team creation or team search and shows the weekly counts of type
@@ -42,7 +41,7 @@ public class GveEntranceFaceMdt : MediatorBase<GveEntranceFaceView>, IZUpdate
     }
     public override void OnOpen()
     {
-        _data = (GveData)(GameDataMgr.gveData);
+        _data = (GveData)(ALDAREX.GameDataMgr.gveData);
         _data.isInGveUI = true;
         JSUtil.SetAnchor(view.mTransform.Find("BG").GetComponent<UIWidget>(), 540, -540, -2, -2, go);
         ZEventCenter.AddEventListener("EV_GVHAVECHATCONTENT", ResetChatPoint);
@@ -65,7 +64,7 @@ public class GveEntranceFaceMdt : MediatorBase<GveEntranceFaceView>, IZUpdate
         }
         ZEventCenter.RemoveEventListener("EV_GVHAVECHATCONTENT", ResetChatPoint);
         ZEventCenter.RemoveEventListener("EV_GVEWEEKINFO", SetWeekInfo);
-        FaceCenter.CloseSureAgainFace();
+        ALDAREX.FaceCenter.CloseSureAgainFace();
     }
     public override void OnDestroy()
     {
@@ -76,19 +75,19 @@ public class GveEntranceFaceMdt : MediatorBase<GveEntranceFaceView>, IZUpdate
     #region 事件
     public void OpenCreatTeamFace(GameObject go)
     {
-        FaceCenter.OpenGveCreatTeamFace();
+        ALDAREX.FaceCenter.OpenGveCreatTeamFace();
     }
     public void OpenFindTeamFace(GameObject go)
     {
-        FaceCenter.OpenGveReqJionTeamFace();
+        ALDAREX.FaceCenter.OpenGveReqJionTeamFace();
     }
     public void OpenChatFace(GameObject go)
     {
-        FaceCenter.OpenLiaoTian(ChatType.World);
+        ALDAREX.FaceCenter.OpenLiaoTian(ChatType.World);
     }
     public void OpenHelpFace(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(200298), JSUtil.FormatUIString(200299));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(200298), JSUtil.FormatUIString(200299));
     }
     public void ResetChatPoint(ZEvent ev)
     {

@@ -4,7 +4,6 @@ using UnityEngine;
 using CEvent;
 using UI;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Fighting room screen: shows scenes and teammates, the chapter countdown, kill notices and win,
@@ -41,7 +40,7 @@ public class GveFightingRoomFaceMdt : MediatorBase<GveFightingRoomFaceView>, IZU
     public override void OnInit()
     {
         isOpen = false;
-        _data = (GveData)(GameDataMgr.gveData);
+        _data = (GveData)(ALDAREX.GameDataMgr.gveData);
 
         // One player item is made per team slot up front; slots beyond the current team are hidden
         // by ResetPlayerItem.
@@ -153,18 +152,18 @@ public class GveFightingRoomFaceMdt : MediatorBase<GveFightingRoomFaceView>, IZU
             switch (_data.chapterResult)
             {
                 case ChapterResult.ChapterFail:
-                    FaceCenter.CloseLiaoTian();
-                    FaceCenter.OpenGveTweenFace(GveTwType.ChapterFail);
+                    ALDAREX.FaceCenter.CloseLiaoTian();
+                    ALDAREX.FaceCenter.OpenGveTweenFace(GveTwType.ChapterFail);
                     break;
                 case ChapterResult.ChapterWin:
-                    FaceCenter.CloseLiaoTian();
-                    FaceCenter.OpenGveTweenFace(GveTwType.ChapterWin);
+                    ALDAREX.FaceCenter.CloseLiaoTian();
+                    ALDAREX.FaceCenter.OpenGveTweenFace(GveTwType.ChapterWin);
                     break;
                 case ChapterResult.Error:
                     if (_data.pushChapterStart)
                     {
                         _data.pushChapterStart = false;
-                        FaceCenter.OpenGveTweenFace(GveTwType.ChapterBegin);
+                        ALDAREX.FaceCenter.OpenGveTweenFace(GveTwType.ChapterBegin);
                     }
                     break;
                 default:
@@ -202,7 +201,7 @@ public class GveFightingRoomFaceMdt : MediatorBase<GveFightingRoomFaceView>, IZU
         if (ev != null && ev.arg != null)
         {
             uint id = (uint)ev.arg;
-            FaceCenter.OpenTeamFace(id, false);
+            ALDAREX.FaceCenter.OpenTeamFace(id, false);
         }
     }
     /// <summary>
@@ -303,7 +302,7 @@ public class GveFightingRoomFaceMdt : MediatorBase<GveFightingRoomFaceView>, IZU
     }
     public void OpenSureFace(ZEvent ev)
     {
-        FaceCenter.OpenSureAgainFace(JSUtil.FormatUIString(200261), JSUtil.FormatUIString(200262), JSUtil.FormatUIString(400062), JSUtil.FormatUIString(1006), new Action[] { () =>
+        ALDAREX.FaceCenter.OpenSureAgainFace(JSUtil.FormatUIString(200261), JSUtil.FormatUIString(200262), JSUtil.FormatUIString(400062), JSUtil.FormatUIString(1006), new Action[] { () =>
         {
             // Quitting the team is requested only from the confirm callback.
             MsgGve.Instance.ReqQuitTeam();
@@ -311,7 +310,7 @@ public class GveFightingRoomFaceMdt : MediatorBase<GveFightingRoomFaceView>, IZU
     }
     public void OpenChatFace(GameObject go)
     {
-        FaceCenter.OpenLiaoTian(ChatType.GveTeam);
+        ALDAREX.FaceCenter.OpenLiaoTian(ChatType.GveTeam);
     }
     public void ResetChatPoint(ZEvent ev)
     {
@@ -320,7 +319,7 @@ public class GveFightingRoomFaceMdt : MediatorBase<GveFightingRoomFaceView>, IZU
     }
     public void OpenHelpFace(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(200298), JSUtil.FormatUIString(200299));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(200298), JSUtil.FormatUIString(200299));
     }
 	#endregion
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using ZMG;
 
 /// <summary>
 /// Clickable player portrait in a team-dungeon result, showing head, frame and a win or lose label.

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using CEvent;
 using UnityEngine;
+using ZMG;
 
 /// <summary>
 /// Lists online friends who meet the team's power limit and invites them all with one request;

@@ -1,6 +1,5 @@
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// One reward chest on the chest screen, either for the campaign map (isGve true) or for quick
@@ -33,7 +32,7 @@ public class GveRewardBoxItem : UI.ItemBase
         UI_zhanyitongguan_baoxiang_guan_go = mTransform.Find("boxeff/boxeff_go/UI_zhanyitongguan_baoxiang_guan_go").gameObject;
         guangquan_go = mTransform.Find("boxeff/boxeff_go/UI_zhanyitongguan_baoxiang_kai_go/shilihongbao (1)/guangquan_go").gameObject;
         UI_zhanyitongguan_baoxiang_kai_Animator = UI_zhanyitongguan_baoxiang_kai_go.GetComponent<Animator>();
-        _data = GameDataMgr.gveData;
+        _data = ALDAREX.GameDataMgr.gveData;
         // delayTime is the summed length of every clip on the opening animator. OpenRewardBox uses
         // twice this as the minimum gap between two open requests.
         AnimationClip[] acs = UI_zhanyitongguan_baoxiang_kai_Animator.runtimeAnimatorController.animationClips;
@@ -93,11 +92,11 @@ public class GveRewardBoxItem : UI.ItemBase
     {
         // falseBoxID is 1-based. Zero, negative values, or values past the end of the active list
         // (campaign or quick sweep) are reported as an error instead of indexing the list.
-        if (falseBoxID > 0 && falseBoxID <= (isGve ? _data.falseRewardList.Count : GameDataMgr.quickSweepData.falseRewardList.Count))
+        if (falseBoxID > 0 && falseBoxID <= (isGve ? _data.falseRewardList.Count : ALDAREX.GameDataMgr.quickSweepData.falseRewardList.Count))
         {
-            if ((isGve ? _data.falseRewardList[falseBoxID - 1].isAlreadyGet : GameDataMgr.quickSweepData.falseRewardList[falseBoxID - 1].isAlreadyGet))
+            if ((isGve ? _data.falseRewardList[falseBoxID - 1].isAlreadyGet : ALDAREX.GameDataMgr.quickSweepData.falseRewardList[falseBoxID - 1].isAlreadyGet))
             {
-                DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.SHOW_TEXT_ONLY, 0, JSUtil.FormatUIString(200318));
+                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.SHOW_TEXT_ONLY, 0, JSUtil.FormatUIString(200318));
                 return;
             }
             // The throttle runs on the shared GveData.lastOpenBoxTime, so it applies across all
@@ -111,13 +110,13 @@ public class GveRewardBoxItem : UI.ItemBase
                 // before the request is sent.
                 if (_data.trueRewardList.Count <= 0)
                 {
-                    if (GameDataMgr.gveData.nextOpenMoneyNum == -1)
+                    if (ALDAREX.GameDataMgr.gveData.nextOpenMoneyNum == -1)
                     {
-                        DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.SHOW_TEXT_ONLY, 0, JSUtil.FormatUIString(200318));
+                        ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.SHOW_TEXT_ONLY, 0, JSUtil.FormatUIString(200318));
                     }
-                    else if ((int)GameDataMgr.playerData.Gold < GameDataMgr.gveData.nextOpenMoneyNum)
+                    else if ((int)ALDAREX.GameDataMgr.playerData.Gold < ALDAREX.GameDataMgr.gveData.nextOpenMoneyNum)
                     {
-                        DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.SHOW_TEXT_ONLY, 0, JSUtil.FormatUIString(20008));
+                        ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.SHOW_TEXT_ONLY, 0, JSUtil.FormatUIString(20008));
                     }
                     else
                     {
@@ -135,7 +134,7 @@ public class GveRewardBoxItem : UI.ItemBase
         }
         else
         {
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.SHOW_TEXT_ONLY, 0, "ErrorType:" + falseBoxID);
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.SHOW_TEXT_ONLY, 0, "ErrorType:" + falseBoxID);
         }
     }
 }

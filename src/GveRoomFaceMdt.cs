@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using ZCSkillModule;
 using CEvent;
 using UI;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the co-op dungeon team room: chapter header, member list, ready/start buttons,
@@ -56,7 +54,7 @@ public class GveRoomFaceMdt : MediatorBase<GveRoomFaceView>,IZUpdate {
 
     public override void OnInit() {
 
-        _data = GameDataMgr.gveData;
+        _data = ALDAREX.GameDataMgr.gveData;
 
         // Creates exactly MaxTeamPlayer rows; cullContent is off, so each row stays alive and is
         // reused rather than recreated.
@@ -294,7 +292,7 @@ public class GveRoomFaceMdt : MediatorBase<GveRoomFaceView>,IZUpdate {
         if (go == view.World_go) {
             canSend = true;
         } else if (go == view.Union_go) {
-            if (GameDataMgr.shiLiData.unionID > 0) {
+            if (ALDAREX.GameDataMgr.shiLiData.unionID > 0) {
                 canSend = true;
             } else {
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.NormalTip, 0, JSUtil.FormatUIString(200172));
@@ -461,12 +459,12 @@ public class GveRoomFaceMdt : MediatorBase<GveRoomFaceView>,IZUpdate {
     }
 
     public void ChangeRedayState(GameObject go) {
-        GameDataMgr.gveData.ChangeReadyState(_data.self);
+        ALDAREX.GameDataMgr.gveData.ChangeReadyState(_data.self);
     }
 
     public void LookTeam(ZEvent ev) {
         if (ev != null && ev.arg != null) {
-            FaceCenter.OpenTeamFace((uint)ev.arg, false);
+            ALDAREX.FaceCenter.OpenTeamFace((uint)ev.arg, false);
         }
     }
 

@@ -1,6 +1,5 @@
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 public class GveRoomFaceView : GveRoomUIPanel
 {
@@ -30,7 +29,7 @@ public class GveRoomFaceView : GveRoomUIPanel
     {
         base.OnAwake(viewGO);
 
-        for (int i = 0; i < GameDataMgr.gveData.MaxTogNum; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.gveData.MaxTogNum; i++)
         {
             GameObject go = NGUITools.AddChild(Tog_warp.gameObject, TogItem_go);
             GveTogItem item = new GveTogItem();

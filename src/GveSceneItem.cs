@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using UI;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// One node on the campaign map: background, boss sprite, title, state badge, up to four challenger
@@ -103,7 +103,7 @@ public class GveSceneItem : ItemBase
         HelpInfo_go = mTransform.Find("HelpInfo_go").gameObject;
         buffItem_go = mTransform.Find("buffItem_go").gameObject;
 
-        _data = GameDataMgr.gveData;
+        _data = ALDAREX.GameDataMgr.gveData;
 
 
         // The four head slots fix how many players can be shown. SetHeadIcon fills winners first
@@ -464,22 +464,22 @@ public class GveSceneItem : ItemBase
         switch (_sceneData.sceneState)
         {
             case GveSceneState.WinNoCD_Scene:
-                DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.SHOW_TEXT_ONLY, 0, JSUtil.FormatUIString(200267));
+                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.SHOW_TEXT_ONLY, 0, JSUtil.FormatUIString(200267));
                 return;
             case GveSceneState.WinCDing:
-                DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.SHOW_TEXT_ONLY, 0, JSUtil.FormatUIString(200259, (int)_sceneData.leftCDTime()));
+                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.SHOW_TEXT_ONLY, 0, JSUtil.FormatUIString(200259, (int)_sceneData.leftCDTime()));
                 return;
             case GveSceneState.DontOpen_Scene:
                 // Prerequisite nodes are checked before the must-enter-first node, so only the
                 // first unmet requirement is reported.
                 if (!_sceneData.isBeforeLimitSceneOk)
                 {
-                    DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.SHOW_TEXT_ONLY, 0, JSUtil.FormatUIString(200268, _sceneData.beforLimitSceneIDList.Count));
+                    ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.SHOW_TEXT_ONLY, 0, JSUtil.FormatUIString(200268, _sceneData.beforLimitSceneIDList.Count));
                     return;
                 }
                 if (!_sceneData.isNeedEnterBeforeSceneOk)
                 {
-                    DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.SHOW_TEXT_ONLY, 0, JSUtil.FormatUIString(200258, _sceneData.needEnterBeforeSceneCfg.name));
+                    ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.SHOW_TEXT_ONLY, 0, JSUtil.FormatUIString(200258, _sceneData.needEnterBeforeSceneCfg.name));
                     return;
                 }
                 break;
@@ -487,7 +487,7 @@ public class GveSceneItem : ItemBase
                 // The node is full once chellengingCount reaches cfg.max_gamer.
                 if (_sceneData.chellengingCount >= _sceneData.cfg.max_gamer)
                 {
-                    DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.SHOW_TEXT_ONLY, 0, JSUtil.FormatUIString(200269, _sceneData.cfg.max_gamer));
+                    ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.SHOW_TEXT_ONLY, 0, JSUtil.FormatUIString(200269, _sceneData.cfg.max_gamer));
                     return;
                 }
                 break;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using CEvent;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Dropdown that picks the minimum power a team requires, showing the current choice and a sliding
@@ -77,7 +76,7 @@ public class GveSelectPowerItem : UI.ItemBase
 
         lastMoveTime = 0;
 
-        _data = GameDataMgr.gveData;
+        _data = ALDAREX.GameDataMgr.gveData;
 
         AreaInit();
 

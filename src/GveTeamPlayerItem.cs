@@ -1,6 +1,5 @@
 using CEvent;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// One seat in the team list: shows a member's head, name, power and online state, or an invite
@@ -91,7 +90,7 @@ public class GveTeamPlayerItem : UI.ItemBase
 
             // The lineup button is hidden on the local player's own seat, matching the guard in
             // LookTeam.
-            BoxZhenRong_go.gameObject.SetActive(!GameDataMgr.crossBossData.isMe(player.roleID));
+            BoxZhenRong_go.gameObject.SetActive(!ALDAREX.GameDataMgr.crossBossData.isMe(player.roleID));
 
             // Leaders show the name under the mark label, others the plain label; both get the
             // same text so switching states needs no rewrite.
@@ -144,7 +143,7 @@ public class GveTeamPlayerItem : UI.ItemBase
     public void LookTeam(GameObject go)
     {
         if (player == null) return;
-        if(!GameDataMgr.crossBossData.isMe(player.roleID))
+        if(!ALDAREX.GameDataMgr.crossBossData.isMe(player.roleID))
         MsgGve.Instance.ReqLookOther(player.roleID);
     }
 
@@ -154,7 +153,7 @@ public class GveTeamPlayerItem : UI.ItemBase
     public void Opreation(GameObject go)
     {
         // The list opens only when the local player leads the team, and never for their own seat.
-        if (GameDataMgr.gveData.self != null &&player!=null&& GameDataMgr.gveData.self.isLeaderInTeam && !GameDataMgr.crossBossData.isMe(player.roleID))
+        if (ALDAREX.GameDataMgr.gveData.self != null &&player!=null&& ALDAREX.GameDataMgr.gveData.self.isLeaderInTeam && !ALDAREX.GameDataMgr.crossBossData.isMe(player.roleID))
         {
             ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_GVEOPENOPREATIONUI", player));
         }
@@ -162,6 +161,6 @@ public class GveTeamPlayerItem : UI.ItemBase
 
     public void InvationFriend(GameObject go)
     {
-        FaceCenter.OpenGveInvitationFriendFace();
+        ALDAREX.FaceCenter.OpenGveInvitationFriendFace();
     }
 }

@@ -1,7 +1,6 @@
 using CEvent;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// One difficulty tab; exactly one of the active, inactive and disabled visuals is shown, based on
@@ -52,7 +51,7 @@ public class GveTogItem : UI.ItemBase
         box = TogDisActive_go.GetComponent<BoxCollider>();
         TogDisEnableBox = TogDisEnable_go.GetComponent<BoxCollider>();
 
-        _data = GameDataMgr.gveData;
+        _data = ALDAREX.GameDataMgr.gveData;
 
         UIEventListener.Get(TogDisActive_go).onClick = SelectDisActiveTog;
         UIEventListener.Get(TogDisEnable_go).onClick = SelectDisEnableTog;
@@ -99,7 +98,7 @@ public class GveTogItem : UI.ItemBase
 
         TogDisEnableBox.enabled = box.enabled = !isHide;
 
-        ActiveDes_txt.text = DisActiveDes_txt.text = DisEnableDes_txt.text = GameDataMgr.gveData.GetTogName(this.difficuteType, this.curFBType);
+        ActiveDes_txt.text = DisActiveDes_txt.text = DisEnableDes_txt.text = ALDAREX.GameDataMgr.gveData.GetTogName(this.difficuteType, this.curFBType);
     }
 
     public void SelectDisActiveTog(GameObject go)
@@ -116,6 +115,6 @@ public class GveTogItem : UI.ItemBase
         int maxCustomsDifType = maxCustomsCfg == null ? 0 : maxCustomsCfg.difficult_type;
 
         // The tip names the difficulty one below this tab, the one that has to be cleared first.
-        FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_COMMON_TIP, FLOAT_TEXT_TYPE.NORMAL, JSUtil.FormatUIString(200263, GameDataMgr.gveData.GetTogName(difficuteType - 1, curFBType)));
+        FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_COMMON_TIP, FLOAT_TEXT_TYPE.NORMAL, JSUtil.FormatUIString(200263, ALDAREX.GameDataMgr.gveData.GetTogName(difficuteType - 1, curFBType)));
     }
 }

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using CEvent;
 using UI;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 /// <summary>
 /// 酒馆界面类
 /// </summary>
@@ -69,7 +68,7 @@ public class GveTweenFaceMdt : MediatorBase<GveTweenFaceView>, IZUpdate
 
     public override void OnOpen()
     {
-        _data = GameDataMgr.gveData;
+        _data = ALDAREX.GameDataMgr.gveData;
 
         //添加监听
         ZEventCenter.AddEventListener("EV_GVEGETREWARDE", OnGetProp);
@@ -278,7 +277,7 @@ public class GveTweenFaceMdt : MediatorBase<GveTweenFaceView>, IZUpdate
                 break;
             case GveTwType.QuickSweep:
                 isGve = false;
-                boxList = GameDataMgr.quickSweepData.falseRewardList;
+                boxList = ALDAREX.GameDataMgr.quickSweepData.falseRewardList;
                 view.rewardList_grd.GetComponent<UIGrid>().maxPerLine = 3;
                 if (!isSweepMove)
                 {
@@ -418,33 +417,33 @@ public class GveTweenFaceMdt : MediatorBase<GveTweenFaceView>, IZUpdate
                 case GveTwType.MoneyReward:
                     {
                         FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, JSUtil.FormatUIString(200319));
-                        FaceCenter.CloseGveTweenFace();
+                        ALDAREX.FaceCenter.CloseGveTweenFace();
                         _data.QuitTeam();                                 //队伍数据重置
                         MsgGve.Instance.ReqWeekInfo(false);               //刷新扫荡入口次数
                     }
                     break;
                 case GveTwType.ChapterBegin:
                     {
-                        FaceCenter.CloseGveTweenFace();
+                        ALDAREX.FaceCenter.CloseGveTweenFace();
                         ZEventCenter.DispatchEvent(new ZEvent("EV_GVEBEGINDOWNTIMESHOW", true));
                         break;
                     }
                 case GveTwType.CreatTeam:
                     {
-                        FaceCenter.CloseGveTweenFace();
+                        ALDAREX.FaceCenter.CloseGveTweenFace();
                         break;
                     }
                 case GveTwType.Help:
                     {
-                        FaceCenter.CloseGveTweenFace();
+                        ALDAREX.FaceCenter.CloseGveTweenFace();
                         _data.QuitTeam();                                 //队伍数据重置
                         MsgGve.Instance.ReqWeekInfo(false);               //刷新扫荡入口次数
                         break;
                     }
                 case GveTwType.QuickSweep:
                     {
-                        FaceCenter.CloseGveTweenFace();
-                        GameDataMgr.quickSweepData.GveClear();            //快速扫荡数据清空
+                        ALDAREX.FaceCenter.CloseGveTweenFace();
+                        ALDAREX.GameDataMgr.quickSweepData.GveClear();            //快速扫荡数据清空
                         MsgGve.Instance.ReqWeekInfo(false);                       
                         break;
                     }
@@ -480,7 +479,7 @@ public class GveTweenFaceMdt : MediatorBase<GveTweenFaceView>, IZUpdate
     /// </summary>
     public void OnFinish(ZEvent ev)
     {
-        FaceCenter.CloseGveTweenFace();
+        ALDAREX.FaceCenter.CloseGveTweenFace();
         ZEventCenter.DispatchEvent(new ZEvent("EV_GVEOPENFIGHTFACE"));
     }
 

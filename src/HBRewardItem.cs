@@ -1,7 +1,5 @@
 using UnityEngine;
-using JSG;
 using DRARIRO;
-using ALDAREX;
 using Ixlarel.Asset;
 using UI;
 public class HBRewardItem : ItemBase

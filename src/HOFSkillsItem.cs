@@ -1,9 +1,7 @@
 using UnityEngine;
 using UI;
 using System.Collections.Generic;
-using JSONClass;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// One grid row of up to six skill cells; cells past the data count are hidden.
@@ -110,18 +108,18 @@ public class HOFSkillsItem : ItemBase
         {
             if (state)
             {
-                if (!GuideMgr.IsGuide)
+                if (!ALDAREX.GuideMgr.IsGuide)
                 {
-                    GameDataMgr.propData.curtipsType = TIPS_TYPE.TP_Prop;
-                    GameDataMgr.propData.curTipsID = cfg.id;
-                    GameDataMgr.propData.curtipsPos = icon.transform.position;
-                    FaceCenter.OpenPropTipsFace();
+                    ALDAREX.GameDataMgr.propData.curtipsType = TIPS_TYPE.TP_Prop;
+                    ALDAREX.GameDataMgr.propData.curTipsID = cfg.id;
+                    ALDAREX.GameDataMgr.propData.curtipsPos = icon.transform.position;
+                    ALDAREX.FaceCenter.OpenPropTipsFace();
                 }
                 OnSelectClick(go);
             }
             else
             {
-                FaceCenter.ClosePropTipsFace();
+                ALDAREX.FaceCenter.ClosePropTipsFace();
             }
         }
 
@@ -129,7 +127,7 @@ public class HOFSkillsItem : ItemBase
         {
             // Asks the mediator to flip this cell's selection, using the visible select sprite as
             // the current state.
-            FaceCenter.hallOfFamePropInfoFaceMdt.SelectItem(this, !select.gameObject.activeSelf, true);
+            ALDAREX.FaceCenter.hallOfFamePropInfoFaceMdt.SelectItem(this, !select.gameObject.activeSelf, true);
         }
 
         public void Select(bool isSelect)
@@ -165,7 +163,7 @@ public class HOFSkillsItem : ItemBase
                 }
             }
 
-            FaceCenter.hallOfFamePropInfoFaceMdt.SelectItem(this, found, false);
+            ALDAREX.FaceCenter.hallOfFamePropInfoFaceMdt.SelectItem(this, found, false);
             skillObj.SetActive(true);
             name.text = cfg.name;
             selectname.text = cfg.name;

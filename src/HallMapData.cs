@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using CEvent;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Client-side model of the statue hall: one ShowRoomData per statue_type, keyed by statue_type -
@@ -245,7 +244,7 @@ public class HallMapData
 		{
 			return;
 		}
-		NotifyMgr.Notify(NotifyType.NT_GoldBody, isGoldBodyHaveRedPoint(), 0);
+		ALDAREX.NotifyMgr.Notify(NotifyType.NT_GoldBody, isGoldBodyHaveRedPoint(), 0);
 	}
 
 	public GoldenBodyData GetEquipUnit(List<GoldenBodyData> HeroList)

@@ -2,18 +2,10 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Ixlarel.Asset;
-using Ixlarel.Asset.ABLoadOperation;
+using static Ixlarel.Asset.ABLoadOperation;
 using CEvent;
+using ZMG;
 
-using FaceCenter = ALDAREX.FaceCenter;
-using GameDataMgr = ALDAREX.GameDataMgr;
-using PanelID = ALDAREX.PanelID;
-using PanelData = ALDAREX.PanelData;
-using PanelVO = ALDAREX.PanelVO;
-using EString = ALDAREX.EString;
-using EDebug = ALDAREX.EDebug;
-using COUNTRY = ALDAREX.COUNTRY;
-using OFFICE_NAME = ALDAREX.OFFICE_NAME;
 
 public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFaceView>, IZUpdate
 {
@@ -31,7 +23,7 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
     {
         get
         {
-            return PanelData.GetPanelVO(ALDAREX.PanelID.HallOfFameChallengeFace);
+            return PanelData.GetPanelVO(PanelID.HallOfFameChallengeFace);
         }
     }
 
@@ -104,7 +96,7 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
                 // change mid-sequence.
                 if(!isAddEffect && !isStartPlayEffect)
                 {
-                    FaceCenter.OpenHelpFace(JSUtil.FormatUIString(50165), JSUtil.FormatUIString(50403));
+                    ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(50165), JSUtil.FormatUIString(50403));
                 }
             };
 
@@ -112,7 +104,7 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
             {
                 if (!isAddEffect && !isStartPlayEffect)
                 {
-                    FaceCenter.OpenHallOfFamePropInfoFace();
+                    ALDAREX.FaceCenter.OpenHallOfFamePropInfoFace();
                 }
             };
         
@@ -120,7 +112,7 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
             {
                 if (!isAddEffect && !isStartPlayEffect)
                 {
-                    FaceCenter.CloseHallOfFameChallengeFace();
+                    ALDAREX.FaceCenter.CloseHallOfFameChallengeFace();
                 }
             };
         
@@ -128,7 +120,7 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
         {
             if (!isAddEffect && !isStartPlayEffect)
             {
-                FaceCenter.OpenTeamFace(heroInfo.masterInfo.roleid, false);
+                ALDAREX.FaceCenter.OpenTeamFace(heroInfo.masterInfo.roleid, false);
             }
         };
 
@@ -143,49 +135,49 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
                 if (isChallenge)
                 {
                     // 如果没获取他人玩家数据成功就不让战斗
-                    if (GameDataMgr.playerData.currentOtherPlayer == null)
+                    if (ALDAREX.GameDataMgr.playerData.currentOtherPlayer == null)
                     {
                         ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.Applicatin, 0, JSUtil.FormatUIString(50417));
                         return;
                     }
 
                     // 封装召唤兽数据
-                    GameDataMgr.playerData.currentOtherPlayer.devilSkillData = new DevilSkillData();
+                    ALDAREX.GameDataMgr.playerData.currentOtherPlayer.devilSkillData = new DevilSkillData();
                     // Opponent summon skills, levels and AI conditions become three parallel
                     // comma-separated lists; index i in each refers to the same item, so all three
                     // must get a comma together.
                     for (int i = 0; i < heroInfo.masterInfo.iteminfos.Length; i++)
                     {
                         JSCHallofFameItemsCfg tempHofItemCfg = CfgMgr.Instance.GetHallofFameItemsCfg((int)heroInfo.masterInfo.iteminfos[i].itemID);
-                        GameDataMgr.playerData.currentOtherPlayer.devilSkillData.skills += tempHofItemCfg.skill_id_monster;
-                        GameDataMgr.playerData.currentOtherPlayer.devilSkillData.skillLvs += heroInfo.masterInfo.iteminfos[i].level;
-                        GameDataMgr.playerData.currentOtherPlayer.devilSkillData.ais += tempHofItemCfg.AiCondition;
+                        ALDAREX.GameDataMgr.playerData.currentOtherPlayer.devilSkillData.skills += tempHofItemCfg.skill_id_monster;
+                        ALDAREX.GameDataMgr.playerData.currentOtherPlayer.devilSkillData.skillLvs += heroInfo.masterInfo.iteminfos[i].level;
+                        ALDAREX.GameDataMgr.playerData.currentOtherPlayer.devilSkillData.ais += tempHofItemCfg.AiCondition;
                         if(i < heroInfo.masterInfo.iteminfos.Length -1)
                         {
-                            GameDataMgr.playerData.currentOtherPlayer.devilSkillData.skills += ",";
-                            GameDataMgr.playerData.currentOtherPlayer.devilSkillData.skillLvs += ",";
-                            GameDataMgr.playerData.currentOtherPlayer.devilSkillData.ais += ",";
+                            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.devilSkillData.skills += ",";
+                            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.devilSkillData.skillLvs += ",";
+                            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.devilSkillData.ais += ",";
                         }
                     }
                     // 封装玩家属性
-                    GameDataMgr.playerData.currentOtherPlayer.devilSkillData.atkPower = (attackAmount * maxRatio) / 10000;
-                    GameDataMgr.playerData.currentOtherPlayer.devilSkillData.hp = (lifeAmount * maxRatio) / 10000;
-                    GameDataMgr.playerData.currentOtherPlayer.devilSkillData.PD = (wdefenseAmount * maxRatio) / 10000;
-                    GameDataMgr.playerData.currentOtherPlayer.devilSkillData.MD = (mdefenseAmount * maxRatio) / 10000;
+                    ALDAREX.GameDataMgr.playerData.currentOtherPlayer.devilSkillData.atkPower = (attackAmount * maxRatio) / 10000;
+                    ALDAREX.GameDataMgr.playerData.currentOtherPlayer.devilSkillData.hp = (lifeAmount * maxRatio) / 10000;
+                    ALDAREX.GameDataMgr.playerData.currentOtherPlayer.devilSkillData.PD = (wdefenseAmount * maxRatio) / 10000;
+                    ALDAREX.GameDataMgr.playerData.currentOtherPlayer.devilSkillData.MD = (mdefenseAmount * maxRatio) / 10000;
                     // 封装我方召唤兽数据
 					string tempSkills = "", tempSkillLvs = "";
 					// Own summon skills skip ids of 0 and ids already in the string. The Contains
 					// test is a substring match, so an id that appears inside a longer id already
 					// added is also skipped.
-					for (int n = 0; n < GameDataMgr.playerData.fictitiousHeroData.Count; n++)
+					for (int n = 0; n < ALDAREX.GameDataMgr.playerData.fictitiousHeroData.Count; n++)
 					{
-						if(GameDataMgr.playerData.fictitiousHeroData[n].hfItemCfg.skill_id_hero > 0 && !tempSkills.Contains(GameDataMgr.playerData.fictitiousHeroData[n].hfItemCfg.skill_id_hero.ToString()))
+						if(ALDAREX.GameDataMgr.playerData.fictitiousHeroData[n].hfItemCfg.skill_id_hero > 0 && !tempSkills.Contains(ALDAREX.GameDataMgr.playerData.fictitiousHeroData[n].hfItemCfg.skill_id_hero.ToString()))
 						{
-							tempSkills = tempSkills +GameDataMgr.playerData.fictitiousHeroData[n].hfItemCfg.skill_id_hero;
-							tempSkillLvs = tempSkillLvs + GameDataMgr.playerData.fictitiousHeroData[n].itemInfo.level;
+							tempSkills = tempSkills +ALDAREX.GameDataMgr.playerData.fictitiousHeroData[n].hfItemCfg.skill_id_hero;
+							tempSkillLvs = tempSkillLvs + ALDAREX.GameDataMgr.playerData.fictitiousHeroData[n].itemInfo.level;
 							// The comma depends on n, not on whether a later entry is added, so a
 							// skipped last entry can leave a trailing comma.
-							if(n < GameDataMgr.playerData.fictitiousHeroData.Count - 1)
+							if(n < ALDAREX.GameDataMgr.playerData.fictitiousHeroData.Count - 1)
 							{
 								tempSkills = tempSkills + ",";
 								tempSkillLvs = tempSkillLvs + ",";
@@ -193,14 +185,14 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
 						}
 					}
 
-                    GameDataMgr.playerData.devilSkillData = new DevilSkillData();
-                    GameDataMgr.playerData.devilSkillData.skills = tempSkills;
-                    GameDataMgr.playerData.devilSkillData.skillLvs = tempSkillLvs;
+                    ALDAREX.GameDataMgr.playerData.devilSkillData = new DevilSkillData();
+                    ALDAREX.GameDataMgr.playerData.devilSkillData.skills = tempSkills;
+                    ALDAREX.GameDataMgr.playerData.devilSkillData.skillLvs = tempSkillLvs;
 
                     // The battle reads the opponent from currentFightMasterInfo, so it must be set
                     // before entering the checkpoint.
-                    GameDataMgr.hallOfFameData.currentFightMasterInfo = heroInfo.masterInfo;
-                    ALDAREX.LevelMgr.EnterCheckPoint((uint)hallOfFameRewardCfg.checkpointid, "", COUNTRY.NONE, OFFICE_NAME.NONE, "", 0, 0, "", false, ALDAREX.FunctionFightType.FFT_None);
+                    ALDAREX.GameDataMgr.hallOfFameData.currentFightMasterInfo = heroInfo.masterInfo;
+                    ALDAREX.LevelMgr.EnterCheckPoint((uint)hallOfFameRewardCfg.checkpointid, "", COUNTRY.NONE, OFFICE_NAME.NONE, "", 0, 0, "", false, FunctionFightType.FFT_None);
                 }
                 else
                 {
@@ -257,10 +249,10 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
         // the listener must be registered first.
         MsgHero.Instance.ReqCheckPlayerInfo(heroInfo.masterInfo.roleid);
         // 名人堂奖励相应逻辑
-        if (GameDataMgr.hallOfFameData.isFightWin && GameDataMgr.hallOfFameData.finishData != null)
+        if (ALDAREX.GameDataMgr.hallOfFameData.isFightWin && ALDAREX.GameDataMgr.hallOfFameData.finishData != null)
         {
-            GameDataMgr.hallOfFameData.isFightWin = false;
-            FaceCenter.OpenHallOfFameRewardFaceMdt();
+            ALDAREX.GameDataMgr.hallOfFameData.isFightWin = false;
+            ALDAREX.FaceCenter.OpenHallOfFameRewardFaceMdt();
         }
     }
 
@@ -279,7 +271,7 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
             JSUtil.SetNotHui(view.challenge_sp);
         }
 
-        JSCHallofFameNatureCfg tempHofNatureCfg = GameDataMgr.hallOfFameData.GetHallOfFameNatureCfgByBaseId(heroInfo.hfameBaseCfg.id);
+        JSCHallofFameNatureCfg tempHofNatureCfg = ALDAREX.GameDataMgr.hallOfFameData.GetHallOfFameNatureCfgByBaseId(heroInfo.hfameBaseCfg.id);
         int level = (int)heroInfo.masterInfo.level;
 
         maxRatio = heroInfo.hfameBaseCfg.max_ratio;
@@ -474,16 +466,16 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
         // Enemy power scales the opponent's raw power by the mean of the four stat fractions times
         // maxRatio / 10000: power 8000, fractions summing to 2.0, maxRatio 10000 gives 8000 × 2.0
         // / 4 = 4000.
-        float enemyPower = (GameDataMgr.playerData.currentOtherPlayer.power 
+        float enemyPower = (ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power 
             * (attackAmount + lifeAmount + wdefenseAmount + mdefenseAmount) * maxRatio / 10000) / 4;
-        GameDataMgr.hallOfFameData.CurrentEnemyPower = (uint)enemyPower;
+        ALDAREX.GameDataMgr.hallOfFameData.CurrentEnemyPower = (uint)enemyPower;
         // Ratio of player to enemy power in ten-thousandths; equal power gives 10000. Thresholds
         // from configs 1075 and 1076 split it into hard, normal and easy.
-        float flag = (GameDataMgr.playerData.Power / enemyPower) * 10000;
+        float flag = (ALDAREX.GameDataMgr.playerData.Power / enemyPower) * 10000;
         int power1 = CfgMgr.Instance.GetAllConfigCfg(1075).int_value;
         int power2 = CfgMgr.Instance.GetAllConfigCfg(1076).int_value;
         view.power_txt.text = ((int)enemyPower).ToString();
-        EDebug.Log(EString.EFormat("flag:{0}    power:{1}\t{2}", flag, GameDataMgr.playerData.currentOtherPlayer.power, enemyPower), false);
+        EDebug.Log(EString.EFormat("flag:{0}    power:{1}\t{2}", flag, ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power, enemyPower), false);
         isChallenge = true;
         view.challenge_txt.text = JSUtil.FormatUIString(253);
         UIAtlas tempAta = view.difficulty_sp.atlas;
@@ -537,7 +529,7 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
             view.skill1_sp.gameObject.SetActive(true);
             tempItemCfg = CfgMgr.Instance.GetItemCfg(item1);
             tempHallOfFameCfg = CfgMgr.Instance.GetHallofFameItemsCfg(item1);
-            view.quatily1_sp.spriteName = GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)tempItemCfg.level);
+            view.quatily1_sp.spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)tempItemCfg.level);
             view.mrt1_sp.spriteName = tempHallOfFameCfg.type;
             view.skill1_sp.spriteName = tempItemCfg.icon;
             view.skill1_sp.Data = item1;
@@ -552,7 +544,7 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
             view.skill2_sp.gameObject.SetActive(true);
             tempItemCfg = CfgMgr.Instance.GetItemCfg(item2);
             tempHallOfFameCfg = CfgMgr.Instance.GetHallofFameItemsCfg(item2);
-            view.quatily2_sp.spriteName = GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)tempItemCfg.level);
+            view.quatily2_sp.spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)tempItemCfg.level);
             view.mrt2_sp.spriteName = tempHallOfFameCfg.type;
             view.skill2_sp.Data = item2;
             view.skillLv2_txt.text = JSUtil.FormatUIString(3625, level2);
@@ -567,7 +559,7 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
             view.skill3_sp.gameObject.SetActive(true);
             tempItemCfg = CfgMgr.Instance.GetItemCfg(item3);
             tempHallOfFameCfg = CfgMgr.Instance.GetHallofFameItemsCfg(item3);
-            view.quatily3_sp.spriteName = GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)tempItemCfg.level);
+            view.quatily3_sp.spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)tempItemCfg.level);
             view.mrt3_sp.spriteName = tempHallOfFameCfg.type;
             view.skill3_sp.spriteName = tempItemCfg.icon;
             view.skill3_sp.Data = item3;
@@ -672,7 +664,7 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
         SetHideEffect();
         isAddEffect = false;
         isStartPlayEffect = false;
-        heroInfo.masterInfo = GameDataMgr.hallOfFameData.GetMasterInfoByRank((int)heroInfo.masterInfo.grade);
+        heroInfo.masterInfo = ALDAREX.GameDataMgr.hallOfFameData.GetMasterInfoByRank((int)heroInfo.masterInfo.grade);
         // After a refresh the finish effect shows only when the opponent has reached max level.
         heroInfo.masterInfo.isFinishEffect = heroInfo.masterInfo.level >= heroInfo.masterInfo.baseCfg.max_level;
         OnPlayerInfo(null);
@@ -681,11 +673,11 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
     private void OnPlayerInfo(ZEvent ev)
     {
         view.challenge_box.enabled = true;
-        hallOfFameRewardCfg = GameDataMgr.hallOfFameData.GetHallOfFameRewardCfgByBaseIdAndLevel(heroInfo.hfameBaseCfg.id, (int)heroInfo.masterInfo.level);
+        hallOfFameRewardCfg = ALDAREX.GameDataMgr.hallOfFameData.GetHallOfFameRewardCfgByBaseIdAndLevel(heroInfo.hfameBaseCfg.id, (int)heroInfo.masterInfo.level);
         List<string> tempNames = new List<string>();
         // Only heroes at location 4 or lower are kept, at most four, and only their models stay
         // active.
-        List<HeroUnit> TempHuList = new List<HeroUnit>(GameDataMgr.playerData.currentOtherPlayer.heroInfoDic.Values);
+        List<HeroUnit> TempHuList = new List<HeroUnit>(ALDAREX.GameDataMgr.playerData.currentOtherPlayer.heroInfoDic.Values);
 		for(int i = 0; i < TempHuList.Count; i++)
 		{
 			if(TempHuList[i] != null && TempHuList[i].location <= 4 && tempNames.Count < 4)
@@ -732,7 +724,7 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
         view.pjcs_txt.text = JSUtil.FormatUIString(50406, heroInfo.masterInfo.defeat == 1 ? heroInfo.masterInfo.level : heroInfo.masterInfo.level - 1u);
         int maxTimes = CfgMgr.Instance.GetAllConfigCfg(1074).int_value;
         // Remaining attempts are the config 1074 limit minus times already used.
-        view.sycs_txt.text = JSUtil.FormatUIString(50407,maxTimes - GameDataMgr.hallOfFameData.times, maxTimes);
+        view.sycs_txt.text = JSUtil.FormatUIString(50407,maxTimes - ALDAREX.GameDataMgr.hallOfFameData.times, maxTimes);
 
         view.item1.SetIconType(() =>
         {
@@ -785,14 +777,14 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
     {
         if (state)
         {
-            GameDataMgr.propData.curtipsType = TIPS_TYPE.TP_Prop;
-            GameDataMgr.propData.curTipsID = tipsId;
-            GameDataMgr.propData.curtipsPos = position;
-            FaceCenter.OpenPropTipsFace();
+            ALDAREX.GameDataMgr.propData.curtipsType = TIPS_TYPE.TP_Prop;
+            ALDAREX.GameDataMgr.propData.curTipsID = tipsId;
+            ALDAREX.GameDataMgr.propData.curtipsPos = position;
+            ALDAREX.FaceCenter.OpenPropTipsFace();
         }
         else
         {
-            FaceCenter.ClosePropTipsFace();
+            ALDAREX.FaceCenter.ClosePropTipsFace();
         }
     }
 

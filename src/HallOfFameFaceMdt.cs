@@ -3,7 +3,6 @@ using UnityEngine;
 using CEvent;
 using UI;
 using DRARIRO;
-using ALDAREX;
 
 /// <summary>
 /// Hall-of-fame carousel panel. It turns a horizontal mouse or touch swipe into a rotation of the
@@ -124,7 +123,7 @@ public class HallOfFameFaceMdt : MediatorBase<HallOfFameFaceView>, IZUpdate
 
         view.FinishEffect_go.SetActive(false);
         
-        view.VipGift_sp.gameObject.SetActive(GameDataMgr.vipData.IsHaveGifg(VipGiftType.Gift_2));
+        view.VipGift_sp.gameObject.SetActive(ALDAREX.GameDataMgr.vipData.IsHaveGifg(VipGiftType.Gift_2));
 
         MsgHallOfFame.Instance.Req14401(isOpenChallenge ? 1 : 0);
 
@@ -135,7 +134,7 @@ public class HallOfFameFaceMdt : MediatorBase<HallOfFameFaceView>, IZUpdate
     void OnData(ZEvent ev)
     {
         HallOfFameData data = (HallOfFameData)ev.arg;
-        this.view.power_txt.text = GameDataMgr.playerData.Power.ToString();
+        this.view.power_txt.text = ALDAREX.GameDataMgr.playerData.Power.ToString();
         bool isCache = false;
         for (int i = 0; i < view.heroinfos.Length; i++)
         {
@@ -161,7 +160,7 @@ public class HallOfFameFaceMdt : MediatorBase<HallOfFameFaceView>, IZUpdate
             if (isOpenChallenge)
             {
                 //判断名人堂阵营是否全部通关
-                if (GameDataMgr.hallOfFameData.IsFinish())
+                if (ALDAREX.GameDataMgr.hallOfFameData.IsFinish())
                 {
                     if (view.heroinfos[i].masterInfo != null)
                     {
@@ -174,10 +173,10 @@ public class HallOfFameFaceMdt : MediatorBase<HallOfFameFaceView>, IZUpdate
                     // Reopens the challenge panel for the slot whose grade matches the fight in
                     // progress. Its finish-effect flag is copied so the effect state survives the
                     // refresh.
-                    if (GameDataMgr.hallOfFameData.currentFightMasterInfo != null && data.masterInfos.Length > i && GameDataMgr.hallOfFameData.currentFightMasterInfo.grade == data.masterInfos[i].grade)
+                    if (ALDAREX.GameDataMgr.hallOfFameData.currentFightMasterInfo != null && data.masterInfos.Length > i && ALDAREX.GameDataMgr.hallOfFameData.currentFightMasterInfo.grade == data.masterInfos[i].grade)
                     {
-                        view.heroinfos[i].masterInfo.isFinishEffect = GameDataMgr.hallOfFameData.currentFightMasterInfo.isFinishEffect;
-                        FaceCenter.OpenHallOfFameChallengeFace(view.heroinfos[i]);
+                        view.heroinfos[i].masterInfo.isFinishEffect = ALDAREX.GameDataMgr.hallOfFameData.currentFightMasterInfo.isFinishEffect;
+                        ALDAREX.FaceCenter.OpenHallOfFameChallengeFace(view.heroinfos[i]);
                         isCache = true;
                     }
                 }
@@ -188,21 +187,21 @@ public class HallOfFameFaceMdt : MediatorBase<HallOfFameFaceView>, IZUpdate
         if (!isCache)
         {
             //防止当前是最后一关 过关远程面板不弹
-            if (GameDataMgr.hallOfFameData.isFightWin && GameDataMgr.hallOfFameData.finishData != null)
+            if (ALDAREX.GameDataMgr.hallOfFameData.isFightWin && ALDAREX.GameDataMgr.hallOfFameData.finishData != null)
             {
-                GameDataMgr.hallOfFameData.isFightWin = false;
-                FaceCenter.OpenHallOfFameRewardFaceMdt();
+                ALDAREX.GameDataMgr.hallOfFameData.isFightWin = false;
+                ALDAREX.FaceCenter.OpenHallOfFameRewardFaceMdt();
             }
         }
 
         if (isOpenChallenge)
         {
-            if (GameDataMgr.hallOfFameData.currentFightMasterInfo != null)
+            if (ALDAREX.GameDataMgr.hallOfFameData.currentFightMasterInfo != null)
             {
                 // Grades are 1-based. This rotation puts the current grade's slot at index 1.
                 // Example: with 5 slots and grade 3 (index 2), slot 0 becomes 0-2+5=3, so it gets
                 // index 4, and slot 2 gets index 1.
-                int index = (int)GameDataMgr.hallOfFameData.currentFightMasterInfo.grade - 1;
+                int index = (int)ALDAREX.GameDataMgr.hallOfFameData.currentFightMasterInfo.grade - 1;
                 for (int i = 0; i < view.heroinfos.Length; i++)
                 {
                     int newIndex = i - index;
@@ -229,13 +228,13 @@ public class HallOfFameFaceMdt : MediatorBase<HallOfFameFaceView>, IZUpdate
     void OnHelpClick(GameObject go)
     {
         JSCFunctionCfg cfg = CfgMgr.Instance.GetFunctionCfg(59);
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(50165), cfg.des);
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(50165), cfg.des);
     }
 
     void OnGoodsClick(GameObject go)
     {
         if (dType != DirectionType.None) return;
-        FaceCenter.OpenHallOfFamePropInfoFace();
+        ALDAREX.FaceCenter.OpenHallOfFamePropInfoFace();
     }
 
     void OnHeroInfoClick(GameObject go)
@@ -247,7 +246,7 @@ public class HallOfFameFaceMdt : MediatorBase<HallOfFameFaceView>, IZUpdate
             {
                 if (view.heroinfos[i].isLock)
                 {
-                    FaceCenter.OpenHallOfFameChallengeFace(view.heroinfos[i]);
+                    ALDAREX.FaceCenter.OpenHallOfFameChallengeFace(view.heroinfos[i]);
                 }
             }
         }
@@ -259,7 +258,7 @@ public class HallOfFameFaceMdt : MediatorBase<HallOfFameFaceView>, IZUpdate
     /// <param name="obj"></param>
     void OnClick_VipGiftBtn(GameObject obj)
     {
-        FaceCenter.OpenVipGiftAttFace();
+        ALDAREX.FaceCenter.OpenVipGiftAttFace();
     }
 
     void RefreshModelState()
@@ -289,13 +288,13 @@ public class HallOfFameFaceMdt : MediatorBase<HallOfFameFaceView>, IZUpdate
             }
         }
 
-        for (int j = 0; j < GameDataMgr.hallOfFameData.masterInfos.Length; j++)
+        for (int j = 0; j < ALDAREX.GameDataMgr.hallOfFameData.masterInfos.Length; j++)
         {
-            if (GameDataMgr.hallOfFameData.masterInfos[j].grade == grade)
+            if (ALDAREX.GameDataMgr.hallOfFameData.masterInfos[j].grade == grade)
             {
-                GameDataMgr.hallOfFameData.masterInfos[j].cacheItemInfos = null;
-                GameDataMgr.hallOfFameData.masterInfos[j].upLevel = 0;
-                GameDataMgr.hallOfFameData.masterInfos[j].upLevelAttrInfo = null;
+                ALDAREX.GameDataMgr.hallOfFameData.masterInfos[j].cacheItemInfos = null;
+                ALDAREX.GameDataMgr.hallOfFameData.masterInfos[j].upLevel = 0;
+                ALDAREX.GameDataMgr.hallOfFameData.masterInfos[j].upLevelAttrInfo = null;
             }
         }
     }
@@ -306,8 +305,8 @@ public class HallOfFameFaceMdt : MediatorBase<HallOfFameFaceView>, IZUpdate
         {
             // Counts as top when this is the top panel, or when the top panel's configured type is
             // greater than this panel's type.
-            if (uiData.id == UIMgr.topPanelID) return true;
-            var curTypeCfg = CfgMgr.Instance.GetUIinfoCfg((int)UIMgr.topPanelID);
+            if (uiData.id == ALDAREX.UIMgr.topPanelID) return true;
+            var curTypeCfg = CfgMgr.Instance.GetUIinfoCfg((int)ALDAREX.UIMgr.topPanelID);
             var thisTypeCfg = CfgMgr.Instance.GetUIinfoCfg((int)uiData.id);
             return curTypeCfg != null && thisTypeCfg != null && curTypeCfg.type > thisTypeCfg.type;
         }
@@ -320,7 +319,7 @@ public class HallOfFameFaceMdt : MediatorBase<HallOfFameFaceView>, IZUpdate
         if (!isToping)
             return;
 
-        if (GuideMgr.IsGuide)
+        if (ALDAREX.GuideMgr.IsGuide)
             return;
 
         contorlMouseDirection(() => {

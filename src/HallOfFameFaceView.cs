@@ -1,11 +1,7 @@
 using UnityEngine;
-using MNGS;
-using ZG;
-using ALDAREX;
 using Ixlarel.Asset;
-using Ixlarel.Asset.ABLoadOperation;
+using static Ixlarel.Asset.ABLoadOperation;
 using System.Collections.Generic;
-using JSONClass;
 
 /// <summary>
 /// View for the ranking hall carousel: seven hero slots whose indexes 1..7 pick scale and facing,
@@ -300,7 +296,7 @@ public class HeroViewInfo
         if (masterInfo != null)
         {
             // Fetches the master again by grade so that the defeat flag reflects current data.
-            masterInfo = GameDataMgr.hallOfFameData.GetMasterInfoByRank((int)masterInfo.grade);
+            masterInfo = ALDAREX.GameDataMgr.hallOfFameData.GetMasterInfoByRank((int)masterInfo.grade);
             Debug.Log("masterInfo.grade:==============================================" + masterInfo.grade);
             Debug.Log("masterInfo.defeat:----------------------------------------------" + masterInfo.defeat);
             defeat = masterInfo.defeat == 1;

@@ -3,7 +3,6 @@ using UnityEngine;
 using CEvent;
 using UI;
 using DRARIRO;
-using ALDAREX;
 
 /// <summary>
 /// Trial-skill picker. It shows a paged list of six skills per page, keeps up to three selected
@@ -237,15 +236,15 @@ public class HallOfFamePropInfoFaceMdt : MediatorBase<HallOfFamePropInfoFaceView
     {
         // fictitiousHeroData is rebuilt from the filled slots in slot order, so it always mirrors
         // selectItems.
-        GameDataMgr.playerData.fictitiousHeroData.Clear();
+        ALDAREX.GameDataMgr.playerData.fictitiousHeroData.Clear();
         if (selectItems[0] != null)
         {
             view.skill1_sp.spriteName = selectItems[0].cfg.icon;
             view.mrt1_sp.spriteName = selectItems[0].cfg.type;
-            view.quatily1_sp.spriteName = GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)selectItems[0].itemCfg.level);
+            view.quatily1_sp.spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)selectItems[0].itemCfg.level);
             view.skill1_sp.gameObject.SetActive(true);
             view.skillLv1_txt.text = JSUtil.FormatUIString(3625, selectItems[0].itemInfo.level);
-            GameDataMgr.playerData.fictitiousHeroData.Add(new FictitiousHeroData(selectItems[0].itemInfo));
+            ALDAREX.GameDataMgr.playerData.fictitiousHeroData.Add(new FictitiousHeroData(selectItems[0].itemInfo));
         }
         else { view.skill1_sp.gameObject.SetActive(false); }
         if (selectItems[1] != null)
@@ -253,9 +252,9 @@ public class HallOfFamePropInfoFaceMdt : MediatorBase<HallOfFamePropInfoFaceView
             view.skill2_sp.gameObject.SetActive(true);
             view.skill2_sp.spriteName = selectItems[1].cfg.icon;
             view.mrt2_sp.spriteName = selectItems[1].cfg.type;
-            view.quatily2_sp.spriteName = GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)selectItems[1].itemCfg.level);
+            view.quatily2_sp.spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)selectItems[1].itemCfg.level);
             view.skillLv2_txt.text = JSUtil.FormatUIString(3625, selectItems[1].itemInfo.level);
-            GameDataMgr.playerData.fictitiousHeroData.Add(new FictitiousHeroData(selectItems[1].itemInfo));
+            ALDAREX.GameDataMgr.playerData.fictitiousHeroData.Add(new FictitiousHeroData(selectItems[1].itemInfo));
         }
         else { view.skill2_sp.gameObject.SetActive(false); }
         if (selectItems[2] != null)
@@ -263,9 +262,9 @@ public class HallOfFamePropInfoFaceMdt : MediatorBase<HallOfFamePropInfoFaceView
             view.skill3_sp.spriteName = selectItems[2].cfg.icon;
             view.skill3_sp.gameObject.SetActive(true);
             view.mrt3_sp.spriteName = selectItems[2].cfg.type;
-            view.quatily3_sp.spriteName = GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)selectItems[2].itemCfg.level);
+            view.quatily3_sp.spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)selectItems[2].itemCfg.level);
             view.skillLv3_txt.text = JSUtil.FormatUIString(3625, selectItems[2].itemInfo.level);
-            GameDataMgr.playerData.fictitiousHeroData.Add(new FictitiousHeroData(selectItems[2].itemInfo));
+            ALDAREX.GameDataMgr.playerData.fictitiousHeroData.Add(new FictitiousHeroData(selectItems[2].itemInfo));
         }
         else
         {
@@ -282,7 +281,7 @@ public class HallOfFamePropInfoFaceMdt : MediatorBase<HallOfFamePropInfoFaceView
 
     void OnCloseClick(GameObject go)
     {
-        FaceCenter.CloseHallOfFamePropInfoFace();
+        ALDAREX.FaceCenter.CloseHallOfFamePropInfoFace();
     }
 
     void OpenTipsFace(GameObject go, bool state)
@@ -310,13 +309,13 @@ public class HallOfFamePropInfoFaceMdt : MediatorBase<HallOfFamePropInfoFaceView
         {
             if (state == true)
             {
-                GameDataMgr.propData.curtipsType = TIPS_TYPE.TP_Prop;
-                GameDataMgr.propData.curTipsID = selectItems[index].cfg.id;
-                GameDataMgr.propData.curtipsPos = postion;
-                FaceCenter.OpenPropTipsFace();
+                ALDAREX.GameDataMgr.propData.curtipsType = TIPS_TYPE.TP_Prop;
+                ALDAREX.GameDataMgr.propData.curTipsID = selectItems[index].cfg.id;
+                ALDAREX.GameDataMgr.propData.curtipsPos = postion;
+                ALDAREX.FaceCenter.OpenPropTipsFace();
             }
             else
-                FaceCenter.ClosePropTipsFace();
+                ALDAREX.FaceCenter.ClosePropTipsFace();
         }
     }
 

@@ -1,10 +1,8 @@
-using PEMessage;
 using System.Collections.Generic;
 using UnityEngine;
 using CEvent;
 using UI;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Reward panel shown after a win. It lists up to three rewards plus one rerollable item, and a
@@ -56,7 +54,7 @@ public class HallOfFameRewardFaceMdt : MediatorBase<HallOfFameRewardFaceView>
     {
         ZEventCenter.AddEventListener("HALLOFFAME_14413", RefreshData);
         UIEventListener.Get(view.Button_change_go).onClick = (GameObject go) => {
-            if (GameDataMgr.playerData.Gold < needGold)
+            if (ALDAREX.GameDataMgr.playerData.Gold < needGold)
             {
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_CODE, 0, JSUtil.FormatUIString(20008));
                 return;
@@ -80,20 +78,20 @@ public class HallOfFameRewardFaceMdt : MediatorBase<HallOfFameRewardFaceView>
             // Both the OK and close buttons send 14411 before closing, so the rewards are claimed
             // either way.
             MsgHallOfFame.Instance.Req14411();
-            FaceCenter.CloseHallOfFameRewardFaceMdt();
+            ALDAREX.FaceCenter.CloseHallOfFameRewardFaceMdt();
         };
 
         UIEventListener.Get(view.close_sp.gameObject).onClick = (GameObject go) => {
             MsgHallOfFame.Instance.Req14411();
-            FaceCenter.CloseHallOfFameRewardFaceMdt();
+            ALDAREX.FaceCenter.CloseHallOfFameRewardFaceMdt();
         };
 
 
         isChange = false;
 
-        if (GameDataMgr.hallOfFameData.finishData != null && GameDataMgr.hallOfFameData.finishData.itemList != null)
+        if (ALDAREX.GameDataMgr.hallOfFameData.finishData != null && ALDAREX.GameDataMgr.hallOfFameData.finishData.itemList != null)
         {
-            List<Items> itemList = GameDataMgr.hallOfFameData.finishData.itemList;
+            List<Items> itemList = ALDAREX.GameDataMgr.hallOfFameData.finishData.itemList;
             if (itemList.Count > 0)
             {
                 view.item1.SetIconType(delegate
@@ -136,7 +134,7 @@ public class HallOfFameRewardFaceMdt : MediatorBase<HallOfFameRewardFaceView>
         }
         // finishData is cleared after use so the reward panel does not open again on the next
         // refresh.
-        GameDataMgr.hallOfFameData.finishData = null;
+        ALDAREX.GameDataMgr.hallOfFameData.finishData = null;
 
         preNeedGold = 0;
         needGold = 0;

@@ -1,6 +1,5 @@
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// One material slot in a forge or refine cost list: icon, owned/needed count, and a tap that opens
@@ -46,7 +45,7 @@ public class HallowsConsumItem : ItemBase
             return;
 
         ID = goodID;
-        PropUnit chestUnit = GameDataMgr.propData.GetPropUnit(ID);
+        PropUnit chestUnit = ALDAREX.GameDataMgr.propData.GetPropUnit(ID);
 
         // An item the player does not own yet is shown with count 0 instead of failing on null.
         if (chestUnit == null)
@@ -84,7 +83,7 @@ public class HallowsConsumItem : ItemBase
         {
             // Scroll slots take their background from the current artifact's large-gem level;
             // other slots restore the background saved in OnAwake.
-            BackGround.spriteName = GameDataMgr.hallowsData.GetBackGroundSp((int)GameDataMgr.hallowsData.GetHallowsUnit(GameDataMgr.hallowsData.currentHallowsID).largeSoulJadeUnit.level);
+            BackGround.spriteName = ALDAREX.GameDataMgr.hallowsData.GetBackGroundSp((int)ALDAREX.GameDataMgr.hallowsData.GetHallowsUnit(ALDAREX.GameDataMgr.hallowsData.currentHallowsID).largeSoulJadeUnit.level);
         }
         else
         {
@@ -124,8 +123,8 @@ public class HallowsConsumItem : ItemBase
     {
         if (ID == 3271000)
             return;
-        GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, ID, 0);
-        FaceCenter.OpenPropGetwayFace();
+        ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, ID, 0);
+        ALDAREX.FaceCenter.OpenPropGetwayFace();
     }
 
     public override void OnDestroy()

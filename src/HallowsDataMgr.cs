@@ -1,4 +1,3 @@
-using Expand;
 public class HallowsLevelInfo
 {
     public bool isLargeSoulJade;

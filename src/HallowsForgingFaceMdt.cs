@@ -4,8 +4,7 @@ using CEvent;
 using Ixlarel.Asset;
 using UI;
 using UnityEngine;
-using Games.Item;
-using Expand;
+using ZMG;
 
 public class HallowsForgingFaceMdt : MediatorBase<HallowsForgingFaceView>
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Forge panel view; collects the gem anchor points and the cost slots from child order, so the

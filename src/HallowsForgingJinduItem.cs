@@ -1,6 +1,5 @@
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// One row in the master panel: an artifact's level against the suit level it needs.

@@ -2,7 +2,6 @@ using UnityEngine;
 using UI;
 using System.Collections.Generic;
 using Ixlarel.Asset;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the forging-master panel: lists the current hero's worn artifacts in a two-column
@@ -59,9 +58,9 @@ public class HallowsForgingMasterFaceMdt : MediatorBase<HallowsForgingMasterView
         //重置层级
         view.Panel_hallows_pn.depth = view.depth + 1;
         //获得当前的英雄
-        curHero = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+        curHero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         //设置碎片信息并获取和等级
-        var suitLevelArray = GameDataMgr.hallowsData.HallowsSuit(view.Label_attribute_front_txt, view.Label_attribute_back_txt, curHero.id);
+        var suitLevelArray = ALDAREX.GameDataMgr.hallowsData.HallowsSuit(view.Label_attribute_front_txt, view.Label_attribute_back_txt, curHero.id);
         // Element 0 is the suit level reached now and element 1 the next one; the array must hold
         // at least two entries.
         curSuitLevel = suitLevelArray[0];

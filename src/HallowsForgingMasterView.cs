@@ -1,6 +1,5 @@
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Holds the scroll view and wrap grid that the master mediator fills.

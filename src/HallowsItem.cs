@@ -1,7 +1,5 @@
 using UI;
 using UnityEngine;
-using CSProtocol;
-using ALDAREX;
 using ZMG;
 using CEvent;
 
@@ -80,46 +78,46 @@ public class HallowsItem : ItemBase
     {
         // A relic on a hero in a peak trial battle cannot be moved; the message is shown and
         // nothing is sent.
-        if (GameDataMgr.peakTrialData.IsBattlePeakTrial((int)hallowUnit.hallowsRewardUnit.equipToHeroID))
+        if (ALDAREX.GameDataMgr.peakTrialData.IsBattlePeakTrial((int)hallowUnit.hallowsRewardUnit.equipToHeroID))
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_COMMON, 0, JSUtil.FormatUIString(400174));
             return;
         }
-        HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+        HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         // The hero's stats are cached before the request, which lets the change be compared once
         // the reply arrives.
         heroUnit.CacheBeforHeroAtt();
         MsgHallows.Instance.ReqPutHallows(new string[] { hallowUnit.hallowsID }, heroUnit.id);
         // currentHallowsID is stored after the request and the picker is closed right away,
         // without waiting for the reply.
-        GameDataMgr.hallowsData.currentHallowsID = hallowUnit.hallowsID;
-        FaceCenter.CloseEquipSeleteFace();
+        ALDAREX.GameDataMgr.hallowsData.currentHallowsID = hallowUnit.hallowsID;
+        ALDAREX.FaceCenter.CloseEquipSeleteFace();
     }
 
     private void OnWearBtnClick(GameObject go)
     {
 
-        if (GameDataMgr.peakTrialData.IsBattlePeakTrial((int)hallowUnit.hallowsRewardUnit.equipToHeroID))
+        if (ALDAREX.GameDataMgr.peakTrialData.IsBattlePeakTrial((int)hallowUnit.hallowsRewardUnit.equipToHeroID))
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_COMMON, 0, JSUtil.FormatUIString(400174));
             return;
         }
 
-        HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+        HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         heroUnit.CacheBeforHeroAtt();
         MsgHallows.Instance.ReqPutHallows(new string[] { hallowUnit.hallowsID }, heroUnit.id);
-        GameDataMgr.hallowsData.currentHallowsID = hallowUnit.hallowsID;
-        FaceCenter.CloseEquipSeleteFace();
+        ALDAREX.GameDataMgr.hallowsData.currentHallowsID = hallowUnit.hallowsID;
+        ALDAREX.FaceCenter.CloseEquipSeleteFace();
     }
    
 
     private void OnMakeBtnClick(GameObject go)
     {
         // Forging needs function 122 to be unlocked.
-        if (!GameDataMgr.functionData.IsOpenFunction(122, true))
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction(122, true))
             return;
-            GameDataMgr.hallowsData.currentHallowsID = hallowUnit.hallowsID;
-            FaceCenter.OpenHallowsForgingFace();
+            ALDAREX.GameDataMgr.hallowsData.currentHallowsID = hallowUnit.hallowsID;
+            ALDAREX.FaceCenter.OpenHallowsForgingFace();
     }
 
     private void updateShow()
@@ -136,7 +134,7 @@ public class HallowsItem : ItemBase
         });
         hallowsName.text = hallowUnit.hallowsRewardUnit.hallowsName;
         // An empty label means the relic is not worn; otherwise it names the hero wearing it.
-        labState.text = hallowUnit.hallowsRewardUnit.equipToHeroID == 0 ? "" : JSUtil.FormatUIString(40011, GameDataMgr.heroData.GetHeroUnit(hallowUnit.hallowsRewardUnit.equipToHeroID).name);
+        labState.text = hallowUnit.hallowsRewardUnit.equipToHeroID == 0 ? "" : JSUtil.FormatUIString(40011, ALDAREX.GameDataMgr.heroData.GetHeroUnit(hallowUnit.hallowsRewardUnit.equipToHeroID).name);
         IntroduceInfo_txt.text = hallowUnit.hallowsRewardUnit.des;
     }
 
@@ -154,11 +152,11 @@ public class HallowsItem : ItemBase
         {
             // NotWearEndIndex splits the select list: entries before it are already worn and
             // entries from it on are not, so 0 means none is worn.
-            if (GameDataMgr.hallowsData.NotWearEndIndex == 0)
+            if (ALDAREX.GameDataMgr.hallowsData.NotWearEndIndex == 0)
             {
                 // Group headers appear only on the first card of each group and push that card
                 // down to leave room.
-                if (hallowUnit.hallowsID == GameDataMgr.hallowsData.hallowsSelectList[0].hallowsID)
+                if (hallowUnit.hallowsID == ALDAREX.GameDataMgr.hallowsData.hallowsSelectList[0].hallowsID)
                 {
                     Tips_tr.gameObject.SetActive(true);
                     Tips_tr.localPosition = new Vector3(0f, 160f, 0f);
@@ -167,15 +165,15 @@ public class HallowsItem : ItemBase
             }
             else
             {
-                if (hallowUnit.hallowsID == GameDataMgr.hallowsData.hallowsSelectList[0].hallowsID)
+                if (hallowUnit.hallowsID == ALDAREX.GameDataMgr.hallowsData.hallowsSelectList[0].hallowsID)
                 {
                     Tips_tr.gameObject.SetActive(true);
                     Tips_tr.localPosition = new Vector3(0f, 160f, 0f);
                     Label_Group_txt.text = JSUtil.FormatUIString(40636);
                 }
                 // The count check keeps the index inside the list when every relic is worn.
-                if (GameDataMgr.hallowsData.hallowsSelectList.Count > GameDataMgr.hallowsData.NotWearEndIndex
-                    && hallowUnit.hallowsID == GameDataMgr.hallowsData.hallowsSelectList[GameDataMgr.hallowsData.NotWearEndIndex].hallowsID)
+                if (ALDAREX.GameDataMgr.hallowsData.hallowsSelectList.Count > ALDAREX.GameDataMgr.hallowsData.NotWearEndIndex
+                    && hallowUnit.hallowsID == ALDAREX.GameDataMgr.hallowsData.hallowsSelectList[ALDAREX.GameDataMgr.hallowsData.NotWearEndIndex].hallowsID)
                 {
                     Tips_tr.gameObject.SetActive(true);
                     Tips_tr.localPosition = new Vector3(0f, 160f, 0f);
@@ -188,7 +186,7 @@ public class HallowsItem : ItemBase
             // exists, the card is pushed further down by 160.
             if (hallowUnit.hallowsRewardUnit.equipToHeroID != 0)
             {
-                if (GameDataMgr.hallowsData.NotWearEndIndex == 0)
+                if (ALDAREX.GameDataMgr.hallowsData.NotWearEndIndex == 0)
                 {
                     Mian_tr.localPosition = new Vector3(0, -80f, 0f);
                 }

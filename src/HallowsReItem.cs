@@ -1,8 +1,6 @@
-using Expand;
 using UI;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// One slot on the recycling screen for loyalty relics; index is its place in the shared relic
@@ -41,11 +39,11 @@ public class HallowsReItem : PanelBase
     /// </summary>
     void RecoverySelete(GameObject go)
     {
-        if (GameDataMgr.hallowsData.GetHallowsRecoveryList().Count > 0)
+        if (ALDAREX.GameDataMgr.hallowsData.GetHallowsRecoveryList().Count > 0)
         {
-            GameDataMgr.recoveryData.index = index;
-            GameDataMgr.recoveryData.recoveryType = RecoveryData.RecoveryType.Hallows;
-            FaceCenter.OpenRecoverySelectFace();
+            ALDAREX.GameDataMgr.recoveryData.index = index;
+            ALDAREX.GameDataMgr.recoveryData.recoveryType = RecoveryData.RecoveryType.Hallows;
+            ALDAREX.FaceCenter.OpenRecoverySelectFace();
         }
         else
         {
@@ -66,10 +64,10 @@ public class HallowsReItem : PanelBase
     void RecoveryRemove(GameObject go)
     {
         // An already empty slot is ignored and the screen isn't redrawn.
-        if (!string.IsNullOrEmpty(GameDataMgr.recoveryData.CurSelectHallowsList[index]))
+        if (!string.IsNullOrEmpty(ALDAREX.GameDataMgr.recoveryData.CurSelectHallowsList[index]))
         {
-            GameDataMgr.recoveryData.CurSelectHallowsList[index] = "";
-            FaceCenter.recoveryFaceMdt.RefreshFace();
+            ALDAREX.GameDataMgr.recoveryData.CurSelectHallowsList[index] = "";
+            ALDAREX.FaceCenter.recoveryFaceMdt.RefreshFace();
         }
     }
 
@@ -83,7 +81,7 @@ public class HallowsReItem : PanelBase
         if (!string.IsNullOrEmpty(ID))
         {
             Ins_icon_inicon.SetIconType(() => {
-                Ins_icon_inicon.GoodsIcon.Initialize(GameDataMgr.hallowsData.GetHallowsUnit(ID).hallowsRewardUnit);
+                Ins_icon_inicon.GoodsIcon.Initialize(ALDAREX.GameDataMgr.hallowsData.GetHallowsUnit(ID).hallowsRewardUnit);
             });
             RemoveBtn.gameObject.SetActive(true);
         }

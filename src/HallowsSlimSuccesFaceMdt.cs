@@ -1,8 +1,7 @@
 using CEvent;
 using UI;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Refine-result popup that closes itself once two seconds of server time have passed since it was
@@ -56,7 +55,7 @@ public class HallowsSlimSuccesFaceMdt : MediatorBase<HallowsSlimSuccesView>, IZU
 
     private void UpdateView()
     {
-        GameDataMgr.hallowsData.SetHallowSlimValueChangeStr(view.Label_OldValue_txt, view.Label_NowValue_txt, view.Label_ChangeValue_txt, view.spList);
+        ALDAREX.GameDataMgr.hallowsData.SetHallowSlimValueChangeStr(view.Label_OldValue_txt, view.Label_NowValue_txt, view.Label_ChangeValue_txt, view.spList);
     }
 
     #region IZUpdate implementation
@@ -78,7 +77,7 @@ public class HallowsSlimSuccesFaceMdt : MediatorBase<HallowsSlimSuccesView>, IZU
         IsClose = TimeMgr.serverTime - currentTime >= CloseCDTime ? true : false;
         if (currentPanelState == PanelState.Opening && IsClose)
         {
-            FaceCenter.CloseHallowsSlimSuccessFace();
+            ALDAREX.FaceCenter.CloseHallowsSlimSuccessFace();
         }
     }
     #endregion

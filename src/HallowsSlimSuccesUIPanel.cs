@@ -1,7 +1,5 @@
 using UnityEngine;
-using PureMVC.Interfaces;
 using UI;
-using ProtoBuf;
 
 /// <summary>
 /// Popup view for an upgrade result, binding old, new and change value labels plus an arrow object.

@@ -1,6 +1,5 @@
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Slot for one relic type. It opens selection when empty and forging when filled, and the opening
@@ -79,14 +78,14 @@ public class HallowsWearPosItem : ItemBase
         // slot's type.
         if (string.IsNullOrEmpty(HallowsID))
         {
-            GameDataMgr.hallowsData.currentSelectHallowsType = HallowsType;
+            ALDAREX.GameDataMgr.hallowsData.currentSelectHallowsType = HallowsType;
             EquipSeleteFaceMdt.FaceType = EquipSeleteFaceMdt.OpenType.hallows;
-            FaceCenter.OpenEquipSeleteFace();
+            ALDAREX.FaceCenter.OpenEquipSeleteFace();
         }
         else
         {
-            GameDataMgr.hallowsData.currentHallowsID = hallowsUnit.hallowsID;
-            FaceCenter.OpenHallowsForgingFace();
+            ALDAREX.GameDataMgr.hallowsData.currentHallowsID = hallowsUnit.hallowsID;
+            ALDAREX.FaceCenter.OpenHallowsForgingFace();
         }
     }
     public void playEffect()
@@ -127,7 +126,7 @@ public class HallowsWearPosItem : ItemBase
             return;
         }
 
-        if (hallowsUnit != null && GameDataMgr.hallowsData.IsAllowForing(hallowsUnit))
+        if (hallowsUnit != null && ALDAREX.GameDataMgr.hallowsData.IsAllowForing(hallowsUnit))
         {
             //武魂可以强化
             isState = true;
@@ -135,10 +134,10 @@ public class HallowsWearPosItem : ItemBase
             return;
         }
         //可以装备
-        var _heroUnit = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+        var _heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         // When the relic cannot be forged, the red point instead shows whether a relic exists, or
         // a better one, for the selected hero.
-        isState = GameDataMgr.hallowsData.IsHaveHallowsOrBestOne(HallowsType, _heroUnit);
+        isState = ALDAREX.GameDataMgr.hallowsData.IsHaveHallowsOrBestOne(HallowsType, _heroUnit);
         SetRedpointState(isState);
     }
 

@@ -1,9 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using SoyEngine;
-using MIMETIA.UI;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Reward popup that reveals earned rewards one at a time, at most MAX_SHOW_PROP_NUM per batch; the
@@ -23,7 +20,7 @@ public class HandBookActiveFaceMdt : UI.MediatorBase<HandBookActiveFaceView>
     private List<HBRewardItem> rewardItemList = new List<HBRewardItem>();
     private List<uint> delayIDs = new List<uint>();
 
-    public override MIMETIA.UI.PanelVO uiData { get { return PanelData.GetPanelVO(MIMETIA.UI.PanelID.HandBookActiveFace); } }
+    public override PanelVO uiData { get { return PanelData.GetPanelVO(PanelID.HandBookActiveFace); } }
 
 
     /// <summary>
@@ -56,7 +53,7 @@ public class HandBookActiveFaceMdt : UI.MediatorBase<HandBookActiveFaceView>
 
     public override void OnOpen()
     {
-        view.RewardStr_txt.text = GameDataMgr.propData.rewardStr;
+        view.RewardStr_txt.text = ALDAREX.GameDataMgr.propData.rewardStr;
         isShowHero = false;
         SoundMgr.PlaySound(236);
         float t = 0;
@@ -82,7 +79,7 @@ public class HandBookActiveFaceMdt : UI.MediatorBase<HandBookActiveFaceView>
                 OnOpenBack = null;
             }
 
-            rewardDataList = GameDataMgr.handBookData.GetRewardsList();
+            rewardDataList = ALDAREX.GameDataMgr.handBookData.GetRewardsList();
             for (int i = 0; i < rewardDataList.Count; i++)
             {
                 var newTransform = GameObject_Instantiate.Instantiate(Ixlarel.Asset.AssetMgr.GetLoadedAsset<GameObject>("UI/HandBookUI/HBRewardItem.prefab"));
@@ -104,13 +101,13 @@ public class HandBookActiveFaceMdt : UI.MediatorBase<HandBookActiveFaceView>
 
     public override void OnClose()
     {
-        GameDataMgr.propData.rewardStr = "";
+        ALDAREX.GameDataMgr.propData.rewardStr = "";
         for (int i = 0; i < delayIDs.Count; i++)
         {
             BehaviourUtil.StopCoroutine(delayIDs[i]);
         }
 
-        if (UIMgr.isOpenFace(PanelID.MainFace) && GuideMgr.guideVO == null)
+        if (ALDAREX.UIMgr.isOpenFace(PanelID.MainFace) && ALDAREX.GuideMgr.guideVO == null)
         {
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("OPEN_PANEL", 1));
         }
@@ -191,7 +188,7 @@ public class HandBookActiveFaceMdt : UI.MediatorBase<HandBookActiveFaceView>
         {
             // Clear runs the close callback before the panel closes.
             Clear();
-            FaceCenter.CloseHandBookActiveFace();
+            ALDAREX.FaceCenter.CloseHandBookActiveFace();
         }
         
        

@@ -1,7 +1,5 @@
 using UnityEngine;
-using PureMVC.Interfaces;
 using UI;
-using ProtoBuf;
 
 /// <summary>
 /// Book activation popup showing a reward grid, a reward text and a confirm object.

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using DRARIRO;
-using ALDAREX;
 
 public class HandBookUnit
 {
@@ -121,15 +120,15 @@ public class HandBookData
 	/// </summary>
 	public int isAllActCurToggle(int index)
 	{
-		if (GameDataMgr.handBookData.AllHBList==null)
+		if (ALDAREX.GameDataMgr.handBookData.AllHBList==null)
 			return 0;
-		for (int i = 0; i < GameDataMgr.handBookData.AllHBList.Length; i++)
+		for (int i = 0; i < ALDAREX.GameDataMgr.handBookData.AllHBList.Length; i++)
 		{
-			if (GameDataMgr.handBookData.AllHBList[i].handBookType == index)
+			if (ALDAREX.GameDataMgr.handBookData.AllHBList[i].handBookType == index)
 			{
-				if (GameDataMgr.handBookData.AllHBList[i].enadbled!=0)
+				if (ALDAREX.GameDataMgr.handBookData.AllHBList[i].enadbled!=0)
 				{
-					return (int)GameDataMgr.handBookData.AllHBList[i].handBookIDListLevel;
+					return (int)ALDAREX.GameDataMgr.handBookData.AllHBList[i].handBookIDListLevel;
 				}
 				else
 				{

@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
-using MIMETIA.UI;
 using CEvent;
-using SoyEngine;
-using ZMDebug;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Card collection screen: category toggles on a wrap list, a two-per-row card grid, and the
@@ -35,7 +31,7 @@ public class HandBookFaceMdt : UI.MediatorBase<HandBookFaceView>, IZUpdate
     Dictionary<GameObject, HandBookToggleItem> handbookToggleItemDic = new Dictionary<GameObject, HandBookToggleItem>();
     List<HandBookItems> handBookItems = new List<HandBookItems>();
     List<HandBookTextem> AllTextList = new List<HandBookTextem>();
-    public override MIMETIA.UI.PanelVO uiData
+    public override PanelVO uiData
     {
         get
         {
@@ -50,7 +46,7 @@ public class HandBookFaceMdt : UI.MediatorBase<HandBookFaceView>, IZUpdate
     public void SetData(int type)
     {
         FaceToggle = (HandBookToggle)type;
-        GameDataMgr.handBookData.curSeleteToggle = (HandBookToggle)type;
+        ALDAREX.GameDataMgr.handBookData.curSeleteToggle = (HandBookToggle)type;
     }
     public override int needPanelNum
     {
@@ -68,18 +64,18 @@ public class HandBookFaceMdt : UI.MediatorBase<HandBookFaceView>, IZUpdate
     }
     public override void OnInit()
     {
-        GameDataMgr.handBookData.InitData();
+        ALDAREX.GameDataMgr.handBookData.InitData();
 
         JSUtil.SetAnchor(view.NationalMap_go.GetComponent<UIWidget>(), 540, -540, -2, 2, go);
         scroll = view.Button_mscroll_go.GetComponent<MScrollView>();
         // The text item count must be known before InitItem, which creates exactly MAX_CREATE_TEXT
         // of them, and UpdataOneHB indexes that many.
-        MAX_CREATE_TEXT = GameDataMgr.handBookData.GetTextMaxNum();
+        MAX_CREATE_TEXT = ALDAREX.GameDataMgr.handBookData.GetTextMaxNum();
         scroll.Size = MAX_CREATE_TEXT;
 
-        data = GameDataMgr.handBookData;
-        ToggleList = GameDataMgr.handBookData.ToggleCount;
-        data.curSeleteList = GameDataMgr.handBookData.GetHBTypeList((int)data.curSeleteToggle);
+        data = ALDAREX.GameDataMgr.handBookData;
+        ToggleList = ALDAREX.GameDataMgr.handBookData.ToggleCount;
+        data.curSeleteList = ALDAREX.GameDataMgr.handBookData.GetHBTypeList((int)data.curSeleteToggle);
 
         InitItem();
         UIEventListener.Get(view.Btn_use_go.gameObject).onClick = OnClickLevelUp;
@@ -122,13 +118,13 @@ public class HandBookFaceMdt : UI.MediatorBase<HandBookFaceView>, IZUpdate
 
         if (data == null)
         {
-            data = GameDataMgr.handBookData;
+            data = ALDAREX.GameDataMgr.handBookData;
         }
-        ToggleList = GameDataMgr.handBookData.ToggleCount;
+        ToggleList = ALDAREX.GameDataMgr.handBookData.ToggleCount;
         // Opening always resets to the first category and its first card, so both lists must be
         // non-empty.
         data.curSeleteToggle = (HandBookToggle)ToggleList[0];
-        data.curSeleteList = GameDataMgr.handBookData.GetHBTypeList((int)data.curSeleteToggle);
+        data.curSeleteList = ALDAREX.GameDataMgr.handBookData.GetHBTypeList((int)data.curSeleteToggle);
         data.curSelHBUnit = data.curSeleteList[0];
 
 
@@ -192,7 +188,7 @@ public class HandBookFaceMdt : UI.MediatorBase<HandBookFaceView>, IZUpdate
     /// </summary>
     void UpdateRed(ZEvent ev)
     {
-        List<HandBookUnit> profData = GameDataMgr.handBookData.GetAllHBList();
+        List<HandBookUnit> profData = ALDAREX.GameDataMgr.handBookData.GetAllHBList();
 
         for (int i= 0; i < profData.Count; i++)
         {
@@ -250,19 +246,19 @@ public class HandBookFaceMdt : UI.MediatorBase<HandBookFaceView>, IZUpdate
 
     void OpenActiveFace(ZEvent ev)
     {
-        FaceCenter.OpenHandBookActiveFace();
+        ALDAREX.FaceCenter.OpenHandBookActiveFace();
     }
     void OnClickToggle(GameObject go)
     {
-        data.curSeleteToggle = GameDataMgr.handBookData.curSeleteToggle;
-        data.curSeleteList = GameDataMgr.handBookData.GetHBTypeList((int)data.curSeleteToggle);
+        data.curSeleteToggle = ALDAREX.GameDataMgr.handBookData.curSeleteToggle;
+        data.curSeleteList = ALDAREX.GameDataMgr.handBookData.GetHBTypeList((int)data.curSeleteToggle);
         data.curSelHBUnit = data.curSeleteList[0];
         
         SetScrollViewData(data.curSeleteList, view.wrap_exploit_grd, view.Panel_exploit_pn);
         UpdataOneHB();
         levelEff = false;
         UpdateCardData();
-        int index = GameDataMgr.handBookData.isAllActCurToggle((int)data.curSeleteToggle);
+        int index = ALDAREX.GameDataMgr.handBookData.isAllActCurToggle((int)data.curSeleteToggle);
         // The target is clamped so it never passes the last text item.
         scroll.SetTargePosition(index>= scroll.Size ? scroll.Size-1 : index,false);
     }
@@ -311,13 +307,13 @@ public class HandBookFaceMdt : UI.MediatorBase<HandBookFaceView>, IZUpdate
 
     void OnClickGetHB(GameObject go)
     {
-        GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint)data.curSelHBUnit.id, 0);
-        FaceCenter.OpenPropGetwayFace();
+        ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint)data.curSelHBUnit.id, 0);
+        ALDAREX.FaceCenter.OpenPropGetwayFace();
         MsgLevel.Instance.ReqMingjiangceEnterCount();
     }
     void OnClickHelpBtn(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(600060), JSUtil.FormatUIString(600061));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(600060), JSUtil.FormatUIString(600061));
     }
     void OnClickLeftBtn(GameObject go)
     {
@@ -379,7 +375,7 @@ public class HandBookFaceMdt : UI.MediatorBase<HandBookFaceView>, IZUpdate
                 // Next level stats are shown only below the quality's max level; at max the labels
                 // below show the max-level text instead.
                 if (iter.Current.Value.level == data.curSelHBUnit.level + 1
-                    && data.curSelHBUnit.level< GameDataMgr.handBookData.GetMaxLv_pinzhi(data.curSelHBUnit.pinzhi)
+                    && data.curSelHBUnit.level< ALDAREX.GameDataMgr.handBookData.GetMaxLv_pinzhi(data.curSelHBUnit.pinzhi)
                     )
                 {
                     if (iter.Current.Value.att_per_1 == 0)
@@ -392,7 +388,7 @@ public class HandBookFaceMdt : UI.MediatorBase<HandBookFaceView>, IZUpdate
             }
         }
         //刷新下方按钮
-        if (data.curSelHBUnit.level >= GameDataMgr.handBookData.GetMaxLv_pinzhi(data.curSelHBUnit.pinzhi))
+        if (data.curSelHBUnit.level >= ALDAREX.GameDataMgr.handBookData.GetMaxLv_pinzhi(data.curSelHBUnit.pinzhi))
         {
             view.Btn_use_txt.text = JSUtil.FormatUIString(2070);
             view.attr_num2_txt.text = JSUtil.FormatUIString(600054, JSUtil.FormatUIString(2070),
@@ -631,7 +627,7 @@ public class HandBookItem : UI.ItemBase
             PlayEffect();
         }
         select.gameObject.SetActive(false);
-        if (data.id == GameDataMgr.handBookData.curSelHBUnit.id)
+        if (data.id == ALDAREX.GameDataMgr.handBookData.curSelHBUnit.id)
         {
             select.gameObject.SetActive(true);
         }
@@ -649,7 +645,7 @@ public class HandBookItem : UI.ItemBase
     /// </summary>
     void OnClickSelect(GameObject go)
     {
-        GameDataMgr.handBookData.curSelHBUnit = data;
+        ALDAREX.GameDataMgr.handBookData.curSelHBUnit = data;
         select.gameObject.SetActive(true);
         CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CLICK_UPDATE"));
   

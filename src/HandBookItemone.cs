@@ -1,6 +1,4 @@
 using UnityEngine;
-using JSG;
-using ALDAREX;
 using System;
 using UI;
 

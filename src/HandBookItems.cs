@@ -1,7 +1,5 @@
 using UnityEngine;
-using ALDAREX;
 using DRARIRO;
-using JSG;
 using UI;
 
 public class HandBookItems : ItemBase

@@ -1,6 +1,4 @@
 using UnityEngine;
-using JSG;
-using ALDAREX;
 using UI;
 public class HandBookTextem : ItemBase
 {
@@ -29,7 +27,7 @@ public class HandBookTextem : ItemBase
     public void Init(int id)
     {
         id += 1;
-        HandBookData data = GameDataMgr.handBookData;
+        HandBookData data = ALDAREX.GameDataMgr.handBookData;
         // Maps the one-based row within the current tab to a global card type config id, so the
         // tab's rows follow the previous tabs' rows in the config.
         int index = GetID(id, (int)(data.curSeleteToggle));
@@ -50,14 +48,14 @@ public class HandBookTextem : ItemBase
         }
         jiban_down_txt.text = JSUtil.FormatUIString(600056, JSUtil.GetAttributeName(cfg.att_key_1), cfg.att_value_1, JSUtil.GetAttributeName(cfg.att_key_2), cfg.att_value_2, JSUtil.GetAttributeName(cfg.att_key_3), cfg.att_value_3, JSUtil.GetAttributeName(cfg.att_key_4), cfg.att_value_4);
         // Without the collected list the down text keeps the colour it already had.
-        if (GameDataMgr.handBookData.AllHBList==null) return;
+        if (ALDAREX.GameDataMgr.handBookData.AllHBList==null) return;
         // Green means some enabled entry of the current tab has reached at least this row's level;
         // stop at the first match, otherwise the colour ends white.
-        for (int i = 0; i < GameDataMgr.handBookData.AllHBList.Length; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.handBookData.AllHBList.Length; i++)
         {
-            if (GameDataMgr.handBookData.AllHBList[i].handBookType == (int)(data.curSeleteToggle)&&GameDataMgr.handBookData.AllHBList[i].enadbled!=0)
+            if (ALDAREX.GameDataMgr.handBookData.AllHBList[i].handBookType == (int)(data.curSeleteToggle)&&ALDAREX.GameDataMgr.handBookData.AllHBList[i].enadbled!=0)
             {
-                if (GameDataMgr.handBookData.AllHBList[i].handBookIDListLevel >= id )
+                if (ALDAREX.GameDataMgr.handBookData.AllHBList[i].handBookIDListLevel >= id )
                 {
                     jiban_down_txt.color = Color.green;
                     return;
@@ -80,7 +78,7 @@ public class HandBookTextem : ItemBase
     private int GetID(int id, int toggle)
     {
         int index = 0;
-        int num = GameDataMgr.handBookData.GetTextMaxNum(1);
+        int num = ALDAREX.GameDataMgr.handBookData.GetTextMaxNum(1);
         index =toggle*num-num+id ;
         return index;
     }

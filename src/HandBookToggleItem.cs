@@ -1,6 +1,4 @@
 using UnityEngine;
-using ALDAREX;
-using JSG;
 using UI;
 
 public class HandBookToggleItem : ItemBase
@@ -41,7 +39,7 @@ public class HandBookToggleItem : ItemBase
     {
         if (unit != null)
         {
-            GameDataMgr.handBookData.curSeleteToggle = (HandBookToggle)unit.type;
+            ALDAREX.GameDataMgr.handBookData.curSeleteToggle = (HandBookToggle)unit.type;
         }
         red.gameObject.SetActive(false);
     }
@@ -50,13 +48,13 @@ public class HandBookToggleItem : ItemBase
     /// </summary>
     public void Init(int id)
     {
-        unit = GameDataMgr.handBookData.GetHBTypeList(id)[0];
+        unit = ALDAREX.GameDataMgr.handBookData.GetHBTypeList(id)[0];
         SetToggle();
         SetLabel();
     }
     private void SetToggle()
     {
-        if ((int)GameDataMgr.handBookData.curSeleteToggle == unit.type)
+        if ((int)ALDAREX.GameDataMgr.handBookData.curSeleteToggle == unit.type)
         {
             toggle.Set(true);
         }

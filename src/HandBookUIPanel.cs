@@ -1,7 +1,5 @@
 using UnityEngine;
-using PureMVC.Interfaces;
 using UI;
-using ProtoBuf;
 
 /// <summary>
 /// Collection book page with a toggle list, a detail column, an experience bar with a level-up

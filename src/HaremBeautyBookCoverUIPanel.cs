@@ -1,7 +1,5 @@
 using UnityEngine;
-using PureMVC.Interfaces;
 using UI;
-using ProtoBuf;
 
 /// <summary>
 /// Cover page of the companion book, holding the scrolling roster, background sprites, a title, a

@@ -1,10 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
 using CEvent;
-using DRARIRO;
+using ZMG;
 using Ixlarel.Asset;
-using JSTABLE;
-using ALDAREX;
 using UI;
 
 /// <summary>
@@ -96,7 +94,7 @@ public partial class HaremBeautyInfoMdt : MediatorBase<HaremBeautyInfoView>, IZU
         JSUtil.AddUIAnchorByPixel(view.BG00_go,UIAnchor.Side.Left, new Vector2(95f, -335), go);
         JSUtil.AddUIAnchorByPixel(view.BG01_go, UIAnchor.Side.Right, new Vector2(-88f, -345), go);
 
-        data = GameDataMgr.haremData;
+        data = ALDAREX.GameDataMgr.haremData;
         upLvPropItem = new InstanceIconItem(view.UpLvprop01_go, IconType.Icon_goods);
         upStarPropItem = new InstanceIconItem(view.StarProp01_go, IconType.Icon_beauty);
 
@@ -160,7 +158,7 @@ public partial class HaremBeautyInfoMdt : MediatorBase<HaremBeautyInfoView>, IZU
         if (unit.Lv < 120)
         {
             cfg_NowLv = CfgMgr.Instance.GetBeauty2LvupCfg((int)unit.BeautyQuality * 10000 + (int)unit.Lv + 1);
-            PropUnit unit_prop = GameDataMgr.propData.GetPropUnitInCfg((uint)cfg_NowLv.item_id);
+            PropUnit unit_prop = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)cfg_NowLv.item_id);
             needProp = cfg_NowLv.jingyuan_need - (int)unit.patronizeExp;
 
             isPropFull01 = unit_prop.num >= needProp;
@@ -335,7 +333,7 @@ public partial class HaremBeautyInfoMdt : MediatorBase<HaremBeautyInfoView>, IZU
     bool isCanUpLevel()
     {
         // A character can't go above the player's own level, nor above 120.
-        if (unit.Lv >= GameDataMgr.playerData.Level || unit.Lv >= 120 || !isPropFull01)
+        if (unit.Lv >= ALDAREX.GameDataMgr.playerData.Level || unit.Lv >= 120 || !isPropFull01)
             return false;
 
         return true;
@@ -384,7 +382,7 @@ public partial class HaremBeautyInfoMdt : MediatorBase<HaremBeautyInfoView>, IZU
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.NOINT_CANT_OP, JSUtil.FormatUIString(2070));
             return;
         }
-        else if (unit.Lv >= GameDataMgr.playerData.Level)
+        else if (unit.Lv >= ALDAREX.GameDataMgr.playerData.Level)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.NOINT_CANT_OP, JSUtil.FormatUIString(500215));
             return;
@@ -497,7 +495,7 @@ public partial class HaremBeautyInfoMdt : MediatorBase<HaremBeautyInfoView>, IZU
         delayID = BehaviourUtil.DelayCall(1f, delegate
         {
             isUpStarEnd = true;
-            FaceCenter.OpenHaremUpStarWindowFace();
+            ALDAREX.FaceCenter.OpenHaremUpStarWindowFace();
         });
     }
 

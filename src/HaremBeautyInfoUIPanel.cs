@@ -1,7 +1,5 @@
 using UnityEngine;
-using PureMVC.Interfaces;
 using UI;
-using ProtoBuf;
 
 /// <summary>
 /// Detail page for one companion, with a level-up section, a star-up section, tab buttons with

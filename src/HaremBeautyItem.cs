@@ -1,6 +1,4 @@
-using ALDAREX;
 using UnityEngine;
-using JSG;
 using UI;
 
 public class HaremBeautyItem : ItemBase
@@ -37,7 +35,7 @@ public class HaremBeautyItem : ItemBase
         Label_name_txt.color = unit.IsHave ? Color.white : Color.black;
         // This is a reference comparison, so the selected unit must be the same object as the list
         // entry.
-        if (unit == GameDataMgr.haremData.beautyUnit)
+        if (unit == ALDAREX.GameDataMgr.haremData.beautyUnit)
         {
             toggle.Set(true);
         }

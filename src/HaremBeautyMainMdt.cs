@@ -1,9 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using CEvent;
-using DRARIRO;
-using JSTABLE;
-using ALDAREX;
+using ZMG;
 using Ixlarel.Asset;
 using UI;
 
@@ -90,7 +88,7 @@ public partial class HaremBeautyMainMdt : MediatorBase<HaremBeautyMainView>
         JSUtil.AddUIAnchorByPixel(view.left_go, UIAnchor.Side.Left, new Vector2(959, -5), go);
         JSUtil.AddUIAnchorByPixel(view.BG01_go, UIAnchor.Side.Right, new Vector2(-85f, -345), go);
 
-        data = GameDataMgr.haremData;
+        data = ALDAREX.GameDataMgr.haremData;
         data.OnInitBeauty();
 
         AssetMgr.LoadAssetAsync("UI/HaremUI/HaremBeautyItem.prefab", delegate (ABLoadOperation.AssetOperation ao)
@@ -241,21 +239,21 @@ public partial class HaremBeautyMainMdt : MediatorBase<HaremBeautyMainView>
 
     public void OnClickBeauty(GameObject go)
     {
-        GameDataMgr.haremData.beautyUnit = goBeautyDic[go].unit;
+        ALDAREX.GameDataMgr.haremData.beautyUnit = goBeautyDic[go].unit;
         UpdataMain(null);
     }
 
     private void OnClickTitle(GameObject go)
     {
-        FaceCenter.OpenHaremTitleFace();
+        ALDAREX.FaceCenter.OpenHaremTitleFace();
     }
 
     private void OnClickDetails(GameObject go)
     {
-        FaceCenter.OpenHaremBeautyInfoFace();
+        ALDAREX.FaceCenter.OpenHaremBeautyInfoFace();
         if (data.beautyUnit.IsHave)
         {
-            FaceCenter.OpenHaremBeautyInfoFace();
+            ALDAREX.FaceCenter.OpenHaremBeautyInfoFace();
         }
         else
         {

@@ -1,22 +1,11 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-using BehaviourUtil = ZS.BehaviourUtil;
-using Constants = CConstants;
 using CEvent;
-using CommonUtils;
-using DataUnitGlobal;
-using DialogignToModules;
-using EventHelper;
-using GameDataCenter;
-using InstanceIcon;
-using JSTimer;
-using LanguageManagment;
 using Ixlarel.Asset;
-using msg;
-using MG_Data;
 using UI;
 using UnityEngine.EventSystems;
+using ZMG;
 
 /// <summary>
 /// Mediator for the title screen: lists owned companions in a wrapped scroll list and lets the

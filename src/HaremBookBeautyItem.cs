@@ -1,7 +1,6 @@
-using ALDAREX;
 using UnityEngine;
-using JSG;
 using UI;
+using ZMG;
 
 public class HaremBookBeautyItem : ItemBase
 {
@@ -44,7 +43,7 @@ public class HaremBookBeautyItem : ItemBase
         Sprite_cultivate_sp = mTransform.Find("Sprite_cultivate_sp").GetComponent<UISprite>();
         ui_hougong_loop02_go = mTransform.Find("ui_hougong_loop02_go").gameObject;
         loop02_ps = mTransform.Find("ui_hougong_loop02_go/loop02_ps").GetComponent<ParticleSystem>();
-        data = GameDataMgr.haremData;
+        data = ALDAREX.GameDataMgr.haremData;
         UIEventListener.Get(Sprite_BookCover_sp.gameObject).onClick = OnClickBookCover;
         UIEventListener.Get(Sprite_cultivate_sp.gameObject).onClick = OnClickCultivate;
     }
@@ -89,22 +88,22 @@ public class HaremBookBeautyItem : ItemBase
     {
         if (data.ReturnIsHaveBeauty().Count <= 0)
         {
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_TIPS_ID, 0, JSUtil.FormatUIString(500205));
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_TIPS_ID, 0, JSUtil.FormatUIString(500205));
             return;
         }
         if (data.titleUnit == null)
         {
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_TIPS_ID, 0, JSUtil.FormatUIString(500175));
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_TIPS_ID, 0, JSUtil.FormatUIString(500175));
             return;
         }
         if (data.beautyUnit == null)
         {
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_TIPS_ID, 0, JSUtil.FormatUIString(500176));
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_TIPS_ID, 0, JSUtil.FormatUIString(500176));
             return;
         }
         if (data.titleUnit.OpenState == TitleOpenState.Occupied && data.titleUnit.beautyId == unit.ItemId)
         {
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_TIPS_ID, 0, JSUtil.FormatUIString(500185));
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_TIPS_ID, 0, JSUtil.FormatUIString(500185));
             return;
         }
         // The effect flag is set before the request so the reply handling can see it.

@@ -1,21 +1,9 @@
 using Ixlarel.Asset;
-using Ixlarel.Assets.SubAssetMgr;
-using Ixlarel.Assets;
 using Ixlarel.Net;
-using ZyGames.Fight;
-using ZMUI;
-using ZMDebug;
-using ZMGame;
-using ZMNetData;
 using CEvent;
-using JsonAsset;
-using Role;
 using UI;
-using CrossCityWarService;
 using UnityEngine;
-using MDebug;
 using ZMG;
-using ALDAREX;
 
 
 /// <summary>
@@ -100,15 +88,15 @@ public class HaremBossIconItem : ItemBase
   /// </summary>
   public void OnClickMoveModel(GameObject go)
   {
-    if (GameDataMgr.playerData.Level < GameDataMgr.haremData.openCrossBeauty)
+    if (ALDAREX.GameDataMgr.playerData.Level < ALDAREX.GameDataMgr.haremData.openCrossBeauty)
     {
-      FloatTextMgr.FloatText(FLOAT_TEXT_ID.TIPS_TEXT, 0, JSUtil.FormatUIString(500204, GameDataMgr.haremData.openCrossBeauty));
+      FloatTextMgr.FloatText(FLOAT_TEXT_ID.TIPS_TEXT, 0, JSUtil.FormatUIString(500204, ALDAREX.GameDataMgr.haremData.openCrossBeauty));
       return;
     }
     // Sets the current boss and flag before dispatching, so listeners of the camera event can read
     // them.
-    GameDataMgr.haremData.nowBossUnit = unit;
-    GameDataMgr.haremData.isOpenBeautySan = true;
+    ALDAREX.GameDataMgr.haremData.nowBossUnit = unit;
+    ALDAREX.GameDataMgr.haremData.isOpenBeautySan = true;
     ZEvent evt = new ZEvent("HAREM_CROSSCITYMOVECAMERA");
     ZEventCenter.DispatchEvent(evt);
   }

@@ -2,7 +2,6 @@ using CEvent;
 using UI;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Win screen for harem boss fights: shows damage dealt and its share of boss HP, and allows
@@ -36,7 +35,7 @@ public class HaremBossWinFaceMdt : MediatorBase<HaremBossWinUIPanel>
 
     public override void OnInit()
     {
-        data = GameDataMgr.haremData;
+        data = ALDAREX.GameDataMgr.haremData;
         JSUtil.SetAnchor(view.mTransform.Find("TextureBG").GetComponent<UITexture>(), 281, -581, -2, 2, go);
         JSUtil.SetAnchor(view.mTransform.Find("background").GetComponent<UITexture>(), 540, -540, -2, 2, go);
         UIEventListener.Get(view.Button_Statistics_sp.gameObject).onClick = OnHurtRecordClick;
@@ -74,19 +73,19 @@ public class HaremBossWinFaceMdt : MediatorBase<HaremBossWinUIPanel>
     {
         if (type == (int)CbtMusic.CbtType.boss)
         {
-            view.Label_hurt_txt.text = EString.EFormat("{0}", GameDataMgr.haremData.causeHurt);
+            view.Label_hurt_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.haremData.causeHurt);
             // Share of total HP as a percentage, e.g. 2500 damage on a 10000 HP boss gives 25.00%.
-            float hurt = (float)GameDataMgr.haremData.causeHurt / GameDataMgr.haremData.nowBossUnit.bossTotalHp * 100;
+            float hurt = (float)ALDAREX.GameDataMgr.haremData.causeHurt / ALDAREX.GameDataMgr.haremData.nowBossUnit.bossTotalHp * 100;
             view.Label_preHurt_txt.text = EString.EFormat("({0}%)", JSUtil.MathRound(hurt, 2));
         }
 
-        UIModelDisplayMgr.Instance.AttachObject(UIModelDisplayType.UI, GameDataMgr.playerData.Fighting[0].heroID, LoadModelFinish, true);
+        UIModelDisplayMgr.Instance.AttachObject(UIModelDisplayType.UI, ALDAREX.GameDataMgr.playerData.Fighting[0].heroID, LoadModelFinish, true);
     }
 
     private void LoadModelFinish()
     {
         view.Texture_hero_fbx.gameObject.SetActive(true);
-        HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit((uint)GameDataMgr.playerData.Fighting[0].heroID);
+        HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)ALDAREX.GameDataMgr.playerData.Fighting[0].heroID);
         UIModelDisplayMgr.Instance.ChangeGaoliangShader(UIModelDisplayType.UI, (int)heroUnit.id, true);
         UIModelDisplayMgr.Instance.SetTransform(heroUnit.OffsetPos, heroUnit.OffsetRot, UIModelDisplayType.UI, (int)heroUnit.id);
         UIModelDisplayMgr.Instance.PlayAniamtion(UIModelDisplayType.UI, (int)heroUnit.id, AnimationRunner.AniType.VICTORY);
@@ -116,13 +115,13 @@ public class HaremBossWinFaceMdt : MediatorBase<HaremBossWinUIPanel>
 
     void OnBtnBack(GameObject go)
     {
-        GameDataMgr.levelData.ExitCheckPoint();
+        ALDAREX.GameDataMgr.levelData.ExitCheckPoint();
         // Damage is reset after leaving so the next fight starts counting from zero.
-        GameDataMgr.haremData.causeHurt = 0;
+        ALDAREX.GameDataMgr.haremData.causeHurt = 0;
     }
 
     void OnHurtRecordClick(GameObject go)
     {
-        FaceCenter.OpenHurtRecordFace();
+        ALDAREX.FaceCenter.OpenHurtRecordFace();
     }
 }

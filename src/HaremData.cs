@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using ALDAREX;
 
 public class HaremData
 {
@@ -256,11 +255,11 @@ public class HaremData
         // loop repeats that work.
         for (int i = 0; i < ReturnIsHaveBeauty().Count; i++)
         {
-            if (ReturnIsHaveBeauty()[i].Lv < BEAUTYMAXLV && ReturnIsHaveBeauty()[i].Lv < GameDataMgr.playerData.Level)
+            if (ReturnIsHaveBeauty()[i].Lv < BEAUTYMAXLV && ReturnIsHaveBeauty()[i].Lv < ALDAREX.GameDataMgr.playerData.Level)
             {
                 JSCBeauty2LvupCfg UpLvcfg = CfgMgr.Instance.GetBeauty2LvupCfg(ReturnIsHaveBeauty()[i].BeautyQuality * 10000 + (int)ReturnIsHaveBeauty()[i].Lv + 1);
 
-                if (GameDataMgr.propData.GetPropUnitCount((uint)UpLvcfg.item_id) >= ReturnIsHaveBeauty()[i].PropNeedNum)
+                if (ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)UpLvcfg.item_id) >= ReturnIsHaveBeauty()[i].PropNeedNum)
                 {
                     return true;
                 }
@@ -287,11 +286,11 @@ public class HaremData
             return false;
         }
 
-        if (beautyUnit.Lv < BEAUTYMAXLV && beautyUnit.Lv < GameDataMgr.playerData.Level)
+        if (beautyUnit.Lv < BEAUTYMAXLV && beautyUnit.Lv < ALDAREX.GameDataMgr.playerData.Level)
         {
             JSCBeauty2LvupCfg UpLvcfg = CfgMgr.Instance.GetBeauty2LvupCfg(beautyUnit.BeautyQuality * 10000 + (int)beautyUnit.Lv + 1);
 
-            if (GameDataMgr.propData.GetPropUnitCount((uint)UpLvcfg.item_id) >= beautyUnit.PropNeedNum)
+            if (ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)UpLvcfg.item_id) >= beautyUnit.PropNeedNum)
             {
                 return true;
             }
@@ -648,7 +647,7 @@ public class HaremData
         HaremHeroAttUnit tmpUnit = haremHeroAttUnitList[0];
         for (int i = 0; i < haremHeroAttUnitList.Count; i++)
         {
-            if (GameDataMgr.playerData.Power < haremHeroAttUnitList[i].playerpower)
+            if (ALDAREX.GameDataMgr.playerData.Power < haremHeroAttUnitList[i].playerpower)
             {
                 break;
             }
@@ -865,10 +864,10 @@ public class HaremTitleUnit
         // The beauty must be in beautyDic. Its attributes are refreshed and then scaled by
         // PropRate in units of 1/10000. For example, 2000 at PropRate 5000 gives 1000.
         // ThisTitleAtt has room for four values.
-        GameDataMgr.haremData.ReturnBeautyUnit((uint)beautyId).UpdateBeautyAtt();
-        for (int i = 0; i < GameDataMgr.haremData.ReturnBeautyUnit((uint)beautyId).NowUpgradeAtt.Length; i++)
+        ALDAREX.GameDataMgr.haremData.ReturnBeautyUnit((uint)beautyId).UpdateBeautyAtt();
+        for (int i = 0; i < ALDAREX.GameDataMgr.haremData.ReturnBeautyUnit((uint)beautyId).NowUpgradeAtt.Length; i++)
         {
-            ThisTitleAtt[i] = (int)(GameDataMgr.haremData.ReturnBeautyUnit((uint)beautyId).NowUpgradeAtt[i] * (PropRate / 10000.0f));
+            ThisTitleAtt[i] = (int)(ALDAREX.GameDataMgr.haremData.ReturnBeautyUnit((uint)beautyId).NowUpgradeAtt[i] * (PropRate / 10000.0f));
         }
         return ThisTitleAtt;
     }

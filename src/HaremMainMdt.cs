@@ -1,19 +1,8 @@
 using UnityEngine;
 
-using Constants = CConstants;
 
 using CEvent;
-using CommonUtils;
-using DataUnitGlobal;
-using EventHelper;
-using FaceInterface;
-using GameDataCenter;
-using LanguageManagment;
-using MG_CommonLib;
-using MG_Data;
 using UI;
-using CfgDataCenter;
-using BehaviourUtil = ZS.BehaviourUtil;
 
 
 /// <summary>

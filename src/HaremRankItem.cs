@@ -1,20 +1,8 @@
 using Ixlarel.Asset;
-using Ixlarel.Assets.SubAssetMgr;
-using Ixlarel.Assets;
 using Ixlarel.Net;
-using ZyGames.Fight;
-using ZMUI;
-using ZMDebug;
-using ZMGame;
-using ZMNetData;
 using CEvent;
-using JsonAsset;
-using Role;
 using UI;
-using CrossCityWarService;
 using UnityEngine;
-using MDebug;
-using ALDAREX;
 
 
 //伤害排行榜
@@ -33,7 +21,7 @@ public class HaremRankItem : ItemBase
   public override void OnAwake(GameObject viewGO)
   {
     base.OnAwake(viewGO);
-    this.data = GameDataMgr.crossCityWarData;
+    this.data = ALDAREX.GameDataMgr.crossCityWarData;
 
     this.FirstName_txt = (UILabel)mTransform.Find("FirstName_txt").GetComponent<UILabel>();
     this.FirstHurt_txt = (UILabel)mTransform.Find("FirstHurt_txt").GetComponent<UILabel>();
@@ -51,7 +39,7 @@ public class HaremRankItem : ItemBase
   {
     this.FirstName_txt.text = unit.roleName;//名子
     // An arrRatio of -1 leaves the damage text empty instead of formatting it.
-    this.FirstHurt_txt.text = unit.arrRatio != -1 ? JSUtil.FormatUIString(500178, GameDataMgr.haremData.HurtToString(unit.arrRatio)) : "";//伤害
+    this.FirstHurt_txt.text = unit.arrRatio != -1 ? JSUtil.FormatUIString(500178, ALDAREX.GameDataMgr.haremData.HurtToString(unit.arrRatio)) : "";//伤害
     // Only ranks 1 to 3 get a badge sprite; every other rank, including 0 or negative, hides it,
     // while the rank number text is still set.
     switch (unit.rank)

@@ -1,8 +1,6 @@
-using Expand;
 using UI;
 using UnityEngine;
 using DRARIRO;
-using ALDAREX;
 
 /// <summary>
 /// List entry for choosing the single companion to return; picking stores both table ID and
@@ -57,9 +55,9 @@ public class HaremReBeautyItem : ItemBase
     {
         // Both IDs are written together; the table ID identifies the kind and the other this one
         // companion.
-        GameDataMgr.recoveryData.CurSelectBeautyTableId = beautyTableId;
-        GameDataMgr.recoveryData.CurSelectBeautyId = beautyID;
-        FaceCenter.CloseRecoverySelectFace();
+        ALDAREX.GameDataMgr.recoveryData.CurSelectBeautyTableId = beautyTableId;
+        ALDAREX.GameDataMgr.recoveryData.CurSelectBeautyId = beautyID;
+        ALDAREX.FaceCenter.CloseRecoverySelectFace();
     }
 
     public override void OnDestroy()

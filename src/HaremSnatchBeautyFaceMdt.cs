@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using CEvent;
 using Ixlarel.Asset;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Panel for the shared raid boss: shows boss health, the player's rank and rewards, a damage
@@ -28,7 +27,7 @@ public class HaremSnatchBeautyFaceMdt : UI.MediatorBase<HaremSnatchBeautyView>, 
 
     public override void OnInit()
     {
-        data = GameDataMgr.haremData;
+        data = ALDAREX.GameDataMgr.haremData;
         data.OnInitAttributes();
         data.OnInitAttInfo();
         fbx_sprite = view.BossShow_fbx.GetComponent<UIFBXDisplaySprite>();
@@ -110,7 +109,7 @@ public class HaremSnatchBeautyFaceMdt : UI.MediatorBase<HaremSnatchBeautyView>, 
         OnClickRankingToggle(null);
         // nowBossUnit must already be set before the panel opens. The model is looked up by
         // modelID, while server requests use cfgID.
-        _curHero = GameDataMgr.heroData.GetHeroUnit((uint) data.nowBossUnit.modelID);
+        _curHero = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint) data.nowBossUnit.modelID);
         CreatModel();
         // Asks the server for fresh boss info. The reply is expected to raise
         // "HAREN_SNATCHBEAUTY", which reruns UpdataMainInterface.
@@ -295,7 +294,7 @@ public class HaremSnatchBeautyFaceMdt : UI.MediatorBase<HaremSnatchBeautyView>, 
 
     private void OnClickClose(GameObject go)
     {
-        FaceCenter.CloseHaremSnatchBeautyFace();
+        ALDAREX.FaceCenter.CloseHaremSnatchBeautyFace();
     }
 
     private void OnEnterClick(GameObject go)
@@ -330,7 +329,7 @@ public class HaremSnatchBeautyFaceMdt : UI.MediatorBase<HaremSnatchBeautyView>, 
 
     private void OnStatePoolClick(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(500200),
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(500200),
             JSUtil.FormatUIString(500201));
     }
 
@@ -368,7 +367,7 @@ public class HaremSnatchBeautyFaceMdt : UI.MediatorBase<HaremSnatchBeautyView>, 
 
         // The dialog shows the price from nextBuyAttackNum, and the request sends that same value
         // when the player confirms.
-        FaceCenter.OpenDialogFace(
+        ALDAREX.FaceCenter.OpenDialogFace(
             JSUtil.FormatUIString(500211, data.nextBuyAttackNum),
             DialogType.Cancel_Sure, new Action[] {BuyFrequency});
     }

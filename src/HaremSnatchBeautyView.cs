@@ -2,8 +2,6 @@ using CEvent;
 using Ixlarel.Asset;
 using UnityEngine;
 using UI;
-using JsonAsset;
-using ZMUI;
 
 /// <summary>
 /// Event screen view that binds the ranking and reward scroll lists and the extra reward icons.

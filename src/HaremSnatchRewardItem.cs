@@ -1,19 +1,8 @@
 using Ixlarel.Asset;
-using Ixlarel.Assets.SubAssetMgr;
-using Ixlarel.Assets;
 using Ixlarel.Net;
-using ZyGames.Fight;
-using ZMUI;
-using ZMDebug;
-using ZMGame;
-using ZMNetData;
 using CEvent;
-using JsonAsset;
-using Role;
 using UI;
-using CrossCityWarService;
 using UnityEngine;
-using MDebug;
 
 
 //伤害排行榜

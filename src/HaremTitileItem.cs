@@ -1,4 +1,3 @@
-using ALDAREX;
 using UnityEngine;
 using UI;
 
@@ -63,7 +62,7 @@ public class HaremTitileItem : ItemBase
         {
             beautyIcon.SetIconType(() =>
             {
-                beautyIcon.BeautyIcon.Initialize(GameDataMgr.haremData.ReturnBeautyUnit((uint)unit.beautyId).TableId);
+                beautyIcon.BeautyIcon.Initialize(ALDAREX.GameDataMgr.haremData.ReturnBeautyUnit((uint)unit.beautyId).TableId);
                 // IconSize 1, 2 and 3 give 120x150, 170x210 and 200x260; any other value keeps the
                 // icon's size.
                 switch (unit.IconSize)
@@ -92,7 +91,7 @@ public class HaremTitileItem : ItemBase
     /// </summary>
     public HaremTitleUnit WithinTheItem(Vector3 mousePos)
     {
-        if (GameDataMgr.haremData.beautyUnit == null || unit.OpenState == TitleOpenState.TurnedOff) return null;
+        if (ALDAREX.GameDataMgr.haremData.beautyUnit == null || unit.OpenState == TitleOpenState.TurnedOff) return null;
 
         //这样转换需要返回本地坐标  
         mousePos = mTransform.InverseTransformPoint(mousePos);

@@ -1,17 +1,5 @@
 using System.Collections.Generic;
-using BehaviourUtil = ZS.BehaviourUtil;
-using Constants = CConstants;
 using CEvent;
-using CfgDataCenter;
-using CommonUtils;
-using DataUnitGlobal;
-using FaceInterface;
-using GameDataCenter;
-using InstanceIcon;
-using JSTimer;
-using MG_CommonLib;
-using MG_Data;
-using MUTools;
 using UI;
 using UnityEngine;
 

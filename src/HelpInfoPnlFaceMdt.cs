@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Ixlarel.Asset;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 public class HelpInfoPnlFaceMdt : MediatorBase<HelpInfoPnlFaceView>
 {
@@ -49,7 +48,7 @@ public class HelpInfoPnlFaceMdt : MediatorBase<HelpInfoPnlFaceView>
 
     private void OnClick_Close(GameObject go)
     {
-        FaceCenter.CloseHelpInfoPnlFace();
+        ALDAREX.FaceCenter.CloseHelpInfoPnlFace();
     }
 
     public override void SetData(params object[] datas)

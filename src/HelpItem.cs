@@ -1,7 +1,5 @@
-using IL;
 using UnityEngine;
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// A reserve hero icon. The panel depth sets how it stacks against the others.

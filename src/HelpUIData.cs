@@ -1,4 +1,3 @@
-using ALDAREX;
 using DRARIRO;
 
     public class HelpUIData

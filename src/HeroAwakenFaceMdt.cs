@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 using CEvent;
 using UI;
 using Ixlarel.Asset;
@@ -72,23 +71,23 @@ public class HeroAwakenFaceMdt : MediatorBase<HeroAwakenUIPanel>
 
     void PropIconTips(GameObject go)
     {
-        GameDataMgr.getwayData.id = (uint)heroUnit.config.next_ship;
-        GameDataMgr.getwayData.type = EPropGetwayType.PGT_Prop;
-        FaceCenter.OpenPropGetwayFace();
+        ALDAREX.GameDataMgr.getwayData.id = (uint)heroUnit.config.next_ship;
+        ALDAREX.GameDataMgr.getwayData.type = EPropGetwayType.PGT_Prop;
+        ALDAREX.FaceCenter.OpenPropGetwayFace();
     }
 
     void PropIconTips02(GameObject go)
     {
-        GameDataMgr.getwayData.id = (uint)aweakCfg.aweak_item2;
-        GameDataMgr.getwayData.type = EPropGetwayType.PGT_Prop;
-        FaceCenter.OpenPropGetwayFace();
+        ALDAREX.GameDataMgr.getwayData.id = (uint)aweakCfg.aweak_item2;
+        ALDAREX.GameDataMgr.getwayData.type = EPropGetwayType.PGT_Prop;
+        ALDAREX.FaceCenter.OpenPropGetwayFace();
     }
 
     void PropIconTips03(GameObject go)
     {
-        GameDataMgr.getwayData.id = (uint)aweakCfg.aweak_item3;
-        GameDataMgr.getwayData.type = EPropGetwayType.PGT_Prop;
-        FaceCenter.OpenPropGetwayFace();
+        ALDAREX.GameDataMgr.getwayData.id = (uint)aweakCfg.aweak_item3;
+        ALDAREX.GameDataMgr.getwayData.type = EPropGetwayType.PGT_Prop;
+        ALDAREX.FaceCenter.OpenPropGetwayFace();
     }
 
     void AwakenClick(GameObject go)
@@ -102,22 +101,22 @@ public class HeroAwakenFaceMdt : MediatorBase<HeroAwakenUIPanel>
         // -1 is passed when the hero is already at max awaken, so no purchase count is proposed.
         int buyLastNumber = -1;
 
-        if (heroUnit.heroAwakeLv < GameDataMgr.heroData.HERO_MAX_AWAKEN)
+        if (heroUnit.heroAwakeLv < ALDAREX.GameDataMgr.heroData.HERO_MAX_AWAKEN)
         {
-            int chipCount = (int)GameDataMgr.propData.GetPropUnitCount((uint)heroUnit.config.next_ship);//当前拥有碎片
+            int chipCount = (int)ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)heroUnit.config.next_ship);//当前拥有碎片
             // Shards still needed, never below zero: needing 30 and holding 12 gives 18; holding
             // 40 gives 0.
             buyLastNumber = Mathf.Max( aweakCfg.chip_number - chipCount, 0);
         }
 
-        FaceCenter.OpenExchangeFace(ExchangeUIData.EXCHANG_TYPE.ET_TO_HERO_CHIP,
+        ALDAREX.FaceCenter.OpenExchangeFace(ExchangeUIData.EXCHANG_TYPE.ET_TO_HERO_CHIP,
             CfgMgr.Instance.GetItemCfg(heroUnit.HeroStarCfg.piece).exchangeID, 
             buyLastNumber);
     }
 
     public void AwakenSuccess(ZEvent ev)
     {
-        FaceCenter.CloseHeroAwakenFace();
+        ALDAREX.FaceCenter.CloseHeroAwakenFace();
     }
 
     /// <summary>
@@ -125,11 +124,11 @@ public class HeroAwakenFaceMdt : MediatorBase<HeroAwakenUIPanel>
     /// </summary>
     public void UpdataFace(ZEvent ev)
     {
-        heroUnit = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+        heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         // At max awaken there is no next-level config, so the panel closes before reading one.
-        if (heroUnit.heroAwakeLv == GameDataMgr.heroData.HERO_MAX_AWAKEN)
+        if (heroUnit.heroAwakeLv == ALDAREX.GameDataMgr.heroData.HERO_MAX_AWAKEN)
         {
-            FaceCenter.CloseHeroAwakenFace();
+            ALDAREX.FaceCenter.CloseHeroAwakenFace();
             return;
         }
 
@@ -140,9 +139,9 @@ public class HeroAwakenFaceMdt : MediatorBase<HeroAwakenUIPanel>
 
         SetAttKey();
         SetAttValue();
-        uint itemNum01 = GameDataMgr.propData.GetPropUnitCount((uint)heroUnit.config.next_ship);
-        uint itemNum02 = GameDataMgr.propData.GetPropUnitCount((uint)aweakCfg.aweak_item2);
-        uint itemNum03 = GameDataMgr.propData.GetPropUnitCount((uint)aweakCfg.aweak_item3);
+        uint itemNum01 = ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)heroUnit.config.next_ship);
+        uint itemNum02 = ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)aweakCfg.aweak_item2);
+        uint itemNum03 = ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)aweakCfg.aweak_item3);
         // The awaken button and its effect are enabled only when all three material counts reach
         // their required amounts.
         SetButtonState(view.Awaken_go, itemNum01 >= aweakCfg.chip_number && itemNum02 >= aweakCfg.aweak_number2 && itemNum03 >= aweakCfg.aweak_number3);

@@ -4,7 +4,6 @@ using System;
 using UI;
 using System.Collections.Generic;
 using CEvent;
-using ALDAREX;
 
 
 /// <summary>
@@ -125,7 +124,7 @@ public class HeroChipInfoMdt : MediatorBase<HeroChipInfoView>
         view.Panel_info_pn.depth = view.mTransform.GetComponent<UIPanel>().depth + 2;
         view.Panel_bjkuang_pn.depth = view.mTransform.GetComponent<UIPanel>().depth + 3;
 
-        _curHero = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+        _curHero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
 
         // FaceToggle chooses which tab opens first; the handlers are called with null because they
         // do not read their argument.
@@ -159,7 +158,7 @@ public class HeroChipInfoMdt : MediatorBase<HeroChipInfoView>
 
     void UpdateHeroInfo()
     {
-        _curHero = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+        _curHero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         heroCfg = _curHero.config;
         CreatHeroModel();
 
@@ -174,13 +173,13 @@ public class HeroChipInfoMdt : MediatorBase<HeroChipInfoView>
         uint itemNum;//当前拥有数量
         // With no shard in stock the count is 0, so the unit record is never read when it is
         // missing.
-        if (!GameDataMgr.propData.IshavePropByNum((uint)_curHero.NextPiece, 1))
+        if (!ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)_curHero.NextPiece, 1))
         {
             itemNum = 0;
         }
         else
         {
-            itemNum = GameDataMgr.propData.GetPropUnit((uint)_curHero.NextPiece).num;
+            itemNum = ALDAREX.GameDataMgr.propData.GetPropUnit((uint)_curHero.NextPiece).num;
         }
         if (heroType == HeroType.chip)
         {
@@ -277,7 +276,7 @@ public class HeroChipInfoMdt : MediatorBase<HeroChipInfoView>
                      
         }
 
-        GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, _curHero.id, (uint)_curHero.PieceCall);
+        ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, _curHero.id, (uint)_curHero.PieceCall);
         int[] getwayArr = JSUtil.GetArticle_Int(propCfg.getwayArr);//获取途径列表，道具的
         // Every open adds new getway items; OnClose destroys them so the grid does not grow.
         AssetMgr.LoadAssetAsync("UI/PropGetwayUI/GetwayItem.prefab", (ao) =>
@@ -302,7 +301,7 @@ public class HeroChipInfoMdt : MediatorBase<HeroChipInfoView>
 
         UIEventListener.Get(view.Button_close_btn.gameObject).onClick = (go) =>
         {
-            FaceCenter.CloseHeroChipInfoFace();
+            ALDAREX.FaceCenter.CloseHeroChipInfoFace();
         };
         UIEventListener.Get(view.Toggle_GetWay_tog.gameObject).onClick = ToggleGetWay;
         UIEventListener.Get(view.Toggle_ChipInfo_tog.gameObject).onClick = ToggleChip;

@@ -2,7 +2,6 @@ using UI;
 using UnityEngine;
 using Ixlarel.Asset;
 using ZMG;
-using ALDAREX;
 
 public class HeroComposeFaceMdt : MediatorBase<HeroComposeUIPanel>
 {
@@ -17,7 +16,7 @@ public class HeroComposeFaceMdt : MediatorBase<HeroComposeUIPanel>
     private uint _behaviour_open_fate_id;
     public void SetDate(uint heroId)
     {
-        _cur_hero = GameDataMgr.heroData.GetHeroUnit(heroId);
+        _cur_hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroId);
     }
 
     public override void OnInit()
@@ -43,7 +42,7 @@ public class HeroComposeFaceMdt : MediatorBase<HeroComposeUIPanel>
 
         // The special effect plays only for the two hero ids taken from the card data ids minus
         // 2040000; every other hero gets the normal effect.
-        if (_cur_hero.id == GameDataMgr.cardData.SShitHeroID - 2040000 || _cur_hero.id == GameDataMgr.cardData.SSShitHeroID - 2040000)
+        if (_cur_hero.id == ALDAREX.GameDataMgr.cardData.SShitHeroID - 2040000 || _cur_hero.id == ALDAREX.GameDataMgr.cardData.SSShitHeroID - 2040000)
         {
             view.jiuguan_chouka_ss_ps.Play();
             view.chouka_ps.Stop();
@@ -109,7 +108,7 @@ public class HeroComposeFaceMdt : MediatorBase<HeroComposeUIPanel>
         // Both flags are reset in OnOpen, so the info appears exactly once for each open.
         if (isModelLoadEnd == false || isParticlePlayeEnd == false)
             return;
-        if (GameDataMgr.heroData.IsBeforHaveHero(_cur_hero.id))
+        if (ALDAREX.GameDataMgr.heroData.IsBeforHaveHero(_cur_hero.id))
         {
             // A hero that was already owned is turned into fragments, so their count is shown in
             // place of a new hero.
@@ -128,7 +127,7 @@ public class HeroComposeFaceMdt : MediatorBase<HeroComposeUIPanel>
             SoundMgr.PlaySound(_cur_hero.config.line);
             view.showHero_go.SetActive(true);
 
-            GameDataMgr.heroData.PlayTake001Effect((int)_cur_hero.id, view.Fbx_hero_fbx.gameObject, 149);
+            ALDAREX.GameDataMgr.heroData.PlayTake001Effect((int)_cur_hero.id, view.Fbx_hero_fbx.gameObject, 149);
         });
          // The fate panel follows 1.8 seconds after the tween and opens only for a hero that was
          // not owned before; OnClose stops this call.
@@ -137,15 +136,15 @@ public class HeroComposeFaceMdt : MediatorBase<HeroComposeUIPanel>
 
     void OpenFateFace()
     {
-        if (!GameDataMgr.heroData.IsBeforHaveHero(_cur_hero.id))
+        if (!ALDAREX.GameDataMgr.heroData.IsBeforHaveHero(_cur_hero.id))
         {
-            FaceCenter.OpenHeroActiveFateFace(GameDataMgr.heroData.GetFateIds(_cur_hero.id, 1, 0).ToArray());
+            ALDAREX.FaceCenter.OpenHeroActiveFateFace(ALDAREX.GameDataMgr.heroData.GetFateIds(_cur_hero.id, 1, 0).ToArray());
         }
     }
 
     void OnOkPanel(GameObject go)
     {
         view.Button_close_go.gameObject.SetActive(false);
-        FaceCenter.CloseHeroComposeFace();
+        ALDAREX.FaceCenter.CloseHeroComposeFace();
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
+using ZMG;
 
 public class HeroData
 {
@@ -157,9 +157,9 @@ public class HeroData
     {
         hideHeroIntelligence = 0;
         hideHeroheroArr = new int[0];
-        if (GameDataMgr.activityData.isHaveActivity(ActitityType.HideHero))
+        if (ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.HideHero))
         {
-            string des = GameDataMgr.activityData.GetActivityUnit(ActitityType.HideHero).cfg.Des;
+            string des = ALDAREX.GameDataMgr.activityData.GetActivityUnit(ActitityType.HideHero).cfg.Des;
             string[] str = des.Split(';');
             // The activity description is read as "intelligence;list". int.Parse throws if the
             // first part is not a number, and a missing second part throws on the index.
@@ -176,7 +176,7 @@ public class HeroData
         bool ret = false;
         if (heroUnit.state == HERO_STATE.HS_UNHAVE) //未拥有英雄状态
         {
-            if (GameDataMgr.propData.GetPropUnitInCfg((uint)heroUnit.NextPiece).num == 0) //英雄碎片数量为0
+            if (ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)heroUnit.NextPiece).num == 0) //英雄碎片数量为0
             {
                 //未拥有，碎片为空(已知道有此英雄，但未得到碎片)
                 if (heroUnit.Intelligence >= hideHeroIntelligence) //智力达到条件
@@ -283,7 +283,7 @@ public class HeroData
             if (_heroList[i].state == HERO_STATE.HS_UNHAVE)
             {
                 // Unowned heroes appear only once the player holds at least one of their pieces.
-                if (GameDataMgr.propData.GetPropUnitInCfg((uint)_heroList[i].NextPiece).num <= 0)//英雄碎片数量为0
+                if (ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)_heroList[i].NextPiece).num <= 0)//英雄碎片数量为0
                 {
                     continue;
                 }
@@ -310,19 +310,19 @@ public class HeroData
         // 默认情况是4个武将，但如果CombatJSMgr.isFifthHero为true，
         // 表示需要考虑第5个武将，则遍历数量增加到5。
         int itorMoveNextCount = 4;
-        if (CombatJSMgr.isFifthHero)
+        if (ALDAREX.CombatJSMgr.isFifthHero)
             itorMoveNextCount = 5;
 
         // 遍历玩家正在战斗中的武将列表
         for (int i = 0, move = 0;
-             i < GameDataMgr.playerData.Fighting.Length && move < itorMoveNextCount;
+             i < ALDAREX.GameDataMgr.playerData.Fighting.Length && move < itorMoveNextCount;
              i++)
         {
             // 如果武将存在（heroID>0），说明该位置有武将
-            if (GameDataMgr.playerData.Fighting[i].heroID > 0)
+            if (ALDAREX.GameDataMgr.playerData.Fighting[i].heroID > 0)
             {
                 // 在英雄字典中查找ID为heroID的英雄对象
-                HeroUnit itor = _heroDic[(uint)GameDataMgr.playerData.Fighting[i].heroID];
+                HeroUnit itor = _heroDic[(uint)ALDAREX.GameDataMgr.playerData.Fighting[i].heroID];
                 move++;
                 // 将找到的英雄对象加入待返回的列表中
                 list.Add(itor);
@@ -345,9 +345,9 @@ public class HeroData
         // fifth hero is left out.
         for (int i = 0; i < 4; i++)
         {
-            if (GameDataMgr.playerData.Fighting[i].heroID > 0)
+            if (ALDAREX.GameDataMgr.playerData.Fighting[i].heroID > 0)
             {
-                HeroUnit itor = _heroDic[(uint)GameDataMgr.playerData.Fighting[i].heroID];
+                HeroUnit itor = _heroDic[(uint)ALDAREX.GameDataMgr.playerData.Fighting[i].heroID];
                 list.Add(itor);
             }
         }
@@ -542,7 +542,7 @@ public class HeroData
             {
                 // 判断是否开启英雄缘分
                 case 1:
-                    if (GameDataMgr.heroData.IsHaveHero((uint)hwec.EageIdArr[i]))
+                    if (ALDAREX.GameDataMgr.heroData.IsHaveHero((uint)hwec.EageIdArr[i]))
                     {
                         continue;
                     }
@@ -595,9 +595,9 @@ public class HeroData
 
     public bool IsBeforHaveHero(uint heroId)
     {
-        for (int i = 0; i < GameDataMgr.heroData.beforHeroList.Count; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.heroData.beforHeroList.Count; i++)
         {
-            if (GameDataMgr.heroData.beforHeroList[i].id == heroId)
+            if (ALDAREX.GameDataMgr.heroData.beforHeroList[i].id == heroId)
             {
                 return true;
             }
@@ -609,7 +609,7 @@ public class HeroData
     {
         // GetHeroList returns a new list, so this snapshot is not changed by later sorting of the
         // roster.
-        beforHeroList = GameDataMgr.heroData.GetHeroList();
+        beforHeroList = ALDAREX.GameDataMgr.heroData.GetHeroList();
     }
 
     public void ClearBeforHeroList()
@@ -656,8 +656,8 @@ public class HeroData
     {
         // The arguments are crossed on purpose, so the hero holding more pieces sorts first. Ties
         // go by IntelligenceTip ascending, then id descending.
-        uint numA = GameDataMgr.propData.GetPropUnitInCfg((uint)b.NextPiece).num;
-        uint numB = GameDataMgr.propData.GetPropUnitInCfg((uint)a.NextPiece).num;
+        uint numA = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)b.NextPiece).num;
+        uint numB = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)a.NextPiece).num;
         int ret = JSUtil.CompareTo((float)numA, (float)numB);
         if (ret == 0)
         {
@@ -817,15 +817,15 @@ public class HeroData
     /// <returns></returns>
     public bool IsHaveJinhuaHero()
     {
-        if (GameDataMgr.playerData.Fighting == null)
+        if (ALDAREX.GameDataMgr.playerData.Fighting == null)
         {
             return false;
         }
-        for (int i = 0; i < GameDataMgr.playerData.Fighting.Length; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.playerData.Fighting.Length; i++)
         {
-            if (GameDataMgr.playerData.Fighting[i].heroID > 0)
+            if (ALDAREX.GameDataMgr.playerData.Fighting[i].heroID > 0)
             {
-                HeroUnit ho = this._heroDic[(uint)GameDataMgr.playerData.Fighting[i].heroID];
+                HeroUnit ho = this._heroDic[(uint)ALDAREX.GameDataMgr.playerData.Fighting[i].heroID];
                 if (CanJinhuaHero(ho.id))
                 {
                     return true;
@@ -841,15 +841,15 @@ public class HeroData
     /// <returns></returns>
     public bool IsHaveShengxingHero()
     {
-        if (GameDataMgr.playerData.Fighting == null)
+        if (ALDAREX.GameDataMgr.playerData.Fighting == null)
         {
             return false;
         }
-        for (int i = 0; i < GameDataMgr.playerData.Fighting.Length; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.playerData.Fighting.Length; i++)
         {
-            if (GameDataMgr.playerData.Fighting[i].heroID > 0)
+            if (ALDAREX.GameDataMgr.playerData.Fighting[i].heroID > 0)
             {
-                HeroUnit ho = this._heroDic[(uint)GameDataMgr.playerData.Fighting[i].heroID];
+                HeroUnit ho = this._heroDic[(uint)ALDAREX.GameDataMgr.playerData.Fighting[i].heroID];
                 if (CanShengxingHero(ho.id, true))
                 {
                     return true;
@@ -865,15 +865,15 @@ public class HeroData
     /// <returns></returns>
     public bool IsHaveShengjiHero()
     {
-        if (GameDataMgr.playerData.Fighting == null)
+        if (ALDAREX.GameDataMgr.playerData.Fighting == null)
         {
             return false;
         }
-        for (int i = 0; i < GameDataMgr.playerData.Fighting.Length; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.playerData.Fighting.Length; i++)
         {
-            if (GameDataMgr.playerData.Fighting[i].heroID > 0)
+            if (ALDAREX.GameDataMgr.playerData.Fighting[i].heroID > 0)
             {
-                HeroUnit ho = this._heroDic[(uint)GameDataMgr.playerData.Fighting[i].heroID];
+                HeroUnit ho = this._heroDic[(uint)ALDAREX.GameDataMgr.playerData.Fighting[i].heroID];
                 if (CanShengjiHero(ho.id, true))
                 {
                     return true;
@@ -889,15 +889,15 @@ public class HeroData
     /// <returns></returns>
     public bool IsHaveSkillUpgradeHero()
     {
-        if (GameDataMgr.playerData.Fighting == null)
+        if (ALDAREX.GameDataMgr.playerData.Fighting == null)
         {
             return false;
         }
-        for (int i = 0; i < GameDataMgr.playerData.Fighting.Length; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.playerData.Fighting.Length; i++)
         {
-            if (GameDataMgr.playerData.Fighting[i].heroID > 0)
+            if (ALDAREX.GameDataMgr.playerData.Fighting[i].heroID > 0)
             {
-                HeroUnit ho = this._heroDic[(uint)GameDataMgr.playerData.Fighting[i].heroID];
+                HeroUnit ho = this._heroDic[(uint)ALDAREX.GameDataMgr.playerData.Fighting[i].heroID];
                 if (CanSkillUpgradeHero(ho.id))
                 {
                     return true;
@@ -913,15 +913,15 @@ public class HeroData
     /// <returns></returns>
     public bool IsHavePeiyangHero()
     {
-        if (GameDataMgr.playerData.Fighting == null)
+        if (ALDAREX.GameDataMgr.playerData.Fighting == null)
         {
             return false;
         }
-        for (int i = 0; i < GameDataMgr.playerData.Fighting.Length; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.playerData.Fighting.Length; i++)
         {
-            if (GameDataMgr.playerData.Fighting[i].heroID > 0)
+            if (ALDAREX.GameDataMgr.playerData.Fighting[i].heroID > 0)
             {
-                HeroUnit ho = this._heroDic[(uint)GameDataMgr.playerData.Fighting[i].heroID];
+                HeroUnit ho = this._heroDic[(uint)ALDAREX.GameDataMgr.playerData.Fighting[i].heroID];
                 if (CanPeiyangHero(ho.id))
                 {
                     return true;
@@ -937,15 +937,15 @@ public class HeroData
     /// <returns></returns>
     public bool IsHaveExchangeEquipHero()
     {
-        if (GameDataMgr.playerData.Fighting == null)
+        if (ALDAREX.GameDataMgr.playerData.Fighting == null)
         {
             return false;
         }
-        for (int i = 0; i < GameDataMgr.playerData.Fighting.Length; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.playerData.Fighting.Length; i++)
         {
-            if (GameDataMgr.playerData.Fighting[i].heroID > 0)
+            if (ALDAREX.GameDataMgr.playerData.Fighting[i].heroID > 0)
             {
-                HeroUnit ho = this._heroDic[(uint)GameDataMgr.playerData.Fighting[i].heroID];
+                HeroUnit ho = this._heroDic[(uint)ALDAREX.GameDataMgr.playerData.Fighting[i].heroID];
                 if (CanExchangeEquip(ho.id))
                 {
                     return true;
@@ -961,15 +961,15 @@ public class HeroData
     /// <returns></returns>
     public bool IsHaveStrengOrRefineEquipHero()
     {
-        if (GameDataMgr.playerData.Fighting == null)
+        if (ALDAREX.GameDataMgr.playerData.Fighting == null)
         {
             return false;
         }
-        for (int i = 0; i < GameDataMgr.playerData.Fighting.Length; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.playerData.Fighting.Length; i++)
         {
-            if (GameDataMgr.playerData.Fighting[i].heroID > 0)
+            if (ALDAREX.GameDataMgr.playerData.Fighting[i].heroID > 0)
             {
-                HeroUnit ho = this._heroDic[(uint)GameDataMgr.playerData.Fighting[i].heroID];
+                HeroUnit ho = this._heroDic[(uint)ALDAREX.GameDataMgr.playerData.Fighting[i].heroID];
                 if (CanStrengthenAndRefineEquipHero(ho.id))
                 {
                     return true;
@@ -985,15 +985,15 @@ public class HeroData
     /// <returns></returns>
     public bool IsHaveZhanhunUpgradeHero()
     {
-        if (GameDataMgr.playerData.Fighting == null)
+        if (ALDAREX.GameDataMgr.playerData.Fighting == null)
         {
             return false;
         }
-        for (int i = 0; i < GameDataMgr.playerData.Fighting.Length; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.playerData.Fighting.Length; i++)
         {
-            if (GameDataMgr.playerData.Fighting[i].heroID > 0)
+            if (ALDAREX.GameDataMgr.playerData.Fighting[i].heroID > 0)
             {
-                HeroUnit ho = this._heroDic[(uint)GameDataMgr.playerData.Fighting[i].heroID];
+                HeroUnit ho = this._heroDic[(uint)ALDAREX.GameDataMgr.playerData.Fighting[i].heroID];
                 if (CanZhanhunUpgrade(ho.id))
                 {
                     return true;
@@ -1010,7 +1010,7 @@ public class HeroData
     /// <returns></returns>
     public bool CanComposeHero(uint id)
     {
-        HeroUnit unit = GameDataMgr.heroData.GetHeroUnit(id);
+        HeroUnit unit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(id);
         if (unit.state == HERO_STATE.HS_CHIP)
         {
             return true;
@@ -1040,13 +1040,13 @@ public class HeroData
         JSCHeroEvolveCfg cfg = unit.HeroEvolveCfg;
         // Evolution stops at the evolve cap. It also needs the configured open level and all five
         // item costs.
-        bool ret = unit.quatily < GameDataMgr.heroData.HERO_MAX_JINHUA_LEVEL;
+        bool ret = unit.quatily < ALDAREX.GameDataMgr.heroData.HERO_MAX_JINHUA_LEVEL;
         ret &= unit.lv >= cfg.openLevel;
-        ret &= GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.locationItem_1).num >= cfg.location_cost_num1;
-        ret &= GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.locationItem_2).num >= cfg.location_cost_num2;
-        ret &= GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.locationItem_3).num >= cfg.location_cost_num3;
-        ret &= GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.locationItem_4).num >= cfg.location_cost_num4;
-        ret &= GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.locationItem_5).num >= cfg.location_cost_num5;
+        ret &= ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.locationItem_1).num >= cfg.location_cost_num1;
+        ret &= ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.locationItem_2).num >= cfg.location_cost_num2;
+        ret &= ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.locationItem_3).num >= cfg.location_cost_num3;
+        ret &= ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.locationItem_4).num >= cfg.location_cost_num4;
+        ret &= ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.locationItem_5).num >= cfg.location_cost_num5;
         return ret;
     }
 
@@ -1066,9 +1066,9 @@ public class HeroData
         // Costs come from the next awaken level's config. Pieces are counted by the hero's
         // next_ship item.
         JSCAweakCfg awakenCfg = unit.GetHeroAwakenCfg(unit.awakenLv + 1);
-        uint props1 = GameDataMgr.propData.GetPropUnitCount(unit.config.next_ship);
-        uint props2 = GameDataMgr.propData.GetPropUnitCount(awakenCfg.aweak_item2);
-        uint props3 = GameDataMgr.propData.GetPropUnitCount(awakenCfg.aweak_item3);
+        uint props1 = ALDAREX.GameDataMgr.propData.GetPropUnitCount(unit.config.next_ship);
+        uint props2 = ALDAREX.GameDataMgr.propData.GetPropUnitCount(awakenCfg.aweak_item2);
+        uint props3 = ALDAREX.GameDataMgr.propData.GetPropUnitCount(awakenCfg.aweak_item3);
         bool ret = (props1 >= awakenCfg.chip_number
             && props2 >= awakenCfg.aweak_number2
             && props3 >= awakenCfg.aweak_number3);
@@ -1096,12 +1096,12 @@ public class HeroData
         {
             return false;
         }
-        if (unit.heroAwakeLv >= GameDataMgr.heroData.HERO_MAX_AWAKEN)
+        if (unit.heroAwakeLv >= ALDAREX.GameDataMgr.heroData.HERO_MAX_AWAKEN)
         {
             return false;
         }
         // Awakening is allowed only after stars are maxed.
-        if (unit.starLevel < GameDataMgr.heroData.HERO_MAX_STAR)
+        if (unit.starLevel < ALDAREX.GameDataMgr.heroData.HERO_MAX_STAR)
         {
             return false;
         }
@@ -1125,9 +1125,9 @@ public class HeroData
             return false;
         }
         JSCHeroStarCfg starCfg = CfgMgr.Instance.GetHeroStarCfg((int)unit.id);
-        bool ret = unit.starLevel < GameDataMgr.heroData.HERO_MAX_STAR;
+        bool ret = unit.starLevel < ALDAREX.GameDataMgr.heroData.HERO_MAX_STAR;
         // The piece cost depends on the hero's current star level through GetStarCostChipNum.
-        ret &= GameDataMgr.propData.GetPropUnitInCfg((uint)starCfg.piece).num >= unit.GetStarCostChipNum();
+        ret &= ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)starCfg.piece).num >= unit.GetStarCostChipNum();
         return ret;
     }
 
@@ -1148,12 +1148,12 @@ public class HeroData
             return false;
         }
         // A hero can never level past the player's own level.
-        bool ret = unit.lv < GameDataMgr.playerData.Level;
+        bool ret = unit.lv < ALDAREX.GameDataMgr.playerData.Level;
         //是否有经验
         uint num = 0;
         for (int i = 0; i < SHENGJI_PROP_ARR.Length; i++)
         {
-            PropUnit itor = GameDataMgr.propData.GetPropUnitInCfg(SHENGJI_PROP_ARR[i]);
+            PropUnit itor = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(SHENGJI_PROP_ARR[i]);
             // Total exp is the sum of stone count times each stone's add_value. For example, 3
             // stones worth 100 and 2 worth 500 give 1300.
             num += itor.num * (uint)itor.config.add_value;
@@ -1181,8 +1181,8 @@ public class HeroData
             if (unit.skillList[i].state == 1
                 && unit.skillList[i].IsUpgrade
                 && unit.skillList[i].level < unit.lv
-                && GameDataMgr.playerData.SkillPoint > 0
-                && GameDataMgr.playerData.Copper >= unit.skillList[i].GetUpgradeCfg(0).copper)
+                && ALDAREX.GameDataMgr.playerData.SkillPoint > 0
+                && ALDAREX.GameDataMgr.playerData.Copper >= unit.skillList[i].GetUpgradeCfg(0).copper)
             {
                 return true;
             }
@@ -1197,7 +1197,7 @@ public class HeroData
     /// <returns></returns>
     public bool CanPeiyangHero(uint id)
     {
-        if (GameDataMgr.functionData.IsOpenFunction((int)ZhuJueUIController.STATE.MBX_PEIYANG) == false)
+        if (ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)ZhuJueUIController.STATE.MBX_PEIYANG) == false)
         {
             return false;
         }
@@ -1219,7 +1219,7 @@ public class HeroData
         }
         // The item cost is taken from train config 1 for all attributes.
         JSCHeroTrainCfg heroCfg = CfgMgr.Instance.GetHeroTrainCfg(1);
-        bool ret = GameDataMgr.propData.GetPropUnitInCfg((uint)heroCfg.item).num >= heroCfg.itemnum;
+        bool ret = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)heroCfg.item).num >= heroCfg.itemnum;
         return ret;
     }
 
@@ -1237,10 +1237,10 @@ public class HeroData
         JSCHeroTrainCfg cfgHp = CfgMgr.Instance.GetHeroTrainCfg(4);
         JSCHeroTrainCfg cfgDef1 = CfgMgr.Instance.GetHeroTrainCfg(2);
         JSCHeroTrainCfg cfgDef2 = CfgMgr.Instance.GetHeroTrainCfg(3);
-        int attackMax = Formula.ComputHeroTrainUpperlimit(cfgAttack.limit, GameDataMgr.playerData.Level, unit.GetPeiyangLimit(1));
-        int hpMax = Formula.ComputHeroTrainUpperlimit(cfgHp.limit, GameDataMgr.playerData.Level, unit.GetPeiyangLimit(4));
-        int dfe1Max = Formula.ComputHeroTrainUpperlimit(cfgDef1.limit, GameDataMgr.playerData.Level, unit.GetPeiyangLimit(2));
-        int dfe2Max = Formula.ComputHeroTrainUpperlimit(cfgDef2.limit, GameDataMgr.playerData.Level, unit.GetPeiyangLimit(3));
+        int attackMax = Formula.ComputHeroTrainUpperlimit(cfgAttack.limit, ALDAREX.GameDataMgr.playerData.Level, unit.GetPeiyangLimit(1));
+        int hpMax = Formula.ComputHeroTrainUpperlimit(cfgHp.limit, ALDAREX.GameDataMgr.playerData.Level, unit.GetPeiyangLimit(4));
+        int dfe1Max = Formula.ComputHeroTrainUpperlimit(cfgDef1.limit, ALDAREX.GameDataMgr.playerData.Level, unit.GetPeiyangLimit(2));
+        int dfe2Max = Formula.ComputHeroTrainUpperlimit(cfgDef2.limit, ALDAREX.GameDataMgr.playerData.Level, unit.GetPeiyangLimit(3));
         // Training counts as capped only when all four attributes are at their limits.
         if (unit.py_attack >= attackMax
             && unit.py_hp >= hpMax
@@ -1270,15 +1270,15 @@ public class HeroData
             // the player reaches the level of function config 43.
             if (i < 4)
             {
-                if (GameDataMgr.equipData.IsHaveExchangeEquip(unit.wearEquip[i], GetEquipType(i), id))
+                if (ALDAREX.GameDataMgr.equipData.IsHaveExchangeEquip(unit.wearEquip[i], GetEquipType(i), id))
                 {
                     return true;
                 }
             }
             else
             {
-                if (GameDataMgr.playerData.Level >= CfgMgr.Instance.GetFunctionCfg(43).level
-                    && GameDataMgr.equipData.IsHaveExchangeEquip(unit.wearEquip[i], GetEquipType(i), id))
+                if (ALDAREX.GameDataMgr.playerData.Level >= CfgMgr.Instance.GetFunctionCfg(43).level
+                    && ALDAREX.GameDataMgr.equipData.IsHaveExchangeEquip(unit.wearEquip[i], GetEquipType(i), id))
                 {
                     return true;
                 }
@@ -1309,10 +1309,10 @@ public class HeroData
                 case EQUIP_TYPE.ET_HEAD:
                 case EQUIP_TYPE.ET_CHEST:
                 case EQUIP_TYPE.ET_FOOT:
-                    if (GameDataMgr.equipData.isEquipRefineRedHint(unit.wearEquip[i])
-                        || GameDataMgr.equipData.isEquipStrengthenRedHint(unit.wearEquip[i])
-                        || GameDataMgr.equipData.isEquipUpstarsRedHint(unit.wearEquip[i])
-                        || GameDataMgr.equipData.isEquipGemstoneRedHint(unit.wearEquip[i]))
+                    if (ALDAREX.GameDataMgr.equipData.isEquipRefineRedHint(unit.wearEquip[i])
+                        || ALDAREX.GameDataMgr.equipData.isEquipStrengthenRedHint(unit.wearEquip[i])
+                        || ALDAREX.GameDataMgr.equipData.isEquipUpstarsRedHint(unit.wearEquip[i])
+                        || ALDAREX.GameDataMgr.equipData.isEquipGemstoneRedHint(unit.wearEquip[i]))
                     {
                         return true;
                     }
@@ -1320,10 +1320,10 @@ public class HeroData
                 case EQUIP_TYPE.ET_LEFT:
                 case EQUIP_TYPE.ET_RIGHT:
                     // Mount and adjutant hints use the same level gate as in CanExchangeEquip.
-                    if (GameDataMgr.playerData.Level >= CfgMgr.Instance.GetFunctionCfg(43).level)
+                    if (ALDAREX.GameDataMgr.playerData.Level >= CfgMgr.Instance.GetFunctionCfg(43).level)
                     {
-                        if (GameDataMgr.equipData.isTreasureStrengRedHint(unit.wearEquip[i])
-                            || GameDataMgr.equipData.isTreasureRefineRedHint(unit.wearEquip[i]))
+                        if (ALDAREX.GameDataMgr.equipData.isTreasureStrengRedHint(unit.wearEquip[i])
+                            || ALDAREX.GameDataMgr.equipData.isTreasureRefineRedHint(unit.wearEquip[i]))
                         {
                             return true;
                         }
@@ -1343,16 +1343,16 @@ public class HeroData
     public bool CanReloadingInGuide()
     {
         HeroUnit _hero = GetHeroUnit(CurSeleteHeroId);
-        string str_w = GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_WEAPON, _hero);
-        string str_h = GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_HEAD, _hero);
-        string str_c = GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_CHEST, _hero);
-        string str_f = GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_FOOT, _hero);
+        string str_w = ALDAREX.GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_WEAPON, _hero);
+        string str_h = ALDAREX.GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_HEAD, _hero);
+        string str_c = ALDAREX.GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_CHEST, _hero);
+        string str_f = ALDAREX.GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_FOOT, _hero);
         // A candidate counts only when it is non-empty, differs from the worn item, and is not the
         // same equipment by isSame.
-        bool w = !string.IsNullOrEmpty(str_w) && str_w != _hero.wearEquip[0] && !GameDataMgr.equipData.isSame(str_w, _hero.wearEquip[0]);
-        bool h = !string.IsNullOrEmpty(str_h) && str_h != _hero.wearEquip[1] && !GameDataMgr.equipData.isSame(str_h, _hero.wearEquip[1]);
-        bool c = !string.IsNullOrEmpty(str_c) && str_c != _hero.wearEquip[2] && !GameDataMgr.equipData.isSame(str_c, _hero.wearEquip[2]);
-        bool f = !string.IsNullOrEmpty(str_f) && str_f != _hero.wearEquip[3] && !GameDataMgr.equipData.isSame(str_f, _hero.wearEquip[3]);
+        bool w = !string.IsNullOrEmpty(str_w) && str_w != _hero.wearEquip[0] && !ALDAREX.GameDataMgr.equipData.isSame(str_w, _hero.wearEquip[0]);
+        bool h = !string.IsNullOrEmpty(str_h) && str_h != _hero.wearEquip[1] && !ALDAREX.GameDataMgr.equipData.isSame(str_h, _hero.wearEquip[1]);
+        bool c = !string.IsNullOrEmpty(str_c) && str_c != _hero.wearEquip[2] && !ALDAREX.GameDataMgr.equipData.isSame(str_c, _hero.wearEquip[2]);
+        bool f = !string.IsNullOrEmpty(str_f) && str_f != _hero.wearEquip[3] && !ALDAREX.GameDataMgr.equipData.isSame(str_f, _hero.wearEquip[3]);
         return w || h || c || f;
     }
 
@@ -1369,10 +1369,10 @@ public class HeroData
             {
                 if (!string.IsNullOrEmpty(_hero.wearEquip[i]))
                 {
-                    EquipUnit unit = GameDataMgr.equipData.GetEquipUnit(_hero.wearEquip[i]);
+                    EquipUnit unit = ALDAREX.GameDataMgr.equipData.GetEquipUnit(_hero.wearEquip[i]);
                     // The strengthen cap is twice the player level. For example, at player level
                     // 30, equipment below level 60 still counts.
-                    if (unit != null && unit.strengthenLv < GameDataMgr.playerData.Level * 2)
+                    if (unit != null && unit.strengthenLv < ALDAREX.GameDataMgr.playerData.Level * 2)
                     {
                         return true;
                     }
@@ -1384,7 +1384,7 @@ public class HeroData
 
     public bool CanZhanhunUpgrade(uint id)
     {
-        if (GameDataMgr.functionData.IsOpenFunction((int)FunctionData.Function.Zhanhun) == false)
+        if (ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FunctionData.Function.Zhanhun) == false)
         {
             return false;
         }
@@ -1411,27 +1411,27 @@ public class HeroData
 
     public bool CanWarDrumUpdate(uint id)
     {
-        if (GameDataMgr.functionData.IsOpenFunction((int)FunctionData.Function.WarDrum) == false)
+        if (ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FunctionData.Function.WarDrum) == false)
         {
             return false;
         }
         // Drum data is initialised before it is queried.
-        GameDataMgr.drumSystemData.InitHeroZhanguData();
+        ALDAREX.GameDataMgr.drumSystemData.InitHeroZhanguData();
         HeroUnit unit = GetHeroUnit(id);
-        return GameDataMgr.drumSystemData.IsAllowHeroDrumLevelUp(unit.IntelligenceTip, (int)unit.drumLevel, (int)unit.drumStar);
+        return ALDAREX.GameDataMgr.drumSystemData.IsAllowHeroDrumLevelUp(unit.IntelligenceTip, (int)unit.drumLevel, (int)unit.drumStar);
     }
 
     public bool CanLoyaltySoulUpdate(uint id)
     {
-        if (GameDataMgr.functionData.IsOpenFunction((int)FunctionData.Function.LoyaltySoul) == false)
+        if (ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FunctionData.Function.LoyaltySoul) == false)
         {
             return false;
         }
         HeroUnit unit = GetHeroUnit(id);
         bool res1 = false;
         bool res2 = false;
-        res1 = GameDataMgr.loyaltySoulData.IsAllowOneKeyWearLoyaltySoul(unit.id, false);
-        res2 = GameDataMgr.loyaltySoulData.IsAllowRewardLoyaltySoul(unit.id, true, false);//装备忠魂不是一键装备 不处理
+        res1 = ALDAREX.GameDataMgr.loyaltySoulData.IsAllowOneKeyWearLoyaltySoul(unit.id, false);
+        res2 = ALDAREX.GameDataMgr.loyaltySoulData.IsAllowRewardLoyaltySoul(unit.id, true, false);//装备忠魂不是一键装备 不处理
         return res1 || res2;
     }
     //<-----------静态成员函数-------------->
@@ -1511,7 +1511,7 @@ public class HeroData
     static public string GetIconQuatily(HERO_EVOLVE_LEVEL level)
     {
         JSCHeroEvolveLevelExchangeCfg cfg = CfgMgr.Instance.GetHeroEvolveLevelExchangeCfg((int)level);
-        string iconQuatily = GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)cfg.quatily);
+        string iconQuatily = ALDAREX.GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)cfg.quatily);
         return iconQuatily;
     }
 
@@ -1614,7 +1614,7 @@ public class HeroData
     public HeroDataCsObj ToCSObj()
     {
         HeroDataCsObj ret = new HeroDataCsObj();
-        List<int> idlist = GameDataMgr.playerData.GetHeroIDList_fighting();
+        List<int> idlist = ALDAREX.GameDataMgr.playerData.GetHeroIDList_fighting();
         ret.heroList = new HeroUnitCsObj[idlist.Count];
         for (int i = 0; i < idlist.Count; i++)
         {
@@ -1622,26 +1622,26 @@ public class HeroData
             ret.heroList[i] = temp;
 
             //增加试练属性
-            if (GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType != (int)CombatMgr.CombatType.CT_STRENGTHEN &&
-                GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType != (int)CombatMgr.CombatType.CT_GUILD_ACTIVITIES)
+            if (ALDAREX.GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType != (int)CombatMgr.CombatType.CT_STRENGTHEN &&
+                ALDAREX.GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType != (int)CombatMgr.CombatType.CT_GUILD_ACTIVITIES)
             {
-                if (GameDataMgr.shiLiData != null)
+                if (ALDAREX.GameDataMgr.shiLiData != null)
                 {
-                    ret.heroList[i] = GameDataMgr.shiLiData.UpdatePlayerProp(ret.heroList[i], temp);
+                    ret.heroList[i] = ALDAREX.GameDataMgr.shiLiData.UpdatePlayerProp(ret.heroList[i], temp);
                 }
-                if (GameDataMgr.embattleData != null)
+                if (ALDAREX.GameDataMgr.embattleData != null)
                 {
-                    ret.heroList[i] = GameDataMgr.embattleData.UpdatePlayerProp(ret.heroList[i], temp);
+                    ret.heroList[i] = ALDAREX.GameDataMgr.embattleData.UpdatePlayerProp(ret.heroList[i], temp);
                 }
             }
         }
 
         // Power scaling, VIP and formula fixes apply only when an opponent player is set.
-        if (GameDataMgr.playerData.currentOtherPlayer != null)
+        if (ALDAREX.GameDataMgr.playerData.currentOtherPlayer != null)
         {
-            GameDataMgr.playerData.UpdatePlayerProp(ret.heroList, GameDataMgr.playerData.currentOtherPlayer.power, GameDataMgr.playerData.Power, true);
-            GameDataMgr.vipData.UpdatePlayerProp(ret.heroList, false);
-            GameDataMgr.playerData.FixFightFormula(ret.heroList, GameDataMgr.playerData.currentOtherPlayer.GetHeroList());
+            ALDAREX.GameDataMgr.playerData.UpdatePlayerProp(ret.heroList, ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power, ALDAREX.GameDataMgr.playerData.Power, true);
+            ALDAREX.GameDataMgr.vipData.UpdatePlayerProp(ret.heroList, false);
+            ALDAREX.GameDataMgr.playerData.FixFightFormula(ret.heroList, ALDAREX.GameDataMgr.playerData.currentOtherPlayer.GetHeroList());
         }
 
         return ret;

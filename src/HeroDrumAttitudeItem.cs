@@ -1,7 +1,5 @@
-using AppDto;
 using UnityEngine;
 using UI;
-using ALDAREX;
 
 public class HeroDrumAttitudeItem : ItemBase
 {
@@ -25,7 +23,7 @@ public class HeroDrumAttitudeItem : ItemBase
     public void UpdateView(JSCHeroZhanguCfg cfg, uint heroID)
     {
         // GetHeroUnit is expected to find heroID; a null unit throws here.
-        int level = (int)GameDataMgr.heroData.GetHeroUnit(heroID).drumLevel;
+        int level = (int)ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID).drumLevel;
         if (cfg.lv <= level)
         {
             headSprite.spriteName = ActiveBefoeTenStarSpName;
@@ -47,7 +45,7 @@ public class HeroDrumAttitudeItem : ItemBase
         // use by other code.
         if(cfg.lv == level)
         {
-            GameDataMgr.drumSystemData.lightPos = headSprite.transform.position;
+            ALDAREX.GameDataMgr.drumSystemData.lightPos = headSprite.transform.position;
         }
         attitudeInfo.text = cfg.description;
     }

@@ -1,7 +1,5 @@
-using AppDto;
 using UnityEngine;
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// Cost slot for one item an upgrade needs; clicking it opens where that item can be obtained.
@@ -30,8 +28,8 @@ public class HeroDrumConsumItem : ItemBase
     {
         // Relies on UpdateView having set a non-null propUnit; clicking an empty slot would throw
         // here.
-        GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, propUnit.id, 0u);
-        FaceCenter.OpenPropGetwayFace();
+        ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, propUnit.id, 0u);
+        ALDAREX.FaceCenter.OpenPropGetwayFace();
     }
 
     public void UpdateView(PropUnit propUnit, bool IsActive)
@@ -49,11 +47,11 @@ public class HeroDrumConsumItem : ItemBase
             consumIcon.GoodsIcon.Initialize(propUnit.id);
             // The held count is compared with the required num: enough shows white, too few red,
             // and the icon colour follows.
-            bool isC = GameDataMgr.propData.GetPropUnitCount(propUnit.id) >= propUnit.num;
+            bool isC = ALDAREX.GameDataMgr.propData.GetPropUnitCount(propUnit.id) >= propUnit.num;
             consumIcon.GoodsIcon.SetColor(isC);
             // Both numbers go through NumToString_wan with one decimal before being joined as
             // owned/needed.
-            string s = EString.EFormat("{0}/{1}", JSUtil.NumToString_wan(GameDataMgr.propData.GetPropUnitCount(propUnit.id), 1), JSUtil.NumToString_wan(propUnit.num, 1));
+            string s = EString.EFormat("{0}/{1}", JSUtil.NumToString_wan(ALDAREX.GameDataMgr.propData.GetPropUnitCount(propUnit.id), 1), JSUtil.NumToString_wan(propUnit.num, 1));
             s = isC ? "[FFFFFFFF]" + s + "[-]" : "[FF0000FF]" + s + "[-]";
             consumIcon.GoodsIcon.SetGoodNum(s);
         });

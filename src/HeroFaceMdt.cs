@@ -2,7 +2,6 @@ using Ixlarel.Asset;
 using System.Collections.Generic;
 using UnityEngine;
 using UI;
-using ALDAREX;
 using CEvent;
 
 public class HeroFaceMdt : MediatorBase<HeroUIPanel>
@@ -40,7 +39,7 @@ public class HeroFaceMdt : MediatorBase<HeroUIPanel>
         // Removed again in OnClose, so hero data events only refresh the list while the panel is
         // open.
         ZEventCenter.AddEventListener("EV_HERO_INFO", UpdatePanel);
-        curTogType = GameDataMgr.heroData.curHeroPanelTog;
+        curTogType = ALDAREX.GameDataMgr.heroData.curHeroPanelTog;
         SetToggleState((int)curTogType);
         if (openType == OpenType.reopen)
         {
@@ -60,7 +59,7 @@ public class HeroFaceMdt : MediatorBase<HeroUIPanel>
     public void UpdatePanel(ZEvent ev=null)
     {
         // The tab is written back to hero data so the next open returns to the same faction.
-        GameDataMgr.heroData.curHeroPanelTog = curTogType;
+        ALDAREX.GameDataMgr.heroData.curHeroPanelTog = curTogType;
         SetWrapParam();
         RefreshRedPointState(null);
     }
@@ -171,12 +170,12 @@ public class HeroFaceMdt : MediatorBase<HeroUIPanel>
     {
         List<NotifyType> NT0 = new List<NotifyType>();
         NT0.Add(NotifyType.NT_heroSetTeam);
-        NotifyMgr.CreatNotifyPrefabMC(view.Button_buzhen_btn.gameObject, 40, NT0, new Vector3(70, 67, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.Button_buzhen_btn.gameObject, 40, NT0, new Vector3(70, 67, 0));
         //全阵营
         List<NotifyType> NT1 = new List<NotifyType>();
         NT1.Add(NotifyType.NT_heroStar_active);
         NT1.Add(NotifyType.NT_heroStar_artifice);
-        NotifyMgr.CreatNotifyPrefabMC(view.Button_Open_help_go, 40, NT1, new Vector3(70, 20, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.Button_Open_help_go, 40, NT1, new Vector3(70, 20, 0));
 
         Notify_all_tag_ny = new NotifyItem(view.Notify_all_tag_ny.transform);
         Notify_wei_tag_ny = new NotifyItem(view.Notify_wei_tag_ny.transform);
@@ -205,7 +204,7 @@ public class HeroFaceMdt : MediatorBase<HeroUIPanel>
 
     bool IsHaveRedPoint(HERO_COUNTRY country)
     {
-        List<HeroUnit> herolist = GameDataMgr.heroData.GetHeroList(country);
+        List<HeroUnit> herolist = ALDAREX.GameDataMgr.heroData.GetHeroList(country);
         for (int i = 0; i < herolist.Count; i++)
         {
 			if (CfgMgr.Instance.GetHerosCfg((int)herolist [i].id).is_god != 1)
@@ -216,15 +215,15 @@ public class HeroFaceMdt : MediatorBase<HeroUIPanel>
 					return false;
 				if (herolist [i].state == HERO_STATE.PIECE || herolist [i].state == HERO_STATE.PIECE_UPDATE)
 				{
-					if (GameDataMgr.heroData.CanComposeHero(herolist [i].id))//可招用
+					if (ALDAREX.GameDataMgr.heroData.CanComposeHero(herolist [i].id))//可招用
 						return true;
 				} else
 				{
-					if ((GameDataMgr.heroData.CanJinhuaHero(herolist [i].id)) ||
-					            (GameDataMgr.heroData.CanShengxingHero(herolist [i].id)) ||
-					            (GameDataMgr.heroData.CanAwakenHeroAndProp(herolist [i].id)) ||
-					            (GameDataMgr.heroData.CanShengjiHero(herolist [i].id)) ||
-					            (GameDataMgr.heroData.CanSkillUpgradeHero(herolist [i].id)) || GameDataMgr.heroData.CanPeiyangHero(herolist [i].id) || GameDataMgr.heroData.CanZhanhunUpgrade(herolist [i].id))
+					if ((ALDAREX.GameDataMgr.heroData.CanJinhuaHero(herolist [i].id)) ||
+					            (ALDAREX.GameDataMgr.heroData.CanShengxingHero(herolist [i].id)) ||
+					            (ALDAREX.GameDataMgr.heroData.CanAwakenHeroAndProp(herolist [i].id)) ||
+					            (ALDAREX.GameDataMgr.heroData.CanShengjiHero(herolist [i].id)) ||
+					            (ALDAREX.GameDataMgr.heroData.CanSkillUpgradeHero(herolist [i].id)) || ALDAREX.GameDataMgr.heroData.CanPeiyangHero(herolist [i].id) || ALDAREX.GameDataMgr.heroData.CanZhanhunUpgrade(herolist [i].id))
 						return true;
 				}
 			}
@@ -242,7 +241,7 @@ public class HeroFaceMdt : MediatorBase<HeroUIPanel>
 
     List<HeroUnit> GetHeroUnitList(HERO_COUNTRY country,bool isSort=true)
     {
-        List<HeroUnit> herolist = GameDataMgr.heroData.GetHeroList(country);
+        List<HeroUnit> herolist = ALDAREX.GameDataMgr.heroData.GetHeroList(country);
         List<HeroUnit> HeroList = new List<HeroUnit>();//完美英雄
         List<HeroUnit> heroChipList = new List<HeroUnit>();//碎片
         for (int i = 0; i < herolist.Count; i++)
@@ -269,7 +268,7 @@ public class HeroFaceMdt : MediatorBase<HeroUIPanel>
         for (int i = heroChipList.Count - 1; i >= 0; i--)
         {
 			if (CfgMgr.Instance.GetHerosCfg((int)heroChipList [i].id).quatilyforshow >= 6) {
-				if (GameDataMgr.propData.GetPropUnitInCfg((uint)heroChipList [i].NextPiece).num <= 0)
+				if (ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)heroChipList [i].NextPiece).num <= 0)
 					heroChipList.RemoveAt (i);
 			}
         }
@@ -324,7 +323,7 @@ public class HeroFaceMdt : MediatorBase<HeroUIPanel>
 			}
 			// When no pooled item shows the hero, item 0 is reused to show it.
 			if (btnTr == null) {
-				HeroUnit Etype = GameDataMgr.heroData.GetHeroUnit (itemID);
+				HeroUnit Etype = ALDAREX.GameDataMgr.heroData.GetHeroUnit (itemID);
 				if (Etype != null) {
 					heroItemList [0].UpdateView (Etype);
 					heroItemList [0].SetHeroTypeTipState (Etype.state == HERO_STATE.PIECE, Etype.state == HERO_STATE.PIECE_UPDATE);
@@ -365,7 +364,7 @@ public class HeroFaceMdt : MediatorBase<HeroUIPanel>
     /// </summary>
     private void OnClickBuzhenBtn(GameObject go)
     {
-        FaceCenter.OpenTeamSelectFace(0);
+        ALDAREX.FaceCenter.OpenTeamSelectFace(0);
     }
 
     /// <summary>
@@ -373,7 +372,7 @@ public class HeroFaceMdt : MediatorBase<HeroUIPanel>
     /// </summary>
     private void OnClickRestBtn(GameObject go)
     {
-        FaceCenter.OpenRecoveryFace();
+        ALDAREX.FaceCenter.OpenRecoveryFace();
     }
     /// <summary>
     /// 全阵营
@@ -381,7 +380,7 @@ public class HeroFaceMdt : MediatorBase<HeroUIPanel>
     /// <param name="go"></param>
     private void OnClickQuanzhenyingBtn(GameObject go)
     {
-       FaceCenter.OpenHeroStarTrainFace(1);
+       ALDAREX.FaceCenter.OpenHeroStarTrainFace(1);
     }
 
     private void OnClickToggleBtn(GameObject go)

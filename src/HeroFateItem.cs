@@ -1,7 +1,6 @@
 using UnityEngine;
 using CEvent;
 using DRARIRO;
-using ALDAREX;
 using System.Collections.Generic;
 
 /// <summary>
@@ -60,7 +59,7 @@ public class HeroFateItem : UI.ItemBase
     /// </summary>
     public void Init(uint id)
         {
-        hero = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+        hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         herowe = CfgMgr.Instance.GetHeroWithEageCfg((int)id);
         int[] arry = JSUtil.GetArticle_Int(herowe.relationIds);
         string str = "";
@@ -86,7 +85,7 @@ public class HeroFateItem : UI.ItemBase
                     {
                     JSCHerosCfg cfg = CfgMgr.Instance.GetHerosCfg(arry[i]);
 
-                    bool boo = GameDataMgr.heroData.IsHaveHero((uint)cfg.id);
+                    bool boo = ALDAREX.GameDataMgr.heroData.IsHaveHero((uint)cfg.id);
 
                     if (!boo)//未拥有
                         {
@@ -105,7 +104,7 @@ public class HeroFateItem : UI.ItemBase
                         delegate(UI_Icon icon)
                         {
                         ((UI_Icon_hero)icon).InitializeLocal(icon.UID);
-                        ((UI_Icon_hero)icon).LockIcon(GameDataMgr.heroData.IsHaveHero(icon.UID));
+                        ((UI_Icon_hero)icon).LockIcon(ALDAREX.GameDataMgr.heroData.IsHaveHero(icon.UID));
                         ((UI_Icon_hero)icon).SetTipsFace(true);
                         });
                     }

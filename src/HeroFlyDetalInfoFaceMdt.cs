@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using JSTable;
-using script.ZMGuiSystem;
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// Panel listing the hero's ascension requirements, with a tick for each one met and the needed
@@ -56,7 +53,7 @@ public class HeroFlyDetalInfoFaceMdt : MediatorBase<HeroFlyDetalInfoView>
     /// </summary>
     public override void OnOpen()
     {
-        heroFlyUpData = GameDataMgr.heroFlyUpData;
+        heroFlyUpData = ALDAREX.GameDataMgr.heroFlyUpData;
         UpDateShow();
     }
 
@@ -136,7 +133,7 @@ public class HeroFlyDetalInfoFaceMdt : MediatorBase<HeroFlyDetalInfoView>
 
     private void OnCloseClick(GameObject go)
     {
-        FaceCenter.CloseHeroFlyDetalInfoFaceMdt();
+        ALDAREX.FaceCenter.CloseHeroFlyDetalInfoFaceMdt();
     }
 
     public override void OnDestroy()

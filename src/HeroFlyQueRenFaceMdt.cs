@@ -2,12 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using JSTable;
-using script.ZMGuiSystem;
 using CEvent;
-using MClient;
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// Ascension confirm panel: shows the items returned, sends the request, and plays the reward
@@ -122,13 +118,13 @@ public class HeroFlyQueRenFaceMdt : MediatorBase<HeroFlyQueRenView>
     private void OpenReward(ZEvent ev)
     {
         delayID = BehaviourUtil.DelayCall(5.1f,()=> {
-            if (GameDataMgr.propData.GetRewardsList().Count == 1)
+            if (ALDAREX.GameDataMgr.propData.GetRewardsList().Count == 1)
             {
-                FaceCenter.OpenRewardsFace();
+                ALDAREX.FaceCenter.OpenRewardsFace();
             }
-            else if (GameDataMgr.propData.GetRewardsList().Count > 1)
+            else if (ALDAREX.GameDataMgr.propData.GetRewardsList().Count > 1)
             {
-                FaceCenter.OpenRewardsDrawFace();
+                ALDAREX.FaceCenter.OpenRewardsDrawFace();
             }
         });
         ZEventCenter.DispatchEvent(new ZEvent("EV_HeroFlyPlayyPS"));
@@ -137,14 +133,14 @@ public class HeroFlyQueRenFaceMdt : MediatorBase<HeroFlyQueRenView>
             ZEventCenter.DispatchEvent(new ZEvent("EV_HeroFlyChangeModel"));
         });
         delayID = BehaviourUtil.DelayCall(0.1f,()=> {
-            FaceCenter.CloseHeroFlyUpQueRenFace();
+            ALDAREX.FaceCenter.CloseHeroFlyUpQueRenFace();
         });
     }
 
     private void UpdateUIShow()
     {
         //英雄飞升材料显示
-        propList = GameDataMgr.heroFlyUpData.GetPreviewHeroList(currentHero.id);
+        propList = ALDAREX.GameDataMgr.heroFlyUpData.GetPreviewHeroList(currentHero.id);
         view.RewardWarp_warp.onInitializeItem = HeroFlyRewardItemRefreshEquip;
         // Indices run from -(count-1) up to 0, so realIndex is never positive; the wrap uses Abs
         // to index the list.

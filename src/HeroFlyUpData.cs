@@ -1,6 +1,5 @@
 using System.Collections.Generic;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 public class HeroFlyUpData
 {
@@ -39,7 +38,7 @@ public class HeroFlyUpData
         if (IsHaveFlyUp(heroID))
         {
 			JSCGodHeroCfg godHeroCfg = CfgMgr.Instance.GetGodHeroCfg((int)heroID);
-			HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(heroID);
+			HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
 
 			//等级要求
 			if (hero.lv < godHeroCfg.need_level)
@@ -66,7 +65,7 @@ public class HeroFlyUpData
 				return false;
 
 			//有无所需碎片
-			if (!GameDataMgr.propData.IshavePropByNum((uint)godHeroCfg.need_itemid,godHeroCfg.item_num))
+			if (!ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)godHeroCfg.need_itemid,godHeroCfg.item_num))
 				return false;
 
 			//出战中
@@ -135,7 +134,7 @@ public class HeroFlyUpData
 			}
 
 			//官职系统状态检查
-			if (GameDataMgr.officeSystemData.IsHeroHaveOffice(hero.id))
+			if (ALDAREX.GameDataMgr.officeSystemData.IsHeroHaveOffice(hero.id))
 			{
 				if (isTips)
 					FloatTextMgr.FloatText(FLOAT_TEXT_ID.TEXT_TIPS_NORMAL, 0, new string[1]
@@ -146,7 +145,7 @@ public class HeroFlyUpData
 			}
 
 			//巅峰试炼状态检查
-			if (GameDataMgr.peakTrialData.IsBattlePeakTrial((int)hero.id))
+			if (ALDAREX.GameDataMgr.peakTrialData.IsBattlePeakTrial((int)hero.id))
 			{
 				if (isTips)
 					FloatTextMgr.FloatText(FLOAT_TEXT_ID.TEXT_TIPS_NORMAL, 0, new string[1]
@@ -188,7 +187,7 @@ public class HeroFlyUpData
     public List<PropUnit> GetPreviewHeroList(uint heroID)
     {
 		JSCGodHeroCfg godHeroCfg = CfgMgr.Instance.GetGodHeroCfg((int)heroID);
-		HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(heroID);
+		HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
 
         List<PropUnit> propList = new List<PropUnit>();
         Dictionary<int, PropUnit> propDic = new Dictionary<int, PropUnit>();
@@ -215,7 +214,7 @@ public class HeroFlyUpData
         if (hero.heroAwakeLv > 0)
         {
             //破阵 运兵
-            JSCAweakCfg lastAweak = GameDataMgr.heroData.GetHeroAwakenCfg((int)hero.id, (int)hero.heroAwakeLv);
+            JSCAweakCfg lastAweak = ALDAREX.GameDataMgr.heroData.GetHeroAwakenCfg((int)hero.id, (int)hero.heroAwakeLv);
             PropUnit pozhen = new PropUnit();
             PropUnit yunbing = new PropUnit();
             pozhen.id = (uint)hero.HeroStarCfg.piece;
@@ -224,7 +223,7 @@ public class HeroFlyUpData
             // the copper entry, which is added after this block.
             for (int h = 1; h <= hero.heroAwakeLv; h++)
             {
-                lastAweak = GameDataMgr.heroData.GetHeroAwakenCfg((int)hero.id, h);
+                lastAweak = ALDAREX.GameDataMgr.heroData.GetHeroAwakenCfg((int)hero.id, h);
                 copper.num += (uint)lastAweak.aweak_number3;
                 pozhen.num += (uint)lastAweak.chip_number;
                 yunbing.num += (uint)lastAweak.aweak_number2;
@@ -345,7 +344,7 @@ public class HeroFlyUpData
 			int exp = (int)hero.exp;
 			for (int i = godHeroCfg.need_level; i < hero.lv; i++)
 			{				
-				JSCExpCfg totalExp = hero.GetHeroUpgraeCfg(i);
+				JSCHeroUpgradeCfg totalExp = hero.GetHeroUpgraeCfg(i);
 				exp += totalExp.exp;
 			}
 		   
@@ -589,7 +588,7 @@ public class HeroFlyUpData
         }
 
         //阵灵
-        List<PropUnit> propZhenLing = GameDataMgr.drumSystemData.GetHeroRecoveryDrumPropList(hero.id);
+        List<PropUnit> propZhenLing = ALDAREX.GameDataMgr.drumSystemData.GetHeroRecoveryDrumPropList(hero.id);
         if (propZhenLing.Count > 0)
         {
             for (int i = 0; i < propZhenLing.Count; i++)
@@ -598,7 +597,7 @@ public class HeroFlyUpData
 
 
         //忠魂
-        List<PropUnit> propLoyaltySoul = GameDataMgr.loyaltySoulData.GetHeroReBornPreview(hero.id);
+        List<PropUnit> propLoyaltySoul = ALDAREX.GameDataMgr.loyaltySoulData.GetHeroReBornPreview(hero.id);
         if (propLoyaltySoul.Count > 0)
         {
             for (int i = 0; i < propLoyaltySoul.Count; i++)
@@ -634,16 +633,16 @@ public class HeroFlyUpData
         {
             foreach (var i in heroFlyUpList)
             {
-                currentHeroList.Add(GameDataMgr.heroData.GetHeroUnit((uint)i));
+                currentHeroList.Add(ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)i));
             }
         }
         else
         {
             foreach (var i in heroFlyUpList)
             {
-                if (GameDataMgr.heroData.GetHeroUnit((uint)i).Country == countryID)
+                if (ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)i).Country == countryID)
                 {
-                    currentHeroList.Add(GameDataMgr.heroData.GetHeroUnit((uint)i));
+                    currentHeroList.Add(ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)i));
                 }
             }
         }
@@ -763,13 +762,13 @@ public class HeroFlyUpData
     public bool IsSuiPianNumOk(HeroUnit hero, out string info)
     {
 		JSCGodHeroCfg godHeroCfg = CfgMgr.Instance.GetGodHeroCfg((int)hero.id);
-		if (!GameDataMgr.propData.IshavePropByNum((uint)godHeroCfg.need_itemid, godHeroCfg.item_num))
+		if (!ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)godHeroCfg.need_itemid, godHeroCfg.item_num))
         {
             // A player with no unit of the fragment item is shown 0 owned.
-            info = JSUtil.FormatUIString(400017, new object[] { hero.name, (GameDataMgr.propData.GetPropUnit((uint)godHeroCfg.need_itemid) != null ? GameDataMgr.propData.GetPropUnit((uint)godHeroCfg.need_itemid).num : 0),godHeroCfg.item_num});
+            info = JSUtil.FormatUIString(400017, new object[] { hero.name, (ALDAREX.GameDataMgr.propData.GetPropUnit((uint)godHeroCfg.need_itemid) != null ? ALDAREX.GameDataMgr.propData.GetPropUnit((uint)godHeroCfg.need_itemid).num : 0),godHeroCfg.item_num});
             return false;
         }
-        info = JSUtil.FormatUIString(400018, new object[] { hero.name, (GameDataMgr.propData.GetPropUnit((uint)godHeroCfg.need_itemid) != null ? GameDataMgr.propData.GetPropUnit((uint)godHeroCfg.need_itemid).num : 0),godHeroCfg.item_num});
+        info = JSUtil.FormatUIString(400018, new object[] { hero.name, (ALDAREX.GameDataMgr.propData.GetPropUnit((uint)godHeroCfg.need_itemid) != null ? ALDAREX.GameDataMgr.propData.GetPropUnit((uint)godHeroCfg.need_itemid).num : 0),godHeroCfg.item_num});
         return true;
 
     }
@@ -835,9 +834,9 @@ public class HeroFlyUpData
     {
 		JSCGodHeroCfg godHeroCfg = CfgMgr.Instance.GetGodHeroCfg((int)hero.id);
 		string info = null;
-		if (!GameDataMgr.propData.IshavePropByNum((uint)godHeroCfg.need_itemid, godHeroCfg.item_num))
+		if (!ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)godHeroCfg.need_itemid, godHeroCfg.item_num))
         {
-            info = (GameDataMgr.propData.GetPropUnit((uint)godHeroCfg.need_itemid) != null ? GameDataMgr.propData.GetPropUnit((uint)godHeroCfg.need_itemid).num : 0).ToString() + "/" + godHeroCfg.item_num;
+            info = (ALDAREX.GameDataMgr.propData.GetPropUnit((uint)godHeroCfg.need_itemid) != null ? ALDAREX.GameDataMgr.propData.GetPropUnit((uint)godHeroCfg.need_itemid).num : 0).ToString() + "/" + godHeroCfg.item_num;
             return info;
         }
         return null; 

@@ -1,12 +1,8 @@
-using Expand;
 using Ixlarel.Asset;
 using System;
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
-using ALDAREX;
-using ZMSProtocol;
-using ZMSProtocol.Config;
 public class HeroFlyUpFaceMdt : MediatorBase<HeroFlyUpFaceView>
 {
     private HERO_COUNTRY curTogType;

@@ -1,6 +1,4 @@
-using CSProtocal;
 using UnityEngine;
-using ZZBJZ9;
 using UI;
 
   /// <summary>

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using UI;
-using CSProtocal;
 using CEvent;
 using UnityEngine;
-using ZZBJZ9;
-using ALDAREX;
 
   /// <summary>
   /// Mediator for the ascension info screen: shows the current hero or its ascended form, and
@@ -72,7 +69,7 @@ using ALDAREX;
       // leaves it firing while the screen is closed.
       CEvent.ZEventCenter.RemoveEventListener("EV_HeroFlyChangeModel", ChangeModel);
       
-      GameDataMgr.propData.IsAllowShowHeroModel = true;
+      ALDAREX.GameDataMgr.propData.IsAllowShowHeroModel = true;
       IsChangeMainUIFlag = false;
       view.ResetToggle();
     }
@@ -105,7 +102,7 @@ using ALDAREX;
 
     private void JustTest()
     {
-      HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(1001);
+      HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(1001);
       JSCGodHeroCfg cfg = CfgMgr.Instance.GetGodHeroCfg((int)hero.id);
       hero.lv = 99;
       hero.starLevel = 8;
@@ -129,7 +126,7 @@ using ALDAREX;
       // Built once in OnInit and reused across opens; OnDestroy releases it.
       SuiPian = new InstanceIconItem(view.SuiPian_go.transform,IconType.Icon_goods);
       CreateHeroSkillDic();
-      heroFlyUpData = GameDataMgr.heroFlyUpData;
+      heroFlyUpData = ALDAREX.GameDataMgr.heroFlyUpData;
       UIEventListener.Get(view.Look_sp.gameObject).onClick = OnLookClick;
       UIEventListener.Get(view.LevelUp_btn.gameObject).onClick = OnLevelUpClick;
     }
@@ -206,7 +203,7 @@ using ALDAREX;
         view.LookBtnName_txt.text = JSUtil.FormatUIString(400003);
          // Assumes the god-hero config exists for the current hero and that its new_hero resolves
          // to a HeroUnit.
-         HeroUnit newHero = GameDataMgr.heroData.GetHeroUnit((uint)CfgMgr.Instance.GetGodHeroCfg((int)currentHero.id).new_hero);
+         HeroUnit newHero = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)CfgMgr.Instance.GetGodHeroCfg((int)currentHero.id).new_hero);
          
         CreateHeroModel(newHero);
         UpdateInfoShow(newHero);
@@ -231,7 +228,7 @@ using ALDAREX;
          view.LookBtnName_txt.text = JSUtil.FormatUIString(400002);
          IsLook = true;
          ChangeFace(false);
-         delayID = BehaviourUtil.DelayCall(0.3f,() => {FaceCenter.OpenHeroFlyUpQueRenFace(currentHero);});  
+         delayID = BehaviourUtil.DelayCall(0.3f,() => {ALDAREX.FaceCenter.OpenHeroFlyUpQueRenFace(currentHero);});  
        
          
        }
@@ -239,10 +236,10 @@ using ALDAREX;
        {
          // Only when one of the five requirements fails is the first unmet marker highlighted and
          // the detail screen opened.
-         if (!GameDataMgr.heroFlyUpData.FiveConfitionIsOK(currentHero))
+         if (!ALDAREX.GameDataMgr.heroFlyUpData.FiveConfitionIsOK(currentHero))
          {
            view.ToggglePlayPS();
-           FaceCenter.OpenHeroFlyDetalInfoFace(currentHero);
+           ALDAREX.FaceCenter.OpenHeroFlyDetalInfoFace(currentHero);
          }
        }
 
@@ -255,7 +252,7 @@ using ALDAREX;
     private void UpdateInfoShow(HeroUnit hero)
     {
       // Records the displayed hero as selected, including the ascended preview.
-      GameDataMgr.heroData.CurSeleteHeroId = hero.id;
+      ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = hero.id;
       view.TypeTxt_sp.spriteName = HeroData.GetHeroType(hero.HeroType);
       view.type_sp.spriteName = HeroData.GetHeroElement(hero.HeroElement);
       view.TypeValue_txt.text = hero.NameQty;
@@ -291,14 +288,14 @@ using ALDAREX;
       {
         SuiPian.SetIconType(() =>
               {              
-                    int ownNum = (int)GameDataMgr.propData.GetPropUnitInCfg((uint)CfgMgr.Instance.GetGodHeroCfg((int)hero.id).need_itemid, (uint)GOODS_TYPE.FRAG).num;//碎片数量
+                    int ownNum = (int)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)CfgMgr.Instance.GetGodHeroCfg((int)hero.id).need_itemid, (uint)GOODS_TYPE.FRAG).num;//碎片数量
                     SuiPian.GoodsIcon.Initialize((uint)CfgMgr.Instance.GetGodHeroCfg((int)hero.id).need_itemid);
                     SuiPian.GoodsIcon.SetColor(ownNum > 0 ? true : false);
                     SuiPian.GoodsIcon.SetTipsFace(true);
               });
       }
   
-      PropUnit prop = GameDataMgr.propData.GetPropUnit((uint)heroCfg.need_itemid);
+      PropUnit prop = ALDAREX.GameDataMgr.propData.GetPropUnit((uint)heroCfg.need_itemid);
       // A missing prop counts as 0 owned fragments.
       uint num = (uint)(prop == null ? 0 : prop.num);
       int tipLevel = 0;
@@ -414,7 +411,7 @@ using ALDAREX;
         {
           ZMG.SoundMgr.PlaySound(hero.config.line);
         }
-        GameDataMgr.heroData.PlayTake001Effect((int)hero.id, view.Texture_hero_fbx.gameObject, 100);
+        ALDAREX.GameDataMgr.heroData.PlayTake001Effect((int)hero.id, view.Texture_hero_fbx.gameObject, 100);
       }
     }
 
@@ -459,7 +456,7 @@ using ALDAREX;
     {
       view.NameBG_go.SetActive(true);
       // The name shown is always the ascended form's, whatever hero is on display.
-      HeroUnit hero = GameDataMgr.heroData.GetHeroUnit((uint)CfgMgr.Instance.GetGodHeroCfg((int)currentHero.id).new_hero);
+      HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)CfgMgr.Instance.GetGodHeroCfg((int)currentHero.id).new_hero);
       view.HeroName_sp.spriteName = hero.config.heroshow;
       view.HeroName_sp.MakePixelPerfect();
     }
@@ -487,7 +484,7 @@ using ALDAREX;
     /// <param name="ev"></param>
     private void ChangeModel(CEvent.ZEvent ev)
     {
-      HeroUnit newHero = GameDataMgr.heroData.GetHeroUnit((uint)CfgMgr.Instance.GetGodHeroCfg((int)currentHero.id).new_hero);
+      HeroUnit newHero = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)CfgMgr.Instance.GetGodHeroCfg((int)currentHero.id).new_hero);
       view.Texture_hero_fbx.gameObject.SetActive(true);
       CreateHeroModel(newHero);
     }

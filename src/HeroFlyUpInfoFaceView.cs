@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using CSProtocal;
 using UnityEngine;
-using ZZBJZ9;
 using UI;
 
   /// <summary>

@@ -2,8 +2,6 @@ using UnityEngine;
 using UI;
 using CEvent;
 using ZMG;
-using ZMG.Extensions;
-using ALDAREX;
 
 public class HeroFlyUpItem : ItemBase
 {
@@ -72,15 +70,15 @@ public class HeroFlyUpItem : ItemBase
         // SP_HAD_GOT, whose button is hidden anyway.
         switch (curBtnType) {
             case buttonType.Select:
-                GameDataMgr.heroData.GetHeroUnitSer(CurrentHero.id);
+                ALDAREX.GameDataMgr.heroData.GetHeroUnitSer(CurrentHero.id);
                 if(CurrentHero.godEquipUnit != null && CurrentHero.godEquipUnit.awakenLv > 0) {
                     MsgGodEquip.Instance.ReqRefineInfo(CurrentHero.id);
                 }
-                GameDataMgr.recoveryData.CurSeleteHeroID = CurrentHero.id;
+                ALDAREX.GameDataMgr.recoveryData.CurSeleteHeroID = CurrentHero.id;
                 // The info face opens 0.01 seconds later, not at once. The lambda reads
                 // CurrentHero when it runs, not when it was scheduled.
                 delayID = BehaviourUtil.DelayCall(0.01f, () => {
-                    FaceCenter.OpenHeroFlyUpInfoFace(CurrentHero);
+                    ALDAREX.FaceCenter.OpenHeroFlyUpInfoFace(CurrentHero);
                     BehaviourUtil.StopCoroutine(delayID);
                 });
                 break;
@@ -91,7 +89,7 @@ public class HeroFlyUpItem : ItemBase
                 // The id is cached because CurrentHero can be replaced by UpdateItemShowInfo
                 // before the compose reply arrives.
                 cacheHeroId = CurrentHero.id;
-                GameDataMgr.heroData.CacheBeforHeroList();
+                ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
                 // The listener is added before the request is sent so that the reply cannot arrive
                 // unheard. ResHeroCompose removes it, and each Build click adds another one.
                 ZEventCenter.AddEventListener("EV_HERO_COMPOSE", ResHeroCompose);
@@ -100,8 +98,8 @@ public class HeroFlyUpItem : ItemBase
             case buttonType.From:
                 // The getway screen is given the shard item id and the shard count needed for this
                 // hero.
-                GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint) CurrentHero.NextPiece,(uint) CurrentHero.PieceCall);
-                FaceCenter.OpenPropGetwayFace();
+                ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint) CurrentHero.NextPiece,(uint) CurrentHero.PieceCall);
+                ALDAREX.FaceCenter.OpenPropGetwayFace();
                 break;
         }
         
@@ -115,9 +113,9 @@ public class HeroFlyUpItem : ItemBase
         // Shard heroes open the shard info screen. HeroChipInfoMdt.heroType is a static field, so
         // it is set here before the screen opens.
         if (CurrentHero.state == HERO_STATE.SP_NOT_GOT || CurrentHero.state == HERO_STATE.SP_GOT) {
-            GameDataMgr.heroData.CurSeleteHeroId = CurrentHero.id;
+            ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = CurrentHero.id;
             HeroChipInfoMdt.heroType = HeroChipInfoMdt.HeroType.chip;
-            FaceCenter.OpenHeroChipInfoFace();
+            ALDAREX.FaceCenter.OpenHeroChipInfoFace();
         } else {
             
             if (CfgMgr.Instance.GetHerosCfg((int)CurrentHero.id).is_god == 1) {
@@ -125,15 +123,15 @@ public class HeroFlyUpItem : ItemBase
                 // reads CurrentHero at that point, so it may be a different hero if the entry was
                 // rebound meanwhile.
                 ZEventCenter.AddEventListener("EV_HERO_REQ_INFO", ResHeroInfo);
-                GameDataMgr.heroData.GetHeroUnitSer(CurrentHero.id);
+                ALDAREX.GameDataMgr.heroData.GetHeroUnitSer(CurrentHero.id);
             }else {
-                GameDataMgr.heroData.GetHeroUnitSer(CurrentHero.id);
+                ALDAREX.GameDataMgr.heroData.GetHeroUnitSer(CurrentHero.id);
                 if(CurrentHero.godEquipUnit != null && CurrentHero.godEquipUnit.awakenLv > 0) {
                     MsgGodEquip.Instance.ReqRefineInfo(CurrentHero.id);
                 }
-                GameDataMgr.recoveryData.CurSeleteHeroID = CurrentHero.id;
+                ALDAREX.GameDataMgr.recoveryData.CurSeleteHeroID = CurrentHero.id;
                 delayID = BehaviourUtil.DelayCall(0.01f, () => {
-                    FaceCenter.OpenHeroFlyUpInfoFace(CurrentHero);
+                    ALDAREX.FaceCenter.OpenHeroFlyUpInfoFace(CurrentHero);
                     BehaviourUtil.StopCoroutine(delayID);
                 });
             }
@@ -143,9 +141,9 @@ public class HeroFlyUpItem : ItemBase
     private void ResHeroInfo(ZEvent ev)
     {
         ZEventCenter.RemoveEventListener("EV_HERO_REQ_INFO", ResHeroInfo);
-        GameDataMgr.heroData.CurIndexTogger = HeroInfoFaceMdt.HeroInfoPanelToggle.hpt_jinhua;
-        GameDataMgr.heroData.CurSeleteHeroId = CurrentHero.id;
-        FaceCenter.OpenHeroInfoFace();
+        ALDAREX.GameDataMgr.heroData.CurIndexTogger = HeroInfoFaceMdt.HeroInfoPanelToggle.hpt_jinhua;
+        ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = CurrentHero.id;
+        ALDAREX.FaceCenter.OpenHeroInfoFace();
     }
 
     //释放事件
@@ -252,7 +250,7 @@ public class HeroFlyUpItem : ItemBase
     //更新碎片显示
     private void updateHeroSpValueShow()
     {
-        var curPropCount = GameDataMgr.propData.GetPropUnitInCfg((uint)CurrentHero.NextPiece).num;
+        var curPropCount = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)CurrentHero.NextPiece).num;
         labelChipNum.text = EString.EFormat("{0}/{1}", curPropCount, CurrentHero.PieceCall);
         // PieceCall is the divisor, so a hero whose PieceCall is zero produces an infinite or NaN
         // fill. Counts above PieceCall give a fill above 1, e.g. 30 of 20 gives 1.5.
@@ -305,6 +303,6 @@ public class HeroFlyUpItem : ItemBase
         if (!(bool) ev.arg) {
             return;
         }
-        FaceCenter.OpenHeroComposeFace(this.cacheHeroId);
+        ALDAREX.FaceCenter.OpenHeroComposeFace(this.cacheHeroId);
     }
 }

@@ -2,7 +2,6 @@ using UI;
 using UnityEngine;
 using Ixlarel.Asset;
 using ZMG;
-using ALDAREX;
 
 public class HeroGoldPeiyangFaceMdt : MediatorBase<HeroGoldPeiyangUIPanel>
 {
@@ -31,9 +30,9 @@ public class HeroGoldPeiyangFaceMdt : MediatorBase<HeroGoldPeiyangUIPanel>
         // the box is clicked or the panel is closed.
         isgouinit = false;
         view.Sprite_check_sp.gameObject.SetActive(isgouinit);
-        view.Label_py_yuanbao_surplus_txt.text = GameDataMgr.heroData.goldtimes.ToString();
+        view.Label_py_yuanbao_surplus_txt.text = ALDAREX.GameDataMgr.heroData.goldtimes.ToString();
         // The extra amount shown is fixed at 50 for each training run.
-        view.Label_py_ewai_surplus_txt.text = (GameDataMgr.heroData.goldtimes * 50u).ToString();
+        view.Label_py_ewai_surplus_txt.text = (ALDAREX.GameDataMgr.heroData.goldtimes * 50u).ToString();
     }
 
     void RegisteredClickEvent()
@@ -48,16 +47,16 @@ public class HeroGoldPeiyangFaceMdt : MediatorBase<HeroGoldPeiyangUIPanel>
     private void OnCloseFace(GameObject go)
     {
         // Closing without starting sets isgoldpeiyang back to true, whatever the checkbox showed.
-        GameDataMgr.heroData.isgoldpeiyang = true;
-        FaceCenter.CloseHeroGoldPeiyangFace();
+        ALDAREX.GameDataMgr.heroData.isgoldpeiyang = true;
+        ALDAREX.FaceCenter.CloseHeroGoldPeiyangFace();
     }
 
     private void OnBeginPeiYang(GameObject go) {
         // The hero and count come from hero data, set before this panel was opened.
-        uint tempid=GameDataMgr.heroData.goldheroID;
-        uint tempnum=GameDataMgr.heroData.goldtimes;
+        uint tempid=ALDAREX.GameDataMgr.heroData.goldheroID;
+        uint tempnum=ALDAREX.GameDataMgr.heroData.goldtimes;
         MsgHero.Instance.ReqHeroPeiyangYuanbao(tempid, tempnum);
-        FaceCenter.CloseHeroGoldPeiyangFace();
+        ALDAREX.FaceCenter.CloseHeroGoldPeiyangFace();
     }
 
     private void OnGouXuan(GameObject go) {
@@ -66,7 +65,7 @@ public class HeroGoldPeiyangFaceMdt : MediatorBase<HeroGoldPeiyangUIPanel>
         EDebug.Log("打印当前的bool值" + (!isgouinit).ToString());
         // The stored flag is the opposite of the checkbox, so a ticked box sets isgoldpeiyang to
         // false.
-        GameDataMgr.heroData.isgoldpeiyang = !isgouinit;
+        ALDAREX.GameDataMgr.heroData.isgoldpeiyang = !isgouinit;
     }
     
 }

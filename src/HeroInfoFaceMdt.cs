@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 {
@@ -119,7 +118,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	{
 		// String 819 is the same confirm dialog used before leaving the wuhun tab or switching
 		// hero with soul value above zero. Only confirming closes the panel.
-		FaceCenter.OpenDialogFace(JSUtil.FormatUIString(819), DialogType.Cancel_Sure, () =>
+		ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(819), DialogType.Cancel_Sure, () =>
 		{
 			LeavePanel();
 		});
@@ -143,9 +142,9 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 
 		// _curIndex comes from the shared selected-hero id. The index must be valid in this list
 		// or the request below reads past its bounds.
-		_heroList = GameDataMgr.heroData.GetHeroList();
-		_curIndex = GameDataMgr.heroData.GetHeroUnitIndex(GameDataMgr.heroData.CurSeleteHeroId);
-		_indexTogger = GameDataMgr.heroData.CurIndexTogger;
+		_heroList = ALDAREX.GameDataMgr.heroData.GetHeroList();
+		_curIndex = ALDAREX.GameDataMgr.heroData.GetHeroUnitIndex(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
+		_indexTogger = ALDAREX.GameDataMgr.heroData.CurIndexTogger;
 
 		SetToggleOpenState();
 
@@ -154,7 +153,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		CEvent.ZEventCenter.AddEventListener("EV_HERO_REQ_INFO", ResHeroInfo);
 		// Requests fresh data for the selected hero. ChangeHero runs only after the server
 		// answers, so _curHero is still unset until then.
-		GameDataMgr.heroData.GetHeroUnitSer(_heroList[_curIndex].id);
+		ALDAREX.GameDataMgr.heroData.GetHeroUnitSer(_heroList[_curIndex].id);
 	}
 
 	void ResHeroInfo(CEvent.ZEvent ev)
@@ -217,8 +216,8 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 			BehaviourUtil.StopCoroutine(delayOpenPanelList[i]);
 		}
 		delayOpenPanelList.Clear();
-		NotifyMgr.UpdateHeroToggle = (int)HeroInfoPanelToggle.hpt_none;
-		GameDataMgr.loyaltySoulData.IsRewardLevelUp = false;
+		ALDAREX.NotifyMgr.UpdateHeroToggle = (int)HeroInfoPanelToggle.hpt_none;
+		ALDAREX.GameDataMgr.loyaltySoulData.IsRewardLevelUp = false;
 		seleteAttWindow.CloseWindow();
 	}
 	/// <summary>
@@ -489,14 +488,14 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 
 	void RefreshRedPointState()
 	{
-		Notifyp_jinhua_tag_ny.SetShowState(GameDataMgr.heroData.CanJinhuaHero(_curHero.id));
-		Notifyp_shengxing_tag_ny.SetShowState(GameDataMgr.heroData.CanShengxingHero(_curHero.id) || GameDataMgr.heroData.CanAwakenHeroAndProp(_curHero.id));
-		Notifyp_shengji_tag_ny.SetShowState(GameDataMgr.heroData.CanShengjiHero(_curHero.id));
-		Notifyp_skill_tag_ny.SetShowState(GameDataMgr.heroData.CanSkillUpgradeHero(_curHero.id));
-		Notifyp_peiyang_tag_ny.SetShowState(GameDataMgr.heroData.CanPeiyangHero(_curHero.id));
-		Notifyp_zhanhun_tag_ny.SetShowState(GameDataMgr.heroData.CanZhanhunUpgrade(_curHero.id));
-		Notifyp_wardrum_tag_ny.SetShowState(GameDataMgr.heroData.CanWarDrumUpdate(_curHero.id));
-		Notifyp_loyaltysoul_tag_ny.SetShowState(GameDataMgr.heroData.CanLoyaltySoulUpdate(_curHero.id));
+		Notifyp_jinhua_tag_ny.SetShowState(ALDAREX.GameDataMgr.heroData.CanJinhuaHero(_curHero.id));
+		Notifyp_shengxing_tag_ny.SetShowState(ALDAREX.GameDataMgr.heroData.CanShengxingHero(_curHero.id) || ALDAREX.GameDataMgr.heroData.CanAwakenHeroAndProp(_curHero.id));
+		Notifyp_shengji_tag_ny.SetShowState(ALDAREX.GameDataMgr.heroData.CanShengjiHero(_curHero.id));
+		Notifyp_skill_tag_ny.SetShowState(ALDAREX.GameDataMgr.heroData.CanSkillUpgradeHero(_curHero.id));
+		Notifyp_peiyang_tag_ny.SetShowState(ALDAREX.GameDataMgr.heroData.CanPeiyangHero(_curHero.id));
+		Notifyp_zhanhun_tag_ny.SetShowState(ALDAREX.GameDataMgr.heroData.CanZhanhunUpgrade(_curHero.id));
+		Notifyp_wardrum_tag_ny.SetShowState(ALDAREX.GameDataMgr.heroData.CanWarDrumUpdate(_curHero.id));
+		Notifyp_loyaltysoul_tag_ny.SetShowState(ALDAREX.GameDataMgr.heroData.CanLoyaltySoulUpdate(_curHero.id));
 	}
 
 	void ClearRedPoint()
@@ -575,7 +574,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	{
 		_isChangeHeroEnd = false;
 		CEvent.ZEventCenter.AddEventListener("EV_HERO_REQ_INFO", ResMoveLeftHeroModel);
-		GameDataMgr.heroData.GetHeroUnitSer(_heroList[_curIndex - 1].id);
+		ALDAREX.GameDataMgr.heroData.GetHeroUnitSer(_heroList[_curIndex - 1].id);
 	}
 
 	/// <summary>
@@ -585,7 +584,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	{
 		_isChangeHeroEnd = false;
 		CEvent.ZEventCenter.AddEventListener("EV_HERO_REQ_INFO", ResMoveRightHeroModel);
-		GameDataMgr.heroData.GetHeroUnitSer(_heroList[_curIndex + 1].id);
+		ALDAREX.GameDataMgr.heroData.GetHeroUnitSer(_heroList[_curIndex + 1].id);
 	}
 
 	/// <summary>
@@ -643,8 +642,8 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		view.Texture_hero_fbx.gameObject.SetActive(true);
 		_isCurTogReqEnd = true;
 		// The tab is saved in shared data so the panel reopens on the same tab.
-		GameDataMgr.heroData.CurIndexTogger = _indexTogger;
-		NotifyMgr.UpdateHeroToggle = (int)_indexTogger;
+		ALDAREX.GameDataMgr.heroData.CurIndexTogger = _indexTogger;
+		ALDAREX.NotifyMgr.UpdateHeroToggle = (int)_indexTogger;
 		if (heroZhanhunTog != null)
 		{
 			heroZhanhunTog.ClearLineState();
@@ -665,7 +664,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		RefreshRedPointState();
 		// Peiyang data is requested for any tab once the function is open and the hero's training
 		// state has not been set up. This keeps the peiyang red dot accurate.
-		if (GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_PEIYANG, false) && !_curHero.isPeiyangInit)
+		if (ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_PEIYANG, false) && !_curHero.isPeiyangInit)
 		{
 			MsgHero.Instance.ReqHeroPeiyang(_curHero.id);
 		}
@@ -712,7 +711,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	{
 		// At max evolve level the texts show the full state. Below that, a red hint shows while
 		// the hero level is under the next evolve's open level.
-		bool max = (int)_curHero.quatily == GameDataMgr.heroData.HERO_MAX_JINHUA_LEVEL;
+		bool max = (int)_curHero.quatily == ALDAREX.GameDataMgr.heroData.HERO_MAX_JINHUA_LEVEL;
 		if (max)
 		{
 			view.Label_jinhua_tile_txt.text = "";
@@ -741,7 +740,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 			_jinhua_item_list[i].RefreshItem();
 		}
 
-		bool canJinhua = GameDataMgr.heroData.CanJinhuaHero(_curHero.id, false);
+		bool canJinhua = ALDAREX.GameDataMgr.heroData.CanJinhuaHero(_curHero.id, false);
 		view.ui_jinhua_ps.gameObject.SetActive(canJinhua);
 		if (canJinhua && !view.ui_jinhua_ps.isPlaying)
 		{
@@ -757,8 +756,8 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	/// </summary>
 	void RefreshShengxingTag()
 	{
-		bool max = _curHero.starLevel == GameDataMgr.heroData.HERO_MAX_STAR;
-		bool maxAwaken = _curHero.heroAwakeLv == GameDataMgr.heroData.HERO_MAX_AWAKEN;
+		bool max = _curHero.starLevel == ALDAREX.GameDataMgr.heroData.HERO_MAX_STAR;
+		bool maxAwaken = _curHero.heroAwakeLv == ALDAREX.GameDataMgr.heroData.HERO_MAX_AWAKEN;
 
 		view.Label_shengxing_curLv_txt.text = JSUtil.FormatUIString(922, _curHero.starLevel + _curHero.heroAwakeLv);
 		if (max && (maxAwaken || !_curHero.isHaveAwaken()))
@@ -843,7 +842,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 
 
 		JSCHeroStarCfg sxCfg = CfgMgr.Instance.GetHeroStarCfg((int)_curHero.id);
-		int varChipNum = (int)GameDataMgr.propData.GetPropUnitInCfg((uint)sxCfg.piece).num;
+		int varChipNum = (int)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)sxCfg.piece).num;
 		int maxChipNum = _curHero.GetStarCostChipNum();
 		if (max && (maxAwaken || !_curHero.isHaveAwaken()))
 		{
@@ -867,7 +866,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		{
 			Obj_shengxing1_inicon.SetIconType(() =>
 			{
-				int varNum = (int)GameDataMgr.propData.GetPropUnitInCfg((uint)sxCfg.piece).num;
+				int varNum = (int)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)sxCfg.piece).num;
 				Obj_shengxing1_inicon.GoodsIcon.Initialize((uint)sxCfg.piece);
 				Obj_shengxing1_inicon.GoodsIcon.SetColor(varNum > 0);
 			});
@@ -879,7 +878,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		if (max && _curHero.IntelligenceTip >= 5)
 		{
 			view.Label_shengxing_txt.text = maxAwaken ? JSUtil.FormatUIString(803) : JSUtil.FormatUIString(40908);
-			if (GameDataMgr.heroData.CanAwakenHero(_curHero.id, false))
+			if (ALDAREX.GameDataMgr.heroData.CanAwakenHero(_curHero.id, false))
 			{
 				view.HeroAwakenEffect_go.SetActive(true);
 				SetButtonState(view.Button_shengxing_go, true);
@@ -897,7 +896,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		else
 		{
 			view.Label_shengxing_txt.text = max ? JSUtil.FormatUIString(803) : JSUtil.FormatUIString(802);
-			if (GameDataMgr.heroData.CanShengxingHero(_curHero.id, false))
+			if (ALDAREX.GameDataMgr.heroData.CanShengxingHero(_curHero.id, false))
 			{
 				SetButtonState(view.Button_shengxing_go, true);
 				if (!view.ui_jinhua_shengxing_ps.isPlaying)
@@ -946,7 +945,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 
 	void RefreshShengjiTag()
 	{
-		bool max = _curHero.lv == GameDataMgr.heroData.HERO_MAX_LEVEL;
+		bool max = _curHero.lv == ALDAREX.GameDataMgr.heroData.HERO_MAX_LEVEL;
 		view.Label_sjLevel_txt.text = _curHero.lv.ToString();
 		if (max)
 		{
@@ -970,7 +969,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		{
 			// Items map by index to SHENGJI_PROP_ARR, so that array needs at least as many entries
 			// as the grid has children.
-			_shengji_item_list[i].UpdateProp(GameDataMgr.heroData.SHENGJI_PROP_ARR[i]);
+			_shengji_item_list[i].UpdateProp(ALDAREX.GameDataMgr.heroData.SHENGJI_PROP_ARR[i]);
 		}
 	}
 
@@ -984,7 +983,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 
 	void RefreshWuhunTag()
 	{
-		bool max = (int)_curHero.soulLevel == GameDataMgr.heroData.HERO_MAX_WUHUN_LEVEL;
+		bool max = (int)_curHero.soulLevel == ALDAREX.GameDataMgr.heroData.HERO_MAX_WUHUN_LEVEL;
 		_is_wuhunLv_max = max;
 		view.Label_whtileL_txt.text = JSUtil.FormatUIString(817, _curHero.soulLevel);
 		if (max)
@@ -1034,7 +1033,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 			view.Label_whtip_txt.text = JSUtil.FormatUIString(816);
 		}
 
-		uint num = GameDataMgr.propData.GetPropUnitInCfg((uint)curCfg.item_id).num;
+		uint num = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)curCfg.item_id).num;
 		view.Label_whSum_txt.text = num.ToString();
 		if (max)
 		{
@@ -1064,7 +1063,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	{
 		JSCHeroTrainCfg propCfg = CfgMgr.Instance.GetHeroTrainCfg(1);
 		JSCHeroTrainCfg propGoldCfg = CfgMgr.Instance.GetHeroTrainCfg(5);
-		uint varNum = GameDataMgr.propData.GetPropUnitInCfg((uint)propCfg.item).num;
+		uint varNum = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)propCfg.item).num;
 		view.Label_py_surplusSum_txt.text = varNum.ToString();
 		view.Label_py_surplus_txt.text = propCfg.itemnum.ToString();
 		view.Label_py_yuanbao_surplus_txt.text = propGoldCfg.yuanbao.ToString();
@@ -1126,21 +1125,21 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	void RefreshWarDrumTag()
 	{
 		//初始化英雄战功相关数据
-		GameDataMgr.drumSystemData.InitHeroZhanguData();
+		ALDAREX.GameDataMgr.drumSystemData.InitHeroZhanguData();
 		//设置界面显示
 		view.Label_warDrum_tile_txt.text = JSUtil.FormatUIString(400196, _curHero.name, _curHero.drumStar, _curHero.drumLevel);
-		view.Label_Drum_curAtt_txt.text = GameDataMgr.drumSystemData.GetHeroDrumAttitudeValue((int)_curHero.drumLevel, _curHero.IntelligenceTip);
-		view.Label_Drum_nextAtt_txt.text = GameDataMgr.drumSystemData.GetHeroDrumAttitudeValue((int)_curHero.drumLevel + 1, _curHero.IntelligenceTip);
+		view.Label_Drum_curAtt_txt.text = ALDAREX.GameDataMgr.drumSystemData.GetHeroDrumAttitudeValue((int)_curHero.drumLevel, _curHero.IntelligenceTip);
+		view.Label_Drum_nextAtt_txt.text = ALDAREX.GameDataMgr.drumSystemData.GetHeroDrumAttitudeValue((int)_curHero.drumLevel + 1, _curHero.IntelligenceTip);
 
 		for (int i = 0; i < heroDrumAttitudeItemList.Count; i++)
 		{
 			// Each drum star owns 5 rows in the quality's config list. Star 2 reads rows 5 to 9,
 			// and this panel always has exactly 5 items, from InitObject.
-			heroDrumAttitudeItemList[i].UpdateView(GameDataMgr.drumSystemData.GetHeroZhanGuCfgListByQuality(_curHero.IntelligenceTip)[((int)_curHero.drumStar - 1) * 5 + i], _curHero.id);
+			heroDrumAttitudeItemList[i].UpdateView(ALDAREX.GameDataMgr.drumSystemData.GetHeroZhanGuCfgListByQuality(_curHero.IntelligenceTip)[((int)_curHero.drumStar - 1) * 5 + i], _curHero.id);
 		}
 		// isDrumLevel is filled here and later decides whether the button asks for a level-up or a
 		// star-up. The panel must refresh before the button is used.
-		List<PropUnit> consumList = GameDataMgr.drumSystemData.GetPropListByLevelAndStarLevel(_curHero.IntelligenceTip, (int)_curHero.drumLevel,
+		List<PropUnit> consumList = ALDAREX.GameDataMgr.drumSystemData.GetPropListByLevelAndStarLevel(_curHero.IntelligenceTip, (int)_curHero.drumLevel,
 			(int)_curHero.drumStar, out isDrumLevel);
 		for (int i = 0; i < heroDrumConsumItemList.Count; i++)
 		{
@@ -1165,7 +1164,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	/// </summary>
 	void PlayDrumLevelUp(bool flag)
 	{
-		view.UI_shenjiang_feisheng_boom_go.transform.position = GameDataMgr.drumSystemData.lightPos;
+		view.UI_shenjiang_feisheng_boom_go.transform.position = ALDAREX.GameDataMgr.drumSystemData.lightPos;
 		view.UI_shenjiang_feisheng_boom_go.SetActive(false);
 		if (flag)
 		{
@@ -1253,7 +1252,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	/// </summary>
 	void RefreshUpgradeExp(uint exp, uint upExp)
 	{
-		if (_curHero.lv == GameDataMgr.heroData.HERO_MAX_LEVEL)
+		if (_curHero.lv == ALDAREX.GameDataMgr.heroData.HERO_MAX_LEVEL)
 		{
 			view.Slider_hero_exp_sdr.value = 0;
 			view.Label_shengjiExp_txt.text = EString.EFormat("{0}/{1}", 0, 0);
@@ -1271,7 +1270,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	/// </summary>
 	void RefreshUpLevelLoyalty(uint exp, uint upExp)
 	{
-		if (_curHero.loyaltyLevel == GameDataMgr.loyaltySoulData.loyaltyLevelMax)
+		if (_curHero.loyaltyLevel == ALDAREX.GameDataMgr.loyaltySoulData.loyaltyLevelMax)
 		{
 			view.Slider_LoyaltyJinDu_sdr.value = 1;
 			view.Label_LoyaltyJinDuValue_txt.text = JSUtil.FormatUIString(400333);
@@ -1360,7 +1359,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	void LoadShengxingWindow(CEvent.ZEvent ev)
 	{
 		CEvent.ZEventCenter.RemoveEventListener("EV_HERO_INFO", LoadShengxingWindow);
-		delayOpenPanelList.Add(BehaviourUtil.JSDelayCall(3f, FaceCenter.OpenHeroShengxingFace));
+		delayOpenPanelList.Add(BehaviourUtil.JSDelayCall(3f, ALDAREX.FaceCenter.OpenHeroShengxingFace));
 		delayOpenPanelList.Add(BehaviourUtil.JSDelayCall(3f, UnLockScreen));
 	}
 
@@ -1399,7 +1398,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	{
 		view.Loyalty_changtiaoguang_chang_ps.Play();
 		SoundMgr.PlaySound((int)SoundType.SOUND_RECHARGE);
-		int beginLevel = (int)((_curHero.loyaltyLevel + 1) > GameDataMgr.loyaltySoulData.loyaltyLevelMax ? (uint)GameDataMgr.loyaltySoulData.loyaltyLevelMax : _curHero.loyaltyLevel + 1);
+		int beginLevel = (int)((_curHero.loyaltyLevel + 1) > ALDAREX.GameDataMgr.loyaltySoulData.loyaltyLevelMax ? (uint)ALDAREX.GameDataMgr.loyaltySoulData.loyaltyLevelMax : _curHero.loyaltyLevel + 1);
 		float targetExp = CfgMgr.Instance.GetZCLoyalLevelCfg(beginLevel).loyal_total - beforLoyaltyHeroExp;
 		upgradeLoyaltySpeed = targetExp / 0.8f;
 		isPlayingLoyaltyUpgrade = true;
@@ -1441,8 +1440,8 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		int skillLevel = (int)skillData.level;
 		// The first line shows how many levels were gained. For example, going from 4 to 7 shows
 		// 3.
-		_floatAttribute.Add(JSUtil.FormatUIString(821, skillLevel - GameDataMgr.vipData.SkillLvBefore));
-		JSCSkillUpgradeCfg cfgBefore = skillData.GetUpgradeCfg((int)GameDataMgr.vipData.SkillLvBefore);
+		_floatAttribute.Add(JSUtil.FormatUIString(821, skillLevel - ALDAREX.GameDataMgr.vipData.SkillLvBefore));
+		JSCSkillUpgradeCfg cfgBefore = skillData.GetUpgradeCfg((int)ALDAREX.GameDataMgr.vipData.SkillLvBefore);
 		JSCSkillUpgradeCfg cfgNow = skillData.GetUpgradeCfg(skillLevel);
 		if (cfgNow.damage_add_text - cfgBefore.damage_add_text > 0)
 		{
@@ -1627,7 +1626,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 
 		delayOpenPanelList.Add(BehaviourUtil.JSDelayCall(1f, PlayEffect_renwushengji));
 		delayOpenPanelList.Add(BehaviourUtil.JSDelayCall(1.6f, OpenFunctionState));
-		delayOpenPanelList.Add(BehaviourUtil.JSDelayCall(1.5f, FaceCenter.OpenHeroWuhunFace));
+		delayOpenPanelList.Add(BehaviourUtil.JSDelayCall(1.5f, ALDAREX.FaceCenter.OpenHeroWuhunFace));
 		delayOpenPanelList.Add(BehaviourUtil.JSDelayCall(1.5f, UnLockScreen));
 	}
 	void PlayEffect_renwushengji()
@@ -1655,7 +1654,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 			return;
 		}
 
-		delayOpenPanelList.Add(BehaviourUtil.JSDelayCall(2f, FaceCenter.OpenHeroJinhuaFace));
+		delayOpenPanelList.Add(BehaviourUtil.JSDelayCall(2f, ALDAREX.FaceCenter.OpenHeroJinhuaFace));
 		delayOpenPanelList.Add(BehaviourUtil.JSDelayCall(2f, UnLockScreen));
 		Ixlarel.Asset.AssetMgr.LoadAssetAsync("Effect/ui_jinhua_shifang.prefab", ao =>
 		{
@@ -1704,7 +1703,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		// The next recovery time is server time plus the interval the player data gives. For
 		// example, a server time of 1000 and an interval of 300 puts the next point at 1000 + 300
 		// = 1300.
-		_skill_recTime = TimeMgr.serverTime + GameDataMgr.playerData.SkillPointTime;
+		_skill_recTime = TimeMgr.serverTime + ALDAREX.GameDataMgr.playerData.SkillPointTime;
 	}
 	#endregion
 	#region wuhun
@@ -1829,7 +1828,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 
 		isWuhunAuto = false;
 		_curHero = _heroList[_curIndex];
-		GameDataMgr.heroData.CurSeleteHeroId = _curHero.id;
+		ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = _curHero.id;
 		RefreshStars();
 		CreateHeroModel();
 		RefreshCommonInfoPanel();
@@ -1857,23 +1856,23 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 			bool isFunctionOpen = true;
 			if (enumer.Current.Value.ToggleValue == (int)HeroInfoPanelToggle.hpt_wuhun)
 			{
-				isFunctionOpen = GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_WUHUN_LV, false);
+				isFunctionOpen = ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_WUHUN_LV, false);
 			}
 			else if (enumer.Current.Value.ToggleValue == (int)HeroInfoPanelToggle.hpt_peiyang)
 			{
-				isFunctionOpen = GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_PEIYANG, false);
+				isFunctionOpen = ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_PEIYANG, false);
 			}
 			else if (enumer.Current.Value.ToggleValue == (int)HeroInfoPanelToggle.hpt_zhanhun)
 			{
-				isFunctionOpen = GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_LEGION, false);
+				isFunctionOpen = ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_LEGION, false);
 			}
 			else if (enumer.Current.Value.ToggleValue == (int)HeroInfoPanelToggle.hpt_wardrum)
 			{
-				isFunctionOpen = GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_WAR_DRUM, false) && GameDataMgr.drumSystemData.IsOpenDrum;
+				isFunctionOpen = ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_WAR_DRUM, false) && ALDAREX.GameDataMgr.drumSystemData.IsOpenDrum;
 			}
 			else if (enumer.Current.Value.ToggleValue == (int)HeroInfoPanelToggle.hpt_loyaltysoul)
 			{
-				isFunctionOpen = GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_LOYALTY_SOUL, false);
+				isFunctionOpen = ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_LOYALTY_SOUL, false);
 			}
 			if (isFunctionOpen)
 			{
@@ -2032,9 +2031,9 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	/// </summary>
 	void RefreshSkillPointNum()
 	{
-		if (GameDataMgr.playerData.SkillPoint >= GameDataMgr.vipData.GetMaxSkillPointCount())
+		if (ALDAREX.GameDataMgr.playerData.SkillPoint >= ALDAREX.GameDataMgr.vipData.GetMaxSkillPointCount())
 		{
-			view.Label_skillnum_txt.text = JSUtil.FormatUIString(811, GameDataMgr.playerData.SkillPoint);
+			view.Label_skillnum_txt.text = JSUtil.FormatUIString(811, ALDAREX.GameDataMgr.playerData.SkillPoint);
 			return;
 		}
 		int time = 0;
@@ -2048,7 +2047,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 			time = 0;
 			MsgHero.Instance.ReqSkillTime();
 		}
-		view.Label_skillnum_txt.text = JSUtil.FormatUIString(805, GameDataMgr.playerData.SkillPoint, JSUtil.GetTime02(time));
+		view.Label_skillnum_txt.text = JSUtil.FormatUIString(805, ALDAREX.GameDataMgr.playerData.SkillPoint, JSUtil.GetTime02(time));
 	}
 
 	/// <summary>
@@ -2059,12 +2058,12 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	/// </summary>
 	void ReqHeroUpgrade(uint lv)
 	{
-		if (_curHero.lv == GameDataMgr.heroData.HERO_MAX_LEVEL)
+		if (_curHero.lv == ALDAREX.GameDataMgr.heroData.HERO_MAX_LEVEL)
 		{
 			FloatTextMgr.FloatText(FLOAT_TEXT_ID.HINT_TIP_COMMON, 0, JSUtil.FormatUIString(10026));
 			return;
 		}
-		if (_curHero.lv >= GameDataMgr.playerData.Level)
+		if (_curHero.lv >= ALDAREX.GameDataMgr.playerData.Level)
 		{
 			FloatTextMgr.FloatText(FLOAT_TEXT_ID.HINT_TIP_COMMON, 0, JSUtil.FormatUIString(10027));
 			return;
@@ -2079,8 +2078,8 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		}
 		if ((sum + _curHero.exp) < _curHero.GetHeroUpgraeCfg((int)_curHero.lv).exp)
 		{
-			GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, _shengji_item_list[0].ID);
-			FaceCenter.OpenPropGetwayFace();
+			ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, _shengji_item_list[0].ID);
+			ALDAREX.FaceCenter.OpenPropGetwayFace();
 			return;
 		}
 		_beforHeroLv = _curHero.lv;
@@ -2126,7 +2125,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	/// </summary>
 	void PlayUpgradeLoyaltyExpAnimation()
 	{
-		int maxLevel = GameDataMgr.loyaltySoulData.loyaltyLevelMax;
+		int maxLevel = ALDAREX.GameDataMgr.loyaltySoulData.loyaltyLevelMax;
 		int upgradeCoefficient = CfgMgr.Instance.GetZCLoyalLevelCfg((int)(beforLoaltyHeroLv + 1) > maxLevel ? maxLevel : (int)beforLoaltyHeroLv + 1).loyal_need;
 		if (beforLoaltyHeroLv < _curHero.loyaltyLevel)
 		{
@@ -2158,16 +2157,16 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	/// </summary>
 	void UpdataLoyaltySoulExpView()
 	{
-		if (GameDataMgr.loyaltySoulData.IsRewardLevelUp)
+		if (ALDAREX.GameDataMgr.loyaltySoulData.IsRewardLevelUp)
 		{
 			LoadLoyaltyLevelView();
 		}
 		else
 		{
-			int maxLevel = GameDataMgr.loyaltySoulData.loyaltyLevelMax;
+			int maxLevel = ALDAREX.GameDataMgr.loyaltySoulData.loyaltyLevelMax;
 			RefreshUpLevelLoyalty(_curHero.loyaltyValue, (uint)CfgMgr.Instance.GetZCLoyalLevelCfg((int)(_curHero.loyaltyLevel + 1) > maxLevel ? maxLevel : (int)_curHero.loyaltyLevel + 1).loyal_need);
 		}
-		GameDataMgr.loyaltySoulData.IsRewardLevelUp = false;
+		ALDAREX.GameDataMgr.loyaltySoulData.IsRewardLevelUp = false;
 	}
 
 	/// <summary>
@@ -2181,10 +2180,10 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		JSCHeroTrainCfg hpCfg = CfgMgr.Instance.GetHeroTrainCfg(4);
 		JSCHeroTrainCfg phyDefCfg = CfgMgr.Instance.GetHeroTrainCfg(2);
 		JSCHeroTrainCfg magDefCfg = CfgMgr.Instance.GetHeroTrainCfg(3);
-		int limitAtk = Formula.ComputHeroTrainUpperlimit(atkCfg.limit, GameDataMgr.playerData.Level, _curHero.GetPeiyangLimit(1));
-		int limitHp = Formula.ComputHeroTrainUpperlimit(hpCfg.limit, GameDataMgr.playerData.Level, _curHero.GetPeiyangLimit(4));
-		int limitPhyDef = Formula.ComputHeroTrainUpperlimit(phyDefCfg.limit, GameDataMgr.playerData.Level, _curHero.GetPeiyangLimit(2));
-		int limitMagDef = Formula.ComputHeroTrainUpperlimit(magDefCfg.limit, GameDataMgr.playerData.Level, _curHero.GetPeiyangLimit(3));
+		int limitAtk = Formula.ComputHeroTrainUpperlimit(atkCfg.limit, ALDAREX.GameDataMgr.playerData.Level, _curHero.GetPeiyangLimit(1));
+		int limitHp = Formula.ComputHeroTrainUpperlimit(hpCfg.limit, ALDAREX.GameDataMgr.playerData.Level, _curHero.GetPeiyangLimit(4));
+		int limitPhyDef = Formula.ComputHeroTrainUpperlimit(phyDefCfg.limit, ALDAREX.GameDataMgr.playerData.Level, _curHero.GetPeiyangLimit(2));
+		int limitMagDef = Formula.ComputHeroTrainUpperlimit(magDefCfg.limit, ALDAREX.GameDataMgr.playerData.Level, _curHero.GetPeiyangLimit(3));
 		if (index == -1)
 		{
 			if (_curHero.py_attack >= limitAtk && _curHero.py_hp >= limitHp && _curHero.py_phy_def >= limitPhyDef && _curHero.py_mag_def >= limitMagDef)
@@ -2316,10 +2315,10 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		JSCHeroTrainCfg hpCfg = CfgMgr.Instance.GetHeroTrainCfg(4);
 		JSCHeroTrainCfg phyDefCfg = CfgMgr.Instance.GetHeroTrainCfg(2);
 		JSCHeroTrainCfg magDefCfg = CfgMgr.Instance.GetHeroTrainCfg(3);
-		int limitAtk = Formula.ComputHeroTrainUpperlimit(atkCfg.limit, GameDataMgr.playerData.Level, _curHero.GetPeiyangLimit(1));
-		int limitHp = Formula.ComputHeroTrainUpperlimit(hpCfg.limit, GameDataMgr.playerData.Level, _curHero.GetPeiyangLimit(4));
-		int limitPhyDef = Formula.ComputHeroTrainUpperlimit(phyDefCfg.limit, GameDataMgr.playerData.Level, _curHero.GetPeiyangLimit(2));
-		int limitMagDef = Formula.ComputHeroTrainUpperlimit(magDefCfg.limit, GameDataMgr.playerData.Level, _curHero.GetPeiyangLimit(3));
+		int limitAtk = Formula.ComputHeroTrainUpperlimit(atkCfg.limit, ALDAREX.GameDataMgr.playerData.Level, _curHero.GetPeiyangLimit(1));
+		int limitHp = Formula.ComputHeroTrainUpperlimit(hpCfg.limit, ALDAREX.GameDataMgr.playerData.Level, _curHero.GetPeiyangLimit(4));
+		int limitPhyDef = Formula.ComputHeroTrainUpperlimit(phyDefCfg.limit, ALDAREX.GameDataMgr.playerData.Level, _curHero.GetPeiyangLimit(2));
+		int limitMagDef = Formula.ComputHeroTrainUpperlimit(magDefCfg.limit, ALDAREX.GameDataMgr.playerData.Level, _curHero.GetPeiyangLimit(3));
 		// A limit of zero would make the fill amount infinite. The limits come from Formula and
 		// the player level.
 		view.Sprite_py_attack_sp.fillAmount = 1f * _curHero.py_attack / limitAtk;
@@ -2403,10 +2402,10 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 			JSCHeroTrainCfg cfg = CfgMgr.Instance.GetHeroTrainCfg(1);
 			// The cost scales with the count. For example, an itemnum of 2 with 10 times needs 20
 			// items.
-			if (GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.item).num < cfg.itemnum * _peiyang_times)
+			if (ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.item).num < cfg.itemnum * _peiyang_times)
 			{
-				GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint)cfg.item);
-				FaceCenter.OpenPropGetwayFace();
+				ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint)cfg.item);
+				ALDAREX.FaceCenter.OpenPropGetwayFace();
 				return;
 			}
 			_is_peiyang_end = false;
@@ -2416,25 +2415,25 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		else
 		{
 			JSCHeroTrainCfg cfg = CfgMgr.Instance.GetHeroTrainCfg(5);
-			if (GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.item).num < cfg.itemnum * _peiyang_times)
+			if (ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.item).num < cfg.itemnum * _peiyang_times)
 			{
-				GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint)cfg.item);
-				FaceCenter.OpenPropGetwayFace();
+				ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint)cfg.item);
+				ALDAREX.FaceCenter.OpenPropGetwayFace();
 				return;
 			}
-			if (!GameDataMgr.playerData.IsGoldFulfil((uint)cfg.yuanbao * _peiyang_times))
+			if (!ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)cfg.yuanbao * _peiyang_times))
 			{
 				return;
 			}
 			// The listener is added before the gold panel branch, so that panel's request reply
 			// also reaches ResPeiyangBtn.
 			CEvent.ZEventCenter.AddEventListener("EV_HERO_PEIYANG_YUANBAO", ResPeiyangBtn);
-			if (GameDataMgr.heroData.isgoldpeiyang)
+			if (ALDAREX.GameDataMgr.heroData.isgoldpeiyang)
 			{
 				_is_peiyang_end = true;
-				GameDataMgr.heroData.goldheroID = _curHero.id;
-				GameDataMgr.heroData.goldtimes = _peiyang_times;
-				FaceCenter.OpenHeroGoldPeiyangFace();
+				ALDAREX.GameDataMgr.heroData.goldheroID = _curHero.id;
+				ALDAREX.GameDataMgr.heroData.goldtimes = _peiyang_times;
+				ALDAREX.FaceCenter.OpenHeroGoldPeiyangFace();
 				// 打开金币培养面板
 			}
 			else
@@ -2450,11 +2449,11 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		// Set before the close call so CanClosePanle returns true for this close and the confirm
 		// dialog does not open again.
 		_isSureQity = true;
-		FaceCenter.CloseHeroInfoFace();
+		ALDAREX.FaceCenter.CloseHeroInfoFace();
 	}
 	void OnClickCloseBtn(GameObject go)
 	{
-		FaceCenter.CloseHeroInfoFace();
+		ALDAREX.FaceCenter.CloseHeroInfoFace();
 	}
 
 	void OnClickChangeTogBtn(GameObject go)
@@ -2487,7 +2486,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 			{
 				SoundMgr.PlaySound(_curHero.config.line);
 			}
-			GameDataMgr.heroData.PlayTake001Effect((int)_curHero.id, go, 100);
+			ALDAREX.GameDataMgr.heroData.PlayTake001Effect((int)_curHero.id, go, 100);
 		}
 	}
 
@@ -2503,7 +2502,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		}
 		if (_indexTogger == HeroInfoPanelToggle.hpt_wuhun && _curHero.soulValue > 0)
 		{
-			FaceCenter.OpenDialogFace(JSUtil.FormatUIString(819), DialogType.Cancel_Sure, () =>
+			ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(819), DialogType.Cancel_Sure, () =>
 			{
 				OnMoveLeft();
 			});
@@ -2524,7 +2523,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		}
 		if (_indexTogger == HeroInfoPanelToggle.hpt_wuhun && _curHero.soulValue > 0)
 		{
-			FaceCenter.OpenDialogFace(JSUtil.FormatUIString(819), DialogType.Cancel_Sure, () =>
+			ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(819), DialogType.Cancel_Sure, () =>
 			{
 				OnMoveRight();
 			});
@@ -2550,35 +2549,35 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		//判断对应的Toggler是否功能开启
 		if (_toggleDic[go].ToggleValue == (int)HeroInfoPanelToggle.hpt_wuhun)
 		{
-			if (!GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_WUHUN_LV, true))
+			if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_WUHUN_LV, true))
 			{
 				return;
 			}
 		}
 		if (_toggleDic[go].ToggleValue == (int)HeroInfoPanelToggle.hpt_peiyang)
 		{
-			if (!GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_PEIYANG, true))
+			if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_PEIYANG, true))
 			{
 				return;
 			}
 		}
 		if (_toggleDic[go].ToggleValue == (int)HeroInfoPanelToggle.hpt_zhanhun)
 		{
-			if (!GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_LEGION, true))
+			if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_LEGION, true))
 			{
 				return;
 			}
 		}
 		if (_toggleDic[go].ToggleValue == (int)HeroInfoPanelToggle.hpt_wardrum)
 		{
-			if (!GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_WAR_DRUM, true))
+			if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_WAR_DRUM, true))
 			{
 				return;
 			}
 		}
 		if (_toggleDic[go].ToggleValue == (int)HeroInfoPanelToggle.hpt_loyaltysoul)
 		{
-			if (!GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_LOYALTY_SOUL, true))
+			if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_LOYALTY_SOUL, true))
 			{
 				return;
 			}
@@ -2587,7 +2586,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		_aimIndexToggle = (HeroInfoPanelToggle)_toggleDic[go].ToggleValue;
 		if (_indexTogger == HeroInfoPanelToggle.hpt_wuhun && _curHero.soulValue > 0)
 		{
-			FaceCenter.OpenDialogFace(JSUtil.FormatUIString(819), DialogType.Cancel_Sure, () =>
+			ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(819), DialogType.Cancel_Sure, () =>
 			{
 				SureChangeToggle();
 			});
@@ -2621,7 +2620,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		int varSkillId = _curHero.GetStarActiveSkill(_curHero.starLevel + 1);
 		if (varSkillId != 0)
 		{
-			FaceCenter.OpenSkillInfoFace(_curHero.GetSkillInfo((uint)varSkillId));
+			ALDAREX.FaceCenter.OpenSkillInfoFace(_curHero.GetSkillInfo((uint)varSkillId));
 		}
 	}
 
@@ -2639,10 +2638,10 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		{
 			return;
 		}
-		if (GameDataMgr.heroData.CanAwakenHero(_curHero.id, false))
+		if (ALDAREX.GameDataMgr.heroData.CanAwakenHero(_curHero.id, false))
 		{
 			CEvent.ZEventCenter.AddEventListener("EV_HERO_INFO", LoadAwakenWindow);
-			FaceCenter.OpenHeroAwakenFace();
+			ALDAREX.FaceCenter.OpenHeroAwakenFace();
 			view.HeroAwakenEffectHit_go.SetActive(true);
 			BehaviourUtil.DelayCall(0.5f, () =>
 			{
@@ -2662,9 +2661,9 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	void OnClickShengxingChicpGotoBtn(GameObject go)
 	{
 		JSCHeroStarCfg sxCfg = CfgMgr.Instance.GetHeroStarCfg((int)_curHero.id);
-		GameDataMgr.getwayData.id = (uint)sxCfg.piece;
-		GameDataMgr.getwayData.type = EPropGetwayType.PGT_Prop;
-		FaceCenter.OpenPropGetwayFace();
+		ALDAREX.GameDataMgr.getwayData.id = (uint)sxCfg.piece;
+		ALDAREX.GameDataMgr.getwayData.type = EPropGetwayType.PGT_Prop;
+		ALDAREX.FaceCenter.OpenPropGetwayFace();
 	}
 	/// <summary>
 	/// Asks for the chips still missing for the next star, or for the next awaken level at max
@@ -2673,19 +2672,19 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	void OnClickShengxingExchangeChipBtn(GameObject go)
 	{
 		int chipNum = -1;
-		if (_curHero.starLevel < GameDataMgr.heroData.HERO_MAX_STAR)
+		if (_curHero.starLevel < ALDAREX.GameDataMgr.heroData.HERO_MAX_STAR)
 		{
 			JSCHeroStarCfg sxCfg = CfgMgr.Instance.GetHeroStarCfg((int)_curHero.id);
-			int varChipNum = (int)GameDataMgr.propData.GetPropUnitInCfg((uint)sxCfg.piece).num;
+			int varChipNum = (int)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)sxCfg.piece).num;
 			int maxChipNum = _curHero.GetStarCostChipNum();
 			chipNum = Mathf.Max(maxChipNum - varChipNum, 0);
 		}
-		else if (GameDataMgr.heroData.CanAwakenHero(_curHero.id, false))
+		else if (ALDAREX.GameDataMgr.heroData.CanAwakenHero(_curHero.id, false))
 		{
-			int chipCount = (int)GameDataMgr.propData.GetPropUnitCount((uint)_curHero.config.next_ship);
+			int chipCount = (int)ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)_curHero.config.next_ship);
 			chipNum = Mathf.Max(_curHero.GetHeroAwakenCfg((int)_curHero.heroAwakeLv + 1).chip_number - chipCount, 0);
 		}
-		FaceCenter.OpenExchangeFace(ExchangeUIData.EXCHANG_TYPE.ET_TO_HERO_CHIP,
+		ALDAREX.FaceCenter.OpenExchangeFace(ExchangeUIData.EXCHANG_TYPE.ET_TO_HERO_CHIP,
 			CfgMgr.Instance.GetItemCfg(_curHero.HeroStarCfg.piece).exchangeID, chipNum);
 	}
 
@@ -2705,13 +2704,13 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	/// </summary>
 	void OnClickRestSkillOperateBtn(GameObject go)
 	{
-		if (GameDataMgr.playerData.SkillPoint > 0)
+		if (ALDAREX.GameDataMgr.playerData.SkillPoint > 0)
 		{
 			FloatTextMgr.FloatText(FLOAT_TEXT_ID.HINT_TIP_COMMON, 0, JSUtil.FormatUIString(839));
 			return;
 		}
 
-		GameDataMgr.playerData.IsSkillPointFulfil(99999);
+		ALDAREX.GameDataMgr.playerData.IsSkillPointFulfil(99999);
 	}
 
 	/// <summary>
@@ -2729,11 +2728,11 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 			return;
 		}
 		JSCWuhunCfg wuhunCfg = CfgMgr.Instance.GetWuhunCfg((int)_heroList[_curIndex].soulLevel);
-		if (GameDataMgr.propData.GetPropUnitInCfg((uint)wuhunCfg.item_id).num < wuhunCfg.item_use)
+		if (ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)wuhunCfg.item_id).num < wuhunCfg.item_use)
 		{
 			isWuhunAuto = false;
-			GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint)wuhunCfg.item_id);
-			FaceCenter.OpenPropGetwayFace();
+			ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint)wuhunCfg.item_id);
+			ALDAREX.FaceCenter.OpenPropGetwayFace();
 			return;
 		}
 		_is_wuhun_shengji_end = false;
@@ -2756,7 +2755,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		// The one-key cost is the soul value still missing divided by 10 and truncated. For
 		// example, a max of 100 and a value of 37 give 63 / 10 = 6.
 		int num = (int)((nowCfg.wuhun_maximum - _curHero.soulValue) / 10);
-		FaceCenter.OpenDialogFace(JSUtil.FormatUIString(43090, num), DialogType.Cancel_Sure,
+		ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(43090, num), DialogType.Cancel_Sure,
 			() => { WuhunShengjiOneKey(); });
 	}
 
@@ -2768,13 +2767,13 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	{
 		JSCWuhunCfg wuhunCfg = CfgMgr.Instance.GetWuhunCfg((int)_heroList[_curIndex].soulLevel);
 		JSCWuhunCfg nowCfg = CfgMgr.Instance.GetWuhunCfg((int)_curHero.soulLevel);
-		uint num = GameDataMgr.propData.GetPropUnitInCfg((uint)wuhunCfg.item_id).num;
+		uint num = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)wuhunCfg.item_id).num;
 		int varToNum1 = (int)((nowCfg.wuhun_maximum - _curHero.soulValue) / 10);
 		if (num < varToNum1)
 		{
 			isWuhunAuto = false;
-			GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint)wuhunCfg.item_id);
-			FaceCenter.OpenPropGetwayFace();
+			ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint)wuhunCfg.item_id);
+			ALDAREX.FaceCenter.OpenPropGetwayFace();
 			return;
 		}
 		_is_wuhun_shengji_end = false;
@@ -2879,7 +2878,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	void HeroAwakenInfoBtn(GameObject go)
 	{
 		List<RuneAddAttribute> listAttr = _curHero.GetHeroAllAwakenAtt();
-		FaceCenter.OpenShuXingJiaCheng(listAttr, 0, JSUtil.FormatUIString(40911));
+		ALDAREX.FaceCenter.OpenShuXingJiaCheng(listAttr, 0, JSUtil.FormatUIString(40911));
 	}
 
 	/// <summary>
@@ -2888,7 +2887,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	/// </summary>
 	void DrumLevelUpBtn(GameObject go)
 	{
-		if (GameDataMgr.drumSystemData.IsAllowHeroDrumLevelUp(_curHero.IntelligenceTip, (int)_curHero.drumLevel, (int)_curHero.drumStar))
+		if (ALDAREX.GameDataMgr.drumSystemData.IsAllowHeroDrumLevelUp(_curHero.IntelligenceTip, (int)_curHero.drumLevel, (int)_curHero.drumStar))
 		{
 			if (isDrumLevel)
 			{
@@ -2901,7 +2900,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		}
 		else
 		{
-			if (_curHero.drumLevel == GameDataMgr.drumSystemData.HeroDrumFullLevel)
+			if (_curHero.drumLevel == ALDAREX.GameDataMgr.drumSystemData.HeroDrumFullLevel)
 			{
 				FloatTextMgr.FloatText(FLOAT_TEXT_ID.HINT_TIP_COMMON, 0, JSUtil.FormatUIString(2070));
 			}
@@ -2914,9 +2913,9 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 
 	void LoyaltyOneKeyWearBtn(GameObject go)
 	{
-		if (GameDataMgr.loyaltySoulData.IsAllowOneKeyWearLoyaltySoul(_curHero.id))
+		if (ALDAREX.GameDataMgr.loyaltySoulData.IsAllowOneKeyWearLoyaltySoul(_curHero.id))
 		{
-			MsgLoyaltySoul.Instance.ReqPutLoyaltySoul(GameDataMgr.loyaltySoulData.GetOnKeyWearLoyaltySoulList(_curHero.id).ToArray(), _curHero.id);
+			MsgLoyaltySoul.Instance.ReqPutLoyaltySoul(ALDAREX.GameDataMgr.loyaltySoulData.GetOnKeyWearLoyaltySoulList(_curHero.id).ToArray(), _curHero.id);
 		}
 	}
 	/// <summary>
@@ -2925,22 +2924,22 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	/// </summary>
 	void LoyaltyOneKeyLevelUpBtn(GameObject go)
 	{
-		if (GameDataMgr.loyaltySoulData.IsAllowRewardLoyaltySoul(_curHero.id, true, true))
+		if (ALDAREX.GameDataMgr.loyaltySoulData.IsAllowRewardLoyaltySoul(_curHero.id, true, true))
 		{
-			GameDataMgr.loyaltySoulData.OneKeyGift((int)_curHero.Country);
-			List<PropUnit> giftList = GameDataMgr.loyaltySoulData.curSelectGiftList;
+			ALDAREX.GameDataMgr.loyaltySoulData.OneKeyGift((int)_curHero.Country);
+			List<PropUnit> giftList = ALDAREX.GameDataMgr.loyaltySoulData.curSelectGiftList;
 			MsgLoyaltySoul.Instance.ReqLoyaltySoulReward(_curHero.id, giftList.ToArray(), true);
-			GameDataMgr.loyaltySoulData.ClearGiftSelect();
+			ALDAREX.GameDataMgr.loyaltySoulData.ClearGiftSelect();
 		}
 	}
 	void LoyaltyLevelUpBtn(GameObject go)
 	{
-		if (_curHero.loyaltyLevel == GameDataMgr.loyaltySoulData.loyaltyLevelMax)
+		if (_curHero.loyaltyLevel == ALDAREX.GameDataMgr.loyaltySoulData.loyaltyLevelMax)
 		{
 			FloatTextMgr.FloatText(FLOAT_TEXT_ID.HINT_TIP_COMMON, 0, JSUtil.FormatUIString(400298));
 			return;
 		}
-		FaceCenter.OpenLoyaltySoulRewardSelectFace();
+		ALDAREX.FaceCenter.OpenLoyaltySoulRewardSelectFace();
 	}
 	/// <summary>
 	/// A slot opens only when the open count reaches its 1-based position. An empty id opens the
@@ -2948,84 +2947,84 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	/// </summary>
 	void LoyaltyWearPositionOneBtn(GameObject go)
 	{
-		int curOpenNum = GameDataMgr.loyaltySoulData.GetOpenPosition(_curHero.id);
+		int curOpenNum = ALDAREX.GameDataMgr.loyaltySoulData.GetOpenPosition(_curHero.id);
 		if (curOpenNum >= 1)
 		{
-			GameDataMgr.loyaltySoulData.curSelectPositionType = 1;
+			ALDAREX.GameDataMgr.loyaltySoulData.curSelectPositionType = 1;
 			if (string.IsNullOrEmpty(_curHero.wearLoyaltySoul[0]))
 			{
 				EquipSeleteFaceMdt.FaceType = EquipSeleteFaceMdt.OpenType.loyalty;
-				FaceCenter.OpenEquipSeleteFace();
+				ALDAREX.FaceCenter.OpenEquipSeleteFace();
 			}
 			else
 			{
-				GameDataMgr.loyaltySoulData.curLoyaltySoulID = _curHero.wearLoyaltySoul[0];
-				GameDataMgr.loyaltySoulData.loyaltySoulInfoPanelType = LoyaltySoulInfoFaceMdt.PanelWay.Hero;
-				FaceCenter.OpenLoyaltySoulInfoFace();
+				ALDAREX.GameDataMgr.loyaltySoulData.curLoyaltySoulID = _curHero.wearLoyaltySoul[0];
+				ALDAREX.GameDataMgr.loyaltySoulData.loyaltySoulInfoPanelType = LoyaltySoulInfoFaceMdt.PanelWay.Hero;
+				ALDAREX.FaceCenter.OpenLoyaltySoulInfoFace();
 			}
 		}
 	}
 	void LoyaltyWearPositionTwoBtn(GameObject go)
 	{
-		int curOpenNum = GameDataMgr.loyaltySoulData.GetOpenPosition(_curHero.id);
+		int curOpenNum = ALDAREX.GameDataMgr.loyaltySoulData.GetOpenPosition(_curHero.id);
 		if (curOpenNum >= 2)
 		{
-			GameDataMgr.loyaltySoulData.curSelectPositionType = 2;
+			ALDAREX.GameDataMgr.loyaltySoulData.curSelectPositionType = 2;
 			if (string.IsNullOrEmpty(_curHero.wearLoyaltySoul[1]))
 			{
 				EquipSeleteFaceMdt.FaceType = EquipSeleteFaceMdt.OpenType.loyalty;
-				FaceCenter.OpenEquipSeleteFace();
+				ALDAREX.FaceCenter.OpenEquipSeleteFace();
 			}
 			else
 			{
-				GameDataMgr.loyaltySoulData.curLoyaltySoulID = _curHero.wearLoyaltySoul[1];
-				GameDataMgr.loyaltySoulData.loyaltySoulInfoPanelType = LoyaltySoulInfoFaceMdt.PanelWay.Hero;
-				FaceCenter.OpenLoyaltySoulInfoFace();
+				ALDAREX.GameDataMgr.loyaltySoulData.curLoyaltySoulID = _curHero.wearLoyaltySoul[1];
+				ALDAREX.GameDataMgr.loyaltySoulData.loyaltySoulInfoPanelType = LoyaltySoulInfoFaceMdt.PanelWay.Hero;
+				ALDAREX.FaceCenter.OpenLoyaltySoulInfoFace();
 			}
 
 		}
 	}
 	void LoyaltyWearPositionThreeBtn(GameObject go)
 	{
-		int curOpenNum = GameDataMgr.loyaltySoulData.GetOpenPosition(_curHero.id);
+		int curOpenNum = ALDAREX.GameDataMgr.loyaltySoulData.GetOpenPosition(_curHero.id);
 		if (curOpenNum >= 3)
 		{
-			GameDataMgr.loyaltySoulData.curSelectPositionType = 3;
+			ALDAREX.GameDataMgr.loyaltySoulData.curSelectPositionType = 3;
 			if (string.IsNullOrEmpty(_curHero.wearLoyaltySoul[2]))
 			{
 				EquipSeleteFaceMdt.FaceType = EquipSeleteFaceMdt.OpenType.loyalty;
-				FaceCenter.OpenEquipSeleteFace();
+				ALDAREX.FaceCenter.OpenEquipSeleteFace();
 			}
 			else
 			{
-				GameDataMgr.loyaltySoulData.curLoyaltySoulID = _curHero.wearLoyaltySoul[2];
-				GameDataMgr.loyaltySoulData.loyaltySoulInfoPanelType = LoyaltySoulInfoFaceMdt.PanelWay.Hero;
-				FaceCenter.OpenLoyaltySoulInfoFace();
+				ALDAREX.GameDataMgr.loyaltySoulData.curLoyaltySoulID = _curHero.wearLoyaltySoul[2];
+				ALDAREX.GameDataMgr.loyaltySoulData.loyaltySoulInfoPanelType = LoyaltySoulInfoFaceMdt.PanelWay.Hero;
+				ALDAREX.FaceCenter.OpenLoyaltySoulInfoFace();
 			}
 		}
 	}
 	void LoyaltyWearPositionFourBtn(GameObject go)
 	{
-		int curOpenNum = GameDataMgr.loyaltySoulData.GetOpenPosition(_curHero.id);
+		int curOpenNum = ALDAREX.GameDataMgr.loyaltySoulData.GetOpenPosition(_curHero.id);
 		if (curOpenNum >= 4)
 		{
-			GameDataMgr.loyaltySoulData.curSelectPositionType = 4;
+			ALDAREX.GameDataMgr.loyaltySoulData.curSelectPositionType = 4;
 			if (string.IsNullOrEmpty(_curHero.wearLoyaltySoul[3]))
 			{
 				EquipSeleteFaceMdt.FaceType = EquipSeleteFaceMdt.OpenType.loyalty;
-				FaceCenter.OpenEquipSeleteFace();
+				ALDAREX.FaceCenter.OpenEquipSeleteFace();
 			}
 			else
 			{
-				GameDataMgr.loyaltySoulData.curLoyaltySoulID = _curHero.wearLoyaltySoul[3];
-				GameDataMgr.loyaltySoulData.loyaltySoulInfoPanelType = LoyaltySoulInfoFaceMdt.PanelWay.Hero;
-				FaceCenter.OpenLoyaltySoulInfoFace();
+				ALDAREX.GameDataMgr.loyaltySoulData.curLoyaltySoulID = _curHero.wearLoyaltySoul[3];
+				ALDAREX.GameDataMgr.loyaltySoulData.loyaltySoulInfoPanelType = LoyaltySoulInfoFaceMdt.PanelWay.Hero;
+				ALDAREX.FaceCenter.OpenLoyaltySoulInfoFace();
 			}
 		}
 	}
 	void OnClickLoyaltySoulHelp(GameObject go)
 	{
-		FaceCenter.OpenHelpFace(JSUtil.FormatUIString(400324), JSUtil.FormatUIString(400325));
+		ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(400324), JSUtil.FormatUIString(400325));
 	}
 	#endregion
 	#region 引导
@@ -3036,7 +3035,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	public override Transform GetGuideBtnTr(int type, uint itemID, string btnPath)
 	{
 		Transform retTr = null;
-		if (type == (int)Guide.Controller.GuideMgr.GuideDynOpType.HeroSkill)
+		if (type == (int)GuideMgr.GuideDynOpType.HeroSkill)
 		{
 			for (int index = 0; index < _skill_list.Count; index++)
 			{

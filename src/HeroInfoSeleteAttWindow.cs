@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 using Ixlarel.Asset;
 using System.Collections.Generic;
 
@@ -144,7 +143,7 @@ public class HeroInfoSeleteAttWindow
             seleteState.SetActive(state);
             spriteSelete.gameObject.SetActive(state);
 
-            HeroUnit hu = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+            HeroUnit hu = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
 
             // Selecting adds the unit's bonuses to the current hero and deselecting subtracts
             // them; the two calls must pair up or the hero's totals drift.

@@ -1,6 +1,6 @@
 using UnityEngine;
 using CEvent;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// 英雄item
@@ -118,7 +118,7 @@ public class HeroItem : UI.ItemBase
        
         // The red dot shows if any upgrade path is available; the awaken check appears twice,
         // which does not change the result.
-        redPoint.SetShowState(GameDataMgr.heroData.CanJinhuaHero(curHero.id, true) || GameDataMgr.heroData.CanShengxingHero(curHero.id, true) || GameDataMgr.heroData.CanAwakenHeroAndProp(curHero.id, true) ||GameDataMgr.heroData.CanShengjiHero(curHero.id, true) || GameDataMgr.heroData.CanSkillUpgradeHero(curHero.id) || GameDataMgr.heroData.CanPeiyangHero(curHero.id) || GameDataMgr.heroData.CanAwakenHeroAndProp(curHero.id, true) || GameDataMgr.heroData.CanZhanhunUpgrade(curHero.id));
+        redPoint.SetShowState(ALDAREX.GameDataMgr.heroData.CanJinhuaHero(curHero.id, true) || ALDAREX.GameDataMgr.heroData.CanShengxingHero(curHero.id, true) || ALDAREX.GameDataMgr.heroData.CanAwakenHeroAndProp(curHero.id, true) ||ALDAREX.GameDataMgr.heroData.CanShengjiHero(curHero.id, true) || ALDAREX.GameDataMgr.heroData.CanSkillUpgradeHero(curHero.id) || ALDAREX.GameDataMgr.heroData.CanPeiyangHero(curHero.id) || ALDAREX.GameDataMgr.heroData.CanAwakenHeroAndProp(curHero.id, true) || ALDAREX.GameDataMgr.heroData.CanZhanhunUpgrade(curHero.id));
         insIcon.SetIconType(() =>
             {
             insIcon.HeroIcon.Initialize(curHero.id);
@@ -132,14 +132,14 @@ public class HeroItem : UI.ItemBase
 
     void UpdateHeroChipItem()
         {
-        redPoint.SetShowState(GameDataMgr.heroData.CanComposeHero(curHero.id));
+        redPoint.SetShowState(ALDAREX.GameDataMgr.heroData.CanComposeHero(curHero.id));
         insIcon.SetIconType(() =>
             {
             insIcon.HeroIcon.Initialize(curHero.id);
             insIcon.HeroIcon.SetHeroChipFace(true,HeroChipInfoMdt.HeroType.chip);
             insIcon.HeroIcon.SetActiveStars(curHero.InitStar);
             });
-        uint pieceNum = GameDataMgr.propData.GetPropUnitInCfg((uint)curHero.NextPiece).num;
+        uint pieceNum = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)curHero.NextPiece).num;
         labelChipNum.text = EString.EFormat("{0}/{1}", pieceNum, curHero.PieceCall);
         // 1f forces float division, e.g. 30 of 50 shards gives 0.6; a PieceCall of zero would give
         // infinity or NaN.
@@ -170,7 +170,7 @@ public class HeroItem : UI.ItemBase
             // The id is cached because curHero may be replaced by a list refresh before the reply
             // arrives.
             cacheHeroId = curHero.id;
-            GameDataMgr.heroData.CacheBeforHeroList();
+            ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
             ZEventCenter.AddEventListener("EV_HERO_COMPOSE", ResHeroCompose);
             MsgHero.Instance.ReqComposeHero(curHero.id);
             //碎片数还不够时，弹出道具获取途径提示框
@@ -179,8 +179,8 @@ public class HeroItem : UI.ItemBase
             {
             // Not yet composable, so it opens the sources for the next shard, asking for PieceCall
             // pieces.
-            GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint)curHero.NextPiece, (uint)curHero.PieceCall);
-            FaceCenter.OpenPropGetwayFace();
+            ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint)curHero.NextPiece, (uint)curHero.PieceCall);
+            ALDAREX.FaceCenter.OpenPropGetwayFace();
             }
         }
 
@@ -197,15 +197,15 @@ public class HeroItem : UI.ItemBase
         // Opens the info panel only after the server reply; the listener removes itself in
         // ResHeroInfo.
         ZEventCenter.AddEventListener( "EV_HERO_REQ_INFO" , ResHeroInfo);
-        GameDataMgr.heroData.GetHeroUnitSer(curHero.id);
+        ALDAREX.GameDataMgr.heroData.GetHeroUnitSer(curHero.id);
         }
 
     void ResHeroInfo(ZEvent ev)
         {
         ZEventCenter.RemoveEventListener("EV_HERO_REQ_INFO", ResHeroInfo);
-        GameDataMgr.heroData.CurIndexTogger=HeroInfoFaceMdt.HeroInfoPanelToggle.hpt_jinhua;
-        GameDataMgr.heroData.CurSeleteHeroId = curHero.id;
-        FaceCenter.OpenHeroInfoFace();
+        ALDAREX.GameDataMgr.heroData.CurIndexTogger=HeroInfoFaceMdt.HeroInfoPanelToggle.hpt_jinhua;
+        ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = curHero.id;
+        ALDAREX.FaceCenter.OpenHeroInfoFace();
         }
 
     //英雄合成
@@ -218,7 +218,7 @@ public class HeroItem : UI.ItemBase
         //成功才显示合成面板
         if (boo)
             {
-            FaceCenter.OpenHeroComposeFace(cacheHeroId);
+            ALDAREX.FaceCenter.OpenHeroComposeFace(cacheHeroId);
             }
         }
     /// <summary>

@@ -2,7 +2,6 @@ using UnityEngine;
 using CEvent;
 using UI;
 using System.Collections.Generic;
-using ALDAREX;
 
 /// <summary>
 /// Result screen after an evolve: shows the hero's 3D model, the icon before and after, and the
@@ -57,7 +56,7 @@ public class HeroJinhuaWindow : MediatorBase<HeroJinhuaWindowPanel>
     {
         // The hero is read again on each update and kept in a field, because LoadModelFinish and
         // OnClose both use it later.
-        hero = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+        hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         UIModelDisplayMgr.Instance.AttachObject(UIModelDisplayType.Hero_widget, (int)hero.id, LoadModelFinish);
 
 
@@ -159,7 +158,7 @@ public class HeroJinhuaWindow : MediatorBase<HeroJinhuaWindowPanel>
         UIModelDisplayMgr.Instance.PlayAniamtion(UIModelDisplayType.Hero_widget, (int)hero.id, AnimationRunner.AniType.win);
         UIModelDisplayMgr.Instance.ChangeGaoliangShader(UIModelDisplayType.Hero_widget, (int)hero.id, true);
 
-        GameDataMgr.heroData.PlayTake001Effect((int)hero.id, view.FBXDisplay_fbx.gameObject, 9);
+        ALDAREX.GameDataMgr.heroData.PlayTake001Effect((int)hero.id, view.FBXDisplay_fbx.gameObject, 9);
     }
 
     private void ShowTileFontEffect()

@@ -1,7 +1,6 @@
 using UnityEngine;
 using CEvent;
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// Result screen after an awakening: shows the model playing its born animation and four attribute
@@ -26,7 +25,7 @@ public class HeroJuexingWindow : MediatorBase<HeroJuexingWindonPanel>
     override public void OnOpen()
     {
         view.FBXDisplay_fbx.Bind(UIModelDisplayType.Hero_widget);
-        hero = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+        hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         UIModelDisplayMgr.Instance.AttachObject(UIModelDisplayType.Hero_widget, (int)hero.id, LoadModelFinish);
 
         // The four texts are joined into one label, one per line.

@@ -1,24 +1,9 @@
 using Ixlarel.Asset;
-using Ixlarel.Assets.SubAssetMgr;
-using Ixlarel.Assets;
 using Ixlarel.Net;
-using ZyGames.Fight;
-using ZMUI;
-using ZMDebug;
-using ZMGame;
-using ZMNetData;
 using CEvent;
-using JsonAsset;
-using Role;
-using CrossCityWarService;
-using ActivitySys;
-using Mitevia.AchieveAnim;
-using GameData;
 using UI;
 using UnityEngine;
-using MDebug;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// 3D boss model on the cross-server map; clicking it opens the event screen.
@@ -57,7 +42,7 @@ public class HeroModelHaremItem : ItemBase
     if (heroModel != null)
     {
       // The match works only because the loaded copy is renamed to ResourcesName below.
-      if (heroModel.name == GameDataMgr.heroData.GetHeroUnit((uint)unit.modelID).ResourcesName)
+      if (heroModel.name == ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)unit.modelID).ResourcesName)
       {
         isCache = true;
         GameObject go = heroModel;
@@ -93,7 +78,7 @@ public class HeroModelHaremItem : ItemBase
     else
     {
       isCanCreat = true;
-      aoLoad = AssetMgr.LoadAssetAsync(EString.EFormat("CombatUnit/{0}.prefab", GameDataMgr.heroData.GetHeroUnit((uint)unit.modelID).ResourcesName), (ao2) =>
+      aoLoad = AssetMgr.LoadAssetAsync(EString.EFormat("CombatUnit/{0}.prefab", ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)unit.modelID).ResourcesName), (ao2) =>
        {
          // All child objects move to the UI layer so the UI camera renders the model.
          GameObject bundleobj = GameObject_Instantiate.Instantiate<GameObject>((GameObject)ao2.GetAsset());
@@ -103,7 +88,7 @@ public class HeroModelHaremItem : ItemBase
            currenttrans.gameObject.layer = LayerMask.NameToLayer("UI");
          }
          bundleobj.transform.parent = mTransform.gameObject.transform;
-         bundleobj.transform.name = GameDataMgr.heroData.GetHeroUnit((uint)unit.modelID).ResourcesName;
+         bundleobj.transform.name = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)unit.modelID).ResourcesName;
 
          bundleobj.transform.localScale = new Vector3(1f, 1f, 1f);
          bundleobj.transform.localPosition = Vector3.zero;
@@ -139,9 +124,9 @@ public class HeroModelHaremItem : ItemBase
   private void OnClickOpenOfficPanel(GameObject go)
   {
 
-    if (GameDataMgr.playerData.Level < GameDataMgr.haremData.openCrossBeauty)
+    if (ALDAREX.GameDataMgr.playerData.Level < ALDAREX.GameDataMgr.haremData.openCrossBeauty)
     {
-      FloatTextMgr.FloatText(FLOAT_TEXT_ID.TIPS_TEXT, 0, JSUtil.FormatUIString(500204, GameDataMgr.haremData.openCrossBeauty));
+      FloatTextMgr.FloatText(FLOAT_TEXT_ID.TIPS_TEXT, 0, JSUtil.FormatUIString(500204, ALDAREX.GameDataMgr.haremData.openCrossBeauty));
       return;
     }
 
@@ -152,9 +137,9 @@ public class HeroModelHaremItem : ItemBase
       return;
     }
 
-    GameDataMgr.haremData.nowBossUnit = unit;
+    ALDAREX.GameDataMgr.haremData.nowBossUnit = unit;
 
-    FaceCenter.OpenHaremSnatchBeautyFace();
+    ALDAREX.FaceCenter.OpenHaremSnatchBeautyFace();
 
   }
 
@@ -190,9 +175,9 @@ public class HeroModelHaremItem : ItemBase
       GameObject.Destroy(heroModel);
       HideItem();
       // The key check means a boss already removed elsewhere is not removed twice.
-      if ((GameDataMgr.haremData.crossSerBossInfoDic.ContainsKey(unit.cfgID)))//此时怪还在缓存池
+      if ((ALDAREX.GameDataMgr.haremData.crossSerBossInfoDic.ContainsKey(unit.cfgID)))//此时怪还在缓存池
       {
-        GameDataMgr.haremData.RemoveBoss(unit);
+        ALDAREX.GameDataMgr.haremData.RemoveBoss(unit);
       }
       unit = null;
     }

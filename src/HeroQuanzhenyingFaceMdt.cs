@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 using System.Collections.Generic;
 
 /// <summary>
@@ -46,7 +45,7 @@ public class HeroQuanzhenyingFaceMdt : UI.MediatorBase<HeroQuanzhenyingUIPanel>
 
         UIEventListener.Get(view.Button_close_go).onClick = delegate(UnityEngine.GameObject go)
             {
-            FaceCenter.CloseHeroQuanzhenyingFace();
+            ALDAREX.FaceCenter.CloseHeroQuanzhenyingFace();
             };
         }
 
@@ -54,8 +53,8 @@ public class HeroQuanzhenyingFaceMdt : UI.MediatorBase<HeroQuanzhenyingUIPanel>
         {
         // Fill ratio of sum over max; if the max is zero this float division gives infinity or NaN
         // rather than throwing.
-        float value = GameDataMgr.heroData.GetInterStarSumAddAttribute() / GameDataMgr.heroData.GetInterStarMaxAddAttribute();
-        view.Label_value_txt.text = EString.EFormat("+{0:N2}%", GameDataMgr.heroData.GetInterStarSumAddAttribute());
+        float value = ALDAREX.GameDataMgr.heroData.GetInterStarSumAddAttribute() / ALDAREX.GameDataMgr.heroData.GetInterStarMaxAddAttribute();
+        view.Label_value_txt.text = EString.EFormat("+{0:N2}%", ALDAREX.GameDataMgr.heroData.GetInterStarSumAddAttribute());
         view.SpriteSlider_uis.value = value;
 
         // The thumb sprite is hidden for fills below 0.04, where it would sit at the very start of
@@ -69,7 +68,7 @@ public class HeroQuanzhenyingFaceMdt : UI.MediatorBase<HeroQuanzhenyingUIPanel>
             int index = _allpickList[i].id;
             // attribute_percent is scaled by 0.01 before display, e.g. 250 shows as "2.50".
             string tilestr = JSUtil.FormatUIString(901, "      ", EString.EFormat("{0:N2}",_allpickList[i].attribute_percent*0.01f));
-            string valuestr = EString.EFormat("{0}/{1}", GameDataMgr.heroData.GetInterStars(index), GameDataMgr.heroData.GetInterMaxStars(index));
+            string valuestr = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.heroData.GetInterStars(index), ALDAREX.GameDataMgr.heroData.GetInterMaxStars(index));
             _attItemList[i].UpdateView(tilestr, valuestr,index);
             }
         }

@@ -1,8 +1,6 @@
-using Expand;
 using UI;
 using UnityEngine;
 using DRARIRO;
-using ALDAREX;
 
 /// <summary>
 /// List entry for choosing the single hero to return.
@@ -60,8 +58,8 @@ public class HeroReItem : ItemBase
             MsgGodEquip.Instance.ReqRefineInfo(ID);
         }
         // Overwrites any earlier hero choice.
-        GameDataMgr.recoveryData.CurSeleteHeroID = ID;
-        FaceCenter.CloseRecoverySelectFace();
+        ALDAREX.GameDataMgr.recoveryData.CurSeleteHeroID = ID;
+        ALDAREX.FaceCenter.CloseRecoverySelectFace();
     }
 
     public void Init(uint id)
@@ -69,7 +67,7 @@ public class HeroReItem : ItemBase
         ID = id;
         // The hero unit has to exist for this ID; name, level and type read from it with no null
         // check.
-        unit = GameDataMgr.heroData.GetHeroUnit(ID);
+        unit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ID);
         InsIcon.SetIconType(() => {
             InsIcon.HeroIcon.Initialize(ID);
         });

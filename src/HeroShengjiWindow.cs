@@ -1,7 +1,6 @@
 using UnityEngine;
 using CEvent;
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// Result screen after a level-up; it closes itself two seconds after it opens.
@@ -22,13 +21,13 @@ public class HeroShengjiWindow : MediatorBase<HeroShengjiWindowPanel>
 
     override public void OnOpen()
     {
-        BehaviourUtil.DelayCall(2f, FaceCenter.CloseHeroShengjiFace);
+        BehaviourUtil.DelayCall(2f, ALDAREX.FaceCenter.CloseHeroShengjiFace);
         UpdatePanel(null);
     }
 
     private void UpdatePanel(ZEvent ev)
     {
-        HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+        HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         view.Label_level_txt.text = "" + hero.lv;
         // The gains come from the previous level (lv - 1), so they show what this level-up added.
         int addHp = hero.GetUpgradeAddHp(hero.lv - 1);

@@ -2,7 +2,6 @@ using UnityEngine;
 using CEvent;
 using UI;
 using System.Collections.Generic;
-using ALDAREX;
 
 /// <summary>
 /// Result screen after a star-up: shows the stars before and after, the stat values for each star
@@ -67,7 +66,7 @@ public class HeroShengxingWindow : MediatorBase<HeroShengxingWindowPanel>
 
     private void UpdatePanel(ZEvent ev)
     {
-        hero = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+        hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
 
         UIModelDisplayMgr.Instance.AttachObject(UIModelDisplayType.Hero_widget, (int)hero.id, LoadModelFinish);
 
@@ -190,7 +189,7 @@ public class HeroShengxingWindow : MediatorBase<HeroShengxingWindowPanel>
         UIModelDisplayMgr.Instance.PlayAniamtion(UIModelDisplayType.Hero_widget, (int)hero.id, AnimationRunner.AniType.win);
         UIModelDisplayMgr.Instance.ChangeGaoliangShader(UIModelDisplayType.Hero_widget, (int)hero.id, true);
 
-        GameDataMgr.heroData.PlayTake001Effect((int)hero.id, view.FBXDisplay_fbx.gameObject, 9);
+        ALDAREX.GameDataMgr.heroData.PlayTake001Effect((int)hero.id, view.FBXDisplay_fbx.gameObject, 9);
     }
 
     private void ShowTileFontEffect()

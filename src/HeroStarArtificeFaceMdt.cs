@@ -1,9 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using ZMG;
-using ALDAREX;
 using CEvent;
-using ZM.Hotfix.ZMUI;
 
 /// <summary>
 /// Mediator for the star-training upgrade screen: the player stages hero fragments against the
@@ -287,14 +285,14 @@ public class HeroStarArtificeFaceMdt : UI.MediatorBase<HeroStarArtificeUIPanel>
 		ZEventCenter.AddEventListener ("USING_PROP", ResHeroChip);
 		ZEventCenter.AddEventListener ("ADD_PROP", AddProp);
 		isUpgradeShowEnd = true;
-		List<HeroUnit> heroList = GameDataMgr.heroData.GetHeroList (0,true, false);
+		List<HeroUnit> heroList = ALDAREX.GameDataMgr.heroData.GetHeroList (0,true, false);
 		for (int i = 0; i < heroList.Count; i++)
 		{
 			// Only heroes whose quality matches this track's chip quality give fragments. Stacks
 			// with zero owned are never listed.
 			if (heroList [i].IntelligenceTip == hstUnit.cfg.chipQuatily)
 			{
-				PropUnit prop = GameDataMgr.propData.GetPropUnitInCfg ((uint)heroList [i].NextPiece);
+				PropUnit prop = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg ((uint)heroList [i].NextPiece);
 				if (prop.num > 0)
 					propList.Add(new HSTProp(prop.id,prop.num));
 			}
@@ -372,7 +370,7 @@ public class HeroStarArtificeFaceMdt : UI.MediatorBase<HeroStarArtificeUIPanel>
 		// and the rest take the fresh count, which also discards any staged amount.
 		for (int i = propList.Count - 1; i >= 0; i--)
 		{
-			uint num = GameDataMgr.propData.GetPropUnitInCfg (propList [i].id).num;
+			uint num = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg (propList [i].id).num;
 			if(num <= 0)
 			{
 				propList.RemoveAt (i);
@@ -564,7 +562,7 @@ public class HeroStarArtificeFaceMdt : UI.MediatorBase<HeroStarArtificeUIPanel>
 
 	private void OnClickCloseBtn(GameObject go)
 	{
-		FaceCenter.CloseHeroStarArtificeFace ();
+		ALDAREX.FaceCenter.CloseHeroStarArtificeFace ();
 	}
 
 	private void OnClickRestBtn(GameObject go)
@@ -642,8 +640,8 @@ public class HeroStarArtificeFaceMdt : UI.MediatorBase<HeroStarArtificeUIPanel>
 
 	private void OnClickGetHerosBtn(GameObject go)
 	{
-		if (GameDataMgr.functionData.IsOpenCard(true))
-			FaceCenter.OpenCardFace (CardFaceMdt.CardToggle.Card);
+		if (ALDAREX.GameDataMgr.functionData.IsOpenCard(true))
+			ALDAREX.FaceCenter.OpenCardFace (CardFaceMdt.CardToggle.Card);
 	}
 	#endregion
 

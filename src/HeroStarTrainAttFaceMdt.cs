@@ -1,9 +1,7 @@
 using ZMG;
-using ALDAREX;
 using UnityEngine;
 using System.Collections.Generic;
 using CEvent;
-using ZM.Hotfix.ZMUI;
 
 /// <summary>
 /// Mediator for the screen that lists total attribute bonuses, using either the player-head data
@@ -34,10 +32,10 @@ public class HeroStarTrainAttFaceMdt : UI.MediatorBase<HeroStarTrainAttUIPanel>
 		string strChenge = "";
 		// IsHeadAttr is a one-shot flag that selects head attributes and is cleared on read, so
 		// the next open falls back to star-training attributes.
-		if (GameDataMgr.playerheadData.IsHeadAttr)
+		if (ALDAREX.GameDataMgr.playerheadData.IsHeadAttr)
 		{
-			GameDataMgr.playerheadData.IsHeadAttr = false;
-			List<HeadAtt> attList = GameDataMgr.playerheadData.GetAllAttr ();
+			ALDAREX.GameDataMgr.playerheadData.IsHeadAttr = false;
+			List<HeadAtt> attList = ALDAREX.GameDataMgr.playerheadData.GetAllAttr ();
 			for (int i = 0; i < attList.Count; i++)
 			{
 				if (i % 2 == 0)
@@ -54,7 +52,7 @@ public class HeroStarTrainAttFaceMdt : UI.MediatorBase<HeroStarTrainAttUIPanel>
 		}
 		else
 		{
-			List<HSTAtt> attList = GameDataMgr.heroStarTrainData.GetAttributeList ();
+			List<HSTAtt> attList = ALDAREX.GameDataMgr.heroStarTrainData.GetAttributeList ();
 			for (int i = 0; i < attList.Count; i++)
 			{
 				if (i % 2 == 0)
@@ -66,7 +64,7 @@ public class HeroStarTrainAttFaceMdt : UI.MediatorBase<HeroStarTrainAttUIPanel>
 					strRight += JSUtil.FormatUIString (4841, JSUtil.GetAttributeName(attList [i].key), attList [i].value);
 				}
 			}
-			int attAdd = GameDataMgr.heroStarTrainData.GetAllHeroAttPlus ();
+			int attAdd = ALDAREX.GameDataMgr.heroStarTrainData.GetAllHeroAttPlus ();
 			// A zero all-hero bonus shows an empty line instead of 0%.
 			strChenge = attAdd == 0 ? "" : JSUtil.FormatUIString (4842, JSUtil.GetPercentValue (attAdd, 100, 2));
 			view.Label_attDesDown_txt.transform.gameObject.SetActive (true);
@@ -88,7 +86,7 @@ public class HeroStarTrainAttFaceMdt : UI.MediatorBase<HeroStarTrainAttUIPanel>
 	#region Event
 	private void OnClickCloseBtn(GameObject go)
 	{
-		FaceCenter.CloseHeroStarTrainAttFace ();
+		ALDAREX.FaceCenter.CloseHeroStarTrainAttFace ();
 	}
 	#endregion
 }

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Ixlarel.Net;
-using ALDAREX;
 
 public class HeroStarTrainUnit
 {
@@ -93,7 +92,7 @@ public class HeroStarTrainUnit
             {
                 // GetArtificeUnit returns null for ids that have no talent config, so the list can
                 // hold null entries.
-                arr.Add(GameDataMgr.heroStarTrainData.GetArtificeUnit((uint)i));
+                arr.Add(ALDAREX.GameDataMgr.heroStarTrainData.GetArtificeUnit((uint)i));
             }
         }
         return arr;
@@ -133,7 +132,7 @@ public class HeroStarTrainUnit
             return cat;
         }
         // The result is null when realAttID has no talent config.
-        return GameDataMgr.heroStarTrainData.GetArtificeUnit((uint)cat.cfg.realAttID);
+        return ALDAREX.GameDataMgr.heroStarTrainData.GetArtificeUnit((uint)cat.cfg.realAttID);
     }
 
     /// <summary>
@@ -525,7 +524,7 @@ public class HeroStarTrainData
             }
         }
 
-        List<HeroUnit> ownHeroList = GameDataMgr.heroData.GetHeroAndChipAndUnChipList();
+        List<HeroUnit> ownHeroList = ALDAREX.GameDataMgr.heroData.GetHeroAndChipAndUnChipList();
         for (int i = 0; i < ownHeroList.Count; i++)
         {
             int level = ownHeroList[i].IntelligenceTip;
@@ -635,7 +634,7 @@ public class HeroStarTrainData
     public bool CanHeroStarActive(uint id)
     {
         HeroStarTrainUnit haet = GetHeroStarTrainUnit(id);
-        uint hasNum = GameDataMgr.heroData.GetInterStars(haet.cfg.chipQuatily);
+        uint hasNum = ALDAREX.GameDataMgr.heroData.GetInterStars(haet.cfg.chipQuatily);
         // Compares the star count for this quality against the requirement of the current level.
         return hasNum >= haet.GetCurLevelUnit().cfg.needStarLv;
     }
@@ -673,12 +672,12 @@ public class HeroStarTrainData
 
         uint chipNum = 0;
         /// 转化为碎片数量
-        List<HeroUnit> list = GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.HERO_NULL, true, false);
+        List<HeroUnit> list = ALDAREX.GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.HERO_NULL, true, false);
         for (int i = 0; i < list.Count; i++)
         {
             if (list[i].IntelligenceTip == haet.cfg.chipQuatily)
             {
-                PropUnit propUnit = GameDataMgr.propData.GetPropUnitInCfg((uint)list[i].NextPiece);
+                PropUnit propUnit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)list[i].NextPiece);
                 // Only positive counts are added, because num is unsigned. The count adds to the
                 // chips already held in artificeChipNum.
                 if (propUnit.num > 0)
@@ -788,8 +787,8 @@ public class IntegralCircleDrawData {
     public void DataInit() {
         // Rebuilds only when the active activity id changes, so repeated calls for the same
         // activity leave state such as isReward untouched.
-        if (activityID != GameDataMgr.activityData.GetActivityIDByType(ActitityType.IntegralCircleDraw)) {
-            activityID = GameDataMgr.activityData.GetActivityIDByType(ActitityType.IntegralCircleDraw);
+        if (activityID != ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.IntegralCircleDraw)) {
+            activityID = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.IntegralCircleDraw);
             DataItemInit();
             DataBoxInit();
             DataExchangeInit();

@@ -1,5 +1,6 @@
 using UnityEngine;
 using CEvent;
+using ZMG;
 
 /// <summary>
 /// One evolution material slot, chosen by IndexPos 1 to 5. Any other index gives item id 0 and cost
@@ -103,7 +104,7 @@ public class _hero_jinhua_ani : UI.ItemBase
         // get-way window.
         if (item.unadd == 0)
         {
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR, 0, JSUtil.FormatUIString(827));
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR, 0, JSUtil.FormatUIString(827));
             return;
         }
         ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint)item.id, (uint)GetCostNum());

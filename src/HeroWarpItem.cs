@@ -2,7 +2,6 @@ using CEvent;
 using UI;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Hero picker entry. Tapping it adds or removes the hero from the lineup.
@@ -46,7 +45,7 @@ public class HeroWarpItem : ItemBase
 			// free.
 			if (nullTeamAndLocation != Vector2.zero)
 			{
-				GameDataMgr.arenaInterServiceData.ourPlayerData.AddHeroToFighting(heroUnit, (uint)nullTeamAndLocation.x, (uint)nullTeamAndLocation.y);
+				ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.AddHeroToFighting(heroUnit, (uint)nullTeamAndLocation.x, (uint)nullTeamAndLocation.y);
 			}
 			else
 			{
@@ -57,7 +56,7 @@ public class HeroWarpItem : ItemBase
 		}
 		else
 		{
-			GameDataMgr.arenaInterServiceData.ourPlayerData.RemoveHeroToFighting(heroUnit);
+			ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.RemoveHeroToFighting(heroUnit);
 		}
 		// The refresh event fires only after a change. The failed add returns before it.
 		ZEventCenter.DispatchEvent(new ZEvent("PVP_ARENAINTERSERVICE_REFRESH_LOCATION"));
@@ -71,7 +70,7 @@ public class HeroWarpItem : ItemBase
 		sIcon.spriteName = HeroData.GetHeroElement(heroUnit.HeroElement);
 		// The selection state comes from the lineup data each time, so a recycled cell never keeps
 		// an old state.
-		isSelect = GameDataMgr.arenaInterServiceData.ourPlayerData.IsFighting(heroUnit);
+		isSelect = ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.IsFighting(heroUnit);
 		select.gameObject.SetActive(isSelect);
 		heroIcon.SetIconType(delegate
 		{

@@ -1,10 +1,6 @@
 using System.Collections.Generic;
 using CEvent;
-using Google.ProtocolBuffers;
-using ZyGames;
-using ALDAREX;
 using UnityEngine;
-using Expand;
 
 /// <summary>
 /// One equipment slot on the hero wear screen: shows the worn item's icon and name, its red hint
@@ -110,18 +106,18 @@ public class HeroWearPosItem:UI.ItemBase
                 case EQUIP_TYPE.ET_HEAD:
                 case EQUIP_TYPE.ET_CHEST:
                 case EQUIP_TYPE.ET_FOOT:
-                    isHintRed |= GameDataMgr.equipData.isEquipStrengthenRedHint(EquipID);				//装备的强化消息
-                    isHintRed |= GameDataMgr.equipData.isEquipRefineRedHint(EquipID); 					//装备的精炼消息
-                    isHintRed |= GameDataMgr.equipData.isEquipUpstarsRedHint(EquipID);					//装备的星级系统
-                    isHintRed |= GameDataMgr.equipData.isEquipGemstoneRedHint(EquipID);					//装备的宝石镶嵌角标
+                    isHintRed |= ALDAREX.GameDataMgr.equipData.isEquipStrengthenRedHint(EquipID);				//装备的强化消息
+                    isHintRed |= ALDAREX.GameDataMgr.equipData.isEquipRefineRedHint(EquipID); 					//装备的精炼消息
+                    isHintRed |= ALDAREX.GameDataMgr.equipData.isEquipUpstarsRedHint(EquipID);					//装备的星级系统
+                    isHintRed |= ALDAREX.GameDataMgr.equipData.isEquipGemstoneRedHint(EquipID);					//装备的宝石镶嵌角标
                     break;
                 case EQUIP_TYPE.ET_LEFT:
                 case EQUIP_TYPE.ET_RIGHT:
-                    isHintRed |= GameDataMgr.equipData.isTreasureStrengRedHint(EquipID);
-                    isHintRed |= GameDataMgr.equipData.isTreasureRefineRedHint(EquipID);
+                    isHintRed |= ALDAREX.GameDataMgr.equipData.isTreasureStrengRedHint(EquipID);
+                    isHintRed |= ALDAREX.GameDataMgr.equipData.isTreasureRefineRedHint(EquipID);
 					// This AND applies to the swap hint too, so below the required player level a
 					// left or right slot never shows a red point.
-					isHintRed &= GameDataMgr.playerData.Level >= CfgMgr.Instance.GetFunctionCfg(43).level; //宝物打开条件
+					isHintRed &= ALDAREX.GameDataMgr.playerData.Level >= CfgMgr.Instance.GetFunctionCfg(43).level; //宝物打开条件
                     break;
             }
             SetRedpointState(isHintRed);
@@ -145,24 +141,24 @@ public class HeroWearPosItem:UI.ItemBase
     {
         // SetBtnFunction(false) turns this into a no-op.
         if(!_isClick) return;
-        GameDataMgr.equipData.CurSeleteEquipType = EquipType;
-        GameDataMgr.heroData.CurSeleteHeroId = _hero_id;
+        ALDAREX.GameDataMgr.equipData.CurSeleteEquipType = EquipType;
+        ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = _hero_id;
         if (string.IsNullOrEmpty(EquipID))
         {
             // Empty left or right slots open the selection screen only when isOpenBaoWuGoto allows
             // it.
             if (EquipType == EQUIP_TYPE.ET_LEFT || EquipType == EQUIP_TYPE.ET_RIGHT)
             {
-                if (!GameDataMgr.functionData.isOpenBaoWuGoto())
+                if (!ALDAREX.GameDataMgr.functionData.isOpenBaoWuGoto())
 					return;
             }
             EquipSeleteFaceMdt.FaceType = EquipSeleteFaceMdt.OpenType.equip;
-            FaceCenter.OpenEquipSeleteFace();
+            ALDAREX.FaceCenter.OpenEquipSeleteFace();
         }
         else
         {
-            GameDataMgr.equipData.CurSeleteEquipId = EquipID;
-            FaceCenter.OpenEquipInfoFace(new object[]
+            ALDAREX.GameDataMgr.equipData.CurSeleteEquipId = EquipID;
+            ALDAREX.FaceCenter.OpenEquipInfoFace(new object[]
             {
                 true,
                 EquipID,
@@ -177,12 +173,12 @@ public class HeroWearPosItem:UI.ItemBase
 
     public bool CanExchangeEquip()
     {
-        return GameDataMgr.equipData.IsHaveExchangeEquip(EquipID, EquipType, _hero_id);
+        return ALDAREX.GameDataMgr.equipData.IsHaveExchangeEquip(EquipID, EquipType, _hero_id);
     }
 
     public bool CanStrengthenEquip()
     {
-        return GameDataMgr.equipData.isEquipStrengthenRedHint(EquipID);
+        return ALDAREX.GameDataMgr.equipData.isEquipStrengthenRedHint(EquipID);
     }
 
     // 记录强化前的属性

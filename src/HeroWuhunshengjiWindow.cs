@@ -2,8 +2,7 @@ using UnityEngine;
 using CEvent;
 using UI;
 using System.Collections.Generic;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 
 /// <summary>
@@ -51,7 +50,7 @@ public class HeroWuhunshengjiWindow : MediatorBase<HeroWuhunShengjiWindowPanel>
 
     private void UpdatePanel(ZEvent ev)
     {
-        hero = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+        hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         UIModelDisplayMgr.Instance.AttachObject(UIModelDisplayType.Hero_widget, (int)hero.id, LoadModelFinish);
 
         string[] keys = JSUtil.SplitStr(JSUtil.FormatUIString(893), '\n');
@@ -136,7 +135,7 @@ public class HeroWuhunshengjiWindow : MediatorBase<HeroWuhunShengjiWindowPanel>
         UIModelDisplayMgr.Instance.PlayAniamtion(UIModelDisplayType.Hero_widget, (int)hero.id, AnimationRunner.AniType.win);
         UIModelDisplayMgr.Instance.ChangeGaoliangShader(UIModelDisplayType.Hero_widget, (int)hero.id, true);
 
-        GameDataMgr.heroData.PlayTake001Effect((int)hero.id, view.FBXDisplay_fbx.gameObject, 9);
+        ALDAREX.GameDataMgr.heroData.PlayTake001Effect((int)hero.id, view.FBXDisplay_fbx.gameObject, 9);
     }
 
     private void ShowTileFontEffect()

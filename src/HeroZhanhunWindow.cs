@@ -1,4 +1,5 @@
 using UnityEngine;
+using ZMG;
 
 /// <summary>
 /// 英雄战魂界面
@@ -168,7 +169,7 @@ public class HeroZhanhunWindow : UI.MediatorBase<HeroZhanhunWindowPanel>
         PropUnit p1 = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)curUpCfg.item1);
         if (p1.num < curUpCfg.item_number1)
         {
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR, 0, JSUtil.FormatUIString(5220, p1.Name));
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR, 0, JSUtil.FormatUIString(5220, p1.Name));
             return;
         }
         PropUnit p2 = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)curUpCfg.item2);

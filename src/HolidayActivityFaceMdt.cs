@@ -1,7 +1,7 @@
 using Ixlarel.Asset;
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
+using ZMG;
 
 public class HolidayActivityFaceMdt : UI.MediatorBase<HolidayActivityFaceView>, IZUpdate
 {
@@ -97,7 +97,7 @@ public class HolidayActivityFaceMdt : UI.MediatorBase<HolidayActivityFaceView>, 
 
     public override void OnInit()
     {
-        data = GameDataMgr.activityData;
+        data = ALDAREX.GameDataMgr.activityData;
         activityList = data.GetHolidayActivityList();
         infoSV = view.Info_pn.GetComponent<UIScrollView>();
 
@@ -221,8 +221,8 @@ public class HolidayActivityFaceMdt : UI.MediatorBase<HolidayActivityFaceView>, 
                     // the prop-use screen opens so a quantity can be chosen.
                     if (data.curSeleteTaskUnit.propIDArr[2] > 0)
                     {
-                        if (GameDataMgr.propData.IshavePropByNum((uint)data.curSeleteTaskUnit.propIDArr[1], data.curSeleteTaskUnit.propNumArr[1]) &&
-                            GameDataMgr.propData.IshavePropByNum((uint)data.curSeleteTaskUnit.propIDArr[2], data.curSeleteTaskUnit.propNumArr[2]))
+                        if (ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)data.curSeleteTaskUnit.propIDArr[1], data.curSeleteTaskUnit.propNumArr[1]) &&
+                            ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)data.curSeleteTaskUnit.propIDArr[2], data.curSeleteTaskUnit.propNumArr[2]))
                         {
                             MsgActivity.Instance.ReqHolidayRechangeReward((uint)data.curSeleteTaskUnit.activityID, (uint)data.curSeleteTaskUnit.id, 1);
                         }
@@ -232,14 +232,14 @@ public class HolidayActivityFaceMdt : UI.MediatorBase<HolidayActivityFaceView>, 
                     }
                     else
                     {
-                        if (GameDataMgr.propData.IshavePropByNum((uint)data.curSeleteTaskUnit.propIDArr[1], data.curSeleteTaskUnit.propNumArr[1]))
+                        if (ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)data.curSeleteTaskUnit.propIDArr[1], data.curSeleteTaskUnit.propNumArr[1]))
                         {
                             // The prop screen reads these three fields, so they have to be set
                             // before it opens.
-                            GameDataMgr.propData.curPropID = data.curSeleteTaskUnit.propIDArr[0];
-                            GameDataMgr.propData.usingPropFaceType = UsingPropFaceType.Rechange;
-                            GameDataMgr.propData.rechangeActivityTask = data.curSeleteTaskUnit;
-                            FaceCenter.OpenUsingpropFace();
+                            ALDAREX.GameDataMgr.propData.curPropID = data.curSeleteTaskUnit.propIDArr[0];
+                            ALDAREX.GameDataMgr.propData.usingPropFaceType = UsingPropFaceType.Rechange;
+                            ALDAREX.GameDataMgr.propData.rechangeActivityTask = data.curSeleteTaskUnit;
+                            ALDAREX.FaceCenter.OpenUsingpropFace();
                         }
                         else
                         {
@@ -293,7 +293,7 @@ public class HolidayActivityFaceMdt : UI.MediatorBase<HolidayActivityFaceView>, 
         // that needs one.
         if(!data.isHaveActivity(ActitityType.HolidayActivity) )
         {
-            FaceCenter.CloseHolidayActivityFace();
+            ALDAREX.FaceCenter.CloseHolidayActivityFace();
             return;
         }
 
@@ -334,14 +334,14 @@ public class HolidayActivityFaceMdt : UI.MediatorBase<HolidayActivityFaceView>, 
     {
         // The reward list is rebuilt from scratch on every reply, so rewards from an earlier claim
         // do not carry over.
-        uint rewardId = GameDataMgr.taskData.taskRwardId;
-        List<PropUnit> proplist = GameDataMgr.taskData.GetRewardList(rewardId);
-        GameDataMgr.propData.ClearRewardsList();
+        uint rewardId = ALDAREX.GameDataMgr.taskData.taskRwardId;
+        List<PropUnit> proplist = ALDAREX.GameDataMgr.taskData.GetRewardList(rewardId);
+        ALDAREX.GameDataMgr.propData.ClearRewardsList();
         for (int i = 0; i < proplist.Count; ++i)
         {
-            GameDataMgr.propData.AddRewardsList(proplist[i]);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(proplist[i]);
         }
-        FaceCenter.OpenRewardsFace();
+        ALDAREX.FaceCenter.OpenRewardsFace();
     }
 
     ///推送

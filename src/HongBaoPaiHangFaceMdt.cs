@@ -5,7 +5,6 @@ using System.Linq;
 using UI;
 using UnityEngine;
 using Ixlarel.Asset;
-using ALDAREX;
 
 public class HongBaoPaiHangFaceMdt : MediatorBase<HongBaoPaiHangFaceView>
 {
@@ -43,7 +42,7 @@ public class HongBaoPaiHangFaceMdt : MediatorBase<HongBaoPaiHangFaceView>
             // minIndex is negative so realIndex runs from 0 down to -(Count-1); RefreshEquip takes
             // Abs(realIndex) as the list index. With 10 entries minIndex is -9. CeilToInt on an
             // int count changes nothing.
-            view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.shiLiHongBaoData.hongBaoPaiHangList.Count) - 1);
+            view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.shiLiHongBaoData.hongBaoPaiHangList.Count) - 1);
             view.Equipwrap.LieShu = 1;
             view.Equipwrap.maxIndex = 0;
             view.Equipwrap.enabled = true;
@@ -53,7 +52,7 @@ public class HongBaoPaiHangFaceMdt : MediatorBase<HongBaoPaiHangFaceView>
 
     private void RefreshEquip(GameObject go, int wrapIndex, int realIndex)
     {
-        List<ShiLiHongBaoData.HongBaoPaiHang> list = GameDataMgr.shiLiHongBaoData.hongBaoPaiHangList;
+        List<ShiLiHongBaoData.HongBaoPaiHang> list = ALDAREX.GameDataMgr.shiLiHongBaoData.hongBaoPaiHangList;
         HongBaoPaiHangItem mb = itemDic[go];
         int j = Mathf.Abs(realIndex);
         // A row whose index falls past the end of the list is hidden rather than filled; with an
@@ -86,7 +85,7 @@ public class HongBaoPaiHangFaceMdt : MediatorBase<HongBaoPaiHangFaceView>
         UIPanel tempUIPanel = view.mTransform.GetComponent<UIPanel>();
         // The list panel sits one depth above this screen's panel so its rows draw on top.
         view.Panel_equip_pn.depth = tempUIPanel.depth + 1;
-        switch (GameDataMgr.shiLiHongBaoData.rankType)
+        switch (ALDAREX.GameDataMgr.shiLiHongBaoData.rankType)
         {
             case ShiLiHongBaoData.RankType.gonghui:
                 setGongHui();
@@ -110,7 +109,7 @@ public class HongBaoPaiHangFaceMdt : MediatorBase<HongBaoPaiHangFaceView>
         type = 0;
         // Each ranking recomputes minIndex from the current list length before the reset, since
         // the list can differ between openings.
-        view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.shiLiHongBaoData.hongBaoPaiHangList.Count) - 1);
+        view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.shiLiHongBaoData.hongBaoPaiHangList.Count) - 1);
         view.Equipwrap.ResetAllItemAndResetPositions();
         view.HongBaoPaiHang_sv.ResetPosition();
         // The guild and single-envelope rankings show one value column, so the value header and
@@ -119,31 +118,31 @@ public class HongBaoPaiHangFaceMdt : MediatorBase<HongBaoPaiHangFaceView>
         view.BT_jiaZhi_txt.gameObject.SetActive(false);
         view.jiaZhi_txt.gameObject.SetActive(false);
         view.BT_CiShu_txt.text = JSUtil.FormatUIString(60099);
-        view.ciShu_txt.text = GameDataMgr.shiLiHongBaoData.myValue1 + "";
-        view.BT_daBiaoTi_txt.text = GameDataMgr.shiLiHongBaoData.paiHangBiaoTi;
+        view.ciShu_txt.text = ALDAREX.GameDataMgr.shiLiHongBaoData.myValue1 + "";
+        view.BT_daBiaoTi_txt.text = ALDAREX.GameDataMgr.shiLiHongBaoData.paiHangBiaoTi;
 
     }
 
     public void setFa()
     {
         type = 1;
-        view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.shiLiHongBaoData.hongBaoPaiHangList.Count) - 1);
+        view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.shiLiHongBaoData.hongBaoPaiHangList.Count) - 1);
         view.Equipwrap.ResetAllItemAndResetPositions();
         view.HongBaoPaiHang_sv.ResetPosition();
         view.jiaZhi_txt.gameObject.SetActive(true);
         view.fengJieXian_sp.gameObject.SetActive(false);
         view.BT_jiaZhi_txt.gameObject.SetActive(true);
         view.BT_CiShu_txt.text = JSUtil.FormatUIString(60100);
-        view.jiaZhi_txt.text = GameDataMgr.shiLiHongBaoData.myValue1 + "";
-        view.ciShu_txt.text = GameDataMgr.shiLiHongBaoData.myValue2 + "";
-        view.BT_daBiaoTi_txt.text = GameDataMgr.shiLiHongBaoData.paiHangBiaoTi;
+        view.jiaZhi_txt.text = ALDAREX.GameDataMgr.shiLiHongBaoData.myValue1 + "";
+        view.ciShu_txt.text = ALDAREX.GameDataMgr.shiLiHongBaoData.myValue2 + "";
+        view.BT_daBiaoTi_txt.text = ALDAREX.GameDataMgr.shiLiHongBaoData.paiHangBiaoTi;
 
     }
 
     public void setQiang()
     {
         type = 2;
-        view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.shiLiHongBaoData.hongBaoPaiHangList.Count) - 1);
+        view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.shiLiHongBaoData.hongBaoPaiHangList.Count) - 1);
         view.Equipwrap.ResetAllItemAndResetPositions();
         view.HongBaoPaiHang_sv.ResetPosition();
         view.jiaZhi_txt.gameObject.SetActive(true);
@@ -151,27 +150,27 @@ public class HongBaoPaiHangFaceMdt : MediatorBase<HongBaoPaiHangFaceView>
         view.fengJieXian_sp.gameObject.SetActive(true);
         view.BT_jiaZhi_txt.gameObject.SetActive(true);
         view.BT_CiShu_txt.text = JSUtil.FormatUIString(60086);
-        view.jiaZhi_txt.text = GameDataMgr.shiLiHongBaoData.myValue1 + "";
-        view.ciShu_txt.text = GameDataMgr.shiLiHongBaoData.myValue2 + "";
-        view.BT_daBiaoTi_txt.text = GameDataMgr.shiLiHongBaoData.paiHangBiaoTi;
+        view.jiaZhi_txt.text = ALDAREX.GameDataMgr.shiLiHongBaoData.myValue1 + "";
+        view.ciShu_txt.text = ALDAREX.GameDataMgr.shiLiHongBaoData.myValue2 + "";
+        view.BT_daBiaoTi_txt.text = ALDAREX.GameDataMgr.shiLiHongBaoData.paiHangBiaoTi;
     }
 
     public void setDanGe()
     {
         type = 3;
-        view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.shiLiHongBaoData.hongBaoPaiHangList.Count) - 1);
+        view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.shiLiHongBaoData.hongBaoPaiHangList.Count) - 1);
         view.Equipwrap.ResetAllItemAndResetPositions();
         view.HongBaoPaiHang_sv.ResetPosition();
         view.fengJieXian_sp.gameObject.SetActive(false);
         view.BT_jiaZhi_txt.gameObject.SetActive(false);
         view.jiaZhi_txt.gameObject.SetActive(false);
         view.BT_CiShu_txt.text = JSUtil.FormatUIString(60099);
-        view.ciShu_txt.text = GameDataMgr.shiLiHongBaoData.myValue1 + "";
-        view.BT_daBiaoTi_txt.text = GameDataMgr.shiLiHongBaoData.paiHangBiaoTi;
+        view.ciShu_txt.text = ALDAREX.GameDataMgr.shiLiHongBaoData.myValue1 + "";
+        view.BT_daBiaoTi_txt.text = ALDAREX.GameDataMgr.shiLiHongBaoData.paiHangBiaoTi;
     }
 
     void guanBi(GameObject go)
     {
-        FaceCenter.CloseHongBaoPaiHang();
+        ALDAREX.FaceCenter.CloseHongBaoPaiHang();
     }
 }

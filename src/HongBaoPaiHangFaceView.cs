@@ -1,8 +1,5 @@
 using UnityEngine;
-using ALDAREX;
-using ZASSET;
 using CEvent;
-using ZR_PROTO;
 /// <summary>
 /// Adds the ranking list's wrap content and scroll view to the base panel.
 /// </summary>

@@ -3,9 +3,7 @@ using UnityEngine;
 using UI;
 using Ixlarel.Asset;
 using System;
-using Expand;
-using ALDAREX;
-using DRARIRO;
+using ZMG;
 using CEvent;
 
 public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
@@ -89,7 +87,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
 
     public override void OnInit()
     {
-        data = GameDataMgr.activityData;
+        data = ALDAREX.GameDataMgr.activityData;
         activityList = data.GetActivityList();
 
         curActivityUnit = data.GetActivityUnit(data.curSeleteType);
@@ -200,14 +198,14 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
         
         // Stage one takes priority. If neither stage is open, rechargeLeiXing keeps its earlier
         // value and the panel is not refreshed here.
-        if (GameDataMgr.activityData.stageOneIsOpen == 1)
+        if (ALDAREX.GameDataMgr.activityData.stageOneIsOpen == 1)
         {
-            GameDataMgr.activityData.rechargeLeiXing = 1;
+            ALDAREX.GameDataMgr.activityData.rechargeLeiXing = 1;
 			setRecharge(null);
         }
-        else if (GameDataMgr.activityData.stageTwoIsOpen == 1)
+        else if (ALDAREX.GameDataMgr.activityData.stageTwoIsOpen == 1)
         {
-            GameDataMgr.activityData.rechargeLeiXing = 2;
+            ALDAREX.GameDataMgr.activityData.rechargeLeiXing = 2;
 			setRecharge(null);
         }
         
@@ -226,7 +224,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
         // Hidden at open so the red-envelope effect never shows before a claim click starts it.
         view.UI_chongzhihongbao_go.SetActive(false);
 
-        NotifyMgr.ShuangBeiChanChuNotify();
+        ALDAREX.NotifyMgr.ShuangBeiChanChuNotify();
 
 
     }
@@ -235,13 +233,13 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
     {
         List<NotifyType> yueKaTypes = new List<NotifyType>();
         yueKaTypes.Add(NotifyType.NT_HuoDong_PTYueKa);
-        NotifyMgr.CreatNotifyPrefabMC(this.view.Btn_PTLingQu_sp.gameObject, 80, yueKaTypes, new Vector3(96, 40, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(this.view.Btn_PTLingQu_sp.gameObject, 80, yueKaTypes, new Vector3(96, 40, 0));
         List<NotifyType> vipTypes = new List<NotifyType>();
         vipTypes.Add(NotifyType.NT_HuoDong_ZZYueKa);
-        NotifyMgr.CreatNotifyPrefabMC(this.view.Btn_CZLingQu_sp.gameObject, 80, vipTypes, new Vector3(96, 40, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(this.view.Btn_CZLingQu_sp.gameObject, 80, vipTypes, new Vector3(96, 40, 0));
 
-        NotifyMgr.CreatNotifyPrefabMC(this.view.Btn_meiZhou_sp.gameObject, 80, NotifyType.NT_VIPMeiZhouFree, new Vector3(246, 40, 0));
-        NotifyMgr.CreatNotifyPrefabMC(this.view.Btn_meiRi_sp.gameObject, 80, NotifyType.NT_VIPLiBaoFree, new Vector3(246, 40, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(this.view.Btn_meiZhou_sp.gameObject, 80, NotifyType.NT_VIPMeiZhouFree, new Vector3(246, 40, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(this.view.Btn_meiRi_sp.gameObject, 80, NotifyType.NT_VIPLiBaoFree, new Vector3(246, 40, 0));
     }
 
     void InitOnClick()
@@ -507,8 +505,8 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
     //前往VIP界面
     void OnClickDailyGiftBtn(GameObject go)
     {
-		GameDataMgr.vipData.isDailyGift = false;
-		GameDataMgr.vipData.isCanMainOpenGift = true;
+		ALDAREX.GameDataMgr.vipData.isDailyGift = false;
+		ALDAREX.GameDataMgr.vipData.isCanMainOpenGift = true;
         ALDAREX.FaceCenter.OpenVipFace(1);
 
     }
@@ -537,7 +535,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
     void vipMeiZhouClick(GameObject go)
     {
 		data.isEveryWeek = false;
-		NotifyMgr.Notify(NotifyType.NT_VIPMeiZhouFree,false,0);
+		ALDAREX.NotifyMgr.Notify(NotifyType.NT_VIPMeiZhouFree,false,0);
         vipLiBaoLeiXing = 2;
         vipZhouLiBaoList = data.vipZhouLiBaoList;
         view.bg_sp.spriteName = "viplbbgpicmeizhou";
@@ -560,14 +558,14 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
         view.Btn_Phase2Close_sp.gameObject.SetActive(true);
         view.RechargeDescription1_txt.text = JSUtil.FormatUIString(500015);
         view.RechargeDescription2_txt.text = JSUtil.FormatUIString(500016);
-        GameDataMgr.activityData.rechargeLeiXing = 1;
+        ALDAREX.GameDataMgr.activityData.rechargeLeiXing = 1;
 
-        view.Obj_Recharge_go.SetActive(GameDataMgr.activityData.stageOneIsOpen == 1 && GameDataMgr.activityData.rechargeLeiXing == 1);
+        view.Obj_Recharge_go.SetActive(ALDAREX.GameDataMgr.activityData.stageOneIsOpen == 1 && ALDAREX.GameDataMgr.activityData.rechargeLeiXing == 1);
         view.RechargeWrap.onInitializeItem = RechargeRefreshFirstEquip;
         view.RechargeWrap.minIndex = -(Mathf.CeilToInt(tasklist.Count) - 1);
         view.RechargeWrap.ResetAllItem(false);
         view.Recharge_sv.ResetPosition();
-        view.Over_sp.gameObject.SetActive(GameDataMgr.activityData.stageOneIsOpen == 0 && GameDataMgr.activityData.rechargeLeiXing == 1);
+        view.Over_sp.gameObject.SetActive(ALDAREX.GameDataMgr.activityData.stageOneIsOpen == 0 && ALDAREX.GameDataMgr.activityData.rechargeLeiXing == 1);
     }
 	/// <summary>
     /// 第二轮充值
@@ -576,7 +574,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
     void RechargeSecondClick(GameObject go)
     {
 
-        GameDataMgr.activityData.rechargeLeiXing = 2;
+        ALDAREX.GameDataMgr.activityData.rechargeLeiXing = 2;
         view.Btn_Phase1Open_sp.gameObject.SetActive(false);
         view.Btn_Phase1Close_sp.gameObject.SetActive(true);
         view.Btn_Phase2Open_sp.gameObject.SetActive(true);
@@ -586,8 +584,8 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
 
         view.JieDuan2_go.SetActive(true);
 
-        view.Over_sp.gameObject.SetActive(GameDataMgr.activityData.stageOneIsOpen == 0 && GameDataMgr.activityData.rechargeLeiXing == 1);
-        view.Obj_Recharge_go.SetActive(GameDataMgr.activityData.stageOneIsOpen == 1 && GameDataMgr.activityData.rechargeLeiXing == 1);
+        view.Over_sp.gameObject.SetActive(ALDAREX.GameDataMgr.activityData.stageOneIsOpen == 0 && ALDAREX.GameDataMgr.activityData.rechargeLeiXing == 1);
+        view.Obj_Recharge_go.SetActive(ALDAREX.GameDataMgr.activityData.stageOneIsOpen == 1 && ALDAREX.GameDataMgr.activityData.rechargeLeiXing == 1);
     }
 
     void ReceiveRedEnvelopesClick(GameObject go)
@@ -617,12 +615,12 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
                 // Buying the growth fund needs VIP level 2 and the configured amount of gold
                 // (config 50); each failed check shows a tip and sends nothing. The super fund
                 // goes through the recharge request with id 24 and skips both checks.
-                if (GameDataMgr.playerData.VipLevel < 2)
+                if (ALDAREX.GameDataMgr.playerData.VipLevel < 2)
                 {
                     FloatTextMgr.FloatText(FLOAT_TEXT_ID.FTI_TIPS, 0, JSUtil.FormatUIString(60156, 2));
                     return;
                 }
-                if (GameDataMgr.playerData.Gold < CfgMgr.Instance.GetAllConfigCfg(50).int_value)
+                if (ALDAREX.GameDataMgr.playerData.Gold < CfgMgr.Instance.GetAllConfigCfg(50).int_value)
 				{
 					FloatTextMgr.FloatText(FLOAT_TEXT_ID.FTI_TIPS, 0, JSUtil.FormatUIString(60159));//您的元宝不足，无法购买
                     return;
@@ -676,29 +674,29 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
         switch (data.curSeleteType)
         {
             case ActitityType.JBFBSB:
-                GameDataMgr.faceGotoData.FaceGoto(11001);
+                ALDAREX.GameDataMgr.faceGotoData.FaceGoto(11001);
                 break;
             case ActitityType.JYFBSB:
-                GameDataMgr.faceGotoData.FaceGoto(12001);
+                ALDAREX.GameDataMgr.faceGotoData.FaceGoto(12001);
                 break;
             case ActitityType.ZBJLSB:
-                GameDataMgr.faceGotoData.FaceGoto(13001);
+                ALDAREX.GameDataMgr.faceGotoData.FaceGoto(13001);
                 break;
             case ActitityType.BWJYSB:
-                GameDataMgr.faceGotoData.FaceGoto(14001);
+                ALDAREX.GameDataMgr.faceGotoData.FaceGoto(14001);
                 break;
             case ActitityType.BWJLSB:
-                GameDataMgr.faceGotoData.FaceGoto(15001);
+                ALDAREX.GameDataMgr.faceGotoData.FaceGoto(15001);
                 break;
             case ActitityType.GrabInServerArea:
-                GameDataMgr.faceGotoData.FaceGoto(10001);
+                ALDAREX.GameDataMgr.faceGotoData.FaceGoto(10001);
                 break;
         }
     }
 
     public void OnClickGetOppoVipGift(GameObject go)
     {
-        if(GameDataMgr.oppoEverydaySignData.isOppoVipGiftGet)
+        if(ALDAREX.GameDataMgr.oppoEverydaySignData.isOppoVipGiftGet)
         {
             // Once the gift is taken a tip is shown and nothing is sent.
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.FTI_TIPS, 0, 200408.FormatUIString());
@@ -706,22 +704,22 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
         }
         // The claim is only sent when the game was entered from the platform game center;
         // otherwise a dialog offers to open that center.
-        if (GameDataMgr.oppoEverydaySignData.IsOPPOGameCenterEnter())
+        if (ALDAREX.GameDataMgr.oppoEverydaySignData.IsOPPOGameCenterEnter())
         {
-            MsgActivity.Instance.ReqOppoVIPSign(GameDataMgr.oppoEverydaySignData.activityID);
+            MsgActivity.Instance.ReqOppoVIPSign(ALDAREX.GameDataMgr.oppoEverydaySignData.activityID);
         }
         else
         {
             ALDAREX.FaceCenter.OpenDialogFace(200414.FormatUIString(), DialogType.None, new System.Action[] { () =>
             {
-                GameDataMgr.oppoEverydaySignData.GoToOppoGameCenter();
+                ALDAREX.GameDataMgr.oppoEverydaySignData.GoToOppoGameCenter();
             }}, new string[] { 200416.FormatUIString(), 200415.FormatUIString() });
         }
     }
 
     public void OnClickGoToOppoGameCenter(GameObject go)
     {
-        GameDataMgr.oppoEverydaySignData.GoToOppoGameCenter();
+        ALDAREX.GameDataMgr.oppoEverydaySignData.GoToOppoGameCenter();
     }
     private void OnClickYuBi(GameObject go)
     {
@@ -765,7 +763,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
 
         view.bg_sp.spriteName = "viplbbgpic";
 
-        view.TS_lingQu_txt.text = JSUtil.FormatUIString(16, GameDataMgr.playerData.VipLevel);
+        view.TS_lingQu_txt.text = JSUtil.FormatUIString(16, ALDAREX.GameDataMgr.playerData.VipLevel);
         //判断vip是否已经领取奖励
         MsgActivity.Instance.ReqVip_HuoQuZhuangTai();
 
@@ -777,7 +775,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
     void XiaoFeiPaiHangBtnClick(GameObject go)
     {
         data.expenseIsNotify = false;
-        NotifyMgr.Notify(NotifyType.NT_XFPH, data.expenseIsNotify, 0);
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_XFPH, data.expenseIsNotify, 0);
         MsgActivity.Instance.Req12921(curActivityUnit.activityID);
     }
 
@@ -795,7 +793,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
         }
         data.CanNotifyFBState(data.curSeleteType);
         data.SetNotifyFBState(data.curSeleteType, false);
-        NotifyMgr.ShuangBeiChanChuNotify();
+        ALDAREX.NotifyMgr.ShuangBeiChanChuNotify();
     }
 
     void ShuangBeiJingJiChang()
@@ -1050,7 +1048,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
     /// </summary>
     void setRecharge(ZEvent go)
     {
-        ActivityData activityData = GameDataMgr.activityData;
+        ActivityData activityData = ALDAREX.GameDataMgr.activityData;
         view.Over_sp.gameObject.SetActive(activityData.stageOneIsOpen == 0 && activityData.rechargeLeiXing == 1);
         view.Obj_Recharge_go.SetActive(activityData.stageOneIsOpen == 1 && activityData.rechargeLeiXing == 1);
         // This collider state is overwritten below from stageTwoIsOpen, so the stage-two flag
@@ -1228,7 +1226,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
         view.day_myrank_txt.text = data.myrank_day <= 0 ? JSUtil.FormatUIString(33) : data.myrank_day.ToString();
         view.day_myjifen_txt.text = data.myscore_day.ToString();
         view.day_title_txt.text = JSUtil.FormatUIString(50310, JSUtil.GetChinasesNum((int)data.rankday));
-        view.EncryptedExchangeNum_txt.text = GameDataMgr.propData.GetPropUnitCount(ItemData.ENCRYPTKEY).ToString();
+        view.EncryptedExchangeNum_txt.text = ALDAREX.GameDataMgr.propData.GetPropUnitCount(ItemData.ENCRYPTKEY).ToString();
     }
 
     void SetExpensePanel(ZEvent ev)
@@ -1352,14 +1350,14 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
             view.XECZ_Btn_lingQu_sp.gameObject.SetActive(true);
             view.XECZ_Btn_chongzhi_sp.gameObject.SetActive(false);
             view.XECZ_Btn_lingQu_sp.GetComponent<UIButton>().isEnabled = false;
-            view.chongZhiXinXi_txt.text = Util.FormatUIString(60165);
+            view.chongZhiXinXi_txt.text = JSUtil.FormatUIString(60165);
         }
         else if (data.lingQuZhuangTai == 1)
         {
             view.XECZ_Btn_lingQu_sp.gameObject.SetActive(true);
             view.XECZ_Btn_chongzhi_sp.gameObject.SetActive(false);
             view.XECZ_Btn_lingQu_sp.GetComponent<UIButton>().isEnabled = true;
-            view.chongZhiXinXi_txt.text = Util.FormatUIString(60166);
+            view.chongZhiXinXi_txt.text = JSUtil.FormatUIString(60166);
         }
         else
         {
@@ -1371,7 +1369,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
         // replaces whatever message that branch set.
         if (data.jinRiLiBaoID == 0)
         {
-            view.chongZhiXinXi_txt.text = Util.FormatUIString(60235);
+            view.chongZhiXinXi_txt.text = JSUtil.FormatUIString(60235);
         }
         // The outfit badge is picked by the item level of the final reward; levels other than 4, 5
         // or 6 turn no badge on. Badges turned on earlier are only cleared in the else branch, so
@@ -1444,14 +1442,14 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
             PropUnit prop = new PropUnit();
             prop.id = ItemData.POWER;
             prop.num = (uint)data.REWARD_STRENGTH;
-            GameDataMgr.propData.AddRewardsList(prop);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(prop);
         }
         if (data.IsRewardEnergy(curActiveId))
         {
             PropUnit prop = new PropUnit();
             prop.id = ItemData.ENERGY;
             prop.num = (uint)data.REWARD_ENERGY;
-            GameDataMgr.propData.AddRewardsList(prop);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(prop);
         }
         ALDAREX.FaceCenter.OpenRewardsFace();
     }
@@ -1462,7 +1460,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
     /// <param name="ev"></param>
     public void ResetOppoEverydaySignFace(ZEvent ev)
     {
-        OppoEverydaySignData oppoSignData = GameDataMgr.oppoEverydaySignData;
+        OppoEverydaySignData oppoSignData = ALDAREX.GameDataMgr.oppoEverydaySignData;
         int totalDay = oppoItemList.Count;
         // Item objects are only ever added, never removed; extra ones are hidden below when MaxDay
         // shrinks. MaxDay must not exceed the number of slot positions.
@@ -1518,7 +1516,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
         view.Sprite_itemIcon_sp.gameObject.SetActive(true);
         view.Label_YuBiJump_txt.gameObject.SetActive(true);
         this.view.Label_Common01_txt.color = new Color(0.4117647f, 0.2784314f, 0.1686275f);
-        view.Label_Common01_txt.text = JSUtil.FormatUIString(500279, GameDataMgr.propData.GetPropUnitCount((uint)(data.GetActivityUnit(ActitityType.YuBiExchange).paramater1)));
+        view.Label_Common01_txt.text = JSUtil.FormatUIString(500279, ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)(data.GetActivityUnit(ActitityType.YuBiExchange).paramater1)));
     }
 
     void OnClickToggle(GameObject go)
@@ -1764,18 +1762,18 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
                     if (data.curSeleteTaskUnit.propIDArr[2] >0)
                     {
                         
-                        isHave = GameDataMgr.propData.IshavePropByNum((uint)data.curSeleteTaskUnit.propIDArr[1], data.curSeleteTaskUnit.propNumArr[1])
-                            && GameDataMgr.propData.IshavePropByNum((uint)data.curSeleteTaskUnit.propIDArr[2], data.curSeleteTaskUnit.propNumArr[2]);
+                        isHave = ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)data.curSeleteTaskUnit.propIDArr[1], data.curSeleteTaskUnit.propNumArr[1])
+                            && ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)data.curSeleteTaskUnit.propIDArr[2], data.curSeleteTaskUnit.propNumArr[2]);
                     }
                     else
                     {
-                        isHave = GameDataMgr.propData.IshavePropByNum((uint)data.curSeleteTaskUnit.propIDArr[1], data.curSeleteTaskUnit.propNumArr[1]);
+                        isHave = ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)data.curSeleteTaskUnit.propIDArr[1], data.curSeleteTaskUnit.propNumArr[1]);
                     }
                     if (isHave)
                     {
-                        GameDataMgr.propData.curPropID = data.curSeleteTaskUnit.propIDArr[0];
-                        GameDataMgr.propData.usingPropFaceType = UsingPropFaceType.ItemsExchange;
-                        GameDataMgr.propData.rechangeActivityTask = data.curSeleteTaskUnit;
+                        ALDAREX.GameDataMgr.propData.curPropID = data.curSeleteTaskUnit.propIDArr[0];
+                        ALDAREX.GameDataMgr.propData.usingPropFaceType = UsingPropFaceType.ItemsExchange;
+                        ALDAREX.GameDataMgr.propData.rechangeActivityTask = data.curSeleteTaskUnit;
                         ALDAREX.FaceCenter.OpenUsingpropFace();
                     }
                     else
@@ -1800,7 +1798,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
                 {
                     return;
                 }
-                uint propNum = GameDataMgr.propData.GetPropUnitCount((uint)data.curSeleteTaskUnit.paramater1);
+                uint propNum = ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)data.curSeleteTaskUnit.paramater1);
                 if (propNum >= data.curSeleteTaskUnit.paramater2)
                 {
                     MsgActivity.Instance.Req12925(data.curSeleteTaskUnit.activityID, data.curSeleteTaskUnit.id);
@@ -1819,7 +1817,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
                 }
                 // Integer division gives how many purchases the gold covers; below 1 a tip is
                 // shown.
-                if ((int)GameDataMgr.propData.GetPropUnitCount(ItemData.GOLD) / data.curSeleteTaskUnit.paramater3 >= 1)
+                if ((int)ALDAREX.GameDataMgr.propData.GetPropUnitCount(ItemData.GOLD) / data.curSeleteTaskUnit.paramater3 >= 1)
                 {
                     // When more than one purchase is left, a quantity dialog opens, capped by both
                     // the gold and the remaining limit; with one or none left, a single purchase
@@ -1833,7 +1831,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
                         sevenUnit.itemNum = data.curSeleteTaskUnit.propNumArr[0];
                         sevenUnit.needItem01ID = (int)ItemData.GOLD;
                         sevenUnit.needItem01Num = data.curSeleteTaskUnit.paramater3;
-                        sevenUnit.numLimit = (int)GameDataMgr.propData.GetPropUnitCount(ItemData.GOLD) / data.curSeleteTaskUnit.paramater3;
+                        sevenUnit.numLimit = (int)ALDAREX.GameDataMgr.propData.GetPropUnitCount(ItemData.GOLD) / data.curSeleteTaskUnit.paramater3;
                         sevenUnit.numLimit = Mathf.Min(sevenUnit.numLimit, (data.curSeleteTaskUnit.maxNum - data.curSeleteTaskUnit.progress));
                         sevenUnit.titleText = 1;
                         ALDAREX.FaceCenter.OpenActivityExchangeFace(sevenUnit);
@@ -2058,14 +2056,14 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
                     view.lingQuZhuangTai_go.gameObject.SetActive(false);
                     view.gouMaiTiaoJian_go.gameObject.SetActive(true);
                     view.tiaoJian_txt.text = JSUtil.FormatUIString(60198,2);
-                    view.dangQianDengJi_txt.text = JSUtil.FormatUIString(16,GameDataMgr.playerData.VipLevel);
+                    view.dangQianDengJi_txt.text = JSUtil.FormatUIString(16,ALDAREX.GameDataMgr.playerData.VipLevel);
                 }
 
                 break;
             case ActitityType.CJCZJJ:
                 view.huoDeHH_txt.text = CfgMgr.Instance.GetAllConfigCfg(1078).int_value.ToString();
                 view.convertPrice_txt.text = JSUtil.ConvertFormatUIString(666671);
-                JSCSuperGrowthFundCfg cfg = data.GetJSCSuperGrowthFundCfgByLevel((int)GameDataMgr.playerData.Level);
+                JSCSuperGrowthFundCfg cfg = data.GetJSCSuperGrowthFundCfgByLevel((int)ALDAREX.GameDataMgr.playerData.Level);
 
                 // 980 is shown when no super-fund config matches the player's level.
                 view.jiazhiHH_txt.text = (cfg != null) ? cfg.Show_getprice.ToString() : "980";
@@ -2100,13 +2098,13 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
 
     void TaskRewardBack(ZEvent e)
     {
-        uint taskId = GameDataMgr.taskData.taskRwardId;
-        List<PropUnit> propUnits = (List<PropUnit>)GameDataMgr.taskData.GetRewardList(taskId);
+        uint taskId = ALDAREX.GameDataMgr.taskData.taskRwardId;
+        List<PropUnit> propUnits = (List<PropUnit>)ALDAREX.GameDataMgr.taskData.GetRewardList(taskId);
         // The reward list is cleared first so the popup shows only this task's rewards.
-        GameDataMgr.propData.ClearRewardsList();
+        ALDAREX.GameDataMgr.propData.ClearRewardsList();
         for (int i = 0; i < propUnits.Count; i++)
         {
-            GameDataMgr.propData.AddRewardsList(propUnits[i]);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(propUnits[i]);
         }
         ALDAREX.FaceCenter.OpenRewardsFace();
         UpdateFace(null);
@@ -2169,10 +2167,10 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
 
         // Remaining time is the stage end time minus the server time in whole seconds; the open
         // and closed tab labels differ only in color.
-        view.Phase1OpenTime_txt.text = GameDataMgr.activityData.stageOneIsOpen == 1 ? ("(" + JSUtil.GetColorTxt(JSUtil.FormatStrTime_CH_day(GameDataMgr.activityData.stageOneEndTime - (int)TimeMgr.serverTime), "FEF9F2FF") + ")") : "(" + JSUtil.FormatUIString(500024) + ")";
-        view.Phase2OpenTime_txt.text = GameDataMgr.activityData.stageTwoIsOpen == 1 ? ("(" + JSUtil.GetColorTxt(JSUtil.FormatStrTime_CH_day(GameDataMgr.activityData.stageTwoEndTime - (int)TimeMgr.serverTime), "FEF9F2FF") + ")") : "(" + 14.FormatUIString() + ")";
-        view.Phase1CloseTime_txt.text = GameDataMgr.activityData.stageOneIsOpen == 1 ? ("(" + JSUtil.GetColorTxt(JSUtil.FormatStrTime_CH_day(GameDataMgr.activityData.stageOneEndTime - (int)TimeMgr.serverTime), "FF265AFF") + ")") : "(" + 500024.FormatUIString() + ")";
-        view.Phase2CloseTime_txt.text = GameDataMgr.activityData.stageTwoIsOpen == 1 ? ("(" + JSUtil.GetColorTxt(JSUtil.FormatStrTime_CH_day(GameDataMgr.activityData.stageTwoEndTime - (int)TimeMgr.serverTime), "FF265AFF") + ")") : "(" + 14.FormatUIString() + ")";
+        view.Phase1OpenTime_txt.text = ALDAREX.GameDataMgr.activityData.stageOneIsOpen == 1 ? ("(" + JSUtil.GetColorTxt(JSUtil.FormatStrTime_CH_day(ALDAREX.GameDataMgr.activityData.stageOneEndTime - (int)TimeMgr.serverTime), "FEF9F2FF") + ")") : "(" + JSUtil.FormatUIString(500024) + ")";
+        view.Phase2OpenTime_txt.text = ALDAREX.GameDataMgr.activityData.stageTwoIsOpen == 1 ? ("(" + JSUtil.GetColorTxt(JSUtil.FormatStrTime_CH_day(ALDAREX.GameDataMgr.activityData.stageTwoEndTime - (int)TimeMgr.serverTime), "FEF9F2FF") + ")") : "(" + 14.FormatUIString() + ")";
+        view.Phase1CloseTime_txt.text = ALDAREX.GameDataMgr.activityData.stageOneIsOpen == 1 ? ("(" + JSUtil.GetColorTxt(JSUtil.FormatStrTime_CH_day(ALDAREX.GameDataMgr.activityData.stageOneEndTime - (int)TimeMgr.serverTime), "FF265AFF") + ")") : "(" + 500024.FormatUIString() + ")";
+        view.Phase2CloseTime_txt.text = ALDAREX.GameDataMgr.activityData.stageTwoIsOpen == 1 ? ("(" + JSUtil.GetColorTxt(JSUtil.FormatStrTime_CH_day(ALDAREX.GameDataMgr.activityData.stageTwoEndTime - (int)TimeMgr.serverTime), "FF265AFF") + ")") : "(" + 14.FormatUIString() + ")";
 
     }
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Main holiday event panel; wires scroll views and wrap contents created by the generated base

@@ -1,6 +1,4 @@
 using UnityEngine;
-using ALDAREX;
-using MH;
 
 /// <summary>
 /// One row of the ranking-reward list. It shows the rank badge, up to four prize items and whether
@@ -166,7 +164,7 @@ public class HuoDongJiangLiItem : UI.ItemBase
 
         // Only the row whose id matches the rank reward currently held by the player shows the
         // claimable label.
-        if (item.id == GameDataMgr.zhanLiBiPinData.paiMingJiangLiID)
+        if (item.id == ALDAREX.GameDataMgr.zhanLiBiPinData.paiMingJiangLiID)
         {
             keLing_txt.gameObject.SetActive(true);
         }

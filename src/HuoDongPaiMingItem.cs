@@ -1,6 +1,4 @@
 using UnityEngine;
-using ALDAREX;
-using MH;
 
 /// <summary>
 /// One row of the combat-power ranking. Tapping the row opens that player's profile, unless the row
@@ -79,7 +77,7 @@ public class HuoDongPaiMingItem : UI.ItemBase
 
         // The handler is cleared for the local player's own row. Without this, a reused row would
         // keep the previous player's click handler.
-        if (roleId == GameDataMgr.playerData.ID)
+        if (roleId == ALDAREX.GameDataMgr.playerData.ID)
         {
             UIEventListener.Get(mTransform.gameObject).onClick = null;
         }
@@ -87,9 +85,9 @@ public class HuoDongPaiMingItem : UI.ItemBase
         {
             UIEventListener.Get(mTransform.gameObject).onClick = delegate (GameObject go)
             {
-                GameDataMgr.wanJiaXinXiData.sendID = roleId;
-                GameDataMgr.wanJiaXinXiData.sendName = item.name + "";
-                FaceCenter.OpenWanJiaXinXi(roleId, item.name + "");
+                ALDAREX.GameDataMgr.wanJiaXinXiData.sendID = roleId;
+                ALDAREX.GameDataMgr.wanJiaXinXiData.sendName = item.name + "";
+                ALDAREX.FaceCenter.OpenWanJiaXinXi(roleId, item.name + "");
             };
         }
 
@@ -98,7 +96,7 @@ public class HuoDongPaiMingItem : UI.ItemBase
             Player_inicon.PlayerIcon.InitHeadOrFrame(item.head, item.headFrame);
             // The office badge takes country and office from the local player, not from the ranked
             // entry.
-            Player_inicon.PlayerIcon.ShowPlayerOffice((int)GameDataMgr.playerData.Country, (int)GameDataMgr.playerData.Office);
+            Player_inicon.PlayerIcon.ShowPlayerOffice((int)ALDAREX.GameDataMgr.playerData.Country, (int)ALDAREX.GameDataMgr.playerData.Office);
             Player_inicon.PlayerIcon.ShowVIPlevelThem(item.vipLv);
         });
     }

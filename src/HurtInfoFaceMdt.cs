@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Ixlarel.Asset;
-using Spine;
-using Spine.Unity;
 using UI;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Mediator for the damage comparison panel; player 1 is always the left column and player 2 the
@@ -69,7 +66,7 @@ public class HurtInfoFaceMdt : MediatorBase<HurtInfoFaceView>
 		// While the back button is shown, tapping the background does nothing and the panel can
 		// only be left through the back button.
 		if(!isViewBackBtn)
-			FaceCenter.CloseHurtInfoFace();
+			ALDAREX.FaceCenter.CloseHurtInfoFace();
 	}
 
 	public override int needPanelNum { get { return 3; } }
@@ -117,19 +114,19 @@ public class HurtInfoFaceMdt : MediatorBase<HurtInfoFaceView>
         switch (flag) 
 		{
 		case 0:
-			player1Name = GameDataMgr.playerData.Name;
-			player1Power = GameDataMgr.playerData.Power;
-			player2Name = GameDataMgr.playerData.currentOtherPlayer.name;
-			if (GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType == (int)CheckpointType.Hall_Of_Fame)
+			player1Name = ALDAREX.GameDataMgr.playerData.Name;
+			player1Power = ALDAREX.GameDataMgr.playerData.Power;
+			player2Name = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.name;
+			if (ALDAREX.GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType == (int)CheckpointType.Hall_Of_Fame)
 			{
-				player2Power = GameDataMgr.hallOfFameData.CurrentEnemyPower;
+				player2Power = ALDAREX.GameDataMgr.hallOfFameData.CurrentEnemyPower;
 			}
 			else
 			{
-				player2Power = GameDataMgr.playerData.currentOtherPlayer.power;
+				player2Power = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power;
 			}
-			List<HeroUnit> enemyHeroUnitList = GameDataMgr.playerData.currentOtherPlayer.GetHeroList();
-			if (CombatJSMgr.isFifthHero)
+			List<HeroUnit> enemyHeroUnitList = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.GetHeroList();
+			if (ALDAREX.CombatJSMgr.isFifthHero)
             {
 				showFightCount = 5;
             }
@@ -138,33 +135,33 @@ public class HurtInfoFaceMdt : MediatorBase<HurtInfoFaceView>
 				if (enemyHeroUnitList[i].location <= showFightCount)
 					Player2UnitList.Add(enemyHeroUnitList[i]);
 			}
-			Player1UnitList =  GameDataMgr.heroData.GetHeroListFighting();
+			Player1UnitList =  ALDAREX.GameDataMgr.heroData.GetHeroListFighting();
 			// A lower rank number is better, so beating someone who lifts challengerRank below
 			// maxRank shows the gain, e.g. maxRank 120 and challengerRank 100 shows "+20".
-			if (win && GameDataMgr.arenaData.challengerRank < GameDataMgr.arenaData.maxRank)
+			if (win && ALDAREX.GameDataMgr.arenaData.challengerRank < ALDAREX.GameDataMgr.arenaData.maxRank)
 			{
 				view.UpHightRank_sp.gameObject.SetActive(true);
-				view.UpHightRank_txt.text = "+" + (GameDataMgr.arenaData.maxRank - GameDataMgr.arenaData.challengerRank);
+				view.UpHightRank_txt.text = "+" + (ALDAREX.GameDataMgr.arenaData.maxRank - ALDAREX.GameDataMgr.arenaData.challengerRank);
 			}
 			break;
 		case 1:
 
-            player1Name = GameDataMgr.arenaData.replayData.mine.name;
-            player1Power = GameDataMgr.arenaData.replayData.mine.power;
-            player2Name = GameDataMgr.arenaData.replayData.enemy.name;
-            player2Power = GameDataMgr.arenaData.replayData.enemy.power;
-            Player2UnitList = GameDataMgr.arenaData.GetReplayEnemyHeros();
-            Player1UnitList = GameDataMgr.arenaData.GetReplayMineHeros();
+            player1Name = ALDAREX.GameDataMgr.arenaData.replayData.mine.name;
+            player1Power = ALDAREX.GameDataMgr.arenaData.replayData.mine.power;
+            player2Name = ALDAREX.GameDataMgr.arenaData.replayData.enemy.name;
+            player2Power = ALDAREX.GameDataMgr.arenaData.replayData.enemy.power;
+            Player2UnitList = ALDAREX.GameDataMgr.arenaData.GetReplayEnemyHeros();
+            Player1UnitList = ALDAREX.GameDataMgr.arenaData.GetReplayMineHeros();
             view.UpHightRank_sp.gameObject.SetActive(false);
 			
             break;
 		case 2:
-            player1Name = GameDataMgr.arenaInterServiceData.ourPlayerData.name;
-            player1Power = GameDataMgr.arenaInterServiceData.ourPlayerData.power;
-            player2Name = GameDataMgr.arenaInterServiceData.enemyPlayerData.name;
-            player2Power = GameDataMgr.arenaInterServiceData.enemyPlayerData.power;
-            Player2UnitList = GameDataMgr.arenaInterServiceData.GetEnemyHeroUnits();
-            Player1UnitList = GameDataMgr.arenaInterServiceData.GetOurHeroUnits();
+            player1Name = ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.name;
+            player1Power = ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.power;
+            player2Name = ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerData.name;
+            player2Power = ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerData.power;
+            Player2UnitList = ALDAREX.GameDataMgr.arenaInterServiceData.GetEnemyHeroUnits();
+            Player1UnitList = ALDAREX.GameDataMgr.arenaInterServiceData.GetOurHeroUnits();
             view.UpHightRank_sp.gameObject.SetActive(false);
             break;
 		}
@@ -206,7 +203,7 @@ public class HurtInfoFaceMdt : MediatorBase<HurtInfoFaceView>
 		// drawn against the same maximum.
 		double hurt = Player2UnitList[0].hurt > Player1UnitList[0].hurt ? Player2UnitList[0].hurt : Player1UnitList[0].hurt;
 
-        CheckPointUnit cpu = GameDataMgr.levelData.GetCheckPointUnit();
+        CheckPointUnit cpu = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit();
         int p1HeroCount = Player1UnitList.Count;
         // Unless the checkpoint allows extra heroes, the rows are capped at showFightCount,
         // although the scroll view is still sized from the full list count.
@@ -283,6 +280,6 @@ public class HurtInfoFaceMdt : MediatorBase<HurtInfoFaceView>
 
     private void OnClick_Back(GameObject go)
     {
-        LevelMgr.ExitCheckPoint(false);
+        ALDAREX.LevelMgr.ExitCheckPoint(false);
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// Lists each hero's damage share, highest first, reusing one HeroHurtItem per grid slot.
@@ -34,13 +33,13 @@ public class HurtRecordFaceMdt : MediatorBase<HurtRecordUIPanel>
         }
         else
         {
-            if (GameDataMgr.peakTrialData.IsPeakTrialCheckPoint())
+            if (ALDAREX.GameDataMgr.peakTrialData.IsPeakTrialCheckPoint())
             {
-                heroUnitList = GameDataMgr.playerData.GetHeroUnitList_fighting4_peakTrial();
+                heroUnitList = ALDAREX.GameDataMgr.playerData.GetHeroUnitList_fighting4_peakTrial();
             }
             else
             {
-                heroUnitList = GameDataMgr.playerData.GetHeroUnitList_fighting4();
+                heroUnitList = ALDAREX.GameDataMgr.playerData.GetHeroUnitList_fighting4();
             }
 
         }

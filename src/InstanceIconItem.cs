@@ -1,6 +1,6 @@
 using Ixlarel.Asset;
 using UnityEngine;
-using Ixlarel.Asset.ABLoadOperation;
+using static Ixlarel.Asset.ABLoadOperation;
 using System;
 /// <summary>
 /// Holds a shared icon prefab that is loaded on demand under a placeholder transform. Only one load

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// One point-threshold chest in the chest list: shows its threshold, a claimable marker and an open
@@ -40,7 +39,7 @@ public class IntegralBoxItem : ItemBase {
         }
         // The threshold turns green once the accumulated total reaches it; equal counts as
         // reached.
-        if (integralBox.needItemNum <= GameDataMgr.integralCircleDrawData.totalIntegralValue)
+        if (integralBox.needItemNum <= ALDAREX.GameDataMgr.integralCircleDrawData.totalIntegralValue)
         {
             IntegralBox_txt.text = JSUtil.GetGreenTxt(JSUtil.FormatUIString(60277, integralBox.needItemNum));
         }
@@ -52,7 +51,7 @@ public class IntegralBoxItem : ItemBase {
         BoxState_txt.SetActive(false);
         // The claim marker shows only when the threshold is reached and the chest is not yet
         // claimed.
-        if (!integralBox.isReward && integralBox.needItemNum <= GameDataMgr.integralCircleDrawData.totalIntegralValue)
+        if (!integralBox.isReward && integralBox.needItemNum <= ALDAREX.GameDataMgr.integralCircleDrawData.totalIntegralValue)
         {
             BoxState_txt.SetActive(true);
         }
@@ -70,19 +69,19 @@ public class IntegralBoxItem : ItemBase {
     {
         // Popup type passed on: 0 threshold not reached, 2 already claimed, 1 claimable.
         int type = 0;
-        if (GameDataMgr.integralCircleDrawData.totalIntegralValue < integralBox.needItemNum)
+        if (ALDAREX.GameDataMgr.integralCircleDrawData.totalIntegralValue < integralBox.needItemNum)
         {
-            FaceCenter.OpenIntegralBoxRewardFace(type, (int)integralBox.id, (int)integralBox.needItemNum);
+            ALDAREX.FaceCenter.OpenIntegralBoxRewardFace(type, (int)integralBox.id, (int)integralBox.needItemNum);
         }
         else if(integralBox.isReward)
         {
             type = 2;
-            FaceCenter.OpenIntegralBoxRewardFace(type, (int)integralBox.id, (int)integralBox.needItemNum);
+            ALDAREX.FaceCenter.OpenIntegralBoxRewardFace(type, (int)integralBox.id, (int)integralBox.needItemNum);
         }
         else
         {
             type = 1;
-            FaceCenter.OpenIntegralBoxRewardFace(type, (int)integralBox.id, (int)integralBox.needItemNum);
+            ALDAREX.FaceCenter.OpenIntegralBoxRewardFace(type, (int)integralBox.id, (int)integralBox.needItemNum);
         }
 
     }

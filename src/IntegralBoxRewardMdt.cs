@@ -1,5 +1,3 @@
-using cmd;
-using lx;
 using UI;
 using UnityEngine;
 

@@ -3,7 +3,7 @@ using UnityEngine;
 using CEvent;
 using System;
 using UI;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Prize wheel of 16 icons; the highlight runs one fast lap, then a slow lap until it reaches the
@@ -63,7 +63,7 @@ public class IntegralCircleDrawFaceMdt : MediatorBase<IntegralCircleDrawFaceView
     #region 继承
     public override void OnInit()
     {
-        data = GameDataMgr.integralCircleDrawData;
+        data = ALDAREX.GameDataMgr.integralCircleDrawData;
         data.DataInit();
         UIEventListener.Get(view.Help_sp.gameObject).onClick = OnHelpClick;
         UIEventListener.Get(view.onceBtn_go.gameObject).onClick = OnOneTimeClick;
@@ -158,7 +158,7 @@ public class IntegralCircleDrawFaceMdt : MediatorBase<IntegralCircleDrawFaceView
             view.boxWarp.onInitializeItem = RefreshBoxWarp;
             // Indices run from 0 down to -(count-1); RefreshBoxWarp turns them back to positive
             // list indices.
-            view.boxWarp.minIndex = -(Mathf.CeilToInt(GameDataMgr.integralCircleDrawData.getBoxCount())-1);
+            view.boxWarp.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.integralCircleDrawData.getBoxCount())-1);
             view.boxWarp.maxIndex = 0;
             view.boxWarp.LieShu = 1;
             view.boxWarp.enabled = true;
@@ -173,7 +173,7 @@ public class IntegralCircleDrawFaceMdt : MediatorBase<IntegralCircleDrawFaceView
         int index = Mathf.Abs(realIndex);
         IntegralBoxItem boxItem = IntegralBoxItemDic[go];
         // Pooled rows past the end of the box list are hidden instead of showing stale data.
-        if(index >= GameDataMgr.integralCircleDrawData.IntegralBoxList.Count)
+        if(index >= ALDAREX.GameDataMgr.integralCircleDrawData.IntegralBoxList.Count)
         {
             go.SetActive(false);
             return;
@@ -184,7 +184,7 @@ public class IntegralCircleDrawFaceMdt : MediatorBase<IntegralCircleDrawFaceView
             go.SetActive(true);
         }
 
-        boxItem.Init(GameDataMgr.integralCircleDrawData.IntegralBoxList[index]);
+        boxItem.Init(ALDAREX.GameDataMgr.integralCircleDrawData.IntegralBoxList[index]);
     }
     private void UpdatePanel(ZEvent e)
     {
@@ -198,14 +198,14 @@ public class IntegralCircleDrawFaceMdt : MediatorBase<IntegralCircleDrawFaceView
 
     private void UpdateItem()
     {
-        GameDataMgr.integralCircleDrawData.SortIntegralBoxList();
+        ALDAREX.GameDataMgr.integralCircleDrawData.SortIntegralBoxList();
         view.boxWarp.ResetAllItem(false);
     }
     private void UpdateTextNum(ZEvent e)
     {
         view.TitleLabel_txt.text = JSUtil.FormatUIString(400068, data.onceAddValue);
         // Costs the player cannot afford are shown in red using NGUI colour markup.
-        if ((long)GameDataMgr.playerData.Gold >= data.oneCost)
+        if ((long)ALDAREX.GameDataMgr.playerData.Gold >= data.oneCost)
         {
             view.onceMoney_txt.text = data.oneCost.ToString();
         }
@@ -213,7 +213,7 @@ public class IntegralCircleDrawFaceMdt : MediatorBase<IntegralCircleDrawFaceView
         {
             view.onceMoney_txt.text = "[ff0000]" + data.oneCost + "[-]";
         }
-        if ((long)GameDataMgr.playerData.Gold >= data.tenCost)
+        if ((long)ALDAREX.GameDataMgr.playerData.Gold >= data.tenCost)
         {
             view.tenMoney_txt.text = data.tenCost.ToString();
         }
@@ -256,13 +256,13 @@ public class IntegralCircleDrawFaceMdt : MediatorBase<IntegralCircleDrawFaceView
 
     private void UpdateIntegralBox(ZEvent e)
     {
-        FaceCenter.CloseIntegralBoxRewardFace();
+        ALDAREX.FaceCenter.CloseIntegralBoxRewardFace();
         UpdateItem();
         UpdateIntegralBoxReward();
     }
     private void UpdateIntegralBoxReward()
     {
-        GameDataMgr.propData.ClearRewardsList();
+        ALDAREX.GameDataMgr.propData.ClearRewardsList();
         List<PropUnit> propUnitList = new List<PropUnit>();
         for (int i = 0; i < data.rewardItem.Count; i++)
         {
@@ -273,12 +273,12 @@ public class IntegralCircleDrawFaceMdt : MediatorBase<IntegralCircleDrawFaceView
         }
         if (data.rewardItem.Count > 0)
         {
-            GameDataMgr.propData.AddRewardsList(propUnitList);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(propUnitList);
             // The short delay lets the box list refresh before the reward pop-up opens.
             delayID = BehaviourUtil.DelayCall(ROTATE_INTERVAL_SLOW,
                 () => 
                 {
-                    FaceCenter.OpenRewardsFace();
+                    ALDAREX.FaceCenter.OpenRewardsFace();
                 });
         }
     }
@@ -286,40 +286,40 @@ public class IntegralCircleDrawFaceMdt : MediatorBase<IntegralCircleDrawFaceView
     public void ZUpdate()
     {
         // Remaining time is clamped at zero once the end time has passed.
-        view.countdown_txt.text = JSUtil.FormatStrTime_CH_day(data.endtime >= DRARIRO.TimeMgr.serverTime ? data.endtime - (int)DRARIRO.TimeMgr.serverTime : 0);
+        view.countdown_txt.text = JSUtil.FormatStrTime_CH_day(data.endtime >= ZMG.TimeMgr.serverTime ? data.endtime - (int)ZMG.TimeMgr.serverTime : 0);
         Rotate();
     }
 
     #region click
     private void OnHelpClick(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(60279),
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(60279),
         JSUtil.FormatUIString(60280, data.onceAddValue, data.onceAddValue * 10));
     }
 
     private void OnOneTimeClick(GameObject go)
     {
         // A single spin is allowed for free while free spins remain, even without enough gold.
-        if ((long)GameDataMgr.playerData.Gold >= data.oneCost || data.freeTimes > 0)
+        if ((long)ALDAREX.GameDataMgr.playerData.Gold >= data.oneCost || data.freeTimes > 0)
         {
             MsgIntegralCircleDraw.Instance.ReqIntegralDrawOnce();
         }
         else
         {
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.COMMON_INFO, 0, JSUtil.FormatUIString(50041));
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.COMMON_INFO, 0, JSUtil.FormatUIString(50041));
         }
     }
 
     private void OnTenTimeClick(GameObject go)
     {
         // The ten-spin has no free path; it always needs the gold.
-        if ((long)GameDataMgr.playerData.Gold >= data.tenCost)
+        if ((long)ALDAREX.GameDataMgr.playerData.Gold >= data.tenCost)
         {
             MsgIntegralCircleDraw.Instance.ReqIntegralDrawTen();
         }
         else
         {
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.COMMON_INFO, 0, JSUtil.FormatUIString(50041));
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.COMMON_INFO, 0, JSUtil.FormatUIString(50041));
         }
     }
     private void OnBGClick(GameObject go)
@@ -329,15 +329,15 @@ public class IntegralCircleDrawFaceMdt : MediatorBase<IntegralCircleDrawFaceView
     }
     private void OnExchangeClick(GameObject go)
     {
-        FaceCenter.OpenIntegralExchangeFace();
+        ALDAREX.FaceCenter.OpenIntegralExchangeFace();
     }
     #endregion
 
     private void OnDelActivity(ZEvent ev)
     {
-        if (!GameDataMgr.activityData.isHaveActivity(ActitityType.IntegralCircleDraw))
+        if (!ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.IntegralCircleDraw))
         {
-            FaceCenter.CloseIntegralCircleDrawFace();
+            ALDAREX.FaceCenter.CloseIntegralCircleDrawFace();
         }
     }
 
@@ -501,7 +501,7 @@ public class IntegralCircleDrawFaceMdt : MediatorBase<IntegralCircleDrawFaceView
     {
        if (isOnce)//单抽
         {
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
             PropUnit prop = new PropUnit();
             prop.id = data.onceDrawItem.id;
             prop.num = data.onceDrawItem.itemNum;
@@ -521,15 +521,15 @@ public class IntegralCircleDrawFaceMdt : MediatorBase<IntegralCircleDrawFaceView
                     prop.EffectIndex = 2;
                 }
             }
-            GameDataMgr.propData.AddRewardsList(prop);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(prop);
             delayID = BehaviourUtil.DelayCall(ROTATE_INTERVAL_SLOW,
                 ()=> {
-                    FaceCenter.OpenRewardsFace();
+                    ALDAREX.FaceCenter.OpenRewardsFace();
                 });
         }
        else if(isTen)//10连抽
         {
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
             List<PropUnit> propUnitList = new List<PropUnit>();
             for (int i = 0; i < data.tenDrawItem.Length; i++)
             {
@@ -553,10 +553,10 @@ public class IntegralCircleDrawFaceMdt : MediatorBase<IntegralCircleDrawFaceView
                 }
                 propUnitList.Add(prop);
             }
-            GameDataMgr.propData.AddRewardsList(propUnitList);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(propUnitList);
             delayID = BehaviourUtil.DelayCall(ROTATE_INTERVAL_SLOW,
                 () => {
-                    FaceCenter.OpenRewardsDrawFace();
+                    ALDAREX.FaceCenter.OpenRewardsDrawFace();
                 });
         }
         // Buttons come back after 1 second; this overwrites delayID, so OnClose can only cancel

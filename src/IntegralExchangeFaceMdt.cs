@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 using UI;
 using CEvent;
 
@@ -40,7 +39,7 @@ public class IntegralExchangeFaceMdt : MediatorBase<IntegralExchangeFaceView>
     
     public override void OnInit()
     {
-        data = GameDataMgr.integralCircleDrawData;
+        data = ALDAREX.GameDataMgr.integralCircleDrawData;
         UIEventListener.Get(view.CloseSp_go.gameObject).onClick = OnCloseClick;
         UIEventListener.Get(view.down1_go.gameObject).onClick = OnClickItem;
         UIEventListener.Get(view.down2_go.gameObject).onClick = OnClickItem;
@@ -121,7 +120,7 @@ public class IntegralExchangeFaceMdt : MediatorBase<IntegralExchangeFaceView>
     {
         // Data is re-read from GameDataMgr so a refresh after a server update sees the current
         // object.
-        data = GameDataMgr.integralCircleDrawData;
+        data = ALDAREX.GameDataMgr.integralCircleDrawData;
         view.totalValue_txt.text = data.curIntegralValue.ToString();
         for (int i = 0; i < data.ExchangeItemList.Count; i++)
         {
@@ -149,7 +148,7 @@ public class IntegralExchangeFaceMdt : MediatorBase<IntegralExchangeFaceView>
     private void BackUpateInfo(ZEvent ze)
     {
         UpdateInfo(null);
-        FaceCenter.CloseExchangeBuyFace();
+        ALDAREX.FaceCenter.CloseExchangeBuyFace();
         if(data.exchangeItem != null)
         {
             RewardExchange(data.exchangeItem);
@@ -160,15 +159,15 @@ public class IntegralExchangeFaceMdt : MediatorBase<IntegralExchangeFaceView>
     private void RewardExchange(IntegralItem item)
     {
         // The rewards list is cleared so the popup shows only this exchange.
-        GameDataMgr.propData.ClearRewardsList();
+        ALDAREX.GameDataMgr.propData.ClearRewardsList();
         PropUnit g = new PropUnit();
         g.id = item.id;
         g.num = item.itemNum;
-        GameDataMgr.propData.AddRewardsList(g);
+        ALDAREX.GameDataMgr.propData.AddRewardsList(g);
         // The rewards screen opens after a 0.1 second delay, after the buy dialog has closed.
         delayID = BehaviourUtil.DelayCall(0.1f, () =>
         {
-            FaceCenter.OpenRewardsFace();
+            ALDAREX.FaceCenter.OpenRewardsFace();
         });
         // Cleared so a later refresh event does not show the same reward again.
         data.exchangeItem = null;
@@ -176,7 +175,7 @@ public class IntegralExchangeFaceMdt : MediatorBase<IntegralExchangeFaceView>
 
     private void OnCloseClick(GameObject go)
     {
-        FaceCenter.CloseIntegralExchangeFace();
+        ALDAREX.FaceCenter.CloseIntegralExchangeFace();
     }
 
     private void OnClickItem(GameObject go)
@@ -188,32 +187,32 @@ public class IntegralExchangeFaceMdt : MediatorBase<IntegralExchangeFaceView>
             // The buy dialog opens only for a real item, id above zero, that still has exchanges
             // left.
             if(data.ExchangeItemList[0].id > 0 && data.ExchangeItemList[0].exchangeNum != 0)
-                FaceCenter.OpenExchangeBuyFace(data.ExchangeItemList[0]);
+                ALDAREX.FaceCenter.OpenExchangeBuyFace(data.ExchangeItemList[0]);
         }
         else if (go.gameObject.name == view.down2_go.gameObject.name)
         {
             if (data.ExchangeItemList[1].id > 0 && data.ExchangeItemList[1].exchangeNum != 0)
-                FaceCenter.OpenExchangeBuyFace(data.ExchangeItemList[1]);
+                ALDAREX.FaceCenter.OpenExchangeBuyFace(data.ExchangeItemList[1]);
         }
         else if (go.gameObject.name == view.down3_go.gameObject.name)
         {
             if (data.ExchangeItemList[2].id > 0 && data.ExchangeItemList[2].exchangeNum != 0)
-                FaceCenter.OpenExchangeBuyFace(data.ExchangeItemList[2]);
+                ALDAREX.FaceCenter.OpenExchangeBuyFace(data.ExchangeItemList[2]);
         }
         else if (go.gameObject.name == view.down4_go.gameObject.name)
         {
             if (data.ExchangeItemList[3].id > 0 && data.ExchangeItemList[3].exchangeNum != 0)
-                FaceCenter.OpenExchangeBuyFace(data.ExchangeItemList[3]);
+                ALDAREX.FaceCenter.OpenExchangeBuyFace(data.ExchangeItemList[3]);
         }
         else if (go.gameObject.name == view.down5_go.gameObject.name)
         {
             if (data.ExchangeItemList[4].id > 0 && data.ExchangeItemList[4].exchangeNum != 0)
-                FaceCenter.OpenExchangeBuyFace(data.ExchangeItemList[4]);
+                ALDAREX.FaceCenter.OpenExchangeBuyFace(data.ExchangeItemList[4]);
         }
         else if (go.gameObject.name == view.down6_go.gameObject.name)
         {
             if (data.ExchangeItemList[5].id > 0 && data.ExchangeItemList[5].exchangeNum != 0)
-                FaceCenter.OpenExchangeBuyFace(data.ExchangeItemList[5]);
+                ALDAREX.FaceCenter.OpenExchangeBuyFace(data.ExchangeItemList[5]);
         }
     }
     

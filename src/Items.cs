@@ -1,6 +1,4 @@
 using System;
-using ALDAREX;
-using ZMProto;
 using System.Collections.Generic;
 using UnityEngine;
 

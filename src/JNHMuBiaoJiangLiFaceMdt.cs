@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using UI;
-using ALDAREX;
 
 
 /// <summary>
@@ -24,7 +23,7 @@ public class JNHMuBiaoJiangLiFaceMdt : MediatorBase<JNHMuBiaoJiangLiFaceView>, I
 
     void CloseClick(GameObject go)
     {
-        FaceCenter.CloseJnhMuBiaoJiangLi();
+        ALDAREX.FaceCenter.CloseJnhMuBiaoJiangLi();
     }
 
     public override void OnDestroy()
@@ -56,7 +55,7 @@ public class JNHMuBiaoJiangLiFaceMdt : MediatorBase<JNHMuBiaoJiangLiFaceView>, I
     void lingQu(GameObject go)
     {
         // The hero list is cached before the claim request is sent.
-        GameDataMgr.heroData.CacheBeforHeroList();
+        ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
         MsgDynamicActivities.Instance.Re12705(2);
     }
 
@@ -64,13 +63,13 @@ public class JNHMuBiaoJiangLiFaceMdt : MediatorBase<JNHMuBiaoJiangLiFaceView>, I
     {
         List<PropUnit> pList = new List<PropUnit>();
         PropUnit zpUnit = new PropUnit();
-        zpUnit.id = GameDataMgr.kaiFuJiaNianHuaData.itemID;
-        zpUnit.num = GameDataMgr.kaiFuJiaNianHuaData.itemNum;
+        zpUnit.id = ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.itemID;
+        zpUnit.num = ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.itemNum;
         pList.Add(zpUnit);
-        GameDataMgr.propData.AddRewardsList(pList);
-        FaceCenter.OpenRewardsFace();
+        ALDAREX.GameDataMgr.propData.AddRewardsList(pList);
+        ALDAREX.FaceCenter.OpenRewardsFace();
         // The claim button stays enabled only while canReward is 0.
-        view.btn_lingQu_sp.GetComponent<UIButton>().isEnabled = GameDataMgr.kaiFuJiaNianHuaData.canReward == 0;
+        view.btn_lingQu_sp.GetComponent<UIButton>().isEnabled = ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.canReward == 0;
     }
 
     private float _cur_time = 0;
@@ -81,27 +80,27 @@ public class JNHMuBiaoJiangLiFaceMdt : MediatorBase<JNHMuBiaoJiangLiFaceView>, I
         if (Time.time - _cur_time >= 1f)
         {
             _cur_time = Time.time;
-            GameDataMgr.kaiFuJiaNianHuaData.rewardTime--;
+            ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.rewardTime--;
             // Splits the seconds into days, hours, minutes and seconds, e.g. 90061 gives
             // 1d1hr1min1sec.
-            string day = (GameDataMgr.kaiFuJiaNianHuaData.rewardTime / 86400u) + "d";
-            string hour = (GameDataMgr.kaiFuJiaNianHuaData.rewardTime % 86400u / 3600u) + "hr";
-            string min = (GameDataMgr.kaiFuJiaNianHuaData.rewardTime % 86400u % 3600u / 60u) + "min";
-            string sec = (GameDataMgr.kaiFuJiaNianHuaData.rewardTime % 86400u % 3600u % 60u) + "sec";
+            string day = (ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.rewardTime / 86400u) + "d";
+            string hour = (ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.rewardTime % 86400u / 3600u) + "hr";
+            string min = (ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.rewardTime % 86400u % 3600u / 60u) + "min";
+            string sec = (ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.rewardTime % 86400u % 3600u % 60u) + "sec";
             view.lingQuShiJie_txt.text = day + hour + min + sec;
         }
     }
     void setPanel(CEvent.ZEvent go = null)
     {
-        view.btn_lingQu_sp.GetComponent<UIButton>().isEnabled = GameDataMgr.kaiFuJiaNianHuaData.canReward == 0;
-        view.dangQianJinDu_txt.text = GameDataMgr.kaiFuJiaNianHuaData.goalPoint + "/" + CfgMgr.Instance.GetCarnivalAllRewardCfg(1).allgoalpoint;
+        view.btn_lingQu_sp.GetComponent<UIButton>().isEnabled = ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.canReward == 0;
+        view.dangQianJinDu_txt.text = ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.goalPoint + "/" + CfgMgr.Instance.GetCarnivalAllRewardCfg(1).allgoalpoint;
         // Percentage uses float division, e.g. 35 of 200 points gives 17.5%.
-        view.yiDaJinDu_txt.text = ((float)GameDataMgr.kaiFuJiaNianHuaData.goalPoint / CfgMgr.Instance.GetCarnivalAllRewardCfg(1).allgoalpoint * 100) + "%";
+        view.yiDaJinDu_txt.text = ((float)ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.goalPoint / CfgMgr.Instance.GetCarnivalAllRewardCfg(1).allgoalpoint * 100) + "%";
         // Reward tiers are keyed by goalPoint / 10, so 35 points maps to tier 3; below 10 points
         // nothing is claimable yet.
-        if (GameDataMgr.kaiFuJiaNianHuaData.goalPoint / 10 > 0)
+        if (ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.goalPoint / 10 > 0)
         {
-            view.dangQianKeLin_txt.text = CfgMgr.Instance.GetCarnivalAllRewardCfg((int)GameDataMgr.kaiFuJiaNianHuaData.goalPoint / 10).itemnum.ToString();
+            view.dangQianKeLin_txt.text = CfgMgr.Instance.GetCarnivalAllRewardCfg((int)ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.goalPoint / 10).itemnum.ToString();
         }
         else
         {
@@ -109,10 +108,10 @@ public class JNHMuBiaoJiangLiFaceMdt : MediatorBase<JNHMuBiaoJiangLiFaceView>, I
         }
         // Below the last tier, the next tier is goalPoint / 10 + 1; its needed points are shown as
         // a percentage of the overall goal.
-        if (GameDataMgr.kaiFuJiaNianHuaData.goalPoint / 10 < CfgMgr.Instance.GetCarnivalAllRewardCfgDic().Count)
+        if (ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.goalPoint / 10 < CfgMgr.Instance.GetCarnivalAllRewardCfgDic().Count)
         {
-            view.xiaDangKeLin_txt.text =CfgMgr.Instance.GetCarnivalAllRewardCfg((int)GameDataMgr.kaiFuJiaNianHuaData.goalPoint/10+1).itemnum.ToString();
-            view.xuDaDao_txt.text = ((float)CfgMgr.Instance.GetCarnivalAllRewardCfg((int)GameDataMgr.kaiFuJiaNianHuaData.goalPoint / 10 + 1).needgoalpoint / (float)CfgMgr.Instance.GetCarnivalAllRewardCfg(1).allgoalpoint * 100) + "%";
+            view.xiaDangKeLin_txt.text =CfgMgr.Instance.GetCarnivalAllRewardCfg((int)ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.goalPoint/10+1).itemnum.ToString();
+            view.xuDaDao_txt.text = ((float)CfgMgr.Instance.GetCarnivalAllRewardCfg((int)ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.goalPoint / 10 + 1).needgoalpoint / (float)CfgMgr.Instance.GetCarnivalAllRewardCfg(1).allgoalpoint * 100) + "%";
         }
         else
         {

@@ -1,4 +1,3 @@
-using JSCCommon;
 
 /// <summary>
 /// Header row for one achievement kind. The third column is text, the others integers.

@@ -1,4 +1,3 @@
-using JSCCommon;
 
 /// <summary>
 /// Reward table for an achievement level, with up to three reward id and count pairs.

@@ -1,4 +1,3 @@
-using JSCCommon;
 
 /// <summary>
 /// One achievement level row, with seven integer columns read in declaration order.

@@ -1,4 +1,3 @@
-using JSCCommon;
 
 /// <summary>
 /// Three-column row: id, stars and exp, in that order.

@@ -1,4 +1,3 @@
-using JSCCommon;
 
 /// <summary>
 /// Three-column row: id, mingge_level and exp, in that order.

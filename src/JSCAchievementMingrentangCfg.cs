@@ -1,4 +1,3 @@
-using JSCCommon;
 
 /// <summary>
 /// Three-column row: id, battle_times and exp, in that order.

@@ -1,4 +1,3 @@
-using JSCCommon;
 
 /// <summary>
 /// Three-column row: id, shenbing_juexing and exp, in that order.

@@ -1,4 +1,3 @@
-using JSCCommon;
 
 /// <summary>
 /// Three-column row: id, shenbing_level and exp, in that order.

@@ -1,5 +1,3 @@
-using JSCCommon;
-using Expand;
 /// <summary>
 /// 活动配置
 /// </summary>

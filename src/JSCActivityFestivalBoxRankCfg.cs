@@ -1,5 +1,3 @@
-using JSCCommon;
-using Expand;
 
 public class JSCActivityFestivalBoxRankCfg : JsCfgBase
 {

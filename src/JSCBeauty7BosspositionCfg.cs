@@ -1,4 +1,3 @@
-using Expand;
 
 public class JSCBeauty7BosspositionCfg : JsCfgBase
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Expand;
 
 public class JSCSQ9SuitCfg : JsCfgBase
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using JSCConfigData;
 
 /// <summary>
 /// 飘字提示

@@ -1,5 +1,4 @@
 using UnityEngine;
-using JSCConfigData;
 
 [CSVConfigAttribute("function", "_id")]
 public class JSCFunctionCfg : JsCfgBase

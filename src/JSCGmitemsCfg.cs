@@ -1,5 +1,4 @@
 using UnityEngine;
-using JSCConfigData;
 
 [CSVConfigAttribute("gmitems", "_id")]
 public class JSCGmitemsCfg : JsCfgBase

@@ -1,5 +1,4 @@
 using UnityEngine;
-using JSCConfigData;
 
 [CSVConfigAttribute("goods", "_id")]
 public class JSCGoodsCfg : JsCfgBase

@@ -1,5 +1,4 @@
 using UnityEngine;
-using JSCConfigData;
 
 [CSVConfigAttribute("goods_vip", "_id")]
 public class JSCGoodsVipCfg : JsCfgBase

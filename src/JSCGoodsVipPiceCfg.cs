@@ -1,5 +1,4 @@
 using UnityEngine;
-using JSCConfigData;
 
 [CSVConfigAttribute("goods_vipPrice", "_id")]
 public class JSCGoodsVipPiceCfg : JsCfgBase

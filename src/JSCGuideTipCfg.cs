@@ -1,5 +1,4 @@
 using UnityEngine;
-using JSCConfigData;
 
 [CSVConfigAttribute("guide_tip", "_id")]
 public class JSCGuideTipCfg : JsCfgBase

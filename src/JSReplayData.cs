@@ -1,6 +1,5 @@
 using System.Collections.Generic;
-using ClientProtocol;
-using DRARIRO;
+using ZMG;
 
 /// <summary>
 /// A battle replay decoded from a Base64, zipped, newline-separated payload.
@@ -56,7 +55,7 @@ public class JSReplayData
         // stays false.
         if (string.IsNullOrEmpty(json))
         {
-            DRARIRO.FloatTextMgr.FloatText((FLOAT_TEXT_ID)1, 0, JSUtil.FormatUIString(122));
+            ZMG.FloatTextMgr.FloatText((FLOAT_TEXT_ID)1, 0, JSUtil.FormatUIString(122));
             return;
         }
         try

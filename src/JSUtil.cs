@@ -546,7 +546,7 @@ public class JSUtil
     public static string DateStringFromNow(uint dt) {
         // Server time is shifted by the time-zone offset before the gap is taken. Thresholds are
         // checked from largest down, so the first matching bucket wins.
-        TimeSpan span = JSDateUtil.GetTimeSpan(DRARIRO.TimeMgr.serverTime + GetTimeZoneOffset(), dt);
+        TimeSpan span = JSDateUtil.GetTimeSpan(ZMG.TimeMgr.serverTime + GetTimeZoneOffset(), dt);
         if (span.TotalDays > 60) {
             return JSDateUtil.ToShortDateString(dt);
         } else if (span.TotalDays > 30) {
@@ -605,16 +605,16 @@ public class JSUtil
     /// </summary>
     /// <returns></returns>
     public static uint GetCurStartServiceWeek() {
-        DayOfWeek week = JSDateUtil.GetDayOfWeek(DRARIRO.TimeMgr.serverStartTime);
-        int h = JSDateUtil.GetHour(DRARIRO.TimeMgr.serverStartTime);
-        int m = JSDateUtil.GetHour(DRARIRO.TimeMgr.serverStartTime);
-        int s = JSDateUtil.GetSecond(DRARIRO.TimeMgr.serverStartTime);
+        DayOfWeek week = JSDateUtil.GetDayOfWeek(ZMG.TimeMgr.serverStartTime);
+        int h = JSDateUtil.GetHour(ZMG.TimeMgr.serverStartTime);
+        int m = JSDateUtil.GetHour(ZMG.TimeMgr.serverStartTime);
+        int s = JSDateUtil.GetSecond(ZMG.TimeMgr.serverStartTime);
         // Steps back to the start of the week that contains the server start time, taking Monday
         // as day one. Sunday is enum value 0, so it lands six days later rather than earlier.
         int seconds = ((int)week - 1) * 86400 + h * 3600 + m * 60 + s;
-        double t1 = DRARIRO.TimeMgr.serverStartTime - seconds;
+        double t1 = ZMG.TimeMgr.serverStartTime - seconds;
         // Casting to uint wraps if server time is earlier than the computed week start.
-        uint c = (uint)(DRARIRO.TimeMgr.serverTime - t1);
+        uint c = (uint)(ZMG.TimeMgr.serverTime - t1);
         // Weeks counted from that week start are one-based, so the opening week is 1.
         uint r = (c / 60 / 60 / 24 / 7) + 1;
         return r;

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using CEvent;
-using CSProto;
 using Ixlarel.Asset;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Points reward list shared by the local arena and the cross-server arena; isPvpInterService picks
@@ -111,7 +109,7 @@ public class JiFenRewardFaceMdt : MediatorBase<JiFenRewardFaceView>
         if (!isPvpInterService)
             MsgArena.Instance.ReqArenaGetIntegralInfo();
         else
-            UpdateIntegralGrid(GameDataMgr.arenaInterServiceData.integralList);
+            UpdateIntegralGrid(ALDAREX.GameDataMgr.arenaInterServiceData.integralList);
 
     }
 
@@ -234,7 +232,7 @@ public class JiFenRewardFaceMdt : MediatorBase<JiFenRewardFaceView>
     {
         if (isPvpInterService)
             return;
-        integralIdList = GameDataMgr.arenaData.integralList;
+        integralIdList = ALDAREX.GameDataMgr.arenaData.integralList;
         if (integralIdList == null)
         {
             integralIdList = new List<uint>();
@@ -338,7 +336,7 @@ public class JiFenRewardFaceMdt : MediatorBase<JiFenRewardFaceView>
     //关闭界面
     public void OnClick_CloseBtn(GameObject obj)
     {
-        FaceCenter.CloseJiFenRewardFace();
+        ALDAREX.FaceCenter.CloseJiFenRewardFace();
     }
 
 
@@ -351,7 +349,7 @@ public class JiFenRewardFaceMdt : MediatorBase<JiFenRewardFaceView>
             return;
 
         // 缓存上阵列表数据
-        GameDataMgr.heroData.CacheBeforHeroList();
+        ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
 
         if (!isPvpInterService)
             MsgArena.Instance.ReqArenaGetIntegralReward(0);

@@ -1,7 +1,6 @@
 using Ixlarel.Asset;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// A pooled list row: it shows one task's text, progress, up to 4 rewards and the state of its
@@ -83,7 +82,7 @@ public class JiaNianHuaItem : ItemBase
         {
             jiangLiList[i].item.gameObject.SetActive(false);
         }
-        unit = GameDataMgr.taskData.GetTaskUnit((uint)Item.taskID);
+        unit = ALDAREX.GameDataMgr.taskData.GetTaskUnit((uint)Item.taskID);
         JSCActivitytaskCfg cfg = CfgMgr.Instance.GetActivitytaskCfg(Item.taskID);
         yaoQiu_txt.text = cfg.content;
         // Without a task unit, only a claimed task (zhuangTai 1) updates progress and buttons;
@@ -93,11 +92,11 @@ public class JiaNianHuaItem : ItemBase
             if (cfg.mtype == 1)
             {
                 // mtype 1 counts one checkpoint, shown as 1/1 once it is fought and 0/1 before.
-                wanChengDu_txt.text = EString.EFormat("{0}/{1}", GameDataMgr.levelData.GetCheckPointUnit((uint)cfg.paramater1).state == CHECK_POINT_STATE.FIGHTED ? 1 : 0, 1);
+                wanChengDu_txt.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)cfg.paramater1).state == CHECK_POINT_STATE.FIGHTED ? 1 : 0, 1);
             }else if(cfg.mtype == 2)
             {
                 // mtype 2 compares the player's level against the unit's sum.
-                wanChengDu_txt.text = EString.EFormat("{0}/{1}", GameDataMgr.playerData.Level, unit.sum);
+                wanChengDu_txt.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.playerData.Level, unit.sum);
             }
             else
             {
@@ -199,7 +198,7 @@ public class JiaNianHuaItem : ItemBase
 
     private void qianWangClick(GameObject go)
     {
-        GameDataMgr.faceGotoData.FaceGoto(unit.JumpID);
+        ALDAREX.GameDataMgr.faceGotoData.FaceGoto(unit.JumpID);
     }
 
     private void lingQuClick(GameObject go)

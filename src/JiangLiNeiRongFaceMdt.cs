@@ -1,4 +1,3 @@
-using ALDAREX;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -29,7 +28,7 @@ public class JiangLiNeiRongFaceMdt : UI.MediatorBase<JiangLiNeiRongFaceView>
 
     private void CloseClick(GameObject go)
     {
-        FaceCenter.CloseJiangLiNeiRongFaceMdt();
+        ALDAREX.FaceCenter.CloseJiangLiNeiRongFaceMdt();
     }
 
     public override void OnDestroy()

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 using UI;
 
 /// <summary>

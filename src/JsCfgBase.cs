@@ -1,5 +1,3 @@
-using ClientProtocol;
-using XMLConfData;
 
 	public class JsCfgBase
 	{

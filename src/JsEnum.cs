@@ -131,23 +131,6 @@ public enum ActivityButtonState
 	beenBuy = 8
 }
 
-public enum ActivityFaceType
-{
-	normal = 0,
-	yueka = 1,
-	jijin = 2,
-	vip = 3,
-	xecz = 4,
-	shuangbei = 5,
-	shuangbeifuben = 6,
-	shuangbeijingjichang = 7,
-	xiaofeipaihang = 8,
-	jihuoma = 9,
-	mianfeitili = 10,
-	chongzhihongbao = 11,
-	oppeEverydaySign = 12
-}
-
 public enum AdventureState
 {
 	DontBattle,
@@ -351,16 +334,6 @@ public enum CheckType
 	ChongWuTanSuo3,
 	ChongWuTanSuo4,
 	MingJiangCe
-}
-
-public enum CrossBossType
-{
-	Error,
-	DontOpen,
-	Ready,
-	ReadyOK,
-	Battle,
-	Finish
 }
 
 public enum CrossPlayerType

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using UI;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the carnival panel: huoDongID picks the day (0-based), YeQianID picks the tab
@@ -44,7 +43,7 @@ public class KaiFuJiaNianHuaFaceMdt : MediatorBase<KaiFuJiaNianHuaFaceView>, IZU
         Toggle04_ny = new NotifyItem(view.Toggle04_go);
         Toggle05_ny = new NotifyItem(view.Toggle05_go);
         AllGoal_ny = new NotifyItem(view.AllGoal_go);
-        GameDataMgr.kaiFuJiaNianHuaData.moNi();
+        ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.moNi();
         UIEventListener.Get(view.btn_guanBi_sp.gameObject).onClick = CloseClick;
         UIEventListener.Get(view.Btn_qmbjl_sp.gameObject).onClick = OpenMuBiaoJiangLi;
         UIEventListener.Get(view.Btn_1_kai_sp.gameObject).onClick = huoDongClick;
@@ -83,7 +82,7 @@ public class KaiFuJiaNianHuaFaceMdt : MediatorBase<KaiFuJiaNianHuaFaceView>, IZU
             view.Equipwrap.onInitializeItem = (MUIWrapContent.OnInitializeItem)RefreshEquip;
             // The wrap content counts downward, so with 6 tasks minIndex becomes -5 and indices
             // 0..-5 cover the list; RefreshEquip takes Abs(realIndex) back to 0..5.
-            view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].YeQianJiHe[YeQianID].Count) -1);
+            view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].YeQianJiHe[YeQianID].Count) -1);
             view.Equipwrap.LieShu = 1;
             view.Equipwrap.maxIndex = 0;
             view.Equipwrap.enabled = true;
@@ -93,7 +92,7 @@ public class KaiFuJiaNianHuaFaceMdt : MediatorBase<KaiFuJiaNianHuaFaceView>, IZU
 
     void RefreshEquip(GameObject go, int wrapIndex, int realIndex)
     {
-        List<HuoDong> Items = GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].YeQianJiHe[YeQianID];
+        List<HuoDong> Items = ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].YeQianJiHe[YeQianID];
         JiaNianHuaItem item = (JiaNianHuaItem)itemDic[go];
         // realIndex is zero or negative here, because minIndex is negative and maxIndex is 0.
         int index = Mathf.Abs(realIndex);
@@ -113,12 +112,12 @@ public class KaiFuJiaNianHuaFaceMdt : MediatorBase<KaiFuJiaNianHuaFaceView>, IZU
 
     void OpenMuBiaoJiangLi(GameObject go)
     {
-        FaceCenter.OpenJnhMuBiaoJiangLi();
+        ALDAREX.FaceCenter.OpenJnhMuBiaoJiangLi();
     }
 
     void CloseClick(GameObject go)
     {
-        FaceCenter.CloseKaiFuJiaNianHua();
+        ALDAREX.FaceCenter.CloseKaiFuJiaNianHua();
     }
 
     public override void OnDestroy()
@@ -179,7 +178,7 @@ public class KaiFuJiaNianHuaFaceMdt : MediatorBase<KaiFuJiaNianHuaFaceView>, IZU
         // and the rest show their locked twin.
         for (int i = 0; i < view.btnKai_list.Count; i++)
         {
-            if (GameDataMgr.kaiFuJiaNianHuaData.days > i)
+            if (ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.days > i)
             {
                 view.btnKai_list[i].gameObject.SetActive(true);
                 view.btnFeng_list[i].gameObject.SetActive(false);
@@ -209,18 +208,18 @@ public class KaiFuJiaNianHuaFaceMdt : MediatorBase<KaiFuJiaNianHuaFaceView>, IZU
 
     public void TaskRewardBack(ZEvent e)
     {
-        uint id = GameDataMgr.taskData.taskRwardId;
-        List<PropUnit> rewardList = GameDataMgr.taskData.GetRewardList(id);
-        GameDataMgr.propData.ClearRewardsList();
+        uint id = ALDAREX.GameDataMgr.taskData.taskRwardId;
+        List<PropUnit> rewardList = ALDAREX.GameDataMgr.taskData.GetRewardList(id);
+        ALDAREX.GameDataMgr.propData.ClearRewardsList();
         for (int i = 0; i < rewardList.Count; i++)
         {
-            GameDataMgr.propData.AddRewardsList(rewardList[i]);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(rewardList[i]);
         }
         // Rewards are copied into the shared reward list before the task unit is deleted and
         // before the rewards face opens.
-        GameDataMgr.taskData.DeleteArchieveUnit(id);
+        ALDAREX.GameDataMgr.taskData.DeleteArchieveUnit(id);
         upDataScrollView(null);
-        FaceCenter.OpenRewardsFace();
+        ALDAREX.FaceCenter.OpenRewardsFace();
     }
 
     /// <summary>
@@ -228,7 +227,7 @@ public class KaiFuJiaNianHuaFaceMdt : MediatorBase<KaiFuJiaNianHuaFaceView>, IZU
     /// </summary>
     public void ShopBuyBack(ZEvent e)
     {
-        FaceCenter.OpenRewardsFace();
+        ALDAREX.FaceCenter.OpenRewardsFace();
         UpateShop();
     }
 
@@ -240,48 +239,48 @@ public class KaiFuJiaNianHuaFaceMdt : MediatorBase<KaiFuJiaNianHuaFaceView>, IZU
         if (Time.time - _cur_time >= 1)
         {
             _cur_time = Time.time;
-            if (GameDataMgr.kaiFuJiaNianHuaData.startTime > 0)
+            if (ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.startTime > 0)
             {
-                GameDataMgr.kaiFuJiaNianHuaData.startTime--;
+                ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.startTime--;
             }
 
             // startTime is seconds left; 93784 shows as "1 d2 h3 min4 s". The suffixes are joined
             // with no space between them.
-            string day = (GameDataMgr.kaiFuJiaNianHuaData.startTime / 86400) + " d";
-            string h = (GameDataMgr.kaiFuJiaNianHuaData.startTime % 86400 / 3600) + " h";
-            string m = (GameDataMgr.kaiFuJiaNianHuaData.startTime % 86400 % 3600 / 60) + " min";
-            string s = (GameDataMgr.kaiFuJiaNianHuaData.startTime % 86400 % 3600 % 60) + " s";
+            string day = (ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.startTime / 86400) + " d";
+            string h = (ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.startTime % 86400 / 3600) + " h";
+            string m = (ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.startTime % 86400 % 3600 / 60) + " min";
+            string s = (ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.startTime % 86400 % 3600 % 60) + " s";
             view.daoJiShi_txt.text = day + h + m + s;
         }
     }
 
     private void upDataScrollView(ZEvent go = null)
     {
-        GameDataMgr.kaiFuJiaNianHuaData.paiXu();
+        ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.paiXu();
         upDataPanel();
-        view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].YeQianJiHe[YeQianID].Count) - 1);
+        view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].YeQianJiHe[YeQianID].Count) - 1);
         view.Equipwrap.ResetAllItemAndResetPositions();
         view.JiaNianHua_sv.ResetPosition();
 
         // shopToggle is a 1-based tab number, so it is compared with YeQianID + 1; the shop view
         // and the task list are shown in place of each other.
-        view.Obj_equip_go.SetActive(GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].shopToggle != YeQianID + 1);
-        view.Obj_Shop_go.SetActive(GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].shopToggle == YeQianID + 1);
+        view.Obj_equip_go.SetActive(ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].shopToggle != YeQianID + 1);
+        view.Obj_Shop_go.SetActive(ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].shopToggle == YeQianID + 1);
 
         // A tab button is hidden when its name is empty, so the config decides how many tabs a day
         // has.
-        bool b = GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].yeQian_1Name != "";
-        bool b1 = GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].yeQian_2Name != "";
-        bool b2 = GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].yeQian_3Name != "";
-        bool b3 = GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].yeQian_4Name != "";
+        bool b = ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].yeQian_1Name != "";
+        bool b1 = ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].yeQian_2Name != "";
+        bool b2 = ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].yeQian_3Name != "";
+        bool b3 = ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].yeQian_4Name != "";
         view.btn_1_sp.gameObject.SetActive(b);
         view.btn_2_sp.gameObject.SetActive(b1);
         view.btn_3_sp.gameObject.SetActive(b2);
         view.btn_4_sp.gameObject.SetActive(b3);
-        view.btn_1_1_txt.text = view.btn_1_2_txt.text = GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].yeQian_1Name;
-        view.btn_2_1_txt.text = view.btn_2_2_txt.text = GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].yeQian_2Name;
-        view.btn_3_1_txt.text = view.btn_3_2_txt.text = GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].yeQian_3Name;
-        view.btn_4_1_txt.text = view.btn_4_2_txt.text = GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].yeQian_4Name;
+        view.btn_1_1_txt.text = view.btn_1_2_txt.text = ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].yeQian_1Name;
+        view.btn_2_1_txt.text = view.btn_2_2_txt.text = ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].yeQian_2Name;
+        view.btn_3_1_txt.text = view.btn_3_2_txt.text = ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].yeQian_3Name;
+        view.btn_4_1_txt.text = view.btn_4_2_txt.text = ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].yeQian_4Name;
         SetRedHint();
     }
 
@@ -304,7 +303,7 @@ public class KaiFuJiaNianHuaFaceMdt : MediatorBase<KaiFuJiaNianHuaFaceView>, IZU
 
         // The shop's bought state is read from the first entry of the shop tab's list: 1 shows the
         // bought marker, 0 shows the buy button.
-        uint state = GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].YeQianJiHe[GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].shopToggle - 1][0].zhuangTai;
+        uint state = ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].YeQianJiHe[ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].shopToggle - 1][0].zhuangTai;
         view.DisBuy_sp.gameObject.SetActive(state == 1);
         view.Buy_btn.gameObject.SetActive(state == 0);
     }
@@ -320,29 +319,29 @@ public class KaiFuJiaNianHuaFaceMdt : MediatorBase<KaiFuJiaNianHuaFaceView>, IZU
     private NotifyItem AllGoal_ny;
     private void SetRedHint()
     {
-        ToggleXiao01_ny.SetShowState(GameDataMgr.kaiFuJiaNianHuaData.JianNianHuaToggleRedHint(huoDongID, 0));
-        ToggleXiao02_ny.SetShowState(GameDataMgr.kaiFuJiaNianHuaData.JianNianHuaToggleRedHint(huoDongID, 1));
-        ToggleXiao03_ny.SetShowState(GameDataMgr.kaiFuJiaNianHuaData.JianNianHuaToggleRedHint(huoDongID, 2));
+        ToggleXiao01_ny.SetShowState(ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.JianNianHuaToggleRedHint(huoDongID, 0));
+        ToggleXiao02_ny.SetShowState(ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.JianNianHuaToggleRedHint(huoDongID, 1));
+        ToggleXiao03_ny.SetShowState(ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.JianNianHuaToggleRedHint(huoDongID, 2));
 
-        Toggle01_ny.SetShowState(GameDataMgr.kaiFuJiaNianHuaData.JianNianHuaDayRedHint(0));
-        Toggle02_ny.SetShowState(GameDataMgr.kaiFuJiaNianHuaData.JianNianHuaDayRedHint(1));
-        Toggle03_ny.SetShowState(GameDataMgr.kaiFuJiaNianHuaData.JianNianHuaDayRedHint(2));
-        Toggle04_ny.SetShowState(GameDataMgr.kaiFuJiaNianHuaData.JianNianHuaDayRedHint(3));
-        Toggle05_ny.SetShowState(GameDataMgr.kaiFuJiaNianHuaData.JianNianHuaDayRedHint(4));
+        Toggle01_ny.SetShowState(ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.JianNianHuaDayRedHint(0));
+        Toggle02_ny.SetShowState(ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.JianNianHuaDayRedHint(1));
+        Toggle03_ny.SetShowState(ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.JianNianHuaDayRedHint(2));
+        Toggle04_ny.SetShowState(ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.JianNianHuaDayRedHint(3));
+        Toggle05_ny.SetShowState(ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.JianNianHuaDayRedHint(4));
 
         // The overall goal hint uses the allgoalpoint of reward config 1 as its threshold.
-        AllGoal_ny.SetShowState(GameDataMgr.kaiFuJiaNianHuaData.goalPoint >= CfgMgr.Instance.GetCarnivalAllRewardCfg(1).allgoalpoint);
+        AllGoal_ny.SetShowState(ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.goalPoint >= CfgMgr.Instance.GetCarnivalAllRewardCfg(1).allgoalpoint);
     }
 
     private void upDataPanel(ZEvent go = null)
     {
         // Loops over the days in the data, so the view needs at least that many open and locked
         // buttons.
-        for (int i = 0; i < GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList.Count; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList.Count; i++)
         {
-            view.btnKai_list[i].transform.Find("Btn_kai").GetComponent<UILabel>().text = GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[i].dayname;
-            view.btnKai_list[i].transform.Find("New Sprite (1)/Btn_kai_1").GetComponent<UILabel>().text = GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[i].dayname;
-            view.btnFeng_list[i].transform.Find("Btn_feng").GetComponent<UILabel>().text = GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[i].dayname;
+            view.btnKai_list[i].transform.Find("Btn_kai").GetComponent<UILabel>().text = ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[i].dayname;
+            view.btnKai_list[i].transform.Find("New Sprite (1)/Btn_kai_1").GetComponent<UILabel>().text = ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[i].dayname;
+            view.btnFeng_list[i].transform.Find("Btn_feng").GetComponent<UILabel>().text = ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[i].dayname;
         }
     }
 
@@ -366,7 +365,7 @@ public class KaiFuJiaNianHuaFaceMdt : MediatorBase<KaiFuJiaNianHuaFaceView>, IZU
     private void yeQianClick(GameObject go)
     {
         YeQianID = int.Parse(go.gameObject.name.Split('_')[1]) - 1;
-        if (GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].shopToggle == YeQianID + 1)
+        if (ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].shopToggle == YeQianID + 1)
         {
             // The shop is filled before the common refresh, which then switches the shop view on.
             UpateShop();
@@ -380,10 +379,10 @@ public class KaiFuJiaNianHuaFaceMdt : MediatorBase<KaiFuJiaNianHuaFaceView>, IZU
     {
         // Gold is checked here before the buy request is sent; the result comes back through
         // EV_KFJNH_SHOPBUY.
-        if (GameDataMgr.playerData.Gold >= goods.presentprice)
+        if (ALDAREX.GameDataMgr.playerData.Gold >= goods.presentprice)
         {
             // The hero list is cached before the request goes out.
-            GameDataMgr.heroData.CacheBeforHeroList();
+            ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
             MsgDynamicActivities.Instance.Req12707((uint)goods.id, (uint)GOODS_TYPE.SOLDIER, 0);
             return;
         }

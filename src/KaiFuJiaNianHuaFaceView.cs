@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ZS;
 
 /// <summary>
 /// View for the launch-celebration panel; collects the five sealed and five opened button sprites

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ALDAREX;
 
 /// <summary>
 /// Kill or shutdown announcement. Set killerName and shutDownName before their union IDs, because
@@ -45,7 +44,7 @@ public class KillerInfo
 		set
 		{
 			_killerUnionID = value;
-			isOneSocationWithKiller = GameDataMgr.shiLiData.unionID == _killerUnionID;
+			isOneSocationWithKiller = ALDAREX.GameDataMgr.shiLiData.unionID == _killerUnionID;
 			killerName = ((!isOneSocationWithKiller) ? JSUtil.GetRedTxt(killerName) : JSUtil.GetGreenTxt(killerName));
 		}
 	}
@@ -59,7 +58,7 @@ public class KillerInfo
 		set
 		{
 			_shutDownUnionID = value;
-			isOneSocationWithShutDown = GameDataMgr.shiLiData.unionID == _shutDownUnionID;
+			isOneSocationWithShutDown = ALDAREX.GameDataMgr.shiLiData.unionID == _shutDownUnionID;
 			shutDownName = ((!isOneSocationWithShutDown) ? JSUtil.GetRedTxt(shutDownName) : JSUtil.GetGreenTxt(shutDownName));
 		}
 	}
@@ -93,16 +92,16 @@ public class KillerInfo
 					switch (KillNum)
 					{
 					case 3u:
-						killEffName = GameDataMgr.crossBossData.effPrefabName[3];
+						killEffName = ALDAREX.GameDataMgr.crossBossData.effPrefabName[3];
 						break;
 					case 4u:
-						killEffName = GameDataMgr.crossBossData.effPrefabName[0];
+						killEffName = ALDAREX.GameDataMgr.crossBossData.effPrefabName[0];
 						break;
 					case 5u:
-						killEffName = GameDataMgr.crossBossData.effPrefabName[1];
+						killEffName = ALDAREX.GameDataMgr.crossBossData.effPrefabName[1];
 						break;
 					case 6u:
-						killEffName = GameDataMgr.crossBossData.effPrefabName[2];
+						killEffName = ALDAREX.GameDataMgr.crossBossData.effPrefabName[2];
 						break;
 					}
 					break;
@@ -117,7 +116,7 @@ public class KillerInfo
 			case 17u:
 				soundID = 104914;
 				killSpriteName = "666";
-				killEffName = GameDataMgr.crossBossData.effPrefabName[4];
+				killEffName = ALDAREX.GameDataMgr.crossBossData.effPrefabName[4];
 				tipConnet = JSUtil.FormatUIString(200211, killerName, shutDownName);
 				break;
 			}

@@ -1,5 +1,4 @@
 using Ixlarel.Asset;
-using ALDAREX;
 using UnityEngine;
 using CEvent;
 
@@ -65,7 +64,7 @@ public class KingInvestmentFaceMdt : UI.MediatorBase<KingInvestmentFaceView>
 
     public override void OnInit()
     {
-        kingInvestmentData = GameDataMgr.kingInvestmentData;
+        kingInvestmentData = ALDAREX.GameDataMgr.kingInvestmentData;
         kingInvestmentData.DataInit();
 
         // The array length is fixed from rebateList before loading, so the load callback and
@@ -111,11 +110,11 @@ public class KingInvestmentFaceMdt : UI.MediatorBase<KingInvestmentFaceView>
 
     void OnBuyClick(GameObject go)
     {
-        MsgVip.Instance.ReqRecharge(GameDataMgr.kingInvestmentData.rechargeID);
+        MsgVip.Instance.ReqRecharge(ALDAREX.GameDataMgr.kingInvestmentData.rechargeID);
     }
 
     void OnBackClick(GameObject go)
     {
-        FaceCenter.CloseKingInvestmentFace();
+        ALDAREX.FaceCenter.CloseKingInvestmentFace();
     }
 }

@@ -1,7 +1,7 @@
 using CEvent;
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Tower-climb buff picker; the player spends stars on buffs, and the chosen IDs are sent when the
@@ -85,7 +85,7 @@ public class KruunnuBuffInfoFaceMdt : UI.MediatorBase<KruunuBuffInfoFaceView>
             }
 
             buffIds.Clear();
-            FaceCenter.CloseKruunnuBuffInfoFaceMdt();
+            ALDAREX.FaceCenter.CloseKruunnuBuffInfoFaceMdt();
         };
 
         UIEventListener.Get(view.SystemBtn_sp.gameObject).onClick = (GameObject go) =>
@@ -107,13 +107,13 @@ public class KruunnuBuffInfoFaceMdt : UI.MediatorBase<KruunuBuffInfoFaceView>
 
     void UpdateData(ZEvent e)
     {
-        view.CurrentCountStar_txt.text = JSUtil.FormatUIString(50008, GameDataMgr.kruunuData.kruunuAttrInfo.star);
-        view.num_txt.text = IsLineProcess ? string.Empty : JSUtil.FormatUIString(50528, GameDataMgr.kruunuData.kruunuAttrInfo.sweepBuffTimes);
+        view.CurrentCountStar_txt.text = JSUtil.FormatUIString(50008, ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.star);
+        view.num_txt.text = IsLineProcess ? string.Empty : JSUtil.FormatUIString(50528, ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.sweepBuffTimes);
         // With no sweep buff uses left the panel closes itself; after a system pick it also asks
         // to open the attribute bonus face.
-        if (GameDataMgr.kruunuData.kruunuAttrInfo.sweepBuffTimes <= 0)
+        if (ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.sweepBuffTimes <= 0)
         {
-            FaceCenter.CloseKruunnuBuffInfoFaceMdt();
+            ALDAREX.FaceCenter.CloseKruunnuBuffInfoFaceMdt();
             if (IsSystemSelect)
             {
                 ZEventCenter.DispatchEvent(new ZEvent("KRUUNU_OpenShuXingJiaCheng"));
@@ -137,9 +137,9 @@ public class KruunnuBuffInfoFaceMdt : UI.MediatorBase<KruunuBuffInfoFaceView>
             }
             // If the stars could still buy something, the player is asked to confirm before
             // leaving; confirming sends the same request as closing directly.
-            if (GameDataMgr.kruunuData.kruunuAttrInfo.star > minStar)
+            if (ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.star > minStar)
             {
-                FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50013), DialogType.Cancel_Sure, new System.Action[] { () =>
+                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50013), DialogType.Cancel_Sure, new System.Action[] { () =>
                 {
                     if (IsLineProcess)
                     {
@@ -150,7 +150,7 @@ public class KruunnuBuffInfoFaceMdt : UI.MediatorBase<KruunuBuffInfoFaceView>
                         MsgKruunu.Instance.Req12025(PlaybuffIds.ToArray());
                     }
                     buffIds.Clear();
-                    FaceCenter.CloseKruunnuBuffInfoFaceMdt();
+                    ALDAREX.FaceCenter.CloseKruunnuBuffInfoFaceMdt();
                 } });
                 return;
             }
@@ -218,14 +218,14 @@ public class KruunnuBuffInfoFaceMdt : UI.MediatorBase<KruunuBuffInfoFaceView>
 
         view.Grid_go.GetComponent<UIGrid>().repositionNow = true;
 
-        view.CurrentCountStar_txt.text = JSUtil.FormatUIString(50008, GameDataMgr.kruunuData.kruunuAttrInfo.star);
-        view.num_txt.text = IsLineProcess ? string.Empty : JSUtil.FormatUIString(50528, GameDataMgr.kruunuData.kruunuAttrInfo.sweepBuffTimes);
+        view.CurrentCountStar_txt.text = JSUtil.FormatUIString(50008, ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.star);
+        view.num_txt.text = IsLineProcess ? string.Empty : JSUtil.FormatUIString(50528, ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.sweepBuffTimes);
     }
 
     public void OnBtn_Item(GameObject obj)
     {
         // Only buffs whose cost fits within the current stars can be bought.
-        if (buffIds[obj.name] <= GameDataMgr.kruunuData.kruunuAttrInfo.star)
+        if (buffIds[obj.name] <= ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.star)
         {
             uint buffId = uint.Parse(obj.name);
             if (!PlaybuffIds.Contains(buffId))
@@ -234,10 +234,10 @@ public class KruunnuBuffInfoFaceMdt : UI.MediatorBase<KruunuBuffInfoFaceView>
 
                 // Stars are deducted locally right away so the label and later checks reflect the
                 // pick before the server replies.
-                GameDataMgr.kruunuData.kruunuAttrInfo.star -= (uint)buffIds[obj.name];
+                ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.star -= (uint)buffIds[obj.name];
 
-                view.CurrentCountStar_txt.text = JSUtil.FormatUIString(50008, GameDataMgr.kruunuData.kruunuAttrInfo.star);
-                view.num_txt.text = IsLineProcess ? string.Empty : JSUtil.FormatUIString(50528, GameDataMgr.kruunuData.kruunuAttrInfo.sweepBuffTimes);
+                view.CurrentCountStar_txt.text = JSUtil.FormatUIString(50008, ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.star);
+                view.num_txt.text = IsLineProcess ? string.Empty : JSUtil.FormatUIString(50528, ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.sweepBuffTimes);
 
                 if (itemBuffDic.ContainsKey(buffId))
                 {

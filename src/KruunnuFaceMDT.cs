@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using CEvent;
 using UnityEngine;
 using Ixlarel.Asset;
-using Ixlarel.Asset.ABLoadOperation;
-using ALDAREX;
+using static Ixlarel.Asset.ABLoadOperation;
 
 public class KruunnuFaceMdt : UI.MediatorBase<KruunuFaceView>, IZUpdate
 {
@@ -77,7 +76,7 @@ public class KruunnuFaceMdt : UI.MediatorBase<KruunuFaceView>, IZUpdate
 
         // The free-reset badge is attached to the reset button. Notify refreshes it and is called
         // again on every UpdateInfo.
-        NotifyMgr.CreatNotifyPrefabOnBack(view.ResetingBtn_sp.gameObject, view.ResetingBtn_sp.depth + 2, NotifyType.NotifyTip_Kruunu_Free_Reset, new Vector3(143.52f, 27.28f, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabOnBack(view.ResetingBtn_sp.gameObject, view.ResetingBtn_sp.depth + 2, NotifyType.NotifyTip_Kruunu_Free_Reset, new Vector3(143.52f, 27.28f, 0));
         Notify(null);
         Reset();
         this.view.EffectGuang_go.SetActive(false);
@@ -91,17 +90,17 @@ public class KruunnuFaceMdt : UI.MediatorBase<KruunuFaceView>, IZUpdate
     private void OpenBuyBuff(ZEvent ev)
     {
         isOpenBuyBuff = false;
-        if (GameDataMgr.kruunuData.kruunuAttrInfo.sweepBuffTimes > 0)
+        if (ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.sweepBuffTimes > 0)
         {
             // If the buff view is already open or opening, the open is deferred to ZUpdate instead
             // of being stacked.
-            if (FaceCenter.kruunnuBuffInfoFaceMdt.isOpen || FaceCenter.kruunnuBuffInfoFaceMdt.isOpening)
+            if (ALDAREX.FaceCenter.kruunnuBuffInfoFaceMdt.isOpen || ALDAREX.FaceCenter.kruunnuBuffInfoFaceMdt.isOpening)
             {
                 isOpenBuyBuff = true;
             }
             else
             {
-                FaceCenter.OpenKruunnuBuffInfoFaceMdt(false);
+                ALDAREX.FaceCenter.OpenKruunnuBuffInfoFaceMdt(false);
             }
         }
     }
@@ -113,9 +112,9 @@ public class KruunnuFaceMdt : UI.MediatorBase<KruunuFaceView>, IZUpdate
     {
         // This retries the deferred buff window one frame at a time until the buff view has closed
         // and no quick sweep is running.
-        if (isOpenBuyBuff && !FaceCenter.kruunnuBuffInfoFaceMdt.isOpen && !FaceCenter.kruunnuBuffInfoFaceMdt.isOpening && !GameDataMgr.quickSweepData.isQuickSweep)
+        if (isOpenBuyBuff && !ALDAREX.FaceCenter.kruunnuBuffInfoFaceMdt.isOpen && !ALDAREX.FaceCenter.kruunnuBuffInfoFaceMdt.isOpening && !ALDAREX.GameDataMgr.quickSweepData.isQuickSweep)
         {
-            FaceCenter.OpenKruunnuBuffInfoFaceMdt(false);
+            ALDAREX.FaceCenter.OpenKruunnuBuffInfoFaceMdt(false);
             isOpenBuyBuff = false;
         }
     }
@@ -135,20 +134,20 @@ public class KruunnuFaceMdt : UI.MediatorBase<KruunuFaceView>, IZUpdate
                 JSCAllConfigCfg doubleWeekOpen = CfgMgr.Instance.GetAllConfigCfg(78);    //获取双周斩开关配置内容
                 if (doubleWeekOpen != null && doubleWeekOpen.int_value == 1)
                 {
-                    FaceCenter.OpenKruunnuHideBoxFaceMdt();
+                    ALDAREX.FaceCenter.OpenKruunnuHideBoxFaceMdt();
                 }
                 else
                 {
                     MsgKruunu.Instance.Req12001();
                 }
             };
-            FaceCenter.OpenRewardsFace(null, openFinish);
+            ALDAREX.FaceCenter.OpenRewardsFace(null, openFinish);
         });
     }
 
     private void Notify(ZEvent e)
     {
-        NotifyMgr.Notify(NotifyType.NotifyTip_Kruunu_Free_Reset, GameDataMgr.kruunuData.NotifyKruunu());
+        ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_Kruunu_Free_Reset, ALDAREX.GameDataMgr.kruunuData.NotifyKruunu());
     }
     #region 界面打开
     public override void OnOpen()
@@ -218,12 +217,12 @@ public class KruunnuFaceMdt : UI.MediatorBase<KruunuFaceView>, IZUpdate
     private void OnBtn_OpenBox(GameObject go)
     {
         // boxInfo is set by UpdateInfo, which OnOpen calls before the buttons can be used.
-        FaceCenter.OpenBoxRewardsFace(uint.Parse(boxInfo[1]), GameDataMgr.kruunuData.kruunuAttrInfo.historyStar + "/" + boxInfo[0], boxLevel, 0, isBoxActive);
+        ALDAREX.FaceCenter.OpenBoxRewardsFace(uint.Parse(boxInfo[1]), ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.historyStar + "/" + boxInfo[0], boxLevel, 0, isBoxActive);
     }
     public void OnBtn_More(GameObject obj)
     {
         List<RuneAddAttribute> attrData = new List<RuneAddAttribute>(attrDic.Values);
-        FaceCenter.OpenShuXingJiaCheng(attrData, -500);
+        ALDAREX.FaceCenter.OpenShuXingJiaCheng(attrData, -500);
     }
     /// <summary>
     /// 打开属性加成界面
@@ -238,7 +237,7 @@ public class KruunnuFaceMdt : UI.MediatorBase<KruunuFaceView>, IZUpdate
 
     public void OnBtn_Box(GameObject obj)
     {
-        FaceCenter.OpenKruunnuRewardInfoFaceMdt(kruunuCfg, mapStar);
+        ALDAREX.FaceCenter.OpenKruunnuRewardInfoFaceMdt(kruunuCfg, mapStar);
     }
     public void OnBtn_Level1(GameObject obj)
     {
@@ -266,12 +265,12 @@ public class KruunnuFaceMdt : UI.MediatorBase<KruunuFaceView>, IZUpdate
     {
         Action cb = (() =>
         {
-            if (GameDataMgr.kruunuData.kruunuAttrInfo.sweepBuffTimes > 0 && !GameDataMgr.quickSweepData.isQuickSweep)
+            if (ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.sweepBuffTimes > 0 && !ALDAREX.GameDataMgr.quickSweepData.isQuickSweep)
             {
-                FaceCenter.OpenKruunnuBuffInfoFaceMdt(false);
+                ALDAREX.FaceCenter.OpenKruunnuBuffInfoFaceMdt(false);
             }
         });
-        FaceCenter.OpenKruunnuRewardsFaceMdt(cb);
+        ALDAREX.FaceCenter.OpenKruunnuRewardsFaceMdt(cb);
     }
 
 
@@ -283,24 +282,24 @@ public class KruunnuFaceMdt : UI.MediatorBase<KruunuFaceView>, IZUpdate
         // Only stages not yet played (customID <= 0) open the detail view.
         if (data != null && data.customID <= 0)
         {
-            FaceCenter.OpenKruunnuInfoFaceMdt(pageId, groupId, layer, data);
+            ALDAREX.FaceCenter.OpenKruunnuInfoFaceMdt(pageId, groupId, layer, data);
         }
     }
 
     public void OnBtn_Shop(GameObject obj)
     {
-        if (GameDataMgr.shopData.IsOpen(CfgMgr.Instance.GetShoppingCfg(2), true))
+        if (ALDAREX.GameDataMgr.shopData.IsOpen(CfgMgr.Instance.GetShoppingCfg(2), true))
         {
-            FaceCenter.OpenShopFace(2);
+            ALDAREX.FaceCenter.OpenShopFace(2);
         }
     }
 
     public void OnBtn_Reset(GameObject obj)
     {
-        FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50042), DialogType.Cancel_Sure, new Action[] { () => {
+        ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50042), DialogType.Cancel_Sure, new Action[] { () => {
             // The dialog callback checks gold against the cost captured by the last UpdateInfo.
             // When resets are free that cost is 0.
-            if (GameDataMgr.playerData.IsGoldFulfil((uint)tower_reset))
+            if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)tower_reset))
             {
                 MsgKruunu.Instance.Req12015();
             }
@@ -456,18 +455,18 @@ public class KruunnuFaceMdt : UI.MediatorBase<KruunuFaceView>, IZUpdate
             // Pending sweep buff purchases take priority. If there are none and stage 1 is still
             // unplayed, the buff offer is shown once per chapter unless a quick sweep is running,
             // and nothing further is checked.
-            if (GameDataMgr.kruunuData.kruunuAttrInfo.sweepBuffTimes > 0 && !GameDataMgr.quickSweepData.isQuickSweep)
+            if (ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.sweepBuffTimes > 0 && !ALDAREX.GameDataMgr.quickSweepData.isQuickSweep)
             {
-                FaceCenter.OpenKruunnuBuffInfoFaceMdt(false);
+                ALDAREX.FaceCenter.OpenKruunnuBuffInfoFaceMdt(false);
             }
             else
             {
                 checkData = GetGroupDataByID(kruunuCfg.tower_group1);
                 if (checkData.customID <= 0)
                 {
-                    if (kruunuData.isBuyBuff == 0 && !GameDataMgr.quickSweepData.isQuickSweep)
+                    if (kruunuData.isBuyBuff == 0 && !ALDAREX.GameDataMgr.quickSweepData.isQuickSweep)
                     {
-                        FaceCenter.OpenKruunnuBuffInfoFaceMdt(true);
+                        ALDAREX.FaceCenter.OpenKruunnuBuffInfoFaceMdt(true);
                     }
                     return;
                 }
@@ -526,7 +525,7 @@ public class KruunnuFaceMdt : UI.MediatorBase<KruunuFaceView>, IZUpdate
                     Select_go.SetActive(true);
                     // The win effect plays once. The flag is cleared here so that a later refresh
                     // does not replay it.
-                    if (GameDataMgr.kruunuData.IsFightWin)
+                    if (ALDAREX.GameDataMgr.kruunuData.IsFightWin)
                     {
                         view.EffectCS_go.transform.parent = Select_go.transform;
                         view.EffectCS_go.transform.localPosition = Vector3.zero;
@@ -536,7 +535,7 @@ public class KruunnuFaceMdt : UI.MediatorBase<KruunuFaceView>, IZUpdate
                             this.view.EffectCS_go.SetActive(false);
                         });
                   
-                        GameDataMgr.kruunuData.IsFightWin = false;
+                        ALDAREX.GameDataMgr.kruunuData.IsFightWin = false;
                     }
                     view.EffectGuang_go.transform.parent = Select_go.transform;
                     view.EffectGuang_go.transform.localPosition = Vector3.zero;
@@ -582,19 +581,19 @@ public class KruunnuFaceMdt : UI.MediatorBase<KruunuFaceView>, IZUpdate
     {
         Notify(null);
         attrDic.Clear();
-        this.view.HightStar_txt.text = JSUtil.FormatUIString(50014, GameDataMgr.kruunuData.kruunuAttrInfo.historyStar);//历史最高星数
-        this.view.PageStar_txt.text = JSUtil.FormatUIString(50015, GameDataMgr.kruunuData.kruunuAttrInfo.presentStar);//当前挑战章节星数：
-        this.view.CountLable_txt.text = JSUtil.FormatUIString(50000, GameDataMgr.kruunuData.kruunuAttrInfo.star);//塔石数量
+        this.view.HightStar_txt.text = JSUtil.FormatUIString(50014, ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.historyStar);//历史最高星数
+        this.view.PageStar_txt.text = JSUtil.FormatUIString(50015, ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.presentStar);//当前挑战章节星数：
+        this.view.CountLable_txt.text = JSUtil.FormatUIString(50000, ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.star);//塔石数量
         string rewardstring = CfgMgr.Instance.GetAllConfigCfg(1095).string_value;    //不同塔层数的奖励内容及客户端显示
         string[] AllReward = rewardstring.Split(';');    //每层的独立信息
         boxInfo = null;
         // boxFlag is the index of the next milestone chest. Once it passes the last entry, the
         // last milestone is shown as already taken and the chest cannot be claimed.
-        if (GameDataMgr.kruunuData.kruunuAttrInfo.boxFlag < AllReward.Length)
+        if (ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.boxFlag < AllReward.Length)
         {
-            boxInfo = AllReward[GameDataMgr.kruunuData.kruunuAttrInfo.boxFlag].Split(',');    //每层的独立信息
+            boxInfo = AllReward[ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.boxFlag].Split(',');    //每层的独立信息
             // boxFlag counts from zero, so boxLevel is one higher.
-            boxLevel = GameDataMgr.kruunuData.kruunuAttrInfo.boxFlag + 1;    //奖励数需要加1
+            boxLevel = ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.boxFlag + 1;    //奖励数需要加1
         }
         if (boxInfo == null)
         {
@@ -610,14 +609,14 @@ public class KruunnuFaceMdt : UI.MediatorBase<KruunuFaceView>, IZUpdate
             this.view.baoxiangCloseBtn_sp.gameObject.SetActive(true);
             // Each milestone entry is split by commas. Field 0 is the required historyStar count
             // and field 1 is passed as a uint to the chest reward view.
-            isBoxActive = GameDataMgr.kruunuData.kruunuAttrInfo.historyStar >= int.Parse(boxInfo[0]);
+            isBoxActive = ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.historyStar >= int.Parse(boxInfo[0]);
         }
-        this.view.baoxiang_txt.text = GameDataMgr.kruunuData.kruunuAttrInfo.historyStar + "/" + boxInfo[0];
+        this.view.baoxiang_txt.text = ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.historyStar + "/" + boxInfo[0];
         this.view.boxEffect_go.SetActive(isBoxActive);
         string attrStr1 = string.Empty;
         string attrStr2 = string.Empty;
         int count = 0;
-        List<AttrBuffData> towerBuffData = GameDataMgr.kruunuData.kruunuAttrInfo.GetBuffData();    //增加属性组ID
+        List<AttrBuffData> towerBuffData = ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.GetBuffData();    //增加属性组ID
         List<JSCTowerbuffCfg> towerBuffDataSort = new List<JSCTowerbuffCfg>();    //用于展示排序的血增加属性数据
         //按序号排序
         for (int i = 0; i < towerBuffData.Count; i++)
@@ -700,22 +699,22 @@ public class KruunnuFaceMdt : UI.MediatorBase<KruunuFaceView>, IZUpdate
             count++;
         }
 
-        JSCVipCfg vipCfg = GameDataMgr.vipData.GetVipUnit(GameDataMgr.playerData.VipLevel).cfg;
+        JSCVipCfg vipCfg = ALDAREX.GameDataMgr.vipData.GetVipUnit(ALDAREX.GameDataMgr.playerData.VipLevel).cfg;
         // The cost row is looked up as resetCount - tower_free + 1. For example, 2 free resets
         // with 3 used gives row 2. While resets are still free the uint subtraction wraps, so this
         // row must only be read in the paid branch.
-        JSCTowerCostCfg towerCost = CfgMgr.Instance.GetTowerCostCfg((int)(GameDataMgr.kruunuData.kruunuAttrInfo.resetCount - vipCfg.tower_free) + 1);
+        JSCTowerCostCfg towerCost = CfgMgr.Instance.GetTowerCostCfg((int)(ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.resetCount - vipCfg.tower_free) + 1);
         // Resets below tower_free are free. At or above tower_charge the button is disabled and
         // tower_reset is -1. In between, the configured gold cost applies.
-        if (GameDataMgr.kruunuData.kruunuAttrInfo.resetCount < vipCfg.tower_free)
+        if (ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.resetCount < vipCfg.tower_free)
         {
             tower_reset = 0;
             view.globicon_sp.enabled = false;
-            view.ResetBtntxt_txt.text = JSUtil.FormatUIString(50001, (int)(vipCfg.tower_free - GameDataMgr.kruunuData.kruunuAttrInfo.resetCount));
+            view.ResetBtntxt_txt.text = JSUtil.FormatUIString(50001, (int)(vipCfg.tower_free - ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.resetCount));
             view.ResetingBtn_sp.GetComponent<UIButton>().isEnabled = true;
             view.ResetingBtn_sp.GetComponent<UIButton>().state = UIButtonColor.State.Normal;
         }
-        else if (GameDataMgr.kruunuData.kruunuAttrInfo.resetCount >= vipCfg.tower_charge)
+        else if (ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.resetCount >= vipCfg.tower_charge)
         {
             tower_reset = -1;
             view.globicon_sp.enabled = false;

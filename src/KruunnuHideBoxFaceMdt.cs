@@ -1,6 +1,6 @@
 using UnityEngine;
 using UI;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// 破损的王冠 开箱界面   KruunnuHideBoxFaceMdt.cs
@@ -86,7 +86,7 @@ public class KruunnuHideBoxFaceMdt : MediatorBase<KruunuHideBoxFaceView>
         // UpdateView runs after every increment.
         if (CfgMgr.Instance.GetTowerCostCfg(count).tower_box > 0)
         {
-            if (costCfg.tower_box <= (long)GameDataMgr.playerData.Gold)
+            if (costCfg.tower_box <= (long)ALDAREX.GameDataMgr.playerData.Gold)
             {
                 view.Box_go.SetActive(true);
                 view.openbox_go.SetActive(false);
@@ -97,7 +97,7 @@ public class KruunnuHideBoxFaceMdt : MediatorBase<KruunuHideBoxFaceView>
                 // so the result can be compared with the earlier list.
                 BehaviourUtil.DelayCall(1.8f, () =>
                 {
-                    GameDataMgr.heroData.CacheBeforHeroList();
+                    ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
                     MsgKruunu.Instance.Req12011();
                 });
 
@@ -116,13 +116,13 @@ public class KruunnuHideBoxFaceMdt : MediatorBase<KruunuHideBoxFaceView>
             }
             else
             {
-                DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.CUSTOM_TEXT, 0, JSUtil.FormatUIString(50037));
+                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.CUSTOM_TEXT, 0, JSUtil.FormatUIString(50037));
             }
         }
         else
         {
             //最大次数了
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.CUSTOM_TEXT, 0, JSUtil.FormatUIString(50036));
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.CUSTOM_TEXT, 0, JSUtil.FormatUIString(50036));
         }
     }
 
@@ -132,7 +132,7 @@ public class KruunnuHideBoxFaceMdt : MediatorBase<KruunuHideBoxFaceView>
         {
             return;
         }
-        FaceCenter.CloseKruunnuHideBoxFaceMdt();
+        ALDAREX.FaceCenter.CloseKruunnuHideBoxFaceMdt();
     }
 
     public override int needPanelNum

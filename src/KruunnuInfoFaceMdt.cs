@@ -1,6 +1,5 @@
 using UnityEngine;
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// 关卡难度界面  KruunnuInfoFaceMdt.cs
@@ -71,7 +70,7 @@ public class KruunnuInfoFaceMdt : MediatorBase<KruunuInfoFaceView>
 
     public void OnBtn_Close(GameObject obj)
     {
-        FaceCenter.CloseKruunnuInfoFaceMdt();
+        ALDAREX.FaceCenter.CloseKruunnuInfoFaceMdt();
     }
 
     public void OnBtn_Simple(GameObject obj)
@@ -83,21 +82,21 @@ public class KruunnuInfoFaceMdt : MediatorBase<KruunuInfoFaceView>
         MsgKruunu.Instance.Set12003((uint)pageId, (uint)groupId, 1);
         // All trailing arguments are neutral defaults; only the checkpoint id varies between the
         // three buttons.
-        LevelMgr.EnterCheckPoint((uint)SimplepowerCheckPointCfg.id, "", COUNTRY.NONE, OFFICE_NAME.NONE, "", 0, 0, "", false, FunctionFightType.FFT_None);
+        ALDAREX.LevelMgr.EnterCheckPoint((uint)SimplepowerCheckPointCfg.id, "", COUNTRY.NONE, OFFICE_NAME.NONE, "", 0, 0, "", false, FunctionFightType.FFT_None);
     }
 
     public void OnBtn_Ordinary(GameObject obj)
     {
         OnBtn_Close(null);
         MsgKruunu.Instance.Set12003((uint)pageId, (uint)groupId, 2);
-        LevelMgr.EnterCheckPoint((uint)OrdinarypowerCheckPointCfg.id, "", COUNTRY.NONE, OFFICE_NAME.NONE, "", 0, 0, "", false, FunctionFightType.FFT_None);
+        ALDAREX.LevelMgr.EnterCheckPoint((uint)OrdinarypowerCheckPointCfg.id, "", COUNTRY.NONE, OFFICE_NAME.NONE, "", 0, 0, "", false, FunctionFightType.FFT_None);
     }
 
     public void OnBtn_Difficulty(GameObject obj)
     {
         OnBtn_Close(null);
         MsgKruunu.Instance.Set12003((uint)pageId, (uint)groupId, 3);
-        LevelMgr.EnterCheckPoint((uint)DifficultypowerCheckPointCfg.id, "", COUNTRY.NONE, OFFICE_NAME.NONE, "", 0, 0, "", false, FunctionFightType.FFT_None);
+        ALDAREX.LevelMgr.EnterCheckPoint((uint)DifficultypowerCheckPointCfg.id, "", COUNTRY.NONE, OFFICE_NAME.NONE, "", 0, 0, "", false, FunctionFightType.FFT_None);
     }
 
     public void OnBtn_SimpleSD(GameObject obj)
@@ -121,7 +120,7 @@ public class KruunnuInfoFaceMdt : MediatorBase<KruunuInfoFaceView>
 
     public void OnBtn_BuZhen(GameObject obj)
     {
-        FaceCenter.OpenTeamSelectFace(0);
+        ALDAREX.FaceCenter.OpenTeamSelectFace(0);
     }
 
     public void OnBtn_Start(GameObject obj)

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ALDAREX;
 using UI;
 using UnityEngine;
 /// <summary>
@@ -53,7 +52,7 @@ public class KruunnuRewardInfoFaceMdt : MediatorBase<KruunuRewardInfoFaceView>
 
     public void OnBtn_Close(GameObject obj)
     {
-        FaceCenter.CloseKruunnuRewardInfoFaceMdt();
+        ALDAREX.FaceCenter.CloseKruunnuRewardInfoFaceMdt();
     }
 
     public override void SetData(params object[] datas)

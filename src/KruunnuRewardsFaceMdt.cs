@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using UI;
 using System;
-using ALDAREX;
 
 /// <summary>
 /// 关卡扫荡奖励汇总面板  KruunnuRewardsFaceMdt.cs
@@ -88,17 +87,17 @@ public class KruunnuRewardsFaceMdt : MediatorBase<KruunuRewardsFaceView>
     public override void OnOpen()
     {
         // Background width spans the camera's left and right edges, so it fills any screen aspect.
-        Vector3[] sides = NGUITools.GetSides(DRARIRO.GlobalGOMgr.uiCamera, 0f, view.mTransform);
+        Vector3[] sides = NGUITools.GetSides(ZMG.GlobalGOMgr.uiCamera, 0f, view.mTransform);
         view.BG_go.GetComponent<UITexture>().width = (int)(Mathf.Abs(sides[0].x) + Mathf.Abs(sides[2].x));
         view.Panel_pn.depth = view.depth + 1;
 
         UIEventListener.Get(view.Ensure_go).onClick = (go) =>
         {
-            FaceCenter.CloseKruunnuRewardsFaceMdt();
+            ALDAREX.FaceCenter.CloseKruunnuRewardsFaceMdt();
         };
 
         rewardDatas.Clear();
-        var linshi = GameDataMgr.kruunuData.kruunuSweepData;
+        var linshi = ALDAREX.GameDataMgr.kruunuData.kruunuSweepData;
         int zongshuliang = linshi.rewardList.Length;
         // Rewards are split into rows of six, rounding up: 13 rewards give 3 rows of 6, 6 and 1.
         int hangshu = zongshuliang%6==0 ? zongshuliang/6 : zongshuliang/6+1;
@@ -125,9 +124,9 @@ public class KruunnuRewardsFaceMdt : MediatorBase<KruunuRewardsFaceView>
         view.itemWrap.ResetAllItem(false);
 
         // Bonus hit counts from the same sweep result: small, large and super.
-        view.baoji1_txt.text = JSUtil.FormatUIString(50332, GameDataMgr.kruunuData.kruunuSweepData.small);
-        view.baoji2_txt.text = JSUtil.FormatUIString(50333, GameDataMgr.kruunuData.kruunuSweepData.large);
-        view.baoji3_txt.text = JSUtil.FormatUIString(50334, GameDataMgr.kruunuData.kruunuSweepData.super);
+        view.baoji1_txt.text = JSUtil.FormatUIString(50332, ALDAREX.GameDataMgr.kruunuData.kruunuSweepData.small);
+        view.baoji2_txt.text = JSUtil.FormatUIString(50333, ALDAREX.GameDataMgr.kruunuData.kruunuSweepData.large);
+        view.baoji3_txt.text = JSUtil.FormatUIString(50334, ALDAREX.GameDataMgr.kruunuData.kruunuSweepData.super);
 
     }
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 using System.Collections.Generic;
 using Ixlarel.Asset;
 using UI;
@@ -112,12 +111,12 @@ public class KruunnuSweedInfoFaceMdt : MediatorBase<KruunuSweedInfoFaceView>
         {
             MsgKruunu.Instance.Req12001();
         }
-        FaceCenter.CloseKruunnuSweedInfoFaceMdt();
+        ALDAREX.FaceCenter.CloseKruunnuSweedInfoFaceMdt();
     }
 
     public void UpdateView()
     {
-        var linshiEquipDatas = GameDataMgr.kruunuData.kruunuSweepData;
+        var linshiEquipDatas = ALDAREX.GameDataMgr.kruunuData.kruunuSweepData;
         rewardList.Clear();
         for (int i = 0; i < linshiEquipDatas.rewardList.Length; i++)
         {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// 层级奖励 KruunuRewardItem.cs

@@ -1,8 +1,6 @@
 using DRARIRO;
 using UnityEngine;
 using System;
-using ProtoBuf;
-using IxlaRelClient.ZFace;
 using CEvent;
 
 /// <summary>

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using CEvent;
 using UI;
-using ALDAREX;
 using ZMG;
 
 /// <summary>
@@ -69,7 +68,7 @@ public class KruunuWinFaceMdt : MediatorBase<KruunuWinFaceView>
         // other win screens.
         UIModelDisplayMgr.Instance.AttachObject(UIModelDisplayType.UI, _heroId, ()=>
             {
-                HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit((uint)_heroId);
+                HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)_heroId);
                 UIModelDisplayMgr.Instance.ChangeGaoliangShader(UIModelDisplayType.UI, (int)heroUnit.id, true);
                 UIModelDisplayMgr.Instance.SetTransform(heroUnit.OffsetPos, heroUnit.OffsetRot, UIModelDisplayType.UI, _heroId);
             },true);
@@ -146,7 +145,7 @@ public class KruunuWinFaceMdt : MediatorBase<KruunuWinFaceView>
                     JSCItemCfg jc = CfgMgr.Instance.GetItemCfg((int)chapterFinishData.itemList[0].id);
                     view.Exploit_sp.spriteName = jc.largeIcon;
                     view.Exploit_icon_sp.spriteName = jc.icon ;
-                    view.exploit_quatily_sp.spriteName = GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)jc.level);
+                    view.exploit_quatily_sp.spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)jc.level);
                     view.exploit_txt.text = chapterFinishData.itemList[0].num.ToString();
                     view.exploit_icon_txt.text = chapterFinishData.itemList[0].num.ToString();
                     if (chapterFinishData.itemList.Count>1)
@@ -154,7 +153,7 @@ public class KruunuWinFaceMdt : MediatorBase<KruunuWinFaceView>
                         jc = CfgMgr.Instance.GetItemCfg((int)chapterFinishData.itemList[1].id);
                         view.Gold_sp.spriteName = jc.largeIcon;
                         view.Gold_icon_sp.spriteName = jc.icon;
-                        view.gold_quatily_sp.spriteName = GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)jc.level);
+                        view.gold_quatily_sp.spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)jc.level);
                         view.gold_txt.text = chapterFinishData.itemList[1].num.ToString();
                         view.gold_icon_txt.text = chapterFinishData.itemList[1].num.ToString();
                     }
@@ -233,7 +232,7 @@ public class KruunuWinFaceMdt : MediatorBase<KruunuWinFaceView>
     /// <param name="go"></param>
     private void OnBackButtonClick(GameObject go)
     {
-        GameDataMgr.levelData.ExitCheckPoint();
+        ALDAREX.GameDataMgr.levelData.ExitCheckPoint();
     }
 
     /// <summary>
@@ -242,6 +241,6 @@ public class KruunuWinFaceMdt : MediatorBase<KruunuWinFaceView>
     /// <param name="go"></param>
     void OnHurtRecordClick(GameObject go)
     {
-        FaceCenter.OpenHurtRecordFace(heroUnitList);
+        ALDAREX.FaceCenter.OpenHurtRecordFace(heroUnitList);
     }
 }

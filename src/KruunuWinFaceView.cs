@@ -2,7 +2,7 @@ using CEvent;
 using UnityEngine;
 using Ixlarel.Asset;
 using System;
-using Ixlarel.Asset.ABLoadOperation;
+using static Ixlarel.Asset.ABLoadOperation;
 using EDataType = System.UInt32;
 using UI;
 

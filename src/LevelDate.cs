@@ -1,11 +1,10 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Ixlarel.Mgr;
-using ALDAREX;
 using CEvent;
 using ZMG;
 using System;
 using Ixlarel.Asset;
+using DRARIRO;
 
 #region 关卡数据
 
@@ -87,8 +86,8 @@ public class LevelDate //: BaseData
 
         // Removes before adding so the same handler is never registered twice. The listener is not
         // removed in Reset.
-        ZEventCenter.RemoveEventListener(CEvent.MsgVip.SET_VIPLV, vipUpData);
-        ZEventCenter.AddEventListener(CEvent.MsgVip.SET_VIPLV, vipUpData);
+        ZEventCenter.RemoveEventListener(MsgVip.SET_VIPLV, vipUpData);
+        ZEventCenter.AddEventListener(MsgVip.SET_VIPLV, vipUpData);
 
         ExitToPanelID = PanelID.None;
         functionType = FunctionType.PuConquer;
@@ -187,7 +186,7 @@ public class LevelDate //: BaseData
         // previous values are kept.
         foreach (var cfg in CfgMgr.Instance.GetVipCfgDic())
         {
-            if (cfg.Value.vip_level == GameDataMgr.playerData.VipLevel)
+            if (cfg.Value.vip_level == ALDAREX.GameDataMgr.playerData.VipLevel)
             {
                 TAIXU_MAX_ENTER_COUNT = cfg.Value.taixuTimes;
                 DAILY_MAX_ENTER_COUNT = cfg.Value.dailyInstanceTimes;
@@ -394,7 +393,7 @@ public class LevelDate //: BaseData
         for (int i = clist.Count - 1; i >= 0; i--)
         {
             var check = GetCheckPointUnit((uint)clist[i].chckArr[0]);
-            if (LevelMgr.IsOpening(check))
+            if (ALDAREX.LevelMgr.IsOpening(check))
                 return clist[i].id;
         }
         return -1;
@@ -447,7 +446,7 @@ public class LevelDate //: BaseData
         CheckPointUnit check = GetCheckPointUnit((uint)chapter.chckArr[0]);
 
         //检查人物等级
-        if (!LevelMgr.IsOpening_lv(check))
+        if (!ALDAREX.LevelMgr.IsOpening_lv(check))
         {
             if (isFloat)
             {
@@ -458,11 +457,11 @@ public class LevelDate //: BaseData
         }
 
         //检查历练进度
-        if (!LevelMgr.IsOpening_topCheck(check))
+        if (!ALDAREX.LevelMgr.IsOpening_topCheck(check))
         {
             if (isFloat)
             {
-                CheckPointUnit c = GameDataMgr.levelData.GetCheckPointUnit(check.cfg.need_normal_checkpoint_id);
+                CheckPointUnit c = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit(check.cfg.need_normal_checkpoint_id);
                 string funName = JSUtil.GetCheckPointFunctionName((FunctionType)c.cfg.bigType);
                 string chapterName = GetChapterUnit(c.cfg.chapter_id).cfg.chapter;
                 ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TopCommon, 0, JSUtil.FormatUIString(uis.c20003, funName, chapterName));
@@ -477,7 +476,7 @@ public class LevelDate //: BaseData
     {
         ChapterUnit chapter = GetFirstChapterUnit(FunctionType.MingJiangCe);
         CheckPointUnit check = GetCheckPointUnit((uint)chapter.chckArr[0]);
-        if (!LevelMgr.IsOpening_lv(check))
+        if (!ALDAREX.LevelMgr.IsOpening_lv(check))
         {
             if (isFloat)
             {
@@ -487,11 +486,11 @@ public class LevelDate //: BaseData
             return false;
         }
 
-        if (!LevelMgr.IsOpening_topCheck(check))
+        if (!ALDAREX.LevelMgr.IsOpening_topCheck(check))
         {
             if (isFloat)
             {
-                CheckPointUnit c = GameDataMgr.levelData.GetCheckPointUnit(check.cfg.need_normal_checkpoint_id);
+                CheckPointUnit c = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit(check.cfg.need_normal_checkpoint_id);
                 string funName = JSUtil.GetCheckPointFunctionName((FunctionType)c.cfg.bigType);
                 string chapterName = GetChapterUnit(c.cfg.chapter_id).cfg.chapter;
                 ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TopCommon, 0, JSUtil.FormatUIString(uis.c20003, funName, chapterName));
@@ -547,12 +546,12 @@ public class LevelDate //: BaseData
 	
 	public int GetCurShowChapterId()
 	{
-        int showChapterId = GameDataMgr.levelData.curChapterId; 
+        int showChapterId = ALDAREX.GameDataMgr.levelData.curChapterId; 
         // 0 means no chapter is selected. Chapters that are not conquest, elite or famous-general
         // types are not shown on the map, so the default is the plain conquest chapter.
         if (showChapterId == 0)
         {
-            FunctionType funType = GameDataMgr.levelData.functionType;
+            FunctionType funType = ALDAREX.GameDataMgr.levelData.functionType;
             if (funType != FunctionType.PuConquer &&
                 funType != FunctionType.Elite &&
 				funType != FunctionType.MingJiangCe)
@@ -560,7 +559,7 @@ public class LevelDate //: BaseData
                 funType = FunctionType.PuConquer;
             }
             ///<summary>设置地图为需要打开的chapter</summary>
-            showChapterId = GameDataMgr.levelData.GetMaxChapterID(funType);
+            showChapterId = ALDAREX.GameDataMgr.levelData.GetMaxChapterID(funType);
         }
 		else 
 		{
@@ -569,7 +568,7 @@ public class LevelDate //: BaseData
                 chapter.cfg.type != (int)FunctionType.Elite &&
 				chapter.cfg.type != (int)FunctionType.MingJiangCe)
             {
-                showChapterId = GameDataMgr.levelData.GetMaxChapterID(FunctionType.PuConquer);
+                showChapterId = ALDAREX.GameDataMgr.levelData.GetMaxChapterID(FunctionType.PuConquer);
             }
 		}
 		return showChapterId;
@@ -605,7 +604,7 @@ public class LevelDate //: BaseData
     public void EnterCheckPoint(int id, FunctionFightType FightType = FunctionFightType.FFT_None)
     {
         this.FightType = FightType;
-        GameDataMgr.levelData.curMapID = (uint)id;
+        ALDAREX.GameDataMgr.levelData.curMapID = (uint)id;
         SetFunctionFight();
         // SetFunctionFight must run before OnEnterCheckPoint. The battle flags it sets are logged
         // there, and the buff steps read them when the scene loads.
@@ -617,8 +616,8 @@ public class LevelDate //: BaseData
     {
         EDebug.Log(EString.EFormat("进入关卡：{0}\t{1}", id, Time.realtimeSinceStartup));
         EDebug.Log(EString.EFormat("进入关卡战斗类型：  巅峰试炼    {0}  秘境探索    {1}  日常无尽    {2}  后宫美女    {3}",
-            GameDataMgr.peakTrialData.isPTFighting,GameDataMgr.exploreLandData.isExploreLandFight,
-            GameDataMgr.levelData.isDailyEndlessFight, GameDataMgr.haremData.comeInFighting));
+            ALDAREX.GameDataMgr.peakTrialData.isPTFighting,ALDAREX.GameDataMgr.exploreLandData.isExploreLandFight,
+            ALDAREX.GameDataMgr.levelData.isDailyEndlessFight, ALDAREX.GameDataMgr.haremData.comeInFighting));
         curMapID = (uint)id;
         // The two scene listeners are added on every entry and remove themselves when they fire.
         // Reset also removes them in case loading never finishes.
@@ -651,7 +650,7 @@ public class LevelDate //: BaseData
 	private void StartLoadScene(ZEvent ev)
 	{
 		ZEventCenter.RemoveEventListener(SceneMgr.SCENE_START_LOAD, StartLoadScene);
-		FaceCenter.OpenLoadingFace();
+		ALDAREX.FaceCenter.OpenLoadingFace();
 	}
 
 	public void ExitCheckPoint()
@@ -659,8 +658,8 @@ public class LevelDate //: BaseData
         // Flags are reset first so the code reacting to EXITCHECKPOINTSCENE and the next scene
         // never sees the battle flags from this fight.
         SetExitCheckResetFunctionFight();
-        GameDataMgr.guideData.isExitLevel = true;
-        ZEventCenter.DispatchEvent(new ZEvent(MsgLevel.EXITCHECKPOINTSCENE, GameDataMgr.levelData.curMapID));
+        ALDAREX.GameDataMgr.guideData.isExitLevel = true;
+        ZEventCenter.DispatchEvent(new ZEvent(MsgLevel.EXITCHECKPOINTSCENE, ALDAREX.GameDataMgr.levelData.curMapID));
         ZEventCenter.AddEventListener("LOAD_SCENE_PANEL_OK", ExitEnded);
 
         //显示界面前释放资源
@@ -685,7 +684,7 @@ public class LevelDate //: BaseData
             //返回的主界面
             AssetCollect.AddAssets(vo.fullPath);
         }
-        FaceCenter.OpenLoadingFace();
+        ALDAREX.FaceCenter.OpenLoadingFace();
         // Scene 100 is the scene loaded when leaving a stage. ExitEnded runs when
         // LOAD_SCENE_PANEL_OK is dispatched.
         ZMG.SceneMgr.LoadScene(100);
@@ -752,7 +751,7 @@ public class LevelDate //: BaseData
             #endregion
 
             case PanelID.MainFace:
-                if (GveData.IsGveCheckPoint((int)GameDataMgr.levelData.curMapID)) //如果刚刚打完GVE，退出该界面
+                if (GveData.IsGveCheckPoint((int)ALDAREX.GameDataMgr.levelData.curMapID)) //如果刚刚打完GVE，退出该界面
                 {
                     panel = PanelID.GveEntranceFace;
                 }
@@ -767,7 +766,7 @@ public class LevelDate //: BaseData
                     {
                         /*常规类*/
                         case FunctionType.PuConquer:case FunctionType.Elite: case FunctionType.MingJiangCe: //朴、精、名将
-                            if (GveData.IsGveCheckPoint((int)GameDataMgr.levelData.curMapID)) //如果刚刚打完GVE，退出该界面
+                            if (GveData.IsGveCheckPoint((int)ALDAREX.GameDataMgr.levelData.curMapID)) //如果刚刚打完GVE，退出该界面
                             {
                                 panel = PanelID.GveEntranceFace;
                             }
@@ -836,19 +835,19 @@ public class LevelDate //: BaseData
     private void EnterEnded(ZEvent ev)
     {
         ZEventCenter.RemoveEventListener(SceneMgr.SCENE_LOAD_OK, EnterEnded);
-        LevelMgr.IsLoading = false;
-        FaceCenter.CloseLoadingFace();
+        ALDAREX.LevelMgr.IsLoading = false;
+        ALDAREX.FaceCenter.CloseLoadingFace();
 
         JSCCheckpointCfg check = GetCheckPointUnit().cfg;
 
         //如果是第五援军模式，则添加援军buff
-        if (CombatJSMgr.isFifthHero)
+        if (ALDAREX.CombatJSMgr.isFifthHero)
         {
             // The fifth reinforcement hero is added only for the pasture and cross-city modes,
             // even when isFifthHero is set.
             if (functionType == FunctionType.PastureMission || functionType == FunctionType.CrossCityWar)
             {
-                CombatJSMgr.AddFifthHero();
+                ALDAREX.CombatJSMgr.AddFifthHero();
                 EDebug.Log("添加第五援军");
             }
         }
@@ -857,7 +856,7 @@ public class LevelDate //: BaseData
         // until PLOT_END fires.
         if (check.enterPlotId > 0)
         {
-            PlotMgr.Open(GetCheckPointUnit().cfg.enterPlotId);
+            ALDAREX.PlotMgr.Open(GetCheckPointUnit().cfg.enterPlotId);
             ZEventCenter.AddEventListener(MsgPlot.PLOT_END, PlayEndPlot);
         }
         else
@@ -869,7 +868,7 @@ public class LevelDate //: BaseData
         ZEventCenter.DispatchEvent(new ZEvent(MsgLevel.ENTER_FUBEN, (int)curMapID));
         //设定各种buff，国策，植灵，援军，英雄npc，神兵npc，主公npc，旧式神兵
         AddAwakenBuff();
-        CombatJSMgr.StartCombat();
+        ALDAREX.CombatJSMgr.StartCombat();
     }
 
     private void AddAwakenBuff()
@@ -897,27 +896,27 @@ public class LevelDate //: BaseData
             {
                 case FunctionType.ProvingGrounds:
 
-                    if (GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.ContainsKey(heroID) &&
-                        GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[heroID].heroUnit != null)
+                    if (ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.ContainsKey(heroID) &&
+                        ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[heroID].heroUnit != null)
                     {
-                        HeroUnit proveIngroundUnit = GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[heroID].heroUnit;
+                        HeroUnit proveIngroundUnit = ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[heroID].heroUnit;
                         return proveIngroundUnit;
                     }
 
                     break;
                 default:
 
-                    if (GameDataMgr.crossCityWarData.isCrossCity)
+                    if (ALDAREX.GameDataMgr.crossCityWarData.isCrossCity)
                     {
-                        if (GameDataMgr.crossCityWarData.ourPlayerData != null)
+                        if (ALDAREX.GameDataMgr.crossCityWarData.ourPlayerData != null)
                         {
-                            AISHeroInfo aisInfo = GameDataMgr.crossCityWarData.ourPlayerData.GetAISHeroInfoByHeroId(heroID);
+                            AISHeroInfo aisInfo = ALDAREX.GameDataMgr.crossCityWarData.ourPlayerData.GetAISHeroInfoByHeroId(heroID);
                             return aisInfo.heroUnit;
                         }
                     }
                     else
                     {
-                        HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit((uint)heroID);
+                        HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)heroID);
                         return heroUnit;
                     }
                     break;
@@ -930,21 +929,21 @@ public class LevelDate //: BaseData
             {
                 case FunctionType.CrossCityWar:
 
-                    if (GameDataMgr.crossCityWarData.isCrossCity)
+                    if (ALDAREX.GameDataMgr.crossCityWarData.isCrossCity)
                     {
-                        if (GameDataMgr.crossCityWarData.enemyPlayerData == null) { break; }
-                        AISHeroInfo aisInfo = GameDataMgr.crossCityWarData.enemyPlayerData.GetAISHeroInfoByHeroId(heroID);
+                        if (ALDAREX.GameDataMgr.crossCityWarData.enemyPlayerData == null) { break; }
+                        AISHeroInfo aisInfo = ALDAREX.GameDataMgr.crossCityWarData.enemyPlayerData.GetAISHeroInfoByHeroId(heroID);
                         return aisInfo.heroUnit;
                     }
-                    else if (GameDataMgr.crossArena5V5Data.isCrossArena5V5)
+                    else if (ALDAREX.GameDataMgr.crossArena5V5Data.isCrossArena5V5)
                     {
-                        AISHeroInfo aisInfo = GameDataMgr.crossArena5V5Data.enemyPlayerData.GetAISHeroInfoByHeroId(heroID);
+                        AISHeroInfo aisInfo = ALDAREX.GameDataMgr.crossArena5V5Data.enemyPlayerData.GetAISHeroInfoByHeroId(heroID);
                         return aisInfo.heroUnit;
                     }
                     else
                     {
-                        if (GameDataMgr.arenaInterServiceData.enemyPlayerData == null) { break; }
-                        AISHeroInfo aisInfo = GameDataMgr.arenaInterServiceData.enemyPlayerData.GetAISHeroInfoByHeroId(heroID);
+                        if (ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerData == null) { break; }
+                        AISHeroInfo aisInfo = ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerData.GetAISHeroInfoByHeroId(heroID);
                         return aisInfo.heroUnit;
                     }
 
@@ -955,11 +954,11 @@ public class LevelDate //: BaseData
                 case FunctionType.CampFight:
                 case FunctionType.PastureMission:
                 case FunctionType.HallOfFame:
-                    if (GameDataMgr.playerData.currentOtherPlayer != null &&
-                          GameDataMgr.playerData.currentOtherPlayer.heroInfoDic != null &&
-                          GameDataMgr.playerData.currentOtherPlayer.heroInfoDic.ContainsKey((uint)heroID))
+                    if (ALDAREX.GameDataMgr.playerData.currentOtherPlayer != null &&
+                          ALDAREX.GameDataMgr.playerData.currentOtherPlayer.heroInfoDic != null &&
+                          ALDAREX.GameDataMgr.playerData.currentOtherPlayer.heroInfoDic.ContainsKey((uint)heroID))
                     {
-                        HeroUnit heroUnit = GameDataMgr.playerData.currentOtherPlayer.heroInfoDic[(uint)heroID];
+                        HeroUnit heroUnit = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.heroInfoDic[(uint)heroID];
                         return heroUnit;
                     }
 
@@ -979,18 +978,18 @@ public class LevelDate //: BaseData
             {
                 case FunctionType.ProvingGrounds:
 
-                    if (GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.ContainsKey(heroID) &&
-                        GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[heroID].heroUnit != null)
+                    if (ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.ContainsKey(heroID) &&
+                        ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[heroID].heroUnit != null)
                     {
-                        HeroUnit proveIngroundUnit = GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[heroID].heroUnit;
+                        HeroUnit proveIngroundUnit = ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[heroID].heroUnit;
                         return (int)proveIngroundUnit.heroAwakeLv;
                     }
                     break;
 
                 case FunctionType.CrossCityWar:
-                    if (GameDataMgr.crossArena5V5Data.isCrossArena5V5)
+                    if (ALDAREX.GameDataMgr.crossArena5V5Data.isCrossArena5V5)
                     {
-                        Fighting[] fightings = GameDataMgr.crossArena5V5Data.ourPlayerData.GetAllFightings();
+                        Fighting[] fightings = ALDAREX.GameDataMgr.crossArena5V5Data.ourPlayerData.GetAllFightings();
                         for (int i = 0; i < fightings.Length; i++)
                         {
                             if (fightings[i].heroID == heroID)
@@ -1001,12 +1000,12 @@ public class LevelDate //: BaseData
                     }
                     else
                     {
-                        HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit((uint)heroID);
+                        HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)heroID);
                         return (int)heroUnit.heroAwakeLv;
                     }
                     break;
                 default:
-                    HeroUnit heroUnitDefaul = GameDataMgr.heroData.GetHeroUnit((uint)heroID);
+                    HeroUnit heroUnitDefaul = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)heroID);
                     return (int)heroUnitDefaul.heroAwakeLv;
             }
         }
@@ -1015,10 +1014,10 @@ public class LevelDate //: BaseData
         {
             case FunctionType.CrossCityWar:
 
-                if (GameDataMgr.crossCityWarData.isCrossCity)
+                if (ALDAREX.GameDataMgr.crossCityWarData.isCrossCity)
                 {
-                    if (GameDataMgr.crossCityWarData.enemyPlayerData == null) { break; }
-                    Fighting[] fightings = GameDataMgr.crossCityWarData.enemyPlayerData.GetAllFightings();
+                    if (ALDAREX.GameDataMgr.crossCityWarData.enemyPlayerData == null) { break; }
+                    Fighting[] fightings = ALDAREX.GameDataMgr.crossCityWarData.enemyPlayerData.GetAllFightings();
                     for (int i = 0; i < fightings.Length; i++)
                     {
                         if (fightings[i].heroID == heroID)
@@ -1027,10 +1026,10 @@ public class LevelDate //: BaseData
                         }
                     }
                 }
-                else if (GameDataMgr.crossArena5V5Data.isCrossArena5V5)
+                else if (ALDAREX.GameDataMgr.crossArena5V5Data.isCrossArena5V5)
                 {
-                    if (GameDataMgr.crossArena5V5Data.enemyPlayerData == null) { break; }
-                    Fighting[] fightings = GameDataMgr.crossArena5V5Data.enemyPlayerData.GetAllFightings();
+                    if (ALDAREX.GameDataMgr.crossArena5V5Data.enemyPlayerData == null) { break; }
+                    Fighting[] fightings = ALDAREX.GameDataMgr.crossArena5V5Data.enemyPlayerData.GetAllFightings();
                     for (int i = 0; i < fightings.Length; i++)
                     {
                         if (fightings[i].heroID == heroID)
@@ -1041,8 +1040,8 @@ public class LevelDate //: BaseData
                 }
                 else
                 {
-                    if (GameDataMgr.arenaInterServiceData.enemyPlayerData == null) { break; }
-                    Fighting[] fightings = GameDataMgr.arenaInterServiceData.enemyPlayerData.GetAllFightings();
+                    if (ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerData == null) { break; }
+                    Fighting[] fightings = ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerData.GetAllFightings();
                     for (int i = 0; i < fightings.Length; i++)
                     {
                         if (fightings[i].heroID == heroID)
@@ -1060,11 +1059,11 @@ public class LevelDate //: BaseData
             case FunctionType.CampFight:
             case FunctionType.PastureMission:
             case FunctionType.HallOfFame:
-                if (GameDataMgr.playerData.currentOtherPlayer != null &&
-                    GameDataMgr.playerData.currentOtherPlayer.heroInfoDic != null &&
-                    GameDataMgr.playerData.currentOtherPlayer.heroInfoDic.ContainsKey((uint)heroID))
+                if (ALDAREX.GameDataMgr.playerData.currentOtherPlayer != null &&
+                    ALDAREX.GameDataMgr.playerData.currentOtherPlayer.heroInfoDic != null &&
+                    ALDAREX.GameDataMgr.playerData.currentOtherPlayer.heroInfoDic.ContainsKey((uint)heroID))
                 {
-                    HeroUnit heroUnit = GameDataMgr.playerData.currentOtherPlayer.heroInfoDic[(uint)heroID];
+                    HeroUnit heroUnit = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.heroInfoDic[(uint)heroID];
                     return (int)heroUnit.heroAwakeLv;
                 }
 
@@ -1077,24 +1076,24 @@ public class LevelDate //: BaseData
 
     public int GetStarLvByFunction(FunctionType type, bool isHero, int heroID)
     {
-        if (isHero && GameDataMgr.godEquipData.GetGodEquipUnitByHeroID((uint)heroID) != null)
+        if (isHero && ALDAREX.GameDataMgr.godEquipData.GetGodEquipUnitByHeroID((uint)heroID) != null)
         {
             switch (type)
             {
                 case FunctionType.ProvingGrounds:
 
-                    if (GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.ContainsKey(heroID) &&
-                        GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[heroID].heroUnit != null)
+                    if (ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.ContainsKey(heroID) &&
+                        ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[heroID].heroUnit != null)
                     {
-                        HeroUnit proveIngroundUnit = GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[heroID].heroUnit;
+                        HeroUnit proveIngroundUnit = ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[heroID].heroUnit;
                         return (int)proveIngroundUnit.godEquipStarLv;
                     }
 
                     break;
                 case FunctionType.CrossCityWar:
-                    if (GameDataMgr.crossArena5V5Data.isCrossArena5V5)
+                    if (ALDAREX.GameDataMgr.crossArena5V5Data.isCrossArena5V5)
                     {
-                        Fighting[] fightings = GameDataMgr.crossArena5V5Data.ourPlayerData.GetAllFightings();
+                        Fighting[] fightings = ALDAREX.GameDataMgr.crossArena5V5Data.ourPlayerData.GetAllFightings();
                         for (int i = 0; i < fightings.Length; i++)
                         {
                             if (fightings[i].heroID == heroID)
@@ -1105,12 +1104,12 @@ public class LevelDate //: BaseData
                     }
                     else
                     {
-                        HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit((uint)heroID);
+                        HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)heroID);
                         return (int)heroUnit.godEquipStarLv;
                     }
                     break;
                 default:
-                    HeroUnit heroUnitDefaul = GameDataMgr.heroData.GetHeroUnit((uint)heroID);
+                    HeroUnit heroUnitDefaul = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)heroID);
                     return (int)heroUnitDefaul.godEquipStarLv;
             }
         }
@@ -1119,10 +1118,10 @@ public class LevelDate //: BaseData
         {
             case FunctionType.CrossCityWar:
 
-                if (GameDataMgr.crossCityWarData.isCrossCity)
+                if (ALDAREX.GameDataMgr.crossCityWarData.isCrossCity)
                 {
-                    if (GameDataMgr.crossCityWarData.enemyPlayerData == null) { break; }
-                    Fighting[] fightings = GameDataMgr.crossCityWarData.enemyPlayerData.GetAllFightings();
+                    if (ALDAREX.GameDataMgr.crossCityWarData.enemyPlayerData == null) { break; }
+                    Fighting[] fightings = ALDAREX.GameDataMgr.crossCityWarData.enemyPlayerData.GetAllFightings();
                     for (int i = 0; i < fightings.Length; i++)
                     {
                         if (fightings[i].heroID == heroID)
@@ -1131,10 +1130,10 @@ public class LevelDate //: BaseData
                         }
                     }
                 }
-                else if (GameDataMgr.crossArena5V5Data.isCrossArena5V5)
+                else if (ALDAREX.GameDataMgr.crossArena5V5Data.isCrossArena5V5)
                 {
-                    if (GameDataMgr.crossArena5V5Data.enemyPlayerData == null) { break; }
-                    Fighting[] fightings = GameDataMgr.crossArena5V5Data.enemyPlayerData.GetAllFightings();
+                    if (ALDAREX.GameDataMgr.crossArena5V5Data.enemyPlayerData == null) { break; }
+                    Fighting[] fightings = ALDAREX.GameDataMgr.crossArena5V5Data.enemyPlayerData.GetAllFightings();
                     for (int i = 0; i < fightings.Length; i++)
                     {
                         if (fightings[i].heroID == heroID)
@@ -1145,8 +1144,8 @@ public class LevelDate //: BaseData
                 }
                 else
                 {
-                    if (GameDataMgr.arenaInterServiceData.enemyPlayerData == null) { break; }
-                    Fighting[] fightings = GameDataMgr.arenaInterServiceData.enemyPlayerData.GetAllFightings();
+                    if (ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerData == null) { break; }
+                    Fighting[] fightings = ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerData.GetAllFightings();
                     for (int i = 0; i < fightings.Length; i++)
                     {
                         if (fightings[i].heroID == heroID)
@@ -1164,11 +1163,11 @@ public class LevelDate //: BaseData
             case FunctionType.CampFight:
             case FunctionType.PastureMission:
             case FunctionType.HallOfFame:
-                if (GameDataMgr.playerData.currentOtherPlayer != null &&
-                    GameDataMgr.playerData.currentOtherPlayer.heroInfoDic != null &&
-                    GameDataMgr.playerData.currentOtherPlayer.heroInfoDic.ContainsKey((uint)heroID))
+                if (ALDAREX.GameDataMgr.playerData.currentOtherPlayer != null &&
+                    ALDAREX.GameDataMgr.playerData.currentOtherPlayer.heroInfoDic != null &&
+                    ALDAREX.GameDataMgr.playerData.currentOtherPlayer.heroInfoDic.ContainsKey((uint)heroID))
                 {
-                    HeroUnit heroUnit = GameDataMgr.playerData.currentOtherPlayer.heroInfoDic[(uint)heroID];
+                    HeroUnit heroUnit = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.heroInfoDic[(uint)heroID];
                     return (int)heroUnit.godEquipStarLv;
                 }
 
@@ -1183,7 +1182,7 @@ public class LevelDate //: BaseData
     {
         // Type 1 requests the player's own training buffs. AddHeroNpcAwakenBuff uses type 2 for
         // the enemy side.
-        List<int> trainBuffIds = GameDataMgr.embattleData.BuffList((int)functionType, 1);//1表示自己的培养buff
+        List<int> trainBuffIds = ALDAREX.GameDataMgr.embattleData.BuffList((int)functionType, 1);//1表示自己的培养buff
         // These PvP-style modes get no awaken, training or god-equip star buffs on the player's
         // heroes.
         switch (functionType)
@@ -1201,7 +1200,7 @@ public class LevelDate //: BaseData
             int awakenLv =GetAwakenLvByFunction(functionType,true,list[i].id);
             if (awakenLv > 0)
             {
-                JSCAweakCfg cfg = GameDataMgr.heroData.GetHeroAwakenCfg(list[i].id, awakenLv);
+                JSCAweakCfg cfg = ALDAREX.GameDataMgr.heroData.GetHeroAwakenCfg(list[i].id, awakenLv);
                 list[i].buffCtrl.AddBuff(cfg.buffid);
             }
             for (int j = 0; j < trainBuffIds.Count; j++)
@@ -1211,7 +1210,7 @@ public class LevelDate //: BaseData
         }
         for (int i = 0; i < list.Count; i++)
         {
-            List<int> awakenBuffIds = GameDataMgr.godEquipData.GodEquipUpStarBuffID((uint)list[i].id);
+            List<int> awakenBuffIds = ALDAREX.GameDataMgr.godEquipData.GodEquipUpStarBuffID((uint)list[i].id);
             if (awakenBuffIds.Count > 0)
             {
                 for (int j = 0; j < awakenBuffIds.Count; j++)
@@ -1224,7 +1223,7 @@ public class LevelDate //: BaseData
 
     void AddHeroArmsBooksBuff()
     {
-        List<int> trainBuffIds = GameDataMgr.embattleData.BuffList((int)functionType, 1);//1表示自己的培养buff
+        List<int> trainBuffIds = ALDAREX.GameDataMgr.embattleData.BuffList((int)functionType, 1);//1表示自己的培养buff
         switch (functionType)
         {
             case FunctionType.Arena:
@@ -1237,7 +1236,7 @@ public class LevelDate //: BaseData
         List<Hero> list = HeroMgr.instance.GetAllHeros();
         for (int i = 0; i < list.Count; i++)
         {
-            List<ArmsBookBuffUnit> buffids = GameDataMgr.armsCourtData.ReturnBuffId((uint)list[i].id);
+            List<ArmsBookBuffUnit> buffids = ALDAREX.GameDataMgr.armsCourtData.ReturnBuffId((uint)list[i].id);
             if (buffids != null && buffids.Count > 0)
             {
                 for (int j = 0; j < buffids.Count; j++)
@@ -1271,9 +1270,9 @@ public class LevelDate //: BaseData
             case FunctionType.CrossCityWar:
                 return;
             case FunctionType.ProvingGrounds:
-                if (GameDataMgr.provingGroundsData.trialrobotCfg != null)
+                if (ALDAREX.GameDataMgr.provingGroundsData.trialrobotCfg != null)
                 {
-                    recommendPower = GameDataMgr.provingGroundsData.trialrobotCfg.team_power;
+                    recommendPower = ALDAREX.GameDataMgr.provingGroundsData.trialrobotCfg.team_power;
                 }
                 break;
             case FunctionType.DailyExp:
@@ -1281,11 +1280,11 @@ public class LevelDate //: BaseData
             case FunctionType.TreasureExp:
             case FunctionType.EquipRefine:
             case FunctionType.TreasureRefine:
-                if (GameDataMgr.gveData.isInGveFighting)
+                if (ALDAREX.GameDataMgr.gveData.isInGveFighting)
                 {
-                    if (GameDataMgr.gveData.curChapterCfg != null)
+                    if (ALDAREX.GameDataMgr.gveData.curChapterCfg != null)
                     {
-                        recommendPower = GameDataMgr.gveData.curChapterCfg.suggest_power;
+                        recommendPower = ALDAREX.GameDataMgr.gveData.curChapterCfg.suggest_power;
                     }
                 }
                 else
@@ -1298,11 +1297,11 @@ public class LevelDate //: BaseData
                 }
                 break;
             default:
-                if (GameDataMgr.gveData.isInGveFighting)
+                if (ALDAREX.GameDataMgr.gveData.isInGveFighting)
                 {
-                    if (GameDataMgr.gveData.curChapterCfg != null)
+                    if (ALDAREX.GameDataMgr.gveData.curChapterCfg != null)
                     {
-                        recommendPower = GameDataMgr.gveData.curChapterCfg.suggest_power;
+                        recommendPower = ALDAREX.GameDataMgr.gveData.curChapterCfg.suggest_power;
                     }
                 }
                 else
@@ -1317,24 +1316,24 @@ public class LevelDate //: BaseData
         }
         if (functionType == FunctionType.ProvingGrounds)
         {
-            foreach (var item in GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic)
+            foreach (var item in ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic)
             {
                 teamPower += item.Value.heroUnit.power;
             }
         }
-        else if (GameDataMgr.peakTrialData.IsPeakTrialCheckPoint())
+        else if (ALDAREX.GameDataMgr.peakTrialData.IsPeakTrialCheckPoint())
         {
-            PlayerData.FightingPos[] fightings = GameDataMgr.peakTrialData.GetFightingTeam(GameDataMgr.peakTrialData.peakTrialInfo.curNeedTeam);
+            PlayerData.FightingPos[] fightings = ALDAREX.GameDataMgr.peakTrialData.GetFightingTeam(ALDAREX.GameDataMgr.peakTrialData.peakTrialInfo.curNeedTeam);
             //计算战力
             for (int i = 0; i < fightings.Length; i++)
             {
-                HeroUnit hero = GameDataMgr.heroData.GetHeroUnit((uint)fightings[i].heroID);
+                HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)fightings[i].heroID);
                 teamPower += hero.power;
             }
         }
         else
         {
-            teamPower = GameDataMgr.playerData.Power;
+            teamPower = ALDAREX.GameDataMgr.playerData.Power;
         }
         // Logs only when the recommended power is more than five times the team power. Recommended
         // 60000 against team 10000 gives 6.0, so it logs. A recommendation of -1 means no source
@@ -1367,7 +1366,7 @@ public class LevelDate //: BaseData
     /// </summary>
     void AddHeroNpcAwakenBuff()
     {
-        List<int> trainBuffIds = GameDataMgr.embattleData.BuffList((int)functionType, 2);
+        List<int> trainBuffIds = ALDAREX.GameDataMgr.embattleData.BuffList((int)functionType, 2);
         // The opposite filter to the player side: only these three modes give the enemy hero NPCs
         // their buffs.
         switch (functionType)
@@ -1385,7 +1384,7 @@ public class LevelDate //: BaseData
             int awakenLv = GetAwakenLvByFunction(functionType, false, list[i].id);
             if (awakenLv > 0)
             {
-                JSCAweakCfg cfg = GameDataMgr.heroData.GetHeroAwakenCfg(list[i].id, awakenLv);
+                JSCAweakCfg cfg = ALDAREX.GameDataMgr.heroData.GetHeroAwakenCfg(list[i].id, awakenLv);
                 list[i].buffCtrl.AddBuff(cfg.buffid);
             }
             for (int j = 0; j < trainBuffIds.Count; j++)
@@ -1460,9 +1459,9 @@ public class LevelDate //: BaseData
     void AddPeakTrialBuff()
     {
         // Only plain conquest stages that belong to the peak trial get the trial buffs.
-        if (functionType != FunctionType.PuConquer || !GameDataMgr.peakTrialData.IsPeakTrialCheckPoint()) { return; }
+        if (functionType != FunctionType.PuConquer || !ALDAREX.GameDataMgr.peakTrialData.IsPeakTrialCheckPoint()) { return; }
 
-        JSCDFSLCheckpointCfg cfg = CfgMgr.Instance.GetDFSLCheckpointCfg((int)GameDataMgr.levelData.curMapID);
+        JSCDFSLCheckpointCfg cfg = CfgMgr.Instance.GetDFSLCheckpointCfg((int)ALDAREX.GameDataMgr.levelData.curMapID);
 
         if (cfg == null) { return; }
 
@@ -1486,9 +1485,9 @@ public class LevelDate //: BaseData
     void AddExploreLandBuff()
     {
         if (functionType != FunctionType.PuConquer && functionType != FunctionType.Arena) { return; }
-        if (!GameDataMgr.exploreLandData.IsExploreLandCheckPoint()) { return; }
+        if (!ALDAREX.GameDataMgr.exploreLandData.IsExploreLandCheckPoint()) { return; }
 
-        JSCZCMonsterLvCfg cfg = CfgMgr.Instance.GetZCMonsterLvCfg(GameDataMgr.exploreLandData.curLayerInfo.id);
+        JSCZCMonsterLvCfg cfg = CfgMgr.Instance.GetZCMonsterLvCfg(ALDAREX.GameDataMgr.exploreLandData.curLayerInfo.id);
 
         if (cfg == null) { return; }
 
@@ -1554,9 +1553,9 @@ public class LevelDate //: BaseData
     {
         // The seal buff applies only to the beauty boss fight (comeInFighting 1), not to the
         // strength boss (2).
-        if (functionType != FunctionType.ShiliChallenge  || GameDataMgr.haremData.comeInFighting !=1) { return; }
+        if (functionType != FunctionType.ShiliChallenge  || ALDAREX.GameDataMgr.haremData.comeInFighting !=1) { return; }
 
-        int checkId = GameDataMgr.haremData.ReturnCheckId((int)GameDataMgr.levelData.curMapID);
+        int checkId = ALDAREX.GameDataMgr.haremData.ReturnCheckId((int)ALDAREX.GameDataMgr.levelData.curMapID);
 
         JSCBeauty10ChecktypeCfg cfg = CfgMgr.Instance.GetBeauty10ChecktypeCfg(checkId);
 
@@ -1577,14 +1576,14 @@ public class LevelDate //: BaseData
     /// </summary>
     void AddBossBuff()
     {
-        if (functionType != FunctionType.ShiliChallenge  || GameDataMgr.haremData.comeInFighting != 1) { return; }
+        if (functionType != FunctionType.ShiliChallenge  || ALDAREX.GameDataMgr.haremData.comeInFighting != 1) { return; }
 
-        if (GameDataMgr.haremData.ReturnAttributes() == null) { return; }
+        if (ALDAREX.GameDataMgr.haremData.ReturnAttributes() == null) { return; }
 
         // Index 4 of the harem attribute array holds the boss buff id. The getter is called twice,
         // so it must give the same array both times. A buff id of zero means no boss buff is
         // added.
-        int skyid = (int)GameDataMgr.haremData.ReturnAttributes()[4];
+        int skyid = (int)ALDAREX.GameDataMgr.haremData.ReturnAttributes()[4];
         if (skyid == 0) { return; }
         List<CombatEntity> list = NpcMgr.instance.GetAllMonsters();
         for (int i = 0; i < list.Count; i++)
@@ -1598,11 +1597,11 @@ public class LevelDate //: BaseData
     void ExitEnded(ZEvent ev)
     {
         ZEventCenter.RemoveEventListener("LOAD_SCENE_PANEL_OK", ExitEnded);
-        FaceCenter.CloseLoadingFace();
+        ALDAREX.FaceCenter.CloseLoadingFace();
 
         // When a newly unlocked main UI function is pending, the return screen is not opened. That
         // other flow takes over the screen.
-        if (GameDataMgr.mainUIFunctionData.IsHaveOpenFuntion)
+        if (ALDAREX.GameDataMgr.mainUIFunctionData.IsHaveOpenFuntion)
             return;
 
         switch (ExitToPanelID)
@@ -1616,75 +1615,75 @@ public class LevelDate //: BaseData
 				
 				
 				ZEventCenter.DispatchEvent(new ZEvent("OPEN_PANEL", 1));
-				if (ACTIVE_FIRSH_RECHARGE_ID == GameDataMgr.levelData.curMapID
-                    &&GameDataMgr.newFirstRechargeData.isFinished == 0
+				if (ACTIVE_FIRSH_RECHARGE_ID == ALDAREX.GameDataMgr.levelData.curMapID
+                    &&ALDAREX.GameDataMgr.newFirstRechargeData.isFinished == 0
                     && beforeEnterCheckState != CHECK_POINT_STATE.Unlock)
                 {
-                    FaceCenter.OpenNewRechargeFace();
+                    ALDAREX.FaceCenter.OpenNewRechargeFace();
                 }
-                else if (GveData.IsGveCheckPoint((int)GameDataMgr.levelData.curMapID)) //如果刚刚打完GVE，退出该界面
+                else if (GveData.IsGveCheckPoint((int)ALDAREX.GameDataMgr.levelData.curMapID)) //如果刚刚打完GVE，退出该界面
                 {
                     ZEventCenter.DispatchEvent(new ZEvent(GveTools.EV_GVEOPENFIGHTFACE));
                 }
                 break;
 			}
             case PanelID.HeroFace://武将信息
-                FaceCenter.OpenHeroFace();
+                ALDAREX.FaceCenter.OpenHeroFace();
                 break;
             case PanelID.BuddyFace://牧场
-                FaceCenter.OpenBuddyFace();
+                ALDAREX.FaceCenter.OpenBuddyFace();
                 break;
             case PanelID.HeroInfoFace://武将信息
-                FaceCenter.OpenHeroInfoFace();
+                ALDAREX.FaceCenter.OpenHeroInfoFace();
                 break;
             case PanelID.EquipFace://装备
-                FaceCenter.OpenEquipFace(EquipFaceMdt.EquipFaceToggle.Prop);
+                ALDAREX.FaceCenter.OpenEquipFace(EquipFaceMdt.EquipFaceToggle.Prop);
                 break;
             case PanelID.TeamFace://布阵
-                FaceCenter.OpenTeamFace();
+                ALDAREX.FaceCenter.OpenTeamFace();
                 break;
             case PanelID.FriendBossFace://好友BOSS
-                FaceCenter.OpenFriendBossFace();
+                ALDAREX.FaceCenter.OpenFriendBossFace();
                 break;
             case PanelID.ShiliFubenFace://实力副本
-                FaceCenter.OpenShiLiJieZhu();
-                FaceCenter.OpenShiliFubenFace();
+                ALDAREX.FaceCenter.OpenShiLiJieZhu();
+                ALDAREX.FaceCenter.OpenShiliFubenFace();
                 break;
             case PanelID.BiaocheMainFace://镖车
-                FaceCenter.OpenBiaocheMainFace();
+                ALDAREX.FaceCenter.OpenBiaocheMainFace();
                 break;
             case PanelID.ExploreLandFace://秘境探索
-                FaceCenter.OpenExploreLandFace();
+                ALDAREX.FaceCenter.OpenExploreLandFace();
                 break;
             case PanelID.LiaoTianFace://聊天
-                FaceCenter.OpenLiaoTian(ChatType.World);
+                ALDAREX.FaceCenter.OpenLiaoTian(ChatType.World);
                 break;
             case PanelID.ArenaFace://竞技场
-                FaceCenter.OpenArenaFace();
+                ALDAREX.FaceCenter.OpenArenaFace();
                 break;
             case PanelID.ArenaInterServiceFace://跨服竞技场
                 MsgArenaInterService.Instance.Req15001();
                 break;
             case PanelID.MingGeFace:
-                FaceCenter.OpenMingGeFace();
+                ALDAREX.FaceCenter.OpenMingGeFace();
                 break;
             case PanelID.GveEntranceFace:
                 ZEventCenter.DispatchEvent(new ZEvent(GveTools.EV_GVEOPENFIGHTFACE));
                 break;
             case PanelID.PeakTrialReadyFace://巅峰试炼
-                if (GameDataMgr.peakTrialData.isHaveAward)
+                if (ALDAREX.GameDataMgr.peakTrialData.isHaveAward)
                 {
-                    FaceCenter.OpenPeakTrialFace();
+                    ALDAREX.FaceCenter.OpenPeakTrialFace();
                 }
                 else
                 {
-                    FaceCenter.OpenPeakTrialReadyFace();
+                    ALDAREX.FaceCenter.OpenPeakTrialReadyFace();
                 }
                 break;
             case PanelID.CrossCityWarFace:
-                GameDataMgr.haremData.isOpenBeautySan = true;
-                GameDataMgr.haremData.openMethod = 0;
-                FaceCenter.OpenCrossCityWarFace();
+                ALDAREX.GameDataMgr.haremData.isOpenBeautySan = true;
+                ALDAREX.GameDataMgr.haremData.openMethod = 0;
+                ALDAREX.FaceCenter.OpenCrossCityWarFace();
                 break;
         }
         // ExitToPanelID is cleared only after the exit switch has run. It is also cleared when an
@@ -1705,85 +1704,85 @@ public class LevelDate //: BaseData
                 // if the stage had already been cleared, otherwise 0. With 0, GetCurShowChapterId
                 // falls back to the highest open chapter.
                 curChapterId = QuitlyGotoID;
-                if (ACTIVE_FIRSH_RECHARGE_ID == GameDataMgr.levelData.curMapID
+                if (ACTIVE_FIRSH_RECHARGE_ID == ALDAREX.GameDataMgr.levelData.curMapID
                     &&beforeEnterCheckState != CHECK_POINT_STATE.Unlock
-                    && GameDataMgr.newFirstRechargeData.isFinished == 0)
+                    && ALDAREX.GameDataMgr.newFirstRechargeData.isFinished == 0)
                 {
-                    FaceCenter.OpenNewRechargeFace();
+                    ALDAREX.FaceCenter.OpenNewRechargeFace();
                 }
                 else//如果刚刚打完GVE，退出该界面
                 {
-                    if (GveData.IsGveCheckPoint((int)GameDataMgr.levelData.curMapID))
+                    if (GveData.IsGveCheckPoint((int)ALDAREX.GameDataMgr.levelData.curMapID))
                     {
                         ZEventCenter.DispatchEvent(new ZEvent(GveTools.EV_GVEOPENFIGHTFACE));
                     }
                     else
                     {
-                        FaceCenter.OpenSceneFace();
+                        ALDAREX.FaceCenter.OpenSceneFace();
                     }
                 }break;
             case FunctionType.Huangjing:
-                FaceCenter.OpenTaixuFace();
+                ALDAREX.FaceCenter.OpenTaixuFace();
                 break;
             case FunctionType.PastureMission:
                 // PlayerInformation records which screen opened the other player's info. Each
                 // value returns to that screen. Values 4 to 10 map to top-info tabs.
-                if (GameDataMgr.playerData.PlayerInformation == 1)
+                if (ALDAREX.GameDataMgr.playerData.PlayerInformation == 1)
                 {
-                    FaceCenter.OpenBuddyFace();
+                    ALDAREX.FaceCenter.OpenBuddyFace();
                 }
-                else if (GameDataMgr.playerData.PlayerInformation == 2)
+                else if (ALDAREX.GameDataMgr.playerData.PlayerInformation == 2)
                 {
-                    FaceCenter.OpenCrossRankFace();
+                    ALDAREX.FaceCenter.OpenCrossRankFace();
                 }
-                else if (GameDataMgr.playerData.PlayerInformation == 3)
+                else if (ALDAREX.GameDataMgr.playerData.PlayerInformation == 3)
                 {
-                    FaceCenter.OpenLiaoTian(ChatType.World);
+                    ALDAREX.FaceCenter.OpenLiaoTian(ChatType.World);
                 }
-                else if (GameDataMgr.playerData.PlayerInformation == 4)
+                else if (ALDAREX.GameDataMgr.playerData.PlayerInformation == 4)
                 {
-                    FaceCenter.OpenTopInfoFace(101);
+                    ALDAREX.FaceCenter.OpenTopInfoFace(101);
                 }
-                else if (GameDataMgr.playerData.PlayerInformation == 5)
+                else if (ALDAREX.GameDataMgr.playerData.PlayerInformation == 5)
                 {
-                    FaceCenter.OpenTopInfoFace(201);
+                    ALDAREX.FaceCenter.OpenTopInfoFace(201);
                 }
-                else if (GameDataMgr.playerData.PlayerInformation == 6)
+                else if (ALDAREX.GameDataMgr.playerData.PlayerInformation == 6)
                 {
-                    FaceCenter.OpenTopInfoFace(301);
+                    ALDAREX.FaceCenter.OpenTopInfoFace(301);
                 }
-                else if (GameDataMgr.playerData.PlayerInformation == 7)
+                else if (ALDAREX.GameDataMgr.playerData.PlayerInformation == 7)
                 {
-                    FaceCenter.OpenTopInfoFace(401);
+                    ALDAREX.FaceCenter.OpenTopInfoFace(401);
                 }
-                else if (GameDataMgr.playerData.PlayerInformation == 8)
+                else if (ALDAREX.GameDataMgr.playerData.PlayerInformation == 8)
                 {
-                    FaceCenter.OpenTopInfoFace(601);
+                    ALDAREX.FaceCenter.OpenTopInfoFace(601);
                 }
-                else if (GameDataMgr.playerData.PlayerInformation == 9)
+                else if (ALDAREX.GameDataMgr.playerData.PlayerInformation == 9)
                 {
-                    FaceCenter.OpenTopInfoFace(701);
+                    ALDAREX.FaceCenter.OpenTopInfoFace(701);
                 }
-                else if (GameDataMgr.playerData.PlayerInformation == 10)
+                else if (ALDAREX.GameDataMgr.playerData.PlayerInformation == 10)
                 {
-                    FaceCenter.OpenTopInfoFace(801);
+                    ALDAREX.FaceCenter.OpenTopInfoFace(801);
                 }
                 break;
             /*竞技场*/
             case FunctionType.Arena:
-                FaceCenter.OpenArenaFace();
+                ALDAREX.FaceCenter.OpenArenaFace();
                 OpenHightReward();
                 break;
             /*跨服竞技场、*/
             case FunctionType.CrossCityWar:    
-                if (GameDataMgr.crossCityWarData.isCrossCity)
+                if (ALDAREX.GameDataMgr.crossCityWarData.isCrossCity)
                 {
-                    GameDataMgr.haremData.openMethod = (int)SelectGoodType.Arena;
+                    ALDAREX.GameDataMgr.haremData.openMethod = (int)SelectGoodType.Arena;
                     MsgCrossCityWar.Instance.ReqCrossCityWarInto();
                 }
-                else if (GameDataMgr.crossArena5V5Data.isCrossArena5V5)
+                else if (ALDAREX.GameDataMgr.crossArena5V5Data.isCrossArena5V5)
                 {
-                    GameDataMgr.crossArena5V5Data.isOpenMainFace = true;
+                    ALDAREX.GameDataMgr.crossArena5V5Data.isOpenMainFace = true;
                     MsgCrossArena5V5.Instance.ReqInto();
                 }
                 else
@@ -1797,49 +1796,49 @@ public class LevelDate //: BaseData
             case FunctionType.TreasureExp:
             case FunctionType.EquipRefine: 
             case FunctionType.TreasureRefine:
-                FaceCenter.OpenDailyDekaronFace();
+                ALDAREX.FaceCenter.OpenDailyDekaronFace();
                 break;
             /*扫荡*/
             case FunctionType.Sweep:
-                FaceCenter.OpenRobFace();
+                ALDAREX.FaceCenter.OpenRobFace();
                 break;
             case FunctionType.GoldCoast:
-                FaceCenter.OpenKruunnuFaceMdt();
+                ALDAREX.FaceCenter.OpenKruunnuFaceMdt();
                 break;
             case FunctionType.FriendBoss:
-                FaceCenter.OpenFriendBossFace();
+                ALDAREX.FaceCenter.OpenFriendBossFace();
                 break;
             case FunctionType.ShiliChallenge:
-                FaceCenter.OpenShiLiJieZhu();
-                FaceCenter.OpenShiliFubenFace();
+                ALDAREX.FaceCenter.OpenShiLiJieZhu();
+                ALDAREX.FaceCenter.OpenShiliFubenFace();
                 break;
             case FunctionType.PvpFightingForLands:
-                FaceCenter.OpenFightForFace();
-                GameDataMgr.fightforData.OpenPromotionPopupFace();
+                ALDAREX.FaceCenter.OpenFightForFace();
+                ALDAREX.GameDataMgr.fightforData.OpenPromotionPopupFace();
                 break;
             case FunctionType.CampFight:
                 // If camp fight has closed during the battle, the player is sent to the PvP screen
                 // with a notice, not to the camp screen.
-                if (GameDataMgr.campFightData.GetCampFightSysState() != CampFightSysState.Close)
+                if (ALDAREX.GameDataMgr.campFightData.GetCampFightSysState() != CampFightSysState.Close)
                 {
-                    GameDataMgr.campFightData.IsSceneExit = true;
-                    FaceCenter.OpenCampFightMainFace();
+                    ALDAREX.GameDataMgr.campFightData.IsSceneExit = true;
+                    ALDAREX.FaceCenter.OpenCampFightMainFace();
                 }
                 else
                 {
-                    FaceCenter.OpenPvpFace();
+                    ALDAREX.FaceCenter.OpenPvpFace();
                     FloatTextMgr.FloatText(FLOAT_TEXT_ID.TopCommon, 0, JSUtil.FormatUIString(uis.c4028));
                 }
                 break;
             case FunctionType.ProvingGrounds:
-                FaceCenter.OpenProvingGroundsFightingFace();
+                ALDAREX.FaceCenter.OpenProvingGroundsFightingFace();
                 MsgProvingGrounds.Instance.Req14031(true);
                 break;
             case FunctionType.HallOfFame:
-                FaceCenter.OpenHallOfFameFace(true);
+                ALDAREX.FaceCenter.OpenHallOfFameFace(true);
                 break;
             case FunctionType.Cart:
-                FaceCenter.OpenBiaocheMainFace();
+                ALDAREX.FaceCenter.OpenBiaocheMainFace();
                 break;
         }
     }
@@ -1872,15 +1871,15 @@ public class LevelDate //: BaseData
     //打开竞技场领取界面
     public void OpenHightReward()
     {
-        if (GameDataMgr.arenaData.hightRankRewards.Count > 0)
+        if (ALDAREX.GameDataMgr.arenaData.hightRankRewards.Count > 0)
         {
-            foreach (uint unit in GameDataMgr.arenaData.hightRankRewards)
+            foreach (uint unit in ALDAREX.GameDataMgr.arenaData.hightRankRewards)
             {
-                FaceCenter.OpenRankRewardFace(1, unit);
+                ALDAREX.FaceCenter.OpenRankRewardFace(1, unit);
             }
             // Each stored high-rank reward opens its own popup, and the list is then cleared so
             // they are not shown again.
-            GameDataMgr.arenaData.hightRankRewards.Clear();
+            ALDAREX.GameDataMgr.arenaData.hightRankRewards.Clear();
         }
     }
 
@@ -1900,11 +1899,11 @@ public class LevelDate //: BaseData
         JSCCheckpointCfg checkCfg = GetCheckPointUnit().cfg;
         if (checkCfg.panelType == 1)
         {
-            FaceCenter.OpenCombatFace();
+            ALDAREX.FaceCenter.OpenCombatFace();
         }
         else if (checkCfg.panelType == 2)
         {
-            FaceCenter.OpenCombat_pvpFace();
+            ALDAREX.FaceCenter.OpenCombat_pvpFace();
         }
         else if (checkCfg.panelType == 3)
         {
@@ -1912,14 +1911,14 @@ public class LevelDate //: BaseData
             {
                 case FunctionType.Sweep:
                     {
-                        FaceCenter.OpenCombat_robFace(GameDataMgr.heroData.GetHeroListFighting(), GameDataMgr.playerData.Name
-                            , GameDataMgr.playerData.Power, GameDataMgr.playerData.currentOtherPlayer.name
-                            , GameDataMgr.playerData.currentOtherPlayer.power);
+                        ALDAREX.FaceCenter.OpenCombat_robFace(ALDAREX.GameDataMgr.heroData.GetHeroListFighting(), ALDAREX.GameDataMgr.playerData.Name
+                            , ALDAREX.GameDataMgr.playerData.Power, ALDAREX.GameDataMgr.playerData.currentOtherPlayer.name
+                            , ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power);
                     }
                     break;
                 case FunctionType.ProvingGrounds:
                     {
-                        List<ProvingGroundsHeroRealInfo> infos = GameDataMgr.provingGroundsData.GetHeroRealInfoList();
+                        List<ProvingGroundsHeroRealInfo> infos = ALDAREX.GameDataMgr.provingGroundsData.GetHeroRealInfoList();
                         List<HeroUnit> list = new List<HeroUnit>();
                         for (int i = 0; i < infos.Count; i++)
                         {
@@ -1928,26 +1927,26 @@ public class LevelDate //: BaseData
                                 list.Add(infos[i].heroUnit);
                             }
                         }
-                        FaceCenter.OpenCombat_robFace(list, GameDataMgr.playerData.Name
-                            , GameDataMgr.provingGroundsData.power, GameDataMgr.provingGroundsData.trialrobotCfg.enemy_name
-                            , GameDataMgr.provingGroundsData.trialrobotCfg.team_power);
+                        ALDAREX.FaceCenter.OpenCombat_robFace(list, ALDAREX.GameDataMgr.playerData.Name
+                            , ALDAREX.GameDataMgr.provingGroundsData.power, ALDAREX.GameDataMgr.provingGroundsData.trialrobotCfg.enemy_name
+                            , ALDAREX.GameDataMgr.provingGroundsData.trialrobotCfg.team_power);
                     }
                     break;
             }
         }
         else if (checkCfg.panelType == 4)
         {
-            FaceCenter.OpenCombat_AIS_PVPFace();
+            ALDAREX.FaceCenter.OpenCombat_AIS_PVPFace();
         }
 
         // Combat info is cleared before the bonus attribute lines are added, so lines from an
         // earlier fight are not carried over.
         if (checkCfg.panelType != 0)
         {
-            CombatInfoMgr.Clear();
-            CombatInfoMgr.AddShowAddAtt(GameMgr.instance.GetReinPlusAttStrList(), checkCfg.panelType);
-            CombatInfoMgr.AddShowAddAtt(GameMgr.instance.GetLeadPlusAttStrList(), checkCfg.panelType);
-            CombatInfoMgr.AddShowAddAtt(GameMgr.instance.GetSpeCheckPlusAttStrList(), checkCfg.panelType);
+            ALDAREX.CombatInfoMgr.Clear();
+            ALDAREX.CombatInfoMgr.AddShowAddAtt(GameMgr.instance.GetReinPlusAttStrList(), checkCfg.panelType);
+            ALDAREX.CombatInfoMgr.AddShowAddAtt(GameMgr.instance.GetLeadPlusAttStrList(), checkCfg.panelType);
+            ALDAREX.CombatInfoMgr.AddShowAddAtt(GameMgr.instance.GetSpeCheckPlusAttStrList(), checkCfg.panelType);
         }
     }
 
@@ -1960,9 +1959,9 @@ public class LevelDate //: BaseData
         // slots have heroID 0 or less and are left out of teamHeros.
         for (int i = 0; i < 4; i++)
         {
-            if (GameDataMgr.playerData.Fighting[i].heroID > 0)
+            if (ALDAREX.GameDataMgr.playerData.Fighting[i].heroID > 0)
             {
-                param.teamHeros.Add(GameDataMgr.playerData.Fighting[i].heroID);
+                param.teamHeros.Add(ALDAREX.GameDataMgr.playerData.Fighting[i].heroID);
             }
         }
 
@@ -1987,10 +1986,10 @@ public class LevelDate //: BaseData
     public bool CanDailyDekaronActive(int chapterId, int childtype)
     {
         ChapterUnit chapter = GetChapterUnit(chapterId);
-        DailyActiveUnit daily = GameDataMgr.levelData.GetDailyActiveUnit((FunctionType)chapter.cfg.type, childtype);
+        DailyActiveUnit daily = ALDAREX.GameDataMgr.levelData.GetDailyActiveUnit((FunctionType)chapter.cfg.type, childtype);
         // All four must hold: attempts left, no cooldown, an open weekday, and a player level at
         // or above the chapter's open level.
-        if (daily.surpCount > 0 && daily.TimeCD <= 0 && IsFuncOpening(chapter.id, childtype) && chapter.cfg.openLevel <= GameDataMgr.playerData.Level)
+        if (daily.surpCount > 0 && daily.TimeCD <= 0 && IsFuncOpening(chapter.id, childtype) && chapter.cfg.openLevel <= ALDAREX.GameDataMgr.playerData.Level)
             return true;
         return false;
     }
@@ -2000,7 +1999,7 @@ public class LevelDate //: BaseData
     /// </summary>
     public bool IsFuncOpening(int id)
     {
-        var ftype = (FunctionType)GameDataMgr.levelData.GetChapterUnit(id).cfg.type;
+        var ftype = (FunctionType)ALDAREX.GameDataMgr.levelData.GetChapterUnit(id).cfg.type;
         switch (ftype)
         {
             case FunctionType.DailyCopper:
@@ -2031,7 +2030,7 @@ public class LevelDate //: BaseData
     /// </summary>
     public bool IsFuncOpening(int id, int childtype)
     {
-        var ftype = (FunctionType) GameDataMgr.levelData.GetChapterUnit(id).cfg.type;
+        var ftype = (FunctionType) ALDAREX.GameDataMgr.levelData.GetChapterUnit(id).cfg.type;
         switch (ftype)
         {
             case FunctionType.DailyCopper:
@@ -2144,22 +2143,22 @@ public class LevelDate //: BaseData
             //双倍铜钱 
             case FunctionType.PuConquer:
             case FunctionType.Elite:
-                return GameDataMgr.activityData.isHaveActivity(ActitityType.GKCCSB);
+                return ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.GKCCSB);
             //双倍经验  
             case FunctionType.DailyExp:
-                return GameDataMgr.activityData.isHaveActivity(ActitityType.JYFBSB);
+                return ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.JYFBSB);
             //双倍铜钱/经验  
             case FunctionType.DailyCopper:
-                return GameDataMgr.activityData.isHaveActivity(ActitityType.JBFBSB);
+                return ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.JBFBSB);
             //双倍宝物经验  
             case FunctionType.TreasureExp:
-                return GameDataMgr.activityData.isHaveActivity(ActitityType.BWJYSB);
+                return ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.BWJYSB);
             //双倍装备精炼  
             case FunctionType.EquipRefine:
-                return GameDataMgr.activityData.isHaveActivity(ActitityType.ZBJLSB);
+                return ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.ZBJLSB);
             //双倍宝物精炼  
             case FunctionType.TreasureRefine:
-                return GameDataMgr.activityData.isHaveActivity(ActitityType.BWJLSB);
+                return ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.BWJLSB);
         }
         return false;
     }
@@ -2205,19 +2204,19 @@ public class LevelDate //: BaseData
         switch (FightType)
         {
             case FunctionFightType.FFT_PeakTrial:
-                GameDataMgr.peakTrialData.isPTFighting = true;
+                ALDAREX.GameDataMgr.peakTrialData.isPTFighting = true;
                 break;
             case FunctionFightType.FFT_DailyEndless:
-                GameDataMgr.levelData.isDailyEndlessFight = true;
+                ALDAREX.GameDataMgr.levelData.isDailyEndlessFight = true;
                 break;
             case FunctionFightType.FFT_ExploreLand:
-                GameDataMgr.exploreLandData.isExploreLandFight = true;
+                ALDAREX.GameDataMgr.exploreLandData.isExploreLandFight = true;
                 break;
             case FunctionFightType.FFT_HamemBoss:
-                GameDataMgr.haremData.comeInFighting = 1;
+                ALDAREX.GameDataMgr.haremData.comeInFighting = 1;
                 break;
             case FunctionFightType.FFT_ShiLiBoss:
-                GameDataMgr.haremData.comeInFighting = 2;
+                ALDAREX.GameDataMgr.haremData.comeInFighting = 2;
                 break;
             case FunctionFightType.FFT_None:         
                 break;
@@ -2233,10 +2232,10 @@ public class LevelDate //: BaseData
     /// </summary>
     public void SetExitCheckResetFunctionFight()
     {
-        GameDataMgr.peakTrialData.isPTFighting = false;
-        GameDataMgr.exploreLandData.isExploreLandFight = false;
-        GameDataMgr.levelData.isDailyEndlessFight = false;
-        GameDataMgr.haremData.comeInFighting = 0;
+        ALDAREX.GameDataMgr.peakTrialData.isPTFighting = false;
+        ALDAREX.GameDataMgr.exploreLandData.isExploreLandFight = false;
+        ALDAREX.GameDataMgr.levelData.isDailyEndlessFight = false;
+        ALDAREX.GameDataMgr.haremData.comeInFighting = 0;
     }
 
     public bool CanMingJianClick = true;

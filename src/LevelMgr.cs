@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 using CEvent;
 
 public class LevelMgr
@@ -40,7 +39,7 @@ public class LevelMgr
             float GameSpeed = 1.0f;
             if (checkPointCfg.isSpeedup == 1)
             {
-                GameSpeed = PlayerPrefs.GetFloat(GameDataMgr.playerData.ID + "GameSpeed_" + functionType, 1.0f);
+                GameSpeed = PlayerPrefs.GetFloat(ALDAREX.GameDataMgr.playerData.ID + "GameSpeed_" + functionType, 1.0f);
             }
             return GameSpeed;
         }
@@ -52,21 +51,21 @@ public class LevelMgr
 
     public void SetGameSpeed(bool isAddTimeScale = false)
     {
-        float GameSpeed = PlayerPrefs.GetFloat(GameDataMgr.playerData.ID + "GameSpeed_" + functionType, 1.0f);
+        float GameSpeed = PlayerPrefs.GetFloat(ALDAREX.GameDataMgr.playerData.ID + "GameSpeed_" + functionType, 1.0f);
 
         if (isAddTimeScale)
             TimeMgr.DelTimeScale(GameSpeed, "GAMESPEED");
 
         if (PaserGameSpeed(GameSpeed) == 1.0f)
         {
-            if (GameDataMgr.functionData.IsOpenGameSpeed(1.0f) == true)
+            if (ALDAREX.GameDataMgr.functionData.IsOpenGameSpeed(1.0f) == true)
                 GameSpeed = 1.25f;
             else
                 GameSpeed = 1.0f;
         }
         else if (PaserGameSpeed(GameSpeed) == 2.0f)
         {
-            if (GameDataMgr.functionData.IsOpenGameSpeed(2.0f) == true)
+            if (ALDAREX.GameDataMgr.functionData.IsOpenGameSpeed(2.0f) == true)
                 GameSpeed = 1.50f;
             else
                 GameSpeed = 1.0f;
@@ -78,7 +77,7 @@ public class LevelMgr
 
         if (isAddTimeScale)
             TimeMgr.AddTimeScale(GameSpeed, "GAMESPEED");
-        PlayerPrefs.SetFloat(GameDataMgr.playerData.ID + "GameSpeed_" + functionType, GameSpeed);
+        PlayerPrefs.SetFloat(ALDAREX.GameDataMgr.playerData.ID + "GameSpeed_" + functionType, GameSpeed);
     }
 
     #endregion
@@ -136,8 +135,8 @@ public class LevelMgr
         {
             case FunctionType.PROVING_GROUNDS:
                 {
-                    List<ProvingGroundsHeroRealInfo> heroInfos = GameDataMgr.provingGroundsData.GetFightingHeros();
-                    List<ProvingGroundsMonsterInfo> monsterInfos = GameDataMgr.provingGroundsData.GetFightingMonsters();
+                    List<ProvingGroundsHeroRealInfo> heroInfos = ALDAREX.GameDataMgr.provingGroundsData.GetFightingHeros();
+                    List<ProvingGroundsMonsterInfo> monsterInfos = ALDAREX.GameDataMgr.provingGroundsData.GetFightingMonsters();
 
                     for (int heroIndex = 0; heroIndex < heroInfos.Count; heroIndex++)
                     {
@@ -216,17 +215,17 @@ public class LevelMgr
                             int hp = int.Parse(info[3]);
                             int mp = int.Parse(info[4]);
 
-                            if (GameDataMgr.crossCityWarData.isCrossCity)
+                            if (ALDAREX.GameDataMgr.crossCityWarData.isCrossCity)
                             {
-                                GameDataMgr.crossCityWarData.SetHpOrMp(true, (int)id, hp, mp);
+                                ALDAREX.GameDataMgr.crossCityWarData.SetHpOrMp(true, (int)id, hp, mp);
                             }
-                            else if (GameDataMgr.crossArena5V5Data.isCrossArena5V5)
+                            else if (ALDAREX.GameDataMgr.crossArena5V5Data.isCrossArena5V5)
                             {
-                                GameDataMgr.crossArena5V5Data.SetHpOrMp(true, (int)id, hp, mp);
+                                ALDAREX.GameDataMgr.crossArena5V5Data.SetHpOrMp(true, (int)id, hp, mp);
                             }
                             else
                             {
-                                GameDataMgr.arenaInterServiceData.SetHpOrMp(true, (int)id, hp, mp);
+                                ALDAREX.GameDataMgr.arenaInterServiceData.SetHpOrMp(true, (int)id, hp, mp);
                             }
                         }
                     }
@@ -240,17 +239,17 @@ public class LevelMgr
                             int hp = int.Parse(info[3]);
                             int mp = int.Parse(info[4]);
 
-                            if (GameDataMgr.crossCityWarData.isCrossCity)
+                            if (ALDAREX.GameDataMgr.crossCityWarData.isCrossCity)
                             {
-                                GameDataMgr.crossCityWarData.SetHpOrMp(false, (int)id, hp, mp);
+                                ALDAREX.GameDataMgr.crossCityWarData.SetHpOrMp(false, (int)id, hp, mp);
                             }
-                            else if (GameDataMgr.crossArena5V5Data.isCrossArena5V5)
+                            else if (ALDAREX.GameDataMgr.crossArena5V5Data.isCrossArena5V5)
                             {
-                                GameDataMgr.crossArena5V5Data.SetHpOrMp(false, (int)id, hp, mp);
+                                ALDAREX.GameDataMgr.crossArena5V5Data.SetHpOrMp(false, (int)id, hp, mp);
                             }
                             else
                             {
-                                GameDataMgr.arenaInterServiceData.SetHpOrMp(false, (int)id, hp, mp);
+                                ALDAREX.GameDataMgr.arenaInterServiceData.SetHpOrMp(false, (int)id, hp, mp);
                             }
                         }
                     }
@@ -279,7 +278,7 @@ public class LevelMgr
     void OpenHurtInfo(ZEvent e)
     {
         object[] data = new object[] { e.arg, e.arg1, 1 };
-        FaceCenter.OpenHurtInfoFace(data);
+        ALDAREX.FaceCenter.OpenHurtInfoFace(data);
     }
 
     void EnterCheckPoint(ZEvent e)
@@ -288,24 +287,24 @@ public class LevelMgr
         if (enter)
         {
             int mapid = (int)e.arg1;
-            GameDataMgr.levelData.curMapID = (uint)mapid;
+            ALDAREX.GameDataMgr.levelData.curMapID = (uint)mapid;
             CallJSApi.CallLoadJsObjToCs();
             bool isCan = SceneMgr.RequestEnter((uint)mapid);
             if (isCan == true)
             {
-                GameDataMgr.levelData.OnEnterCheckPoint(mapid);
+                ALDAREX.GameDataMgr.levelData.OnEnterCheckPoint(mapid);
             }
         }
         else
         {
-            GameDataMgr.levelData.ExitCheckPoint();
+            ALDAREX.GameDataMgr.levelData.ExitCheckPoint();
         }
     }
 
     // 清空受到伤害
     void ClearHurt()
     {
-        List<HeroUnit> myHeroUnit = GameDataMgr.heroData.GetHeroListFighting();
+        List<HeroUnit> myHeroUnit = ALDAREX.GameDataMgr.heroData.GetHeroListFighting();
         for (int i = 0; i < myHeroUnit.Count; i++)
         {
             myHeroUnit[i].hurt = 0;
@@ -314,11 +313,11 @@ public class LevelMgr
 
             myHeroUnit[i].behurt = 0;
         }
-        if (GameDataMgr.playerData.currentOtherPlayer == null)
+        if (ALDAREX.GameDataMgr.playerData.currentOtherPlayer == null)
         {
             return;
         }
-        List<HeroUnit> enemyHeroUnit = GameDataMgr.playerData.currentOtherPlayer.GetHeroList();
+        List<HeroUnit> enemyHeroUnit = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.GetHeroList();
         for (int i = 0; i < enemyHeroUnit.Count; i++)
         {
             enemyHeroUnit[i].hurt = 0;
@@ -344,7 +343,7 @@ public class LevelMgr
             case FunctionType.PROVING_GROUNDS:
                 if (isMy)
                 {
-                    unit = GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[id].heroUnit;
+                    unit = ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[id].heroUnit;
                 }
 
                 if (unit != null)
@@ -354,31 +353,31 @@ public class LevelMgr
                 break;
 
             case FunctionType.CROSS_CITY:
-                if (GameDataMgr.crossCityWarData.isCrossCity)
+                if (ALDAREX.GameDataMgr.crossCityWarData.isCrossCity)
                 {
-                    GameDataMgr.crossCityWarData.SetHurt(id, isMy, hurt);
+                    ALDAREX.GameDataMgr.crossCityWarData.SetHurt(id, isMy, hurt);
                     return;
                 }
 
-                if (GameDataMgr.crossArena5V5Data.isCrossArena5V5)
+                if (ALDAREX.GameDataMgr.crossArena5V5Data.isCrossArena5V5)
                 {
-                    GameDataMgr.crossArena5V5Data.SetHurt(id, isMy, hurt);
+                    ALDAREX.GameDataMgr.crossArena5V5Data.SetHurt(id, isMy, hurt);
                     return;
                 }
 
-                GameDataMgr.arenaInterServiceData.SetHurt(id, isMy, hurt);
+                ALDAREX.GameDataMgr.arenaInterServiceData.SetHurt(id, isMy, hurt);
                 return;
 
             default:
                 if (isMy)
                 {
-                    unit = GameDataMgr.heroData.GetHeroUnit((uint)id);
+                    unit = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)id);
                 }
                 else
                 {
-                    if (GameDataMgr.playerData.currentOtherPlayer == null)
+                    if (ALDAREX.GameDataMgr.playerData.currentOtherPlayer == null)
                         break;
-                    unit = GameDataMgr.playerData.currentOtherPlayer.GetHeroUnit((uint)id);
+                    unit = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.GetHeroUnit((uint)id);
                 }
 
                 if (unit != null)
@@ -405,7 +404,7 @@ public class LevelMgr
             case FunctionType.PROVING_GROUNDS:
                 if (isMy)
                 {
-                    unit = GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[id].heroUnit;
+                    unit = ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[id].heroUnit;
                 }
 
                 if (unit != null)
@@ -417,13 +416,13 @@ public class LevelMgr
             default:
                 if (isMy)
                 {
-                    unit = GameDataMgr.heroData.GetHeroUnit((uint)id);
+                    unit = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)id);
                 }
                 else
                 {
-                    if (GameDataMgr.playerData.currentOtherPlayer == null)
+                    if (ALDAREX.GameDataMgr.playerData.currentOtherPlayer == null)
                         break;
-                    unit = GameDataMgr.playerData.currentOtherPlayer.GetHeroUnit((uint)id);
+                    unit = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.GetHeroUnit((uint)id);
                 }
 
                 if (unit != null)
@@ -450,7 +449,7 @@ public class LevelMgr
             case FunctionType.PROVING_GROUNDS:
                 if (isMy)
                 {
-                    unit = GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[id].heroUnit;
+                    unit = ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[id].heroUnit;
                 }
 
                 if (unit != null)
@@ -462,13 +461,13 @@ public class LevelMgr
             default:
                 if (isMy)
                 {
-                    unit = GameDataMgr.heroData.GetHeroUnit((uint)id);
+                    unit = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)id);
                 }
                 else
                 {
-                    if (GameDataMgr.playerData.currentOtherPlayer == null)
+                    if (ALDAREX.GameDataMgr.playerData.currentOtherPlayer == null)
                         break;
-                    unit = GameDataMgr.playerData.currentOtherPlayer.GetHeroUnit((uint)id);
+                    unit = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.GetHeroUnit((uint)id);
                 }
 
                 if (unit != null)
@@ -486,11 +485,11 @@ public class LevelMgr
     {
         if (checkPointCfg.panelType == 1)
         {
-            FaceCenter.OpenCombatFace();
+            ALDAREX.FaceCenter.OpenCombatFace();
         }
         else if (checkPointCfg.panelType == 2)
         {
-            FaceCenter.OpenCombat_pvpFace();
+            ALDAREX.FaceCenter.OpenCombat_pvpFace();
         }
         else if (checkPointCfg.panelType == 3)
         {
@@ -499,17 +498,17 @@ public class LevelMgr
             {
                 case FunctionType.ROB:
                     object[] data = new object[] {
-                            GameDataMgr.heroData.GetHeroListFighting(), //player
-                            GameDataMgr.playerData.Name,
-                            GameDataMgr.playerData.Power,
+                            ALDAREX.GameDataMgr.heroData.GetHeroListFighting(), //player
+                            ALDAREX.GameDataMgr.playerData.Name,
+                            ALDAREX.GameDataMgr.playerData.Power,
             
-                            GameDataMgr.playerData.currentOtherPlayer.name, //enemy
-                            GameDataMgr.playerData.currentOtherPlayer.power
+                            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.name, //enemy
+                            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power
                             };
-                    FaceCenter.OpenCombat_robFace(data);
+                    ALDAREX.FaceCenter.OpenCombat_robFace(data);
                     break;
                 case FunctionType.PROVING_GROUNDS:
-                    List<ProvingGroundsHeroRealInfo> infos = GameDataMgr.provingGroundsData.GetHeroRealInfoList();
+                    List<ProvingGroundsHeroRealInfo> infos = ALDAREX.GameDataMgr.provingGroundsData.GetHeroRealInfoList();
                     List<HeroUnit> heros = new List<HeroUnit>();
                     for (int i = 0; i < infos.Count; i++)
                     {
@@ -521,26 +520,26 @@ public class LevelMgr
                     object[] data2 = new object[]
                     {
                         heros,
-                        GameDataMgr.playerData.Name,
-                        GameDataMgr.provingGroundsData.power,
-                        GameDataMgr.provingGroundsData.trialrobotCfg.enemy_name,
-                        GameDataMgr.provingGroundsData.trialrobotCfg.team_power,
+                        ALDAREX.GameDataMgr.playerData.Name,
+                        ALDAREX.GameDataMgr.provingGroundsData.power,
+                        ALDAREX.GameDataMgr.provingGroundsData.trialrobotCfg.enemy_name,
+                        ALDAREX.GameDataMgr.provingGroundsData.trialrobotCfg.team_power,
                     };
-                    FaceCenter.OpenCombat_robFace(data2);
+                    ALDAREX.FaceCenter.OpenCombat_robFace(data2);
                     break;
             }
         }
         else if (checkPointCfg.panelType == 4)
         {
-            FaceCenter.OpenCombat_AIS_PVPFace();
+            ALDAREX.FaceCenter.OpenCombat_AIS_PVPFace();
         }
 
         if (checkPointCfg.panelType != 0)
         {
-            CombatInfoMgr.Clear();
-            CombatInfoMgr.AddShowAddAtt(GameMgr.instance.GetReinPlusAttStrList(), checkPointCfg.panelType);
-            CombatInfoMgr.AddShowAddAtt(GameMgr.instance.GetLeadPlusAttStrList(), checkPointCfg.panelType);
-            CombatInfoMgr.AddShowAddAtt(GameMgr.instance.GetSpeCheckPlusAttStrList(), checkPointCfg.panelType);
+            ALDAREX.CombatInfoMgr.Clear();
+            ALDAREX.CombatInfoMgr.AddShowAddAtt(GameMgr.instance.GetReinPlusAttStrList(), checkPointCfg.panelType);
+            ALDAREX.CombatInfoMgr.AddShowAddAtt(GameMgr.instance.GetLeadPlusAttStrList(), checkPointCfg.panelType);
+            ALDAREX.CombatInfoMgr.AddShowAddAtt(GameMgr.instance.GetSpeCheckPlusAttStrList(), checkPointCfg.panelType);
         }
     }
 
@@ -561,7 +560,7 @@ public class LevelMgr
                 break;
 
             case FunctionType.HALL_OF_FAME:
-                GameDataMgr.hallOfFameData.isFightWin = false;
+                ALDAREX.GameDataMgr.hallOfFameData.isFightWin = false;
                 break;
 
             case FunctionType.CROSS_CITY:
@@ -581,29 +580,29 @@ public class LevelMgr
         switch (finishPanelType)
         {
             case FinishPanelType.ARENA:
-                if (GameDataMgr.exploreLandData.IsExploreLandCheckPoint() == true)
+                if (ALDAREX.GameDataMgr.exploreLandData.IsExploreLandCheckPoint() == true)
                 {
-                    GameDataMgr.guideData.InExceptionClearGuide(checkPointCfg.id);
-                    FaceCenter.OpenLoseFace();
+                    ALDAREX.GameDataMgr.guideData.InExceptionClearGuide(checkPointCfg.id);
+                    ALDAREX.FaceCenter.OpenLoseFace();
                 }
                 else
                 {
-                    FaceCenter.OpenArenaResultFace(IsWin);
+                    ALDAREX.FaceCenter.OpenArenaResultFace(IsWin);
                 }
                 break;
             case FinishPanelType.ROB:
-                FaceCenter.OpenRobResultFace(IsWin, true);
+                ALDAREX.FaceCenter.OpenRobResultFace(IsWin, true);
                 break;
             case FinishPanelType.GUILD:
                 ZEventCenter.DispatchEvent(new ZEvent("REQCHECKFINISH"));
-                FaceCenter.OpenHurtInfoFace(IsWin, true, 0);
+                ALDAREX.FaceCenter.OpenHurtInfoFace(IsWin, true, 0);
                 break;
             case FinishPanelType.FRIEND_LOSE_HERO:
                 {
                     reqFinishData.friendBoss = new ReqChapterFinishData.FriendBoss();
-                    reqFinishData.friendBoss.friendID = GameDataMgr.playerData.currentOtherPlayer.roleId;
+                    reqFinishData.friendBoss.friendID = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.roleId;
                     ZEventCenter.DispatchEvent(new ZEvent("REQCHECKFINISH"));
-                    FaceCenter.OpenHurtInfoFace(IsWin, true, 0);
+                    ALDAREX.FaceCenter.OpenHurtInfoFace(IsWin, true, 0);
                 }
                 break;
             case FinishPanelType.MAIN:
@@ -616,17 +615,17 @@ public class LevelMgr
 			case FinishPanelType.PROVING_GROUNDS:
                 BehaviourUtil.DelayCall(0.5f, () =>
                 {
-                    GameDataMgr.guideData.InExceptionClearGuide(checkPointCfg.id);
-                    if (GveData.IsGveCheckPoint(checkPointCfg.id) == false && GameDataMgr.peakTrialData.IsPeakTrialCheckPoint() == false && GameDataMgr.exploreLandData.IsExploreLandCheckPoint() == false)
+                    ALDAREX.GameDataMgr.guideData.InExceptionClearGuide(checkPointCfg.id);
+                    if (GveData.IsGveCheckPoint(checkPointCfg.id) == false && ALDAREX.GameDataMgr.peakTrialData.IsPeakTrialCheckPoint() == false && ALDAREX.GameDataMgr.exploreLandData.IsExploreLandCheckPoint() == false)
                         ZEventCenter.DispatchEvent(new ZEvent("REQCHECKFINISH"));
                     OpenFace(() =>
                     {
-                        FaceCenter.OpenLoseFace();
+                        ALDAREX.FaceCenter.OpenLoseFace();
                     });
                 });
                 break;
             case FinishPanelType.BIAOCHE:
-                FaceCenter.OpenBiaocheFinishFace(2);
+                ALDAREX.FaceCenter.OpenBiaocheFinishFace(2);
                 break;
         }
     }
@@ -636,7 +635,7 @@ public class LevelMgr
         ZEventCenter.AddEventListener("REC_zipCOMPRESS", OnRecZipCompress);
 
         bool isRobot = false;
-        if (GameDataMgr.playerData.currentOtherPlayer != null && (float)GameDataMgr.playerData.currentOtherPlayer.power > (4.0f * GameDataMgr.playerData.Power))
+        if (ALDAREX.GameDataMgr.playerData.currentOtherPlayer != null && (float)ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power > (4.0f * ALDAREX.GameDataMgr.playerData.Power))
         {
             isRobot = true;
         }
@@ -647,7 +646,7 @@ public class LevelMgr
                 if (ReplayMgr.Instance.curJson.Length > 0)
                     MsgArena.Instance.ReqReplayData(ReplayMgr.Instance.curJson, 3, isRobot);
         }
-        else if (!GameDataMgr.exploreLandData.IsExploreLandCheckPoint()) //如果是探险模式则跳过录制
+        else if (!ALDAREX.GameDataMgr.exploreLandData.IsExploreLandCheckPoint()) //如果是探险模式则跳过录制
         {
             if (ReplayMgr.Instance.curJson.Length > 0)
                 MsgArena.Instance.ReqReplayData(ReplayMgr.Instance.curJson, 1, isRobot);
@@ -665,7 +664,7 @@ public class LevelMgr
     private void GameWin(ZEvent e)
     {
         IsWin = true;
-        GameDataMgr.kruunuData.IsFightWin = true;
+        ALDAREX.GameDataMgr.kruunuData.IsFightWin = true;
         CSCheckFinishData data = (CSCheckFinishData)e.arg;
         reqFinishData.stars = data.stars;
         reqFinishData.starStatus = data.starStatus;
@@ -674,7 +673,7 @@ public class LevelMgr
         switch (functionType)
         {
             case FunctionType.PVP:
-                if (!GameDataMgr.exploreLandData.IsExploreLandCheckPoint())
+                if (!ALDAREX.GameDataMgr.exploreLandData.IsExploreLandCheckPoint())
                 {
                     ZEventCenter.AddEventListener("REC_zipCOMPRESS", OnRecZipCompress);
                     ReplayMgr.Instance.EndREC(true);
@@ -682,19 +681,19 @@ public class LevelMgr
                 break;
             case FunctionType.HALL_OF_FAME:
                 {
-                    if (GameDataMgr.hallOfFameData.currentFightMasterInfo != null)
+                    if (ALDAREX.GameDataMgr.hallOfFameData.currentFightMasterInfo != null)
                     {
-                        GameDataMgr.hallOfFameData.currentFightMasterInfo.isFinishEffect = GameDataMgr.hallOfFameData.currentFightMasterInfo.level >= GameDataMgr.hallOfFameData.currentFightMasterInfo.baseCfg.max_level;
+                        ALDAREX.GameDataMgr.hallOfFameData.currentFightMasterInfo.isFinishEffect = ALDAREX.GameDataMgr.hallOfFameData.currentFightMasterInfo.level >= ALDAREX.GameDataMgr.hallOfFameData.currentFightMasterInfo.baseCfg.max_level;
                     }
-                    GameDataMgr.hallOfFameData.isFightWin = true;
+                    ALDAREX.GameDataMgr.hallOfFameData.isFightWin = true;
                     break;
                 }
             case FunctionType.RESCUE_HERO:
                 reqFinishData.friendBoss = new ReqChapterFinishData.FriendBoss();
-                reqFinishData.friendBoss.friendID = GameDataMgr.playerData.currentOtherPlayer.roleId;
+                reqFinishData.friendBoss.friendID = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.roleId;
                 break;
             case FunctionType.FRIEND_LOSE_HERO:
-                BossUnit unit = GameDataMgr.bossData.GetBossUnit();
+                BossUnit unit = ALDAREX.GameDataMgr.bossData.GetBossUnit();
                 reqFinishData.friendBoss = new ReqChapterFinishData.FriendBoss();
                 reqFinishData.friendBoss.bossId = unit.bossId;
                 reqFinishData.friendBoss.lostHp = data.bossHp;
@@ -702,7 +701,7 @@ public class LevelMgr
                 break;
 
             case FunctionType.WAIWUBOSS:
-                ShiliBossUnit unit1 = GameDataMgr.shiliFubenData._curBoss;
+                ShiliBossUnit unit1 = ALDAREX.GameDataMgr.shiliFubenData._curBoss;
                 reqFinishData.friendBoss = new ReqChapterFinishData.FriendBoss();
                 break;
 
@@ -722,7 +721,7 @@ public class LevelMgr
                 break;
         }
 
-        if (GveData.IsGveCheckPoint((int)(GameDataMgr.levelData.curMapID)) == true)
+        if (GveData.IsGveCheckPoint((int)(ALDAREX.GameDataMgr.levelData.curMapID)) == true)
 		{
 			ResChapterFinishData mResChapterFinishData = new ResChapterFinishData();
 			mResChapterFinishData.roleExp = 0;
@@ -734,7 +733,7 @@ public class LevelMgr
 			ALDAREX.LevelMgr.resFinishData = mResChapterFinishData;
 		}
 
-        if (GameDataMgr.peakTrialData.IsPeakTrialCheckPoint())
+        if (ALDAREX.GameDataMgr.peakTrialData.IsPeakTrialCheckPoint())
         {
             ResChapterFinishData mResChapterFinishData = new ResChapterFinishData();
             mResChapterFinishData.roleExp = 0;
@@ -746,7 +745,7 @@ public class LevelMgr
             ALDAREX.LevelMgr.resFinishData = mResChapterFinishData;
         }
 
-        if (GameDataMgr.exploreLandData.IsExploreLandCheckPoint())
+        if (ALDAREX.GameDataMgr.exploreLandData.IsExploreLandCheckPoint())
         {
             ResChapterFinishData mResChapterFinishData = new ResChapterFinishData();
             mResChapterFinishData.roleExp = 0;
@@ -761,15 +760,15 @@ public class LevelMgr
 
     public void ReqCheckFinish(ZEvent e)
     {
-        MiscMgr.EndSampingData();
+        ALDAREX.MiscMgr.EndSampingData();
         CombatSamping();
-        MiscMgr.UploadSampingData();
+        ALDAREX.MiscMgr.UploadSampingData();
 
         FinishPanelType finishPanelType = (FinishPanelType)this.finishPanelType;
         switch (finishPanelType)
         {
             case FinishPanelType.ARENA:
-                if (GameDataMgr.exploreLandData.IsExploreLandCheckPoint() == true)
+                if (ALDAREX.GameDataMgr.exploreLandData.IsExploreLandCheckPoint() == true)
                 {
                     ZEventCenter.DispatchEvent(new ZEvent("RECORD_PLAYER_DATA"));
                     return;
@@ -787,7 +786,7 @@ public class LevelMgr
                 break;
 
             case FinishPanelType.TAIXU:
-                if (GameDataMgr.peakTrialData.IsPeakTrialCheckPoint() || GameDataMgr.exploreLandData.IsExploreLandCheckPoint())
+                if (ALDAREX.GameDataMgr.peakTrialData.IsPeakTrialCheckPoint() || ALDAREX.GameDataMgr.exploreLandData.IsExploreLandCheckPoint())
                 {
                     ZEventCenter.DispatchEvent(new ZEvent("RECORD_PLAYER_DATA"));
                     return;
@@ -795,9 +794,9 @@ public class LevelMgr
                 break;
 
             case FinishPanelType.HAREM:
-                if (GameDataMgr.haremData.comeInFighting == 1) //圣域
+                if (ALDAREX.GameDataMgr.haremData.comeInFighting == 1) //圣域
                 {
-                    MsgCrossCityWar.Instance.ReqAttackBossFin((uint)GameDataMgr.haremData.nowBossUnit.cfgID, 0, GameDataMgr.haremData.causeHurt);
+                    MsgCrossCityWar.Instance.ReqAttackBossFin((uint)ALDAREX.GameDataMgr.haremData.nowBossUnit.cfgID, 0, ALDAREX.GameDataMgr.haremData.causeHurt);
                     return;
                 }
                 break;
@@ -839,7 +838,7 @@ public class LevelMgr
 
     public void OpenPlotMgr(ZEvent e)
     {
-        PlotMgr.Open((int)e.arg);
+        ALDAREX.PlotMgr.Open((int)e.arg);
     }
 
     public float PaserGameSpeed(float gamespeed)
@@ -857,7 +856,7 @@ public class LevelMgr
 
     public void ClosePlotMgr(ZEvent e)
     {
-        PlotMgr.Close();
+        ALDAREX.PlotMgr.Close();
     }
 
     private void OpenWinFace(ZEvent zv)
@@ -866,11 +865,11 @@ public class LevelMgr
         switch (finishPanelType)
         {
             case FinishPanelType.MAIN:     // 挑战 
-                if (GveData.IsGveCheckPoint((int)GameDataMgr.levelData.curMapID))
+                if (GveData.IsGveCheckPoint((int)ALDAREX.GameDataMgr.levelData.curMapID))
                 {
                     OpenFace(() =>
                     {
-                        FaceCenter.OpenTaixuFinishFace(true);
+                        ALDAREX.FaceCenter.OpenTaixuFinishFace(true);
                     });
                 }
                 else
@@ -879,90 +878,90 @@ public class LevelMgr
                 }
                 break;
             case FinishPanelType.ARENA:
-                if (GameDataMgr.exploreLandData.IsExploreLandCheckPoint() == true)
+                if (ALDAREX.GameDataMgr.exploreLandData.IsExploreLandCheckPoint() == true)
                 {
                     OpenFace(() =>
                     {
-                        FaceCenter.OpenTaixuFinishFace(true);
+                        ALDAREX.FaceCenter.OpenTaixuFinishFace(true);
                     });
                 }
                 else
                 {
-                    FaceCenter.OpenArenaResultFace(IsWin);
+                    ALDAREX.FaceCenter.OpenArenaResultFace(IsWin);
                 }
                 break;
             case FinishPanelType.ROB:
-                FaceCenter.OpenRobResultFace(IsWin, true);
+                ALDAREX.FaceCenter.OpenRobResultFace(IsWin, true);
                 break;
             case FinishPanelType.GUILD:
                 GameMgr.instance.ReqCheckFinish();
-                FaceCenter.OpenHurtInfoFace(IsWin, true, 0);
+                ALDAREX.FaceCenter.OpenHurtInfoFace(IsWin, true, 0);
                 break;
             case FinishPanelType.FRIEND_LOSE_HERO:
                 {
                     GameMgr.instance.ReqCheckFinish();
 
-                    if (GameDataMgr.playerData.PlayerInformation != 2)
+                    if (ALDAREX.GameDataMgr.playerData.PlayerInformation != 2)
                     {
-                        MsgLiaoTian.Instance.ReqPrivateChat(GameDataMgr.playerData.currentOtherPlayer.roleId, JSUtil.FormatUIString(50172), 0, "", 0, "");
+                        MsgLiaoTian.Instance.ReqPrivateChat(ALDAREX.GameDataMgr.playerData.currentOtherPlayer.roleId, JSUtil.FormatUIString(50172), 0, "", 0, "");
                     }
 
-                    FaceCenter.OpenHurtInfoFace(IsWin, true, 0);
+                    ALDAREX.FaceCenter.OpenHurtInfoFace(IsWin, true, 0);
                 }
                 break;
             case FinishPanelType.TAIXU:
                 OpenFace(() =>
                 {
-                    FaceCenter.OpenTaixuFinishFace(true);
+                    ALDAREX.FaceCenter.OpenTaixuFinishFace(true);
                 });
                 break;
             case FinishPanelType.DAILYACTIVITY:
                 {
-                    FaceCenter.OpenDailyFinishFace(true);
+                    ALDAREX.FaceCenter.OpenDailyFinishFace(true);
                     break;
                 }
             case FinishPanelType.KRUUNU:
-                if (!GveData.IsGveCheckPoint((int)GameDataMgr.levelData.curMapID))
+                if (!GveData.IsGveCheckPoint((int)ALDAREX.GameDataMgr.levelData.curMapID))
                 {
-                    FaceCenter.OpenKruunnuWinFaceMdt(new object[] { true, GameDataMgr.playerData.GetHeroUnitList_fighting4(), true });
+                    ALDAREX.FaceCenter.OpenKruunnuWinFaceMdt(new object[] { true, ALDAREX.GameDataMgr.playerData.GetHeroUnitList_fighting4(), true });
                 }
                 break;
             case FinishPanelType.PROVING_GROUNDS:
-                List<ProvingGroundsHeroRealInfo> infos = GameDataMgr.provingGroundsData.GetHeroRealInfoList();
+                List<ProvingGroundsHeroRealInfo> infos = ALDAREX.GameDataMgr.provingGroundsData.GetHeroRealInfoList();
                 List<HeroUnit> heros = new List<HeroUnit>();
                 for (int i = 0; i < infos.Count; i++)
                 {
-                    if (i < GameDataMgr.provingGroundsData.trialrobotCfg.unit_number)
+                    if (i < ALDAREX.GameDataMgr.provingGroundsData.trialrobotCfg.unit_number)
                     {
                         heros.Add(infos[i].heroUnit);
                     }
                 }
-                FaceCenter.OpenKruunnuWinFaceMdt(new object[] { true, heros, false });
+                ALDAREX.FaceCenter.OpenKruunnuWinFaceMdt(new object[] { true, heros, false });
                 break;
             case FinishPanelType.BOSS:
-                FaceCenter.OpenBossFinishFace(true, 8);
+                ALDAREX.FaceCenter.OpenBossFinishFace(true, 8);
                 break;
             case FinishPanelType.HAREM:
-                if (GameDataMgr.haremData.comeInFighting == 1) //圣域战
+                if (ALDAREX.GameDataMgr.haremData.comeInFighting == 1) //圣域战
                 {
-                    FaceCenter.OpenHaremBossWinFace(true, 10);
+                    ALDAREX.FaceCenter.OpenHaremBossWinFace(true, 10);
                 }
-                if (GameDataMgr.haremData.comeInFighting == 2)
+                if (ALDAREX.GameDataMgr.haremData.comeInFighting == 2)
                 {
-                    FaceCenter.OpenBossFinishFace(true, 10);
+                    ALDAREX.FaceCenter.OpenBossFinishFace(true, 10);
                 }
                 break;
             case FinishPanelType.FIGHTFOR:
-                FaceCenter.OpenFightforFinishFace(true);
+                ALDAREX.FaceCenter.OpenFightforFinishFace(true);
                 break;
             case FinishPanelType.CAMPFIGHT:
-                FaceCenter.OpenCampFightFinishFace(true);
+                ALDAREX.FaceCenter.OpenCampFightFinishFace(true);
                 break;
             case FinishPanelType.BIAOCHE: //商队
                 bool isOverMultiple = false;
-                if (GameDataMgr.playerData.currentOtherPlayer != null && (float)(GameDataMgr.playerData.currentOtherPlayer.power / GameDataMgr.playerData.Power) > 4.0f)
+                if (ALDAREX.GameDataMgr.playerData.currentOtherPlayer != null && (float)(ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power / ALDAREX.GameDataMgr.playerData.Power) > 4.0f)
                     isOverMultiple = true;
-                FaceCenter.OpenBiaocheFinishFace(isOverMultiple ? 2 : 1);
+                ALDAREX.FaceCenter.OpenBiaocheFinishFace(isOverMultiple ? 2 : 1);
                 break;
         }
     }
@@ -977,8 +976,8 @@ public class LevelMgr
 
     public void ExitCheckPoint( bool isPauseExit = false )
     {
-        JSTextMgr.Clear();
-        DRARIRO.FloatTextMgr.Clear();
+        ALDAREX.JSTextMgr.Clear();
+        ZMG.FloatTextMgr.Clear();
 
         // 清除战斗角色死亡ID
         monsterDeadIdList.Clear();
@@ -992,7 +991,7 @@ public class LevelMgr
         }
 
         TimeMgr.DelTimeScale(0.0f, "GAMESPEED");
-        GameDataMgr.levelData.ExitCheckPoint();
+        ALDAREX.GameDataMgr.levelData.ExitCheckPoint();
     }
 
     public void ChangeCheckPoint(int checkpointId)
@@ -1000,19 +999,19 @@ public class LevelMgr
         EDebug.LogWarning("============ChangeCheckPoint");
         TimeMgr.DelTimeScale(0.0f, "GAMESPEED");
 
-        FaceCenter.OpenLoadingFace();
-        CombatInfoMgr.Clear();
+        ALDAREX.FaceCenter.OpenLoadingFace();
+        ALDAREX.CombatInfoMgr.Clear();
 
         CallJSApi.CallLoadJsObjToCs();
 
-        if (DRARIRO.SceneMgr.RequestEnter((uint)checkpointId) == false)
+        if (ZMG.SceneMgr.RequestEnter((uint)checkpointId) == false)
         {
             IsLoading = false;
             EDebug.Log("请求进入关卡ID" + _will_enter_id + " 失败 资源不足");
             return;
         }
 
-        GameDataMgr.levelData.OnEnterCheckPoint(checkpointId);
+        ALDAREX.GameDataMgr.levelData.OnEnterCheckPoint(checkpointId);
     }
 
     #region 战斗
@@ -1028,8 +1027,8 @@ public class LevelMgr
                                 bool isFifthHero = false,
                                 FunctionFightType FightType = FunctionFightType.FFT_None)
     {
-        GameDataMgr.levelData.FightType = FightType;
-        CombatJSMgr.isFifthHero = isFifthHero;
+        ALDAREX.GameDataMgr.levelData.FightType = FightType;
+        ALDAREX.CombatJSMgr.isFifthHero = isFifthHero;
 
         monsterDeadIdList.Clear();
         heroDeadIdList.Clear();
@@ -1053,7 +1052,7 @@ public class LevelMgr
         _will_campfight_difficulty = campFightDif;
         _will_cartId = cartId;
 
-        check = GameDataMgr.levelData.GetCheckPointUnit(mapID);
+        check = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit(mapID);
         switch ((FunctionType)check.cfg.bigType)
         {
             case FunctionType.CHECK_POINT_EVENT:
@@ -1095,7 +1094,7 @@ public class LevelMgr
             case FunctionType.WAIWUBOSS:
                 if (!CanEnterCP_action(check, 1, false))
                 {
-                    DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, JSUtil.FormatUIString(200094));
+                    ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, JSUtil.FormatUIString(200094));
                     return;
                 }
                 break;
@@ -1129,11 +1128,11 @@ public class LevelMgr
 
     public bool IsOpening_lv(CheckPointUnit check, bool isFloat = false)
     {
-        if (check.cfg.need_role_level > (int)GameDataMgr.playerData.Level)
+        if (check.cfg.need_role_level > (int)ALDAREX.GameDataMgr.playerData.Level)
         {
             if (isFloat)
             {
-                DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, JSUtil.FormatUIString(20004, check.cfg.need_role_level));
+                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, JSUtil.FormatUIString(20004, check.cfg.need_role_level));
             }
             return false;
         }
@@ -1145,13 +1144,13 @@ public class LevelMgr
         CheckPointUnit normalCheck = null;
         if (check.cfg.need_normal_checkpoint_id > 0)
         {
-            normalCheck = GameDataMgr.levelData.GetCheckPointUnit((uint)check.cfg.need_normal_checkpoint_id);
+            normalCheck = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)check.cfg.need_normal_checkpoint_id);
         }
 
         CheckPointUnit eliteCheck = null;
         if (check.cfg.need_checkpoint_id > 0)
         {
-            eliteCheck = GameDataMgr.levelData.GetCheckPointUnit((uint)check.cfg.need_checkpoint_id);
+            eliteCheck = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)check.cfg.need_checkpoint_id);
         }
 
         //检查依赖通关关卡数据
@@ -1166,7 +1165,7 @@ public class LevelMgr
                     string name = normalCheck.cfg.name;
                     string txt = JSUtil.FormatUIString(20019, pre, chapter, name);
 
-                    DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, txt);
+                    ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, txt);
                 }
                 return false;
             }
@@ -1183,7 +1182,7 @@ public class LevelMgr
                     string name = eliteCheck.cfg.name;
                     string txt = JSUtil.FormatUIString(20019, pre, chapter, name);
 
-                    DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, txt);
+                    ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, txt);
                 }
                 return false;
             }
@@ -1202,7 +1201,7 @@ public class LevelMgr
                 {
                     if (isFloat)
                     {
-                        DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, JSUtil.FormatUIString(411));
+                        ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, JSUtil.FormatUIString(411));
                     }
                     return false;
                 }
@@ -1213,12 +1212,12 @@ public class LevelMgr
                 {
                     if (isMaxSweep)
                     {
-                        if (!GameDataMgr.functionData.IsOpenFunction((int)FunctionOpenIndex.QuickScan, isFloat))
+                        if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FunctionOpenIndex.QuickScan, isFloat))
                             return false;
                     }
                     else
                     {
-                        if (!GameDataMgr.functionData.IsOpenFunction((int)FunctionOpenIndex.Scan, isFloat))
+                        if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FunctionOpenIndex.Scan, isFloat))
                             return false;
                     }
                 }
@@ -1226,7 +1225,7 @@ public class LevelMgr
                 {
                     if (isFloat)
                     {
-                        DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, JSUtil.FormatUIString(20011));
+                        ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, JSUtil.FormatUIString(20011));
                     }
                     return false;
                 }
@@ -1241,7 +1240,7 @@ public class LevelMgr
                     {
                         if (isFloat)
                         {
-                            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, JSUtil.FormatUIString(20011));
+                            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, JSUtil.FormatUIString(20011));
                         }
                         return false;
                     }
@@ -1259,7 +1258,7 @@ public class LevelMgr
             {
                 if (isFloat)
                 {
-                    DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, JSUtil.FormatUIString(20018));
+                    ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, JSUtil.FormatUIString(20018));
                 }
                 return false;
             }
@@ -1269,19 +1268,19 @@ public class LevelMgr
 
     public bool CanEnterCP_bigCount(CheckPointUnit check, int count, bool isFloat = false)
     {
-        if (GameDataMgr.levelData.enter_surp_cound == 0)
+        if (ALDAREX.GameDataMgr.levelData.enter_surp_cound == 0)
         {
             if (isFloat)
             {
-                DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, JSUtil.FormatUIString(255));
+                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, JSUtil.FormatUIString(255));
             }
             return false;
         }
-        if (GameDataMgr.levelData.enter_surp_cound < count)
+        if (ALDAREX.GameDataMgr.levelData.enter_surp_cound < count)
         {
             if (isFloat)
             {
-                DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, JSUtil.FormatUIString(20002));
+                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, JSUtil.FormatUIString(20002));
             }
             return false;
         }
@@ -1294,7 +1293,7 @@ public class LevelMgr
         {
             if (isFloat)
             {
-                DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, JSUtil.FormatUIString(255));
+                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, JSUtil.FormatUIString(255));
             }
             return false;
         }
@@ -1302,7 +1301,7 @@ public class LevelMgr
         {
             if (isFloat)
             {
-                DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, JSUtil.FormatUIString(20002));
+                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_1, 0, JSUtil.FormatUIString(20002));
             }
             return false;
         }
@@ -1324,16 +1323,16 @@ public class LevelMgr
 
     public bool CanEnterCP_action(CheckPointUnit check, int count, bool isFloat = false)
     {
-        return GameDataMgr.playerData.IsTIliFulfil((uint)(check.cfg.action * count), isFloat);
+        return ALDAREX.GameDataMgr.playerData.IsTIliFulfil((uint)(check.cfg.action * count), isFloat);
     }
 
     public bool CanBattleSlotHero()
     {
         if (SceneMgr.checkPoint.bigType == -1)
         {
-            if (GameDataMgr.playerData.IsHaveBattleSlot())
+            if (ALDAREX.GameDataMgr.playerData.IsHaveBattleSlot())
             {
-                FaceCenter.OpenDialogFace(
+                ALDAREX.FaceCenter.OpenDialogFace(
                     JSUtil.FormatUIString(3902),
                     DialogType.None,
                     new Action[] { CallGotoTeamSeleteFace, CallEnterCheckPoint },
@@ -1348,9 +1347,9 @@ public class LevelMgr
 
     public bool CanEnterCP_fightfor(COUNTRY country, OFFICE_NAME office, bool isFloat = false)
     {
-        if (GameDataMgr.playerData.Country != 0)
+        if (ALDAREX.GameDataMgr.playerData.Country != 0)
         {
-            if (country != GameDataMgr.playerData.Country)
+            if (country != ALDAREX.GameDataMgr.playerData.Country)
             {
                 if (isFloat)
                 {
@@ -1360,13 +1359,13 @@ public class LevelMgr
             }
         }
         int powerSelf = 0;
-        if (GameDataMgr.playerData.Office != 0)
+        if (ALDAREX.GameDataMgr.playerData.Office != 0)
         {
-            FightforOfficeData myoffice = GameDataMgr.fightforData.GetOfficeData(country, GameDataMgr.playerData.Office);
+            FightforOfficeData myoffice = ALDAREX.GameDataMgr.fightforData.GetOfficeData(country, ALDAREX.GameDataMgr.playerData.Office);
             powerSelf = myoffice.cfg.Power;
         }
 
-        FightforOfficeData fightOffice = GameDataMgr.fightforData.GetOfficeData(country, office);
+        FightforOfficeData fightOffice = ALDAREX.GameDataMgr.fightforData.GetOfficeData(country, office);
         if (fightOffice.cfg.Power - powerSelf > 1)
         {
             if (isFloat)
@@ -1375,7 +1374,7 @@ public class LevelMgr
             }
             return false;
         }
-        if (GameDataMgr.fightforData.FightforCount <= 0)
+        if (ALDAREX.GameDataMgr.fightforData.FightforCount <= 0)
         {
             if (isFloat)
             {
@@ -1388,7 +1387,7 @@ public class LevelMgr
 
     public bool CanEnterCP_friendBoss(bool isFloat = false)
     {
-        if (!GameDataMgr.bossData.CanFightBoss())
+        if (!ALDAREX.GameDataMgr.bossData.CanFightBoss())
         {
             if (isFloat)
             {
@@ -1401,7 +1400,7 @@ public class LevelMgr
 
     public bool CanEnterCP_campFight(bool isFloat = false)
     {
-        CFPlayerUnit player = GameDataMgr.campFightData.GetPlayerUnit(false);
+        CFPlayerUnit player = ALDAREX.GameDataMgr.campFightData.GetPlayerUnit(false);
         
         if (player.surpEnterCount <= 0)
         {
@@ -1416,15 +1415,15 @@ public class LevelMgr
 
     public bool CanZhanliTip(uint checkId)
     {
-        CheckPointUnit checkUnit = GameDataMgr.levelData.GetCheckPointUnit(checkId);
-        if (GameDataMgr.playerData.Power < checkUnit.cfg.power)
+        CheckPointUnit checkUnit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit(checkId);
+        if (ALDAREX.GameDataMgr.playerData.Power < checkUnit.cfg.power)
         {
-            GameDataMgr.dialogData.offsetY = -80;
+            ALDAREX.GameDataMgr.dialogData.offsetY = -80;
             string str = JSUtil.GetYellowTxt(JSUtil.FormatUIString(218)) + JSUtil.GetGreenTxt(checkUnit.cfg.power.ToString()) + "\n" +
-                JSUtil.GetRedTxt(JSUtil.FormatUIString(217) + GameDataMgr.playerData.Power.ToString()) + "\n" +
+                JSUtil.GetRedTxt(JSUtil.FormatUIString(217) + ALDAREX.GameDataMgr.playerData.Power.ToString()) + "\n" +
                 JSUtil.FormatUIString(216);
 
-            FaceCenter.OpenDialogFace(str,
+            ALDAREX.FaceCenter.OpenDialogFace(str,
                 DialogType.None,
                 new Action[] { CallGotoTeamFace, CallEnterCheckPoint },
                 new string[] { JSUtil.FormatUIString(29), JSUtil.FormatUIString(30) },
@@ -1438,25 +1437,25 @@ public class LevelMgr
     {
         if (SceneMgr.checkPoint.bigType == -1)
         {
-            GameDataMgr.heroData.CurSeleteHeroId = (uint)GameDataMgr.playerData.Fighting[0].heroID;
-            FaceCenter.OpenTeamFace(0, false);
+            ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = (uint)ALDAREX.GameDataMgr.playerData.Fighting[0].heroID;
+            ALDAREX.FaceCenter.OpenTeamFace(0, false);
         }
         else
         {
-            GameDataMgr.levelData.ExitToPanelID = PanelID.TeamFace;
-            GameDataMgr.levelData.ExitCheckPoint();
+            ALDAREX.GameDataMgr.levelData.ExitToPanelID = PanelID.TeamFace;
+            ALDAREX.GameDataMgr.levelData.ExitCheckPoint();
         }
     }
 
     private void CallEnterCheckPoint()
     {
         IsLoading = true;
-        GameDataMgr.levelData.SetFunctionFight();
-        GameDataMgr.levelData.curChapterId = GameDataMgr.levelData.GetCheckPointUnit(_will_enter_id).cfg.chapter_id;
-        GameDataMgr.levelData.curMapID = _will_enter_id;
+        ALDAREX.GameDataMgr.levelData.SetFunctionFight();
+        ALDAREX.GameDataMgr.levelData.curChapterId = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit(_will_enter_id).cfg.chapter_id;
+        ALDAREX.GameDataMgr.levelData.curMapID = _will_enter_id;
         CallJSApi.CallLoadJsObjToCs();
 
-        if (DRARIRO.SceneMgr.RequestEnter(_will_enter_id) == false)
+        if (ZMG.SceneMgr.RequestEnter(_will_enter_id) == false)
         {
             IsLoading = false;
             EDebug.Log("请求进入关卡ID" + _will_enter_id + " 失败 资源不足");
@@ -1464,7 +1463,7 @@ public class LevelMgr
         }
 
         CombatSamping();
-        MiscMgr.BeginSampingData(CombatSamping);
+        ALDAREX.MiscMgr.BeginSampingData(CombatSamping);
 
         switch ((FunctionType)check.cfg.bigType)
         {
@@ -1473,19 +1472,19 @@ public class LevelMgr
                 break;
 
             case FunctionType.CROSS_CITY:
-                if (GameDataMgr.crossCityWarData.isCrossCity)
+                if (ALDAREX.GameDataMgr.crossCityWarData.isCrossCity)
                 {
-                    GameDataMgr.crossCityWarData.RoundStart();
+                    ALDAREX.GameDataMgr.crossCityWarData.RoundStart();
                 }
-                else if (GameDataMgr.crossArena5V5Data.isCrossArena5V5)
+                else if (ALDAREX.GameDataMgr.crossArena5V5Data.isCrossArena5V5)
                 {
-                    GameDataMgr.crossArena5V5Data.RoundStart();
+                    ALDAREX.GameDataMgr.crossArena5V5Data.RoundStart();
                 }
                 else
                 {
-                    GameDataMgr.arenaInterServiceData.RoundStart();
+                    ALDAREX.GameDataMgr.arenaInterServiceData.RoundStart();
                 }
-                GameDataMgr.levelData.OnEnterCheckPoint((int)GameDataMgr.levelData.curMapID);
+                ALDAREX.GameDataMgr.levelData.OnEnterCheckPoint((int)ALDAREX.GameDataMgr.levelData.curMapID);
                 break;
 
             case FunctionType.ROB:
@@ -1497,17 +1496,17 @@ public class LevelMgr
                 break;
 
             case FunctionType.RESCUE_HERO:
-                MsgLevel.Instance.ReqChapterEnter(_will_enter_id, _will_boss_id, _will_count, _will_office, _will_office_id, _will_campfight_enemy_id, _will_campfight_difficulty, GameDataMgr.playerData.currentOtherPlayer.roleId, "", 0);
+                MsgLevel.Instance.ReqChapterEnter(_will_enter_id, _will_boss_id, _will_count, _will_office, _will_office_id, _will_campfight_enemy_id, _will_campfight_difficulty, ALDAREX.GameDataMgr.playerData.currentOtherPlayer.roleId, "", 0);
                 break;
             case FunctionType.WAIWUBOSS:
-                if (GameDataMgr.haremData.comeInFighting == 1)  //圣域
+                if (ALDAREX.GameDataMgr.haremData.comeInFighting == 1)  //圣域
                     return;
 
-                MsgLevel.Instance.ReqChapterEnter(_will_enter_id, _will_boss_id, _will_count, _will_office, _will_office_id, _will_campfight_enemy_id, _will_campfight_difficulty, 0, _will_cartId, (uint)(GameDataMgr.hallOfFameData.currentFightMasterInfo != null ? GameDataMgr.hallOfFameData.currentFightMasterInfo.grade : 0));
+                MsgLevel.Instance.ReqChapterEnter(_will_enter_id, _will_boss_id, _will_count, _will_office, _will_office_id, _will_campfight_enemy_id, _will_campfight_difficulty, 0, _will_cartId, (uint)(ALDAREX.GameDataMgr.hallOfFameData.currentFightMasterInfo != null ? ALDAREX.GameDataMgr.hallOfFameData.currentFightMasterInfo.grade : 0));
                 break;
 
             default:    // 除了竞技场和抢劫，其余所有
-                MsgLevel.Instance.ReqChapterEnter(_will_enter_id, _will_boss_id, _will_count, _will_office, _will_office_id, _will_campfight_enemy_id, _will_campfight_difficulty, 0, _will_cartId, (uint)(GameDataMgr.hallOfFameData.currentFightMasterInfo != null ? GameDataMgr.hallOfFameData.currentFightMasterInfo.grade : 0));
+                MsgLevel.Instance.ReqChapterEnter(_will_enter_id, _will_boss_id, _will_count, _will_office, _will_office_id, _will_campfight_enemy_id, _will_campfight_difficulty, 0, _will_cartId, (uint)(ALDAREX.GameDataMgr.hallOfFameData.currentFightMasterInfo != null ? ALDAREX.GameDataMgr.hallOfFameData.currentFightMasterInfo.grade : 0));
                 break;
         }
     }
@@ -1519,7 +1518,7 @@ public class LevelMgr
     {
         // 获取时间
         int time = -1;
-        List<CSHeroUnit> monsterList = null;
+        List<HeroUnitCsObj> monsterList = null;
 
         if (GameMgr.instance != null)
         {
@@ -1562,24 +1561,24 @@ public class LevelMgr
             }
         }
 
-        MiscMgr.SampingData(time, checkPointId, CSGameDataMgr.heroData.GetHeroInfos(), monsterList);
+        ALDAREX.MiscMgr.SampingData(time, checkPointId, CSGameDataMgr.heroData.GetHeroInfos(), monsterList);
     }
 
     void ResGetRestCount(ZEvent ev)
     {
         ZEventCenter.RemoveEventListener("EV_CHAPTER_GET_REST_COUNT", ResGetRestCount);
 
-        CheckPointUnit checkUnit = GameDataMgr.levelData.GetCheckPointUnit((uint)ev.arg);
+        CheckPointUnit checkUnit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)ev.arg);
 
-        int restcount = (int)(GameDataMgr.vipData.GetVipUnit().cfg.elite_level - checkUnit.restCount);
-        int costGold = GameDataMgr.shopData.GetGoodsVipCfgListByGoodIdAndCount(10002, (int)checkUnit.restCount).curPrice_1;
+        int restcount = (int)(ALDAREX.GameDataMgr.vipData.GetVipUnit().cfg.elite_level - checkUnit.restCount);
+        int costGold = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgListByGoodIdAndCount(10002, (int)checkUnit.restCount).curPrice_1;
 
-        if (GameDataMgr.playerData.IsGoldFulfil((uint)costGold) == false)
+        if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)costGold) == false)
             return;
 
         if (restcount <= 0)
         {
-            FaceCenter.OpenDialogFace(
+            ALDAREX.FaceCenter.OpenDialogFace(
                     JSUtil.FormatUIString(220),
                     DialogType.Center_rest,
                     new Action[] { null, LookVip, null },
@@ -1588,7 +1587,7 @@ public class LevelMgr
         else
         {
             restCountEliteId = checkUnit.id;
-            FaceCenter.OpenDialogFace(
+            ALDAREX.FaceCenter.OpenDialogFace(
                     JSUtil.FormatUIString(212, costGold, restcount),
                     DialogType.Cancel_Sure,
                     new Action[] { SureRestEnterCount });
@@ -1597,7 +1596,7 @@ public class LevelMgr
 
     void LookVip()
     {
-        FaceCenter.OpenVipFace();
+        ALDAREX.FaceCenter.OpenVipFace();
     }
 
     private uint restCountEliteId = 0;
@@ -1617,7 +1616,7 @@ public class LevelMgr
     {
         IsLoading = false;
 
-        GameDataMgr.levelData.Reset();
+        ALDAREX.GameDataMgr.levelData.Reset();
     }
 
 
@@ -1635,6 +1634,6 @@ public class LevelMgr
 
     void CallGotoTeamSeleteFace()
     {
-        FaceCenter.OpenTeamSelectFace();
+        ALDAREX.FaceCenter.OpenTeamSelectFace();
     }
 }

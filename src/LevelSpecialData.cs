@@ -1,4 +1,3 @@
-using ALDAREX;
 using System.Collections.Generic;
 
 /// <summary>
@@ -32,7 +31,7 @@ public class LevelSpecialData
     public void InitData()
     {
         //找出活动类型为等级特惠的活动信息
-        curActivityUnit = GameDataMgr.activityData.GetActivityUnit(ActitityType.LevelSperical);
+        curActivityUnit = ALDAREX.GameDataMgr.activityData.GetActivityUnit(ActitityType.LevelSperical);
         if (curActivityUnit != null)
         {
             //检测活动ID是否发生改变
@@ -212,16 +211,16 @@ public class SystemNoticeUnit
                 case 15:
                     if (indexArray > 0)
                     {
-                        if (!GameDataMgr.caiShenData.worshipDataDic.ContainsKey(indexArray))
+                        if (!ALDAREX.GameDataMgr.caiShenData.worshipDataDic.ContainsKey(indexArray))
                         {
                             var data = new WorshipData();
                             data.msgs.Add(content);
                             data.activityId = indexArray;
-                            GameDataMgr.caiShenData.worshipDataDic.Add(indexArray, data);
+                            ALDAREX.GameDataMgr.caiShenData.worshipDataDic.Add(indexArray, data);
                         }
                         else
                         {
-                            GameDataMgr.caiShenData.worshipDataDic[indexArray].msgs.Add(content);
+                            ALDAREX.GameDataMgr.caiShenData.worshipDataDic[indexArray].msgs.Add(content);
                         }
                     }
                     CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_BCS_MSG"));
@@ -229,9 +228,9 @@ public class SystemNoticeUnit
                 case 28:
                     // A notice that shows the local player's name in this color markup is skipped,
                     // so the player's own result is not added to the turntable list.
-                    if (content.Contains(EString.EFormat("[FF8923]{0}[-]", GameDataMgr.playerData.Name)))
+                    if (content.Contains(EString.EFormat("[FF8923]{0}[-]", ALDAREX.GameDataMgr.playerData.Name)))
                         break;
-                    GameDataMgr.raidersTurntableData.AddNotice(content);
+                    ALDAREX.GameDataMgr.raidersTurntableData.AddNotice(content);
                     break;
                 case 34:
                     MsgCrossBoss.Instance.ReqCanJoining();
@@ -321,7 +320,7 @@ public class ChatUnit
                 }
                 // If parsing fails, the content is cleared, so a bad invite shows as an empty
                 // message rather than as raw marker text.
-                gveContent = GameDataMgr.gveData.AnalysisRadioTeamData(value);
+                gveContent = ALDAREX.GameDataMgr.gveData.AnalysisRadioTeamData(value);
                 if (gveContent !=null)
                 {
                     switch (chatType)
@@ -330,13 +329,13 @@ public class ChatUnit
                             // The leading number matches the jump type passed in: 7 for world, 6
                             // for union, 8 for cross. The five fields are joined with the "$@&"
                             // separator.
-                            _chatContent = GameDataMgr.liaoTianData.GetJumpChatContent(7, EString.EFormat("{0}$@&{1}$@&{2}$@&{3}$@&{4}", 7, gveContent.ChapterName, gveContent.LeaderName, gveContent.DifTypeDes, gveContent.LimitReqPowerDes));
+                            _chatContent = ALDAREX.GameDataMgr.liaoTianData.GetJumpChatContent(7, EString.EFormat("{0}$@&{1}$@&{2}$@&{3}$@&{4}", 7, gveContent.ChapterName, gveContent.LeaderName, gveContent.DifTypeDes, gveContent.LimitReqPowerDes));
                             break;
                         case ChatType.GveUnionInvate:
-                            _chatContent = GameDataMgr.liaoTianData.GetJumpChatContent(6, EString.EFormat("{0}$@&{1}$@&{2}$@&{3}$@&{4}", 6, gveContent.ChapterName, gveContent.LeaderName, gveContent.DifTypeDes, gveContent.LimitReqPowerDes));
+                            _chatContent = ALDAREX.GameDataMgr.liaoTianData.GetJumpChatContent(6, EString.EFormat("{0}$@&{1}$@&{2}$@&{3}$@&{4}", 6, gveContent.ChapterName, gveContent.LeaderName, gveContent.DifTypeDes, gveContent.LimitReqPowerDes));
                             break;
                         case ChatType.GveCrossInvate:
-                            _chatContent = GameDataMgr.liaoTianData.GetJumpChatContent(8, EString.EFormat("{0}$@&{1}$@&{2}$@&{3}$@&{4}", 8, gveContent.ChapterName, gveContent.LeaderName, gveContent.DifTypeDes, gveContent.LimitReqPowerDes));
+                            _chatContent = ALDAREX.GameDataMgr.liaoTianData.GetJumpChatContent(8, EString.EFormat("{0}$@&{1}$@&{2}$@&{3}$@&{4}", 8, gveContent.ChapterName, gveContent.LeaderName, gveContent.DifTypeDes, gveContent.LimitReqPowerDes));
                             break;
                     }
                 }

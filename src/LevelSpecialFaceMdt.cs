@@ -1,8 +1,6 @@
-using IxlaRelClient.Base;
-using IxlaRelClient.ZFace;
 using System;
 using System.Collections.Generic;
-using DRARIRO;
+using ZMG;
 using UnityEngine;
 using Ixlarel.Asset;
 using CEvent;
@@ -115,8 +113,8 @@ public class LevelSpecialFaceMdt : UI.MediatorBase<LevelSpecialFaceView>, IZUpda
         // Prices are stored in hundredths, e.g. 600 shows as 6.
         view.oldprice_txt.text = JSUtil.ConvertFormatUIString(60271, data.LimitGiftLvCfgList[data.rank].basic_price / 100f);
         view.curprice_txt.text = JSUtil.ConvertFormatUIString(60272, data.LimitGiftLvCfgList[data.rank].price / 100f);
-        view.activityDes_txt.text = Util.FormatUIString(60273, data.LimitGiftLvCfgList[data.rank].Des);
-        view.Label_LevelOpen_txt.text = Util.FormatUIString(500079, CfgMgr.Instance.GetActivityCfg(data.curActivityID).roleLv);
+        view.activityDes_txt.text = JSUtil.FormatUIString(60273, data.LimitGiftLvCfgList[data.rank].Des);
+        view.Label_LevelOpen_txt.text = JSUtil.FormatUIString(500079, CfgMgr.Instance.GetActivityCfg(data.curActivityID).roleLv);
     }
 
     public void OnClickCloseBtn(GameObject go)

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// Shows the level hint text once and then hides itself.
@@ -21,7 +20,7 @@ public class LevelTipItem : PanelBase
 
 	public void SetData()
 	{
-		tip_txt.text = LevelMgr.checkPointCfg.hintText;
+		tip_txt.text = ALDAREX.LevelMgr.checkPointCfg.hintText;
 		// Hides after 2.5 seconds. Nothing here cancels the delay, so calling SetData again starts
 		// another timer.
 		BehaviourUtil.DelayCall(2.5f, () => { mTransform.gameObject.SetActive(false); });

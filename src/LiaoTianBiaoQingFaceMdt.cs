@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UI;
 using UnityEngine;
-using ZMForce;
 /// <summary>
 /// Mediator for the emoticon grid, six per row, filled from the brow configuration.
 /// </summary>

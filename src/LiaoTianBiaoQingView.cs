@@ -1,8 +1,5 @@
 using UnityEngine;
-using ZM;
-using ZM.UI;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Emoji picker panel: caches the scroll view and wrap content that list the emoji.

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CEvent;
-using ALDAREX;
 using ZMG;
 
 public class LiaoTianData
@@ -268,7 +267,7 @@ public class LiaoTianData
 	{
 		// A notice goes to the self list when its id is 3055 or its text contains the local
 		// player's name. Otherwise it goes to the general gift list.
-		if (unit.NoticeID == 3055 || unit.content.Contains(GameDataMgr.playerData.Name))
+		if (unit.NoticeID == 3055 || unit.content.Contains(ALDAREX.GameDataMgr.playerData.Name))
 		{
 			selfCrossBossGiftList.Add(unit);
 		}
@@ -291,7 +290,7 @@ public class LiaoTianData
 
 	public void AddPrivateChatUnit(ChatUnit value)
 	{
-		if (!GameDataMgr.buddyData.IsHaveBlackBuddy(value.sendID) || GameDataMgr.buddyData.IsHaveBlackBuddy(value.recvID))
+		if (!ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(value.sendID) || ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(value.recvID))
 		{
 			if (!IsContains(value, privateChatList))
 			{
@@ -306,7 +305,7 @@ public class LiaoTianData
 
 	public void AddWorldChatUnit(ChatUnit value)
 	{
-		if (!GameDataMgr.buddyData.IsHaveBlackBuddy(value.sendID))
+		if (!ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(value.sendID))
 		{
 			if (!IsContains(value, worldChatList))
 			{
@@ -321,7 +320,7 @@ public class LiaoTianData
 
 	public void AddCrossChatUnit(ChatUnit value)
 	{
-		if (!GameDataMgr.buddyData.IsHaveBlackBuddy(value.sendID))
+		if (!ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(value.sendID))
 		{
 			if (!IsContains(value, crossChatList))
 			{
@@ -336,7 +335,7 @@ public class LiaoTianData
 
 	public void AddCampChatUnit(ChatUnit value)
 	{
-		if (!GameDataMgr.buddyData.IsHaveBlackBuddy(value.sendID))
+		if (!ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(value.sendID))
 		{
 			if (!IsContains(value, campFightList))
 			{
@@ -352,7 +351,7 @@ public class LiaoTianData
 
 	public void AddUnionChatUnit(ChatUnit value)
 	{
-		if (!GameDataMgr.buddyData.IsHaveBlackBuddy(value.sendID))
+		if (!ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(value.sendID))
 		{
 			if (!IsContains(value, unionChatList))
 			{
@@ -379,7 +378,7 @@ public class LiaoTianData
 
 	private void AddTotalChatUnit(ChatUnit value)
 	{
-		if (!GameDataMgr.buddyData.IsHaveBlackBuddy(value.sendID) || GameDataMgr.buddyData.IsHaveBlackBuddy(value.recvID))
+		if (!ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(value.sendID) || ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(value.recvID))
 		{
 			if (!IsContains(value, totalChatList))
 			{
@@ -406,7 +405,7 @@ public class LiaoTianData
 		// receiver.
 		if (chatUnit.chatType == ChatType.privateChat)
 		{
-			if (chatUnit.recvID == GameDataMgr.playerData.ID || chatUnit.sendID == GameDataMgr.playerData.ID)
+			if (chatUnit.recvID == ALDAREX.GameDataMgr.playerData.ID || chatUnit.sendID == ALDAREX.GameDataMgr.playerData.ID)
 			{
 				AddTotalChatUnit(chatUnit);
 			}
@@ -465,7 +464,7 @@ public class LiaoTianData
 	{
 		// This compares the owned count of item 1280001 against the integer in config 1555. Having
 		// fewer than that blocks the world shout.
-		if ((long)(ulong)GameDataMgr.propData.GetPropUnitCount(1280001u) < CfgMgr.Instance.GetAllConfigCfg(1555).int_value)
+		if ((long)(ulong)ALDAREX.GameDataMgr.propData.GetPropUnitCount(1280001u) < CfgMgr.Instance.GetAllConfigCfg(1555).int_value)
 		{
 			if (isTip)
 			{
@@ -495,23 +494,23 @@ public class LiaoTianData
 	{
 		bool result = true;
 		JSCChatCfg chatCfg = GetChatCfg(chatType);
-		result = (GameDataMgr.playerData.Level < chatCfg.role_level || GameDataMgr.playerData.VipLevel < chatCfg.vip_level);
+		result = (ALDAREX.GameDataMgr.playerData.Level < chatCfg.role_level || ALDAREX.GameDataMgr.playerData.VipLevel < chatCfg.vip_level);
 		if (chatCfg.function_limit == 1)
 		{
-			result = (result || !GameDataMgr.functionData.IsOpenFunction(chatCfg.function_id));
+			result = (result || !ALDAREX.GameDataMgr.functionData.IsOpenFunction(chatCfg.function_id));
 		}
 		if (IsTip)
 		{
-			if (chatCfg.function_limit == 1 && !GameDataMgr.functionData.IsOpenFunction(chatCfg.function_id, isTip: true))
+			if (chatCfg.function_limit == 1 && !ALDAREX.GameDataMgr.functionData.IsOpenFunction(chatCfg.function_id, isTip: true))
 			{
 				return result;
 			}
-			if (GameDataMgr.playerData.Level < chatCfg.role_level)
+			if (ALDAREX.GameDataMgr.playerData.Level < chatCfg.role_level)
 			{
 				FloatTextMgr.FloatText((FLOAT_TEXT_ID)1, 0, JSUtil.FormatUIString(400260, chatCfg.role_level));
 				return result;
 			}
-			if (GameDataMgr.playerData.VipLevel < chatCfg.vip_level)
+			if (ALDAREX.GameDataMgr.playerData.VipLevel < chatCfg.vip_level)
 			{
 				FloatTextMgr.FloatText((FLOAT_TEXT_ID)1, 0, JSUtil.FormatUIString(400261, chatCfg.vip_level));
 				return result;
@@ -522,9 +521,9 @@ public class LiaoTianData
 		case ChatType.Union:
 		case ChatType.GveUnionInvate:
 			// A UnionID of zero or less means the player has no union.
-			if (GameDataMgr.playerData.UnionID <= 0)
+			if (ALDAREX.GameDataMgr.playerData.UnionID <= 0)
 			{
-				result = (result || GameDataMgr.playerData.UnionID == 0);
+				result = (result || ALDAREX.GameDataMgr.playerData.UnionID == 0);
 				if (IsTip)
 				{
 					FloatTextMgr.FloatText((FLOAT_TEXT_ID)1, 0, JSUtil.FormatUIString(7029));
@@ -532,18 +531,18 @@ public class LiaoTianData
 			}
 			break;
 		case ChatType.CampChat:
-			result = (result || !GameDataMgr.campFightData.IsOpenTalk(false));
+			result = (result || !ALDAREX.GameDataMgr.campFightData.IsOpenTalk(false));
 			if (IsTip)
 			{
 				// This second call is made only so the tip shows. The result was already taken
 				// from the call without a tip.
-				GameDataMgr.campFightData.IsOpenTalk(true);
+				ALDAREX.GameDataMgr.campFightData.IsOpenTalk(true);
 			}
 			break;
 		case ChatType.GveTeam:
-			if (GameDataMgr.gveData.playerList.Count <= 0)
+			if (ALDAREX.GameDataMgr.gveData.playerList.Count <= 0)
 			{
-				result = (result || GameDataMgr.gveData.playerList.Count <= 0);
+				result = (result || ALDAREX.GameDataMgr.gveData.playerList.Count <= 0);
 				if (IsTip)
 				{
 					FloatTextMgr.FloatText((FLOAT_TEXT_ID)1, 0, JSUtil.FormatUIString(200283));
@@ -560,14 +559,14 @@ public class LiaoTianData
 		ChatUnit chatUnit = null;
 		// The other party: the receiver when the local player sent the message, otherwise the
 		// sender.
-		uint id = ((chatPlayer.sendID == GameDataMgr.playerData.ID) ? chatPlayer.recvID : chatPlayer.sendID);
+		uint id = ((chatPlayer.sendID == ALDAREX.GameDataMgr.playerData.ID) ? chatPlayer.recvID : chatPlayer.sendID);
 		bool isBlackBuddy = false;
-		isBlackBuddy = GameDataMgr.buddyData.IsHaveBlackBuddy(id);
-		bool isBuddy = GameDataMgr.buddyData.isRealBuddy(id);
+		isBlackBuddy = ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(id);
+		bool isBuddy = ALDAREX.GameDataMgr.buddyData.isRealBuddy(id);
 		BuddyUnit buddyUnit = null;
 		if (isBuddy)
 		{
-			buddyUnit = GameDataMgr.buddyData.GetBuddyUnit(id);
+			buddyUnit = ALDAREX.GameDataMgr.buddyData.GetBuddyUnit(id);
 		}
 		for (int i = 0; i < privateChatPlayerList.Count; i++)
 		{
@@ -595,8 +594,8 @@ public class LiaoTianData
 					chatType = ChatType.privateChat,
 					chatContent = chatPlayer.chatContent,
 					chatTime = (uint)TimeMgr.serverTime,
-					sendID = ((chatPlayer.sendID == GameDataMgr.playerData.ID) ? chatPlayer.recvID : chatPlayer.sendID),
-					sendName = ((chatPlayer.sendID == GameDataMgr.playerData.ID) ? chatPlayer.recvName : chatPlayer.sendName)
+					sendID = ((chatPlayer.sendID == ALDAREX.GameDataMgr.playerData.ID) ? chatPlayer.recvID : chatPlayer.sendID),
+					sendName = ((chatPlayer.sendID == ALDAREX.GameDataMgr.playerData.ID) ? chatPlayer.recvName : chatPlayer.sendName)
 				});
 			}
 			else
@@ -606,8 +605,8 @@ public class LiaoTianData
 					chatType = ChatType.privateChat,
 					chatContent = chatPlayer.chatContent,
 					chatTime = chatPlayer.chatTime,
-					sendID = ((chatPlayer.sendID == GameDataMgr.playerData.ID) ? chatPlayer.recvID : chatPlayer.sendID),
-					sendName = ((chatPlayer.sendID == GameDataMgr.playerData.ID) ? chatPlayer.recvName : chatPlayer.sendName)
+					sendID = ((chatPlayer.sendID == ALDAREX.GameDataMgr.playerData.ID) ? chatPlayer.recvID : chatPlayer.sendID),
+					sendName = ((chatPlayer.sendID == ALDAREX.GameDataMgr.playerData.ID) ? chatPlayer.recvName : chatPlayer.sendName)
 				});
 			}
 		}
@@ -620,7 +619,7 @@ public class LiaoTianData
 			chatUnit.head = buddyUnit.head;
 			chatUnit.headFrame = buddyUnit.headFrame;
 			chatUnit.sendVipLv = buddyUnit.VipLevel;
-			chatUnit.sendName = ((chatPlayer.sendID == GameDataMgr.playerData.ID) ? chatPlayer.recvName : chatPlayer.sendName);
+			chatUnit.sendName = ((chatPlayer.sendID == ALDAREX.GameDataMgr.playerData.ID) ? chatPlayer.recvName : chatPlayer.sendName);
 			chatUnit.chatTime = chatPlayer.chatTime;
 			// An empty incoming message keeps the previous preview text for buddies. Non-buddies
 			// always take the new text.
@@ -628,7 +627,7 @@ public class LiaoTianData
 		}
 		else
 		{
-			chatUnit.sendName = ((chatPlayer.sendID == GameDataMgr.playerData.ID) ? chatPlayer.recvName : chatPlayer.sendName);
+			chatUnit.sendName = ((chatPlayer.sendID == ALDAREX.GameDataMgr.playerData.ID) ? chatPlayer.recvName : chatPlayer.sendName);
 			chatUnit.chatTime = chatPlayer.chatTime;
 			chatUnit.chatContent = chatPlayer.chatContent;
 		}
@@ -739,49 +738,49 @@ public class LiaoTianData
 		// Each list is walked backwards, so removing an item never shifts an unvisited index.
 		for (int i = privateChatList.Count - 1; i >= 0; i--)
 		{
-			if (GameDataMgr.buddyData.IsHaveBlackBuddy(privateChatList[i].sendID) || GameDataMgr.buddyData.IsHaveBlackBuddy(privateChatList[i].recvID))
+			if (ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(privateChatList[i].sendID) || ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(privateChatList[i].recvID))
 			{
 				privateChatList.Remove(privateChatList[i]);
 			}
 		}
 		for (int i = worldChatList.Count - 1; i >= 0; i--)
 		{
-			if (GameDataMgr.buddyData.IsHaveBlackBuddy(worldChatList[i].sendID))
+			if (ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(worldChatList[i].sendID))
 			{
 				worldChatList.Remove(worldChatList[i]);
 			}
 		}
 		for (int i = crossChatList.Count - 1; i >= 0; i--)
 		{
-			if (GameDataMgr.buddyData.IsHaveBlackBuddy(crossChatList[i].sendID))
+			if (ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(crossChatList[i].sendID))
 			{
 				crossChatList.Remove(crossChatList[i]);
 			}
 		}
 		for (int i = campFightList.Count - 1; i >= 0; i--)
 		{
-			if (GameDataMgr.buddyData.IsHaveBlackBuddy(campFightList[i].sendID))
+			if (ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(campFightList[i].sendID))
 			{
 				campFightList.Remove(campFightList[i]);
 			}
 		}
 		for (int i = unionChatList.Count - 1; i >= 0; i--)
 		{
-			if (GameDataMgr.buddyData.IsHaveBlackBuddy(unionChatList[i].sendID))
+			if (ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(unionChatList[i].sendID))
 			{
 				unionChatList.Remove(unionChatList[i]);
 			}
 		}
 		for (int i = totalChatList.Count - 1; i >= 0; i--)
 		{
-			if (GameDataMgr.buddyData.IsHaveBlackBuddy(totalChatList[i].sendID) || GameDataMgr.buddyData.IsHaveBlackBuddy(totalChatList[i].recvID))
+			if (ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(totalChatList[i].sendID) || ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(totalChatList[i].recvID))
 			{
 				totalChatList.Remove(totalChatList[i]);
 			}
 		}
 		for (int i = privateChatPlayerList.Count - 1; i >= 0; i--)
 		{
-			if (GameDataMgr.buddyData.IsHaveBlackBuddy(privateChatPlayerList[i].sendID) || GameDataMgr.buddyData.IsHaveBlackBuddy(privateChatPlayerList[i].recvID))
+			if (ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(privateChatPlayerList[i].sendID) || ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(privateChatPlayerList[i].recvID))
 			{
 				privateChatPlayerList.Remove(privateChatPlayerList[i]);
 			}
@@ -792,7 +791,7 @@ public class LiaoTianData
 	{
 		for (int i = privateChatPlayerList.Count - 1; i >= 0; i--)
 		{
-			if (GameDataMgr.buddyData.IsHaveBlackBuddy(privateChatPlayerList[i].sendID) || GameDataMgr.buddyData.IsHaveBlackBuddy(privateChatPlayerList[i].recvID))
+			if (ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(privateChatPlayerList[i].sendID) || ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(privateChatPlayerList[i].recvID))
 			{
 				privateChatPlayerList.Remove(privateChatPlayerList[i]);
 			}
@@ -1015,9 +1014,9 @@ public class LiaoTianData
 	public void SystemShow(ZEvent e)
 	{
 		// The marquee opens only when neither the login face nor the loading face is open.
-		if (!FaceCenter.loginMdt.isOpen && !FaceCenter.loadingFaceMdt.isOpen)
+		if (!ALDAREX.FaceCenter.loginMdt.isOpen && !ALDAREX.FaceCenter.loadingFaceMdt.isOpen)
 		{
-			FaceCenter.OpenPaoMaDeng();
+			ALDAREX.FaceCenter.OpenPaoMaDeng();
 		}
 	}
 

@@ -1,21 +1,13 @@
 using System;
 using System.Collections.Generic;
-using CData;
 using CEvent;
-using CFunction;
-using CRuntime;
-using CUtils;
 using Loader;
-using ME;
 using DRARIRO;
-using ALDAREX;
 using Ixlarel.Asset;
-using Ixlarel.Asset.ABLoadOperation;
-using MSG;
+using static Ixlarel.Asset.ABLoadOperation;
 using UI;
 using UnityEngine;
-using ZMUI;
-using PMsg;
+using ZMG;
 
 public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
 {
@@ -54,7 +46,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
     {
         get
         {
-            return GameDataMgr.liaoTianData.GetChatCfg(ChatType.World).time_length;
+            return ALDAREX.GameDataMgr.liaoTianData.GetChatCfg(ChatType.World).time_length;
         }
     }
     
@@ -62,7 +54,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
     {
         get
         {
-            return GameDataMgr.liaoTianData.GetChatCfg(ChatType.Union).time_length;
+            return ALDAREX.GameDataMgr.liaoTianData.GetChatCfg(ChatType.Union).time_length;
         }
     }
     
@@ -70,7 +62,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
     {
         get
         {
-            return GameDataMgr.liaoTianData.GetChatCfg(ChatType.privateChat).time_length;
+            return ALDAREX.GameDataMgr.liaoTianData.GetChatCfg(ChatType.privateChat).time_length;
         }
     }
     
@@ -78,7 +70,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
     {
         get
         {
-            return GameDataMgr.liaoTianData.GetChatCfg(ChatType.CampChat).time_length;
+            return ALDAREX.GameDataMgr.liaoTianData.GetChatCfg(ChatType.CampChat).time_length;
         }
     }
     
@@ -86,7 +78,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
     {
         get
         {
-            return GameDataMgr.liaoTianData.GetChatCfg(ChatType.CrossChat).time_length;
+            return ALDAREX.GameDataMgr.liaoTianData.GetChatCfg(ChatType.CrossChat).time_length;
         }
     }
     
@@ -94,7 +86,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
     {
         get
         {
-            return GameDataMgr.liaoTianData.GetChatCfg(ChatType.GveTeam).time_length;
+            return ALDAREX.GameDataMgr.liaoTianData.GetChatCfg(ChatType.GveTeam).time_length;
         }
     }
 
@@ -132,7 +124,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
 
     public override void OnInit()
     {
-        chatData = GameDataMgr.liaoTianData;
+        chatData = ALDAREX.GameDataMgr.liaoTianData;
 
         AdaptView();
         view.shuRuKuang_ip.label.text = JSUtil.FormatUIString(60220);//服务器清空
@@ -355,7 +347,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
         SetButton();
         PlayUITween();
 
-        GameDataMgr.gveData.isInLiaoTianFace = true;
+        ALDAREX.GameDataMgr.gveData.isInLiaoTianFace = true;
         // Opening chat clears the team-chat reward dot.
         ZEventCenter.DispatchEvent(new ZEvent("EV_GVHAVECHATCONTENT", false));//有无聊天信息可领取取消红点
         UpdataToggleState();
@@ -377,7 +369,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
         chatData.uiTogType = ChatType.World;//视为整理UI，默认设置为世界聊天
         dangQianXuanZhong = view.btnShiJian_sp;
         ZEventCenter.RemoveEventListener("EV_LIAOTIAN_FASONGBIAOQING", OnFaSongBiaoQing);
-        GameDataMgr.gveData.isInLiaoTianFace = false;
+        ALDAREX.GameDataMgr.gveData.isInLiaoTianFace = false;
         IsAllowChatSet = false;
         chatData.IsChatWithPlayer = false;
     }
@@ -437,7 +429,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
                 view.btnFaSong_btn.gameObject.SetActive(true);
                 view.btnShiJian_sp.GetComponent<UIToggle>().Set(true);
 
-                NotifyMgr.Notify(NotifyType.NT_shiJianLiaoTian, false);
+                ALDAREX.NotifyMgr.Notify(NotifyType.NT_shiJianLiaoTian, false);
                 dangQianXuanZhong = view.btnShiJian_sp;
                 break;
             case ChatType.privateChat:
@@ -459,7 +451,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
                 view.btnSiLiao1_sp.gameObject.SetActive(true);
                 view.btnSiLiao_sp.GetComponent<UIToggle>().Set(true);
                 view.jieShouZhe_txt.text = chatData.sendName;
-                NotifyMgr.Notify(NotifyType.NT_siLiao, false);
+                ALDAREX.NotifyMgr.Notify(NotifyType.NT_siLiao, false);
                 dangQianXuanZhong = view.btnSiLiao_sp;
 
                 break;
@@ -476,7 +468,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
                 view.btnFaSong_btn.gameObject.SetActive(true);
                 view.btnBangPai_sp.GetComponent<UIToggle>().Set(true);
 
-                NotifyMgr.Notify(NotifyType.NT_shiLiLiaoTian, false);
+                ALDAREX.NotifyMgr.Notify(NotifyType.NT_shiLiLiaoTian, false);
                 // This points the selection at the world button, not the guild button. A blocked
                 // tab switch then restores the world toggle.
                 dangQianXuanZhong = view.btnShiJian_sp;
@@ -488,7 +480,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
                 view.btnFaSong_btn.gameObject.SetActive(true);
                 view.btnCampFight_sp.GetComponent<UIToggle>().Set(true);
 
-                NotifyMgr.Notify(NotifyType.NT_campfightLiaotian, false);
+                ALDAREX.NotifyMgr.Notify(NotifyType.NT_campfightLiaotian, false);
                 dangQianXuanZhong = view.btnCampFight_sp;
                 break;
             case ChatType.CrossChat:
@@ -498,7 +490,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
                 view.btnFaSong_btn.gameObject.SetActive(true);
                 view.btnKuaFu_sp.GetComponent<UIToggle>().Set(true);
 
-                NotifyMgr.Notify(NotifyType.NT_kuaFuLiaoTian, false);
+                ALDAREX.NotifyMgr.Notify(NotifyType.NT_kuaFuLiaoTian, false);
                 dangQianXuanZhong = view.btnKuaFu_sp;
                 break;
             case ChatType.GveTeam:
@@ -534,7 +526,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
         {
             if (!chatData.IsChatLimit(ChatType.World))
             {
-                if (GameDataMgr.vipData.GetLiaoTianBool())
+                if (ALDAREX.GameDataMgr.vipData.GetLiaoTianBool())
                 {
                     view.ChatCost_go.SetActive(false);
                     view.ChatInfo_txt.text = JSUtil.FormatUIString(500030);
@@ -560,7 +552,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
         {
             if (!chatData.IsChatLimit(ChatType.CrossChat))
             {
-                if (GameDataMgr.vipData.GetLiaoTianBool())
+                if (ALDAREX.GameDataMgr.vipData.GetLiaoTianBool())
                 {
                     view.ChatCost_go.SetActive(false);
                     view.ChatInfo_txt.text = JSUtil.FormatUIString(500030);
@@ -833,7 +825,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
                 view.btnFaSong_btn.gameObject.SetActive(true);
 
                 dangQianXuanZhong = view.btnShiJian_sp;
-                NotifyMgr.Notify(NotifyType.NT_shiJianLiaoTian, false);
+                ALDAREX.NotifyMgr.Notify(NotifyType.NT_shiJianLiaoTian, false);
                 SetButton();
 
                 break;
@@ -855,7 +847,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
                 view.btnFaSong_btn.gameObject.SetActive(chatData.IsChatWithPlayer);
                 dangQianXuanZhong = view.btnSiLiao_sp;
                 view.jieShouZhe_txt.text = chatData.sendName;
-                NotifyMgr.Notify(NotifyType.NT_siLiao, false);
+                ALDAREX.NotifyMgr.Notify(NotifyType.NT_siLiao, false);
                 SetButton();
 
                 view.ChatCost_go.SetActive(false);
@@ -879,7 +871,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
                 view.btnFaSong_btn.gameObject.SetActive(true);
 
                 dangQianXuanZhong = view.btnBangPai_sp;
-                NotifyMgr.Notify(NotifyType.NT_shiLiLiaoTian, false);
+                ALDAREX.NotifyMgr.Notify(NotifyType.NT_shiLiLiaoTian, false);
                 SetButton();
                 view.ChatCost_go.SetActive(false);
                 view.ChatInfo_txt.text = "";
@@ -890,7 +882,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
                 view.btnFaSong_btn.gameObject.SetActive(true);
 
                 dangQianXuanZhong = view.btnCampFight_sp;
-                NotifyMgr.Notify(NotifyType.NT_campfightLiaotian, false);
+                ALDAREX.NotifyMgr.Notify(NotifyType.NT_campfightLiaotian, false);
                 SetButton();
                 view.ChatCost_go.SetActive(false);
                 view.ChatInfo_txt.text = "";
@@ -901,7 +893,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
                 view.btnFaSong_btn.gameObject.SetActive(true);
 
                 dangQianXuanZhong = view.btnKuaFu_sp;
-                NotifyMgr.Notify(NotifyType.NT_kuaFuLiaoTian, false);
+                ALDAREX.NotifyMgr.Notify(NotifyType.NT_kuaFuLiaoTian, false);
                 SetButton();
                 break;
             case ChatType.GveTeam:
@@ -959,7 +951,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
         {
             return;
         }
-        FaceCenter.OpenLiaoTianBiaoQing();
+        ALDAREX.FaceCenter.OpenLiaoTianBiaoQing();
     }
 
     private void SendMsg(int type, string onlyId = "", int audioTime = 0, string SeqID = "")
@@ -1112,7 +1104,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
         }
         // Gold is checked only when the free count is used up and the channel is not limited. Both
         // world and cross-server chat read lastFreeNum here, not crossLastFreeNum.
-        if (chatData.lastFreeNum <= 0 && !chatData.IsChatLimit(chatType) && (long)GameDataMgr.playerData.Gold < cfg.speak_use)
+        if (chatData.lastFreeNum <= 0 && !chatData.IsChatLimit(chatType) && (long)ALDAREX.GameDataMgr.playerData.Gold < cfg.speak_use)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.None, 0, JSUtil.FormatUIString(3222));
             return false;
@@ -1151,7 +1143,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
         view.panel.Refresh();
         delayid = BehaviourUtil.DelayCall(view.huaDong_go.GetComponent<TweenPosition>().duration, () =>
         {
-            FaceCenter.CloseLiaoTian();
+            ALDAREX.FaceCenter.CloseLiaoTian();
         });
     }
     //是否可以播放录音
@@ -1183,23 +1175,23 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
         // Red dots go on every channel button except system and team.
         List<NotifyType> sili = new List<NotifyType>();
         sili.Add(NotifyType.NT_siLiao);
-        NotifyMgr.CreatNotifyPrefabMC(view.btnSiLiao_sp.gameObject, 20, sili, new Vector3(70, 36, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.btnSiLiao_sp.gameObject, 20, sili, new Vector3(70, 36, 0));
 
         List<NotifyType> shijian = new List<NotifyType>();
         shijian.Add(NotifyType.NT_shiJianLiaoTian);
-        NotifyMgr.CreatNotifyPrefabMC(view.btnShiJian_sp.gameObject, 20, shijian, new Vector3(70, 36, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.btnShiJian_sp.gameObject, 20, shijian, new Vector3(70, 36, 0));
 
         List<NotifyType> bangpai = new List<NotifyType>();
         bangpai.Add(NotifyType.NT_shiLiLiaoTian);
-        NotifyMgr.CreatNotifyPrefabMC(view.btnBangPai_sp.gameObject, 20, bangpai, new Vector3(70, 36, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.btnBangPai_sp.gameObject, 20, bangpai, new Vector3(70, 36, 0));
 
         List<NotifyType> campfight = new List<NotifyType>();
         campfight.Add(NotifyType.NT_campfightLiaotian);
-        NotifyMgr.CreatNotifyPrefabMC(view.btnCampFight_sp.gameObject, 20, campfight, new Vector3(70, 36, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.btnCampFight_sp.gameObject, 20, campfight, new Vector3(70, 36, 0));
 
         List<NotifyType> kuafu = new List<NotifyType>();
         kuafu.Add(NotifyType.NT_kuaFuLiaoTian);
-        NotifyMgr.CreatNotifyPrefabMC(view.btnKuaFu_sp.gameObject, 20, kuafu, new Vector3(70, 36, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.btnKuaFu_sp.gameObject, 20, kuafu, new Vector3(70, 36, 0));
     }
 
     //设置按钮的默认显示
@@ -1425,7 +1417,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
     /// </summary>
     private void OnClickSetting(GameObject go)
     {
-        FaceCenter.OpenChatSetFace();
+        ALDAREX.FaceCenter.OpenChatSetFace();
     }
 
     /// <summary>
@@ -1440,7 +1432,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
                 return;
             }
         }
-        FaceCenter.OpenWorldShoutFace();
+        ALDAREX.FaceCenter.OpenWorldShoutFace();
     }
 
     private void OnClickBackList(GameObject go)
@@ -1452,8 +1444,8 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
     {
         chatData.IsChatWithPlayer = true;
         // The picked row's player becomes the private target before the private tab is rebuilt.
-        GameDataMgr.liaoTianData.sendID = (int)privateChatDic[go].unit.sendID;
-        GameDataMgr.liaoTianData.sendName = (string)privateChatDic[go].unit.sendName;
+        ALDAREX.GameDataMgr.liaoTianData.sendID = (int)privateChatDic[go].unit.sendID;
+        ALDAREX.GameDataMgr.liaoTianData.sendName = (string)privateChatDic[go].unit.sendName;
         OnClickTog(null);
     }
 
@@ -1531,7 +1523,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
     /// <param name="isSend"></param>
     private void SayFinish(bool isSend = true)
     {
-        DRARIRO.SoundMgr.RestoreMute(false, true);
+        ZMG.SoundMgr.RestoreMute(false, true);
         view.yuying_go.SetActive(false);
         view.yuyingBtn_sp.spriteName = "luyinanniu";
         if (PluginsSdkMgr.xunfeiPlugin != null)
@@ -1554,32 +1546,32 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
         {
             case ChatType.World:
                 isPublic = true;
-                chatid = GameDataMgr.playerData.worldChatId;
-                name = JSUtil.FormatUIString(58011, GameDataMgr.playerData.Name, JSUtil.FormatUIString(58006));
+                chatid = ALDAREX.GameDataMgr.playerData.worldChatId;
+                name = JSUtil.FormatUIString(58011, ALDAREX.GameDataMgr.playerData.Name, JSUtil.FormatUIString(58006));
                 break;
             case ChatType.privateChat:
                 isPublic = false;
-                chatid = GameDataMgr.loginData.CurrentServerUnit.server_id + "_" + chatData.sendID;
-                name = JSUtil.FormatUIString(58012, GameDataMgr.playerData.Name, chatData.sendName);
+                chatid = ALDAREX.GameDataMgr.loginData.CurrentServerUnit.server_id + "_" + chatData.sendID;
+                name = JSUtil.FormatUIString(58012, ALDAREX.GameDataMgr.playerData.Name, chatData.sendName);
                 break;
             case ChatType.System:
                 chatid = JSUtil.FormatUIString(58008);
-                name = JSUtil.FormatUIString(58011, GameDataMgr.playerData.Name, JSUtil.FormatUIString(58008));
+                name = JSUtil.FormatUIString(58011, ALDAREX.GameDataMgr.playerData.Name, JSUtil.FormatUIString(58008));
                 break;
             case ChatType.Union:
                 isPublic = true;
-                chatid = GameDataMgr.playerData.unionChatId;
-                name = JSUtil.FormatUIString(58011, GameDataMgr.playerData.Name, JSUtil.FormatUIString(58009));
+                chatid = ALDAREX.GameDataMgr.playerData.unionChatId;
+                name = JSUtil.FormatUIString(58011, ALDAREX.GameDataMgr.playerData.Name, JSUtil.FormatUIString(58009));
                 break;
             case ChatType.CampChat:
                 isPublic = true;
-                chatid = GameDataMgr.playerData.campChatId;
-                name = JSUtil.FormatUIString(58011, GameDataMgr.playerData.Name, JSUtil.FormatUIString(58010));
+                chatid = ALDAREX.GameDataMgr.playerData.campChatId;
+                name = JSUtil.FormatUIString(58011, ALDAREX.GameDataMgr.playerData.Name, JSUtil.FormatUIString(58010));
                 break;
             case ChatType.CrossChat:
                 isPublic = true;
-                chatid = GameDataMgr.playerData.serverChatId;
-                name = JSUtil.FormatUIString(58011, GameDataMgr.playerData.Name, JSUtil.FormatUIString(500012));
+                chatid = ALDAREX.GameDataMgr.playerData.serverChatId;
+                name = JSUtil.FormatUIString(58011, ALDAREX.GameDataMgr.playerData.Name, JSUtil.FormatUIString(500012));
                 break;
             case ChatType.GveTeam:
                 break;
@@ -1643,7 +1635,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
         {
             view.yuyingBtn_sp.spriteName = "luyinanniu(hold)";
             // Game sound is muted while recording. SayFinish restores it.
-            DRARIRO.SoundMgr.RestoreMute(true, true);
+            ZMG.SoundMgr.RestoreMute(true, true);
             sayTime = Time.realtimeSinceStartup;
             view.yuying_go.SetActive(true);
             sayState = 1;

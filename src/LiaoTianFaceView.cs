@@ -1,8 +1,5 @@
 using UnityEngine;
-using ZM;
-using ZM.UI;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Main chat panel; everything it has comes from the base panel.

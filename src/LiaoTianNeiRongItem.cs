@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using UI;
+using ZMG;
 
 //聊天内容Item类  
 public class LiaoTianNeiRongItem : ItemBase
@@ -176,8 +177,8 @@ public class LiaoTianNeiRongItem : ItemBase
             }
             chcheLiaoTianNeiRongItemList.Add(this);
 
-            if (ZMG.PluginsSdkMgr.xunfeiPlugin != null)
-                ZMG.PluginsSdkMgr.xunfeiPlugin.PlayMsg(chat.localPathSound, notifyStr, chat.SeqID, chat.chatType != ChatType.privateChat, chat.onlyId);
+            if (DRARIRO.PluginsSdkMgr.xunfeiPlugin != null)
+                DRARIRO.PluginsSdkMgr.xunfeiPlugin.PlayMsg(chat.localPathSound, notifyStr, chat.SeqID, chat.chatType != ChatType.privateChat, chat.onlyId);
 
             doDelayId = BehaviourUtil.DelayCall(chat.audioTime, () =>
              {
@@ -193,8 +194,8 @@ public class LiaoTianNeiRongItem : ItemBase
             return;
         isPlay = false;
         ZMG.SoundMgr.RestoreMute(false);
-        if (ZMG.PluginsSdkMgr.xunfeiPlugin != null)
-            ZMG.PluginsSdkMgr.xunfeiPlugin.StopPlayIMClientMgr();
+        if (DRARIRO.PluginsSdkMgr.xunfeiPlugin != null)
+            DRARIRO.PluginsSdkMgr.xunfeiPlugin.StopPlayIMClientMgr();
         BehaviourUtil.StopCoroutine(doDelayId);
         ta_yuyingAnimation.enabled = false;
 		wo_yuyingAnimation.enabled = false;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using CEvent;
-using ALDAREX;
 
 public class LimitLvBuyingData
 {
@@ -33,7 +32,7 @@ public class LimitLvBuyingData
 
     public void RefData(int id, Response16001.LevelGiftList[] list)
     {
-        activityID = GameDataMgr.activityData.GetActivityIDByType(ActitityType.LimitLvBuying);
+        activityID = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.LimitLvBuying);
 
         ZEventCenter.RemoveEventListener("ROLEUPGRADE", OnLevelUp);
         ZEventCenter.AddEventListener("ROLEUPGRADE", OnLevelUp);
@@ -130,7 +129,7 @@ public class LimitLvBuyingData
 
     public void UpdateTime()
     {
-        if (endTime - DRARIRO.TimeMgr.serverTime <= -1 && endTime != 0)
+        if (endTime - ZMG.TimeMgr.serverTime <= -1 && endTime != 0)
         {
             MsgLimitLvGift.Instance.ReqDownTime(openingID, activityID);
         }
@@ -139,21 +138,21 @@ public class LimitLvBuyingData
 
     public void UpdateDownTime(LvGift state, double leftTime, double serverTime)
     {
-        downTime = leftTime - (DRARIRO.TimeMgr.serverTime - serverTime);
-        double localTimeleftTime = endTime - DRARIRO.TimeMgr.serverTime;
+        downTime = leftTime - (ZMG.TimeMgr.serverTime - serverTime);
+        double localTimeleftTime = endTime - ZMG.TimeMgr.serverTime;
         double d = localTimeleftTime - downTime;
         
         if (state == LvGift.Opening && leftTime != 0)
         {
             if (localTimeleftTime - downTime >= 1 || localTimeleftTime - downTime <= -1)
             {
-                endTime = DRARIRO.TimeMgr.serverTime + downTime;      
+                endTime = ZMG.TimeMgr.serverTime + downTime;      
             }
         }
         else
         {
             Reset();
-            GameDataMgr.activityData.ChangeNewTipsState(ActitityType.LimitLvBuying);
+            ALDAREX.GameDataMgr.activityData.ChangeNewTipsState(ActitityType.LimitLvBuying);
             MsgLimitLvGift.Instance.ReqLimitLvGiftState(activityID);
         }
     }

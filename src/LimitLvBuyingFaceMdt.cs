@@ -1,7 +1,6 @@
 using UnityEngine;
 using UI;
 using Ixlarel.Asset;
-using ALDAREX;
 using ZMG;
 using CEvent;
 
@@ -38,7 +37,7 @@ public class LimitLvBuyingFaceMdt : MediatorBase<LimitLvBuyingFaceView>, IZUpdat
         ZEventCenter.AddEventListener((string)ZEventDefine.REQ_UPDATESTATUE_SUCCESS, UpdateStatueSuccess);
 		ZEventCenter.AddEventListener((string)ZEventDefine.REQ_UPDATESTATUE_FAIL, UpdateStatueFail);
         ZEventCenter.AddEventListener((string)ZEventDefine.ONACTIVITYEND, OnActivityEnd);
-        data = GameDataMgr.limitLvBuyingData;
+        data = ALDAREX.GameDataMgr.limitLvBuyingData;
         // The panel is only filled in once the state reply arrives, through UpdateStatueSuccess or
         // UpdateStatueFail.
         MsgLimitLvGift.Instance.ReqLimitLvGiftState(data.activityID);
@@ -66,7 +65,7 @@ public class LimitLvBuyingFaceMdt : MediatorBase<LimitLvBuyingFaceView>, IZUpdat
 	/// </summary>
 	public void UpdateStatueSuccess(ZEvent ev)
     {
-        data = GameDataMgr.limitLvBuyingData;
+        data = ALDAREX.GameDataMgr.limitLvBuyingData;
         if (data.Cfg == null || data.info == null)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.COMMON_1, JSUtil.FormatUIString(200023));
@@ -89,12 +88,12 @@ public class LimitLvBuyingFaceMdt : MediatorBase<LimitLvBuyingFaceView>, IZUpdat
             OnClickCloseBtn(null);
             return;
         }
-        view.LvDes_txt.text = Util.FormatUIString(60273, data.Cfg.level);
+        view.LvDes_txt.text = JSUtil.FormatUIString(60273, data.Cfg.level);
         // Prices are stored in hundredths, so a price of 600 displays as 6.
         view.oldprice_txt.text = JSUtil.ConvertFormatUIString(60271, data.Cfg.basic_price / 100f);
         view.curprice_txt.text = JSUtil.ConvertFormatUIString(60272, data.Cfg.price / 100f);
-        view.activityDes_txt.text = Util.FormatUIString(60273, data.Cfg.Des);
-        view.OtherDes_txt.text = Util.FormatUIString(200022);
+        view.activityDes_txt.text = JSUtil.FormatUIString(60273, data.Cfg.Des);
+        view.OtherDes_txt.text = JSUtil.FormatUIString(200022);
         RefPropItem();
     }
 
@@ -156,7 +155,7 @@ public class LimitLvBuyingFaceMdt : MediatorBase<LimitLvBuyingFaceView>, IZUpdat
 
     public void OnClickCloseBtn(GameObject go)
     {
-        FaceCenter.CloseLimitLvBuyingFace();
+        ALDAREX.FaceCenter.CloseLimitLvBuyingFace();
     }
 
     /// <summary>
@@ -168,7 +167,7 @@ public class LimitLvBuyingFaceMdt : MediatorBase<LimitLvBuyingFaceView>, IZUpdat
         {
             // Clamps the remaining time to 0 so an expired offer shows zero instead of a negative
             // time.
-            view.Time_txt.text = Util.FormatUIString(50080, JSUtil.FormatStrTime(data.endTime >= TimeMgr.serverTime ? (int)(data.endTime - TimeMgr.serverTime) : 0));
+            view.Time_txt.text = JSUtil.FormatUIString(50080, JSUtil.FormatStrTime(data.endTime >= TimeMgr.serverTime ? (int)(data.endTime - TimeMgr.serverTime) : 0));
             data.UpdateTime();
 
             // Asks for the countdown again once 307 seconds have passed since lastReqTime.

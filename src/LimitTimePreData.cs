@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
 public class LimitTimePreData
 {
     public int curActivityID = -1;
@@ -23,7 +22,7 @@ public class LimitTimePreData
     }
     public void InitData()
     {
-        curActivityUnit = GameDataMgr.activityData.GetActivityUnit(ActitityType.LimitTimePre);
+        curActivityUnit = ALDAREX.GameDataMgr.activityData.GetActivityUnit(ActitityType.LimitTimePre);
         if (curActivityUnit != null && curActivityUnit.activityID != curActivityID)
         {
             LimitGiftCfgList.Clear();

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Ixlarel.Asset;
-using ALDAREX;
 using UI;
 using ZMG;
 using CEvent;
@@ -32,7 +31,7 @@ public class LimitTimePreFaceMdt : MediatorBase<LimitTimePreFaceView>, IZUpdate
     }
     public override void OnInit()
     {
-        data = GameDataMgr.limitTimePreData;
+        data = ALDAREX.GameDataMgr.limitTimePreData;
         data.InitData();
         UIEventListener.Get(view.buy_sp.gameObject).onClick = OnClickBuyBtn;
         UIEventListener.Get(view.close_btn.gameObject).onClick = OnClickCloseBtn;
@@ -99,7 +98,7 @@ public class LimitTimePreFaceMdt : MediatorBase<LimitTimePreFaceView>, IZUpdate
     public void UpdateFace(ZEvent ev)
     {
         // Closes the panel when the activity no longer exists.
-        ActivityUnit au = GameDataMgr.activityData.GetActivityUnit(ActitityType.LimitTimePre);
+        ActivityUnit au = ALDAREX.GameDataMgr.activityData.GetActivityUnit(ActitityType.LimitTimePre);
         if (au == null)
         {
             OnClickCloseBtn(null);
@@ -141,12 +140,12 @@ public class LimitTimePreFaceMdt : MediatorBase<LimitTimePreFaceView>, IZUpdate
         //价格显示
         view.oldprice_txt.text = JSUtil.ConvertFormatUIString(60271, (float)(data.LimitGiftCfgList[data.rank].basic_price / 100f));
         view.curprice_txt.text = JSUtil.ConvertFormatUIString(60272, (float)(data.LimitGiftCfgList[data.rank].price / 100f));
-        view.activityDes_txt.text = Util.FormatUIString(60273, data.LimitGiftCfgList[data.rank].Des);
+        view.activityDes_txt.text = JSUtil.FormatUIString(60273, data.LimitGiftCfgList[data.rank].Des);
     }
 
     public void OnClickCloseBtn(GameObject go)
     {
-        FaceCenter.CloseLimitTimePreOnClickFace();
+        ALDAREX.FaceCenter.CloseLimitTimePreOnClickFace();
     }
 
     //生成物品
@@ -204,7 +203,7 @@ public class LimitTimePreFaceMdt : MediatorBase<LimitTimePreFaceView>, IZUpdate
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.COMMON_1, JSUtil.FormatUIString(200176));
             return;
         }
-        ActivityUnit au = GameDataMgr.activityData.GetActivityUnit(curActivityID);
+        ActivityUnit au = ALDAREX.GameDataMgr.activityData.GetActivityUnit(curActivityID);
         if (au == null)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.COMMON_1, JSUtil.FormatUIString(200175));
@@ -234,11 +233,11 @@ public class LimitTimePreFaceMdt : MediatorBase<LimitTimePreFaceView>, IZUpdate
 
     public void ZUpdate()
     {
-        view.Time_txt.text = Util.FormatUIString(50080, JSUtil.FormatStrTime(data.endTime >= TimeMgr.serverTime ? data.endTime - (int)TimeMgr.serverTime : 0));
+        view.Time_txt.text = JSUtil.FormatUIString(50080, JSUtil.FormatStrTime(data.endTime >= TimeMgr.serverTime ? data.endTime - (int)TimeMgr.serverTime : 0));
         // Closes the panel on the same frame the countdown reaches zero.
         if (data.endTime <= TimeMgr.serverTime)
         {
-            FaceCenter.CloseLimitTimePreOnClickFace();
+            ALDAREX.FaceCenter.CloseLimitTimePreOnClickFace();
         }
     }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ALDAREX;
 
 /// <summary>
 /// Holds the five fixed reward icon slots, filled in order from propList.

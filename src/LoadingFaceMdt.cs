@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using UI;
 using Ixlarel.Asset;
 using ZMG;
-using ALDAREX;
 using CEvent;
-using UD;
 using UnityEngine;
 
 /// <summary>
@@ -58,7 +56,7 @@ public class LoadingFaceMdt : MediatorBase<LoadingFaceView>
         }
         // color_info is read as comma separated r,g,b floats, for example "1,0.5,0", and tints the
         // frame, foreground and backdrop.
-        if (JSSDKMgr.isNewBackGround)
+        if (ALDAREX.JSSDKMgr.isNewBackGround)
         {
             try
             {
@@ -91,7 +89,7 @@ public class LoadingFaceMdt : MediatorBase<LoadingFaceView>
 
         // After 0.5 seconds, if there is still no loadingBGGO set, one background patch named by
         // VersionMgr is added to the current set.
-        ALDAREX.BehaviourUtil.JSDelayCall(0.5f, () =>
+        BehaviourUtil.JSDelayCall(0.5f, () =>
         {
             if (AssetMgr.LoadResource<TexturesStaticLoad>(BG_ASSET_TARGET_PATH) == null)//还没成功生成的话，加载单个背景补丁
             {
@@ -153,7 +151,7 @@ public class LoadingFaceMdt : MediatorBase<LoadingFaceView>
 
     private void OnLoadOK(ZEvent ev)
     {
-        FaceCenter.CloseLoadingFace();
+        ALDAREX.FaceCenter.CloseLoadingFace();
     }
 
     private void OnProgressUpdate(ZEvent ev)

@@ -1,4 +1,3 @@
-using ALDAREX;
 
 /// <summary>
 /// Empty view; all widgets come from LoadingUIPanel.

@@ -1,4 +1,3 @@
-using ALDAREX;
 
 using UI;
 using ZMG;
@@ -47,7 +46,7 @@ public class LoadingWhirlFaceMdt : MediatorBase<LoadingWhirlUIPanel>, IZUpdate
 
         // While a registration request is in progress, the spinner shows at once and no timer
         // runs, so no disconnect event fires.
-        if (!LoadingWhirlMgr.isRegiestRequesting)
+        if (!ALDAREX.LoadingWhirlMgr.isRegiestRequesting)
         {
             AllUpdate.AddUpdate(this);
         }

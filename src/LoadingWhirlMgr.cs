@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using CEvent;
-using ZM.Event;
-using ZMDO;
 
 /// <summary>
 /// Shows the request spinner while protocol requests wait for a reply, and switches to a message

@@ -3,13 +3,10 @@ using UnityEngine;
 using System.Collections.Generic;
 using CEvent;
 using ZMG;
-using ZMDB;
-using JSProto;
-using ALDAREX;
-using ALDAREX.SubSys;
 using Loader;
 using UI;
 using Ixlarel.Asset;
+using DRARIRO;
 
 public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
 {
@@ -75,7 +72,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
             agreeUAPP = firstUAPP > 0;
 
         //首先添加服务器网址
-        GameDataMgr.loginData.AddCacheAcc(locationID, password, curSerhost, 0, true);
+        ALDAREX.GameDataMgr.loginData.AddCacheAcc(locationID, password, curSerhost, 0, true);
     }
 
     void WriteLocationData()
@@ -85,8 +82,8 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
         PlayerPrefs.SetString("_lastServerIP", curSerhost);
         PlayerPrefs.SetInt("_agreeUAPP", agreeUAPP ? 1 : 0);
         // 服务器网址
-        GameDataMgr.loginData.AddCacheAcc(locationID, password, curSerhost, 0, true);
-        CEvent.ZEventCenter.DispatchEvent(new ZEvent("NewLoginURLDataIndex", GameDataMgr.loginData.CurrentServerUnit.index));
+        ALDAREX.GameDataMgr.loginData.AddCacheAcc(locationID, password, curSerhost, 0, true);
+        CEvent.ZEventCenter.DispatchEvent(new ZEvent("NewLoginURLDataIndex", ALDAREX.GameDataMgr.loginData.CurrentServerUnit.index));
     }
 
     public override void OnInit()
@@ -148,14 +145,14 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
                     return;
 
                 locationID = view.Label_cur_accounts_txt.text;
-                JSSDKMgr.ReqHttpLogin(locationID.ToString(), "123456");
+                ALDAREX.JSSDKMgr.ReqHttpLogin(locationID.ToString(), "123456");
                 return;
             }
             if (isLoging)
                 return;
                 
             locationID = view.Label_cur_accounts_txt.text;
-            JSSDKMgr.ReqHttpLogin(locationID.ToString(), "123456");
+            ALDAREX.JSSDKMgr.ReqHttpLogin(locationID.ToString(), "123456");
 
         };
 
@@ -171,10 +168,10 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
                 if (!PluginsSdkMgr.IsLoginSuccess(true))
                     return;
 
-                FaceCenter.OpenLoginSeleAreaNewFace();
+                ALDAREX.FaceCenter.OpenLoginSeleAreaNewFace();
             }
             else
-                FaceCenter.OpenLoginSeleAreaNewFace();
+                ALDAREX.FaceCenter.OpenLoginSeleAreaNewFace();
         };
 
         UIEventListener.Get(view.bulltienBtn_go).onClick = OnClickBulletinBtn;
@@ -192,10 +189,10 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
         switch(url)
         {
             case "ua":
-                FaceCenter.OpenUserAgreementsFace(1, uapp_id, uapp_cname);
+                ALDAREX.FaceCenter.OpenUserAgreementsFace(1, uapp_id, uapp_cname);
                 break;
             case "pp":
-                FaceCenter.OpenUserAgreementsFace(2, uapp_id, uapp_cname);
+                ALDAREX.FaceCenter.OpenUserAgreementsFace(2, uapp_id, uapp_cname);
                 break;
             default:
                 if (!string.IsNullOrEmpty(url))
@@ -217,7 +214,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
 
     void OnStartLogin(ZEvent ev)
     {
-        FaceCenter.OpenRechargeingWhirl();
+        ALDAREX.FaceCenter.OpenRechargeingWhirl();
     }
 
     bool islogin = false;
@@ -232,10 +229,10 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
             return;
         }
         // 开启实名认证，且未成年时，调起认证界面
-        if (JSSDKMgr.isOpenCertification && loginData.isAuth == 0 && loginData.isTourists == 0)
+        if (ALDAREX.JSSDKMgr.isOpenCertification && loginData.isAuth == 0 && loginData.isTourists == 0)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.YELLOW, JSUtil.FormatUIString(500326));
-            FaceCenter.OpenCertificationFace(userID);
+            ALDAREX.FaceCenter.OpenCertificationFace(userID);
             return;
         }
 
@@ -248,30 +245,30 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
         {
             if (!islogin)
             {
-                JSSDKMgr.ReqHttpLogin(locationID.ToString(), "123456");
+                ALDAREX.JSSDKMgr.ReqHttpLogin(locationID.ToString(), "123456");
                 return;
             }
         }
 
-        if (GameDataMgr.loginData.CurrentServerUnit == null ||
-            GameDataMgr.loginData.CurrentServerUnit.state == 0 ||
-            Time.realtimeSinceStartup - GameDataMgr.loginData.beforHpptTime >= 60 * 30)
+        if (ALDAREX.GameDataMgr.loginData.CurrentServerUnit == null ||
+            ALDAREX.GameDataMgr.loginData.CurrentServerUnit.state == 0 ||
+            Time.realtimeSinceStartup - ALDAREX.GameDataMgr.loginData.beforHpptTime >= 60 * 30)
         {
-            if (GameDataMgr.loginData.isAgain)
+            if (ALDAREX.GameDataMgr.loginData.isAgain)
             {
-                GameDataMgr.loginData.isAgain = false;
-                FaceCenter.OpenStopBulletinFace(JSUtil.FormatUIString(200053), JSUtil.FormatUIString(200054), NGUIText.Alignment.Center);
+                ALDAREX.GameDataMgr.loginData.isAgain = false;
+                ALDAREX.FaceCenter.OpenStopBulletinFace(JSUtil.FormatUIString(200053), JSUtil.FormatUIString(200054), NGUIText.Alignment.Center);
                 return;
             }
             if(PluginsSdkMgr.IsLoginClick)
                 PluginsSdkMgr.Instance.ReqSDKHttpLogin();
             else
-                JSSDKMgr.ReqHttpLogin(locationID.ToString(), "123456");
+                ALDAREX.JSSDKMgr.ReqHttpLogin(locationID.ToString(), "123456");
 
-            GameDataMgr.loginData.isAgain = true;
+            ALDAREX.GameDataMgr.loginData.isAgain = true;
             return;
         }
-        if (GameDataMgr.loginData.CurrentServerUnit.state == 9)
+        if (ALDAREX.GameDataMgr.loginData.CurrentServerUnit.state == 9)
         {
             if (!isRequestTime)
             {
@@ -287,7 +284,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
 
     private void HttpLoginSuccess(ZEvent ev)
     {
-        FaceCenter.CloseRechargeingWhirl();
+        ALDAREX.FaceCenter.CloseRechargeingWhirl();
         islogin = true;
         isLogout = false;
         string json = ev.arg.ToString();
@@ -295,7 +292,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
         if (httpData.code == 0)
         {
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(USER_LOGIN_SUCCESS));
-            GameDataMgr.loginData.SDKLoginSuccess(httpData);
+            ALDAREX.GameDataMgr.loginData.SDKLoginSuccess(httpData);
             if(ev.arg1 != null)
             {
                 string[] txts = { "-fgf-" };
@@ -305,24 +302,24 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
                 {
                     EDebug.Log("newText{0}  {1}".Format(i, addrs[i]));
                     SDKData.HTTPData data = JSON.parse<SDKData.HTTPData>(addrs[i]);
-                    GameDataMgr.loginData.SDKLoginSuccessNew(data, txtOks[i], i+1);
+                    ALDAREX.GameDataMgr.loginData.SDKLoginSuccessNew(data, txtOks[i], i+1);
                 }
             }
-            view.Label_area_name_txt.text = GameDataMgr.loginData.CurrentServerUnit.showname;
-            view.Label_area_txt.text = GameDataMgr.loginData.CurrentServerUnit.name;
-            view.state_sp.spriteName = GameDataMgr.loginData.GetStateBgName(GameDataMgr.loginData.CurrentServerUnit);
+            view.Label_area_name_txt.text = ALDAREX.GameDataMgr.loginData.CurrentServerUnit.showname;
+            view.Label_area_txt.text = ALDAREX.GameDataMgr.loginData.CurrentServerUnit.name;
+            view.state_sp.spriteName = ALDAREX.GameDataMgr.loginData.GetStateBgName(ALDAREX.GameDataMgr.loginData.CurrentServerUnit);
             view.Label_tip_txt.text = JSUtil.FormatUIString(55, locationID);
 
-            if (GameDataMgr.loginData.CurrentServerUnit == null || GameDataMgr.loginData.CurrentServerUnit.server_id <= 0)
-                FaceCenter.OpenLoginSeleAreaNewFace();
+            if (ALDAREX.GameDataMgr.loginData.CurrentServerUnit == null || ALDAREX.GameDataMgr.loginData.CurrentServerUnit.server_id <= 0)
+                ALDAREX.FaceCenter.OpenLoginSeleAreaNewFace();
 
-            if (JSSDKMgr.isOpenBindPhone && httpData.data.state == 1)
+            if (ALDAREX.JSSDKMgr.isOpenBindPhone && httpData.data.state == 1)
                 OpenPhoneBind();
 
-            if (JSSDKMgr.isOpenCertification)
+            if (ALDAREX.JSSDKMgr.isOpenCertification)
             {
                 userID = httpData.data.uid.ToString();
-                JSSDKMgr.ReqIsCertification(userID);
+                ALDAREX.JSSDKMgr.ReqIsCertification(userID);
             }
             else
             {
@@ -332,19 +329,19 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
         }
         else if (httpData.code == 10007 && !PluginsSdkMgr.IsLoginClick)
         {
-            JSSDKMgr.ReqHttpRegister(locationID, password, "");
+            ALDAREX.JSSDKMgr.ReqHttpRegister(locationID, password, "");
         }
         else
         {
-            MsgCodeMgr.AddCode((uint)httpData.code, "login");
+            ALDAREX.MsgCodeMgr.AddCode((uint)httpData.code, "login");
         }
-        if (GameDataMgr.loginData.isAgain)
+        if (ALDAREX.GameDataMgr.loginData.isAgain)
             OnCLickLogin(null);
     }
 
     private void HttpLoginError(ZEvent ev)
     {
-        FaceCenter.CloseRechargeingWhirl();
+        ALDAREX.FaceCenter.CloseRechargeingWhirl();
         isLogout = false;
         if (PluginsSdkMgr.Instance.isAutoRelogin())
         {
@@ -352,7 +349,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
                 PluginsSdkMgr.Instance.ReqSDKHttpLogin();
             };
 
-            FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50116), DialogType.Middle_Sure, new Action[]{ action }, null, false, true);
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50116), DialogType.Middle_Sure, new Action[]{ action }, null, false, true);
         }
         else
         {
@@ -377,7 +374,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
         else
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.YELLOW, JSUtil.FormatUIString(500326));
-            FaceCenter.OpenCertificationFace(userID);
+            ALDAREX.FaceCenter.OpenCertificationFace(userID);
         }
     }
 
@@ -391,8 +388,8 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
         if (isFrist)
         {
             isFrist = false;
-            if (!JSSDKMgr.isHideBulletin)
-                FaceCenter.OpenBulletinFace();
+            if (!ALDAREX.JSSDKMgr.isHideBulletin)
+                ALDAREX.FaceCenter.OpenBulletinFace();
         }
         if (isAutoLogin)
         {
@@ -410,7 +407,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
 
         isLoging = islogin;
         // HTTP请求白名单
-        if (!JSSDKMgr.ReqHttpWhiteList())
+        if (!ALDAREX.JSSDKMgr.ReqHttpWhiteList())
             EnterGameReal(null);
     }
 
@@ -427,7 +424,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
 
     private bool CheckVersion()
     {
-        ServerUnit serverUnit = GameDataMgr.loginData.CurrentServerUnit;
+        ServerUnit serverUnit = ALDAREX.GameDataMgr.loginData.CurrentServerUnit;
 
         if (VersionMgr.Instance.currentVS.servervs == serverUnit.clientVersion)
         {
@@ -444,17 +441,17 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
         }
 
         if (VersionMgr.Instance.currentVS.isFirst)
-            FaceCenter.OpenDialogFace(JSUtil.FormatUIString(30030), DialogType.Middle_Sure, null, null);
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(30030), DialogType.Middle_Sure, null, null);
         else
         {
             var firstInfo = VersionMgr.Instance.GetvsInfoByName(FirstVersion);
             if (firstInfo.servervs == serverUnit.clientVersion)
-                FaceCenter.OpenDialogFace(JSUtil.FormatUIString(30031), DialogType.Yes_No, new System.Action[] { () => {
+                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(30031), DialogType.Yes_No, new System.Action[] { () => {
                     ZMG.SubAssetMgr.Stop();
                     ABCheckUpdate.Instance.UpdateVersion(firstInfo);
                 }}, null);
             else
-                FaceCenter.OpenDialogFace(JSUtil.FormatUIString(30030), DialogType.Middle_Sure, null, null);
+                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(30030), DialogType.Middle_Sure, null, null);
         }
         isLoging = false;
         return false;
@@ -482,7 +479,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
         else
         {
             if (locationID.Length > 0)
-                JSSDKMgr.ReqHttpLogin(locationID, "123456");
+                ALDAREX.JSSDKMgr.ReqHttpLogin(locationID, "123456");
         }
 
     }
@@ -513,7 +510,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
         string verColor = "FFFFFF";
         try
         {
-            if (JSSDKMgr.isSetVerColor)
+            if (ALDAREX.JSSDKMgr.isSetVerColor)
             {
                 TextAsset text = AssetMgr.LoadResource<TextAsset>("verColor");
                 if (text != null && !string.IsNullOrEmpty(text.text))
@@ -529,13 +526,13 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
         
 
 
-        view.mTransform.Find("Texture_effect").gameObject.SetActive(!JSSDKMgr.isHideLoginEff);
-        view.mTransform.Find("Texture_effect/denglujiemian_texiao").gameObject.SetActive(!JSSDKMgr.isShowLoginFireEff);
-        view.mTransform.Find("Texture_effect/UI_denglu_effect").gameObject.SetActive(JSSDKMgr.isShowLoginFireEff);
-        view.mTransform.Find("Texture_effect/UI_Effect_logo_sjz").gameObject.SetActive(JSSDKMgr.isShowLoginFireEff);
+        view.mTransform.Find("Texture_effect").gameObject.SetActive(!ALDAREX.JSSDKMgr.isHideLoginEff);
+        view.mTransform.Find("Texture_effect/denglujiemian_texiao").gameObject.SetActive(!ALDAREX.JSSDKMgr.isShowLoginFireEff);
+        view.mTransform.Find("Texture_effect/UI_denglu_effect").gameObject.SetActive(ALDAREX.JSSDKMgr.isShowLoginFireEff);
+        view.mTransform.Find("Texture_effect/UI_Effect_logo_sjz").gameObject.SetActive(ALDAREX.JSSDKMgr.isShowLoginFireEff);
 
         string verStr = "[{0}]{1}[-]".Format(verColor, "The version number:{0}".Format(PlayerPrefs.GetString("CurrentVersion")));
-        view.ClientVer_txt.text = JSSDKMgr.isNewLoginType ? "" : verStr;
+        view.ClientVer_txt.text = ALDAREX.JSSDKMgr.isNewLoginType ? "" : verStr;
         if (PluginsSdkMgr.IsLoginClick)
             view.Label_tip_txt.gameObject.SetActive(false);
         view.Label_tip_txt.text = string.Empty;
@@ -547,7 +544,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
         view.change_go.SetActive(false);
         view.login_go.SetActive(false);
         view.AccountInfor_go.SetActive(false);
-        view.bulltienBtn_go.SetActive(!JSSDKMgr.isHideBulletin);
+        view.bulltienBtn_go.SetActive(!ALDAREX.JSSDKMgr.isHideBulletin);
         view.RepairAssetBtn_go.SetActive(false);
 
         ZEventCenter.DispatchEvent(new ZEvent("IF_OPEN_REPAIR_ASSET"));
@@ -560,7 +557,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
 
     public void OnClickBulletinBtn(GameObject go)
     {
-        FaceCenter.OpenBulletinFace();
+        ALDAREX.FaceCenter.OpenBulletinFace();
     }
 
     private void OnGmInputIP(ZEvent ev)
@@ -578,9 +575,9 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
         }
         else
         {
-            view.Label_area_name_txt.text = GameDataMgr.loginData.CurrentServerUnit.showname;
-            view.Label_area_txt.text = GameDataMgr.loginData.CurrentServerUnit.name;
-            view.state_sp.spriteName = GameDataMgr.loginData.GetStateBgName(GameDataMgr.loginData.CurrentServerUnit);
+            view.Label_area_name_txt.text = ALDAREX.GameDataMgr.loginData.CurrentServerUnit.showname;
+            view.Label_area_txt.text = ALDAREX.GameDataMgr.loginData.CurrentServerUnit.name;
+            view.state_sp.spriteName = ALDAREX.GameDataMgr.loginData.GetStateBgName(ALDAREX.GameDataMgr.loginData.CurrentServerUnit);
         }
     }
 
@@ -639,13 +636,13 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
                 return;
             }
             ConnectCount--;
-            curSerhost = GameDataMgr.loginData.CurrentServerUnit.host;
-            port = (int)GameDataMgr.loginData.CurrentServerUnit.ports[0];
+            curSerhost = ALDAREX.GameDataMgr.loginData.CurrentServerUnit.host;
+            port = (int)ALDAREX.GameDataMgr.loginData.CurrentServerUnit.ports[0];
             EDebug.Log("开始连接服务器:{0}\t{1}\t{2}".Format(curSerhost, port, ConnectCount));
             JsClient.instance.Run(curSerhost, port);
 
-            GameDataMgr.activityData.hideReqTime = Time.time;
-            JSSDKMgr.ReqHttpHideActivity();
+            ALDAREX.GameDataMgr.activityData.hideReqTime = Time.time;
+            ALDAREX.JSSDKMgr.ReqHttpHideActivity();
         }
     }
 
@@ -657,9 +654,9 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
         MsgConnectionDialogFaceMdt.isReconnect = true;
         ZEventCenter.RemoveEventListener("LOGIN_SERVER", EndServerConnection);
         if (PluginsSdkMgr.IsLoginClick)
-            MsgLogin.Instance.ReqLogin(GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.token, (uint)GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.uid, 3, PluginsSdkMgr.DeviceID);
+            MsgLogin.Instance.ReqLogin(ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.token, (uint)ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.uid, 3, PluginsSdkMgr.DeviceID);
         else
-            MsgLogin.Instance.ReqLogin(GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.token, (uint)GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.uid, 2, PluginsSdkMgr.DeviceID);
+            MsgLogin.Instance.ReqLogin(ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.token, (uint)ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.uid, 2, PluginsSdkMgr.DeviceID);
     }
 
     #region update
@@ -698,7 +695,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
                 beijingTime = beijingTime.AddMilliseconds(int.Parse(www.text) + 28800000d);
                 try
                 {
-                    string[] strArray = GameDataMgr.loginData.CurrentServerUnit.startTime.Split('-');
+                    string[] strArray = ALDAREX.GameDataMgr.loginData.CurrentServerUnit.startTime.Split('-');
                     if (beijingTime.Year >= int.Parse(strArray[0])
                         && beijingTime.Month >= int.Parse(strArray[1])
                         && beijingTime.Day >= int.Parse(strArray[2])
@@ -730,7 +727,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
             }
         }
 
-        if (isOpenTime && JSSDKMgr.isOpenBindPhone)
+        if (isOpenTime && ALDAREX.JSSDKMgr.isOpenBindPhone)
         {
             downTime += Time.deltaTime;
             if(downTime > 1f)
@@ -835,11 +832,11 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
 
     private void InitIxlarelAccount()
     {
-        loginData = GameDataMgr.loginData;
+        loginData = ALDAREX.GameDataMgr.loginData;
         userInput = view.userName_txt.GetComponent<UIInput>();
         pwInput = view.password_txt.GetComponent<UIInput>();
 
-        if (JSSDKMgr.isOpenBindPhone)
+        if (ALDAREX.JSSDKMgr.isOpenBindPhone)
             InitNewInput();
         
         OnInitHistoryUI();
@@ -881,7 +878,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
         UIEventListener.Get(view.Sprite_RegVerification_sp.gameObject).onClick = OnClickRegVerification;
         UIEventListener.Get(view.Sprite_BindVerification_sp.gameObject).onClick = OnClickBindVerification;
 
-        if(JSSDKMgr.isNewLoginType)
+        if(ALDAREX.JSSDKMgr.isNewLoginType)
         {
             UIAtlas loginAtlas = AssetMgr.LoadResource<UIAtlas>("UI/Login/Atlas_login");
             if (loginAtlas != null)
@@ -899,7 +896,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
                     if (temp != null && loginAtlas.GetSprite(temp.spriteName) != null)
                         temp.atlas = loginAtlas;
                 }
-                if (JSSDKMgr.isOpenBindPhone)
+                if (ALDAREX.JSSDKMgr.isOpenBindPhone)
                 {
                     for (int i = 0; i < view.AccountInfor_go.transform.childCount; i++)
                     {
@@ -1092,7 +1089,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
     { 
         ZEventCenter.RemoveEventListener("SDKLOGINSUCCESS", OnHttpLoginOkCacheAcc);
 
-        GameDataMgr.loginData.AddCacheAcc(locationID, password, curSerhost, 0, true);
+        ALDAREX.GameDataMgr.loginData.AddCacheAcc(locationID, password, curSerhost, 0, true);
     }
 
     #endregion
@@ -1100,7 +1097,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
     #region Event
     private void OnFastLogin(GameObject go)
     {
-        JSSDKMgr.ReqHttpFastLogin();
+        ALDAREX.JSSDKMgr.ReqHttpFastLogin();
     }
 
     private void OnChangeClick(GameObject go)
@@ -1127,12 +1124,12 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
                 locationID = view.userName_txt.text;
                 password = pwInput.value;
                 ZEventCenter.AddEventListener("SDKLOGINSUCCESS", OnHttpLoginOkCacheAcc);
-                JSSDKMgr.ReqHttpLogin(view.userName_txt.text, pwInput.value);
+                ALDAREX.JSSDKMgr.ReqHttpLogin(view.userName_txt.text, pwInput.value);
             }
         }
         else
         {
-            if (JSSDKMgr.isOpenBindPhone)
+            if (ALDAREX.JSSDKMgr.isOpenBindPhone)
             {
                 if (CheckInfoPass(view.Label_RegUserName_txt.text, regPassWordInput) && CheckRegNumber(regNumberInput, regVerificationInput))
                 {
@@ -1141,7 +1138,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
                     phoneNumber = regNumberInput.value;
                     isCutImage = true;
                     ZEventCenter.AddEventListener("SDKLOGINSUCCESS", OnRegisterSuccessCutImage);
-                    JSSDKMgr.ReqHttpRegister(view.Label_RegUserName_txt.text, password, phoneNumber);
+                    ALDAREX.JSSDKMgr.ReqHttpRegister(view.Label_RegUserName_txt.text, password, phoneNumber);
                 }
             }
             else
@@ -1150,7 +1147,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
                 password = pwInput.value;
                 isCutImage = true;
                 ZEventCenter.AddEventListener("SDKLOGINSUCCESS", OnRegisterSuccessCutImage);
-                JSSDKMgr.ReqHttpRegister(view.userName_txt.text, pwInput.value, "");
+                ALDAREX.JSSDKMgr.ReqHttpRegister(view.userName_txt.text, pwInput.value, "");
             }
         }
     }
@@ -1161,7 +1158,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
         {
             if (isCanChangePassWord())
             {
-                JSSDKMgr.ReqHttpChangePassWord(locationID, userInput.value, pwInput.value);
+                ALDAREX.JSSDKMgr.ReqHttpChangePassWord(locationID, userInput.value, pwInput.value);
                 newPassWord = pwInput.value;
             }
             return;
@@ -1318,7 +1315,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
         }
         else
         {
-            if (JSSDKMgr.isOpenBindPhone)
+            if (ALDAREX.JSSDKMgr.isOpenBindPhone)
             {
                 view.AccountInfor_go.SetActive(true);
                 view.Obj_Registered_go.SetActive(true);
@@ -1407,9 +1404,9 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
         if (httpData.code == 0)
         {
             DialogFaceMdt.isCutImage = true;
-            FaceCenter.OpenDialogFace("Your account:{0},password:{1}".Format(locationID, password), DialogType.Middle_Sure, null, null);
+            ALDAREX.FaceCenter.OpenDialogFace("Your account:{0},password:{1}".Format(locationID, password), DialogType.Middle_Sure, null, null);
 
-            GameDataMgr.loginData.AddCacheAcc(locationID, password, curSerhost, 0, true);
+            ALDAREX.GameDataMgr.loginData.AddCacheAcc(locationID, password, curSerhost, 0, true);
         }
     }
 
@@ -1428,7 +1425,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
                 isChangePassword = false;
                 WriteLocationData();
                 DialogFaceMdt.isCutImage = true;
-                FaceCenter.OpenDialogFace("The password has been successfully changed，Your game accounts{0}，Your new password{1}".Format(locationID, password), DialogType.Middle_Sure, null, null);
+                ALDAREX.FaceCenter.OpenDialogFace("The password has been successfully changed，Your game accounts{0}，Your new password{1}".Format(locationID, password), DialogType.Middle_Sure, null, null);
             }
             else
             {
@@ -1445,18 +1442,18 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
         {
             locationID = httpData.data.username;
             password = httpData.data.password;
-            password = JSSDKMgr.PasswordDecrypt(password);
+            password = ALDAREX.JSSDKMgr.PasswordDecrypt(password);
             isCutImage = true;
             userInput.defaultText = locationID;
             pwInput.defaultText = password;
             userInput.value = locationID;
             pwInput.value = password;
-            JSSDKMgr.ReqHttpLogin(locationID, password);
+            ALDAREX.JSSDKMgr.ReqHttpLogin(locationID, password);
             WriteLocationData();
             pwInput.inputType = UIInput.InputType.Standard;
 
             DialogFaceMdt.isCutImage = true;
-            FaceCenter.OpenDialogFace("Your account:{0},password:{1}".Format(locationID, password), DialogType.Middle_Sure, null, null);
+            ALDAREX.FaceCenter.OpenDialogFace("Your account:{0},password:{1}".Format(locationID, password), DialogType.Middle_Sure, null, null);
         }
         else
         {
@@ -1518,7 +1515,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
 
         ZEventCenter.AddEventListener("GETSECURITYCODE_SUCCESS", EventRegVerificationSuccess);
         phoneNumber = input.value;
-        JSSDKMgr.ReqGetSecurityCode(locationID, phoneNumber);
+        ALDAREX.JSSDKMgr.ReqGetSecurityCode(locationID, phoneNumber);
     }
 
     private void OnClickRegVerification(GameObject go)
@@ -1546,7 +1543,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.YELLOW, "验证码错误,请重新输入");
             return;
         }
-        JSSDKMgr.ReqBindingIphone(uint.Parse(bindVerificationInput.value), locationID, phoneNumber);
+        ALDAREX.JSSDKMgr.ReqBindingIphone(uint.Parse(bindVerificationInput.value), locationID, phoneNumber);
     }
     #endregion
 

@@ -121,7 +121,7 @@ public class LoginData
             int index = _accounList.IndexOf(_accounList.Find(p => p.username == userName));
             _accounList[index].password = password;
             _accounList[index].curSerhost = curSerhost;
-            _accounList[index].lastLoginTime = lastLoginTime == 0 ? (int)DRARIRO.TimeMgr.serverTime : lastLoginTime;
+            _accounList[index].lastLoginTime = lastLoginTime == 0 ? (int)ZMG.TimeMgr.serverTime : lastLoginTime;
         }
         else
         {
@@ -129,7 +129,7 @@ public class LoginData
             accData.username = userName;
             accData.password = password;
             accData.curSerhost = curSerhost;
-            accData.lastLoginTime = lastLoginTime == 0 ? (int)DRARIRO.TimeMgr.serverTime : lastLoginTime;
+            accData.lastLoginTime = lastLoginTime == 0 ? (int)ZMG.TimeMgr.serverTime : lastLoginTime;
 
             _accounList.Add(accData);
             _accounKeyList.Add(accData.username);

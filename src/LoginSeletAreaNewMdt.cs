@@ -2,9 +2,8 @@ using System.Collections.Generic;
 using CEvent;
 using UI;
 using UnityEngine;
-using ALDAREX;
 using Ixlarel.Asset;
-using Ixlarel.Asset.ABLoadOperation;
+using static Ixlarel.Asset.ABLoadOperation;
 
 public class LoginSeletAreaNewMdt : MediatorBase<SeleteAreaNewUIPanel>
 {
@@ -57,7 +56,7 @@ public class LoginSeletAreaNewMdt : MediatorBase<SeleteAreaNewUIPanel>
             }
             // One row per section (LieShu = 1); with 12 sections minIndex = -11. RefreshSection
             // reads sectionUnitList, so it must be filled before this prefab finishes loading.
-            view.AllServerList_warp.minIndex = -(Mathf.CeilToInt(GameDataMgr.loginData.sectionUnitList.Count) - 1);
+            view.AllServerList_warp.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.loginData.sectionUnitList.Count) - 1);
             view.AllServerList_warp.LieShu = 1;
             view.AllServerList_warp.onInitializeItem = RefreshSection;
             view.AllServerList_warp.maxIndex = 0;
@@ -120,7 +119,7 @@ public class LoginSeletAreaNewMdt : MediatorBase<SeleteAreaNewUIPanel>
 
     private void OnbackClick(GameObject go)
     {
-        FaceCenter.CloseLoginSeleAreaNewFace();
+        ALDAREX.FaceCenter.CloseLoginSeleAreaNewFace();
     }
 
     public override int needPanelNum
@@ -134,9 +133,9 @@ public class LoginSeletAreaNewMdt : MediatorBase<SeleteAreaNewUIPanel>
         view.AllServerList_pn.depth = view.depth + 1;
         view.LoginedServerList_pn.depth = view.depth + 2;
         view.ServerList_pn.depth = view.depth + 2;
-        view.title_servername_txt.text = GameDataMgr.loginData.CurrentServerUnit.name;
-        view.title_servershowname_txt.text = GameDataMgr.loginData.CurrentServerUnit.showname;
-        SetState(GameDataMgr.loginData.CurrentServerUnit.state);
+        view.title_servername_txt.text = ALDAREX.GameDataMgr.loginData.CurrentServerUnit.name;
+        view.title_servershowname_txt.text = ALDAREX.GameDataMgr.loginData.CurrentServerUnit.showname;
+        SetState(ALDAREX.GameDataMgr.loginData.CurrentServerUnit.state);
         SetSection();
         view.AllServerList_warp.ResetAllItem(false);
         AllServerList_sv.ResetPosition();
@@ -191,7 +190,7 @@ public class LoginSeletAreaNewMdt : MediatorBase<SeleteAreaNewUIPanel>
 
     void RefreshSection(GameObject go, int wrapIndex, int realIndex)
     {
-        List<ServerSectionUnit> _list = GameDataMgr.loginData.sectionUnitList;
+        List<ServerSectionUnit> _list = ALDAREX.GameDataMgr.loginData.sectionUnitList;
         ServerSectionItem itemCls = serverSectionItemDic[go];
         int index = Mathf.Abs(realIndex);
         // Pool items beyond the end of the data are hidden rather than filled, since the pool is
@@ -256,7 +255,7 @@ public class LoginSeletAreaNewMdt : MediatorBase<SeleteAreaNewUIPanel>
 
     void SetSection(ZEvent ev = null)
     {
-        ServerSectionUnit curUnit = GameDataMgr.loginData.curSectionUnit;
+        ServerSectionUnit curUnit = ALDAREX.GameDataMgr.loginData.curSectionUnit;
         // Section index 0 is the recommended list and index 1 is the servers already played on;
         // any other index is a range of _serList.
         if (curUnit.index == 0)//推荐
@@ -266,11 +265,11 @@ public class LoginSeletAreaNewMdt : MediatorBase<SeleteAreaNewUIPanel>
             view.ServerList_pn.gameObject.SetActive(true);
             // serverList refers to the login data's own list, so the sort below reorders that list
             // in place, not a copy.
-            serverList = GameDataMgr.loginData._serRecommendList;
+            serverList = ALDAREX.GameDataMgr.loginData._serRecommendList;
             ServerListSort();
             // Rows needed for two columns, negated because the wrap content scrolls from 0 down to
             // minIndex. Example: 7 recommended servers give ceil(3.5) = 4 rows, so minIndex = -3.
-            view.ServerList_warp.minIndex = -((Mathf.CeilToInt(GameDataMgr.loginData._serRecommendList.Count * 0.5f) - 1));
+            view.ServerList_warp.minIndex = -((Mathf.CeilToInt(ALDAREX.GameDataMgr.loginData._serRecommendList.Count * 0.5f) - 1));
             int itemStateGONum = Mathf.Abs(view.ServerList_warp.minIndex) + 1;
             SetStateGoShow(itemStateGONum);
             view.ServerList_warp.ResetAllItem();
@@ -281,12 +280,12 @@ public class LoginSeletAreaNewMdt : MediatorBase<SeleteAreaNewUIPanel>
             isRecommend = false;
             view.LoginedServerList_pn.gameObject.SetActive(true);
             view.ServerList_pn.gameObject.SetActive(false);
-            serverList = GameDataMgr.loginData._serHasList;
+            serverList = ALDAREX.GameDataMgr.loginData._serHasList;
             ServerListSort();
             // CeilToInt of an int count is the count itself, so this is one row per server even
             // though LieShu is 2; with 6 servers minIndex = -5, and rows past the data are hidden
             // by the bounds check in RefreshLoginedServer.
-            view.LoginedServerList_warp.minIndex = -(Mathf.CeilToInt(GameDataMgr.loginData._serHasList.Count) - 1);
+            view.LoginedServerList_warp.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.loginData._serHasList.Count) - 1);
             int itemStateGONum = Mathf.Abs(view.LoginedServerList_warp.minIndex) + 1;
             SetStateGoShow(itemStateGONum);
             view.LoginedServerList_warp.ResetAllItem();
@@ -303,7 +302,7 @@ public class LoginSeletAreaNewMdt : MediatorBase<SeleteAreaNewUIPanel>
             // it is cleared first.
             for (int i = curUnit.startIndex; i < curUnit.endIndex; i++)
             { 
-                _curServerList.Add(GameDataMgr.loginData._serList[i]);
+                _curServerList.Add(ALDAREX.GameDataMgr.loginData._serList[i]);
             }
             serverList = _curServerList;
             ServerListSort();
@@ -423,7 +422,7 @@ public class Login_selete_area : MediatorBase<SeleteAreaUIPanel>
 
     private void OnClickCloseBtn(GameObject go)
     {
-        FaceCenter.CloseSeleteAreaFace();
+        ALDAREX.FaceCenter.CloseSeleteAreaFace();
     }
 
     private void SetSeleteSpritePos(ZEvent ev)
@@ -536,9 +535,9 @@ public class LoginedServerItem : ItemBase
         // State 0 makes the item ignore clicks, so such a server cannot be picked.
         if(unit.state != 0)
         {
-            GameDataMgr.loginData.CurrentServerUnit = unit;
+            ALDAREX.GameDataMgr.loginData.CurrentServerUnit = unit;
             ZEventCenter.DispatchEvent(new ZEvent(LoginEventDef.SELETE_AREA));
-            FaceCenter.CloseLoginSeleAreaNewFace();
+            ALDAREX.FaceCenter.CloseLoginSeleAreaNewFace();
         }
     }
 }
@@ -641,9 +640,9 @@ public class ServerItem : ItemBase
         // the choice.
         if (unit.state != 0)
         {
-            GameDataMgr.loginData.CurrentServerUnit = unit;
+            ALDAREX.GameDataMgr.loginData.CurrentServerUnit = unit;
             ZEventCenter.DispatchEvent(new ZEvent(LoginEventDef.SELETE_AREA));
-            FaceCenter.CloseLoginSeleAreaNewFace();
+            ALDAREX.FaceCenter.CloseLoginSeleAreaNewFace();
         }
     }
 }
@@ -682,7 +681,7 @@ public class ServerSectionItem : ItemBase
     {
         // Stores the chosen section and notifies the mediator, which rebuilds the server list
         // through SetSection.
-        GameDataMgr.loginData.curSectionUnit = unit;
+        ALDAREX.GameDataMgr.loginData.curSectionUnit = unit;
         ZEventCenter.DispatchEvent(new ZEvent(LoginEventDef.LOGIN_SELETE_NEW));
     }
 
@@ -701,7 +700,7 @@ public class ServerSectionItem : ItemBase
 
         // Items are compared by index with the current section, so only the current one gets the
         // larger selected size of 379 by 110 instead of 366 by 92.
-        if (unit.index == GameDataMgr.loginData.curSectionUnit.index)
+        if (unit.index == ALDAREX.GameDataMgr.loginData.curSectionUnit.index)
         {
             ServerSection_sp.spriteName = "anniuxuanze";
             ServerSection_sp.width = (int)selectSize.x;
@@ -749,7 +748,7 @@ public class LoseFaceMdt : MediatorBase<LoseUIPanel>
     {
         // Computed on every open because the current map changes between battles; OnClose clears
         // it.
-        isGveCheckPointFail = GveData.IsGveCheckPoint((int)GameDataMgr.levelData.curMapID);
+        isGveCheckPointFail = GveData.IsGveCheckPoint((int)ALDAREX.GameDataMgr.levelData.curMapID);
     }
 
     public override void OnDestroy()
@@ -768,7 +767,7 @@ public class LoseFaceMdt : MediatorBase<LoseUIPanel>
 
     private void OnClickBackBtn(GameObject go) 
     {
-        GameDataMgr.levelData.ExitCheckPoint();
+        ALDAREX.GameDataMgr.levelData.ExitCheckPoint();
     }
 
     private void OnClickGotoHeroPanelBtn(GameObject go) 
@@ -778,27 +777,27 @@ public class LoseFaceMdt : MediatorBase<LoseUIPanel>
         if (!isGveCheckPointFail) 
         {
             // Uses the first hero of the fighting team, so Fighting must hold at least one entry.
-            GameDataMgr.heroData.CurSeleteHeroId = (uint)GameDataMgr.playerData.Fighting[0].heroID;
-            GameDataMgr.heroData.CurIndexTogger = HeroInfoFaceMdt.HeroInfoPanelToggle.hpt_jinhua;
+            ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = (uint)ALDAREX.GameDataMgr.playerData.Fighting[0].heroID;
+            ALDAREX.GameDataMgr.heroData.CurIndexTogger = HeroInfoFaceMdt.HeroInfoPanelToggle.hpt_jinhua;
             // ExitToPanelID is set before ExitCheckPoint so the exit can open that panel.
-            GameDataMgr.levelData.ExitToPanelID = PanelID.HeroInfoFace;
-            GameDataMgr.levelData.ExitCheckPoint();
+            ALDAREX.GameDataMgr.levelData.ExitToPanelID = PanelID.HeroInfoFace;
+            ALDAREX.GameDataMgr.levelData.ExitCheckPoint();
         }
     }
     private void OnClickGotoMinggePanelBtn(GameObject go)
     {
         if (!isGveCheckPointFail)
         {
-            GameDataMgr.levelData.ExitToPanelID = PanelID.TeamFace;
-            GameDataMgr.levelData.ExitCheckPoint();
+            ALDAREX.GameDataMgr.levelData.ExitToPanelID = PanelID.TeamFace;
+            ALDAREX.GameDataMgr.levelData.ExitCheckPoint();
         }
     }
     private void OnClickGotoEquipPanelBtn(GameObject go)
     {
         if (!isGveCheckPointFail)
         {
-            GameDataMgr.levelData.ExitToPanelID = PanelID.EquipFace;
-            GameDataMgr.levelData.ExitCheckPoint();
+            ALDAREX.GameDataMgr.levelData.ExitToPanelID = PanelID.EquipFace;
+            ALDAREX.GameDataMgr.levelData.ExitCheckPoint();
         }
     }
 }

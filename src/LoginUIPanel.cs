@@ -7,24 +7,15 @@ using UnityEngine;
 
 using UnityEngine.UI;
 
-using DG.Tweening;
-
-using Mosframe;
-
-using Framework.Data;
-
-using GameTcpNet;
-
-using LitJson;
-
-using Framework;
 
 
-using Framework.Core;
 
-using Framework.Manager;
 
-using Framework.Asset;
+
+
+
+
+
 //UI界面控制类，自动生成请勿修改
 
 public class LoginUIPanel : UI.PanelBase

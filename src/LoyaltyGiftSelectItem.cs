@@ -1,6 +1,4 @@
-using ALDAREX;
 using UnityEngine;
-using Entity;
 using CEvent;
 using UI;
 
@@ -46,11 +44,11 @@ public class LoyaltyGiftSelectItem : ItemBase
     {
         // Picking a different gift tells listeners to reset the chosen count before the new ID is
         // stored.
-        if (propUnit.id != GameDataMgr.loyaltySoulData.curLoyaltyGiftID)
+        if (propUnit.id != ALDAREX.GameDataMgr.loyaltySoulData.curLoyaltyGiftID)
         {
             ZEventCenter.DispatchEvent(new ZEvent("EV_LOYALTYGIFTRESET_SELECTNUM"));
         }
-        GameDataMgr.loyaltySoulData.curLoyaltyGiftID = (int)propUnit.id;
+        ALDAREX.GameDataMgr.loyaltySoulData.curLoyaltyGiftID = (int)propUnit.id;
         UpdataSelectState();
         ZEventCenter.DispatchEvent(new ZEvent("EV_LOYALTYGIFTSELECT_UPDATA"));
     }
@@ -64,13 +62,13 @@ public class LoyaltyGiftSelectItem : ItemBase
             InsIcon.GoodsIcon.Initialize((uint)unit.id);
             // For the selected gift, the icon shows the owned count minus the amount about to be
             // spent. Example: 10 owned and 3 to spend show 7.
-            if (GameDataMgr.loyaltySoulData.curLoyaltyGiftID == this.propUnit.id)
+            if (ALDAREX.GameDataMgr.loyaltySoulData.curLoyaltyGiftID == this.propUnit.id)
             {
-                num = (int)GameDataMgr.propData.GetPropUnitCount(this.propUnit.id) - willSelectNum;
+                num = (int)ALDAREX.GameDataMgr.propData.GetPropUnitCount(this.propUnit.id) - willSelectNum;
             }
             else
             {
-                num = (int)GameDataMgr.propData.GetPropUnitCount(this.propUnit.id);
+                num = (int)ALDAREX.GameDataMgr.propData.GetPropUnitCount(this.propUnit.id);
             }
             // If willSelectNum is more than the owned count, num is negative and the uint cast
             // wraps it to a very large number.
@@ -82,6 +80,6 @@ public class LoyaltyGiftSelectItem : ItemBase
     }
     void UpdataSelectState()
     {
-        selectSp.SetActive(propUnit.id == GameDataMgr.loyaltySoulData.curLoyaltyGiftID);
+        selectSp.SetActive(propUnit.id == ALDAREX.GameDataMgr.loyaltySoulData.curLoyaltyGiftID);
     }
 }

@@ -1,8 +1,6 @@
-using Expand;
 using UI;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// List entry for picking loyalty relics to break down; picks fill the first empty slot of the
@@ -68,7 +66,7 @@ public class LoyaltyPropsReItem : ItemBase
         {
             // With five or more already picked, the tick set just above is undone and a full
             // warning shows before anything is written.
-            if (GameDataMgr.recoveryData.GetCurSelectResolveLoyaltyPropsList().Count >= 5)
+            if (ALDAREX.GameDataMgr.recoveryData.GetCurSelectResolveLoyaltyPropsList().Count >= 5)
             {
                 isSelect = !isSelect;
                 UpdateSeleteState(false);
@@ -76,28 +74,28 @@ public class LoyaltyPropsReItem : ItemBase
                 return;
             }
 
-            for (int i = 0; i < GameDataMgr.recoveryData.CurSelectLoyaltyPropsList.Length; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.recoveryData.CurSelectLoyaltyPropsList.Length; i++)
             {
-                if (string.IsNullOrEmpty(GameDataMgr.recoveryData.CurSelectLoyaltyPropsList[i]))
+                if (string.IsNullOrEmpty(ALDAREX.GameDataMgr.recoveryData.CurSelectLoyaltyPropsList[i]))
                 {
-                    GameDataMgr.recoveryData.CurSelectLoyaltyPropsList[i] = unit.loyaltySoulID;
+                    ALDAREX.GameDataMgr.recoveryData.CurSelectLoyaltyPropsList[i] = unit.loyaltySoulID;
                     break;
                 }
             }
         }
         else
         {
-            for (int i = 0; i < GameDataMgr.recoveryData.CurSelectLoyaltyPropsList.Length; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.recoveryData.CurSelectLoyaltyPropsList.Length; i++)
             {
                 // Clears every slot holding this relic's ID, so duplicates go together.
-                if (unit.loyaltySoulID == GameDataMgr.recoveryData.CurSelectLoyaltyPropsList[i])
+                if (unit.loyaltySoulID == ALDAREX.GameDataMgr.recoveryData.CurSelectLoyaltyPropsList[i])
                 {
-                    GameDataMgr.recoveryData.CurSelectLoyaltyPropsList[i] = "";
+                    ALDAREX.GameDataMgr.recoveryData.CurSelectLoyaltyPropsList[i] = "";
                 }
             }
         }
 
-        FaceCenter.recoverySelectMdt.RefreshEquipNum();
+        ALDAREX.FaceCenter.recoverySelectMdt.RefreshEquipNum();
     }
 
     public void Init(string LoyaltySoulID)
@@ -106,21 +104,21 @@ public class LoyaltyPropsReItem : ItemBase
         // shared array's state.
         UpdateSeleteState(false);
         ID = LoyaltySoulID;
-        unit = GameDataMgr.loyaltySoulData.GetLoyaltySoulUnit(ID);
+        unit = ALDAREX.GameDataMgr.loyaltySoulData.GetLoyaltySoulUnit(ID);
         InsIcon.SetIconType(() => {
             InsIcon.HallowsIcon.Initialize(unit);
         });
 
         JSUtil.SetNameStr(LabName, unit.loyaltySoulName, unit.quatily);
-        for (int i = 0; i < GameDataMgr.recoveryData.CurSelectLoyaltyPropsList.Length; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.recoveryData.CurSelectLoyaltyPropsList.Length; i++)
         {
-            if (GameDataMgr.recoveryData.CurSelectLoyaltyPropsList[i] == ID)
+            if (ALDAREX.GameDataMgr.recoveryData.CurSelectLoyaltyPropsList[i] == ID)
             {
                 UpdateSeleteState(true);
             }
         }
         Label_Info.text = unit.GetStrengthAttitudeStr();
-        FaceCenter.recoverySelectMdt.RefreshEquipNum();
+        ALDAREX.FaceCenter.recoverySelectMdt.RefreshEquipNum();
     }
 
     public void UpdateSeleteState(bool isSelete)

@@ -7,17 +7,11 @@ using UnityEngine;
 
 using UnityEngine.UI;
 
-using DG.Tweening;
 
-using Mosframe;
 
-using Framework.Data;
 
-using GameTcpNet;
 
-using LitJson;
 
-using Framework;
 
 //UI界面控制类，自动生成请勿修改
 

@@ -1,6 +1,4 @@
-using ALDAREX;
 using UnityEngine;
-using Entity;
 using UI;
 
 /// <summary>
@@ -40,8 +38,8 @@ public class LoyaltySoulConsumItem : ItemBase
         // clicks.
         if (propUnit != null)
         {
-            GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, propUnit.id);
-            FaceCenter.OpenPropGetwayFace();
+            ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, propUnit.id);
+            ALDAREX.FaceCenter.OpenPropGetwayFace();
         }
         else if (loyaltySoulTypeID != 0)
         {
@@ -49,14 +47,14 @@ public class LoyaltySoulConsumItem : ItemBase
             {
                 // The picker reads the consume type when it opens, so the type has to be set
                 // before the face is opened.
-                GameDataMgr.loyaltySoulData.curLoyaltyConsumType = LoyaltySoulInfoFaceMdt.LoyaltyConsumType.AnyType;
+                ALDAREX.GameDataMgr.loyaltySoulData.curLoyaltyConsumType = LoyaltySoulInfoFaceMdt.LoyaltyConsumType.AnyType;
             }
             else
             {
-                GameDataMgr.loyaltySoulData.curLoyaltyConsumType = LoyaltySoulInfoFaceMdt.LoyaltyConsumType.SelfType;
+                ALDAREX.GameDataMgr.loyaltySoulData.curLoyaltyConsumType = LoyaltySoulInfoFaceMdt.LoyaltyConsumType.SelfType;
             }
 
-            FaceCenter.OpenLoyaltySoulSelectFace();
+            ALDAREX.FaceCenter.OpenLoyaltySoulSelectFace();
         }
     }
     public void UpdateView(PropUnit propUnit, bool IsActive)
@@ -71,20 +69,20 @@ public class LoyaltySoulConsumItem : ItemBase
         {
             return;
         }
-        bool isAllow = GameDataMgr.propData.GetPropUnitCount(propUnit.id) >= propUnit.num;
+        bool isAllow = ALDAREX.GameDataMgr.propData.GetPropUnitCount(propUnit.id) >= propUnit.num;
         consumIcon.SetIconType(() => {
             consumIcon.GoodsIcon.Initialize(propUnit.id);
             consumIcon.GoodsIcon.SetColor(isAllow);
         }
         );
-        string numstr = EString.EFormat("{0}/{1}", JSUtil.NumToString_wan((uint)GameDataMgr.propData.GetPropUnitCount(propUnit.id), 1), JSUtil.NumToString_wan((uint)propUnit.num, 1));
+        string numstr = EString.EFormat("{0}/{1}", JSUtil.NumToString_wan((uint)ALDAREX.GameDataMgr.propData.GetPropUnitCount(propUnit.id), 1), JSUtil.NumToString_wan((uint)propUnit.num, 1));
 
         // NGUI colour tags draw the count white when it is enough and red when it is short.
         numstr = isAllow ? "[FFFFFFFF]" + numstr + "[-]" : "[FF0000FF]" + numstr + "[-]";
         propNum.text = numstr;
         consumName.text = CfgMgr.Instance.GetItemCfg((int)propUnit.id).name;
         // The plus sign only shows while the owned amount is below the cost.
-        propAdd.SetActive(GameDataMgr.propData.GetPropUnitCount(propUnit.id) < propUnit.num);
+        propAdd.SetActive(ALDAREX.GameDataMgr.propData.GetPropUnitCount(propUnit.id) < propUnit.num);
     }
     public void LoyaltySoulUpdataView(uint loyaltySoulTypeID, int needNum, bool IsActive, bool isAnyLoyaltySoul = false)
     {
@@ -109,7 +107,7 @@ public class LoyaltySoulConsumItem : ItemBase
     {
         // The count is the current selection size, not the owned number, so it matches what the
         // picker has chosen. Example: 2 selected of 5 needed shows "2/5" in red.
-        int curNum = GameDataMgr.loyaltySoulData.curSelectLoyaltyList.Count;
+        int curNum = ALDAREX.GameDataMgr.loyaltySoulData.curSelectLoyaltyList.Count;
         bool IsOK = curNum >= needNum;
         consumIcon.SetIconType(() => {
             consumIcon.GoodsIcon.InitializeLoyaltySoul(loyaltySoulTypeID);
@@ -132,7 +130,7 @@ public class LoyaltySoulConsumItem : ItemBase
     }
     void SameLoyaltySoulUpdate(int needNum)
     {
-        int curNum = GameDataMgr.loyaltySoulData.curSelectSameLoyaltyList.Count;
+        int curNum = ALDAREX.GameDataMgr.loyaltySoulData.curSelectSameLoyaltyList.Count;
         bool isAllow = curNum >= needNum;
         consumIcon.SetIconType(() => {
             consumIcon.GoodsIcon.InitializeLoyaltySoul(loyaltySoulTypeID, false, true);

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UI;
 using CEvent;
+using ZMG;
 
 /// <summary>
 /// A card for one soul; Init chooses which buttons show and where the card sits.

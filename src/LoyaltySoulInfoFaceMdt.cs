@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using CEvent;
+using ZMG;
 
 /// <summary>
 /// 忠诚魂详细信息界面

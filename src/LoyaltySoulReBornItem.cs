@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic; // 使用泛型
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// One row in the selection list for soul-item rebirth; clicking it records this row's ID as the
@@ -66,9 +65,9 @@ public class LoyaltySoulReBornItem : ItemBase
     void OnCheck(GameObject go)
     {
         //请求选择的宝物
-        GameDataMgr.recoveryData.CurSelectLoyaltyReBornID = ID;
+        ALDAREX.GameDataMgr.recoveryData.CurSelectLoyaltyReBornID = ID;
         //关闭选择界面
-        FaceCenter.CloseRecoverySelectFace();
+        ALDAREX.FaceCenter.CloseRecoverySelectFace();
     }
 
     /// <summary>
@@ -80,7 +79,7 @@ public class LoyaltySoulReBornItem : ItemBase
         // ID is kept so the click handler can publish it after Init has returned.
         ID = id;
         //从宝物的管理类中找到对应的ID匹配的宝物单元
-        unit = GameDataMgr.loyaltySoulData.GetLoyaltySoulUnit(ID);
+        unit = ALDAREX.GameDataMgr.loyaltySoulData.GetLoyaltySoulUnit(ID);
 
         // Icon setup is deferred through SetIconType, so the icon fills in only when the callback
         // runs; unit must still be set then.

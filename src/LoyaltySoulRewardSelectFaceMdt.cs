@@ -5,11 +5,10 @@ using System.Collections.Generic;
 using UI;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
-using DM = ALDAREX.GameDataMgr;
 
 public class LoyaltySoulRewardSelectFaceMdt : MediatorBase<LoyaltySoulRewardSelectView>, IZUpdate
 {
+    static GameDataMgr DM { get { return ALDAREX.GameDataMgr; } }
     private Dictionary<GameObject, UIToggle> togDic;
     private List<PropUnit> loyaltyGiftListTotal;
     private List<PropUnit> loyaltyGiftList;
@@ -339,7 +338,7 @@ public class LoyaltySoulRewardSelectFaceMdt : MediatorBase<LoyaltySoulRewardSele
         DM.loyaltySoulData.ClearGiftSelect();
         DM.loyaltySoulData.curLoyaltyGiftID = 0;
         willSelectNum = 0;
-        FaceCenter.CloseLoyaltySoulRewardSelectFace();
+        ALDAREX.FaceCenter.CloseLoyaltySoulRewardSelectFace();
     }
 
     /// <summary>
@@ -408,7 +407,7 @@ public class LoyaltySoulRewardSelectFaceMdt : MediatorBase<LoyaltySoulRewardSele
     /// <param name="go"></param>
     private void OnClickGoToShop(GameObject go)
     {
-        FaceCenter.OpenShopFace(16);
+        ALDAREX.FaceCenter.OpenShopFace(16);
     }
     /// <summary>
     /// 点击前往探索界面
@@ -425,7 +424,7 @@ public class LoyaltySoulRewardSelectFaceMdt : MediatorBase<LoyaltySoulRewardSele
     /// <param name="go"></param>
     private void OnClickClose(GameObject go)
     {
-        FaceCenter.CloseLoyaltySoulRewardSelectFace();
+        ALDAREX.FaceCenter.CloseLoyaltySoulRewardSelectFace();
     }
 
     /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using CEvent;
-using ALDAREX;
 using ZMG;
 using UI;
 using Ixlarel.Asset;
@@ -54,13 +53,13 @@ public class LoyaltySoulSelectFaceMdt : MediatorBase<LoyaltySoulSelectView>
     /// </summary>
     public override void OnOpen()
     {
-        if (GameDataMgr.loyaltySoulData.curLoyaltyConsumType == LoyaltySoulInfoFaceMdt.LoyaltyConsumType.AnyType)
+        if (ALDAREX.GameDataMgr.loyaltySoulData.curLoyaltyConsumType == LoyaltySoulInfoFaceMdt.LoyaltyConsumType.AnyType)
         {
-            loyaltySoulUnitList = GameDataMgr.loyaltySoulData.GetAnyLoyaltySoulList(GameDataMgr.loyaltySoulData.curLoyaltySoulID);
+            loyaltySoulUnitList = ALDAREX.GameDataMgr.loyaltySoulData.GetAnyLoyaltySoulList(ALDAREX.GameDataMgr.loyaltySoulData.curLoyaltySoulID);
         }
         else
         {
-            loyaltySoulUnitList = GameDataMgr.loyaltySoulData.GetSameTypeLoyaltySoulList(GameDataMgr.loyaltySoulData.curLoyaltySoulID);
+            loyaltySoulUnitList = ALDAREX.GameDataMgr.loyaltySoulData.GetSameTypeLoyaltySoulList(ALDAREX.GameDataMgr.loyaltySoulData.curLoyaltySoulID);
         }
         // Child panels are stacked above the view's own depth: list first, then the back panel,
         // then the empty-list tip on top.
@@ -119,15 +118,15 @@ public class LoyaltySoulSelectFaceMdt : MediatorBase<LoyaltySoulSelectView>
     void OnSureClick(GameObject go)
     {
         ZEventCenter.DispatchEvent(new ZEvent("EV_LOYALTYSOUL_INFO_UPDATA"));
-        FaceCenter.CloseLoyaltySoulSelectFace();
+        ALDAREX.FaceCenter.CloseLoyaltySoulSelectFace();
     }
     public void OnClickGoToShop(GameObject go)
     {
-        FaceCenter.OpenShopFace(new object[] { 16 });
+        ALDAREX.FaceCenter.OpenShopFace(new object[] { 16 });
     }
     public void OnClickGoToExplore(GameObject go)
     {
-        GameDataMgr.faceGotoData.FaceGoto(810, "");
+        ALDAREX.GameDataMgr.faceGotoData.FaceGoto(810, "");
     }
     /// <summary>
     /// Acts as a toggle: a second press clears the whole selection through OnCancelStarLevel
@@ -142,35 +141,35 @@ public class LoyaltySoulSelectFaceMdt : MediatorBase<LoyaltySoulSelectView>
             return;
         }
         bool isHighQuality = false;
-        if (GameDataMgr.loyaltySoulData.curLoyaltyConsumType == LoyaltySoulInfoFaceMdt.LoyaltyConsumType.AnyType)
+        if (ALDAREX.GameDataMgr.loyaltySoulData.curLoyaltyConsumType == LoyaltySoulInfoFaceMdt.LoyaltyConsumType.AnyType)
         {
-            GameDataMgr.loyaltySoulData.curSelectLoyaltyList = GameDataMgr.loyaltySoulData.GetAllSelectLoyaltySoul(GameDataMgr.loyaltySoulData.curLoyaltySoulID);
+            ALDAREX.GameDataMgr.loyaltySoulData.curSelectLoyaltyList = ALDAREX.GameDataMgr.loyaltySoulData.GetAllSelectLoyaltySoul(ALDAREX.GameDataMgr.loyaltySoulData.curLoyaltySoulID);
             // With nothing to select, a tip is shown and no redraw happens, so the list is left as
             // the getter returned it.
-            if (GameDataMgr.loyaltySoulData.curSelectLoyaltyList.Count == 0)
+            if (ALDAREX.GameDataMgr.loyaltySoulData.curSelectLoyaltyList.Count == 0)
             {
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.TIP, 0, JSUtil.FormatUIString(400300));
                 return;
             }
-            isHighQuality = GameDataMgr.loyaltySoulData.IsHaveHighQuality(GameDataMgr.loyaltySoulData.curSelectLoyaltyList);
+            isHighQuality = ALDAREX.GameDataMgr.loyaltySoulData.IsHaveHighQuality(ALDAREX.GameDataMgr.loyaltySoulData.curSelectLoyaltyList);
         }
         else
         {
-            GameDataMgr.loyaltySoulData.curSelectSameLoyaltyList = GameDataMgr.loyaltySoulData.GetAllSelectSameLoyaltySoul(GameDataMgr.loyaltySoulData.curLoyaltySoulID);
-            if (GameDataMgr.loyaltySoulData.curSelectSameLoyaltyList.Count == 0)
+            ALDAREX.GameDataMgr.loyaltySoulData.curSelectSameLoyaltyList = ALDAREX.GameDataMgr.loyaltySoulData.GetAllSelectSameLoyaltySoul(ALDAREX.GameDataMgr.loyaltySoulData.curLoyaltySoulID);
+            if (ALDAREX.GameDataMgr.loyaltySoulData.curSelectSameLoyaltyList.Count == 0)
             {
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.TIP, 0, JSUtil.FormatUIString(400300));
                 return;
             }
-            isHighQuality = GameDataMgr.loyaltySoulData.IsHaveHighGrowQuality(GameDataMgr.loyaltySoulData.curSelectSameLoyaltyList, GameDataMgr.loyaltySoulData.curLoyaltySoulID);
+            isHighQuality = ALDAREX.GameDataMgr.loyaltySoulData.IsHaveHighGrowQuality(ALDAREX.GameDataMgr.loyaltySoulData.curSelectSameLoyaltyList, ALDAREX.GameDataMgr.loyaltySoulData.curLoyaltySoulID);
         }
         UpdataView(null);
         // The confirmation only opens if the pick holds a high-quality soul and the player has not
         // turned the second window off; its cancel button clears the selection again.
-        if (isHighQuality && GameDataMgr.loyaltySoulData.isTipSecondWindow)
+        if (isHighQuality && ALDAREX.GameDataMgr.loyaltySoulData.isTipSecondWindow)
         {
             string key = string.Empty;
-            if (GameDataMgr.loyaltySoulData.curLoyaltyConsumType == LoyaltySoulInfoFaceMdt.LoyaltyConsumType.AnyType)
+            if (ALDAREX.GameDataMgr.loyaltySoulData.curLoyaltyConsumType == LoyaltySoulInfoFaceMdt.LoyaltyConsumType.AnyType)
             {
                 key = JSUtil.FormatUIString(400329);
             }
@@ -181,32 +180,32 @@ public class LoyaltySoulSelectFaceMdt : MediatorBase<LoyaltySoulSelectView>
             // The dialog reports its checkbox through this callback, and a ticked box turns the
             // second window off for later picks.
             DialogFaceMdt.LoginCheckStateMethod = TipActiveCallBack;
-            FaceCenter.OpenDialogFace(key, DialogType.None, new System.Action[] { OnSureStarLevel, OnCancelStarLevel }, new[]{JSUtil.FormatUIString(24),JSUtil.FormatUIString(23)});
+            ALDAREX.FaceCenter.OpenDialogFace(key, DialogType.None, new System.Action[] { OnSureStarLevel, OnCancelStarLevel }, new[]{JSUtil.FormatUIString(24),JSUtil.FormatUIString(23)});
         }
     }
     void OnClickClose(GameObject go)
     {
         ZEventCenter.DispatchEvent(new ZEvent("EV_LOYALTYSOUL_INFO_UPDATA"));
-        FaceCenter.CloseLoyaltySoulSelectFace();
+        ALDAREX.FaceCenter.CloseLoyaltySoulSelectFace();
     }
     void OnSureStarLevel()
     {
     }
     void OnCancelStarLevel()
     {
-        if (GameDataMgr.loyaltySoulData.curLoyaltyConsumType == LoyaltySoulInfoFaceMdt.LoyaltyConsumType.AnyType)
+        if (ALDAREX.GameDataMgr.loyaltySoulData.curLoyaltyConsumType == LoyaltySoulInfoFaceMdt.LoyaltyConsumType.AnyType)
         {
-            GameDataMgr.loyaltySoulData.curSelectLoyaltyList.Clear();
+            ALDAREX.GameDataMgr.loyaltySoulData.curSelectLoyaltyList.Clear();
         }
         else
         {
-            GameDataMgr.loyaltySoulData.curSelectSameLoyaltyList.Clear();
+            ALDAREX.GameDataMgr.loyaltySoulData.curSelectSameLoyaltyList.Clear();
         }
         UpdataView(null);
     }
     void TipActiveCallBack(bool isActive)
     {
-        GameDataMgr.loyaltySoulData.isTipSecondWindow = !isActive;
+        ALDAREX.GameDataMgr.loyaltySoulData.isTipSecondWindow = !isActive;
     }
     /// <summary>
     /// Maps a wrap row to a list index, two per row; realIndex runs zero or negative. Example:
@@ -240,14 +239,14 @@ public class LoyaltySoulSelectFaceMdt : MediatorBase<LoyaltySoulSelectView>
         view.MUI_LoyaltySoulItem_warp.ResetAllItem(false);
         view.Panel_Loyalty_sc.ResetPosition();
         view.Label_seleteNum_title_txt.text = JSUtil.FormatUIString(400231);
-        if (GameDataMgr.loyaltySoulData.curLoyaltyConsumType == LoyaltySoulInfoFaceMdt.LoyaltyConsumType.AnyType)
+        if (ALDAREX.GameDataMgr.loyaltySoulData.curLoyaltyConsumType == LoyaltySoulInfoFaceMdt.LoyaltyConsumType.AnyType)
         {
-            view.Obj_seleteNum_txt.text = EString.EFormat("{0}", GameDataMgr.loyaltySoulData.curSelectLoyaltyList.Count);
+            view.Obj_seleteNum_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.loyaltySoulData.curSelectLoyaltyList.Count);
             view.Button_GetAll_btn.gameObject.SetActive(true);
         }
         else
         {
-            view.Obj_seleteNum_txt.text = EString.EFormat("{0}", GameDataMgr.loyaltySoulData.curSelectSameLoyaltyList.Count);
+            view.Obj_seleteNum_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.loyaltySoulData.curSelectSameLoyaltyList.Count);
             view.Button_GetAll_btn.gameObject.SetActive(true);
         }
         // The tip panel is only visible when there are no souls to choose from.
@@ -260,13 +259,13 @@ public class LoyaltySoulSelectFaceMdt : MediatorBase<LoyaltySoulSelectView>
     void UpdataNum(ZEvent ev)
     {
         view.Label_seleteNum_title_txt.text = JSUtil.FormatUIString(400231);
-        if (GameDataMgr.loyaltySoulData.curLoyaltyConsumType == LoyaltySoulInfoFaceMdt.LoyaltyConsumType.AnyType)
+        if (ALDAREX.GameDataMgr.loyaltySoulData.curLoyaltyConsumType == LoyaltySoulInfoFaceMdt.LoyaltyConsumType.AnyType)
         {
-            view.Obj_seleteNum_txt.text = EString.EFormat("{0}", GameDataMgr.loyaltySoulData.curSelectLoyaltyList.Count);
+            view.Obj_seleteNum_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.loyaltySoulData.curSelectLoyaltyList.Count);
         }
         else
         {
-            view.Obj_seleteNum_txt.text = EString.EFormat("{0}", GameDataMgr.loyaltySoulData.curSelectSameLoyaltyList.Count);
+            view.Obj_seleteNum_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.loyaltySoulData.curSelectSameLoyaltyList.Count);
         }
     }
     /// <summary>

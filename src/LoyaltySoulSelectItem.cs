@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UI;
 using CEvent;
+using ZMG;
 
 /// <summary>
 /// Loyalty soul select item.

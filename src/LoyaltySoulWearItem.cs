@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// LoyaltySoulWearItem
@@ -58,7 +57,7 @@ private UISprite addSp;
 		// many positions the selected hero has open.
 		if (unit == null) {
 			main.SetActive(false);
-			int openPos = GameDataMgr.loyaltySoulData.GetOpenPosition(GameDataMgr.heroData.CurSeleteHeroId);
+			int openPos = ALDAREX.GameDataMgr.loyaltySoulData.GetOpenPosition(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
 			// openPos is an int and index a uint, so the comparison is done in a wider signed type
 			// and a negative openPos locks every slot.
 			if (openPos < index + 1) {

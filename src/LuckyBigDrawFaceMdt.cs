@@ -1,7 +1,6 @@
 using UnityEngine;
 using CEvent;
 using Ixlarel.Asset;
-using ALDAREX;
 
 
 /// <summary>
@@ -34,7 +33,7 @@ public class LuckyBigDrawFaceMdt : UI.MediatorBase<LuckyBigDrawFaceView>
 			{
 				// The board assumes bigLuckyDrawList holds at least as many entries as there are
 				// card items, which is ten.
-				luckyCardItems[i].Init(GameDataMgr.luckyDrawData.bigLuckyDrawList[i]);
+				luckyCardItems[i].Init(ALDAREX.GameDataMgr.luckyDrawData.bigLuckyDrawList[i]);
 				luckyCardItems[i].showDownState();
 			}
 		}
@@ -74,7 +73,7 @@ public class LuckyBigDrawFaceMdt : UI.MediatorBase<LuckyBigDrawFaceView>
 			}
 			for (int i = 0; i < luckyCardItems.Length; i++)
 			{
-				luckyCardItems[i].Init(GameDataMgr.luckyDrawData.bigLuckyDrawList[i]);
+				luckyCardItems[i].Init(ALDAREX.GameDataMgr.luckyDrawData.bigLuckyDrawList[i]);
 				luckyCardItems[i].showDownState();
 			}
 		});
@@ -85,10 +84,10 @@ public class LuckyBigDrawFaceMdt : UI.MediatorBase<LuckyBigDrawFaceView>
 	{
 		// Closing is ignored until the big draw has ended, and the flag is cleared so the next
 		// opening starts unfinished again.
-		if (GameDataMgr.luckyDrawData.isEndBigLucky)
+		if (ALDAREX.GameDataMgr.luckyDrawData.isEndBigLucky)
 		{
-			FaceCenter.CloseLuckyBigDrawFace();
-			GameDataMgr.luckyDrawData.isEndBigLucky = false;
+			ALDAREX.FaceCenter.CloseLuckyBigDrawFace();
+			ALDAREX.GameDataMgr.luckyDrawData.isEndBigLucky = false;
 		}
 	}
 
@@ -100,7 +99,7 @@ public class LuckyBigDrawFaceMdt : UI.MediatorBase<LuckyBigDrawFaceView>
 			{
 				// The reveal starts from the pre-draw list, and bigShowDown plays the change from
 				// that state.
-				luckyCardItems[i].Init(GameDataMgr.luckyDrawData.beforebigLuckyDrawList[i]);
+				luckyCardItems[i].Init(ALDAREX.GameDataMgr.luckyDrawData.beforebigLuckyDrawList[i]);
 				luckyCardItems[i].bigShowDown();
 			}
 		}

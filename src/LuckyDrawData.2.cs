@@ -1,6 +1,5 @@
 using UnityEngine;
 using Net;
-using ALDAREX.Util;
 using System.Collections.Generic;
 
 /// <summary>

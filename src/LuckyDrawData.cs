@@ -1,4 +1,3 @@
-using ALDAREX;
 
 public class LuckyDrawExtraPropUnit
 {

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using CEvent;
 using Ixlarel.Asset;
-using ALDAREX;
 
 /// <summary>
 /// LuckyDrawFaceMdt
@@ -69,7 +68,7 @@ public class LuckyDrawFaceMdt : UI.MediatorBase<LuckyDrawFaceView>
         // The info request is sent after the listeners are added so that the reply reaches
         // Resinfo.
         MsgLuckyDraw.Instance.ReqLcukyDrawInfo();
-        GameDataMgr.luckyDrawData.isCanClick = true;
+        ALDAREX.GameDataMgr.luckyDrawData.isCanClick = true;
 
     }
 
@@ -88,7 +87,7 @@ public class LuckyDrawFaceMdt : UI.MediatorBase<LuckyDrawFaceView>
     }
     public override void OnInit()
     {
-        luckyDrawData = GameDataMgr.luckyDrawData;
+        luckyDrawData = ALDAREX.GameDataMgr.luckyDrawData;
        
         
         // DataInit runs once per panel creation, before any card is built.
@@ -120,7 +119,7 @@ public class LuckyDrawFaceMdt : UI.MediatorBase<LuckyDrawFaceView>
         goodInfo = new GoodInfo();
         // The buy-shop entry is limited to the spin goods item, flagged as buyable and given -1
         // remaining times.
-        goodInfo.goodID = (uint)GameDataMgr.luckyDrawData.speenGoodId;
+        goodInfo.goodID = (uint)ALDAREX.GameDataMgr.luckyDrawData.speenGoodId;
         goodInfo.canShop = 1;
         goodInfo.leftTimes = -1;
 
@@ -129,25 +128,25 @@ public class LuckyDrawFaceMdt : UI.MediatorBase<LuckyDrawFaceView>
 
     private void OnPreviewClick(GameObject go)
     {
-        GameDataMgr.commonData.previewUnitList = GameDataMgr.luckyDrawData.GetPreViewList();
-        GameDataMgr.commonData.previewStr = JSUtil.FormatUIString(42033);
-        FaceCenter.OpenCommonPreviewFace();
+        ALDAREX.GameDataMgr.commonData.previewUnitList = ALDAREX.GameDataMgr.luckyDrawData.GetPreViewList();
+        ALDAREX.GameDataMgr.commonData.previewStr = JSUtil.FormatUIString(42033);
+        ALDAREX.FaceCenter.OpenCommonPreviewFace();
     }
 
     private void OnHelpClick(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(40815), JSUtil.FormatUIString(40816));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(40815), JSUtil.FormatUIString(40816));
     }
 
     private void OnRewardHelpClick(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(42043), JSUtil.FormatUIString(42044));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(42043), JSUtil.FormatUIString(42044));
     }
 
     public void OpenBig(ZEvent e)
     {
-        GameDataMgr.luckyDrawData.isEndBigLucky = false;
-        FaceCenter.OpenLuckyBigDrawFace();
+        ALDAREX.GameDataMgr.luckyDrawData.isEndBigLucky = false;
+        ALDAREX.FaceCenter.OpenLuckyBigDrawFace();
     }
     /// <summary>
     /// This handler serves both the info and the refresh replies. It rebuilds every card from the
@@ -192,8 +191,8 @@ public class LuckyDrawFaceMdt : UI.MediatorBase<LuckyDrawFaceView>
         }
         if (!string.IsNullOrEmpty(str))
         {
-            GameDataMgr.commonData.floatTipsStr = str;
-            FaceCenter.OpenCommonFloatTipsFace();
+            ALDAREX.GameDataMgr.commonData.floatTipsStr = str;
+            ALDAREX.FaceCenter.OpenCommonFloatTipsFace();
         }
     }
     /// <summary>
@@ -232,9 +231,9 @@ public class LuckyDrawFaceMdt : UI.MediatorBase<LuckyDrawFaceView>
 
     private void OnDelActivity(ZEvent ev)
     {
-        if (!GameDataMgr.activityData.isHaveActivity(ActitityType.LuckyDraw))
+        if (!ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.LuckyDraw))
         {
-            FaceCenter.CloseLuckyDrawFace();
+            ALDAREX.FaceCenter.CloseLuckyDrawFace();
         }
     }
     private void OnRefreshNumClick(GameObject go)
@@ -246,7 +245,7 @@ public class LuckyDrawFaceMdt : UI.MediatorBase<LuckyDrawFaceView>
             // 免费刷新
             if (luckyDrawData.GetfreeResetTimes <= 0)
             {
-                if (GameDataMgr.playerData.IsGoldFulfil(10))
+                if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil(10))
                 {
                     MsgLuckyDraw.Instance.ReqLcukyDrawRefresh();
                 }
@@ -264,7 +263,7 @@ public class LuckyDrawFaceMdt : UI.MediatorBase<LuckyDrawFaceView>
     {
 		// Clicks are ignored while any card animates or while input is blocked. Stage 1 starts a
 		// draw, and any other stage draws again only while flips remain.
-		if (!isTween() && GameDataMgr.luckyDrawData.isCanClick)
+		if (!isTween() && ALDAREX.GameDataMgr.luckyDrawData.isCanClick)
 		{
 			if (luckyDrawData.stage == 1)
 			{
@@ -295,7 +294,7 @@ public class LuckyDrawFaceMdt : UI.MediatorBase<LuckyDrawFaceView>
     }
     private void OnAddPropClick(GameObject go)
     {
-        FaceCenter.OpenBuyShopFace(goodInfo);
+        ALDAREX.FaceCenter.OpenBuyShopFace(goodInfo);
     }
 
     private void UpdatePanel(ZEvent e)
@@ -362,7 +361,7 @@ public class LuckyDrawFaceMdt : UI.MediatorBase<LuckyDrawFaceView>
             view.StartSeek_txt.text = JSUtil.FormatUIString(40811);
         }
         
-        view.CurHaveLabel_txt.text = EString.EFormat("{0}", GameDataMgr.propData.GetPropUnitInCfg((uint)luckyDrawData.spendPropId, 0).num);
+        view.CurHaveLabel_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)luckyDrawData.spendPropId, 0).num);
         if (luckyDrawData.GetfreeResetTimes > 0)
         {
             view.RefreshNum_go.SetActive(false);

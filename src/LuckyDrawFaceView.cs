@@ -1,4 +1,3 @@
-using ALDAREX;
 
 /// <summary>
 /// The draw face's view class; all of its behaviour comes from LuckyDrawUIPanel.

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using CEvent;
-using ALDAREX;
 
 
 public class LuckyDrawRewardFaceMdt : UI.MediatorBase<LuckyDrawRewardFaceView>, IZUpdate
@@ -59,7 +58,7 @@ public class LuckyDrawRewardFaceMdt : UI.MediatorBase<LuckyDrawRewardFaceView>, 
     {
         // This takes the shared data list itself, not a copy, and clears it afterward, so each
         // reward is consumed exactly once.
-        rewardDataList = GameDataMgr.luckyDrawData.luckyRewardList;
+        rewardDataList = ALDAREX.GameDataMgr.luckyDrawData.luckyRewardList;
         for (int i = 0; i < rewardDataList.Count; i++)
         {
             LuckyRewardItem item = GetIdleItme();
@@ -97,7 +96,7 @@ public class LuckyDrawRewardFaceMdt : UI.MediatorBase<LuckyDrawRewardFaceView>, 
         // The panel closes itself as soon as no reward remains on screen.
         if (workRewardList.Count == 0)
         {
-            FaceCenter.CloseLuckyDrawRewardFace();
+            ALDAREX.FaceCenter.CloseLuckyDrawRewardFace();
             return;
         }
 

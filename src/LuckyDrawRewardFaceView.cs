@@ -1,4 +1,3 @@
-using ALDAREX;
 
 /// <summary>
 /// The reward face's view class; all of its behaviour comes from LuckyDrawRewardUIPanel.

@@ -1,7 +1,5 @@
 using UnityEngine;
-using ALDAREX;
 using ZMG;
-using ALDAREX.Input;
 /// <summary>
 /// Entry points called from the script layer into the native side. Most of them forward straight to
 /// managers.
@@ -13,7 +11,7 @@ public class MHJsApi
     
     public void OpenPaySelect(string eventName, string title)
     {
-        FaceCenter.OpenPaySelect(eventName, title);
+        ALDAREX.FaceCenter.OpenPaySelect(eventName, title);
     }
 
     /// <summary>
@@ -95,25 +93,25 @@ public class MHJsApi
     // 引导相关
     public void TriggerGuide(int guideID)
     {
-        GuideMgr.TriggerGuide(guideID);
+        ALDAREX.GuideMgr.TriggerGuide(guideID);
     }
 
     // 开始剧情
     public void OpenPlot(int id, float delay)
     {
-        PlotMgr.Open(id, delay);
+        ALDAREX.PlotMgr.Open(id, delay);
     }
 
     // 开始关卡动画
     public void OpenStartAni(int type)
     {
-        FaceCenter.OpenStartAni(type);
+        ALDAREX.FaceCenter.OpenStartAni(type);
     }
 
     // 开始显示Loading动画
     public void OpenLoadingFace()
     {
-        FaceCenter.OpenLoadingFace();
+        ALDAREX.FaceCenter.OpenLoadingFace();
     }
 
     public void Logout()
@@ -135,18 +133,18 @@ public class MHJsApi
 
     public void OpenCameraShotFace()
     {
-        FaceCenter.OpenCameraShotFace();
+        ALDAREX.FaceCenter.OpenCameraShotFace();
     }
 
     public void CloseCameraShotFace()
     {
-        FaceCenter.CloseCameraShotFace();
+        ALDAREX.FaceCenter.CloseCameraShotFace();
     }
 
 
     public void OpenCombatFace()
     {
-        FaceCenter.OpenCombatFace();
+        ALDAREX.FaceCenter.OpenCombatFace();
     }
 
 
@@ -163,7 +161,7 @@ public class MHJsApi
         // Modes with no case here, and the B, A, C and D country-battle variants, copy nothing
         // extra. The GuoJiaZhanChang case is the only country-battle mode that loads campfight
         // data.
-        switch (GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType)
+        switch (ALDAREX.GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType)
         {
             case (int)FunctionType.YongZheZhanChang:
                 LoadJsObjToCSInternal(CallJSApi.JsObjToCSID.YONGZHEZHANCHANG);
@@ -214,49 +212,49 @@ public class MHJsApi
         switch (id)
         {
             case CallJSApi.JsObjToCSID.LEVEL:
-                string levelDataString = JSON.stringify(GameDataMgr.levelData.ToCSObj());
+                string levelDataString = JSON.stringify(ALDAREX.GameDataMgr.levelData.ToCSObj());
                 CSGameDataMgr.levelData.LoadData(levelDataString);
                 break;
             case CallJSApi.JsObjToCSID.PLAYER:
-                string playerDataString = JSON.stringify(GameDataMgr.playerData.ToCSObj());
+                string playerDataString = JSON.stringify(ALDAREX.GameDataMgr.playerData.ToCSObj());
                 CSGameDataMgr.playerData.LoadData(playerDataString);
                 break;
             case CallJSApi.JsObjToCSID.JUNTUANZHANCHANG:
-                string FightForDataString = JSON.stringify(GameDataMgr.fightforData.ToCsObj());
+                string FightForDataString = JSON.stringify(ALDAREX.GameDataMgr.fightforData.ToCsObj());
                 CSGameDataMgr.fightforData.LoadData(FightForDataString);
                 break;
             case CallJSApi.JsObjToCSID.YONGZHEZHANCHANG:
-                string ProvingGroundsDataString = JSON.stringify(GameDataMgr.provingGroundsData.ToCSObj());
+                string ProvingGroundsDataString = JSON.stringify(ALDAREX.GameDataMgr.provingGroundsData.ToCSObj());
                 CSGameDataMgr.provingGroundData.LoadData(ProvingGroundsDataString);
                 break;
             case CallJSApi.JsObjToCSID.KUAFUJINGJICHANG:
-                string arenaInterServiceDataDataString = JSON.stringify(GameDataMgr.arenaInterServiceData.ToCSObj());
+                string arenaInterServiceDataDataString = JSON.stringify(ALDAREX.GameDataMgr.arenaInterServiceData.ToCSObj());
                 CSGameDataMgr.arenaInterServiceData.LoadData(arenaInterServiceDataDataString);
                 break;
             case CallJSApi.JsObjToCSID.HERO:
-                string heroDataString = JSON.stringify(GameDataMgr.heroData.ToCSObj());
+                string heroDataString = JSON.stringify(ALDAREX.GameDataMgr.heroData.ToCSObj());
                 CSGameDataMgr.heroData.LoadData(heroDataString);
                 break;
             case CallJSApi.JsObjToCSID.KURUNU:
-                string kruunuDataString = JSON.stringify(GameDataMgr.kruunuData.kruunuAttrInfo.ToCSObj());
+                string kruunuDataString = JSON.stringify(ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.ToCSObj());
                 CSGameDataMgr.kruunuData.LoadData(kruunuDataString);
                 break;
             case CallJSApi.JsObjToCSID.GUIDE:
-                string guideDataString = JSON.stringify(GameDataMgr.guideData.ToCSObj());
+                string guideDataString = JSON.stringify(ALDAREX.GameDataMgr.guideData.ToCSObj());
                 CSGameDataMgr.guideData.LoadData(guideDataString);
                 break;
             case CallJSApi.JsObjToCSID.BOSS:                
-                string bossDataString = JSON.stringify(GameDataMgr.bossData.ToCSObj());
+                string bossDataString = JSON.stringify(ALDAREX.GameDataMgr.bossData.ToCSObj());
                 CSGameDataMgr.bossData.LoadData(bossDataString);
 
                 break;
             case CallJSApi.JsObjToCSID.SHILIBOSS:
                 // The harem data is serialized first, and then replaced with the shiliFuben data
                 // when comeInFighting is 2. Both cases load into the same shiliBossData.
-                string shiliBossString = JSON.stringify(GameDataMgr.haremData.ToCsObj());
-                if(GameDataMgr.haremData.comeInFighting == 2)
+                string shiliBossString = JSON.stringify(ALDAREX.GameDataMgr.haremData.ToCsObj());
+                if(ALDAREX.GameDataMgr.haremData.comeInFighting == 2)
                 {
-                    shiliBossString = JSON.stringify(GameDataMgr.shiliFubenData.ToCsObj());
+                    shiliBossString = JSON.stringify(ALDAREX.GameDataMgr.shiliFubenData.ToCsObj());
                     
                 }
                 CSGameDataMgr.shiliBossData.LoadData(shiliBossString);
@@ -265,7 +263,7 @@ public class MHJsApi
             case CallJSApi.JsObjToCSID.YINGER:
                 break;
             case CallJSApi.JsObjToCSID.GUOJIAZHANCHANG:
-                string campfightString = JSON.stringify(GameDataMgr.campFightData.ToCsObj());
+                string campfightString = JSON.stringify(ALDAREX.GameDataMgr.campFightData.ToCsObj());
                 CSGameDataMgr.campfightData.LoadData(campfightString);
                 break;
             case CallJSApi.JsObjToCSID.JINGJICHANG:

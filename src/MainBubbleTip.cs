@@ -1,7 +1,5 @@
 using CEvent;
-using JSGame.Cfg;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Timed bubble hint shown over a main-screen icon; stage drives a show/hold/hide/wait cycle from
@@ -52,9 +50,9 @@ public class MainBubbleTip : UI.ItemBase, IZUpdate
             case 1: //上方
 
                 //如果箱子已经有可领的了,只显示系数的
-                if (GameDataMgr.boxRewardData.IsHaveUnReceiveBox(BoxUIType.bt_check) 
-                    || GameDataMgr.boxRewardData.IsHaveUnReceiveBox(BoxUIType.bt_check_jindu)
-                    || GameDataMgr.boxRewardData.IsHaveUnReceiveBox(BoxUIType.bt_star))
+                if (ALDAREX.GameDataMgr.boxRewardData.IsHaveUnReceiveBox(BoxUIType.bt_check) 
+                    || ALDAREX.GameDataMgr.boxRewardData.IsHaveUnReceiveBox(BoxUIType.bt_check_jindu)
+                    || ALDAREX.GameDataMgr.boxRewardData.IsHaveUnReceiveBox(BoxUIType.bt_star))
                 {
                     id = fbt.tipId_start;
                 }

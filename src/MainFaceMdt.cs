@@ -3,6 +3,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using UI;
 using CEvent;
+using ZMG;
 
 /// <summary>
 /// Mediator for the main screen. It owns the button groups in uiFunDic, the bubble tips, the shake
@@ -405,9 +406,9 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
         }
         #endregion
 
-        if (DRARIRO.TimeMgr.serverTime - lastDownTimeKeeping >= TXT_GRP_TIME)
+        if (ZMG.TimeMgr.serverTime - lastDownTimeKeeping >= TXT_GRP_TIME)
         {
-            lastDownTimeKeeping = DRARIRO.TimeMgr.serverTime;
+            lastDownTimeKeeping = ZMG.TimeMgr.serverTime;
 
             // The numbers indexing uiFunDic are positions in the lists built by
             // InitUIGroupingData. Reordering those lists changes which button each countdown
@@ -416,20 +417,20 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
             {
                 // The remaining time is clamped to 0 once endTime has passed, so the label shows
                 // zero rather than a negative time.
-                view.superGift_txt.text = JSUtil.FormatStrTime(ALDAREX.GameDataMgr.activityData.superGiftData.endTime >= (int)DRARIRO.TimeMgr.serverTime
-                    ? (ALDAREX.GameDataMgr.activityData.superGiftData.endTime - (int)DRARIRO.TimeMgr.serverTime) : 0);
+                view.superGift_txt.text = JSUtil.FormatStrTime(ALDAREX.GameDataMgr.activityData.superGiftData.endTime >= (int)ZMG.TimeMgr.serverTime
+                    ? (ALDAREX.GameDataMgr.activityData.superGiftData.endTime - (int)ZMG.TimeMgr.serverTime) : 0);
             }
 
             if (uiFunDic[UIGroupType.right_up_2][10].IsOpening) //幸运寻宝时间 
             {
-                view.luckyDraw_txt.text = JSUtil.FormatStrTime(ALDAREX.GameDataMgr.luckyDrawData.endtime >= (int)DRARIRO.TimeMgr.serverTime
-                    ? (ALDAREX.GameDataMgr.luckyDrawData.endtime - (int)DRARIRO.TimeMgr.serverTime) : 0);
+                view.luckyDraw_txt.text = JSUtil.FormatStrTime(ALDAREX.GameDataMgr.luckyDrawData.endtime >= (int)ZMG.TimeMgr.serverTime
+                    ? (ALDAREX.GameDataMgr.luckyDrawData.endtime - (int)ZMG.TimeMgr.serverTime) : 0);
             }
 
             if (uiFunDic[UIGroupType.right_up_2][11].IsOpening) //开蛋按钮时间
             {
-                view.Label_openEggTime_txt.text = JSUtil.FormatStrTime(ALDAREX.GameDataMgr.openEggData.EndTime >= (int)DRARIRO.TimeMgr.serverTime
-                    ? (ALDAREX.GameDataMgr.openEggData.EndTime - (int)DRARIRO.TimeMgr.serverTime) : 0);
+                view.Label_openEggTime_txt.text = JSUtil.FormatStrTime(ALDAREX.GameDataMgr.openEggData.EndTime >= (int)ZMG.TimeMgr.serverTime
+                    ? (ALDAREX.GameDataMgr.openEggData.EndTime - (int)ZMG.TimeMgr.serverTime) : 0);
             }
 
             // 红包按钮
@@ -442,7 +443,7 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
                     {
                         // 86400 is one day in seconds. Envelopes sent more than a day before the
                         // current server time are dropped from the grab list.
-                        if (ALDAREX.GameDataMgr.redEnvelopesData.canGrabList[i].sendTime + 86400 < (int)DRARIRO.TimeMgr.serverTime)
+                        if (ALDAREX.GameDataMgr.redEnvelopesData.canGrabList[i].sendTime + 86400 < (int)ZMG.TimeMgr.serverTime)
                         {
                             ALDAREX.GameDataMgr.redEnvelopesData.canGrabList.Remove(ALDAREX.GameDataMgr.redEnvelopesData.canGrabList[i]);
                         }
@@ -466,11 +467,11 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
             if (uiFunDic[UIGroupType.right_up_2][19].IsOpening)
             {
                 LimitTimePreData _limitTimePreData = ALDAREX.GameDataMgr.limitTimePreData;
-                view.LimitTimePre_txt.text = JSUtil.FormatStrTime(_limitTimePreData.endTime >= (int)DRARIRO.TimeMgr.serverTime ? (_limitTimePreData.endTime - (int)DRARIRO.TimeMgr.serverTime) : 0);
+                view.LimitTimePre_txt.text = JSUtil.FormatStrTime(_limitTimePreData.endTime >= (int)ZMG.TimeMgr.serverTime ? (_limitTimePreData.endTime - (int)ZMG.TimeMgr.serverTime) : 0);
                 // When an activity with a set end time expires, the activity-update event is
                 // raised. That runs RegisterSystemOpenEvent, which recomputes IsOpening and hides
                 // the button. endTime 0 means unset and never triggers it.
-                if (_limitTimePreData.endTime != 0 && DRARIRO.TimeMgr.serverTime > _limitTimePreData.endTime)
+                if (_limitTimePreData.endTime != 0 && ZMG.TimeMgr.serverTime > _limitTimePreData.endTime)
                 {
                     ZEventCenter.DispatchEvent(new ZEvent("EV_HUODONGGUANLI_UPDATA"));
                 }
@@ -479,12 +480,12 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
             //等级直购
             if (uiFunDic[UIGroupType.right_up_2][22].IsOpening)
             {
-                view.DeTime_txt.text = JSUtil.FormatStrTime((ALDAREX.GameDataMgr.limitLvBuyingData.endTime >= DRARIRO.TimeMgr.serverTime) ? (int)(ALDAREX.GameDataMgr.limitLvBuyingData.endTime - DRARIRO.TimeMgr.serverTime) : 0);
+                view.DeTime_txt.text = JSUtil.FormatStrTime((ALDAREX.GameDataMgr.limitLvBuyingData.endTime >= ZMG.TimeMgr.serverTime) ? (int)(ALDAREX.GameDataMgr.limitLvBuyingData.endTime - ZMG.TimeMgr.serverTime) : 0);
                 ALDAREX.GameDataMgr.limitLvBuyingData.UpdateTime();
 
                 // Re-requests the countdown from the server when at least 307 s have passed since
                 // the last request.
-                if ((DRARIRO.TimeMgr.serverTime - ALDAREX.GameDataMgr.limitLvBuyingData.lastReqTime) >= 307)
+                if ((ZMG.TimeMgr.serverTime - ALDAREX.GameDataMgr.limitLvBuyingData.lastReqTime) >= 307)
                 {
                     MsgLimitLvGift.Instance.ReqDownTime(ALDAREX.GameDataMgr.limitLvBuyingData.openingID, ALDAREX.GameDataMgr.limitLvBuyingData.activityID);
                 }
@@ -493,14 +494,14 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
             //全民福利单对活动
             if (uiFunDic[UIGroupType.right_up_2][25].IsOpening)
             {
-                view.NationalDeTime_txt.text = JSUtil.FormatStrTime((ALDAREX.GameDataMgr.nationalData.activityEndTime >= DRARIRO.TimeMgr.serverTime) ? (int)(ALDAREX.GameDataMgr.nationalData.activityEndTime - DRARIRO.TimeMgr.serverTime) : 0);
+                view.NationalDeTime_txt.text = JSUtil.FormatStrTime((ALDAREX.GameDataMgr.nationalData.activityEndTime >= ZMG.TimeMgr.serverTime) ? (int)(ALDAREX.GameDataMgr.nationalData.activityEndTime - ZMG.TimeMgr.serverTime) : 0);
             }
 
             if (ALDAREX.GameDataMgr.mainUIFunctionData.IsOpeningOfFuntion(117)) // 冒险列表中领取进度
             {
                 // Re-requests adventure info when at least 127 s have passed since the last
                 // request.
-                if (DRARIRO.TimeMgr.serverTime - ALDAREX.GameDataMgr.petAdventureData.lastReqTime >= 127)
+                if (ZMG.TimeMgr.serverTime - ALDAREX.GameDataMgr.petAdventureData.lastReqTime >= 127)
                 {
                     MsgPetAdventure.Instance.ReqPetAdvInfo();
                 }
@@ -529,15 +530,15 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
             //合服活动
             if (uiFunDic[UIGroupType.right_up_2][28].IsOpening)
             {
-                view.MergeServerTime_txt.text = JSUtil.FormatStrTime((ALDAREX.GameDataMgr.grabInServerBackData.activityEndTime >= DRARIRO.TimeMgr.serverTime) ? (int)(ALDAREX.GameDataMgr.grabInServerBackData.activityEndTime - DRARIRO.TimeMgr.serverTime) : 0);
+                view.MergeServerTime_txt.text = JSUtil.FormatStrTime((ALDAREX.GameDataMgr.grabInServerBackData.activityEndTime >= ZMG.TimeMgr.serverTime) ? (int)(ALDAREX.GameDataMgr.grabInServerBackData.activityEndTime - ZMG.TimeMgr.serverTime) : 0);
             }
 
             // 限时特惠剩余
             if (uiFunDic[UIGroupType.right_up_2][29].IsOpening)
             {
                 LevelSpecialData _levelSpecialData = ALDAREX.GameDataMgr.levelSpecialData;
-                view.LevelSpecialTimePre_txt.text = JSUtil.FormatStrTime(_levelSpecialData.endTime >= (int)DRARIRO.TimeMgr.serverTime ? (_levelSpecialData.endTime - (int)DRARIRO.TimeMgr.serverTime) : 0);
-                if (_levelSpecialData.endTime != 0 && DRARIRO.TimeMgr.serverTime > _levelSpecialData.endTime)
+                view.LevelSpecialTimePre_txt.text = JSUtil.FormatStrTime(_levelSpecialData.endTime >= (int)ZMG.TimeMgr.serverTime ? (_levelSpecialData.endTime - (int)ZMG.TimeMgr.serverTime) : 0);
+                if (_levelSpecialData.endTime != 0 && ZMG.TimeMgr.serverTime > _levelSpecialData.endTime)
                 {
                     ZEventCenter.DispatchEvent(new ZEvent("EV_HUODONGGUANLI_UPDATA"));
                 }
@@ -586,18 +587,18 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
             //挖宝倒计时
             if (uiFunDic[UIGroupType.right_up_2][33].IsOpening)
             {
-                view.DigDeTime_txt.text = JSUtil.FormatStrTime(ALDAREX.GameDataMgr.digTreasureData.activityEndTime >= DRARIRO.TimeMgr.serverTime ? (int)(ALDAREX.GameDataMgr.digTreasureData.activityEndTime - DRARIRO.TimeMgr.serverTime) : 0);
+                view.DigDeTime_txt.text = JSUtil.FormatStrTime(ALDAREX.GameDataMgr.digTreasureData.activityEndTime >= ZMG.TimeMgr.serverTime ? (int)(ALDAREX.GameDataMgr.digTreasureData.activityEndTime - ZMG.TimeMgr.serverTime) : 0);
             }
 
             //新服开荒倒计时
             if (uiFunDic[UIGroupType.right_up_2][34].IsOpening)
             {
-                view.NewServerRankDeTime_txt.text = JSUtil.FormatStrTime(ALDAREX.GameDataMgr.newServerRankData.activityEndTime >= DRARIRO.TimeMgr.serverTime ? (int)(ALDAREX.GameDataMgr.newServerRankData.activityEndTime - DRARIRO.TimeMgr.serverTime) : 0);
+                view.NewServerRankDeTime_txt.text = JSUtil.FormatStrTime(ALDAREX.GameDataMgr.newServerRankData.activityEndTime >= ZMG.TimeMgr.serverTime ? (int)(ALDAREX.GameDataMgr.newServerRankData.activityEndTime - ZMG.TimeMgr.serverTime) : 0);
             }
             //充值商城活动倒计时
             if (uiFunDic[UIGroupType.right_up_2][35].IsOpening)
             {
-                view.ChargeMallDeTime_txt.text = JSUtil.FormatStrTime(ALDAREX.GameDataMgr.chargeMallData.activityEndTime >= DRARIRO.TimeMgr.serverTime ? (int)(ALDAREX.GameDataMgr.chargeMallData.activityEndTime - DRARIRO.TimeMgr.serverTime) : 0);
+                view.ChargeMallDeTime_txt.text = JSUtil.FormatStrTime(ALDAREX.GameDataMgr.chargeMallData.activityEndTime >= ZMG.TimeMgr.serverTime ? (int)(ALDAREX.GameDataMgr.chargeMallData.activityEndTime - ZMG.TimeMgr.serverTime) : 0);
             }
 
             if (uiFunDic[UIGroupType.right_up_1][12].IsOpening)
@@ -605,9 +606,9 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
                 // While the boss's end time is in the future, show its countdown. Once it is
                 // reached, the button is marked closed and the boss is removed, so the next tick
                 // skips this block.
-                if ((int)(ALDAREX.GameDataMgr.haremData.RetrunNewBossUnit().endTime - DRARIRO.TimeMgr.serverTime) > 0)
+                if ((int)(ALDAREX.GameDataMgr.haremData.RetrunNewBossUnit().endTime - ZMG.TimeMgr.serverTime) > 0)
                 {
-                    view.haremBeautyTime_txt.text = JSUtil.FormatStrTime((int)(ALDAREX.GameDataMgr.haremData.RetrunNewBossUnit().endTime - DRARIRO.TimeMgr.serverTime));
+                    view.haremBeautyTime_txt.text = JSUtil.FormatStrTime((int)(ALDAREX.GameDataMgr.haremData.RetrunNewBossUnit().endTime - ZMG.TimeMgr.serverTime));
                 }
                 else
                 {
@@ -1038,7 +1039,7 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
                     break;
                 case FunctionEntranceType.FET_LimitTimePre://限时优惠
                     uiFunDic[UIGroupType.right_up_2][i].IsOpening = ALDAREX.GameDataMgr.activityData.isShowInMainFace((ActitityType)uiFunDic[UIGroupType.right_up_2][i].ActiveType, (ActitityType)uiFunDic[UIGroupType.right_up_2][i].ActiveType2) &&
-                    ALDAREX.GameDataMgr.limitTimePreData.JudgeCanBuy() && DRARIRO.TimeMgr.serverTime <= ALDAREX.GameDataMgr.limitTimePreData.endTime;
+                    ALDAREX.GameDataMgr.limitTimePreData.JudgeCanBuy() && ZMG.TimeMgr.serverTime <= ALDAREX.GameDataMgr.limitTimePreData.endTime;
                     break;
 
                 case FunctionEntranceType.FET_LimitLvBuying: //限时抢购
@@ -1075,7 +1076,7 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
                 case FunctionEntranceType.FET_LevelSpecial://限时特惠
                     LevelSpecialData _levelSpecialData = ALDAREX.GameDataMgr.levelSpecialData;
                     uiFunDic[UIGroupType.right_up_2][i].IsOpening = ALDAREX.GameDataMgr.activityData.isShowInMainFace((ActitityType)uiFunDic[UIGroupType.right_up_2][i].ActiveType, (ActitityType)uiFunDic[UIGroupType.right_up_2][i].ActiveType2) &&
-                                    _levelSpecialData.JudgeCanBuy() && DRARIRO.TimeMgr.serverTime <= _levelSpecialData.endTime;
+                                    _levelSpecialData.JudgeCanBuy() && ZMG.TimeMgr.serverTime <= _levelSpecialData.endTime;
                     break;
 
                 case FunctionEntranceType.FET_ChargeMall: //充值商城
@@ -2360,7 +2361,7 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
         }
         else
         {
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_FLOAT_TEXT_3, 0, JSUtil.FormatUIString(127, shopCfg.openLevel));
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_FLOAT_TEXT_3, 0, JSUtil.FormatUIString(127, shopCfg.openLevel));
         }
     }
 
@@ -2408,7 +2409,7 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
             ALDAREX.FaceCenter.OpenXianShiBaoXiangFace(XianShiBaoXiangData);
             return;
         }
-        DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_FLOAT_TEXT_3, 0, JSUtil.FormatUIString(10000));
+        ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_FLOAT_TEXT_3, 0, JSUtil.FormatUIString(10000));
     }
 
     private void OnClickSignBtn(GameObject go)
@@ -2447,7 +2448,7 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
         }
         else
         {
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_FLOAT_TEXT_3, 0, JSUtil.FormatUIString(60249));
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_FLOAT_TEXT_3, 0, JSUtil.FormatUIString(60249));
             view.Button_redBags_go.SetActive(false);
         }
 
@@ -2673,7 +2674,7 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
             ALDAREX.FaceCenter.OpenHuoDong(ActitityType.XFPH);
             return;
         }
-        DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_FLOAT_TEXT_3, 0, JSUtil.FormatUIString(50324));
+        ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_FLOAT_TEXT_3, 0, JSUtil.FormatUIString(50324));
     }
 
     private void OnClickBaicaishenBtn(GameObject go)
@@ -2683,12 +2684,12 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
             ALDAREX.FaceCenter.OpenCaiShenFace();
             return;
         }
-        DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_FLOAT_TEXT_3, 0, JSUtil.FormatUIString(10000));
+        ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_FLOAT_TEXT_3, 0, JSUtil.FormatUIString(10000));
     }
 
     private void OnClickDamaoxianBtn(GameObject go)
     {
-        DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_FLOAT_TEXT_3, 0, JSUtil.FormatUIString(10001));
+        ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_FLOAT_TEXT_3, 0, JSUtil.FormatUIString(10001));
     }
 
     private void OnClickHeroStarBtn(GameObject go)
@@ -2886,7 +2887,7 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
         }
         else
         {
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_FLOAT_TEXT_3, 0, JSUtil.FormatUIString(50324));
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_FLOAT_TEXT_3, 0, JSUtil.FormatUIString(50324));
         }
     }
 
@@ -2906,18 +2907,18 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
             view.bg_gift_go.gameObject.SetActive(true);
 
             view.gift1_txt.text = CfgMgr.Instance.GetActivityDailyGiftCfg((int)ALDAREX.GameDataMgr.vipData._ownGiftList[index].rightsGiftID).Txt_right;
-            if (ALDAREX.GameDataMgr.vipData.giftTime >= DRARIRO.TimeMgr.serverTime
-                && ((ALDAREX.GameDataMgr.vipData.giftTime - DRARIRO.TimeMgr.serverTime) / (60 * 60 * 24) > 1))
+            if (ALDAREX.GameDataMgr.vipData.giftTime >= ZMG.TimeMgr.serverTime
+                && ((ALDAREX.GameDataMgr.vipData.giftTime - ZMG.TimeMgr.serverTime) / (60 * 60 * 24) > 1))
             {
-                view.Button_gift_txt.text = Mathf.Floor((float)(ALDAREX.GameDataMgr.vipData.giftTime - DRARIRO.TimeMgr.serverTime) / (60 * 60 * 24)) + " d";
+                view.Button_gift_txt.text = Mathf.Floor((float)(ALDAREX.GameDataMgr.vipData.giftTime - ZMG.TimeMgr.serverTime) / (60 * 60 * 24)) + " d";
             }
             else
             {
-                view.Button_gift_txt.text = JSUtil.FormatStrTime((ALDAREX.GameDataMgr.vipData.giftTime >= DRARIRO.TimeMgr.serverTime) ? (int)(ALDAREX.GameDataMgr.vipData.giftTime - DRARIRO.TimeMgr.serverTime) : 0);
+                view.Button_gift_txt.text = JSUtil.FormatStrTime((ALDAREX.GameDataMgr.vipData.giftTime >= ZMG.TimeMgr.serverTime) ? (int)(ALDAREX.GameDataMgr.vipData.giftTime - ZMG.TimeMgr.serverTime) : 0);
             }
 
             // At or past expiry, the label switches to the expired text in red.
-            if (ALDAREX.GameDataMgr.vipData.giftTime - DRARIRO.TimeMgr.serverTime <= 0)
+            if (ALDAREX.GameDataMgr.vipData.giftTime - ZMG.TimeMgr.serverTime <= 0)
             {
                 view.Button_gift_txt.text = JSUtil.FormatUIString(500029);
                 view.Button_gift_txt.color = Color.red;
@@ -3153,7 +3154,7 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
     {
         if (ALDAREX.GameDataMgr.vipData._ownGiftList.Count >0)
         {
-            if (ALDAREX.GameDataMgr.vipData.giftTime - DRARIRO.TimeMgr.serverTime <= 0)  //有礼包但是已经过期，需要请求新的数据来刷新
+            if (ALDAREX.GameDataMgr.vipData.giftTime - ZMG.TimeMgr.serverTime <= 0)  //有礼包但是已经过期，需要请求新的数据来刷新
             {
                 view.Button_gift_txt.text = JSUtil.FormatUIString(500029);
                 view.Button_gift_txt.color = Color.red;

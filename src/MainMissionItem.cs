@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UI;
 using UnityEngine;
 using DRARIRO;
-using ALDAREX;
 
 /// <summary>
 /// Live panel for the three star objectives. It is registered with AllUpdate in OnAwake and removed
@@ -100,7 +99,7 @@ public class MainMissionItem : PanelBase,IZUpdate
         // The config format is "type_text". For example, "1_Kill {0}" gives type 1 and the text
         // "Kill {0}". int.Parse throws if the prefix is not a number. Extra underscores are
         // dropped because the parts are joined back without them.
-        grads = LevelMgr.checkPointCfg.gradetext1_lose.Split('_');
+        grads = ALDAREX.LevelMgr.checkPointCfg.gradetext1_lose.Split('_');
         type1 = (int.Parse(grads[0]));
         int val1;
         for (int i = 1; i < grads.Length; i++)
@@ -108,41 +107,41 @@ public class MainMissionItem : PanelBase,IZUpdate
             text1 += grads[i];
         }
         val1 = 0;
-        val1 = LevelMgr.checkPointCfg.gradeValue1;
+        val1 = ALDAREX.LevelMgr.checkPointCfg.gradeValue1;
         if (type1 == 1)
         {
             // A kill objective shows the kill count capped at the target. For example, with a
             // target of 10 and 12 kills, it shows 10.
-            val1 = HeroMgr.instance.killMonsterCount >= LevelMgr.checkPointCfg.gradeValue1 ? LevelMgr.checkPointCfg.gradeValue1 : HeroMgr.instance.killMonsterCount;
+            val1 = HeroMgr.instance.killMonsterCount >= ALDAREX.LevelMgr.checkPointCfg.gradeValue1 ? ALDAREX.LevelMgr.checkPointCfg.gradeValue1 : HeroMgr.instance.killMonsterCount;
         }
         SetMainMission(MainMission1_txt, text1, type1, val1, friendNpcs.Count > 0 ? friendNpcs[0] : null);
 
         text1 = "";
-        grads = LevelMgr.checkPointCfg.gradetext2_lose.Split('_');
+        grads = ALDAREX.LevelMgr.checkPointCfg.gradetext2_lose.Split('_');
         type1 = (int.Parse(grads[0]));
         for (int i = 1; i < grads.Length; i++)
         {
             text1 += grads[i];
         }
-        val1 = LevelMgr.checkPointCfg.gradeValue2;
+        val1 = ALDAREX.LevelMgr.checkPointCfg.gradeValue2;
         if (type1 == 1)
         {
-            val1 = HeroMgr.instance.killMonsterCount >= LevelMgr.checkPointCfg.gradeValue2 ? LevelMgr.checkPointCfg.gradeValue2 : HeroMgr.instance.killMonsterCount;
+            val1 = HeroMgr.instance.killMonsterCount >= ALDAREX.LevelMgr.checkPointCfg.gradeValue2 ? ALDAREX.LevelMgr.checkPointCfg.gradeValue2 : HeroMgr.instance.killMonsterCount;
         }
         // Objective 2 reads the second friend NPC, or shows 0/0 when fewer than 2 exist.
         SetMainMission(MainMission2_txt, text1, type1, val1, friendNpcs.Count > 1 ? friendNpcs[1] : null);
 
         text1 = "";
-        grads = LevelMgr.checkPointCfg.gradetext3_lose.Split('_');
+        grads = ALDAREX.LevelMgr.checkPointCfg.gradetext3_lose.Split('_');
         type1 = (int.Parse(grads[0]));
         for (int i = 1; i < grads.Length; i++)
         {
             text1 += grads[i];
         }
-        val1 = LevelMgr.checkPointCfg.gradeValue3;
+        val1 = ALDAREX.LevelMgr.checkPointCfg.gradeValue3;
         if (type1 == 1)
         {
-            val1 = HeroMgr.instance.killMonsterCount >= LevelMgr.checkPointCfg.gradeValue3 ? LevelMgr.checkPointCfg.gradeValue3 : HeroMgr.instance.killMonsterCount;
+            val1 = HeroMgr.instance.killMonsterCount >= ALDAREX.LevelMgr.checkPointCfg.gradeValue3 ? ALDAREX.LevelMgr.checkPointCfg.gradeValue3 : HeroMgr.instance.killMonsterCount;
         }
         SetMainMission(MainMission3_txt, text1, type1, val1, friendNpcs.Count > 2 ? friendNpcs[2] : null);
     }

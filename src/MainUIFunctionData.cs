@@ -1,11 +1,9 @@
-using DRARIRO;
+using ZMG;
 
 
 using System.Collections.Generic;
 using CEvent;
-using ALDAREX.Util;
 using Net;
-using ALDAREX;
 
 /// <summary>
 /// One entry in the main-screen unlock queue. The type field picks function configuration (0) or
@@ -134,12 +132,12 @@ public class MainUIFunctionData
             var itr = CfgMgr.Instance.GetFunctionCfgDic().GetEnumerator();
             while (itr.MoveNext())
             {
-                if (itr.Current.Value.isBeginUI && itr.Current.Value.isBeginUI && itr.Current.Value.level > GameDataMgr.playerData.Level)
+                if (itr.Current.Value.isBeginUI && itr.Current.Value.isBeginUI && itr.Current.Value.level > ALDAREX.GameDataMgr.playerData.Level)
                 {
                     // Function 58 is only tracked during the first seven days after role creation.
                     if (itr.Current.Key == 58)
                     {
-                        if(JSDateUtil.GetDay(TimeMgr.serverTime - GameDataMgr.playerData.CreateRoleTime) <= 7)
+                        if(JSDateUtil.GetDay(TimeMgr.serverTime - ALDAREX.GameDataMgr.playerData.CreateRoleTime) <= 7)
                         {
                             unOpenFunctionList.Add(itr.Current.Value.id);
                             // A duplicate id would throw here. The flag guard prevents the same
@@ -203,7 +201,7 @@ public class MainUIFunctionData
                 // creation.
                 if (cfg.type == 37)
                 {
-                    if(JSDateUtil.GetDay(TimeMgr.serverTime - GameDataMgr.playerData.CreateRoleTime) <= 7)
+                    if(JSDateUtil.GetDay(TimeMgr.serverTime - ALDAREX.GameDataMgr.playerData.CreateRoleTime) <= 7)
                     {
                         this.openList.Add(new FunctionUnit((int)activeArry[i].activityID, 1));
                     }
@@ -223,7 +221,7 @@ public class MainUIFunctionData
     /// <returns></returns>
     public bool IsOpeningOfFuntion(int funId)
     {
-        return !this.unOpenFunctionDic.ContainsKey(funId) && GameDataMgr.functionData.IsOpenFunction(funId, false);
+        return !this.unOpenFunctionDic.ContainsKey(funId) && ALDAREX.GameDataMgr.functionData.IsOpenFunction(funId, false);
     }
 
     public bool IsHaveOpenFuntion

@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using Ixlarel.Asset.ABLoadOperation;
+using static Ixlarel.Asset.ABLoadOperation;
 
 /// <summary>
 /// 游戏主界面中英雄模型显示逻辑

@@ -2,7 +2,6 @@ using CEvent;
 using UI;
 using UnityEngine;
 using System.Collections.Generic;
-using ALDAREX;
 
 /// <summary>
 /// Hero card on the main menu: level and name, star or awakening row, a rotate handle over the hero
@@ -70,7 +69,7 @@ public class MainUIHeroInfo : ItemBase
         // Only x comes from the world position passed in; y is pinned to 151 and z to 0 in local
         // space.
         mTransform.localPosition = new Vector3(tempPos.x, 151, 0);
-        HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit(ID);
+        HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ID);
         label_lvAndName.text = JSUtil.FormatUIString(500287, new object[] { heroUnit.lv, heroUnit.NameQty });
 
 		for (int i = 0; i < starList.Count; i++) {
@@ -104,7 +103,7 @@ public class MainUIHeroInfo : ItemBase
         }
         // The tip shows only on the card of the hero in the first fighting slot, and only while
         // shaking is possible.
-        if (GameDataMgr.shakeData.CanShake() && ID == GameDataMgr.playerData.Fighting[0].heroID)
+        if (ALDAREX.GameDataMgr.shakeData.CanShake() && ID == ALDAREX.GameDataMgr.playerData.Fighting[0].heroID)
         {
             inforTip.SetActive(true);
             inforTip.GetComponent<UITweener>().PlayForward();
@@ -122,7 +121,7 @@ public class MainUIHeroInfo : ItemBase
 
     private void OnEnterHeroInfoUI(GameObject go)
     {
-        GameDataMgr.heroData.CurSeleteHeroId = ID;
-        FaceCenter.OpenTeamFace();
+        ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = ID;
+        ALDAREX.FaceCenter.OpenTeamFace();
     }
 }

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using JSTable;
-using ALDAREX;
 
 /// <summary>
 /// Holds the rune state for the selected hero page: the owned runes, the free runes, the salvage
@@ -175,11 +173,11 @@ public class MingGeData
         bool isRedHint = false;
         // When the feature is closed this returns early and sends no notify, so the red dot keeps
         // whatever state it had before.
-        if (!GameDataMgr.functionData.IsOpenMingGe(false))
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenMingGe(false))
         {
             return;
         }
-        List<HeroUnit> heroList = GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.HERO_COUNTRY_ALL, false, false);
+        List<HeroUnit> heroList = ALDAREX.GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.HERO_COUNTRY_ALL, false, false);
         for (int i = 0; i < heroList.Count; i++)
         {
             // Only the first hero in the HERO_JIEDING state is checked. The loop breaks after that
@@ -190,11 +188,11 @@ public class MingGeData
                 break;
             }
         }
-        NotifyMgr.Notify(NotifyType.NT_mingGe_keZhuangBei, isRedHint);
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_mingGe_keZhuangBei, isRedHint);
     }
     public bool RuneRedHint(uint id)
     {
-        HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(id);
+        HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(id);
         return RuneRedHint(hero);  
     }
     public bool RuneRedHint(HeroUnit hero)
@@ -234,7 +232,7 @@ public class MingGeData
     private int FreeRuneListSort(RuneUnit a, RuneUnit b)
     {
         int ret = 0;
-        string _curHeroId  = GameDataMgr.heroData.CurSeleteHeroId.ToString();
+        string _curHeroId  = ALDAREX.GameDataMgr.heroData.CurSeleteHeroId.ToString();
 
         {
             int va = 0;
@@ -281,7 +279,7 @@ public class MingGeData
     {
         // An empty slot shows the dot when its unlock level (slot config index + 1) has been
         // reached and any free rune exists.
-        if (string.IsNullOrEmpty(id) && CfgMgr.Instance.GetRuneCfg(index + 1).openlevel <= (ulong)GameDataMgr.playerData.Level)
+        if (string.IsNullOrEmpty(id) && CfgMgr.Instance.GetRuneCfg(index + 1).openlevel <= (ulong)ALDAREX.GameDataMgr.playerData.Level)
         {
             if (isHaveFreeRune())
             {
@@ -291,12 +289,12 @@ public class MingGeData
         if (IsHaveRune(id))
         {
             RuneUnit runeUnit = GetRuneUnit(id);
-            JSCRuneUpgradeCfg upCfg = GameDataMgr.mingGeData.getRuneUp((int)runeUnit.itemID, (int)runeUnit.level);
+            JSCRuneUpgradeCfg upCfg = ALDAREX.GameDataMgr.mingGeData.getRuneUp((int)runeUnit.itemID, (int)runeUnit.level);
             // An equipped rune below its max level shows the dot when the player holds enough
             // runePropID items to cover costItemNum minus the progress already stored in value.
             if (runeUnit.level < upCfg.maxlevel)
             {
-                return GameDataMgr.propData.IshavePropByNum(runePropID, upCfg.costItemNum - (int)runeUnit.value);
+                return ALDAREX.GameDataMgr.propData.IshavePropByNum(runePropID, upCfg.costItemNum - (int)runeUnit.value);
             }
         }
         return false;
@@ -365,11 +363,11 @@ public class MingGeData
     /// <param name="locationID"></param>
     public void SetBeforeAttDic(uint heroID, int locationID)
     {
-        SetBeforeAttDic(GameDataMgr.heroData.GetHeroUnit(heroID), GetToggleIndex(locationID));
+        SetBeforeAttDic(ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID), GetToggleIndex(locationID));
     }
     public void SetCurAttDic(uint heroID, int locationID)
     {
-        SetCurAttDic(GameDataMgr.heroData.GetHeroUnit(heroID), GetToggleIndex(locationID));
+        SetCurAttDic(ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID), GetToggleIndex(locationID));
     }
     /// <summary>
     /// 设置之前的属性
@@ -508,7 +506,7 @@ public class MingGeData
         runeAllAttDic.Clear();
 
         // This uses the currently selected hero, not the heroID argument.
-        HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+        HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         for (int i = 0; i < hero.runeList.Length; i++)
         {
             if (!string.IsNullOrEmpty(hero.runeList[i]))
@@ -526,8 +524,8 @@ public class MingGeData
             raa.isPer = false;
             // When shiLiData exists, each summed value is passed through MinggeProAdd before it is
             // returned.
-            if (GameDataMgr.shiLiData != null)
-                raa.value = GameDataMgr.shiLiData.MinggeProAdd(raa.key, raa.value);
+            if (ALDAREX.GameDataMgr.shiLiData != null)
+                raa.value = ALDAREX.GameDataMgr.shiLiData.MinggeProAdd(raa.key, raa.value);
             ls.Add(raa);
         }
         return ls;
@@ -539,13 +537,13 @@ public class MingGeData
     /// <returns></returns>
     public int GetHeroCanEquipRunePoint(uint heroId)
     {
-        HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit(heroId);
+        HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroId);
         // Returns the 1-based index of the first empty, unlocked slot on the current page, or 0
         // when there is none.
         int[] tempInt = GetStartAndEnd(dangQianYe);
         for (int i = tempInt[0]; i < tempInt[1]; i++)
         {
-            if (string.IsNullOrEmpty(heroUnit.runeList[i]) && CfgMgr.Instance.GetRuneCfg(i + 1).openlevel <= (ulong)GameDataMgr.playerData.Level)
+            if (string.IsNullOrEmpty(heroUnit.runeList[i]) && CfgMgr.Instance.GetRuneCfg(i + 1).openlevel <= (ulong)ALDAREX.GameDataMgr.playerData.Level)
             {
                 return i + 1;
             }
@@ -560,7 +558,7 @@ public class MingGeData
     public int GetRuneSameTypePoint(string _runeID)
     {
         RuneUnit runeUnit = GetRuneUnit(_runeID);
-        HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+        HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         if(heroUnit == null)
         {
             return 0;
@@ -630,7 +628,7 @@ public class MingGeData
                 // Page 1 alone uses state < 5, which already includes state 0.
                 if (unit.state < 5)
                 {
-                    if (unit.heroID == GameDataMgr.heroData.CurSeleteHeroId || unit.heroID == 0)
+                    if (unit.heroID == ALDAREX.GameDataMgr.heroData.CurSeleteHeroId || unit.heroID == 0)
                     {
                         yiJieZhuangBeiList.Add(unit);
                     }
@@ -641,7 +639,7 @@ public class MingGeData
         {
             foreach (RuneUnit unit in runeList)
             {
-                if (unit.heroID == GameDataMgr.heroData.CurSeleteHeroId || unit.heroID == 0)
+                if (unit.heroID == ALDAREX.GameDataMgr.heroData.CurSeleteHeroId || unit.heroID == 0)
                 {
                     if ((unit.state > 4 && unit.state < 10) || unit.state == 0)
                     {
@@ -654,7 +652,7 @@ public class MingGeData
         {
             foreach (RuneUnit unit in runeList)
             {
-                if (unit.heroID == GameDataMgr.heroData.CurSeleteHeroId || unit.heroID == 0)
+                if (unit.heroID == ALDAREX.GameDataMgr.heroData.CurSeleteHeroId || unit.heroID == 0)
                 {
                     if ((unit.state > 9 && unit.state < 16) || unit.state == 0)
                     {
@@ -667,7 +665,7 @@ public class MingGeData
         {
             foreach (RuneUnit unit in runeList)
             {
-                if (unit.heroID == GameDataMgr.heroData.CurSeleteHeroId || unit.heroID == 0)
+                if (unit.heroID == ALDAREX.GameDataMgr.heroData.CurSeleteHeroId || unit.heroID == 0)
                 {
                     if ((unit.state > 15 && unit.state < 22) || unit.state == 0)
                     {
@@ -681,7 +679,7 @@ public class MingGeData
     //一键卸下
     public object[] GetHeroCanLifeUninstall(uint heroId)
     {
-        HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit(heroId);
+        HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroId);
         int[] tempInt = GetStartAndEnd(dangQianYe);
         List<object> runeListLocation = new List<object>();
         runeListLocation.Clear();

@@ -2,12 +2,8 @@ using System;
 using UI;
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
-using FinalUI;
-using JSGame;
 using ZMG;
 using Ixlarel.Asset;
-using CustomData;
 using CEvent;
 using uei = UIEventListener;
 
@@ -82,12 +78,12 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
                 itemDic.Add(cell, mingGeItem);
             }
             view.Equipwrap.onInitializeItem = RefreshEquip;
-            GameDataMgr.mingGeData.GetFreeRuneList();
+            ALDAREX.GameDataMgr.mingGeData.GetFreeRuneList();
             // This is the number of rows, expressed as a negative minIndex. For 10 free runes,
             // Ceil(10*0.33) = 4 rows, so minIndex is -3. The factor 0.33 is slightly under 1/3,
             // and for large counts it can give one row too few (for example, 100 runes gives
             // Ceil(33) = 33 rather than 34). The same formula appears again in setMingGe.
-            view.Equipwrap.minIndex = -(Mathf.CeilToInt((float)GameDataMgr.mingGeData.freeRuneList.Count * 0.33f) - 1);
+            view.Equipwrap.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.mingGeData.freeRuneList.Count * 0.33f) - 1);
             view.Equipwrap.LieShu = 3f;
             view.Equipwrap.maxIndex = 0;
             view.Equipwrap.enabled = true;
@@ -117,7 +113,7 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
         // next open would start with the button locked.
         isCanEquipOne = true;
 
-        GameDataMgr.heroData.CurSeleteHeroId = 0;
+        ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = 0;
 
         ZEventCenter.RemoveEventListener("EV_MINGGE_ZHUANGBEI", ResWearMingge);
         ZEventCenter.RemoveEventListener("EV_MINGGE_YIJIANZHUANGBEI", ResYijianWearMingge);
@@ -131,9 +127,9 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
 
     public override void OnOpen()
     {
-        view.QiYuanRedPoint_go.SetActive(GameDataMgr.cardData.PrayFreeRedHint());
+        view.QiYuanRedPoint_go.SetActive(ALDAREX.GameDataMgr.cardData.PrayFreeRedHint());
 
-        GameDataMgr.heroData.CurSeleteHeroId = 0;
+        ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = 0;
         UIPanel component = view.mTransform.GetComponent<UIPanel>();
         // The child panels are stacked just above this panel's depth: hero list, then equipment,
         // then effects, so effects always draw on top.
@@ -175,12 +171,12 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
 
     public void shuXingJiaChengClick(GameObject go)
     {
-        FaceCenter.OpenShuXingJiaCheng(GameDataMgr.mingGeData.GetRuneAddAttribute(GameDataMgr.heroData.CurSeleteHeroId));
+        ALDAREX.FaceCenter.OpenShuXingJiaCheng(ALDAREX.GameDataMgr.mingGeData.GetRuneAddAttribute(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId));
     }
 
     public void qiYuanClick(GameObject go)
     {
-        FaceCenter.OpenCardFace(CardFaceMdt.CardToggle.Pray);
+        ALDAREX.FaceCenter.OpenCardFace(CardFaceMdt.CardToggle.Pray);
     }
 
     private void yeQieQieHuan(GameObject go)
@@ -192,7 +188,7 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
             view.ui_mingge_lan_ps.gameObject.SetActive(true);
             view.ui_mingge_lan_ps.Play();
             view.ren_go.gameObject.SetActive(true);
-            GameDataMgr.mingGeData.dangQianYe = 1;
+            ALDAREX.GameDataMgr.mingGeData.dangQianYe = 1;
             dangQianYeJiLu = 1;
         }
         else if (go.gameObject == view.mgBUT_2_go)
@@ -201,14 +197,14 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
             // for page 3, 16 for page 4. When the level is too low, the toggle is moved back to
             // the current page and the method returns before the selection and panel refresh
             // below.
-            if (CfgMgr.Instance.GetRuneCfg(5).openlevel <= GameDataMgr.playerData.Level)
+            if (CfgMgr.Instance.GetRuneCfg(5).openlevel <= ALDAREX.GameDataMgr.playerData.Level)
             {
                 setMianBan();
                 view.mingGe_2_go.gameObject.SetActive(true);
                 view.ui_mingge_zi_ps.gameObject.SetActive(true);
                 view.ui_mingge_zi_ps.Play();
                 view.di_go.gameObject.SetActive(true);
-                GameDataMgr.mingGeData.dangQianYe = 2;
+                ALDAREX.GameDataMgr.mingGeData.dangQianYe = 2;
                 dangQianYeJiLu = 2;
             }
             else
@@ -223,23 +219,23 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
         }
         else if (go.gameObject == view.mgBUT_3_go)
         {
-            if (CfgMgr.Instance.GetRuneCfg(10).openlevel <= GameDataMgr.playerData.Level)
+            if (CfgMgr.Instance.GetRuneCfg(10).openlevel <= ALDAREX.GameDataMgr.playerData.Level)
             {
                 setMianBan();
                 view.mingGe_3_go.gameObject.SetActive(true);
                 view.ui_mingge_huang_ps.gameObject.SetActive(true);
                 view.ui_mingge_huang_ps.Play();
                 view.tian_go.gameObject.SetActive(true);
-                GameDataMgr.mingGeData.dangQianYe = 3;
+                ALDAREX.GameDataMgr.mingGeData.dangQianYe = 3;
                 dangQianYeJiLu = 3;
             }
             else
             {
-                if (GameDataMgr.mingGeData.dangQianYe == 1)
+                if (ALDAREX.GameDataMgr.mingGeData.dangQianYe == 1)
                 {
                     view.mgBUT_1_go.GetComponent<UIToggle>().Set(true);
                 }
-                else if (GameDataMgr.mingGeData.dangQianYe == 2)
+                else if (ALDAREX.GameDataMgr.mingGeData.dangQianYe == 2)
                 {
                     view.mgBUT_2_go.GetComponent<UIToggle>().Set(true);
                 }
@@ -252,27 +248,27 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
         }
         else if (go.gameObject == view.mgBUT_4_go)
         {
-            if (CfgMgr.Instance.GetRuneCfg(16).openlevel <= GameDataMgr.playerData.Level)
+            if (CfgMgr.Instance.GetRuneCfg(16).openlevel <= ALDAREX.GameDataMgr.playerData.Level)
             {
                 setMianBan();
                 view.mingGe_4_go.gameObject.SetActive(true);
                 view.ui_mingge_huang_ps.gameObject.SetActive(true);
                 view.ui_mingge_huang_ps.Play();
                 view.tian_go.gameObject.SetActive(true);
-                GameDataMgr.mingGeData.dangQianYe = 4;
+                ALDAREX.GameDataMgr.mingGeData.dangQianYe = 4;
                 dangQianYeJiLu = 4;
             }
             else
             {
-                if (GameDataMgr.mingGeData.dangQianYe == 1)
+                if (ALDAREX.GameDataMgr.mingGeData.dangQianYe == 1)
                 {
                     view.mgBUT_1_go.GetComponent<UIToggle>().Set(true);
                 }
-                else if (GameDataMgr.mingGeData.dangQianYe == 2)
+                else if (ALDAREX.GameDataMgr.mingGeData.dangQianYe == 2)
                 {
                     view.mgBUT_2_go.GetComponent<UIToggle>().Set(true);
                 }
-                else if (GameDataMgr.mingGeData.dangQianYe == 3)
+                else if (ALDAREX.GameDataMgr.mingGeData.dangQianYe == 3)
                 {
                     view.mgBUT_3_go.GetComponent<UIToggle>().Set(true);
                 }
@@ -285,7 +281,7 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
         }
         // Switching pages clears the selected cell. The refresh passes false, so red dots are not
         // recalculated on a page change.
-        GameDataMgr.mingGeData.dangQianXuanZhongGe = 0u;
+        ALDAREX.GameDataMgr.mingGeData.dangQianXuanZhongGe = 0u;
         UpdatePanel(null, false);
     }
 
@@ -308,9 +304,9 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
     private void Init()
     {
         List<PlayerData.FightingPos> list = new List<PlayerData.FightingPos>();
-        for (int i = 0; i < GameDataMgr.playerData.Fighting.Length; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.playerData.Fighting.Length; i++)
         {
-            PlayerData.FightingPos fightingPos = GameDataMgr.playerData.Fighting[i];
+            PlayerData.FightingPos fightingPos = ALDAREX.GameDataMgr.playerData.Fighting[i];
             PlayerData.FightingPos fightingPos2 = new PlayerData.FightingPos();
             fightingPos2.location = fightingPos.location;
             // These are sentinels for a slot that has no hero. -1 means the level is too low, -2
@@ -319,7 +315,7 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
             int num = 0;
             if (CfgMgr.Instance.GetHeroEmbattleCfg((int)fightingPos.location).is_open)
             {
-                if (GameDataMgr.playerData.Level >= CfgMgr.Instance.GetHeroEmbattleCfg((int)fightingPos.location).level)
+                if (ALDAREX.GameDataMgr.playerData.Level >= CfgMgr.Instance.GetHeroEmbattleCfg((int)fightingPos.location).level)
                 {
                     if (CfgMgr.Instance.GetHeroEmbattleCfg((int)fightingPos.location).costGold > 0)
                     {
@@ -344,7 +340,7 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
             fightingPos2.heroID = fightingPos.heroID >= 0 ? fightingPos.heroID : num;
             list.Add(fightingPos2);
         }
-        List<HeroUnit> heroList = GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.ALL, false, false);
+        List<HeroUnit> heroList = ALDAREX.GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.ALL, false, false);
         for (int j = 0; j < heroList.Count; j++)
         {
             if (heroList[j].state == HERO_STATE.RESCUE_TEAM)
@@ -384,7 +380,7 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
                 teamUIHeroIcon.UnLockSlot();
                 if (fightingPos4.heroID > 0)
                 {
-                    teamUIHeroIcon.UpdateView(GameDataMgr.heroData.GetHeroUnit((uint)fightingPos4.heroID), true);
+                    teamUIHeroIcon.UpdateView(ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)fightingPos4.heroID), true);
                 }
             }
             else if (fightingPos4.heroID == -1)
@@ -406,7 +402,7 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
             // The hero selected before the rebuild is restored when it is still listed; otherwise
             // the first icon is used. OnOpen clears CurSeleteHeroId before calling Init, so on
             // open the first icon is chosen.
-            if (GameDataMgr.heroData.CurSeleteHeroId != 0u && (long)((ulong)GameDataMgr.heroData.CurSeleteHeroId) == list[k].heroID)
+            if (ALDAREX.GameDataMgr.heroData.CurSeleteHeroId != 0u && (long)((ulong)ALDAREX.GameDataMgr.heroData.CurSeleteHeroId) == list[k].heroID)
             {
                 gameObject = gameObject3;
             }
@@ -437,19 +433,19 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
     private void ResWearMingge(ZEvent ev)
     {
         RuneUnit runeUnit = null;
-        for (int i = 0; i < GameDataMgr.mingGeData.runeList.Count; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.mingGeData.runeList.Count; i++)
         {
             // This takes the first rune with the given runeID whose itemID was not worn before the
             // last one-click equip. When nothing matches, no popup opens.
-            if (GameDataMgr.mingGeData.runeList[i].runeID == (string)ev.arg && !IsBeforeHaveMinggeId(GameDataMgr.mingGeData.runeList[i].itemID))
+            if (ALDAREX.GameDataMgr.mingGeData.runeList[i].runeID == (string)ev.arg && !IsBeforeHaveMinggeId(ALDAREX.GameDataMgr.mingGeData.runeList[i].itemID))
             {
-                runeUnit = GameDataMgr.mingGeData.runeList[i];
+                runeUnit = ALDAREX.GameDataMgr.mingGeData.runeList[i];
                 break;
             }
         }
         if (runeUnit != null)
         {
-            FaceCenter.OpenHeroActiveFateFace(GameDataMgr.heroData.GetFateIds(_curHero.id, 3, (int)runeUnit.itemID).ToArray());
+            ALDAREX.FaceCenter.OpenHeroActiveFateFace(ALDAREX.GameDataMgr.heroData.GetFateIds(_curHero.id, 3, (int)runeUnit.itemID).ToArray());
         }
     }
 
@@ -504,8 +500,8 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
 
     private void UpdatePanel(ZEvent ev, bool isUpDataHongDian)
     {
-        GameDataMgr.mingGeData.GetFreeRuneList();
-        HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+        ALDAREX.GameDataMgr.mingGeData.GetFreeRuneList();
+        HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         // This assumes CurSeleteHeroId names an existing hero and that view.runeItemList has at
         // least as many entries as the hero's runeList.
         for (int i = 0; i < heroUnit.runeList.Length; i++)
@@ -514,10 +510,10 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
         }
         view.hunShiShuLiangZhi_txt.text = EString.EFormat("{0}", new object[]
         {
-            GameDataMgr.propData.GetPropUnitInCfg(4000010u, 0u).num
+            ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(4000010u, 0u).num
         });
         // This shows the free-rune count against a fixed cap, for example "37/200".
-        view.mingGeShuLiangZhi_txt.text = GameDataMgr.mingGeData.freeRuneList.Count + MAXMINGGENUM;
+        view.mingGeShuLiangZhi_txt.text = ALDAREX.GameDataMgr.mingGeData.freeRuneList.Count + MAXMINGGENUM;
         setMingGe(null);
         if (isUpDataHongDian)
         {
@@ -527,7 +523,7 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
 
     private void RefreshEquip(GameObject go, int wrapIndex, int realIndex)
     {
-        List<RuneUnit> list = GameDataMgr.mingGeData.freeRuneList;
+        List<RuneUnit> list = ALDAREX.GameDataMgr.mingGeData.freeRuneList;
         MingGeItem mingGeItem = itemDic[go];
         // There are three columns per row. realIndex is zero or negative (minIndex is negative and
         // maxIndex is 0), so Abs turns it into a row number. For example, realIndex -2 with
@@ -549,7 +545,7 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
 
     public void setMingGe(ZEvent ev = null)
     {
-        view.Equipwrap.minIndex = -(Mathf.CeilToInt((float)GameDataMgr.mingGeData.freeRuneList.Count * 0.33f) - 1);
+        view.Equipwrap.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.mingGeData.freeRuneList.Count * 0.33f) - 1);
         view.Equipwrap.ResetAllItemAndResetPositions();
         view.MingGeBeiBao_sv.ResetPosition();
     }
@@ -566,13 +562,13 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
         uint id = teamUIHeroIcon.ID;
         if (id == 0u)
         {
-            FaceCenter.OpenTeamSelectFace(teamUIHeroIcon.GetSlotPage());
+            ALDAREX.FaceCenter.OpenTeamSelectFace(teamUIHeroIcon.GetSlotPage());
             return;
         }
-        GameDataMgr.heroData.CurSeleteHeroId = id;
+        ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = id;
         dangQianYingXiong = id;
-        _curHero = GameDataMgr.heroData.GetHeroUnit(id);
-        GameDataMgr.heroData.GetHeroUnitSer(id);
+        _curHero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(id);
+        ALDAREX.GameDataMgr.heroData.GetHeroUnitSer(id);
         view.iconBGPit_go.transform.position = go.transform.position;
         // The highlight is turned off and on again so that its effect restarts at the new
         // position.
@@ -583,7 +579,7 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
         view.mingGe_2_go.gameObject.SetActive(false);
         view.mingGe_3_go.gameObject.SetActive(false);
         view.mingGe_4_go.gameObject.SetActive(false);
-        GameDataMgr.mingGeData.dangQianYe = 1;
+        ALDAREX.GameDataMgr.mingGeData.dangQianYe = 1;
         dangQianYeJiLu = 1;
         UpdatePanel();
     }
@@ -592,7 +588,7 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
     public void yijianxiezaiClick(GameObject go)
     {
         // A hero that is in a peak trial battle cannot have its runes removed.
-        if (GameDataMgr.peakTrialData.IsBattlePeakTrial((int)GameDataMgr.heroData.CurSeleteHeroId))
+        if (ALDAREX.GameDataMgr.peakTrialData.IsBattlePeakTrial((int)ALDAREX.GameDataMgr.heroData.CurSeleteHeroId))
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_MESSAGE, 0, new object[]
             {
@@ -602,9 +598,9 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
         }
         // A null result means there is nothing to remove, so no request is sent. The lookup runs
         // twice, once to test it and once to send it.
-        if (GameDataMgr.mingGeData.GetHeroCanLifeUninstall(GameDataMgr.heroData.CurSeleteHeroId) != null)
+        if (ALDAREX.GameDataMgr.mingGeData.GetHeroCanLifeUninstall(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId) != null)
         {
-            MsgMingGe.Instance.ReqYiJianXieZai(GameDataMgr.mingGeData.GetHeroCanLifeUninstall(GameDataMgr.heroData.CurSeleteHeroId));
+            MsgMingGe.Instance.ReqYiJianXieZai(ALDAREX.GameDataMgr.mingGeData.GetHeroCanLifeUninstall(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId));
         }
     }
 
@@ -619,8 +615,8 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
         {
             isCanEquipOne = true;
         });
-        List<RuneUnit> a_yiJieZhuangBei = GameDataMgr.mingGeData.getYiJieZhuangBei();
-        if (GameDataMgr.mingGeData.freeRuneList.Count <= 0)
+        List<RuneUnit> a_yiJieZhuangBei = ALDAREX.GameDataMgr.mingGeData.getYiJieZhuangBei();
+        if (ALDAREX.GameDataMgr.mingGeData.freeRuneList.Count <= 0)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_MESSAGE, 0, new object[]
             {
@@ -632,58 +628,58 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
         // in shared mingGeData, so the gap also covers clicks made from any other screen that
         // writes btnTime. The 2-second gate is armed before the empty-bag check, so even a
         // rejected click locks the button for 2 seconds.
-        if (Time.time - GameDataMgr.mingGeData.btnTime < 0.9f)
+        if (Time.time - ALDAREX.GameDataMgr.mingGeData.btnTime < 0.9f)
         {
             return;
         }
-        GameDataMgr.mingGeData.btnTime = Time.time;
-        GameDataMgr.mingGeData.zhuangBeiQian.Clear();
+        ALDAREX.GameDataMgr.mingGeData.btnTime = Time.time;
+        ALDAREX.GameDataMgr.mingGeData.zhuangBeiQian.Clear();
         List<string> list = new List<string>();
         // Each page covers a fixed range of the hero's flat runeList: page 1 is slots 0–3, page 2
         // is 4–8, page 3 is 9–14, page 4 is 15–20. At most that many suggested runes are sent, and
         // the old rune in each matching slot is copied into zhuangBeiQian in the same order as the
         // request list.
-        if (GameDataMgr.mingGeData.dangQianYe == 1)
+        if (ALDAREX.GameDataMgr.mingGeData.dangQianYe == 1)
         {
             for (int i = 0; i < a_yiJieZhuangBei.Count; i++)
             {
                 if (i < 4)
                 {
                     list.Add(a_yiJieZhuangBei[i].runeID);
-                    GameDataMgr.mingGeData.zhuangBeiQian.Add(_curHero.runeList[i]);
+                    ALDAREX.GameDataMgr.mingGeData.zhuangBeiQian.Add(_curHero.runeList[i]);
                 }
             }
         }
-        else if (GameDataMgr.mingGeData.dangQianYe == 2)
+        else if (ALDAREX.GameDataMgr.mingGeData.dangQianYe == 2)
         {
             for (int j = 0; j < a_yiJieZhuangBei.Count; j++)
             {
                 if (j < 5)
                 {
                     list.Add(a_yiJieZhuangBei[j].runeID);
-                    GameDataMgr.mingGeData.zhuangBeiQian.Add(_curHero.runeList[j + 4]);
+                    ALDAREX.GameDataMgr.mingGeData.zhuangBeiQian.Add(_curHero.runeList[j + 4]);
                 }
             }
         }
-        else if (GameDataMgr.mingGeData.dangQianYe == 3)
+        else if (ALDAREX.GameDataMgr.mingGeData.dangQianYe == 3)
         {
             for (int k = 0; k < a_yiJieZhuangBei.Count; k++)
             {
                 if (k < 6)
                 {
                     list.Add(a_yiJieZhuangBei[k].runeID);
-                    GameDataMgr.mingGeData.zhuangBeiQian.Add(_curHero.runeList[k + 9]);
+                    ALDAREX.GameDataMgr.mingGeData.zhuangBeiQian.Add(_curHero.runeList[k + 9]);
                 }
             }
         }
-        else if (GameDataMgr.mingGeData.dangQianYe == 4)
+        else if (ALDAREX.GameDataMgr.mingGeData.dangQianYe == 4)
         {
             for (int l = 0; l < a_yiJieZhuangBei.Count; l++)
             {
                 if (l < 6)
                 {
                     list.Add(a_yiJieZhuangBei[l].runeID);
-                    GameDataMgr.mingGeData.zhuangBeiQian.Add(_curHero.runeList[l + 15]);
+                    ALDAREX.GameDataMgr.mingGeData.zhuangBeiQian.Add(_curHero.runeList[l + 15]);
                 }
             }
         }
@@ -696,7 +692,7 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
         {
             if (!string.IsNullOrEmpty(_curHero.runeList[m]))
             {
-                beforeMinggeId.Add(GameDataMgr.mingGeData.runeDic[_curHero.runeList[m]].itemID);
+                beforeMinggeId.Add(ALDAREX.GameDataMgr.mingGeData.runeDic[_curHero.runeList[m]].itemID);
             }
         }
         MsgMingGe.Instance.ReqYiJieZhuangBei(list);
@@ -704,7 +700,7 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
 
     private void yiJieFengJieClick(GameObject go)
     {
-        FaceCenter.OpenYiJieFengJie();
+        ALDAREX.FaceCenter.OpenYiJieFengJie();
     }
     #endregion
 
@@ -725,7 +721,7 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
                 // are only set for the currently selected hero.
                 if (value.CurHero != null)
                 {
-                    value.RedPointInRune(GameDataMgr.mingGeData.RuneRedHint(value.CurHero));
+                    value.RedPointInRune(ALDAREX.GameDataMgr.mingGeData.RuneRedHint(value.CurHero));
                 }
                 else
                 {
@@ -734,18 +730,18 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
                 }
                 if (value.ID == dangQianYingXiong)
                 {
-                    view.mgBtn1_hongDian.gameObject.SetActive(GameDataMgr.mingGeData.RuneRedHint(value.CurHero, 1));
-                    view.mgBtn2_hongDian.gameObject.SetActive(GameDataMgr.mingGeData.RuneRedHint(value.CurHero, 2));
-                    view.mgBtn3_hongDian.gameObject.SetActive(GameDataMgr.mingGeData.RuneRedHint(value.CurHero, 3));
-                    view.mgBtn4_hongDian.gameObject.SetActive(GameDataMgr.mingGeData.RuneRedHint(value.CurHero, 4));
+                    view.mgBtn1_hongDian.gameObject.SetActive(ALDAREX.GameDataMgr.mingGeData.RuneRedHint(value.CurHero, 1));
+                    view.mgBtn2_hongDian.gameObject.SetActive(ALDAREX.GameDataMgr.mingGeData.RuneRedHint(value.CurHero, 2));
+                    view.mgBtn3_hongDian.gameObject.SetActive(ALDAREX.GameDataMgr.mingGeData.RuneRedHint(value.CurHero, 3));
+                    view.mgBtn4_hongDian.gameObject.SetActive(ALDAREX.GameDataMgr.mingGeData.RuneRedHint(value.CurHero, 4));
                 }
             }
         }
         // The current page and selected hero are written back from this mediator's own copies, so
         // shared state that was changed elsewhere during the refresh ends up matching what this
         // screen shows.
-        GameDataMgr.mingGeData.dangQianYe = dangQianYeJiLu;
-        GameDataMgr.heroData.CurSeleteHeroId = dangQianYingXiong;
+        ALDAREX.GameDataMgr.mingGeData.dangQianYe = dangQianYeJiLu;
+        ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = dangQianYingXiong;
     }
 
     private bool IsBeforeHaveMinggeId(uint id)

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Bag slot for one rune: level label, icon and a marker shown when the rune is tied to the
@@ -49,7 +48,7 @@ public class MingGeItem : UI.ItemBase {
 		dengji.text = JSUtil.FormatUIString(7, item.level);
 		// The hero ID is compared as a string, so relationHeroID is checked for the ID's decimal
 		// text.
-		this.yuanFeng_sp.gameObject.SetActive (unit.cfg.relationHeroID.Contains (GameDataMgr.heroData.CurSeleteHeroId.ToString ()));
+		this.yuanFeng_sp.gameObject.SetActive (unit.cfg.relationHeroID.Contains (ALDAREX.GameDataMgr.heroData.CurSeleteHeroId.ToString ()));
 	}
 
 	/// <summary>
@@ -59,19 +58,19 @@ public class MingGeItem : UI.ItemBase {
 	private void beiBaoClick(GameObject go){
 		//显示信息面板
 		if (unit.state == 0) {
-			int sameTypePoint = GameDataMgr.mingGeData.GetRuneSameTypePoint (unit.runeID);
+			int sameTypePoint = ALDAREX.GameDataMgr.mingGeData.GetRuneSameTypePoint (unit.runeID);
 			// Zero means no slot is selected yet, so a slot the current hero can equip is picked
 			// before the panel opens.
-			if (GameDataMgr.mingGeData.dangQianXuanZhongGe == 0) {
-				GameDataMgr.mingGeData.dangQianXuanZhongGe = (uint)GameDataMgr.mingGeData.GetHeroCanEquipRunePoint (GameDataMgr.heroData.CurSeleteHeroId);
+			if (ALDAREX.GameDataMgr.mingGeData.dangQianXuanZhongGe == 0) {
+				ALDAREX.GameDataMgr.mingGeData.dangQianXuanZhongGe = (uint)ALDAREX.GameDataMgr.mingGeData.GetHeroCanEquipRunePoint (ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
 			}
 
 			// A slot already holding a rune of the same type is preferred as the target over the
 			// selected slot.
 			if (sameTypePoint > 0) {
-				FaceCenter.OpenMingGeShuXinFace (go.gameObject.name, 60003, 60005, sameTypePoint);
+				ALDAREX.FaceCenter.OpenMingGeShuXinFace (go.gameObject.name, 60003, 60005, sameTypePoint);
 			} else {
-				FaceCenter.OpenMingGeShuXinFace (go.gameObject.name, 60003, 60000, (int)GameDataMgr.mingGeData.dangQianXuanZhongGe);
+				ALDAREX.FaceCenter.OpenMingGeShuXinFace (go.gameObject.name, 60003, 60000, (int)ALDAREX.GameDataMgr.mingGeData.dangQianXuanZhongGe);
 			}
 		}
 	}

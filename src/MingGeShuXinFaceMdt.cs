@@ -2,10 +2,7 @@ using System;
 using UnityEngine;
 using UI;
 using ZMG;
-using App;
-using ALDAREX;
 using CEvent;
-using test;
 
 /// <summary>
 /// Mediator for the rune detail screen. It is opened either with an argument array for an owned
@@ -97,7 +94,7 @@ public class MingGeShuXinFaceMdt : MediatorBase<MingGeShuXinView>
 
 	private void closeClick (GameObject go)
 	{
-		FaceCenter.CloseMingGeShuXinFace ();
+		ALDAREX.FaceCenter.CloseMingGeShuXinFace ();
 	}
 
 	/// <summary>
@@ -114,29 +111,29 @@ public class MingGeShuXinFaceMdt : MediatorBase<MingGeShuXinView>
 				return;
 			}
 
-			if (GameDataMgr.heroData.GetHeroUnit (GameDataMgr.heroData.CurSeleteHeroId).runeList.Length != 0) {
+			if (ALDAREX.GameDataMgr.heroData.GetHeroUnit (ALDAREX.GameDataMgr.heroData.CurSeleteHeroId).runeList.Length != 0) {
 				// xuanZhong is used as a 1-based index. A slot larger than runeList.Length would
 				// throw here.
-				GameDataMgr.mingGeData.zhuangBeiQianStr = GameDataMgr.heroData.GetHeroUnit (GameDataMgr.heroData.CurSeleteHeroId).runeList [xuanZhong - 1];
+				ALDAREX.GameDataMgr.mingGeData.zhuangBeiQianStr = ALDAREX.GameDataMgr.heroData.GetHeroUnit (ALDAREX.GameDataMgr.heroData.CurSeleteHeroId).runeList [xuanZhong - 1];
 			}
 
-			MsgMingGe.Instance.ReqZhuangBeiMingGe (GameDataMgr.heroData.CurSeleteHeroId, (uint)xuanZhong, runeID);
+			MsgMingGe.Instance.ReqZhuangBeiMingGe (ALDAREX.GameDataMgr.heroData.CurSeleteHeroId, (uint)xuanZhong, runeID);
 
-			FaceCenter.CloseMingGeShuXinFace ();
+			ALDAREX.FaceCenter.CloseMingGeShuXinFace ();
 		} else if (butt_1 == 60001) {//卸下
 			// The unequip path on the first button is blocked while the hero is in the peak trial.
 			// The second button's unequip has no such check.
-			if (GameDataMgr.peakTrialData.IsBattlePeakTrial ((int)GameDataMgr.heroData.CurSeleteHeroId)) {//角色在远征守卫，不允许此操作
+			if (ALDAREX.GameDataMgr.peakTrialData.IsBattlePeakTrial ((int)ALDAREX.GameDataMgr.heroData.CurSeleteHeroId)) {//角色在远征守卫，不允许此操作
 				FloatTextMgr.FloatText (FLOAT_TEXT_ID.FTD_ONLY_TIPS,0, JSUtil.FormatUIString (500113));
 				return;
 			}
 
-			MsgMingGe.Instance.ReqXieXiaMingGe (GameDataMgr.heroData.CurSeleteHeroId,(uint)xuanZhong);
+			MsgMingGe.Instance.ReqXieXiaMingGe (ALDAREX.GameDataMgr.heroData.CurSeleteHeroId,(uint)xuanZhong);
 
-			FaceCenter.CloseMingGeShuXinFace ();
+			ALDAREX.FaceCenter.CloseMingGeShuXinFace ();
 		} else if (butt_1 == 60002) {
 			//升级
-			if (GameDataMgr.propData.GetPropUnit (4000010) == null) {
+			if (ALDAREX.GameDataMgr.propData.GetPropUnit (4000010) == null) {
 				FloatTextMgr.FloatText (FLOAT_TEXT_ID.FTD_ONLY_TIPS,0, JSUtil.FormatUIString (60014));
 				return;
 			}
@@ -146,7 +143,7 @@ public class MingGeShuXinFaceMdt : MediatorBase<MingGeShuXinView>
 			// Quality 4 and above goes through a Cancel/Sure dialog whose confirm action is
 			// queRenFengJie. Lower qualities are broken down straight away.
 			if (pingZhi >= 4) {
-				FaceCenter.OpenDialogFace (JSUtil.FormatUIString (60027), DialogType.Cancel_Sure, new Action[]{queRenFengJie}, null);
+				ALDAREX.FaceCenter.OpenDialogFace (JSUtil.FormatUIString (60027), DialogType.Cancel_Sure, new Action[]{queRenFengJie}, null);
 			} else {
 				queRenFengJie ();
 			}
@@ -164,27 +161,27 @@ public class MingGeShuXinFaceMdt : MediatorBase<MingGeShuXinView>
 				return;
 			}
 
-			if (GameDataMgr.heroData.GetHeroUnit (GameDataMgr.heroData.CurSeleteHeroId).runeList.Length != 0) {
-				GameDataMgr.mingGeData.zhuangBeiQianStr = GameDataMgr.heroData.GetHeroUnit (GameDataMgr.heroData.CurSeleteHeroId).runeList [xuanZhong - 1];
+			if (ALDAREX.GameDataMgr.heroData.GetHeroUnit (ALDAREX.GameDataMgr.heroData.CurSeleteHeroId).runeList.Length != 0) {
+				ALDAREX.GameDataMgr.mingGeData.zhuangBeiQianStr = ALDAREX.GameDataMgr.heroData.GetHeroUnit (ALDAREX.GameDataMgr.heroData.CurSeleteHeroId).runeList [xuanZhong - 1];
 			}
 			//装备
-			MsgMingGe.Instance.ReqZhuangBeiMingGe (GameDataMgr.heroData.CurSeleteHeroId, (uint)xuanZhong, runeID);
+			MsgMingGe.Instance.ReqZhuangBeiMingGe (ALDAREX.GameDataMgr.heroData.CurSeleteHeroId, (uint)xuanZhong, runeID);
 
-			FaceCenter.CloseMingGeShuXinFace ();
+			ALDAREX.FaceCenter.CloseMingGeShuXinFace ();
 		} else if (butt_2 == 60001) {//卸下
-			MsgMingGe.Instance.ReqXieXiaMingGe (GameDataMgr.heroData.CurSeleteHeroId,(uint)xuanZhong);
+			MsgMingGe.Instance.ReqXieXiaMingGe (ALDAREX.GameDataMgr.heroData.CurSeleteHeroId,(uint)xuanZhong);
 
-			FaceCenter.CloseMingGeShuXinFace ();
+			ALDAREX.FaceCenter.CloseMingGeShuXinFace ();
 		} else if (butt_2 == 60002) {
 			//升级
-			if (GameDataMgr.propData.GetPropUnit (4000010) == null) {
+			if (ALDAREX.GameDataMgr.propData.GetPropUnit (4000010) == null) {
 				FloatTextMgr.FloatText (FLOAT_TEXT_ID.FTD_ONLY_TIPS,0, JSUtil.FormatUIString (60014));
 				return;
 			}
 			MsgMingGe.Instance.ReqShengJiMingGe (runeID,xuanZhong);
 		} else if (butt_2 == 60003) {
 			if (pingZhi >= 4) {
-				FaceCenter.OpenDialogFace (JSUtil.FormatUIString (60027), DialogType.Cancel_Sure, new Action[]{queRenFengJie}, null);
+				ALDAREX.FaceCenter.OpenDialogFace (JSUtil.FormatUIString (60027), DialogType.Cancel_Sure, new Action[]{queRenFengJie}, null);
 			} else {
 				queRenFengJie ();
 			}
@@ -197,7 +194,7 @@ public class MingGeShuXinFaceMdt : MediatorBase<MingGeShuXinView>
 	public void queRenFengJie ()
 	{
 		MsgMingGe.Instance.ReqFengJieMingGe (runeID);
-		FaceCenter.CloseMingGeShuXinFace ();
+		ALDAREX.FaceCenter.CloseMingGeShuXinFace ();
 	}
 
 	/// <summary>
@@ -221,7 +218,7 @@ public class MingGeShuXinFaceMdt : MediatorBase<MingGeShuXinView>
 
 		// The button text IDs also become butt_1 and butt_2, so the label and the action always
 		// match.
-		RuneUnit rune = GameDataMgr.mingGeData.runeDic[_runeID];
+		RuneUnit rune = ALDAREX.GameDataMgr.mingGeData.runeDic[_runeID];
 		view.button_1_sp.transform.Find("zhuangTai").GetComponent<UILabel>().text = JSUtil.FormatUIString(_buttonTxt_1);
 		view.button_2_sp.transform.Find("zhuangTai").GetComponent<UILabel>().text = JSUtil.FormatUIString(_buttonTxt_2);
 		view.dengJi_txt.text = JSUtil.FormatUIString(851);
@@ -238,7 +235,7 @@ public class MingGeShuXinFaceMdt : MediatorBase<MingGeShuXinView>
             view.Icon.EquipIcon.Initialize(rune.itemID);
             JSCItemCfg jSCItemCfg = CfgMgr.Instance.GetItemCfg((int)rune.itemID);
             view.yuanFen_sp.gameObject.SetActive(false);
-            if (jSCItemCfg.relationHeroID.Contains(GameDataMgr.heroData.CurSeleteHeroId.ToString()))
+            if (jSCItemCfg.relationHeroID.Contains(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId.ToString()))
             {
                 view.yuanFen_sp.gameObject.SetActive(true);
             }
@@ -248,16 +245,16 @@ public class MingGeShuXinFaceMdt : MediatorBase<MingGeShuXinView>
             }
         });
 
-        JSCRuneUpgradeCfg runeUpgrade = GameDataMgr.mingGeData.getRuneUp ((int)rune.itemID, (int)rune.level);
+        JSCRuneUpgradeCfg runeUpgrade = ALDAREX.GameDataMgr.mingGeData.getRuneUp ((int)rune.itemID, (int)rune.level);
 		JSCRuneUpgradeCfg runeUpgrade1 = null;
 		view.dengJiZhi_txt.text = rune.level.ToString()+"/"+runeUpgrade.maxlevel;
 		// At max level the "next" config is the current level again. runeUpgrade1 is therefore
 		// never null in practice, and the 60017 fallbacks in the attribute branches do not fire
 		// unless getRuneUp returns null.
 		if (rune.level < runeUpgrade.maxlevel) {
-			runeUpgrade1 = GameDataMgr.mingGeData.getRuneUp ((int)rune.itemID, (int)rune.level + 1);
+			runeUpgrade1 = ALDAREX.GameDataMgr.mingGeData.getRuneUp ((int)rune.itemID, (int)rune.level + 1);
 		} else {
-			runeUpgrade1 = GameDataMgr.mingGeData.getRuneUp ((int)rune.itemID, (int)rune.level);
+			runeUpgrade1 = ALDAREX.GameDataMgr.mingGeData.getRuneUp ((int)rune.itemID, (int)rune.level);
 		} 
 
 		JSUtil.SetNameStr (view.mingGeName_txt, itemCfg.name, itemCfg.level);
@@ -266,11 +263,11 @@ public class MingGeShuXinFaceMdt : MediatorBase<MingGeShuXinView>
 			int count = runeUpgrade.attValue_1;
 			int countNext = runeUpgrade1.attValue_1;
 
-			if (GameDataMgr.shiLiData != null) {
+			if (ALDAREX.GameDataMgr.shiLiData != null) {
 				// When shiLiData exists, displayed values pass through MinggeProAdd instead of the
 				// raw config values.
-				count = GameDataMgr.shiLiData.MinggeProAdd (runeUpgrade.attKey_1, runeUpgrade.attValue_1);
-				countNext = GameDataMgr.shiLiData.MinggeProAdd (runeUpgrade1.attKey_1, runeUpgrade1.attValue_1);	
+				count = ALDAREX.GameDataMgr.shiLiData.MinggeProAdd (runeUpgrade.attKey_1, runeUpgrade.attValue_1);
+				countNext = ALDAREX.GameDataMgr.shiLiData.MinggeProAdd (runeUpgrade1.attKey_1, runeUpgrade1.attValue_1);	
 			}
 
 			view.shuXingName_1_txt.text = JSUtil.GetAttributeName (runeUpgrade.attKey_1)+"：";
@@ -287,11 +284,11 @@ public class MingGeShuXinFaceMdt : MediatorBase<MingGeShuXinView>
 			int count2 = runeUpgrade.attValue_2;
 			int countNext2 = runeUpgrade1.attValue_2;
 
-			if (GameDataMgr.shiLiData != null) {
-				count = GameDataMgr.shiLiData.MinggeProAdd (runeUpgrade.attKey_1, runeUpgrade.attValue_1);
-				countNext = GameDataMgr.shiLiData.MinggeProAdd (runeUpgrade1.attKey_1, runeUpgrade1.attValue_1);	
-				count2 = GameDataMgr.shiLiData.MinggeProAdd (runeUpgrade.attKey_2, runeUpgrade.attValue_2);	
-				countNext2 = GameDataMgr.shiLiData.MinggeProAdd (runeUpgrade1.attKey_2, runeUpgrade1.attValue_2);	
+			if (ALDAREX.GameDataMgr.shiLiData != null) {
+				count = ALDAREX.GameDataMgr.shiLiData.MinggeProAdd (runeUpgrade.attKey_1, runeUpgrade.attValue_1);
+				countNext = ALDAREX.GameDataMgr.shiLiData.MinggeProAdd (runeUpgrade1.attKey_1, runeUpgrade1.attValue_1);	
+				count2 = ALDAREX.GameDataMgr.shiLiData.MinggeProAdd (runeUpgrade.attKey_2, runeUpgrade.attValue_2);	
+				countNext2 = ALDAREX.GameDataMgr.shiLiData.MinggeProAdd (runeUpgrade1.attKey_2, runeUpgrade1.attValue_2);	
 			}
 
 			view.shuXingName_2_txt.gameObject.SetActive(true);
@@ -321,14 +318,14 @@ public class MingGeShuXinFaceMdt : MediatorBase<MingGeShuXinView>
 			view.xiaoHaoHunShiName_txt.text = JSUtil.FormatUIString (60019);
 
 			if (runeUpgrade1 != null) {
-				if (GameDataMgr.propData.GetPropUnit(4000010) != null)
+				if (ALDAREX.GameDataMgr.propData.GetPropUnit(4000010) != null)
 				{
 					// The required amount is costItemNum minus the progress already stored in
 					// rune.value. For example, cost 100 with value 30 needs 70, and text turns
 					// green when the bag holds 70 or more.
-					view.xiaoHaoHunShiZhi_txt.text = EString.EFormat("{0}{1}[-]/{2}", new object[]{ (GameDataMgr.propData.GetPropUnit(4000010).num >= runeUpgrade.costItemNum - rune.value ? "[00ff00]": "[ff0000]"), GameDataMgr.propData.GetPropUnit(4000010).num, (runeUpgrade.costItemNum - rune.value) });
+					view.xiaoHaoHunShiZhi_txt.text = EString.EFormat("{0}{1}[-]/{2}", new object[]{ (ALDAREX.GameDataMgr.propData.GetPropUnit(4000010).num >= runeUpgrade.costItemNum - rune.value ? "[00ff00]": "[ff0000]"), ALDAREX.GameDataMgr.propData.GetPropUnit(4000010).num, (runeUpgrade.costItemNum - rune.value) });
 					// The red dot compares against the full costItemNum, not the remaining amount.
-					if (GameDataMgr.propData.GetPropUnit(4000010).num >= runeUpgrade.costItemNum)
+					if (ALDAREX.GameDataMgr.propData.GetPropUnit(4000010).num >= runeUpgrade.costItemNum)
 					{
 						view.hongDian_sp.gameObject.SetActive(true);
 					}
@@ -354,7 +351,7 @@ public class MingGeShuXinFaceMdt : MediatorBase<MingGeShuXinView>
 			view.xiaoHaoHunShiName_txt.text = JSUtil.FormatUIString (60020);
 			view.xiaoHaoHunShiZhi_txt.text = runeUpgrade.totalItemNum+"";
 			// Stores the break-down yield so YiJieFengJieFaceMdt can show it later.
-			GameDataMgr.mingGeData.resolveRunePropNum = runeUpgrade.totalItemNum;
+			ALDAREX.GameDataMgr.mingGeData.resolveRunePropNum = runeUpgrade.totalItemNum;
 			if (runeUpgrade1 != null) {
 				view.Sprite_py_hp_sp.fillAmount = 1f * rune.value / runeUpgrade.costItemNum;
 				view.Label_pyLifeValue_txt.text = rune.value+"/"+runeUpgrade.costItemNum;
@@ -405,15 +402,15 @@ public class MingGeShuXinFaceMdt : MediatorBase<MingGeShuXinView>
         pingZhi = rune.cfg.level;
         view.Sprite_py_hp_sp.fillAmount = 0f;
 
-        JSCRuneUpgradeCfg runeUpgrade = GameDataMgr.mingGeData.getRuneUp((int)rune.itemID, (int)rune.level);
+        JSCRuneUpgradeCfg runeUpgrade = ALDAREX.GameDataMgr.mingGeData.getRuneUp((int)rune.itemID, (int)rune.level);
         JSCRuneUpgradeCfg runeUpgrade1 = null;
         if (rune.level < runeUpgrade.maxlevel)
         {
-            runeUpgrade1 = GameDataMgr.mingGeData.getRuneUp((int)rune.itemID, (int)rune.level + 1);
+            runeUpgrade1 = ALDAREX.GameDataMgr.mingGeData.getRuneUp((int)rune.itemID, (int)rune.level + 1);
         }
         else
         {
-            runeUpgrade1 = GameDataMgr.mingGeData.getRuneUp((int)rune.itemID, (int)rune.level);
+            runeUpgrade1 = ALDAREX.GameDataMgr.mingGeData.getRuneUp((int)rune.itemID, (int)rune.level);
         }
         view.xiaoHaoHunShiZhi_txt.text = runeUpgrade.totalItemNum + "";
         view.dengJiZhi_txt.text = rune.level.ToString() + "/" + runeUpgrade.maxlevel;
@@ -422,10 +419,10 @@ public class MingGeShuXinFaceMdt : MediatorBase<MingGeShuXinView>
             int count = runeUpgrade.attValue_1;
             int countNext = runeUpgrade1.attValue_1;
 
-            if (GameDataMgr.shiLiData != null)
+            if (ALDAREX.GameDataMgr.shiLiData != null)
             {
-                count = GameDataMgr.shiLiData.MinggeProAdd(runeUpgrade.attKey_1, runeUpgrade.attValue_1);
-                countNext = GameDataMgr.shiLiData.MinggeProAdd(runeUpgrade1.attKey_1, runeUpgrade1.attValue_1);
+                count = ALDAREX.GameDataMgr.shiLiData.MinggeProAdd(runeUpgrade.attKey_1, runeUpgrade.attValue_1);
+                countNext = ALDAREX.GameDataMgr.shiLiData.MinggeProAdd(runeUpgrade1.attKey_1, runeUpgrade1.attValue_1);
             }
 
             // Preview labels carry the 60004 prefix, which the owned-rune layout does not use.
@@ -445,12 +442,12 @@ public class MingGeShuXinFaceMdt : MediatorBase<MingGeShuXinView>
             int count2 = runeUpgrade.attValue_2;
             int countNext2 = runeUpgrade1.attValue_2;
 
-            if (GameDataMgr.shiLiData != null)
+            if (ALDAREX.GameDataMgr.shiLiData != null)
             {
-                count = GameDataMgr.shiLiData.MinggeProAdd(runeUpgrade.attKey_1, runeUpgrade.attValue_1);
-                countNext = GameDataMgr.shiLiData.MinggeProAdd(runeUpgrade1.attKey_1, runeUpgrade1.attValue_1);
-                count2 = GameDataMgr.shiLiData.MinggeProAdd(runeUpgrade.attKey_2, runeUpgrade.attValue_2);
-                countNext2 = GameDataMgr.shiLiData.MinggeProAdd(runeUpgrade1.attKey_2, runeUpgrade1.attValue_2);
+                count = ALDAREX.GameDataMgr.shiLiData.MinggeProAdd(runeUpgrade.attKey_1, runeUpgrade.attValue_1);
+                countNext = ALDAREX.GameDataMgr.shiLiData.MinggeProAdd(runeUpgrade1.attKey_1, runeUpgrade1.attValue_1);
+                count2 = ALDAREX.GameDataMgr.shiLiData.MinggeProAdd(runeUpgrade.attKey_2, runeUpgrade.attValue_2);
+                countNext2 = ALDAREX.GameDataMgr.shiLiData.MinggeProAdd(runeUpgrade1.attKey_2, runeUpgrade1.attValue_2);
             }
 
             view.shuXingName_2_txt.gameObject.SetActive(true);
@@ -489,7 +486,7 @@ public class MingGeShuXinFaceMdt : MediatorBase<MingGeShuXinView>
 	{
         runeOpenType = RuneOpenType.Nomnol;
         // Clears both the mode and the selected slot, so the next open starts in normal mode.
-        GameDataMgr.mingGeData.dangQianXuanZhongGe = 0;
+        ALDAREX.GameDataMgr.mingGeData.dangQianXuanZhongGe = 0;
 	}
 
 	public override void OnOpen ()
@@ -500,7 +497,7 @@ public class MingGeShuXinFaceMdt : MediatorBase<MingGeShuXinView>
 
         if (runeOpenType == RuneOpenType.Preview)
         {
-            setPanel(GameDataMgr.mingGeData.previewRuneID);
+            setPanel(ALDAREX.GameDataMgr.mingGeData.previewRuneID);
             return;
         }
 		if (openArg != null) 

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Adds an equipment-style icon under IconBeiJing/Icon_sp to the base panel; it is cleared on
 /// destroy.
 /// </summary>
-public class MingGeShuXinView : JSGame.MingGeShuXinPanel {
+public class MingGeShuXinView : UI.MingGeShuXinPanel {
 	[HideInInspector]
 	public InstanceIconItem Icon;
 	public override void OnAwake (GameObject viewGO)

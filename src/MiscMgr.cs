@@ -1,8 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Expand.EDebug;
 using CEvent;
-using Err;
+using DRARIRO;
 
 /// <summary>
 /// Handles the GM and shake shortcuts, a one-time device-info report with retries, and battle
@@ -234,8 +233,8 @@ public class MiscMgr : IZUpdate
 	/// <param name="timeSec">Time sec.</param>
 	/// <param name="checkPointID">Check point I.</param>
 	/// <param name="heros">Heros.</param>
-	public void SampingData(float timeSec, uint checkPointID ,List<CSHeroUnit> heros, 
-	                        List<CSHeroUnit> npcHeros=null)
+	public void SampingData(float timeSec, uint checkPointID ,List<HeroUnitCsObj> heros, 
+	                        List<HeroUnitCsObj> npcHeros=null)
 	{
 		if(heros==null)return;
 		// A new checkpoint drops samples from the previous one and restarts numbering at 1.
@@ -254,7 +253,7 @@ public class MiscMgr : IZUpdate
 		for(int i=0; i<heros.Count; i++)
 		{
 			HeroAttSampingInfo heroAttSamplingInfo=new HeroAttSampingInfo();
-			CSHeroUnit csHeroUnit=heros[i];
+			HeroUnitCsObj csHeroUnit=heros[i];
 			uint heroId=csHeroUnit.id;
 			heroAttSamplingInfo.heroId=heroId;
 			heroAttSamplingInfo.attack=csHeroUnit.attack;
@@ -295,7 +294,7 @@ public class MiscMgr : IZUpdate
 			for(int i=0; i<npcHeros.Count; i++)
 			{
 				HeroAttSampingInfo heroAttSamplingInfo=new HeroAttSampingInfo();
-				CSHeroUnit csHeroUnit=npcHeros[i];
+				HeroUnitCsObj csHeroUnit=npcHeros[i];
 				uint heroId=csHeroUnit.id;
 				heroAttSamplingInfo.heroId=heroId;
 				heroAttSamplingInfo.attack=csHeroUnit.attack;

@@ -1,5 +1,6 @@
 using UI;
 using UnityEngine;
+using ZMG;
 
 /// <summary>
 /// One exchange entry: shows the reward item and enables its button while exchanges remain.

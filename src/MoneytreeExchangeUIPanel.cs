@@ -1,4 +1,3 @@
-using ui_core;
 using UnityEngine;
 
 /// <summary>

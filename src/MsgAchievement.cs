@@ -55,8 +55,8 @@ public class MsgAchievement
 			}
 			CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_ACHIEVEMENT_UPDATA"));
 
-			ALDAREX.NotifyMgr.Notify(ALDAREX.NotifyType.NT_Achievement_up,ALDAREX.GameDataMgr.achievementData.isUpLv());
-			ALDAREX.NotifyMgr.Notify(ALDAREX.NotifyType.NT_Achievement_reward,ALDAREX.GameDataMgr.achievementData.isReward());
+			ALDAREX.NotifyMgr.Notify(NotifyType.NT_Achievement_up,ALDAREX.GameDataMgr.achievementData.isUpLv());
+			ALDAREX.NotifyMgr.Notify(NotifyType.NT_Achievement_reward,ALDAREX.GameDataMgr.achievementData.isReward());
 		}
 	}
 
@@ -64,7 +64,7 @@ public class MsgAchievement
 	{
 		if (serverMsg.code == 0 && serverMsg.hasMsgbody) {
 			// Pushes are ignored until the XUNZHANG function is open.
-			if(!ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)ZDataMgr.FunctionType.XUNZHANG))
+			if(!ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FunctionType.XUNZHANG))
 				return;
 			Push15702 resp = (Push15702)serverMsg.msgBody;
 
@@ -88,8 +88,8 @@ public class MsgAchievement
 			}
 			CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_ACHIEVEMENT_UPDATA"));
 
-			ALDAREX.NotifyMgr.Notify(ALDAREX.NotifyType.NT_Achievement_up,ALDAREX.GameDataMgr.achievementData.isUpLv());
-			ALDAREX.NotifyMgr.Notify(ALDAREX.NotifyType.NT_Achievement_reward,ALDAREX.GameDataMgr.achievementData.isReward());
+			ALDAREX.NotifyMgr.Notify(NotifyType.NT_Achievement_up,ALDAREX.GameDataMgr.achievementData.isUpLv());
+			ALDAREX.NotifyMgr.Notify(NotifyType.NT_Achievement_reward,ALDAREX.GameDataMgr.achievementData.isReward());
 		}
 	}
 
@@ -109,8 +109,8 @@ public class MsgAchievement
 			
 
 			CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_ACHIEVEMENT_UPDATA"));
-			ALDAREX.NotifyMgr.Notify(ALDAREX.NotifyType.NT_Achievement_up,ALDAREX.GameDataMgr.achievementData.isUpLv());
-			ALDAREX.NotifyMgr.Notify(ALDAREX.NotifyType.NT_Achievement_reward,ALDAREX.GameDataMgr.achievementData.isReward());
+			ALDAREX.NotifyMgr.Notify(NotifyType.NT_Achievement_up,ALDAREX.GameDataMgr.achievementData.isUpLv());
+			ALDAREX.NotifyMgr.Notify(NotifyType.NT_Achievement_reward,ALDAREX.GameDataMgr.achievementData.isReward());
 		}
 	}
 
@@ -150,8 +150,8 @@ public class MsgAchievement
 
 			ALDAREX.FaceCenter.OpenRewardsFace();
 
-			ALDAREX.NotifyMgr.Notify(ALDAREX.NotifyType.NT_Achievement_up,ALDAREX.GameDataMgr.achievementData.isUpLv());
-			ALDAREX.NotifyMgr.Notify(ALDAREX.NotifyType.NT_Achievement_reward,ALDAREX.GameDataMgr.achievementData.isReward());
+			ALDAREX.NotifyMgr.Notify(NotifyType.NT_Achievement_up,ALDAREX.GameDataMgr.achievementData.isUpLv());
+			ALDAREX.NotifyMgr.Notify(NotifyType.NT_Achievement_reward,ALDAREX.GameDataMgr.achievementData.isReward());
 			CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_ACHIEVEMENT_UPLV"));
 		}
 	}

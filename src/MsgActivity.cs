@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CEvent;
+using ZMG;
 
 public class MsgActivity
 {

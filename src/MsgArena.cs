@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using CEvent;
-using DRARIRO;
-using ZProtocol;
-using ALDAREX;
-using Qarth;
-using EUI;
+using ZMG;
 public class MsgArena
 {
     protected static MsgArena _instance;
@@ -117,7 +113,7 @@ public class MsgArena
             Response10815 msg = (Response10815)serverMsg.msgBody;
             // The returned video id is stored on the current opponent so it can be shared or
             // replayed later.
-            GameDataMgr.playerData.currentOtherPlayer.videoId = msg.videoID;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.videoId = msg.videoID;
         }
     }
     #endregion
@@ -154,12 +150,12 @@ public class MsgArena
                                     .Replace("*_7_*", "#")
                                     .Replace("*_8_*", "=");
 
-            GameDataMgr.arenaData.replayData = new JSReplayData(videoText);
-            GameDataMgr.liaoTianData.IsVideoCheck = true;
+            ALDAREX.GameDataMgr.arenaData.replayData = new JSReplayData(videoText);
+            ALDAREX.GameDataMgr.liaoTianData.IsVideoCheck = true;
         }
         // Listeners get the decoded text only when the stored replay exists and is not flagged
         // abnormal; otherwise they get "".
-        if (GameDataMgr.arenaData.replayData != null && !GameDataMgr.arenaData.replayData.isDataAbnormal)
+        if (ALDAREX.GameDataMgr.arenaData.replayData != null && !ALDAREX.GameDataMgr.arenaData.replayData.isDataAbnormal)
             ZEventCenter.DispatchEvent(new ZEvent(EventEnum.GET_REPLAYDATA.ToString(), videoText));
         else
             ZEventCenter.DispatchEvent(new ZEvent(EventEnum.GET_REPLAYDATA.ToString(), ""));
@@ -182,7 +178,7 @@ public class MsgArena
         if (serverMsg.code == 0)
         {
             // A hint text is shown only on success; failures are silent.
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.HINT, 0, new object[] { JSUtil.FormatUIString(50136) });
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.HINT, 0, new object[] { JSUtil.FormatUIString(50136) });
         }
     }
 
@@ -206,7 +202,7 @@ public class MsgArena
         Push10806 msg = (Push10806)serverMsg.msgBody;
         // The list is replaced before the code check, so a failed or empty push still dispatches
         // an empty log list rather than the previous one.
-        GameDataMgr.arenaData.battleLogList = new List<BattleLog>();
+        ALDAREX.GameDataMgr.arenaData.battleLogList = new List<BattleLog>();
         if (serverMsg.code == 0 && serverMsg.hasMsgbody && msg.logList != null)
         {
             Push10806.Log[] logList = msg.logList;
@@ -214,9 +210,9 @@ public class MsgArena
             int arenaBattleLogCount = 0;
             // The last seen log count is stored per player ID, so several accounts on one device
             // keep separate counts.
-            if (PlayerPrefs.HasKey(GameDataMgr.playerData.ID + "Arena_BattleLog_Count"))
+            if (PlayerPrefs.HasKey(ALDAREX.GameDataMgr.playerData.ID + "Arena_BattleLog_Count"))
             {
-                arenaBattleLogCount = PlayerPrefs.GetInt(GameDataMgr.playerData.ID + "Arena_BattleLog_Count");
+                arenaBattleLogCount = PlayerPrefs.GetInt(ALDAREX.GameDataMgr.playerData.ID + "Arena_BattleLog_Count");
             }
 
             foreach (Push10806.Log log in logList)
@@ -235,15 +231,15 @@ public class MsgArena
                 battleLog.head = log.rivalHead;
                 battleLog.headFrame = log.rivalHeadFrame;
 
-                GameDataMgr.arenaData.battleLogList.Add(battleLog);
+                ALDAREX.GameDataMgr.arenaData.battleLogList.Add(battleLog);
             }
             // A log is flagged new only when the count grows. Example: stored 5, received 6 sets
             // true; received 5 or 4 sets false.
-            GameDataMgr.arenaData.isNewBattleLog = logList.Length > arenaBattleLogCount;
+            ALDAREX.GameDataMgr.arenaData.isNewBattleLog = logList.Length > arenaBattleLogCount;
             // Saved after the comparison so the next push is measured against this one.
-            PlayerPrefs.SetInt(GameDataMgr.playerData.ID + "Arena_BattleLog_Count", logList.Length);
+            PlayerPrefs.SetInt(ALDAREX.GameDataMgr.playerData.ID + "Arena_BattleLog_Count", logList.Length);
         }
-        ZEventCenter.DispatchEvent(new ZEvent(EventEnum.PVP_ARENA_BATTLE_INFO.ToString(), GameDataMgr.arenaData.battleLogList));
+        ZEventCenter.DispatchEvent(new ZEvent(EventEnum.PVP_ARENA_BATTLE_INFO.ToString(), ALDAREX.GameDataMgr.arenaData.battleLogList));
     }
 
     #endregion
@@ -259,10 +255,10 @@ public class MsgArena
 
         // The list is rebuilt on every push and only a non-zero amount is added, so a zero amount
         // leaves it empty.
-        GameDataMgr.arenaData.hightRankRewards = new List<uint>();
+        ALDAREX.GameDataMgr.arenaData.hightRankRewards = new List<uint>();
         uint addDiamond = msg.addGold;
         if (addDiamond > 0)
-            GameDataMgr.arenaData.hightRankRewards.Add(addDiamond);
+            ALDAREX.GameDataMgr.arenaData.hightRankRewards.Add(addDiamond);
     }
 
     #endregion
@@ -344,7 +340,7 @@ public class MsgArena
                 integralList.Add(integral);
             }
         }
-        GameDataMgr.arenaData.integralList = integralList;
+        ALDAREX.GameDataMgr.arenaData.integralList = integralList;
         ZEventCenter.DispatchEvent(new ZEvent(EventEnum.PVP_AREAN_INTEGRAL_INFO.ToString()));
     }
 
@@ -373,12 +369,12 @@ public class MsgArena
             PropUnit copper = new PropUnit();
             copper.id = ItemData.COPPERID;
             copper.num = msg.addCopper;
-            GameDataMgr.propData.AddRewardsList(copper);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(copper);
 
             PropUnit honor = new PropUnit();
             honor.id = ItemData.HONOR;
             honor.num = msg.addHonor;
-            GameDataMgr.propData.AddRewardsList(honor);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(honor);
 
             if (msg.itemList != null)
             {
@@ -387,7 +383,7 @@ public class MsgArena
                     PropUnit propUnit = new PropUnit();
                     propUnit.id = msg.itemList[i].itemID;
                     propUnit.num = msg.itemList[i].itemNum;
-                    GameDataMgr.propData.AddRewardsList(propUnit);
+                    ALDAREX.GameDataMgr.propData.AddRewardsList(propUnit);
                 }
             }
             // Closing the rewards face requests the score reward info again so the claimed state
@@ -444,7 +440,7 @@ public class MsgArena
         {
             Response10803 msg = (Response10803)serverMsg.msgBody;
             uint winUserId = msg.winID;
-            if (winUserId == GameDataMgr.playerData.ID)
+            if (winUserId == ALDAREX.GameDataMgr.playerData.ID)
             {
                 NpcMgr.instance.isPowerBuff = false;
                 HeroMgr.instance.isPowerBuff = true;
@@ -457,7 +453,7 @@ public class MsgArena
         }
         // Called whatever the response code, so the level code receives the code and decides how
         // to handle a failure.
-        LevelMgr.EnterCheckPointPVP(serverMsg.code);
+        ALDAREX.LevelMgr.EnterCheckPointPVP(serverMsg.code);
     }
 
 
@@ -493,7 +489,7 @@ public class MsgArena
                     items[i].itemNum = msg.itemList[i].itemNum;
                 }
 
-                GameDataMgr.arenaData.itemList = items;
+                ALDAREX.GameDataMgr.arenaData.itemList = items;
             }
         }
 
@@ -523,27 +519,27 @@ public class MsgArena
         }
         Response10801 msg = (Response10801)serverMsg.msgBody;
         // Rank and score are written to both arenaData and playerData so both stay in step.
-        GameDataMgr.arenaData.rank = GameDataMgr.playerData.ArenaRank = msg.rank;
-        GameDataMgr.arenaData.power = msg.power;
-        GameDataMgr.arenaData.jifen = GameDataMgr.playerData.Score = msg.scores;
-        GameDataMgr.arenaData.maxRank = msg.maxRank;
-        GameDataMgr.arenaData.energy = msg.energy;
-        GameDataMgr.arenaData.battleTimes = msg.battleTimes;
+        ALDAREX.GameDataMgr.arenaData.rank = ALDAREX.GameDataMgr.playerData.ArenaRank = msg.rank;
+        ALDAREX.GameDataMgr.arenaData.power = msg.power;
+        ALDAREX.GameDataMgr.arenaData.jifen = ALDAREX.GameDataMgr.playerData.Score = msg.scores;
+        ALDAREX.GameDataMgr.arenaData.maxRank = msg.maxRank;
+        ALDAREX.GameDataMgr.arenaData.energy = msg.energy;
+        ALDAREX.GameDataMgr.arenaData.battleTimes = msg.battleTimes;
         // The existing DayRankInfo object is reused when present; a missing dayRankRes clears it
         // to null.
         if (msg.dayRankRes != null)
         {
-            if (GameDataMgr.arenaData.dayRankInfo == null)
+            if (ALDAREX.GameDataMgr.arenaData.dayRankInfo == null)
             {
-                GameDataMgr.arenaData.dayRankInfo = new DayRankInfo();
+                ALDAREX.GameDataMgr.arenaData.dayRankInfo = new DayRankInfo();
             }
-            GameDataMgr.arenaData.dayRankInfo.addGold = msg.dayRankRes.addGold;
-            GameDataMgr.arenaData.dayRankInfo.addHonor = msg.dayRankRes.addHonor;
-            GameDataMgr.arenaData.dayRankInfo.dayRank = msg.dayRankRes.dayRank;
+            ALDAREX.GameDataMgr.arenaData.dayRankInfo.addGold = msg.dayRankRes.addGold;
+            ALDAREX.GameDataMgr.arenaData.dayRankInfo.addHonor = msg.dayRankRes.addHonor;
+            ALDAREX.GameDataMgr.arenaData.dayRankInfo.dayRank = msg.dayRankRes.dayRank;
         }
         else
         {
-            GameDataMgr.arenaData.dayRankInfo = null;
+            ALDAREX.GameDataMgr.arenaData.dayRankInfo = null;
         }
         #region 对手信息
         Response10801.RankInfo[] rankInfoList = msg.rankList;
@@ -555,7 +551,7 @@ public class MsgArena
 
         // Opponents are rebuilt from scratch on each response; Dictionary.Add below throws if two
         // entries share a roleID.
-        GameDataMgr.arenaData.otherPlayerDic.Clear();
+        ALDAREX.GameDataMgr.arenaData.otherPlayerDic.Clear();
         for (int i = 0; i < rankInfoList.Length; i++)
         {
             uint rankId = rankInfoList[i].roleID;
@@ -715,7 +711,7 @@ public class MsgArena
                     }
                 }
             }
-            GameDataMgr.arenaData.otherPlayerDic.Add(rankId, otherPlayer);
+            ALDAREX.GameDataMgr.arenaData.otherPlayerDic.Add(rankId, otherPlayer);
         }
         #endregion
 

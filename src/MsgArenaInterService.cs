@@ -5,7 +5,7 @@ using UnityEngine;
 using System.Security.Cryptography;
 using System.Linq;
 using CEvent;
-using ALDAREX;
+using ZMG;
  
 /// <summary>
 /// 跨服竞技场（全民比武）
@@ -171,7 +171,7 @@ public class MsgArenaInterService
 								Fighting.team = proto.data.fightingList[i].team;
 								Fighting.power = proto.data.fightingList[i].power;
 
-								AISHeroInfo info = new AISHeroInfo(Fighting.heroID, GameDataMgr.heroData.GetHeroUnit((uint)Fighting.heroID), Fighting);
+								AISHeroInfo info = new AISHeroInfo(Fighting.heroID, ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)Fighting.heroID), Fighting);
 								if (ALDAREX.GameDataMgr.arenaInterServiceData.IsOpenLocation((int)Fighting.location)
 									&& Fighting.team <= ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.heroGroups.Length
 									&& !ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.heroGroups[Fighting.team - 1].ContainsKey(Fighting.heroID))
@@ -256,7 +256,7 @@ public class MsgArenaInterService
 						}
 					}
 				}
-				FaceCenter.OpenArenaInterServiceFace();
+				ALDAREX.FaceCenter.OpenArenaInterServiceFace();
 				ZEventCenter.DispatchEvent(new ZEvent("QS_ARENA_UPDATE_15001"));
 			}
 		}

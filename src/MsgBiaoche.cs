@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using CEvent;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Client-side handler for the escort cart protocol 14101–14113: starting, viewing and listing
@@ -73,7 +73,7 @@ public class MsgBiaoche
     {
         // Pushes skip the code and body checks and cast msgBody directly.
         Push14102 push14102 = (Push14102)serMessage.msgBody;
-        GameDataMgr.biaocheData.Assin(push14102);
+        ALDAREX.GameDataMgr.biaocheData.Assin(push14102);
         CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("PRO_BIAOCHE_PERSON_INFOR"));
     }
 
@@ -82,7 +82,7 @@ public class MsgBiaoche
     public void PushPersonCart(ServerMessage serMessage)
     {
         Push14104 push14104 = (Push14104)serMessage.msgBody;
-        GameDataMgr.biaocheData.Assin(push14104);
+        ALDAREX.GameDataMgr.biaocheData.Assin(push14104);
         CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("PRO_BIAOCHE_PERSON_CART"));
     }
 
@@ -104,7 +104,7 @@ public class MsgBiaoche
             Response14103 res = (Response14103)serMessage.msgBody;
             // The true argument is passed to GetBiaocheUnit; what it does there is not visible,
             // but the result is used without a null check.
-            BiaocheUnit biaocheUnit = GameDataMgr.biaocheData.GetBiaocheUnit(res.cartID, true);
+            BiaocheUnit biaocheUnit = ALDAREX.GameDataMgr.biaocheData.GetBiaocheUnit(res.cartID, true);
             biaocheUnit.Assin(res);
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("PRO_BIAOCHE_INFOR"));
         }
@@ -128,7 +128,7 @@ public class MsgBiaoche
         if (serMessage.code == (uint)ErrorCodeID.Succeed && serMessage.hasMsgbody)
         {
             Response14105 req = (Response14105)serMessage.msgBody;
-            GameDataMgr.biaocheData.Assin(req);
+            ALDAREX.GameDataMgr.biaocheData.Assin(req);
             // Listeners tell the outcome from the argument: an empty string means success, "ERROR"
             // means failure or no body.
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("PRO_BIAOCHE_LIST", ""));

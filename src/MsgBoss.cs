@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using CEvent;
 using ZMG;
-using ALDAREX;
 /// <summary>
 /// Client-side handler for the friend boss protocol 12501–12510: invites, rewards, sweeps, pushes
 /// and kill-count chests.
@@ -133,7 +132,7 @@ public class MsgBoss
                     unit.survivalTime = resout.bossList[i].survivalTime + ZMG.TimeMgr.serverTime;
                     unit.templateID = resout.bossList[i].templateID;
 
-                    GameDataMgr.bossData.AddBossUnit(unit);
+                    ALDAREX.GameDataMgr.bossData.AddBossUnit(unit);
                 }
             }
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_BOSS_INFO_LIST"));
@@ -175,7 +174,7 @@ public class MsgBoss
                     unit.survivalTime = resout.bossList[i].survivalTime + ZMG.TimeMgr.serverTime;
                     unit.templateID = resout.bossList[i].templateID;
 
-                    GameDataMgr.bossData.AddBossUnit(unit);
+                    ALDAREX.GameDataMgr.bossData.AddBossUnit(unit);
                 }
             }
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_BOSS_PUSH_UNIT_INFO"));
@@ -290,7 +289,7 @@ public class MsgBoss
             ResRewardBoxData resout = new ResRewardBoxData();
             Request12509 req = (Request12509)serMessage.self;
 
-            BossBoxUnit bossBoxUnit = GameDataMgr.bossData.GetBossBoxUnitByNum ((int)req.index);
+            BossBoxUnit bossBoxUnit = ALDAREX.GameDataMgr.bossData.GetBossBoxUnitByNum ((int)req.index);
             if (bossBoxUnit == null) return;
 
             RewardBoxUnit trialUnit = ALDAREX.GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)bossBoxUnit.boxId);

@@ -1,7 +1,7 @@
 using UnityEngine;
 using CEvent;
 using System.Collections.Generic;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Singleton holder for the friend-system handlers. It is created lazily and not thread-locked, so
@@ -91,7 +91,7 @@ public class MsgBuddy
             // the recommended list right after a request is sent.
             Request12301 _msg = (Request12301)serverMsg.self;
 
-            GameDataMgr.buddyData.DeleteRecommend(_msg.roleID);
+            ALDAREX.GameDataMgr.buddyData.DeleteRecommend(_msg.roleID);
 
             ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.NORMAL_TIP, 0, JSUtil.FormatUIString(40239));
             ZEventCenter.DispatchEvent(new ZEvent("EV_BUDDY_ADDBUDDY"));
@@ -129,8 +129,8 @@ public class MsgBuddy
 
         // Red dots are refreshed only after the whole list is merged, so each flag reflects every
         // entry in this push. The dots stay off while the buddy function is closed.
-        NotifyMgr.Notify(NotifyType.NT_Buddy_GetGift, GameDataMgr.buddyData.IsCanGetGift() && GameDataMgr.functionData.IsOpenBuddy());
-        NotifyMgr.Notify(NotifyType.NT_Buddy_Waiting, GameDataMgr.buddyData.WaitingRedHint() && GameDataMgr.functionData.IsOpenBuddy());
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_Buddy_GetGift, ALDAREX.GameDataMgr.buddyData.IsCanGetGift() && ALDAREX.GameDataMgr.functionData.IsOpenBuddy());
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_Buddy_Waiting, ALDAREX.GameDataMgr.buddyData.WaitingRedHint() && ALDAREX.GameDataMgr.functionData.IsOpenBuddy());
 
         ZEventCenter.DispatchEvent(new ZEvent("EV_BUDDY_BUDDYLIST_PUSH"));
     }
@@ -145,13 +145,13 @@ public class MsgBuddy
         bool ret;
         if (relationType == 3)
         {
-            ret = GameDataMgr.buddyData.IsHaveWaiting(id);
+            ret = ALDAREX.GameDataMgr.buddyData.IsHaveWaiting(id);
         } else if (relationType == 4)
         {
-            ret = GameDataMgr.buddyData.IsHaveRecommend(id);
+            ret = ALDAREX.GameDataMgr.buddyData.IsHaveRecommend(id);
         } else
         {
-            ret = GameDataMgr.buddyData.IsHaveBuddy(id);
+            ret = ALDAREX.GameDataMgr.buddyData.IsHaveBuddy(id);
         }
 
         if (ret)
@@ -159,14 +159,14 @@ public class MsgBuddy
             BuddyUnit buddy;
             if (relationType == 3)
             {
-                buddy = GameDataMgr.buddyData.GetWaitingUnit(id);
+                buddy = ALDAREX.GameDataMgr.buddyData.GetWaitingUnit(id);
             } else if (relationType == 4)
             {
-                buddy = GameDataMgr.buddyData.GetRecommendUnit(id);
+                buddy = ALDAREX.GameDataMgr.buddyData.GetRecommendUnit(id);
             }
             else
             {
-                buddy = GameDataMgr.buddyData.GetBuddyUnit(id);
+                buddy = ALDAREX.GameDataMgr.buddyData.GetBuddyUnit(id);
             }
             buddy.id = id;
             buddy.relationType = relationType;
@@ -204,14 +204,14 @@ public class MsgBuddy
             buddy.Lv = Lv;
             if (relationType == 3)
             {
-                GameDataMgr.buddyData.AddWaitingUnit(buddy);
+                ALDAREX.GameDataMgr.buddyData.AddWaitingUnit(buddy);
             } else if (relationType == 4)
             {
-                GameDataMgr.buddyData.AddRecommendUnit(buddy);
+                ALDAREX.GameDataMgr.buddyData.AddRecommendUnit(buddy);
             }
             else
             {
-                GameDataMgr.buddyData.AddBuddyUnit(buddy);
+                ALDAREX.GameDataMgr.buddyData.AddBuddyUnit(buddy);
             }
         }
     }
@@ -233,7 +233,7 @@ public class MsgBuddy
             Request12303 _msg = (Request12303)serverMsg.self;
 
             ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.NORMAL_TIP, 0, JSUtil.FormatUIString(40239));
-            GameDataMgr.buddyData.DeleteRecommend(_msg.name);
+            ALDAREX.GameDataMgr.buddyData.DeleteRecommend(_msg.name);
             ZEventCenter.DispatchEvent(new ZEvent("EV_BUDDY_ADDBUDDY"));
         }
     }
@@ -262,7 +262,7 @@ public class MsgBuddy
                           acceptionlist[i].icon, acceptionlist[i].unionName, acceptionlist[i].online, acceptionlist[i].lastLogin, 0, 0, acceptionlist[i].lv, acceptionlist[i].head, acceptionlist[i].headFrame);            
         }
 
-        NotifyMgr.Notify(NotifyType.NT_Buddy_Waiting, GameDataMgr.buddyData.WaitingRedHint() && GameDataMgr.functionData.IsOpenBuddy());
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_Buddy_Waiting, ALDAREX.GameDataMgr.buddyData.WaitingRedHint() && ALDAREX.GameDataMgr.functionData.IsOpenBuddy());
 
         ZEventCenter.DispatchEvent(new ZEvent("EV_BUDDY_ACCEPTLIST_PUSH"));
     }
@@ -287,7 +287,7 @@ public class MsgBuddy
         {
             Request12305 _msg = (Request12305)serverMsg.self;
 
-            GameDataMgr.buddyData.DeleteWaiting(_msg.roleID);
+            ALDAREX.GameDataMgr.buddyData.DeleteWaiting(_msg.roleID);
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_BUDDY_ACCEPTBUDDY"));
         }
@@ -307,10 +307,10 @@ public class MsgBuddy
 
         // Removes a friend that was deleted by the other side. The gift and waiting dots are
         // recomputed because that friend may have been the only one with a pending gift.
-        GameDataMgr.buddyData.DeleteBuddy(_msg.roleID);
+        ALDAREX.GameDataMgr.buddyData.DeleteBuddy(_msg.roleID);
 
-        NotifyMgr.Notify(NotifyType.NT_Buddy_GetGift, GameDataMgr.buddyData.IsCanGetGift() && GameDataMgr.functionData.IsOpenBuddy());
-        NotifyMgr.Notify(NotifyType.NT_Buddy_Waiting, GameDataMgr.buddyData.WaitingRedHint() && GameDataMgr.functionData.IsOpenBuddy());
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_Buddy_GetGift, ALDAREX.GameDataMgr.buddyData.IsCanGetGift() && ALDAREX.GameDataMgr.functionData.IsOpenBuddy());
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_Buddy_Waiting, ALDAREX.GameDataMgr.buddyData.WaitingRedHint() && ALDAREX.GameDataMgr.functionData.IsOpenBuddy());
 
         ZEventCenter.DispatchEvent(new ZEvent("EV_BUDDY_REMOVEBUDDY"));
     }
@@ -329,7 +329,7 @@ public class MsgBuddy
         {
             Request12307 _msg = (Request12307)serverMsg.self;
 
-            GameDataMgr.buddyData.DeleteBuddy(_msg.roleID);
+            ALDAREX.GameDataMgr.buddyData.DeleteBuddy(_msg.roleID);
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_BUDDY_REMOVEBUDDY"));
         }        
@@ -367,7 +367,7 @@ public class MsgBuddy
             Request12311 _msg = (Request12311)serverMsg.self;
             // A successful unblock removes the id through DeleteBuddy, so it leaves the local
             // friend list.
-            GameDataMgr.buddyData.DeleteBuddy(_msg.roleID);
+            ALDAREX.GameDataMgr.buddyData.DeleteBuddy(_msg.roleID);
             ZEventCenter.DispatchEvent(new ZEvent("EV_BUDDY_REMOVEBLACK"));
         }        
     }
@@ -453,7 +453,7 @@ public class MsgBuddy
             // leaves the list empty and still raises the event, so the UI redraws with nothing.
             Response12321 _msg = (Response12321)serverMsg.msgBody;
 
-            GameDataMgr.buddyData.ClearRecommendList();
+            ALDAREX.GameDataMgr.buddyData.ClearRecommendList();
 
             if (!serverMsg.hasMsgbody)
             {                
@@ -567,10 +567,10 @@ public class MsgBuddy
         {
             Request12327 _msg = (Request12327)serverMsg.self;
 
-            GameDataMgr.buddyData.DeleteWaiting(_msg.roleID);
+            ALDAREX.GameDataMgr.buddyData.DeleteWaiting(_msg.roleID);
             // The waiting dot is recomputed after the delete, so it turns off when the last
             // request is rejected.
-            NotifyMgr.Notify(NotifyType.NT_Buddy_Waiting, GameDataMgr.buddyData.WaitingRedHint() && GameDataMgr.functionData.IsOpenBuddy());
+            ALDAREX.NotifyMgr.Notify(NotifyType.NT_Buddy_Waiting, ALDAREX.GameDataMgr.buddyData.WaitingRedHint() && ALDAREX.GameDataMgr.functionData.IsOpenBuddy());
             ZEventCenter.DispatchEvent(new ZEvent("EV_BUDDY_REJECTBUDDY"));
         }
     }
@@ -592,7 +592,7 @@ public class MsgBuddy
             ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.NORMAL_TIP, 0, JSUtil.FormatUIString(40239));
             // On success the whole recommended list is dropped, not just the ids that were sent.
             // Call ReqRecommendList to fill it again.
-            GameDataMgr.buddyData.ClearRecommendList();
+            ALDAREX.GameDataMgr.buddyData.ClearRecommendList();
             ZEventCenter.DispatchEvent(new ZEvent("EV_BUDDY_ADDBUDDY"));
         }
     }

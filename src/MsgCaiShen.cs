@@ -1,7 +1,5 @@
 using UnityEngine;
-using ALDAREX;
 using CEvent;
-using ZMGMsg;
 
 /// <summary>
 /// 财神殿
@@ -59,11 +57,11 @@ public class MsgCaiShen
 
         if (msg != null)
         {
-            if (GameDataMgr.caiShenData.worshipDataDic.ContainsKey(msg.activityID))
+            if (ALDAREX.GameDataMgr.caiShenData.worshipDataDic.ContainsKey(msg.activityID))
             {
-                GameDataMgr.caiShenData.worshipDataDic[msg.activityID].times = msg.times;
-                GameDataMgr.caiShenData.worshipDataDic[msg.activityID].mNumGold = msg.totalGold - GameDataMgr.caiShenData.worshipDataDic[msg.activityID].mNumGold;
-                GameDataMgr.caiShenData.worshipDataDic[msg.activityID].totalGold = msg.totalGold;
+                ALDAREX.GameDataMgr.caiShenData.worshipDataDic[msg.activityID].times = msg.times;
+                ALDAREX.GameDataMgr.caiShenData.worshipDataDic[msg.activityID].mNumGold = msg.totalGold - ALDAREX.GameDataMgr.caiShenData.worshipDataDic[msg.activityID].mNumGold;
+                ALDAREX.GameDataMgr.caiShenData.worshipDataDic[msg.activityID].totalGold = msg.totalGold;
             }
             else
             {
@@ -74,7 +72,7 @@ public class MsgCaiShen
                 worshipData.mNumGold = msg.totalGold;
                 worshipData.times = msg.times;
                 worshipData.totalGold = msg.totalGold;
-                GameDataMgr.caiShenData.worshipDataDic.Add(msg.activityID, worshipData);
+                ALDAREX.GameDataMgr.caiShenData.worshipDataDic.Add(msg.activityID, worshipData);
             }
         }
 

@@ -1,14 +1,7 @@
 using UnityEngine;
-using ZHLMsgProto;
 using CEvent;
 using ZMG;
-using ZM;
-using ZBW;
-using ZBW.CS;
-using ZMAPP;
 using System.Collections.Generic;
-using Google.ProtocolBuffers;
-using ALDAREX;
 
 /// <summary>
 /// 阵营战

@@ -1,12 +1,6 @@
 using UnityEngine;
-using ZHLMsgProto;
 using CEvent;
 using ZMG;
-using ZM;
-using ZBW;
-using ZBW.CS;
-using ZMAPP;
-using Google.ProtocolBuffers;
 /// <summary>
 /// Handles recruitment draws, soul boxes and points exchange.
 /// </summary>
@@ -74,8 +68,8 @@ public class MsgCard
 
             // Red-dot hints are recomputed only after all four fields above are stored, since the
             // hint methods read them.
-            ALDAREX.NotifyMgr.Notify(ALDAREX.NotifyType.NT_Card_CommonFree, ALDAREX.GameDataMgr.cardData.CommonFreeRedHint(), 0);
-            ALDAREX.NotifyMgr.Notify(ALDAREX.NotifyType.NT_Card_EliteFree, ALDAREX.GameDataMgr.cardData.EliteFreeRedHint(), 0);
+            ALDAREX.NotifyMgr.Notify(NotifyType.NT_Card_CommonFree, ALDAREX.GameDataMgr.cardData.CommonFreeRedHint(), 0);
+            ALDAREX.NotifyMgr.Notify(NotifyType.NT_Card_EliteFree, ALDAREX.GameDataMgr.cardData.EliteFreeRedHint(), 0);
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CARD_FACEINFO"));
             ALDAREX.GameDataMgr.quickSweepData.UpdateQSFace();  
         }

@@ -1,13 +1,6 @@
 using UnityEngine;
-using ZHLMsgProto;
 using CEvent;
 using ZMG;
-using ZM;
-using ZBW;
-using ZBW.CS;
-using ZMAPP;
-using Google.ProtocolBuffers;
-using ALDAREX;
 public class MsgChargeMall
 {
     /// <summary>

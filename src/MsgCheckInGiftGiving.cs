@@ -1,5 +1,4 @@
 using DRARIRO;
-using ALDAREX;
 using CEvent;
 
 /// <summary>
@@ -92,8 +91,8 @@ public class MsgCheckInGiftGiving
             }
             // isCanCheckIn is passed under NT_CanReceive and isCanReward under NT_CanCheckIn.
             // Swapping either pair changes which indicator lights up.
-            NotifyMgr.Notify(NotifyType.NT_CanReceive, isCanCheckIn);
-            NotifyMgr.Notify(NotifyType.NT_CanCheckIn, isCanReward);
+            ALDAREX.NotifyMgr.Notify(NotifyType.NT_CanReceive, isCanCheckIn);
+            ALDAREX.NotifyMgr.Notify(NotifyType.NT_CanCheckIn, isCanReward);
             ZEventCenter.DispatchEvent(new ZEvent("EV_CHECKINMAIN_UPDATE"));
         }
     }
@@ -137,8 +136,8 @@ public class MsgCheckInGiftGiving
                     ALDAREX.GameDataMgr.checkInGiftGivingData.rewardDic.Add(responseMsgBody.rewardList[i].id, (int)responseMsgBody.rewardList[i].rewardState);
                 }
             }
-            NotifyMgr.Notify(NotifyType.NT_CanReceive, isCanCheckIn);
-            NotifyMgr.Notify(NotifyType.NT_CanCheckIn, isCanReward);
+            ALDAREX.NotifyMgr.Notify(NotifyType.NT_CanReceive, isCanCheckIn);
+            ALDAREX.NotifyMgr.Notify(NotifyType.NT_CanCheckIn, isCanReward);
             ZEventCenter.DispatchEvent(new ZEvent("EV_CHECKINMAIN_UPDATE"));
         }
     }
@@ -166,7 +165,7 @@ public class MsgCheckInGiftGiving
             reward.id = responseMsgBody.itemID;
             reward.num = responseMsgBody.itemNum;
             ALDAREX.GameDataMgr.propData.AddRewardsList(reward);
-            FaceCenter.OpenRewardsFace();
+            ALDAREX.FaceCenter.OpenRewardsFace();
             ZEventCenter.DispatchEvent(new ZEvent("EV_CHECKINMAIN_UPDATE"));
         }
     }
@@ -192,7 +191,7 @@ public class MsgCheckInGiftGiving
             reward.id = responseMsgBody.itemID;
             reward.num = responseMsgBody.itemNum;
             ALDAREX.GameDataMgr.propData.AddRewardsList(reward);
-            FaceCenter.OpenRewardsFace();
+            ALDAREX.FaceCenter.OpenRewardsFace();
             ZEventCenter.DispatchEvent(new ZEvent("EV_CHECKINMAIN_UPDATE"));
         }
     }
@@ -222,7 +221,7 @@ public class MsgCheckInGiftGiving
                 reward.num = responseMsgBody.itemList[i].itemNum;
                 ALDAREX.GameDataMgr.propData.AddRewardsList(reward);
             }
-            FaceCenter.OpenRewardsFace();
+            ALDAREX.FaceCenter.OpenRewardsFace();
             ZEventCenter.DispatchEvent(new ZEvent("EV_CHECKINMAIN_UPDATE"));
         }
     }

@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using CfgInfo;
+using ZMG;
 
 /// <summary>
 /// Queues error codes and shows them on the next update, then removes itself from updates once the

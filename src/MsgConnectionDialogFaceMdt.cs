@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using ALDAREX;
 using UI;
 
 /// <summary>
@@ -42,11 +41,11 @@ public class MsgConnectionDialogFaceMdt : MediatorBase<MsgConnectionDialogFaceVi
         ALDAREX.FaceCenter.CloseLoadingWhirlFace();
         ALDAREX.GameDataMgr.Clear();
         //解锁2D点击
-        DRARIRO.GlobalGOMgr.ForeUnLock2DTouchEvent();
+        ZMG.GlobalGOMgr.ForeUnLock2DTouchEvent();
 
         //如果处于连接成功状态且登录界面没打开显示
-        bool effective = Client.instance.IsNetConnected && !ALDAREX.UIMgr.isOpenFace(PanelID.LoginFace) && GameDataMgr.playerData.Level > 35 &&
-            !GuideMgr.IsGuide && WaitNum > 0 && isReconnect;
+        bool effective = Client.instance.IsNetConnected && !ALDAREX.UIMgr.isOpenFace(PanelID.LoginFace) && ALDAREX.GameDataMgr.playerData.Level > 35 &&
+            !ALDAREX.GuideMgr.IsGuide && WaitNum > 0 && isReconnect;
         // Without the wait option, the reconnect button moves from x 128 to x -36 to take the free
         // space.
         view.Wait_sp.gameObject.SetActive(effective);
@@ -75,8 +74,8 @@ public class MsgConnectionDialogFaceMdt : MediatorBase<MsgConnectionDialogFaceVi
         if ((Client.instance.IsNetConnected && !ALDAREX.UIMgr.isOpenFace(PanelID.LoginFace)) && WaitNum > 0)
         {
             WaitNum--;
-            FaceCenter.CloseMsgDialogFace();
-            FaceCenter.OpenLoadingWhirlFace(true);
+            ALDAREX.FaceCenter.CloseMsgDialogFace();
+            ALDAREX.FaceCenter.OpenLoadingWhirlFace(true);
             JsClient.instance.ResendErrorMsg();
         }
         else
@@ -96,12 +95,12 @@ public class MsgConnectionDialogFaceMdt : MediatorBase<MsgConnectionDialogFaceVi
 
         if (!Client.instance.IsNetConnected)
         {
-            if (!FaceCenter.loginMdt.IsServerClose)
+            if (!ALDAREX.FaceCenter.loginMdt.IsServerClose)
             {
-                FaceCenter.OpenLoadingWhirlFace(true);
+                ALDAREX.FaceCenter.OpenLoadingWhirlFace(true);
             }            
 
-            DRARIRO.GlobalGOMgr.Reduction2DTouchEvent();
+            ZMG.GlobalGOMgr.Reduction2DTouchEvent();
 
             // Time scale is forced to 1 so the 0.01 s delayed call can fire even when the game is
             // paused at scale 0. The saved scale is restored after the connection starts.
@@ -114,7 +113,7 @@ public class MsgConnectionDialogFaceMdt : MediatorBase<MsgConnectionDialogFaceVi
             BehaviourUtil.DelayCall(0.01f, () =>
             {
                 EDebug.Log("执行重新连接", false);
-                FaceCenter.loginMdt.StartServerConnection();
+                ALDAREX.FaceCenter.loginMdt.StartServerConnection();
                 Time.timeScale = curTimeScale;
             });
         }

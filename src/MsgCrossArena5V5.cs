@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 using CEvent;
 
 /// <summary>
@@ -30,7 +29,7 @@ public class MsgCrossArena5V5
 	/// </summary>
 	public void Init()
 	{
-        data = GameDataMgr.crossArena5V5Data;
+        data = ALDAREX.GameDataMgr.crossArena5V5Data;
         JsClient.instance.AddEventListener(16601 + "", ResInto);
         JsClient.instance.AddEventListener(16603 + "", ResSign);
         JsClient.instance.AddEventListener(16605 + "", ResGroupInfo);
@@ -110,7 +109,7 @@ public class MsgCrossArena5V5
                     fighting.location = responseMsgBody.teamHeroMap[i].position;
                 }
             }
-            FaceCenter.OpenCrossArena5V5EntryFace();
+            ALDAREX.FaceCenter.OpenCrossArena5V5EntryFace();
         }
     }
     // 16603 报名
@@ -320,16 +319,16 @@ public class MsgCrossArena5V5
 
             // The cross-city flag is cleared and the 5v5 flag is set, so shared battle code treats
             // this fight as a 5v5 arena fight.
-            GameDataMgr.crossCityWarData.isCrossCity = false;
-            GameDataMgr.crossArena5V5Data.isCrossArena5V5 = true;
+            ALDAREX.GameDataMgr.crossCityWarData.isCrossCity = false;
+            ALDAREX.GameDataMgr.crossArena5V5Data.isCrossArena5V5 = true;
 
             data.ourPlayerData.ReliveHeros();
             data.enemyPlayerData.ReliveHeros();
             // The fight checkpoint is picked at random from the checkpoint configs of big type 23.
-            uint id = GameDataMgr.levelData.GetRandomIdByList(GameDataMgr.levelData.GetCheckpointCfgListByBigType(23));
+            uint id = ALDAREX.GameDataMgr.levelData.GetRandomIdByList(ALDAREX.GameDataMgr.levelData.GetCheckpointCfgListByBigType(23));
             data.checkPointId = (int)id;
-            GameDataMgr.playerData.currentOtherPlayer = null;
-            LevelMgr.EnterCheckPoint(id);
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer = null;
+            ALDAREX.LevelMgr.EnterCheckPoint(id);
         }
     }
 
@@ -547,7 +546,7 @@ public class MsgCrossArena5V5
             {
                 data.sweepArr = new Response16621.Record[0];
             }
-            FaceCenter.OpenCrossArena5V5SweepFace();
+            ALDAREX.FaceCenter.OpenCrossArena5V5SweepFace();
         }
         else
         {

@@ -1,4 +1,3 @@
-using SimpleJSON;
 
 /// <summary>
 /// Singleton that registers handlers for messages 16301 to 16327, sends the matching requests,
@@ -99,10 +98,10 @@ public class MsgCrossBoss
                 // false here, and only PushDontJoining sets it true again.
                 _data.isServerPushFinish = false;
                 _data.ResOpenTime(response.bossID, response.nowTime, response.starTime, response.endTime, response.interveneTimes, response.totalInterveneTimes);
-                ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSCANJOINING"));
+                CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSCANJOINING"));
                 if (_data.isNeedOpenCBMainUI)
                 {
-                    ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSRESCANOPENMAINUI"));
+                    CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSRESCANOPENMAINUI"));
                 }
             }
             else
@@ -113,14 +112,14 @@ public class MsgCrossBoss
         // This flag is cleared on every reply, success or failure, so a main-UI open request is
         // used by at most one 16301 reply.
         _data.isNeedOpenCBMainUI = false;
-        ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CROSSBOSSPVPNF"));
+        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CROSSBOSSPVPNF"));
     }
 
     public void PushAllRankInfo(ServerMessage serverMsg)
     {
         // The link time is stamped before the code check, so any 16302 arrival, even a failed or
         // stale one, counts as proof the push stream is alive.
-        _data.lastLinkTimeOfMsg16302 = DRARIRO.TimeMgr.serverTime;
+        _data.lastLinkTimeOfMsg16302 = ZMG.TimeMgr.serverTime;
         if (serverMsg.code == 0)
         {
             Push16302 response = serverMsg.msgBody as Push16302;
@@ -133,7 +132,7 @@ public class MsgCrossBoss
                 lastRefID = response.currentTime;
                 _data.PushPlayerRankInfo(response.roleInfoList);
                 _data.PushSociatyRankInfo(response.unionInfoList);
-                ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSPUSHALLRANKINFOOK"));
+                CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSPUSHALLRANKINFOOK"));
             }
         }
     }
@@ -150,7 +149,7 @@ public class MsgCrossBoss
         {
             Response16303 response = serverMsg.msgBody as Response16303;
             _data.ResInspireInfo((int)response.totalInspireTimes, (int)response.inspireTimes);
-            ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSGETGUWUINFO", false));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSGETGUWUINFO", false));
         }
     }
 
@@ -170,7 +169,7 @@ public class MsgCrossBoss
                     temp.harmNum = response.showList[i].harmNum;
                     _data.PushHelpOrAtt(temp);
                 }
-                ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSPUSHHELPORATTTXT"));
+                CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSPUSHHELPORATTTXT"));
             }
         }
     }
@@ -194,7 +193,7 @@ public class MsgCrossBoss
         {
             Response16305 response = serverMsg.msgBody as Response16305;
             _data.ResOnceOrAll((int)response.inspireTimes);
-            ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSGETGUWUINFO", true));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSGETGUWUINFO", true));
         }
     }
 
@@ -206,7 +205,7 @@ public class MsgCrossBoss
             if (response.otherList != null)
             {
                 _data.AddKillTips(response.otherList);
-                ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSPUSHCBKILLINFO"));
+                CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSPUSHCBKILLINFO"));
             }
         }
     }
@@ -217,7 +216,7 @@ public class MsgCrossBoss
     /// </summary>
     public void ReqWarPaper()
     {
-        ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSRESWARPAPEROK"));
+        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSRESWARPAPEROK"));
     }
 
     public void ResWarPaper(ServerMessage serverMsg)
@@ -230,7 +229,7 @@ public class MsgCrossBoss
             // A null body is passed on as a null list, so CrossBossData decides how an empty
             // report set is shown.
             _data.ResAllWarPaper(response == null ? null : response.reportList);
-            ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSRESWARPAPEROK"));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSRESWARPAPEROK"));
         }
     }
 
@@ -238,7 +237,7 @@ public class MsgCrossBoss
     {
         Push16308 response = serverMsg.msgBody as Push16308;
         _data.PushWarPaper(response == null ? null : response.reportList);
-        ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSPUSHWARPAPEROK"));
+        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSPUSHWARPAPEROK"));
     }
 
     public void ReqAllRankInfo()
@@ -253,13 +252,13 @@ public class MsgCrossBoss
         {
             // The reply time is stamped only on success. A failed reply leaves the last good time
             // in place.
-            lastRes16309Time = DRARIRO.TimeMgr.serverTime;
+            lastRes16309Time = ZMG.TimeMgr.serverTime;
             Response16309 response = serverMsg.msgBody as Response16309;           
             _data.ResPlayerRankInfo(response == null ? null : response.roleInfoList);
             _data.ResSociatyRankInfo(response == null ? null : response.unionInfoList);
             _data.ResFoeInfo(response == null ? null : response.hatredList);
             _data.ResGiftInfo(response == null ? null : response.boxList);
-            ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSRESALLRANKINFOOK"));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSRESALLRANKINFOOK"));
         }
     }
 
@@ -269,7 +268,7 @@ public class MsgCrossBoss
         {
             Push16310 response = serverMsg.msgBody as Push16310;
             _data.ResSelfisDie(response.isDie ==1, (int)response.resurrectionNum, (int)response.dieTime, response.killerID, response.integral);
-            ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSRESROLEISDIEOK"));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSRESROLEISDIEOK"));
         }
     }
 
@@ -303,7 +302,7 @@ public class MsgCrossBoss
         is16311ResOK = true;
         if (serverMsg.code == 0)
         {
-            _data.lastAttPlayerTime = DRARIRO.TimeMgr.serverTime;
+            _data.lastAttPlayerTime = ZMG.TimeMgr.serverTime;
             Response16311 response = serverMsg.msgBody as Response16311;
             _data.plunderResults = response.isSuccess == 1;
             _data.plunderScore = response.integral;
@@ -343,7 +342,7 @@ public class MsgCrossBoss
                 _data.selfFight[i].awakeLv = response.selfFightingList[i].awakeLv;
                 _data.selfFight[i].star = response.selfFightingList[i].star;
             }
-            ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSRESPLUNDEROK"));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSRESPLUNDEROK"));
         }
     }
 
@@ -356,7 +355,7 @@ public class MsgCrossBoss
         {
             ReqCanJoining();
         }
-        ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CROSSBOSSPVPNF"));
+        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CROSSBOSSPVPNF"));
     }
 
     public void ReqHelpOtherPlayer(CrossBossPlayerData player)
@@ -379,7 +378,7 @@ public class MsgCrossBoss
             // response body is not read here.
             Request16313 req = serverMsg.self as Request16313;
             _data.ResHelpOtherOK((int)req.roleID);
-            ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSREHELPOTHEROK"));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSREHELPOTHEROK"));
         }
     }
 
@@ -388,7 +387,7 @@ public class MsgCrossBoss
         // Marks the end of the activity's push stream. The only reset of this flag is in
         // ResOpenTime.
         _data.isServerPushFinish = true;
-        ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSPUSHCBACTIVITYOVER"));
+        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSPUSHCBACTIVITYOVER"));
     }
 
     public void ReqAttBoss()
@@ -407,7 +406,7 @@ public class MsgCrossBoss
         if (serverMsg.code == 0)
         {
             Response16315 response = serverMsg.msgBody as Response16315;
-            _data.lastAttBossTime = DRARIRO.TimeMgr.serverTime;
+            _data.lastAttBossTime = ZMG.TimeMgr.serverTime;
             _data.ResAttBossOK(response.currentIntegral, response.integral, response.harmNum);
             // A boxType of 0 means no box dropped. For any other value the drop-box config must
             // exist for that type, since its item_id is read without a check.
@@ -422,18 +421,18 @@ public class MsgCrossBoss
                 {
                     ParamsArray[0] = itemUnit.Name;
                     ALDAREX.GameDataMgr.liaoTianData.AddSystemNoticeUnit(
-                        (uint)ALDAREX.ChatInfoType.System_Send,
+                        (uint)ChatInfoType.System_Send,
                         0,
                         ParamsArray,
-                        (int)DRARIRO.TimeMgr.serverTime,
+                        (int)ZMG.TimeMgr.serverTime,
                         3055,
                         "");
                 }
-                ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSPUSHSELFGIFTINFO", true));
+                CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSPUSHSELFGIFTINFO", true));
             }
             // This event carries the score and damage of this hit. The running total was already
             // passed to ResAttBossOK above.
-            ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSRESATTBOSSOK", response.integral, response.harmNum));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSRESATTBOSSOK", response.integral, response.harmNum));
         }
     }
 
@@ -444,7 +443,7 @@ public class MsgCrossBoss
         {
             _data.PushHurtBossList(response.attackList);
         }
-        ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSPUSHHURTBOSSLIST"));
+        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSPUSHHURTBOSSLIST"));
     }
 
     public void ReqSelfIsDie()
@@ -470,7 +469,7 @@ public class MsgCrossBoss
         {
             Response16317 response = serverMsg.msgBody as Response16317;
             _data.ResSelfisDie(response.isDie == 1, (int)response.resurrectionNum, (int)response.dieTime, response.killerID, response.integral);
-            ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSRESROLEISDIEOK"));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSRESROLEISDIEOK"));
         }
     }
 
@@ -480,7 +479,7 @@ public class MsgCrossBoss
         if (response!=null && response.surplusBoxList != null)
         {
             _data.PushServerGiftNum(response.surplusBoxList);
-            ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSPUSHSERVERGIFTINFO"));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSPUSHSERVERGIFTINFO"));
         }
     }
 
@@ -509,7 +508,7 @@ public class MsgCrossBoss
                 _data.liveCount++;
             }
             _data.ToLife();
-            ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSRESFUHUOOK"));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSRESFUHUOOK"));
         }
     }
 
@@ -519,7 +518,7 @@ public class MsgCrossBoss
         if (response!=null && response.boxList!=null)
         {
             _data.PushSelfGiftNum(response.boxList);
-            ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSPUSHSELFGIFTINFO", true));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSPUSHSELFGIFTINFO", true));
         }
     }
 
@@ -541,7 +540,7 @@ public class MsgCrossBoss
         {
             Request16321 req = serverMsg.self as Request16321;
             _data.ResDontHelpOtherOK((int)req.roleID);
-            ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSRESDONTHELPOK"));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSRESDONTHELPOK"));
         }
     }
 
@@ -550,7 +549,7 @@ public class MsgCrossBoss
         Push16322 response = serverMsg.msgBody as Push16322;
         _data.PushHatredList(response == null ? null : response.hatredList);
         // Hatred list updates reuse the rank-push event, so rank listeners also redraw for them.
-        ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSPUSHALLRANKINFOOK"));
+        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSPUSHALLRANKINFOOK"));
     }
 
     public void ReqCanJoining()
@@ -571,7 +570,7 @@ public class MsgCrossBoss
                 ReqOpenTime(0);//请求进入时间
             }
         }
-        ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CROSSBOSSPVPNF"));
+        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CROSSBOSSPVPNF"));
     }
 
     public void ReqQuit()
@@ -614,7 +613,7 @@ public class MsgCrossBoss
                 }
             }
             _data.ResGiftInfo(GiftArr);
-            ALDAREX.Net.CEvent.ZEventCenter.DispatchEvent(new ALDAREX.Net.CEvent.ZEvent("EV_CSREQYERSTERDAYGIFTINFO"));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CSREQYERSTERDAYGIFTINFO"));
         }
     }
 

@@ -1,3 +1,4 @@
+using ZMG;
 public class MsgCrossCityWar
 {
 	protected static MsgCrossCityWar _instance;

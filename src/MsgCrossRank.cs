@@ -1,5 +1,4 @@
 using CEvent;
-using ALDAREX;
 
 /// <summary>
 /// Singleton that registers the cross-server ranking reply handlers and sends their requests; Init
@@ -41,19 +40,19 @@ public class MsgCrossRank
 		if (serverMsg.code == 0)
 		{
             Response10865 _msgBody = (Response10865)serverMsg.msgBody;
-            GameDataMgr.crossRankData.myRank = (int)_msgBody.rank;
-            GameDataMgr.crossRankData.isCanReward = _msgBody.worshipReward == 1;
-            GameDataMgr.crossRankData.worshipTimes = _msgBody.worshipTimes;
+            ALDAREX.GameDataMgr.crossRankData.myRank = (int)_msgBody.rank;
+            ALDAREX.GameDataMgr.crossRankData.isCanReward = _msgBody.worshipReward == 1;
+            ALDAREX.GameDataMgr.crossRankData.worshipTimes = _msgBody.worshipTimes;
 			// A missing list is stored as an empty array so screens can read its length without a
 			// null check.
 			if (_msgBody.rankList != null) {
-				GameDataMgr.crossRankData.rankArr = _msgBody.rankList;
+				ALDAREX.GameDataMgr.crossRankData.rankArr = _msgBody.rankList;
 			} else {
-				GameDataMgr.crossRankData.rankArr = new Response10865.RankInfo[0];
+				ALDAREX.GameDataMgr.crossRankData.rankArr = new Response10865.RankInfo[0];
 			}
 			ZEventCenter.DispatchEvent(new ZEvent("EV_CROSSRANK_UPDATE"));
 			// The red-dot for the ranking follows the worship reward flag from this same reply.
-			NotifyMgr.Notify(NotifyType.NT_CrossRank, GameDataMgr.crossRankData.isCanReward);
+			ALDAREX.NotifyMgr.Notify(NotifyType.NT_CrossRank, ALDAREX.GameDataMgr.crossRankData.isCanReward);
 		}
 	}
     public void ReqCorssRankWorship(uint roleID){
@@ -70,16 +69,16 @@ public class MsgCrossRank
             
             // The shared rewards list is cleared first so the rewards screen shows only this
             // reply's items.
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
             for (int i = 0; i < _msgBody.itemList.Length; i++)
             {
                 PropUnit _prop = new PropUnit();
                 _prop.id = _msgBody.itemList[i].itemID;
                 _prop.num = _msgBody.itemList[i].itemNum;
-                GameDataMgr.propData.AddRewardsList(_prop);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(_prop);
             }
            
-            FaceCenter.OpenRewardsFace();
+            ALDAREX.FaceCenter.OpenRewardsFace();
 			// Worshipping changes the reward flag and worship count, so the info is fetched again
 			// rather than patched locally.
 			ReqCrossRankInfo();
@@ -91,7 +90,7 @@ public class MsgCrossRank
     {
         Request10871 mssage = new Request10871();
         // Unlike worship, the claim always names the local player's own ID.
-        mssage.roleID = GameDataMgr.playerData.ID;
+        mssage.roleID = ALDAREX.GameDataMgr.playerData.ID;
 
         JsClient.instance.Request("10871", mssage);
     }
@@ -102,16 +101,16 @@ public class MsgCrossRank
         {
             Response10871 _msgBody = (Response10871)serverMsg.msgBody;
 
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
             for (int i = 0; i < _msgBody.itemList.Length; i++)
             {
                 PropUnit _prop = new PropUnit();
                 _prop.id = _msgBody.itemList[i].itemID;
                 _prop.num = _msgBody.itemList[i].itemNum;
-                GameDataMgr.propData.AddRewardsList(_prop);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(_prop);
             }
 
-            FaceCenter.OpenRewardsFace();
+            ALDAREX.FaceCenter.OpenRewardsFace();
             // Refetch so the reward flag and red-dot turn off after claiming.
             ReqCrossRankInfo();
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using ALDAREX;
 using CEvent;
+using ZMG;
 
 /// <summary>
 /// Singleton for the treasure-dig event; it caches GameDataMgr.digTreasureData in Init, so Init
@@ -20,7 +20,7 @@ public class MsgDigTreasure {
     private double lastReq16701Time = 0;
     private DigTreasureData data;
     public void Init() {
-        data = GameDataMgr.digTreasureData;
+        data = ALDAREX.GameDataMgr.digTreasureData;
         JsClient.instance.AddEventListener("16701", ResAllInfo);
         JsClient.instance.AddEventListener("16702", PushFreeTimes);
         JsClient.instance.AddEventListener("16703", ResGetReward);
@@ -53,7 +53,7 @@ public class MsgDigTreasure {
                     }
                 }
 
-                NotifyMgr.Notify(NotifyType.NF_DigMain, data.IsHaveNf());
+                ALDAREX.NotifyMgr.Notify(NotifyType.NF_DigMain, data.IsHaveNf());
             }
 
             // The refresh event fires on any success code, even with an empty body, so listeners
@@ -69,7 +69,7 @@ public class MsgDigTreasure {
         Push16702 _msgBody = (Push16702)serverMsg.msgBody;
         if (_msgBody != null) {
             data.freeTimes = _msgBody.freeTimes;
-            NotifyMgr.Notify(NotifyType.NF_DigMain, data.IsHaveNf());
+            ALDAREX.NotifyMgr.Notify(NotifyType.NF_DigMain, data.IsHaveNf());
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_DIGREFALLINFO"));
         }
@@ -108,7 +108,7 @@ public class MsgDigTreasure {
 
                 AnalysisServerData(_msgBody.currentIntegral, _msgBody.freeTimes);
 
-                NotifyMgr.Notify(NotifyType.NF_DigMain, data.IsHaveNf());
+                ALDAREX.NotifyMgr.Notify(NotifyType.NF_DigMain, data.IsHaveNf());
 
                 // The end grid is passed on so the view can animate to it; the button is not
                 // unlocked here.
@@ -144,7 +144,7 @@ public class MsgDigTreasure {
                     }
                 }
 
-                NotifyMgr.Notify(NotifyType.NF_DigMain, data.IsHaveNf());
+                ALDAREX.NotifyMgr.Notify(NotifyType.NF_DigMain, data.IsHaveNf());
 
                 ZEventCenter.DispatchEvent(new ZEvent("EV_DIGGETBOX"));
 
@@ -157,8 +157,8 @@ public class MsgDigTreasure {
                         item.num = _msgBody.items[i].itemNum;
                         rewards.Add(item);
                     }
-                    GameDataMgr.propData.AddRewardsList(rewards);
-                    FaceCenter.OpenRewardsFace();
+                    ALDAREX.GameDataMgr.propData.AddRewardsList(rewards);
+                    ALDAREX.FaceCenter.OpenRewardsFace();
                 }
             }
         }

@@ -1,4 +1,3 @@
-using ALDAREX;
 using CEvent;
 using ZMG;
 
@@ -34,22 +33,22 @@ public class MsgDrumSystem {
 		if (serverMsg.code == 0 && serverMsg.hasMsgbody) {
             Response16631 _msgBody = (Response16631)serverMsg.msgBody;
             
-            GameDataMgr.drumSystemData.AnalysisDrumInfo(_msgBody);
+            ALDAREX.GameDataMgr.drumSystemData.AnalysisDrumInfo(_msgBody);
             // The red-dot shows while the drum is not active, or when a box or level/star upgrade
             // is available.
-            NotifyMgr.Notify(NotifyType.NT_RedWarDrumSystem, !GameDataMgr.drumSystemData.IsActiveDrum || GameDataMgr.drumSystemData.IsAllowBox() || GameDataMgr.drumSystemData.IsAllowLevelStarJunTuan());
+            ALDAREX.NotifyMgr.Notify(NotifyType.NT_RedWarDrumSystem, !ALDAREX.GameDataMgr.drumSystemData.IsActiveDrum || ALDAREX.GameDataMgr.drumSystemData.IsAllowBox() || ALDAREX.GameDataMgr.drumSystemData.IsAllowLevelStarJunTuan());
 
             // With the buy screen open, an inactive drum asks for a second confirmation; an active
             // one swaps the buy screen for the main drum screen.
-            if (!GameDataMgr.drumSystemData.IsActiveDrum) {
-                if (UIMgr.isOpenFace(PanelID.DrumBuyFace)) {
+            if (!ALDAREX.GameDataMgr.drumSystemData.IsActiveDrum) {
+                if (ALDAREX.UIMgr.isOpenFace(PanelID.DrumBuyFace)) {
                     ZEventCenter.DispatchEvent(new ZEvent("EV_SECOND_CONFIRM_DRUM"));
                 }
             }
             else {
-                if (UIMgr.isOpenFace(PanelID.DrumBuyFace)) {
-                    FaceCenter.CloseDrumBuyFace();
-                    FaceCenter.OpenDrumSystemFace();
+                if (ALDAREX.UIMgr.isOpenFace(PanelID.DrumBuyFace)) {
+                    ALDAREX.FaceCenter.CloseDrumBuyFace();
+                    ALDAREX.FaceCenter.OpenDrumSystemFace();
                     ZEventCenter.DispatchEvent(new ZEvent("EV_DRUM_JUMTUAN_UPDATEVIEW"));
                 }
             }
@@ -63,7 +62,7 @@ public class MsgDrumSystem {
     public void ResDrumStarLevel(ServerMessage serverMsg) {
         if (serverMsg.code == 0 && serverMsg.hasMsgbody) {
             Response16633 _msgBody = (Response16633)serverMsg.msgBody;
-            GameDataMgr.drumSystemData.AnalysisDrumInfo(_msgBody);
+            ALDAREX.GameDataMgr.drumSystemData.AnalysisDrumInfo(_msgBody);
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_OPEN_DRUM_LEVEL"));
         }
@@ -89,11 +88,11 @@ public class MsgDrumSystem {
     public void PushDrumInfo(ServerMessage serverMsg) {
         if (serverMsg.code == 0 && serverMsg.hasMsgbody) {
             Push16632 _msgBody = (Push16632)serverMsg.msgBody;
-            GameDataMgr.drumSystemData.AnalysisDrumInfo(_msgBody);
+            ALDAREX.GameDataMgr.drumSystemData.AnalysisDrumInfo(_msgBody);
 
-            FaceCenter.CloseDrumBuyFace();
-            FaceCenter.OpenDrumSystemFace();
-            FaceCenter.OpenActiveDrumSuccessFace();
+            ALDAREX.FaceCenter.CloseDrumBuyFace();
+            ALDAREX.FaceCenter.OpenDrumSystemFace();
+            ALDAREX.FaceCenter.OpenActiveDrumSuccessFace();
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_DRUM_JUMTUAN_UPDATEVIEW"));
         }
@@ -111,7 +110,7 @@ public class MsgDrumSystem {
             // The reply carries no hero ID, so it is read from the original request attached to
             // the message.
             Request16637 _requestMsg = (Request16637)serverMsg.self;
-            HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit(_requestMsg.heroID);
+            HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(_requestMsg.heroID);
             if (heroUnit != null) {
                 heroUnit.drumLevel = _msg.heroDrumLv;
                 heroUnit.drumStar = _msg.heroDrumStar;
@@ -132,7 +131,7 @@ public class MsgDrumSystem {
         if (serverMsg.code == 0 && serverMsg.hasMsgbody) {
             Response16639 _msg = (Response16639)serverMsg.msgBody;
             Request16639 _requestMsg = (Request16639)serverMsg.self;
-            HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit(_requestMsg.heroID);
+            HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(_requestMsg.heroID);
             if (heroUnit != null) {
                 heroUnit.drumLevel = _msg.heroDrumLv;
                 heroUnit.drumStar = _msg.heroDrumStar;

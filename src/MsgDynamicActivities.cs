@@ -1,5 +1,5 @@
 using CEvent;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Singleton for time-limited activities: event progress, goal info, the goal reward and the
@@ -60,10 +60,10 @@ public class MsgDynamicActivities
                     a.eventID = _msgBody.eventList[i].eventID;
                     a.missionID = _msgBody.eventList[i].missionID;
                     a.state = _msgBody.eventList[i].state;
-                    GameDataMgr.dynamicActivitiesData.AddOrUpdateEvent(a);
+                    ALDAREX.GameDataMgr.dynamicActivitiesData.AddOrUpdateEvent(a);
                 }
             }
-            GameDataMgr.dynamicActivitiesData.Notify();
+            ALDAREX.GameDataMgr.dynamicActivitiesData.Notify();
             // The event flag is true for a requested list and false for a server push.
             ZEventCenter.DispatchEvent(new ZEvent("EV_KFJNH_UPDATA",true));
         }
@@ -82,10 +82,10 @@ public class MsgDynamicActivities
                     a.eventID = _msgBody.eventList[i].eventID;
                     a.missionID = _msgBody.eventList[i].missionID;
                     a.state = _msgBody.eventList[i].state;
-                    GameDataMgr.dynamicActivitiesData.AddOrUpdateEvent(a);
+                    ALDAREX.GameDataMgr.dynamicActivitiesData.AddOrUpdateEvent(a);
                 }
             }
-            GameDataMgr.dynamicActivitiesData.Notify();
+            ALDAREX.GameDataMgr.dynamicActivitiesData.Notify();
             ZEventCenter.DispatchEvent(new ZEvent("EV_KFJNH_UPDATA",false));
         }
     }
@@ -103,15 +103,15 @@ public class MsgDynamicActivities
         if (serverMsg.code == 0)
         {
             Response12703 _msgBody = (Response12703)serverMsg.msgBody;
-            GameDataMgr.dynamicActivitiesData.daHelpData = new DynamicActivitiesHelpData();
+            ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData = new DynamicActivitiesHelpData();
             // The server sends remaining seconds; these are turned into absolute times by adding
             // the current server time, and zero stays zero. Example: 3600 at server time 1000
             // gives 4600. Both values are cast to int.
-            GameDataMgr.dynamicActivitiesData.daHelpData.startTime = _msgBody.startTime > 0 ? (int)_msgBody.startTime + (int)TimeMgr.serverTime : 0;
-            GameDataMgr.dynamicActivitiesData.daHelpData.days = _msgBody.days;
-            GameDataMgr.dynamicActivitiesData.daHelpData.goalPoint = _msgBody.goalPoint;
-            GameDataMgr.dynamicActivitiesData.daHelpData.rewardTime = _msgBody.rewardTime > 0 ? (int)_msgBody.rewardTime + (int)TimeMgr.serverTime : 0;
-            GameDataMgr.dynamicActivitiesData.daHelpData.canReward = _msgBody.canReward;
+            ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.startTime = _msgBody.startTime > 0 ? (int)_msgBody.startTime + (int)TimeMgr.serverTime : 0;
+            ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.days = _msgBody.days;
+            ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.goalPoint = _msgBody.goalPoint;
+            ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.rewardTime = _msgBody.rewardTime > 0 ? (int)_msgBody.rewardTime + (int)TimeMgr.serverTime : 0;
+            ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.canReward = _msgBody.canReward;
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_KFJNH_XINXI_UPDATA"));
         }
@@ -123,12 +123,12 @@ public class MsgDynamicActivities
         {
             Push12704 _msgBody = (Push12704)serverMsg.msgBody;
             // The help data object is rebuilt whole, so every field comes from this push.
-            GameDataMgr.dynamicActivitiesData.daHelpData = new DynamicActivitiesHelpData();
-            GameDataMgr.dynamicActivitiesData.daHelpData.startTime = _msgBody.startTime > 0 ? (int)_msgBody.startTime + (int)TimeMgr.serverTime : 0;
-            GameDataMgr.dynamicActivitiesData.daHelpData.days = _msgBody.days;
-            GameDataMgr.dynamicActivitiesData.daHelpData.goalPoint = _msgBody.goalPoint;
-            GameDataMgr.dynamicActivitiesData.daHelpData.rewardTime = _msgBody.rewardTime > 0 ? (int)_msgBody.rewardTime + (int)TimeMgr.serverTime : 0;
-            GameDataMgr.dynamicActivitiesData.daHelpData.canReward = _msgBody.canReward;
+            ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData = new DynamicActivitiesHelpData();
+            ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.startTime = _msgBody.startTime > 0 ? (int)_msgBody.startTime + (int)TimeMgr.serverTime : 0;
+            ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.days = _msgBody.days;
+            ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.goalPoint = _msgBody.goalPoint;
+            ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.rewardTime = _msgBody.rewardTime > 0 ? (int)_msgBody.rewardTime + (int)TimeMgr.serverTime : 0;
+            ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.canReward = _msgBody.canReward;
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_KFJNH_XINXI_UPDATA"));
         }
@@ -138,7 +138,7 @@ public class MsgDynamicActivities
     {
 		// The hero list is cached before the claim, since the reward may add heroes that are later
 		// compared with it.
-		GameDataMgr.heroData.CacheBeforHeroList();
+		ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
 		Request12705 mssage = new Request12705();
         mssage.aID = aId;
 
@@ -156,11 +156,11 @@ public class MsgDynamicActivities
             reward.id = _msgBody.itemID;
             reward.num = _msgBody.itemNum;
             // Marks the goal reward as claimed locally; 1 is the claimed value used here.
-            GameDataMgr.dynamicActivitiesData.daHelpData.canReward = 1;
+            ALDAREX.GameDataMgr.dynamicActivitiesData.daHelpData.canReward = 1;
             // This reply does not clear the rewards list first, unlike the shop purchase reply
             // below.
-            GameDataMgr.propData.AddRewardsList(reward);
-            FaceCenter.OpenRewardsFace();
+            ALDAREX.GameDataMgr.propData.AddRewardsList(reward);
+            ALDAREX.FaceCenter.OpenRewardsFace();
 
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_KFJNH_QUANMUBIAOJIANGLI"));
@@ -170,7 +170,7 @@ public class MsgDynamicActivities
 
     public void Req12707(uint id,uint aId,uint eventID)
     {
-		GameDataMgr.heroData.CacheBeforHeroList();
+		ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
 		Request12707 mssage = new Request12707();
         mssage.id = id;
         mssage.aID = aId;
@@ -186,14 +186,14 @@ public class MsgDynamicActivities
             Response12707 _msgBody = (Response12707)serverMsg.msgBody;
 
             // Cleared so only the bought item appears on the rewards screen.
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
             PropUnit reward = new PropUnit();
             reward.id = _msgBody.itemID;
             reward.num = _msgBody.itemNum;
-            GameDataMgr.propData.AddRewardsList(reward);
-            FaceCenter.OpenRewardsFace();
+            ALDAREX.GameDataMgr.propData.AddRewardsList(reward);
+            ALDAREX.FaceCenter.OpenRewardsFace();
 
-            GameDataMgr.dynamicActivitiesData.Notify();
+            ALDAREX.GameDataMgr.dynamicActivitiesData.Notify();
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_KFJNH_SHOPBUY"));
 

@@ -1,4 +1,3 @@
-using ALDAREX;
 using ZMG;
 using CEvent;
 
@@ -53,8 +52,8 @@ public class MsgEmbattle
         if (serverMsg.code == 0)
         {
             ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.Tips, 0,new object[] { JSUtil.FormatUIString(214) });
-            GameDataMgr.embattleData.GetEmbattlePosition((int)embattleId).ReSetData();
-            FaceCenter.embattleFaceMdt.RefreshShow((int)embattleId);
+            ALDAREX.GameDataMgr.embattleData.GetEmbattlePosition((int)embattleId).ReSetData();
+            ALDAREX.FaceCenter.embattleFaceMdt.RefreshShow((int)embattleId);
 
         }
     }
@@ -80,12 +79,12 @@ public class MsgEmbattle
             // stored request ID.
             uint embattleID = _msgBody.embattleID;
             uint isActivated = _msgBody.isActivated;
-            EmbattlePosition embattlePosition = GameDataMgr.embattleData.GetEmbattlePosition((int)embattleID);
+            EmbattlePosition embattlePosition = ALDAREX.GameDataMgr.embattleData.GetEmbattlePosition((int)embattleID);
             embattlePosition.IsLock = (isActivated == 1);
 
 
             uint embattleNodeID = 0;
-            GameDataMgr.embattleData.floatStringList.Clear();
+            ALDAREX.GameDataMgr.embattleData.floatStringList.Clear();
             // Each upgraded node must exist in the formation's node list; otherwise embattleNode
             // stays null and reading nodeLevel throws.
             for (int i = 0; i < embattleNodeIDList.Length; i++)
@@ -106,21 +105,21 @@ public class MsgEmbattle
                 string attributeAdd = string.Empty;
                 if(jSCEmbattleNodeCfg.function_type == -1)
                 {
-                    attributeAdd =  GameDataMgr.embattleData.CalAttributeAdd(embattleNode, jSCEmbattleNodeCfg.function_type);
+                    attributeAdd =  ALDAREX.GameDataMgr.embattleData.CalAttributeAdd(embattleNode, jSCEmbattleNodeCfg.function_type);
                 }
                 else
                 {
-                    attributeAdd =  GameDataMgr.embattleData.CalAttributeAdd(embattleNode, jSCEmbattleNodeCfg.function_type);
+                    attributeAdd =  ALDAREX.GameDataMgr.embattleData.CalAttributeAdd(embattleNode, jSCEmbattleNodeCfg.function_type);
                 }
-                GameDataMgr.embattleData.floatStringList.Add(attributeAdd); 
+                ALDAREX.GameDataMgr.embattleData.floatStringList.Add(attributeAdd); 
 
                 // The two flags show whether the node reached its configured add-times cap.
                 object[] param =  new object[]{  (int)embattleId, embattleNode, jSCEmbattleNodeCfg, embattleNode.nodeLevel >= jSCEmbattleNodeCfg.addtimes, embattleNode.nodeLevel >= jSCEmbattleNodeCfg.addtimes};
                 CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("Embattle_UpLevel", param));
             }
             // Data is reset before the view refresh so the screen redraws from the updated state.
-            GameDataMgr.embattleData.Reset();
-            FaceCenter.embattleFaceMdt.RefreshShow((int)embattleId);
+            ALDAREX.GameDataMgr.embattleData.Reset();
+            ALDAREX.FaceCenter.embattleFaceMdt.RefreshShow((int)embattleId);
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EmbattleFloatTextShow"));
         }
 
@@ -140,12 +139,12 @@ public class MsgEmbattle
         if (serverMsg.code == 0)
         {
             Response10701 _msgBody = (Response10701)serverMsg.msgBody;
-			GameDataMgr.embattleData.curEmbattleIndex = _msgBody.curEmbattleIndex;
-            GameDataMgr.embattleData.currentEmbattleID = _msgBody.curEmbattleIndex;
+			ALDAREX.GameDataMgr.embattleData.curEmbattleIndex = _msgBody.curEmbattleIndex;
+            ALDAREX.GameDataMgr.embattleData.currentEmbattleID = _msgBody.curEmbattleIndex;
             Response10701.EmbattlePosition[] embattleList = _msgBody.embattleList;
             // The formation list is rebuilt from scratch, so formations missing from the reply are
             // dropped.
-            GameDataMgr.embattleData.ClearEmbattleList();
+            ALDAREX.GameDataMgr.embattleData.ClearEmbattleList();
             for (int i = 0; i < embattleList.Length; i++)
             {
                 EmbattlePosition embattlePosition = new EmbattlePosition();
@@ -162,7 +161,7 @@ public class MsgEmbattle
                     embattleNode.nodeLevel = embattleNodeList[j].nodeLevel;
                     embattlePosition.embattleNodeList.Add(embattleNode);
                 }
-                GameDataMgr.embattleData.AddEmbattleList(embattlePosition);
+                ALDAREX.GameDataMgr.embattleData.AddEmbattleList(embattlePosition);
             }
 
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EmbattleInfo"));

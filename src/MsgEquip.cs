@@ -1,6 +1,5 @@
 using UnityEngine;
 using CEvent;
-using ALDAREX;
 
 using System.Collections.Generic;
 using System;
@@ -108,15 +107,15 @@ public class MsgEquip
                               equips [i].state,equips [i].heroID,equips [i].strengthenValue, equips [i].usedCopper, equips[i].starLevel,null,null,true);
             }
 			//给已经装备的穿戴装备
-			AssinHeroWearEquip(GameDataMgr.equipData.GetEquipUnit(equips [i].equipID));
+			AssinHeroWearEquip(ALDAREX.GameDataMgr.equipData.GetEquipUnit(equips [i].equipID));
 		}
             
 		
 		// Listeners get PUSH_EQUIP only after every entry has been stored and assigned to its
 		// hero.
 		ZEventCenter.DispatchEvent(new ZEvent("PUSH_EQUIP"));
-		NotifyMgr.Notify(NotifyType.NT_Recovery,GameDataMgr.recoveryData.isRecoveryEquipRedHint(),0);
-		NotifyMgr.Notify(NotifyType.NT_Equip_Upgrade,GameDataMgr.equipUpgradeData.isRedPoint(),0);
+		ALDAREX.NotifyMgr.Notify(NotifyType.NT_Recovery,ALDAREX.GameDataMgr.recoveryData.isRecoveryEquipRedHint(),0);
+		ALDAREX.NotifyMgr.Notify(NotifyType.NT_Equip_Upgrade,ALDAREX.GameDataMgr.equipUpgradeData.isRedPoint(),0);
 
 	}
 
@@ -132,9 +131,9 @@ public class MsgEquip
 		Push10010 push10010 = serverMsg.msgBody as Push10010;
 		string id = push10010.equipID;
 		// The red-dot checks below run after the delete so they no longer count the removed item.
-		GameDataMgr.equipData.DeleteEquip(id);
-		NotifyMgr.Notify(NotifyType.NT_Recovery,GameDataMgr.recoveryData.isRecoveryEquipRedHint(),0);
-		NotifyMgr.Notify(NotifyType.NT_Equip_Upgrade,GameDataMgr.equipUpgradeData.isRedPoint(),0);
+		ALDAREX.GameDataMgr.equipData.DeleteEquip(id);
+		ALDAREX.NotifyMgr.Notify(NotifyType.NT_Recovery,ALDAREX.GameDataMgr.recoveryData.isRecoveryEquipRedHint(),0);
+		ALDAREX.NotifyMgr.Notify(NotifyType.NT_Equip_Upgrade,ALDAREX.GameDataMgr.equipUpgradeData.isRedPoint(),0);
 		ZEventCenter.DispatchEvent(new ZEvent("UPDATE_EQUIP"));
 	}
 
@@ -173,7 +172,7 @@ public class MsgEquip
 
 		// The red-dot refresh is deferred by two seconds under a fixed key, so a burst of updates
 		// can share one refresh instead of recomputing on every message.
-		JSActionTimerMgr.AddActionTimer("MsgEquip.ResEquipUpdate",UpdateNotify,2f);
+		ALDAREX.JSActionTimerMgr.AddActionTimer("MsgEquip.ResEquipUpdate",UpdateNotify,2f);
 	}
 
 	/// <summary>
@@ -182,13 +181,13 @@ public class MsgEquip
 	/// </summary>
 	private void UpdateNotify()
 	{
-		if (GameDataMgr.equipData.isNeedSendEquipInfo)
+		if (ALDAREX.GameDataMgr.equipData.isNeedSendEquipInfo)
 		{
-			NotifyMgr.Notify(NotifyType.NT_hero_exchange_equip,GameDataMgr.heroData.IsHaveExchangeEquipHero(),0);
-			NotifyMgr.Notify(NotifyType.NT_hero_streng_refine_equip,GameDataMgr.heroData.IsHaveStrengOrRefineEquipHero(),0);
+			ALDAREX.NotifyMgr.Notify(NotifyType.NT_hero_exchange_equip,ALDAREX.GameDataMgr.heroData.IsHaveExchangeEquipHero(),0);
+			ALDAREX.NotifyMgr.Notify(NotifyType.NT_hero_streng_refine_equip,ALDAREX.GameDataMgr.heroData.IsHaveStrengOrRefineEquipHero(),0);
 		}
-		NotifyMgr.Notify(NotifyType.NT_Recovery,GameDataMgr.recoveryData.isRecoveryEquipRedHint(),0);
-		NotifyMgr.Notify(NotifyType.NT_Equip_Upgrade,GameDataMgr.equipUpgradeData.isRedPoint(),0);
+		ALDAREX.NotifyMgr.Notify(NotifyType.NT_Recovery,ALDAREX.GameDataMgr.recoveryData.isRecoveryEquipRedHint(),0);
+		ALDAREX.NotifyMgr.Notify(NotifyType.NT_Equip_Upgrade,ALDAREX.GameDataMgr.equipUpgradeData.isRedPoint(),0);
 	}
 
 	//发送请求装备强化
@@ -206,18 +205,18 @@ public class MsgEquip
 		if (serverMsg.code == (uint)enums.ErrorCode.success)
 		{
 			Response10007 response10007 = serverMsg.msgBody as Response10007;
-            GameDataMgr.equipData.addstrengthenLv = 0;
+            ALDAREX.GameDataMgr.equipData.addstrengthenLv = 0;
             uint curStrengthenLv = response10007.strengthenLevel;
             string id = response10007.equipID;
             // The gain is the new level minus CurEquipStrengLv, read before AnalysisEquip
             // overwrites the unit; a jump from 5 to 8 gives 3. If the reply level is lower, the
             // uint subtraction wraps before the int cast.
-            GameDataMgr.equipData.addstrengthenLv =(int)( curStrengthenLv - GameDataMgr.equipData.CurEquipStrengLv);
+            ALDAREX.GameDataMgr.equipData.addstrengthenLv =(int)( curStrengthenLv - ALDAREX.GameDataMgr.equipData.CurEquipStrengLv);
             // The reply carries no gem data, so false is passed and existing gems on the unit are
             // kept.
             AnalysisEquip(response10007.equipID, response10007.itemID, response10007.strengthenLevel, response10007.refineLevel, response10007.refineValue,
                           response10007.state, response10007.heroID, response10007.strengthenValue, response10007.usedCopper,response10007.starLevel,null,null,false);
-            GameDataMgr.equipData.addCrit = response10007.addCrit;
+            ALDAREX.GameDataMgr.equipData.addCrit = response10007.addCrit;
             ZEventCenter.DispatchEvent(new ZEvent("EQUIP_STRENGTHEN"));
              
 		}
@@ -230,9 +229,9 @@ public class MsgEquip
     {
         // An existing unit is updated in place, so any other holders of the reference see the new
         // values.
-        if (GameDataMgr.equipData.IsHaveEquip(equipID))//已拥有装备
+        if (ALDAREX.GameDataMgr.equipData.IsHaveEquip(equipID))//已拥有装备
         {
-            EquipUnit equip = GameDataMgr.equipData.GetEquipUnit(equipID);
+            EquipUnit equip = ALDAREX.GameDataMgr.equipData.GetEquipUnit(equipID);
             equip.equipId = equipID;
             equip.id = itemID;
             equip.strengthenLv = strengthenLevel;
@@ -262,7 +261,7 @@ public class MsgEquip
             equip.starsLv = starLv;
             equip.InitGemstoneData();
             equip.UpdateGemstone(gemstonePos,gemstoneID,isHaveGemData);
-            GameDataMgr.equipData.AddEquipUnitOnList(equip);
+            ALDAREX.GameDataMgr.equipData.AddEquipUnitOnList(equip);
         }
     }
 
@@ -281,15 +280,15 @@ public class MsgEquip
 		if (serverMsg.code == (uint)enums.ErrorCode.success)
 		{
 			Response10009 response10009 = serverMsg.msgBody as Response10009;
-            GameDataMgr.equipData.addstrengthenLv = 0;
+            ALDAREX.GameDataMgr.equipData.addstrengthenLv = 0;
             uint curRefineLevel = response10009.refineLevel;
             string id = response10009.equipID;
             // The refine gain is stored in addstrengthenLv, the same field the strengthen replies
             // use.
-            GameDataMgr.equipData.addstrengthenLv = (int)(curRefineLevel - GameDataMgr.equipData.CurEquipRefineLv);
+            ALDAREX.GameDataMgr.equipData.addstrengthenLv = (int)(curRefineLevel - ALDAREX.GameDataMgr.equipData.CurEquipRefineLv);
             // CurEquipRefineLv is advanced to the reply level here, so the next refine gain is
             // measured from this level.
-            GameDataMgr.equipData.CurEquipRefineLv = response10009.refineLevel;
+            ALDAREX.GameDataMgr.equipData.CurEquipRefineLv = response10009.refineLevel;
             AnalysisEquip(response10009.equipID, response10009.itemID, response10009.strengthenLevel, response10009.refineLevel, response10009.refineValue,
                           response10009.state, response10009.heroID, response10009.strengthenValue, response10009.usedCopper,response10009.starLevel,null,null,false);
             ZEventCenter.DispatchEvent(new ZEvent("EQUIP_REFINE"));
@@ -332,10 +331,10 @@ public class MsgEquip
         if (serverMsg.code == (uint)enums.ErrorCode.success)
         {
             Response10011 response10011 = serverMsg.msgBody as Response10011;
-            GameDataMgr.equipData.addstrengthenLv = 0;
+            ALDAREX.GameDataMgr.equipData.addstrengthenLv = 0;
             uint curStrengthenLv = response10011.strengthenLevel;
             string id = response10011.equipID;
-            GameDataMgr.equipData.addstrengthenLv =(int)( curStrengthenLv - GameDataMgr.equipData.CurTreasureStrengLv);
+            ALDAREX.GameDataMgr.equipData.addstrengthenLv =(int)( curStrengthenLv - ALDAREX.GameDataMgr.equipData.CurTreasureStrengLv);
             AnalysisEquip(response10011.equipID, response10011.itemID, response10011.strengthenLevel, response10011.refineLevel, response10011.refineValue,
                           response10011.state, response10011.heroID, response10011.strengthenValue, response10011.usedCopper,response10011.starLevel,null,null,false);
             ZEventCenter.DispatchEvent(new ZEvent("BAOWU_STRENGTHEN"));
@@ -361,7 +360,7 @@ public class MsgEquip
             string id = response10013.equipID;
             // Unlike the other upgrade replies, addstrengthenLv is not reset to 0 first; the value
             // is overwritten directly.
-            GameDataMgr.equipData.addstrengthenLv =(int)( curRefineLevel - GameDataMgr.equipData.CurTreasureRefineLv);
+            ALDAREX.GameDataMgr.equipData.addstrengthenLv =(int)( curRefineLevel - ALDAREX.GameDataMgr.equipData.CurTreasureRefineLv);
             AnalysisEquip(response10013.equipID, response10013.itemID, response10013.strengthenLevel, response10013.refineLevel, response10013.refineValue,
                           response10013.state, response10013.heroID, response10013.strengthenValue, response10013.usedCopper,response10013.starLevel,null,null,false);
             ZEventCenter.DispatchEvent(new ZEvent("BAOWU_REFINE"));
@@ -387,7 +386,7 @@ public class MsgEquip
         {
             // On failure the attribute animation listener is detached first, so the EQUIP_PUT
             // events below still fire but do not trigger it.
-            ZEventCenter.RemoveEventListener("EQUIP_PUT",GameDataMgr.equipData.PlayAddAttribute);
+            ZEventCenter.RemoveEventListener("EQUIP_PUT",ALDAREX.GameDataMgr.equipData.PlayAddAttribute);
         }
         // One EQUIP_PUT event is raised per requested equip id, whether the request succeeded or
         // failed.
@@ -412,7 +411,7 @@ public class MsgEquip
         Request10017 request10017 = serverMsg.self as Request10017;
         if (serverMsg.code != (uint)enums.ErrorCode.success)
         {
-            ZEventCenter.RemoveEventListener("EQUIP_PUT",GameDataMgr.equipData.PlayAddAttribute);
+            ZEventCenter.RemoveEventListener("EQUIP_PUT",ALDAREX.GameDataMgr.equipData.PlayAddAttribute);
         }
 	}
 
@@ -429,7 +428,7 @@ public class MsgEquip
     {
         if (serverMsg.code != (uint)enums.ErrorCode.success)
         {
-            ZEventCenter.RemoveEventListener("EQUIP_PUT", GameDataMgr.equipData.PlayAddAttribute);
+            ZEventCenter.RemoveEventListener("EQUIP_PUT", ALDAREX.GameDataMgr.equipData.PlayAddAttribute);
         }
 
     }
@@ -442,7 +441,7 @@ public class MsgEquip
 		{
 			return;
 		}
-		HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit(equip.heroId);
+		HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(equip.heroId);
 		// GetHeroUnit is assumed to return a hero for any non-zero heroId; a null result would
 		// throw here.
 		heroUnit.AssinEquipData(equip.equipId,equip.EquipType);

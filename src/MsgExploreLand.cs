@@ -1,6 +1,5 @@
 using UnityEngine;
 using CEvent;
-using ALDAREX;
 
 
 /// <summary>
@@ -59,7 +58,7 @@ public class MsgExploreLand
 			{
 				return;
 			}
-			GameDataMgr.exploreLandData.InitLayerInfo(response16851);
+			ALDAREX.GameDataMgr.exploreLandData.InitLayerInfo(response16851);
 			ZEventCenter.DispatchEvent(new ZEvent("PT_UPDATE_LAYER_INFO"));
         }
 	}
@@ -75,7 +74,7 @@ public class MsgExploreLand
 			return;
 		}
 		//更新迷雾
-		GameDataMgr.exploreLandData.UpdateFogData(push16852.map);
+		ALDAREX.GameDataMgr.exploreLandData.UpdateFogData(push16852.map);
 		ZEventCenter.DispatchEvent(new ZEvent("PT_EA_UPDATE_MAP_INFO"));
 	}
     
@@ -99,7 +98,7 @@ public class MsgExploreLand
 				return;
 			}
 
-			GameDataMgr.exploreLandData.UpdateOneFogData(response16853);
+			ALDAREX.GameDataMgr.exploreLandData.UpdateOneFogData(response16853);
 
 			ZEventCenter.DispatchEvent(new ZEvent("PT_EA_UPDATE_MAP_INFO"));
 			// Revealing a fog tile also raises the action event, since that listener may need to
@@ -117,7 +116,7 @@ public class MsgExploreLand
 			EDebug.Log("推送的探索秘境数据为空");
 			return;
 		}
-		GameDataMgr.exploreLandData.ActionReply(push16854);
+		ALDAREX.GameDataMgr.exploreLandData.ActionReply(push16854);
 		ZEventCenter.DispatchEvent(new ZEvent("PT_EA_UPDATE_ACTION"));
 	}
     
@@ -148,7 +147,7 @@ public class MsgExploreLand
 			}
 
 			///赋值
-			GameDataMgr.exploreLandData.EnterEventValue(response16855);
+			ALDAREX.GameDataMgr.exploreLandData.EnterEventValue(response16855);
 
 			// Only these types start a battle checkpoint; other event types just store the values.
 			if ((response16855.type >= 1 && response16855.type <= 12) || response16855.type == 15 || response16855.type == 999)
@@ -156,13 +155,13 @@ public class MsgExploreLand
 				if (response16855.type == 9)
 				{
 					// Type 9 also refreshes the other player's attributes before the fight starts.
-					GameDataMgr.exploreLandData.UpdateOtherPlayerAttr();
+					ALDAREX.GameDataMgr.exploreLandData.UpdateOtherPlayerAttr();
 				}
 
 				// The exit panel is set before EnterCheckPoint so the battle returns to the
 				// exploration screen.
-				GameDataMgr.levelData.ExitToPanelID= PanelID.ExploreLandFace;
-				GameDataMgr.levelData.EnterCheckPoint(GameDataMgr.exploreLandData.GetCheckPointID( (int)response16855.mapID), FunctionFightType.FFT_ExploreLand);
+				ALDAREX.GameDataMgr.levelData.ExitToPanelID= PanelID.ExploreLandFace;
+				ALDAREX.GameDataMgr.levelData.EnterCheckPoint(ALDAREX.GameDataMgr.exploreLandData.GetCheckPointID( (int)response16855.mapID), FunctionFightType.FFT_ExploreLand);
 			}
 		}
 	}
@@ -196,7 +195,7 @@ public class MsgExploreLand
 				return;
 			}
 			///赋值
-			GameDataMgr.exploreLandData.ResEventFinish(response16857);
+			ALDAREX.GameDataMgr.exploreLandData.ResEventFinish(response16857);
 		}
 
 		// These events are raised even when the end request fails, so the panel closes and the map
@@ -227,7 +226,7 @@ public class MsgExploreLand
 			}
 
 			///赋值
-			GameDataMgr.exploreLandData.ResEventSweep(response16859);
+			ALDAREX.GameDataMgr.exploreLandData.ResEventSweep(response16859);
 			// The map and action events come before the close event, so they are raised before the
 			// event panel is closed.
 			ZEventCenter.DispatchEvent(new ZEvent("PT_EA_UPDATE_MAP_INFO"));
@@ -253,7 +252,7 @@ public class MsgExploreLand
 			{
 				return;
 			}
-			GameDataMgr.exploreLandData.ResBuyAction(response16861);
+			ALDAREX.GameDataMgr.exploreLandData.ResBuyAction(response16861);
 			ZEventCenter.DispatchEvent(new ZEvent("PT_EA_UPDATE_ACTION"));
 		}
     }
@@ -274,7 +273,7 @@ public class MsgExploreLand
 			{
 				return;
 			}
-			GameDataMgr.exploreLandData.ResResetCurLayer(response16863);
+			ALDAREX.GameDataMgr.exploreLandData.ResResetCurLayer(response16863);
 			ZEventCenter.DispatchEvent(new ZEvent("PT_UPDATE_LAYER_INFO"));
 		}
 	}
@@ -301,36 +300,36 @@ public class MsgExploreLand
         {
 			// A fresh object replaces any earlier ranking, so entries from a previous fetch never
 			// remain.
-			GameDataMgr.topData.ExploreLandData = new TopData.FightingPower();
+			ALDAREX.GameDataMgr.topData.ExploreLandData = new TopData.FightingPower();
 			// power holds the floor number here, in the field the other rankings use for fighting
 			// power.
-			GameDataMgr.topData.ExploreLandData.power = response16865.myFloorNum;
-			GameDataMgr.topData.ExploreLandData.rank = response16865.mayRank;
+			ALDAREX.GameDataMgr.topData.ExploreLandData.power = response16865.myFloorNum;
+			ALDAREX.GameDataMgr.topData.ExploreLandData.rank = response16865.mayRank;
             // With no role list, rankList stays null rather than empty.
             if (response16865.roleInfoList != null)
             {
-                GameDataMgr.topData.ExploreLandData.rankList = new TopData.FightingPower.RankInfo[response16865.roleInfoList.Length];
+                ALDAREX.GameDataMgr.topData.ExploreLandData.rankList = new TopData.FightingPower.RankInfo[response16865.roleInfoList.Length];
                 for (int i = 0; i < response16865.roleInfoList.Length; i++)
                 {
-					GameDataMgr.topData.ExploreLandData.rankList[i] = new TopData.FightingPower.RankInfo();
-					GameDataMgr.topData.ExploreLandData.rankList[i].lv = response16865.roleInfoList[i].roleLv;
-					GameDataMgr.topData.ExploreLandData.rankList[i].name = response16865.roleInfoList[i].roleName;
-					GameDataMgr.topData.ExploreLandData.rankList[i].power = response16865.roleInfoList[i].floorNum;
-					GameDataMgr.topData.ExploreLandData.rankList[i].rank = response16865.roleInfoList[i].rank;
-					GameDataMgr.topData.ExploreLandData.rankList[i].roleID = response16865.roleInfoList[i].roleID;
-					GameDataMgr.topData.ExploreLandData.rankList[i].vipLv = response16865.roleInfoList[i].vipLv;
+					ALDAREX.GameDataMgr.topData.ExploreLandData.rankList[i] = new TopData.FightingPower.RankInfo();
+					ALDAREX.GameDataMgr.topData.ExploreLandData.rankList[i].lv = response16865.roleInfoList[i].roleLv;
+					ALDAREX.GameDataMgr.topData.ExploreLandData.rankList[i].name = response16865.roleInfoList[i].roleName;
+					ALDAREX.GameDataMgr.topData.ExploreLandData.rankList[i].power = response16865.roleInfoList[i].floorNum;
+					ALDAREX.GameDataMgr.topData.ExploreLandData.rankList[i].rank = response16865.roleInfoList[i].rank;
+					ALDAREX.GameDataMgr.topData.ExploreLandData.rankList[i].roleID = response16865.roleInfoList[i].roleID;
+					ALDAREX.GameDataMgr.topData.ExploreLandData.rankList[i].vipLv = response16865.roleInfoList[i].vipLv;
 
 					if (response16865.roleInfoList[i].fightingList != null)
 					{
-						GameDataMgr.topData.ExploreLandData.rankList[i].fightingList = new TopData.FightingPower.Fighting[response16865.roleInfoList[i].fightingList.Length];
+						ALDAREX.GameDataMgr.topData.ExploreLandData.rankList[i].fightingList = new TopData.FightingPower.Fighting[response16865.roleInfoList[i].fightingList.Length];
 						for (int n = 0; n < response16865.roleInfoList[i].fightingList.Length; n ++)
 						{
-							GameDataMgr.topData.ExploreLandData.rankList[i].fightingList[n] = new TopData.FightingPower.Fighting();
-							GameDataMgr.topData.ExploreLandData.rankList[i].fightingList[n].evolveLevel = response16865.roleInfoList[i].fightingList[n].evolveLevel;
-							GameDataMgr.topData.ExploreLandData.rankList[i].fightingList[n].heroID = response16865.roleInfoList[i].fightingList[n].heroID;
-							GameDataMgr.topData.ExploreLandData.rankList[i].fightingList[n].location = response16865.roleInfoList[i].fightingList[n].location;
-							GameDataMgr.topData.ExploreLandData.rankList[i].fightingList[n].star = response16865.roleInfoList[i].fightingList[n].star;
-							GameDataMgr.topData.ExploreLandData.rankList[i].fightingList[n].heroAwakenLv = response16865.roleInfoList[i].fightingList[n].awakeLv;
+							ALDAREX.GameDataMgr.topData.ExploreLandData.rankList[i].fightingList[n] = new TopData.FightingPower.Fighting();
+							ALDAREX.GameDataMgr.topData.ExploreLandData.rankList[i].fightingList[n].evolveLevel = response16865.roleInfoList[i].fightingList[n].evolveLevel;
+							ALDAREX.GameDataMgr.topData.ExploreLandData.rankList[i].fightingList[n].heroID = response16865.roleInfoList[i].fightingList[n].heroID;
+							ALDAREX.GameDataMgr.topData.ExploreLandData.rankList[i].fightingList[n].location = response16865.roleInfoList[i].fightingList[n].location;
+							ALDAREX.GameDataMgr.topData.ExploreLandData.rankList[i].fightingList[n].star = response16865.roleInfoList[i].fightingList[n].star;
+							ALDAREX.GameDataMgr.topData.ExploreLandData.rankList[i].fightingList[n].heroAwakenLv = response16865.roleInfoList[i].fightingList[n].awakeLv;
 						}
 					}
                 }

@@ -1,9 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Language;
 using CEvent;
-using ZM.Login;
-using ALDAREX;
 
 /// <summary>
 /// Client handler for the office contest: sends requests and turns server replies into entries in
@@ -72,11 +69,11 @@ public class MsgFightfor
                     // maps to the max rather than 0.
                     if (msgBody.nationList[j].officeList[i].isRealMan == 0)
                     {
-                        uint id = msgBody.nationList[j].officeList[i].roleID % GameDataMgr.fightforData.MAX_ROBOT_COUNT;
+                        uint id = msgBody.nationList[j].officeList[i].roleID % ALDAREX.GameDataMgr.fightforData.MAX_ROBOT_COUNT;
                         if (id != 0)
                             playerData.id = id;
                         else
-                            playerData.id = GameDataMgr.fightforData.MAX_ROBOT_COUNT;
+                            playerData.id = ALDAREX.GameDataMgr.fightforData.MAX_ROBOT_COUNT;
 
                     }
                     else
@@ -96,23 +93,23 @@ public class MsgFightfor
                     playerData.AssinCfg();
 
                     officeData.playerList.Add(playerData);
-                    GameDataMgr.fightforData.AddOfficeList(officeData);
+                    ALDAREX.GameDataMgr.fightforData.AddOfficeList(officeData);
                 }
 
                 // The four lower offices are added with empty player lists. Their members come
                 // later through ReqOfficeList.
                 COUNTRY nation = (COUNTRY)msgBody.nationList[j].nationType;
                 FightforOfficeData officeDataJJ = new FightforOfficeData(nation, OFFICE_NAME.JIANGJUN);
-                GameDataMgr.fightforData.AddOfficeList(officeDataJJ);
+                ALDAREX.GameDataMgr.fightforData.AddOfficeList(officeDataJJ);
 
                 FightforOfficeData officeDataTS = new FightforOfficeData(nation, OFFICE_NAME.TAISHOU);
-                GameDataMgr.fightforData.AddOfficeList(officeDataTS);
+                ALDAREX.GameDataMgr.fightforData.AddOfficeList(officeDataTS);
 
                 FightforOfficeData officeDataZB = new FightforOfficeData(nation, OFFICE_NAME.ZHUBU);
-                GameDataMgr.fightforData.AddOfficeList(officeDataZB);
+                ALDAREX.GameDataMgr.fightforData.AddOfficeList(officeDataZB);
 
                 FightforOfficeData officeDataXW = new FightforOfficeData(nation, OFFICE_NAME.XIAOWEI);
-                GameDataMgr.fightforData.AddOfficeList(officeDataXW);
+                ALDAREX.GameDataMgr.fightforData.AddOfficeList(officeDataXW);
             }
             ZEventCenter.DispatchEvent(new ZEvent("EV_FIGHTFOR_COUNTRY_INFO"));
         }
@@ -122,7 +119,7 @@ public class MsgFightfor
     public void PushRecordList(ServerMessage serMessage)
     {
         Push13102 msgBody = (Push13102)serMessage.msgBody;
-        GameDataMgr.fightforData.RedPoint = msgBody.redPoint;
+        ALDAREX.GameDataMgr.fightforData.RedPoint = msgBody.redPoint;
 
         if (msgBody.logList != null)
         {
@@ -149,7 +146,7 @@ public class MsgFightfor
             }
             // The event fires only when a log list arrived. A push that carries just the red point
             // raises nothing.
-            GameDataMgr.fightforData.AddRecordList(list);
+            ALDAREX.GameDataMgr.fightforData.AddRecordList(list);
             ZEventCenter.DispatchEvent(new ZEvent("EV_FIGHTFOR_RECORD"));
         }
     }
@@ -175,7 +172,7 @@ public class MsgFightfor
             FightforOfficeData od = null;
             // This assumes the office already exists, as added by ResGetCountryInfo. If it does
             // not, od is null and the next line throws.
-            od = GameDataMgr.fightforData.GetOfficeData((COUNTRY)reqMsg.nation, (OFFICE_NAME)reqMsg.officeType);
+            od = ALDAREX.GameDataMgr.fightforData.GetOfficeData((COUNTRY)reqMsg.nation, (OFFICE_NAME)reqMsg.officeType);
             // Replaces the list rather than appending, so stale members are dropped.
             od.playerList = new List<FightforPlayerData>();
             Response13103 msgBody = (Response13103)serMessage.msgBody;
@@ -185,11 +182,11 @@ public class MsgFightfor
 
                 if (msgBody.officeList[i].isRealMan == 0)
                 {
-                    uint roleid = msgBody.officeList[i].roleID % GameDataMgr.fightforData.MAX_ROBOT_COUNT;
+                    uint roleid = msgBody.officeList[i].roleID % ALDAREX.GameDataMgr.fightforData.MAX_ROBOT_COUNT;
                     if (roleid != 0)
                         playerData.id = roleid;
                     else
-                        playerData.id = GameDataMgr.fightforData.MAX_ROBOT_COUNT;
+                        playerData.id = ALDAREX.GameDataMgr.fightforData.MAX_ROBOT_COUNT;
                 }
                 else
                     playerData.id = msgBody.officeList[i].roleID;
@@ -209,7 +206,7 @@ public class MsgFightfor
                 od.playerList.Add(playerData);
                 // Runs once per player with the same od object. Whether repeats duplicate the
                 // entry depends on AddOfficeList.
-                GameDataMgr.fightforData.AddOfficeList(od);
+                ALDAREX.GameDataMgr.fightforData.AddOfficeList(od);
             }
         }
         // Raised even on failure, so the UI can leave its waiting state.

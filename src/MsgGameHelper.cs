@@ -1,7 +1,5 @@
 using UnityEngine;
-using Language;
 using CEvent;
-using ZM.Login;
 public class MsgGameHelper
 {
     protected static MsgGameHelper _instance;

@@ -1,5 +1,4 @@
 using CEvent;
-using ALDAREX;
 
 public class MsgGiveAwaySSS
 {
@@ -22,7 +21,7 @@ public class MsgGiveAwaySSS
     /// </summary>
     public void Init()
     {
-        data = GameDataMgr.giveAwaySSSData;
+        data = ALDAREX.GameDataMgr.giveAwaySSSData;
         JsClient.instance.AddEventListener<ServerMessage>("17011", ResGiveAwaySSS);
         JsClient.instance.AddEventListener<ServerMessage>("17013", ResExchange);
     }
@@ -78,7 +77,7 @@ public class MsgGiveAwaySSS
             data.totalRecharge = msgBody.totalRecharge;
             // The reward list is cleared before refilling so the rewards popup shows only this
             // exchange.
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
             if (msgBody.exchangeItems != null)
             {
                 for (int i = 0; i < msgBody.exchangeItems.Length; i++)
@@ -99,11 +98,11 @@ public class MsgGiveAwaySSS
                 PropUnit unit = new PropUnit();
                 unit.id = msgBody.items[i].itemID;
                 unit.num = msgBody.items[i].itemNum;
-                GameDataMgr.propData.AddRewardsList(unit);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
             }
             
             // Open the popup after the reward list is filled, since it shows that list.
-            FaceCenter.OpenRewardsFace();
+            ALDAREX.FaceCenter.OpenRewardsFace();
             ZEventCenter.DispatchEvent(new ZEvent("ACTIVITY_GIVEAWAY_MAIN"));
         }
     }

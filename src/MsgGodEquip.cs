@@ -1,10 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Language;
-using ptc;
-using ZM.Login;
 using CEvent;
-using ALDAREX;
 
 /// <summary>
 /// 神装通讯消息处理
@@ -64,7 +60,7 @@ public class MsgGodEquip
         {
             Request10401 reqMsg = (Request10401)serverMsg.self;
             Response10401 resMsg = (Response10401)serverMsg.msgBody;
-            GodEquipUnit eUnit = GameDataMgr.godEquipData.GetGodEquipUnitByHeroID(reqMsg.heroID);
+            GodEquipUnit eUnit = ALDAREX.GameDataMgr.godEquipData.GetGodEquipUnitByHeroID(reqMsg.heroID);
             eUnit.strengthLv = (int)resMsg.curLv;
             eUnit.curStrengExp = resMsg.curExp;
             eUnit.UpdateData();
@@ -118,7 +114,7 @@ public class MsgGodEquip
         {
             Request10405 reqMsg = (Request10405)serverMsg.self;
             Response10405 resMsg = (Response10405)serverMsg.msgBody;
-            GodEquipUnit eUnit = GameDataMgr.godEquipData.GetGodEquipUnitByHeroID(reqMsg.heroID);
+            GodEquipUnit eUnit = ALDAREX.GameDataMgr.godEquipData.GetGodEquipUnitByHeroID(reqMsg.heroID);
             eUnit.isRrfineInfoOk = true;
             eUnit.ResetRefineAttListSort();
             // Narrowing to int; the list must hold at least 12 entries or this throws.
@@ -166,7 +162,7 @@ public class MsgGodEquip
         {
             Request10407 reqMsg = (Request10407)serverMsg.self;
             Response10407 resMsg = (Response10407)serverMsg.msgBody;
-            GodEquipUnit eUnit = GameDataMgr.godEquipData.GetGodEquipUnitByHeroID(reqMsg.heroID);
+            GodEquipUnit eUnit = ALDAREX.GameDataMgr.godEquipData.GetGodEquipUnitByHeroID(reqMsg.heroID);
             eUnit.ResetRefineAttListSort();
             eUnit.refineAttList[0].refineAddValue = resMsg.attack_add;
             eUnit.refineAttList[1].refineAddValue = resMsg.hp_add;
@@ -208,7 +204,7 @@ public class MsgGodEquip
         {
             Request10409 reqMsg = (Request10409)serverMsg.self;
             Response10409 resMsg = (Response10409)serverMsg.msgBody;
-            GodEquipUnit eUnit = GameDataMgr.godEquipData.GetGodEquipUnitByHeroID(reqMsg.heroID);
+            GodEquipUnit eUnit = ALDAREX.GameDataMgr.godEquipData.GetGodEquipUnitByHeroID(reqMsg.heroID);
             eUnit.ResetRefineAttListSort();
             eUnit.refineAttList[0].refineAttValue = (int)resMsg.attack;
             eUnit.refineAttList[1].refineAttValue = (int)resMsg.hp;
@@ -250,7 +246,7 @@ public class MsgGodEquip
         {
             Request10413 _request = (Request10413)serverMsg.self;
             Response10413 msgBody = (Response10413)serverMsg.msgBody;
-            GodEquipUnit data = GameDataMgr.godEquipData.GetGodEquipUnitByHeroID(_request.heroID);
+            GodEquipUnit data = ALDAREX.GameDataMgr.godEquipData.GetGodEquipUnitByHeroID(_request.heroID);
             data.starLv = (int)msgBody.heavenStars;
             ZEventCenter.DispatchEvent(new ZEvent("GOD_UPSTAR_OPERATING"));
         }
@@ -284,7 +280,7 @@ public class MsgGodEquip
         {
             Request10415 _request = (Request10415)serverMsg.self;
             Response10415 msgBody = (Response10415)serverMsg.msgBody;
-            GodEquipUnit data = GameDataMgr.godEquipData.GetGodEquipUnitByHeroID(_request.heroID);
+            GodEquipUnit data = ALDAREX.GameDataMgr.godEquipData.GetGodEquipUnitByHeroID(_request.heroID);
             data.advanceLv = (int)msgBody.advanceLv;
             data.nowLuckyNum = (int)msgBody.advanceExp;
             addExp = msgBody.addExp;
@@ -342,7 +338,7 @@ public class MsgGodEquip
         {
             Request10417 _request = (Request10417)serverMsg.self;
             Response10417 msgBody = (Response10417)serverMsg.msgBody;
-            GodEquipUnit data = GameDataMgr.godEquipData.GetGodEquipUnitByHeroID(_request.heroID);
+            GodEquipUnit data = ALDAREX.GameDataMgr.godEquipData.GetGodEquipUnitByHeroID(_request.heroID);
             // Clears every slot, then refills from the reply. Slots missing from the reply stay
             // empty, and positions the client doesn't know are ignored.
             data.ResetPosItemIDDic();
@@ -374,7 +370,7 @@ public class MsgGodEquip
         {
             Request10419 _request = (Request10419)serverMsg.self;
             Response10419 msgBody = (Response10419)serverMsg.msgBody;
-            GodEquipUnit data = GameDataMgr.godEquipData.GetGodEquipUnitByHeroID(_request.heroID);
+            GodEquipUnit data = ALDAREX.GameDataMgr.godEquipData.GetGodEquipUnitByHeroID(_request.heroID);
             data.ResetPosItemIDDic();
             for (int i = 0; i < msgBody.gem.Length; i++)
             {
@@ -404,7 +400,7 @@ public class MsgGodEquip
         {
             Request10421 _request = (Request10421)serverMsg.self;
             Response10421 msgBody = (Response10421)serverMsg.msgBody;
-            GodEquipUnit data = GameDataMgr.godEquipData.GetGodEquipUnitByHeroID(_request.heroID);
+            GodEquipUnit data = ALDAREX.GameDataMgr.godEquipData.GetGodEquipUnitByHeroID(_request.heroID);
             data.ResetPosItemIDDic();
             for (int i = 0; i < msgBody.gem.Length; i++)
             {

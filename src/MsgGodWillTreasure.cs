@@ -1,6 +1,5 @@
 using CEvent;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Client handler for the ranked treasure pool activity; one lazily created instance is shared
@@ -50,54 +49,54 @@ public class MsgGodWillTreasure
         if (serverMsg.code == 0)
         {
             Response16151 res = (Response16151)serverMsg.msgBody;
-            GameDataMgr.godWillTreasureData.integral = (int)res.integral;
-            GameDataMgr.godWillTreasureData.myRank = res.myRank;
+            ALDAREX.GameDataMgr.godWillTreasureData.integral = (int)res.integral;
+            ALDAREX.GameDataMgr.godWillTreasureData.myRank = res.myRank;
             // Any nonzero isShow counts as true.
-            GameDataMgr.godWillTreasureData.isShowTips = res.isShow != 0;
+            ALDAREX.GameDataMgr.godWillTreasureData.isShowTips = res.isShow != 0;
             // A missing list is stored as an empty array, so readers of rankArr, rewardArr and
             // boxArr never see null after a successful reply.
             if (res.rankList != null)
             {
-                GameDataMgr.godWillTreasureData.rankArr = res.rankList;
+                ALDAREX.GameDataMgr.godWillTreasureData.rankArr = res.rankList;
             }
             else
             {
-                GameDataMgr.godWillTreasureData.rankArr = new Response16151.RankInfo[0];
+                ALDAREX.GameDataMgr.godWillTreasureData.rankArr = new Response16151.RankInfo[0];
             }
             if (res.rewardPoolList != null)
             {
                 // The reward pool is rebuilt as new objects every time, so the UI must reread
                 // rewardArr after the update event and not keep old entries.
-                GameDataMgr.godWillTreasureData.rewardArr = new RewardPoolInfoUnit[res.rewardPoolList.Length];
+                ALDAREX.GameDataMgr.godWillTreasureData.rewardArr = new RewardPoolInfoUnit[res.rewardPoolList.Length];
                 for (int i = 0; i < res.rewardPoolList.Length; i++)
                 {
-                    GameDataMgr.godWillTreasureData.rewardArr[i] = new RewardPoolInfoUnit();
-                    GameDataMgr.godWillTreasureData.rewardArr[i].position = (int)res.rewardPoolList[i].position;
-                    GameDataMgr.godWillTreasureData.rewardArr[i].itemNum = (int)res.rewardPoolList[i].itemNum;
-                    GameDataMgr.godWillTreasureData.rewardArr[i].itemID = (int)res.rewardPoolList[i].itemID;
-                    GameDataMgr.godWillTreasureData.rewardArr[i].curShopTimes = (int)res.rewardPoolList[i].curShopTimes;
-                    GameDataMgr.godWillTreasureData.rewardArr[i].totalShopTimes= (int)res.rewardPoolList[i].totalShopTimes;
-                    GameDataMgr.godWillTreasureData.rewardArr[i].isBought = (int)res.rewardPoolList[i].isBought;
-                    GameDataMgr.godWillTreasureData.rewardArr[i].id = (int)res.rewardPoolList[i].id;
+                    ALDAREX.GameDataMgr.godWillTreasureData.rewardArr[i] = new RewardPoolInfoUnit();
+                    ALDAREX.GameDataMgr.godWillTreasureData.rewardArr[i].position = (int)res.rewardPoolList[i].position;
+                    ALDAREX.GameDataMgr.godWillTreasureData.rewardArr[i].itemNum = (int)res.rewardPoolList[i].itemNum;
+                    ALDAREX.GameDataMgr.godWillTreasureData.rewardArr[i].itemID = (int)res.rewardPoolList[i].itemID;
+                    ALDAREX.GameDataMgr.godWillTreasureData.rewardArr[i].curShopTimes = (int)res.rewardPoolList[i].curShopTimes;
+                    ALDAREX.GameDataMgr.godWillTreasureData.rewardArr[i].totalShopTimes= (int)res.rewardPoolList[i].totalShopTimes;
+                    ALDAREX.GameDataMgr.godWillTreasureData.rewardArr[i].isBought = (int)res.rewardPoolList[i].isBought;
+                    ALDAREX.GameDataMgr.godWillTreasureData.rewardArr[i].id = (int)res.rewardPoolList[i].id;
                 }
             }
             else
             {
-                GameDataMgr.godWillTreasureData.rewardArr = new RewardPoolInfoUnit[0];
+                ALDAREX.GameDataMgr.godWillTreasureData.rewardArr = new RewardPoolInfoUnit[0];
             }
             if (res.boxList != null)
             {
-                GameDataMgr.godWillTreasureData.boxArr = new Response16151.BoxInfo[res.boxList.Length];
+                ALDAREX.GameDataMgr.godWillTreasureData.boxArr = new Response16151.BoxInfo[res.boxList.Length];
                 for (int i = 0; i < res.boxList.Length; i++)
                 {
-                    GameDataMgr.godWillTreasureData.boxArr[i] = new Response16151.BoxInfo();
-                    GameDataMgr.godWillTreasureData.boxArr[i].id = res.boxList[i].id;
-                    GameDataMgr.godWillTreasureData.boxArr[i].isOpen = res.boxList[i].isOpen;
+                    ALDAREX.GameDataMgr.godWillTreasureData.boxArr[i] = new Response16151.BoxInfo();
+                    ALDAREX.GameDataMgr.godWillTreasureData.boxArr[i].id = res.boxList[i].id;
+                    ALDAREX.GameDataMgr.godWillTreasureData.boxArr[i].isOpen = res.boxList[i].isOpen;
                 }
             }
             else
             {
-                GameDataMgr.godWillTreasureData.boxArr = new Response16151.BoxInfo[0];
+                ALDAREX.GameDataMgr.godWillTreasureData.boxArr = new Response16151.BoxInfo[0];
             }
             // Sent only on success; a failed reply changes nothing and raises no event.
             ZEventCenter.DispatchEvent(new ZEvent("EV_GODWILLTREASURE_UPDATA"));
@@ -115,22 +114,22 @@ public class MsgGodWillTreasure
             Push16152 res = (Push16152)serverMsg.msgBody;
             if (res.rewardPoolList != null)
             {
-                GameDataMgr.godWillTreasureData.rewardArr = new RewardPoolInfoUnit[res.rewardPoolList.Length];
+                ALDAREX.GameDataMgr.godWillTreasureData.rewardArr = new RewardPoolInfoUnit[res.rewardPoolList.Length];
                 for (int i = 0; i < res.rewardPoolList.Length; i++)
                 {
-                    GameDataMgr.godWillTreasureData.rewardArr[i] = new RewardPoolInfoUnit();
-                    GameDataMgr.godWillTreasureData.rewardArr[i].position = (int)res.rewardPoolList[i].position;
-                    GameDataMgr.godWillTreasureData.rewardArr[i].itemNum = (int)res.rewardPoolList[i].itemNum;
-                    GameDataMgr.godWillTreasureData.rewardArr[i].itemID = (int)res.rewardPoolList[i].itemID;
-                    GameDataMgr.godWillTreasureData.rewardArr[i].curShopTimes = (int)res.rewardPoolList[i].curShopTimes;
-                    GameDataMgr.godWillTreasureData.rewardArr[i].totalShopTimes= (int)res.rewardPoolList[i].totalShopTimes;
-                    GameDataMgr.godWillTreasureData.rewardArr[i].isBought = (int)res.rewardPoolList[i].isBought;
-                    GameDataMgr.godWillTreasureData.rewardArr[i].id = (int)res.rewardPoolList[i].id;
+                    ALDAREX.GameDataMgr.godWillTreasureData.rewardArr[i] = new RewardPoolInfoUnit();
+                    ALDAREX.GameDataMgr.godWillTreasureData.rewardArr[i].position = (int)res.rewardPoolList[i].position;
+                    ALDAREX.GameDataMgr.godWillTreasureData.rewardArr[i].itemNum = (int)res.rewardPoolList[i].itemNum;
+                    ALDAREX.GameDataMgr.godWillTreasureData.rewardArr[i].itemID = (int)res.rewardPoolList[i].itemID;
+                    ALDAREX.GameDataMgr.godWillTreasureData.rewardArr[i].curShopTimes = (int)res.rewardPoolList[i].curShopTimes;
+                    ALDAREX.GameDataMgr.godWillTreasureData.rewardArr[i].totalShopTimes= (int)res.rewardPoolList[i].totalShopTimes;
+                    ALDAREX.GameDataMgr.godWillTreasureData.rewardArr[i].isBought = (int)res.rewardPoolList[i].isBought;
+                    ALDAREX.GameDataMgr.godWillTreasureData.rewardArr[i].id = (int)res.rewardPoolList[i].id;
                 }
             }
             else
             {
-                GameDataMgr.godWillTreasureData.rewardArr = new RewardPoolInfoUnit[0];
+                ALDAREX.GameDataMgr.godWillTreasureData.rewardArr = new RewardPoolInfoUnit[0];
             }
             ZEventCenter.DispatchEvent(new ZEvent("EV_GODWILLTREASURE_UPDATA"));
         }
@@ -155,11 +154,11 @@ public class MsgGodWillTreasure
             PropUnit data = new PropUnit();
             data.id= res.itemID;
             data.num = res.itemNum;
-            GameDataMgr.propData.AddRewardsList(data);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(data);
             // Uses the stored activityID, not the one from the request, so that field must already
             // be set when this reply arrives.
-            ReqGodWillTreasureInfo(GameDataMgr.godWillTreasureData.activityID,0);
-            FaceCenter.OpenRewardsFace();
+            ReqGodWillTreasureInfo(ALDAREX.GameDataMgr.godWillTreasureData.activityID,0);
+            ALDAREX.FaceCenter.OpenRewardsFace();
         }
     }
     public void ReqGodWillTreasureReceiveChest(int activityID,int id)
@@ -183,11 +182,11 @@ public class MsgGodWillTreasure
                 PropUnit data = new PropUnit();
                 data.id = res.itemList[i].itemID;
                 data.num = res.itemList[i].itemNum;
-                GameDataMgr.propData.AddRewardsList(data);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(data);
             }
-            FaceCenter.OpenRewardsFace();
+            ALDAREX.FaceCenter.OpenRewardsFace();
             ZEventCenter.DispatchEvent(new ZEvent("EV_GODWILLTREASURE_PURCHASERITEMS"));
-            ReqGodWillTreasureInfo(GameDataMgr.godWillTreasureData.activityID,0);
+            ReqGodWillTreasureInfo(ALDAREX.GameDataMgr.godWillTreasureData.activityID,0);
         }
     }
     /// <summary>
@@ -214,13 +213,13 @@ public class MsgGodWillTreasure
     /// </summary>
     public void AnalysisTask(uint eventID, uint missionID, uint state)
     {
-        for (int i = 0; i < GameDataMgr.godWillTreasureData.pushTaskArr.Count; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.godWillTreasureData.pushTaskArr.Count; i++)
         {
-            if (GameDataMgr.godWillTreasureData.pushTaskArr[i].missionID == missionID)
+            if (ALDAREX.GameDataMgr.godWillTreasureData.pushTaskArr[i].missionID == missionID)
             {
-                GameDataMgr.godWillTreasureData.pushTaskArr[i].eventID = eventID;
-                GameDataMgr.godWillTreasureData.pushTaskArr[i].missionID = missionID;
-                GameDataMgr.godWillTreasureData.pushTaskArr[i].state = state;
+                ALDAREX.GameDataMgr.godWillTreasureData.pushTaskArr[i].eventID = eventID;
+                ALDAREX.GameDataMgr.godWillTreasureData.pushTaskArr[i].missionID = missionID;
+                ALDAREX.GameDataMgr.godWillTreasureData.pushTaskArr[i].state = state;
                 return;
             }
         }
@@ -228,7 +227,7 @@ public class MsgGodWillTreasure
         data.eventID = eventID;
         data.missionID = missionID;
         data.state = state;
-        GameDataMgr.godWillTreasureData.pushTaskArr.Add(data);
+        ALDAREX.GameDataMgr.godWillTreasureData.pushTaskArr.Add(data);
     }
     public void ReqGodWillTreasureRefeshreWard(int activityID)
     {
@@ -245,7 +244,7 @@ public class MsgGodWillTreasure
         if (serverMsg.code == 0)
         {
             Response16159 res = (Response16159)serverMsg.msgBody;
-            Instance.ReqGodWillTreasureInfo(GameDataMgr.godWillTreasureData.activityID,1);
+            Instance.ReqGodWillTreasureInfo(ALDAREX.GameDataMgr.godWillTreasureData.activityID,1);
             ZEventCenter.DispatchEvent(new ZEvent("EV_GODWILLTREASURE_REFRESHREWARD"));
         }
     }

@@ -1,6 +1,5 @@
 using CEvent;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Client handler for gold statue room info, buying, equipping and red points, shared through one
@@ -44,7 +43,7 @@ public class MsgGoldBody
         if (serverMsg != null && serverMsg.code == 0 && serverMsg.hasMsgbody)
         {
             Response15801 res = (Response15801)serverMsg.msgBody;
-            GameDataMgr.hallMapData.ResShowHeroList(res == null ? null : res.equipList);
+            ALDAREX.GameDataMgr.hallMapData.ResShowHeroList(res == null ? null : res.equipList);
             ZEventCenter.DispatchEvent(new ZEvent("EV_RES_EQUIPHEROLIST"));
         }
         ZEventCenter.DispatchEvent(new ZEvent("EV_ONMOVEINGEND"));
@@ -66,11 +65,11 @@ public class MsgGoldBody
             Response15803 res = (Response15803)serverMsg.msgBody;
             // The dictionary key comes from the server's type, so a type with no matching client
             // room throws here.
-            GameDataMgr.hallMapData.hallMap_Dic[(int)res.type - 1].HP = (int)res.hp;
-            GameDataMgr.hallMapData.hallMap_Dic[(int)res.type - 1].Att = (int)res.att;
-            GameDataMgr.hallMapData.hallMap_Dic[(int)res.type - 1].ph_Def = (int)res.ph_def;
-            GameDataMgr.hallMapData.hallMap_Dic[(int)res.type - 1].mag_Def = (int)res.mag_def;
-            GameDataMgr.hallMapData.hallMap_Dic[(int)res.type - 1].RefShowInfoData(res.statueList);
+            ALDAREX.GameDataMgr.hallMapData.hallMap_Dic[(int)res.type - 1].HP = (int)res.hp;
+            ALDAREX.GameDataMgr.hallMapData.hallMap_Dic[(int)res.type - 1].Att = (int)res.att;
+            ALDAREX.GameDataMgr.hallMapData.hallMap_Dic[(int)res.type - 1].ph_Def = (int)res.ph_def;
+            ALDAREX.GameDataMgr.hallMapData.hallMap_Dic[(int)res.type - 1].mag_Def = (int)res.mag_def;
+            ALDAREX.GameDataMgr.hallMapData.hallMap_Dic[(int)res.type - 1].RefShowInfoData(res.statueList);
             ZEventCenter.DispatchEvent(new ZEvent("EV_RES_ROOMINFO", res.type - 1));
         }
     }
@@ -96,7 +95,7 @@ public class MsgGoldBody
                 // with that state.
                 if (res.state == 1)
                 {
-                    GameDataMgr.hallMapData.RefHeroBodyBuyState((int)res.id);
+                    ALDAREX.GameDataMgr.hallMapData.RefHeroBodyBuyState((int)res.id);
                     ZEventCenter.DispatchEvent(new ZEvent("EV_RES_BUY_GOLDBODY"));
                 }
                 else
@@ -129,7 +128,7 @@ public class MsgGoldBody
                 // For an equip reply, state 2 means equipped.
                 if (res.state == 2)
                 {
-                    GameDataMgr.hallMapData.RefHeroBodyEquipState((int)res.id);
+                    ALDAREX.GameDataMgr.hallMapData.RefHeroBodyEquipState((int)res.id);
                     ZEventCenter.DispatchEvent(new ZEvent("EV_RES_EQUIP_GOLDBODY"));
                 }
                 else
@@ -167,12 +166,12 @@ public class MsgGoldBody
                 Response15813 res = (Response15813)serverMsg.msgBody;
                 if (res.state == 2)
                 {
-                    GameDataMgr.hallMapData.RefHeroBodyEquipState((int)res.id);
+                    ALDAREX.GameDataMgr.hallMapData.RefHeroBodyEquipState((int)res.id);
                     ZEventCenter.DispatchEvent(new ZEvent("EV_RES_EQUIP_GOLDBODY"));
                 }
                 else if (res.state == 1)
                 {
-                    GameDataMgr.hallMapData.RefHeroBodyBuyState((int)res.id);
+                    ALDAREX.GameDataMgr.hallMapData.RefHeroBodyBuyState((int)res.id);
                     ZEventCenter.DispatchEvent(new ZEvent("EV_RES_BUY_GOLDBODY"));
                 }
             }
@@ -195,7 +194,7 @@ public class MsgGoldBody
         if (serverMsg.code == 0)
         {
             Response15811 res = (Response15811)serverMsg.msgBody;
-            GameDataMgr.hallMapData.ResetRedPoint(res == null ? null : res.statueList);
+            ALDAREX.GameDataMgr.hallMapData.ResetRedPoint(res == null ? null : res.statueList);
             ZEventCenter.DispatchEvent(new ZEvent("EV_GOLDBODYREFREDPOIND"));
         }
     }

@@ -1,6 +1,6 @@
 using CEvent;
 using UnityEngine;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Client handler for the discount chest offer; isResStateOK lets only one state request be in
@@ -50,18 +50,18 @@ public class MsgGoldX5
             if (serverMsg.hasMsgbody)
             {
                 Response16051 res = (Response16051)serverMsg.msgBody;
-                GameDataMgr.goldX5Data.RefData((int)res.state);
+                ALDAREX.GameDataMgr.goldX5Data.RefData((int)res.state);
                 ZEventCenter.DispatchEvent(new ZEvent("REQ_UPDATEGOLDX5STATUE_SUCCESS"));
             }
             else
             {
-                GameDataMgr.goldX5Data.State= LvGift.Error;
+                ALDAREX.GameDataMgr.goldX5Data.State= LvGift.Error;
                 ZEventCenter.DispatchEvent(new ZEvent("REQ_UPDATEGOLDX5STATUE_FAIL", "16051"));
             }
         }
         else if (serverMsg.code != 1018)
         {
-            GameDataMgr.goldX5Data.State = LvGift.Error;
+            ALDAREX.GameDataMgr.goldX5Data.State = LvGift.Error;
             ZEventCenter.DispatchEvent(new ZEvent("REQ_UPDATEGOLDX5STATUE_FAIL", "16051"));
         }
         ZEventCenter.DispatchEvent(new ZEvent("EV_HUODONGGUANLI_UPDATA"));
@@ -82,18 +82,18 @@ public class MsgGoldX5
                 // list must be filled before the push arrives.
                 if (res.state == 1)
                 {
-                    for (int i = 0; i < GameDataMgr.goldX5Data.propList.Count; i++)
+                    for (int i = 0; i < ALDAREX.GameDataMgr.goldX5Data.propList.Count; i++)
                     {
-                        GameDataMgr.propData.AddRewardsList(GameDataMgr.goldX5Data.propList[i]);
+                        ALDAREX.GameDataMgr.propData.AddRewardsList(ALDAREX.GameDataMgr.goldX5Data.propList[i]);
                     }
-                    FaceCenter.OpenRewardsFace();
+                    ALDAREX.FaceCenter.OpenRewardsFace();
                 }
                 else
                 {
                     FLOAT_TEXT_ID data = FLOAT_TEXT_ID.ID_FLOAT_REWARD;
                     ZMG.FloatTextMgr.FloatText(data, 0, JSUtil.FormatUIString(200039));
                 }
-                GameDataMgr.goldX5Data.RefData((int)res.state);
+                ALDAREX.GameDataMgr.goldX5Data.RefData((int)res.state);
             }
             else
             {

@@ -1,6 +1,5 @@
 using CEvent;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Client handler for the daily return-player gifts, shared through one lazily created instance.
@@ -37,21 +36,21 @@ public class MsgGrabInServerBack
         if (serverMessage.code == 0)
         {
             Response16361 res = (Response16361)serverMessage.msgBody;
-            GameDataMgr.grabInServerBackData.currentDay = res.currentDay;
+            ALDAREX.GameDataMgr.grabInServerBackData.currentDay = res.currentDay;
             if (res.gifts != null)
             {
-                GameDataMgr.grabInServerBackData.giftArr = new Response16361.Gift[res.gifts.Length];
+                ALDAREX.GameDataMgr.grabInServerBackData.giftArr = new Response16361.Gift[res.gifts.Length];
                 for (int i = 0; i < res.gifts.Length; i++)
                 {
-                    GameDataMgr.grabInServerBackData.giftArr[i]= new Response16361.Gift();
-                    GameDataMgr.grabInServerBackData.giftArr[i].dayNum = res.gifts[i].dayNum;
-                    GameDataMgr.grabInServerBackData.giftArr[i].loginGiftState = res.gifts[i].loginGiftState;
-                    GameDataMgr.grabInServerBackData.giftArr[i].buyGiftState = res.gifts[i].buyGiftState;
+                    ALDAREX.GameDataMgr.grabInServerBackData.giftArr[i]= new Response16361.Gift();
+                    ALDAREX.GameDataMgr.grabInServerBackData.giftArr[i].dayNum = res.gifts[i].dayNum;
+                    ALDAREX.GameDataMgr.grabInServerBackData.giftArr[i].loginGiftState = res.gifts[i].loginGiftState;
+                    ALDAREX.GameDataMgr.grabInServerBackData.giftArr[i].buyGiftState = res.gifts[i].buyGiftState;
                 }
             }
             else
             {
-                GameDataMgr.grabInServerBackData.giftArr = new Response16361.Gift[0];
+                ALDAREX.GameDataMgr.grabInServerBackData.giftArr = new Response16361.Gift[0];
             }
         }
         // The info event is sent even when the reply fails, so the UI redraws with the last stored
@@ -76,15 +75,15 @@ public class MsgGrabInServerBack
             Request16363 req = (Request16363)serverMsg.self;
             Instance.ReqGrabInServerBackFaceInfo(req.activityID);
             // The rewards list is cleared first so the window shows only this claim's items.
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
             for (int i = 0; i < res.itemList.Length; i++)
             {
                 PropUnit data = new PropUnit();
                 data.id = res.itemList[i].itemID;
                 data.num = res.itemList[i].itemNum;
-                GameDataMgr.propData.AddRewardsList(data);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(data);
             }
-            FaceCenter.OpenRewardsFace();
+            ALDAREX.FaceCenter.OpenRewardsFace();
         }
     }
     public void ResGrabInServerBackBuyItems(ServerMessage serverMsg)
@@ -94,16 +93,16 @@ public class MsgGrabInServerBack
             Push16368 res = (Push16368)serverMsg.msgBody;
             // A buy result arrives as a push without a request object, so the stored activityID
             // from PushGrabInServerBackInfo is used.
-            Instance.ReqGrabInServerBackFaceInfo(GameDataMgr.grabInServerBackData.activityID);
-            GameDataMgr.propData.ClearRewardsList();
+            Instance.ReqGrabInServerBackFaceInfo(ALDAREX.GameDataMgr.grabInServerBackData.activityID);
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
             for (int i = 0; i < res.data.itemList.Length; i++)
             {
                 PropUnit data = new PropUnit();
                 data.id = res.data.itemList[i].itemID;
                 data.num = res.data.itemList[i].itemNum;
-                GameDataMgr.propData.AddRewardsList(data);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(data);
             }
-            FaceCenter.OpenRewardsFace();
+            ALDAREX.FaceCenter.OpenRewardsFace();
         }
     }
     public void PushGrabInServerBackInfo(ServerMessage serverMsg)
@@ -113,9 +112,9 @@ public class MsgGrabInServerBack
             Push16366 res = (Push16366)serverMsg.msgBody;
             // Marks the stored data for reloading; the push carries only the day and the activity
             // id, not the gifts.
-            GameDataMgr.grabInServerBackData.reash = true;
-            GameDataMgr.grabInServerBackData.currentDay = res.currentDay;
-            GameDataMgr.grabInServerBackData.activityID = res.aID;
+            ALDAREX.GameDataMgr.grabInServerBackData.reash = true;
+            ALDAREX.GameDataMgr.grabInServerBackData.currentDay = res.currentDay;
+            ALDAREX.GameDataMgr.grabInServerBackData.activityID = res.aID;
             ZEventCenter.DispatchEvent(new ZEvent("EV_GRABINSERVERBACK_INFO"));
         }
     }

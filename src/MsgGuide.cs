@@ -1,5 +1,6 @@
 using UnityEngine;
 using CEvent;
+using ZMG;
 
 /// <summary>
 /// Singleton handler for onboarding messages: tutorial progress, character creation and rename

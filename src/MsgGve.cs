@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Singleton that sends the team dungeon requests and handles their responses and pushes. Every
@@ -31,7 +31,7 @@ public class MsgGve
     /// </summary>
     public void Init()
     {
-        _data = GameDataMgr.gveData;
+        _data = ALDAREX.GameDataMgr.gveData;
         JsClient.instance.AddEventListener(16401.ToString(), ResIsOffLine);
         JsClient.instance.AddEventListener(16402.ToString(), PushAllFBInfo);
         JsClient.instance.AddEventListener(16403.ToString(), ResWeekInfo);
@@ -102,7 +102,7 @@ public class MsgGve
         if (!_data.pushChapterEnd)
         {
             _data.PushAllFBInfo(msgBody);
-            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(CEvent.EventName.EV_GVEUPDATEALLDATA));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(PanelEventID.EV_GVEUPDATEALLDATA));
         }
     }
 
@@ -121,13 +121,13 @@ public class MsgGve
             if (msgBody != null)
             {
                 _data.ResWeekInfo(msgBody.list);
-                CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(CEvent.EventName.EV_GVEWEEKINFO));
+                CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(PanelEventID.EV_GVEWEEKINFO));
                 if (_data.isOpenEnterFace)
                 {
-                    FaceCenter.OpenGveEntranceFace();
+                    ALDAREX.FaceCenter.OpenGveEntranceFace();
                 }
             }
-            GameDataMgr.quickSweepData.UpdateQSFace();
+            ALDAREX.GameDataMgr.quickSweepData.UpdateQSFace();
         }
     }
 
@@ -139,7 +139,7 @@ public class MsgGve
             if (msgBody != null)
             {
                 _data.PushTeamPlayerInfoChange(msgBody.rolesInfo);
-                CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(CEvent.EventName.EV_GVETEAMINFOCHANGE));
+                CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(PanelEventID.EV_GVETEAMINFOCHANGE));
             }
         }
     }
@@ -163,7 +163,7 @@ public class MsgGve
         {
             Response16405 msgBody = (Response16405)serverMsg.msgBody;
             _data.ResReLine(msgBody);
-            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(CEvent.EventName.EV_GVERELINE));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(PanelEventID.EV_GVERELINE));
         }
     }
 
@@ -184,7 +184,7 @@ public class MsgGve
         }
         // The red-dot event is raised even when the push carries no list, so the UI always
         // refreshes.
-        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(CEvent.EventName.EV_GVEHAVEPLAYERJIONTEAMRED));
+        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(PanelEventID.EV_GVEHAVEPLAYERJIONTEAMRED));
     }
 
     public void ReqCreatFB(GveCreatFBInfo info)
@@ -210,7 +210,7 @@ public class MsgGve
                 // moves to Ready.
                 _data.selfTeamUid=msgBody.teamID;
                 _data.FBState = GveFBState.Ready;
-                CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(CEvent.EventName.EV_GVECREATFBOK));
+                CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(PanelEventID.EV_GVECREATFBOK));
             }
         }
     }
@@ -270,7 +270,7 @@ public class MsgGve
             if (msgBody != null)
             {
                 _data.ResAreadyCreatTeamList((int)request.num, (int)msgBody.teamNum, msgBody.list);
-                CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(CEvent.EventName.EV_GVEREFTEAMLIST));
+                CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(PanelEventID.EV_GVEREFTEAMLIST));
             }
         }
     }
@@ -279,13 +279,13 @@ public class MsgGve
     {
         // The player setting can turn off incoming invitations; when it is off, the push is
         // dropped and only a warning is logged.
-        if (GameDataMgr.playerData.isGveInvation)
+        if (ALDAREX.GameDataMgr.playerData.isGveInvation)
         {
             Push16412 msgBody = (Push16412)serverMsg.msgBody;
             if (msgBody != null)
             {
                 _data.PushInvationFriendJoin(msgBody.type, msgBody.chapterID, msgBody.teamID, msgBody.leaderID, msgBody.leaderName);
-                CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(CEvent.EventName.EV_GVEINVITATIONFRIENDTIPS));
+                CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(PanelEventID.EV_GVEINVITATIONFRIENDTIPS));
             }
         }
         else
@@ -341,13 +341,13 @@ public class MsgGve
         {
             if (serverMsg.code == 0)
             {
-                DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TIP, 0, new object[] { JSUtil.FormatUIString(200337) });
+                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TIP, 0, new object[] { JSUtil.FormatUIString(200337) });
                 _data.ChangeAskState(request.teamID, GveReqState.Reqing);
             }
         }
         // Dispatched on every outcome, success or failure, so that whatever UI is waiting on this
         // team ID can always refresh.
-        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(CEvent.EventName.EV_GVEJIONTEAMREQSENDOK, request.teamID));
+        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(PanelEventID.EV_GVEJIONTEAMREQSENDOK, request.teamID));
     }
 
     public void PushWeekInfo(ServerMessage serverMsg)
@@ -356,7 +356,7 @@ public class MsgGve
         if (msgBody!=null)
         {
             _data.PushWeekInfo(msgBody.list);
-            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(CEvent.EventName.EV_GVEWEEKINFO));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(PanelEventID.EV_GVEWEEKINFO));
         }
     }
 
@@ -404,7 +404,7 @@ public class MsgGve
         if (serverMsg.code == 0)
         {
             Request16417 request = (Request16417)serverMsg.self;
-            List<BuddyUnit> buddyUnits = GameDataMgr.buddyData.GetBuddyList();
+            List<BuddyUnit> buddyUnits = ALDAREX.GameDataMgr.buddyData.GetBuddyList();
             // Every invited friend who is still in the buddy list gets the current server time as
             // their last invitation time. IDs that are not found are skipped.
             for (int i = 0; i < request.roleList.Length; i++)
@@ -412,11 +412,11 @@ public class MsgGve
                 BuddyUnit buddyUnit= buddyUnits.Find(t=>t.id== request.roleList[i].roleID);
                 if (buddyUnit!=null)
                 {
-                    buddyUnit.lastInvitationTime = DRARIRO.TimeMgr.serverTime;
+                    buddyUnit.lastInvitationTime = ZMG.TimeMgr.serverTime;
                 }
             }
 
-            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(CEvent.EventName.EV_GVEINVATIONFRIENDSENDOK,true));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(PanelEventID.EV_GVEINVATIONFRIENDSENDOK,true));
         }
     }
 
@@ -429,7 +429,7 @@ public class MsgGve
             // ID is never treated as a match.
             if (!string.IsNullOrEmpty(msgBody.teamID)&&_data.selfTeamUid==msgBody.teamID)
             {
-                CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(CEvent.EventName.EV_GVEFBCHELLENGEFAIL));
+                CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(PanelEventID.EV_GVEFBCHELLENGEFAIL));
             }
         }
     }
@@ -448,7 +448,7 @@ public class MsgGve
     {
         Push16420 msgBody = (Push16420)serverMsg.msgBody;
         _data.PushChapterFail(msgBody);
-        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(CEvent.EventName.EV_GVECHAPTERCHELLENGEFAIL));
+        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(PanelEventID.EV_GVECHAPTERCHELLENGEFAIL));
     }
 
     public void ReqAudioPlayer(uint roleID,uint isAgree)
@@ -465,7 +465,7 @@ public class MsgGve
         {
             Request16421 msgBody = (Request16421)serverMsg.self;
             _data.RemoveJionInfo(msgBody.roleID);
-            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(CEvent.EventName.EV_GVEAUDIOOTHERJOIN));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(PanelEventID.EV_GVEAUDIOOTHERJOIN));
         }
     }
 
@@ -525,7 +525,7 @@ public class MsgGve
     {
         // A removal pushed by the server shows a tip and then clears local team state, the same as
         // leaving on purpose.
-        DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TIP, 0, new object[] { JSUtil.FormatUIString(200306) });
+        ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TIP, 0, new object[] { JSUtil.FormatUIString(200306) });
         _data.QuitTeam();
     }
 
@@ -541,7 +541,7 @@ public class MsgGve
         if (serverMsg.code==0)
         {
             Request16425 msgBody = (Request16425)serverMsg.self;
-            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(CEvent.EventName.EV_GVESCENECANENTER, msgBody.customID));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(PanelEventID.EV_GVESCENECANENTER, msgBody.customID));
         }
     }
 
@@ -613,13 +613,13 @@ public class MsgGve
             // claimed.
             if (_data.trueRewardList.Count>0)
             {
-                FaceCenter.CloseBoxRewardsFace();
-                GameDataMgr.propData.AddRewardsList(_data.trueRewardList[0].propList);
-                FaceCenter.OpenRewardsFace();
+                ALDAREX.FaceCenter.CloseBoxRewardsFace();
+                ALDAREX.GameDataMgr.propData.AddRewardsList(_data.trueRewardList[0].propList);
+                ALDAREX.FaceCenter.OpenRewardsFace();
                 _data.trueRewardList.RemoveAt(0);
             }
 
-            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(CEvent.EventName.EV_GVEGETREWARDE));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(PanelEventID.EV_GVEGETREWARDE));
         }
     }
 
@@ -687,16 +687,16 @@ public class MsgGve
 
             // Each view replaces the previous viewed player completely, so dictionaries from the
             // last view never carry over.
-            GameDataMgr.playerData.currentOtherPlayer = new OtherPlayer();
-            GameDataMgr.playerData.currentOtherPlayer.roleId = otherID;
-            GameDataMgr.playerData.currentOtherPlayer.name = msg.name;
-            GameDataMgr.playerData.currentOtherPlayer.icon = msg.icon;
-            GameDataMgr.playerData.currentOtherPlayer.head = msg.head;
-            GameDataMgr.playerData.currentOtherPlayer.headFrame = msg.headFrame;
-            GameDataMgr.playerData.currentOtherPlayer.lv = msg.lv;
-            GameDataMgr.playerData.currentOtherPlayer.exp = msg.exp;
-            GameDataMgr.playerData.currentOtherPlayer.vipLv = msg.vipLv;
-            GameDataMgr.playerData.currentOtherPlayer.unionName = msg.unionName;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer = new OtherPlayer();
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.roleId = otherID;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.name = msg.name;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.icon = msg.icon;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.head = msg.head;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.headFrame = msg.headFrame;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.lv = msg.lv;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.exp = msg.exp;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.vipLv = msg.vipLv;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.unionName = msg.unionName;
             if (msg.giftRightArr != null)
             {
                 Response10033.GiftRightArr[] list = new Response10033.GiftRightArr[msg.giftRightArr.Length];
@@ -708,14 +708,14 @@ public class MsgGve
                     list[i].rightsGiftID = msg.giftRightArr[i].rightsGiftID;
                     list[i].startTime = msg.giftRightArr[i].startTime;
                 }
-                GameDataMgr.playerData.currentOtherPlayer.giftRightArrList = list;
+                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.giftRightArrList = list;
             }
 
-            OtherPlayer otherPlayer=GameDataMgr.arenaData.GetOtherPlayer(otherID);
+            OtherPlayer otherPlayer=ALDAREX.GameDataMgr.arenaData.GetOtherPlayer(otherID);
             // Power from the arena cache is shown first when it is present. uPower always holds
             // the power from this response.
-            GameDataMgr.playerData.currentOtherPlayer.power = otherPlayer != null?otherPlayer.power: msg.power;//优先使用竞技场的数据
-            GameDataMgr.playerData.currentOtherPlayer.uPower = msg.power;//玩家本身的战力必须更新
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power = otherPlayer != null?otherPlayer.power: msg.power;//优先使用竞技场的数据
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.uPower = msg.power;//玩家本身的战力必须更新
             Response16437.Fighting[] fights = msg.fightingList;//出站英雄列表
             foreach (Response16437.Fighting fighting in fights)
             {
@@ -728,17 +728,17 @@ public class MsgGve
                     temp.location = fighting.location;
                     // Each heroID may appear only once, because Dictionary.Add throws on a
                     // duplicate key. Empty slots (heroID 0) are left out of the dictionary.
-                    GameDataMgr.playerData.currentOtherPlayer.fightingDic.Add(heroID, temp);
+                    ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingDic.Add(heroID, temp);
                 }
             }
 
             //储存出站
-            GameDataMgr.playerData.currentOtherPlayer.fightingArr=new PlayerData.FightingPos[fights.Length];
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr=new PlayerData.FightingPos[fights.Length];
             for (int i = 0; i < fights.Length; i++)
             {
-                GameDataMgr.playerData.currentOtherPlayer.fightingArr[i]=new PlayerData.FightingPos();
-                GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].heroID = fights[i].heroID;
-                GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].location = fights[i].location;
+                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr[i]=new PlayerData.FightingPos();
+                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].heroID = fights[i].heroID;
+                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].location = fights[i].location;
             }
 
             Response16437.HeroInfo[] heroArr = msg.heroList;//英雄数据
@@ -763,7 +763,7 @@ public class MsgGve
                 AnalysisHeroAttribute(hero, attInfo);
                 AnalysisHeroEquip(hero, heroInfo.equipList);
                 MsgHero.Instance.AnalysisHeroHallows(hero, heroInfo.hallowsList);
-                GameDataMgr.playerData.currentOtherPlayer.heroInfoDic.Add(id, hero);
+                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.heroInfoDic.Add(id, hero);
             }
 
             //势力科技
@@ -771,20 +771,20 @@ public class MsgGve
             {
                 // This replaces the shared faction tech list with the viewed player's data. It is
                 // cleared only when unionST is present.
-                GameDataMgr.shiLiData.heroproList.Clear();
+                ALDAREX.GameDataMgr.shiLiData.heroproList.Clear();
                 for (int i = 0; i < msg.unionST.Length; i++)
                 {
                     if (msg.unionST[i].lv > 0)
                     {
                         ShiliScienceInfo shiLiInfo = new ShiliScienceInfo(msg.unionST[i].id, 0, msg.unionST[i].lv);
-                        GameDataMgr.shiLiData.heroproList.Add(shiLiInfo);
+                        ALDAREX.GameDataMgr.shiLiData.heroproList.Add(shiLiInfo);
                     }
                 }
             }
 
             //阵法数据
-            GameDataMgr.embattleData.NodeData.Clear();
-            GameDataMgr.embattleData.TreeData.Clear();
+            ALDAREX.GameDataMgr.embattleData.NodeData.Clear();
+            ALDAREX.GameDataMgr.embattleData.TreeData.Clear();
             if (msg.embattle!=null && msg.embattle.embattle !=null && msg.embattle.isActivatedList != null)
             {
                 for (int i = 0; i < msg.embattle.embattle.Length; i++)
@@ -793,7 +793,7 @@ public class MsgGve
                     if (msg.embattle.embattle[i].lv > 0) 
                     {
                         EmBattleCombatNodeData data = new EmBattleCombatNodeData(msg.embattle.embattle[i].id, msg.embattle.embattle[i].lv);
-                        GameDataMgr.embattleData.NodeData.Add(data);
+                        ALDAREX.GameDataMgr.embattleData.NodeData.Add(data);
                     }
                 }
                 for (int i = 0; i < msg.embattle.isActivatedList.Length; i++)
@@ -801,11 +801,11 @@ public class MsgGve
                     if (msg.embattle.isActivatedList[i].isActivated != 0)
                     {
                         EmBattleCombatTreeData data = new EmBattleCombatTreeData(msg.embattle.isActivatedList[i].id, msg.embattle.isActivatedList[i].isActivated);
-                        GameDataMgr.embattleData.TreeData.Add(data);
+                        ALDAREX.GameDataMgr.embattleData.TreeData.Add(data);
                     }
                 }
             }
-            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(CEvent.EventName.EV_GVEOPENLOOKOTHERFACE, otherID));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(PanelEventID.EV_GVEOPENLOOKOTHERFACE, otherID));
         }
     }
 
@@ -960,7 +960,7 @@ public class MsgGve
             // Converts isSweep back to isGve (0 becomes true), so the data layer gets the same
             // meaning the caller passed in.
             _data.GetMoneyReward(request.falseID,msgBody.itemList, request.isSweep == 0);
-            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(CEvent.EventName.EV_GVEGETREWARDE));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(PanelEventID.EV_GVEGETREWARDE));
         }
     }
 }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using CEvent;
-using ALDAREX;
 public class MsgHallOfFame
 {
 	protected static MsgHallOfFame _instance;
@@ -39,7 +38,7 @@ public class MsgHallOfFame
 	public void Push14402(ServerMessage serverMsg)
 	{
 		Push14402 msg = (Push14402)serverMsg.msgBody;
-		HallOfFameData hallOfFameData = GameDataMgr.hallOfFameData;
+		HallOfFameData hallOfFameData = ALDAREX.GameDataMgr.hallOfFameData;
 		hallOfFameData.times = msg.times;
 		// times is already stored before this check, so an empty push still updates the count but
 		// raises no refresh event.
@@ -96,7 +95,7 @@ public class MsgHallOfFame
 			hallOfFameData.masterInfos[k].defeat = msg.masters[k].defeat;
 			if (msg.masters[k].added != null)
 			{
-				JSCHallofFameNatureCfg jSCHallofFameNatureCfg = GameDataMgr.hallOfFameData.GetHallOfFameNatureCfgByBaseId((int)msg.masters[k].grade);
+				JSCHallofFameNatureCfg jSCHallofFameNatureCfg = ALDAREX.GameDataMgr.hallOfFameData.GetHallOfFameNatureCfgByBaseId((int)msg.masters[k].grade);
 				if (hallOfFameData.masterInfos[k].attrInfo == null)
 				{
 					hallOfFameData.masterInfos[k].attrInfo = new HallOfFameData.AttrInfo();
@@ -142,31 +141,31 @@ public class MsgHallOfFame
 	public void Push14406(ServerMessage serverMsg = null)
 	{
 		Push14406 msg = (Push14406)serverMsg.msgBody;
-		if (GameDataMgr.hallOfFameData.masterInfos == null || GameDataMgr.hallOfFameData.masterInfos.Length == 0)
+		if (ALDAREX.GameDataMgr.hallOfFameData.masterInfos == null || ALDAREX.GameDataMgr.hallOfFameData.masterInfos.Length == 0)
 		{
 			return;
 		}
-		for (int i = 0; i < GameDataMgr.hallOfFameData.masterInfos.Length; i++)
+		for (int i = 0; i < ALDAREX.GameDataMgr.hallOfFameData.masterInfos.Length; i++)
 		{
 			// Matching is by grade, not by index, so every entry carrying this grade is updated.
-			if (GameDataMgr.hallOfFameData.masterInfos[i].grade == msg.grade)
+			if (ALDAREX.GameDataMgr.hallOfFameData.masterInfos[i].grade == msg.grade)
 			{
-				JSCHallofFameNatureCfg jSCHallofFameNatureCfg = GameDataMgr.hallOfFameData.GetHallOfFameNatureCfgByBaseId((int)msg.grade);
+				JSCHallofFameNatureCfg jSCHallofFameNatureCfg = ALDAREX.GameDataMgr.hallOfFameData.GetHallOfFameNatureCfgByBaseId((int)msg.grade);
 				// upLevel and level are both set to the pushed level, and attrInfo is left
 				// untouched. The pushed gain goes only into upLevelAttrInfo.
-				GameDataMgr.hallOfFameData.masterInfos[i].upLevel = msg.level;
-				GameDataMgr.hallOfFameData.masterInfos[i].level = msg.level;
-				if (GameDataMgr.hallOfFameData.masterInfos[i].upLevelAttrInfo == null)
+				ALDAREX.GameDataMgr.hallOfFameData.masterInfos[i].upLevel = msg.level;
+				ALDAREX.GameDataMgr.hallOfFameData.masterInfos[i].level = msg.level;
+				if (ALDAREX.GameDataMgr.hallOfFameData.masterInfos[i].upLevelAttrInfo == null)
 				{
-					GameDataMgr.hallOfFameData.masterInfos[i].upLevelAttrInfo = new HallOfFameData.AttrInfo();
+					ALDAREX.GameDataMgr.hallOfFameData.masterInfos[i].upLevelAttrInfo = new HallOfFameData.AttrInfo();
 				}
-				GameDataMgr.hallOfFameData.masterInfos[i].upLevelAttrInfo.attack = (uint)((long)msg.added.attack * jSCHallofFameNatureCfg.levelup_Randadd);
-				GameDataMgr.hallOfFameData.masterInfos[i].upLevelAttrInfo.hp = (uint)((long)msg.added.hp * jSCHallofFameNatureCfg.levelup_Randadd);
-				GameDataMgr.hallOfFameData.masterInfos[i].upLevelAttrInfo.mag_def = (uint)((long)msg.added.mag_def * jSCHallofFameNatureCfg.levelup_Randadd);
-				GameDataMgr.hallOfFameData.masterInfos[i].upLevelAttrInfo.phy_def = (uint)((long)msg.added.phy_def * jSCHallofFameNatureCfg.levelup_Randadd);
+				ALDAREX.GameDataMgr.hallOfFameData.masterInfos[i].upLevelAttrInfo.attack = (uint)((long)msg.added.attack * jSCHallofFameNatureCfg.levelup_Randadd);
+				ALDAREX.GameDataMgr.hallOfFameData.masterInfos[i].upLevelAttrInfo.hp = (uint)((long)msg.added.hp * jSCHallofFameNatureCfg.levelup_Randadd);
+				ALDAREX.GameDataMgr.hallOfFameData.masterInfos[i].upLevelAttrInfo.mag_def = (uint)((long)msg.added.mag_def * jSCHallofFameNatureCfg.levelup_Randadd);
+				ALDAREX.GameDataMgr.hallOfFameData.masterInfos[i].upLevelAttrInfo.phy_def = (uint)((long)msg.added.phy_def * jSCHallofFameNatureCfg.levelup_Randadd);
 				// This copies the array reference, not its elements, so cacheItemInfos and
 				// iteminfos point to the same ItemInfo objects until iteminfos is replaced.
-				GameDataMgr.hallOfFameData.masterInfos[i].cacheItemInfos = GameDataMgr.hallOfFameData.masterInfos[i].iteminfos;
+				ALDAREX.GameDataMgr.hallOfFameData.masterInfos[i].cacheItemInfos = ALDAREX.GameDataMgr.hallOfFameData.masterInfos[i].iteminfos;
 			}
 		}
 	}
@@ -185,14 +184,14 @@ public class MsgHallOfFame
 		if (serverMsg.code != 0)
 			return;
 		Response14401 msg = (Response14401)serverMsg.msgBody;
-		HallOfFameData hallOfFameData = GameDataMgr.hallOfFameData;
+		HallOfFameData hallOfFameData = ALDAREX.GameDataMgr.hallOfFameData;
 		hallOfFameData.times = msg.times;
 		// Unlike the push, an empty response still raises the refresh event and updates the
 		// quick-sweep face, so screens can clear their lists.
 		if (msg.masters == null || msg.masters.Length == 0)
 		{
 			CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("HALLOFFAME_14401", hallOfFameData));
-			GameDataMgr.quickSweepData.UpdateQSFace();
+			ALDAREX.GameDataMgr.quickSweepData.UpdateQSFace();
 			return;
 		}
 		// The next steps match the stored array length to the message. A shorter message drops the
@@ -246,7 +245,7 @@ public class MsgHallOfFame
 			hallOfFameData.masterInfos[k].power = msg.masters[k].power;
             if (msg.masters[k].added != null)
 			{
-				JSCHallofFameNatureCfg jSCHallofFameNatureCfg = GameDataMgr.hallOfFameData.GetHallOfFameNatureCfgByBaseId((int)msg.masters[k].grade);
+				JSCHallofFameNatureCfg jSCHallofFameNatureCfg = ALDAREX.GameDataMgr.hallOfFameData.GetHallOfFameNatureCfgByBaseId((int)msg.masters[k].grade);
 				if (hallOfFameData.masterInfos[k].attrInfo == null)
 				{
 					hallOfFameData.masterInfos[k].attrInfo = new HallOfFameData.AttrInfo();
@@ -278,7 +277,7 @@ public class MsgHallOfFame
 			}
 		}
 		CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("HALLOFFAME_14401", hallOfFameData));
-		GameDataMgr.quickSweepData.UpdateQSFace();
+		ALDAREX.GameDataMgr.quickSweepData.UpdateQSFace();
 	}
 
 	public void Req14403()
@@ -305,7 +304,7 @@ public class MsgHallOfFame
 		}
 		// The list is cleared before any rebuild, so a response with no equipItems leaves it
 		// empty.
-		GameDataMgr.playerData.fictitiousHeroData.Clear();
+		ALDAREX.GameDataMgr.playerData.fictitiousHeroData.Clear();
 		if (msg.equipItems != null && msg.equipItems.Length != 0)
 		{
 			for (int j = 0; j < msg.equipItems.Length; j++)
@@ -314,7 +313,7 @@ public class MsgHallOfFame
 				itemInfo2.itemID = msg.equipItems[j].itemID;
 				itemInfo2.level = msg.equipItems[j].level;
 				list2.Add(itemInfo2);
-				GameDataMgr.playerData.fictitiousHeroData.Add(new FictitiousHeroData(itemInfo2));
+				ALDAREX.GameDataMgr.playerData.fictitiousHeroData.Add(new FictitiousHeroData(itemInfo2));
 			}
 		}
 		// The event carries two lists: the first is built from items, the second from equipItems.
@@ -369,11 +368,11 @@ public class MsgHallOfFame
 			propUnit.num = msg.items[i].itemNum;
 			// Each reward is queued before the rewards face opens, so the face can show all of
 			// them.
-			GameDataMgr.propData.AddRewardsList(propUnit);
+			ALDAREX.GameDataMgr.propData.AddRewardsList(propUnit);
 		}
 
 
-        FaceCenter.OpenRewardsFace();
+        ALDAREX.FaceCenter.OpenRewardsFace();
         // The hall-of-fame data is requested again after a claim, so masters and times refresh
         // through Res14401.
         Req14401();
@@ -400,7 +399,7 @@ public class MsgHallOfFame
 		// A failed preview closes the reward face instead of leaving it open with no data.
 		if (serverMsg.code != 0)
         {
-			FaceCenter.CloseHallOfFameRewardFaceMdt();
+			ALDAREX.FaceCenter.CloseHallOfFameRewardFaceMdt();
 		}
 		else
 		{

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using ZMG;
 
 /// <summary>
 /// Message handlers for sacred artifacts. Each Req method sends a request and the matching Res/Push

@@ -1,4 +1,3 @@
-using ALDAREX;
 using ZMG;
 using CEvent;
 using UnityEngine;
@@ -215,14 +214,14 @@ public class MsgHarem
 			Response16809 resmsg = (Response16809)serMessage.msgBody;
 			// The reward list is cleared first, so it holds only the items from this rebirth
 			// reply. itemList is read without a null check.
-			GameDataMgr.recoveryData.RewardList.Clear();
+			ALDAREX.GameDataMgr.recoveryData.RewardList.Clear();
 
 			for (int i = 0; i < resmsg.itemList.Length; i++)
 			{
 				PropUnit propUnit = new PropUnit();
 				propUnit.id = resmsg.itemList[i].itemID;
 				propUnit.num = resmsg.itemList[i].itemNum;
-				GameDataMgr.recoveryData.RewardList.Add(propUnit);
+				ALDAREX.GameDataMgr.recoveryData.RewardList.Add(propUnit);
 			}
 			CEvent.ZEventCenter.DispatchEvent(new ZEvent("HAREM_REBORNBEAUTY"));
 		}

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 public class MsgHero
 {
@@ -135,11 +134,11 @@ public class MsgHero
             //请求好友信息
             MsgBuddy.Instance.ReqRecommendList();
             //获取图鉴信息
-            GameDataMgr.cardData.GetCardInfo();
+            ALDAREX.GameDataMgr.cardData.GetCardInfo();
             //SDK登录统计
-            DRARIRO.PluginsSdkMgr.Game_Login(GameDataMgr.playerData.ID.ToString(), Gender.UNKNOWN, "-1", GameDataMgr.loginData.CurrentServerUnit.server_id.ToString(), (int)GameDataMgr.playerData.Level, GameDataMgr.playerData.Name);
+            DRARIRO.PluginsSdkMgr.Game_Login(ALDAREX.GameDataMgr.playerData.ID.ToString(), Gender.UNKNOWN, "-1", ALDAREX.GameDataMgr.loginData.CurrentServerUnit.server_id.ToString(), (int)ALDAREX.GameDataMgr.playerData.Level, ALDAREX.GameDataMgr.playerData.Name);
             //请求消息当前特权情况
-            MsgRequestMgr.StartRequest();
+            ALDAREX.MsgRequestMgr.StartRequest();
         }
 
         if (!serverMsg.hasMsgbody)
@@ -158,7 +157,7 @@ public class MsgHero
                 for (int i = 0; i < jarr.Length; i++)
                 {
                     uint id = jarr[i].heroID;
-                    HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(id);
+                    HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(id);
                     AnalysisHeroInfo(hero, jarr[i]);
                     // Skills, runes and attributes are filled after the base info on the same hero
                     // object.
@@ -173,8 +172,8 @@ public class MsgHero
 
         // The rune hint and hero sort run once after every hero is parsed, so each sees the whole
         // updated list.
-        GameDataMgr.mingGeData.RuneRedHint();
-        GameDataMgr.heroData.HeroSort();
+        ALDAREX.GameDataMgr.mingGeData.RuneRedHint();
+        ALDAREX.GameDataMgr.heroData.HeroSort();
         
         // Dispatched even when no hero list came back, so listeners always get an online event.
         CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_HERO_ONLINE"));
@@ -202,7 +201,7 @@ public class MsgHero
                 {
                     Response10301.HeroInfo jo = json[i];
                     uint id = jo.heroID;
-                    HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(id);
+                    HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(id);
                     // The list response updates only the listed fields on each hero. Equipment,
                     // skills and attributes are left as they were.
                     hero.state = (HERO_STATE)jo.state;
@@ -251,7 +250,7 @@ public class MsgHero
                     }
                 }
                 // Sorting runs only when a list arrived. The list event below fires either way.
-                GameDataMgr.heroData.HeroSort();
+                ALDAREX.GameDataMgr.heroData.HeroSort();
             }
         }
 
@@ -281,22 +280,22 @@ public class MsgHero
             // A fresh OtherPlayer replaces the previous one, so its dictionaries start empty for
             // this profile. Each hero ID may appear only once, because Dictionary.Add rejects a
             // repeated key.
-            GameDataMgr.playerData.currentOtherPlayer = new OtherPlayer();
-            GameDataMgr.playerData.currentOtherPlayer.roleId = roleID;
-            GameDataMgr.playerData.currentOtherPlayer.name = jobj.name;
-            GameDataMgr.playerData.currentOtherPlayer.icon = jobj.icon;
-            GameDataMgr.playerData.currentOtherPlayer.head = jobj.head;
-            GameDataMgr.playerData.currentOtherPlayer.headFrame = jobj.headFrame;
-            GameDataMgr.playerData.currentOtherPlayer.lv = jobj.lv;
-            GameDataMgr.playerData.currentOtherPlayer.exp = jobj.exp;
-            GameDataMgr.playerData.currentOtherPlayer.vipLv = jobj.vipLv;
-            GameDataMgr.playerData.currentOtherPlayer.unionName = jobj.unionName;
-            GameDataMgr.playerData.currentOtherPlayer.giftRightArrList = jobj.giftRightArr;
-            OtherPlayer otherplayer = GameDataMgr.arenaData.GetOtherPlayer(roleID);
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer = new OtherPlayer();
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.roleId = roleID;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.name = jobj.name;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.icon = jobj.icon;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.head = jobj.head;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.headFrame = jobj.headFrame;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.lv = jobj.lv;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.exp = jobj.exp;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.vipLv = jobj.vipLv;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.unionName = jobj.unionName;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.giftRightArrList = jobj.giftRightArr;
+            OtherPlayer otherplayer = ALDAREX.GameDataMgr.arenaData.GetOtherPlayer(roleID);
             // The arena cache's power is shown when that player is cached there. uPower always
             // keeps the value the server sent here.
-            GameDataMgr.playerData.currentOtherPlayer.power = otherplayer != null ? otherplayer.power : jobj.power;
-            GameDataMgr.playerData.currentOtherPlayer.uPower = jobj.power;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power = otherplayer != null ? otherplayer.power : jobj.power;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.uPower = jobj.power;
 
             Response10033.Fighting[] arr = jobj.fightingList;
             foreach (var o in arr)
@@ -309,17 +308,17 @@ public class MsgHero
                     Fighting fig = new Fighting();
                     fig.heroID = index;
                     fig.location = o.location;
-                    GameDataMgr.playerData.currentOtherPlayer.fightingDic.Add(index, fig);
+                    ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingDic.Add(index, fig);
                 }
             }
 
             //编队布阵
-            GameDataMgr.playerData.currentOtherPlayer.fightingArr = new PlayerData.FightingPos[arr.Length];
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr = new PlayerData.FightingPos[arr.Length];
             for (int i = 0; i < arr.Length; i++)
             {
-                GameDataMgr.playerData.currentOtherPlayer.fightingArr[i] = new PlayerData.FightingPos();
-                GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].heroID = arr[i].heroID;
-                GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].location = arr[i].location;
+                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr[i] = new PlayerData.FightingPos();
+                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].heroID = arr[i].heroID;
+                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].location = arr[i].location;
             }
 
             //将灵信息
@@ -347,7 +346,7 @@ public class MsgHero
                 AnalysisHeroEquip(heroUnit, o.equipList);
                 AnalysisHeroHallows(heroUnit, o.hallowsList);
 
-                GameDataMgr.playerData.currentOtherPlayer.heroInfoDic.Add(ID, heroUnit);
+                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.heroInfoDic.Add(ID, heroUnit);
             }
 
             //势力科技
@@ -355,7 +354,7 @@ public class MsgHero
             {
                 // Union science is cleared and rebuilt only when the message carries it. Otherwise
                 // the previous list is kept as it was.
-                GameDataMgr.shiLiData.heroproList.Clear();
+                ALDAREX.GameDataMgr.shiLiData.heroproList.Clear();
                 for (int i = 0; i < jobj.unionST.Length; i++)
                 {
                     // Entries at level 0 or below are skipped, so only researched science is
@@ -363,13 +362,13 @@ public class MsgHero
                     if (jobj.unionST[i].lv <= 0)
                         continue;
                     ShiliScienceInfo shili = new ShiliScienceInfo(jobj.unionST[i].id, 0, jobj.unionST[i].lv);
-                    GameDataMgr.shiLiData.heroproList.Add(shili);
+                    ALDAREX.GameDataMgr.shiLiData.heroproList.Add(shili);
                 }
             }
 
             //兵阵谋略
-            GameDataMgr.embattleData.NodeData.Clear();
-            GameDataMgr.embattleData.TreeData.Clear();
+            ALDAREX.GameDataMgr.embattleData.NodeData.Clear();
+            ALDAREX.GameDataMgr.embattleData.TreeData.Clear();
             if (jobj.embattle != null && jobj.embattle.embattle != null && jobj.embattle.isActivatedList != null)
             {
                 for (int i = 0; i < jobj.embattle.embattle.Length; i++)
@@ -377,7 +376,7 @@ public class MsgHero
                     if (jobj.embattle.embattle[i].lv <= 0)
                         continue;
                     EmBattleCombatNodeData embattle = new EmBattleCombatNodeData(jobj.embattle.embattle[i].id, jobj.embattle.embattle[i].lv);
-                    GameDataMgr.embattleData.NodeData.Add(embattle);
+                    ALDAREX.GameDataMgr.embattleData.NodeData.Add(embattle);
                 }
 
                 for (int i = 0; i < jobj.embattle.isActivatedList.Length; i++)
@@ -387,7 +386,7 @@ public class MsgHero
                     if (jobj.embattle.isActivatedList[i].isActivated == 0)
                         continue;
                     EmBattleCombatTreeData tree = new EmBattleCombatTreeData(jobj.embattle.isActivatedList[i].id, jobj.embattle.isActivatedList[i].isActivated);
-                    GameDataMgr.embattleData.TreeData.Add(tree);
+                    ALDAREX.GameDataMgr.embattleData.TreeData.Add(tree);
                 }
             }
         }
@@ -418,18 +417,18 @@ public class MsgHero
 
             // Same steps as the 10033 handler, except that power is taken straight from the
             // response with no arena cache lookup.
-            GameDataMgr.playerData.currentOtherPlayer = new OtherPlayer();
-            GameDataMgr.playerData.currentOtherPlayer.roleId = roleID;
-            GameDataMgr.playerData.currentOtherPlayer.name = jobj.name;
-            GameDataMgr.playerData.currentOtherPlayer.icon = jobj.icon;
-            GameDataMgr.playerData.currentOtherPlayer.head = jobj.head;
-            GameDataMgr.playerData.currentOtherPlayer.headFrame = jobj.headFrame;
-            GameDataMgr.playerData.currentOtherPlayer.lv = jobj.lv;
-            GameDataMgr.playerData.currentOtherPlayer.exp = jobj.exp;
-            GameDataMgr.playerData.currentOtherPlayer.vipLv = jobj.vipLv;
-            GameDataMgr.playerData.currentOtherPlayer.unionName = jobj.unionName;
-            GameDataMgr.playerData.currentOtherPlayer.power = jobj.power;
-            GameDataMgr.playerData.currentOtherPlayer.uPower = jobj.power;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer = new OtherPlayer();
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.roleId = roleID;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.name = jobj.name;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.icon = jobj.icon;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.head = jobj.head;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.headFrame = jobj.headFrame;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.lv = jobj.lv;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.exp = jobj.exp;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.vipLv = jobj.vipLv;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.unionName = jobj.unionName;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power = jobj.power;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.uPower = jobj.power;
 
             Response14111.Fighting[] arr = jobj.fightingList;
             foreach (var o in arr)
@@ -440,17 +439,17 @@ public class MsgHero
                     Fighting fig = new Fighting();
                     fig.heroID = index;
                     fig.location = o.location;
-                    GameDataMgr.playerData.currentOtherPlayer.fightingDic.Add(index, fig);
+                    ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingDic.Add(index, fig);
                 }
             }
 
             //编队布阵
-            GameDataMgr.playerData.currentOtherPlayer.fightingArr = new PlayerData.FightingPos[arr.Length];
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr = new PlayerData.FightingPos[arr.Length];
             for (int i = 0; i < arr.Length; i++)
             {
-                GameDataMgr.playerData.currentOtherPlayer.fightingArr[i] = new PlayerData.FightingPos();
-                GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].heroID = arr[i].heroID;
-                GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].location = arr[i].location;
+                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr[i] = new PlayerData.FightingPos();
+                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].heroID = arr[i].heroID;
+                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].location = arr[i].location;
             }
 
             //将灵信息
@@ -475,25 +474,25 @@ public class MsgHero
                 AnalysisHeroEquip(heroUnit, o.equipList);
                 AnalysisHeroHallows(heroUnit, o.hallowsList);
 
-                GameDataMgr.playerData.currentOtherPlayer.heroInfoDic.Add(ID, heroUnit);
+                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.heroInfoDic.Add(ID, heroUnit);
             }
 
             //势力科技
             if (jobj.unionST != null)
             {
-                GameDataMgr.shiLiData.heroproList.Clear();
+                ALDAREX.GameDataMgr.shiLiData.heroproList.Clear();
                 for (int i = 0; i < jobj.unionST.Length; i++)
                 {
                     if (jobj.unionST[i].lv <= 0)
                         continue;
                     ShiliScienceInfo shili = new ShiliScienceInfo(jobj.unionST[i].id, 0, jobj.unionST[i].lv);
-                    GameDataMgr.shiLiData.heroproList.Add(shili);
+                    ALDAREX.GameDataMgr.shiLiData.heroproList.Add(shili);
                 }
             }
 
             //兵阵谋略
-            GameDataMgr.embattleData.NodeData.Clear();
-            GameDataMgr.embattleData.TreeData.Clear();
+            ALDAREX.GameDataMgr.embattleData.NodeData.Clear();
+            ALDAREX.GameDataMgr.embattleData.TreeData.Clear();
             if (jobj.embattle != null && jobj.embattle.embattle != null && jobj.embattle.isActivatedList != null)
             {
                 for (int i = 0; i < jobj.embattle.embattle.Length; i++)
@@ -501,7 +500,7 @@ public class MsgHero
                     if (jobj.embattle.embattle[i].lv <= 0)
                         continue;
                     EmBattleCombatNodeData embattle = new EmBattleCombatNodeData(jobj.embattle.embattle[i].id, jobj.embattle.embattle[i].lv);
-                    GameDataMgr.embattleData.NodeData.Add(embattle);
+                    ALDAREX.GameDataMgr.embattleData.NodeData.Add(embattle);
                 }
 
                 for (int i = 0; i < jobj.embattle.isActivatedList.Length; i++)
@@ -509,7 +508,7 @@ public class MsgHero
                     if (jobj.embattle.isActivatedList[i].isActivated == 0)
                         continue;
                     EmBattleCombatTreeData tree = new EmBattleCombatTreeData(jobj.embattle.isActivatedList[i].id, jobj.embattle.isActivatedList[i].isActivated);
-                    GameDataMgr.embattleData.TreeData.Add(tree);
+                    ALDAREX.GameDataMgr.embattleData.TreeData.Add(tree);
                 }
             }
         }
@@ -535,19 +534,19 @@ public class MsgHero
 
             uint roleID = resp.roleID;
 
-            GameDataMgr.playerData.currentOtherPlayer = new OtherPlayer();
-            GameDataMgr.playerData.currentOtherPlayer.roleId = roleID;
-            GameDataMgr.playerData.currentOtherPlayer.name = resp.name;
-            GameDataMgr.playerData.currentOtherPlayer.icon = resp.icon;
-            GameDataMgr.playerData.currentOtherPlayer.head = resp.head;
-            GameDataMgr.playerData.currentOtherPlayer.headFrame = resp.headFrame;
-            GameDataMgr.playerData.currentOtherPlayer.lv = resp.lv;
-            GameDataMgr.playerData.currentOtherPlayer.exp = resp.exp;
-            GameDataMgr.playerData.currentOtherPlayer.vipLv = resp.vipLv;
-            GameDataMgr.playerData.currentOtherPlayer.unionName = resp.unionName;
-            OtherPlayer otherplayer = GameDataMgr.arenaData.GetOtherPlayer(roleID);
-            GameDataMgr.playerData.currentOtherPlayer.power = otherplayer != null ? otherplayer.power : resp.power;
-            GameDataMgr.playerData.currentOtherPlayer.uPower = resp.power;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer = new OtherPlayer();
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.roleId = roleID;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.name = resp.name;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.icon = resp.icon;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.head = resp.head;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.headFrame = resp.headFrame;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.lv = resp.lv;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.exp = resp.exp;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.vipLv = resp.vipLv;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.unionName = resp.unionName;
+            OtherPlayer otherplayer = ALDAREX.GameDataMgr.arenaData.GetOtherPlayer(roleID);
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power = otherplayer != null ? otherplayer.power : resp.power;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.uPower = resp.power;
 
             Response10867.Fighting[] arr = resp.fightingList;
             foreach (var o in arr)
@@ -558,17 +557,17 @@ public class MsgHero
                     Fighting fig = new Fighting();
                     fig.heroID = index;
                     fig.location = o.location;
-                    GameDataMgr.playerData.currentOtherPlayer.fightingDic.Add(index, fig);
+                    ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingDic.Add(index, fig);
                 }
             }
 
             //编队布阵
-            GameDataMgr.playerData.currentOtherPlayer.fightingArr = new PlayerData.FightingPos[arr.Length];
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr = new PlayerData.FightingPos[arr.Length];
             for (int i = 0; i < arr.Length; i++)
             {
-                GameDataMgr.playerData.currentOtherPlayer.fightingArr[i] = new PlayerData.FightingPos();
-                GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].heroID = arr[i].heroID;
-                GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].location = arr[i].location;
+                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr[i] = new PlayerData.FightingPos();
+                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].heroID = arr[i].heroID;
+                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].location = arr[i].location;
             }
 
             //将灵信息
@@ -593,25 +592,25 @@ public class MsgHero
                 AnalysisHeroEquip(heroUnit, o.equipList);
                 AnalysisHeroHallows(heroUnit, o.hallowsList);
 
-                GameDataMgr.playerData.currentOtherPlayer.heroInfoDic.Add(ID, heroUnit);
+                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.heroInfoDic.Add(ID, heroUnit);
             }
             
             //势力科技
             if (resp.unionST != null)
             {
-                GameDataMgr.shiLiData.heroproList.Clear();
+                ALDAREX.GameDataMgr.shiLiData.heroproList.Clear();
                 for (int i = 0; i < resp.unionST.Length; i++)
                 {
                     if (resp.unionST[i].lv <= 0)
                         continue;
                     ShiliScienceInfo shili = new ShiliScienceInfo(resp.unionST[i].id, 0, resp.unionST[i].lv);
-                    GameDataMgr.shiLiData.heroproList.Add(shili);
+                    ALDAREX.GameDataMgr.shiLiData.heroproList.Add(shili);
                 }
             }
 
             //兵阵谋略
-            GameDataMgr.embattleData.NodeData.Clear();
-            GameDataMgr.embattleData.TreeData.Clear();
+            ALDAREX.GameDataMgr.embattleData.NodeData.Clear();
+            ALDAREX.GameDataMgr.embattleData.TreeData.Clear();
             if (resp.embattle != null && resp.embattle.embattle != null && resp.embattle.isActivatedList != null)
             {
                 for (int i = 0; i < resp.embattle.embattle.Length; i++)
@@ -619,7 +618,7 @@ public class MsgHero
                     if (resp.embattle.embattle[i].lv <= 0)
                         continue;
                     EmBattleCombatNodeData embattle = new EmBattleCombatNodeData(resp.embattle.embattle[i].id, resp.embattle.embattle[i].lv);
-                    GameDataMgr.embattleData.NodeData.Add(embattle);
+                    ALDAREX.GameDataMgr.embattleData.NodeData.Add(embattle);
                 }
 
                 for (int i = 0; i < resp.embattle.isActivatedList.Length; i++)
@@ -627,7 +626,7 @@ public class MsgHero
                     if (resp.embattle.isActivatedList[i].isActivated == 0)
                         continue;
                     EmBattleCombatTreeData tree = new EmBattleCombatTreeData(resp.embattle.isActivatedList[i].id, resp.embattle.isActivatedList[i].isActivated);
-                    GameDataMgr.embattleData.TreeData.Add(tree);
+                    ALDAREX.GameDataMgr.embattleData.TreeData.Add(tree);
                 }
             }
 
@@ -662,15 +661,15 @@ public class MsgHero
             
 
             uint roleID = resp.singleData.roleID;
-            GameDataMgr.playerData.currentOtherPlayer = new OtherPlayer();
-            GameDataMgr.playerData.currentOtherPlayer.roleId = roleID;
-            GameDataMgr.playerData.currentOtherPlayer.name = single.roleName;
-            GameDataMgr.playerData.currentOtherPlayer.head = single.head;
-            GameDataMgr.playerData.currentOtherPlayer.headFrame = single.headFrame;
-            GameDataMgr.playerData.currentOtherPlayer.lv = single.lv;
-            GameDataMgr.playerData.currentOtherPlayer.vipLv = single.vipLv;
-            GameDataMgr.playerData.currentOtherPlayer.unionName = single.unionName;
-            OtherPlayer otherplayer = GameDataMgr.arenaData.GetOtherPlayer(roleID);
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer = new OtherPlayer();
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.roleId = roleID;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.name = single.roleName;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.head = single.head;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.headFrame = single.headFrame;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.lv = single.lv;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.vipLv = single.vipLv;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.unionName = single.unionName;
+            OtherPlayer otherplayer = ALDAREX.GameDataMgr.arenaData.GetOtherPlayer(roleID);
             
 
             Response16617.Single.Hero[] arr = single.heroMap;
@@ -682,19 +681,19 @@ public class MsgHero
                     Fighting fig = new Fighting();
                     fig.heroID = index;
                     fig.location = o.location;
-                    GameDataMgr.playerData.currentOtherPlayer.fightingDic.Add(index, fig);
+                    ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingDic.Add(index, fig);
                 }
             }
 
             //编队布阵
-            GameDataMgr.playerData.currentOtherPlayer.fightingArr = new PlayerData.FightingPos[arr.Length];
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr = new PlayerData.FightingPos[arr.Length];
             for (int i = 0; i < arr.Length; i++)
             {
-                GameDataMgr.playerData.currentOtherPlayer.fightingArr[i] = new PlayerData.FightingPos();
-                GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].heroID = (int)arr[i].heroID;
+                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr[i] = new PlayerData.FightingPos();
+                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].heroID = (int)arr[i].heroID;
                 // Here the lineup array takes its position from the position field, while
                 // heroUnit.location below uses the location field of the same entry.
-                GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].location = (uint)arr[i].position;
+                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].location = (uint)arr[i].position;
             }
 
             //将灵信息
@@ -721,15 +720,15 @@ public class MsgHero
                 AnalysisHeroEquip(heroUnit, o.equipList);
                 AnalysisHeroHallows(heroUnit, o.hallowsList);
 
-                GameDataMgr.playerData.currentOtherPlayer.heroInfoDic.Add(ID, heroUnit);
+                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.heroInfoDic.Add(ID, heroUnit);
             }
 
             //兵阵谋略
-            GameDataMgr.embattleData.NodeData.Clear();
-            GameDataMgr.embattleData.TreeData.Clear();
+            ALDAREX.GameDataMgr.embattleData.NodeData.Clear();
+            ALDAREX.GameDataMgr.embattleData.TreeData.Clear();
             // Instead of raising an event, this handler opens the team view for the role directly.
             // Embattle data is emptied first so the view shows none.
-            FaceCenter.OpenTeamFace(roleID, true);
+            ALDAREX.FaceCenter.OpenTeamFace(roleID, true);
         }
     }
     //----------------------------------单个武将信息----------------------------------//
@@ -753,7 +752,7 @@ public class MsgHero
         if (jobj != null)
         {
             uint heroID = jobj.heroID;
-            heroObj = GameDataMgr.heroData.GetHeroUnit(heroID);
+            heroObj = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
             AnalysisHeroInfo(heroObj, jobj);
             AnalysisHeroSkills(heroObj, jobj.skillList != null ? jobj.skillList : null);
             AnalysisHeroMingGe(heroObj, jobj.runeInfo);
@@ -777,11 +776,11 @@ public class MsgHero
         Push10302 jobj = (Push10302)serverMsg.msgBody;
 
         uint heroID = jobj.heroID;
-        HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(heroID);
+        HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
         AnalysisHeroInfo(hero, jobj);
         // A single push can change power or state, so the list is re-sorted before the UI hears of
         // it.
-        GameDataMgr.heroData.HeroSort();
+        ALDAREX.GameDataMgr.heroData.HeroSort();
         CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_HERO_INFO", hero, true));
     }
 
@@ -797,18 +796,18 @@ public class MsgHero
             for (int i = 0; i < jobj.heroInfoList.Length; i++)
             {
                 uint heroID = jobj.heroInfoList[i].heroID;
-                HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(heroID);
+                HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
                 AnalysisHeroInfo(hero, jobj.heroInfoList[i]);
 
                 // CurSeleteHeroId is compared with the pushed ID. Updates to other heroes change
                 // data silently.
-                if (heroID == GameDataMgr.heroData.CurSeleteHeroId)
+                if (heroID == ALDAREX.GameDataMgr.heroData.CurSeleteHeroId)
                 {
                     CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_HERO_INFO", hero, true));
                 }
             }
 
-            GameDataMgr.heroData.HeroSort();
+            ALDAREX.GameDataMgr.heroData.HeroSort();
         }
     }
 
@@ -817,7 +816,7 @@ public class MsgHero
     {
         Push10306 jobj = (Push10306)serverMsg.msgBody;
 
-        HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(jobj.heroID);
+        HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(jobj.heroID);
 
         switch (jobj.key)
         {
@@ -826,7 +825,7 @@ public class MsgHero
                 // rather than updated. Any other value is cast straight onto the hero's state.
                 if (hero.state == HERO_STATE.HS_SECONDARY && jobj.value <= 3)
                 {
-                    GameDataMgr.heroData.DeleteHero(hero.id);
+                    ALDAREX.GameDataMgr.heroData.DeleteHero(hero.id);
                 }
                 else
                 {
@@ -847,7 +846,7 @@ public class MsgHero
                 break;
         }
 
-        GameDataMgr.heroData.HeroSort();
+        ALDAREX.GameDataMgr.heroData.HeroSort();
         // The event payload here is the code string and the changed key, not the hero.
         CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_HERO_INFO", "10303", jobj.key));
     }
@@ -859,14 +858,14 @@ public class MsgHero
 
         for (int i = 0; i < jobj.heroInfoList.Length; i++)
         {
-            HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(jobj.heroInfoList[i].heroID);
+            HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(jobj.heroInfoList[i].heroID);
             switch (jobj.heroInfoList[i].key)
             {
                 case "state":
                     //二线将灵免费装备-第一阶段
                     if (hero.state == HERO_STATE.HS_SECONDARY && jobj.heroInfoList[i].value <= 3)
                     {
-                        GameDataMgr.heroData.DeleteHero(hero.id);
+                        ALDAREX.GameDataMgr.heroData.DeleteHero(hero.id);
                     }
                     else
                     {
@@ -886,13 +885,13 @@ public class MsgHero
                     break;
             }
             // The event fires per changed entry, but only for the selected hero.
-            if (jobj.heroInfoList[i].heroID == GameDataMgr.heroData.CurSeleteHeroId)
+            if (jobj.heroInfoList[i].heroID == ALDAREX.GameDataMgr.heroData.CurSeleteHeroId)
             {
                 CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_HERO_INFO", "10303", jobj.heroInfoList[i].key));
             }
         }
 
-        GameDataMgr.heroData.HeroSort();
+        ALDAREX.GameDataMgr.heroData.HeroSort();
     }
 
     //----------------------------------推送英雄属性点变化----------------------------------//
@@ -901,7 +900,7 @@ public class MsgHero
         Push10304 jobj = (Push10304)serverMsg.msgBody;
 
         uint heroID = jobj.heroID;
-        HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(heroID);
+        HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
         Push10304.AttInfo att = jobj.attInfo;
         AnalysisHeroAttribute(hero, att);
         CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_HERO_ATTRIBUTE", hero));
@@ -915,12 +914,12 @@ public class MsgHero
         for (int i = 0; i < jobj.heroInfoList.Length; i++)
         {
             uint heroID = jobj.heroInfoList[i].heroID;
-            HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(heroID);
+            HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
             Push10310.HeroInfoList.AttInfo att = jobj.heroInfoList[i].attInfo;
             AnalysisHeroAttribute(hero, att);
             // Attribute events go out only for the selected hero, and the list is not re-sorted
             // because power is not touched here.
-            if (jobj.heroInfoList[i].heroID == GameDataMgr.heroData.CurSeleteHeroId)
+            if (jobj.heroInfoList[i].heroID == ALDAREX.GameDataMgr.heroData.CurSeleteHeroId)
             {
                 CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_HERO_ATTRIBUTE", hero));
             }
@@ -958,8 +957,8 @@ public class MsgHero
         // least as many slots as the response has.
         for (int i = 0; i < jobj.fightingList.Length; i++)
         {
-            GameDataMgr.playerData.Fighting[i].location = jobj.fightingList[i].location;
-            GameDataMgr.playerData.Fighting[i].heroID = jobj.fightingList[i].heroID;
+            ALDAREX.GameDataMgr.playerData.Fighting[i].location = jobj.fightingList[i].location;
+            ALDAREX.GameDataMgr.playerData.Fighting[i].heroID = jobj.fightingList[i].heroID;
         }
         // Refetches hero data without the login steps, since a lineup change can alter location
         // and power.
@@ -987,7 +986,7 @@ public class MsgHero
 
             uint heroID = serverMsg_self.heroID;
 
-            HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(heroID);
+            HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
             // Only the evolve level and four base stats on curHeroAtt are updated here. Other
             // stats wait for a later attribute push.
             hero.curHeroAtt.quatily = (int)jobj.evolveLevel;
@@ -1021,7 +1020,7 @@ public class MsgHero
 
             uint heroID = serverMsg_self.heroID;
 
-            HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(heroID);
+            HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
             hero.starLevel = jobj.starLevel;
         }
 
@@ -1064,7 +1063,7 @@ public class MsgHero
         if (serverMsg.hasMsgbody)
         {
             Request10307 serverMsg_self = (Request10307)serverMsg.self;
-            HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(serverMsg_self.heroID);
+            HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(serverMsg_self.heroID);
             Response10307 jobj = (Response10307)serverMsg.msgBody;
             hero.soulLevel = jobj.level;
             hero.soulValue = jobj.value;
@@ -1088,7 +1087,7 @@ public class MsgHero
         if (serverMsg.code == 0 && serverMsg.hasMsgbody)
         {
             Request10309 serverMsg_self = (Request10309)serverMsg.self;
-            HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(serverMsg_self.heroID);
+            HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(serverMsg_self.heroID);
             Response10309 jobj = (Response10309)serverMsg.msgBody;
             hero.soulLevel = jobj.level;
             hero.soulValue = (uint)jobj.value;
@@ -1117,7 +1116,7 @@ public class MsgHero
         if (serverMsg.code == 0 && serverMsg.hasMsgbody)
         {
             Request10339 serverMsg_self = (Request10339)serverMsg.self;
-            HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(serverMsg_self.heroID);
+            HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(serverMsg_self.heroID);
             Response10339 jobj = (Response10339)serverMsg.msgBody;
             hero.soulLevel = jobj.level;
             hero.soulValue = (uint)jobj.value;
@@ -1142,7 +1141,7 @@ public class MsgHero
         if (serverMsg.hasMsgbody)
         {
             Request10319 serverMsg_self = (Request10319)serverMsg.self;
-            HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(serverMsg_self.heroID);
+            HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(serverMsg_self.heroID);
             Response10319 jobj = (Response10319)serverMsg.msgBody;
             hero.py_attack = jobj.attack;
             hero.py_phy_def = jobj.phy_def;
@@ -1174,7 +1173,7 @@ public class MsgHero
 
             uint heroID = serverMsg_self.heroID;
 
-            HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(heroID);
+            HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
             // Pending training gains are added to the hero's list. They become final only after a
             // save.
             hero.AddHeroTrainAttList(jobj.addAtts);
@@ -1205,7 +1204,7 @@ public class MsgHero
 
             uint heroID = serverMsg_self.heroID;
 
-            HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(heroID);
+            HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
             hero.AddHeroTrainAttList(jobj.addAtts);
             hero.cultivateTimes += serverMsg_self.times;
         
@@ -1238,7 +1237,7 @@ public class MsgHero
 
             uint heroID = serverMsg_self.heroID;
             
-            HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(heroID);
+            HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
             hero.py_attack = jobj.attack;
             hero.py_phy_def = jobj.phy_def;
             hero.py_mag_def = jobj.mag_def;
@@ -1255,13 +1254,13 @@ public class MsgHero
             JSCHeroTrainCfg magdef = CfgMgr.Instance.GetHeroTrainCfg(3);
 
             int attUpperlimit = Formula.ComputHeroTrainUpperlimit(
-                attack.limit, GameDataMgr.playerData.Level, hero.GetPeiyangLimit(1));
+                attack.limit, ALDAREX.GameDataMgr.playerData.Level, hero.GetPeiyangLimit(1));
             int hpUpperlimit = Formula.ComputHeroTrainUpperlimit(
-                hp.limit, GameDataMgr.playerData.Level, hero.GetPeiyangLimit(4));
+                hp.limit, ALDAREX.GameDataMgr.playerData.Level, hero.GetPeiyangLimit(4));
             int phydefUpperlimit = Formula.ComputHeroTrainUpperlimit(
-                phydef.limit, GameDataMgr.playerData.Level, hero.GetPeiyangLimit(2));
+                phydef.limit, ALDAREX.GameDataMgr.playerData.Level, hero.GetPeiyangLimit(2));
             int magdefUpperlimit = Formula.ComputHeroTrainUpperlimit(
-                magdef.limit, GameDataMgr.playerData.Level, hero.GetPeiyangLimit(3));
+                magdef.limit, ALDAREX.GameDataMgr.playerData.Level, hero.GetPeiyangLimit(3));
 
             // The max flag is set only when all four stats reach their limits. Meeting three of
             // four leaves it unchanged. It is never reset to 0 here.
@@ -1317,7 +1316,7 @@ public class MsgHero
 
         uint heroID = serverMsg_self.heroID;
 
-        HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(heroID);
+        HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
         // Only a skill already in the hero's list is updated. An unknown skill ID changes nothing,
         // but the event still fires.
         for (int i = 0; i < hero.skillList.Count; i++)
@@ -1351,7 +1350,7 @@ public class MsgHero
 
         uint heroID = serverMsg_self.heroID;
 
-        HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(heroID);
+        HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
         for(int i = 0; i < hero.skillList.Count; i++)
         {
             if(hero.skillList[i].id == jobj.skillID)
@@ -1375,7 +1374,7 @@ public class MsgHero
             // The hero is looked up only when a skill list is present. The event fires either way.
             Push10308.skillInfo[] jarr = jobj.skillList != null ? jobj.skillList : null;
             uint heroID = jobj.heroID;
-            HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(heroID);
+            HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
             AnalysisHeroSkills(hero, jarr);
         }
         CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_HERO_PUSH_SKILL"));
@@ -1397,8 +1396,8 @@ public class MsgHero
             Response10035 jobj = (Response10035)serverMsg.msgBody;
 
             // The remaining time is stored as sent, in seconds, with no conversion.
-            GameDataMgr.playerData.SkillPoint = jobj.skillPoint;
-            GameDataMgr.playerData.SkillPointTime = jobj.timeSec;
+            ALDAREX.GameDataMgr.playerData.SkillPoint = jobj.skillPoint;
+            ALDAREX.GameDataMgr.playerData.SkillPointTime = jobj.timeSec;
         }
 
         CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_HERO_SKILL_TIME"));
@@ -1467,7 +1466,7 @@ public class MsgHero
         if (serMessage.hasMsgbody)
         {
             Push10472 jobj = (Push10472)serMessage.msgBody;
-            HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(jobj.heroID);
+            HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(jobj.heroID);
             // The zhanhun list is read only when a body is present.
             for (int i = 0; i < jobj.zhanhunList.Length; i++)
             {
@@ -1494,7 +1493,7 @@ public class MsgHero
             Request10335 serverMsg_self = (Request10335)serMessage.self;
             // The slot number in the request is 1-based, so slot 1 maps to index 0 of the lineup.
             // Its hero is set to 0 so the bought slot starts empty.
-            GameDataMgr.playerData.Fighting[(int)serverMsg_self.location - 1].heroID = 0;
+            ALDAREX.GameDataMgr.playerData.Fighting[(int)serverMsg_self.location - 1].heroID = 0;
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_TEAM_BUY_SLOT"));
         }
     }
@@ -2125,7 +2124,7 @@ public class MsgHero
             }
             // The hallows type comes from the jade types together, so changing the jade order may
             // matter to GetHallowsType.
-            rewardUnit.type = GameDataMgr.hallowsData.GetHallowsType(jadeTypes);
+            rewardUnit.type = ALDAREX.GameDataMgr.hallowsData.GetHallowsType(jadeTypes);
 
             HallowsUnit hallowsUnit = new HallowsUnit();
             hallowsUnit.hallowsRewardUnit = rewardUnit;
@@ -2144,13 +2143,13 @@ public class MsgHero
                     };
                     // Derived jade fields are computed before the unit is added, so the list never
                     // holds a half-filled jade.
-                    GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJadeUnit);
+                    ALDAREX.GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJadeUnit);
                     hallowsUnit.soulJadeUnitList.Add(soulJadeUnit);
                 }
             }
             // Image, name and description need both the reward unit and the jade list, so this
             // runs after both are built.
-            GameDataMgr.hallowsData.CalImageNameDes(rewardUnit, hallowsUnit);
+            ALDAREX.GameDataMgr.hallowsData.CalImageNameDes(rewardUnit, hallowsUnit);
 
             // The slot comes from the reward unit's EquipType, not from an index sent by the
             // server.
@@ -2184,7 +2183,7 @@ public class MsgHero
                     jadeTypes.Add(jarr[i].soulJade[index].type);
                 }
             }
-            rewardUnit.type = GameDataMgr.hallowsData.GetHallowsType(jadeTypes);
+            rewardUnit.type = ALDAREX.GameDataMgr.hallowsData.GetHallowsType(jadeTypes);
 
             HallowsUnit hallowsUnit = new HallowsUnit();
             hallowsUnit.hallowsRewardUnit = rewardUnit;
@@ -2200,11 +2199,11 @@ public class MsgHero
                         type = jarr[i].soulJade[j].type,
                         initValue = (float)jarr[i].soulJade[j].initValue
                     };
-                    GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJadeUnit);
+                    ALDAREX.GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJadeUnit);
                     hallowsUnit.soulJadeUnitList.Add(soulJadeUnit);
                 }
             }
-            GameDataMgr.hallowsData.CalImageNameDes(rewardUnit, hallowsUnit);
+            ALDAREX.GameDataMgr.hallowsData.CalImageNameDes(rewardUnit, hallowsUnit);
 
             hero.AssinHallowsData(hallowsUnit, hallowsUnit.hallowsRewardUnit.EquipType);
         }
@@ -2234,7 +2233,7 @@ public class MsgHero
                     jadeTypes.Add(jarr[i].soulJade[index].type);
                 }
             }
-            rewardUnit.type = GameDataMgr.hallowsData.GetHallowsType(jadeTypes);
+            rewardUnit.type = ALDAREX.GameDataMgr.hallowsData.GetHallowsType(jadeTypes);
 
             HallowsUnit hallowsUnit = new HallowsUnit();
             hallowsUnit.hallowsRewardUnit = rewardUnit;
@@ -2250,11 +2249,11 @@ public class MsgHero
                         type = jarr[i].soulJade[j].type,
                         initValue = (float)jarr[i].soulJade[j].initValue
                     };
-                    GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJadeUnit);
+                    ALDAREX.GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJadeUnit);
                     hallowsUnit.soulJadeUnitList.Add(soulJadeUnit);
                 }
             }
-            GameDataMgr.hallowsData.CalImageNameDes(rewardUnit, hallowsUnit);
+            ALDAREX.GameDataMgr.hallowsData.CalImageNameDes(rewardUnit, hallowsUnit);
 
             hero.AssinHallowsData(hallowsUnit, hallowsUnit.hallowsRewardUnit.EquipType);
         }
@@ -2284,7 +2283,7 @@ public class MsgHero
                     jadeTypes.Add(jarr[i].soulJade[index].type);
                 }
             }
-            rewardUnit.type = GameDataMgr.hallowsData.GetHallowsType(jadeTypes);
+            rewardUnit.type = ALDAREX.GameDataMgr.hallowsData.GetHallowsType(jadeTypes);
 
             HallowsUnit hallowsUnit = new HallowsUnit();
             hallowsUnit.hallowsRewardUnit = rewardUnit;
@@ -2300,11 +2299,11 @@ public class MsgHero
                         type = jarr[i].soulJade[j].type,
                         initValue = (float)jarr[i].soulJade[j].initValue
                     };
-                    GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJadeUnit);
+                    ALDAREX.GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJadeUnit);
                     hallowsUnit.soulJadeUnitList.Add(soulJadeUnit);
                 }
             }
-            GameDataMgr.hallowsData.CalImageNameDes(rewardUnit, hallowsUnit);
+            ALDAREX.GameDataMgr.hallowsData.CalImageNameDes(rewardUnit, hallowsUnit);
 
             hero.AssinHallowsData(hallowsUnit, hallowsUnit.hallowsRewardUnit.EquipType);
         }
@@ -2337,7 +2336,7 @@ public class MsgHero
                     jadeTypes.Add(jarr[i].soulJade[index].type);
                 }
             }
-            rewardUnit.type = GameDataMgr.hallowsData.GetHallowsType(jadeTypes);
+            rewardUnit.type = ALDAREX.GameDataMgr.hallowsData.GetHallowsType(jadeTypes);
 
             HallowsUnit hallowsUnit = new HallowsUnit();
             hallowsUnit.hallowsRewardUnit = rewardUnit;
@@ -2353,11 +2352,11 @@ public class MsgHero
                         type = jarr[i].soulJade[j].type,
                         initValue = (float)jarr[i].soulJade[j].initValue
                     };
-                    GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJadeUnit);
+                    ALDAREX.GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJadeUnit);
                     hallowsUnit.soulJadeUnitList.Add(soulJadeUnit);
                 }
             }
-            GameDataMgr.hallowsData.CalImageNameDes(rewardUnit, hallowsUnit);
+            ALDAREX.GameDataMgr.hallowsData.CalImageNameDes(rewardUnit, hallowsUnit);
 
             hero.AssinHallowsData(hallowsUnit, hallowsUnit.hallowsRewardUnit.EquipType);
         }

@@ -1,7 +1,5 @@
 using UnityEngine;
 using CEvent;
-using Msg;
-using ALDAREX;
 
 
 public class MsgHeroFlyUp {
@@ -38,15 +36,15 @@ public class MsgHeroFlyUp {
 
             // The rewards list is cleared first so it holds only this ascension's items and
             // coppers.
-            GameDataMgr.propData.ClearRewardsList();
-            GameDataMgr.propData.IsAllowShowHeroModel = false;
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.IsAllowShowHeroModel = false;
 
             for (int i = 0; i < response.itemList.Length; i++)
             {
                 PropUnit temp = new PropUnit();
                 temp.id = response.itemList[i].itemID;
                 temp.num = response.itemList[i].itemNum;
-                GameDataMgr.propData.AddRewardsList(temp);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(temp);
             }
 
             // Coppers are always appended last, as one more reward entry, even when addCopper is
@@ -54,7 +52,7 @@ public class MsgHeroFlyUp {
             PropUnit coppers = new PropUnit();
             coppers.id = ItemData.COPPERID;
             coppers.num = response.addCopper;
-            GameDataMgr.propData.AddRewardsList(coppers);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(coppers);
 
             CEvent.ZEventCenter.DispatchEvent(new ZEvent("EV_HERO_FLYUP"));
         }

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using CEvent;
-using Msg;
-using ALDAREX;
 
 /// <summary>
 /// Handles hero star training messages 10451 to 10457. Each successful reply updates
@@ -41,7 +39,7 @@ public class MsgHeroStarTrain {
         if (serMessage.code == 0)
         {
             Response10451 response = serMessage.msgBody as Response10451;
-            GameDataMgr.heroStarTrainData.Assin(response.heroStarTrainList);
+            ALDAREX.GameDataMgr.heroStarTrainData.Assin(response.heroStarTrainList);
             CEvent.ZEventCenter.DispatchEvent(new ZEvent("EV_HEROSTAR_INFO"));
         }
     }
@@ -61,7 +59,7 @@ public class MsgHeroStarTrain {
             // type picks the unit to update.
             Request10453 req = serMessage.self as Request10453;
             Response10453 response = serMessage.msgBody as Response10453;
-            HeroStarTrainUnit unit = GameDataMgr.heroStarTrainData.GetHeroStarTrainUnit(req.type);
+            HeroStarTrainUnit unit = ALDAREX.GameDataMgr.heroStarTrainData.GetHeroStarTrainUnit(req.type);
             unit.Assin(response.starLv, response.artificeStep, response.artificeLv);
 
             CEvent.ZEventCenter.DispatchEvent(new ZEvent("EV_HEROSTAR_ACTIVE"));
@@ -108,7 +106,7 @@ public class MsgHeroStarTrain {
         {
             Request10455 req = serMessage.self as Request10455;
             Response10455 response = serMessage.msgBody as Response10455;
-            HeroStarTrainUnit unit = GameDataMgr.heroStarTrainData.GetHeroStarTrainUnit(req.type);
+            HeroStarTrainUnit unit = ALDAREX.GameDataMgr.heroStarTrainData.GetHeroStarTrainUnit(req.type);
 
             // This is compared before Assin overwrites the unit, while the old level is still
             // there. For example, level 2 going to 3 sets the flag.
@@ -135,7 +133,7 @@ public class MsgHeroStarTrain {
         {
             Request10457 req = serMessage.self as Request10457;
             Response10457 response = serMessage.msgBody as Response10457;
-            HeroStarTrainUnit unit = GameDataMgr.heroStarTrainData.GetHeroStarTrainUnit(req.type);
+            HeroStarTrainUnit unit = ALDAREX.GameDataMgr.heroStarTrainData.GetHeroStarTrainUnit(req.type);
 
             bool isStageChange = false;
             // A finished unit always counts as a stage change. Otherwise only a higher step from

@@ -1,7 +1,5 @@
 using UnityEngine;
 using CEvent;
-using Msg;
-using ALDAREX;
 
 /// <summary>
 /// Handles the points wheel messages 15300 to 15309. Every reply carries the same totals, free
@@ -31,7 +29,7 @@ public class MsgIntegralCircleDraw {
         if (serverMsg.code == 0) {
             Push15300 response = serverMsg.msgBody as Push15300;
             // A push changes only free times. The other totals wait for the next reply.
-            GameDataMgr.integralCircleDrawData.freeTimes = (int)response.freeTimes;
+            ALDAREX.GameDataMgr.integralCircleDrawData.freeTimes = (int)response.freeTimes;
 
             CEvent.ZEventCenter.DispatchEvent(new ZEvent("EV_INTEGRALDRAW_PUSH"));
         }
@@ -41,13 +39,13 @@ public class MsgIntegralCircleDraw {
         if (serverMsg.code == 0) {
             Response15301 response = serverMsg.msgBody as Response15301;
 
-            GameDataMgr.integralCircleDrawData.totalIntegralValue = (int)response.integral;                 //总积分
-            GameDataMgr.integralCircleDrawData.curIntegralValue = (int)response.currentIntegral;            //当前积分
+            ALDAREX.GameDataMgr.integralCircleDrawData.totalIntegralValue = (int)response.integral;                 //总积分
+            ALDAREX.GameDataMgr.integralCircleDrawData.curIntegralValue = (int)response.currentIntegral;            //当前积分
             // The info, exchange and reward replies write curIntegralItemIndex, while the draw
             // replies write hitIntegralItemIndex. This keeps the wheel's resting cell apart from
             // the drawn cell.
-            GameDataMgr.integralCircleDrawData.curIntegralItemIndex = (int)response.currentCell;            //当前积分对应物品序号
-            GameDataMgr.integralCircleDrawData.freeTimes = (int)response.freeTimes;                         //免费次数
+            ALDAREX.GameDataMgr.integralCircleDrawData.curIntegralItemIndex = (int)response.currentCell;            //当前积分对应物品序号
+            ALDAREX.GameDataMgr.integralCircleDrawData.freeTimes = (int)response.freeTimes;                         //免费次数
 
             //积分宝箱
             if(response.gotIntegralBoxes != null) {
@@ -58,7 +56,7 @@ public class MsgIntegralCircleDraw {
             else {
                 // Only the info reply resets boxes when the list is null. Other replies leave the
                 // flags as they are, because AnalysisIntegralBox only ever sets isReward to true.
-                GameDataMgr.integralCircleDrawData.IntegralBoxReset();
+                ALDAREX.GameDataMgr.integralCircleDrawData.IntegralBoxReset();
             }
             //兑换商品
             if (response.exchangeItems != null) {
@@ -73,7 +71,7 @@ public class MsgIntegralCircleDraw {
 
     public void ReqIntegralDrawInfo() {
         Request15301 request = new Request15301();
-        request.activityID = GameDataMgr.integralCircleDrawData.activityID;
+        request.activityID = ALDAREX.GameDataMgr.integralCircleDrawData.activityID;
         JsClient.instance.Request("15301", request);
     }
 
@@ -81,10 +79,10 @@ public class MsgIntegralCircleDraw {
         if (serverMsg.code == 0) {
             Response15303 response = serverMsg.msgBody as Response15303;
 
-            GameDataMgr.integralCircleDrawData.totalIntegralValue = (int)response.integral;                 //总积分
-            GameDataMgr.integralCircleDrawData.curIntegralValue = (int)response.currentIntegral;            //当前积分
-            GameDataMgr.integralCircleDrawData.hitIntegralItemIndex = (int)response.currentCell;            //当前积分对应物品序号
-            GameDataMgr.integralCircleDrawData.freeTimes = (int)response.freeTimes;                         //免费次数
+            ALDAREX.GameDataMgr.integralCircleDrawData.totalIntegralValue = (int)response.integral;                 //总积分
+            ALDAREX.GameDataMgr.integralCircleDrawData.curIntegralValue = (int)response.currentIntegral;            //当前积分
+            ALDAREX.GameDataMgr.integralCircleDrawData.hitIntegralItemIndex = (int)response.currentCell;            //当前积分对应物品序号
+            ALDAREX.GameDataMgr.integralCircleDrawData.freeTimes = (int)response.freeTimes;                         //免费次数
 
             //积分宝箱
             if (response.gotIntegralBoxes != null) {
@@ -99,9 +97,9 @@ public class MsgIntegralCircleDraw {
                 }
             }
             //物品
-            GameDataMgr.integralCircleDrawData.onceDrawItem = new IntegralItem();
-            GameDataMgr.integralCircleDrawData.onceDrawItem.id = response.items.itemID;
-            GameDataMgr.integralCircleDrawData.onceDrawItem.itemNum = response.items.itemNum;
+            ALDAREX.GameDataMgr.integralCircleDrawData.onceDrawItem = new IntegralItem();
+            ALDAREX.GameDataMgr.integralCircleDrawData.onceDrawItem.id = response.items.itemID;
+            ALDAREX.GameDataMgr.integralCircleDrawData.onceDrawItem.itemNum = response.items.itemNum;
 
             CEvent.ZEventCenter.DispatchEvent(new ZEvent("EV_INTEGRALCIRCLEDRAW_TURNONCE"));
         }
@@ -109,7 +107,7 @@ public class MsgIntegralCircleDraw {
 
     public void ReqIntegralDrawOnce() {
         Request15303 request = new Request15303();
-        request.activityID = GameDataMgr.integralCircleDrawData.activityID;
+        request.activityID = ALDAREX.GameDataMgr.integralCircleDrawData.activityID;
         JsClient.instance.Request("15303", request);
     }
 
@@ -117,10 +115,10 @@ public class MsgIntegralCircleDraw {
         if (serverMsg.code == 0) {
             Response15305 response = serverMsg.msgBody as Response15305;
 
-            GameDataMgr.integralCircleDrawData.totalIntegralValue = (int)response.integral;                 //总积分
-            GameDataMgr.integralCircleDrawData.curIntegralValue = (int)response.currentIntegral;            //当前积分
-            GameDataMgr.integralCircleDrawData.hitIntegralItemIndex = (int)response.currentCell;            //当前积分对应物品序号
-            GameDataMgr.integralCircleDrawData.freeTimes = (int)response.freeTimes;                         //免费次数
+            ALDAREX.GameDataMgr.integralCircleDrawData.totalIntegralValue = (int)response.integral;                 //总积分
+            ALDAREX.GameDataMgr.integralCircleDrawData.curIntegralValue = (int)response.currentIntegral;            //当前积分
+            ALDAREX.GameDataMgr.integralCircleDrawData.hitIntegralItemIndex = (int)response.currentCell;            //当前积分对应物品序号
+            ALDAREX.GameDataMgr.integralCircleDrawData.freeTimes = (int)response.freeTimes;                         //免费次数
 
             //积分宝箱
             if (response.gotIntegralBoxes != null) {
@@ -136,9 +134,9 @@ public class MsgIntegralCircleDraw {
             }
             //物品
             for (int i = 0; i < response.items.Length; i++) {
-                GameDataMgr.integralCircleDrawData.tenDrawItem[i] = new IntegralItem();
-                GameDataMgr.integralCircleDrawData.tenDrawItem[i].id = response.items[i].itemID;
-                GameDataMgr.integralCircleDrawData.tenDrawItem[i].itemNum = response.items[i].itemNum;
+                ALDAREX.GameDataMgr.integralCircleDrawData.tenDrawItem[i] = new IntegralItem();
+                ALDAREX.GameDataMgr.integralCircleDrawData.tenDrawItem[i].id = response.items[i].itemID;
+                ALDAREX.GameDataMgr.integralCircleDrawData.tenDrawItem[i].itemNum = response.items[i].itemNum;
             }
 
             CEvent.ZEventCenter.DispatchEvent(new ZEvent("EV_INTEGRALCIRCLEDRAW_TURNTEN"));
@@ -147,7 +145,7 @@ public class MsgIntegralCircleDraw {
 
     public void ReqIntegralDrawTen() {
         Request15305 request = new Request15305();
-        request.activityID = GameDataMgr.integralCircleDrawData.activityID;
+        request.activityID = ALDAREX.GameDataMgr.integralCircleDrawData.activityID;
         JsClient.instance.Request("15305", request);
     }
 
@@ -155,10 +153,10 @@ public class MsgIntegralCircleDraw {
         if (serverMsg.code == 0) {
             Response15307 response = serverMsg.msgBody as Response15307;
 
-            GameDataMgr.integralCircleDrawData.totalIntegralValue = (int)response.integral;                 //总积分
-            GameDataMgr.integralCircleDrawData.curIntegralValue = (int)response.currentIntegral;            //当前积分
-            GameDataMgr.integralCircleDrawData.curIntegralItemIndex = (int)response.currentCell;            //当前积分对应物品序号
-            GameDataMgr.integralCircleDrawData.freeTimes = (int)response.freeTimes;                         //免费次数
+            ALDAREX.GameDataMgr.integralCircleDrawData.totalIntegralValue = (int)response.integral;                 //总积分
+            ALDAREX.GameDataMgr.integralCircleDrawData.curIntegralValue = (int)response.currentIntegral;            //当前积分
+            ALDAREX.GameDataMgr.integralCircleDrawData.curIntegralItemIndex = (int)response.currentCell;            //当前积分对应物品序号
+            ALDAREX.GameDataMgr.integralCircleDrawData.freeTimes = (int)response.freeTimes;                         //免费次数
 
             //积分宝箱
             if (response.gotIntegralBoxes != null) {
@@ -173,9 +171,9 @@ public class MsgIntegralCircleDraw {
                 }
             }
             //物品
-            GameDataMgr.integralCircleDrawData.exchangeItem = new IntegralItem();
-            GameDataMgr.integralCircleDrawData.exchangeItem.id = response.items.itemID;
-            GameDataMgr.integralCircleDrawData.exchangeItem.itemNum = response.items.itemNum;
+            ALDAREX.GameDataMgr.integralCircleDrawData.exchangeItem = new IntegralItem();
+            ALDAREX.GameDataMgr.integralCircleDrawData.exchangeItem.id = response.items.itemID;
+            ALDAREX.GameDataMgr.integralCircleDrawData.exchangeItem.itemNum = response.items.itemNum;
 
             CEvent.ZEventCenter.DispatchEvent(new ZEvent("EV_INTEGRALCIRCLEDRAW_EXCHANGE"));
         }
@@ -186,7 +184,7 @@ public class MsgIntegralCircleDraw {
     /// </summary>
     public void ReqIntegralDrawExchange(int exchangeId, int num) {
         Request15307 request = new Request15307();
-        request.activityID = GameDataMgr.integralCircleDrawData.activityID;
+        request.activityID = ALDAREX.GameDataMgr.integralCircleDrawData.activityID;
         request.exchangeID = (uint)exchangeId;
         request.num = (uint)num;
         JsClient.instance.Request("15307", request);
@@ -196,10 +194,10 @@ public class MsgIntegralCircleDraw {
         if (serverMsg.code == 0) {
             Response15309 response = serverMsg.msgBody as Response15309;
 
-            GameDataMgr.integralCircleDrawData.totalIntegralValue = (int)response.integral;                 //总积分
-            GameDataMgr.integralCircleDrawData.curIntegralValue = (int)response.currentIntegral;            //当前积分
-            GameDataMgr.integralCircleDrawData.curIntegralItemIndex = (int)response.currentCell;            //当前积分对应物品序号
-            GameDataMgr.integralCircleDrawData.freeTimes = (int)response.freeTimes;                         //免费次数
+            ALDAREX.GameDataMgr.integralCircleDrawData.totalIntegralValue = (int)response.integral;                 //总积分
+            ALDAREX.GameDataMgr.integralCircleDrawData.curIntegralValue = (int)response.currentIntegral;            //当前积分
+            ALDAREX.GameDataMgr.integralCircleDrawData.curIntegralItemIndex = (int)response.currentCell;            //当前积分对应物品序号
+            ALDAREX.GameDataMgr.integralCircleDrawData.freeTimes = (int)response.freeTimes;                         //免费次数
 
             //积分宝箱
             if (response.gotIntegralBoxes != null) {
@@ -214,12 +212,12 @@ public class MsgIntegralCircleDraw {
                 }
             }
             //物品
-            GameDataMgr.integralCircleDrawData.rewardItem.Clear();
+            ALDAREX.GameDataMgr.integralCircleDrawData.rewardItem.Clear();
             for (int i = 0; i < response.items.Length; i++) {
                 IntegralItem item = new IntegralItem();
                 item.id = response.items[i].itemID;
                 item.itemNum = response.items[i].itemNum;
-                GameDataMgr.integralCircleDrawData.rewardItem.Add(item);
+                ALDAREX.GameDataMgr.integralCircleDrawData.rewardItem.Add(item);
             }
 
             CEvent.ZEventCenter.DispatchEvent(new ZEvent("EV_INTEGRALCIRCLEDRAW_INTEGRALBOX"));
@@ -228,7 +226,7 @@ public class MsgIntegralCircleDraw {
 
     public void ReqIntegralDrawReward(int rewardId) {
         Request15309 request = new Request15309();
-        request.activityID = GameDataMgr.integralCircleDrawData.activityID;
+        request.activityID = ALDAREX.GameDataMgr.integralCircleDrawData.activityID;
         request.rewardID = (uint)rewardId;
         JsClient.instance.Request("15309", request);
     }
@@ -238,10 +236,10 @@ public class MsgIntegralCircleDraw {
     /// server does not name are left untouched.
     /// </summary>
     public void AnalysisIntegralBox(uint id, uint integralNum) {
-        for (int i = 0; i < GameDataMgr.integralCircleDrawData.IntegralBoxList.Count; ++i) {
-            if (GameDataMgr.integralCircleDrawData.IntegralBoxList[i].id == id
-                && GameDataMgr.integralCircleDrawData.IntegralBoxList[i].needItemNum == integralNum) {
-                GameDataMgr.integralCircleDrawData.IntegralBoxList[i].isReward = true;
+        for (int i = 0; i < ALDAREX.GameDataMgr.integralCircleDrawData.IntegralBoxList.Count; ++i) {
+            if (ALDAREX.GameDataMgr.integralCircleDrawData.IntegralBoxList[i].id == id
+                && ALDAREX.GameDataMgr.integralCircleDrawData.IntegralBoxList[i].needItemNum == integralNum) {
+                ALDAREX.GameDataMgr.integralCircleDrawData.IntegralBoxList[i].isReward = true;
             }
         }
     }
@@ -251,20 +249,20 @@ public class MsgIntegralCircleDraw {
     /// leaves 3. A limit of zero or less is copied unchanged.
     /// </summary>
     public void AnalysisExchangeItem(uint id, uint exchangeNum) {
-        for (int i = 0; i < GameDataMgr.integralCircleDrawData.ExchangeItemList.Count; ++i) {
-            if (GameDataMgr.integralCircleDrawData.ExchangeItemList[i].id == id) {
+        for (int i = 0; i < ALDAREX.GameDataMgr.integralCircleDrawData.ExchangeItemList.Count; ++i) {
+            if (ALDAREX.GameDataMgr.integralCircleDrawData.ExchangeItemList[i].id == id) {
                 // The config is looked up only for a matching entry, inside the loop.
                 JSCIntegralTreasureExchangeCfg cfg = CfgMgr.Instance.GetIntegralTreasureExchangeCfg((int)id);
                 if (cfg.exchangeTimes > 0) {
                     if (cfg.exchangeTimes - exchangeNum >= 0) {
-                        GameDataMgr.integralCircleDrawData.ExchangeItemList[i].exchangeNum = cfg.exchangeTimes - (int)exchangeNum;
+                        ALDAREX.GameDataMgr.integralCircleDrawData.ExchangeItemList[i].exchangeNum = cfg.exchangeTimes - (int)exchangeNum;
                     }
                     else {
-                        GameDataMgr.integralCircleDrawData.ExchangeItemList[i].exchangeNum = 0;
+                        ALDAREX.GameDataMgr.integralCircleDrawData.ExchangeItemList[i].exchangeNum = 0;
                     }
                 }
                 else {
-                    GameDataMgr.integralCircleDrawData.ExchangeItemList[i].exchangeNum = cfg.exchangeTimes;
+                    ALDAREX.GameDataMgr.integralCircleDrawData.ExchangeItemList[i].exchangeNum = cfg.exchangeTimes;
                 }
             }
         }

@@ -1,7 +1,5 @@
 using UnityEngine;
 using CEvent;
-using ALDAREX;
-using Msg;
 
 /// <summary>
 /// Handles the opening-server festival messages 12701 to 12707: tab states, event info, the goal
@@ -39,9 +37,9 @@ public class MsgKaiFuJiaNianHua
             // the order reflects all of it.
             for (int i = 0; i < response.eventList.Length; i++)
             {
-                GameDataMgr.kaiFuJiaNianHuaData.setYeQianShuJu(response.eventList[i].eventID, response.eventList[i].state);
+                ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.setYeQianShuJu(response.eventList[i].eventID, response.eventList[i].state);
             }
-            GameDataMgr.kaiFuJiaNianHuaData.paiXu();
+            ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.paiXu();
             CEvent.ZEventCenter.DispatchEvent(new ZEvent("EV_KFJNH_UPDATA"));
         }
     }
@@ -60,9 +58,9 @@ public class MsgKaiFuJiaNianHua
             Push12702 response = serverMsg.msgBody as Push12702;
             for (int i = 0; i < response.eventList.Length; i++)
             {
-                GameDataMgr.kaiFuJiaNianHuaData.setYeQianShuJu(response.eventList[i].eventID, response.eventList[i].state);
+                ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.setYeQianShuJu(response.eventList[i].eventID, response.eventList[i].state);
             }
-            GameDataMgr.kaiFuJiaNianHuaData.paiXu();
+            ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.paiXu();
             CEvent.ZEventCenter.DispatchEvent(new ZEvent("EV_KFJNH_UPDATA"));
         }
     }
@@ -73,11 +71,11 @@ public class MsgKaiFuJiaNianHua
             Response12703 response = serverMsg.msgBody as Response12703;
             // The 12703 reply and the 12704 push fill the same five fields and raise the same
             // event, so the UI need not know which one arrived.
-            GameDataMgr.kaiFuJiaNianHuaData.startTime = response.startTime;
-            GameDataMgr.kaiFuJiaNianHuaData.days = response.days;
-            GameDataMgr.kaiFuJiaNianHuaData.goalPoint = response.goalPoint;
-            GameDataMgr.kaiFuJiaNianHuaData.rewardTime = response.rewardTime;
-            GameDataMgr.kaiFuJiaNianHuaData.canReward = response.canReward;
+            ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.startTime = response.startTime;
+            ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.days = response.days;
+            ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.goalPoint = response.goalPoint;
+            ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.rewardTime = response.rewardTime;
+            ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.canReward = response.canReward;
             CEvent.ZEventCenter.DispatchEvent(new ZEvent("EV_KFJNH_XINXI_UPDATA"));
         }
     }
@@ -92,11 +90,11 @@ public class MsgKaiFuJiaNianHua
         if (serverMsg.code == 0)
         {
             Push12704 response = serverMsg.msgBody as Push12704;
-            GameDataMgr.kaiFuJiaNianHuaData.startTime = response.startTime;
-            GameDataMgr.kaiFuJiaNianHuaData.days = response.days;
-            GameDataMgr.kaiFuJiaNianHuaData.goalPoint = response.goalPoint;
-            GameDataMgr.kaiFuJiaNianHuaData.rewardTime = response.rewardTime;
-            GameDataMgr.kaiFuJiaNianHuaData.canReward = response.canReward;
+            ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.startTime = response.startTime;
+            ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.days = response.days;
+            ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.goalPoint = response.goalPoint;
+            ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.rewardTime = response.rewardTime;
+            ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.canReward = response.canReward;
             CEvent.ZEventCenter.DispatchEvent(new ZEvent("EV_KFJNH_XINXI_UPDATA"));
         }
     }
@@ -107,8 +105,8 @@ public class MsgKaiFuJiaNianHua
         {
             Response12705 response = serverMsg.msgBody as Response12705;
             // Only the latest reward is kept, and a later claim overwrites it.
-            GameDataMgr.kaiFuJiaNianHuaData.itemID = response.itemID;
-            GameDataMgr.kaiFuJiaNianHuaData.itemNum = response.itemNum;
+            ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.itemID = response.itemID;
+            ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.itemNum = response.itemNum;
             CEvent.ZEventCenter.DispatchEvent(new ZEvent("EV_KFJNH_QUANMUBIAOJIANGLI"));
         }
     }
@@ -132,12 +130,12 @@ public class MsgKaiFuJiaNianHua
 		{
 			Response12707 response = serverMsg.msgBody as Response12707;
             // The list is cleared so it shows only this purchase.
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
 
             PropUnit temp = new PropUnit();
             temp.id = response.itemID;
             temp.num = response.itemNum;
-            GameDataMgr.propData.AddRewardsList(temp);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(temp);
             
             CEvent.ZEventCenter.DispatchEvent(new ZEvent("EV_KFJNH_SHOPBUY"));
 		}

@@ -1,7 +1,5 @@
 using UnityEngine;
 using CEvent;
-using ALDAREX;
-using Msg;
 
 /// <summary>
 /// Handles the investment plan messages 14501 to 14503. The push and the info reply update the same
@@ -28,7 +26,7 @@ public class MsgKingInvestment {
     public void ReqKingInvestmentReward()
     {
         Request14501 req = new Request14501();
-        req.activityID = GameDataMgr.kingInvestmentData.activityID;
+        req.activityID = ALDAREX.GameDataMgr.kingInvestmentData.activityID;
         JsClient.instance.Request("14501", req);
     }
 
@@ -39,14 +37,14 @@ public class MsgKingInvestment {
             // The reply body is never read. The reward comes from the local rebateList at
             // curDayIndex, so that index must already be current when the reply arrives.
             PropUnit unit = new PropUnit();
-            unit.id = (uint)GameDataMgr.kingInvestmentData.rebateList[GameDataMgr.kingInvestmentData.curDayIndex].id;
-            unit.num = (uint)GameDataMgr.kingInvestmentData.rebateList[GameDataMgr.kingInvestmentData.curDayIndex].num;
-            GameDataMgr.propData.AddRewardsList(unit);
+            unit.id = (uint)ALDAREX.GameDataMgr.kingInvestmentData.rebateList[ALDAREX.GameDataMgr.kingInvestmentData.curDayIndex].id;
+            unit.num = (uint)ALDAREX.GameDataMgr.kingInvestmentData.rebateList[ALDAREX.GameDataMgr.kingInvestmentData.curDayIndex].num;
+            ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
             // This handler opens the rewards face itself before raising its event.
-            FaceCenter.OpenRewardsFace();
+            ALDAREX.FaceCenter.OpenRewardsFace();
 
             CEvent.ZEventCenter.DispatchEvent(new ZEvent("EV_KINGINVESTMENT_REWARD"));
-            GameDataMgr.quickSweepData.UpdateQSFace();
+            ALDAREX.GameDataMgr.quickSweepData.UpdateQSFace();
         }
     }
 
@@ -55,18 +53,18 @@ public class MsgKingInvestment {
         if (serverMsg != null && serverMsg.code == 0)
         {
             Push14502 response = serverMsg.msgBody as Push14502;
-            GameDataMgr.kingInvestmentData.day = response.data.day;
-            GameDataMgr.kingInvestmentData.getDay = response.data.getDay;
+            ALDAREX.GameDataMgr.kingInvestmentData.day = response.data.day;
+            ALDAREX.GameDataMgr.kingInvestmentData.getDay = response.data.getDay;
             // The server sends 1 for true, and any other value reads as false.
-            GameDataMgr.kingInvestmentData.reward = response.data.reward == 1;
-            GameDataMgr.kingInvestmentData.inDay = response.data.inDay == 1;
-            GameDataMgr.kingInvestmentData.stage = response.data.stage;
+            ALDAREX.GameDataMgr.kingInvestmentData.reward = response.data.reward == 1;
+            ALDAREX.GameDataMgr.kingInvestmentData.inDay = response.data.inDay == 1;
+            ALDAREX.GameDataMgr.kingInvestmentData.stage = response.data.stage;
             // DataUpdate runs only after all five fields are set, so it sees one consistent state.
-            GameDataMgr.kingInvestmentData.DataUpdate();
+            ALDAREX.GameDataMgr.kingInvestmentData.DataUpdate();
 
             // The notice shows only when today's reward is unclaimed and the player is within an
             // active day.
-            NotifyMgr.Notify(NotifyType.NT_KingInvestment, response.data.reward == 0 && response.data.inDay == 1);
+            ALDAREX.NotifyMgr.Notify(NotifyType.NT_KingInvestment, response.data.reward == 0 && response.data.inDay == 1);
 
             CEvent.ZEventCenter.DispatchEvent(new ZEvent("EV_KINGINVESTMENT_PUSH"));
         }
@@ -75,7 +73,7 @@ public class MsgKingInvestment {
     public void ReqKingInvestmentInfo()
     {
         Request14503 req = new Request14503();
-        req.activityID = GameDataMgr.kingInvestmentData.activityID;
+        req.activityID = ALDAREX.GameDataMgr.kingInvestmentData.activityID;
         JsClient.instance.Request("14503", req);
     }
 
@@ -84,14 +82,14 @@ public class MsgKingInvestment {
         if (serverMsg != null && serverMsg.code == 0)
         {
             Response14503 response = serverMsg.msgBody as Response14503;
-            GameDataMgr.kingInvestmentData.day = response.day;
-            GameDataMgr.kingInvestmentData.getDay = response.getDay;
-            GameDataMgr.kingInvestmentData.reward = response.reward == 1;
-            GameDataMgr.kingInvestmentData.inDay = response.inDay == 1;
-            GameDataMgr.kingInvestmentData.stage = response.stage;
-            GameDataMgr.kingInvestmentData.DataUpdate();
+            ALDAREX.GameDataMgr.kingInvestmentData.day = response.day;
+            ALDAREX.GameDataMgr.kingInvestmentData.getDay = response.getDay;
+            ALDAREX.GameDataMgr.kingInvestmentData.reward = response.reward == 1;
+            ALDAREX.GameDataMgr.kingInvestmentData.inDay = response.inDay == 1;
+            ALDAREX.GameDataMgr.kingInvestmentData.stage = response.stage;
+            ALDAREX.GameDataMgr.kingInvestmentData.DataUpdate();
 
-            NotifyMgr.Notify(NotifyType.NT_KingInvestment, response.reward == 0 && response.inDay == 1);
+            ALDAREX.NotifyMgr.Notify(NotifyType.NT_KingInvestment, response.reward == 0 && response.inDay == 1);
             CEvent.ZEventCenter.DispatchEvent(new ZEvent("EV_KINGINVESTMENT_INFO"));
         }
     }

@@ -1,5 +1,4 @@
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Lazily created singleton that pairs each tower-challenge request with its reply handler; Init
@@ -91,10 +90,10 @@ public class MsgKruunu {
                         PropUnit unit = new PropUnit();
                         unit.id = data.itemList[i].itemID;
                         unit.num = data.itemList[i].itemNum;
-                        GameDataMgr.propData.AddRewardsList(unit);
+                        ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
                     }
                 }
-                FaceCenter.OpenRewardsFace();
+                ALDAREX.FaceCenter.OpenRewardsFace();
             }
         }
     }
@@ -128,20 +127,20 @@ public class MsgKruunu {
             Response12029 data = (Response12029)serverMsg.msgBody;
             if (data.itemList != null && data.itemList.Length > 0)
             {
-                GameDataMgr.kruunuData.kruunuSweepData.rewardList = new KruunuSweepData.Reward[data.itemList.Length];
+                ALDAREX.GameDataMgr.kruunuData.kruunuSweepData.rewardList = new KruunuSweepData.Reward[data.itemList.Length];
                 for (int i = 0; i < data.itemList.Length; i++)
                 {
-                    GameDataMgr.kruunuData.kruunuSweepData.rewardList[i] = new KruunuSweepData.Reward();
-                    GameDataMgr.kruunuData.kruunuSweepData.rewardList[i].itemId = data.itemList[i].itemID;
-                    GameDataMgr.kruunuData.kruunuSweepData.rewardList[i].itemNum = data.itemList[i].itemNum;
+                    ALDAREX.GameDataMgr.kruunuData.kruunuSweepData.rewardList[i] = new KruunuSweepData.Reward();
+                    ALDAREX.GameDataMgr.kruunuData.kruunuSweepData.rewardList[i].itemId = data.itemList[i].itemID;
+                    ALDAREX.GameDataMgr.kruunuData.kruunuSweepData.rewardList[i].itemNum = data.itemList[i].itemNum;
                 }
-                GameDataMgr.kruunuData.kruunuSweepData.small = data.crits.small;
-                GameDataMgr.kruunuData.kruunuSweepData.large = data.crits.large;
-                GameDataMgr.kruunuData.kruunuSweepData.super = data.crits.super;
+                ALDAREX.GameDataMgr.kruunuData.kruunuSweepData.small = data.crits.small;
+                ALDAREX.GameDataMgr.kruunuData.kruunuSweepData.large = data.crits.large;
+                ALDAREX.GameDataMgr.kruunuData.kruunuSweepData.super = data.crits.super;
 
                 // During a quick sweep the award goes to the quick-sweep flow rather than the
                 // tower window.
-                if (GameDataMgr.quickSweepData.isKruunnuFight)
+                if (ALDAREX.GameDataMgr.quickSweepData.isKruunnuFight)
                 {
                     CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("QS_KRUUNU_AWARD"));
                 }
@@ -172,9 +171,9 @@ public class MsgKruunu {
             Response12001 data = (Response12001)serverMsg.msgBody;
             KruunuInfo info = new KruunuInfo();
             // The attribute info must exist before the star counts are copied into it below.
-            if (GameDataMgr.kruunuData.kruunuAttrInfo == null)
+            if (ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo == null)
             {
-                GameDataMgr.kruunuData.kruunuAttrInfo = new KruunuAttrInfo();
+                ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo = new KruunuAttrInfo();
             }
             
             if (data != null)
@@ -184,8 +183,8 @@ public class MsgKruunu {
                 info.mapId = data.mapId;
                 info.mapStar = data.mapStar;
                 info.isBox = data.rewarded;     // 宝箱是否领取
-                info.hightStar = GameDataMgr.kruunuData.kruunuAttrInfo.historyStar = data.historyStar;
-                info.pageStar = GameDataMgr.kruunuData.kruunuAttrInfo.presentStar = data.presentStar;
+                info.hightStar = ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.historyStar = data.historyStar;
+                info.pageStar = ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.presentStar = data.presentStar;
                 info.groupDatas = new GroupData[data.groupData.Length];
                 for (int i = 0; i < data.groupData.Length; i++)
                 {
@@ -201,14 +200,14 @@ public class MsgKruunu {
             }
             // During a quick sweep the status reply only chains into the sweep reward request, and
             // no data event is raised.
-            if (GameDataMgr.quickSweepData.isKruunnuFight)
+            if (ALDAREX.GameDataMgr.quickSweepData.isKruunnuFight)
             {
                 MsgKruunu.Instance.Req12029();
                 return;
             }
             // Reads data without the null check used above, so a null body with code zero would
             // throw here.
-            GameDataMgr.quickSweepData.KruunuMaxLayer = GameDataMgr.quickSweepData.GetKruunuMaxLayer(data.mapId, data.groupData);
+            ALDAREX.GameDataMgr.quickSweepData.KruunuMaxLayer = ALDAREX.GameDataMgr.quickSweepData.GetKruunuMaxLayer(data.mapId, data.groupData);
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("KRUUNU_SetData", info));
         }
     }
@@ -221,32 +220,32 @@ public class MsgKruunu {
 			Push12002 data = (Push12002) serverMsg.msgBody;
 			if (data != null)
 			{
-                if (GameDataMgr.kruunuData.kruunuAttrInfo == null) {
-                    GameDataMgr.kruunuData.kruunuAttrInfo = new KruunuAttrInfo();
+                if (ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo == null) {
+                    ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo = new KruunuAttrInfo();
                 }
 
-                GameDataMgr.kruunuData.kruunuAttrInfo.resetCount = data.resetCount;// 重置次数
-                GameDataMgr.kruunuData.kruunuAttrInfo.star = data.star;// 星数
-                GameDataMgr.kruunuData.kruunuAttrInfo.historyStar = data.historyStar;// 历史星数
-                GameDataMgr.kruunuData.kruunuAttrInfo.presentStar = data.presentStar;// 当前星数
-                GameDataMgr.kruunuData.kruunuAttrInfo.sweepBuffTimes = data.sweepBuffTimes;// 次数
-                GameDataMgr.kruunuData.kruunuAttrInfo.pentacleBoxFlag = data.pentacleBoxFlag; // 星宝箱领取
-                GameDataMgr.kruunuData.kruunuAttrInfo.boxFlag = data.BoxFlag;
+                ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.resetCount = data.resetCount;// 重置次数
+                ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.star = data.star;// 星数
+                ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.historyStar = data.historyStar;// 历史星数
+                ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.presentStar = data.presentStar;// 当前星数
+                ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.sweepBuffTimes = data.sweepBuffTimes;// 次数
+                ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.pentacleBoxFlag = data.pentacleBoxFlag; // 星宝箱领取
+                ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.boxFlag = data.BoxFlag;
 
                 // An empty or missing list replaces the stored buffs with a new empty list; a
                 // non-empty push merges instead and never removes buffs that are absent from it.
                 if (data.buffData == null || data.buffData.Length == 0) {
-                    GameDataMgr.kruunuData.kruunuAttrInfo.buffData = new System.Collections.Generic.List<AttrBuffData>();
+                    ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.buffData = new System.Collections.Generic.List<AttrBuffData>();
                 }
                 if (data.buffData != null) {
                     for (int i = 0; i < data.buffData.Length; i++) {
                         // An existing buff only has its count updated; a new buff is added only if
                         // the tower buff config knows its id, otherwise an error is logged and it
                         // is skipped.
-                        int index = GameDataMgr.kruunuData.kruunuAttrInfo.IsBuffData((int)data.buffData[i].buffID);
+                        int index = ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.IsBuffData((int)data.buffData[i].buffID);
                         //判断是否为已有的数据,如果是则修改 但不处理icon信息
                         if (index>-1) {
-                            GameDataMgr.kruunuData.kruunuAttrInfo.buffData[index].buffCount = data.buffData[i].count;
+                            ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.buffData[index].buffCount = data.buffData[i].count;
                         } else {
                             if (CfgMgr.Instance.GetTowerbuffCfg((int)data.buffData[i].buffID) == null) {
                                 EDebug.LogError(EString.EFormat("MsgKruunu.Push12002:buffData[{0}].buffID:{1}不存在!",i,data.buffData[i].buffID));
@@ -254,7 +253,7 @@ public class MsgKruunu {
                                 AttrBuffData buffData = new AttrBuffData();
                                 buffData.buffID = data.buffData[i].buffID;
                                 buffData.buffCount = data.buffData[i].count;
-                                GameDataMgr.kruunuData.kruunuAttrInfo.buffData.Add(buffData);
+                                ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.buffData.Add(buffData);
                             }
                         }                        
                     }
@@ -290,7 +289,7 @@ public class MsgKruunu {
         }
         // Runs for every reply, so the battle entry code receives failure codes too and must
         // handle them.
-        LevelMgr.EnterCheckPointPVP(serverMsg.code);
+        ALDAREX.LevelMgr.EnterCheckPointPVP(serverMsg.code);
     }
     public void Req12005( uint mapId) {
         Request12005 req = new Request12005();
@@ -306,16 +305,16 @@ public class MsgKruunu {
         if (serverMsg.code == 0)
         {
             Response12005 data = (Response12005)serverMsg.msgBody;
-            GameDataMgr.kruunuData.kruunuSweepData.addStar = data.addStar;
-            GameDataMgr.kruunuData.kruunuSweepData.rewardList = new KruunuSweepData.Reward[data.rewardList.Length];
+            ALDAREX.GameDataMgr.kruunuData.kruunuSweepData.addStar = data.addStar;
+            ALDAREX.GameDataMgr.kruunuData.kruunuSweepData.rewardList = new KruunuSweepData.Reward[data.rewardList.Length];
             for (int i = 0; i < data.rewardList.Length; i++)
             {
-                GameDataMgr.kruunuData.kruunuSweepData.rewardList[i] = new KruunuSweepData.Reward();
-                GameDataMgr.kruunuData.kruunuSweepData.rewardList[i].addCopper = data.rewardList[i].addCopper;
-                GameDataMgr.kruunuData.kruunuSweepData.rewardList[i].addHonor = data.rewardList[i].addHonor;
-                GameDataMgr.kruunuData.kruunuSweepData.rewardList[i].crit = data.rewardList[i].crit;
-                GameDataMgr.kruunuData.kruunuSweepData.rewardList[i].customID = data.rewardList[i].customID;
-                GameDataMgr.kruunuData.kruunuSweepData.rewardList[i].groupID = data.rewardList[i].groupID;
+                ALDAREX.GameDataMgr.kruunuData.kruunuSweepData.rewardList[i] = new KruunuSweepData.Reward();
+                ALDAREX.GameDataMgr.kruunuData.kruunuSweepData.rewardList[i].addCopper = data.rewardList[i].addCopper;
+                ALDAREX.GameDataMgr.kruunuData.kruunuSweepData.rewardList[i].addHonor = data.rewardList[i].addHonor;
+                ALDAREX.GameDataMgr.kruunuData.kruunuSweepData.rewardList[i].crit = data.rewardList[i].crit;
+                ALDAREX.GameDataMgr.kruunuData.kruunuSweepData.rewardList[i].customID = data.rewardList[i].customID;
+                ALDAREX.GameDataMgr.kruunuData.kruunuSweepData.rewardList[i].groupID = data.rewardList[i].groupID;
             }
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("KRUUNU_SweepData", true));
         } 
@@ -372,7 +371,7 @@ public class MsgKruunu {
     /// the state after it.
     /// </summary>
     public void Req12011() {
-        GameDataMgr.heroData.CacheBeforHeroList();
+        ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
 
         Request12011 req = new Request12011();
         JsClient.instance.Request("12011", req);
@@ -391,10 +390,10 @@ public class MsgKruunu {
                         PropUnit unit = new PropUnit();
                         unit.id = data.rewardData[i].itemID;
                         unit.num = data.rewardData[i].itemNum;
-                        GameDataMgr.propData.AddRewardsList(unit);
+                        ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
                     }
                 }
-                FaceCenter.OpenRewardsFace();
+                ALDAREX.FaceCenter.OpenRewardsFace();
             }
         }
     }
@@ -436,7 +435,7 @@ public class MsgKruunu {
                         PropUnit unit = new PropUnit();
                         unit.id = data.rewardData[i].itemID;
                         unit.num = data.rewardData[i].itemNum;
-                        GameDataMgr.propData.AddRewardsList(unit);
+                        ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
                     }
                 }
                 CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("KRUUNU_OpenBox"));
@@ -473,18 +472,18 @@ public class MsgKruunu {
         {
            
             // Clears the reward list so that only this stage's copper and honor are shown.
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
             PropUnit unit = new PropUnit();
             // Both entries are added even when their amount is zero, unlike the filtered item
             // rewards elsewhere.
             unit.id = ItemData.COPPERID;
             unit.num = data.addCopper;
-            GameDataMgr.propData.AddRewardsList(unit);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
             PropUnit unit2 = new PropUnit();
             unit2.id = ItemData.EXPLOIT;
             unit2.num = data.addHonor;
-            GameDataMgr.propData.AddRewardsList(unit2);
-            FaceCenter.OpenRewardsFace();
+            ALDAREX.GameDataMgr.propData.AddRewardsList(unit2);
+            ALDAREX.FaceCenter.OpenRewardsFace();
             // Refreshes status so the new stars and stage progress appear.
             Req12001();
         }

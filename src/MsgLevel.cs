@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using CEvent;
 using UnityEngine;
-using ALDAREX;
 
 public class MsgLevel
 {
@@ -59,7 +58,7 @@ public class MsgLevel
         {
             uint checkID = customList[i].customID;
 
-            CheckPointUnit unit = GameDataMgr.levelData.GetCheckPointUnit(checkID);
+            CheckPointUnit unit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit(checkID);
 
             unit.surpEnterCount = (uint)unit.cfg.maxSweepCount - customList[i].num;
             unit.state = (CHECK_POINT_STATE)customList[i].state;
@@ -70,21 +69,21 @@ public class MsgLevel
             {
                 if (unit.state  == CHECK_POINT_STATE.CPS_UNLOCK)
                 {
-                    GameDataMgr.boxRewardData.RefreshRewardBoxState((uint)unit.cfg.boxID, REWARD_BOX_STATE.RBS_LOCK);
+                    ALDAREX.GameDataMgr.boxRewardData.RefreshRewardBoxState((uint)unit.cfg.boxID, REWARD_BOX_STATE.RBS_LOCK);
                 }
             }
 
 
             if (unit.cfg.chapter_id != 0)
             {
-                ChapterUnit chapUnit = GameDataMgr.levelData.GetChapterUnit(unit.cfg.chapter_id);
-                uint sumStar = GameDataMgr.levelData.GetChapterSumStars(chapUnit.id);
+                ChapterUnit chapUnit = ALDAREX.GameDataMgr.levelData.GetChapterUnit(unit.cfg.chapter_id);
+                uint sumStar = ALDAREX.GameDataMgr.levelData.GetChapterSumStars(chapUnit.id);
 
                 for (int j = 0; j < chapUnit.boxRewards.Length; j++)
                 {
                     if (sumStar >= chapUnit.boxRewards[j].stars)
                     {
-                        GameDataMgr.boxRewardData.RefreshRewardBoxState((uint)chapUnit.boxRewards[j].id, REWARD_BOX_STATE.RBS_LOCK);
+                        ALDAREX.GameDataMgr.boxRewardData.RefreshRewardBoxState((uint)chapUnit.boxRewards[j].id, REWARD_BOX_STATE.RBS_LOCK);
 
                     }
                 }
@@ -145,17 +144,17 @@ public class MsgLevel
 
     public void ResChapterEnter(ServerMessage serverMsg)
     {
-        LevelMgr.IsLoading = false;
+        ALDAREX.LevelMgr.IsLoading = false;
         if (serverMsg.code == 0)
         {
             if (serverMsg.hasMsgbody)
             {
                 Response10021 responseMsg = (Response10021)serverMsg.msgBody;
-                GameDataMgr.shiliFubenData._curBoss.causeHurt = (long)0;
-                GameDataMgr.shiliFubenData._curBoss.bossHp = GameDataMgr.haremData.StringToLong(responseMsg.unionBossHp);
+                ALDAREX.GameDataMgr.shiliFubenData._curBoss.causeHurt = (long)0;
+                ALDAREX.GameDataMgr.shiliFubenData._curBoss.bossHp = ALDAREX.GameDataMgr.haremData.StringToLong(responseMsg.unionBossHp);
                 CallJSApi.CallJsFun("LoadJsObjToCsShiliBoss");
             }
-            GameDataMgr.levelData.OnEnterCheckPoint((int)GameDataMgr.levelData.curMapID);
+            ALDAREX.GameDataMgr.levelData.OnEnterCheckPoint((int)ALDAREX.GameDataMgr.levelData.curMapID);
         }
         else
         {
@@ -175,9 +174,9 @@ public class MsgLevel
 
         if (data.friendBoss != null)
         {
-            if (GameDataMgr.levelData.functionType == FunctionType.UNION_BOSS)
+            if (ALDAREX.GameDataMgr.levelData.functionType == FunctionType.UNION_BOSS)
             {
-                ShiliBossUnit bossUnit = GameDataMgr.shiliFubenData._curBoss;
+                ShiliBossUnit bossUnit = ALDAREX.GameDataMgr.shiliFubenData._curBoss;
                 req.optParams.bossID = bossUnit.bossID.ToString();
                 req.optParams.lostHp = 0;
 
@@ -190,7 +189,7 @@ public class MsgLevel
                 req.optParams.friendID = data.friendBoss.friendID;
             }
 
-            if (GameDataMgr.levelData.functionType == FunctionType.PASSIVE_PK)
+            if (ALDAREX.GameDataMgr.levelData.functionType == FunctionType.PASSIVE_PK)
             {
                 req.optParams.bossID = data.friendBoss.bossId;
                 req.optParams.lostHp = data.friendBoss.lostHp;
@@ -242,7 +241,7 @@ public class MsgLevel
         retData.roleExp = responseMsg.roleExp;
         retData.heroExp = responseMsg.heroExp;
         retData.addCopper = responseMsg.addCopper;
-        retData.addStar = LevelMgr.reqFinishData.stars;
+        retData.addStar = ALDAREX.LevelMgr.reqFinishData.stars;
         retData.itemList = new List<Items>();
 
         if (responseMsg.itemList != null)
@@ -255,15 +254,15 @@ public class MsgLevel
                 retData.itemList.Add(item);
             }
         }
-        GameDataMgr.biaocheData.IsBackReward = true;
-        LevelMgr.resFinishData = retData;
+        ALDAREX.GameDataMgr.biaocheData.IsBackReward = true;
+        ALDAREX.LevelMgr.resFinishData = retData;
 
 
-        if (LevelMgr.finishPanelType == 1)
+        if (ALDAREX.LevelMgr.finishPanelType == 1)
         {
-            if (!GveData.IsGveCheckPoint((int)GameDataMgr.levelData.curMapID))
+            if (!GveData.IsGveCheckPoint((int)ALDAREX.GameDataMgr.levelData.curMapID))
             {
-                FaceCenter.OpenWinFace();
+                ALDAREX.FaceCenter.OpenWinFace();
             }
         }
 
@@ -274,31 +273,31 @@ public class MsgLevel
     {
         this.isWin = isWin;
         Request10805 req = new Request10805();
-        req.winID = isWin == true ? GameDataMgr.playerData.ID :
-            GameDataMgr.playerData.currentOtherPlayer.roleId;
+        req.winID = isWin == true ? ALDAREX.GameDataMgr.playerData.ID :
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer.roleId;
 
         JsClient.instance.Request("10805", req);
     }
 
     public void ResArenaFightResult(ServerMessage serverMsg)
     {
-        GameDataMgr.arenaData.arenaWinData = new ArenaWinData();
+        ALDAREX.GameDataMgr.arenaData.arenaWinData = new ArenaWinData();
         Response10805 msg = (Response10805)serverMsg.msgBody;
         if (msg != null)
         {
-            GameDataMgr.arenaData.arenaWinData.addCopper = msg.addCopper;
-            GameDataMgr.arenaData.arenaWinData.addExp = msg.addExp;
-            GameDataMgr.arenaData.arenaWinData.addHonor = msg.addHonor;
+            ALDAREX.GameDataMgr.arenaData.arenaWinData.addCopper = msg.addCopper;
+            ALDAREX.GameDataMgr.arenaData.arenaWinData.addExp = msg.addExp;
+            ALDAREX.GameDataMgr.arenaData.arenaWinData.addHonor = msg.addHonor;
         }
 
         // 判断是否作弊，规则为 对方战力 / 我方战力 > 4倍
-        if (isWin && (float)(GameDataMgr.playerData.currentOtherPlayer.power / GameDataMgr.playerData.Power) > 4f)
+        if (isWin && (float)(ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power / ALDAREX.GameDataMgr.playerData.Power) > 4f)
         {
-            GameDataMgr.arenaData.isWinAndCheat = true;
+            ALDAREX.GameDataMgr.arenaData.isWinAndCheat = true;
         }
         else
         {
-            GameDataMgr.arenaData.isWinAndCheat = false;
+            ALDAREX.GameDataMgr.arenaData.isWinAndCheat = false;
         }
 
         ZEventCenter.DispatchEvent(new ZEvent("PVP_ARENA_RESULT"));
@@ -321,7 +320,7 @@ public class MsgLevel
         {
             retData.addCopper = msg.addCopper;
             retData.addHonor = msg.addHonor;
-            retData.addStar = msg.addStar > 0 ? msg.addStar : LevelMgr.reqFinishData.stars;
+            retData.addStar = msg.addStar > 0 ? msg.addStar : ALDAREX.LevelMgr.reqFinishData.stars;
             retData.crit = msg.crit;
         }
 
@@ -347,7 +346,7 @@ public class MsgLevel
 
         if (responseMsg.isOccurMystery == 1)
         {
-            FaceCenter.OpenMysteryShopFace();
+            ALDAREX.FaceCenter.OpenMysteryShopFace();
         }
         if (responseMsg.finalList == null)
             return;
@@ -372,12 +371,12 @@ public class MsgLevel
 
         ZEventCenter.DispatchEvent(new ZEvent("EV_CHPATER_SWEEP", dataList));
 
-        if (FaceCenter.quickSweepFaceMdt != null)
+        if (ALDAREX.FaceCenter.quickSweepFaceMdt != null)
         {
-            if (FaceCenter.quickSweepFaceMdt.isOpening ||
-                FaceCenter.quickSweepFaceMdt.isOpen)
+            if (ALDAREX.FaceCenter.quickSweepFaceMdt.isOpening ||
+                ALDAREX.FaceCenter.quickSweepFaceMdt.isOpen)
             {
-                GameDataMgr.quickSweepData.ReqData();
+                ALDAREX.GameDataMgr.quickSweepData.ReqData();
             }
         }
     }
@@ -392,14 +391,14 @@ public class MsgLevel
 
         for (int i = 0; i < list.Length; i++)
         {
-            RewardBoxUnit box = GameDataMgr.boxRewardData.GetRewardBoxUnit(list[i].boxID);
+            RewardBoxUnit box = ALDAREX.GameDataMgr.boxRewardData.GetRewardBoxUnit(list[i].boxID);
             box.UpdateCount(list[i].times);
         }
 
         ZEventCenter.DispatchEvent(new ZEvent("EV_CHAPTER_PUSH_BOX"));
 
         /*任务红点提示*/
-        NotifyMgr.Notify(NotifyType.NT_TASK_BOX, GameDataMgr.taskData.TaskBoxRedHint(), 0);
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_TASK_BOX, ALDAREX.GameDataMgr.taskData.TaskBoxRedHint(), 0);
     }
 
     //领取关卡宝箱
@@ -454,10 +453,10 @@ public class MsgLevel
                 {
                     DailyActiveUnit unit = new DailyActiveUnit();
                     unit.type = (FunctionType)(int)msg.customList[i].bigType;
-                    unit.surpCount = (uint)GameDataMgr.levelData.DAILY_MAX_ENTER_COUNT - msg.customList[i].times;
+                    unit.surpCount = (uint)ALDAREX.GameDataMgr.levelData.DAILY_MAX_ENTER_COUNT - msg.customList[i].times;
                     unit.timeCd = unit.surpCount <= 0 ? 0 : msg.customList[i].timeSec;
                     unit.childType = msg.customList[i].smallType;
-                    GameDataMgr.levelData.AddDailyActiveUnit(unit);
+                    ALDAREX.GameDataMgr.levelData.AddDailyActiveUnit(unit);
                 }
                 ZEventCenter.DispatchEvent(new ZEvent("EV_DAILY_PUSH_INFO"));
             }
@@ -478,8 +477,8 @@ public class MsgLevel
 
         Response10031 msg = (Response10031)serverMsg.msgBody;
         uint used = msg.times;
-        GameDataMgr.levelData.enter_surp_cound = (int)(GameDataMgr.levelData.TAIXU_MAX_ENTER_COUNT - used);
-        GameDataMgr.quickSweepData.TaiXuTimes = GameDataMgr.levelData.enter_surp_cound;
+        ALDAREX.GameDataMgr.levelData.enter_surp_cound = (int)(ALDAREX.GameDataMgr.levelData.TAIXU_MAX_ENTER_COUNT - used);
+        ALDAREX.GameDataMgr.quickSweepData.TaiXuTimes = ALDAREX.GameDataMgr.levelData.enter_surp_cound;
         ZEventCenter.DispatchEvent(new ZEvent("EV_TAIXU_ENTER_COUNT",used));
     }
     //请求冥将策次数
@@ -494,8 +493,8 @@ public class MsgLevel
         if (serverMsg.code == 0)
         {
             Response10049 msg = (Response10049)serverMsg.msgBody;
-            GameDataMgr.levelData.enter_surp_cound = GameDataMgr.levelData.MINGJIANGCE_MAX_ETNER_COUNT - (int)msg.times;
-            GameDataMgr.quickSweepData.MingJiangCeTimes = GameDataMgr.levelData.enter_surp_cound;
+            ALDAREX.GameDataMgr.levelData.enter_surp_cound = ALDAREX.GameDataMgr.levelData.MINGJIANGCE_MAX_ETNER_COUNT - (int)msg.times;
+            ALDAREX.GameDataMgr.quickSweepData.MingJiangCeTimes = ALDAREX.GameDataMgr.levelData.enter_surp_cound;
             ZEventCenter.DispatchEvent(new ZEvent("EV_MINGJIANGCE_ENTER_COUNT"));
         }
     }
@@ -512,7 +511,7 @@ public class MsgLevel
         Response12063 msg = (Response12063)serverMsg.msgBody;
         if (serverMsg.code == 0)
         {
-            CheckPointUnit unit = GameDataMgr.levelData.GetCheckPointUnit(msg.customID);
+            CheckPointUnit unit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit(msg.customID);
             unit.restCount = msg.resetNum;
             unit.surpEnterCount = (uint)unit.cfg.maxSweepCount;
             ZEventCenter.DispatchEvent(new ZEvent("EV_CHAPTER_REST_COUNT"));
@@ -534,7 +533,7 @@ public class MsgLevel
         if (serverMsg.code == 0)
         {
             uint checkId = ((Request12065)serverMsg.self).customID;
-            CheckPointUnit unit = GameDataMgr.levelData.GetCheckPointUnit(checkId);
+            CheckPointUnit unit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit(checkId);
             unit.restCount = msg.resetNum;
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_CHAPTER_GET_REST_COUNT", unit.id));
@@ -605,8 +604,8 @@ public class MsgLevel
                 Push13702 msg = (Push13702)serverMsg.msgBody;
                 for (int i = 0; i < msg.index.Length; i++)
                 {
-                    JSCChapterRewardCfg cfg = GameDataMgr.levelData.GetChapterRewardCfgByChapterId((int)msg.index[i]);
-                    RewardBoxUnit box = GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)cfg.reward);
+                    JSCChapterRewardCfg cfg = ALDAREX.GameDataMgr.levelData.GetChapterRewardCfgByChapterId((int)msg.index[i]);
+                    RewardBoxUnit box = ALDAREX.GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)cfg.reward);
                     if (null != box)
                     {
                         box.UpdateCount(1);
@@ -636,7 +635,7 @@ public class MsgLevel
             return;
         }
         Response10085 msg = (Response10085)serverMsg.msgBody;
-        GameDataMgr.levelData.DailyEndlessLevel = (int)msg.lv;
+        ALDAREX.GameDataMgr.levelData.DailyEndlessLevel = (int)msg.lv;
         ZEventCenter.DispatchEvent(new ZEvent("PT_UPDATE_CHECKLIST"));
     }
 }

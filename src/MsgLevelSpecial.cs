@@ -1,6 +1,5 @@
 using CEvent;
 using UnityEngine;
-using ALDAREX;
 public class MsgLevelSpecial
 {
     protected static MsgLevelSpecial _instance = null;
@@ -38,17 +37,17 @@ public class MsgLevelSpecial
             Response16451 msg = (Response16451)serverMsg.msgBody;
             for (int i = 0; i < msg.giftList.Length; i++)
             {
-                if (GameDataMgr.levelSpecialData.StateDic.ContainsKey((int)msg.giftList[i].rank))
+                if (ALDAREX.GameDataMgr.levelSpecialData.StateDic.ContainsKey((int)msg.giftList[i].rank))
                 {
-                    GameDataMgr.levelSpecialData.StateDic[(int)msg.giftList[i].rank] = (SpecialState)(int)msg.giftList[i].state;
+                    ALDAREX.GameDataMgr.levelSpecialData.StateDic[(int)msg.giftList[i].rank] = (SpecialState)(int)msg.giftList[i].state;
                 }
                 else
                 {
-                    GameDataMgr.levelSpecialData.StateDic.Add((int)msg.giftList[i].rank, (SpecialState)(int)msg.giftList[i].state);
+                    ALDAREX.GameDataMgr.levelSpecialData.StateDic.Add((int)msg.giftList[i].rank, (SpecialState)(int)msg.giftList[i].state);
                 }
             }
 
-            GameDataMgr.levelSpecialData.UpdataRank();
+            ALDAREX.GameDataMgr.levelSpecialData.UpdataRank();
             ZEventCenter.DispatchEvent(new ZEvent("EV_HUODONGGUANLI_UPDATA"));
         }
     }
@@ -60,25 +59,25 @@ public class MsgLevelSpecial
             Push16452 msg = (Push16452)serverMsg.msgBody;
             for (int i = 0; i < msg.data.giftList.Length; i++)
             {
-                if (GameDataMgr.levelSpecialData.StateDic.ContainsKey((int)msg.data.giftList[i].rank))
+                if (ALDAREX.GameDataMgr.levelSpecialData.StateDic.ContainsKey((int)msg.data.giftList[i].rank))
                 {
-                    GameDataMgr.levelSpecialData.StateDic[(int)msg.data.giftList[i].rank] = (SpecialState)(int)msg.data.giftList[i].state;
+                    ALDAREX.GameDataMgr.levelSpecialData.StateDic[(int)msg.data.giftList[i].rank] = (SpecialState)(int)msg.data.giftList[i].state;
                 }
                 else
                 {
-                    GameDataMgr.levelSpecialData.StateDic.Add((int)msg.data.giftList[i].rank, (SpecialState)(int)msg.data.giftList[i].state);
+                    ALDAREX.GameDataMgr.levelSpecialData.StateDic.Add((int)msg.data.giftList[i].rank, (SpecialState)(int)msg.data.giftList[i].state);
                 }
             }
 
             //获得物品
-            for (int i = 0; i < GameDataMgr.levelSpecialData.propList.Count; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.levelSpecialData.propList.Count; i++)
             {
-                GameDataMgr.propData.AddRewardsList(GameDataMgr.levelSpecialData.propList[i]);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(ALDAREX.GameDataMgr.levelSpecialData.propList[i]);
             }
 
-            FaceCenter.OpenRewardsFace();
+            ALDAREX.FaceCenter.OpenRewardsFace();
 
-            GameDataMgr.levelSpecialData.UpdataRank();
+            ALDAREX.GameDataMgr.levelSpecialData.UpdataRank();
             ZEventCenter.DispatchEvent(new ZEvent("EV_HUODONGGUANLI_UPDATA"));
         }
     }

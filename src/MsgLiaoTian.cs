@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using CEvent;
 using DRARIRO;
-using ALDAREX;
 using UnityEngine;
+using ZMG;
 
 /// <summary>
 /// Lazily created single instance. Every listener in Init is bound to this one object, so a second
@@ -90,7 +90,7 @@ public class MsgLiaoTian
         if(isHave)
         {
             ZEventCenter.DispatchEvent(new ZEvent("EV_LIAOTIAN_XIAOXITUISONG"));
-            if (GameDataMgr.functionData.IsOpenLiaoTian(false))
+            if (ALDAREX.GameDataMgr.functionData.IsOpenLiaoTian(false))
             {
                 ZEventCenter.DispatchEvent(new ZEvent("EV_LIAOTIAN_QIPAO"));
             }
@@ -190,7 +190,7 @@ public class MsgLiaoTian
                     if (string.IsNullOrEmpty(groupId))
                     {
                         ZEventCenter.DispatchEvent(new ZEvent("XunFei_CreateGroup",
-                            1, EString.EFormat("world_{0}_{1}", GameDataMgr.loginData.CurrentServerUnit.server_id, JSUtil.GetOnlyId())));
+                            1, EString.EFormat("world_{0}_{1}", ALDAREX.GameDataMgr.loginData.CurrentServerUnit.server_id, JSUtil.GetOnlyId())));
                     }
                     else
                     {
@@ -209,7 +209,7 @@ public class MsgLiaoTian
                     if (string.IsNullOrEmpty(groupId))
                     {
                         ZEventCenter.DispatchEvent(new ZEvent("XunFei_CreateGroup",
-                            4, EString.EFormat("camp_{0}_{1}", GameDataMgr.loginData.CurrentServerUnit.server_id, JSUtil.GetOnlyId())));
+                            4, EString.EFormat("camp_{0}_{1}", ALDAREX.GameDataMgr.loginData.CurrentServerUnit.server_id, JSUtil.GetOnlyId())));
                     }else
                     {
                         ZEventCenter.DispatchEvent(new ZEvent("XunFei_JoinWorld", groupId, 3));
@@ -377,8 +377,8 @@ public class MsgLiaoTian
             // end, 0 is shown.
             if(msg.shutUpTime > 0)//被禁言
             {
-                int leftseconds = (msg.shutUpTime >= DRARIRO.TimeMgr.serverTime) ? ((int)(msg.shutUpTime - DRARIRO.TimeMgr.serverTime)) : 0;
-                DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TEXT_TONGYONG, 0, JSUtil.FormatUIString(40948, JSUtil.FormatStrTime_CH_day(leftseconds)));
+                int leftseconds = (msg.shutUpTime >= ZMG.TimeMgr.serverTime) ? ((int)(msg.shutUpTime - ZMG.TimeMgr.serverTime)) : 0;
+                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TEXT_TONGYONG, 0, JSUtil.FormatUIString(40948, JSUtil.FormatStrTime_CH_day(leftseconds)));
                 return;
             }
             // The own message is added from the response, so the sender sees it without waiting
@@ -405,8 +405,8 @@ public class MsgLiaoTian
             Response11153 msg = (Response11153)(serverMsg.msgBody);
             if(msg.shutUpTime > 0)//被禁言
             {
-                int leftseconds = (msg.shutUpTime >= DRARIRO.TimeMgr.serverTime) ? ((int)(msg.shutUpTime - DRARIRO.TimeMgr.serverTime)) : 0;
-                DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TEXT_TONGYONG, 0, JSUtil.FormatUIString(40948, JSUtil.FormatStrTime_CH_day(leftseconds)));
+                int leftseconds = (msg.shutUpTime >= ZMG.TimeMgr.serverTime) ? ((int)(msg.shutUpTime - ZMG.TimeMgr.serverTime)) : 0;
+                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TEXT_TONGYONG, 0, JSUtil.FormatUIString(40948, JSUtil.FormatStrTime_CH_day(leftseconds)));
                 return;
             }
             SyncSelfChat(msg.chatInfo);
@@ -432,8 +432,8 @@ public class MsgLiaoTian
             Response11177 msg = (Response11177)(serverMsg.msgBody);
             if(msg.shutUpTime > 0)//被禁言
             {
-                int leftseconds = (msg.shutUpTime >= DRARIRO.TimeMgr.serverTime) ? ((int)(msg.shutUpTime - DRARIRO.TimeMgr.serverTime)) : 0;
-                DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TEXT_TONGYONG, 0, JSUtil.FormatUIString(40948, JSUtil.FormatStrTime_CH_day(leftseconds)));
+                int leftseconds = (msg.shutUpTime >= ZMG.TimeMgr.serverTime) ? ((int)(msg.shutUpTime - ZMG.TimeMgr.serverTime)) : 0;
+                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TEXT_TONGYONG, 0, JSUtil.FormatUIString(40948, JSUtil.FormatStrTime_CH_day(leftseconds)));
                 return;
             }
             SyncSelfChat(msg.chatInfo);
@@ -479,8 +479,8 @@ public class MsgLiaoTian
             Response11151 msg = (Response11151)(serverMsg.msgBody);
             if(msg.shutUpTime > 0)//被禁言
             {
-                int leftseconds = (msg.shutUpTime >= DRARIRO.TimeMgr.serverTime) ? ((int)(msg.shutUpTime - DRARIRO.TimeMgr.serverTime)) : 0;
-                DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TEXT_TONGYONG, 0, JSUtil.FormatUIString(40948, JSUtil.FormatStrTime_CH_day(leftseconds)));
+                int leftseconds = (msg.shutUpTime >= ZMG.TimeMgr.serverTime) ? ((int)(msg.shutUpTime - ZMG.TimeMgr.serverTime)) : 0;
+                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TEXT_TONGYONG, 0, JSUtil.FormatUIString(40948, JSUtil.FormatStrTime_CH_day(leftseconds)));
                 return;
             }
             SyncSelfChat(msg.chatInfo);
@@ -509,8 +509,8 @@ public class MsgLiaoTian
             Response11159 msg = (Response11159)(serverMsg.msgBody);
             if(msg.shutUpTime > 0)//被禁言
             {
-                int leftseconds = (msg.shutUpTime >= DRARIRO.TimeMgr.serverTime) ? ((int)(msg.shutUpTime - DRARIRO.TimeMgr.serverTime)) : 0;
-                DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TEXT_TONGYONG, 0, JSUtil.FormatUIString(40948, JSUtil.FormatStrTime_CH_day(leftseconds)));
+                int leftseconds = (msg.shutUpTime >= ZMG.TimeMgr.serverTime) ? ((int)(msg.shutUpTime - ZMG.TimeMgr.serverTime)) : 0;
+                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TEXT_TONGYONG, 0, JSUtil.FormatUIString(40948, JSUtil.FormatStrTime_CH_day(leftseconds)));
                 return;
             }
             SyncSelfChat(msg.chatInfo);
@@ -527,7 +527,7 @@ public class MsgLiaoTian
         if (push == null || push.chatInfo == null) return;
         var pchat = push.chatInfo;
         
-        if (GameDataMgr.buddyData.IsHaveBlackBuddy(pchat.sendID))
+        if (ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(pchat.sendID))
         {
             return;
         }
@@ -566,8 +566,8 @@ public class MsgLiaoTian
 
         
         // The bubble fields are set even when the chat is held or later found to be a duplicate.
-        GameDataMgr.liaoTianData.chatQiPao = chatUnit.chatType;
-        GameDataMgr.liaoTianData.qiPaoContent = chatUnit.chatContent;
+        ALDAREX.GameDataMgr.liaoTianData.chatQiPao = chatUnit.chatType;
+        ALDAREX.GameDataMgr.liaoTianData.qiPaoContent = chatUnit.chatContent;
 
         // 文本;  
         if (chatUnit.msgType == 0 || chatUnit.msgType == 2 || chatUnit.msgType == 3 
@@ -578,7 +578,7 @@ public class MsgLiaoTian
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_LIAOTIAN_XIAOXITUISONG"));
             // UI存在不能弹聊天气泡
-            if (GameDataMgr.functionData.IsOpenLiaoTian(false))
+            if (ALDAREX.GameDataMgr.functionData.IsOpenLiaoTian(false))
             {
                 ZEventCenter.DispatchEvent(new ZEvent("EV_LIAOTIAN_QIPAO"));
             }
@@ -606,7 +606,7 @@ public class MsgLiaoTian
                 // Cross invites are kept even from blocked senders. All other kinds from blocked
                 // senders are skipped.
                 if(push.chatList[i].chatType == (uint)ChatType.GveCrossInvate ||
-                        !GameDataMgr.buddyData.IsHaveBlackBuddy(push.chatList[i].sendID))
+                        !ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(push.chatList[i].sendID))
                 {
                     ChatUnit chatUnit = new ChatUnit();
                     chatUnit.chatType = (ChatType)(int)push.chatList[i].chatType;
@@ -633,8 +633,8 @@ public class MsgLiaoTian
                     chatUnit.SeqID = push.chatList[i].SeqID;
 
                     
-                    GameDataMgr.liaoTianData.chatQiPao = chatUnit.chatType;
-                    GameDataMgr.liaoTianData.qiPaoContent = chatUnit.chatContent;
+                    ALDAREX.GameDataMgr.liaoTianData.chatQiPao = chatUnit.chatType;
+                    ALDAREX.GameDataMgr.liaoTianData.qiPaoContent = chatUnit.chatContent;
 
                     
                     var strs = chatUnit.SeqID.Split('_');
@@ -666,38 +666,38 @@ public class MsgLiaoTian
     private void HandleChatUnits(ChatUnit chatUnit, bool isTotalSort = false)
     {
         bool isHaveSameChatBySelf = false;
-        isHaveSameChatBySelf = GameDataMgr.liaoTianData.IsSameChatBySelf(chatUnit);
+        isHaveSameChatBySelf = ALDAREX.GameDataMgr.liaoTianData.IsSameChatBySelf(chatUnit);
         if (!isHaveSameChatBySelf)
         {
             // Added to the combined list before the per-kind filtering below. A camp chat rejected
             // for nation is therefore still in the combined list.
-            GameDataMgr.liaoTianData.AddTotalChat(chatUnit);
+            ALDAREX.GameDataMgr.liaoTianData.AddTotalChat(chatUnit);
             switch (chatUnit.chatType)
             {
                 case ChatType.World:
                 case ChatType.GveWorldInvate:
-                    if (GameDataMgr.liaoTianData.uiTogType != ChatType.World || !UIMgr.isOpenFace(PanelID.LiaoTianFace))
+                    if (ALDAREX.GameDataMgr.liaoTianData.uiTogType != ChatType.World || !ALDAREX.UIMgr.isOpenFace(PanelID.LiaoTianFace))
                     {
-                        NotifyMgr.Notify(NotifyType.NT_shiJianLiaoTian, true);
+                        ALDAREX.NotifyMgr.Notify(NotifyType.NT_shiJianLiaoTian, true);
                     }
-                    GameDataMgr.liaoTianData.AddWorldChatUnit(chatUnit);
+                    ALDAREX.GameDataMgr.liaoTianData.AddWorldChatUnit(chatUnit);
                     // Kind 3 in world chat is also copied to the scrolling notices, using notice
                     // id 1070 and the sender name wrapped in a colour tag ahead of the content.
                     if(chatUnit.msgType == 3)//3--世界Boss
                     {
                         //把世界聊天中全世界击杀Boss的消息推送到跑马灯
-                        GameDataMgr.liaoTianData.AddSystemNoticeUnit((uint)chatUnit.chatType, 0, null, (int)chatUnit.chatTime, 1070, "[F0C800FF]" + chatUnit.sendName + ":[-]" + chatUnit.chatContent);
+                        ALDAREX.GameDataMgr.liaoTianData.AddSystemNoticeUnit((uint)chatUnit.chatType, 0, null, (int)chatUnit.chatTime, 1070, "[F0C800FF]" + chatUnit.sendName + ":[-]" + chatUnit.chatContent);
                         ZEventCenter.DispatchEvent(new ZEvent("EV_LIAOTIAN_XITONGTUISONG"));
                     }
                     break;
                 // The sender is registered as a private chat partner before the message is stored,
                 // so the partner list has an entry for it.
                 case ChatType.privateChat:
-                    GameDataMgr.liaoTianData.AddPrivatePlayer(chatUnit);
-                    GameDataMgr.liaoTianData.AddPrivateChatUnit(chatUnit);
-                    if (GameDataMgr.liaoTianData.uiTogType != ChatType.privateChat)
+                    ALDAREX.GameDataMgr.liaoTianData.AddPrivatePlayer(chatUnit);
+                    ALDAREX.GameDataMgr.liaoTianData.AddPrivateChatUnit(chatUnit);
+                    if (ALDAREX.GameDataMgr.liaoTianData.uiTogType != ChatType.privateChat)
                     {
-                        NotifyMgr.Notify(NotifyType.NT_siLiao, true);
+                        ALDAREX.NotifyMgr.Notify(NotifyType.NT_siLiao, true);
                     }
                     break;
                 case ChatType.System:
@@ -705,53 +705,53 @@ public class MsgLiaoTian
                     break;
                 case ChatType.Union:
                 case ChatType.GveUnionInvate:
-                    if (GameDataMgr.liaoTianData.uiTogType != ChatType.Union)
+                    if (ALDAREX.GameDataMgr.liaoTianData.uiTogType != ChatType.Union)
                     {
-                        NotifyMgr.Notify(NotifyType.NT_shiLiLiaoTian, true);
+                        ALDAREX.NotifyMgr.Notify(NotifyType.NT_shiLiLiaoTian, true);
                     }
-                    GameDataMgr.liaoTianData.AddUnionChatUnit(chatUnit);
+                    ALDAREX.GameDataMgr.liaoTianData.AddUnionChatUnit(chatUnit);
                     break;
                 // Video chats are stored in the world list and use the world notice.
                 case ChatType.Video:
-                    if (GameDataMgr.liaoTianData.uiTogType != ChatType.World || !UIMgr.isOpenFace(PanelID.LiaoTianFace))
+                    if (ALDAREX.GameDataMgr.liaoTianData.uiTogType != ChatType.World || !ALDAREX.UIMgr.isOpenFace(PanelID.LiaoTianFace))
                     {
-                        NotifyMgr.Notify(NotifyType.NT_shiJianLiaoTian, true);
+                        ALDAREX.NotifyMgr.Notify(NotifyType.NT_shiJianLiaoTian, true);
                     }
-                    GameDataMgr.liaoTianData.AddWorldChatUnit(chatUnit);
+                    ALDAREX.GameDataMgr.liaoTianData.AddWorldChatUnit(chatUnit);
                     break;
                 case ChatType.CampChat:
                     // The early return also skips the EV_GVHAVECHATCONTENT dispatch at the end.
-                    if ((int)GameDataMgr.playerData.Country != chatUnit.fightNation)//阵营聊天只收特定国家的聊天推送
+                    if ((int)ALDAREX.GameDataMgr.playerData.Country != chatUnit.fightNation)//阵营聊天只收特定国家的聊天推送
                     {
                         return;
                     }
                     // When the chat face mediator does not exist, the notice is always raised.
                     // Otherwise it is raised unless the camp tab is open. Whether the notice shows
                     // at all follows IsOpenTalk.
-                    if (FaceCenter.liaoTianFaceMdt != null)
+                    if (ALDAREX.FaceCenter.liaoTianFaceMdt != null)
                     {
-                        if (!(GameDataMgr.liaoTianData.uiTogType == ChatType.CampChat && FaceCenter.liaoTianFaceMdt.isOpen))
+                        if (!(ALDAREX.GameDataMgr.liaoTianData.uiTogType == ChatType.CampChat && ALDAREX.FaceCenter.liaoTianFaceMdt.isOpen))
                         {
-                            NotifyMgr.Notify(NotifyType.NT_campfightLiaotian, GameDataMgr.campFightData.IsOpenTalk(false));
+                            ALDAREX.NotifyMgr.Notify(NotifyType.NT_campfightLiaotian, ALDAREX.GameDataMgr.campFightData.IsOpenTalk(false));
                         }
                     } 
                     else
                     {
-                        NotifyMgr.Notify(NotifyType.NT_campfightLiaotian, GameDataMgr.campFightData.IsOpenTalk(false));
+                        ALDAREX.NotifyMgr.Notify(NotifyType.NT_campfightLiaotian, ALDAREX.GameDataMgr.campFightData.IsOpenTalk(false));
                     }
                     
-                    GameDataMgr.liaoTianData.AddCampChatUnit(chatUnit);
+                    ALDAREX.GameDataMgr.liaoTianData.AddCampChatUnit(chatUnit);
                     break;
                 case ChatType.CrossChat:
                 case ChatType.GveCrossInvate:
-                    if (GameDataMgr.liaoTianData.uiTogType != ChatType.CrossChat || !UIMgr.isOpenFace(PanelID.LiaoTianFace))
+                    if (ALDAREX.GameDataMgr.liaoTianData.uiTogType != ChatType.CrossChat || !ALDAREX.UIMgr.isOpenFace(PanelID.LiaoTianFace))
                     {
-                        NotifyMgr.Notify(NotifyType.NT_kuaFuLiaoTian, true);
+                        ALDAREX.NotifyMgr.Notify(NotifyType.NT_kuaFuLiaoTian, true);
                     }
-                    GameDataMgr.liaoTianData.AddCrossChatUnit(chatUnit);
+                    ALDAREX.GameDataMgr.liaoTianData.AddCrossChatUnit(chatUnit);
                     break;
                 case ChatType.GveTeam:
-                    GameDataMgr.liaoTianData.AddGveChatUnit(chatUnit);
+                    ALDAREX.GameDataMgr.liaoTianData.AddGveChatUnit(chatUnit);
                     break;
                 default:
                     EDebug.LogError(JSUtil.FormatUIString(200346, chatUnit.chatType));
@@ -771,7 +771,7 @@ public class MsgLiaoTian
     private void SyncSelfChat(Response11151.Chat chat)
     {
         if (chat == null) return;
-        if (GameDataMgr.buddyData.IsHaveBlackBuddy(chat.sendID))
+        if (ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(chat.sendID))
         {
             return;
         }
@@ -808,8 +808,8 @@ public class MsgLiaoTian
             strs = chatUnit.SeqID.Split('_');
         }
 
-        GameDataMgr.liaoTianData.chatQiPao = chatUnit.chatType;
-        GameDataMgr.liaoTianData.qiPaoContent = chatUnit.chatContent;
+        ALDAREX.GameDataMgr.liaoTianData.chatQiPao = chatUnit.chatType;
+        ALDAREX.GameDataMgr.liaoTianData.qiPaoContent = chatUnit.chatContent;
 
         // 文本;  
         if (chatUnit.msgType == 0 || chatUnit.msgType == 2 || chatUnit.msgType == 3
@@ -820,7 +820,7 @@ public class MsgLiaoTian
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_LIAOTIAN_XIAOXITUISONG"));
             // UI存在不能弹聊天气泡
-            if (GameDataMgr.functionData.IsOpenLiaoTian(false))
+            if (ALDAREX.GameDataMgr.functionData.IsOpenLiaoTian(false))
             {
                 ZEventCenter.DispatchEvent(new ZEvent("EV_LIAOTIAN_QIPAO"));
             }
@@ -834,7 +834,7 @@ public class MsgLiaoTian
     private void SyncSelfChat(Response11153.Chat chat)
     {
         if (chat == null) return;
-        if (GameDataMgr.buddyData.IsHaveBlackBuddy(chat.sendID))
+        if (ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(chat.sendID))
         {
             return;
         }
@@ -870,8 +870,8 @@ public class MsgLiaoTian
         }
 
 
-        GameDataMgr.liaoTianData.chatQiPao = chatUnit.chatType;
-        GameDataMgr.liaoTianData.qiPaoContent = chatUnit.chatContent;
+        ALDAREX.GameDataMgr.liaoTianData.chatQiPao = chatUnit.chatType;
+        ALDAREX.GameDataMgr.liaoTianData.qiPaoContent = chatUnit.chatContent;
 
         // 文本;  
         if (chatUnit.msgType == 0 || chatUnit.msgType == 2 || chatUnit.msgType == 3
@@ -882,7 +882,7 @@ public class MsgLiaoTian
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_LIAOTIAN_XIAOXITUISONG"));
             // UI存在不能弹聊天气泡
-            if (GameDataMgr.functionData.IsOpenLiaoTian(false))
+            if (ALDAREX.GameDataMgr.functionData.IsOpenLiaoTian(false))
             {
                 ZEventCenter.DispatchEvent(new ZEvent("EV_LIAOTIAN_QIPAO"));
             }
@@ -896,7 +896,7 @@ public class MsgLiaoTian
     private void SyncSelfChat(Response11155.Chat chat)
     {
         if (chat == null) return;
-        if (GameDataMgr.buddyData.IsHaveBlackBuddy(chat.sendID))
+        if (ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(chat.sendID))
         {
             return;
         }
@@ -932,8 +932,8 @@ public class MsgLiaoTian
         }
 
 
-        GameDataMgr.liaoTianData.chatQiPao = chatUnit.chatType;
-        GameDataMgr.liaoTianData.qiPaoContent = chatUnit.chatContent;
+        ALDAREX.GameDataMgr.liaoTianData.chatQiPao = chatUnit.chatType;
+        ALDAREX.GameDataMgr.liaoTianData.qiPaoContent = chatUnit.chatContent;
 
         // 文本;  
         if (chatUnit.msgType == 0 || chatUnit.msgType == 2 || chatUnit.msgType == 3
@@ -944,7 +944,7 @@ public class MsgLiaoTian
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_LIAOTIAN_XIAOXITUISONG"));
             // UI存在不能弹聊天气泡
-            if (GameDataMgr.functionData.IsOpenLiaoTian(false))
+            if (ALDAREX.GameDataMgr.functionData.IsOpenLiaoTian(false))
             {
                 ZEventCenter.DispatchEvent(new ZEvent("EV_LIAOTIAN_QIPAO"));
             }
@@ -958,7 +958,7 @@ public class MsgLiaoTian
     private void SyncSelfChat(Response11159.Chat chat)
     {
         if (chat == null) return;
-        if (GameDataMgr.buddyData.IsHaveBlackBuddy(chat.sendID))
+        if (ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(chat.sendID))
         {
             return;
         }
@@ -993,8 +993,8 @@ public class MsgLiaoTian
             strs = chatUnit.SeqID.Split('_');
         }
 
-        GameDataMgr.liaoTianData.chatQiPao = chatUnit.chatType;
-        GameDataMgr.liaoTianData.qiPaoContent = chatUnit.chatContent;
+        ALDAREX.GameDataMgr.liaoTianData.chatQiPao = chatUnit.chatType;
+        ALDAREX.GameDataMgr.liaoTianData.qiPaoContent = chatUnit.chatContent;
 
         // 文本;  
         if (chatUnit.msgType == 0 || chatUnit.msgType == 2 || chatUnit.msgType == 3
@@ -1005,7 +1005,7 @@ public class MsgLiaoTian
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_LIAOTIAN_XIAOXITUISONG"));
             // UI存在不能弹聊天气泡
-            if (GameDataMgr.functionData.IsOpenLiaoTian(false))
+            if (ALDAREX.GameDataMgr.functionData.IsOpenLiaoTian(false))
             {
                 ZEventCenter.DispatchEvent(new ZEvent("EV_LIAOTIAN_QIPAO"));
             }
@@ -1019,7 +1019,7 @@ public class MsgLiaoTian
     private void SyncSelfChat(Response11177.Chat chat)
     {
         if (chat == null) return;
-        if (GameDataMgr.buddyData.IsHaveBlackBuddy(chat.sendID))
+        if (ALDAREX.GameDataMgr.buddyData.IsHaveBlackBuddy(chat.sendID))
         {
             return;
         }
@@ -1054,8 +1054,8 @@ public class MsgLiaoTian
             strs = chatUnit.SeqID.Split('_');
         }
 
-        GameDataMgr.liaoTianData.chatQiPao = chatUnit.chatType;
-        GameDataMgr.liaoTianData.qiPaoContent = chatUnit.chatContent;
+        ALDAREX.GameDataMgr.liaoTianData.chatQiPao = chatUnit.chatType;
+        ALDAREX.GameDataMgr.liaoTianData.qiPaoContent = chatUnit.chatContent;
 
         // 文本;  
         if (chatUnit.msgType == 0 || chatUnit.msgType == 2 || chatUnit.msgType == 3
@@ -1066,7 +1066,7 @@ public class MsgLiaoTian
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_LIAOTIAN_XIAOXITUISONG"));
             // UI存在不能弹聊天气泡
-            if (GameDataMgr.functionData.IsOpenLiaoTian(false))
+            if (ALDAREX.GameDataMgr.functionData.IsOpenLiaoTian(false))
             {
                 ZEventCenter.DispatchEvent(new ZEvent("EV_LIAOTIAN_QIPAO"));
             }

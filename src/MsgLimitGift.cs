@@ -1,4 +1,3 @@
-using ALDAREX;
 using UnityEngine;
 
 /// <summary>
@@ -42,14 +41,14 @@ public class MsgLimitGift
             {
                 // Keyed by rank: an existing rank is overwritten and a new one is added, so a
                 // reply never throws on a duplicate key.
-                if (GameDataMgr.limitTimePreData.StateDic.ContainsKey((int)res.giftList[i].rank))
+                if (ALDAREX.GameDataMgr.limitTimePreData.StateDic.ContainsKey((int)res.giftList[i].rank))
                 {
-                    GameDataMgr.limitTimePreData.StateDic[(int)res.giftList[i].rank] = (LimitState)((int)res.giftList[i].state);
+                    ALDAREX.GameDataMgr.limitTimePreData.StateDic[(int)res.giftList[i].rank] = (LimitState)((int)res.giftList[i].state);
                    
                 }
                 else
                 {
-                    GameDataMgr.limitTimePreData.StateDic.Add((int)res.giftList[i].rank, (LimitState)((int)res.giftList[i].state));
+                    ALDAREX.GameDataMgr.limitTimePreData.StateDic.Add((int)res.giftList[i].rank, (LimitState)((int)res.giftList[i].state));
                 }
             }
         }
@@ -64,21 +63,21 @@ public class MsgLimitGift
             var res = (Push12918)serverMsg.msgBody;
             for (int i=0;i<res.data.giftList.Length;i++)
             {
-                if (GameDataMgr.limitTimePreData.StateDic.ContainsKey((int)res.data.giftList[i].rank))
+                if (ALDAREX.GameDataMgr.limitTimePreData.StateDic.ContainsKey((int)res.data.giftList[i].rank))
                 {
-                    GameDataMgr.limitTimePreData.StateDic[(int)res.data.giftList[i].rank] = (LimitState)((int)res.data.giftList[i].state);
+                    ALDAREX.GameDataMgr.limitTimePreData.StateDic[(int)res.data.giftList[i].rank] = (LimitState)((int)res.data.giftList[i].state);
 
                 }
                 else
                 {
-                    GameDataMgr.limitTimePreData.StateDic.Add((int)res.data.giftList[i].rank, (LimitState)((int)res.data.giftList[i].state));
+                    ALDAREX.GameDataMgr.limitTimePreData.StateDic.Add((int)res.data.giftList[i].rank, (LimitState)((int)res.data.giftList[i].state));
                 }
             }
             // Grants every entry of propList, which this handler never fills or clears; the push
             // only updates states before showing the rewards.
-            for (int i = 0; i < GameDataMgr.limitTimePreData.propList.Count; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.limitTimePreData.propList.Count; i++)
             {
-                GameDataMgr.propData.AddRewardsList(GameDataMgr.limitTimePreData.propList[i]);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(ALDAREX.GameDataMgr.limitTimePreData.propList[i]);
             }
             ALDAREX.FaceCenter.OpenRewardsFace();
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_HUODONGGUANLI_UPDATA"));

@@ -1,5 +1,4 @@
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 using UnityEngine;
 using CEvent;
 
@@ -69,19 +68,19 @@ public class MsgLimitLvGift
             {
                 var res = (Response16001)serverMsg.msgBody;
             
-                GameDataMgr.limitLvBuyingData.RefData((int)res.opening, res.levelGiftList);
+                ALDAREX.GameDataMgr.limitLvBuyingData.RefData((int)res.opening, res.levelGiftList);
                 CEvent.ZEventCenter.DispatchEvent(new ZEvent("REQ_UPDATESTATUE_SUCCESS"));
             }
             else
             {
-                GameDataMgr.limitLvBuyingData.State = LvGift.Error;
+                ALDAREX.GameDataMgr.limitLvBuyingData.State = LvGift.Error;
                 CEvent.ZEventCenter.DispatchEvent(new ZEvent("REQ_UPDATESTATUE_FAIL"));
             }
 
         }
         else if (serverMsg.code != 1018)
         {
-            GameDataMgr.limitLvBuyingData.State = LvGift.Error;
+            ALDAREX.GameDataMgr.limitLvBuyingData.State = LvGift.Error;
             CEvent.ZEventCenter.DispatchEvent(new ZEvent("REQ_UPDATESTATUE_FAIL"));
         }
         CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_HUODONGGUANLI_UPDATA"));
@@ -96,16 +95,16 @@ public class MsgLimitLvGift
                 var res = (Push16002)serverMsg.msgBody;
                 hasBuyGiftID = (int)res.hasBuyGiftID;
                 //给奖励
-                var lists = GameDataMgr.limitLvBuyingData.RewardPropById((int)res.hasBuyGiftID);
+                var lists = ALDAREX.GameDataMgr.limitLvBuyingData.RewardPropById((int)res.hasBuyGiftID);
                 for (int i = 0; i < lists.Count; i++)
                 {
-                    GameDataMgr.propData.AddRewardsList(lists[i]);
+                    ALDAREX.GameDataMgr.propData.AddRewardsList(lists[i]);
                 }
-                FaceCenter.OpenRewardsFace();
+                ALDAREX.FaceCenter.OpenRewardsFace();
                 // Reset runs after rewards are looked up by gift id, so RewardPropById still sees
                 // the pre-reset data.
-                GameDataMgr.limitLvBuyingData.Reset();
-                GameDataMgr.activityData.ChangeNewTipsState(ActitityType.LimitLvBuying);
+                ALDAREX.GameDataMgr.limitLvBuyingData.Reset();
+                ALDAREX.GameDataMgr.activityData.ChangeNewTipsState(ActitityType.LimitLvBuying);
                 try
                 {
                     // The push list is copied field by field into the reply's type so RefData can
@@ -119,7 +118,7 @@ public class MsgLimitLvGift
                         lvs[i].startTime = res.levelGiftList[i].startTime;
                         lvs[i].stopTime = res.levelGiftList[i].stopTime;
                     }
-                    GameDataMgr.limitLvBuyingData.RefData((int)res.opening, lvs);
+                    ALDAREX.GameDataMgr.limitLvBuyingData.RefData((int)res.opening, lvs);
                 }
                 catch (System.Exception e)
                 {
@@ -130,15 +129,15 @@ public class MsgLimitLvGift
             {
                 // A push without a body or with an error code resets the data and asks for the
                 // full state again.
-                GameDataMgr.limitLvBuyingData.Reset();
-                ReqLimitLvGiftState(GameDataMgr.limitLvBuyingData.activityID);
+                ALDAREX.GameDataMgr.limitLvBuyingData.Reset();
+                ReqLimitLvGiftState(ALDAREX.GameDataMgr.limitLvBuyingData.activityID);
             }
 
         }
         else
         {
-            GameDataMgr.limitLvBuyingData.Reset();
-            ReqLimitLvGiftState(GameDataMgr.limitLvBuyingData.activityID);
+            ALDAREX.GameDataMgr.limitLvBuyingData.Reset();
+            ReqLimitLvGiftState(ALDAREX.GameDataMgr.limitLvBuyingData.activityID);
         }
         //上面通知UI 发生变化  下面通知活动按钮刷新状态
 
@@ -148,10 +147,10 @@ public class MsgLimitLvGift
     {
         // Needs both no pending reply and the time gap since lastReqTime; lastReqTime is stored on
         // the data object, so a Reset there may change it.
-        if (isResTimeOK && TimeMgr.serverTime-GameDataMgr.limitLvBuyingData.lastReqTime >= limitReqTime)
+        if (isResTimeOK && TimeMgr.serverTime-ALDAREX.GameDataMgr.limitLvBuyingData.lastReqTime >= limitReqTime)
         {
             isResTimeOK = false;
-            GameDataMgr.limitLvBuyingData.lastReqTime = TimeMgr.serverTime;
+            ALDAREX.GameDataMgr.limitLvBuyingData.lastReqTime = TimeMgr.serverTime;
             Request16003 chest = new Request16003();
             chest.id = (uint)id;
             chest.activityID = activityID;
@@ -167,7 +166,7 @@ public class MsgLimitLvGift
             if (serverMsg.hasMsgbody)
             {
                 var res = (Response16003)serverMsg.msgBody;
-                GameDataMgr.limitLvBuyingData.UpdateDownTime((LvGift)((int)res.state),res.leftTime,res.serverTime);
+                ALDAREX.GameDataMgr.limitLvBuyingData.UpdateDownTime((LvGift)((int)res.state),res.leftTime,res.serverTime);
              }
             else
             {
@@ -178,8 +177,8 @@ public class MsgLimitLvGift
         }
         else if (serverMsg.code != 1018)
         {
-            GameDataMgr.limitLvBuyingData.Reset();
-            ReqLimitLvGiftState(GameDataMgr.limitLvBuyingData.activityID);
+            ALDAREX.GameDataMgr.limitLvBuyingData.Reset();
+            ReqLimitLvGiftState(ALDAREX.GameDataMgr.limitLvBuyingData.activityID);
         }
     }
 }

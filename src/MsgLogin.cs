@@ -1,10 +1,9 @@
 using UnityEngine;
 using System.Collections;
-using FastBuf;
 using System.Collections.Generic;
 using CEvent;
 using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 public partial class MsgLogin {
 
@@ -57,7 +56,7 @@ public partial class MsgLogin {
         if (serverMsg.code == 0)
         {
             Request10053 request = (Request10053)serverMsg.self;
-            GameDataMgr.playerData.Icon = request.newRoleIcon;
+            ALDAREX.GameDataMgr.playerData.Icon = request.newRoleIcon;
 
             CEvent.ZEvent evn = new CEvent.ZEvent("EV_PLAYER_CHANGEICON_OK");
             CEvent.ZEventCenter.DispatchEvent(evn);
@@ -99,7 +98,7 @@ public partial class MsgLogin {
         request.userType = userType;
         request.version = Application.version;
         request.checkID = checkId;
-        request.serverID = GameDataMgr.loginData.CurrentServerUnit.server_id;
+        request.serverID = ALDAREX.GameDataMgr.loginData.CurrentServerUnit.server_id;
         request.deviceInfo = new Request10001.DeviceInfo();
         request.deviceInfo.deviceid = PluginsSdkMgr.Instance.Game_getDeviceId();
         request.deviceInfo.cch_id = VersionMgr.Instance.cch_id;
@@ -149,7 +148,7 @@ public partial class MsgLogin {
 
         if (serverMsg.code == (int)(ErrorCode.eSucess))
         {
-			CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("TLOG_INIT",GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.cchOpenID ,GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.tclient,GameDataMgr.loginData.CurrentServerUnit.server_id.ToString(),GameDataMgr.loginData.CurrentServerUnit.showname.ToString()));
+			CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("TLOG_INIT",ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.cchOpenID ,ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.tclient,ALDAREX.GameDataMgr.loginData.CurrentServerUnit.server_id.ToString(),ALDAREX.GameDataMgr.loginData.CurrentServerUnit.showname.ToString()));
             // Login succeeded, so the player data is requested next. The 337 is a fixed value and
             // does not come from the response.
             Instance.ReqInitPlayer(337);
@@ -166,7 +165,7 @@ public partial class MsgLogin {
                 case ((int)ErrorCode.eResLoginServerOpenTime):    //服务器开服时间还没到
                     JsClient.instance.Logout();
                      
-                    if (string.IsNullOrEmpty(GameDataMgr.loginData.CurrentServerUnit.startTime))
+                    if (string.IsNullOrEmpty(ALDAREX.GameDataMgr.loginData.CurrentServerUnit.startTime))
                     {
                         FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_MOREWARDC,0, JSUtil.FormatUIString(30012));  
                     }
@@ -174,7 +173,7 @@ public partial class MsgLogin {
                     {
                         // startTime is expected to have at least five '-'-separated parts. With
                         // fewer parts, strArray[1..4] throws IndexOutOfRangeException.
-                        string[] strArray = GameDataMgr.loginData.CurrentServerUnit.startTime.Split('-');
+                        string[] strArray = ALDAREX.GameDataMgr.loginData.CurrentServerUnit.startTime.Split('-');
                         FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_MOREWARDC, 0, JSUtil.FormatUIString(30011, strArray[0], strArray[1], strArray[2], strArray[3], strArray[4])); 
                     }
 
@@ -187,14 +186,14 @@ public partial class MsgLogin {
                 case ((int)ErrorCode.ReqLoginAccountCertCheckClosed):    //实名认证系统维护中
                     // When certification is off, these two codes fall through with no logout and
                     // no message, and only Login.isLoging is reset.
-                    if (JSSDKMgr.isOpenCertification)
+                    if (ALDAREX.JSSDKMgr.isOpenCertification)
                     {
                         JsClient.instance.Logout();
                         FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_MOREWARDC, 0, JSUtil.FormatUIString(500349));
                     }
                     break;
                 case ((int)ErrorCode.ReqLoginAccountCertCheckIncorrect):    //实名认证验证参数错误
-                    if (JSSDKMgr.isOpenCertification)
+                    if (ALDAREX.JSSDKMgr.isOpenCertification)
                     {
                         JsClient.instance.Logout();
                         FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_MOREWARDC, 0, JSUtil.FormatUIString(500336));                        
@@ -234,7 +233,7 @@ public partial class MsgLogin {
         if (VersionMgr.Instance.isSdkLogin)
             PluginsSdkMgr.Instance.ReqSDKHttpLogin();   //who认证
         else
-            JSSDKMgr.ReqHttpLogin("", "123456");
+            ALDAREX.JSSDKMgr.ReqHttpLogin("", "123456");
     }
 
     private void ReLogin(ZEvent ev)
@@ -245,7 +244,7 @@ public partial class MsgLogin {
         SDKData.HTTPData data = JSON.parse<SDKData.HTTPData>(content);
         if (data.code == 0)
         {
-            GameDataMgr.loginData.SDKLoginSuccess(data);
+            ALDAREX.GameDataMgr.loginData.SDKLoginSuccess(data);
             if (ev.arg1 != null)
             {
                 string[] splits = new string[] { "-fgf-" };
@@ -256,15 +255,15 @@ public partial class MsgLogin {
                 for (int i = 0; i < contentsNew.Length; i++)
                 {
                     SDKData.HTTPData dataNew = JSON.parse<SDKData.HTTPData>(contentsNew[i]);
-                    GameDataMgr.loginData.SDKLoginSuccessNew(dataNew, idsNew[i], i + 1);
+                    ALDAREX.GameDataMgr.loginData.SDKLoginSuccessNew(dataNew, idsNew[i], i + 1);
                 }
             }
             // The SDK path logs in as userType 3 and the HTTP path as 2. Even so, ReqLogin lets a
             // positive VersionMgr.userType override either.
             if (VersionMgr.Instance.isSdkLogin)
-                ReqLogin(GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.token, (uint)(GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.uid), 3, PluginsSdkMgr.Instance.DeviceID);
+                ReqLogin(ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.token, (uint)(ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.uid), 3, PluginsSdkMgr.Instance.DeviceID);
             else
-                ReqLogin(GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.token, (uint)(GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.uid), 2, PluginsSdkMgr.Instance.DeviceID);
+                ReqLogin(ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.token, (uint)(ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.uid), 2, PluginsSdkMgr.Instance.DeviceID);
         }
     }
 
@@ -289,7 +288,7 @@ public partial class MsgLogin {
 
             BehaviourUtil.JSDelayCall(0.2f,()=>
             { //直接登录报错,显示原界面
-                FaceCenter.loginMdt.StartServerConnection();
+                ALDAREX.FaceCenter.loginMdt.StartServerConnection();
             });
                        
             return;
@@ -307,7 +306,7 @@ public partial class MsgLogin {
             // The listener must be attached before MsgRequestMgr.Reste and the init chain, so that
             // MSG_REQUEST_END from this batch reaches ResloadScene.
             ZEventCenter.AddEventListener("MSG_REQUEST_END", this.ResloadScene);
-            MsgRequestMgr.Reste();
+            ALDAREX.MsgRequestMgr.Reste();
 
             // This starts the chain 10071 → 10083 → hero online. Each response handler triggers
             // the next step regardless of its code.
@@ -390,26 +389,26 @@ public partial class MsgLogin {
     public void ResPushPlayer(ServerMessage serverMsg)
     {
         Push10002 push = (Push10002)serverMsg.msgBody;
-        GameDataMgr.playerData.ID = push.roleID;
-        GameDataMgr.playerData.Name = push.name;
-        GameDataMgr.playerData.Copper = push.copper;
-        GameDataMgr.playerData.TrigramNote = push.trigramNote;
-        GameDataMgr.playerData.SnatchProtect = push.snatchProtect;
-        GameDataMgr.playerData.Gold = push.gold;
-        GameDataMgr.playerData.Icon = push.icon;
-        GameDataMgr.playerData.CreateRoleTime = push.createTime;
-        GameDataMgr.playerData.Salary = push.fightSalary;
-        GameDataMgr.playerData.Country = (COUNTRY)push.fightNation;
-        GameDataMgr.playerData.Office = (OFFICE_NAME)push.fightOfficeType;
-        GameDataMgr.playerData.isAddVipProp = push.ByVipItem != 0;
-        GameDataMgr.playerData.CreditGoldNum = push.creditGoldNum;
-        GameDataMgr.playerData.RechargeCount = push.creditTimes;
-        GameDataMgr.playerData.Prosperity = push.prosperity;
-        GameDataMgr.playerData.Head = push.head;
-        GameDataMgr.playerData.Frame = push.headFrame;
-        GameDataMgr.playerData.HeaddEbris = push.iconSystemPieces;
-        GameDataMgr.vipData.rechargeCount = push.doubleGoldRecord;
-        GameDataMgr.playerData.isFirstLogin = push.isFirstLogin == 1;
+        ALDAREX.GameDataMgr.playerData.ID = push.roleID;
+        ALDAREX.GameDataMgr.playerData.Name = push.name;
+        ALDAREX.GameDataMgr.playerData.Copper = push.copper;
+        ALDAREX.GameDataMgr.playerData.TrigramNote = push.trigramNote;
+        ALDAREX.GameDataMgr.playerData.SnatchProtect = push.snatchProtect;
+        ALDAREX.GameDataMgr.playerData.Gold = push.gold;
+        ALDAREX.GameDataMgr.playerData.Icon = push.icon;
+        ALDAREX.GameDataMgr.playerData.CreateRoleTime = push.createTime;
+        ALDAREX.GameDataMgr.playerData.Salary = push.fightSalary;
+        ALDAREX.GameDataMgr.playerData.Country = (COUNTRY)push.fightNation;
+        ALDAREX.GameDataMgr.playerData.Office = (OFFICE_NAME)push.fightOfficeType;
+        ALDAREX.GameDataMgr.playerData.isAddVipProp = push.ByVipItem != 0;
+        ALDAREX.GameDataMgr.playerData.CreditGoldNum = push.creditGoldNum;
+        ALDAREX.GameDataMgr.playerData.RechargeCount = push.creditTimes;
+        ALDAREX.GameDataMgr.playerData.Prosperity = push.prosperity;
+        ALDAREX.GameDataMgr.playerData.Head = push.head;
+        ALDAREX.GameDataMgr.playerData.Frame = push.headFrame;
+        ALDAREX.GameDataMgr.playerData.HeaddEbris = push.iconSystemPieces;
+        ALDAREX.GameDataMgr.vipData.rechargeCount = push.doubleGoldRecord;
+        ALDAREX.GameDataMgr.playerData.isFirstLogin = push.isFirstLogin == 1;
 
         // The server time and time zone are set before the level-up handling, so any event fired
         // below sees the current server clock. The offset is applied negated.
@@ -420,47 +419,47 @@ public partial class MsgLogin {
         bool isUpPlayer = false;
         // The previous level and Jingli are captured before they are overwritten, so level-up
         // handlers can compare old and new values.
-        GameDataMgr.playerData.LastLv = GameDataMgr.playerData.Level;
-        GameDataMgr.playerData.LastJingLi = GameDataMgr.playerData.Jingli;
+        ALDAREX.GameDataMgr.playerData.LastLv = ALDAREX.GameDataMgr.playerData.Level;
+        ALDAREX.GameDataMgr.playerData.LastJingLi = ALDAREX.GameDataMgr.playerData.Jingli;
 
         // A level-up only counts when a level was already known (Level > 0). The first push after
         // login therefore sets the level without firing level-up events.
-        if (orgLv > GameDataMgr.playerData.Level && GameDataMgr.playerData.Level > 0)
+        if (orgLv > ALDAREX.GameDataMgr.playerData.Level && ALDAREX.GameDataMgr.playerData.Level > 0)
         {
             isUpPlayer = true;
         }
         // Level must be assigned before UndateLevelUp runs, because that method reports
         // playerData.Level as the new level.
-        GameDataMgr.playerData.Level = push.lv;
+        ALDAREX.GameDataMgr.playerData.Level = push.lv;
         if (isUpPlayer)
         {
             UndateLevelUp();
-            GameDataMgr.playerData.IsUpLv = true;
+            ALDAREX.GameDataMgr.playerData.IsUpLv = true;
             ZEvent evnt = new ZEvent("UPGRADE_LV", (int)orgLv);
             CEvent.ZEventCenter.DispatchEvent(evnt);
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("PRO_UPLEVL"));
             // The level-up panel opens only when bigType is -1 and the panel is not already
             // opening.
-            if (SceneMgr.checkPoint.bigType == -1 && !GameDataMgr.playerData.IsUpLvFaceOpening)
+            if (SceneMgr.checkPoint.bigType == -1 && !ALDAREX.GameDataMgr.playerData.IsUpLvFaceOpening)
             {
-                FaceCenter.OpenZhanDuiShengJi();
+                ALDAREX.FaceCenter.OpenZhanDuiShengJi();
             }
         }
-        GameDataMgr.playerData.Tili = push.energy;
-        GameDataMgr.playerData.Jingli = push.vigour;
-        GameDataMgr.playerData.PetResolve = push.petElites;
-        GameDataMgr.playerData.Exp = push.exp;
-        GameDataMgr.playerData.Power = push.power;
-        GameDataMgr.playerData.SkillPoint = push.skillPoint;
-        GameDataMgr.playerData.Activeness = push.activeness;
-        GameDataMgr.playerData.UnionID = push.unionID;
-        GameDataMgr.playerData.UnionName = push.unionName;
-        GameDataMgr.playerData.unionChatId = push.unionChatId;
-		GameDataMgr.playerData.campChatId = push.campChatId;
-		GameDataMgr.playerData.worldChatId = push.worldChatId;
+        ALDAREX.GameDataMgr.playerData.Tili = push.energy;
+        ALDAREX.GameDataMgr.playerData.Jingli = push.vigour;
+        ALDAREX.GameDataMgr.playerData.PetResolve = push.petElites;
+        ALDAREX.GameDataMgr.playerData.Exp = push.exp;
+        ALDAREX.GameDataMgr.playerData.Power = push.power;
+        ALDAREX.GameDataMgr.playerData.SkillPoint = push.skillPoint;
+        ALDAREX.GameDataMgr.playerData.Activeness = push.activeness;
+        ALDAREX.GameDataMgr.playerData.UnionID = push.unionID;
+        ALDAREX.GameDataMgr.playerData.UnionName = push.unionName;
+        ALDAREX.GameDataMgr.playerData.unionChatId = push.unionChatId;
+		ALDAREX.GameDataMgr.playerData.campChatId = push.campChatId;
+		ALDAREX.GameDataMgr.playerData.worldChatId = push.worldChatId;
 		// serverChatId deliberately reuses worldChatId, so CheckChatGroup lists the same id under
 		// both _1 and _4.
-		GameDataMgr.playerData.serverChatId = push.worldChatId;
+		ALDAREX.GameDataMgr.playerData.serverChatId = push.worldChatId;
 		Debug.Log("===========worldChatId:"+push.worldChatId+"     campChatId:"+push.campChatId+"      unionChatId:"+push.unionChatId);
         // If the chat plugin is not logged in yet, group checking waits for XunFei_CheckGroup. If
         // the plugin is null, no group check is scheduled.
@@ -471,7 +470,7 @@ public partial class MsgLogin {
             {                
                 CheckChatGroup(null);
                 // A player who is in a union but has no union chat id asks the server for one.
-                if (GameDataMgr.playerData.UnionID > 0 && string.IsNullOrEmpty (GameDataMgr.playerData.unionChatId))//有公会又没公会群id的。
+                if (ALDAREX.GameDataMgr.playerData.UnionID > 0 && string.IsNullOrEmpty (ALDAREX.GameDataMgr.playerData.unionChatId))//有公会又没公会群id的。
                 {
                     MsgShiLi.Instance.Req12179();
                 }
@@ -481,16 +480,16 @@ public partial class MsgLogin {
                 CEvent.ZEventCenter.AddEventListener("XunFei_CheckGroup", CheckChatGroup);
             }
         }
-        GameDataMgr.playerData.Contribute = push.contribute;
-        GameDataMgr.shiLiData.scienceContributeValue = push.contributeCoin;
-        GameDataMgr.playerData.Feat = push.feat;
-        GameDataMgr.playerData.Honor = push.arenaHonor;
-        GameDataMgr.playerData.receiveFriendGift = push.receiveFriendGift;
-        GameDataMgr.playerData.HeavenElites = push.heavenElites;
+        ALDAREX.GameDataMgr.playerData.Contribute = push.contribute;
+        ALDAREX.GameDataMgr.shiLiData.scienceContributeValue = push.contributeCoin;
+        ALDAREX.GameDataMgr.playerData.Feat = push.feat;
+        ALDAREX.GameDataMgr.playerData.Honor = push.arenaHonor;
+        ALDAREX.GameDataMgr.playerData.receiveFriendGift = push.receiveFriendGift;
+        ALDAREX.GameDataMgr.playerData.HeavenElites = push.heavenElites;
 
         // VIP-change events fire only on an actual change, but EV_VIP_SETVIPLV fires on every
         // push.
-        uint vipLevBefore = GameDataMgr.playerData.VipLevel;
+        uint vipLevBefore = ALDAREX.GameDataMgr.playerData.VipLevel;
 
         if (push.vipLv != vipLevBefore)
         {
@@ -498,7 +497,7 @@ public partial class MsgLogin {
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_VIP_UPDARA"));
         }
 
-        GameDataMgr.playerData.VipLevel = push.vipLv;
+        ALDAREX.GameDataMgr.playerData.VipLevel = push.vipLv;
         CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_VIP_SETVIPLV"));
         Push10002.Fighting[] fightings = push.fightingList;
         List<PlayerData.FightingPos> arr_fight = new List<PlayerData.FightingPos>();  //防守
@@ -517,23 +516,23 @@ public partial class MsgLogin {
 
         // These comparisons convert the uint counts to long. Both counts are stored as int, and a
         // single changed count dispatches the event once.
-        if (GameDataMgr.liaoTianData.lastFreeNum != push.dailyChatCount)
+        if (ALDAREX.GameDataMgr.liaoTianData.lastFreeNum != push.dailyChatCount)
         {
-            GameDataMgr.liaoTianData.lastFreeNum = (int)push.dailyChatCount;
+            ALDAREX.GameDataMgr.liaoTianData.lastFreeNum = (int)push.dailyChatCount;
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_LIAOTIAN_XIAOXITUISONG"));
         }
-        if (GameDataMgr.liaoTianData.crossLastFreeNum != push.dailyPVPChatCount)
+        if (ALDAREX.GameDataMgr.liaoTianData.crossLastFreeNum != push.dailyPVPChatCount)
         {
-            GameDataMgr.liaoTianData.crossLastFreeNum = (int)push.dailyPVPChatCount;
+            ALDAREX.GameDataMgr.liaoTianData.crossLastFreeNum = (int)push.dailyPVPChatCount;
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_LIAOTIAN_XIAOXITUISONG"));
         }
-        GameDataMgr.playerData.Fighting = arr_fight.ToArray();
+        ALDAREX.GameDataMgr.playerData.Fighting = arr_fight.ToArray();
 
-        GameDataMgr.robData.SetOverTime((int)push.snatchProtect);
-        GameDataMgr.playerData.TotemEssence = push.totemEssence;
+        ALDAREX.GameDataMgr.robData.SetOverTime((int)push.snatchProtect);
+        ALDAREX.GameDataMgr.playerData.TotemEssence = push.totemEssence;
         // Union build levels are only applied when the player belongs to a union (UnionID > 0).
-        if (GameDataMgr.playerData.UnionID > 0)
-            GameDataMgr.shiLiData.PushUnionBuildLevel(push);
+        if (ALDAREX.GameDataMgr.playerData.UnionID > 0)
+            ALDAREX.GameDataMgr.shiLiData.PushUnionBuildLevel(push);
 
         ZEventCenter.DispatchEvent(new ZEvent("EV_PLAYER_INFO"));
     }
@@ -546,23 +545,23 @@ public partial class MsgLogin {
 			return;
 		IsFristCheckGroup = false;
             string groups = "";
-        if (!string.IsNullOrEmpty(GameDataMgr.playerData.worldChatId))
+        if (!string.IsNullOrEmpty(ALDAREX.GameDataMgr.playerData.worldChatId))
         {
             // Each entry has the form id_type; with type 1 = world, 2 = union, 3 = camp, 4 =
             // server. For example, "a_1;b_2;" becomes "a_1;b_2" after the trailing ';' is trimmed.
-            groups+= GameDataMgr.playerData.worldChatId+"_1;";
+            groups+= ALDAREX.GameDataMgr.playerData.worldChatId+"_1;";
         }
-        if (!string.IsNullOrEmpty(GameDataMgr.playerData.unionChatId))
+        if (!string.IsNullOrEmpty(ALDAREX.GameDataMgr.playerData.unionChatId))
         {
-            groups += GameDataMgr.playerData.unionChatId + "_2;";
+            groups += ALDAREX.GameDataMgr.playerData.unionChatId + "_2;";
         }
-        if (!string.IsNullOrEmpty(GameDataMgr.playerData.campChatId))
+        if (!string.IsNullOrEmpty(ALDAREX.GameDataMgr.playerData.campChatId))
         {
-            groups += GameDataMgr.playerData.campChatId + "_3;";
+            groups += ALDAREX.GameDataMgr.playerData.campChatId + "_3;";
 		}
-		if (!string.IsNullOrEmpty(GameDataMgr.playerData.serverChatId))
+		if (!string.IsNullOrEmpty(ALDAREX.GameDataMgr.playerData.serverChatId))
 		{
-            groups += GameDataMgr.playerData.serverChatId + "_4;";
+            groups += ALDAREX.GameDataMgr.playerData.serverChatId + "_4;";
 		}
 		if (!string.IsNullOrEmpty(groups)) {
 			groups = groups.Remove(groups.Length-1);
@@ -573,9 +572,9 @@ public partial class MsgLogin {
 
 		// Only one missing id is requested per call. World takes priority, and camp is requested
 		// only when the world id is present.
-		if (string.IsNullOrEmpty (GameDataMgr.playerData.worldChatId))
+		if (string.IsNullOrEmpty (ALDAREX.GameDataMgr.playerData.worldChatId))
 			MsgLiaoTian.Instance.ReqGetGroup11173 (0);
-		else if (string.IsNullOrEmpty (GameDataMgr.playerData.campChatId))
+		else if (string.IsNullOrEmpty (ALDAREX.GameDataMgr.playerData.campChatId))
 			MsgLiaoTian.Instance.ReqGetGroup11173 (1);
 		
 
@@ -590,25 +589,25 @@ public partial class MsgLogin {
         
         // A role whose Name is still its numeric ID at level 1 is treated as not yet created, so
         // the enter-game and property reports are skipped.
-        if (GameDataMgr.playerData.ID.ToString() != GameDataMgr.playerData.Name || GameDataMgr.playerData.Level > 1)
+        if (ALDAREX.GameDataMgr.playerData.ID.ToString() != ALDAREX.GameDataMgr.playerData.Name || ALDAREX.GameDataMgr.playerData.Level > 1)
         {
             ZEventCenter.DispatchEvent(new ZEvent("ROLEENTERGAME"
-                , GameDataMgr.playerData.ID, GameDataMgr.playerData.Name, GameDataMgr.playerData.Level, GameDataMgr.loginData.CurrentServerUnit.server_id
-                , GameDataMgr.loginData.CurrentServerUnit.showname, GameDataMgr.playerData.CreateRoleTime, "-1", GameDataMgr.playerData.Balance, GameDataMgr.playerData.VipLevel
-                , string.IsNullOrEmpty(GameDataMgr.playerData.UnionName) ? JSUtil.FormatUIString(41) : GameDataMgr.playerData.UnionName, JSUtil.FormatUIString(38, GameDataMgr.playerData.Name)
-                , ItemData.GOLD, GameDataMgr.playerData.Gold, GameDataMgr.playerData.Power, GameDataMgr.playerData.UnionID
-                , GameDataMgr.buddyData.BuddyListToJson_360(), GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.token));
+                , ALDAREX.GameDataMgr.playerData.ID, ALDAREX.GameDataMgr.playerData.Name, ALDAREX.GameDataMgr.playerData.Level, ALDAREX.GameDataMgr.loginData.CurrentServerUnit.server_id
+                , ALDAREX.GameDataMgr.loginData.CurrentServerUnit.showname, ALDAREX.GameDataMgr.playerData.CreateRoleTime, "-1", ALDAREX.GameDataMgr.playerData.Balance, ALDAREX.GameDataMgr.playerData.VipLevel
+                , string.IsNullOrEmpty(ALDAREX.GameDataMgr.playerData.UnionName) ? JSUtil.FormatUIString(41) : ALDAREX.GameDataMgr.playerData.UnionName, JSUtil.FormatUIString(38, ALDAREX.GameDataMgr.playerData.Name)
+                , ItemData.GOLD, ALDAREX.GameDataMgr.playerData.Gold, ALDAREX.GameDataMgr.playerData.Power, ALDAREX.GameDataMgr.playerData.UnionID
+                , ALDAREX.GameDataMgr.buddyData.BuddyListToJson_360(), ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.token));
 
-            ZEventCenter.DispatchEvent(new ZEvent("TLOG_ROLE_PROPERTY", GameDataMgr.playerData.Level.ToString()
-                , GameDataMgr.playerData.Name, GameDataMgr.playerData.Power.ToString()
-                , GameDataMgr.playerData.CreditGoldNum.ToString(), GameDataMgr.playerData.Gold.ToString(), GameDataMgr.playerData.Copper.ToString(), GameDataMgr.playerData.VipLevel.ToString()));
+            ZEventCenter.DispatchEvent(new ZEvent("TLOG_ROLE_PROPERTY", ALDAREX.GameDataMgr.playerData.Level.ToString()
+                , ALDAREX.GameDataMgr.playerData.Name, ALDAREX.GameDataMgr.playerData.Power.ToString()
+                , ALDAREX.GameDataMgr.playerData.CreditGoldNum.ToString(), ALDAREX.GameDataMgr.playerData.Gold.ToString(), ALDAREX.GameDataMgr.playerData.Copper.ToString(), ALDAREX.GameDataMgr.playerData.VipLevel.ToString()));
         }
 
         // On a message reconnect, only the loading spinner closes. Scene loading runs only on a
         // fresh entry.
-        if (LoadingWhirlMgr.IsReMsgConnection)
+        if (ALDAREX.LoadingWhirlMgr.IsReMsgConnection)
         {
-            FaceCenter.CloseLoadingWhirlFace();   //IOS重进游戏需关闭菊花界面
+            ALDAREX.FaceCenter.CloseLoadingWhirlFace();   //IOS重进游戏需关闭菊花界面
         }
         else
             CheckLoadScene(null);
@@ -621,21 +620,21 @@ public partial class MsgLogin {
     private void CheckLoadScene(CEvent.ZEvent ev)
     {
         GlobalGOMgr.ClearLock();
-        SubAssetJSMgr.CheckDown();  //访问检测
+        ALDAREX.SubAssetJSMgr.CheckDown();  //访问检测
     }
 
     public void ResloadScene()
     {
-        FaceCenter.OpenLoadingFace();
+        ALDAREX.FaceCenter.OpenLoadingFace();
         // Guide group 999999 or a level above 1 goes straight to scene 100. Otherwise the player
         // enters checkpoint 3.
-        if (GameDataMgr.guideData.IsActivedGuideGroup(999999) || GameDataMgr.playerData.Level > 1)
+        if (ALDAREX.GameDataMgr.guideData.IsActivedGuideGroup(999999) || ALDAREX.GameDataMgr.playerData.Level > 1)
         {
             SceneMgr.LoadScene(100);
         }
         else
         {
-            GameDataMgr.levelData.EnterCheckPoint(3);
+            ALDAREX.GameDataMgr.levelData.EnterCheckPoint(3);
         }
     }
 
@@ -646,136 +645,136 @@ public partial class MsgLogin {
 
         switch (msg.key)
         {
-            case "uid": GameDataMgr.playerData.ID = (uint)msg.value; break;
-            case "copper": GameDataMgr.playerData.Copper = (uint)msg.value; break;
-            case "trigramNote": GameDataMgr.playerData.TrigramNote = msg.value; break;
+            case "uid": ALDAREX.GameDataMgr.playerData.ID = (uint)msg.value; break;
+            case "copper": ALDAREX.GameDataMgr.playerData.Copper = (uint)msg.value; break;
+            case "trigramNote": ALDAREX.GameDataMgr.playerData.TrigramNote = msg.value; break;
             case "snatchProtect":
                 int timeout = (int)msg.value;
-                GameDataMgr.playerData.SnatchProtect = (uint)timeout;
-                GameDataMgr.robData.SetOverTime(timeout);
+                ALDAREX.GameDataMgr.playerData.SnatchProtect = (uint)timeout;
+                ALDAREX.GameDataMgr.robData.SetOverTime(timeout);
                 break;
             case "gold":
                 // A drop in gold counts as spending. The accumulated-spend activity is refreshed
                 // only when such an activity exists (id not 0).
-                if (GameDataMgr.playerData.Gold > (uint)msg.value)
+                if (ALDAREX.GameDataMgr.playerData.Gold > (uint)msg.value)
                 {
-                    int acID = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.LJXF_NEW);
+                    int acID = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.LJXF_NEW);
                     if (acID != 0)
                     {
                         MsgActivity.Instance.ReqLJXFData12903(acID);
                     }
                 }
-                GameDataMgr.playerData.Gold = (uint)msg.value;
+                ALDAREX.GameDataMgr.playerData.Gold = (uint)msg.value;
                 break;
             case "creditGoldNum":
                 // The bool flags the first top-up, meaning CreditGoldNum was 0 before this
                 // increase.
-                if (msg.value > GameDataMgr.playerData.CreditGoldNum)
+                if (msg.value > ALDAREX.GameDataMgr.playerData.CreditGoldNum)
                 {
-                    CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("PRO_VIP_000001", GameDataMgr.playerData.CreditGoldNum == 0));//更新VIP信息                    
+                    CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("PRO_VIP_000001", ALDAREX.GameDataMgr.playerData.CreditGoldNum == 0));//更新VIP信息                    
                 }
-                GameDataMgr.playerData.isAddVipProp = msg.ByVipItem != 0;
-                GameDataMgr.playerData.CreditGoldNum = (uint)msg.value;
+                ALDAREX.GameDataMgr.playerData.isAddVipProp = msg.ByVipItem != 0;
+                ALDAREX.GameDataMgr.playerData.CreditGoldNum = (uint)msg.value;
                 break;
-            case "energy": GameDataMgr.playerData.Tili = (uint)msg.value; break;
-            case "vigour": GameDataMgr.playerData.Jingli = (uint)msg.value; break;
+            case "energy": ALDAREX.GameDataMgr.playerData.Tili = (uint)msg.value; break;
+            case "vigour": ALDAREX.GameDataMgr.playerData.Jingli = (uint)msg.value; break;
             case "lv":
                 bool isUpPlayer = false;
                 // Despite its name, orgLv holds the new level from the push. Unlike the full push,
                 // this path raises level-up even when the stored Level is 0.
                 uint orgLv = (uint)msg.value;
-                GameDataMgr.playerData.LastLv = GameDataMgr.playerData.Level;
-                GameDataMgr.playerData.LastJingLi = GameDataMgr.playerData.Jingli;
-                if (orgLv > GameDataMgr.playerData.Level)
+                ALDAREX.GameDataMgr.playerData.LastLv = ALDAREX.GameDataMgr.playerData.Level;
+                ALDAREX.GameDataMgr.playerData.LastJingLi = ALDAREX.GameDataMgr.playerData.Jingli;
+                if (orgLv > ALDAREX.GameDataMgr.playerData.Level)
                 {
                     isUpPlayer = true;
                 }
                 // Level is stored before UndateLevelUp so the ROLEUPGRADE event carries the new
                 // level.
-                GameDataMgr.playerData.Level = (uint)msg.value;
+                ALDAREX.GameDataMgr.playerData.Level = (uint)msg.value;
                 if (isUpPlayer)
                 {
                     UndateLevelUp();
-                    GameDataMgr.playerData.IsUpLv = true;
+                    ALDAREX.GameDataMgr.playerData.IsUpLv = true;
                     ZEvent evnt = new ZEvent("UPGRADE_LV", (int)orgLv);
                     CEvent.ZEventCenter.DispatchEvent(evnt);
                     CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("PRO_UPLEVL"));
-                    if (SceneMgr.checkPoint.bigType == -1 && !GameDataMgr.playerData.IsUpLvFaceOpening)
+                    if (SceneMgr.checkPoint.bigType == -1 && !ALDAREX.GameDataMgr.playerData.IsUpLvFaceOpening)
                     {
-                        FaceCenter.OpenZhanDuiShengJi();
+                        ALDAREX.FaceCenter.OpenZhanDuiShengJi();
                     }
                 }
-                GameDataMgr.exploreLandData.ChangeMaxAction((int)msg.value);
+                ALDAREX.GameDataMgr.exploreLandData.ChangeMaxAction((int)msg.value);
                 break;
-            case "feat": GameDataMgr.playerData.Feat = (uint)msg.value; break;
+            case "feat": ALDAREX.GameDataMgr.playerData.Feat = (uint)msg.value; break;
             case "power":
-                int oldPower = (int)GameDataMgr.playerData.Power;
+                int oldPower = (int)ALDAREX.GameDataMgr.playerData.Power;
                 int newPower = (int)msg.value;
                 // The power-change float shows only in the checkpoint-100 scene, after
                 // HBConnectTime, when power actually changed and neither the team nor the equip
                 // panel is open.
-                if (!LoadingWhirlMgr.powerChangeHide                    
-                    && (TimeMgr.serverTime>GameDataMgr.handBookData.HBConnectTime)
+                if (!ALDAREX.LoadingWhirlMgr.powerChangeHide                    
+                    && (TimeMgr.serverTime>ALDAREX.GameDataMgr.handBookData.HBConnectTime)
                     && Mathf.Abs(newPower - oldPower) > 0
                     && SceneMgr.curSceneName == CfgMgr.Instance.GetCheckpointCfg(100).sceneName
-                    && !UIMgr.isOpenFace(PanelID.TeamFace)
-                    && !UIMgr.isOpenFace(PanelID.EquipInfoFace))
+                    && !ALDAREX.UIMgr.isOpenFace(PanelID.TeamFace)
+                    && !ALDAREX.UIMgr.isOpenFace(PanelID.EquipInfoFace))
                 {
-                    FloatTextMgr.FloatText((FLOAT_TEXT_ID)25, -390, (int)GameDataMgr.playerData.Power, (int)msg.value);
+                    FloatTextMgr.FloatText((FLOAT_TEXT_ID)25, -390, (int)ALDAREX.GameDataMgr.playerData.Power, (int)msg.value);
                 }
 
-                GameDataMgr.playerData.Power = (uint)msg.value;
+                ALDAREX.GameDataMgr.playerData.Power = (uint)msg.value;
                 break;
-            case "skillPoint": GameDataMgr.playerData.SkillPoint = (uint)msg.value; break;
-            case "activeness": GameDataMgr.playerData.Activeness = (uint)msg.value; break;
-            case "unionID": GameDataMgr.playerData.UnionID = (uint)msg.value; break;
-            case "contribute": GameDataMgr.playerData.Contribute = (uint)msg.value; break;
-            case "contributeCoin": GameDataMgr.shiLiData.scienceContributeValue = (uint)msg.value; break;
-            case "receiveFriendGift": GameDataMgr.playerData.receiveFriendGift = (uint)msg.value; break;
-            case "arenaHonor": GameDataMgr.playerData.Honor = (uint)msg.value; break;
+            case "skillPoint": ALDAREX.GameDataMgr.playerData.SkillPoint = (uint)msg.value; break;
+            case "activeness": ALDAREX.GameDataMgr.playerData.Activeness = (uint)msg.value; break;
+            case "unionID": ALDAREX.GameDataMgr.playerData.UnionID = (uint)msg.value; break;
+            case "contribute": ALDAREX.GameDataMgr.playerData.Contribute = (uint)msg.value; break;
+            case "contributeCoin": ALDAREX.GameDataMgr.shiLiData.scienceContributeValue = (uint)msg.value; break;
+            case "receiveFriendGift": ALDAREX.GameDataMgr.playerData.receiveFriendGift = (uint)msg.value; break;
+            case "arenaHonor": ALDAREX.GameDataMgr.playerData.Honor = (uint)msg.value; break;
             case "vipLv":
-                uint vipLevBefore = GameDataMgr.playerData.VipLevel;
+                uint vipLevBefore = ALDAREX.GameDataMgr.playerData.VipLevel;
                 if (msg.value != vipLevBefore)
                 {
                     CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_QIANDAO_UPDATAVIP"));
                     CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_VIP_UPDARA"));
                 }
-                GameDataMgr.playerData.VipLevel = (uint)msg.value;
+                ALDAREX.GameDataMgr.playerData.VipLevel = (uint)msg.value;
                 CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_VIP_SETVIPLV"));
                 break;
-            case "fightSalary": GameDataMgr.playerData.Salary = (uint)msg.value; break;
-            case "fightNation": GameDataMgr.playerData.Country = (COUNTRY)(int)msg.value; break;
+            case "fightSalary": ALDAREX.GameDataMgr.playerData.Salary = (uint)msg.value; break;
+            case "fightNation": ALDAREX.GameDataMgr.playerData.Country = (COUNTRY)(int)msg.value; break;
             case "fightOfficeType":
-                GameDataMgr.playerData.Office = (OFFICE_NAME)(int)msg.value;
+                ALDAREX.GameDataMgr.playerData.Office = (OFFICE_NAME)(int)msg.value;
                 // The office is stored before the event is built, because GetOfficeName reads it
                 // back from playerData.
-                ZEventCenter.DispatchEvent(new ZEvent("TLOG_HONOR", ((int)GameDataMgr.playerData.Office).ToString(), FightForData.GetOfficeName(GameDataMgr.playerData.Country, GameDataMgr.playerData.Office)));
+                ZEventCenter.DispatchEvent(new ZEvent("TLOG_HONOR", ((int)ALDAREX.GameDataMgr.playerData.Office).ToString(), FightForData.GetOfficeName(ALDAREX.GameDataMgr.playerData.Country, ALDAREX.GameDataMgr.playerData.Office)));
                 break;
-            case "petElites": GameDataMgr.playerData.PetResolve = (int)msg.value; break;
-            case "heavenElites": GameDataMgr.playerData.HeavenElites = (int)msg.value; break;
+            case "petElites": ALDAREX.GameDataMgr.playerData.PetResolve = (int)msg.value; break;
+            case "heavenElites": ALDAREX.GameDataMgr.playerData.HeavenElites = (int)msg.value; break;
             case "dailyChatCount":
                 {
-                    if (GameDataMgr.liaoTianData.lastFreeNum != (int)msg.value)
+                    if (ALDAREX.GameDataMgr.liaoTianData.lastFreeNum != (int)msg.value)
                     {
-                        GameDataMgr.liaoTianData.lastFreeNum = (int)msg.value;
+                        ALDAREX.GameDataMgr.liaoTianData.lastFreeNum = (int)msg.value;
                         CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_LIAOTIAN_XIAOXITUISONG"));
                     }
                     break;
                 }
             case "dailyPVPChatCount":
                 {
-                    if (GameDataMgr.liaoTianData.crossLastFreeNum != (int)msg.value)
+                    if (ALDAREX.GameDataMgr.liaoTianData.crossLastFreeNum != (int)msg.value)
                     {
-                        GameDataMgr.liaoTianData.crossLastFreeNum = (int)msg.value;
+                        ALDAREX.GameDataMgr.liaoTianData.crossLastFreeNum = (int)msg.value;
                         CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_LIAOTIAN_XIAOXITUISONG"));
                     }
                     break;
                 }
-            case "totemEssence": GameDataMgr.playerData.TotemEssence = (int)msg.value; break;
-            case "prosperity": GameDataMgr.playerData.Prosperity = (uint)msg.value; break;
-            case "iconSystemPieces": GameDataMgr.playerData.HeaddEbris = (int)msg.value; break;
-            case "headFrame": GameDataMgr.playerData.Frame = (int)msg.value; break;
-            case "head": GameDataMgr.playerData.Head = (int)msg.value; break;
+            case "totemEssence": ALDAREX.GameDataMgr.playerData.TotemEssence = (int)msg.value; break;
+            case "prosperity": ALDAREX.GameDataMgr.playerData.Prosperity = (uint)msg.value; break;
+            case "iconSystemPieces": ALDAREX.GameDataMgr.playerData.HeaddEbris = (int)msg.value; break;
+            case "headFrame": ALDAREX.GameDataMgr.playerData.Frame = (int)msg.value; break;
+            case "head": ALDAREX.GameDataMgr.playerData.Head = (int)msg.value; break;
             // Unknown keys are only logged. EV_PLAYER_INFO below still fires with that key.
             default: EDebug.Log(EString.EFormat("客户端还未接入{0}字段", msg.value)); break;
         }
@@ -786,14 +785,14 @@ public partial class MsgLogin {
 
     private void UndateLevelUp()
     {
-        ZEventCenter.DispatchEvent(new ZEvent("ROLEUPGRADE", GameDataMgr.playerData.ID.ToString(), GameDataMgr.playerData.Name
-            , GameDataMgr.playerData.Level.ToString(), GameDataMgr.loginData.CurrentServerUnit.server_id, GameDataMgr.loginData.CurrentServerUnit.showname
-            , GameDataMgr.playerData.CreateRoleTime.ToString(), "-1"
-            , GameDataMgr.playerData.Balance, GameDataMgr.playerData.VipLevel.ToString()
-            , string.IsNullOrEmpty(GameDataMgr.playerData.UnionName) ? JSUtil.FormatUIString(41) : GameDataMgr.playerData.UnionName
-            , JSUtil.FormatUIString(39, GameDataMgr.playerData.Name), ItemData.GOLD, GameDataMgr.playerData.Gold, GameDataMgr.playerData.Power, GameDataMgr.playerData.UnionID
-            , GameDataMgr.buddyData.BuddyListToJson_360(), GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.token));
-        NotifyMgr.Notify(NotifyType.NT_RushLevel, GameDataMgr.activityData.GetActivityRedPoint(ActitityType.DJLB), 0);
+        ZEventCenter.DispatchEvent(new ZEvent("ROLEUPGRADE", ALDAREX.GameDataMgr.playerData.ID.ToString(), ALDAREX.GameDataMgr.playerData.Name
+            , ALDAREX.GameDataMgr.playerData.Level.ToString(), ALDAREX.GameDataMgr.loginData.CurrentServerUnit.server_id, ALDAREX.GameDataMgr.loginData.CurrentServerUnit.showname
+            , ALDAREX.GameDataMgr.playerData.CreateRoleTime.ToString(), "-1"
+            , ALDAREX.GameDataMgr.playerData.Balance, ALDAREX.GameDataMgr.playerData.VipLevel.ToString()
+            , string.IsNullOrEmpty(ALDAREX.GameDataMgr.playerData.UnionName) ? JSUtil.FormatUIString(41) : ALDAREX.GameDataMgr.playerData.UnionName
+            , JSUtil.FormatUIString(39, ALDAREX.GameDataMgr.playerData.Name), ItemData.GOLD, ALDAREX.GameDataMgr.playerData.Gold, ALDAREX.GameDataMgr.playerData.Power, ALDAREX.GameDataMgr.playerData.UnionID
+            , ALDAREX.GameDataMgr.buddyData.BuddyListToJson_360(), ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.token));
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_RushLevel, ALDAREX.GameDataMgr.activityData.GetActivityRedPoint(ActitityType.DJLB), 0);
     }
 
     private void OnLevelUp(CEvent.ZEvent ev)
@@ -812,10 +811,10 @@ public partial class MsgLogin {
             // only log a warning.
             switch (push.records[i].key)
             {
-                case "fightTimes": GameDataMgr.fightforData.FightforCount = push.records[i].value; break;
-                case "fightBuyTimes": GameDataMgr.fightforData.Rest_count = push.records[i].value; break;
-                case "lastEnergyTime": GameDataMgr.playerData.LastEnergyTime = push.records[i].value; break;
-                case "lastVigourTime": GameDataMgr.playerData.LastVigourTime = push.records[i].value; break;
+                case "fightTimes": ALDAREX.GameDataMgr.fightforData.FightforCount = push.records[i].value; break;
+                case "fightBuyTimes": ALDAREX.GameDataMgr.fightforData.Rest_count = push.records[i].value; break;
+                case "lastEnergyTime": ALDAREX.GameDataMgr.playerData.LastEnergyTime = push.records[i].value; break;
+                case "lastVigourTime": ALDAREX.GameDataMgr.playerData.LastVigourTime = push.records[i].value; break;
                 default: EDebug.LogWarning(EString.EFormat("协议10018，没有key:{0}的值", push.records[i].key)); break;
             }
         }
@@ -839,7 +838,7 @@ public partial class MsgLogin {
             ResponseServerList data = CreateMessage(www.text);
             for (int i = 0; i < data.data.servers.Length; i++)
             {
-                GameDataMgr.loginData.AddServer(data.data.servers[i]);
+                ALDAREX.GameDataMgr.loginData.AddServer(data.data.servers[i]);
             }
         }
         else
@@ -889,7 +888,7 @@ public partial class MsgLogin {
 
     private void DialogFaceSet(int textStingId)
     {
-        FaceCenter.OpenDialogFace(JSUtil.FormatUIString(textStingId), DialogType.Middle_Sure, new System.Action[] { OnLogout });
+        ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(textStingId), DialogType.Middle_Sure, new System.Action[] { OnLogout });
     }
 
     private void OnLogout()

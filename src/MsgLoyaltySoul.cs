@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using CEvent;
-using ALDAREX;
 
 /// <summary>
 /// Routes the loyalty soul protocols (169xx) between the client and server. Each Req method sends
@@ -97,13 +96,13 @@ public class MsgLoyaltySoul
             // produced, separate from the full soul list.
             for (int i = 0; i < response.loyaltySoulList.Length ; i++ )
             {
-                LoyaltySoulUnit loyaltySoulUnit = GameDataMgr.loyaltySoulData.AddLoyaltySoulToList( response.loyaltySoulList[i] );
+                LoyaltySoulUnit loyaltySoulUnit = ALDAREX.GameDataMgr.loyaltySoulData.AddLoyaltySoulToList( response.loyaltySoulList[i] );
                 ls.Add( loyaltySoulUnit );
             }
             // The sort runs once after every addition, not once per soul.
-            GameDataMgr.loyaltySoulData.LoyaltySoulSort();         
+            ALDAREX.GameDataMgr.loyaltySoulData.LoyaltySoulSort();         
             //奖励信息
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
             // The reward list gets one placeholder entry per soul received. For example, a box
             // that yields three souls adds three entries with id 3310000 and num 1.
             for (int i = 0;i <ls.Count; i++)
@@ -111,20 +110,20 @@ public class MsgLoyaltySoul
                 PropUnit pu = new PropUnit();
                 pu.num = 1;
                 pu.id = 3310000;
-                GameDataMgr.propData.AddRewardsList(pu);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(pu);
             }
 
             // The actual soul units are attached after the placeholders, so both lists stay in the
             // same order.
             for (int i = 0; i < ls.Count; i++)
             {
-                GameDataMgr.propData.AddRewardLoyaltySoul(ls[i]);
+                ALDAREX.GameDataMgr.propData.AddRewardLoyaltySoul(ls[i]);
             }
 
-            FaceCenter.AutoOpenRewardsFace();
+            ALDAREX.FaceCenter.AutoOpenRewardsFace();
             ZEventCenter.DispatchEvent( new ZEvent( "REWARDS_PROP" ) );
             // The red-dot state is recomputed because the soul list changed.
-            NotifyMgr.Notify( NotifyType.NT_Recovery , GameDataMgr.recoveryData.IsLoyaltyRedPoint() , 0 );
+            ALDAREX.NotifyMgr.Notify( NotifyType.NT_Recovery , ALDAREX.GameDataMgr.recoveryData.IsLoyaltyRedPoint() , 0 );
 
         }else
         {
@@ -145,12 +144,12 @@ public class MsgLoyaltySoul
             Push16902 pushMsg = (Push16902)serverMsg.msgBody;
             for (int i = 0; i < pushMsg.loyaltySoulList.Length; i++)
             {
-                LoyaltySoulUnit loyaltySoulUnit = GameDataMgr.loyaltySoulData.AddLoyaltySoulToList( pushMsg.loyaltySoulList[i] );
+                LoyaltySoulUnit loyaltySoulUnit = ALDAREX.GameDataMgr.loyaltySoulData.AddLoyaltySoulToList( pushMsg.loyaltySoulList[i] );
             }
-            NotifyMgr.Notify( NotifyType.NT_Recovery , GameDataMgr.recoveryData.IsLoyaltyRedPoint() , 0 );
+            ALDAREX.NotifyMgr.Notify( NotifyType.NT_Recovery , ALDAREX.GameDataMgr.recoveryData.IsLoyaltyRedPoint() , 0 );
             // In this handler the red dot is recomputed before the sort, which is the reverse of
             // the order used in ResLoyaltySoulRewardBox.
-            GameDataMgr.loyaltySoulData.LoyaltySoulSort();
+            ALDAREX.GameDataMgr.loyaltySoulData.LoyaltySoulSort();
         }
         else
         {
@@ -209,7 +208,7 @@ public class MsgLoyaltySoul
     {
         if( serverMsg.code == 0 )
         {
-            NotifyMgr.Notify( NotifyType.NT_Recovery , GameDataMgr.recoveryData.IsLoyaltyRedPoint() , 0 );
+            ALDAREX.NotifyMgr.Notify( NotifyType.NT_Recovery , ALDAREX.GameDataMgr.recoveryData.IsLoyaltyRedPoint() , 0 );
         }
     }
 
@@ -236,7 +235,7 @@ public class MsgLoyaltySoul
     {
         if( serverMsg.code == 0 )
         {
-            NotifyMgr.Notify( NotifyType.NT_Recovery , GameDataMgr.recoveryData.IsLoyaltyRedPoint() , 0 );
+            ALDAREX.NotifyMgr.Notify( NotifyType.NT_Recovery , ALDAREX.GameDataMgr.recoveryData.IsLoyaltyRedPoint() , 0 );
         }
     }
 
@@ -271,10 +270,10 @@ public class MsgLoyaltySoul
            
             // This assumes the soul is still held locally. A null result here would throw on the
             // next line.
-            LoyaltySoulUnit loyaltySoulUnit = GameDataMgr.loyaltySoulData.GetLoyaltySoulUnit( request.loyaltySoulID );
+            LoyaltySoulUnit loyaltySoulUnit = ALDAREX.GameDataMgr.loyaltySoulData.GetLoyaltySoulUnit( request.loyaltySoulID );
             loyaltySoulUnit.AnalysisLoyaltySoul( response );
 
-            GameDataMgr.loyaltySoulData.LoyaltySoulSort();
+            ALDAREX.GameDataMgr.loyaltySoulData.LoyaltySoulSort();
             ZEventCenter.DispatchEvent( new ZEvent( "EV_LOYALTYSOUL_STRENGTH" ) );
         }else
         {
@@ -312,21 +311,21 @@ public class MsgLoyaltySoul
             Response16907 response = (Response16907)serverMsg.msgBody;
             Request16907 request = (Request16907)serverMsg.self;
 
-            LoyaltySoulUnit loyaltySoulUnit = GameDataMgr.loyaltySoulData.GetLoyaltySoulUnit( request.loyaltySoulID );
+            LoyaltySoulUnit loyaltySoulUnit = ALDAREX.GameDataMgr.loyaltySoulData.GetLoyaltySoulUnit( request.loyaltySoulID );
             // The target soul is updated first, then the consumed souls are removed.
             loyaltySoulUnit.AnalysisLoyaltySoul( response );
 
             //先屏蔽吃穿的 忠魂 
             for (int i = 0; i < request.sameLoyaltySoulList.Length; i++)
             {
-                GameDataMgr.loyaltySoulData.RemoveLoyaltySoulInList( request.sameLoyaltySoulList[i] );
+                ALDAREX.GameDataMgr.loyaltySoulData.RemoveLoyaltySoulInList( request.sameLoyaltySoulList[i] );
             }
 
             for (int i = 0; i < request.anyLoyaltySoulList.Length; i++)
             {
-                GameDataMgr.loyaltySoulData.RemoveLoyaltySoulInList( request.anyLoyaltySoulList[i] );
+                ALDAREX.GameDataMgr.loyaltySoulData.RemoveLoyaltySoulInList( request.anyLoyaltySoulList[i] );
             }
-            GameDataMgr.loyaltySoulData.LoyaltySoulSort();
+            ALDAREX.GameDataMgr.loyaltySoulData.LoyaltySoulSort();
 
             ZEventCenter.DispatchEvent( new ZEvent( "EV_LOYALTYSOUL_STAR" ) );
         }else
@@ -375,13 +374,13 @@ public class MsgLoyaltySoul
             Response16911 response = (Response16911)serverMsg.msgBody;
             Request16911 request = (Request16911)serverMsg.self;
 
-            HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit( request.heroID );
+            HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit( request.heroID );
             heroUnit.loyaltyLevel = response.heroLoyaltyLv;
             heroUnit.loyaltyValue = response.heroLoyaltyExp;
 
             // The flag is set before the delayed events fire, so their listeners can see that the
             // level change came from a reward claim.
-            GameDataMgr.loyaltySoulData.IsRewardLevelUp = true;
+            ALDAREX.GameDataMgr.loyaltySoulData.IsRewardLevelUp = true;
             // Any pending delayed call is cancelled before a new one is scheduled. Both events
             // then fire once, 0.1 seconds after the latest response.
             BehaviourUtil.StopCoroutine( detalyID );

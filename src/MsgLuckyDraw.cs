@@ -1,6 +1,5 @@
 using UnityEngine;
 using CEvent;
-using ALDAREX;
 
 /// <summary>
 /// Routes the card-flip lucky draw protocols (143xx). Every request carries the current activityID.
@@ -50,7 +49,7 @@ public class MsgLuckyDraw
         Request14301 msg = new Request14301();
         // activityID must already be set when this is called, because it is cast to uint and sent
         // as the aid.
-        msg.aid = (uint) GameDataMgr.luckyDrawData.activityID;
+        msg.aid = (uint) ALDAREX.GameDataMgr.luckyDrawData.activityID;
         JsClient.instance.Request( "14301", msg );
     }
 
@@ -67,17 +66,17 @@ public class MsgLuckyDraw
         if (serverMsg != null && serverMsg.code == 0)
         {
             Response14301 responese = (Response14301)serverMsg.msgBody;
-            GameDataMgr.luckyDrawData.stage = (int)responese.stage;
-            GameDataMgr.luckyDrawData.flopTimes = (int)responese.flopTimes;
-            GameDataMgr.luckyDrawData.freeFlopTimes = (int)responese.freeFlopTimes;   //免费翻牌次数
-            GameDataMgr.luckyDrawData.freeResetTimes = (int)responese.freeResetTimes;   //免费替牌次数
-            GameDataMgr.luckyDrawData.luckyPoint = (int)responese.luckyPoint;            //当前幸运值（积分）
-            GameDataMgr.luckyDrawData.buyStone = (int)responese.buyStone;            //已购买钻石总数
-            GameDataMgr.luckyDrawData.useStone = (int)responese.useStone;                //已花费钻石总数
-            GameDataMgr.luckyDrawData.isLucky = (int)responese.isLucky;                  //是否获得大转盘 1为获得
-            GameDataMgr.luckyDrawData.redMustPropNum = (int)responese.redRewards;//红色必出道具
-            GameDataMgr.luckyDrawData.orangeMustPropNum = (int)responese.yelloRewards;//橙色必出道具 
-            GameDataMgr.luckyDrawData.totalCostNum = (int)responese.totalCostStone;//总共消耗的石头个数
+            ALDAREX.GameDataMgr.luckyDrawData.stage = (int)responese.stage;
+            ALDAREX.GameDataMgr.luckyDrawData.flopTimes = (int)responese.flopTimes;
+            ALDAREX.GameDataMgr.luckyDrawData.freeFlopTimes = (int)responese.freeFlopTimes;   //免费翻牌次数
+            ALDAREX.GameDataMgr.luckyDrawData.freeResetTimes = (int)responese.freeResetTimes;   //免费替牌次数
+            ALDAREX.GameDataMgr.luckyDrawData.luckyPoint = (int)responese.luckyPoint;            //当前幸运值（积分）
+            ALDAREX.GameDataMgr.luckyDrawData.buyStone = (int)responese.buyStone;            //已购买钻石总数
+            ALDAREX.GameDataMgr.luckyDrawData.useStone = (int)responese.useStone;                //已花费钻石总数
+            ALDAREX.GameDataMgr.luckyDrawData.isLucky = (int)responese.isLucky;                  //是否获得大转盘 1为获得
+            ALDAREX.GameDataMgr.luckyDrawData.redMustPropNum = (int)responese.redRewards;//红色必出道具
+            ALDAREX.GameDataMgr.luckyDrawData.orangeMustPropNum = (int)responese.yelloRewards;//橙色必出道具 
+            ALDAREX.GameDataMgr.luckyDrawData.totalCostNum = (int)responese.totalCostStone;//总共消耗的石头个数
             // In stage 1, only the shown cards are written, to their board slots. Slots without a
             // shown card keep their previous contents.
             if (responese.stage == 1)
@@ -88,11 +87,11 @@ public class MsgLuckyDraw
                     {
                         // site is 1-based, so site 1 maps to luckyDrawList[0]. A site of 0 from
                         // the server would index -1 and throw.
-                        GameDataMgr.luckyDrawData.luckyDrawList[(int)responese.showCards[i].site - 1].id = (int)responese.showCards[i].itemID;
-                        GameDataMgr.luckyDrawData.luckyDrawList[(int)responese.showCards[i].site - 1].num = (int)responese.showCards[i].itemNum;
-                        GameDataMgr.luckyDrawData.luckyDrawList[(int)responese.showCards[i].site - 1].level = (int)responese.showCards[i].level;
-                        GameDataMgr.luckyDrawData.luckyDrawList[(int)responese.showCards[i].site - 1].state = 0;
-                        GameDataMgr.luckyDrawData.luckyDrawList[(int)responese.showCards[i].site - 1].stateType = 2;
+                        ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[(int)responese.showCards[i].site - 1].id = (int)responese.showCards[i].itemID;
+                        ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[(int)responese.showCards[i].site - 1].num = (int)responese.showCards[i].itemNum;
+                        ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[(int)responese.showCards[i].site - 1].level = (int)responese.showCards[i].level;
+                        ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[(int)responese.showCards[i].site - 1].state = 0;
+                        ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[(int)responese.showCards[i].site - 1].stateType = 2;
                     }
                 }
             }
@@ -102,13 +101,13 @@ public class MsgLuckyDraw
                 // not exceed luckyDrawList.
                 for (int i = 0; i < responese.cards.Length; i++)
                 {
-                    GameDataMgr.luckyDrawData.luckyDrawList[i].id = (int)responese.cards[i].itemID;
-                    GameDataMgr.luckyDrawData.luckyDrawList[i].num = (int)responese.cards[i].itemNum;
-                    GameDataMgr.luckyDrawData.luckyDrawList[i].level = (int)responese.cards[i].level;
+                    ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[i].id = (int)responese.cards[i].itemID;
+                    ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[i].num = (int)responese.cards[i].itemNum;
+                    ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[i].level = (int)responese.cards[i].level;
                     // When flopTimes equals 4, every card is marked as flipped and shown, because
                     // the flipping phase is over.
-                    GameDataMgr.luckyDrawData.luckyDrawList[i].state = responese.flopTimes == 4 ? 1 : 0;//翻牌阶段已经结束
-                    GameDataMgr.luckyDrawData.luckyDrawList[i].stateType = responese.flopTimes == 4 ? 2 : 0; //翻牌表现
+                    ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[i].state = responese.flopTimes == 4 ? 1 : 0;//翻牌阶段已经结束
+                    ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[i].stateType = responese.flopTimes == 4 ? 2 : 0; //翻牌表现
                 }
                 if (responese.showCards != null)
                 {
@@ -117,9 +116,9 @@ public class MsgLuckyDraw
                         // Cards that were already flipped are placed in their slots through
                         // changeIndex and then marked as flipped. This overrides the defaults set
                         // by the loop above.
-                        GameDataMgr.luckyDrawData.changeIndex((int)responese.showCards[i].site - 1, (int)responese.showCards[i].itemID, (int)responese.showCards[i].itemNum, (int)responese.showCards[i].level);
-                        GameDataMgr.luckyDrawData.luckyDrawList[(int)responese.showCards[i].site - 1].state = 1;
-                        GameDataMgr.luckyDrawData.luckyDrawList[(int)responese.showCards[i].site - 1].stateType = 1;
+                        ALDAREX.GameDataMgr.luckyDrawData.changeIndex((int)responese.showCards[i].site - 1, (int)responese.showCards[i].itemID, (int)responese.showCards[i].itemNum, (int)responese.showCards[i].level);
+                        ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[(int)responese.showCards[i].site - 1].state = 1;
+                        ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[(int)responese.showCards[i].site - 1].stateType = 1;
                     }
                 }
             
@@ -131,12 +130,12 @@ public class MsgLuckyDraw
             {
                 // The loop runs over bigLuckyDrawList.Length, so luckyCards must hold at least
                 // that many entries.
-                for (int i = 0; i < GameDataMgr.luckyDrawData.bigLuckyDrawList.Length; i++)
+                for (int i = 0; i < ALDAREX.GameDataMgr.luckyDrawData.bigLuckyDrawList.Length; i++)
                 {
-                    GameDataMgr.luckyDrawData.bigLuckyDrawList[i].id = (int)responese.luckyCards[i].itemID;
-                    GameDataMgr.luckyDrawData.bigLuckyDrawList[i].num = (int)responese.luckyCards[i].itemNum;
-                    GameDataMgr.luckyDrawData.bigLuckyDrawList[i].level = (int)responese.luckyCards[i].level;
-                    GameDataMgr.luckyDrawData.bigLuckyDrawList[i].state = 0;
+                    ALDAREX.GameDataMgr.luckyDrawData.bigLuckyDrawList[i].id = (int)responese.luckyCards[i].itemID;
+                    ALDAREX.GameDataMgr.luckyDrawData.bigLuckyDrawList[i].num = (int)responese.luckyCards[i].itemNum;
+                    ALDAREX.GameDataMgr.luckyDrawData.bigLuckyDrawList[i].level = (int)responese.luckyCards[i].level;
+                    ALDAREX.GameDataMgr.luckyDrawData.bigLuckyDrawList[i].state = 0;
                 }
                 ZEventCenter.DispatchEvent(new ZEvent("EV_LUCKYDRAW_OPENBIG"));
             }
@@ -157,27 +156,27 @@ public class MsgLuckyDraw
             Push14302 responese = (Push14302)serverMsg.msgBody;
 
             Push14302.Info info=responese.info;
-            GameDataMgr.luckyDrawData.stage = (int)info.stage;
-            GameDataMgr.luckyDrawData.flopTimes = (int)info.flopTimes;
-            GameDataMgr.luckyDrawData.freeFlopTimes = (int)info.freeFlopTimes;   //免费翻牌次数
-            GameDataMgr.luckyDrawData.freeResetTimes = (int)info.freeResetTimes;   //免费替牌次数
-            GameDataMgr.luckyDrawData.luckyPoint = (int)info.luckyPoint;            //当前幸运值（积分）
-            GameDataMgr.luckyDrawData.buyStone = (int)info.buyStone;            //已购买钻石总数
-            GameDataMgr.luckyDrawData.useStone = (int)info.useStone;                //已花费钻石总数
-            GameDataMgr.luckyDrawData.isLucky = (int)info.isLucky;                  //是否获得大转盘 1为获得
-            GameDataMgr.luckyDrawData.redMustPropNum = (int)info.redRewards;//红色必出道具
-            GameDataMgr.luckyDrawData.orangeMustPropNum = (int)info.yelloRewards;//橙色必出道具 
-            GameDataMgr.luckyDrawData.totalCostNum = (int)info.totalCostStone;//总共消耗的石头个数
+            ALDAREX.GameDataMgr.luckyDrawData.stage = (int)info.stage;
+            ALDAREX.GameDataMgr.luckyDrawData.flopTimes = (int)info.flopTimes;
+            ALDAREX.GameDataMgr.luckyDrawData.freeFlopTimes = (int)info.freeFlopTimes;   //免费翻牌次数
+            ALDAREX.GameDataMgr.luckyDrawData.freeResetTimes = (int)info.freeResetTimes;   //免费替牌次数
+            ALDAREX.GameDataMgr.luckyDrawData.luckyPoint = (int)info.luckyPoint;            //当前幸运值（积分）
+            ALDAREX.GameDataMgr.luckyDrawData.buyStone = (int)info.buyStone;            //已购买钻石总数
+            ALDAREX.GameDataMgr.luckyDrawData.useStone = (int)info.useStone;                //已花费钻石总数
+            ALDAREX.GameDataMgr.luckyDrawData.isLucky = (int)info.isLucky;                  //是否获得大转盘 1为获得
+            ALDAREX.GameDataMgr.luckyDrawData.redMustPropNum = (int)info.redRewards;//红色必出道具
+            ALDAREX.GameDataMgr.luckyDrawData.orangeMustPropNum = (int)info.yelloRewards;//橙色必出道具 
+            ALDAREX.GameDataMgr.luckyDrawData.totalCostNum = (int)info.totalCostStone;//总共消耗的石头个数
             if (info.stage == 1)
             {
                 if (info.showCards != null)
                 {
                     for (int i = 0; i < info.showCards.Length; i++)
                     {
-                        GameDataMgr.luckyDrawData.luckyDrawList[(int)info.showCards[i].site - 1].id = (int)info.showCards[i].itemID;
-                        GameDataMgr.luckyDrawData.luckyDrawList[(int)info.showCards[i].site - 1].num = (int)info.showCards[i].itemNum;
-                        GameDataMgr.luckyDrawData.luckyDrawList[(int)info.showCards[i].site - 1].level = (int)info.showCards[i].level;
-                        GameDataMgr.luckyDrawData.luckyDrawList[(int)info.showCards[i].site - 1].state = 0;
+                        ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[(int)info.showCards[i].site - 1].id = (int)info.showCards[i].itemID;
+                        ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[(int)info.showCards[i].site - 1].num = (int)info.showCards[i].itemNum;
+                        ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[(int)info.showCards[i].site - 1].level = (int)info.showCards[i].level;
+                        ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[(int)info.showCards[i].site - 1].state = 0;
                     }
                 }
             }
@@ -185,31 +184,31 @@ public class MsgLuckyDraw
             {
                 for (int i = 0; i < info.cards.Length; i++)
                 {
-                    GameDataMgr.luckyDrawData.luckyDrawList[i].id = (int)info.cards[i].itemID;
-                    GameDataMgr.luckyDrawData.luckyDrawList[i].num = (int)info.cards[i].itemNum;
-                    GameDataMgr.luckyDrawData.luckyDrawList[i].level = (int)info.cards[i].level;
+                    ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[i].id = (int)info.cards[i].itemID;
+                    ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[i].num = (int)info.cards[i].itemNum;
+                    ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[i].level = (int)info.cards[i].level;
                     // Every card is reset to unflipped regardless of flopTimes, which is unlike
                     // the info response.
-                    GameDataMgr.luckyDrawData.luckyDrawList[i].state = 0;
+                    ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[i].state = 0;
                 }
                 if (info.showCards != null)
                 {
                     for (int i = 0; i < info.showCards.Length; i++)
                     {
-                        GameDataMgr.luckyDrawData.changeIndex((int)info.showCards[i].site - 1, (int)info.showCards[i].itemID, (int)info.showCards[i].itemNum, (int)info.showCards[i].level);
-                        GameDataMgr.luckyDrawData.luckyDrawList[(int)info.showCards[i].site - 1].state = 1;
+                        ALDAREX.GameDataMgr.luckyDrawData.changeIndex((int)info.showCards[i].site - 1, (int)info.showCards[i].itemID, (int)info.showCards[i].itemNum, (int)info.showCards[i].level);
+                        ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[(int)info.showCards[i].site - 1].state = 1;
                     }
                 }
                 
             }
             if (info.isLucky ==1)
             {
-                for (int i = 0; i < GameDataMgr.luckyDrawData.bigLuckyDrawList.Length; i++)
+                for (int i = 0; i < ALDAREX.GameDataMgr.luckyDrawData.bigLuckyDrawList.Length; i++)
                 {
-                    GameDataMgr.luckyDrawData.bigLuckyDrawList[i].id = (int)info.luckyCards[i].itemID;
-                    GameDataMgr.luckyDrawData.bigLuckyDrawList[i].num = (int)info.luckyCards[i].itemNum;
-                    GameDataMgr.luckyDrawData.bigLuckyDrawList[i].level = (int)info.luckyCards[i].level;
-                    GameDataMgr.luckyDrawData.bigLuckyDrawList[i].state = 0;
+                    ALDAREX.GameDataMgr.luckyDrawData.bigLuckyDrawList[i].id = (int)info.luckyCards[i].itemID;
+                    ALDAREX.GameDataMgr.luckyDrawData.bigLuckyDrawList[i].num = (int)info.luckyCards[i].itemNum;
+                    ALDAREX.GameDataMgr.luckyDrawData.bigLuckyDrawList[i].level = (int)info.luckyCards[i].level;
+                    ALDAREX.GameDataMgr.luckyDrawData.bigLuckyDrawList[i].state = 0;
                 }
                 ZEventCenter.DispatchEvent(new ZEvent("EV_LUCKYDRAW_OPENBIG"));
             }
@@ -225,9 +224,9 @@ public class MsgLuckyDraw
     {
         // isCanClick is cleared before sending and restored in the matching response whatever the
         // result, so the UI stays locked for only one round trip.
-        GameDataMgr.luckyDrawData.isCanClick = false;
+        ALDAREX.GameDataMgr.luckyDrawData.isCanClick = false;
         Request14303 msg = new Request14303();
-        msg.aid = (uint)GameDataMgr.luckyDrawData.activityID;
+        msg.aid = (uint)ALDAREX.GameDataMgr.luckyDrawData.activityID;
         JsClient.instance.Request("14303", msg);
     }
 
@@ -239,7 +238,7 @@ public class MsgLuckyDraw
     public void ResLuckyDrawAgain(ServerMessage serverMsg)
     {
         // Clicks are re-enabled before the code check, so a failed response still unlocks the UI.
-        GameDataMgr.luckyDrawData.isCanClick = true;
+        ALDAREX.GameDataMgr.luckyDrawData.isCanClick = true;
         if (serverMsg != null && serverMsg.code == 0){
             ZEventCenter.DispatchEvent(new ZEvent("EV_LUCKYDRAW_AGAIN"));
         }
@@ -252,7 +251,7 @@ public class MsgLuckyDraw
     {
         // This request does not lock clicks, unlike the reset, start and flip requests.
         Request14305 msg = new Request14305();
-        msg.aid = (uint)GameDataMgr.luckyDrawData.activityID;
+        msg.aid = (uint)ALDAREX.GameDataMgr.luckyDrawData.activityID;
         JsClient.instance.Request("14305", msg);
     }
 
@@ -275,9 +274,9 @@ public class MsgLuckyDraw
     /// </summary>
     public void ReqLcukyDrawStart()
     {
-        GameDataMgr.luckyDrawData.isCanClick = false;
+        ALDAREX.GameDataMgr.luckyDrawData.isCanClick = false;
         Request14307 msg = new Request14307();
-        msg.aid =(uint) GameDataMgr.luckyDrawData.activityID;
+        msg.aid =(uint) ALDAREX.GameDataMgr.luckyDrawData.activityID;
         JsClient.instance.Request("14307", msg);
     }
 
@@ -288,7 +287,7 @@ public class MsgLuckyDraw
     /// <param name="serverMsg"></param>
     public void ResLuckyDrawStart(ServerMessage serverMsg)
     {
-        GameDataMgr.luckyDrawData.isCanClick = true;
+        ALDAREX.GameDataMgr.luckyDrawData.isCanClick = true;
         if (serverMsg.code == 0){
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_LUCKYDRAW_START"));
@@ -302,9 +301,9 @@ public class MsgLuckyDraw
     /// <param name="site"></param>
     public void ReqLcukyDrawShowDown(uint site)
     {    
-        GameDataMgr.luckyDrawData.isCanClick = false;
+        ALDAREX.GameDataMgr.luckyDrawData.isCanClick = false;
         Request14309 msg = new Request14309();
-        msg.aid =(uint)GameDataMgr.luckyDrawData.activityID;
+        msg.aid =(uint)ALDAREX.GameDataMgr.luckyDrawData.activityID;
         msg.site = site;
         JsClient.instance.Request("14309", msg);
     }
@@ -318,37 +317,37 @@ public class MsgLuckyDraw
     {
         // The UI is unlocked first, so every outcome, including error 4807, releases the click
         // lock.
-        GameDataMgr.luckyDrawData.isCanClick = true;
+        ALDAREX.GameDataMgr.luckyDrawData.isCanClick = true;
         if (serverMsg != null && serverMsg.code == 0)
         {
             Response14309 responese = (Response14309)serverMsg.msgBody;
             // The 1-based site is stored as a 0-based index for the reward animation.
-            GameDataMgr.luckyDrawData.luckyDrawIndex = (int)responese.site-1;
+            ALDAREX.GameDataMgr.luckyDrawData.luckyDrawIndex = (int)responese.site-1;
             LuckyRewardIconUnit propUnit = new LuckyRewardIconUnit((int)responese.itemID, (int)responese.itemNum);
             // The reward is opened before the board refreshes from info.
-            GameDataMgr.luckyDrawData.OpenLuckyDrawReward(propUnit);
+            ALDAREX.GameDataMgr.luckyDrawData.OpenLuckyDrawReward(propUnit);
             Response14309.Info info = responese.info;
-            GameDataMgr.luckyDrawData.stage = (int)info.stage;
-            GameDataMgr.luckyDrawData.flopTimes = (int)info.flopTimes;
-            GameDataMgr.luckyDrawData.freeFlopTimes = (int)info.freeFlopTimes;   //免费翻牌次数
-            GameDataMgr.luckyDrawData.freeResetTimes = (int)info.freeResetTimes;   //免费替牌次数
-            GameDataMgr.luckyDrawData.luckyPoint = (int)info.luckyPoint;            //当前幸运值（积分）
-            GameDataMgr.luckyDrawData.buyStone = (int)info.buyStone;            //已购买钻石总数
-            GameDataMgr.luckyDrawData.useStone = (int)info.useStone;               //已花费钻石总数
-            GameDataMgr.luckyDrawData.isLucky = (int)info.isLucky;                  //是否获得大转盘 1为获得
-            GameDataMgr.luckyDrawData.redMustPropNum = (int)info.redRewards;//红色必出道具
-            GameDataMgr.luckyDrawData.orangeMustPropNum = (int)info.yelloRewards;//橙色必出道具 
-            GameDataMgr.luckyDrawData.totalCostNum = (int)info.totalCostStone;//总共消耗的石头个数
+            ALDAREX.GameDataMgr.luckyDrawData.stage = (int)info.stage;
+            ALDAREX.GameDataMgr.luckyDrawData.flopTimes = (int)info.flopTimes;
+            ALDAREX.GameDataMgr.luckyDrawData.freeFlopTimes = (int)info.freeFlopTimes;   //免费翻牌次数
+            ALDAREX.GameDataMgr.luckyDrawData.freeResetTimes = (int)info.freeResetTimes;   //免费替牌次数
+            ALDAREX.GameDataMgr.luckyDrawData.luckyPoint = (int)info.luckyPoint;            //当前幸运值（积分）
+            ALDAREX.GameDataMgr.luckyDrawData.buyStone = (int)info.buyStone;            //已购买钻石总数
+            ALDAREX.GameDataMgr.luckyDrawData.useStone = (int)info.useStone;               //已花费钻石总数
+            ALDAREX.GameDataMgr.luckyDrawData.isLucky = (int)info.isLucky;                  //是否获得大转盘 1为获得
+            ALDAREX.GameDataMgr.luckyDrawData.redMustPropNum = (int)info.redRewards;//红色必出道具
+            ALDAREX.GameDataMgr.luckyDrawData.orangeMustPropNum = (int)info.yelloRewards;//橙色必出道具 
+            ALDAREX.GameDataMgr.luckyDrawData.totalCostNum = (int)info.totalCostStone;//总共消耗的石头个数
             if (info.stage == 1)
             {
                 if (info.showCards != null)
                 {
                     for (int i = 0; i < info.showCards.Length; i++)
                     {
-                        GameDataMgr.luckyDrawData.luckyDrawList[(int)info.showCards[i].site - 1].id = (int)info.showCards[i].itemID;
-                        GameDataMgr.luckyDrawData.luckyDrawList[(int)info.showCards[i].site - 1].num = (int)info.showCards[i].itemNum;
-                        GameDataMgr.luckyDrawData.luckyDrawList[(int)info.showCards[i].site - 1].level = (int)info.showCards[i].level;
-                        GameDataMgr.luckyDrawData.luckyDrawList[(int)info.showCards[i].site - 1].state = 0;
+                        ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[(int)info.showCards[i].site - 1].id = (int)info.showCards[i].itemID;
+                        ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[(int)info.showCards[i].site - 1].num = (int)info.showCards[i].itemNum;
+                        ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[(int)info.showCards[i].site - 1].level = (int)info.showCards[i].level;
+                        ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[(int)info.showCards[i].site - 1].state = 0;
                     }
                 }
             }
@@ -357,45 +356,45 @@ public class MsgLuckyDraw
                 
                 for (int i = 0; i < info.cards.Length; i++)
                 {
-                    GameDataMgr.luckyDrawData.luckyDrawList[i].id = (int)info.cards[i].itemID;
-                    GameDataMgr.luckyDrawData.luckyDrawList[i].num = (int)info.cards[i].itemNum;
-                    GameDataMgr.luckyDrawData.luckyDrawList[i].level = (int)info.cards[i].level;
-                    GameDataMgr.luckyDrawData.luckyDrawList[i].state = 0;
+                    ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[i].id = (int)info.cards[i].itemID;
+                    ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[i].num = (int)info.cards[i].itemNum;
+                    ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[i].level = (int)info.cards[i].level;
+                    ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[i].state = 0;
                 }
                 if (info.showCards != null)
                 {
                     for (int i = 0; i < info.showCards.Length; i++)
                     {
-                        GameDataMgr.luckyDrawData.changeIndex((int)info.showCards[i].site - 1, (int)info.showCards[i].itemID, (int)info.showCards[i].itemNum, (int)info.showCards[i].level);
-                        GameDataMgr.luckyDrawData.luckyDrawList[(int)info.showCards[i].site - 1].state = 1;
+                        ALDAREX.GameDataMgr.luckyDrawData.changeIndex((int)info.showCards[i].site - 1, (int)info.showCards[i].itemID, (int)info.showCards[i].itemNum, (int)info.showCards[i].level);
+                        ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[(int)info.showCards[i].site - 1].state = 1;
                     }
                 }
             }
             if (info.isLucky == 1)
             {
-                for (int i = 0; i < GameDataMgr.luckyDrawData.bigLuckyDrawList.Length; i++)
+                for (int i = 0; i < ALDAREX.GameDataMgr.luckyDrawData.bigLuckyDrawList.Length; i++)
                 {
-                    GameDataMgr.luckyDrawData.bigLuckyDrawList[i].id = (int)info.luckyCards[i].itemID;
-                    GameDataMgr.luckyDrawData.bigLuckyDrawList[i].num = (int)info.luckyCards[i].itemNum;
-                    GameDataMgr.luckyDrawData.bigLuckyDrawList[i].level = (int)info.luckyCards[i].level;
-                    GameDataMgr.luckyDrawData.bigLuckyDrawList[i].state = 0;
+                    ALDAREX.GameDataMgr.luckyDrawData.bigLuckyDrawList[i].id = (int)info.luckyCards[i].itemID;
+                    ALDAREX.GameDataMgr.luckyDrawData.bigLuckyDrawList[i].num = (int)info.luckyCards[i].itemNum;
+                    ALDAREX.GameDataMgr.luckyDrawData.bigLuckyDrawList[i].level = (int)info.luckyCards[i].level;
+                    ALDAREX.GameDataMgr.luckyDrawData.bigLuckyDrawList[i].state = 0;
                 }
                 ZEventCenter.DispatchEvent(new ZEvent("EV_LUCKYDRAW_OPENBIG"));
             }
             // If the refreshed board disagrees with the card just flipped, the flipped card takes
             // priority and overwrites the slot. The whole board and the response are then logged
             // together with the player's ID and name.
-            if (GameDataMgr.luckyDrawData.luckyDrawList[(int)responese.site - 1].id != responese.itemID || GameDataMgr.luckyDrawData.luckyDrawList[(int)responese.site - 1].num != responese.itemNum) {
+            if (ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[(int)responese.site - 1].id != responese.itemID || ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[(int)responese.site - 1].num != responese.itemNum) {
                 string str = "";
                 string str1 = EString.EFormat("  itemID{0},itemNum{1},site{2}  ",
                     responese.itemID, responese.itemNum, responese.site);
-                for (int i = 0; i < GameDataMgr.luckyDrawData.luckyDrawList.Length; i++)
+                for (int i = 0; i < ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList.Length; i++)
                 {
-                    str += EString.EFormat("  itemID{0},itemNum{1},state{2}  ", GameDataMgr.luckyDrawData.luckyDrawList[i].id, GameDataMgr.luckyDrawData.luckyDrawList[i].num, GameDataMgr.luckyDrawData.luckyDrawList[i].state);
+                    str += EString.EFormat("  itemID{0},itemNum{1},state{2}  ", ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[i].id, ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[i].num, ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[i].state);
                 }
-                GameDataMgr.luckyDrawData.changeIndex((int)responese.site - 1, (int)responese.itemID, (int)responese.itemNum, (int)responese.level);
-                GameDataMgr.luckyDrawData.luckyDrawList[(int)responese.site - 1].state = 1;
-                UnityEngine.Debug.LogError(EString.EFormat("玩家id{0},玩家姓名{1}，luckyDrawList：{2}。当前返回消息{3}", GameDataMgr.playerData.ID, GameDataMgr.playerData.Name, str, str1));
+                ALDAREX.GameDataMgr.luckyDrawData.changeIndex((int)responese.site - 1, (int)responese.itemID, (int)responese.itemNum, (int)responese.level);
+                ALDAREX.GameDataMgr.luckyDrawData.luckyDrawList[(int)responese.site - 1].state = 1;
+                UnityEngine.Debug.LogError(EString.EFormat("玩家id{0},玩家姓名{1}，luckyDrawList：{2}。当前返回消息{3}", ALDAREX.GameDataMgr.playerData.ID, ALDAREX.GameDataMgr.playerData.Name, str, str1));
             }
             ZEventCenter.DispatchEvent(new ZEvent("EV_LUCKYDRAW_SHOWDOWN"));
         }
@@ -412,7 +411,7 @@ public class MsgLuckyDraw
     public void ReqLcukyDrawBigShowDown()
     {
         Request14311 msg = new Request14311();
-        msg.aid = (uint)GameDataMgr.luckyDrawData.activityID;
+        msg.aid = (uint)ALDAREX.GameDataMgr.luckyDrawData.activityID;
         JsClient.instance.Request("14311", msg);
     }
 
@@ -429,13 +428,13 @@ public class MsgLuckyDraw
             // changeIndexInBig receives only the item, so it finds the slot itself.
             // bigLuckyDrawIndex must be valid before the next line marks that slot in
             // beforebigLuckyDrawList.
-            GameDataMgr.luckyDrawData.changeIndexInBig((int)responese.itemID, (int)responese.itemNum);
-            GameDataMgr.luckyDrawData.beforebigLuckyDrawList[GameDataMgr.luckyDrawData.bigLuckyDrawIndex].state = 1;
+            ALDAREX.GameDataMgr.luckyDrawData.changeIndexInBig((int)responese.itemID, (int)responese.itemNum);
+            ALDAREX.GameDataMgr.luckyDrawData.beforebigLuckyDrawList[ALDAREX.GameDataMgr.luckyDrawData.bigLuckyDrawIndex].state = 1;
             ZEventCenter.DispatchEvent(new ZEvent("EV_LUCKYDRAW_BIGSHOWDOWN"));
 
             // The wheel event is sent before the reward popup opens.
             LuckyRewardIconUnit propUnit = new LuckyRewardIconUnit((int)responese.itemID, (int)responese.itemNum);
-            GameDataMgr.luckyDrawData.OpenLuckyDrawReward(propUnit);
+            ALDAREX.GameDataMgr.luckyDrawData.OpenLuckyDrawReward(propUnit);
         }
     }
 
@@ -446,7 +445,7 @@ public class MsgLuckyDraw
     public void ReqLcukyDrawBuy(uint num)
     {
         Request14313 msg = new Request14313();
-        msg.aid = (uint)GameDataMgr.luckyDrawData.activityID;
+        msg.aid = (uint)ALDAREX.GameDataMgr.luckyDrawData.activityID;
         msg.num = num;
         JsClient.instance.Request("14313", msg);
     }

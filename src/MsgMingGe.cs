@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using CEvent;
-using ALDAREX;
+using ZMG;
 
 public class MsgMingGe
 {
@@ -91,15 +91,15 @@ public class MsgMingGe
             // cleared.
             if (res.getTimes < 5 && res.timeLeft <= 0)
             {
-                NotifyMgr.Notify(NotifyType.NT_mingGe_qiYuan, GameDataMgr.functionData.IsOpenMingGe(false), 0);
+                ALDAREX.NotifyMgr.Notify(NotifyType.NT_mingGe_qiYuan, ALDAREX.GameDataMgr.functionData.IsOpenMingGe(false), 0);
             }
             else
             {
-                NotifyMgr.Notify(NotifyType.NT_mingGe_qiYuan, false, 0);
+                ALDAREX.NotifyMgr.Notify(NotifyType.NT_mingGe_qiYuan, false, 0);
             }
-            GameDataMgr.cardData.prayTimeLeft = res.timeLeft;
-            GameDataMgr.cardData.prayGetTimes = res.getTimes;
-            GameDataMgr.cardData.prayInvevit = res.runeGetOneTimes;
+            ALDAREX.GameDataMgr.cardData.prayTimeLeft = res.timeLeft;
+            ALDAREX.GameDataMgr.cardData.prayGetTimes = res.getTimes;
+            ALDAREX.GameDataMgr.cardData.prayInvevit = res.runeGetOneTimes;
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_PRAY_FACEINFO"));
             ALDAREX.GameDataMgr.quickSweepData.UpdateQSFace();
@@ -111,16 +111,16 @@ public class MsgMingGe
         {
             Response10961 res = serverMsg.msgBody as Response10961;
             Response10961.Item[] itemList = res.itemList;
-            GameDataMgr.cardData.prayInvevit = res.runeGetOneTimes;
+            ALDAREX.GameDataMgr.cardData.prayInvevit = res.runeGetOneTimes;
             // The previous single-draw result is discarded, so OneList holds only this reply's
             // items.
-            GameDataMgr.cardData.OneList.Clear();
+            ALDAREX.GameDataMgr.cardData.OneList.Clear();
             for (int i = 0; i < itemList.Length; i++)
             {
                 PropUnit pu = new PropUnit();
                 pu.id = itemList[i].itemID;
                 pu.num = itemList[i].itemNum;
-                GameDataMgr.cardData.OneList.Add(pu);
+                ALDAREX.GameDataMgr.cardData.OneList.Add(pu);
             }
             // The prayer info is re-requested after the draw so the counters and timer shown
             // refresh.
@@ -135,15 +135,15 @@ public class MsgMingGe
         {
             Response10963 res = serverMsg.msgBody as Response10963;
             Response10963.Item[] itemList = res.itemList;
-            GameDataMgr.cardData.prayInvevit = res.runeGetOneTimes;
+            ALDAREX.GameDataMgr.cardData.prayInvevit = res.runeGetOneTimes;
             // TenList is replaced, not appended to, on each ten-draw reply.
-            GameDataMgr.cardData.TenList.Clear();
+            ALDAREX.GameDataMgr.cardData.TenList.Clear();
             for (int i = 0; i < itemList.Length; i++)
             {
                 PropUnit pu = new PropUnit();
                 pu.id = itemList[i].itemID;
                 pu.num = itemList[i].itemNum;
-                GameDataMgr.cardData.TenList.Add(pu);
+                ALDAREX.GameDataMgr.cardData.TenList.Add(pu);
             }
 
             // The prayer info is refreshed after the draw so the remaining times and timer stay
@@ -164,7 +164,7 @@ public class MsgMingGe
         if (!serverMsg.hasMsgbody)
             return;
         Push10958 gengXin = serverMsg.msgBody as Push10958;
-        HeroUnit hu = GameDataMgr.heroData.GetHeroUnit(gengXin.heroID);
+        HeroUnit hu = ALDAREX.GameDataMgr.heroData.GetHeroUnit(gengXin.heroID);
         Push10958.Rune runeList = gengXin.runeInfo;
 
         // The push carries 21 named slots, rune_1 to rune_21. They are copied to indexes 0 to 20,
@@ -214,7 +214,7 @@ public class MsgMingGe
             Response10965 res = serverMsg.msgBody as Response10965;
             // The whole local rune list is rebuilt from this reply. If the reply carries no
             // runeList, the list is left empty.
-            GameDataMgr.mingGeData.RuneListClear();
+            ALDAREX.GameDataMgr.mingGeData.RuneListClear();
             if (serverMsg.msgBody != null && res.runeList != null)
             {
                 for (int i = 0; i < res.runeList.Length; i++)
@@ -223,8 +223,8 @@ public class MsgMingGe
                 }
             }
             // The delay lets this text appear after the 60007 float text shown below.
-            BehaviourUtil.JSDelayCall(0.15f, PlayAddAttributeFloatFont, JSUtil.FormatUIString(60226, GameDataMgr.mingGeData.resolveRunePropNum));
-            FaceCenter.CloseYiJieFengJie();
+            BehaviourUtil.JSDelayCall(0.15f, PlayAddAttributeFloatFont, JSUtil.FormatUIString(60226, ALDAREX.GameDataMgr.mingGeData.resolveRunePropNum));
+            ALDAREX.FaceCenter.CloseYiJieFengJie();
             ZMG.FloatTextMgr.FloatText((FLOAT_TEXT_ID)1, 0, JSUtil.FormatUIString(60007));
             ZEvent evt_Repaint = new ZEvent("EV_MINGGE_BEIBAOLEIBIAO");
             ZEventCenter.DispatchEvent(evt_Repaint);
@@ -240,13 +240,13 @@ public class MsgMingGe
     public void ReqYiJieZhuangBei(List<string> runeIDList)
     {
         Request10967 req = new Request10967();
-        req.heroID = GameDataMgr.heroData.CurSeleteHeroId;
+        req.heroID = ALDAREX.GameDataMgr.heroData.CurSeleteHeroId;
         req.runeIDList = runeIDList.ToArray();
-        req.tabsID = (uint)GameDataMgr.mingGeData.dangQianYe;
+        req.tabsID = (uint)ALDAREX.GameDataMgr.mingGeData.dangQianYe;
 
         // The before-snapshot must precede the request. The reply handler compares against it to
         // produce the attribute change hints.
-        GameDataMgr.mingGeData.SetBeforeAttDic(GameDataMgr.heroData.GetHeroUnit(req.heroID), (int)req.tabsID);
+        ALDAREX.GameDataMgr.mingGeData.SetBeforeAttDic(ALDAREX.GameDataMgr.heroData.GetHeroUnit(req.heroID), (int)req.tabsID);
 
         JsClient.instance.Request("10967", req);
     }
@@ -261,9 +261,9 @@ public class MsgMingGe
             // hero or page has changed since.
             Request10967 req = serverMsg.self as Request10967;
 
-            GameDataMgr.mingGeData.SetCurAttDic(GameDataMgr.heroData.GetHeroUnit(req.heroID), (int)req.tabsID);
+            ALDAREX.GameDataMgr.mingGeData.SetCurAttDic(ALDAREX.GameDataMgr.heroData.GetHeroUnit(req.heroID), (int)req.tabsID);
 
-            str = GameDataMgr.mingGeData.GetAttStrList();
+            str = ALDAREX.GameDataMgr.mingGeData.GetAttStrList();
             // An empty difference list is treated as nothing having changed. In that case only the
             // 60015 text is shown, and the success events are skipped.
             if (str.Count > 0)
@@ -279,7 +279,7 @@ public class MsgMingGe
             {
                 ZMG.FloatTextMgr.FloatText((FLOAT_TEXT_ID)1, 0, JSUtil.FormatUIString(60015));
             }
-            GameDataMgr.mingGeData.RuneRedHint();
+            ALDAREX.GameDataMgr.mingGeData.RuneRedHint();
             ZEvent evt_ChongHong = new ZEvent("EV_MINGGE_BEIBAOLEIBIAO");
             ZEventCenter.DispatchEvent(evt_ChongHong);
         }
@@ -304,7 +304,7 @@ public class MsgMingGe
         }
         ZEvent evt_Repaint = new ZEvent("EV_MINGGE_BEIBAOLEIBIAO");
         ZEventCenter.DispatchEvent(evt_Repaint);
-        GameDataMgr.mingGeData.RuneRedHint();
+        ALDAREX.GameDataMgr.mingGeData.RuneRedHint();
     }
     #endregion
 
@@ -318,7 +318,7 @@ public class MsgMingGe
         shengJiWeiZhi = WeiZhi;
         // The before-snapshot must be taken here, before the request goes out. The reply handler
         // takes the after-snapshot, and GetAttStrList compares the two to build the hint strings.
-        GameDataMgr.mingGeData.SetBeforeAttDic(GameDataMgr.mingGeData.GetRuneUnit(runeID).heroID, WeiZhi);
+        ALDAREX.GameDataMgr.mingGeData.SetBeforeAttDic(ALDAREX.GameDataMgr.mingGeData.GetRuneUnit(runeID).heroID, WeiZhi);
         JsClient.instance.Request("10955", req);
     }
     public void shengJiMingGe(ServerMessage serverMsg)
@@ -327,7 +327,7 @@ public class MsgMingGe
         {
             Response10955 res = serverMsg.msgBody as Response10955;
             Request10955 req = (serverMsg.self as Request10955);
-            FaceCenter.OpenMingGeShuXinFace(res.runeID, 60001, 60002, shengJiWeiZhi);
+            ALDAREX.FaceCenter.OpenMingGeShuXinFace(res.runeID, 60001, 60002, shengJiWeiZhi);
             // The attribute hint only appears when the push 10956 has already raised this rune's
             // level and set levelUp before this reply is handled. The flag is cleared here so one
             // level gain gives only one hint.
@@ -335,8 +335,8 @@ public class MsgMingGe
             {
                 levelUp = false;
                 List<string> internalstringlist = new List<string>();
-                GameDataMgr.mingGeData.SetCurAttDic(GameDataMgr.mingGeData.GetRuneUnit(req.runeID).heroID, shengJiWeiZhi);
-                internalstringlist = GameDataMgr.mingGeData.GetAttStrList();
+                ALDAREX.GameDataMgr.mingGeData.SetCurAttDic(ALDAREX.GameDataMgr.mingGeData.GetRuneUnit(req.runeID).heroID, shengJiWeiZhi);
+                internalstringlist = ALDAREX.GameDataMgr.mingGeData.GetAttStrList();
                 tanTiShi(internalstringlist);
             }
             ZEvent evt_Repaint = new ZEvent("EV_MINGGE_SHENGJI");
@@ -374,7 +374,7 @@ public class MsgMingGe
         Request10953 req = new Request10953();
         req.heroID = heroID;
         req.locationID = locationID;
-        GameDataMgr.mingGeData.SetBeforeAttDic(req.heroID, (int)req.locationID);
+        ALDAREX.GameDataMgr.mingGeData.SetBeforeAttDic(req.heroID, (int)req.locationID);
         JsClient.instance.Request("10953", req);
     }
     public void xieXiaMingGe(ServerMessage serverMsg)
@@ -382,13 +382,13 @@ public class MsgMingGe
         if (serverMsg.code == 0 && serverMsg.hasMsgbody)
         {
             Request10953 req = (serverMsg.self as Request10953);
-            HeroUnit hu = GameDataMgr.heroData.GetHeroUnit(req.heroID);
+            HeroUnit hu = ALDAREX.GameDataMgr.heroData.GetHeroUnit(req.heroID);
             // Slots are 1-based on the wire and 0-based in runeList. locationID 1 is index 0, and
             // locationID 0 would index -1. An empty string marks an empty slot.
             hu.runeList[(int)req.locationID - 1] = "";
             List<string> internalstringlist = new List<string>();
-            GameDataMgr.mingGeData.SetCurAttDic(req.heroID, (int)req.locationID);
-            internalstringlist = GameDataMgr.mingGeData.GetAttStrList();
+            ALDAREX.GameDataMgr.mingGeData.SetCurAttDic(req.heroID, (int)req.locationID);
+            internalstringlist = ALDAREX.GameDataMgr.mingGeData.GetAttStrList();
             tanTiShi(internalstringlist);
             ZEvent evt_Repaint = new ZEvent("EV_MINGGE_ZHUANGBEIMINGGE");
             ZEventCenter.DispatchEvent(evt_Repaint);
@@ -414,7 +414,7 @@ public class MsgMingGe
             ZEventCenter.DispatchEvent(evt_Repaint);
             ZEvent evt_evetResolve = new ZEvent("EV_MINGGE_FENGJIECHENGGONG");
             ZEventCenter.DispatchEvent(evt_evetResolve);
-            BehaviourUtil.JSDelayCall(0.15f, PlayAddAttributeFloatFont, JSUtil.FormatUIString(60226, GameDataMgr.mingGeData.resolveRunePropNum));
+            BehaviourUtil.JSDelayCall(0.15f, PlayAddAttributeFloatFont, JSUtil.FormatUIString(60226, ALDAREX.GameDataMgr.mingGeData.resolveRunePropNum));
         }
     }
     #endregion
@@ -432,9 +432,9 @@ public class MsgMingGe
         }
         Push10956 res = serverMsg.msgBody as Push10956;
 
-        if (GameDataMgr.mingGeData.IsHaveRune(res.runeInfo.runeID))
+        if (ALDAREX.GameDataMgr.mingGeData.IsHaveRune(res.runeInfo.runeID))
         {
-            RuneUnit tmp = GameDataMgr.mingGeData.GetRuneUnit(res.runeInfo.runeID);
+            RuneUnit tmp = ALDAREX.GameDataMgr.mingGeData.GetRuneUnit(res.runeInfo.runeID);
             // This records a level gain for the upgrade reply 10955 to pick up. It only works
             // because this push arrives with the rune already known locally, so the old level can
             // be compared before AnalysisRune overwrites it.
@@ -452,9 +452,9 @@ public class MsgMingGe
     private void AnalysisRune(string runeID, uint itemID, uint level, uint state, uint heroID, uint value)
     {
         RuneUnit ru = null;
-        if (GameDataMgr.mingGeData.IsHaveRune(runeID))
+        if (ALDAREX.GameDataMgr.mingGeData.IsHaveRune(runeID))
         {
-            ru = GameDataMgr.mingGeData.GetRuneUnit(runeID);
+            ru = ALDAREX.GameDataMgr.mingGeData.GetRuneUnit(runeID);
             ru.itemID = itemID;
             ru.level = level;
             ru.state = state;
@@ -472,7 +472,7 @@ public class MsgMingGe
             ru.value = value;
 
 
-            GameDataMgr.mingGeData.AddRuneList(ru);
+            ALDAREX.GameDataMgr.mingGeData.AddRuneList(ru);
         }
     }
     #endregion
@@ -487,7 +487,7 @@ public class MsgMingGe
         if (serverMsg.hasMsgbody)
         {
             Push10954 res = serverMsg.msgBody as Push10954;
-            GameDataMgr.mingGeData.DeleteRune(res.runeID);
+            ALDAREX.GameDataMgr.mingGeData.DeleteRune(res.runeID);
             ZEvent evt_Repaint = new ZEvent("EV_MINGGE_ZHUANGBEIMINGGE");
             ZEventCenter.DispatchEvent(evt_Repaint);
         }
@@ -502,7 +502,7 @@ public class MsgMingGe
         req.locationID = locationID;
         req.runeID = runeID;
 
-        GameDataMgr.mingGeData.SetBeforeAttDic(heroID, (int)locationID);
+        ALDAREX.GameDataMgr.mingGeData.SetBeforeAttDic(heroID, (int)locationID);
 
         JsClient.instance.Request("10951", req);
     }
@@ -511,20 +511,20 @@ public class MsgMingGe
         if (serverMsg.code == 0)
         {
             Request10951 req = serverMsg.self as Request10951;
-            HeroUnit hu = GameDataMgr.heroData.GetHeroUnit(req.heroID);
+            HeroUnit hu = ALDAREX.GameDataMgr.heroData.GetHeroUnit(req.heroID);
             // This uses the same 1-based slot numbering as unequip. locationID 3 writes
             // runeList[2].
             hu.runeList[(int)req.locationID - 1] = req.runeID;
             ZMG.FloatTextMgr.FloatText((FLOAT_TEXT_ID)1, 0, JSUtil.FormatUIString(60016));
             List<string> internalstringlist = new List<string>();
-            GameDataMgr.mingGeData.SetCurAttDic(req.heroID, (int)req.locationID);
-            internalstringlist = GameDataMgr.mingGeData.GetAttStrList();
+            ALDAREX.GameDataMgr.mingGeData.SetCurAttDic(req.heroID, (int)req.locationID);
+            internalstringlist = ALDAREX.GameDataMgr.mingGeData.GetAttStrList();
             if (internalstringlist.Count > 0)
             {
                 tanTiShi(internalstringlist);
             }
             // The stored pre-equip string is reset once the equip has been applied.
-            GameDataMgr.mingGeData.zhuangBeiQianStr = "";
+            ALDAREX.GameDataMgr.mingGeData.zhuangBeiQianStr = "";
             ZEvent evt_Repaint = new ZEvent("EV_MINGGE_ZHUANGBEIMINGGE");
             ZEventCenter.DispatchEvent(evt_Repaint);
             ZEvent evt_zbchenggong = new ZEvent("EV_MINGGE_ZHUANGBEICHENGGONG");
@@ -539,14 +539,14 @@ public class MsgMingGe
     public void ReqYiJianXieZai(object[] locationIDArr)
     {
         Request10969 req = new Request10969();
-        req.heroID = GameDataMgr.heroData.CurSeleteHeroId;
+        req.heroID = ALDAREX.GameDataMgr.heroData.CurSeleteHeroId;
         req.locationIDArr = locationIDArr;
 
         for (int i = 0; i < locationIDArr.Length; i++)
         {
             // Each element is unboxed with (int), so the array must hold boxed ints. A boxed uint
             // or long throws InvalidCastException here and again in the reply handler.
-            GameDataMgr.mingGeData.SetBeforeAttDic(req.heroID, (int)locationIDArr[i]);
+            ALDAREX.GameDataMgr.mingGeData.SetBeforeAttDic(req.heroID, (int)locationIDArr[i]);
         }
         JsClient.instance.Request("10969", req);
     }
@@ -555,7 +555,7 @@ public class MsgMingGe
         if (serverMsg.code == 0 && serverMsg.hasMsgbody)
         {
             Request10969 req = (serverMsg.self as Request10969);
-            HeroUnit hu = GameDataMgr.heroData.GetHeroUnit(req.heroID);
+            HeroUnit hu = ALDAREX.GameDataMgr.heroData.GetHeroUnit(req.heroID);
             for (int i = 0; i < req.locationIDArr.Length; i++)
             {
                 // The slot is emptied before SetCurAttDic reads the hero, so the after-snapshot no
@@ -563,11 +563,11 @@ public class MsgMingGe
                 hu.runeList[(int)req.locationIDArr[i] - 1] = "";
                 // One after-snapshot is taken per slot, matching the before-snapshots taken per
                 // slot in ReqYiJianXieZai.
-                GameDataMgr.mingGeData.SetCurAttDic(req.heroID, (int)req.locationIDArr[i]);
+                ALDAREX.GameDataMgr.mingGeData.SetCurAttDic(req.heroID, (int)req.locationIDArr[i]);
             }
             List<string> internalstringlist = new List<string>();
             
-            internalstringlist = GameDataMgr.mingGeData.GetAttStrList();
+            internalstringlist = ALDAREX.GameDataMgr.mingGeData.GetAttStrList();
             tanTiShi(internalstringlist);
             ZMG.FloatTextMgr.FloatText((FLOAT_TEXT_ID)1, 0, JSUtil.FormatUIString(500110));
             ZEvent evt_Repaint = new ZEvent("EV_MINGGE_ZHUANGBEIMINGGE");

@@ -1,4 +1,3 @@
-using ALDAREX;
 using System.Collections.Generic;
 using UnityEngine;
 using DRARIRO;

@@ -1,4 +1,3 @@
-using ALDAREX;
 using UnityEngine;
 using DRARIRO;
 
@@ -38,11 +37,11 @@ public class MsgNational
         if (isRequest16251OK)
         {
             // No request goes out while activityID is 0, and in that case the flag stays true.
-            if (GameDataMgr.nationalData.activityID != 0)
+            if (ALDAREX.GameDataMgr.nationalData.activityID != 0)
             {
                 isRequest16251OK = false;
                 Request16251 req = new Request16251();
-                req.activityID = GameDataMgr.nationalData.activityID;
+                req.activityID = ALDAREX.GameDataMgr.nationalData.activityID;
                 JsClient.instance.Request("16251", req);
             }
         }
@@ -55,7 +54,7 @@ public class MsgNational
         if (serverMsg.code == 0)
         {
             Response16251 res = (Response16251)serverMsg.msgBody;
-            GameDataMgr.nationalData.ResNationalMainInfo(res);
+            ALDAREX.GameDataMgr.nationalData.ResNationalMainInfo(res);
             //派发数据改变
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_NATIONALMAININFO"));
         }
@@ -69,7 +68,7 @@ public class MsgNational
         {
             isRequest16253OK = false;
             Request16253 req = new Request16253();
-            req.activityID = GameDataMgr.nationalData.activityID;
+            req.activityID = ALDAREX.GameDataMgr.nationalData.activityID;
             JsClient.instance.Request("16253", req);
         }
     }
@@ -80,7 +79,7 @@ public class MsgNational
         if (serverMsg.code == 0)
         {
             Response16253 res = (Response16253)serverMsg.msgBody;
-            GameDataMgr.nationalData.ResGetRewardOK(res);
+            ALDAREX.GameDataMgr.nationalData.ResGetRewardOK(res);
             //派发数据改变
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_NATIONALGETREWARD"));
         }
@@ -96,7 +95,7 @@ public class MsgNational
         {
             isRequest16255OK = false;
             Request16255 req = new Request16255();
-            req.activityID = GameDataMgr.nationalData.activityID;
+            req.activityID = ALDAREX.GameDataMgr.nationalData.activityID;
             req.boxID = boxID;
             JsClient.instance.Request("16255", req);
         }
@@ -108,7 +107,7 @@ public class MsgNational
         if (serverMsg.code == 0)
         {
             Response16255 res = (Response16255)serverMsg.msgBody;
-            GameDataMgr.nationalData.ResGetJiFenBoxOK(res);
+            ALDAREX.GameDataMgr.nationalData.ResGetJiFenBoxOK(res);
             //派发数据改变
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_NATIONALJIFENBAOXIANG"));
         }

@@ -1,6 +1,5 @@
-using ALDAREX;
 using UnityEngine;
-using DRARIRO;
+using ZMG;
 
 /// <summary>
 /// Holiday pack messages: cheap pack purchase (16481), box claim (16483), main info (16485),
@@ -46,14 +45,14 @@ public class MsgNewHolidayPack
             PropUnit itemUnit = new PropUnit();
             itemUnit.id = res.itemID;
             itemUnit.num = res.itemNum;
-            GameDataMgr.propData.AddRewardsList(itemUnit);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(itemUnit);
             // A giftID of 0 means no bonus gift, so only the main item is queued.
             if (res.giftID != 0)
             { 
                 PropUnit giftUnit = new PropUnit();
                 giftUnit.id = res.giftID;
                 giftUnit.num = res.giftNum;
-                GameDataMgr.propData.AddRewardsList(giftUnit);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(giftUnit);
             }
           
             ALDAREX.FaceCenter.OpenRewardsFace();
@@ -86,7 +85,7 @@ public class MsgNewHolidayPack
                 PropUnit itemUnit = new PropUnit();
                 itemUnit.id = res.itemList[i].itemID;
                 itemUnit.num = res.itemList[i].itemNum;
-                GameDataMgr.propData.AddRewardsList(itemUnit);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(itemUnit);
             }
 
             ALDAREX.FaceCenter.OpenRewardsFace();
@@ -108,20 +107,20 @@ public class MsgNewHolidayPack
         if (serverMsg.code == 0)
         {
             Response16485 res = (Response16485)serverMsg.msgBody;
-            GameDataMgr.newHolidayPackData.currentDonate = res.currentDonate;
+            ALDAREX.GameDataMgr.newHolidayPackData.currentDonate = res.currentDonate;
             // Upserts each box state by id. Boxes missing from gettedList keep their old state and
             // are not reset.
             for (int i = 0; i < res.gettedList.Length; i++)
             {
                 // boxId is a uint narrowed to int for the key. Ids above int.MaxValue would wrap
                 // to negative numbers.
-                if (GameDataMgr.newHolidayPackData.boxStateDic.ContainsKey((int)res.gettedList[i].boxId))
+                if (ALDAREX.GameDataMgr.newHolidayPackData.boxStateDic.ContainsKey((int)res.gettedList[i].boxId))
                 {
-                    GameDataMgr.newHolidayPackData.boxStateDic[(int)res.gettedList[i].boxId] = (int)res.gettedList[i].status;
+                    ALDAREX.GameDataMgr.newHolidayPackData.boxStateDic[(int)res.gettedList[i].boxId] = (int)res.gettedList[i].status;
                 }
                 else
                 {
-                    GameDataMgr.newHolidayPackData.boxStateDic.Add((int)res.gettedList[i].boxId, (int)res.gettedList[i].status);
+                    ALDAREX.GameDataMgr.newHolidayPackData.boxStateDic.Add((int)res.gettedList[i].boxId, (int)res.gettedList[i].status);
                 }
                 
             }
@@ -146,11 +145,11 @@ public class MsgNewHolidayPack
             // Keeps the old total so the floating text can show the amount gained. For example,
             // 120 to 150 shows 30. Both values are uint, so a total that went down would wrap to a
             // large number.
-            uint tempDonage = GameDataMgr.newHolidayPackData.currentDonate;
+            uint tempDonage = ALDAREX.GameDataMgr.newHolidayPackData.currentDonate;
             Response16487 res = (Response16487)serverMsg.msgBody;
             Request16487 self = (Request16487)serverMsg.self;
-            GameDataMgr.newHolidayPackData.currentDonate = res.currentDonate;
-            FloatTextMgr.FloatText(FLOAT_TEXT_ID.NC, 0, JSUtil.FormatUIString(500097, (GameDataMgr.newHolidayPackData.currentDonate - tempDonage)));
+            ALDAREX.GameDataMgr.newHolidayPackData.currentDonate = res.currentDonate;
+            FloatTextMgr.FloatText(FLOAT_TEXT_ID.NC, 0, JSUtil.FormatUIString(500097, (ALDAREX.GameDataMgr.newHolidayPackData.currentDonate - tempDonage)));
             //派发数据改变
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_MAINFACEUPDATE"));
         }
@@ -168,28 +167,28 @@ public class MsgNewHolidayPack
         if (serverMsg.code == 0)
         {
             Response16489 res = (Response16489)serverMsg.msgBody;
-            GameDataMgr.newHolidayPackData.currentDonate = res.currentDonate;
-            GameDataMgr.newHolidayPackData.rank = (uint)res.rank;
+            ALDAREX.GameDataMgr.newHolidayPackData.currentDonate = res.currentDonate;
+            ALDAREX.GameDataMgr.newHolidayPackData.rank = (uint)res.rank;
 
             // A null rankList gives an empty array rather than null, so readers can always loop
             // over rankInfo.
             if (res.rankList != null)
             {
                 // Replaces the whole array, so entries from an earlier reply do not remain.
-                GameDataMgr.newHolidayPackData.rankInfo = new RankInfo[res.rankList.Length];
+                ALDAREX.GameDataMgr.newHolidayPackData.rankInfo = new RankInfo[res.rankList.Length];
 
                 for (int i = 0; i < res.rankList.Length; i++)
                 {
-                    GameDataMgr.newHolidayPackData.rankInfo[i] = new RankInfo();
-                    GameDataMgr.newHolidayPackData.rankInfo[i].roleID = res.rankList[i].roleID;
-                    GameDataMgr.newHolidayPackData.rankInfo[i].rank = res.rankList[i].rank;
-                    GameDataMgr.newHolidayPackData.rankInfo[i].name = res.rankList[i].name;
-                    GameDataMgr.newHolidayPackData.rankInfo[i].donate = res.rankList[i].donate;
+                    ALDAREX.GameDataMgr.newHolidayPackData.rankInfo[i] = new RankInfo();
+                    ALDAREX.GameDataMgr.newHolidayPackData.rankInfo[i].roleID = res.rankList[i].roleID;
+                    ALDAREX.GameDataMgr.newHolidayPackData.rankInfo[i].rank = res.rankList[i].rank;
+                    ALDAREX.GameDataMgr.newHolidayPackData.rankInfo[i].name = res.rankList[i].name;
+                    ALDAREX.GameDataMgr.newHolidayPackData.rankInfo[i].donate = res.rankList[i].donate;
                 }
             }
             else
             {
-                GameDataMgr.newHolidayPackData.rankInfo = new RankInfo[0];
+                ALDAREX.GameDataMgr.newHolidayPackData.rankInfo = new RankInfo[0];
             }
 
             //派发数据改变

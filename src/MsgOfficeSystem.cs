@@ -1,6 +1,5 @@
 using System;
 using CEvent;
-using ALDAREX;
 
 /// <summary>
 /// Client-side handler for the office feature: each Req method sends one numbered request and the
@@ -58,7 +57,7 @@ public class MsgOfficeSystem
 			AnalysisOfficeList(msg);
 			// The red point is recomputed only after every cell in the list has been written, so
 			// it sees the new states.
-			GameDataMgr.officeSystemData.UpdateMainRedPoint();
+			ALDAREX.GameDataMgr.officeSystemData.UpdateMainRedPoint();
 			ZEventCenter.DispatchEvent(new ZEvent("EV_OFFICE_UPDATEVIEW"));
 		}
 	}
@@ -77,8 +76,8 @@ public class MsgOfficeSystem
             // The office ID is read from the request echoed back in serverMsg.self, not from the
             // reply, so the current office follows what was asked for.
             Request16543 selfInfo = (Request16543)serverMsg.self;
-            GameDataMgr.officeSystemData.curOfficeID = (int)selfInfo.positionID;
-            GameDataMgr.officeSystemData.curTogType = GameDataMgr.officeSystemData.GetCountryEnumByOfficeID((int)selfInfo.positionID);
+            ALDAREX.GameDataMgr.officeSystemData.curOfficeID = (int)selfInfo.positionID;
+            ALDAREX.GameDataMgr.officeSystemData.curTogType = ALDAREX.GameDataMgr.officeSystemData.GetCountryEnumByOfficeID((int)selfInfo.positionID);
             Response16543 msg = (Response16543)serverMsg.msgBody;
             AnalysisOfficeUnit(msg);
             ZEventCenter.DispatchEvent(new ZEvent("EV_OFFICE_UPDATEVIEW"));
@@ -187,7 +186,7 @@ public class MsgOfficeSystem
             AnalysisOfficeUnit(msg);
             // The hero select face is closed only on success, so after a failure the player can
             // choose again.
-            FaceCenter.CloseOfficeHeroSelectFace();
+            ALDAREX.FaceCenter.CloseOfficeHeroSelectFace();
             ZEventCenter.DispatchEvent(new ZEvent("EV_OFFICE_UPDATEVIEW"));
         }
     }
@@ -231,7 +230,7 @@ public class MsgOfficeSystem
             // The cell is reset before the reply is applied, so fields the reply leaves untouched
             // (eventInfo when state is not 1) do not keep values from the cancelled unlock. If no
             // cell matches the ID, Reset throws on null.
-            var cell = GameDataMgr.officeSystemData.GetOfficeCellUnit(GameDataMgr.officeSystemData.GetCountryEnumByOfficeID((int)self.positionID), (int)self.positionID);
+            var cell = ALDAREX.GameDataMgr.officeSystemData.GetOfficeCellUnit(ALDAREX.GameDataMgr.officeSystemData.GetCountryEnumByOfficeID((int)self.positionID), (int)self.positionID);
             cell.Reset();
             var msg = (Response16557)serverMsg.msgBody;
             AnalysisOfficeUnit(msg);
@@ -257,7 +256,7 @@ public class MsgOfficeSystem
 
 		for (int i = 0; i < msg.positionList.Length; ++i)
 		{
-			OfficeCellUnit cell = GameDataMgr.officeSystemData.GetOfficeCellUnit(GameDataMgr.officeSystemData.GetCountryEnumByOfficeID((int)msg.positionList[i].positionID), (int)msg.positionList[i].positionID);
+			OfficeCellUnit cell = ALDAREX.GameDataMgr.officeSystemData.GetOfficeCellUnit(ALDAREX.GameDataMgr.officeSystemData.GetCountryEnumByOfficeID((int)msg.positionList[i].positionID), (int)msg.positionList[i].positionID);
 			if (cell == null)
 			{
 				EDebug.LogError("服务器数据不匹配");
@@ -268,7 +267,7 @@ public class MsgOfficeSystem
 			cell.heroID = (int)msg.positionList[i].heroID;
 			cell.state = (int)msg.positionList[i].state;
 		}
-		GameDataMgr.officeSystemData.IsPushOfficeList = true;
+		ALDAREX.GameDataMgr.officeSystemData.IsPushOfficeList = true;
 	}
 
     /// <summary>
@@ -277,7 +276,7 @@ public class MsgOfficeSystem
     /// </summary>
     private void AnalysisOfficeUnit(Response16543 msg)
     {
-        OfficeCellUnit cell = GameDataMgr.officeSystemData.GetOfficeCellUnit(GameDataMgr.officeSystemData.GetCountryEnumByOfficeID((int)msg.positionID), (int)msg.positionID);
+        OfficeCellUnit cell = ALDAREX.GameDataMgr.officeSystemData.GetOfficeCellUnit(ALDAREX.GameDataMgr.officeSystemData.GetCountryEnumByOfficeID((int)msg.positionID), (int)msg.positionID);
         if (cell == null)
         {
             EDebug.LogError("服务器数据不匹配");
@@ -304,7 +303,7 @@ public class MsgOfficeSystem
 
     private void AnalysisOfficeUnit(Response16545 msg)
     {
-        OfficeCellUnit cell = GameDataMgr.officeSystemData.GetOfficeCellUnit(GameDataMgr.officeSystemData.GetCountryEnumByOfficeID((int)msg.positionID), (int)msg.positionID);
+        OfficeCellUnit cell = ALDAREX.GameDataMgr.officeSystemData.GetOfficeCellUnit(ALDAREX.GameDataMgr.officeSystemData.GetCountryEnumByOfficeID((int)msg.positionID), (int)msg.positionID);
         if (cell == null)
         {
             EDebug.LogError("服务器数据不匹配");
@@ -328,7 +327,7 @@ public class MsgOfficeSystem
 
     private void AnalysisOfficeUnit(Response16547 msg)
     {
-        OfficeCellUnit cell = GameDataMgr.officeSystemData.GetOfficeCellUnit(GameDataMgr.officeSystemData.GetCountryEnumByOfficeID((int)msg.positionID), (int)msg.positionID);
+        OfficeCellUnit cell = ALDAREX.GameDataMgr.officeSystemData.GetOfficeCellUnit(ALDAREX.GameDataMgr.officeSystemData.GetCountryEnumByOfficeID((int)msg.positionID), (int)msg.positionID);
         if (cell == null)
         {
             EDebug.LogError("服务器数据不匹配");
@@ -352,7 +351,7 @@ public class MsgOfficeSystem
 
     private void AnalysisOfficeUnit(Response16551 msg)
     {
-        OfficeCellUnit cell = GameDataMgr.officeSystemData.GetOfficeCellUnit(GameDataMgr.officeSystemData.GetCountryEnumByOfficeID((int)msg.positionID), (int)msg.positionID);
+        OfficeCellUnit cell = ALDAREX.GameDataMgr.officeSystemData.GetOfficeCellUnit(ALDAREX.GameDataMgr.officeSystemData.GetCountryEnumByOfficeID((int)msg.positionID), (int)msg.positionID);
         if (cell == null)
         {
             EDebug.LogError("服务器数据不匹配");
@@ -376,7 +375,7 @@ public class MsgOfficeSystem
 
     private void AnalysisOfficeUnit(Response16553 msg)
     {
-        OfficeCellUnit cell = GameDataMgr.officeSystemData.GetOfficeCellUnit(GameDataMgr.officeSystemData.GetCountryEnumByOfficeID((int)msg.positionID), (int)msg.positionID);
+        OfficeCellUnit cell = ALDAREX.GameDataMgr.officeSystemData.GetOfficeCellUnit(ALDAREX.GameDataMgr.officeSystemData.GetCountryEnumByOfficeID((int)msg.positionID), (int)msg.positionID);
         if (cell == null)
         {
             EDebug.LogError("服务器数据不匹配");
@@ -400,7 +399,7 @@ public class MsgOfficeSystem
 
     private void AnalysisOfficeUnit(Response16555 msg)
     {
-        OfficeCellUnit cell = GameDataMgr.officeSystemData.GetOfficeCellUnit(GameDataMgr.officeSystemData.GetCountryEnumByOfficeID((int)msg.positionID), (int)msg.positionID);
+        OfficeCellUnit cell = ALDAREX.GameDataMgr.officeSystemData.GetOfficeCellUnit(ALDAREX.GameDataMgr.officeSystemData.GetCountryEnumByOfficeID((int)msg.positionID), (int)msg.positionID);
         if (cell == null)
         {
             EDebug.LogError("服务器数据不匹配");
@@ -424,7 +423,7 @@ public class MsgOfficeSystem
 
     private void AnalysisOfficeUnit(Response16557 msg)
     {
-        OfficeCellUnit cell = GameDataMgr.officeSystemData.GetOfficeCellUnit(GameDataMgr.officeSystemData.GetCountryEnumByOfficeID((int)msg.positionID), (int)msg.positionID);
+        OfficeCellUnit cell = ALDAREX.GameDataMgr.officeSystemData.GetOfficeCellUnit(ALDAREX.GameDataMgr.officeSystemData.GetCountryEnumByOfficeID((int)msg.positionID), (int)msg.positionID);
         if (cell == null)
         {
             EDebug.LogError("服务器数据不匹配");

@@ -1,6 +1,5 @@
 using System;
 using CEvent;
-using ALDAREX;
 
 /// <summary>
 /// Client-side handler for the egg-smashing activity: it sends egg, box and info requests and
@@ -45,7 +44,7 @@ public class MsgOpenEgg
         if (serMessage.code == 0)
         {
             Response12926 msg = (Response12926)serMessage.msgBody;
-            GameDataMgr.openEggData.Assin(msg.freeTimes, msg.hammer);
+            ALDAREX.GameDataMgr.openEggData.Assin(msg.freeTimes, msg.hammer);
             ZEventCenter.DispatchEvent(new ZEvent("EV_OPENEGG_INFO"));
         }
     }
@@ -63,7 +62,7 @@ public class MsgOpenEgg
         if (serMessage.code == 0 &&serMessage.hasMsgbody)
         {
             Response12927 msg = (Response12927)serMessage.msgBody;
-            GameDataMgr.openEggData.Assin(msg.freeTimes, msg.hammer);
+            ALDAREX.GameDataMgr.openEggData.Assin(msg.freeTimes, msg.hammer);
             // The raw reply goes along as the event argument, so listeners read the egg result
             // from the message after the counts are already stored.
             ZEventCenter.DispatchEvent(new ZEvent("EV_OPENEGG_OPENEGG", msg));

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CEvent;
-using ALDAREX;
 
 /// <summary>
 /// Client-side handler for the peak trial: home data, saving line-ups, battle results and server
@@ -82,29 +81,29 @@ public class MsgPeakTrial
             {
                 // curLayerID is the config ID looked up from the floor number; curLayerNum keeps
                 // the number itself.
-                GameDataMgr.peakTrialData.peakTrialInfo.curLayerID = (uint)GameDataMgr.peakTrialData.GetLayerCurID((int)msg.curFloorID);
-                GameDataMgr.peakTrialData.peakTrialInfo.curLayerNum = msg.curFloorID;    //当前选中层
-                GameDataMgr.peakTrialData.peakTrialInfo.todayChallengeTimes = msg.todayTimes; //已挑战
-                GameDataMgr.peakTrialData.peakTrialInfo.todayMaxTimes = msg.maxTimes;   //最大挑战
+                ALDAREX.GameDataMgr.peakTrialData.peakTrialInfo.curLayerID = (uint)ALDAREX.GameDataMgr.peakTrialData.GetLayerCurID((int)msg.curFloorID);
+                ALDAREX.GameDataMgr.peakTrialData.peakTrialInfo.curLayerNum = msg.curFloorID;    //当前选中层
+                ALDAREX.GameDataMgr.peakTrialData.peakTrialInfo.todayChallengeTimes = msg.todayTimes; //已挑战
+                ALDAREX.GameDataMgr.peakTrialData.peakTrialInfo.todayMaxTimes = msg.maxTimes;   //最大挑战
             }
             //清除
-            GameDataMgr.peakTrialData.customInfo.Clear();
+            ALDAREX.GameDataMgr.peakTrialData.customInfo.Clear();
             //存储队伍信息
             for (int i = 0; i<msg.customList.Length; i++)
             {
-                GameDataMgr.peakTrialData.customInfo.Add(i, msg.customList[i]);
+                ALDAREX.GameDataMgr.peakTrialData.customInfo.Add(i, msg.customList[i]);
                 // When several entries have state 0, the last one wins. curNeedTeam is 1-based:
                 // the entry at index 2 gives team 3.
                 if (msg.customList[i].state == 0)
                 {
-                    GameDataMgr.peakTrialData.peakTrialInfo.curcustomID = msg.customList[i].customID;
-                    GameDataMgr.peakTrialData.peakTrialInfo.curNeedTeam = i + 1;
+                    ALDAREX.GameDataMgr.peakTrialData.peakTrialInfo.curcustomID = msg.customList[i].customID;
+                    ALDAREX.GameDataMgr.peakTrialData.peakTrialInfo.curNeedTeam = i + 1;
                 }
             }
             //存储queue
-            for (int i = 0; i < GameDataMgr.peakTrialData.PTHeroPosDic.Length; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.peakTrialData.PTHeroPosDic.Length; i++)
             {
-                GameDataMgr.peakTrialData.PTHeroPosDic[i].Clear();
+                ALDAREX.GameDataMgr.peakTrialData.PTHeroPosDic[i].Clear();
             }
             for (int i = 0; i < msg.customList.Length; i++)
             {
@@ -113,7 +112,7 @@ public class MsgPeakTrial
                     for (int j = 0; j < msg.customList[i].heroList.Length; j++)
                     {
                         PeakTrialHeroReadyInfo readyInfo = new PeakTrialHeroReadyInfo();
-                        readyInfo.heroUnit = GameDataMgr.heroData.GetHeroUnit(msg.customList[i].heroList[j].heroID);
+                        readyInfo.heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(msg.customList[i].heroList[j].heroID);
                         // heroID is taken from the looked-up hero unit; if the hero is not found
                         // the unit is null and this line throws.
                         readyInfo.heroID = (int)readyInfo.heroUnit.id;
@@ -124,13 +123,13 @@ public class MsgPeakTrial
                         readyInfo.team = i + 1;
                         readyInfo.IsFightState = false;
                         // Add throws if the same hero appears twice in one team.
-                        GameDataMgr.peakTrialData.PTHeroPosDic[readyInfo.team - 1].Add(readyInfo.heroID, readyInfo);
+                        ALDAREX.GameDataMgr.peakTrialData.PTHeroPosDic[readyInfo.team - 1].Add(readyInfo.heroID, readyInfo);
                     }
                 }
             }
             // Set only after all data is stored, so code that checks the flag sees a complete
             // state.
-            GameDataMgr.peakTrialData.IsReq16471 = true;
+            ALDAREX.GameDataMgr.peakTrialData.IsReq16471 = true;
             ZEventCenter.DispatchEvent(new ZEvent("EV_FACE_UPDATE"));
 
         }
@@ -142,7 +141,7 @@ public class MsgPeakTrial
     public void ReqSaveTeme() 
     {
         Request16473 message = new Request16473();
-        List<JSCDFSLCheckpointCfg> checkpointCfgs = GameDataMgr.peakTrialData.GetLayerAllIDData((int)GameDataMgr.peakTrialData.peakTrialInfo.curLayerNum);
+        List<JSCDFSLCheckpointCfg> checkpointCfgs = ALDAREX.GameDataMgr.peakTrialData.GetLayerAllIDData((int)ALDAREX.GameDataMgr.peakTrialData.peakTrialInfo.curLayerNum);
         // Exactly four teams are sent; the floor's checkpoint config must have at least four
         // entries in order, or the lookup by index fails.
         message.customList = new Request16473.CustomList[4];
@@ -152,7 +151,7 @@ public class MsgPeakTrial
             message.customList[i].customID = (uint)checkpointCfgs[i].id;
             // GetTeamList takes the 0-based team index, while the readyInfo.team values stored
             // earlier are 1-based.
-            List<PeakTrialHeroReadyInfo> readyInfos = GameDataMgr.peakTrialData.GetTeamList(i);     //得到i队的数据
+            List<PeakTrialHeroReadyInfo> readyInfos = ALDAREX.GameDataMgr.peakTrialData.GetTeamList(i);     //得到i队的数据
             message.customList[i].heroList = new Request16473.CustomList.HeroList[readyInfos.Count];
             for (int j = 0; j<readyInfos.Count; j++ )
             {
@@ -211,20 +210,20 @@ public class MsgPeakTrial
                     }
                     // The shared reward list is cleared and refilled with exactly this battle's
                     // items, so older rewards do not show up with them.
-                    GameDataMgr.propData.ClearRewardsList();
+                    ALDAREX.GameDataMgr.propData.ClearRewardsList();
                     for (int j = 0; j < itemLists.Length; j++)
                     {
                         PropUnit propUnit = new PropUnit();
                         propUnit.id = itemLists[j].itemID;
                         propUnit.num = itemLists[j].itemNum;
-                        GameDataMgr.propData.AddRewardsList(propUnit);
+                        ALDAREX.GameDataMgr.propData.AddRewardsList(propUnit);
                     }
                     
                 }
-                GameDataMgr.peakTrialData.isHaveAward = true;
+                ALDAREX.GameDataMgr.peakTrialData.isHaveAward = true;
                 // The result is stored on LevelMgr before FightWinData is dispatched, so listeners
                 // can read either one.
-                LevelMgr.resFinishData = resData;
+                ALDAREX.LevelMgr.resFinishData = resData;
                 ZEventCenter.DispatchEvent(new ZEvent("FightWinData", resData));
             }
 

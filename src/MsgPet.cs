@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using CEvent;
-using ALDAREX;
 
 /// <summary>
 /// Singleton handler for pet messages; Init must run once before any request so replies reach the
@@ -67,9 +66,9 @@ public class MsgPet
             PetUnit unit = null;
             // An already known pet is updated in place, so its UiId and any UI references to it
             // stay the same.
-            if (GameDataMgr.petsData.IsHavePet(msg.petID))
+            if (ALDAREX.GameDataMgr.petsData.IsHavePet(msg.petID))
             {
-                unit = GameDataMgr.petsData.GetPetUnit(msg.petID);
+                unit = ALDAREX.GameDataMgr.petsData.GetPetUnit(msg.petID);
                 unit.Assin(msg);
             }
             else
@@ -78,7 +77,7 @@ public class MsgPet
                 // event, so listeners can look it up.
                 unit = new PetUnit(msg.petID, msg.petItemID);
                 unit.Assin(msg);
-                GameDataMgr.petsData.AddPet(unit);
+                ALDAREX.GameDataMgr.petsData.AddPet(unit);
             }
             ZEventCenter.DispatchEvent(new ZEvent("EV_PET_INFO", unit.UiId));
         }
@@ -92,7 +91,7 @@ public class MsgPet
         if (serMessage.code == 0 && serMessage.hasMsgbody)
         {
             Push15604 msg = (Push15604)serMessage.msgBody;
-            PetUnit unit = GameDataMgr.petsData.GetPetUnit(msg.petID);
+            PetUnit unit = ALDAREX.GameDataMgr.petsData.GetPetUnit(msg.petID);
             if (unit != null)
             {
                 unit.Assin(msg.att);
@@ -118,16 +117,16 @@ public class MsgPet
                 {
                     updateID = msg.petInfoList[i].petID;
                     PetUnit unit = null;
-                    if (GameDataMgr.petsData.IsHavePet(msg.petInfoList[i].petID))
+                    if (ALDAREX.GameDataMgr.petsData.IsHavePet(msg.petInfoList[i].petID))
                     {
-                        unit = GameDataMgr.petsData.GetPetUnit(msg.petInfoList[i].petID);
+                        unit = ALDAREX.GameDataMgr.petsData.GetPetUnit(msg.petInfoList[i].petID);
                         unit.Assin(msg.petInfoList[i]);
                     }
                     else
                     {
                         unit = new PetUnit(msg.petInfoList[i].petID, msg.petInfoList[i].petItemID);
                         unit.Assin(msg.petInfoList[i]);
-                        GameDataMgr.petsData.AddPet(unit);
+                        ALDAREX.GameDataMgr.petsData.AddPet(unit);
                     }
                 }
 
@@ -149,7 +148,7 @@ public class MsgPet
             for (int i = 0; i < msg.petAttInfoList.Length; i++)
             {
                 updateID = msg.petAttInfoList[i].petID;
-                PetUnit unit = GameDataMgr.petsData.GetPetUnit(msg.petAttInfoList[i].petID);
+                PetUnit unit = ALDAREX.GameDataMgr.petsData.GetPetUnit(msg.petAttInfoList[i].petID);
                 // Attributes for pets not held locally are dropped rather than creating a pet.
                 if (unit != null)
                 {
@@ -171,23 +170,23 @@ public class MsgPet
             // Types named here are only ever turned on; this push never closes a summon type.
             for (int i = 0; i < msg.openTypes.Length; i++)
             {
-                GameDataMgr.petsData.AssinGainType(msg.openTypes[i], true);
+                ALDAREX.GameDataMgr.petsData.AssinGainType(msg.openTypes[i], true);
             }
             // Reward box states are recomputed only when summon counts arrive with the push.
             if (msg.gain != null)
             {
                 for (int i = 0; i < msg.gain.Length; i++)
                 {
-                    GameDataMgr.petsData.AssinGainCount(msg.gain[i].gainType, msg.gain[i].gainTimes);
+                    ALDAREX.GameDataMgr.petsData.AssinGainCount(msg.gain[i].gainType, msg.gain[i].gainTimes);
                 }
-                var cfgList = GameDataMgr.petsData.GetPetGainBoxCfgList();
+                var cfgList = ALDAREX.GameDataMgr.petsData.GetPetGainBoxCfgList();
                 for (int i = 0; i < cfgList.Count; i++)
                 {
                     // Each box is ready once the count of its lock_term summon type reaches par;
                     // for example par 10 with 12 summons gives CAN_RECV, with 9 gives
                     // NOT_FINISHED.
-                    var rewardUnit = GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)cfgList[i].box_id);
-                    bool isFinish = GameDataMgr.petsData.GetGainCount((uint)cfgList[i].lock_term) >= cfgList[i].par;
+                    var rewardUnit = ALDAREX.GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)cfgList[i].box_id);
+                    bool isFinish = ALDAREX.GameDataMgr.petsData.GetGainCount((uint)cfgList[i].lock_term) >= cfgList[i].par;
                     rewardUnit.state = isFinish ? REWARD_BOX_STATE.CAN_RECV : REWARD_BOX_STATE.NOT_FINISHED;
                 }
             }
@@ -271,7 +270,7 @@ public class MsgPet
             Request15615 req = (Request15615)serMessage.self;
             Response15615 msg = (Response15615)serMessage.msgBody;
 
-            PetUnit unit = GameDataMgr.petsData.GetPetUnit(req.petID);
+            PetUnit unit = ALDAREX.GameDataMgr.petsData.GetPetUnit(req.petID);
             // Throws if the pet was removed locally before the reply came back, because the unit
             // is not null-checked.
             unit.Assin(msg);
@@ -307,10 +306,10 @@ public class MsgPet
             // event never shows them.
             for (int i = 0; i < req.usePetIDs.Length; i++)
             {
-                GameDataMgr.petsData.RemovePet(req.usePetIDs[i]);
+                ALDAREX.GameDataMgr.petsData.RemovePet(req.usePetIDs[i]);
             }
 
-            PetUnit unit = GameDataMgr.petsData.GetPetUnit(req.petID);
+            PetUnit unit = ALDAREX.GameDataMgr.petsData.GetPetUnit(req.petID);
             unit.Assin(msg);
             ZEventCenter.DispatchEvent(new ZEvent("EV_PET_UP_STAR"));
             ZEventCenter.DispatchEvent(new ZEvent("EV_PET_INFO", unit.UiId));
@@ -363,7 +362,7 @@ public class MsgPet
             Request15621 req = (Request15621)serMessage.self;
             Response15621 msg = (Response15621)serMessage.msgBody;
 
-            PetUnit unit = GameDataMgr.petsData.GetPetUnit(req.petID);
+            PetUnit unit = ALDAREX.GameDataMgr.petsData.GetPetUnit(req.petID);
             unit.Assin(msg);
             ZEventCenter.DispatchEvent(new ZEvent("EV_PET_BREACH"));
             ZEventCenter.DispatchEvent(new ZEvent("EV_PET_INFO", unit.UiId));
@@ -392,29 +391,29 @@ public class MsgPet
             Request15609 req = (Request15609)serMessage.self;
             // Spending a summon type closes it locally, except the default type, which always
             // stays open.
-            if (req.gainType != GameDataMgr.petsData.DefaultOpenGainType)
+            if (req.gainType != ALDAREX.GameDataMgr.petsData.DefaultOpenGainType)
             {
-                GameDataMgr.petsData.AssinGainType(req.gainType, false);
+                ALDAREX.GameDataMgr.petsData.AssinGainType(req.gainType, false);
             }
             Response15609 msg = (Response15609)serMessage.msgBody;
             // Zero means no new type was unlocked by this summon.
             if (msg.newGainType != 0)
             {
-                GameDataMgr.petsData.AssinGainType(msg.newGainType, true);
+                ALDAREX.GameDataMgr.petsData.AssinGainType(msg.newGainType, true);
             }
             if (msg.gain != null)
             {
                 for (int i = 0; i < msg.gain.Length; i++)
                 {
-                    GameDataMgr.petsData.AssinGainCount(msg.gain[i].gainType, msg.gain[i].gainTimes);
+                    ALDAREX.GameDataMgr.petsData.AssinGainCount(msg.gain[i].gainType, msg.gain[i].gainTimes);
                 }
                 // Same box recomputation as in the summon push; the two must stay in step or box
                 // states will disagree.
-                var cfgList = GameDataMgr.petsData.GetPetGainBoxCfgList();
+                var cfgList = ALDAREX.GameDataMgr.petsData.GetPetGainBoxCfgList();
                 for (int i = 0; i < cfgList.Count; i++)
                 {
-                    var rewardUnit = GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)cfgList[i].box_id);
-                    bool isFinish = GameDataMgr.petsData.GetGainCount((uint)cfgList[i].lock_term) >= cfgList[i].par;
+                    var rewardUnit = ALDAREX.GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)cfgList[i].box_id);
+                    bool isFinish = ALDAREX.GameDataMgr.petsData.GetGainCount((uint)cfgList[i].lock_term) >= cfgList[i].par;
                     rewardUnit.state = isFinish ? REWARD_BOX_STATE.CAN_RECV : REWARD_BOX_STATE.NOT_FINISHED;
                 }
             }
@@ -440,7 +439,7 @@ public class MsgPet
             Request15623 req = (Request15623)serMessage.self;
             // Opens GoodOpenGainType, not the type in the request, so the requested id does not
             // decide what opens.
-            GameDataMgr.petsData.AssinGainType((uint)GameDataMgr.petsData.GoodOpenGainType, true);
+            ALDAREX.GameDataMgr.petsData.AssinGainType((uint)ALDAREX.GameDataMgr.petsData.GoodOpenGainType, true);
             ZEventCenter.DispatchEvent(new ZEvent("EV_PET_OPEN_GAIN_TYPE"));
         }
     }
@@ -508,16 +507,16 @@ public class MsgPet
                 // The reward must be read from the pet config before RemovePet, or the unit lookup
                 // would fail; the total is the sum of pet_resolve over all pets, e.g. 20 + 30
                 // gives 50.
-                num += (uint)GameDataMgr.petsData.GetPetUnit(req.petIDs[i]).cfg.pet_resolve;
-                GameDataMgr.petsData.RemovePet(req.petIDs[i]);
+                num += (uint)ALDAREX.GameDataMgr.petsData.GetPetUnit(req.petIDs[i]).cfg.pet_resolve;
+                ALDAREX.GameDataMgr.petsData.RemovePet(req.petIDs[i]);
             }
             PropUnit reward = new PropUnit();
             reward.id = PetsData.PET_RESOLVE_ITEM_ID;
             reward.num = num;
             // The recovery reward list holds only the latest result, so earlier rewards are
             // cleared first.
-            GameDataMgr.recoveryData.RewardList.Clear();
-            GameDataMgr.recoveryData.RewardList.Add(reward);
+            ALDAREX.GameDataMgr.recoveryData.RewardList.Clear();
+            ALDAREX.GameDataMgr.recoveryData.RewardList.Add(reward);
             ZEventCenter.DispatchEvent(new ZEvent("EV_PET_RESOLVE"));
         }
     }
@@ -541,14 +540,14 @@ public class MsgPet
         if (serMessage.code == 0)
         {
             Response15607 msg = (Response15607)serMessage.msgBody;
-            GameDataMgr.recoveryData.RewardList.Clear();
+            ALDAREX.GameDataMgr.recoveryData.RewardList.Clear();
 
             for (int i = 0; i < msg.items.Length; i++)
             {
                 PropUnit reward = new PropUnit();
                 reward.id = msg.items[i].itemID;
                 reward.num = msg.items[i].num;
-                GameDataMgr.recoveryData.RewardList.Add(reward);
+                ALDAREX.GameDataMgr.recoveryData.RewardList.Add(reward);
             }
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_PET_BEREBORN"));
@@ -577,12 +576,12 @@ public class MsgPet
             // Material pets are removed before the target is updated and the awaken window opened.
             for (int i = 0; i < req.usePetIDs.Length; i++)
             {
-                GameDataMgr.petsData.RemovePet(req.usePetIDs[i]);
+                ALDAREX.GameDataMgr.petsData.RemovePet(req.usePetIDs[i]);
             }
 
-            PetUnit unit = GameDataMgr.petsData.GetPetUnit(req.petID);
+            PetUnit unit = ALDAREX.GameDataMgr.petsData.GetPetUnit(req.petID);
             unit.Assin(msg);
-            FaceCenter.OpenPetAwakeWindowFace(unit);
+            ALDAREX.FaceCenter.OpenPetAwakeWindowFace(unit);
             ZEventCenter.DispatchEvent(new ZEvent("EV_PET_AWAKENING"));
             ZEventCenter.DispatchEvent(new ZEvent("EV_PET_INFO", unit.UiId));
         }
@@ -610,10 +609,10 @@ public class MsgPet
 
             // The target is looked up before material pets are removed, so this still works if the
             // request also names the target as material.
-            PetUnit unit = GameDataMgr.petsData.GetPetUnit(req.petID);
+            PetUnit unit = ALDAREX.GameDataMgr.petsData.GetPetUnit(req.petID);
             for (int i = 0; i < req.usePetIDs.Length; i++)
             {
-                GameDataMgr.petsData.RemovePet(req.usePetIDs[i]);
+                ALDAREX.GameDataMgr.petsData.RemovePet(req.usePetIDs[i]);
             }
 
             unit.Assin(msg);
@@ -646,7 +645,7 @@ public class MsgPet
             Request15629 req = (Request15629)serMessage.self;
             Response15629 msg = (Response15629)serMessage.msgBody;
 
-            PetUnit unit = GameDataMgr.petsData.GetPetUnit(req.petID);
+            PetUnit unit = ALDAREX.GameDataMgr.petsData.GetPetUnit(req.petID);
             unit.Assin(msg);
             ZEventCenter.DispatchEvent(new ZEvent("EV_PET_AWAKENING"));
             ZEventCenter.DispatchEvent(new ZEvent("EV_PET_BREAKTHROUGH"));

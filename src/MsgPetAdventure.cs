@@ -1,7 +1,6 @@
 using UnityEngine;
 using CEvent;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Singleton handler for pet expeditions; Init must run before requests so replies are handled.
@@ -39,7 +38,7 @@ public class MsgPetAdventure
     public void ReqPetAdvInfo()
     {
         // Request time is stored before sending so the data can tell when info was last asked for.
-        GameDataMgr.petAdventureData.lastReqTime = TimeMgr.serverTime;
+        ALDAREX.GameDataMgr.petAdventureData.lastReqTime = TimeMgr.serverTime;
         Request16111 req = new Request16111();
         JsClient.instance.Request("16111", req);
     }
@@ -48,15 +47,15 @@ public class MsgPetAdventure
     {
         // Marked as answered even on failure, so anything waiting on the reply is released either
         // way.
-        GameDataMgr.petAdventureData.isMsgBack = true;
+        ALDAREX.GameDataMgr.petAdventureData.isMsgBack = true;
         if (serverMsg.code == 0)
         {
             Response16111 msg = (Response16111)serverMsg.msgBody;
 
             // Offset between local server time and the server's reported time, used to correct
             // expedition timers; for example 1005 minus 1000 gives 5.
-            GameDataMgr.petAdventureData.subTime = (int)(TimeMgr.serverTime - msg.nowTime);
-            GameDataMgr.petAdventureData.Res_PetAdvInfo(msg.sceneList);
+            ALDAREX.GameDataMgr.petAdventureData.subTime = (int)(TimeMgr.serverTime - msg.nowTime);
+            ALDAREX.GameDataMgr.petAdventureData.Res_PetAdvInfo(msg.sceneList);
 
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_PETADVINFOOK"));
         }
@@ -76,10 +75,10 @@ public class MsgPetAdventure
         if (serverMsg.code == 0)
         {
             Response16113 msg = (Response16113)serverMsg.msgBody;
-            GameDataMgr.petAdventureData.Res_AddAdvPet(msg);
+            ALDAREX.GameDataMgr.petAdventureData.Res_AddAdvPet(msg);
 
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_ADDADVPETOK"));
-            GameDataMgr.quickSweepData.UpdateQSFace();
+            ALDAREX.GameDataMgr.quickSweepData.UpdateQSFace();
         }
     }
 
@@ -107,10 +106,10 @@ public class MsgPetAdventure
                         PropUnit prop = new PropUnit();
                         prop.id = msg.itemList[i].itemID;
                         prop.num = msg.itemList[i].itemNum;
-                        GameDataMgr.propData.AddRewardsList(prop);
+                        ALDAREX.GameDataMgr.propData.AddRewardsList(prop);
                     }
                 }
-                RewardsBaoXiangBtnUnit btnunit = GameDataMgr.commonData.rewardsBaoXiangBtnUnit;
+                RewardsBaoXiangBtnUnit btnunit = ALDAREX.GameDataMgr.commonData.rewardsBaoXiangBtnUnit;
                 // The reward window gets three buttons, each raising EV_RESETSELECEPETTIME with
                 // choice 1, 2 or 3.
                 btnunit.btnNum = 3;
@@ -126,15 +125,15 @@ public class MsgPetAdventure
                 btnunit.btn03Click = delegate() {
                     CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_RESETSELECEPETTIME", 3));
                 };
-                FaceCenter.OpenRewardsDrawFace();
+                ALDAREX.FaceCenter.OpenRewardsDrawFace();
             }
 
             // Removes the scene the UI has open, not the sceneID from the reply, so OpeningSceneID
             // must match the requested map.
-            GameDataMgr.petAdventureData.RemoveAdvPet(GameDataMgr.petAdventureData.OpeningSceneID);
+            ALDAREX.GameDataMgr.petAdventureData.RemoveAdvPet(ALDAREX.GameDataMgr.petAdventureData.OpeningSceneID);
 
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_ADVPETGETREWARD"));
-            GameDataMgr.quickSweepData.UpdateQSFace();
+            ALDAREX.GameDataMgr.quickSweepData.UpdateQSFace();
         }
     }
 }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using CEvent;
-using ALDAREX;
 
 /// <summary>
 /// Singleton handler for player avatars and frames, which share one id space and one set of
@@ -101,11 +100,11 @@ public class MsgPlayerHead
             ProfilePictureCfg PicCfg = CfgMgr.Instance.GetProfilePictureCfg((int) req.profilePictureID);
             if (PicCfg.type == 1)
             {
-                GameDataMgr.playerData.Head = req.profilePictureID;
+                ALDAREX.GameDataMgr.playerData.Head = req.profilePictureID;
             }
             else
             {
-                GameDataMgr.playerData.Frame = req.profilePictureID;
+                ALDAREX.GameDataMgr.playerData.Frame = req.profilePictureID;
             }
             ZEventCenter.DispatchEvent(new ZEvent("EV_PLAYER_CHANGEHEAD_SUC"));
             ZEventCenter.DispatchEvent(new ZEvent("EV_PLAYER_CHANGEICON_OK"));
@@ -172,18 +171,18 @@ public class MsgPlayerHead
     private void AnalysisPlayerHead(int id,int state)
     {
         //判断是头像还是头像框
-        bool isHead = GameDataMgr.playerheadData.IsHavePlayerHead(id);
-        bool isHeadFrame = GameDataMgr.playerheadData.IsHavePlayerHeadFrame(id);
+        bool isHead = ALDAREX.GameDataMgr.playerheadData.IsHavePlayerHead(id);
+        bool isHeadFrame = ALDAREX.GameDataMgr.playerheadData.IsHavePlayerHeadFrame(id);
         if (isHead == true)
         {
-            PlayerHeadUnit playerHeadData = GameDataMgr.playerheadData.GetHeadUnit(id);
+            PlayerHeadUnit playerHeadData = ALDAREX.GameDataMgr.playerheadData.GetHeadUnit(id);
             playerHeadData.id = id;
             playerHeadData.state = state;
      
         }
         else if (isHeadFrame == true)
         {
-            PlayerHeadUnit playerHeadData = GameDataMgr.playerheadData.GetHeadFrameUnit(id);
+            PlayerHeadUnit playerHeadData = ALDAREX.GameDataMgr.playerheadData.GetHeadFrameUnit(id);
             playerHeadData.id = id;
             playerHeadData.state = state;
         }
@@ -191,11 +190,11 @@ public class MsgPlayerHead
     private void AnalysisPlayerHead(int id, int state, int time)
     {
         //判断是头像还是头像框
-        bool isHead = GameDataMgr.playerheadData.IsHavePlayerHead(id);
-        bool isHeadFrame = GameDataMgr.playerheadData.IsHavePlayerHeadFrame(id);
+        bool isHead = ALDAREX.GameDataMgr.playerheadData.IsHavePlayerHead(id);
+        bool isHeadFrame = ALDAREX.GameDataMgr.playerheadData.IsHavePlayerHeadFrame(id);
         if (isHead == true)
         {
-            PlayerHeadUnit playerHeadData = GameDataMgr.playerheadData.GetHeadUnit(id);
+            PlayerHeadUnit playerHeadData = ALDAREX.GameDataMgr.playerheadData.GetHeadUnit(id);
             playerHeadData.id = id;
             playerHeadData.state = state;
             // Remaining time arrives in seconds and is stored as whole days, rounded down; 172800
@@ -204,7 +203,7 @@ public class MsgPlayerHead
         }
         else if (isHeadFrame == true)
         {
-            PlayerHeadUnit playerHeadData = GameDataMgr.playerheadData.GetHeadFrameUnit(id);
+            PlayerHeadUnit playerHeadData = ALDAREX.GameDataMgr.playerheadData.GetHeadFrameUnit(id);
             playerHeadData.id = id;
             playerHeadData.state = state;
             playerHeadData.time = time / 86400;

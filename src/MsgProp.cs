@@ -1,4 +1,3 @@
-using ALDAREX;
 using CEvent;
 
 public class MsgProp
@@ -69,25 +68,25 @@ public class MsgProp
 
         // The red-dot refresh is run through a named timer with a delay of 2, not inline, so a
         // burst of item pushes does not recompute every hint each time.
-        JSActionTimerMgr.AddActionTimer("MsgProp.ResPushProp", UpdateNotify, 2);
+        ALDAREX.JSActionTimerMgr.AddActionTimer("MsgProp.ResPushProp", UpdateNotify, 2);
     }
 
     private void UpdateNotify()
     {
-        NotifyMgr.Notify(NotifyType.NT_prop_chip_com, GameDataMgr.propData.isPropRedHint());
-        NotifyMgr.Notify(NotifyType.NT_Card_CommonFree, GameDataMgr.cardData.CommonFreeRedHint());
-        NotifyMgr.Notify(NotifyType.NT_Card_CommonTenFree, GameDataMgr.cardData.CommonTenFreeRedHint());
-        NotifyMgr.Notify(NotifyType.NT_Card_EliteFree, GameDataMgr.cardData.EliteFreeRedHint());
-        NotifyMgr.Notify(NotifyType.NT_Card_EliteTenFree, GameDataMgr.cardData.EliteTenFreeRedHint());
-        NotifyMgr.Notify(NotifyType.NT_Equip_Upgrade, GameDataMgr.equipUpgradeData.isRedPoint());
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_prop_chip_com, ALDAREX.GameDataMgr.propData.isPropRedHint());
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_Card_CommonFree, ALDAREX.GameDataMgr.cardData.CommonFreeRedHint());
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_Card_CommonTenFree, ALDAREX.GameDataMgr.cardData.CommonTenFreeRedHint());
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_Card_EliteFree, ALDAREX.GameDataMgr.cardData.EliteFreeRedHint());
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_Card_EliteTenFree, ALDAREX.GameDataMgr.cardData.EliteTenFreeRedHint());
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_Equip_Upgrade, ALDAREX.GameDataMgr.equipUpgradeData.isRedPoint());
     }
 
     private void AnalysisProp(uint id, uint num)
     {
-        bool isHave = GameDataMgr.propData.IsHavePropUnit(id);
+        bool isHave = ALDAREX.GameDataMgr.propData.IsHavePropUnit(id);
         if (isHave)
         {
-            PropUnit unit = GameDataMgr.propData.GetPropUnit(id);
+            PropUnit unit = ALDAREX.GameDataMgr.propData.GetPropUnit(id);
             // The server sends absolute counts, so the value is overwritten, not added.
             unit.num = num;
         }
@@ -96,7 +95,7 @@ public class MsgProp
             PropUnit unit = new PropUnit();
             unit.id = id;
             unit.num = num;
-            GameDataMgr.propData.AddPropUnitInList(unit);
+            ALDAREX.GameDataMgr.propData.AddPropUnitInList(unit);
         }
     }
     #endregion
@@ -113,7 +112,7 @@ public class MsgProp
         }
         // The hero list is cached before sending so it can be compared once the box contents
         // arrive.
-        GameDataMgr.heroData.CacheBeforHeroList();
+        ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
         JsClient.instance.Request("10019", request);
     }
     //返回使用宝箱后的奖励
@@ -128,7 +127,7 @@ public class MsgProp
 
         // The reward list is cleared even when itemList is null, so old rewards never reappear;
         // REWARDS_PROP is still sent.
-        GameDataMgr.propData.ClearRewardsList();
+        ALDAREX.GameDataMgr.propData.ClearRewardsList();
         if (msg != null && msg.itemList != null)
         {
             for (int i = 0; i < msg.itemList.Length; i++)
@@ -136,9 +135,9 @@ public class MsgProp
                 PropUnit unit = new PropUnit();
                 unit.id = msg.itemList[i].itemID;
                 unit.num = msg.itemList[i].itemNum;
-                GameDataMgr.propData.AddRewardsList(unit);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
             }
-            FaceCenter.AutoOpenRewardsFace();
+            ALDAREX.FaceCenter.AutoOpenRewardsFace();
         }
 
         ZEventCenter.DispatchEvent(new ZEvent("REWARDS_PROP"));
@@ -149,7 +148,7 @@ public class MsgProp
     {
         // Stored before sending so ResExchange can tell how to display the result; it is cleared
         // again when the response arrives.
-        GameDataMgr.propData.isExchangeChip = isExchangeChip;
+        ALDAREX.GameDataMgr.propData.isExchangeChip = isExchangeChip;
         Request10029 request = new Request10029();
         request.exchangeID = id;
         request.exchangeNum = num;
@@ -167,7 +166,7 @@ public class MsgProp
 
             // The server's count is stored as-is; it feeds the per-unit reward entries built
             // below.
-            GameDataMgr.propData.curPropNum = (int)msg.num;
+            ALDAREX.GameDataMgr.propData.curPropNum = (int)msg.num;
             
             // Both listeners get the id and count of this exchange; on failure EV_ROB_COMPOSE is
             // sent with no arguments, so listeners must handle both forms.
@@ -179,18 +178,18 @@ public class MsgProp
             // branch below adds onto this list rather than replacing it.
             if (CfgMgr.Instance.GetItemCfg(cfg.itemID).type == 42)
             {
-                GameDataMgr.propData.ClearRewardsList();
+                ALDAREX.GameDataMgr.propData.ClearRewardsList();
                 PropUnit unit = new PropUnit();
                 unit.num = msg.num;
                 unit.id = (uint)cfg.itemID;
-                GameDataMgr.propData.AddRewardsList(unit);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
 
-                FaceCenter.AutoOpenRewardsFace();
+                ALDAREX.FaceCenter.AutoOpenRewardsFace();
                 ZEventCenter.DispatchEvent(new ZEvent("REWARDS_PROP"));
             }
 
             //展示刚刚兑换完的道具
-            if (GameDataMgr.propData.isExchangeChip)
+            if (ALDAREX.GameDataMgr.propData.isExchangeChip)
             {
                 JSCItemCfg itemCfg = CfgMgr.Instance.GetItemCfg(cfg.itemID);
                 if (itemCfg.type == 6)//道具
@@ -202,7 +201,7 @@ public class MsgProp
                         PropUnit unit = new PropUnit();
                         unit.id = (uint)cfg.itemID;
                         unit.num = 1;
-                        GameDataMgr.propData.AddRewardsList(unit);
+                        ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
                     }
                 }
                 else
@@ -210,9 +209,9 @@ public class MsgProp
                     PropUnit unit = new PropUnit();
                     unit.id = (uint)cfg.itemID;
                     unit.num = msg.num;
-                    GameDataMgr.propData.AddRewardsList(unit);
+                    ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
                 }
-                FaceCenter.AutoOpenRewardsFace();
+                ALDAREX.FaceCenter.AutoOpenRewardsFace();
             }
         }
         else
@@ -221,7 +220,7 @@ public class MsgProp
         }
         // Reset on every response, success or failure, so a later exchange never inherits the chip
         // display flag.
-        GameDataMgr.propData.isExchangeChip = false;
+        ALDAREX.GameDataMgr.propData.isExchangeChip = false;
     }
 
     #endregion

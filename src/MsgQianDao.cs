@@ -1,5 +1,4 @@
 using CEvent;
-using ALDAREX;
 
 /// <summary>
 /// Singleton message handler for daily sign-in. Init must run once before any request so replies to
@@ -54,22 +53,22 @@ public class MsgQianDao
             {
                 //赋值
                 Response12601 response = (Response12601)serverMsg.msgBody;
-                GameDataMgr.qianDaoData.monthSignDays = response.monthSignDays;
-                GameDataMgr.qianDaoData.totalSignDays = response.totalSignDays;
-                GameDataMgr.qianDaoData.dayGiftStatus = response.dayGiftStatus;
+                ALDAREX.GameDataMgr.qianDaoData.monthSignDays = response.monthSignDays;
+                ALDAREX.GameDataMgr.qianDaoData.totalSignDays = response.totalSignDays;
+                ALDAREX.GameDataMgr.qianDaoData.dayGiftStatus = response.dayGiftStatus;
                 // While today's gift can still be claimed, the shown day index is one past the
                 // days already signed. For example, 4 signed days with the gift claimable gives
                 // day 5; once claimed, it stays 4.
                 if (response.dayGiftStatus == (uint)QianDaoData.QianDaoStatus.CanGet)
                 {
-                    GameDataMgr.qianDaoData.dangQianTianShu = GameDataMgr.qianDaoData.monthSignDays + 1; //点击获取时当前天数下标应该+1,如果本次未点击过获取界面中显示的天数会不对
+                    ALDAREX.GameDataMgr.qianDaoData.dangQianTianShu = ALDAREX.GameDataMgr.qianDaoData.monthSignDays + 1; //点击获取时当前天数下标应该+1,如果本次未点击过获取界面中显示的天数会不对
                 }
                 else
                 {
-                    GameDataMgr.qianDaoData.dangQianTianShu = GameDataMgr.qianDaoData.monthSignDays;
+                    ALDAREX.GameDataMgr.qianDaoData.dangQianTianShu = ALDAREX.GameDataMgr.qianDaoData.monthSignDays;
                 }
                 //当itemList为null时说明玩家今天已经签到过一次了
-                GameDataMgr.qianDaoData.jiangLiList.Clear();
+                ALDAREX.GameDataMgr.qianDaoData.jiangLiList.Clear();
                 if (response.itemList != null)
                 {
                     //存数据
@@ -78,7 +77,7 @@ public class MsgQianDao
                         QianDaoData.JiangLi jl = new QianDaoData.JiangLi();
                         jl.itemID = response.itemList[i].itemID;
                         jl.itemNum = response.itemList[i].itemNum;
-                        GameDataMgr.qianDaoData.jiangLiList.Add(jl);
+                        ALDAREX.GameDataMgr.qianDaoData.jiangLiList.Add(jl);
                     }
                     // The reward event fires only when items arrived, and before the general
                     // update event.
@@ -90,31 +89,31 @@ public class MsgQianDao
                 ZEventCenter.DispatchEvent(new ZEvent("EV_QIANDAO_UPDATA"));
 
                 //显示小红点
-                if (GameDataMgr.qianDaoData.dayGiftStatus != (uint)QianDaoData.QianDaoStatus.CanGet && GameDataMgr.qianDaoData.totalGiftFlag != (uint)QianDaoData.TotalGiftStatus.CanGet)
+                if (ALDAREX.GameDataMgr.qianDaoData.dayGiftStatus != (uint)QianDaoData.QianDaoStatus.CanGet && ALDAREX.GameDataMgr.qianDaoData.totalGiftFlag != (uint)QianDaoData.TotalGiftStatus.CanGet)
                 {
                     //隐藏
-                    NotifyMgr.Notify(NotifyType.NT_QianDao, false);
+                    ALDAREX.NotifyMgr.Notify(NotifyType.NT_QianDao, false);
                 }
                 else
                 {
                     //显示
-                    NotifyMgr.Notify(NotifyType.NT_QianDao, true);
+                    ALDAREX.NotifyMgr.Notify(NotifyType.NT_QianDao, true);
                 }
 
                 //如果以领取且VIP等级已解锁则提示红点
-                if (GameDataMgr.qianDaoData.dayGiftStatus == (uint)QianDaoData.QianDaoStatus.HasGet)
+                if (ALDAREX.GameDataMgr.qianDaoData.dayGiftStatus == (uint)QianDaoData.QianDaoStatus.HasGet)
                 {
                     // The result is used without a null check here, unlike in huoQuXinXi.
-                    JSCSignDailyCfg cfg = GameDataMgr.qianDaoData.getJiangLi();
+                    JSCSignDailyCfg cfg = ALDAREX.GameDataMgr.qianDaoData.getJiangLi();
                     // After today's gift is taken, the dot is shown again when the player's VIP
                     // level meets the config's viplevel.
-                    if (cfg.viplevel <= GameDataMgr.playerData.VipLevel)
+                    if (cfg.viplevel <= ALDAREX.GameDataMgr.playerData.VipLevel)
                     {
-                        NotifyMgr.Notify(NotifyType.NT_QianDao, true);
+                        ALDAREX.NotifyMgr.Notify(NotifyType.NT_QianDao, true);
                     }
                 }
                 // Refreshes the quick sweep face, since it depends on the sign-in state.
-                GameDataMgr.quickSweepData.UpdateQSFace();
+                ALDAREX.GameDataMgr.quickSweepData.UpdateQSFace();
             }
         }
     }
@@ -137,23 +136,23 @@ public class MsgQianDao
                 Response12603 response = (Response12603)serverMsg.msgBody;
                 // The daily status is not in this reply, so dayGiftStatus keeps its earlier value
                 // for the dot checks below.
-                GameDataMgr.qianDaoData.totalSignDays = response.totalSignDays;
-                GameDataMgr.qianDaoData.totalGiftID = response.totalGiftID;
-                GameDataMgr.qianDaoData.totalGiftFlag = response.totalGiftFlag;
-                GameDataMgr.qianDaoData.nextGiftID = response.nextGiftID;
-                GameDataMgr.qianDaoData.nextGiftFlag = response.nextGiftFlag;
+                ALDAREX.GameDataMgr.qianDaoData.totalSignDays = response.totalSignDays;
+                ALDAREX.GameDataMgr.qianDaoData.totalGiftID = response.totalGiftID;
+                ALDAREX.GameDataMgr.qianDaoData.totalGiftFlag = response.totalGiftFlag;
+                ALDAREX.GameDataMgr.qianDaoData.nextGiftID = response.nextGiftID;
+                ALDAREX.GameDataMgr.qianDaoData.nextGiftFlag = response.nextGiftFlag;
                 if (response.itemList != null)
                 {
                     // Unlike meiRiQianDao, the list is cleared only when items arrived, so a reply
                     // without items keeps the previous rewards.
-                    GameDataMgr.qianDaoData.jiangLiList.Clear();
+                    ALDAREX.GameDataMgr.qianDaoData.jiangLiList.Clear();
                     //存数据
                     for (int i = 0; i < response.itemList.Length; i++)
                     {
                         QianDaoData.JiangLi jl = new QianDaoData.JiangLi();
                         jl.itemID = response.itemList[i].itemID;
                         jl.itemNum = response.itemList[i].itemNum;
-                        GameDataMgr.qianDaoData.jiangLiList.Add(jl);
+                        ALDAREX.GameDataMgr.qianDaoData.jiangLiList.Add(jl);
                     }
                     ZEventCenter.DispatchEvent(new ZEvent("EV_QIANDAO_QIANDAOFAJIANG"));
                 }
@@ -162,24 +161,24 @@ public class MsgQianDao
                 ZEventCenter.DispatchEvent(new ZEvent("EV_QIANDAO_LEIJIFAJIANG"));
 
                 //显示小红点
-                if (GameDataMgr.qianDaoData.dayGiftStatus != (uint)QianDaoData.QianDaoStatus.CanGet && GameDataMgr.qianDaoData.totalGiftFlag != (uint)QianDaoData.TotalGiftStatus.CanGet)
+                if (ALDAREX.GameDataMgr.qianDaoData.dayGiftStatus != (uint)QianDaoData.QianDaoStatus.CanGet && ALDAREX.GameDataMgr.qianDaoData.totalGiftFlag != (uint)QianDaoData.TotalGiftStatus.CanGet)
                 {
                     //隐藏
-                    NotifyMgr.Notify(NotifyType.NT_QianDao, false);
+                    ALDAREX.NotifyMgr.Notify(NotifyType.NT_QianDao, false);
                 }
                 else
                 {
                     //显示
-                    NotifyMgr.Notify(NotifyType.NT_QianDao, true);
+                    ALDAREX.NotifyMgr.Notify(NotifyType.NT_QianDao, true);
                 }
 
                 //如果以领取且VIP等级已解锁则提示红点
-                if (GameDataMgr.qianDaoData.dayGiftStatus == (uint)QianDaoData.QianDaoStatus.HasGet)
+                if (ALDAREX.GameDataMgr.qianDaoData.dayGiftStatus == (uint)QianDaoData.QianDaoStatus.HasGet)
                 {
-                    JSCSignDailyCfg cfg = GameDataMgr.qianDaoData.getJiangLi();
-                    if (cfg.viplevel <= GameDataMgr.playerData.VipLevel)
+                    JSCSignDailyCfg cfg = ALDAREX.GameDataMgr.qianDaoData.getJiangLi();
+                    if (cfg.viplevel <= ALDAREX.GameDataMgr.playerData.VipLevel)
                     {
-                        NotifyMgr.Notify(NotifyType.NT_QianDao, true);
+                        ALDAREX.NotifyMgr.Notify(NotifyType.NT_QianDao, true);
                     }
                 }
             }
@@ -204,33 +203,33 @@ public class MsgQianDao
             {
                 //赋值
                 Response12605 response = (Response12605)serverMsg.msgBody;
-                GameDataMgr.qianDaoData.monthSignDays = response.monthSignDays;
-                GameDataMgr.qianDaoData.totalSignDays = response.totalSignDays;
-                GameDataMgr.qianDaoData.dayGiftStatus = response.dayGiftStatus;
-                GameDataMgr.qianDaoData.totalGiftID = response.totalGiftID;
-                GameDataMgr.qianDaoData.totalGiftFlag = response.totalGiftFlag;
+                ALDAREX.GameDataMgr.qianDaoData.monthSignDays = response.monthSignDays;
+                ALDAREX.GameDataMgr.qianDaoData.totalSignDays = response.totalSignDays;
+                ALDAREX.GameDataMgr.qianDaoData.dayGiftStatus = response.dayGiftStatus;
+                ALDAREX.GameDataMgr.qianDaoData.totalGiftID = response.totalGiftID;
+                ALDAREX.GameDataMgr.qianDaoData.totalGiftFlag = response.totalGiftFlag;
                 if (response.dayGiftStatus == (uint)QianDaoData.QianDaoStatus.CanGet)
                 {
-                    GameDataMgr.qianDaoData.dangQianTianShu = GameDataMgr.qianDaoData.monthSignDays + 1; //点击获取时当前天数下标应该+1,如果本次未点击过获取界面中显示的天数会不对
+                    ALDAREX.GameDataMgr.qianDaoData.dangQianTianShu = ALDAREX.GameDataMgr.qianDaoData.monthSignDays + 1; //点击获取时当前天数下标应该+1,如果本次未点击过获取界面中显示的天数会不对
                 }
                 else
                 {
-                    GameDataMgr.qianDaoData.dangQianTianShu = GameDataMgr.qianDaoData.monthSignDays;
+                    ALDAREX.GameDataMgr.qianDaoData.dangQianTianShu = ALDAREX.GameDataMgr.qianDaoData.monthSignDays;
                 }
 
                 //显示小红点
                 if (response.dayGiftStatus == (uint)QianDaoData.QianDaoStatus.CanGet || response.totalGiftFlag == (uint)QianDaoData.TotalGiftStatus.CanGet)
                 {
-                    NotifyMgr.Notify(NotifyType.NT_QianDao, true);
+                    ALDAREX.NotifyMgr.Notify(NotifyType.NT_QianDao, true);
                 }
 
                 //如果以领取且VIP等级已解锁则提示红点
                 if (response.dayGiftStatus == (uint)QianDaoData.QianDaoStatus.HasGet)
                 {
-                    JSCSignDailyCfg cfg = GameDataMgr.qianDaoData.getJiangLi();
-                    if (cfg != null && cfg.viplevel <= GameDataMgr.playerData.VipLevel)
+                    JSCSignDailyCfg cfg = ALDAREX.GameDataMgr.qianDaoData.getJiangLi();
+                    if (cfg != null && cfg.viplevel <= ALDAREX.GameDataMgr.playerData.VipLevel)
                     {
-                        NotifyMgr.Notify(NotifyType.NT_QianDao, true);
+                        ALDAREX.NotifyMgr.Notify(NotifyType.NT_QianDao, true);
                     }
                 }
             }

@@ -1,5 +1,4 @@
 using CEvent;
-using ALDAREX;
 
 /// <summary>
 /// Singleton handler for the quick sweeps of dungeons, endless trials and the arena, for the
@@ -65,20 +64,20 @@ public class MsgQuickSweep
             Response16441.ItemList[] rewards = respone.itemList;
 
             //获取奖励
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
             for (int i = 0; i < rewards.Length; i++)
             {
                 PropUnit unit = new PropUnit();
                 unit.id = rewards[i].itemID;
                 unit.num = rewards[i].itemNum;
-                GameDataMgr.propData.AddRewardsList(unit);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
             }
 
             // The rewards face opens first, then the selection face closes and the sweep tween
             // opens.
-            FaceCenter.OpenRewardsFace();
-            FaceCenter.CloseQuickSweepGveSelFace();
-            FaceCenter.OpenGveTweenFace(GveTwType.QuickSweep);
+            ALDAREX.FaceCenter.OpenRewardsFace();
+            ALDAREX.FaceCenter.CloseQuickSweepGveSelFace();
+            ALDAREX.FaceCenter.OpenGveTweenFace(GveTwType.QuickSweep);
         }
     }
 
@@ -102,7 +101,7 @@ public class MsgQuickSweep
             // accumulate entries.
             for (int i = 0; i < response.list.Length; i++)
             {
-                GameDataMgr.quickSweepData.endlessList.Add(response.list[i]);
+                ALDAREX.GameDataMgr.quickSweepData.endlessList.Add(response.list[i]);
             }
         }
     }
@@ -121,15 +120,15 @@ public class MsgQuickSweep
             // The body is used without a null check.
             Response10971 response = (Response10971)serverMsg.msgBody;
             Response10971.Item[] items = response.itemList;
-            GameDataMgr.cardData.prayInvevit = response.runeGetOneTimes;
+            ALDAREX.GameDataMgr.cardData.prayInvevit = response.runeGetOneTimes;
 
-            GameDataMgr.cardData.OneList.Clear();
+            ALDAREX.GameDataMgr.cardData.OneList.Clear();
             for (int i = 0; i < items.Length; i++)
             {
                 PropUnit unit = new PropUnit();
                 unit.id = items[i].itemID;
                 unit.num = items[i].itemNum;
-                GameDataMgr.cardData.OneList.Add(unit);
+                ALDAREX.GameDataMgr.cardData.OneList.Add(unit);
             }
             // Requests the prayer state after the reward list is stored, and before the card event
             // fires.
@@ -158,11 +157,11 @@ public class MsgQuickSweep
                 // field access.
                 EDebug.LogError("ServerMessage is null : 15019");
             }
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
             //更新快扫奖励
-            GameDataMgr.propData.rewardStr = JSUtil.FormatUIString(600520, response.winNum, response.addArenaHonor, response.score);
+            ALDAREX.GameDataMgr.propData.rewardStr = JSUtil.FormatUIString(600520, response.winNum, response.addArenaHonor, response.score);
             //更新竞技场快扫信息
-            GameDataMgr.quickSweepData.arenaSweepInfo = response.target;
+            ALDAREX.GameDataMgr.quickSweepData.arenaSweepInfo = response.target;
 
             Response15019.Item[] items = response.items;
             if (items != null)
@@ -172,7 +171,7 @@ public class MsgQuickSweep
                     PropUnit unit = new PropUnit();
                     unit.id = items[i].itemID;
                     unit.num = items[i].itemNum;
-                    GameDataMgr.propData.AddRewardsList(unit);
+                    ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
                 }
             }
             ZEventCenter.DispatchEvent(new ZEvent("QS_ARENA_UPDATE"));
@@ -199,7 +198,7 @@ public class MsgQuickSweep
             {
                 EDebug.LogError("ServerMessage is null : 15021");
             }
-            GameDataMgr.arenaInterServiceData.buyTimes = response.buyTimes;
+            ALDAREX.GameDataMgr.arenaInterServiceData.buyTimes = response.buyTimes;
         }
         // Fires whatever the code is, so the UI refreshes even when the purchase failed.
         ZEventCenter.DispatchEvent(new ZEvent("QS_ARENA_UPDATE_15021"));

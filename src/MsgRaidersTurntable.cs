@@ -1,4 +1,3 @@
-using ALDAREX;
 
 /// <summary>
 /// Singleton handler for the prize wheel: state, single and ten spins, slot refresh, lucky value
@@ -43,7 +42,7 @@ public class MsgRaidersTurntable
     public void ReqTurntableInfo()
     {
         Request12677 request = new Request12677();
-        request.activityID = GameDataMgr.raidersTurntableData.activityID;
+        request.activityID = ALDAREX.GameDataMgr.raidersTurntableData.activityID;
         JsClient.instance.Request("12677", request);
     }
     /// <summary>
@@ -54,11 +53,11 @@ public class MsgRaidersTurntable
         if (serverMsg != null && serverMsg.code == 0)
         {
             Response12677 response = (Response12677)serverMsg.msgBody;
-            GameDataMgr.raidersTurntableData.freeTimes = (int)response.canFree;
-            GameDataMgr.raidersTurntableData.curLuckyValue = (int)response.lucky;
-            GameDataMgr.raidersTurntableData.allLuckyValue = (int)response.totalLucky;
-            GameDataMgr.raidersTurntableData.haveNotTips = (int)response.haveNotTips;
-            GameDataMgr.raidersTurntableData.refreshType = (int)response.flushStatus;
+            ALDAREX.GameDataMgr.raidersTurntableData.freeTimes = (int)response.canFree;
+            ALDAREX.GameDataMgr.raidersTurntableData.curLuckyValue = (int)response.lucky;
+            ALDAREX.GameDataMgr.raidersTurntableData.allLuckyValue = (int)response.totalLucky;
+            ALDAREX.GameDataMgr.raidersTurntableData.haveNotTips = (int)response.haveNotTips;
+            ALDAREX.GameDataMgr.raidersTurntableData.refreshType = (int)response.flushStatus;
             // Every slot in the reply overwrites its entry in turntableList, using its 1-based
             // position.
             for (int i = 0; i < response.items.Length; i++)
@@ -71,11 +70,11 @@ public class MsgRaidersTurntable
             }
             // Chest states are copied by index only when the counts match. Otherwise none are
             // updated and an error is logged.
-            if (response.rewards.Length == GameDataMgr.raidersTurntableData.luckyValueBox.Count)
+            if (response.rewards.Length == ALDAREX.GameDataMgr.raidersTurntableData.luckyValueBox.Count)
             {
                 for (int i = 0; i < response.rewards.Length; i++)
                 {
-                    GameDataMgr.raidersTurntableData.luckyValueBox[i].state = (int)response.rewards[i].state;
+                    ALDAREX.GameDataMgr.raidersTurntableData.luckyValueBox[i].state = (int)response.rewards[i].state;
                 }
             }
             else
@@ -95,7 +94,7 @@ public class MsgRaidersTurntable
     public void ReqTurn(uint type)
     {
         Request12679 request = new Request12679();
-        request.activityID = GameDataMgr.raidersTurntableData.activityID;
+        request.activityID = ALDAREX.GameDataMgr.raidersTurntableData.activityID;
         // Free only when type is 0. In that case type 0 is also sent as the spin type.
         request.isFree = (uint)(type == 0 ? 1 : 0);
         request.type = type;
@@ -109,10 +108,10 @@ public class MsgRaidersTurntable
         if (serverMsg != null && serverMsg.code == 0)
         {
             Response12679 response = (Response12679)serverMsg.msgBody;
-            GameDataMgr.raidersTurntableData.freeTimes = (int)response.canFree;
-            GameDataMgr.raidersTurntableData.curLuckyValue = (int)response.lucky;
-            GameDataMgr.raidersTurntableData.haveNotTips = (int)response.haveNotTips;
-            GameDataMgr.raidersTurntableData.allLuckyValue = (int)response.totalLucky;
+            ALDAREX.GameDataMgr.raidersTurntableData.freeTimes = (int)response.canFree;
+            ALDAREX.GameDataMgr.raidersTurntableData.curLuckyValue = (int)response.lucky;
+            ALDAREX.GameDataMgr.raidersTurntableData.haveNotTips = (int)response.haveNotTips;
+            ALDAREX.GameDataMgr.raidersTurntableData.allLuckyValue = (int)response.totalLucky;
             for (int i = 0; i < response.items.Length; i++)
             {
                 AnalysisTurntable(response.items[i].id,
@@ -122,10 +121,10 @@ public class MsgRaidersTurntable
                                   response.items[i].refreshTimes);
             }
 
-            GameDataMgr.raidersTurntableData.SetInnerIndex((int)response.insideID);
+            ALDAREX.GameDataMgr.raidersTurntableData.SetInnerIndex((int)response.insideID);
             // The server position is 1-based and the local index 0-based. For example, position 3
             // becomes index 2.
-            GameDataMgr.raidersTurntableData.curTurntableIndex = (int)response.outsidePosition - 1;
+            ALDAREX.GameDataMgr.raidersTurntableData.curTurntableIndex = (int)response.outsidePosition - 1;
             // The reward ids and counts are built as parallel arrays of the same length, in reply
             // order.
             int[] rewardIds = new int[response.itemList.Length];
@@ -135,8 +134,8 @@ public class MsgRaidersTurntable
                 rewardIds[i] = (int)response.itemList[i].itemID;
                 rewardNums[i] = (int)response.itemList[i].itemNum;
             }
-            GameDataMgr.raidersTurntableData.curRewardUnit.ids = rewardIds;
-            GameDataMgr.raidersTurntableData.curRewardUnit.nums = rewardNums;
+            ALDAREX.GameDataMgr.raidersTurntableData.curRewardUnit.ids = rewardIds;
+            ALDAREX.GameDataMgr.raidersTurntableData.curRewardUnit.nums = rewardNums;
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_RAIDERSTURNTABLE_TURNTABLE"));
         }
     }
@@ -150,7 +149,7 @@ public class MsgRaidersTurntable
     public void ReqTurnTen()
     {
         Request12685 request = new Request12685();
-        request.activityID = GameDataMgr.raidersTurntableData.activityID;
+        request.activityID = ALDAREX.GameDataMgr.raidersTurntableData.activityID;
         JsClient.instance.Request("12685", request);
     }
     /// <summary>
@@ -161,10 +160,10 @@ public class MsgRaidersTurntable
         if (serverMsg != null && serverMsg.code == 0)
         {
             Response12685 response = (Response12685)serverMsg.msgBody;
-            GameDataMgr.raidersTurntableData.freeTimes = (int)response.canFree;
-            GameDataMgr.raidersTurntableData.curLuckyValue = (int)response.lucky;
-            GameDataMgr.raidersTurntableData.haveNotTips = (int)response.haveNotTips;
-            GameDataMgr.raidersTurntableData.allLuckyValue = (int)response.totalLucky;
+            ALDAREX.GameDataMgr.raidersTurntableData.freeTimes = (int)response.canFree;
+            ALDAREX.GameDataMgr.raidersTurntableData.curLuckyValue = (int)response.lucky;
+            ALDAREX.GameDataMgr.raidersTurntableData.haveNotTips = (int)response.haveNotTips;
+            ALDAREX.GameDataMgr.raidersTurntableData.allLuckyValue = (int)response.totalLucky;
             for (int i = 0; i < response.items.Length; i++)
             {
                 AnalysisTurntable(response.items[i].id,
@@ -173,8 +172,8 @@ public class MsgRaidersTurntable
                                   response.items[i].position,
                                   response.items[i].refreshTimes);
             }
-            GameDataMgr.raidersTurntableData.SetInnerIndex((int)response.insideID);
-            GameDataMgr.raidersTurntableData.curTurntableIndex = (int)response.outsidePosition - 1;
+            ALDAREX.GameDataMgr.raidersTurntableData.SetInnerIndex((int)response.insideID);
+            ALDAREX.GameDataMgr.raidersTurntableData.curTurntableIndex = (int)response.outsidePosition - 1;
             int[] rewardIds = new int[response.itemList.Length];
             int[] rewardNums = new int[response.itemList.Length];
             for (int i = 0; i < response.itemList.Length; i++)
@@ -182,8 +181,8 @@ public class MsgRaidersTurntable
                 rewardIds[i] = (int)response.itemList[i].itemID;
                 rewardNums[i] = (int)response.itemList[i].itemNum;
             }
-            GameDataMgr.raidersTurntableData.curRewardUnit.ids = rewardIds;
-            GameDataMgr.raidersTurntableData.curRewardUnit.nums = rewardNums;
+            ALDAREX.GameDataMgr.raidersTurntableData.curRewardUnit.ids = rewardIds;
+            ALDAREX.GameDataMgr.raidersTurntableData.curRewardUnit.nums = rewardNums;
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_RAIDERSTURNTABLE_TURNTABLE"));
         }
     }
@@ -198,12 +197,12 @@ public class MsgRaidersTurntable
         {
             // position must be between 1 and turntableList.Count. A position of 0 gives index -1
             // and throws.
-            GameDataMgr.raidersTurntableData.turntableList[(int)position - 1].id = id;
+            ALDAREX.GameDataMgr.raidersTurntableData.turntableList[(int)position - 1].id = id;
         }
-        GameDataMgr.raidersTurntableData.turntableList[(int)position - 1].itemID = itemID;
-        GameDataMgr.raidersTurntableData.turntableList[(int)position - 1].itemNum = itemNum;
-        GameDataMgr.raidersTurntableData.turntableList[(int)position - 1].position = position;
-        GameDataMgr.raidersTurntableData.turntableList[(int)position - 1].refreshTimes = refreshTimes;
+        ALDAREX.GameDataMgr.raidersTurntableData.turntableList[(int)position - 1].itemID = itemID;
+        ALDAREX.GameDataMgr.raidersTurntableData.turntableList[(int)position - 1].itemNum = itemNum;
+        ALDAREX.GameDataMgr.raidersTurntableData.turntableList[(int)position - 1].position = position;
+        ALDAREX.GameDataMgr.raidersTurntableData.turntableList[(int)position - 1].refreshTimes = refreshTimes;
     }
     #endregion
 
@@ -215,11 +214,11 @@ public class MsgRaidersTurntable
     public void ReqRefresh(int position)
     {
         Request12681 request = new Request12681();
-        request.activityID = GameDataMgr.raidersTurntableData.activityID;
+        request.activityID = ALDAREX.GameDataMgr.raidersTurntableData.activityID;
         request.position = (uint)position;
         // The current "don't ask again" flag travels with the refresh request, and the reply sets
         // it back.
-        request.haveNotTips = (uint)GameDataMgr.raidersTurntableData.haveNotTips;
+        request.haveNotTips = (uint)ALDAREX.GameDataMgr.raidersTurntableData.haveNotTips;
         JsClient.instance.Request("12681", request);
     }
     /// <summary>
@@ -231,7 +230,7 @@ public class MsgRaidersTurntable
         {
             Response12681 response = (Response12681)serverMsg.msgBody;
             AnalysisTurntable(0, response.itemID, response.itemNum, response.position, response.refreshTimes);
-            GameDataMgr.raidersTurntableData.haveNotTips = (int)response.haveNotTips;
+            ALDAREX.GameDataMgr.raidersTurntableData.haveNotTips = (int)response.haveNotTips;
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_RAIDERSTURNTABLE_REFRESH"));
         }
     }
@@ -241,7 +240,7 @@ public class MsgRaidersTurntable
     public void ReqLuckyBox(int rewardID)
     {
         Request15311 request = new Request15311();
-        request.activityID = GameDataMgr.raidersTurntableData.activityID;
+        request.activityID = ALDAREX.GameDataMgr.raidersTurntableData.activityID;
         request.rewardID = (uint)rewardID;
         JsClient.instance.Request("15311", request);
     }
@@ -253,7 +252,7 @@ public class MsgRaidersTurntable
             // The reward ID comes from the request echoed on the message, not from the reply. The
             // config lookup is used without a null check.
             JSCTurntableRewardCfg cfg = CfgMgr.Instance.GetTurntableRewardCfg((int)((Request15311)serverMsg.self).rewardID);
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
             // Up to three fixed config slots are shown, and a slot is skipped when its item id is
             // 0 or less.
             if (cfg.itemId1 > 0)
@@ -261,23 +260,23 @@ public class MsgRaidersTurntable
                 PropUnit unit = new PropUnit();
                 unit.id = (uint)cfg.itemId1;
                 unit.num = (uint)cfg.itemNum1;
-                GameDataMgr.propData.AddRewardsList(unit);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
             }
             if (cfg.itemId2 > 0)
             {
                 PropUnit unit = new PropUnit();
                 unit.id = (uint)cfg.itemId2;
                 unit.num = (uint)cfg.itemNum2;
-                GameDataMgr.propData.AddRewardsList(unit);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
             }
             if (cfg.itemId3 > 0)
             {
                 PropUnit unit = new PropUnit();
                 unit.id = (uint)cfg.itemId3;
                 unit.num = (uint)cfg.itemNum3;
-                GameDataMgr.propData.AddRewardsList(unit);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
             }
-            FaceCenter.OpenRewardsFace();
+            ALDAREX.FaceCenter.OpenRewardsFace();
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_RAIDERSTURNTABLE_INFO"));
             // Refetches the wheel state after opening a chest, so the chest states come back from
             // the server.
@@ -290,7 +289,7 @@ public class MsgRaidersTurntable
     public void ReqRefreshType(uint type)
     {
         Request16341 request = new Request16341();
-        request.activityID = GameDataMgr.raidersTurntableData.activityID;
+        request.activityID = ALDAREX.GameDataMgr.raidersTurntableData.activityID;
         request.flushStatus = type;
         JsClient.instance.Request("16341", request);
     }
@@ -301,7 +300,7 @@ public class MsgRaidersTurntable
         {
             Request16341 request = (Request16341)serverMsg.self;
             // The mode is taken from the echoed request, because the reply carries no state.
-            GameDataMgr.raidersTurntableData.refreshType = (int)request.flushStatus;
+            ALDAREX.GameDataMgr.raidersTurntableData.refreshType = (int)request.flushStatus;
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_RAIDERSTURNTABLE_REFRESH"));
         }
     }

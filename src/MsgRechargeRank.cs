@@ -1,4 +1,3 @@
-using ALDAREX;
 
 /// <summary>
 /// Singleton handler for the draws of the recharge ranking and the consumption ranking, which share
@@ -50,36 +49,36 @@ public class MsgRechargeRank
             Response16371 response = (Response16371)serverMsg.msgBody;
             // One message serves both activities. The request's activityID chooses which data set
             // to fill, and other IDs are ignored.
-            if (resquest.activityID == GameDataMgr.activityData.GetActivityIDByType(ActitityType.RechargeRank))
+            if (resquest.activityID == ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.RechargeRank))
             {
-                GameDataMgr.rechargeRankData.totalIntegral = response.totalIntegral;
-                GameDataMgr.rechargeRankData.currentIntegral = response.currentIntegral;
-                GameDataMgr.rechargeRankData.curIntegralItemIndex = (int)response.currentPosition;
-                GameDataMgr.rechargeRankData.myRank = response.myRank;
+                ALDAREX.GameDataMgr.rechargeRankData.totalIntegral = response.totalIntegral;
+                ALDAREX.GameDataMgr.rechargeRankData.currentIntegral = response.currentIntegral;
+                ALDAREX.GameDataMgr.rechargeRankData.curIntegralItemIndex = (int)response.currentPosition;
+                ALDAREX.GameDataMgr.rechargeRankData.myRank = response.myRank;
                 if (response.rankList != null)
                 {
-                    GameDataMgr.rechargeRankData.rankArr = response.rankList;
+                    ALDAREX.GameDataMgr.rechargeRankData.rankArr = response.rankList;
                 }
                 else
                 {
                     // A missing rank list becomes an empty array, so readers never get null.
-                    GameDataMgr.rechargeRankData.rankArr = new Response16371.RankInfo[0];
+                    ALDAREX.GameDataMgr.rechargeRankData.rankArr = new Response16371.RankInfo[0];
                 }
                 CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_RECHARGERANK_INFO"));
             }
-            else if (resquest.activityID == GameDataMgr.activityData.GetActivityIDByType(ActitityType.ConsumptionRank))
+            else if (resquest.activityID == ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.ConsumptionRank))
             {
-                GameDataMgr.consumptionRankData.totalIntegral = response.totalIntegral;
-                GameDataMgr.consumptionRankData.currentIntegral = response.currentIntegral;
-                GameDataMgr.consumptionRankData.curIntegralItemIndex = (int)response.currentPosition;
-                GameDataMgr.consumptionRankData.myRank = response.myRank;
+                ALDAREX.GameDataMgr.consumptionRankData.totalIntegral = response.totalIntegral;
+                ALDAREX.GameDataMgr.consumptionRankData.currentIntegral = response.currentIntegral;
+                ALDAREX.GameDataMgr.consumptionRankData.curIntegralItemIndex = (int)response.currentPosition;
+                ALDAREX.GameDataMgr.consumptionRankData.myRank = response.myRank;
                 if (response.rankList != null)
                 {
-                    GameDataMgr.consumptionRankData.rankArr = response.rankList;
+                    ALDAREX.GameDataMgr.consumptionRankData.rankArr = response.rankList;
                 }
                 else
                 {
-                    GameDataMgr.consumptionRankData.rankArr = new Response16371.RankInfo[0];
+                    ALDAREX.GameDataMgr.consumptionRankData.rankArr = new Response16371.RankInfo[0];
                 }
                 CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CONSUMPTIONRANK_INFO"));
             }
@@ -106,48 +105,48 @@ public class MsgRechargeRank
         {
             Request16373 resquest = (Request16373)serverMsg.self;
             Response16373 response = (Response16373)serverMsg.msgBody;
-            if (resquest.activityID == GameDataMgr.activityData.GetActivityIDByType(ActitityType.RechargeRank))
+            if (resquest.activityID == ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.RechargeRank))
             {
-                GameDataMgr.rechargeRankData.tenDrawItem = new TenItem[response.itemList.Length];
+                ALDAREX.GameDataMgr.rechargeRankData.tenDrawItem = new TenItem[response.itemList.Length];
                 // DrawsNumber is local state set before the request. A single draw highlights the
                 // first item and ten draws highlight the last. Other values leave the index
                 // unchanged.
-                if (GameDataMgr.rechargeRankData.DrawsNumber == 1)
+                if (ALDAREX.GameDataMgr.rechargeRankData.DrawsNumber == 1)
                 {
                     // An empty itemList throws here, since index 0 and Length-1 are read without a
                     // length check.
-                    GameDataMgr.rechargeRankData.hitIntegralItemIndex = (int)response.itemList[0].position;
+                    ALDAREX.GameDataMgr.rechargeRankData.hitIntegralItemIndex = (int)response.itemList[0].position;
                 }
-                else if (GameDataMgr.rechargeRankData.DrawsNumber == 10)
+                else if (ALDAREX.GameDataMgr.rechargeRankData.DrawsNumber == 10)
                 {
-                    GameDataMgr.rechargeRankData.hitIntegralItemIndex = (int)response.itemList[response.itemList.Length - 1].position;
+                    ALDAREX.GameDataMgr.rechargeRankData.hitIntegralItemIndex = (int)response.itemList[response.itemList.Length - 1].position;
                 }
                 for (int i = 0; i < response.itemList.Length; i++)
                 {
-                    GameDataMgr.rechargeRankData.tenDrawItem[i] = new TenItem();
-                    GameDataMgr.rechargeRankData.tenDrawItem[i].id = response.itemList[i].itemID;
-                    GameDataMgr.rechargeRankData.tenDrawItem[i].itemNum = response.itemList[i].itemNum;
+                    ALDAREX.GameDataMgr.rechargeRankData.tenDrawItem[i] = new TenItem();
+                    ALDAREX.GameDataMgr.rechargeRankData.tenDrawItem[i].id = response.itemList[i].itemID;
+                    ALDAREX.GameDataMgr.rechargeRankData.tenDrawItem[i].itemNum = response.itemList[i].itemNum;
                 }
                 CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_RECHARGERANK_TURN"));
             }
-            else if (resquest.activityID == GameDataMgr.activityData.GetActivityIDByType(ActitityType.ConsumptionRank))
+            else if (resquest.activityID == ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.ConsumptionRank))
             {
                 // This mirrors the recharge branch, writing into the consumption data and event
                 // instead.
-                GameDataMgr.consumptionRankData.consumptionItem = new ConsumptionItem[response.itemList.Length];
-                if (GameDataMgr.consumptionRankData.DrawsNumber == 1)
+                ALDAREX.GameDataMgr.consumptionRankData.consumptionItem = new ConsumptionItem[response.itemList.Length];
+                if (ALDAREX.GameDataMgr.consumptionRankData.DrawsNumber == 1)
                 {
-                    GameDataMgr.consumptionRankData.hitIntegralItemIndex = (int)response.itemList[0].position;
+                    ALDAREX.GameDataMgr.consumptionRankData.hitIntegralItemIndex = (int)response.itemList[0].position;
                 }
-                else if (GameDataMgr.consumptionRankData.DrawsNumber == 10)
+                else if (ALDAREX.GameDataMgr.consumptionRankData.DrawsNumber == 10)
                 {
-                    GameDataMgr.consumptionRankData.hitIntegralItemIndex = (int)response.itemList[response.itemList.Length - 1].position;
+                    ALDAREX.GameDataMgr.consumptionRankData.hitIntegralItemIndex = (int)response.itemList[response.itemList.Length - 1].position;
                 }
                 for (int i = 0; i < response.itemList.Length; i++)
                 {
-                    GameDataMgr.consumptionRankData.consumptionItem[i] = new ConsumptionItem();
-                    GameDataMgr.consumptionRankData.consumptionItem[i].id = response.itemList[i].itemID;
-                    GameDataMgr.consumptionRankData.consumptionItem[i].itemNum = response.itemList[i].itemNum;
+                    ALDAREX.GameDataMgr.consumptionRankData.consumptionItem[i] = new ConsumptionItem();
+                    ALDAREX.GameDataMgr.consumptionRankData.consumptionItem[i].id = response.itemList[i].itemID;
+                    ALDAREX.GameDataMgr.consumptionRankData.consumptionItem[i].itemNum = response.itemList[i].itemNum;
                 }
                 CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_CONSUMPTIONRANK_TURN"));
             }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
 using CEvent;
 //推荐阵容
 public class MsgRecommendTeam
@@ -44,21 +43,21 @@ public class MsgRecommendTeam
 			Response14201 _retsult = (Response14201)serverMsg.msgBody;
 			// Replaced on every success response, so the record reflects only the latest server
 			// list; a null or empty list leaves it empty.
-			GameDataMgr.recommendTeamData.recommendHeroGetRecord = new List<uint>();
+			ALDAREX.GameDataMgr.recommendTeamData.recommendHeroGetRecord = new List<uint>();
 			if(_retsult.recommendHeroGetRecord != null && _retsult.recommendHeroGetRecord.Length > 0)
 			{
 				for (int i = 0;i < _retsult.recommendHeroGetRecord.Length ;i++ ) 
 				{
-					GameDataMgr.recommendTeamData.recommendHeroGetRecord.Add(_retsult.recommendHeroGetRecord[i]);
+					ALDAREX.GameDataMgr.recommendTeamData.recommendHeroGetRecord.Add(_retsult.recommendHeroGetRecord[i]);
 				}
 			}
 			// The red-dot notifications read the record just rebuilt above, so they must follow
 			// the copy loop.
-			ALDAREX.NotifyMgr.Notify(ALDAREX.NotifyType.NotifyTip_RecommendTeam, ALDAREX.GameDataMgr.recommendTeamData.IsNotify());
-			ALDAREX.NotifyMgr.Notify(ALDAREX.NotifyType.NotifyTip_RecommendTeam_LEVEL1, ALDAREX.GameDataMgr.recommendTeamData.IsRecommendTeam(RecommendTeamType.Level1));
-			ALDAREX.NotifyMgr.Notify(ALDAREX.NotifyType.NotifyTip_RecommendTeam_LEVEL2, ALDAREX.GameDataMgr.recommendTeamData.IsRecommendTeam(RecommendTeamType.Level2));
-			ALDAREX.NotifyMgr.Notify(ALDAREX.NotifyType.NotifyTip_RecommendTeam_LEVEL3, ALDAREX.GameDataMgr.recommendTeamData.IsRecommendTeam(RecommendTeamType.Level3));
-			ALDAREX.NotifyMgr.Notify(ALDAREX.NotifyType.NotifyTip_RecommendTeam_LEVEL4, ALDAREX.GameDataMgr.recommendTeamData.IsRecommendTeam(RecommendTeamType.Level4));
+			ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_RecommendTeam, ALDAREX.GameDataMgr.recommendTeamData.IsNotify());
+			ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_RecommendTeam_LEVEL1, ALDAREX.GameDataMgr.recommendTeamData.IsRecommendTeam(RecommendTeamType.Level1));
+			ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_RecommendTeam_LEVEL2, ALDAREX.GameDataMgr.recommendTeamData.IsRecommendTeam(RecommendTeamType.Level2));
+			ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_RecommendTeam_LEVEL3, ALDAREX.GameDataMgr.recommendTeamData.IsRecommendTeam(RecommendTeamType.Level3));
+			ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_RecommendTeam_LEVEL4, ALDAREX.GameDataMgr.recommendTeamData.IsRecommendTeam(RecommendTeamType.Level4));
 			ZEventCenter.DispatchEvent( new ZEvent(ZEvConst.RECOMMENDTEAM_12081));
 		}
 	}
@@ -83,7 +82,7 @@ public class MsgRecommendTeam
 				PropUnit _tmpProp = new PropUnit();
 				_tmpProp.id = _retsult.itemList[i].itemID;
 				_tmpProp.num = _retsult.itemList[i].itemNum;
-				GameDataMgr.propData.AddRewardsList(_tmpProp);
+				ALDAREX.GameDataMgr.propData.AddRewardsList(_tmpProp);
 			}
 			// Once the rewards face is dismissed, the recommend-team data is requested again to
 			// refresh which gifts are claimed.
@@ -91,7 +90,7 @@ public class MsgRecommendTeam
 				//更新推荐阵容数据
 				Req14201();
 			}; 
-			FaceCenter.OpenRewardsFace(null,callback);
+			ALDAREX.FaceCenter.OpenRewardsFace(null,callback);
 		}
 	}
 }

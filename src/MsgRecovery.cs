@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using CEvent;
 using UnityEngine;
-using ALDAREX;
 using ZMG;
 public class MsgRecovery
 {
@@ -170,7 +169,7 @@ public class MsgRecovery
             {
                 // Local hallows are removed before the item list is checked, so they are gone even
                 // when the early return below skips both events.
-                GameDataMgr.hallowsData.RemoveHallowsUnitInList(((Request16393)serverMsg.self).hallowsIDs[i]);
+                ALDAREX.GameDataMgr.hallowsData.RemoveHallowsUnitInList(((Request16393)serverMsg.self).hallowsIDs[i]);
             }
             Response16393 _retsult = (Response16393)serverMsg.msgBody;
             //道具
@@ -207,7 +206,7 @@ public class MsgRecovery
             // below still leaves them removed.
             for (int i = 0; i < ((Request16913)serverMsg.self).loyaltySoulID.Length; i++)
             {
-                GameDataMgr.loyaltySoulData.RemoveLoyaltySoulInList(((Request16913)serverMsg.self).loyaltySoulID[i]);
+                ALDAREX.GameDataMgr.loyaltySoulData.RemoveLoyaltySoulInList(((Request16913)serverMsg.self).loyaltySoulID[i]);
             }
             Response16913 _retsult = (Response16913)serverMsg.msgBody;
             //道具
@@ -243,7 +242,7 @@ public class MsgRecovery
             Response16915 _retsult = (Response16915)serverMsg.msgBody;
             // The soul is reset by the ID from the echoed request; GetLoyaltySoulUnit must find
             // it, as the result is used without a null check.
-            GameDataMgr.loyaltySoulData.GetLoyaltySoulUnit(((Request16915)serverMsg.self).loyaltySoulID).Reset();
+            ALDAREX.GameDataMgr.loyaltySoulData.GetLoyaltySoulUnit(((Request16915)serverMsg.self).loyaltySoulID).Reset();
             
             //道具
             if (_retsult.itemList == null)
@@ -271,9 +270,9 @@ public class MsgRecovery
             
             // Uses the hero chosen in recoveryData, not an ID from the response, so
             // CurSeleteHeroID must still hold the decomposed hero when this arrives.
-            GameDataMgr.heroData.GetHeroUnit(GameDataMgr.recoveryData.CurSeleteHeroID).Clear();
+            ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.recoveryData.CurSeleteHeroID).Clear();
             // Requests fresh hero info after the local unit is cleared.
-            MsgHero.Instance.ReqHeroInfo(GameDataMgr.recoveryData.CurSeleteHeroID);
+            MsgHero.Instance.ReqHeroInfo(ALDAREX.GameDataMgr.recoveryData.CurSeleteHeroID);
             //铜币
             if (_retsult.addCopper != 0)
             {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using CEvent;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 //红包
 public class MsgRedEnvelopes
 {
@@ -41,7 +40,7 @@ public class MsgRedEnvelopes
             Push14002 _result = (Push14002)serverMsg.msgBody;
             // One pushed envelope is merged in through AnalysIsGrab, then the grab list is cleared
             // and rebuilt from the merged data.
-            GameDataMgr.redEnvelopesData.AnalysIsGrab(_result.lmInfo.roleID,
+            ALDAREX.GameDataMgr.redEnvelopesData.AnalysIsGrab(_result.lmInfo.roleID,
                                                               _result.lmInfo.roleName,
                                                               _result.lmInfo.roleVipLv,
                                                               _result.lmInfo.head,
@@ -56,12 +55,12 @@ public class MsgRedEnvelopes
                                                               _result.lmInfo.rolePower,
                                                               _result.lmInfo.sendTime,
 															  _result.lmInfo.isRobbed);
-            GameDataMgr.redEnvelopesData.canGrabList.Clear();
-            GameDataMgr.redEnvelopesData.AddCanGrabList();
+            ALDAREX.GameDataMgr.redEnvelopesData.canGrabList.Clear();
+            ALDAREX.GameDataMgr.redEnvelopesData.AddCanGrabList();
 
             // EV_14002 fires only while isQiangHongBao is set; EV_REDENVELOPESINFO fires on every
             // success.
-            if(GameDataMgr.playerData.isQiangHongBao)
+            if(ALDAREX.GameDataMgr.playerData.isQiangHongBao)
             {
                 ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.EV_14002));
             }
@@ -84,34 +83,34 @@ public class MsgRedEnvelopes
             Response14003 _retsult = (Response14003)serverMsg.msgBody;
             // The record list is replaced before the loop, so a null robList leaves it empty, and
             // the else branch only replaces it again with another empty list.
-            GameDataMgr.redEnvelopesData.hongBaoJiLuList = new List<RobInfo>();
-            GameDataMgr.redEnvelopesData.lmID = _retsult.lmID;
-            GameDataMgr.redEnvelopesData.roleID = _retsult.lmRoleID;
-            GameDataMgr.redEnvelopesData.roleName = _retsult.lmRoleName;
-            GameDataMgr.redEnvelopesData.roleVipLv = _retsult.roleVipLv;
-            GameDataMgr.redEnvelopesData.roleHead = _retsult.head;
-            GameDataMgr.redEnvelopesData.roleHeadFrame = _retsult.headFrame;
-            GameDataMgr.redEnvelopesData.rolePower = _retsult.rolePower;
-            GameDataMgr.redEnvelopesData.roleLv = _retsult.roleLv;
+            ALDAREX.GameDataMgr.redEnvelopesData.hongBaoJiLuList = new List<RobInfo>();
+            ALDAREX.GameDataMgr.redEnvelopesData.lmID = _retsult.lmID;
+            ALDAREX.GameDataMgr.redEnvelopesData.roleID = _retsult.lmRoleID;
+            ALDAREX.GameDataMgr.redEnvelopesData.roleName = _retsult.lmRoleName;
+            ALDAREX.GameDataMgr.redEnvelopesData.roleVipLv = _retsult.roleVipLv;
+            ALDAREX.GameDataMgr.redEnvelopesData.roleHead = _retsult.head;
+            ALDAREX.GameDataMgr.redEnvelopesData.roleHeadFrame = _retsult.headFrame;
+            ALDAREX.GameDataMgr.redEnvelopesData.rolePower = _retsult.rolePower;
+            ALDAREX.GameDataMgr.redEnvelopesData.roleLv = _retsult.roleLv;
             if(_retsult.robList != null)
             {
                 for (int i = 0; i < _retsult.robList.Length; i++)
                 {
                     // robInfo ends up holding the last record of the list; each record is also
                     // kept in hongBaoJiLuList.
-                    GameDataMgr.redEnvelopesData.robInfo = new RobInfo();
-                    GameDataMgr.redEnvelopesData.robInfo.itemID = _retsult.robList[i].itemID;
-                    GameDataMgr.redEnvelopesData.robInfo.itemNum = _retsult.robList[i].itemNum;
-                    GameDataMgr.redEnvelopesData.robInfo.roleID = _retsult.robList[i].roleID;
-                    GameDataMgr.redEnvelopesData.robInfo.roleName = _retsult.robList[i].roleName;
-                    GameDataMgr.redEnvelopesData.hongBaoJiLuList.Add(GameDataMgr.redEnvelopesData.robInfo);
+                    ALDAREX.GameDataMgr.redEnvelopesData.robInfo = new RobInfo();
+                    ALDAREX.GameDataMgr.redEnvelopesData.robInfo.itemID = _retsult.robList[i].itemID;
+                    ALDAREX.GameDataMgr.redEnvelopesData.robInfo.itemNum = _retsult.robList[i].itemNum;
+                    ALDAREX.GameDataMgr.redEnvelopesData.robInfo.roleID = _retsult.robList[i].roleID;
+                    ALDAREX.GameDataMgr.redEnvelopesData.robInfo.roleName = _retsult.robList[i].roleName;
+                    ALDAREX.GameDataMgr.redEnvelopesData.hongBaoJiLuList.Add(ALDAREX.GameDataMgr.redEnvelopesData.robInfo);
                 }
             }
             else
             {
-                GameDataMgr.redEnvelopesData.hongBaoJiLuList = new List<RobInfo>();
+                ALDAREX.GameDataMgr.redEnvelopesData.hongBaoJiLuList = new List<RobInfo>();
             }
-            FaceCenter.OpenXiTongQiangHongBaoFace();
+            ALDAREX.FaceCenter.OpenXiTongQiangHongBaoFace();
             ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.EV_14003));
         }
     }
@@ -126,7 +125,7 @@ public class MsgRedEnvelopes
                 for (int i = 0; i < _retsult.lmInfo.Length; i++)
                 {
                     // Pushed envelopes are merged as own envelopes with isRobbed forced to 0.
-                    GameDataMgr.redEnvelopesData.AnalysIsOut(_retsult.lmInfo[i].roleID,
+                    ALDAREX.GameDataMgr.redEnvelopesData.AnalysIsOut(_retsult.lmInfo[i].roleID,
                                                              _retsult.lmInfo[i].lmUID,
                                                              _retsult.lmInfo[i].lmID,
                                                              _retsult.lmInfo[i].lmType,
@@ -154,7 +153,7 @@ public class MsgRedEnvelopes
         sendData.lmUID = lmUID;							//红包的唯一ID(为了接，发红包所用)
         // Stored before sending; the response looks up the dictionary by the lmUID echoed in the
         // request.
-        GameDataMgr.redEnvelopesData.lmUID = lmUID;
+        ALDAREX.GameDataMgr.redEnvelopesData.lmUID = lmUID;
         JsClient.instance.Request("14005", sendData);
     }
 
@@ -167,25 +166,25 @@ public class MsgRedEnvelopes
             Request14005 _requestData = (Request14005)serverMsg.self;
             // The indexer throws if the grabbed lmUID is missing from
             // _grabRedEnvelopesPersonalDic.
-            GameDataMgr.redEnvelopesData._grabRedEnvelopesPersonalDic[_requestData.lmUID].isRobbed = 1;
+            ALDAREX.GameDataMgr.redEnvelopesData._grabRedEnvelopesPersonalDic[_requestData.lmUID].isRobbed = 1;
 
-            GameDataMgr.redEnvelopesData.roleName = _retsult.lmOwnerName;
-            GameDataMgr.redEnvelopesData.lmID = _retsult.lmID;
-            GameDataMgr.redEnvelopesData.roleHead = _retsult.lmOwnerHead;
-            GameDataMgr.redEnvelopesData.roleHeadFrame = _retsult.lmOwnerHeadFrame;
+            ALDAREX.GameDataMgr.redEnvelopesData.roleName = _retsult.lmOwnerName;
+            ALDAREX.GameDataMgr.redEnvelopesData.lmID = _retsult.lmID;
+            ALDAREX.GameDataMgr.redEnvelopesData.roleHead = _retsult.lmOwnerHead;
+            ALDAREX.GameDataMgr.redEnvelopesData.roleHeadFrame = _retsult.lmOwnerHeadFrame;
             if (_retsult.rewardList != null)
             {
                 for (int i = 0; i < _retsult.rewardList.Length; i++)
                 {
                     // Each entry overwrites itemNum, so only the last reward's count survives; for
                     // example counts 5 then 20 leave 20.
-                    GameDataMgr.redEnvelopesData.itemNum = _retsult.rewardList[i].itemNum;
+                    ALDAREX.GameDataMgr.redEnvelopesData.itemNum = _retsult.rewardList[i].itemNum;
                 }
             }
-            FaceCenter.OpenReceiveFace();
+            ALDAREX.FaceCenter.OpenReceiveFace();
             // RestData runs after the receive face opens, so the face must take the owner fields
             // before they are reset.
-            GameDataMgr.redEnvelopesData.RestData();
+            ALDAREX.GameDataMgr.redEnvelopesData.RestData();
             ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.EV_RECEIVEUIINFO));
             ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.EV_REDENVELOPESINFO));
         }
@@ -211,18 +210,18 @@ public class MsgRedEnvelopes
             // sent.
             if (serverMsg.msgBody == null)
             {
-                GameDataMgr.redEnvelopesData.DicAndListClear();
+                ALDAREX.GameDataMgr.redEnvelopesData.DicAndListClear();
                 return;
             }
             Response14007 _retsult = (Response14007)serverMsg.msgBody;
             Request14007 _requestData = (Request14007)serverMsg.self;
-            GameDataMgr.redEnvelopesData.DicAndListClear();
+            ALDAREX.GameDataMgr.redEnvelopesData.DicAndListClear();
             if (_retsult.luckyMoneyListOwn != null)
             {
                 
                 for (int i = 0; i < _retsult.luckyMoneyListOwn.Length; i++)
                 {
-                    GameDataMgr.redEnvelopesData.AnalysIsOut(_retsult.luckyMoneyListOwn[i].roleID,
+                    ALDAREX.GameDataMgr.redEnvelopesData.AnalysIsOut(_retsult.luckyMoneyListOwn[i].roleID,
                                                                  _retsult.luckyMoneyListOwn[i].lmUID,
                                                                  _retsult.luckyMoneyListOwn[i].lmID,
                                                                  _retsult.luckyMoneyListOwn[i].lmType,
@@ -239,13 +238,13 @@ public class MsgRedEnvelopes
                 }
                 // Sent only when the own list is present; a null list leaves the previous
                 // notification state.
-                NotifyMgr.Notify(NotifyType.NT_RedEnvelopes_Out, ret);
+                ALDAREX.NotifyMgr.Notify(NotifyType.NT_RedEnvelopes_Out, ret);
             }
             if (_retsult.luckyMoneyListOther != null)
             {
                 for (int i = 0; i < _retsult.luckyMoneyListOther.Length; i++)
                 {
-                    GameDataMgr.redEnvelopesData.AnalysIsGrab(_retsult.luckyMoneyListOther[i].roleID,
+                    ALDAREX.GameDataMgr.redEnvelopesData.AnalysIsGrab(_retsult.luckyMoneyListOther[i].roleID,
                                                                       _retsult.luckyMoneyListOther[i].roleName,
                                                                       _retsult.luckyMoneyListOther[i].roleVipLv,
                                                                       _retsult.luckyMoneyListOther[i].head,
@@ -263,8 +262,8 @@ public class MsgRedEnvelopes
                 }
                 // The grab list is rebuilt after all other-player envelopes are merged, and the
                 // notification follows its count.
-                GameDataMgr.redEnvelopesData.AddCanGrabList();
-                NotifyMgr.Notify(NotifyType.NT_RedEnvelopes_Grab, (GameDataMgr.redEnvelopesData.canGrabList.Count > 0));
+                ALDAREX.GameDataMgr.redEnvelopesData.AddCanGrabList();
+                ALDAREX.NotifyMgr.Notify(NotifyType.NT_RedEnvelopes_Grab, (ALDAREX.GameDataMgr.redEnvelopesData.canGrabList.Count > 0));
             }
             ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.EV_REDENVELOPESINFO));
             ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.EV_RECEIVEUIINFO));
@@ -286,16 +285,16 @@ public class MsgRedEnvelopes
             Request14009 _requestData = (Request14009)serverMsg.self;
             // Cleared first so the rewards face shows only this response's rewards; rewardList is
             // indexed without a null check.
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
             for (int i = 0; i < _retsult.rewardList.Length; i++)
             {
                 PropUnit rewardItem = new PropUnit();
                 rewardItem.id = _retsult.rewardList[i].itemID;
                 rewardItem.num = _retsult.rewardList[i].itemNum;
 
-                GameDataMgr.propData.AddRewardsList(rewardItem);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(rewardItem);
             }
-            FaceCenter.OpenRewardsFace();
+            ALDAREX.FaceCenter.OpenRewardsFace();
             ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.EV_REDENVELOPESINFO));
         }
     }

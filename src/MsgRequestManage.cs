@@ -2,7 +2,6 @@ using CEvent;
 using Ixlarel;
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
 /// <summary>
 /// 请求信息管理
 /// </summary>
@@ -254,14 +253,14 @@ public  class MsgRequestManage
     bool ReqArenaGetIntegralInfo() {
         // When the arena is closed the delegate returns false and nothing is sent; how the unit
         // handles a false result is decided inside MsgRequestUnit.
-        if (!GameDataMgr.functionData.IsOpenArena(false)) return false;
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenArena(false)) return false;
         return MsgArena.Instance.ReqArenaGetIntegralInfo();
     }
     /// <summary>
     /// 竞技场:获取玩家战斗信息
     /// </summary>
     bool ReqArenaBattleInfo() {
-        if (!GameDataMgr.functionData.IsOpenArena(false)) return false;
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenArena(false)) return false;
         return MsgArena.Instance.ReqArenaBattleInfo();
     }
     /// <summary>
@@ -298,7 +297,7 @@ public  class MsgRequestManage
     bool ReqXiaoEChongZhiHuoQu() {
         // The cast to int keeps a missing activity as 0, which is the value checked below. It
         // assumes activity ids fit in an int.
-        int id = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.XECZ);
+        int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.XECZ);
         // An id of 0 means the activity is not running, so no request is sent for it.
         if(id == 0)
             return false;
@@ -308,7 +307,7 @@ public  class MsgRequestManage
     /// 获取充值返利活动
     /// </summary>
     bool ReqChongZhiFanLiHuoQu() {
-        int id = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.CZFL);
+        int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.CZFL);
         if (id == 0)
             return false;
         return MsgActivity.Instance.ReqChongZhiFanLiHuoQu(id);
@@ -317,7 +316,7 @@ public  class MsgRequestManage
     /// 请求豪华签到
     /// </summary>
     bool RrsQingQiuHaoHuaQianDao() {
-        uint id = GameDataMgr.activityData.GetActivityIDByType(ActitityType.HHQD);
+        uint id = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.HHQD);
         if (id == 0)
             return false;
         return MsgActivity.Instance.RrsQingQiuHaoHuaQianDao(id);
@@ -326,7 +325,7 @@ public  class MsgRequestManage
     /// 登录奖励
     /// </summary>
     bool ReqDLJL_dengLuJiangliHuoQu() {
-        int id = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.DLJL);
+        int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.DLJL);
         if (id == 0)
             return false;
         return MsgActivity.Instance.ReqDLJL_dengLuJiangliHuoQu(id);
@@ -335,7 +334,7 @@ public  class MsgRequestManage
     /// 等级礼包登录奖励活动数据获取
     /// </summary>
     bool ReqDLJL_dengLuJiangliHuoQu_new() {
-        int id = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.DLJL_new);
+        int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.DLJL_new);
         if (id == 0)
             return false;
         return MsgActivity.Instance.ReqDLJL_dengLuJiangliHuoQu(id);
@@ -350,7 +349,7 @@ public  class MsgRequestManage
     /// 成长基金
     /// </summary>
     bool ReqCZ_chengZhangJiJinHuoQu() {
-        if (GameDataMgr.activityData.isHaveActivity(ActitityType.CZJJ)) {
+        if (ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.CZJJ)) {
             MsgActivity.Instance.ReqCZ_chengZhangJiJinHuoQu();
             return true;
         }
@@ -360,7 +359,7 @@ public  class MsgRequestManage
     /// 限时礼包--以旧换新
     /// </summary>
     bool ReqRushLevel12891() {
-        int id = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.DJLB);
+        int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.DJLB);
         if (id == 0)
             return false;
         return MsgActivity.Instance.ReqRushLevel12891(id);
@@ -369,7 +368,7 @@ public  class MsgRequestManage
     /// 神将卡券：签约赏礼
     /// </summary>
     bool ReqSBJGData12895() {
-        int id = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.SBJG);
+        int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.SBJG);
         if (id == 0)
             return false;
         // The configuration entry is read without a null check, so an active id must have a
@@ -381,7 +380,7 @@ public  class MsgRequestManage
     /// 签约神龙
     /// </summary>
     bool ReqSBJGData12895_QYSL() {
-        int id = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.QYSL);
+        int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.QYSL);
         if(id == 0)
             return false;
         ActivityCfg staticInfo = CfgMgr.Instance.GetActivityCfg(id);
@@ -391,7 +390,7 @@ public  class MsgRequestManage
     /// 累计消费
     /// </summary>
     bool ReqLJXFData12903() {
-        int id = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.LJXF_NEW);
+        int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.LJXF_NEW);
         if (id == 0)
             return false;
         return MsgActivity.Instance.ReqLJXFData12903(id);
@@ -400,7 +399,7 @@ public  class MsgRequestManage
     /// 累计充值
     /// </summary>
     bool ReqLeiJiChongZhiHuoQu() {
-        int id = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.LJCZ);
+        int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.LJCZ);
         if (id == 0)
             return false;
         return MsgActivity.Instance.ReqLeiJiChongZhiHuoQu(id);
@@ -409,7 +408,7 @@ public  class MsgRequestManage
     /// 双倍充值
     /// </summary>
     bool ReqDoubleRechangeInfo() {
-        int id = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.DoubleRecharge);
+        int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.DoubleRecharge);
         if (id == 0)
             return false;
         return MsgActivity.Instance.ReqDoubleRechangeInfo(id);
@@ -419,7 +418,7 @@ public  class MsgRequestManage
     /// 超级礼包
     /// </summary>
     bool ReqSuperGiftInfo() {
-        int id = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.CJLB);
+        int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.CJLB);
         if (id == 0)
             return false;
         return MsgActivity.Instance.ReqSuperGiftInfo(id);
@@ -436,7 +435,7 @@ public  class MsgRequestManage
     /// 精英竞技场-获取抢夺状态信息
     /// </summary>
     bool Req14031() {
-        if (!GameDataMgr.functionData.IsOpenProvingGrounds(false)) return false;
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenProvingGrounds(false)) return false;
         return MsgProvingGrounds.Instance.Req14031(false);
     }
 
@@ -446,11 +445,11 @@ public  class MsgRequestManage
     /// <returns></returns>
     bool ReqNationalWelfare()
     {
-        if (GameDataMgr.activityData.isHaveActivity(ActitityType.NationalWelfare))
+        if (ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.NationalWelfare))
         {
             // Here the uint id goes straight to the request without a zero check; isHaveActivity
             // is the only guard.
-            MsgActivity.Instance.ReqNationalWelfareInfo(GameDataMgr.activityData.GetActivityIDByType(ActitityType.NationalWelfare));
+            MsgActivity.Instance.ReqNationalWelfareInfo(ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.NationalWelfare));
             return true;
         }
         return false;
@@ -461,9 +460,9 @@ public  class MsgRequestManage
     /// <returns></returns>
     bool ReqChallengeGifts()
     {
-        if (GameDataMgr.activityData.isHaveActivity(ActitityType.ChallengeGifts))
+        if (ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.ChallengeGifts))
         {
-            MsgActivity.Instance.ReqChallengeInfo(GameDataMgr.activityData.GetActivityIDByType(ActitityType.ChallengeGifts));
+            MsgActivity.Instance.ReqChallengeInfo(ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.ChallengeGifts));
             return true;
         }
         return false;
@@ -474,7 +473,7 @@ public  class MsgRequestManage
     /// <returns></returns>
     bool ReqHaohuaJiJin()
     {
-        int id = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.CJCZJJ);
+        int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.CJCZJJ);
         if(id != 0)
         {
             MsgActivity.Instance.ReqCJCZJJ12671((uint)id);
@@ -488,7 +487,7 @@ public  class MsgRequestManage
     /// <returns></returns>
     bool ReqMoneyTree()
     {
-        int id = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.Moneytree);
+        int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.Moneytree);
         if(id != 0)
         {
             MsgActivity.Instance.ReqMoneyTreeInfo(id);
@@ -501,7 +500,7 @@ public  class MsgRequestManage
     /// </summary>
     bool ReqRecharge()
     {
-        int id = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.Recharge);
+        int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.Recharge);
         if(id == 0)
             return false;
         return MsgActivity.Instance.ReqRechargeInfo(id);
@@ -520,7 +519,7 @@ public  class MsgRequestManage
     /// <returns></returns>
     bool ReqAchievement()
     {
-        if (GameDataMgr.functionData.IsOpenFunction(68, false))
+        if (ALDAREX.GameDataMgr.functionData.IsOpenFunction(68, false))
         {
             MsgAchievement.Instance.ReqInfo();
             return true;
@@ -533,7 +532,7 @@ public  class MsgRequestManage
     /// <returns></returns>
     bool ReqLimitGiftState()
     {
-        int id = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.LimitTimePre);
+        int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.LimitTimePre);
         if ( id!= 0)
         {
             MsgLimitGift.Instance.ReqLimitGiftState((uint)id);
@@ -548,7 +547,7 @@ public  class MsgRequestManage
     /// <returns></returns>
     bool ReqLimitLVGiftState()
     {
-        int id = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.LimitLvBuying);
+        int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.LimitLvBuying);
         if (id != 0)
         {
             MsgLimitLvGift.Instance.ReqLimitLvGiftState((uint)id);
@@ -563,7 +562,7 @@ public  class MsgRequestManage
     /// <returns></returns>
     bool ReqGoldX5State()
     {
-        int id = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.GoldX5);
+        int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.GoldX5);
         if (id != 0)
         {
             MsgGoldX5.Instance.ReqGoldX5State((uint)id);
@@ -573,7 +572,7 @@ public  class MsgRequestManage
     }
 
     bool ReqSBJGData12895_FSQY() {
-        int id = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.FSQY);
+        int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.FSQY);
         if (id == 0)
             return false;
         ActivityCfg staticInfo = CfgMgr.Instance.GetActivityCfg(id);
@@ -583,7 +582,7 @@ public  class MsgRequestManage
     /// 限时神将卡
     /// </summary>
     bool ReqSBJGData12895_LimitGodCard() {
-        int id = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.LimitGodCard);
+        int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.LimitGodCard);
         if(id == 0)
             return false;
         ActivityCfg staticInfo = CfgMgr.Instance.GetActivityCfg(id);
@@ -594,7 +593,7 @@ public  class MsgRequestManage
     /// </summary>
     bool ReqLevelSpecialState()
     {
-        int id = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.LevelSperical);
+        int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.LevelSperical);
         if(id != 0)
         {
             MsgLevelSpecial.Instance.ReqLevelSpecialState((uint)id);
@@ -612,7 +611,7 @@ public  class MsgRequestManage
         // ReqGveIsOpen is always sent, but true is only returned when the player was inside the
         // GVE panel with an unfinished stage and the offline query was also sent.
         MsgGve.Instance.ReqGveIsOpen();
-        GveData data = GameDataMgr.gveData;
+        GveData data = ALDAREX.GameDataMgr.gveData;
         if(data.isInGveUI && data.FBState != GveFBState.End)
         {
             MsgGve.Instance.ReqIsOffLine();
@@ -627,9 +626,9 @@ public  class MsgRequestManage
     /// <returns></returns>
     bool ReqRechargeRank()
     {
-        if (GameDataMgr.activityData.isHaveActivity(ActitityType.RechargeRank))
+        if (ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.RechargeRank))
         {
-            MsgRechargeRank.Instance.ReqRechargeDrawInfo(GameDataMgr.activityData.GetActivityIDByType(ActitityType.RechargeRank));
+            MsgRechargeRank.Instance.ReqRechargeDrawInfo(ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.RechargeRank));
             return true;
         }
         return false;
@@ -641,9 +640,9 @@ public  class MsgRequestManage
     /// <returns></returns>
     bool ReqConsumptionRank()
     {
-        if (GameDataMgr.activityData.isHaveActivity(ActitityType.ConsumptionRank))
+        if (ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.ConsumptionRank))
         {
-            MsgRechargeRank.Instance.ReqRechargeDrawInfo(GameDataMgr.activityData.GetActivityIDByType(ActitityType.ConsumptionRank));
+            MsgRechargeRank.Instance.ReqRechargeDrawInfo(ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.ConsumptionRank));
             return true;
         }
         return false;
@@ -669,11 +668,11 @@ public  class MsgRequestManage
     /// 巅峰试炼
     /// </summary>
     bool ReqPeakTrial() {
-        if (GameDataMgr.functionData.IsOpenFunction(124, false)) {
+        if (ALDAREX.GameDataMgr.functionData.IsOpenFunction(124, false)) {
             MsgPeakTrial.Instance.ReqPeakTrialFace();
             // Sending this request also clears the exit panel, so leaving a level afterwards
             // returns to no particular panel.
-            GameDataMgr.levelData.ExitToPanelID = PanelID.None;
+            ALDAREX.GameDataMgr.levelData.ExitToPanelID = PanelID.None;
             return true;
         }
         return false;
@@ -684,7 +683,7 @@ public  class MsgRequestManage
     /// </summary>
     bool ReqDigTreasureState()
     {
-        uint id = GameDataMgr.activityData.GetActivityIDByType(ActitityType.DigTreasure);
+        uint id = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.DigTreasure);
         if(id != 0)
         {
             MsgDigTreasure.Instance.ReqAllInfo(id);
@@ -698,7 +697,7 @@ public  class MsgRequestManage
     /// </summary>
     bool ReqNewServerRankInfo()
     {
-        uint id = GameDataMgr.activityData.GetActivityIDByType(ActitityType.NewServerRank);
+        uint id = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.NewServerRank);
         if(id != 0)
         {
             MsgNewServerRank.Instance.ReqAllInfo(id, true);
@@ -711,7 +710,7 @@ public  class MsgRequestManage
     /// </summary>
     bool ReqChargeMallInfo()
     {
-        uint id = GameDataMgr.activityData.GetActivityIDByType(ActitityType.ChargeMall);
+        uint id = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.ChargeMall);
         // The charge mall is requested only when the activity exists and VersionMgr reports
         // isReview as false.
         if (id != 0 && !VersionMgr.Instance.isReview)
@@ -722,10 +721,10 @@ public  class MsgRequestManage
         return false;
     }
     bool ReqOppoWeekInfo() {
-        if(GameDataMgr.oppoEverydaySignData.IsActivityOpen()) {
+        if(ALDAREX.GameDataMgr.oppoEverydaySignData.IsActivityOpen()) {
             // The activity id is not checked for 0 here; IsActivityOpen on the sign data is the
             // only guard.
-            uint id = GameDataMgr.activityData.GetActivityIDByType(ActitityType.OppoEveryDaySign);
+            uint id = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.OppoEveryDaySign);
             MsgActivity.Instance.ReqOppoWeekInfo(id);
             return true;
         }

@@ -1,7 +1,6 @@
 using CEvent;
 using UnityEngine;
-using ALDAREX;
-using DRARIRO;
+using ZMG;
 
 /// <summary>
 /// Client-side handlers for the item-fragment raid feature. Each Req method sends a request, and
@@ -43,17 +42,17 @@ public class MsgRob
         Push11052 args = (Push11052)serverMsg.msgBody;
         // The key is prefixed with the player ID so that accounts on the same device keep separate
         // flags.
-        PlayerPrefs.SetInt(GameDataMgr.playerData.ID + "RobLogNew", 1);
+        PlayerPrefs.SetInt(ALDAREX.GameDataMgr.playerData.ID + "RobLogNew", 1);
         // Replaces the whole log list; pushed entries are never appended to the old ones. This
         // loop does not check for a null logList.
-        GameDataMgr.robData.logList = new RobData.Log[args.logList.Length];
+        ALDAREX.GameDataMgr.robData.logList = new RobData.Log[args.logList.Length];
         for(int i=0; i< args.logList.Length; i++)
         {
-            GameDataMgr.robData.logList[i] = new RobData.Log();
-            GameDataMgr.robData.logList[i].itemID = args.logList[i].itemID;
-            GameDataMgr.robData.logList[i].robberID = args.logList[i].robberID;
-            GameDataMgr.robData.logList[i].robberName = args.logList[i].robberName;
-            GameDataMgr.robData.logList[i].time = args.logList[i].time;
+            ALDAREX.GameDataMgr.robData.logList[i] = new RobData.Log();
+            ALDAREX.GameDataMgr.robData.logList[i].itemID = args.logList[i].itemID;
+            ALDAREX.GameDataMgr.robData.logList[i].robberID = args.logList[i].robberID;
+            ALDAREX.GameDataMgr.robData.logList[i].robberName = args.logList[i].robberName;
+            ALDAREX.GameDataMgr.robData.logList[i].time = args.logList[i].time;
         }
         ZEventCenter.DispatchEvent(new ZEvent("EV_ROB_LOG_PUSH"));
     }
@@ -74,35 +73,35 @@ public class MsgRob
         {
             // Both lists are reset first, so a missing role or robot array leaves null rather than
             // the previous item's opponents. Readers must handle null.
-            GameDataMgr.robData.role = null;
+            ALDAREX.GameDataMgr.robData.role = null;
             if (args.role != null)
             {
-                GameDataMgr.robData.role = new RobData.Role[args.role.Length];
-                for (int i = 0; i < GameDataMgr.robData.role.Length; i++)
+                ALDAREX.GameDataMgr.robData.role = new RobData.Role[args.role.Length];
+                for (int i = 0; i < ALDAREX.GameDataMgr.robData.role.Length; i++)
                 {
-                    GameDataMgr.robData.role[i] = new RobData.Role();
-                    GameDataMgr.robData.role[i].roleID = args.role[i].roleID;
-                    GameDataMgr.robData.role[i].roleLv = args.role[i].roleLv;
-                    GameDataMgr.robData.role[i].roleName = args.role[i].roleName;
-                    GameDataMgr.robData.role[i].heroList = new RobData.RoleHero[args.role[i].heroList.Length];
-                    for (int j = 0; j < GameDataMgr.robData.role[i].heroList.Length; j++)
+                    ALDAREX.GameDataMgr.robData.role[i] = new RobData.Role();
+                    ALDAREX.GameDataMgr.robData.role[i].roleID = args.role[i].roleID;
+                    ALDAREX.GameDataMgr.robData.role[i].roleLv = args.role[i].roleLv;
+                    ALDAREX.GameDataMgr.robData.role[i].roleName = args.role[i].roleName;
+                    ALDAREX.GameDataMgr.robData.role[i].heroList = new RobData.RoleHero[args.role[i].heroList.Length];
+                    for (int j = 0; j < ALDAREX.GameDataMgr.robData.role[i].heroList.Length; j++)
                     {
-                        GameDataMgr.robData.role[i].heroList[j] = new RobData.RoleHero();
-                        GameDataMgr.robData.role[i].heroList[j].evolveLevel = args.role[i].heroList[j].evolveLevel;
-                        GameDataMgr.robData.role[i].heroList[j].heroID = args.role[i].heroList[j].heroID;
-                        GameDataMgr.robData.role[i].heroList[j].level = args.role[i].heroList[j].level;
-                        GameDataMgr.robData.role[i].heroList[j].starLevel = args.role[i].heroList[j].starLevel;
-                        GameDataMgr.robData.role[i].heroList[j].location = args.role[i].heroList[j].location;
+                        ALDAREX.GameDataMgr.robData.role[i].heroList[j] = new RobData.RoleHero();
+                        ALDAREX.GameDataMgr.robData.role[i].heroList[j].evolveLevel = args.role[i].heroList[j].evolveLevel;
+                        ALDAREX.GameDataMgr.robData.role[i].heroList[j].heroID = args.role[i].heroList[j].heroID;
+                        ALDAREX.GameDataMgr.robData.role[i].heroList[j].level = args.role[i].heroList[j].level;
+                        ALDAREX.GameDataMgr.robData.role[i].heroList[j].starLevel = args.role[i].heroList[j].starLevel;
+                        ALDAREX.GameDataMgr.robData.role[i].heroList[j].location = args.role[i].heroList[j].location;
                     }
                 }
             }
-            GameDataMgr.robData.robot = null;
+            ALDAREX.GameDataMgr.robData.robot = null;
             if (args.robot != null)
             {
-                GameDataMgr.robData.robot = new uint[args.robot.Length];
-                for (int i = 0; i < GameDataMgr.robData.robot.Length; i++)
+                ALDAREX.GameDataMgr.robData.robot = new uint[args.robot.Length];
+                for (int i = 0; i < ALDAREX.GameDataMgr.robData.robot.Length; i++)
                 {
-                    GameDataMgr.robData.robot[i] = args.robot[i];
+                    ALDAREX.GameDataMgr.robData.robot[i] = args.robot[i];
                 }
             }
             ZEventCenter.DispatchEvent(new ZEvent("EV_ROB_REQUST_OTHER"));
@@ -128,26 +127,26 @@ public class MsgRob
         {
             // The fragment ID is read back from the original request object carried on the
             // message, not from the reply.
-            GameDataMgr.robData.CurdebrisId = ((Request11053)serverMsg.self).itemID;
-            GameDataMgr.robData.copper = args.copper;
-            GameDataMgr.robData.exp = args.exp;
+            ALDAREX.GameDataMgr.robData.CurdebrisId = ((Request11053)serverMsg.self).itemID;
+            ALDAREX.GameDataMgr.robData.copper = args.copper;
+            ALDAREX.GameDataMgr.robData.exp = args.exp;
             // Cleared so that a reply without a chip does not show the chip from an earlier raid.
-            GameDataMgr.robData.chip = null;
+            ALDAREX.GameDataMgr.robData.chip = null;
             if (args.chip != null)
             {
-                GameDataMgr.robData.chip = new RobData.Item();
-                GameDataMgr.robData.chip.itemID = args.chip.itemID;
-                GameDataMgr.robData.chip.itemNum = args.chip.itemNum;
+                ALDAREX.GameDataMgr.robData.chip = new RobData.Item();
+                ALDAREX.GameDataMgr.robData.chip.itemID = args.chip.itemID;
+                ALDAREX.GameDataMgr.robData.chip.itemNum = args.chip.itemNum;
             }
-            GameDataMgr.robData.itemList = null;
+            ALDAREX.GameDataMgr.robData.itemList = null;
             if (args.itemList != null)
             {
-                GameDataMgr.robData.itemList = new RobData.Item[args.itemList.Length];
-                for (int i = 0; i < GameDataMgr.robData.itemList.Length; i++)
+                ALDAREX.GameDataMgr.robData.itemList = new RobData.Item[args.itemList.Length];
+                for (int i = 0; i < ALDAREX.GameDataMgr.robData.itemList.Length; i++)
                 {
-                    GameDataMgr.robData.itemList[i] = new RobData.Item();
-                    GameDataMgr.robData.itemList[i].itemID = args.itemList[i].itemID;
-                    GameDataMgr.robData.itemList[i].itemNum = args.itemList[i].itemNum;
+                    ALDAREX.GameDataMgr.robData.itemList[i] = new RobData.Item();
+                    ALDAREX.GameDataMgr.robData.itemList[i].itemID = args.itemList[i].itemID;
+                    ALDAREX.GameDataMgr.robData.itemList[i].itemNum = args.itemList[i].itemNum;
                 }
             }
         }
@@ -198,26 +197,26 @@ public class MsgRob
         Response11057 args = (Response11057)serverMsg.msgBody;
         // A new ResultItem every time, so chip and itemList stay null when the reply has none. The
         // server code is not checked.
-        GameDataMgr.robData.resultItem = new RobData.ResultItem();
+        ALDAREX.GameDataMgr.robData.resultItem = new RobData.ResultItem();
         if (args != null)
         {            
-            GameDataMgr.robData.resultItem.copper = args.copper;
-            GameDataMgr.robData.resultItem.exp = args.exp;
+            ALDAREX.GameDataMgr.robData.resultItem.copper = args.copper;
+            ALDAREX.GameDataMgr.robData.resultItem.exp = args.exp;
       
             if (args.chip != null)
             {
-                GameDataMgr.robData.resultItem.chip = new RobData.Item();
-                GameDataMgr.robData.resultItem.chip.itemID = args.chip.itemID;
-                GameDataMgr.robData.resultItem.chip.itemNum = args.chip.itemNum;
+                ALDAREX.GameDataMgr.robData.resultItem.chip = new RobData.Item();
+                ALDAREX.GameDataMgr.robData.resultItem.chip.itemID = args.chip.itemID;
+                ALDAREX.GameDataMgr.robData.resultItem.chip.itemNum = args.chip.itemNum;
             }
             if (args.itemList != null)
             {
-                GameDataMgr.robData.resultItem.itemList = new RobData.Item[args.itemList.Length];
-                for (int i = 0; i < GameDataMgr.robData.resultItem.itemList.Length; i++)
+                ALDAREX.GameDataMgr.robData.resultItem.itemList = new RobData.Item[args.itemList.Length];
+                for (int i = 0; i < ALDAREX.GameDataMgr.robData.resultItem.itemList.Length; i++)
                 {
-                    GameDataMgr.robData.resultItem.itemList[i] = new RobData.Item();
-                    GameDataMgr.robData.resultItem.itemList[i].itemID = args.itemList[i].itemID;
-                    GameDataMgr.robData.resultItem.itemList[i].itemNum = args.itemList[i].itemNum;
+                    ALDAREX.GameDataMgr.robData.resultItem.itemList[i] = new RobData.Item();
+                    ALDAREX.GameDataMgr.robData.resultItem.itemList[i].itemID = args.itemList[i].itemID;
+                    ALDAREX.GameDataMgr.robData.resultItem.itemList[i].itemNum = args.itemList[i].itemNum;
                 }
             }
             // Raised only when a body exists. With a null body the empty ResultItem is stored but
@@ -253,19 +252,19 @@ public class MsgRob
     public void ResRobLog(ServerMessage serverMsg)
     {
         // The unread flag is cleared before parsing, even when the reply has no log list.
-        PlayerPrefs.SetInt(GameDataMgr.playerData.ID + "RobLogNew", 0);
+        PlayerPrefs.SetInt(ALDAREX.GameDataMgr.playerData.ID + "RobLogNew", 0);
         Response11061 args = (Response11061)serverMsg.msgBody;
         // With a null body or list, the previously stored logs are kept.
         if (args!=null && args.logList != null)
         {
-            GameDataMgr.robData.logList = new RobData.Log[args.logList.Length];
+            ALDAREX.GameDataMgr.robData.logList = new RobData.Log[args.logList.Length];
             for (int i = 0; i < args.logList.Length; i++)
             {
-                GameDataMgr.robData.logList[i] = new RobData.Log();
-                GameDataMgr.robData.logList[i].itemID = args.logList[i].itemID;
-                GameDataMgr.robData.logList[i].robberID = args.logList[i].robberID;
-                GameDataMgr.robData.logList[i].robberName = args.logList[i].robberName;
-                GameDataMgr.robData.logList[i].time = args.logList[i].time;
+                ALDAREX.GameDataMgr.robData.logList[i] = new RobData.Log();
+                ALDAREX.GameDataMgr.robData.logList[i].itemID = args.logList[i].itemID;
+                ALDAREX.GameDataMgr.robData.logList[i].robberID = args.logList[i].robberID;
+                ALDAREX.GameDataMgr.robData.logList[i].robberName = args.logList[i].robberName;
+                ALDAREX.GameDataMgr.robData.logList[i].time = args.logList[i].time;
             }
         }
         ZEventCenter.DispatchEvent(new ZEvent("EV_ROB_LOG_ENTER"));

@@ -1,7 +1,6 @@
 using UnityEngine;
 using CEvent;
-using ALDAREX;
-using DRARIRO;
+using ZMG;
 /// <summary>
 /// Handlers for the lucky-draw treasure event. Both draw replies trigger a refresh of the main
 /// data.
@@ -33,9 +32,9 @@ public class MsgSecretTreasure
     public void ReqInfo(bool isOpenFace = false)
     {
         Request15951 args = new Request15951();
-        args.activityID = GameDataMgr.secretTreasureData.activityID;
+        args.activityID = ALDAREX.GameDataMgr.secretTreasureData.activityID;
         // isCross is sent as 1 or 0. isNeedShow is 1 only when the caller is opening the panel.
-        args.isRequest = (uint)(GameDataMgr.secretTreasureData.isCross ? 1 : 0);
+        args.isRequest = (uint)(ALDAREX.GameDataMgr.secretTreasureData.isCross ? 1 : 0);
         args.isNeedShow = (uint)(isOpenFace ? 1 : 0);        
         JsClient.instance.Request("15951", args);
     }
@@ -46,29 +45,29 @@ public class MsgSecretTreasure
         if (serverMsg.code == (int)ErrorCode.EC_OK && serverMsg.hasMsgbody)
         {
             Response15951 args = (Response15951)serverMsg.msgBody;
-            GameDataMgr.secretTreasureData.curLucky = (int)args.luckyValue;
-            GameDataMgr.secretTreasureData.myRank = (uint)args.myRank;
-            GameDataMgr.secretTreasureData.curCorde = (int)args.integral;
+            ALDAREX.GameDataMgr.secretTreasureData.curLucky = (int)args.luckyValue;
+            ALDAREX.GameDataMgr.secretTreasureData.myRank = (uint)args.myRank;
+            ALDAREX.GameDataMgr.secretTreasureData.curCorde = (int)args.integral;
             // Any non-zero free-draw count counts as one free draw. ReqOne sends this cached flag
             // back to the server.
-            GameDataMgr.secretTreasureData.isFree = args.freeTimes != 0;
-            GameDataMgr.secretTreasureData.isShowTips = args.isShow != 0;
-            GameDataMgr.secretTreasureData.rechargeGold = (int)args.recharge;
+            ALDAREX.GameDataMgr.secretTreasureData.isFree = args.freeTimes != 0;
+            ALDAREX.GameDataMgr.secretTreasureData.isShowTips = args.isShow != 0;
+            ALDAREX.GameDataMgr.secretTreasureData.rechargeGold = (int)args.recharge;
 
-            GameDataMgr.secretTreasureData.extraProp = (int)args.givePropNum;
+            ALDAREX.GameDataMgr.secretTreasureData.extraProp = (int)args.givePropNum;
 
             if (args.rankList != null)
             {
-                GameDataMgr.secretTreasureData.rankArr = args.rankList;
+                ALDAREX.GameDataMgr.secretTreasureData.rankArr = args.rankList;
             }
             else
             {
                 // An empty array replaces a null rank list so that readers can iterate without a
                 // null check. recordList gets no such handling and may be null.
-                GameDataMgr.secretTreasureData.rankArr = new Response15951.RankInfo[0];
+                ALDAREX.GameDataMgr.secretTreasureData.rankArr = new Response15951.RankInfo[0];
             }
 
-            GameDataMgr.secretTreasureData.recordList = args.recordList;
+            ALDAREX.GameDataMgr.secretTreasureData.recordList = args.recordList;
             ZEventCenter.DispatchEvent(new ZEvent("EV_SECRETTREASURE_UPDATE"));
         }
         else if (serverMsg.code == (int)ErrorCode.EC_INVALID_ACTIVITY)
@@ -83,8 +82,8 @@ public class MsgSecretTreasure
     public void ReqOne()
     {
         Request15953 args = new Request15953();
-        args.activityID = GameDataMgr.secretTreasureData.activityID;
-        args.isFree = (uint)(GameDataMgr.secretTreasureData.isFree ? 1 : 0);
+        args.activityID = ALDAREX.GameDataMgr.secretTreasureData.activityID;
+        args.isFree = (uint)(ALDAREX.GameDataMgr.secretTreasureData.isFree ? 1 : 0);
         JsClient.instance.Request("15953", args);
     }
 
@@ -97,7 +96,7 @@ public class MsgSecretTreasure
 
             // Clears the shared rewards list before filling it, so the rewards panel shows only
             // this draw.
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
             for (int i = 0; i < args.itemList.Length; i++)
             {
                 PropUnit unit = new PropUnit();
@@ -107,9 +106,9 @@ public class MsgSecretTreasure
                 // the display effect.
                 JSCSecretTreasureRewardCfg cfg = CfgMgr.Instance.GetSecretTreasureRewardCfg((int)args.itemList[i].id);
                 unit.EffectIndex = cfg.iconAvatar;
-                GameDataMgr.propData.AddRewardsList(unit);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
             }            
-            FaceCenter.OpenRewardsFace();
+            ALDAREX.FaceCenter.OpenRewardsFace();
             ZEventCenter.DispatchEvent(new ZEvent("EV_SECRETTREASURE_UPDATE",true));
         }
         else if (serverMsg.code == (int)ErrorCode.EC_INVALID_ACTIVITY)
@@ -125,7 +124,7 @@ public class MsgSecretTreasure
     public void ReqTen()
     {
         Request15955 args = new Request15955();
-        args.activityID = GameDataMgr.secretTreasureData.activityID;        
+        args.activityID = ALDAREX.GameDataMgr.secretTreasureData.activityID;        
         JsClient.instance.Request("15955", args);
     }
 
@@ -136,7 +135,7 @@ public class MsgSecretTreasure
         {
             Response15955 args = (Response15955)serverMsg.msgBody;
 
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
             for (int i=0;i< args.itemList.Length; i++)
             {
                 PropUnit unit = new PropUnit();
@@ -144,11 +143,11 @@ public class MsgSecretTreasure
                 unit.num = args.itemList[i].itemNum;
                 JSCSecretTreasureRewardCfg cfg = CfgMgr.Instance.GetSecretTreasureRewardCfg((int)args.itemList[i].id);
                 unit.EffectIndex = cfg.iconAvatar;
-                GameDataMgr.propData.AddRewardsList(unit);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
             }
             // Same as ResOne, except that the ten-draw result opens the draw panel instead of the
             // plain rewards panel.
-            FaceCenter.OpenRewardsDrawFace();
+            ALDAREX.FaceCenter.OpenRewardsDrawFace();
             ZEventCenter.DispatchEvent(new ZEvent("EV_SECRETTREASURE_UPDATE",true));
         }
         else if (serverMsg.code == (int)ErrorCode.EC_INVALID_ACTIVITY)

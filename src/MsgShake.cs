@@ -1,6 +1,5 @@
 using UnityEngine;
 using CEvent;
-using ALDAREX;
 /// <summary>
 /// Handlers for the shake-for-rewards feature.
 /// </summary>
@@ -30,7 +29,7 @@ public class MsgShake
     public bool ReqShakeData()
     {
         // When the function is closed, nothing is sent and callers get false.
-        if (!GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_ID.FUNCTION_ID_SHAKE, false))
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_ID.FUNCTION_ID_SHAKE, false))
         {
             return false;
         }
@@ -44,14 +43,14 @@ public class MsgShake
     {
         if (serMessage.code == (int)ErrorCode.EC_OK)
         {
-            GameDataMgr.shakeData.UpdateLocalData((Response13801)serMessage.msgBody);
+            ALDAREX.GameDataMgr.shakeData.UpdateLocalData((Response13801)serMessage.msgBody);
             ZEventCenter.DispatchEvent(new ZEvent("EV_SHAKE_13801"));
         }
         else if (serMessage.code == (int)ErrorCode.EC_SHAKE_OPEN)
         {
             // EC_SHAKE_OPEN is turned into an empty local state: no boxes, no shake allowed and
             // lastShakeTime 1. The UI still gets its update event.
-            GameDataMgr.shakeData.UpdateLocalData(new Response13801() { boxList = null, canShake = 0, lastShakeTime = 1 });
+            ALDAREX.GameDataMgr.shakeData.UpdateLocalData(new Response13801() { boxList = null, canShake = 0, lastShakeTime = 1 });
             ZEventCenter.DispatchEvent(new ZEvent("EV_SHAKE_13801"));
         }
     }

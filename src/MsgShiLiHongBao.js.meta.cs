@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using ZMG;
 
 public class MsgShiLiHongBao
 {
@@ -132,7 +133,7 @@ public class MsgShiLiHongBao
             // A success with no ranking list triggers a refresh of the guild envelope list and a
             // tip in place of the ranking event, so no ranking event is raised in this case.
             ReqQingQiuHongBao();
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.FTI_TIP, 0, new object[] { JSUtil.FormatUIString(60105, new object[0]) });
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.FTI_TIP, 0, new object[] { JSUtil.FormatUIString(60105, new object[0]) });
         }
     }
 

@@ -1,8 +1,7 @@
 using UnityEngine;
 using CEvent;
-using ALDAREX;
 using System.Collections.Generic;
-using DRARIRO;
+using ZMG;
 
 /// <summary>
 /// Client-side handler for shop messages. It sends shop requests and turns the replies into shop
@@ -75,7 +74,7 @@ public class MsgShop
                 good.canShop = item.canShop;
                 good.leftTimes = item.leftTimes;
 
-                JSCGoodsVipCfg vipConfig = GameDataMgr.shopData.GetGoodsVipCfgByLevelAndGoodId((int)GameDataMgr.playerData.VipLevel, (int)item.goodID);
+                JSCGoodsVipCfg vipConfig = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgByLevelAndGoodId((int)ALDAREX.GameDataMgr.playerData.VipLevel, (int)item.goodID);
                 // A good is kept only when its goods config exists. When that config has
                 // isUseVipLimit set to 1, the player's VIP level must also have a VIP entry for
                 // the good. Goods that fail either check are logged and left out, so the list can
@@ -100,7 +99,7 @@ public class MsgShop
 
             // The group is replaced only on success. The event below is dispatched either way, and
             // on failure it carries an empty list with the flag set to false.
-            GameDataMgr.shopData.UpdateShop(list.groupID, list);
+            ALDAREX.GameDataMgr.shopData.UpdateShop(list.groupID, list);
         }
 
         ZEventCenter.DispatchEvent(new ZEvent("EV_SHOP_ITEMS", list, serverMsg.code == 0));
@@ -112,9 +111,9 @@ public class MsgShop
         if (serverMsg.code == 0)
         {
             if (res.leftTime > 0)
-                GameDataMgr.shopData.MysteryLeftTime = res.leftTime + (int)TimeMgr.serverTime;
+                ALDAREX.GameDataMgr.shopData.MysteryLeftTime = res.leftTime + (int)TimeMgr.serverTime;
             else
-                GameDataMgr.shopData.MysteryLeftTime = 0;
+                ALDAREX.GameDataMgr.shopData.MysteryLeftTime = 0;
         }
     }
 
@@ -142,27 +141,27 @@ public class MsgShop
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.FLOAT_TEXT_ID_00, 0, JSUtil.FormatUIString((uint)UIStringEnums.UI_SHOP_BUY_SUCCESS));
 
-            GameDataMgr.shopData.goodInfo = new ShopData.GoodInfo();
-            GameDataMgr.shopData.goodInfo.canShop = res.goodInfo.canShop;
-            GameDataMgr.shopData.goodInfo.goodID = res.goodInfo.goodID;
-            GameDataMgr.shopData.goodInfo.leftTimes = res.goodInfo.leftTimes;
+            ALDAREX.GameDataMgr.shopData.goodInfo = new ShopData.GoodInfo();
+            ALDAREX.GameDataMgr.shopData.goodInfo.canShop = res.goodInfo.canShop;
+            ALDAREX.GameDataMgr.shopData.goodInfo.goodID = res.goodInfo.goodID;
+            ALDAREX.GameDataMgr.shopData.goodInfo.leftTimes = res.goodInfo.leftTimes;
 
             // For the treasure-box goods, the remaining count is also copied into that box's own
             // data, so the box screens agree with the shop.
             if (res.goodInfo.goodID == (uint)SECRET_TREASURE.GODWILL_TREASURE_ONE)
             {
                 //抽取神烁宝箱
-                GameDataMgr.secretTreasureData.laseBuyTime = res.goodInfo.leftTimes;
+                ALDAREX.GameDataMgr.secretTreasureData.laseBuyTime = res.goodInfo.leftTimes;
             }
             else if (res.goodInfo.goodID == (uint)SECRET_TREASURE.GODWILL_TREASURE_TEN)
             {
                 //天命宝箱
-                GameDataMgr.godWillTreasureData.laseBuyTime = res.goodInfo.leftTimes;
+                ALDAREX.GameDataMgr.godWillTreasureData.laseBuyTime = res.goodInfo.leftTimes;
             }
             else if (res.goodInfo.goodID == (uint)SECRET_TREASURE.WU_SHENG_TREASURE)
             {
                 //武圣宝箱
-                GameDataMgr.wuShengTreasureData.laseBuyTime = res.goodInfo.leftTimes;
+                ALDAREX.GameDataMgr.wuShengTreasureData.laseBuyTime = res.goodInfo.leftTimes;
             }
             ZEventCenter.DispatchEvent(new ZEvent("EV_SHOP_BUYED_ITEMS"));
         }
@@ -197,7 +196,7 @@ public class MsgShop
                 good.canShop = item.canShop;
                 good.leftTimes = item.leftTimes;
 
-                JSCGoodsVipCfg vipConfig = GameDataMgr.shopData.GetGoodsVipCfgByLevelAndGoodId((int)GameDataMgr.playerData.VipLevel, (int)item.goodID);
+                JSCGoodsVipCfg vipConfig = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgByLevelAndGoodId((int)ALDAREX.GameDataMgr.playerData.VipLevel, (int)item.goodID);
                 if (good.config != null && (good.config.isUseVipLimit == 1 ? vipConfig != null : true))
                 {
                     JSCItemCfg itemCfg = CfgMgr.Instance.GetItemCfg(good.config.shopItemID);
@@ -216,7 +215,7 @@ public class MsgShop
                 }
             }
 
-            GameDataMgr.shopData.UpdateShop(list.groupID, list);
+            ALDAREX.GameDataMgr.shopData.UpdateShop(list.groupID, list);
             ZEventCenter.DispatchEvent(new ZEvent("EV_SHOP_ITEMS", list));
         }
     }
@@ -238,14 +237,14 @@ public class MsgShop
             // This assumes a VIP entry exists for the player's level and good. If none exists, the
             // lookup returns null and this line throws. The bought count is the limit minus the
             // remaining count, so a limit of 10 with 3 left gives 7.
-            int limitTimes = GameDataMgr.shopData.GetGoodsVipCfgByLevelAndGoodId((int)GameDataMgr.playerData.VipLevel, (int)msg.goodInfo.goodID).goods_time;
+            int limitTimes = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgByLevelAndGoodId((int)ALDAREX.GameDataMgr.playerData.VipLevel, (int)msg.goodInfo.goodID).goods_time;
             if (msg.goodInfo.goodID == (uint)SHOP_EXCHANGE.TILI)
             {
-                GameDataMgr.playerData.VigourBuyCount = (uint)(limitTimes - leftTimes);
+                ALDAREX.GameDataMgr.playerData.VigourBuyCount = (uint)(limitTimes - leftTimes);
             }
             else if (msg.goodInfo.goodID == (uint)SHOP_EXCHANGE.JINGLI)
             {
-                GameDataMgr.playerData.EnergyBuyCount = (uint)(limitTimes - leftTimes);
+                ALDAREX.GameDataMgr.playerData.EnergyBuyCount = (uint)(limitTimes - leftTimes);
             }
         }
         // The event is sent on both success and failure. On failure leftTimes stays 0.
@@ -271,25 +270,25 @@ public class MsgShop
             int leftTimes = msg.leftTimes;
             if (req.goodID == (uint)SHOP_EXCHANGE.TILI)
             {
-                int limitTimes = GameDataMgr.shopData.GetGoodsVipCfgByLevelAndGoodId((int)GameDataMgr.playerData.VipLevel, (int)req.goodID).goods_time;
-                GameDataMgr.playerData.VigourBuyCount = (uint)(limitTimes - leftTimes);
+                int limitTimes = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgByLevelAndGoodId((int)ALDAREX.GameDataMgr.playerData.VipLevel, (int)req.goodID).goods_time;
+                ALDAREX.GameDataMgr.playerData.VigourBuyCount = (uint)(limitTimes - leftTimes);
             }
             else if (req.goodID == (uint)SHOP_EXCHANGE.JINGLI)
             {
-                int limitTimes = GameDataMgr.shopData.GetGoodsVipCfgByLevelAndGoodId((int)GameDataMgr.playerData.VipLevel, (int)req.goodID).goods_time;
-                GameDataMgr.playerData.EnergyBuyCount = (uint)(limitTimes - leftTimes);
+                int limitTimes = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgByLevelAndGoodId((int)ALDAREX.GameDataMgr.playerData.VipLevel, (int)req.goodID).goods_time;
+                ALDAREX.GameDataMgr.playerData.EnergyBuyCount = (uint)(limitTimes - leftTimes);
             }
             else if (req.goodID == (uint)SECRET_TREASURE.GODWILL_TREASURE_ONE)
             {
-                GameDataMgr.secretTreasureData.laseBuyTime = leftTimes;
+                ALDAREX.GameDataMgr.secretTreasureData.laseBuyTime = leftTimes;
             }
             else if (req.goodID == (uint)SECRET_TREASURE.GODWILL_TREASURE_TEN)
             {
-                GameDataMgr.godWillTreasureData.laseBuyTime = leftTimes;
+                ALDAREX.GameDataMgr.godWillTreasureData.laseBuyTime = leftTimes;
             }
             else if (req.goodID == (uint)SECRET_TREASURE.WU_SHENG_TREASURE)
             {
-                GameDataMgr.wuShengTreasureData.laseBuyTime = leftTimes;
+                ALDAREX.GameDataMgr.wuShengTreasureData.laseBuyTime = leftTimes;
             }
             // The event name contains a trailing space, and listeners must use exactly the same
             // string.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using CEvent;
-using ALDAREX;
 using DRARIRO;
 
 /// <summary>
@@ -27,7 +26,7 @@ public class MsgStarQuest
 
     public void Init()
     {
-        data = GameDataMgr.starQuestData;
+        data = ALDAREX.GameDataMgr.starQuestData;
 
         JsClient.instance.AddEventListener("17091", ResStarQuestMainInfo);
         JsClient.instance.AddEventListener("17092", PushStarQuestMainInfo);
@@ -215,9 +214,9 @@ public class MsgStarQuest
                     ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
                 }
                 if(req.tenTimes == 0)
-                    FaceCenter.OpenRewardsFace();
+                    ALDAREX.FaceCenter.OpenRewardsFace();
                 else
-                    FaceCenter.OpenRewardsDrawFace();
+                    ALDAREX.FaceCenter.OpenRewardsDrawFace();
             }
 
             // A forced main refresh is needed when the state changes from 0 to 1 or when the pool

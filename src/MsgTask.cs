@@ -1,6 +1,5 @@
 using CEvent;
 using System.Collections.Generic;
-using ALDAREX;
 
 /// <summary>
 /// Routes task messages between the server and local task data, red-dot hints and UI events. One
@@ -113,10 +112,10 @@ public class MsgTask
     /// </summary>
     private void AnalysisTask(uint id, uint kind, uint count, uint state)
     {
-        bool isHaveKey = GameDataMgr.taskData.IsHaveTask(id);
+        bool isHaveKey = ALDAREX.GameDataMgr.taskData.IsHaveTask(id);
         if (isHaveKey)
         {
-            TaskUnit task = GameDataMgr.taskData.GetTaskUnit(id);
+            TaskUnit task = ALDAREX.GameDataMgr.taskData.GetTaskUnit(id);
             task.king = kind;
             task.count = count;
             task.state = state;
@@ -128,7 +127,7 @@ public class MsgTask
             task.king = kind;
             task.count = count;
             task.state = state;
-            GameDataMgr.taskData.AddTaskUnitInList(task);
+            ALDAREX.GameDataMgr.taskData.AddTaskUnitInList(task);
         }
         if (kind == 3)
         {
@@ -173,24 +172,24 @@ public class MsgTask
     /// </summary>
     private void Notify()
     {
-        NotifyMgr.Notify(NotifyType.NT_TASK_PERFORM, GameDataMgr.taskData.isTaskRedHint());
-        NotifyMgr.Notify(NotifyType.NT_TASK_BOX, GameDataMgr.taskData.TaskBoxRedHint());
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_TASK_PERFORM, ALDAREX.GameDataMgr.taskData.isTaskRedHint());
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_TASK_BOX, ALDAREX.GameDataMgr.taskData.TaskBoxRedHint());
         if (notifyTypes.Contains(NotifyType.NT_JiaNianHua) || notifyTypes.Contains(NotifyType.NT_BanYueQingDian))
-            GameDataMgr.dynamicActivitiesData.Notify();
+            ALDAREX.GameDataMgr.dynamicActivitiesData.Notify();
         if (notifyTypes.Contains(NotifyType.NT_JingJiZhiWang))
-            NotifyMgr.Notify(NotifyType.NT_JingJiZhiWang, GameDataMgr.activityData.GetActivityRedPoint(ActitityType.JJZW));
+            ALDAREX.NotifyMgr.Notify(NotifyType.NT_JingJiZhiWang, ALDAREX.GameDataMgr.activityData.GetActivityRedPoint(ActitityType.JJZW));
         if (notifyTypes.Contains(NotifyType.NT_JingYingTiaoZhan))
-            NotifyMgr.Notify(NotifyType.NT_JingYingTiaoZhan, GameDataMgr.activityData.GetActivityRedPoint(ActitityType.JYTZ));
+            ALDAREX.NotifyMgr.Notify(NotifyType.NT_JingYingTiaoZhan, ALDAREX.GameDataMgr.activityData.GetActivityRedPoint(ActitityType.JYTZ));
         if (notifyTypes.Contains(NotifyType.NT_ZhuXianTiaoZhan))
-            NotifyMgr.Notify(NotifyType.NT_ZhuXianTiaoZhan, GameDataMgr.activityData.GetActivityRedPoint(ActitityType.ZXTZ));
+            ALDAREX.NotifyMgr.Notify(NotifyType.NT_ZhuXianTiaoZhan, ALDAREX.GameDataMgr.activityData.GetActivityRedPoint(ActitityType.ZXTZ));
         if (notifyTypes.Contains(NotifyType.NT_DuoBaoTiaoZhan))
-            NotifyMgr.Notify(NotifyType.NT_DuoBaoTiaoZhan, GameDataMgr.activityData.GetActivityRedPoint(ActitityType.DBTZ));
+            ALDAREX.NotifyMgr.Notify(NotifyType.NT_DuoBaoTiaoZhan, ALDAREX.GameDataMgr.activityData.GetActivityRedPoint(ActitityType.DBTZ));
         if (notifyTypes.Contains(NotifyType.NT_XianShiZheKou))
-            NotifyMgr.Notify(NotifyType.NT_XianShiZheKou, GameDataMgr.activityData.GetActivityRedPoint(ActitityType.XSZK));
+            ALDAREX.NotifyMgr.Notify(NotifyType.NT_XianShiZheKou, ALDAREX.GameDataMgr.activityData.GetActivityRedPoint(ActitityType.XSZK));
         if (notifyTypes.Contains(NotifyType.NT_ChallengeGifts))
-            NotifyMgr.Notify(NotifyType.NT_ChallengeGifts, GameDataMgr.activityData.GetActivityRedPoint(ActitityType.ChallengeGifts));
+            ALDAREX.NotifyMgr.Notify(NotifyType.NT_ChallengeGifts, ALDAREX.GameDataMgr.activityData.GetActivityRedPoint(ActitityType.ChallengeGifts));
         if (notifyTypes.Contains(NotifyType.NT_ChallengeGift))
-            NotifyMgr.Notify(NotifyType.NT_ChallengeGift, GameDataMgr.activityData.GetActivityRedPoint(ActitityType.ChallengeGift));
+            ALDAREX.NotifyMgr.Notify(NotifyType.NT_ChallengeGift, ALDAREX.GameDataMgr.activityData.GetActivityRedPoint(ActitityType.ChallengeGift));
     }
 
 
@@ -223,11 +222,11 @@ public class MsgTask
             // from the response body.
             Request10903 requestMsg = (Request10903)serverMsg.self;
             uint id = requestMsg.missionID;
-            GameDataMgr.taskData.taskRwardId = id;
-            GameDataMgr.godWillTreasureData.taskRwardId = id;
+            ALDAREX.GameDataMgr.taskData.taskRwardId = id;
+            ALDAREX.GameDataMgr.godWillTreasureData.taskRwardId = id;
             // GetTaskUnit is assumed to find the claimed id; its name is sent with the id in the
             // TLOG_TASK event.
-            ZEventCenter.DispatchEvent(new ZEvent("TLOG_TASK", id.ToString(), GameDataMgr.taskData.GetTaskUnit(id).name));
+            ZEventCenter.DispatchEvent(new ZEvent("TLOG_TASK", id.ToString(), ALDAREX.GameDataMgr.taskData.GetTaskUnit(id).name));
             ZEventCenter.DispatchEvent(new ZEvent("TASK_REWARD"));
         }
     }
@@ -280,17 +279,17 @@ public class MsgTask
                     // as claimed.
                     if (msg.finishedMissions[i].kind != 3)
                     {
-                        GameDataMgr.taskData.DeleteTaskUnit(msg.finishedMissions[i].missionID);
+                        ALDAREX.GameDataMgr.taskData.DeleteTaskUnit(msg.finishedMissions[i].missionID);
                     }
                     else
                     {
-                        for (int j = 0; j < GameDataMgr.godWillTreasureData.pushTaskArr.Count; j++)
+                        for (int j = 0; j < ALDAREX.GameDataMgr.godWillTreasureData.pushTaskArr.Count; j++)
                         {
                             // A kind 3 finished mission that does not appear in pushTaskArr is
                             // left unchanged.
-                            if (msg.finishedMissions[i].kind == 3 && msg.finishedMissions[i].missionID == GameDataMgr.godWillTreasureData.pushTaskArr[j].missionID)
+                            if (msg.finishedMissions[i].kind == 3 && msg.finishedMissions[i].missionID == ALDAREX.GameDataMgr.godWillTreasureData.pushTaskArr[j].missionID)
                             {
-                                TaskUnit task = GameDataMgr.taskData.GetTaskUnit(GameDataMgr.godWillTreasureData.pushTaskArr[j].missionID);
+                                TaskUnit task = ALDAREX.GameDataMgr.taskData.GetTaskUnit(ALDAREX.GameDataMgr.godWillTreasureData.pushTaskArr[j].missionID);
                                 task.state = 3; //3 已领取
                             }
                         }
@@ -310,7 +309,7 @@ public class MsgTask
             Notify();
 
             // Cleared before filling, so the popup shows only this claim's rewards.
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
             //奖励解析
             if (msg.properties != null)
             {
@@ -321,35 +320,35 @@ public class MsgTask
                     PropUnit prop = new PropUnit();
                     prop.id = ItemData.COPPERID;
                     prop.num = msg.properties.copper;
-                    GameDataMgr.propData.AddRewardsList(prop);
+                    ALDAREX.GameDataMgr.propData.AddRewardsList(prop);
                 }
                 if (msg.properties.energy > 0)
                 {
                     PropUnit prop = new PropUnit();
                     prop.id = ItemData.POWER;
                     prop.num = msg.properties.energy;
-                    GameDataMgr.propData.AddRewardsList(prop);
+                    ALDAREX.GameDataMgr.propData.AddRewardsList(prop);
                 }
                 if (msg.properties.vigour > 0)
                 {
                     PropUnit prop = new PropUnit();
                     prop.id = ItemData.ENERGY;
                     prop.num = msg.properties.vigour;
-                    GameDataMgr.propData.AddRewardsList(prop);
+                    ALDAREX.GameDataMgr.propData.AddRewardsList(prop);
                 }
                 if (msg.properties.gold > 0)
                 {
                     PropUnit prop = new PropUnit();
                     prop.id = ItemData.GOLD;
                     prop.num = msg.properties.gold;
-                    GameDataMgr.propData.AddRewardsList(prop);
+                    ALDAREX.GameDataMgr.propData.AddRewardsList(prop);
                 }
                 if (msg.properties.activeness > 0)
                 {
                     PropUnit prop = new PropUnit();
                     prop.id = ItemData.ACTIVEVALUE;
                     prop.num = msg.properties.activeness;
-                    GameDataMgr.propData.AddRewardsList(prop);
+                    ALDAREX.GameDataMgr.propData.AddRewardsList(prop);
                 }
             }
             if (msg.itemList!=null)
@@ -359,12 +358,12 @@ public class MsgTask
                     PropUnit prop = new PropUnit();
                     prop.id = msg.itemList[i].itemID;
                     prop.num = msg.itemList[i].itemNum;
-                    GameDataMgr.propData.AddRewardsList(prop);
+                    ALDAREX.GameDataMgr.propData.AddRewardsList(prop);
                 }
             }
 
             // 弹框
-           FaceCenter.OpenRewardsFace();
+           ALDAREX.FaceCenter.OpenRewardsFace();
             ZEventCenter.DispatchEvent(new ZEvent("TASK_PUSH"));
         }
     }

@@ -1,5 +1,4 @@
 using CEvent;
-using ALDAREX;
 
 /// <summary>
 /// Applies server pushes that add or remove activities, and copies each activity's end time into
@@ -55,55 +54,55 @@ public class MsgTaskManagement
                             case ActitityType.XSTL:
                                 // The activity id is cast straight to TimeLimitActivityID to query
                                 // whether stamina and energy can be claimed.
-                                NotifyMgr.Notify(NotifyType.NT_ReceiveStrenthgAndEnergy, GameDataMgr.activityData.CanReceiveStrengthAndEnergy((TimeLimitActivityID)(int)info.activityID));
+                                ALDAREX.NotifyMgr.Notify(NotifyType.NT_ReceiveStrenthgAndEnergy, ALDAREX.GameDataMgr.activityData.CanReceiveStrengthAndEnergy((TimeLimitActivityID)(int)info.activityID));
                                 break;
                             case ActitityType.CJLB:
                                 // Several feature fields are int, so the uint end time is cast;
                                 // values above int.MaxValue would turn negative.
-                                GameDataMgr.activityData.superGiftData.endTime = (int)info.activityEndTime;
+                                ALDAREX.GameDataMgr.activityData.superGiftData.endTime = (int)info.activityEndTime;
                                 break;
                             case ActitityType.LuckyDraw:
-                                GameDataMgr.luckyDrawData.endtime = (int)info.activityEndTime;
+                                ALDAREX.GameDataMgr.luckyDrawData.endtime = (int)info.activityEndTime;
                                 break;
                             case ActitityType.OpenEgg:
                                 // Egg info is requested only when the active id changes, so a
                                 // repeated push for the same activity sends no new request.
-                                if (GameDataMgr.openEggData.CurActiveId != info.activityID)
+                                if (ALDAREX.GameDataMgr.openEggData.CurActiveId != info.activityID)
                                 {
-                                    GameDataMgr.openEggData.CurActiveId = info.activityID;
+                                    ALDAREX.GameDataMgr.openEggData.CurActiveId = info.activityID;
                                     MsgOpenEgg.Instance.ReqOpenEggInfo(info.activityID);
                                 }
-                                GameDataMgr.openEggData.EndTime = (int)info.activityEndTime;
+                                ALDAREX.GameDataMgr.openEggData.EndTime = (int)info.activityEndTime;
                                 break;
                             case ActitityType.RaidersTurntable:
-                                GameDataMgr.raidersTurntableData.endtime = (int)info.activityEndTime;
+                                ALDAREX.GameDataMgr.raidersTurntableData.endtime = (int)info.activityEndTime;
                                 break;
                             case ActitityType.SoulBox:
-                                GameDataMgr.cardData.endTime = (int)info.activityEndTime;
+                                ALDAREX.GameDataMgr.cardData.endTime = (int)info.activityEndTime;
                                 break;
                             case ActitityType.LimitTimePre:
-                                GameDataMgr.limitTimePreData.endTime = (int)info.activityEndTime;
+                                ALDAREX.GameDataMgr.limitTimePreData.endTime = (int)info.activityEndTime;
                                 break;
                             case ActitityType.IntegralCircleDraw:
-                                GameDataMgr.integralCircleDrawData.endtime = (int)info.activityEndTime;
+                                ALDAREX.GameDataMgr.integralCircleDrawData.endtime = (int)info.activityEndTime;
                                 break;
                             case ActitityType.National:
-                                GameDataMgr.nationalData.activityEndTime = info.activityEndTime;
+                                ALDAREX.GameDataMgr.nationalData.activityEndTime = info.activityEndTime;
                                 break;
                             case ActitityType.MergeServerActivity:
-                                GameDataMgr.grabInServerBackData.activityEndTime = info.activityEndTime;
+                                ALDAREX.GameDataMgr.grabInServerBackData.activityEndTime = info.activityEndTime;
                                 break;
                             case ActitityType.LevelSperical:
-                                GameDataMgr.levelSpecialData.endTime = (int)info.activityEndTime;
+                                ALDAREX.GameDataMgr.levelSpecialData.endTime = (int)info.activityEndTime;
                                 break;
                             case ActitityType.DigTreasure:
-                                GameDataMgr.digTreasureData.activityEndTime = info.activityEndTime;
+                                ALDAREX.GameDataMgr.digTreasureData.activityEndTime = info.activityEndTime;
                                 break;
                             case ActitityType.NewServerRank:
-                                GameDataMgr.newServerRankData.activityEndTime = info.activityEndTime;
+                                ALDAREX.GameDataMgr.newServerRankData.activityEndTime = info.activityEndTime;
                                 break;
                             case ActitityType.ChargeMall:
-                                GameDataMgr.chargeMallData.activityEndTime = info.activityEndTime;
+                                ALDAREX.GameDataMgr.chargeMallData.activityEndTime = info.activityEndTime;
                                 break;
                         }
                     }
@@ -114,7 +113,7 @@ public class MsgTaskManagement
                 }
                 // Runs once after the whole list, so the carnival check sees every activity from
                 // this push.
-                GameDataMgr.activityData.IsOpenJiaNianHuaActity(2, true);
+                ALDAREX.GameDataMgr.activityData.IsOpenJiaNianHuaActity(2, true);
                 ZEventCenter.DispatchEvent(new ZEvent("EV_HUODONG_ADD", msg.activityList));
                 ZEventCenter.DispatchEvent(new ZEvent("EV_HUODONGGUANLI_UPDATA", true));
             }
@@ -128,9 +127,9 @@ public class MsgTaskManagement
     private void AnalysisActivity(uint activityID, uint activityStartTime, uint activityRealEndTime, uint activityEndTime, uint activityShowFlag,uint newTip)
     {
         ActivityUnit info = null;
-        if (GameDataMgr.activityData.isHaveActivityInDic((int)activityID))
+        if (ALDAREX.GameDataMgr.activityData.isHaveActivityInDic((int)activityID))
         {
-            info = GameDataMgr.activityData.GetActivityUnitInDic((int)activityID);
+            info = ALDAREX.GameDataMgr.activityData.GetActivityUnitInDic((int)activityID);
             info.activityStartTime = activityStartTime;
             info.activityRealEndTime = activityRealEndTime;
             info.activityEndTime = activityEndTime;
@@ -146,7 +145,7 @@ public class MsgTaskManagement
             activityInfo.activityShowFlag = activityShowFlag;
             activityInfo.isNewTips = (int)newTip;
 
-            GameDataMgr.activityData.AddActivityUnit(activityInfo);
+            ALDAREX.GameDataMgr.activityData.AddActivityUnit(activityInfo);
         }
     }
 
@@ -158,7 +157,7 @@ public class MsgTaskManagement
         if (serverMsg.code == 0 && serverMsg.hasMsgbody)
         {
             Push12604 msg = (Push12604)serverMsg.msgBody;
-            GameDataMgr.activityData.DeleteActivityUnit((int)msg.activityID);
+            ALDAREX.GameDataMgr.activityData.DeleteActivityUnit((int)msg.activityID);
             // Only ids 15 to 18 affect the stamina and energy red dot; other ids just raise the
             // events.
             switch ((TimeLimitActivityID)(int)msg.activityID)
@@ -167,7 +166,7 @@ public class MsgTaskManagement
                 case TimeLimitActivityID.ACTIVE_ID_16:
                 case TimeLimitActivityID.ACTIVE_ID_17:
                 case TimeLimitActivityID.ACTIVE_ID_18:
-                    NotifyMgr.Notify(NotifyType.NT_ReceiveStrenthgAndEnergy, GameDataMgr.activityData.CanReceiveStrengthAndEnergy((TimeLimitActivityID)(int)msg.activityID));
+                    ALDAREX.NotifyMgr.Notify(NotifyType.NT_ReceiveStrenthgAndEnergy, ALDAREX.GameDataMgr.activityData.CanReceiveStrengthAndEnergy((TimeLimitActivityID)(int)msg.activityID));
                     break;
             }
             ZEventCenter.DispatchEvent(new ZEvent("EV_HUODONG_REMOVE", msg.activityID));

@@ -1,7 +1,6 @@
 using System.Collections.Generic ;
 using UnityEngine ;
 using CEvent ;
-using ALDAREX ;
 
 /// <summary>
 /// Client handlers for the timed chest event. Replies arrive through listeners registered in Init
@@ -168,7 +167,7 @@ public class  MsgXianShiBaoXiang
 	{
 		// Caches the hero list before the box reward arrives, presumably so the reward screen can
 		// compare old and new heroes.
-		GameDataMgr.heroData.CacheBeforHeroList();
+		ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
 		Request12861 version = new  Request12861 ();
 
 
@@ -190,11 +189,11 @@ public class  MsgXianShiBaoXiang
 				PropUnit item = new PropUnit ();
 				item.id = msg.itemList [i].itemID;
 				item.num = msg.itemList [i].itemNum;
-				GameDataMgr.propData.AddRewardsList (item);
+				ALDAREX.GameDataMgr.propData.AddRewardsList (item);
 
 			}
 
-			FaceCenter.OpenRewardsFace ();
+			ALDAREX.FaceCenter.OpenRewardsFace ();
 			Request12861 send = (Request12861)serverMsg.self;
 			// The box ID is taken from the request, which lets listeners tell which box was
 			// opened.

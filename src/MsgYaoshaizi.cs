@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
  
 using CEvent;
- using ALDAREX;
  /// <summary>
  /// Handlers for the guild dice event. Failed replies still dispatch their event, carrying 0 and
  /// the error code.
@@ -75,7 +74,7 @@ using CEvent;
 	RoleRollData roleRollData= new RoleRollData();
 	// rollNum is also stored in shiLiData, because GetRoleRollHint below reads it for the
 	// notification.
-	GameDataMgr.shiLiData.rollnum = body.roleRollData.rollNum;
+	ALDAREX.GameDataMgr.shiLiData.rollnum = body.roleRollData.rollNum;
 	roleRollData.rollnum = body.roleRollData.rollNum;
         roleRollData.freeChangeNum = body.roleRollData.freeChangeNum;
         roleRollData.costChangeNum = body.roleRollData.costChangeNum;
@@ -84,7 +83,7 @@ using CEvent;
         roleRollData.rollResult = body.roleRollData.rollResult;
         ZEventCenter.DispatchEvent(new ZEvent("EV_YAOSHAIZI_INFO",unionBestData,roleRollData));
 
-	NotifyMgr.Notify(NotifyType.NT_SHILI_YAOSHAIZI, GameDataMgr.shiLiData.GetRoleRollHint(), 0);
+	ALDAREX.NotifyMgr.Notify(NotifyType.NT_SHILI_YAOSHAIZI, ALDAREX.GameDataMgr.shiLiData.GetRoleRollHint(), 0);
 
  }
  }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
-using ALDAREX;
-using DRARIRO;
+using ZMG;
 using CEvent;
 using UnityEngine;
 
@@ -63,7 +62,7 @@ public class MsgYouJian
             Response12101 body = (Response12101)serverMsg.msgBody;
             // The list is rebuilt from scratch on each full fetch, so pushed mails not returned
             // here are dropped.
-            GameDataMgr.youJianData.youJianLieBiao.Clear();
+            ALDAREX.GameDataMgr.youJianData.youJianLieBiao.Clear();
             if (body.mailList != null)
             {
                 foreach (Response12101.MailList item in body.mailList)
@@ -102,10 +101,10 @@ public class MsgYouJian
                     // Inserting at index 0 reverses the server order. Mails flagged deleted are
                     // counted for the unread flag but not listed.
                     if (item.isDelete == 0)
-                        GameDataMgr.youJianData.youJianLieBiao.Insert(0, mail);
+                        ALDAREX.GameDataMgr.youJianData.youJianLieBiao.Insert(0, mail);
                 }
             }
-            NotifyMgr.Notify(NotifyType.NT_YouJian, UnreadMail_B);
+            ALDAREX.NotifyMgr.Notify(NotifyType.NT_YouJian, UnreadMail_B);
             ZEventCenter.DispatchEvent(new ZEvent("EV_YOUJIAN_UPDATA"));
             ZEventCenter.DispatchEvent(new ZEvent("EV_WEIDU_UPDATA"));
         }
@@ -146,13 +145,13 @@ public class MsgYouJian
             }
 
             if (body.isDelete == 0)
-                GameDataMgr.youJianData.youJianLieBiao.Insert(0, mail);
+                ALDAREX.GameDataMgr.youJianData.youJianLieBiao.Insert(0, mail);
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_YOUJIAN_UPDATA"));
-            NotifyMgr.Notify(NotifyType.NT_YouJian, true);
+            ALDAREX.NotifyMgr.Notify(NotifyType.NT_YouJian, true);
             ZEventCenter.DispatchEvent(new ZEvent("EV_WEIDU_UPDATA"));
-            if (!FaceCenter.loginMdt.isOpen && !FaceCenter.loadingFaceMdt.isOpen)
-                FaceCenter.OpenYouJianTanChuang();
+            if (!ALDAREX.FaceCenter.loginMdt.isOpen && !ALDAREX.FaceCenter.loadingFaceMdt.isOpen)
+                ALDAREX.FaceCenter.OpenYouJianTanChuang();
 
             FirstPush = true;
         }
@@ -176,19 +175,19 @@ public class MsgYouJian
         if (serverMsg.code == 0)
         {
             Request12103 body = (Request12103)serverMsg.self;
-            for (int i = 0; i < GameDataMgr.youJianData.youJianLieBiao.Count; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.youJianData.youJianLieBiao.Count; i++)
             {
-                if (GameDataMgr.youJianData.youJianLieBiao[i].mailID == body.mailID)
+                if (ALDAREX.GameDataMgr.youJianData.youJianLieBiao[i].mailID == body.mailID)
                 {
-                    GameDataMgr.youJianData.youJianLieBiao[i].state = 1;
+                    ALDAREX.GameDataMgr.youJianData.youJianLieBiao[i].state = 1;
 
                 }
-                if (GameDataMgr.youJianData.youJianLieBiao[i].state == 0)
+                if (ALDAREX.GameDataMgr.youJianData.youJianLieBiao[i].state == 0)
                     UnreadMail_B = true;
 
             }
 
-            NotifyMgr.Notify(NotifyType.NT_YouJian, UnreadMail_B);
+            ALDAREX.NotifyMgr.Notify(NotifyType.NT_YouJian, UnreadMail_B);
             ZEventCenter.DispatchEvent(new ZEvent("EV_YOUJIAN_UPDATA"));
             ZEventCenter.DispatchEvent(new ZEvent("EV_WEIDU_UPDATA"));
         }
@@ -210,15 +209,15 @@ public class MsgYouJian
         if (serverMsg.code == 0)
         {
             Request12105 body = (Request12105)serverMsg.self;
-            for (int i = 0; i < GameDataMgr.youJianData.youJianLieBiao.Count; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.youJianData.youJianLieBiao.Count; i++)
             {
-                if (GameDataMgr.youJianData.youJianLieBiao[i].mailID == body.mailID)
+                if (ALDAREX.GameDataMgr.youJianData.youJianLieBiao[i].mailID == body.mailID)
                 {
-                    GameDataMgr.youJianData.youJianLieBiao[i].state = 1;
+                    ALDAREX.GameDataMgr.youJianData.youJianLieBiao[i].state = 1;
                     // itemList is shared by reference, not copied, for the mail view to show the
                     // claimed items.
-                    GameDataMgr.youJianData.itemList = GameDataMgr.youJianData.youJianLieBiao[i].itemList;
-                    FaceCenter.youJianChaKanFaceMdt.setData(body.mailID);
+                    ALDAREX.GameDataMgr.youJianData.itemList = ALDAREX.GameDataMgr.youJianData.youJianLieBiao[i].itemList;
+                    ALDAREX.FaceCenter.youJianChaKanFaceMdt.setData(body.mailID);
                     ZEventCenter.DispatchEvent(new ZEvent("EV_YOUJIAN_LINGQU"));
                 }
             }
@@ -255,7 +254,7 @@ public class MsgYouJian
                 // asynchronously.
                 ReqHuoQuYouJian();
                 Response12107 body = (Response12107)serverMsg.msgBody;
-                GameDataMgr.youJianData.jiangLiList.Clear();
+                ALDAREX.GameDataMgr.youJianData.jiangLiList.Clear();
                 if (body.itemList != null)
                 {
                     for (int i = 0; i < body.itemList.Length; i++)
@@ -263,13 +262,13 @@ public class MsgYouJian
                         PropUnit item = new PropUnit();
                         item.id = body.itemList[i].itemID;
                         item.num = body.itemList[i].itemNum;
-                        GameDataMgr.youJianData.jiangLiList.Add(item);
+                        ALDAREX.GameDataMgr.youJianData.jiangLiList.Add(item);
                     }
                     
                     // The whole claimed list goes to the rewards queue in one call, then the
                     // rewards screen opens automatically.
-                    GameDataMgr.propData.AddRewardsList(GameDataMgr.youJianData.jiangLiList);
-                    FaceCenter.AutoOpenRewardsFace();
+                    ALDAREX.GameDataMgr.propData.AddRewardsList(ALDAREX.GameDataMgr.youJianData.jiangLiList);
+                    ALDAREX.FaceCenter.AutoOpenRewardsFace();
                 }
                
                 ZEventCenter.DispatchEvent(new ZEvent("EV_YOUJIAN_YIJIANLINGQU"));
@@ -300,17 +299,17 @@ public class MsgYouJian
             Request12109 body = (Request12109)serverMsg.self;
             // Removing inside a forward loop skips the next element. Removing one ID is fine if
             // mail IDs are unique.
-            for (int i = 0; i < GameDataMgr.youJianData.youJianLieBiao.Count; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.youJianData.youJianLieBiao.Count; i++)
             {
-                if (GameDataMgr.youJianData.youJianLieBiao[i].mailID == body.mailID)
+                if (ALDAREX.GameDataMgr.youJianData.youJianLieBiao[i].mailID == body.mailID)
                 {
-                    GameDataMgr.youJianData.youJianLieBiao.Remove(
-                            GameDataMgr.youJianData.youJianLieBiao[i]);
+                    ALDAREX.GameDataMgr.youJianData.youJianLieBiao.Remove(
+                            ALDAREX.GameDataMgr.youJianData.youJianLieBiao[i]);
                 }
 
             }
             ZEventCenter.DispatchEvent(new ZEvent("EV_YOUJIAN_UPDATA"));
-            FaceCenter.CloseYouJianChaKan();
+            ALDAREX.FaceCenter.CloseYouJianChaKan();
         }
     }
 
@@ -341,11 +340,11 @@ public class MsgYouJian
             // Other values change nothing but still dispatch the event.
             if (body.UnreadMail == 1)
             {
-                NotifyMgr.Notify(NotifyType.NT_YouJian, false);
+                ALDAREX.NotifyMgr.Notify(NotifyType.NT_YouJian, false);
             }
             else if (body.UnreadMail == 0)
             {
-                NotifyMgr.Notify(NotifyType.NT_YouJian, true);
+                ALDAREX.NotifyMgr.Notify(NotifyType.NT_YouJian, true);
             }
             ZEventCenter.DispatchEvent(new ZEvent("EV_WEIDU_UPDATA"));
         }

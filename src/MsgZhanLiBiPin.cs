@@ -1,4 +1,3 @@
-using ALDAREX;
 using DRARIRO;
 using CEvent;
 
@@ -42,9 +41,9 @@ public class MsgZhanLiBiPin
         if (serverMsg.code == 0 && serverMsg.msgBody != null)
         {
             Response12851 body = (Response12851)serverMsg.msgBody;
-            GameDataMgr.zhanLiBiPinData.paiMingJiangLiID = (int)body.prizeID;
-            GameDataMgr.zhanLiBiPinData.paiMing = (int)body.myRank;
-            GameDataMgr.zhanLiBiPinData.zuiGaoZhanLi = (int)body.highestPower;
+            ALDAREX.GameDataMgr.zhanLiBiPinData.paiMingJiangLiID = (int)body.prizeID;
+            ALDAREX.GameDataMgr.zhanLiBiPinData.paiMing = (int)body.myRank;
+            ALDAREX.GameDataMgr.zhanLiBiPinData.zuiGaoZhanLi = (int)body.highestPower;
             ZEventCenter.DispatchEvent(new ZEvent("EV_ZHANLIBIPIN_PAIHANGJIANGLI"));
         }
     }
@@ -61,8 +60,8 @@ public class MsgZhanLiBiPin
         if (serverMsg.code == 0 && serverMsg.msgBody != null)
         {
             Response12853 body = (Response12853)serverMsg.msgBody;
-            GameDataMgr.zhanLiBiPinData.daDaoJiangLiID = (int)body.prizeID;
-            GameDataMgr.zhanLiBiPinData.daDaoZuiGaoZhanLi = (int)body.highestPower;
+            ALDAREX.GameDataMgr.zhanLiBiPinData.daDaoJiangLiID = (int)body.prizeID;
+            ALDAREX.GameDataMgr.zhanLiBiPinData.daDaoZuiGaoZhanLi = (int)body.highestPower;
             ZEventCenter.DispatchEvent(new ZEvent("EV_ZHANLIBIPIN_DADAOJIANGLI"));
         }
     }
@@ -80,15 +79,15 @@ public class MsgZhanLiBiPin
         {
             Response10861 body = (Response10861)serverMsg.msgBody;
             //1.界面信息
-            GameDataMgr.zhanLiBiPinData.ziJiPaiMing = (int)body.rank;
-            GameDataMgr.zhanLiBiPinData.ziShengZhanDouLi = (int)body.power;
+            ALDAREX.GameDataMgr.zhanLiBiPinData.ziJiPaiMing = (int)body.rank;
+            ALDAREX.GameDataMgr.zhanLiBiPinData.ziShengZhanDouLi = (int)body.power;
             //2.排行榜
-            GameDataMgr.zhanLiBiPinData.paiHangBangList.Clear();
+            ALDAREX.GameDataMgr.zhanLiBiPinData.paiHangBangList.Clear();
             // rankList is iterated without a null check. The server objects are stored directly,
             // without copying.
             foreach (Response10861.RankInfo item in body.rankList)
             {
-                GameDataMgr.zhanLiBiPinData.paiHangBangList.Add(item);
+                ALDAREX.GameDataMgr.zhanLiBiPinData.paiHangBangList.Add(item);
             }
             ZEventCenter.DispatchEvent(new ZEvent("EV_ZHANLIBIPIN_PAIHANGBANG"));
         }

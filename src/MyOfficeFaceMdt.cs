@@ -1,10 +1,7 @@
 using UI;
-using FightFor;
-using ConfigSpace;
 using Ixlarel.Asset;
 using DRARIRO;
 using CEvent;
-using ALDAREX;
 
    /// <summary>
    /// Shows the player's own office with its salary, bonus and score bonus, and offers resignation
@@ -42,20 +39,20 @@ using ALDAREX;
         private void UpdatePanel(ZEvent ev)
         {
             // Both checks compare against NONE, so exactly one of the two objects is visible.
-            view.Sprite_haveOffice_go.SetActive(GameDataMgr.playerData.Office != 0);
-            view.Label_nohaveOffice_go.SetActive(GameDataMgr.playerData.Office == OFFICE_NAME.NONE);
+            view.Sprite_haveOffice_go.SetActive(ALDAREX.GameDataMgr.playerData.Office != 0);
+            view.Label_nohaveOffice_go.SetActive(ALDAREX.GameDataMgr.playerData.Office == OFFICE_NAME.NONE);
 
-            if (GameDataMgr.playerData.Office != OFFICE_NAME.NONE)
+            if (ALDAREX.GameDataMgr.playerData.Office != OFFICE_NAME.NONE)
             {
-                int contID = FightForData.GetContestId(GameDataMgr.playerData.Office);
+                int contID = FightForData.GetContestId(ALDAREX.GameDataMgr.playerData.Office);
                 JSCContestCfg cfg = CfgMgr.Instance.GetContestCfg(contID);
                 
-                view.Sprite_country_sp.spriteName = FightForData.GetCountrySpriteName(GameDataMgr.playerData.Country);
-                view.Label_office_txt.text = FightForData.GetOfficeName(GameDataMgr.playerData.Country, GameDataMgr.playerData.Office);
+                view.Sprite_country_sp.spriteName = FightForData.GetCountrySpriteName(ALDAREX.GameDataMgr.playerData.Country);
+                view.Label_office_txt.text = FightForData.GetOfficeName(ALDAREX.GameDataMgr.playerData.Country, ALDAREX.GameDataMgr.playerData.Office);
                 view.Label_salary_txt.text = JSUtil.FormatUIString(3824, cfg.Salary);
-                view.Label_plus_txt.text = FightForData.GetOfficePlusDes(GameDataMgr.playerData.Country, GameDataMgr.playerData.Office);
+                view.Label_plus_txt.text = FightForData.GetOfficePlusDes(ALDAREX.GameDataMgr.playerData.Country, ALDAREX.GameDataMgr.playerData.Office);
 
-                int scorePlus = GameDataMgr.fightforData.GetOfficeScorePlus(GameDataMgr.playerData.Office);
+                int scorePlus = ALDAREX.GameDataMgr.fightforData.GetOfficeScorePlus(ALDAREX.GameDataMgr.playerData.Office);
                 // scorePlus is divided by 100, so a value of 1500 shows as 15 before formatting.
                 view.Label_scorePlus_txt.text = JSUtil.FormatUIString(3865, JSUtil.GetPercentValue(scorePlus, 100, 2));
             }
@@ -63,12 +60,12 @@ using ALDAREX;
 
         private void OnCloseBtn(UnityEngine.GameObject go)
         {
-            FaceCenter.CloseMyOfficeFace();
+            ALDAREX.FaceCenter.CloseMyOfficeFace();
         }
 
         private void OnTuiweiBtn(UnityEngine.GameObject go)
         {
-            FaceCenter.OpenDialogFace(JSUtil.FormatUIString(3881), DialogType.Cancel_Sure, OnSureTuiwei);
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(3881), DialogType.Cancel_Sure, OnSureTuiwei);
         }
 
         private void OnSureTuiwei()

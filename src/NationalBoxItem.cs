@@ -1,6 +1,6 @@
 using UnityEngine;
 using UI;
-using ALDAREX;
+using ZMG;
 
 public class NationalBoxItem : ItemBase
 {
@@ -61,7 +61,7 @@ public class NationalBoxItem : ItemBase
             return;
         }
 
-        FaceCenter.OpenNationalBoxFace(new BoxUnitNational(boxData));
+        ALDAREX.FaceCenter.OpenNationalBoxFace(new BoxUnitNational(boxData));
     }
 
     public override void OnDestroy()

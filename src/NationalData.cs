@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ALDAREX;
 using CEvent;
 
 /// <summary>
@@ -66,7 +65,7 @@ public class NationalData
         this._boxDataList.Clear();
 
         this.activityID = activityID;
-        var en = JSTable.CfgMgr.Instance.GetActivityFestivalNewCfgDic().GetEnumerator();
+        var en = CfgMgr.Instance.GetActivityFestivalNewCfgDic().GetEnumerator();
         while (en.MoveNext())
         {
             this.InitProp(en.Current.Value);
@@ -85,7 +84,7 @@ public class NationalData
             }
         });
 
-        var en1 = JSTable.CfgMgr.Instance.GetActivityFestivalNewRewardCfgDic().GetEnumerator();
+        var en1 = CfgMgr.Instance.GetActivityFestivalNewRewardCfgDic().GetEnumerator();
         while (en1.MoveNext())
         {
             this.InitBox(en1.Current.Value);
@@ -100,7 +99,7 @@ public class NationalData
     /// <summary>
     /// 初始化道具
     /// </summary>
-    public void InitProp(JSTable.JSCActivityFestivalNewCfg cfg)
+    public void InitProp(JSCActivityFestivalNewCfg cfg)
     {
         if (cfg != null && cfg.activityID == this.activityID)
         {
@@ -118,7 +117,7 @@ public class NationalData
     /// <summary>
     /// 初始化宝箱
     /// </summary>
-    public void InitBox(JSTable.JSCActivityFestivalNewRewardCfg cfg)
+    public void InitBox(JSCActivityFestivalNewRewardCfg cfg)
     {
         if (cfg.activityId == this.activityID)
         {

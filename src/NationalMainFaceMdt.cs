@@ -3,13 +3,7 @@ using System.Collections.Generic;
 using CEvent;
 using UI;
 using ZMG;
-using ZMDP;
-using ZzzMsg;
-using ZMDP.Vo;
-using ZMDP.Meta;
-using ALDAREX;
 using UnityEngine;
-using ZUpdate;
 /// <summary>
 /// 国庆主界面
 /// </summary>
@@ -71,7 +65,7 @@ public class NationalMainFaceMdt : MediatorBase<NationalMainFaceView>, IZUpdate
 
         UIEventListener.Get(view.HelpInfo_go).onClick = OnClick_HelpInfoBtn;
 
-        data = GameDataMgr.nationalData;
+        data = ALDAREX.GameDataMgr.nationalData;
 
         for (int i = 0; i < data.GetShowPropList().Count; i++)
         {
@@ -221,16 +215,16 @@ public class NationalMainFaceMdt : MediatorBase<NationalMainFaceView>, IZUpdate
 
     public void OnClickDaliyTaskBtn(GameObject go)
     {
-        FaceCenter.OpenNationalTaskFace(ActitityType.National, 200086, 200089);
+        ALDAREX.FaceCenter.OpenNationalTaskFace(ActitityType.National, 200086, 200089);
     }
 
     public void UpdateCloseFace(ZEvent ev)
     {
-        if (!GameDataMgr.activityData.isHaveActivity(ActitityType.National))
+        if (!ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.National))
         {
-            FaceCenter.CloseNationalMainFace();
-            FaceCenter.CloseNationalBoxFace();
-            FaceCenter.CloseNationalTaskFace();
+            ALDAREX.FaceCenter.CloseNationalMainFace();
+            ALDAREX.FaceCenter.CloseNationalBoxFace();
+            ALDAREX.FaceCenter.CloseNationalTaskFace();
         }
     }
 
@@ -239,7 +233,7 @@ public class NationalMainFaceMdt : MediatorBase<NationalMainFaceView>, IZUpdate
         if (isTimeBegionDown)
         {
             // Clamped at 0 so an ended activity shows zero, not a negative time.
-            view.downTime_txt.text = JSUtil.FormatStrTime_CH_day(GameDataMgr.nationalData.activityEndTime >= TimeMgr.serverTime ? (int)(GameDataMgr.nationalData.activityEndTime - TimeMgr.serverTime) : 0);
+            view.downTime_txt.text = JSUtil.FormatStrTime_CH_day(ALDAREX.GameDataMgr.nationalData.activityEndTime >= TimeMgr.serverTime ? (int)(ALDAREX.GameDataMgr.nationalData.activityEndTime - TimeMgr.serverTime) : 0);
         }
 
         if (isUpdateEff && TimeMgr.serverTime - lastUpTime >= gapUpTime)
@@ -261,6 +255,6 @@ public class NationalMainFaceMdt : MediatorBase<NationalMainFaceView>, IZUpdate
     }
     void OnClick_HelpInfoBtn(GameObject obj)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(4957), JSUtil.FormatUIString(200093));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(4957), JSUtil.FormatUIString(200093));
     }
 }

@@ -1,8 +1,5 @@
 using UnityEngine;
 using UI;
-using ZzzMsg;
-using ZMDP.Meta;
-using ALDAREX;
 
 public class NationalPropItem : ItemBase
 {

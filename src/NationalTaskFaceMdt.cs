@@ -1,5 +1,3 @@
-using ZMDP.Vo;
-using ALDAREX;
 using ZMG;
 using CEvent;
 using UI;
@@ -41,12 +39,12 @@ public class NationalTaskFaceMdt : MediatorBase<NationalTaskFaceView>
         {
             case ActitityType.National:
                 {
-                    _taskList = GameDataMgr.taskData.sortTaskList(_ActType);
+                    _taskList = ALDAREX.GameDataMgr.taskData.sortTaskList(_ActType);
                 }
                 break;
             default:
                 {
-                    _taskList = GameDataMgr.taskData.sortTaskList(_ActType);
+                    _taskList = ALDAREX.GameDataMgr.taskData.sortTaskList(_ActType);
                 }
                 break;
         }
@@ -121,13 +119,13 @@ public class NationalTaskFaceMdt : MediatorBase<NationalTaskFaceView>
         {
             case ActitityType.National:
                 {
-                    _taskList = GameDataMgr.taskData.sortTaskList(_ActType);
+                    _taskList = ALDAREX.GameDataMgr.taskData.sortTaskList(_ActType);
                 }
                 break;
             
             default:
                 {
-                    _taskList = GameDataMgr.taskData.sortTaskList(_ActType);
+                    _taskList = ALDAREX.GameDataMgr.taskData.sortTaskList(_ActType);
                 }
                 break;
         }
@@ -166,6 +164,6 @@ public class NationalTaskFaceMdt : MediatorBase<NationalTaskFaceView>
 
     private void OnClickCloseBtn(GameObject go)
     {
-        FaceCenter.CloseNationalTaskFace();
+        ALDAREX.FaceCenter.CloseNationalTaskFace();
     }
 }

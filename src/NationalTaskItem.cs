@@ -1,8 +1,4 @@
 using UnityEngine;
-using ZMDP.Vo;
-using ALDAREX;
-using ZMDP.Meta;
-using ZzzMsg;
 using UI;
 
 public class NationalTaskItem : ItemBase
@@ -55,7 +51,7 @@ public class NationalTaskItem : ItemBase
     public void UpdateItemView(uint taskID)
     {
         _taskID = taskID;
-        var taskUnit = GameDataMgr.taskData.GetTaskUnit(taskID);
+        var taskUnit = ALDAREX.GameDataMgr.taskData.GetTaskUnit(taskID);
 
         UpdateItemView(taskUnit);
     }
@@ -113,7 +109,7 @@ public class NationalTaskItem : ItemBase
     private void FaceGoto(GameObject go)
     {
         // Also relies on _taskUnit having been set by UpdateItemView.
-        GameDataMgr.faceGotoData.FaceGoto(_taskUnit.JumpID);
+        ALDAREX.GameDataMgr.faceGotoData.FaceGoto(_taskUnit.JumpID);
     }
 
     public override void OnDestroy()

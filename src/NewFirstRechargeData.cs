@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using JSTable;
-using ALDAREX;
 
 public class NewFirstRechargeUnit
 {
@@ -49,7 +47,7 @@ public class NewFirstRechargeData
 
     public void InitCfg()
     {
-        this.activityID = GameDataMgr.activityData.GetActivityIDByType(ActitityType.NewFirstRecharge);
+        this.activityID = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.NewFirstRecharge);
         // The reward tables are rebuilt only when the activity ID changes.
         if (this.activityIdTwo != this.activityID)
         {

@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
 using CEvent;
-using game.main;
 using Ixlarel.Asset;
-using Ixlarel.Asset.ABLoadOperation;
-using IxlaRelJSTable;
-using msg;
+using static Ixlarel.Asset.ABLoadOperation;
 using UnityEngine;
-using Expand;
 using UI;
 
 /// <summary>

@@ -1,8 +1,5 @@
 using UnityEngine;
 using UI;
-using ZMDP.Meta;
-using ZzzMsg;
-using ALDAREX;
 
 /// <summary>
 /// UI面板:NewFirstRechargeTaskItem
@@ -68,7 +65,7 @@ public class NewFirstRechargeTaskItem : ItemBase
         Sprite_haveFunction_sp.gameObject.SetActive(unit.state == 2);
         
 
-        Label_CanCollarNum_txt.text = GameDataMgr.newFirstRechargeData.ReturnDayStr(unit.days);
+        Label_CanCollarNum_txt.text = ALDAREX.GameDataMgr.newFirstRechargeData.ReturnDayStr(unit.days);
         Label_Function_txt.text = unit.state == 1 ? JSUtil.FormatUIString(27) : JSUtil.FormatUIString(500021);
         // The collider is disabled except in state 1, so state 0 taps never reach OnClickReceive.
         functionSpBox.enabled = unit.state == 1 ? true : false;
@@ -107,7 +104,7 @@ public class NewFirstRechargeTaskItem : ItemBase
         // reads unit, which is null until UpdataItem has run.
         if (unit.state == 0 || unit.state == 2) return;
 
-        MsgNewFirstRecharge.Instance.ReqFirstReceive(GameDataMgr.newFirstRechargeData.activityID, unit.totalRecharge, (uint)unit.days);
+        MsgNewFirstRecharge.Instance.ReqFirstReceive(ALDAREX.GameDataMgr.newFirstRechargeData.activityID, unit.totalRecharge, (uint)unit.days);
     }
 
     /// <summary>

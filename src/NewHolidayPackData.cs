@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
 
 public class NewHolidayPackData
 {
@@ -35,7 +34,7 @@ public class NewHolidayPackData
 	public void InitData()
 	{
 		// activityID must be set first; reward, box and drop lookups all filter on it.
-		activityID = GameDataMgr.activityData.GetActivityIDByType(ActitityType.NewHolidayPack);
+		activityID = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.NewHolidayPack);
 		InitRewardData();
 		InitBoxData();
 		GetboxItemID();
@@ -83,7 +82,7 @@ public class NewHolidayPackData
 
 	public void GetboxItemID()
 	{
-		if(!GameDataMgr.activityData.isHaveActivity(ActitityType.NewHolidayPack))
+		if(!ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.NewHolidayPack))
 			return;
 			// Entries are ';' separated, and each is parsed so that element 0 is an activity ID
 			// and element 1 the drop item ID. With no match, DropitemID keeps its previous value.

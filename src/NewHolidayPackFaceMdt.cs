@@ -1,11 +1,9 @@
 using CEvent;
-using IxlaRelJSTable;
-using Msg.ClientMessage;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Expand;
 using UI;
+using ZMG;
 
 /// <summary>
 /// Mediator for the holiday donation event: chest progress, donate buttons, a slide-out ranking and

@@ -1,13 +1,5 @@
 using UnityEngine;
 using UI;
-using UINavigation;
-using GCGame;
-using DataCenter;
-using Games.ActChar;
-using Games.Domain;
-using Games.GlobeDefine;
-using ZMDataHelper;
-using ALDAREX;
 
 /// <summary>
 /// Panel view that caches the wrap grids, scroll views and tween taken from objects found by the

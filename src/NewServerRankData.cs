@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using ALDAREX;
 
 public class NewServerRankData
 {
@@ -80,7 +79,7 @@ public class NewServerRankData
 	/// </summary>
 	public bool ComperChange()
 	{
-		curActivityUnit = GameDataMgr.activityData.GetActivityUnit(ActitityType.NewServerRank);
+		curActivityUnit = ALDAREX.GameDataMgr.activityData.GetActivityUnit(ActitityType.NewServerRank);
 		if (curActivityUnit != null)
 		{
 			if (activityID != curActivityUnit.activityID)
@@ -233,7 +232,7 @@ public class NewServerRankInfo
 		this.roleID = roleID;
 		this.roleName = roleName;
 		this.roleIntegral = roleIntegral;
-		isMe = GameDataMgr.crossBossData.isMe(roleID);
+		isMe = ALDAREX.GameDataMgr.crossBossData.isMe(roleID);
 	}
 
 	public void RemovePlayer()

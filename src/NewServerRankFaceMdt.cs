@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using CEvent;
 using UI;
 using UnityEngine;
-using DRARIRO;
+using ZMG;
 
 /// <summary>
 /// 新服排行窗口
@@ -99,7 +99,7 @@ public class NewServerRankFaceMdt : MediatorBase<NewServerRankFaceView>, IZUpdat
         {
             // An expired activity shows the error and closes, but the refresh below still runs on
             // the same data.
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_MSG, 0, new object[] { JSUtil.FormatUIString(200380) });
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_MSG, 0, new object[] { JSUtil.FormatUIString(200380) });
             //该活动已过期！
             OnClickCloseBtn(null);
         }

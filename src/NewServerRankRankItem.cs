@@ -1,13 +1,7 @@
 using System.Collections.Generic;
 using CEvent;
-using Games.GlobeDefine;
-using GCGame;
-using GCGame.Table;
-using ZMDataHelper;
 using UnityEngine;
 using System;
-using DataCenter;
-using ALDAREX;
 
 /// <summary>
 /// One row of the new-server ranking: either a ranked player (or an empty rank) or a join-threshold
@@ -85,7 +79,7 @@ public class NewServerRankRankItem : UI.ItemBase
         otherbg_go.SetActive(!rankInfo.isMe);
         // Expects togDic to hold an entry for the config's day; a missing key throws, and
         // rankInfo.cfg is used here before the null checks further down.
-        integralDes_txt.text = GameDataMgr.newServerRankData.togDic[(uint)rankInfo.cfg.days].bgCfg.integralDes + "：";
+        integralDes_txt.text = ALDAREX.GameDataMgr.newServerRankData.togDic[(uint)rankInfo.cfg.days].bgCfg.integralDes + "：";
         if (!rankInfo.isJoinRanking)
         {
             // Ranks 1 to 3 use a medal sprite named by the rank number; higher ranks use the text

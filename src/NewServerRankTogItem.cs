@@ -1,11 +1,6 @@
 using CEvent;
-using Games.GlobeDefine;
-using GCGame;
-using GCGame.Table;
-using ZMDataHelper;
 using UnityEngine;
-using DataCenter;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Day tab for the new-server ranking, with a large (selected) look and a normal look that share

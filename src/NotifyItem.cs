@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
 using UI;
 using CEvent;
 
@@ -39,7 +38,7 @@ public class NotifyItem : ItemBase
         {
             // Re-evaluates visibility from the current state, with no need to wait for the next
             // notify event.
-            UpdateView(new ZEvent(m_aryType[i].ToString(), NotifyMgr.GetNotifyVo(m_aryType[i])));
+            UpdateView(new ZEvent(m_aryType[i].ToString(), ALDAREX.NotifyMgr.GetNotifyVo(m_aryType[i])));
         }
     }
 
@@ -47,13 +46,13 @@ public class NotifyItem : ItemBase
     {
         m_aryType.Add(type);
         // Each AddCondition subscribes once; adding the same type twice subscribes twice.
-        NotifyMgr.AddNotifyEvent(type, UpdateView);
+        ALDAREX.NotifyMgr.AddNotifyEvent(type, UpdateView);
     }
 
     public void RemoveCondition(NotifyType type)
     {
         m_aryType.Remove(type);
-        NotifyMgr.RemoveNotifyEvent(type, UpdateView);
+        ALDAREX.NotifyMgr.RemoveNotifyEvent(type, UpdateView);
     }
 
     public void SetID(uint id)
@@ -88,7 +87,7 @@ public class NotifyItem : ItemBase
     {
         for (int i = 0; i < m_aryType.Count; i++)
         {
-            if (NotifyMgr.GetNotifyVo(m_aryType[i]).isShow)
+            if (ALDAREX.NotifyMgr.GetNotifyVo(m_aryType[i]).isShow)
             {
                 return true;
             }
@@ -101,7 +100,7 @@ public class NotifyItem : ItemBase
     {
         for (int i = 0; i < m_aryType.Count; i++)
         {
-            NotifyMgr.RemoveNotifyEvent(m_aryType[i], UpdateView);
+            ALDAREX.NotifyMgr.RemoveNotifyEvent(m_aryType[i], UpdateView);
         }
         m_aryType.Clear();
     }

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Ixlarel.Asset;
-using Ixlarel.Asset.ABLoadOperation;
+using static Ixlarel.Asset.ABLoadOperation;
 using CEvent;
-using MiHu;
-using ALDAREX;
 
 /// <summary>
 /// Tracks badge state per NotifyType and the badge icons placed on screen. The constructor
@@ -442,25 +440,25 @@ public class NotifyMgr
         // Every other value schedules the full hero recount after a 2f delay instead.
         if (UpdateHeroToggle == 4)
         {
-            Notify(NotifyType.NT_hero_skill_upgrade, GameDataMgr.heroData.IsHaveSkillUpgradeHero());
+            Notify(NotifyType.NT_hero_skill_upgrade, ALDAREX.GameDataMgr.heroData.IsHaveSkillUpgradeHero());
         }
         else
         {
             // The timer is named, and the recount runs later rather than once per event as it
             // arrives.
-            JSActionTimerMgr.AddActionTimer("NotifyMgr.UpdateHeroNotify", UpdateHeroNotify, 2f);
+            ALDAREX.JSActionTimerMgr.AddActionTimer("NotifyMgr.UpdateHeroNotify", UpdateHeroNotify, 2f);
         }
     }
 
     public void UpdateHeroNotify()
     {
-        Notify(NotifyType.NT_hero_compose, GameDataMgr.heroData.IsHaveComposeHero());
-        Notify(NotifyType.NT_hero_shengxing, GameDataMgr.heroData.IsHaveShengxingHero());
-        Notify(NotifyType.NT_hero_jinhua, GameDataMgr.heroData.IsHaveJinhuaHero());
-        Notify(NotifyType.NT_hero_shengji, GameDataMgr.heroData.IsHaveShengjiHero());
-        Notify(NotifyType.NT_hero_skill_upgrade, GameDataMgr.heroData.IsHaveSkillUpgradeHero());
-        Notify(NotifyType.NT_hero_peiyang, GameDataMgr.heroData.IsHavePeiyangHero());
-        Notify(NotifyType.NT_hero_zhanhun_upgrade, GameDataMgr.heroData.IsHaveZhanhunUpgradeHero());
+        Notify(NotifyType.NT_hero_compose, ALDAREX.GameDataMgr.heroData.IsHaveComposeHero());
+        Notify(NotifyType.NT_hero_shengxing, ALDAREX.GameDataMgr.heroData.IsHaveShengxingHero());
+        Notify(NotifyType.NT_hero_jinhua, ALDAREX.GameDataMgr.heroData.IsHaveJinhuaHero());
+        Notify(NotifyType.NT_hero_shengji, ALDAREX.GameDataMgr.heroData.IsHaveShengjiHero());
+        Notify(NotifyType.NT_hero_skill_upgrade, ALDAREX.GameDataMgr.heroData.IsHaveSkillUpgradeHero());
+        Notify(NotifyType.NT_hero_peiyang, ALDAREX.GameDataMgr.heroData.IsHavePeiyangHero());
+        Notify(NotifyType.NT_hero_zhanhun_upgrade, ALDAREX.GameDataMgr.heroData.IsHaveZhanhunUpgradeHero());
     }
     #endregion
 
@@ -475,14 +473,14 @@ public class NotifyMgr
             string prop = (string)ev.arg1;
             if (prop != "lv") return;
         }
-        JSActionTimerMgr.AddActionTimer("NotifyMgr.UpdateTeamNotify", UpdateTeamNotify, 2f);
+        ALDAREX.JSActionTimerMgr.AddActionTimer("NotifyMgr.UpdateTeamNotify", UpdateTeamNotify, 2f);
     }
 
     void UpdateTeamNotify()
     {
-        Notify(NotifyType.NT_hero_exchange_equip, GameDataMgr.heroData.IsHaveExchangeEquipHero());
-        Notify(NotifyType.NT_hero_streng_refine_equip, GameDataMgr.heroData.IsHaveStrengOrRefineEquipHero());
-        Notify(NotifyType.NT_hero_exchange_hallows, GameDataMgr.hallowsData.IsCanChangeOrForingHallowsAll());
+        Notify(NotifyType.NT_hero_exchange_equip, ALDAREX.GameDataMgr.heroData.IsHaveExchangeEquipHero());
+        Notify(NotifyType.NT_hero_streng_refine_equip, ALDAREX.GameDataMgr.heroData.IsHaveStrengOrRefineEquipHero());
+        Notify(NotifyType.NT_hero_exchange_hallows, ALDAREX.GameDataMgr.hallowsData.IsCanChangeOrForingHallowsAll());
     }
     #endregion
 
@@ -490,19 +488,19 @@ public class NotifyMgr
     void EVCheckSystem(ZEvent ev)
     {
         if (!IsUpdateNotify) return;
-		JSActionTimerMgr.AddActionTimer("NotifyMgr.UpdateCheckNotify", UpdateCheckNotify, 2f);
+		ALDAREX.JSActionTimerMgr.AddActionTimer("NotifyMgr.UpdateCheckNotify", UpdateCheckNotify, 2f);
     }
 
 	void UpdateCheckNotify()
 	{
 		// The level-box badge shows if any of the three box kinds (check, check progress, star)
 		// has an unclaimed box.
-		Notify (NotifyType.NT_Level_box, GameDataMgr.boxRewardData.IsHaveUnReceiveBox(BoxUIType.bt_check) || GameDataMgr.boxRewardData.IsHaveUnReceiveBox(BoxUIType.bt_check_jindu) || GameDataMgr.boxRewardData.IsHaveUnReceiveBox(BoxUIType.bt_star));
+		Notify (NotifyType.NT_Level_box, ALDAREX.GameDataMgr.boxRewardData.IsHaveUnReceiveBox(BoxUIType.bt_check) || ALDAREX.GameDataMgr.boxRewardData.IsHaveUnReceiveBox(BoxUIType.bt_check_jindu) || ALDAREX.GameDataMgr.boxRewardData.IsHaveUnReceiveBox(BoxUIType.bt_star));
         // The normal-stage badge also shows when levelData.RedPushMap reports true, even with no
         // unclaimed box.
-        Notify (NotifyType.NT_Level_box_normal, GameDataMgr.boxRewardData.IsHaveUnReceiveBox_ctType(FunctionType.ctCheck) ||GameDataMgr.levelData.RedPushMap());
-        Notify (NotifyType.NT_Level_box_elict, GameDataMgr.boxRewardData.IsHaveUnReceiveBox_ctType(FunctionType.ctElite));
-        Notify (NotifyType.NT_Level_box_mingjiang, GameDataMgr.boxRewardData.IsHaveUnReceiveBox_ctType(FunctionType.ctFamousGeneral));
+        Notify (NotifyType.NT_Level_box_normal, ALDAREX.GameDataMgr.boxRewardData.IsHaveUnReceiveBox_ctType(FunctionType.ctCheck) ||ALDAREX.GameDataMgr.levelData.RedPushMap());
+        Notify (NotifyType.NT_Level_box_elict, ALDAREX.GameDataMgr.boxRewardData.IsHaveUnReceiveBox_ctType(FunctionType.ctElite));
+        Notify (NotifyType.NT_Level_box_mingjiang, ALDAREX.GameDataMgr.boxRewardData.IsHaveUnReceiveBox_ctType(FunctionType.ctFamousGeneral));
     }
     #endregion
 
@@ -510,7 +508,7 @@ public class NotifyMgr
     void EVArenaSystem(ZEvent ev)
     {
         if (!IsUpdateNotify) return;
-        Notify(NotifyType.NotityTip_Challenge_Arena, GameDataMgr.arenaData.NotifyArena());
+        Notify(NotifyType.NotityTip_Challenge_Arena, ALDAREX.GameDataMgr.arenaData.NotifyArena());
     }
     #endregion
 
@@ -518,7 +516,7 @@ public class NotifyMgr
     void EVArenaInterServiceSystem(ZEvent ev)
     {
         if (!IsUpdateNotify) return;
-        Notify(NotifyType.NotityTip_Challenge_Arena_Inter_Service, GameDataMgr.arenaInterServiceData.NotifyArenaInterService());
+        Notify(NotifyType.NotityTip_Challenge_Arena_Inter_Service, ALDAREX.GameDataMgr.arenaInterServiceData.NotifyArenaInterService());
     }
     #endregion
 
@@ -526,7 +524,7 @@ public class NotifyMgr
     void EVRobSystem(ZEvent ev)
     {
         if (!IsUpdateNotify) return;
-        Notify(NotifyType.NotifyTip_Challenge_Rob, GameDataMgr.robData.NotifyRob());
+        Notify(NotifyType.NotifyTip_Challenge_Rob, ALDAREX.GameDataMgr.robData.NotifyRob());
     }
     #endregion
 
@@ -540,7 +538,7 @@ public class NotifyMgr
             if (prop != "lv") return;
         }
         // Shows if there is a record to view or a fight can be started.
-        bool notify = GameDataMgr.fightforData.IsHaveRecord() || GameDataMgr.fightforData.CanStartFight();
+        bool notify = ALDAREX.GameDataMgr.fightforData.IsHaveRecord() || ALDAREX.GameDataMgr.fightforData.CanStartFight();
         Notify(NotifyType.NT_PVP_fightfor, notify);
     }
     #endregion
@@ -550,7 +548,7 @@ public class NotifyMgr
     void EVKruunuSystem(ZEvent ev)
     {
         if (!IsUpdateNotify) return;
-        Notify(NotifyType.NotifyTip_Challenge_Kruunu, GameDataMgr.kruunuData.NotifyKruunu());
+        Notify(NotifyType.NotifyTip_Challenge_Kruunu, ALDAREX.GameDataMgr.kruunuData.NotifyKruunu());
     }
 
     #endregion
@@ -560,7 +558,7 @@ public class NotifyMgr
     void EVProvingGroundsystem(ZEvent ev)
     {
         if (!IsUpdateNotify) return;
-        Notify(NotifyType.NotifyTip_ProvingGrounps, GameDataMgr.provingGroundsData.IsNotify());
+        Notify(NotifyType.NotifyTip_ProvingGrounps, ALDAREX.GameDataMgr.provingGroundsData.IsNotify());
     }
 
     #endregion
@@ -574,7 +572,7 @@ public class NotifyMgr
             string prop = (string)ev.arg1;
             if (prop != "lv") return;
         }
-        Notify(NotifyType.NotifyTip_SanGuoZhi, GameDataMgr.embattleData.NotifyEmbattle());
+        Notify(NotifyType.NotifyTip_SanGuoZhi, ALDAREX.GameDataMgr.embattleData.NotifyEmbattle());
     }
 
     #endregion
@@ -589,22 +587,22 @@ public class NotifyMgr
             if (prop != "lv") return;
         }
 
-        JSActionTimerMgr.AddActionTimer("NotifyMgr.UpdateHuoDongNotify", UpdateHuoDongNotify, 2f);
+        ALDAREX.JSActionTimerMgr.AddActionTimer("NotifyMgr.UpdateHuoDongNotify", UpdateHuoDongNotify, 2f);
     }
 
     void UpdateHuoDongNotify()
     {
-        Notify(NotifyType.NT_RushLevel, GameDataMgr.activityData.GetActivityRedPoint(ActitityType.DJLB));
-        Notify(NotifyType.NT_ShuaBaoJiuGuan, GameDataMgr.activityData.GetActivityRedPoint(ActitityType.SBJG));       
-        Notify(NotifyType.NT_QiYuanSongLi, GameDataMgr.activityData.GetActivityRedPoint(ActitityType.QYSL));
-        Notify(NotifyType.NT_FuShiQiYuan, GameDataMgr.activityData.GetActivityRedPoint(ActitityType.FSQY));
-        Notify(NotifyType.NT_LimitGodCard, GameDataMgr.activityData.GetActivityRedPoint(ActitityType.LimitGodCard));
-        Notify(NotifyType.NT_LeiJiXiaoFei, GameDataMgr.activityData.GetActivityRedPoint(ActitityType.LJXF_NEW));
-        Notify(NotifyType.NT_HaoHuaQianDao, GameDataMgr.activityData.GetActivityRedPoint(ActitityType.HHQD));
+        Notify(NotifyType.NT_RushLevel, ALDAREX.GameDataMgr.activityData.GetActivityRedPoint(ActitityType.DJLB));
+        Notify(NotifyType.NT_ShuaBaoJiuGuan, ALDAREX.GameDataMgr.activityData.GetActivityRedPoint(ActitityType.SBJG));       
+        Notify(NotifyType.NT_QiYuanSongLi, ALDAREX.GameDataMgr.activityData.GetActivityRedPoint(ActitityType.QYSL));
+        Notify(NotifyType.NT_FuShiQiYuan, ALDAREX.GameDataMgr.activityData.GetActivityRedPoint(ActitityType.FSQY));
+        Notify(NotifyType.NT_LimitGodCard, ALDAREX.GameDataMgr.activityData.GetActivityRedPoint(ActitityType.LimitGodCard));
+        Notify(NotifyType.NT_LeiJiXiaoFei, ALDAREX.GameDataMgr.activityData.GetActivityRedPoint(ActitityType.LJXF_NEW));
+        Notify(NotifyType.NT_HaoHuaQianDao, ALDAREX.GameDataMgr.activityData.GetActivityRedPoint(ActitityType.HHQD));
 		// When the XFPH activity is absent, the badge is forced off instead of reading
 		// expenseIsNotify, so a value left from an earlier activity cannot keep it showing.
-		if(GameDataMgr.activityData.isHaveActivity(ActitityType.XFPH) == true)
-			Notify(NotifyType.NT_XFPH, GameDataMgr.activityData.expenseIsNotify);
+		if(ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.XFPH) == true)
+			Notify(NotifyType.NT_XFPH, ALDAREX.GameDataMgr.activityData.expenseIsNotify);
 		else 
 			Notify(NotifyType.NT_XFPH,false);
 
@@ -618,16 +616,16 @@ public class NotifyMgr
 	/// </summary>
 	void EVHuoDongSystem_tiaozhan(ZEvent ev)
 	{
-		 JSActionTimerMgr.AddActionTimer("NotifyMgr.UpdateHuoDongSystem_tiaozhanNotify", UpdateHuoDongSystem_tiaozhanNotify, 2f);
+		 ALDAREX.JSActionTimerMgr.AddActionTimer("NotifyMgr.UpdateHuoDongSystem_tiaozhanNotify", UpdateHuoDongSystem_tiaozhanNotify, 2f);
 	}
 	
 	void UpdateHuoDongSystem_tiaozhanNotify()
 	{
-		Notify(NotifyType.NT_JingJiZhiWang, GameDataMgr.activityData.GetActivityRedPoint(ActitityType.JJZW));
-        Notify(NotifyType.NT_JingYingTiaoZhan, GameDataMgr.activityData.GetActivityRedPoint(ActitityType.JYTZ));
-        Notify(NotifyType.NT_ZhuXianTiaoZhan, GameDataMgr.activityData.GetActivityRedPoint(ActitityType.ZXTZ));
-        Notify(NotifyType.NT_DuoBaoTiaoZhan, GameDataMgr.activityData.GetActivityRedPoint(ActitityType.DBTZ));
-        Notify(NotifyType.NT_XianShiZheKou, GameDataMgr.activityData.GetActivityRedPoint(ActitityType.XSZK));
+		Notify(NotifyType.NT_JingJiZhiWang, ALDAREX.GameDataMgr.activityData.GetActivityRedPoint(ActitityType.JJZW));
+        Notify(NotifyType.NT_JingYingTiaoZhan, ALDAREX.GameDataMgr.activityData.GetActivityRedPoint(ActitityType.JYTZ));
+        Notify(NotifyType.NT_ZhuXianTiaoZhan, ALDAREX.GameDataMgr.activityData.GetActivityRedPoint(ActitityType.ZXTZ));
+        Notify(NotifyType.NT_DuoBaoTiaoZhan, ALDAREX.GameDataMgr.activityData.GetActivityRedPoint(ActitityType.DBTZ));
+        Notify(NotifyType.NT_XianShiZheKou, ALDAREX.GameDataMgr.activityData.GetActivityRedPoint(ActitityType.XSZK));
 	}
 	
     /// <summary>
@@ -637,17 +635,17 @@ public class NotifyMgr
     public void ShuangBeiChanChuNotify()
     {
         if (!IsUpdateNotify) return;
-        JSActionTimerMgr.AddActionTimer("NotifyMgr.UpdateShuangBeiChanChuNotify", UpdateShuangBeiChanChuNotify, 2f);
+        ALDAREX.JSActionTimerMgr.AddActionTimer("NotifyMgr.UpdateShuangBeiChanChuNotify", UpdateShuangBeiChanChuNotify, 2f);
     }
 
     void UpdateShuangBeiChanChuNotify()
     {
-        Notify(NotifyType.NT_JBFBSB, GameDataMgr.activityData.CanNotifyFBState(ActitityType.JBFBSB));
-        Notify(NotifyType.NT_JYFBSB, GameDataMgr.activityData.CanNotifyFBState(ActitityType.JYFBSB));
-        Notify(NotifyType.NT_ZBJLSB, GameDataMgr.activityData.CanNotifyFBState(ActitityType.ZBJLSB));
-        Notify(NotifyType.NT_BWJYSB, GameDataMgr.activityData.CanNotifyFBState(ActitityType.BWJYSB));
-        Notify(NotifyType.NT_BWJLSB, GameDataMgr.activityData.CanNotifyFBState(ActitityType.BWJLSB));
-        Notify(NotifyType.NT_GKCCSB, GameDataMgr.activityData.CanNotifyFBState(ActitityType.GKCCSB));
+        Notify(NotifyType.NT_JBFBSB, ALDAREX.GameDataMgr.activityData.CanNotifyFBState(ActitityType.JBFBSB));
+        Notify(NotifyType.NT_JYFBSB, ALDAREX.GameDataMgr.activityData.CanNotifyFBState(ActitityType.JYFBSB));
+        Notify(NotifyType.NT_ZBJLSB, ALDAREX.GameDataMgr.activityData.CanNotifyFBState(ActitityType.ZBJLSB));
+        Notify(NotifyType.NT_BWJYSB, ALDAREX.GameDataMgr.activityData.CanNotifyFBState(ActitityType.BWJYSB));
+        Notify(NotifyType.NT_BWJLSB, ALDAREX.GameDataMgr.activityData.CanNotifyFBState(ActitityType.BWJLSB));
+        Notify(NotifyType.NT_GKCCSB, ALDAREX.GameDataMgr.activityData.CanNotifyFBState(ActitityType.GKCCSB));
     }
     #endregion
 
@@ -657,7 +655,7 @@ public class NotifyMgr
         if (!IsUpdateNotify) return;
         // The badge values for this activity are worked out and sent by dynamicActivitiesData, not
         // through this class's Notify.
-        GameDataMgr.dynamicActivitiesData.Notify();
+        ALDAREX.GameDataMgr.dynamicActivitiesData.Notify();
     }
     #endregion
 
@@ -671,7 +669,7 @@ public class NotifyMgr
             string prop = (string)ev.arg1;
             if (prop != "lv") return;
         }
-        Notify(NotifyType.NT_vip, GameDataMgr.vipData.IsHaveBuyVipRewardBag());
+        Notify(NotifyType.NT_vip, ALDAREX.GameDataMgr.vipData.IsHaveBuyVipRewardBag());
     }
     #endregion
 
@@ -684,7 +682,7 @@ public class NotifyMgr
             string prop = (string)ev.arg1;
             if (prop != "lv") return;
         }
-        Notify(NotifyType.NT_dailyDekaron, GameDataMgr.levelData.IsHaveDailyDekaronActive());
+        Notify(NotifyType.NT_dailyDekaron, ALDAREX.GameDataMgr.levelData.IsHaveDailyDekaronActive());
     }
     #endregion
 
@@ -701,7 +699,7 @@ public class NotifyMgr
             string prop = (string)ev.arg1;
             if (prop != "lv") return;
         }
-        Notify(NotifyType.NT_heroSetTeam, GameDataMgr.playerData.IsHaveBattleSlot());
+        Notify(NotifyType.NT_heroSetTeam, ALDAREX.GameDataMgr.playerData.IsHaveBattleSlot());
     }
     #endregion
 
@@ -709,7 +707,7 @@ public class NotifyMgr
     public void EVRecommendTeamSystem(ZEvent ev)
     {
         if (!IsUpdateNotify) return;
-        Notify(NotifyType.NotifyTip_RecommendTeam, GameDataMgr.recommendTeamData.IsNotify());
+        Notify(NotifyType.NotifyTip_RecommendTeam, ALDAREX.GameDataMgr.recommendTeamData.IsNotify());
     }
     #endregion
 
@@ -717,13 +715,13 @@ public class NotifyMgr
     public void EVHeroStarSysterm(ZEvent ev)
     {
         if (!IsUpdateNotify) return;
-        JSActionTimerMgr.AddActionTimer("NotifyMgr.UpdateHeroStarNotify", UpdateHeroStarNotify, 2f);
+        ALDAREX.JSActionTimerMgr.AddActionTimer("NotifyMgr.UpdateHeroStarNotify", UpdateHeroStarNotify, 2f);
     }
 
     void UpdateHeroStarNotify()
     {
-        Notify(NotifyType.NT_heroStar_active, GameDataMgr.heroStarTrainData.IsHeroStarActive());
-        Notify(NotifyType.NT_heroStar_artifice, GameDataMgr.heroStarTrainData.IsHeroStarArtifice());
+        Notify(NotifyType.NT_heroStar_active, ALDAREX.GameDataMgr.heroStarTrainData.IsHeroStarActive());
+        Notify(NotifyType.NT_heroStar_artifice, ALDAREX.GameDataMgr.heroStarTrainData.IsHeroStarArtifice());
     }
     #endregion
 
@@ -731,7 +729,7 @@ public class NotifyMgr
     public void EVPvpBiaocheSystem(ZEvent ev)
     {
         if (!IsUpdateNotify) return;
-        Notify(NotifyType.NT_pvp_biaoche, GameDataMgr.biaocheData.CanTransportBiaoche());
+        Notify(NotifyType.NT_pvp_biaoche, ALDAREX.GameDataMgr.biaocheData.CanTransportBiaoche());
     }
     #endregion
 
@@ -739,7 +737,7 @@ public class NotifyMgr
     public void EVPvpCampfightSystem(ZEvent ev)
     {
         if (!IsUpdateNotify) return;
-        Notify(NotifyType.NT_pvp_campfight, GameDataMgr.campFightData.CanChallenge());
+        Notify(NotifyType.NT_pvp_campfight, ALDAREX.GameDataMgr.campFightData.CanChallenge());
     }
     #endregion
 
@@ -747,7 +745,7 @@ public class NotifyMgr
     public void EVOpenEggSystem(ZEvent ev)
     {
         if (!IsUpdateNotify) return;
-        Notify(NotifyType.NT_open_egg, GameDataMgr.openEggData.IsHaveRedPoint());
+        Notify(NotifyType.NT_open_egg, ALDAREX.GameDataMgr.openEggData.IsHaveRedPoint());
     }
     #endregion
 
@@ -755,23 +753,23 @@ public class NotifyMgr
     public void EVPetSystem(ZEvent ev)
     {
         if (!IsUpdateNotify) return;
-        JSActionTimerMgr.AddActionTimer("NotifyMgr.UpdatePetNotify", UpdatePetNotify, 2f);
+        ALDAREX.JSActionTimerMgr.AddActionTimer("NotifyMgr.UpdatePetNotify", UpdatePetNotify, 2f);
     }
 
     void UpdatePetNotify()
     {
-        Notify(NotifyType.NT_Pet_compose, GameDataMgr.petsData.IsHaveComposePet());
-        Notify(NotifyType.NT_Pet_upLv, GameDataMgr.petsData.IsHaveLvupPet());
-        Notify(NotifyType.NT_Pet_upStar, GameDataMgr.petsData.IsHaveStarupPet());
-        Notify(NotifyType.NT_Pet_upTrian, GameDataMgr.petsData.IsHaveTrainupPet());
-        Notify(NotifyType.NT_Pet_free, GameDataMgr.petsData.IsHaveFreeStatePet());
-        Notify(NotifyType.NT_Pet_awakening, GameDataMgr.petsData.IsHaveAwakeningPet());
+        Notify(NotifyType.NT_Pet_compose, ALDAREX.GameDataMgr.petsData.IsHaveComposePet());
+        Notify(NotifyType.NT_Pet_upLv, ALDAREX.GameDataMgr.petsData.IsHaveLvupPet());
+        Notify(NotifyType.NT_Pet_upStar, ALDAREX.GameDataMgr.petsData.IsHaveStarupPet());
+        Notify(NotifyType.NT_Pet_upTrian, ALDAREX.GameDataMgr.petsData.IsHaveTrainupPet());
+        Notify(NotifyType.NT_Pet_free, ALDAREX.GameDataMgr.petsData.IsHaveFreeStatePet());
+        Notify(NotifyType.NT_Pet_awakening, ALDAREX.GameDataMgr.petsData.IsHaveAwakeningPet());
     }
     #endregion
     public void EVNationalSystem(ZEvent ev)
     {
         if (!IsUpdateNotify) return;
-        Notify(NotifyType.NationalRedPoint, GameDataMgr.nationalData.isRedPointShow());
+        Notify(NotifyType.NationalRedPoint, ALDAREX.GameDataMgr.nationalData.isRedPointShow());
     }
     /// <summary>
     /// Receives the NotifyItem once it is parented and registered, so callers can add conditions

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using ZMDefine;
-using ZMProtocol;
 using UnityEngine;
 
 public class OfficeLineUnit

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Ixlarel.Asset;
 using UI;
 using UnityEngine;
-using DRARIRO;
+using ZMG;
 
 /// <summary>
 /// 官职选择英雄窗口
@@ -173,7 +173,7 @@ public class OfficeHeroSelectFaceMdt : MediatorBase<OfficeHeroSelectView>
         // A hero already placed in another office cannot be chosen.
         if (haveHeroItemDic[go].otherHeroSelect)
         {
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_MSG, 0, new object[] { JSUtil.FormatUIString(400195) });
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_MSG, 0, new object[] { JSUtil.FormatUIString(400195) });
             return;
         }
         // Clicking the selected hero again clears the choice (id 0).

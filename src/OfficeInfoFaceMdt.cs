@@ -1,10 +1,7 @@
 using UI;
-using FightFor;
-using ConfigSpace;
 using Ixlarel.Asset;
 using DRARIRO;
 using CEvent;
-using ALDAREX;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -119,7 +116,7 @@ using UnityEngine;
 
         private void OnCloseBtn(GameObject go)
         {
-            FaceCenter.CloseOfficeInfoFace();
+            ALDAREX.FaceCenter.CloseOfficeInfoFace();
         }
 
         private void OnChangePlayerBtn(GameObject go)

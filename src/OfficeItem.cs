@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 using UI;
 using CEvent;
 
@@ -39,7 +38,7 @@ public class OfficeItem
 		_label_vipLv.text = JSUtil.FormatUIString(3841, data.vipLv);
 		// The fight button is hidden on the player's own row, so a player cannot challenge
 		// themselves.
-		_button_fight.gameObject.SetActive(GameDataMgr.playerData.ID != data.id);
+		_button_fight.gameObject.SetActive(ALDAREX.GameDataMgr.playerData.ID != data.id);
 	}
 
 	void OnStartFightBtn(GameObject go)
@@ -70,11 +69,11 @@ public class OfficeItem
 		// The listener is one-shot, so a later GET_OTHEE_PLAYER_DATA raised for another screen
 		// will not start this fight again.
 		ZEventCenter.RemoveEventListener("GET_OTHEE_PLAYER_DATA", ResPlayerInfo);
-		GameDataMgr.fightforData.seletePlayer = _playerData;
-		LevelMgr.EnterCheckPoint(GameDataMgr.fightforData.CHECK_ID, "", _playerData.country, _playerData.office,
+		ALDAREX.GameDataMgr.fightforData.seletePlayer = _playerData;
+		ALDAREX.LevelMgr.EnterCheckPoint(ALDAREX.GameDataMgr.fightforData.CHECK_ID, "", _playerData.country, _playerData.office,
 			_playerData.officeId, 0, 0, "", false, FunctionFightType.FFT_None);
 		// The current office is saved as the fight starts so it can be compared with the office
 		// afterwards.
-		GameDataMgr.fightforData.beforeOffice = GameDataMgr.playerData.Office;
+		ALDAREX.GameDataMgr.fightforData.beforeOffice = ALDAREX.GameDataMgr.playerData.Office;
 	}
 }

@@ -23,7 +23,7 @@ public class OfficeLevelUpSuccessFaceMdt : MediatorBase<OfficeLevelUpSuccessView
     }
     public override void OnOpen()
     {
-        Vector3[] sides = NGUITools.GetSides(DRARIRO.GlobalGOMgr.uiCamera, 0f, view.mTransform);
+        Vector3[] sides = NGUITools.GetSides(ZMG.GlobalGOMgr.uiCamera, 0f, view.mTransform);
         //拿到背景图片 设置其宽高
         view.mTransform.Find("BG").GetComponent<UITexture>().width = (int)(Mathf.Abs(sides[0].x) + Mathf.Abs(sides[2].x));
         UpdateShow();

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using ZMGJNet;
-using ALDAREX;
 
 
 public class OfficeSystemData
@@ -828,7 +826,7 @@ public class OfficeSystemData
         List<int> list1 = GetSelectHeroList(officID);
         for (int i = 0; i < list1.Count; i++)
         {
-            list.Add(GameDataMgr.heroData.GetHeroUnit((uint)list1[i]));
+            list.Add(ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)list1[i]));
         }
 
         return list;
@@ -934,7 +932,7 @@ public class OfficeSystemData
         int heroNumCfg = cfg.limit_count;
         // Only heroes of that country count toward limit_count, taken from the hero list with both
         // filter flags false.
-        int heroNum = GameDataMgr.heroData.GetHeroList((HERO_COUNTRY)country, false, false).Count;
+        int heroNum = ALDAREX.GameDataMgr.heroData.GetHeroList((HERO_COUNTRY)country, false, false).Count;
         IsHeroNumAllow = heroNum >= heroNumCfg;
         return IsHeroNumAllow;
     }
@@ -949,7 +947,7 @@ public class OfficeSystemData
         List<PropUnit> propUnitList = GetUnLockConsum(officeID);
         for (int i = 0; i < propUnitList.Count; i++)
         {
-            if (propUnitList[i].num > GameDataMgr.propData.GetPropUnitCount(propUnitList[i].id))
+            if (propUnitList[i].num > ALDAREX.GameDataMgr.propData.GetPropUnitCount(propUnitList[i].id))
             {
                 isPropEnough = false;
                 break;
@@ -967,7 +965,7 @@ public class OfficeSystemData
         List<PropUnit> propUnitList = GetUpDateConsum(officeID);
         for (int i = 0; i < propUnitList.Count; i++)
         {
-            if (propUnitList[i].num > GameDataMgr.propData.GetPropUnitCount(propUnitList[i].id))
+            if (propUnitList[i].num > ALDAREX.GameDataMgr.propData.GetPropUnitCount(propUnitList[i].id))
             {
                 isPropEnough = false;
                 break;
@@ -1010,11 +1008,11 @@ public class OfficeSystemData
         {
             if (CalMainRedPoint(OfficeCellUnitDic[i]))
             {
-                NotifyMgr.Notify(NotifyType.NT_RedOfficeSystem, true);
+                ALDAREX.NotifyMgr.Notify(NotifyType.NT_RedOfficeSystem, true);
                 return;
             }
         }
-        NotifyMgr.Notify(NotifyType.NT_RedOfficeSystem, false);
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_RedOfficeSystem, false);
     }
 
     /// <summary>

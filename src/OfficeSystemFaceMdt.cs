@@ -1,9 +1,8 @@
 using UnityEngine;
 using CEvent;
 using Ixlarel.Asset;
-using Ixlarel.Asset.ABLoadOperation;
+using static Ixlarel.Asset.ABLoadOperation;
 using System.Collections.Generic;
-using ALDAREX;
 using ZMG;
 using UI;
 
@@ -92,7 +91,7 @@ public class OfficeSystemFaceMdt : MediatorBase<OfficeSystemView>
     {
         get
         {
-            return GameDataMgr.officeSystemData.GetOfficeCellUnit(officeSystemData.curTogType, officeSystemData.curOfficeID).PanelState;
+            return ALDAREX.GameDataMgr.officeSystemData.GetOfficeCellUnit(officeSystemData.curTogType, officeSystemData.curOfficeID).PanelState;
         }
     }
 
@@ -100,7 +99,7 @@ public class OfficeSystemFaceMdt : MediatorBase<OfficeSystemView>
     {
         get
         {
-            return GameDataMgr.officeSystemData.GetOfficeCellUnit(officeSystemData.curTogType, officeSystemData.curOfficeID);
+            return ALDAREX.GameDataMgr.officeSystemData.GetOfficeCellUnit(officeSystemData.curTogType, officeSystemData.curOfficeID);
         }
     }
 
@@ -109,7 +108,7 @@ public class OfficeSystemFaceMdt : MediatorBase<OfficeSystemView>
     /// </summary>
     public override void OnInit()
     {
-        officeSystemData = GameDataMgr.officeSystemData;
+        officeSystemData = ALDAREX.GameDataMgr.officeSystemData;
         heroicon = new InstanceIconItem(view.OfficeHeroSelect_go, IconType.Icon_hero);
 
         OfficeTreeDic.Clear();
@@ -221,7 +220,7 @@ public class OfficeSystemFaceMdt : MediatorBase<OfficeSystemView>
     {
         UIEventListener.Get(view.Button_help_btn.gameObject, 225).onClick = (GameObject value) =>
         {
-            FaceCenter.OpenHelpFace(JSUtil.FormatUIString(400132), JSUtil.FormatUIString(400133));
+            ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(400132), JSUtil.FormatUIString(400133));
         };
 
         UIEventListener.Get(view.Button_Details_sp.gameObject).onClick = OnClickXiangqingBtn;
@@ -402,7 +401,7 @@ public class OfficeSystemFaceMdt : MediatorBase<OfficeSystemView>
         if (officeSystemData.IsAllowUnLock(officeSystemData.curTogType, officeSystemData.curOfficeID))
         {
             var officeCfg = CfgMgr.Instance.GetGZCfg(officeSystemData.curOfficeID);
-            FaceCenter.OpenDialogFace(JSUtil.FormatUIString(400164, officeSystemData.GetCountryName(officeSystemData.curTogType), officeCfg.name), DialogType.None, new System.Action[]{OnSureBeginLock}, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(400164, officeSystemData.GetCountryName(officeSystemData.curTogType), officeCfg.name), DialogType.None, new System.Action[]{OnSureBeginLock}, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
         }
         else
         {
@@ -462,7 +461,7 @@ public class OfficeSystemFaceMdt : MediatorBase<OfficeSystemView>
 
     void OnClickOfficeHeroSelectBtn(GameObject go)
     {
-        FaceCenter.OpenOfficeHeroSelectFace();
+        ALDAREX.FaceCenter.OpenOfficeHeroSelectFace();
     }
 
     /// <summary>
@@ -533,7 +532,7 @@ public class OfficeSystemFaceMdt : MediatorBase<OfficeSystemView>
 
     void OnClickTaskCancelLock(GameObject go)
     {
-        FaceCenter.OpenDialogFace(JSUtil.FormatUIString(400165), DialogType.None, new System.Action[]{OnSureTaskCancelLock}, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
+        ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(400165), DialogType.None, new System.Action[]{OnSureTaskCancelLock}, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
     }
 
     void OnClickToggle(int selectID)
@@ -592,7 +591,7 @@ public class OfficeSystemFaceMdt : MediatorBase<OfficeSystemView>
         if(!IsSkipAnimation)
         {
             officeSystemData.CacheOldAttitudeValue(officeSystemData.curOfficeID, officeSystemData.cacheNewAttitudeList);
-            FaceCenter.OpenOfficeLevelUpFace();
+            ALDAREX.FaceCenter.OpenOfficeLevelUpFace();
             delayID = BehaviourUtil.DelayCall(1.4f, () =>
             {
                 SetButtonState(true);
@@ -615,7 +614,7 @@ public class OfficeSystemFaceMdt : MediatorBase<OfficeSystemView>
             SetButtonState(true);
             return;
         }
-        FaceCenter.OpenOfficeUnLockSuccessFace();
+        ALDAREX.FaceCenter.OpenOfficeUnLockSuccessFace();
         SetButtonState(true);
         RefreshView(null);
     }
@@ -801,7 +800,7 @@ public class OfficeSystemFaceMdt : MediatorBase<OfficeSystemView>
         if (curOfficeCellUnit.heroID != 0)
         {
             ZEventCenter.AddEventListener("EV_HERO_REQ_INFO", UpdateLevelUpIntroduction);
-            GameDataMgr.heroData.GetHeroUnitSer((uint)curOfficeCellUnit.heroID);
+            ALDAREX.GameDataMgr.heroData.GetHeroUnitSer((uint)curOfficeCellUnit.heroID);
         }
         else
         {

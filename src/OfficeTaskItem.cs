@@ -2,10 +2,8 @@ using System;
 using Ixlarel.Asset;
 using UnityEngine;
 using UI;
-using ZG.UI.Loading;
-using ZG.Expand;
-using Res;
-using Ixlarel.Asset.ABLoadOperation;
+using ZMG;
+using static Ixlarel.Asset.ABLoadOperation;
 /// <summary>
 /// 权势任务 Item
 /// </summary>

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using UI;
+using ZMG;
 
 /// <summary>
 /// OpenEggMainFace

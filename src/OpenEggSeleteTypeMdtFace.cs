@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ALDAREX;
 
 /// <summary>
 /// Screen for picking which prize type an egg-smashing event uses; the choice is kept locally and
@@ -29,7 +28,7 @@ public class OpenEggSeleteTypeMdtFace : UI.MediatorBase<OpenEggSeleteTypeUIPanel
 
 	public override void OnOpen ()
 	{		
-		curSeleteTypeIndex = GameDataMgr.openEggData.CurEggTypeIndex;
+		curSeleteTypeIndex = ALDAREX.GameDataMgr.openEggData.CurEggTypeIndex;
 		UpdatePanel ();
 	}
 
@@ -50,7 +49,7 @@ public class OpenEggSeleteTypeMdtFace : UI.MediatorBase<OpenEggSeleteTypeUIPanel
 		Vector3 pos = view.Grid_list_grd.transform.GetChild (curSeleteTypeIndex).transform.position;
 		view.Obj_effect_go.transform.position = pos;
 
-		List<int> goldenEggIdList = GameDataMgr.openEggData.GetEggCtrIdList ();
+		List<int> goldenEggIdList = ALDAREX.GameDataMgr.openEggData.GetEggCtrIdList ();
 
 		if (goldenEggIdList.Count > 0) {
 			// Each config id paints the grid child with the same index, so the grid must have at
@@ -84,14 +83,14 @@ public class OpenEggSeleteTypeMdtFace : UI.MediatorBase<OpenEggSeleteTypeUIPanel
 	}
 	void OnClickCloseBtn (GameObject go)
 	{		
-		FaceCenter.CloseEggSeleteRewardsTypeFace();		
+		ALDAREX.FaceCenter.CloseEggSeleteRewardsTypeFace();		
 	}
 	void OnClickOkBtn (GameObject go)
 	{		
 		// Closing without OK leaves the stored index unchanged; the next open starts again from
 		// the stored value.
-		GameDataMgr.openEggData.CurEggTypeIndex = curSeleteTypeIndex;		
-		FaceCenter.CloseEggSeleteRewardsTypeFace();
+		ALDAREX.GameDataMgr.openEggData.CurEggTypeIndex = curSeleteTypeIndex;		
+		ALDAREX.FaceCenter.CloseEggSeleteRewardsTypeFace();
 	}
 	
 	

@@ -2,9 +2,7 @@
  * 神秘商店开启面板逻辑
  */
 using UnityEngine;
-using ZR.Util;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Prompt that opens the mystery shop, which is shop 5, once the player's level reaches that shop's
@@ -33,7 +31,7 @@ public class OpenMysteryShopFaceMdt : UI.MediatorBase<OpenMysteryShopFaceView>, 
         UIEventListener.Get(view.Button_open_go).onClick = OnGoMystery;
         UIEventListener.Get(view.Button_wait_go).onClick = go =>
         {
-            FaceCenter.CloseMysteryShopFace();
+            ALDAREX.FaceCenter.CloseMysteryShopFace();
         };
     }
 
@@ -46,10 +44,10 @@ public class OpenMysteryShopFaceMdt : UI.MediatorBase<OpenMysteryShopFaceView>, 
     {
         // The level is checked when the button is tapped, not when the prompt opens, so the prompt
         // can appear while the player is still below the level.
-        if (GameDataMgr.playerData.Level >= CfgMgr.Instance.GetShoppingCfg(5).openLevel)
+        if (ALDAREX.GameDataMgr.playerData.Level >= CfgMgr.Instance.GetShoppingCfg(5).openLevel)
         {
-            FaceCenter.OpenShopFace(5);
-            FaceCenter.CloseMysteryShopFace();
+            ALDAREX.FaceCenter.OpenShopFace(5);
+            ALDAREX.FaceCenter.CloseMysteryShopFace();
         }
         else
         {

@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Day slot in the sign-in strip. Only the slot right after the last signed day is clickable, and
@@ -28,7 +28,7 @@ public class OppoDayItem : UI.ItemBase
 
         // Holds the shared sign data object, so every slot reads the same alreadySignNum and gift
         // flag.
-        this.data = GameDataMgr.oppoEverydaySignData;
+        this.data = ALDAREX.GameDataMgr.oppoEverydaySignData;
 
         UIEventListener.Get(this.oppoBoxClick_go).onClick = self => { OnClickSign(self); };
     }
@@ -82,29 +82,29 @@ public class OppoDayItem : UI.ItemBase
     /// </summary>
     public void OnClickSign(GameObject go)
     {
-        if (GameDataMgr.oppoEverydaySignData.isOppoCommonGiftGet == false)
+        if (ALDAREX.GameDataMgr.oppoEverydaySignData.isOppoCommonGiftGet == false)
         {
             // The sign request is sent only when the game was entered through the game center.
             // Otherwise a dialog offers a jump there.
-            if(GameDataMgr.oppoEverydaySignData.IsOPPOGameCenterEnter())
+            if(ALDAREX.GameDataMgr.oppoEverydaySignData.IsOPPOGameCenterEnter())
             {
-                MsgActivity.Instance.ReqOppoDaySign(GameDataMgr.oppoEverydaySignData.activityID);   //签到
+                MsgActivity.Instance.ReqOppoDaySign(ALDAREX.GameDataMgr.oppoEverydaySignData.activityID);   //签到
             }
             else
             {
-                FaceCenter.OpenDialogFace(JSUtil.FormatUIString(200414), DialogType.None, new Action[]
+                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(200414), DialogType.None, new Action[]
                 {
                     new Action(delegate()
                     {
                        //直接跳转游戏中心
-                        GameDataMgr.oppoEverydaySignData.GoToOppoGameCenter();
+                        ALDAREX.GameDataMgr.oppoEverydaySignData.GoToOppoGameCenter();
                     }),
                 }, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) }, false, false, 0, 0);  
             }
         }
         else
         {
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.COMMON_INFO, 0, JSUtil.FormatUIString(500139)); //您今天已经领取本礼包
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.COMMON_INFO, 0, JSUtil.FormatUIString(500139)); //您今天已经领取本礼包
         }
     }
 }

@@ -2,8 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using UI;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// One opponent row with team icons and buttons for challenge, quick challenge, info and lineup. It
@@ -140,7 +139,7 @@ public class OpponentItem : ItemBase,IZUpdate
 
         // This is the player's own row, so it is highlighted and shows the lineup button instead
         // of challenge and info.
-        isMine = playerInfo.roleId == GameDataMgr.playerData.ID;
+        isMine = playerInfo.roleId == ALDAREX.GameDataMgr.playerData.ID;
 
         if (isMine)
         {
@@ -253,9 +252,9 @@ public class OpponentItem : ItemBase,IZUpdate
         {
             for (int i = 0; i < heroIcons.Length; i++)
             {
-                if (GameDataMgr.playerData.Fighting.Length > i)
+                if (ALDAREX.GameDataMgr.playerData.Fighting.Length > i)
                 {
-                    if (GameDataMgr.playerData.Fighting[i].heroID > 0)
+                    if (ALDAREX.GameDataMgr.playerData.Fighting[i].heroID > 0)
                     {
                         if (heroIcons[i].HeroIcon != null)
                         {
@@ -267,8 +266,8 @@ public class OpponentItem : ItemBase,IZUpdate
                         }
                         heroIcons[i].SetIconType(i, (ii) =>
                         {
-                            heroIcons[ii].HeroIcon.Initialize((uint)GameDataMgr.playerData.Fighting[ii].heroID);
-                            HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit((uint)GameDataMgr.playerData.Fighting[ii].heroID);
+                            heroIcons[ii].HeroIcon.Initialize((uint)ALDAREX.GameDataMgr.playerData.Fighting[ii].heroID);
+                            HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)ALDAREX.GameDataMgr.playerData.Fighting[ii].heroID);
                             // This draws from the local hero data, since the live team may differ
                             // from the server snapshot in fightings.
                             heroIcons[ii].HeroIcon.SetJinhuaLv(heroUnit.quatily);
@@ -300,9 +299,9 @@ public class OpponentItem : ItemBase,IZUpdate
     {
         if (!isMine)
             return true;
-        for (int i = 0; i < Mathf.Min(GameDataMgr.playerData.Fighting.Length, fightings.Count); i++)
+        for (int i = 0; i < Mathf.Min(ALDAREX.GameDataMgr.playerData.Fighting.Length, fightings.Count); i++)
         {
-            if (fightings[i].heroID != GameDataMgr.playerData.Fighting[i].heroID)
+            if (fightings[i].heroID != ALDAREX.GameDataMgr.playerData.Fighting[i].heroID)
             {
                 return false;
             }
@@ -313,30 +312,30 @@ public class OpponentItem : ItemBase,IZUpdate
     void OnZhenRong(GameObject go)
     {
         isDoing = false;
-        FaceCenter.OpenTeamSelectFace(0);
+        ALDAREX.FaceCenter.OpenTeamSelectFace(0);
     }
 
     void OnClick_KSChallenge(GameObject go)
     {
         // Nothing happens when energy is short; the check is left to IsJingLiFulfil.
-        if (!GameDataMgr.playerData.IsJingLiFulfil(energy))
+        if (!ALDAREX.GameDataMgr.playerData.IsJingLiFulfil(energy))
         {
             return;
         }
-        FaceCenter.OpenArenaFinishFace(new object[] { playerInfo, energy });
+        ALDAREX.FaceCenter.OpenArenaFinishFace(new object[] { playerInfo, energy });
     }
 
     void OnClick_Challenge(GameObject go)
     {
 
-        if (!GameDataMgr.playerData.IsJingLiFulfil(energy))
+        if (!ALDAREX.GameDataMgr.playerData.IsJingLiFulfil(energy))
         {
             return;
         }
 
         // The loading overlay closes after 1.5 s whether or not the challenge has started.
-        FaceCenter.arenaFaceMdt.OpenLoading(true);
-        BehaviourUtil.DelayCall(1.5f, () => { FaceCenter.arenaFaceMdt.OpenLoading(false); });
+        ALDAREX.FaceCenter.arenaFaceMdt.OpenLoading(true);
+        BehaviourUtil.DelayCall(1.5f, () => { ALDAREX.FaceCenter.arenaFaceMdt.OpenLoading(false); });
 
         state = 1;
         // type 0 opponents need their full data fetched before the fight, while others can start
@@ -347,14 +346,14 @@ public class OpponentItem : ItemBase,IZUpdate
         }
         else
         {
-            GameDataMgr.playerData.currentOtherPlayer = playerInfo;
+            ALDAREX.GameDataMgr.playerData.currentOtherPlayer = playerInfo;
             OnChallenge();
         }
     }
 
     void OnChallenge()
     {
-        GameDataMgr.arenaData.challengerRank = playerInfo.rank;
+        ALDAREX.GameDataMgr.arenaData.challengerRank = playerInfo.rank;
 
         // Only type 0 fights are recorded.
         if (playerInfo.type == 0)
@@ -362,8 +361,8 @@ public class OpponentItem : ItemBase,IZUpdate
         MsgArena.Instance.SetReqArenaFightData(playerInfo.roleId, playerInfo.rank, (uint)myRank);
 
         // The arena level is chosen at random from every checkpoint of the Arena type.
-        uint checkpointID = GameDataMgr.levelData.GetRandomIdByList(GameDataMgr.levelData.GetCheckpointCfgListByBigType((uint)CheckpointBigType.Arena));
-        LevelMgr.EnterCheckPoint(checkpointID, "", COUNTRY.NONE, OFFICE_NAME.NONE, "", 0, 0, "",false,FunctionFightType.FFT_None);
+        uint checkpointID = ALDAREX.GameDataMgr.levelData.GetRandomIdByList(ALDAREX.GameDataMgr.levelData.GetCheckpointCfgListByBigType((uint)CheckpointBigType.Arena));
+        ALDAREX.LevelMgr.EnterCheckPoint(checkpointID, "", COUNTRY.NONE, OFFICE_NAME.NONE, "", 0, 0, "",false,FunctionFightType.FFT_None);
     }
 
     void GetOtherPlayerData()
@@ -383,7 +382,7 @@ public class OpponentItem : ItemBase,IZUpdate
         }
         else if (state == 2)
         {
-            FaceCenter.OpenTeamFace(playerInfo.roleId, false);
+            ALDAREX.FaceCenter.OpenTeamFace(playerInfo.roleId, false);
         }
         state = 0;
     }
@@ -405,6 +404,6 @@ public class OpponentItem : ItemBase,IZUpdate
         List<NotifyType> notifys = new List<NotifyType>();
         notifys.Add(NotifyType.NT_heroSetTeam);
         // Attaches a team-change notification badge to the lineup button.
-        NotifyMgr.CreatNotifyPrefabMC(zhenrongBtn.gameObject, 40, notifys, new Vector3(100, 26, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(zhenrongBtn.gameObject, 40, notifys, new Vector3(100, 26, 0));
     }
 }

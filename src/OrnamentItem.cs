@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using CSprotocol;
-using ALDAREX;
 using CEvent;
 
 /// <summary>
@@ -56,14 +54,14 @@ public class OrnamentItem:UI.ItemBase
     {
         UIEventListener.Get(Jump_go).onClick = (GameObject go) =>
         {
-            GameDataMgr.faceGotoData.FaceGoto(unit.jump, "");
+            ALDAREX.GameDataMgr.faceGotoData.FaceGoto(unit.jump, "");
         };
     }
 
     public void Init(int id)
     {
         this.ID = id;
-        unit = GameDataMgr.propData.GetPropUnit((uint)ID);
+        unit = ALDAREX.GameDataMgr.propData.GetPropUnit((uint)ID);
         // Icon setup is passed as a callback, so it reads unit when the icon becomes ready rather
         // than now.
         InsIcon.SetIconType(() =>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System;
-using ALDAREX;
 /// <summary>
 /// Plain battle snapshot built by OtherPlayer.ToCSObj; it holds arrays instead of dictionaries and
 /// carries the gift flag as 0 or 1.
@@ -196,9 +195,9 @@ public class OtherPlayer
 
         // This check runs after the gift list, so on explore-land checkpoints it overrides
         // whatever the opponent's gift list said.
-        if (GameDataMgr.exploreLandData.IsExploreLandCheckPoint()) //探索之地临时开启至尊战略
+        if (ALDAREX.GameDataMgr.exploreLandData.IsExploreLandCheckPoint()) //探索之地临时开启至尊战略
         {
-            bool tempIsHaveZhizun = GameDataMgr.vipData.IsHaveGifg(VipGiftType.Gift_2);
+            bool tempIsHaveZhizun = ALDAREX.GameDataMgr.vipData.IsHaveGifg(VipGiftType.Gift_2);
             _csObj.isHaveGift = (uint)(tempIsHaveZhizun ? 1 : 0);
         }
         _csObj.devilSkillData = devilSkillData;
@@ -217,15 +216,15 @@ public class OtherPlayer
                 HeroUnitCsObj dataCsObj = current.Value.ToCSObj();
                 _csObj.heroInfoList[cnt] = current.Value.ToCSObj();
                 //临时 无始之地--模拟npc阵容需要获取不到 战力计算不加成
-                if (GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType != 21)
+                if (ALDAREX.GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType != 21)
                 {
-                    if (GameDataMgr.shiLiData != null)
+                    if (ALDAREX.GameDataMgr.shiLiData != null)
                     {
-                        _csObj.heroInfoList[cnt] = GameDataMgr.shiLiData.UpdateHeroProp(_csObj.heroInfoList[cnt], dataCsObj);
+                        _csObj.heroInfoList[cnt] = ALDAREX.GameDataMgr.shiLiData.UpdateHeroProp(_csObj.heroInfoList[cnt], dataCsObj);
                     }
-                    if (GameDataMgr.embattleData != null)
+                    if (ALDAREX.GameDataMgr.embattleData != null)
                     {
-                        _csObj.heroInfoList[cnt] = GameDataMgr.embattleData.UpdateHeroProp(_csObj.heroInfoList[cnt], dataCsObj);
+                        _csObj.heroInfoList[cnt] = ALDAREX.GameDataMgr.embattleData.UpdateHeroProp(_csObj.heroInfoList[cnt], dataCsObj);
                     }
                 }
                
@@ -235,16 +234,16 @@ public class OtherPlayer
         }
         // Falls back to 0 when no opponent is currently selected.
         uint otherPlayerPower = 0;
-        if (GameDataMgr.playerData.currentOtherPlayer != null)
+        if (ALDAREX.GameDataMgr.playerData.currentOtherPlayer != null)
         {
-            otherPlayerPower = GameDataMgr.playerData.currentOtherPlayer.power;
+            otherPlayerPower = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power;
         }
-        GameDataMgr.playerData.UpdatePlayerProp(_csObj.heroInfoList, GameDataMgr.playerData.Power, otherPlayerPower, false);
+        ALDAREX.GameDataMgr.playerData.UpdatePlayerProp(_csObj.heroInfoList, ALDAREX.GameDataMgr.playerData.Power, otherPlayerPower, false);
         // The VIP bonus is applied only when the flag is exactly 1; for robots the flag is still
         // decided by the checks above.
         if (_csObj.isHaveGift == 1)
         {
-            GameDataMgr.vipData.UpdatePlayerProp(_csObj.heroInfoList, true);
+            ALDAREX.GameDataMgr.vipData.UpdatePlayerProp(_csObj.heroInfoList, true);
         }
 
 
@@ -316,7 +315,7 @@ public class OtherPlayer
         // Always an array that may be empty, never null.
         _csObj.robotNpcs = pvpNpcList.ToArray();
         // Runs last, after every bonus has been applied to the hero list.
-        GameDataMgr.playerData.FixFightFormula(_csObj.heroInfoList);
+        ALDAREX.GameDataMgr.playerData.FixFightFormula(_csObj.heroInfoList);
         return _csObj;
     }
 

@@ -1,6 +1,5 @@
 using UI;
 using UnityEngine;
-using JSTable;
 
 /// <summary>
 /// One row of rank rewards, with a rank range and a reward description.

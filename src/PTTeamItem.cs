@@ -2,8 +2,6 @@ using UnityEngine;
 using UI;
 using CEvent;
 using ZMG;
-using ALDAREX;
-using ZMGX;
 
 /// <summary>
 /// A hero slot in a team screen. SlotState holds either 0 for empty or the id of the hero placed
@@ -53,7 +51,7 @@ public class PTTeamItem : ItemBase
 		}
 		else if (!_icon.IsIconLoading)
 		{
-			HeroUnit CurHero = GameDataMgr.heroData.GetHeroUnit((uint)SlotState);
+			HeroUnit CurHero = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)SlotState);
 			_icon.SetIconType(delegate
 			{
 				_icon.HeroIcon.mTransform.localScale = Vector3.one * 0.8f;
@@ -72,7 +70,7 @@ public class PTTeamItem : ItemBase
 
 	public void AddHero(int id)
 	{
-		if (GameDataMgr.peakTrialData.IsFinishCheck(GameDataMgr.peakTrialData.CurSelTeam))
+		if (ALDAREX.GameDataMgr.peakTrialData.IsFinishCheck(ALDAREX.GameDataMgr.peakTrialData.CurSelTeam))
 		{
 			FloatTextMgr.FloatText(FLOAT_TEXT_ID.FLOAT_TEXT_WARN, 0, JSUtil.FormatUIString(600112));
 		}
@@ -85,14 +83,14 @@ public class PTTeamItem : ItemBase
 
 	public void RemoveHero()
 	{
-		if (GameDataMgr.peakTrialData.IsFinishCheck(GameDataMgr.peakTrialData.CurSelTeam))
+		if (ALDAREX.GameDataMgr.peakTrialData.IsFinishCheck(ALDAREX.GameDataMgr.peakTrialData.CurSelTeam))
 		{
 			FloatTextMgr.FloatText(FLOAT_TEXT_ID.FLOAT_TEXT_WARN, 0, JSUtil.FormatUIString(600112));
 			return;
 		}
 		// The hero is removed from the trial data before the slot is cleared, because clearing
 		// sets SlotState to 0 and the hero id would be lost.
-		GameDataMgr.peakTrialData.RemoveHero((uint)SlotState);
+		ALDAREX.GameDataMgr.peakTrialData.RemoveHero((uint)SlotState);
 		SlotState = 0;
 		RefreshState(SlotState, isSend: true);
 	}

@@ -1,6 +1,4 @@
-using JSONClass;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// This is a plain data holder for another player's profile and battle setup.

@@ -2384,5 +2384,6 @@ public class PanelEventID
     /// 链接成功，5v5 的主界面页面的刷新
     /// </summary>
     public const string EV_CROSSARENA5V5_UPDATE = "EV_CROSSARENA5V5_UPDATE";
+    public const string EV_WILDERNESS_QUESTION = "EV_WILDERNESS_QUESTION";
     #endregion
 }

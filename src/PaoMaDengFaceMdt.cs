@@ -1,6 +1,5 @@
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Scrolling banner that shows queued system messages one at a time and closes itself once the
@@ -39,9 +38,9 @@ public class PaoMaDengFaceMdt:MediatorBase<PaoMaDengFaceView>{
 		// The text is put back at the right start point before every message, so a new message
 		// never starts from where the last one ended.
 		view.neiRong_txt.transform.localPosition = new Vector3 (424, 0, 0);
-		if (GameDataMgr.liaoTianData.systemShowList.Count > 0) {
-			view.neiRong_txt.text = GameDataMgr.liaoTianData.systemShowList [0].content;
-			GameDataMgr.liaoTianData.systemShowList.RemoveAt(0);
+		if (ALDAREX.GameDataMgr.liaoTianData.systemShowList.Count > 0) {
+			view.neiRong_txt.text = ALDAREX.GameDataMgr.liaoTianData.systemShowList [0].content;
+			ALDAREX.GameDataMgr.liaoTianData.systemShowList.RemoveAt(0);
 			TweenPosition twpos = view.neiRong_txt.gameObject.GetComponent<TweenPosition> ();
 			twpos.from = new Vector3 (424, 0, 0);
 			// The end point subtracts the text width, so long messages scroll fully off the left
@@ -53,7 +52,7 @@ public class PaoMaDengFaceMdt:MediatorBase<PaoMaDengFaceView>{
 			// stops only when the list is empty.
 			twpos.SetOnFinished (setPanel);
 		} else {			
-			FaceCenter.ClosePaoMaDeng();
+			ALDAREX.FaceCenter.ClosePaoMaDeng();
 		}
 	}
 	public override void OnDestroy(){
@@ -62,7 +61,7 @@ public class PaoMaDengFaceMdt:MediatorBase<PaoMaDengFaceView>{
 
 	public override void OnClose ()
 	{
-		GameDataMgr.mingGeData.dangQianXuanZhongGe = 0;
+		ALDAREX.GameDataMgr.mingGeData.dangQianXuanZhongGe = 0;
 	}
 
 	public override void OnOpen(){

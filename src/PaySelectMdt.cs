@@ -1,6 +1,5 @@
 using UnityEngine;
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// Payment choice dialog; reports the choice through the event named in SetData.
@@ -51,7 +50,7 @@ public class PaySelectMdt : MediatorBase<PaySelectUIPanel> {
     private void OnSelect(int type)
     {
         // Closes before dispatching, so listeners see the dialog already shut.
-        UIMgr.Close(uiData);
+        ALDAREX.UIMgr.Close(uiData);
         CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(eventName, type));
     }
 

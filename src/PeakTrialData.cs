@@ -1,9 +1,8 @@
 using System.Collections.Generic;
-using DRARIRO;
+using ZMG;
 using UI;
 using UnityEngine;
 using ZGame;
-using ALDAREX;
 public class PeakTrialHeroReadyInfo
 {
 	public HeroUnit heroUnit;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using CEvent;
 using UI;
 using UnityEngine;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Screen for arranging the hero line-up of one of four challenge teams, shown as four slots plus a
@@ -35,7 +35,7 @@ public class PeakTrialEmbattleFaceMdt : MediatorBase<PeakTrialEmbattleFaceView>
     public void SetData(int team)
     {
         if (data == null)
-            data = GameDataMgr.peakTrialData;
+            data = ALDAREX.GameDataMgr.peakTrialData;
         data.CurSelTeam = team;
     }
 	
@@ -83,7 +83,7 @@ public class PeakTrialEmbattleFaceMdt : MediatorBase<PeakTrialEmbattleFaceView>
 	
 	public override void OnInit()
 	{
-		data = GameDataMgr.peakTrialData;
+		data = ALDAREX.GameDataMgr.peakTrialData;
 		
 		RegisterToggle();
 		InitIconItem();
@@ -203,7 +203,7 @@ public class PeakTrialEmbattleFaceMdt : MediatorBase<PeakTrialEmbattleFaceView>
 	
 	private void CallbackTogBtn(int togIndex)
 	{
-		heroDatalist = GameDataMgr.heroData.GetHeroList((HERO_COUNTRY) togIndex);
+		heroDatalist = ALDAREX.GameDataMgr.heroData.GetHeroList((HERO_COUNTRY) togIndex);
 		// The wrap uses negative real indices for rows, so the lowest index is minus one less than
 		// the row count; for 13 heroes, ceil(13/6)=3 rows gives -2.
 		view.Wrap_warp.minIndex = -(Mathf.CeilToInt(heroDatalist.Count / 6f) - 1);
@@ -278,7 +278,7 @@ public class PeakTrialEmbattleFaceMdt : MediatorBase<PeakTrialEmbattleFaceView>
 			if (_iconList[i].SlotLocation == 1 && data.CurSelTeamList.Count > 0
 				&& _iconList[i].SlotState > 0)
 			{
-				HeroUnit herounit = GameDataMgr.heroData.GetHeroUnit((uint)_iconList[i].SlotState);
+				HeroUnit herounit = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)_iconList[i].SlotState);
 				SkillData s = herounit.GetDuizhangSkill();
 				view.CaptainSkill_txt.text = s.cfg.SkillDes;
 				return;
@@ -308,7 +308,7 @@ public class PeakTrialEmbattleFaceMdt : MediatorBase<PeakTrialEmbattleFaceView>
 	{
 		canClosePanel=true;
 		ZEventCenter.RemoveEventListener("EV_HERO_ONLINE", ResClosePanel);
-		FaceCenter.ClosePeakTrialEmbattleFace();
+		ALDAREX.FaceCenter.ClosePeakTrialEmbattleFace();
 		
 	}
 	
@@ -365,7 +365,7 @@ public class PeakTrialEmbattleFaceMdt : MediatorBase<PeakTrialEmbattleFaceView>
 			// Adding a hero first asks for its details, and the rest is done in ResGetHeroInfo
 			// when the answer event arrives.
 			ZEventCenter.AddEventListener("EV_HERO_REQ_INFO", ResGetHeroInfo);
-			GameDataMgr.heroData.GetHeroUnitSer(hItem.hero.id);
+			ALDAREX.GameDataMgr.heroData.GetHeroUnitSer(hItem.hero.id);
 		}	
 		else
 		{

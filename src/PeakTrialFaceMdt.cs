@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using CEvent;
 using UI;
 using UnityEngine;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Main screen of the tiered challenge: list of stages, current opponents as models, remaining
@@ -47,7 +47,7 @@ public class PeakTrialFaceMdt : MediatorBase<PeakTrialFaceView>
 		//NationalMap_go原始的位置
 		JSUtil.SetAnchor(view.NationalMap_go.GetComponent<UIWidget>(), 540, -540, -2, 2, go, 2);
 		
-		data = GameDataMgr.peakTrialData;
+		data = ALDAREX.GameDataMgr.peakTrialData;
 		if(data.isClearData)
 			data.InitData();
 		fightingViewItemList = data.PTMainViewUnitList;
@@ -118,7 +118,7 @@ public class PeakTrialFaceMdt : MediatorBase<PeakTrialFaceView>
 	public override void OnOpen()
 	{
 		ZEventCenter.AddEventListener ("EV_FACE_UPDATE", UpdatePeakTrialInfo);		
-		data = GameDataMgr.peakTrialData;
+		data = ALDAREX.GameDataMgr.peakTrialData;
 		view.list_pn.depth = view.depth +1;
 
         if (isLoadOk)
@@ -128,7 +128,7 @@ public class PeakTrialFaceMdt : MediatorBase<PeakTrialFaceView>
 	public override void OnClose()
 	{
 		ZEventCenter.RemoveEventListener ("EV_FACE_UPDATE", UpdatePeakTrialInfo);
-		GameDataMgr.peakTrialData.IsReq16471=false;
+		ALDAREX.GameDataMgr.peakTrialData.IsReq16471=false;
 	}
 
     void UpdatePeakTrialInfo(ZEvent ev)
@@ -213,7 +213,7 @@ public class PeakTrialFaceMdt : MediatorBase<PeakTrialFaceView>
 		if (data.isHaveAward)
 		{
 			data.isHaveAward=false;
-			FaceCenter.OpenRewardsFace();
+			ALDAREX.FaceCenter.OpenRewardsFace();
 		}
 	}
 	//开始准备
@@ -221,7 +221,7 @@ public class PeakTrialFaceMdt : MediatorBase<PeakTrialFaceView>
 	{		
 		if (data.MaxBattleLayer())
 		{
-			FaceCenter.OpenPeakTrialReadyFace();	
+			ALDAREX.FaceCenter.OpenPeakTrialReadyFace();	
 		}
 		else
 		{
@@ -235,12 +235,12 @@ public class PeakTrialFaceMdt : MediatorBase<PeakTrialFaceView>
 	/// <param name="go">Go.</param>
 	public void OnClickTopBtn (GameObject go)
 	{
-		FaceCenter.OpenTopInfoFace (701);
+		ALDAREX.FaceCenter.OpenTopInfoFace (701);
 	}
 
     void OnClickHelpBtn(GameObject go)
     {
-        FaceCenter.OpenHelpFace( JSUtil.FormatUIString( 600523 ), JSUtil.FormatUIString( 600118 ));
+        ALDAREX.FaceCenter.OpenHelpFace( JSUtil.FormatUIString( 600523 ), JSUtil.FormatUIString( 600118 ));
     }
 	
 	private void ShowModel()

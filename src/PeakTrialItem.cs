@@ -1,10 +1,7 @@
-using cfg;
 using ZMG;
 using CEvent;
-using ALDAREX;
 using UI;
 using UnityEngine;
-using ZM;
 
 /// <summary>
 /// One floor entry in the climbing-trial list, showing the floor name, the power figure and up to
@@ -87,7 +84,7 @@ public class PeakTrialItem : ItemBase
 		// Every fifth chapter (5, 10, 15 and so on) gets the special top and bottom decorations.
 		teshuUp.gameObject.SetActive(data.chapterCfg.chapter_id % 5 == 0);
 		teshudown.gameObject.SetActive(data.chapterCfg.chapter_id % 5 == 0);
-		power.text = JSUtil.FormatUIString(600104, GameDataMgr.peakTrialData.GetLayerForPower(data.chapterCfg.chapter_id));
+		power.text = JSUtil.FormatUIString(600104, ALDAREX.GameDataMgr.peakTrialData.GetLayerForPower(data.chapterCfg.chapter_id));
 		// Only the first reward_num icon slots stay visible; with reward_num 2 the third slot is
 		// hidden.
 		for (int i = 0; i < icons.Length; i++)

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using CEvent;
 using UI;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Mediator for the staged challenge prep screen: four of our teams against four enemy teams, with
@@ -19,8 +19,8 @@ public class PeakTrialReadyFaceMdt : UI.MediatorBase<PeakTrialReadyFaceView>, IZ
     override public void SendCloseEvent()
     {
         canClosePanel = true;
-        FaceCenter.ClosePeakTrialReadyFace();
-        FaceCenter.OpenPeakTrialFace();
+        ALDAREX.FaceCenter.ClosePeakTrialReadyFace();
+        ALDAREX.FaceCenter.OpenPeakTrialFace();
     }
 
     /// <summary>
@@ -63,7 +63,7 @@ public class PeakTrialReadyFaceMdt : UI.MediatorBase<PeakTrialReadyFaceView>, IZ
             data.RemoveUpdateHeroData();
         }
         //关闭时关闭自由布阵
-        GameDataMgr.peakTrialData.IsReq16471 = false;
+        ALDAREX.GameDataMgr.peakTrialData.IsReq16471 = false;
     }    
     public override void OnOpen()
     {
@@ -109,7 +109,7 @@ public class PeakTrialReadyFaceMdt : UI.MediatorBase<PeakTrialReadyFaceView>, IZ
         JSUtil.SetAnchor(view.NationalMap_go.GetComponent<UIWidget>(), 540, -540, -2, 2, this.go);
 
         this.mCamera = UICamera.currentCamera;
-        this.data = GameDataMgr.peakTrialData;
+        this.data = ALDAREX.GameDataMgr.peakTrialData;
 
         // Slot index = team * 4 + (loc - 1); each group is expected to have at most 4 children, or
         // the writes at i + 4 and beyond go out of bounds.
@@ -203,19 +203,19 @@ public class PeakTrialReadyFaceMdt : UI.MediatorBase<PeakTrialReadyFaceView>, IZ
         {
             FLOAT_TEXT_ID ft_id = (FLOAT_TEXT_ID)1;
             object[] ft_params = { JSUtil.FormatUIString(600120) };
-            DRARIRO.FloatTextMgr.FloatText(ft_id, 0, ft_params);
+            ZMG.FloatTextMgr.FloatText(ft_id, 0, ft_params);
         }
         else if (data.GetFightingTeam(data.peakTrialInfo.curNeedTeam).Length == 0)
         {
             FLOAT_TEXT_ID ft_id = (FLOAT_TEXT_ID)1;
             object[] ft_params = { JSUtil.FormatUIString(40992) };
-            DRARIRO.FloatTextMgr.FloatText(ft_id, 0, ft_params);
+            ZMG.FloatTextMgr.FloatText(ft_id, 0, ft_params);
         }
         else if (!data.isHaveCaptain(this.data.peakTrialInfo.curNeedTeam))
         {
             FLOAT_TEXT_ID ft_id = (FLOAT_TEXT_ID)1;
             object[] ft_params = { JSUtil.FormatUIString(40992) };
-            DRARIRO.FloatTextMgr.FloatText(ft_id, 0, ft_params);
+            ZMG.FloatTextMgr.FloatText(ft_id, 0, ft_params);
         }
         else if (!IsRequestInfoed(true))
         {
@@ -258,7 +258,7 @@ public class PeakTrialReadyFaceMdt : UI.MediatorBase<PeakTrialReadyFaceView>, IZ
         // face, option 2 fights anyway.
         if (data.GetTeamPower(this.data.peakTrialInfo.curNeedTeam) < point.cfg.power)
         {
-            GameDataMgr.dialogData.offsetY = -80f;
+            ALDAREX.GameDataMgr.dialogData.offsetY = -80f;
             string content = JSUtil.GetYellowTxt(JSUtil.FormatUIString(218)) + JSUtil.GetGreenTxt(point.cfg.power.ToString()) + "\n" +
                 JSUtil.GetRedTxt(JSUtil.FormatUIString(217) + data.GetTeamPower(this.data.peakTrialInfo.curNeedTeam).ToString()) + "\n" +
                 JSUtil.FormatUIString(216);
@@ -272,8 +272,8 @@ public class PeakTrialReadyFaceMdt : UI.MediatorBase<PeakTrialReadyFaceView>, IZ
                 {
                     // ExitToPanelID is set before EnterCheckPoint so the fight returns to this
                     // screen.
-                    GameDataMgr.levelData.ExitToPanelID = PanelID.PeakTrialReadyFace;
-                    GameDataMgr.levelData.EnterCheckPoint((int)this.data.peakTrialInfo.curcustomID, FunctionFightType.FFT_PeakTrial);
+                    ALDAREX.GameDataMgr.levelData.ExitToPanelID = PanelID.PeakTrialReadyFace;
+                    ALDAREX.GameDataMgr.levelData.EnterCheckPoint((int)this.data.peakTrialInfo.curcustomID, FunctionFightType.FFT_PeakTrial);
                 }                   
             };
             var selecttxt = new string[] { JSUtil.FormatUIString(29), JSUtil.FormatUIString(30) };
@@ -282,8 +282,8 @@ public class PeakTrialReadyFaceMdt : UI.MediatorBase<PeakTrialReadyFaceView>, IZ
         }
         else
         {
-            GameDataMgr.levelData.ExitToPanelID = PanelID.PeakTrialReadyFace;
-            GameDataMgr.levelData.EnterCheckPoint((int)data.peakTrialInfo.curcustomID, FunctionFightType.FFT_PeakTrial);
+            ALDAREX.GameDataMgr.levelData.ExitToPanelID = PanelID.PeakTrialReadyFace;
+            ALDAREX.GameDataMgr.levelData.EnterCheckPoint((int)data.peakTrialInfo.curcustomID, FunctionFightType.FFT_PeakTrial);
         }
     }
 
@@ -304,7 +304,7 @@ public class PeakTrialReadyFaceMdt : UI.MediatorBase<PeakTrialReadyFaceView>, IZ
         System.Action[] action =
         {
             () =>{
-                FaceCenter.CloseDialogFace();
+                ALDAREX.FaceCenter.CloseDialogFace();
             },
             () =>{
                 MsgPeakTrial.Instance.ReqGiveUp();
@@ -378,82 +378,82 @@ public class PeakTrialReadyFaceMdt : UI.MediatorBase<PeakTrialReadyFaceView>, IZ
     private void UpdateEnemyGroud()
     {
         // Assumes the layer returns at least 4 checkpoints, in team order; fewer would throw.
-        List<JSCDFSLCheckpointCfg> idList = GameDataMgr.peakTrialData.GetLayerAllIDData((int)GameDataMgr.peakTrialData.peakTrialInfo.curLayerNum);
+        List<JSCDFSLCheckpointCfg> idList = ALDAREX.GameDataMgr.peakTrialData.GetLayerAllIDData((int)ALDAREX.GameDataMgr.peakTrialData.peakTrialInfo.curLayerNum);
         
         #region
         // A monster id of 0 leaves the slot untouched, so its icon from earlier stays showing.
         if (idList[0].monster1 > 0)
         {
-            SetIcon(enemyHeroItems[0], (int)idList[0].monster1, GameDataMgr.peakTrialData.GetMonsterStar(idList[0].monster1), GameDataMgr.peakTrialData.GetMonsterQuatily(idList[0].monster1));
+            SetIcon(enemyHeroItems[0], (int)idList[0].monster1, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[0].monster1), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[0].monster1));
         }
         if (idList[0].monster2 > 0)
         {
-            SetIcon(enemyHeroItems[1], (int)idList[0].monster2, GameDataMgr.peakTrialData.GetMonsterStar(idList[0].monster2), GameDataMgr.peakTrialData.GetMonsterQuatily(idList[0].monster2));
+            SetIcon(enemyHeroItems[1], (int)idList[0].monster2, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[0].monster2), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[0].monster2));
         }
         if (idList[0].monster3 > 0)
         {
-            SetIcon(enemyHeroItems[2], (int)idList[0].monster3, GameDataMgr.peakTrialData.GetMonsterStar(idList[0].monster3), GameDataMgr.peakTrialData.GetMonsterQuatily(idList[0].monster3));
+            SetIcon(enemyHeroItems[2], (int)idList[0].monster3, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[0].monster3), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[0].monster3));
         }
         if (idList[0].monster4 > 0)
         {
-            SetIcon(enemyHeroItems[3], (int)idList[0].monster4, GameDataMgr.peakTrialData.GetMonsterStar(idList[0].monster4), GameDataMgr.peakTrialData.GetMonsterQuatily(idList[0].monster4));
+            SetIcon(enemyHeroItems[3], (int)idList[0].monster4, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[0].monster4), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[0].monster4));
         }
 
         if (idList[1].monster1 > 0)
         {
-            SetIcon(enemyHeroItems[4], (int)idList[1].monster1, GameDataMgr.peakTrialData.GetMonsterStar(idList[1].monster1), GameDataMgr.peakTrialData.GetMonsterQuatily(idList[1].monster1));
+            SetIcon(enemyHeroItems[4], (int)idList[1].monster1, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[1].monster1), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[1].monster1));
         }
         if (idList[1].monster2 > 0)
         {
-            SetIcon(enemyHeroItems[5], (int)idList[1].monster2, GameDataMgr.peakTrialData.GetMonsterStar(idList[1].monster2), GameDataMgr.peakTrialData.GetMonsterQuatily(idList[1].monster2));
+            SetIcon(enemyHeroItems[5], (int)idList[1].monster2, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[1].monster2), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[1].monster2));
         }
         if (idList[1].monster3 > 0)
         {
-            SetIcon(enemyHeroItems[6], (int)idList[1].monster3, GameDataMgr.peakTrialData.GetMonsterStar(idList[1].monster3), GameDataMgr.peakTrialData.GetMonsterQuatily(idList[1].monster3));
+            SetIcon(enemyHeroItems[6], (int)idList[1].monster3, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[1].monster3), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[1].monster3));
         }
         if (idList[1].monster4 > 0)
         {
-            SetIcon(enemyHeroItems[7], (int)idList[1].monster4, GameDataMgr.peakTrialData.GetMonsterStar(idList[1].monster4), GameDataMgr.peakTrialData.GetMonsterQuatily(idList[1].monster4));
+            SetIcon(enemyHeroItems[7], (int)idList[1].monster4, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[1].monster4), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[1].monster4));
         }
 
         if (idList[2].monster1 > 0)
         {
-            SetIcon(enemyHeroItems[8], (int)idList[2].monster1, GameDataMgr.peakTrialData.GetMonsterStar(idList[2].monster1), GameDataMgr.peakTrialData.GetMonsterQuatily(idList[2].monster1));
+            SetIcon(enemyHeroItems[8], (int)idList[2].monster1, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[2].monster1), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[2].monster1));
         }
         if (idList[2].monster2 > 0)
         {
-            SetIcon(enemyHeroItems[9], (int)idList[2].monster2, GameDataMgr.peakTrialData.GetMonsterStar(idList[2].monster2), GameDataMgr.peakTrialData.GetMonsterQuatily(idList[2].monster2));
+            SetIcon(enemyHeroItems[9], (int)idList[2].monster2, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[2].monster2), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[2].monster2));
         }
         if (idList[2].monster3 > 0)
         {
-            SetIcon(enemyHeroItems[10], (int)idList[2].monster3, GameDataMgr.peakTrialData.GetMonsterStar(idList[2].monster3), GameDataMgr.peakTrialData.GetMonsterQuatily(idList[2].monster3));
+            SetIcon(enemyHeroItems[10], (int)idList[2].monster3, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[2].monster3), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[2].monster3));
         }
         if (idList[2].monster4 > 0)
         {
-            SetIcon(enemyHeroItems[11], (int)idList[2].monster4, GameDataMgr.peakTrialData.GetMonsterStar(idList[2].monster4), GameDataMgr.peakTrialData.GetMonsterQuatily(idList[2].monster4));
+            SetIcon(enemyHeroItems[11], (int)idList[2].monster4, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[2].monster4), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[2].monster4));
         }
 
         if (idList[3].monster1 > 0)
         {
-            SetIcon(enemyHeroItems[12], (int)idList[3].monster1, GameDataMgr.peakTrialData.GetMonsterStar(idList[3].monster1), GameDataMgr.peakTrialData.GetMonsterQuatily(idList[3].monster1));
+            SetIcon(enemyHeroItems[12], (int)idList[3].monster1, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[3].monster1), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[3].monster1));
         }
         if (idList[3].monster2 > 0)
         {
-            SetIcon(enemyHeroItems[13], (int)idList[3].monster2, GameDataMgr.peakTrialData.GetMonsterStar(idList[3].monster2), GameDataMgr.peakTrialData.GetMonsterQuatily(idList[3].monster2));
+            SetIcon(enemyHeroItems[13], (int)idList[3].monster2, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[3].monster2), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[3].monster2));
         }
         if (idList[3].monster3 > 0)
         {
-            SetIcon(enemyHeroItems[14], (int)idList[3].monster3, GameDataMgr.peakTrialData.GetMonsterStar(idList[3].monster3), GameDataMgr.peakTrialData.GetMonsterQuatily(idList[3].monster3));
+            SetIcon(enemyHeroItems[14], (int)idList[3].monster3, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[3].monster3), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[3].monster3));
         }
         if (idList[3].monster4 > 0)
         {
-            SetIcon(enemyHeroItems[15], (int)idList[3].monster4, GameDataMgr.peakTrialData.GetMonsterStar(idList[3].monster4), GameDataMgr.peakTrialData.GetMonsterQuatily(idList[3].monster4));
+            SetIcon(enemyHeroItems[15], (int)idList[3].monster4, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[3].monster4), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[3].monster4));
         }
         #endregion
-        this.view.RightGroup01Power_txt.text = GameDataMgr.peakTrialData.GetIDForPower(idList[0].id).ToString();
-        this.view.RightGroup02Power_txt.text = GameDataMgr.peakTrialData.GetIDForPower(idList[1].id).ToString();
-        this.view.RightGroup03Power_txt.text = GameDataMgr.peakTrialData.GetIDForPower(idList[2].id).ToString();
-        this.view.RightGroup04Power_txt.text = GameDataMgr.peakTrialData.GetIDForPower(idList[3].id).ToString();
+        this.view.RightGroup01Power_txt.text = ALDAREX.GameDataMgr.peakTrialData.GetIDForPower(idList[0].id).ToString();
+        this.view.RightGroup02Power_txt.text = ALDAREX.GameDataMgr.peakTrialData.GetIDForPower(idList[1].id).ToString();
+        this.view.RightGroup03Power_txt.text = ALDAREX.GameDataMgr.peakTrialData.GetIDForPower(idList[2].id).ToString();
+        this.view.RightGroup04Power_txt.text = ALDAREX.GameDataMgr.peakTrialData.GetIDForPower(idList[3].id).ToString();
     }
     
     private void UpdateFinishItems() 
@@ -468,11 +468,11 @@ public class PeakTrialReadyFaceMdt : UI.MediatorBase<PeakTrialReadyFaceView>, IZ
     private void SetCurHeroItem(PeakTrialReadyItem targetItem)
     {
         // A swap involving a slot whose team has already finished is refused.
-        if (GameDataMgr.peakTrialData.IsFinishCheckIndex(targetItem.index) || GameDataMgr.peakTrialData.IsFinishCheckIndex(data.curHeroItem.index) )
+        if (ALDAREX.GameDataMgr.peakTrialData.IsFinishCheckIndex(targetItem.index) || ALDAREX.GameDataMgr.peakTrialData.IsFinishCheckIndex(data.curHeroItem.index) )
         {
             FLOAT_TEXT_ID ft_id = (FLOAT_TEXT_ID)1;
             object[] ft_params = { JSUtil.FormatUIString(600112) };
-            DRARIRO.FloatTextMgr.FloatText(ft_id, 0, ft_params);
+            ZMG.FloatTextMgr.FloatText(ft_id, 0, ft_params);
             return;
         }
         // The data is swapped first; the dragged item then snaps back, and the drag carries on
@@ -526,7 +526,7 @@ public class PeakTrialReadyFaceMdt : UI.MediatorBase<PeakTrialReadyFaceView>, IZ
                 {
                     FLOAT_TEXT_ID ft_id = (FLOAT_TEXT_ID)1;
                     object[] ft_params = { JSUtil.FormatUIString(40943) };
-                    DRARIRO.FloatTextMgr.FloatText(ft_id, 0, ft_params);
+                    ZMG.FloatTextMgr.FloatText(ft_id, 0, ft_params);
                 }
                 if(!data.isUpdateHeroData)
                 {

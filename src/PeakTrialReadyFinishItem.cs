@@ -1,4 +1,3 @@
-using ALDAREX;
 using UI;
 using UnityEngine;
 
@@ -40,7 +39,7 @@ public class PeakTrialReadyFinishItem : ItemBase
 		ui_effect.gameObject.SetActive(value: false);
 		if (isopen == 1)
 		{
-			if (GameDataMgr.peakTrialData.peakTrialInfo.curNeedTeam - 1 == _index)
+			if (ALDAREX.GameDataMgr.peakTrialData.peakTrialInfo.curNeedTeam - 1 == _index)
 			{
 				yiwancehng1.gameObject.SetActive(value: false);
 				// The effect appears 0.3 seconds after the refresh.

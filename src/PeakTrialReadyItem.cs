@@ -1,7 +1,6 @@
 using UI;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// One hero slot in the trial lineup; it can be dragged to another slot or tapped to open the
@@ -145,31 +144,31 @@ public class PeakTrialReadyItem : ItemBase
 
 	public void OnEmbattleClick(GameObject go)
 	{
-		if (GameDataMgr.peakTrialData.IsFinishCheckIndex(index))
+		if (ALDAREX.GameDataMgr.peakTrialData.IsFinishCheckIndex(index))
 		{
 			FloatTextMgr.FloatText(FLOAT_TEXT_ID.FLOAT_TEXT_WARN, 0, JSUtil.FormatUIString(600112));
 		}
 		else if (index < 4)
 		{
-			FaceCenter.OpenPeakTrialEmbattleFace(1);
+			ALDAREX.FaceCenter.OpenPeakTrialEmbattleFace(1);
 		}
 		else if (index >= 4 && index < 8)
 		{
-			FaceCenter.OpenPeakTrialEmbattleFace(2);
+			ALDAREX.FaceCenter.OpenPeakTrialEmbattleFace(2);
 		}
 		else if (index >= 8 && index < 12)
 		{
-			FaceCenter.OpenPeakTrialEmbattleFace(3);
+			ALDAREX.FaceCenter.OpenPeakTrialEmbattleFace(3);
 		}
 		else if (index >= 12 && index < 16)
 		{
-			FaceCenter.OpenPeakTrialEmbattleFace(4);
+			ALDAREX.FaceCenter.OpenPeakTrialEmbattleFace(4);
 		}
 	}
 
 	public void OnIconClick(GameObject go, bool state)
 	{
-		if (GameDataMgr.peakTrialData.IsFinishCheckIndex(index))
+		if (ALDAREX.GameDataMgr.peakTrialData.IsFinishCheckIndex(index))
 		{
 			FloatTextMgr.FloatText(FLOAT_TEXT_ID.FLOAT_TEXT_WARN, 0, JSUtil.FormatUIString(600112));
 		}
@@ -177,22 +176,22 @@ public class PeakTrialReadyItem : ItemBase
 		{
 			// Pressing starts a drag only if no other item is already being dragged. Releasing
 			// snaps the dragged item back and clears the shared drag state.
-			GameDataMgr.peakTrialData.beforeHeroItemIndex = -1;
+			ALDAREX.GameDataMgr.peakTrialData.beforeHeroItemIndex = -1;
 			if (state)
 			{
-				if (GameDataMgr.peakTrialData.curHeroItem == null)
+				if (ALDAREX.GameDataMgr.peakTrialData.curHeroItem == null)
 				{
-					GameDataMgr.peakTrialData.isIconDraging = true;
-					GameDataMgr.peakTrialData.curHeroItem = this;
+					ALDAREX.GameDataMgr.peakTrialData.isIconDraging = true;
+					ALDAREX.GameDataMgr.peakTrialData.curHeroItem = this;
 					// Depth 100 lifts the dragged icon above the other slots.
 					SetDepth(100);
 				}
 			}
-			else if (GameDataMgr.peakTrialData.curHeroItem != null)
+			else if (ALDAREX.GameDataMgr.peakTrialData.curHeroItem != null)
 			{
-				GameDataMgr.peakTrialData.curHeroItem.ResetPosition();
-				GameDataMgr.peakTrialData.curHeroItem = null;
-				GameDataMgr.peakTrialData.isIconDraging = false;
+				ALDAREX.GameDataMgr.peakTrialData.curHeroItem.ResetPosition();
+				ALDAREX.GameDataMgr.peakTrialData.curHeroItem = null;
+				ALDAREX.GameDataMgr.peakTrialData.isIconDraging = false;
 			}
 		}
 	}

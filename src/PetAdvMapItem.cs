@@ -1,7 +1,6 @@
 using CEvent;
 using UI;
 using UnityEngine;
-using Utils;
 
 public class PetAdvMapItem : ItemBase
 {

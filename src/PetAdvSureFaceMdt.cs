@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using CEvent;
 using UI;
 using UnityEngine;
-using Utils;
 
 /// <summary>
 /// 出击冒险确认时间

@@ -2,9 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using DRARIRO;
-using DRARIRO.UI;
-using ALDAREX;
+using ZMG;
 using UnityEngine;
 
 public class PetAdventureData 
@@ -38,7 +36,7 @@ public class PetAdventureData
     public void ResetCfgData()
     {
         OpeningSceneID = 0;
-        petsData = GameDataMgr.petsData;
+        petsData = ALDAREX.GameDataMgr.petsData;
         MaxMapDataNum = CfgMgr.Instance.GetExploreSceneCfgDic().Count;
         AdvPetDic.Clear();
         for (int i = 0; i < MaxMapDataNum; i++)
@@ -351,7 +349,7 @@ public class PetAdventureData
     #region
     public bool isSceneOpening(int sceneId)
     {
-        if (GameDataMgr.playerData.Level >= SceneOpenLv(sceneId)) return true;
+        if (ALDAREX.GameDataMgr.playerData.Level >= SceneOpenLv(sceneId)) return true;
         return false;
     }
     public int SceneOpenLv(int sceneId)
@@ -463,7 +461,7 @@ public class PetAdventureData
     }
     public static bool isPetAdving(PetUnit pu)
     {
-        var dic = GameDataMgr.petAdventureData.AdvPetDic.GetEnumerator();
+        var dic = ALDAREX.GameDataMgr.petAdventureData.AdvPetDic.GetEnumerator();
         while (dic.MoveNext())
         {
             if (dic.Current.Value != null)

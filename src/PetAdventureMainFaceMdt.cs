@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ZMG;
-using ALDAREX;
 using CEvent;
 using UI;
 using UnityEngine;
@@ -68,7 +67,7 @@ public class PetAdventureMainFaceMdt : MediatorBase<PetAdventureMainFaceView>, I
 		UIEventListener.Get(view.Button_Select_go).onClick = OnClick_SelectMap;
 		UIEventListener.Get(view.HelpInfo_go).onClick = OnClick_HelpInfoBtn;
 		view.SceneDes_txt.text = JSUtil.FormatUIString(200065);
-		data = GameDataMgr.petAdventureData;
+		data = ALDAREX.GameDataMgr.petAdventureData;
 		InitMScrollSetting();
 		CreatMapItem();
 	}
@@ -186,11 +185,11 @@ public class PetAdventureMainFaceMdt : MediatorBase<PetAdventureMainFaceView>, I
 		// other scene opens pet selection.
 		if (data.isSceneAdvingPet(data.OpeningSceneID) || data.isSceneOkPet(data.OpeningSceneID))
 		{
-			FaceCenter.OpenPetLogFace();
+			ALDAREX.FaceCenter.OpenPetLogFace();
 		}
 		else
 		{
-			FaceCenter.OpenSelectPetFace();
+			ALDAREX.FaceCenter.OpenSelectPetFace();
 		}
 	}
 
@@ -300,7 +299,7 @@ public class PetAdventureMainFaceMdt : MediatorBase<PetAdventureMainFaceView>, I
 
 	private void OnClick_HelpInfoBtn(GameObject obj)
 	{
-		FaceCenter.OpenHelpFace(JSUtil.FormatUIString(200083), JSUtil.FormatUIString(200084));
+		ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(200083), JSUtil.FormatUIString(200084));
 	}
 
 	public void ZUpdate()

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using CEvent;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Shows a pet's awakening result: the previous level beside the current one, four stat percentages
@@ -118,7 +117,7 @@ public class PetAwakenWindow : UI.MediatorBase<PetAwakeWindowPanel>
         List<int> PerAtt = new List<int>();
         // The previous level is taken as awakeLv - 1u. This is unsigned, so an awakeLv of 0 wraps
         // around instead of going to -1.
-        JSCPetAwakeCfg preAwakeCfg = CfgMgr.Instance.GetPetAwakeCfg(GameDataMgr.petsData.GetAwekeningCfgId(petUt.awakeLv - 1u, petUt.cfg.intel));
+        JSCPetAwakeCfg preAwakeCfg = CfgMgr.Instance.GetPetAwakeCfg(ALDAREX.GameDataMgr.petsData.GetAwekeningCfgId(petUt.awakeLv - 1u, petUt.cfg.intel));
         PerAtt.Add(preAwakeCfg.attack_per);
         PerAtt.Add(preAwakeCfg.hp_per);
         PerAtt.Add(preAwakeCfg.phy_def_per);
@@ -134,7 +133,7 @@ public class PetAwakenWindow : UI.MediatorBase<PetAwakeWindowPanel>
         
         //属性后值显示
         List<int> AfterAtt = new List<int>();
-        JSCPetAwakeCfg afterAwakeCfg = CfgMgr.Instance.GetPetAwakeCfg(GameDataMgr.petsData.GetAwekeningCfgId(petUt.awakeLv, petUt.cfg.intel));
+        JSCPetAwakeCfg afterAwakeCfg = CfgMgr.Instance.GetPetAwakeCfg(ALDAREX.GameDataMgr.petsData.GetAwekeningCfgId(petUt.awakeLv, petUt.cfg.intel));
         AfterAtt.Add(afterAwakeCfg.attack_per);
         AfterAtt.Add(afterAwakeCfg.hp_per);
         AfterAtt.Add(afterAwakeCfg.phy_def_per);

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// One row in the pet rebirth selection list; only a single pet can be chosen, so clicking replaces
@@ -37,8 +36,8 @@ public class PetBeRebornItem : PetUI.PetItemBase
     void OnClickSeleteBtn(GameObject go) 
     {
         //请求选择回炉宠物       
-        GameDataMgr.recoveryData.CurSeleteBeRebornPetId = this.petUt.UiId;
+        ALDAREX.GameDataMgr.recoveryData.CurSeleteBeRebornPetId = this.petUt.UiId;
         //关闭选择界面
-        FaceCenter.CloseRecoverySelectFace();
+        ALDAREX.FaceCenter.CloseRecoverySelectFace();
     }
 }

@@ -1,7 +1,6 @@
 using CEvent;
 using UnityEngine;
 using DRARIRO;
-using ALDAREX;
 
 /// <summary>
 /// Reveals a newly gained pet. Its info and close button appear only after both the 4 s draw effect
@@ -54,7 +53,7 @@ public class PetComposeFaceMdt : UI.MediatorBase<PetComposeUIPanel>
     // 打开面板
     public override void OnOpen()
     {
-        DRARIRO.SoundMgr.PlaySound(238);
+        ZMG.SoundMgr.PlaySound(238);
         // The model starts at zero scale so that the TweenScale can grow it in once the reveal
         // happens.
         view.Fbx_pet_fbx.transform.localScale = Vector3.zero;
@@ -154,6 +153,6 @@ public class PetComposeFaceMdt : UI.MediatorBase<PetComposeUIPanel>
     {
         // The button is hidden first so that repeated clicks during closing do nothing further.
         view.Button_close_go.gameObject.SetActive(false);
-        FaceCenter.ClosePetComposeFace();
+        ALDAREX.FaceCenter.ClosePetComposeFace();
     }
 }

@@ -1,3 +1,4 @@
+using ZMG;
 public partial class PetGainWindow : UI.ItemBase
 {
 	public const string PATH = "UI/PetsUI/PetGain/PetGainWindow.prefab";

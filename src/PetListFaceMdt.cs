@@ -2,9 +2,7 @@ using CEvent;
 using System;
 using System.Collections.Generic;
 using UI;
-using UI_PetUpgrowFace;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// 宠物列表界面管理器
@@ -31,7 +29,7 @@ public class PetListFaceMdt : MediatorBase<PetListView>
             // train.
             redPoint.SetShowState(
                 petUt.PetState == PET_STATE.PS_FIGHTING
-                && (GameDataMgr.petsData.CanLvupPet(petUt) || GameDataMgr.petsData.CanStarupPet(petUt) || GameDataMgr.petsData.CanTrainupPet(petUt)));
+                && (ALDAREX.GameDataMgr.petsData.CanLvupPet(petUt) || ALDAREX.GameDataMgr.petsData.CanStarupPet(petUt) || ALDAREX.GameDataMgr.petsData.CanTrainupPet(petUt)));
             spriteState.spriteName = PetsData.GetPetState(petUt.PetState);
         }
 
@@ -46,7 +44,7 @@ public class PetListFaceMdt : MediatorBase<PetListView>
 
         protected override void OnClickGotoBtn(GameObject go)
         {
-            FaceCenter.OpenPetUpgrowFace(petUt.UiId, PetUpgrowFaceMdt.PetToggle.infor, 0);
+            ALDAREX.FaceCenter.OpenPetUpgrowFace(petUt.UiId, PetUpgrowFaceMdt.PetToggle.infor, 0);
         }
     }
     #endregion
@@ -90,7 +88,7 @@ public class PetListFaceMdt : MediatorBase<PetListView>
                 });
             }
             PetsData.SetPetName(labelName, petCfg.name, petCfg.quatily, cfg.train_level);
-            PropUnit pt = GameDataMgr.propData.GetPropUnitInCfg((uint)petCfg.compose_chipId);
+            PropUnit pt = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)petCfg.compose_chipId);
             labelChipNum.text = EString.EFormat("{0}/{1}", pt.num, petCfg.compose_chip_num);
             // compose_chip_num is the divisor here; a zero in config gives infinity or NaN for the
             // fill.
@@ -121,7 +119,7 @@ public class PetListFaceMdt : MediatorBase<PetListView>
         bool isCompose = false;//是否可以合成
         void OnClickLookBtn(GameObject go)
         {
-            FaceCenter.OpenPetLookInfoFace(petCfg, 0);
+            ALDAREX.FaceCenter.OpenPetLookInfoFace(petCfg, 0);
         }
 
         void OnClickBtn(GameObject go)
@@ -136,8 +134,8 @@ public class PetListFaceMdt : MediatorBase<PetListView>
             }
             else
             {
-                GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint)petCfg.compose_chipId, (uint)petCfg.compose_chip_num);
-                FaceCenter.OpenPropGetwayFace();
+                ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint)petCfg.compose_chipId, (uint)petCfg.compose_chip_num);
+                ALDAREX.FaceCenter.OpenPropGetwayFace();
             }
         }
 
@@ -147,7 +145,7 @@ public class PetListFaceMdt : MediatorBase<PetListView>
             // The event argument is taken to be the new pet's unique id as a string; the cast
             // throws on any other type.
             string petUiid = (string)ev.arg;
-            FaceCenter.OpenPetComposeFace(GameDataMgr.petsData.GetPetUnit(petUiid));
+            ALDAREX.FaceCenter.OpenPetComposeFace(ALDAREX.GameDataMgr.petsData.GetPetUnit(petUiid));
         }
     }
 
@@ -176,13 +174,13 @@ public class PetListFaceMdt : MediatorBase<PetListView>
         UIEventListener.Get(view.Button_pet_go).onClick = OnClickPetTogBtn;
         UIEventListener.Get(view.Button_chip_go).onClick = OnClickChipTogBtn;
         UIEventListener.Get(view.Button_gain_go).onClick = OnClickGainBtn;
-        NotifyMgr.CreatNotifyPrefabMC(view.Button_chip_go, 9, NotifyType.NT_Pet_compose, new Vector3( 72, 46, 0 ));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.Button_chip_go, 9, NotifyType.NT_Pet_compose, new Vector3( 72, 46, 0 ));
         List<NotifyType> types = new List<NotifyType>();
         types.Add(NotifyType.NT_Pet_upLv);
         types.Add(NotifyType.NT_Pet_upStar);
         types.Add(NotifyType.NT_Pet_upTrian);
         types.Add(NotifyType.NT_Pet_awakening);
-        NotifyMgr.CreatNotifyPrefabMC(view.Button_pet_go, 9, types, new Vector3(72, 46, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.Button_pet_go, 9, types, new Vector3(72, 46, 0));
         //wrap初始化
         for (int index = 0; index < 8; index++)
         {
@@ -263,7 +261,7 @@ public class PetListFaceMdt : MediatorBase<PetListView>
     bool isRestPosWrapPetItem = false;
     void SetPetWrapParam()
     {
-        List<PetUnit> listPet = GameDataMgr.petsData.GetPetList();
+        List<PetUnit> listPet = ALDAREX.GameDataMgr.petsData.GetPetList();
         view.Wrap_petList_warp.onInitializeItem = UpdatePetItem;
         // Rows run from 0 down to minIndex, two pets per row rounded up; e.g. 5 pets give 3 rows,
         // so minIndex is -2. With an empty list this is 1, above maxIndex.
@@ -280,7 +278,7 @@ public class PetListFaceMdt : MediatorBase<PetListView>
     bool isRestPosWrapChipItem = false;
     void SetChipWrapParam()
     {
-        List<JSCPetsCfg> listPetCfg = GameDataMgr.petsData.GetPetChipList();
+        List<JSCPetsCfg> listPetCfg = ALDAREX.GameDataMgr.petsData.GetPetChipList();
         List<JSCPetsCfg> listPetCfgExtra = ShieldChip(listPetCfg);
         view.Wrap_chipList_warp.onInitializeItem = UpdateChipItem;
         // Row count comes from the filtered list, so it must match the list UpdateChipItem indexes
@@ -295,7 +293,7 @@ public class PetListFaceMdt : MediatorBase<PetListView>
 
     void UpdatePetItem(GameObject go, int itemIndex, int realIndex)
     {
-        List<PetUnit> listPet = GameDataMgr.petsData.GetPetList();
+        List<PetUnit> listPet = ALDAREX.GameDataMgr.petsData.GetPetList();
         // The wrap lays out two columns, realIndex counts rows downward as 0, -1, -2..., and
         // itemIndex parity picks the column; e.g. realIndex -3, itemIndex 5 gives data index 6 + 1
         // = 7.
@@ -313,7 +311,7 @@ public class PetListFaceMdt : MediatorBase<PetListView>
 
     void UpdateChipItem(GameObject go, int itemIndex, int realIndex)
     {
-        List<JSCPetsCfg> listPetCfg = GameDataMgr.petsData.GetPetChipList();
+        List<JSCPetsCfg> listPetCfg = ALDAREX.GameDataMgr.petsData.GetPetChipList();
         // Filtered again on every item refresh so a shard count changed since the last layout
         // still yields a list matching the current row bounds.
         List<JSCPetsCfg> listPetCfgExtra = ShieldChip(listPetCfg);
@@ -335,7 +333,7 @@ public class PetListFaceMdt : MediatorBase<PetListView>
             // Grade 5 and above with no shards is shown only if one of the with_eage heroes has
             // its next_ship prop in stock or the pet is already owned; every other entry always
             // passes.
-            if (petChipList[i].intel >= 5 && GameDataMgr.propData.GetPropUnitInCfg((uint)petChipList[i].compose_chipId).num <= 0)//没有碎片
+            if (petChipList[i].intel >= 5 && ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)petChipList[i].compose_chipId).num <= 0)//没有碎片
             {
                 bool isCanCompose = false;
                 string[] nextShipString = petChipList[i].with_eage.Split(','); ;
@@ -347,13 +345,13 @@ public class PetListFaceMdt : MediatorBase<PetListView>
                     if (int.TryParse(nextShipString[j], out nextShip))
                     {
                         var cfg = CfgMgr.Instance.GetHerosCfg(nextShip);
-                        if (GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.next_ship).num > 0)
+                        if (ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.next_ship).num > 0)
                         {
                             isCanCompose = true;
                         }
                     }
                 }
-                if (GameDataMgr.petsData.IsHavaPet(petChipList[i].id))//检测是否已经拥有该宠物
+                if (ALDAREX.GameDataMgr.petsData.IsHavaPet(petChipList[i].id))//检测是否已经拥有该宠物
                 {
                     isCanCompose = true;
                 }
@@ -395,7 +393,7 @@ public class PetListFaceMdt : MediatorBase<PetListView>
 
     void OnClickGainBtn(GameObject go)
     {
-        FaceCenter.OpenCardFace(CardFaceMdt.CardToggle.PetGain);
+        ALDAREX.FaceCenter.OpenCardFace(CardFaceMdt.CardToggle.PetGain);
     }
     #endregion
 }

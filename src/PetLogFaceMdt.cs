@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using CEvent;
 using UI;
 using UnityEngine;
-using Utils;
+using ZMG;
 
 public class PetLogFaceMdt : MediatorBase<PetLogFaceView>, IZUpdate
 {

@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using UI;
-using ALDAREX;
 using UnityEngine;
 using CEvent;
 using Ixlarel.Asset;
-using Ixlarel.Asset.ABLoadOperation;
+using static Ixlarel.Asset.ABLoadOperation;
 using TogContentItemUI;
-using UI_TogContent;
 
 /// <summary>
 /// 宠物查看界面管理
@@ -87,7 +85,7 @@ public class PetLookInfoFaceMdt : MediatorBase<PetLookInfoUIPanel>
 
         PetsData.SetPetName(view.Label_name_txt, petCfg.name, petCfg.quatily, petCfg.train_level);
         PetsData.SetGrade(view.Sprite_Quality_sp,view.Sprite_Quality02_sp,petCfg.intel);
-        PropUnit pt = GameDataMgr.propData.GetPropUnitInCfg((uint)petCfg.compose_chipId); ;
+        PropUnit pt = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)petCfg.compose_chipId); ;
         // A compose_chip_num of zero gives an infinite or NaN fill.
         view.Sprite_chipNum_sp.fillAmount = 1f * pt.num / petCfg.compose_chip_num;
         view.Label_ChipNum_txt.text = EString.EFormat("{0}/{1}", pt.num, petCfg.compose_chip_num);
@@ -188,7 +186,7 @@ public class PetLookInfoFaceMdt : MediatorBase<PetLookInfoUIPanel>
 
     void OnClickCloseBtn(GameObject go)
     {
-        FaceCenter.ClosePetLookInofFace();
+        ALDAREX.FaceCenter.ClosePetLookInofFace();
     }
 
     void OnClickFbxBtn(GameObject go)

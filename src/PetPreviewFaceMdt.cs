@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
-using ALDAREX;
 using Ixlarel.Asset;
 
 /// <summary>
@@ -16,7 +15,7 @@ public class PetPreviewFaceMdt : MediatorBase<PetPreviewUIPanel>
 
     public override void OnInit()
     {
-        List<JSCPetsCfg> petCfgList = GameDataMgr.petsData.GetPetChipList();
+        List<JSCPetsCfg> petCfgList = ALDAREX.GameDataMgr.petsData.GetPetChipList();
         var itemGo = Ixlarel.Asset.AssetMgr.GetLoadedAsset<GameObject>("UI/CardUI/PetPreviewItem.prefab");
         for (int i = 0; i < petCfgList.Count; i++)
         {
@@ -147,7 +146,7 @@ public class PetPreviewFaceMdt : MediatorBase<PetPreviewUIPanel>
 
         void OnClickLookBtn(GameObject go)
         {
-            FaceCenter.OpenPetLookInfoFace(cfg, 0);
+            ALDAREX.FaceCenter.OpenPetLookInfoFace(cfg, 0);
         }
     }
     #endregion

@@ -1,7 +1,5 @@
 using UnityEngine;
-using JSTable;
 using PetUI;
-using ALDAREX;
 
 /// <summary>
 /// One row in the pet breakdown list, toggling this pet in or out of the shared fixed-length slot
@@ -37,16 +35,16 @@ public class PetResolveItem : PetItemBase
         // Reset first, because rows are reused for different pets and would otherwise keep the
         // last pet's check mark.
         UpdateSeleteState(false);
-        for (int i = 0; i < GameDataMgr.recoveryData.CurSeleteResolvePetList.Length; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.recoveryData.CurSeleteResolvePetList.Length; i++)
         {
-            if (petUt.UiId == GameDataMgr.recoveryData.CurSeleteResolvePetList[i])
+            if (petUt.UiId == ALDAREX.GameDataMgr.recoveryData.CurSeleteResolvePetList[i])
             {
                 UpdateSeleteState(true);
             }
         }
         // The selected-count display is refreshed on every row update, so it stays in step with
         // the slot array.
-        FaceCenter.recoverySelectMdt.RefreshEquipNum();
+        ALDAREX.FaceCenter.recoverySelectMdt.RefreshEquipNum();
     }
 
     /// <summary>
@@ -80,12 +78,12 @@ public class PetResolveItem : PetItemBase
         {
             // Adds into the first empty slot only; if every slot is full the pet is shown as
             // checked but is not stored.
-            for (int i = 0; i < GameDataMgr.recoveryData.CurSeleteResolvePetList.Length; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.recoveryData.CurSeleteResolvePetList.Length; i++)
             {
                 //找空格子放
-                if (string.IsNullOrEmpty(GameDataMgr.recoveryData.CurSeleteResolvePetList[i]))
+                if (string.IsNullOrEmpty(ALDAREX.GameDataMgr.recoveryData.CurSeleteResolvePetList[i]))
                 {
-                    GameDataMgr.recoveryData.CurSeleteResolvePetList[i] = this.petUt.UiId;
+                    ALDAREX.GameDataMgr.recoveryData.CurSeleteResolvePetList[i] = this.petUt.UiId;
                     break;
                 }
             }
@@ -93,15 +91,15 @@ public class PetResolveItem : PetItemBase
         else
         {
             // Clears every slot that holds this pet, so a duplicate entry is removed too.
-            for (int i = 0; i < GameDataMgr.recoveryData.CurSeleteResolvePetList.Length; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.recoveryData.CurSeleteResolvePetList.Length; i++)
             {
                 //清空对应格子
-                if (petUt.UiId == GameDataMgr.recoveryData.CurSeleteResolvePetList[i])
+                if (petUt.UiId == ALDAREX.GameDataMgr.recoveryData.CurSeleteResolvePetList[i])
                 {
-                    GameDataMgr.recoveryData.CurSeleteResolvePetList[i] = "";
+                    ALDAREX.GameDataMgr.recoveryData.CurSeleteResolvePetList[i] = "";
                 }
             }
         }
-        FaceCenter.recoverySelectMdt.RefreshEquipNum();
+        ALDAREX.FaceCenter.recoverySelectMdt.RefreshEquipNum();
     }
 }

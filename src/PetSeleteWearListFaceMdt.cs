@@ -10,15 +10,8 @@
 using System.Collections.Generic;
 using UnityEngine;
 using PetUI;
-using LuaInterface;
 using UI;
 using CEvent;
-using ZMDataPool;
-using ZMUI;
-using IXNOZA.BaseDataPoolSpace;
-using zmCommon;
-using IXNOZA;
-using ALDAREX;
 using ZMG;
 
 /// <summary>
@@ -194,7 +187,7 @@ public class PetSeleteWearListFaceMdt : MediatorBase<PetSeleteWearListView>
 
     private void OnClickCloseBtn(GameObject go)
     {
-        FaceCenter.ClosePetSeleteWearListFace();
+        ALDAREX.FaceCenter.ClosePetSeleteWearListFace();
     }
     private void OnClickSeleteBtn(GameObject go)
     {
@@ -246,7 +239,7 @@ public class PetSeleteWearListFaceMdt : MediatorBase<PetSeleteWearListView>
             if (ut.FollowHeroId != 0)
             {
                 // Assumes the hero is found for a non-zero FollowHeroId.
-                HeroUnit hero = GameDataMgr.heroData.GetHeroUnit(ut.FollowHeroId);
+                HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ut.FollowHeroId);
                 labelFollowHero.text = JSUtil.FormatUIString(5316, hero.name);
             }
             else
@@ -260,8 +253,8 @@ public class PetSeleteWearListFaceMdt : MediatorBase<PetSeleteWearListView>
         /// </summary>
         public override void OnDestroy()
         {
-            ZEventCenter.RemoveEventListener(ModelEvent.EV_PLAYER_INFO, ResPlayerInfo);
-            ZEventCenter.RemoveEventListener(ModelEvent.EV_PET_INFO, ResWear);
+            ZEventCenter.RemoveEventListener(PanelEventID.EV_PLAYER_INFO, ResPlayerInfo);
+            ZEventCenter.RemoveEventListener(PanelEventID.EV_PET_INFO, ResWear);
             base.OnDestroy();
             buttonWear = null;
             objWearTip = null;
@@ -294,24 +287,24 @@ public class PetSeleteWearListFaceMdt : MediatorBase<PetSeleteWearListView>
         /// </summary>
         private void OnClickWearBtn(GameObject go)
         {
-            ZEventCenter.AddEventListener(ModelEvent.EV_PET_INFO, ResWear);
-            ZEventCenter.AddEventListener(ModelEvent.EV_PLAYER_INFO, ResPlayerInfo);
-            FaceCenter.SetPetUpgrowFaceParam(petUt.UiId);
-            beforPower = (int)GameDataMgr.playerData.Power;
-            MsgPet.Instance.ReqWear(petUt.UiId, GameDataMgr.heroData.CurSeleteHeroId);
+            ZEventCenter.AddEventListener(PanelEventID.EV_PET_INFO, ResWear);
+            ZEventCenter.AddEventListener(PanelEventID.EV_PLAYER_INFO, ResPlayerInfo);
+            ALDAREX.FaceCenter.SetPetUpgrowFaceParam(petUt.UiId);
+            beforPower = (int)ALDAREX.GameDataMgr.playerData.Power;
+            MsgPet.Instance.ReqWear(petUt.UiId, ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         }
         private void ResWear(ZEvent ev)
         {
-            ZEventCenter.RemoveEventListener(ModelEvent.EV_PET_INFO, ResWear);
-            FaceCenter.ClosePetSeleteWearListFace();
+            ZEventCenter.RemoveEventListener(PanelEventID.EV_PET_INFO, ResWear);
+            ALDAREX.FaceCenter.ClosePetSeleteWearListFace();
         }
         private void ResPlayerInfo(ZEvent ev)
         {
-            ZEventCenter.RemoveEventListener(ModelEvent.EV_PLAYER_INFO, ResPlayerInfo);
+            ZEventCenter.RemoveEventListener(PanelEventID.EV_PLAYER_INFO, ResPlayerInfo);
             // Only a rise in power is shown. The subtraction is done in long.
-            if ((long)GameDataMgr.playerData.Power - beforPower > 0)
+            if ((long)ALDAREX.GameDataMgr.playerData.Power - beforPower > 0)
             {
-                FloatTextMgr.FloatText(FLOAT_TEXT_ID.POWER, -390, beforPower, (int)GameDataMgr.playerData.Power);
+                FloatTextMgr.FloatText(FLOAT_TEXT_ID.POWER, -390, beforPower, (int)ALDAREX.GameDataMgr.playerData.Power);
             }
         }
 

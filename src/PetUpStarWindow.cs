@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UI;
 using CEvent;
-using ZMDP.Config;
 
 /// <summary>
 /// Shows a star upgrade that has already happened: petUt.StarLv is the new level, so the "before"

@@ -8,20 +8,12 @@
 
 using System.Collections.Generic;
 using UnityEngine;
-using LuaInterface;
 using UI;
 using CEvent;
-using ZMDataPool;
 using PetUI;
-using ZMUI;
-using ZMProtocol.Gift;
-using IXNOZA.BaseDataPoolSpace;
 using Ixlarel.Asset;
-using AnimationRunner;
+using static AnimationRunner;
 using TogContentItemUI;
-using zmCommon;
-using IXNOZA;
-using ALDAREX;
 using ZMG;
 //宠物细览界面
 public class PetUpgrowFaceMdt : MediatorBase<PetUpgrowView>
@@ -63,14 +55,14 @@ public class PetUpgrowFaceMdt : MediatorBase<PetUpgrowView>
     #region 所暴露的数据配置函数
     public void SetDataPetId(string petId)
     {
-        this.curPetUt = GameDataMgr.petsData.GetPetUnit(petId);
+        this.curPetUt = ALDAREX.GameDataMgr.petsData.GetPetUnit(petId);
     }
     /// <summary>
     /// type is stored as openPetPosType. 0 hides the change and unload buttons.
     /// </summary>
     public void SetDataPet(string petId, PetToggle tog = PetToggle.infor, int type = 0)
     {
-        this.curPetUt = GameDataMgr.petsData.GetPetUnit(petId);
+        this.curPetUt = ALDAREX.GameDataMgr.petsData.GetPetUnit(petId);
         curToggle = tog;
         openPetPosType = type;
     }
@@ -116,7 +108,7 @@ public class PetUpgrowFaceMdt : MediatorBase<PetUpgrowView>
         //监听宠物播放动画
         ZEventCenter.AddEventListener(PET_PLAY_ANIMATION, PlayPetAnimation);
         //监听宠物相关界面
-        ZEventCenter.AddEventListener(ModelEvent.EV_PET_INFO, UpdatePanel);
+        ZEventCenter.AddEventListener(PanelEventID.EV_PET_INFO, UpdatePanel);
         view.Texture_pet_fbx.Bind(UIModelDisplayType.Pet);
         isLocking = false;
         // curPetUt must be set through SetDataPet or SetDataPetId before opening.
@@ -129,11 +121,11 @@ public class PetUpgrowFaceMdt : MediatorBase<PetUpgrowView>
     {
         ZEventCenter.RemoveEventListener(PET_PLAY_EFFECT, PlaySuccessEffect);
         ZEventCenter.RemoveEventListener(PET_PLAY_ANIMATION, PlayPetAnimation);
-        ZEventCenter.RemoveEventListener(ModelEvent.EV_PET_INFO, UpdatePanel);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_PET_INFO, UpdatePanel);
         // Removes the one-shot listeners from an unload request in case the window closes before
         // the replies arrive.
-        ZEventCenter.RemoveEventListener(ModelEvent.EV_PET_INFO, ResPetUnload);
-        ZEventCenter.RemoveEventListener(ModelEvent.EV_PLAYER_INFO, ResPlayerInfo);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_PET_INFO, ResPetUnload);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_PLAYER_INFO, ResPlayerInfo);
         view.Texture_pet_fbx.UnBind();
         foreach (var key in contentItemDic)
         {
@@ -157,14 +149,14 @@ public class PetUpgrowFaceMdt : MediatorBase<PetUpgrowView>
             view.Grid_star_list[i].SetActive(i < curPetUt.StarLv);
         }
         redPointDic[PetToggle.infor].SetActive(false);
-        redPointDic[PetToggle.upLv].SetActive(GameDataMgr.petsData.CanLvupPet(curPetUt));
-        redPointDic[PetToggle.upStar].SetActive(GameDataMgr.petsData.CanStarupPet(curPetUt));
-        redPointDic[PetToggle.upTrain].SetActive(GameDataMgr.petsData.CanTrainupPet(curPetUt));
+        redPointDic[PetToggle.upLv].SetActive(ALDAREX.GameDataMgr.petsData.CanLvupPet(curPetUt));
+        redPointDic[PetToggle.upStar].SetActive(ALDAREX.GameDataMgr.petsData.CanStarupPet(curPetUt));
+        redPointDic[PetToggle.upTrain].SetActive(ALDAREX.GameDataMgr.petsData.CanTrainupPet(curPetUt));
         // Below intel 5 the awakening red point is left unchanged, and its tab is hidden in
         // LoadContentItem.
         if (curPetUt.cfg.intel >= 5)
         {
-            redPointDic[PetToggle.awakening].SetActive(GameDataMgr.petsData.CanAwakeningPet(curPetUt) || GameDataMgr.petsData.CanTrainingPet(curPetUt) || GameDataMgr.petsData.CanBreakRoundPet(curPetUt));
+            redPointDic[PetToggle.awakening].SetActive(ALDAREX.GameDataMgr.petsData.CanAwakeningPet(curPetUt) || ALDAREX.GameDataMgr.petsData.CanTrainingPet(curPetUt) || ALDAREX.GameDataMgr.petsData.CanBreakRoundPet(curPetUt));
         }
         view.Button_change_go.SetActive(openPetPosType != 0 && curPetUt.FollowHeroId != 0);
         view.Button_unload_go.SetActive(openPetPosType != 0 && curPetUt.FollowHeroId != 0);
@@ -249,17 +241,17 @@ public class PetUpgrowFaceMdt : MediatorBase<PetUpgrowView>
     }
     private void ResPetUnload(ZEvent ev)
     {
-        ZEventCenter.RemoveEventListener(ModelEvent.EV_PET_INFO, ResPetUnload);
-        FaceCenter.ClosePetUpgrowFace();
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_PET_INFO, ResPetUnload);
+        ALDAREX.FaceCenter.ClosePetUpgrowFace();
 
     }
     private void ResPlayerInfo(ZEvent ev)
     {
-        ZEventCenter.RemoveEventListener(ModelEvent.EV_PLAYER_INFO, ResPlayerInfo);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_PLAYER_INFO, ResPlayerInfo);
         // A negative change, as an unload may cause, shows nothing.
-        if ((long)GameDataMgr.playerData.Power - beforPower > 0)
+        if ((long)ALDAREX.GameDataMgr.playerData.Power - beforPower > 0)
         {
-            FloatTextMgr.FloatText(FLOAT_TEXT_ID.POWER, -390, beforPower, (int)GameDataMgr.playerData.Power);
+            FloatTextMgr.FloatText(FLOAT_TEXT_ID.POWER, -390, beforPower, (int)ALDAREX.GameDataMgr.playerData.Power);
         }
     }
     #endregion
@@ -268,30 +260,30 @@ public class PetUpgrowFaceMdt : MediatorBase<PetUpgrowView>
     {
         // While the selected hero is in a peak trial battle, changing or unloading the pet is
         // refused with a message.
-        if (GameDataMgr.peakTrialData.IsBattlePeakTrial((int)GameDataMgr.heroData.CurSeleteHeroId))
+        if (ALDAREX.GameDataMgr.peakTrialData.IsBattlePeakTrial((int)ALDAREX.GameDataMgr.heroData.CurSeleteHeroId))
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.NORMAL, 0, JSUtil.FormatUIString(500114));
             return;
         }
-        FaceCenter.OpenPetSeleteWearListFace(GameDataMgr.petsData.GetPetList());
+        ALDAREX.FaceCenter.OpenPetSeleteWearListFace(ALDAREX.GameDataMgr.petsData.GetPetList());
     }
     private void OnClickUnloadBtn(GameObject go)
     {
-        if (GameDataMgr.peakTrialData.IsBattlePeakTrial((int)GameDataMgr.heroData.CurSeleteHeroId))
+        if (ALDAREX.GameDataMgr.peakTrialData.IsBattlePeakTrial((int)ALDAREX.GameDataMgr.heroData.CurSeleteHeroId))
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.NORMAL, 0, JSUtil.FormatUIString(500114));
             return;
         }
         // Both listeners are one-shot. The power sampled here lets ResPlayerInfo show the
         // difference once the server replies.
-        ZEventCenter.AddEventListener(ModelEvent.EV_PLAYER_INFO, ResPlayerInfo);
-        ZEventCenter.AddEventListener(ModelEvent.EV_PET_INFO, ResPetUnload);
-        beforPower = (int)GameDataMgr.playerData.Power;
+        ZEventCenter.AddEventListener(PanelEventID.EV_PLAYER_INFO, ResPlayerInfo);
+        ZEventCenter.AddEventListener(PanelEventID.EV_PET_INFO, ResPetUnload);
+        beforPower = (int)ALDAREX.GameDataMgr.playerData.Power;
         MsgPet.Instance.ReqUnload(curPetUt.UiId);
     }
     private void OnClickCloseBtn(GameObject go)
     {
-        FaceCenter.ClosePetUpgrowFace();
+        ALDAREX.FaceCenter.ClosePetUpgrowFace();
     }
     private void OnClickTogBtn(GameObject go)
     {
@@ -316,7 +308,7 @@ public class PetUpgrowFaceMdt : MediatorBase<PetUpgrowView>
 
     private void OnStatePoolClick(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(500070), JSUtil.FormatUIString(500071));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(500070), JSUtil.FormatUIString(500071));
     }
     #endregion
 }

@@ -2,9 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using UI;
 using CEvent;
-using ZMDP.Config;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Awakening tab for one pet. It costs an item and a number of other pets, and the tab refreshes on
@@ -26,7 +24,7 @@ public class Pet_Awakening_tog : TogContentItemUI.TogContentMediatorBase<Pet_Awa
     public override void OnInit()
     {
         base.OnInit();
-        petData = GameDataMgr.petsData;
+        petData = ALDAREX.GameDataMgr.petsData;
 
         matIcon01 = new InstanceIconItem(view.Obj_mat01_go, IconType.Icon_goods);
         matIcon02 = new InstanceIconItem(view.Obj_mat02_go, IconType.Icon_goods);
@@ -169,8 +167,8 @@ public class Pet_Awakening_tog : TogContentItemUI.TogContentMediatorBase<Pet_Awa
         // The cost comes from the current level's config, which is the price of reaching the next
         // level.
         JSCPetAwakeCfg awakeCfg = CfgMgr.Instance.GetPetAwakeCfg(petData.GetAwekeningCfgId(petUnit.awakeLv, petUnit.cfg.intel));
-        PropUnit conversionUt = GameDataMgr.propData.GetPropUnitInCfg((uint)awakeCfg.itemID);
-        PropUnit stoneUt = GameDataMgr.propData.GetPropUnitInCfg((uint)petUnit.cfg.propId);
+        PropUnit conversionUt = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)awakeCfg.itemID);
+        PropUnit stoneUt = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)petUnit.cfg.propId);
         matIcon01.SetIconType(conversionUt.id, (UI_Icon icon) =>
         {
             UI_Icon_goods iconG = (UI_Icon_goods)icon;
@@ -183,7 +181,7 @@ public class Pet_Awakening_tog : TogContentItemUI.TogContentMediatorBase<Pet_Awa
         });
         if (!isMax)
         {
-            List<string> petsList = GameDataMgr.petsData.GetPetAwakeningList(petUnit.ItemId, petUnit.UiId);
+            List<string> petsList = ALDAREX.GameDataMgr.petsData.GetPetAwakeningList(petUnit.ItemId, petUnit.UiId);
             isPropFull01 = conversionUt.num >= awakeCfg.itemNum;
             // The pet-material count is the number of eligible pets returned by
             // GetPetAwakeningList, compared with petsNum.
@@ -219,7 +217,7 @@ public class Pet_Awakening_tog : TogContentItemUI.TogContentMediatorBase<Pet_Awa
     void OnClickAwakeningBtn(GameObject go)
     {
         JSCPetAwakeCfg awakeCfg = CfgMgr.Instance.GetPetAwakeCfg(petData.GetAwekeningCfgId(petUnit.awakeLv, petUnit.cfg.intel));
-        List<string> petsList = GameDataMgr.petsData.GetPetAwakeningList(petUnit.ItemId, petUnit.UiId);
+        List<string> petsList = ALDAREX.GameDataMgr.petsData.GetPetAwakeningList(petUnit.ItemId, petUnit.UiId);
         // The flags are the ones set by the last ResPropCost call, not recounted at click time.
         if (!isPropFull01 || !isPropFull02)
         {
@@ -241,7 +239,7 @@ public class Pet_Awakening_tog : TogContentItemUI.TogContentMediatorBase<Pet_Awa
 
     void OpenTrainingUIClick(GameObject go)
     {
-        FaceCenter.OpenPetTrainingFace(petUnit);
+        ALDAREX.FaceCenter.OpenPetTrainingFace(petUnit);
     }
 
 }

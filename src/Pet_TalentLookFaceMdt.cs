@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Popup listing the talent skill for each training level, with the pet's current level in green.

@@ -3,9 +3,7 @@ using UI;
 using CEvent;
 using System;
 using System.Collections.Generic;
-using zmEnum;
-using IXNOZA;
-using IXNOZA.lang;
+using ZMG;
 
 public class Pet_TrainingFaceMdt : MediatorBase<Pet_Training_UIPanel>
 {

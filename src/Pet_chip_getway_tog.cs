@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Ixlarel.Asset;
-using Ixlarel.Asset.ABLoadOperation;
+using static Ixlarel.Asset.ABLoadOperation;
 using UI;
-using ZMDP.Config;
-using ALDAREX;
 
 /// <summary>
 /// Shows the ways to obtain the pet's shard, from the GetwayArr of the prop compose_chipId.
@@ -58,7 +56,7 @@ public class Pet_chip_getway_tog : TogContentItemUI.TogContentMediatorBase<Pet_c
 
     void UpdatePanel()
     {
-        int[] getway = GameDataMgr.propData.GetPropUnitInCfg((uint)petCfg.compose_chipId).GetwayArr;
+        int[] getway = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)petCfg.compose_chipId).GetwayArr;
         // The prefab loads asynchronously. getway is captured now, so the list reflects the pet
         // that was open when the load started.
         assetOperation = AssetMgr.LoadAssetAsync("UI/PropGetwayUI/GetwayItem.prefab", (AssetOperation ao) =>

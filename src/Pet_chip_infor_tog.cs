@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UI;
-using ZMDP.Config;
-using ALDAREX;
 
 /// <summary>
 /// Info tab for a pet. Its sections are stacked from top to bottom, and each y is worked out from
@@ -44,7 +42,7 @@ public class Pet_chip_infor_tog : TogContentItemUI.TogContentMediatorBase<Pet_ch
         this.petCfg = petCfg;
         // Fills petsData.awakeningList for this intel. UpdateAwakening and the layout in
         // UpdatePanel both read that list.
-        GameDataMgr.petsData.AwakeCharacteristic(petCfg.intel);
+        ALDAREX.GameDataMgr.petsData.AwakeCharacteristic(petCfg.intel);
 
         UpdatePanel();
     }
@@ -82,7 +80,7 @@ public class Pet_chip_infor_tog : TogContentItemUI.TogContentMediatorBase<Pet_ch
 
         // When awakening is hidden, the fate section stacks directly under the traits instead.
         if (petCfg.intel >= 5)
-        { y = view.Obj_Awakening_go.transform.localPosition.y + view.Grid_awaken_grd.transform.localPosition.y - view.Grid_awaken_grd.cellHeight * (GameDataMgr.petsData.awakeningList.Count + 1) - 25; }
+        { y = view.Obj_Awakening_go.transform.localPosition.y + view.Grid_awaken_grd.transform.localPosition.y - view.Grid_awaken_grd.cellHeight * (ALDAREX.GameDataMgr.petsData.awakeningList.Count + 1) - 25; }
         else
         { y = view.Obj_speAtt_go.transform.localPosition.y + view.Grid_speAtt_grd.transform.localPosition.y - view.Grid_speAtt_grd.cellHeight * (specailAttArr.Length + 1) - 25; }
         UpdateFate(x, y);
@@ -162,14 +160,14 @@ public class Pet_chip_infor_tog : TogContentItemUI.TogContentMediatorBase<Pet_ch
         view.Obj_Awakening_go.transform.localPosition = new Vector3(x, y, 0);
 
         // Pooled rows beyond the current awakening list are hidden, matching the trait pool.
-        for (int i = GameDataMgr.petsData.awakeningList.Count; i < awakeningItemList.Count; i++)
+        for (int i = ALDAREX.GameDataMgr.petsData.awakeningList.Count; i < awakeningItemList.Count; i++)
         {
             awakeningItemList[i].mTransform.gameObject.SetActive(false);
         }
 
-        for (int i = 0; i < GameDataMgr.petsData.awakeningList.Count; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.petsData.awakeningList.Count; i++)
         {
-            JSCPetSpecailAttCfg petSApeCfg = CfgMgr.Instance.GetPetSpecailAttCfg(GameDataMgr.petsData.awakeningList[i]);
+            JSCPetSpecailAttCfg petSApeCfg = CfgMgr.Instance.GetPetSpecailAttCfg(ALDAREX.GameDataMgr.petsData.awakeningList[i]);
             if (i >= awakeningItemList.Count)
             {
                 GameObject obj = NGUITools.AddChild(view.Grid_awaken_grd.gameObject, view.Obj_awakeAtt_item_go);

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using CEvent;
 using UI;
-using ALDAREX;
-using LitJson;
-using DRARIRO;
+using ZMG;
 
 /// <summary>
 /// Level tab of the pet growth screen; registers for per-frame updates while open so the experience
@@ -250,7 +248,7 @@ public class Pet_upLv_tog : TogContentItemUI.TogContentMediatorBase<Pet_upLv_tog
 
 		public void UpdateItem(uint id)
 		{
-			data = GameDataMgr.propData.GetPropUnitInCfg(id);
+			data = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(id);
 			// Skips setting the icon while an earlier icon load is still running.
 			if(iconItem.GoodsIcon == null || !iconItem.IsIconLoading)
 			{
@@ -286,8 +284,8 @@ public class Pet_upLv_tog : TogContentItemUI.TogContentMediatorBase<Pet_upLv_tog
 
 		void OnClickBtn(GameObject go)
 		{
-			GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, data.id);
-			FaceCenter.OpenPropGetwayFace();
+			ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, data.id);
+			ALDAREX.FaceCenter.OpenPropGetwayFace();
 		}
 	}
 }

@@ -1,9 +1,7 @@
 using UnityEngine;
 using CEvent;
 using UI;
-using ALDAREX;
-using LitJson;
-using DRARIRO;
+using ZMG;
 
 /// <summary>
 /// Star tab of the pet growth screen; the cost is an item plus spare pets of the type named by the
@@ -118,10 +116,10 @@ public class Pet_upStar_tog : TogContentItemUI.TogContentMediatorBase<Pet_upStar
 
 		JSCPetUpStarCfg starCfg = CfgMgr.Instance.GetPetUpStarCfg((int)data.GetStarUpCfgId(data.StarLv));
 
-		PropUnit matData01 = GameDataMgr.propData.GetPropUnitInCfg((uint)starCfg.cost_item1);
+		PropUnit matData01 = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)starCfg.cost_item1);
 		// The second icon shows the pet's own prop, while the count beside it is of spare material
 		// pets.
-		PropUnit matData02 = GameDataMgr.propData.GetPropUnitInCfg((uint)data.cfg.propId);
+		PropUnit matData02 = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)data.cfg.propId);
 		matIcon01.SetIconType(matData01.id, (UI_Icon icon) =>
 		                      {
 			UI_Icon_goods goodsIcon = (UI_Icon_goods)icon;
@@ -139,7 +137,7 @@ public class Pet_upStar_tog : TogContentItemUI.TogContentMediatorBase<Pet_upStar
 		{
 			// The current pet's UiId is passed so the pet being raised is not offered as its own
 			// material.
-			var petUtList = GameDataMgr.petsData.GetPetMaterialList(starCfg.cost_item2, data.UiId);
+			var petUtList = ALDAREX.GameDataMgr.petsData.GetPetMaterialList(starCfg.cost_item2, data.UiId);
 			// These flags are kept for the button handler, so they only change when this method
 			// runs again.
 			isPropFull01 = matData01.num >= starCfg.cost_num1;
@@ -172,7 +170,7 @@ public class Pet_upStar_tog : TogContentItemUI.TogContentMediatorBase<Pet_upStar
 		// Unsubscribes before refreshing, so each request gets handled only once.
 		ZEventCenter.RemoveEventListener("EV_PET_UP_STAR", ResUpStar);
 		UpdatePanel();
-		FaceCenter.OpenPetUpstarWindowFace(this.data);
+		ALDAREX.FaceCenter.OpenPetUpstarWindowFace(this.data);
 	}
 
 	void OnClickUpStarBtn(GameObject go)
@@ -183,7 +181,7 @@ public class Pet_upStar_tog : TogContentItemUI.TogContentMediatorBase<Pet_upStar
 			return;
 		}
 		JSCPetUpStarCfg starCfg = CfgMgr.Instance.GetPetUpStarCfg((int)data.GetStarUpCfgId(data.StarLv));
-		var petUtList = GameDataMgr.petsData.GetPetMaterialList(starCfg.cost_item2, data.UiId);
+		var petUtList = ALDAREX.GameDataMgr.petsData.GetPetMaterialList(starCfg.cost_item2, data.UiId);
 		// Sends exactly cost_num2 materials; any spare pets after that count are left out of the
 		// request.
 		if(petUtList.Count > starCfg.cost_num2)

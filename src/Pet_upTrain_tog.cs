@@ -1,17 +1,16 @@
 using CEvent;
-using JSONClass;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using UI;
 using UnityEngine;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Training tab for one pet: shows trained stats, progress to the next stage and item cost, and
 /// sends train, hundred-train and breach requests.
 /// </summary>
-public class Pet_upTrain_tog : ZMG.TogContentItemUI.TogContentMediatorBase<Pet_upTrain_togPanel>
+public class Pet_upTrain_tog : TogContentItemUI.TogContentMediatorBase<Pet_upTrain_togPanel>
 {
     public override string Path
     {
@@ -238,7 +237,7 @@ public class Pet_upTrain_tog : ZMG.TogContentItemUI.TogContentMediatorBase<Pet_u
         propId = (uint)curTrainTermCfg.item;
         propNum = (uint)curTrainTermCfg.itemnum;
         //道具种类
-        PropUnit cPropUnit = GameDataMgr.propData.GetPropUnitInCfg(propId);
+        PropUnit cPropUnit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(propId);
         view.Sprite_have_icon_sp.spriteName = cPropUnit.config.largeIcon;
         view.Sprite_cost_icon_sp.spriteName = cPropUnit.config.largeIcon;
         //我拥有的
@@ -291,12 +290,12 @@ public class Pet_upTrain_tog : ZMG.TogContentItemUI.TogContentMediatorBase<Pet_u
     {
         var curTrainTermCfg = CfgMgr.Instance.GetPetTrainCtrCfg(data.GetTrainCtrCfgId(data.TrainLv));
 
-        var cPropUnit = GameDataMgr.propData.GetPropUnitInCfg((uint)curTrainTermCfg.item);
+        var cPropUnit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)curTrainTermCfg.item);
         // Short on items opens the ways to get that item instead of sending a request.
         if (cPropUnit.num < curTrainTermCfg.itemnum)
         {
-            GameDataMgr.getwayData.AssinGotoData( EPropGetwayType.PGT_Prop, cPropUnit.id);
-            FaceCenter.OpenPropGetwayFace();
+            ALDAREX.GameDataMgr.getwayData.AssinGotoData( EPropGetwayType.PGT_Prop, cPropUnit.id);
+            ALDAREX.FaceCenter.OpenPropGetwayFace();
             return;
         }
         isHundred = false;
@@ -310,12 +309,12 @@ public class Pet_upTrain_tog : ZMG.TogContentItemUI.TogContentMediatorBase<Pet_u
     {
         var curTrainTermCfg = CfgMgr.Instance.GetPetTrainCtrCfg(data.GetTrainCtrCfgId(data.TrainLv));
 
-        var cPropUnit = GameDataMgr.propData.GetPropUnitInCfg((uint)curTrainTermCfg.item);
+        var cPropUnit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)curTrainTermCfg.item);
         // Hundred-train needs itemnum times 100 up front; short of that only a dialog is shown.
         if (cPropUnit.num < curTrainTermCfg.itemnum * 100)
         {
             var msg = JSUtil.FormatUIString(500111);
-            FaceCenter.OpenDialogFace(msg, DialogType.Middle_Sure, null, null, false, true);
+            ALDAREX.FaceCenter.OpenDialogFace(msg, DialogType.Middle_Sure, null, null, false, true);
             return;
         }
         isHundred = true;

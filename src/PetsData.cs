@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 using System.Collections.Generic;
 
 //==宠物数据
@@ -382,8 +381,8 @@ public class PetsData
     {
         // Owned chip counts are read from the prop data each time a comparison runs, so sorting
         // reflects the current bag contents.
-        int aOwn = (int)GameDataMgr.propData.GetPropUnitInCfg((uint)a.compose_chipId).num;
-        int bOwn = (int)GameDataMgr.propData.GetPropUnitInCfg((uint)b.compose_chipId).num;
+        int aOwn = (int)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)a.compose_chipId).num;
+        int bOwn = (int)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)b.compose_chipId).num;
 
         // b is placed before a so that composable entries (priority 1) sort ahead of those still
         // short of chips (priority -1).
@@ -523,7 +522,7 @@ public class PetsData
     /// <returns></returns>
     public bool CanCompose(JSCPetsCfg cfg)
     {
-        PropUnit chipProp = GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.compose_chipId);
+        PropUnit chipProp = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.compose_chipId);
         //碎片足够
         return chipProp.num >= cfg.compose_chip_num;
     }
@@ -555,7 +554,7 @@ public class PetsData
         int curLvHasExp = 0;
         for (int j = 0; j < PET_UPGRADE_ITEM_ARR.Length; j++)
         {
-            PropUnit item = GameDataMgr.propData.GetPropUnitInCfg(PET_UPGRADE_ITEM_ARR[j]);
+            PropUnit item = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(PET_UPGRADE_ITEM_ARR[j]);
             // The total experience available is the sum over every upgrade item of count times
             // add_value. For example, 3 items worth 100 and 2 worth 500 give 1300.
             curLvHasExp += ((int)item.num * item.config.add_value);
@@ -586,7 +585,7 @@ public class PetsData
             return false;
 
         //进阶道具
-        PropUnit upProp1 = GameDataMgr.propData.GetPropUnitInCfg((uint)starUp.cost_item1);
+        PropUnit upProp1 = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)starUp.cost_item1);
         if (upProp1.num < starUp.cost_num1)
             return false;
         //材料宠物
@@ -609,7 +608,7 @@ public class PetsData
         JSCPetTrainCtrCfg trainCfg = CfgMgr.Instance.GetPetTrainCtrCfg(trainCtrCfgId);
         if (ut.Level < trainCfg.level_limit) return false;
         //消耗道具数量足够
-        PropUnit trainProp = GameDataMgr.propData.GetPropUnitInCfg((uint)trainCfg.item);
+        PropUnit trainProp = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)trainCfg.item);
         if (trainProp.num < trainCfg.itemnum)
             return false;
         return true;
@@ -628,7 +627,7 @@ public class PetsData
         int awekeningId = GetAwekeningCfgId(ut.awakeLv, ut.cfg.intel);
         JSCPetAwakeCfg petAwakeCfg = CfgMgr.Instance.GetPetAwakeCfg(awekeningId);
 
-        PropUnit petPorp = GameDataMgr.propData.GetPropUnitInCfg((uint)petAwakeCfg.itemID);
+        PropUnit petPorp = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)petAwakeCfg.itemID);
         if (petPorp.num < petAwakeCfg.itemNum)
             return false;
 
@@ -674,11 +673,11 @@ public class PetsData
         if (ut.domesticateLv >= PET_MAX_TRAINING_LV) return false;
 
         JSCPetAwakeTrainCfg petAwakeTrainCfg = GetJSCPetAwakeTrainCfg((int)ut.domesticateLv, ut.ItemId);
-        PropUnit breakItem1 = GameDataMgr.propData.GetPropUnitInCfg((uint)petAwakeTrainCfg.itemID1);
-        PropUnit breakItem2 = GameDataMgr.propData.GetPropUnitInCfg((uint)petAwakeTrainCfg.itemID2);
+        PropUnit breakItem1 = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)petAwakeTrainCfg.itemID1);
+        PropUnit breakItem2 = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)petAwakeTrainCfg.itemID2);
         // A break needs at least one of each break item, some copper and at least one trainable
         // pet. Only non-zero amounts are checked here, not the exact required quantities.
-        if (GetPetTrainingList().Count <= 0 || breakItem1.num == 0 || breakItem2.num == 0 || GameDataMgr.playerData.Copper == 0)
+        if (GetPetTrainingList().Count <= 0 || breakItem1.num == 0 || breakItem2.num == 0 || ALDAREX.GameDataMgr.playerData.Copper == 0)
             return false;
         if (ut.domesticateLv >= PET_MAX_AWAKENING_LV && ut.domesticateExp >= petAwakeTrainCfg.exp) return false;
         // A break is offered once experience for the current level is full and the level is still

@@ -2,7 +2,7 @@ using CEvent;
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
-using ALDAREX;
+using ZMG;
 
 public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFaceView>, IZUpdate
 {
@@ -39,7 +39,7 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 	public void SetData(int type)
 	{
 		FaceToggle = (HeadToggle)type;
-		GameDataMgr.playerheadData.toggle = type;
+		ALDAREX.GameDataMgr.playerheadData.toggle = type;
 	}
 
 	public override int needPanelNum
@@ -62,8 +62,8 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 
 	public override void OnInit()
 	{
-		GameDataMgr.playerheadData.InitData();
-		data = GameDataMgr.playerheadData;
+		ALDAREX.GameDataMgr.playerheadData.InitData();
+		data = ALDAREX.GameDataMgr.playerheadData;
 		((Behaviour)view.HeadIconWarp).enabled = false;
 		MsgPlayerHead.Instance.ReqPlayerHeadList();
 		Ixlarel.Asset.AssetMgr.LoadAssetAsync("UI/GuideUI/PlayerHeadIconItem.prefab", delegate(Ixlarel.Asset.ABLoadOperation.AssetOperation ao)
@@ -134,13 +134,13 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 		MsgPlayerHead.Instance.ReqPlayerHeadList();
 		view.Toggle1_pn.gameObject.SetActive(true);
 		view.Toggle2_pn.gameObject.SetActive(false);
-		data.curHeadUnit = data.GetHeadOrFrame((int)GameDataMgr.playerData.Head);
+		data.curHeadUnit = data.GetHeadOrFrame((int)ALDAREX.GameDataMgr.playerData.Head);
 		view.else_go.SetActive(true);
 		data.toggle = 0;
 		view.Toggle_All_tog.value = true;
 		view.head_tog.value = true;
 		ChangeToggleCur();
-		GameDataMgr.playerheadData.toggle = 0;
+		ALDAREX.GameDataMgr.playerheadData.toggle = 0;
 		UpdateFace(null);
 	}
 
@@ -242,7 +242,7 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 		data.toggle = 0;
 		view.Toggle_All_tog.value = true;
 		UpdateFace(null);
-		data.curHeadUnit = data.GetHeadOrFrame((int)GameDataMgr.playerData.Head);
+		data.curHeadUnit = data.GetHeadOrFrame((int)ALDAREX.GameDataMgr.playerData.Head);
 		ChangeToggleCur();
 		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt((float)list.Count * 0.25f) - 1);
 		view.HeadIconWarp.ResetAllItem(true);
@@ -257,7 +257,7 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 		data.toggle = 4;
 		view.Toggle_All2_tog.value = true;
 		UpdateFace(null);
-		data.curHeadUnit = data.GetHeadOrFrame((int)GameDataMgr.playerData.Frame);
+		data.curHeadUnit = data.GetHeadOrFrame((int)ALDAREX.GameDataMgr.playerData.Frame);
 		ChangeToggleCur();
 		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt((float)list.Count * 0.25f) - 1);
 		view.HeadIconWarp.ResetAllItem(true);
@@ -265,51 +265,51 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 
 	private void UpdateFace(CEvent.ZEvent e)
 	{
-		FaceToggle = (HeadToggle)GameDataMgr.playerheadData.toggle;
+		FaceToggle = (HeadToggle)ALDAREX.GameDataMgr.playerheadData.toggle;
 		switch (FaceToggle)
 		{
 		case HeadToggle.AllHead:
 			_curToggle = view.Toggle_All_tog;
-			list = GameDataMgr.playerheadData.GetHeadAllList();
+			list = ALDAREX.GameDataMgr.playerheadData.GetHeadAllList();
 			break;
 		case HeadToggle.WuHead:
 			_curToggle = view.Toggle_Wu_tog;
-			list = GameDataMgr.playerheadData.GetHeadList(1);
+			list = ALDAREX.GameDataMgr.playerheadData.GetHeadList(1);
 			break;
 		case HeadToggle.HuoHead:
 			_curToggle = view.Toggle_Huo_tog;
-			list = GameDataMgr.playerheadData.GetHeadList(2);
+			list = ALDAREX.GameDataMgr.playerheadData.GetHeadList(2);
 			break;
 		case HeadToggle.CheHead:
 			_curToggle = view.Toggle_Cheng_tog;
-			list = GameDataMgr.playerheadData.GetHeadList(3);
+			list = ALDAREX.GameDataMgr.playerheadData.GetHeadList(3);
 			break;
 		case HeadToggle.AllHeadFrame:
 			_curToggle = view.Toggle_All2_tog;
-			list = GameDataMgr.playerheadData.GetHeadFrameAllList();
+			list = ALDAREX.GameDataMgr.playerheadData.GetHeadFrameAllList();
 			break;
 		case HeadToggle.VIPFrame:
 			_curToggle = view.Toggle_Vip2_tog;
-			list = GameDataMgr.playerheadData.GetHeadFrameList(4);
+			list = ALDAREX.GameDataMgr.playerheadData.GetHeadFrameList(4);
 			break;
 		case HeadToggle.WuFrame:
 			_curToggle = view.Toggle_Wu2_tog;
-			list = GameDataMgr.playerheadData.GetHeadFrameList(1);
+			list = ALDAREX.GameDataMgr.playerheadData.GetHeadFrameList(1);
 			break;
 		case HeadToggle.HuoFrame:
 			_curToggle = view.Toggle_Huo2_tog;
-			list = GameDataMgr.playerheadData.GetHeadFrameList(2);
+			list = ALDAREX.GameDataMgr.playerheadData.GetHeadFrameList(2);
 			break;
 		case HeadToggle.ShiFrame:
 			_curToggle = view.Toggle_Shi2_tog;
-			list = GameDataMgr.playerheadData.GetHeadFrameList(5);
+			list = ALDAREX.GameDataMgr.playerheadData.GetHeadFrameList(5);
 			break;
 		case HeadToggle.KuaFrame:
 			_curToggle = view.Toggle_Kua2_tog;
-			list = GameDataMgr.playerheadData.GetHeadFrameList(6);
+			list = ALDAREX.GameDataMgr.playerheadData.GetHeadFrameList(6);
 			break;
 		}
-		view.usebtnshop_txt.text = GameDataMgr.propData.GetPropUnitCount(ItemData.HEADDEBRIS).ToString();
+		view.usebtnshop_txt.text = ALDAREX.GameDataMgr.propData.GetPropUnitCount(ItemData.HEADDEBRIS).ToString();
 		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt((float)list.Count * 0.25f) - 1);
 		view.HeadIconWarp.ResetAllItem(false);
 		view.HeadIcon_sv.ResetPosition();
@@ -358,7 +358,7 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 	{
 		// Server events can change which unit is in use or unlocked, so the current list is sorted
 		// again and the grid rebound.
-		list.Sort(GameDataMgr.playerheadData.PlayerHeadSort);
+		list.Sort(ALDAREX.GameDataMgr.playerheadData.PlayerHeadSort);
 		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt((float)list.Count * 0.25f) - 1);
 		view.HeadIconWarp.ResetAllItem(true);
 		ChangeToggleCur();
@@ -387,7 +387,7 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 
 	private void HeadControl(GameObject go)
 	{
-		GameDataMgr.playerheadData.toggle = (int)view.headDic[go];
+		ALDAREX.GameDataMgr.playerheadData.toggle = (int)view.headDic[go];
 		UpdateFace(null);
 		ActOne();
 	}
@@ -403,7 +403,7 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 		JSCShoppingCfg shoppingCfg = CfgMgr.Instance.GetShoppingCfg(14);
 		// The exchange shop uses shop id 14 and opens only at or above its configured level. Below
 		// that level a float text shows the shop name and required level.
-		if ((long)GameDataMgr.playerData.Level < shoppingCfg.openLevel)
+		if ((long)ALDAREX.GameDataMgr.playerData.Level < shoppingCfg.openLevel)
 		{
 			ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.DEFAULT, 0, JSUtil.FormatUIString(600305, shoppingCfg.name, shoppingCfg.openLevel));
 		}
@@ -415,16 +415,16 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 
 	private void AttrPandect(GameObject go)
 	{
-		GameDataMgr.playerheadData.IsHeadAttr = true;
+		ALDAREX.GameDataMgr.playerheadData.IsHeadAttr = true;
 		ALDAREX.FaceCenter.OpenHeroStarTrainAttFace();
 	}
 
 	private void CurAttrAct()
 	{
-		if (GameDataMgr.playerheadData.IsAttrHave(data.curHeadUnit.id))
+		if (ALDAREX.GameDataMgr.playerheadData.IsAttrHave(data.curHeadUnit.id))
 		{
 			view.Grid_attList_grd.gameObject.SetActive(true);
-			List<HeadAtt> attributeList = GameDataMgr.playerheadData.GetAttributeList(data.curHeadUnit.id);
+			List<HeadAtt> attributeList = ALDAREX.GameDataMgr.playerheadData.GetAttributeList(data.curHeadUnit.id);
 			// The attribute rows only grow. Extra rows are hidden rather than destroyed and can be
 			// reused when another unit has more attributes.
 			if (attItemList.Count < attributeList.Count)

@@ -1,6 +1,7 @@
 using CEvent;
 using System.Collections.Generic;
 using UnityEngine;
+using ZMG;
 
 public class PlayerChangeNameFaceMdt : UI.MediatorBase<PlayerChangeNameFaceView>
 {

@@ -2,9 +2,8 @@ using CEvent;
 using System;
 using System.Collections.Generic;
 using DRARIRO;
-using ALDAREX;
 using UnityEngine;
-using ZKreamFace;
+using ZMG;
 
 public class PlayerData
 {
@@ -773,10 +772,10 @@ public class PlayerData
     {
         string str= UnityEngine.PlayerPrefs.HasKey(guideGroup + ID.ToString()) ? UnityEngine.PlayerPrefs.GetString(guideGroup + ID.ToString()) : "";
         uint[] groupArr = JSUtil.GetArticle_Uint(str);
-        GameDataMgr.guideData.localGuideGroup.Clear();
+        ALDAREX.GameDataMgr.guideData.localGuideGroup.Clear();
         for (int i = 0; i < groupArr.Length; i++)
         {
-            GameDataMgr.guideData.localGuideGroup.Add(groupArr[i]);
+            ALDAREX.GameDataMgr.guideData.localGuideGroup.Add(groupArr[i]);
         }
     }
 
@@ -897,9 +896,9 @@ public class PlayerData
         List<int> heroIDList = new List<int>();
         // In a peak trial checkpoint the trial's own team is used instead of Fighting; empty slots
         // are skipped either way.
-        if (GameDataMgr.peakTrialData.IsPeakTrialCheckPoint())
+        if (ALDAREX.GameDataMgr.peakTrialData.IsPeakTrialCheckPoint())
         {
-            PlayerData.FightingPos[] FightingTeam = GameDataMgr.peakTrialData.GetFightingTeam();
+            PlayerData.FightingPos[] FightingTeam = ALDAREX.GameDataMgr.peakTrialData.GetFightingTeam();
             for (int i = 0; i < FightingTeam.Length; i++)
             {
                 if (FightingTeam[i].heroID > 0)
@@ -942,7 +941,7 @@ public class PlayerData
         {
             if (Fighting[i].heroID > 0 && i < 4)
             {
-                heroIDList.Add(GameDataMgr.heroData.GetHeroUnit((uint)Fighting[i].heroID));
+                heroIDList.Add(ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)Fighting[i].heroID));
             }
         }
         return heroIDList;
@@ -951,12 +950,12 @@ public class PlayerData
     public List<HeroUnit> GetHeroUnitList_fighting4_peakTrial()
     {
         List<HeroUnit> heroIDList = new List<HeroUnit>();
-        PlayerData.FightingPos[] Fight = GameDataMgr.peakTrialData.FightBefore;
+        PlayerData.FightingPos[] Fight = ALDAREX.GameDataMgr.peakTrialData.FightBefore;
         for (int i = 0; i < Fight.Length; ++i)
         {
             if (Fight[i].heroID > 0 && i < 4)
             {
-                heroIDList.Add(GameDataMgr.heroData.GetHeroUnit((uint)Fight[i].heroID));
+                heroIDList.Add(ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)Fight[i].heroID));
             }
         }
         return heroIDList;
@@ -967,8 +966,8 @@ public class PlayerData
     /// </summary>
     public static int SortByHurt(int a, int b)
     {
-        HeroUnit heroUnitA = GameDataMgr.heroData.GetHeroUnit((uint)a);
-        HeroUnit heroUnitB = GameDataMgr.heroData.GetHeroUnit((uint)b);
+        HeroUnit heroUnitA = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)a);
+        HeroUnit heroUnitB = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)b);
         return heroUnitB.hurt.CompareTo(heroUnitA.hurt);
 
     }
@@ -984,7 +983,7 @@ public class PlayerData
         }
         for (int i = 0; i < 4; i++)
         {
-            if (Fighting[i].heroID == 0 && GameDataMgr.heroData.IsHaveFightingHero())
+            if (Fighting[i].heroID == 0 && ALDAREX.GameDataMgr.heroData.IsHaveFightingHero())
             {
                 return true;
             }
@@ -1003,7 +1002,7 @@ public class PlayerData
 
         for (int i = 0; i < Fighting.Length; i++)
         {
-            if (Fighting[i].heroID == 0 && GameDataMgr.heroData.IsHaveFightingHero())
+            if (Fighting[i].heroID == 0 && ALDAREX.GameDataMgr.heroData.IsHaveFightingHero())
             {
                 return true;
             }
@@ -1042,13 +1041,13 @@ public class PlayerData
 
             // When the hidden activity types contain -1, only a floating tip is shown instead of
             // the recharge dialog.
-            if (GameDataMgr.activityData.hideActivityType.Contains(-1))
+            if (ALDAREX.GameDataMgr.activityData.hideActivityType.Contains(-1))
             {
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.TIP_LOW_CONTENT, 0, JSUtil.FormatUIString(20008));
                 return false;
             }
 
-            FaceCenter.OpenDialogFace(JSUtil.FormatUIString(20008)
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(20008)
                         , DialogType.None
                         , new Action[] { SureGotoRecharegePanel }
                         , str, false, false);
@@ -1065,9 +1064,9 @@ public class PlayerData
     {
          if (Copper < cost)
             {
-                FaceCenter.OpenDialogFace(JSUtil.FormatUIString(20007)
+                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(20007)
                     , DialogType.None
-                    , new Action[] { () => { FaceCenter.OpenExchangeFace(ExchangeUIData.EXCHANG_TYPE.ET_TO_COPPER,(uint)ExchangeUIData.EXCHANGE_LEVEL.ETL_WULIN); } }
+                    , new Action[] { () => { ALDAREX.FaceCenter.OpenExchangeFace(ExchangeUIData.EXCHANG_TYPE.ET_TO_COPPER,(uint)ExchangeUIData.EXCHANGE_LEVEL.ETL_WULIN); } }
                     , str, false, false);
                 return false;
             }
@@ -1082,8 +1081,8 @@ public class PlayerData
         {
             if (isFloat)
             {
-                GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Wealth, ItemData.POWER, 0);
-                FaceCenter.OpenPropGetwayFace();  //跳转体力获取界面
+                ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Wealth, ItemData.POWER, 0);
+                ALDAREX.FaceCenter.OpenPropGetwayFace();  //跳转体力获取界面
             }
             return false;
         }
@@ -1093,8 +1092,8 @@ public class PlayerData
     {
         if (Jingli < cost)
         {
-            GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Wealth, ItemData.ENERGY, 0);
-            FaceCenter.OpenPropGetwayFace();
+            ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Wealth, ItemData.ENERGY, 0);
+            ALDAREX.FaceCenter.OpenPropGetwayFace();
             return false;
         }
         return true;
@@ -1102,16 +1101,16 @@ public class PlayerData
 
     void SureGotoRecharegePanel()
     {
-        FaceCenter.OpenVipFace(1, false);
+        ALDAREX.FaceCenter.OpenVipFace(1, false);
     }
     public bool IsSkillPointFulfil(uint cost)
     {
         if (SkillPoint < cost)
         {
             string skillCost = JSUtil.FormatUIString(810,
-                GameDataMgr.playerData.SkillPointCost,
-                GameDataMgr.playerData.SkillPointBuyNum);
-            FaceCenter.OpenDialogFace(skillCost
+                ALDAREX.GameDataMgr.playerData.SkillPointCost,
+                ALDAREX.GameDataMgr.playerData.SkillPointBuyNum);
+            ALDAREX.FaceCenter.OpenDialogFace(skillCost
                 , DialogType.Cancel_Sure
                 , new Action[] { SureBuySkillPoint }
                 , null, false, true);
@@ -1124,7 +1123,7 @@ public class PlayerData
     {
         // Buying is requested only when gold suffices; otherwise IsGoldFulfil shows its own
         // prompt.
-        if (IsGoldFulfil((uint)GameDataMgr.playerData.SkillPointCost))
+        if (IsGoldFulfil((uint)ALDAREX.GameDataMgr.playerData.SkillPointCost))
         {
             MsgHero.Instance.ReqBuySkillPoint();
         }
@@ -1201,11 +1200,11 @@ public class PlayerData
         {
             // In a peak trial the trial team is sent and also saved as FightBefore for later
             // reads.
-            if (GameDataMgr.peakTrialData.IsPeakTrialCheckPoint())
+            if (ALDAREX.GameDataMgr.peakTrialData.IsPeakTrialCheckPoint())
             {
                 EDebug.Log("需要添上巅峰试炼需要的数据");
-                PlayerData.FightingPos[] FightingTeam = GameDataMgr.peakTrialData.GetFightingTeam();
-                GameDataMgr.peakTrialData.FightBefore = FightingTeam;
+                PlayerData.FightingPos[] FightingTeam = ALDAREX.GameDataMgr.peakTrialData.GetFightingTeam();
+                ALDAREX.GameDataMgr.peakTrialData.FightBefore = FightingTeam;
                 playerDataCsObj.Fighting = FightingTeam;
             }
             else
@@ -1226,7 +1225,7 @@ public class PlayerData
     {
         // Only the battle types listed here get the power-gap stat scaling; every other checkpoint
         // type returns with the heroes unchanged.
-        switch ((FunctionType)GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType)
+        switch ((FunctionType)ALDAREX.GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType)
         {
             case FunctionType.FIRST_COUNTRYMAP:
             case FunctionType.MULTIACTIVITY:
@@ -1305,7 +1304,7 @@ public class PlayerData
             return;
         }
 
-        switch ((FunctionType)GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType)
+        switch ((FunctionType)ALDAREX.GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType)
         {
             case FunctionType.CrossArena:
                 break;
@@ -1386,7 +1385,7 @@ public class PlayerData
             return;
         }
 
-        switch ((FunctionType)GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType)
+        switch ((FunctionType)ALDAREX.GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType)
         {
             case FunctionType.FIRST_COUNTRYMAP:
             case FunctionType.MULTIACTIVITY:
@@ -1410,7 +1409,7 @@ public class PlayerData
             return;
         }
 
-        switch ((FunctionType)GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType)
+        switch ((FunctionType)ALDAREX.GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType)
         {
             case FunctionType.FIRST_COUNTRYMAP:
             case FunctionType.MULTIACTIVITY:

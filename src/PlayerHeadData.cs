@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using ALDAREX;
-using ZMProto;
 
 public class PlayerHeadUnit
 {
@@ -293,12 +291,12 @@ public class PlayerHeadData
         // one of its next_ship item is held.
         if (cfg.heroID != 0)
         {
-            if (GameDataMgr.heroData.IsHaveHero((uint)cfg.heroID)) //拥有这个英雄
+            if (ALDAREX.GameDataMgr.heroData.IsHaveHero((uint)cfg.heroID)) //拥有这个英雄
                 return true;
             var heroCfg = CfgMgr.Instance.GetHerosCfg(cfg.heroID);
             if (heroCfg.quatilyforshow < (int)PROP_QUATILY.PQ_RED)
                 return true;
-            if (GameDataMgr.propData.GetPropUnitInCfg((uint)heroCfg.next_ship).num > 0)
+            if (ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)heroCfg.next_ship).num > 0)
             {
                 return true;
             }

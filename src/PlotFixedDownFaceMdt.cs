@@ -2,6 +2,7 @@ using CEvent;
 using UI;
 using UnityEngine;
 using System.Collections.Generic;
+using ZMG;
 
 /// <summary>
 /// Drives a story dialogue sequence: each entry in PlotManager.PlotFileList is shown in turn on one
@@ -135,17 +136,17 @@ public class PlotFixedDownFaceMdt : MediatorBase<PlotUI_fixed_downPanel>
         {
             ZEventCenter.DispatchEvent(new ZEvent("PLOT_END", PlotManager.plot.id));
         }
-        PlotMgr.Close();
+        ALDAREX.PlotMgr.Close();
 
         // isBreak is true only while OnGameLose runs, so losing the game closes the plot without
         // closing the dialogue guide.
-        if (!isBreak && GuideMgr.CanCloseGuide(GuideFunctionType.dialogue))
+        if (!isBreak && ALDAREX.GuideMgr.CanCloseGuide(GuideFunctionType.dialogue))
         {
-            GuideMgr.CloseGuide();
+            ALDAREX.GuideMgr.CloseGuide();
         }
         if (isJump)
         {
-            GuideMgr.isJump= isJump;
+            ALDAREX.GuideMgr.isJump= isJump;
             ZEventCenter.DispatchEvent(new ZEvent(SceneMgr.JUMP_STORY));
         }
     }
@@ -219,7 +220,7 @@ public class PlotFixedDownFaceMdt : MediatorBase<PlotUI_fixed_downPanel>
         float modelSize = curStFile.scale;
         if (curStFile.isHero)
         {
-            HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit((uint)modelID);
+            HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)modelID);
             if (heroUnit == null)
             {
                 EDebug.Log(EString.EFormat("hero表中找不到ID：{0}的武将。", modelID));

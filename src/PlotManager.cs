@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Ixlarel.Asset;
-using CfgInfo;
 
 /// <summary>
 /// Opens a story scene from the plot config, parsing its text into PlotFileList for the face to

@@ -1,6 +1,4 @@
 using DRARIRO;
-using ALDAREX;
-using CSProtocol;
 using UI;
 using UnityEngine;
 
@@ -63,7 +61,7 @@ public class PointRewardItem : ItemBase {
 
 		// A milestone that has been reached shows green with its own text; otherwise it shows
 		// white.
-		if(GameDataMgr.rechargeRankData.totalIntegral >= cfg.rewardPoint){
+		if(ALDAREX.GameDataMgr.rechargeRankData.totalIntegral >= cfg.rewardPoint){
             Fraction_txt.text = JSUtil.FormatUIString(500102, cfg.rewardPoint);
             Fraction_txt.color = Color.green;
 		}else{

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ALDAREX;
 
 public class PrayPreviewFaceView : PrayPreviewUIPanel
 {

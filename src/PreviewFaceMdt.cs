@@ -4,8 +4,7 @@ using System;
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 public class PreviewFaceMdt : MediatorBase<PreviewFaceView>
 {
@@ -58,12 +57,12 @@ public class PreviewFaceMdt : MediatorBase<PreviewFaceView>
         // Breakdown kinds (Equip, GodEquip, Hallows, LoyaltyProps, ArmsBookDe, Pet_resolve) show
         // no gold row. All but Pet_resolve show the high-quality warning when their data source
         // reports such a pick. Reset kinds show the gold row instead.
-        switch (GameDataMgr.recoveryData.recoveryType)
+        switch (ALDAREX.GameDataMgr.recoveryData.recoveryType)
         {
             case RecoveryData.RecoveryType.Equip:
                 this.view.title_txt.text = JSUtil.FormatUIString(40112, new object[0]);
                 this.view.Label_upInfo_txt.text = JSUtil.FormatUIString(2220, new object[0]);
-                this.view.Label_downInfo_txt.gameObject.SetActive(GameDataMgr.recoveryData.isHaveHighEquip());
+                this.view.Label_downInfo_txt.gameObject.SetActive(ALDAREX.GameDataMgr.recoveryData.isHaveHighEquip());
                 break;
             case RecoveryData.RecoveryType.Treasure:
                 this.view.title_txt.text = JSUtil.FormatUIString(40113, new object[0]);
@@ -88,7 +87,7 @@ public class PreviewFaceMdt : MediatorBase<PreviewFaceView>
             case RecoveryData.RecoveryType.GodEquip:
                 this.view.title_txt.text = JSUtil.FormatUIString(40112, new object[0]);
                 this.view.Label_upInfo_txt.text = JSUtil.FormatUIString(2220, new object[0]);
-                this.view.Label_downInfo_txt.gameObject.SetActive(GameDataMgr.recoveryData.isHaveHighGodEquip());
+                this.view.Label_downInfo_txt.gameObject.SetActive(ALDAREX.GameDataMgr.recoveryData.isHaveHighGodEquip());
                 break;
             case RecoveryData.RecoveryType.EquipReborn:
                 this.view.title_txt.text = JSUtil.FormatUIString(40113, new object[0]);
@@ -98,7 +97,7 @@ public class PreviewFaceMdt : MediatorBase<PreviewFaceView>
             case RecoveryData.RecoveryType.Hallows:
                 this.view.title_txt.text = JSUtil.FormatUIString(40112, new object[0]);
                 this.view.Label_upInfo_txt.text = JSUtil.FormatUIString(2220, new object[0]);
-                this.view.Label_downInfo_txt.gameObject.SetActive(GameDataMgr.hallowsData.IsHaveHighQualityHallows());
+                this.view.Label_downInfo_txt.gameObject.SetActive(ALDAREX.GameDataMgr.hallowsData.IsHaveHighQualityHallows());
                 break;
             case RecoveryData.RecoveryType.Beauty:
                 this.view.title_txt.text = JSUtil.FormatUIString(40113, new object[0]);
@@ -108,18 +107,18 @@ public class PreviewFaceMdt : MediatorBase<PreviewFaceView>
             case RecoveryData.RecoveryType.LoyaltyProps:
                 this.view.title_txt.text = JSUtil.FormatUIString(40112, new object[0]);
                 this.view.Label_upInfo_txt.text = JSUtil.FormatUIString(2220, new object[0]);
-                this.view.Label_downInfo_txt.gameObject.SetActive(GameDataMgr.loyaltySoulData.IsHaveHighQualityLoyaltySoul());
+                this.view.Label_downInfo_txt.gameObject.SetActive(ALDAREX.GameDataMgr.loyaltySoulData.IsHaveHighQualityLoyaltySoul());
                 break;
             case RecoveryData.RecoveryType.LoyaltyRebron:
                 this.view.title_txt.text = JSUtil.FormatUIString(40113, new object[0]);
                 this.view.Label_upInfo_txt.text = JSUtil.FormatUIString(2224, new object[0]);
                 this.view.Obj_Gold_go.SetActive(true);
-                this.view.Label_Ingots_txt.text = GameDataMgr.recoveryData.LoyaltyIngots.ToString();
+                this.view.Label_Ingots_txt.text = ALDAREX.GameDataMgr.recoveryData.LoyaltyIngots.ToString();
                 break;
             case RecoveryData.RecoveryType.ArmsBookDe:
                 this.view.title_txt.text = JSUtil.FormatUIString(40112, new object[0]);
                 this.view.Label_upInfo_txt.text = JSUtil.FormatUIString(2220, new object[0]);
-                this.view.Label_downInfo_txt.gameObject.SetActive(GameDataMgr.armsCourtData.IsHaveHighQualityArmsBook());
+                this.view.Label_downInfo_txt.gameObject.SetActive(ALDAREX.GameDataMgr.armsCourtData.IsHaveHighQualityArmsBook());
                 break;
             case RecoveryData.RecoveryType.ArmsBooksRe:
                 this.view.title_txt.text = JSUtil.FormatUIString(40113, new object[0]);
@@ -158,42 +157,42 @@ public class PreviewFaceMdt : MediatorBase<PreviewFaceView>
     /// </summary>
     private void OnSureClick(GameObject go)
     {
-        switch (GameDataMgr.recoveryData.recoveryType)
+        switch (ALDAREX.GameDataMgr.recoveryData.recoveryType)
         {
             case RecoveryData.RecoveryType.Equip:
                 {
                     SoundMgr.PlaySound(255);
-                    MsgRecovery.Instance.ReqEquipRecovery(GameDataMgr.recoveryData.GetCurSeleteEquipList());
+                    MsgRecovery.Instance.ReqEquipRecovery(ALDAREX.GameDataMgr.recoveryData.GetCurSeleteEquipList());
                     CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("RECOVERY_WAIT", false));
                     break;
                 }
             case RecoveryData.RecoveryType.Treasure:
                 // Reset kinds send nothing when the gold check fails, and no wait event is raised.
                 // The screen still closes below.
-                if (GameDataMgr.playerData.IsGoldFulfil(50u))
+                if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil(50u))
                 {
                     SoundMgr.PlaySound(254);
-                    MsgRecovery.Instance.ReqTreasureRecovery(GameDataMgr.recoveryData.CurSeleteTreasureID);
+                    MsgRecovery.Instance.ReqTreasureRecovery(ALDAREX.GameDataMgr.recoveryData.CurSeleteTreasureID);
                     CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("RECOVERY_WAIT", false));
                 }
                 break;
             case RecoveryData.RecoveryType.Hero:
-                if (GameDataMgr.playerData.IsGoldFulfil(50u))
+                if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil(50u))
                 {
                     SoundMgr.PlaySound(254);
-                    MsgRecovery.Instance.ReqHeroRecovery(GameDataMgr.recoveryData.CurSeleteHeroID);
+                    MsgRecovery.Instance.ReqHeroRecovery(ALDAREX.GameDataMgr.recoveryData.CurSeleteHeroID);
                     CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("RECOVERY_WAIT", false));
                 }
                 break;
             case RecoveryData.RecoveryType.Pet_resolve:
                 {
-                    List<string> curSeleteResolvePetList = GameDataMgr.recoveryData.GetCurSeleteResolvePetList();
+                    List<string> curSeleteResolvePetList = ALDAREX.GameDataMgr.recoveryData.GetCurSeleteResolvePetList();
                     bool flag = false;
                     // Any selected pet with cfg.intel of 3 or more triggers the confirmation
                     // dialog. GetPetUnit must return a unit for every selected id, or this throws.
                     for (int i = 0; i < curSeleteResolvePetList.Count; i++)
                     {
-                        if (GameDataMgr.petsData.GetPetUnit(curSeleteResolvePetList[i]).cfg.intel >= 3)
+                        if (ALDAREX.GameDataMgr.petsData.GetPetUnit(curSeleteResolvePetList[i]).cfg.intel >= 3)
                         {
                             flag = true;
                             break;
@@ -219,17 +218,17 @@ public class PreviewFaceMdt : MediatorBase<PreviewFaceView>
                     break;
                 }
             case RecoveryData.RecoveryType.Pet_beReborn:
-                if (GameDataMgr.playerData.IsGoldFulfil(50u))
+                if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil(50u))
                 {
                     SoundMgr.PlaySound(254);
-                    MsgPet.Instance.ReqPetBeReborn(GameDataMgr.recoveryData.CurSeleteBeRebornPetId);
+                    MsgPet.Instance.ReqPetBeReborn(ALDAREX.GameDataMgr.recoveryData.CurSeleteBeRebornPetId);
                     CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("RECOVERY_WAIT", false));
                 }
                 break;
             case RecoveryData.RecoveryType.GodEquip:
                 {
                     SoundMgr.PlaySound(255);
-                    List<GodEquipReUnit> curSeleteGodEquipList = GameDataMgr.recoveryData.GetCurSeleteGodEquipList();
+                    List<GodEquipReUnit> curSeleteGodEquipList = ALDAREX.GameDataMgr.recoveryData.GetCurSeleteGodEquipList();
                     // The request takes the ids as an object array, built in selection order. With
                     // an empty selection, an empty array is sent.
                     object[] array = new object[curSeleteGodEquipList.Count];
@@ -242,17 +241,17 @@ public class PreviewFaceMdt : MediatorBase<PreviewFaceView>
                     break;
                 }
             case RecoveryData.RecoveryType.EquipReborn:
-                if (GameDataMgr.playerData.IsGoldFulfil(50u))
+                if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil(50u))
                 {
                     SoundMgr.PlaySound(254);
-                    MsgRecovery.Instance.ReqEquipRebornRecovery(GameDataMgr.recoveryData.CurSeleteEquipRebornID);
+                    MsgRecovery.Instance.ReqEquipRebornRecovery(ALDAREX.GameDataMgr.recoveryData.CurSeleteEquipRebornID);
                     CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("RECOVERY_WAIT", false));
                 }
                 break;
             case RecoveryData.RecoveryType.Hallows:
                 {
                     SoundMgr.PlaySound(255);
-                    List<string> curSelectResolveHallowsList = GameDataMgr.recoveryData.GetCurSelectResolveHallowsList();
+                    List<string> curSelectResolveHallowsList = ALDAREX.GameDataMgr.recoveryData.GetCurSelectResolveHallowsList();
                     // Copied into a fresh array so the request gets a fixed-size snapshot of the
                     // selection list.
                     string[] array2 = new string[curSelectResolveHallowsList.Count];
@@ -265,17 +264,17 @@ public class PreviewFaceMdt : MediatorBase<PreviewFaceView>
                     break;
                 }
             case RecoveryData.RecoveryType.Beauty:
-                if (GameDataMgr.playerData.IsGoldFulfil(50u))
+                if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil(50u))
                 {
                     SoundMgr.PlaySound(254);
-                    MsgHarem.Instance.ReqBeautyRebirth(GameDataMgr.recoveryData.CurSelectBeautyId);
+                    MsgHarem.Instance.ReqBeautyRebirth(ALDAREX.GameDataMgr.recoveryData.CurSelectBeautyId);
                     CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("RECOVERY_WAIT", false));
                 }
                 break;
             case RecoveryData.RecoveryType.LoyaltyProps:
                 {
                     SoundMgr.PlaySound(255);
-                    List<string> curSelectResolveLoyaltyPropsList = GameDataMgr.recoveryData.GetCurSelectResolveLoyaltyPropsList();
+                    List<string> curSelectResolveLoyaltyPropsList = ALDAREX.GameDataMgr.recoveryData.GetCurSelectResolveLoyaltyPropsList();
                     string[] array3 = new string[curSelectResolveLoyaltyPropsList.Count];
                     for (int l = 0; l < array3.Length; l++)
                     {
@@ -286,23 +285,23 @@ public class PreviewFaceMdt : MediatorBase<PreviewFaceView>
                     break;
                 }
             case RecoveryData.RecoveryType.LoyaltyRebron:
-                if (GameDataMgr.playerData.IsGoldFulfil(50u))
+                if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil(50u))
                 {
                     SoundMgr.PlaySound(254);
-                    MsgRecovery.Instance.ReqReBornLoyaltySoul(GameDataMgr.recoveryData.CurSelectLoyaltyReBornID);
+                    MsgRecovery.Instance.ReqReBornLoyaltySoul(ALDAREX.GameDataMgr.recoveryData.CurSelectLoyaltyReBornID);
                     CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("RECOVERY_WAIT", false));
                 }
                 break;
             case RecoveryData.RecoveryType.ArmsBookDe:
                 SoundMgr.PlaySound(255);
-                MsgArmsCourt.Instance.ReqBreakDowmArmsBook(GameDataMgr.recoveryData.GetCurSelectResolveArmsBookPropsList());
+                MsgArmsCourt.Instance.ReqBreakDowmArmsBook(ALDAREX.GameDataMgr.recoveryData.GetCurSelectResolveArmsBookPropsList());
                 CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("RECOVERY_WAIT", false));
                 break;
             case RecoveryData.RecoveryType.ArmsBooksRe:
-                if (GameDataMgr.playerData.IsGoldFulfil(50u))
+                if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil(50u))
                 {
                     SoundMgr.PlaySound(254);
-                    MsgArmsCourt.Instance.ReqRebirthArmsBook(GameDataMgr.recoveryData.CurSelectArmsBookReID);
+                    MsgArmsCourt.Instance.ReqRebirthArmsBook(ALDAREX.GameDataMgr.recoveryData.CurSelectArmsBookReID);
                     CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("RECOVERY_WAIT", false));
                 }
                 break;
@@ -320,7 +319,7 @@ public class PreviewFaceMdt : MediatorBase<PreviewFaceView>
     public void RefreshProp()
     {
         this.ResetPreviewItemPanle();
-        List<PropUnit> previewList = GameDataMgr.recoveryData.GetPreviewList();
+        List<PropUnit> previewList = ALDAREX.GameDataMgr.recoveryData.GetPreviewList();
         ItemBase.ClearItemBase(this.PropList);
         // The prefab loads asynchronously. previewList is taken before the load, so the items show
         // the preview as it was when the refresh started, not when the load finishes.
@@ -377,7 +376,7 @@ public class PreviewFaceMdt : MediatorBase<PreviewFaceView>
         SoundMgr.PlaySound(254);
         // Sends the CurSeleteResolvePetList property, not the list read in OnSureClick, so any
         // change to the selection before the dialog is confirmed is included.
-        MsgPet.Instance.ReqPetResolve(GameDataMgr.recoveryData.CurSeleteResolvePetList);
+        MsgPet.Instance.ReqPetResolve(ALDAREX.GameDataMgr.recoveryData.CurSeleteResolvePetList);
         CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("RECOVERY_WAIT", false));
     }
 }

@@ -6,7 +6,6 @@ using UnityEngine;
 using CEvent;
 using UI;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the enlarged item tooltip; currently only the prop type has content.
@@ -35,7 +34,7 @@ public class PropBigToolTipFaceMdt : MediatorBase<PropBigToolTipFaceView> {
 	}
 	
 	public override void OnClose(){
-		GameDataMgr.propData.curPropNum = 0;
+		ALDAREX.GameDataMgr.propData.curPropNum = 0;
 	}
 	
 	public void SetData(int type){
@@ -52,15 +51,15 @@ public class PropBigToolTipFaceMdt : MediatorBase<PropBigToolTipFaceView> {
 		//道具
 		if(tipsType == TipsType.prop){
 			view.Obj_Prop_go.SetActive(true);
-			id = GameDataMgr.propData.curPropID;
+			id = ALDAREX.GameDataMgr.propData.curPropID;
 			
 			view.InsIcon_inicon.SetIconType(() => {
 				view.InsIcon_inicon.GoodsIcon.Initialize((uint)id);
 			});
-			PropUnit unit = GameDataMgr.propData.GetPropUnitInCfg((uint)id);
+			PropUnit unit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)id);
 			view.Info_txt.text = unit.Describe;
-			if(GameDataMgr.propData.curPropNum != 0){
-				view.Label_num_txt.text = GameDataMgr.propData.curPropNum + "";
+			if(ALDAREX.GameDataMgr.propData.curPropNum != 0){
+				view.Label_num_txt.text = ALDAREX.GameDataMgr.propData.curPropNum + "";
 			}else{
 				view.Label_num_txt.text = unit.num + "";
 			}
@@ -70,7 +69,7 @@ public class PropBigToolTipFaceMdt : MediatorBase<PropBigToolTipFaceView> {
 	
 	public override void OnInit() {
 		UIEventListener.Get(view.Sprite_Bace_sp.gameObject).onClick += (GameObject go) => {	
-			FaceCenter.ClosePropBigToolTipFace();
+			ALDAREX.FaceCenter.ClosePropBigToolTipFace();
 		};
 	}
 

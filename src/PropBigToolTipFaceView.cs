@@ -1,6 +1,4 @@
 using UnityEngine;
-using CSprotocol;
-using ALDAREX;
 using CEvent;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ALDAREX;
 //背包ItemInfo表的所有类型道具管理
 public class PropData
 {
@@ -172,67 +171,67 @@ public class PropData
         // absent from the bag yields 0.
         if (id == ItemData.COPPERID)
         {
-            count = GameDataMgr.playerData.Copper;
+            count = ALDAREX.GameDataMgr.playerData.Copper;
         }
         else if (id == ItemData.GOLD)
         {
-            count = GameDataMgr.playerData.Gold;
+            count = ALDAREX.GameDataMgr.playerData.Gold;
         }
         else if (id == ItemData.ENERGY)
         {
-            count = GameDataMgr.playerData.Jingli;
+            count = ALDAREX.GameDataMgr.playerData.Jingli;
         }
         else if (id == ItemData.POWER)
         {
-            count = GameDataMgr.playerData.Power;
+            count = ALDAREX.GameDataMgr.playerData.Power;
         }
         else if (id == ItemData.ACTIVEVALUE)
         {
-            count = GameDataMgr.playerData.Activeness;
+            count = ALDAREX.GameDataMgr.playerData.Activeness;
         }
         else if (id == ItemData.SKILLPOINT)
         {
-            count = GameDataMgr.playerData.SkillPoint;
+            count = ALDAREX.GameDataMgr.playerData.SkillPoint;
         }
         else if (id == ItemData.TRIGTAMNOTE)
         {
-            count = GameDataMgr.playerData.TrigramNote;
+            count = ALDAREX.GameDataMgr.playerData.TrigramNote;
         }
         else if (id == ItemData.EXPLOIT)
         {
-            count = GameDataMgr.playerData.Feat;
+            count = ALDAREX.GameDataMgr.playerData.Feat;
         }
         else if (id == ItemData.HONOR)
         {
-            count = GameDataMgr.playerData.Honor;
+            count = ALDAREX.GameDataMgr.playerData.Honor;
         }
         else if (id == ItemData.CONTRIBUTE)
         {
-            count = GameDataMgr.playerData.Contribute;
+            count = ALDAREX.GameDataMgr.playerData.Contribute;
         }
         else if (id == ItemData.SALARY)
         {
-            count = GameDataMgr.playerData.Salary;
+            count = ALDAREX.GameDataMgr.playerData.Salary;
         }
         else if (id == ItemData.PETRESOLVE)
         {
-            count = GameDataMgr.playerData.PetResolve;
+            count = ALDAREX.GameDataMgr.playerData.PetResolve;
         }
         else if (id == ItemData.GODEQUIPBEST)
         {
-            count = GameDataMgr.playerData.HeavenElites;
+            count = ALDAREX.GameDataMgr.playerData.HeavenElites;
         }
         else if (id == ItemData.PROSPERITY)
         {
-            count = GameDataMgr.playerData.Prosperity;
+            count = ALDAREX.GameDataMgr.playerData.Prosperity;
         }
         else if (id == ItemData.HEADDEBRIS)
         {
-            count = GameDataMgr.playerData.HeaddEbris;
+            count = ALDAREX.GameDataMgr.playerData.HeaddEbris;
         }
         else if (id == ItemData.TOTEMESSENCE)
         {
-            count = GameDataMgr.playerData.TotemEssence;
+            count = ALDAREX.GameDataMgr.playerData.TotemEssence;
         }
         // The bag entry is checked after the currency branches and overrides them, so an id that
         // is both a currency and a stored prop reports the bag count.
@@ -900,59 +899,59 @@ public class PropData
         int optionCount = 0;
         if (id == ItemData.COPPERID)
         {
-            optionCount = (int)((float)GameDataMgr.playerData.Copper / count);
+            optionCount = (int)((float)ALDAREX.GameDataMgr.playerData.Copper / count);
         }
         else if (id == ItemData.GOLD)
         {
-            optionCount = (int)((float)GameDataMgr.playerData.Gold / count);
+            optionCount = (int)((float)ALDAREX.GameDataMgr.playerData.Gold / count);
         }
         else if (id == ItemData.ENERGY)
         {
-            optionCount = (int)((float)GameDataMgr.playerData.Jingli / count);
+            optionCount = (int)((float)ALDAREX.GameDataMgr.playerData.Jingli / count);
         }
         else if (id == ItemData.POWER)
         {
-            optionCount = (int)((float)GameDataMgr.playerData.Power / count);
+            optionCount = (int)((float)ALDAREX.GameDataMgr.playerData.Power / count);
         }
         else if (id == ItemData.ACTIVEVALUE)
         {
-            optionCount = (int)((float)GameDataMgr.playerData.Activeness / count);
+            optionCount = (int)((float)ALDAREX.GameDataMgr.playerData.Activeness / count);
         }
         else if (id == ItemData.SKILLPOINT)
         {
-            optionCount = (int)((float)GameDataMgr.playerData.SkillPoint / count);
+            optionCount = (int)((float)ALDAREX.GameDataMgr.playerData.SkillPoint / count);
         }
         else if (id == ItemData.TRIGTAMNOTE)
         {
-            optionCount = (int)((float)GameDataMgr.playerData.TrigramNote / count);
+            optionCount = (int)((float)ALDAREX.GameDataMgr.playerData.TrigramNote / count);
         }
         else if (id == ItemData.EXPLOIT)
         {
-            optionCount = (int)((float)GameDataMgr.playerData.Feat / count);
+            optionCount = (int)((float)ALDAREX.GameDataMgr.playerData.Feat / count);
         }
         else if (id == ItemData.HONOR)
         {
-            optionCount = (int)((float)GameDataMgr.playerData.Honor / count);
+            optionCount = (int)((float)ALDAREX.GameDataMgr.playerData.Honor / count);
         }
         else if (id == ItemData.CONTRIBUTE)
         {
-            optionCount = (int)((float)GameDataMgr.playerData.Contribute / count);
+            optionCount = (int)((float)ALDAREX.GameDataMgr.playerData.Contribute / count);
         }
         else if (id == ItemData.SALARY)
         {
-            optionCount = (int)((float)GameDataMgr.playerData.Salary / count);
+            optionCount = (int)((float)ALDAREX.GameDataMgr.playerData.Salary / count);
         }
         else if (id == ItemData.HEADDEBRIS)
         {
-            optionCount = (int)((float)GameDataMgr.playerData.HeaddEbris / count);
+            optionCount = (int)((float)ALDAREX.GameDataMgr.playerData.HeaddEbris / count);
         }
         else if (id == ItemData.TOTEMESSENCE)
         {
-            optionCount = (int)(float)GameDataMgr.playerData.TotemEssence / count;
+            optionCount = (int)(float)ALDAREX.GameDataMgr.playerData.TotemEssence / count;
         }
         else
         {
-            var val = GameDataMgr.propData.GetPropUnit((uint)id);
+            var val = ALDAREX.GameDataMgr.propData.GetPropUnit((uint)id);
             if (val != null)
             {
                 optionCount = (int)((float)val.num / count);
@@ -970,55 +969,55 @@ public class PropData
         }
         if (id == ItemData.GOLD)
         {
-            return GameDataMgr.playerData.Gold >= money;
+            return ALDAREX.GameDataMgr.playerData.Gold >= money;
         }
         if (id == ItemData.COPPERID)
         {
-            return GameDataMgr.playerData.Copper >= money;
+            return ALDAREX.GameDataMgr.playerData.Copper >= money;
         }
         if (id == ItemData.ENERGY)
         {
-            return GameDataMgr.playerData.Jingli >= money;
+            return ALDAREX.GameDataMgr.playerData.Jingli >= money;
         }
         if (id == ItemData.POWER)
         {
-            return GameDataMgr.playerData.Power >= money;
+            return ALDAREX.GameDataMgr.playerData.Power >= money;
         }
         if (id == ItemData.ACTIVEVALUE)
         {
-            return GameDataMgr.playerData.Activeness >= money;
+            return ALDAREX.GameDataMgr.playerData.Activeness >= money;
         }
         if (id == ItemData.SKILLPOINT)
         {
-            return GameDataMgr.playerData.SkillPoint >= money;
+            return ALDAREX.GameDataMgr.playerData.SkillPoint >= money;
         }
         if (id == ItemData.TRIGTAMNOTE)
         {
-            return GameDataMgr.playerData.TrigramNote >= money;
+            return ALDAREX.GameDataMgr.playerData.TrigramNote >= money;
         }
         if (id == ItemData.EXPLOIT)
         {
-            return GameDataMgr.playerData.Feat >= money;
+            return ALDAREX.GameDataMgr.playerData.Feat >= money;
         }
         if (id == ItemData.HONOR)
         {
-            return GameDataMgr.playerData.Honor >= money;
+            return ALDAREX.GameDataMgr.playerData.Honor >= money;
         }
         if (id == ItemData.CONTRIBUTE)
         {
-            return GameDataMgr.playerData.Contribute >= money;
+            return ALDAREX.GameDataMgr.playerData.Contribute >= money;
         }
         if (id == ItemData.SALARY)
         {
-            return GameDataMgr.playerData.Salary >= money;
+            return ALDAREX.GameDataMgr.playerData.Salary >= money;
         }
         if (id == ItemData.HEADDEBRIS)
         {
-            return GameDataMgr.playerData.HeaddEbris >= money;
+            return ALDAREX.GameDataMgr.playerData.HeaddEbris >= money;
         }
         if (id == ItemData.TOTEMESSENCE)
         {
-            return GameDataMgr.playerData.TotemEssence >= money;
+            return ALDAREX.GameDataMgr.playerData.TotemEssence >= money;
         }
         // Anything not a currency must be an owned bag item with enough count.
         var val = GetPropUnit((uint)id);

@@ -47,23 +47,23 @@ public class PropGetwayFaceMdt : MediatorBase<PropGetwayUIPanel>
 
         // propUnit is looked up before the equip branch can replace a zero id, so in that case it
         // uses the id 0.
-        PropUnit propUnit = GameDataMgr.propData.GetPropUnitInCfg(GameDataMgr.getwayData.id);
+        PropUnit propUnit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(ALDAREX.GameDataMgr.getwayData.id);
 
-        switch (GameDataMgr.getwayData.type)
+        switch (ALDAREX.GameDataMgr.getwayData.type)
         {
             case EPropGetwayType.PGT_Wealth:
                 // Only resources follow live player info; OnClose removes this listener for every
                 // type, which is harmless for the other types.
                 ZEventCenter.AddEventListener("EV_PLAYER_INFO", UpdatePlayerInfo);
                 _insIcon = new InstanceIconItem(view.Icon_inicon.transform, IconType.Icon_goods);
-                UpdatePanel(propUnit.Name, GameDataMgr.playerData.GetCountByItemId(propUnit.id), propUnit.GetwayArr);
+                UpdatePanel(propUnit.Name, ALDAREX.GameDataMgr.playerData.GetCountByItemId(propUnit.id), propUnit.GetwayArr);
                 break;
             case EPropGetwayType.PGT_Prop:
                 _insIcon = new InstanceIconItem(view.Icon_inicon.transform, IconType.Icon_goods);
                 if (propUnit.Type == PROP_TYPE.PT_HANDBOOK)
                 {
                     // Handbook items count collected entries instead of the prop's own count.
-                    int num = GameDataMgr.handBookData.GetIDHandBookNum((int)propUnit.id);
+                    int num = ALDAREX.GameDataMgr.handBookData.GetIDHandBookNum((int)propUnit.id);
                     UpdatePanel(propUnit.Name, (uint)num, propUnit.GetwayArr);
                 }
                 else
@@ -71,9 +71,9 @@ public class PropGetwayFaceMdt : MediatorBase<PropGetwayUIPanel>
                 break;
             case EPropGetwayType.PGT_Equip:
                 _insIcon = new InstanceIconItem(view.Icon_inicon.transform, IconType.Icon_equip);
-                if (GameDataMgr.getwayData.id == 0)
+                if (ALDAREX.GameDataMgr.getwayData.id == 0)
                 {
-                    GameDataMgr.getwayData.id = GameDataMgr.getwayData.GetEquipId();
+                    ALDAREX.GameDataMgr.getwayData.id = ALDAREX.GameDataMgr.getwayData.GetEquipId();
                 }
                 // Equipment shows no count, so the count title is hidden and 0 is passed.
                 view.Label_num_tile_txt.gameObject.SetActive(false);
@@ -88,8 +88,8 @@ public class PropGetwayFaceMdt : MediatorBase<PropGetwayUIPanel>
 
     void UpdatePlayerInfo(ZEvent ev)
     {
-        PropUnit propUnit = GameDataMgr.propData.GetPropUnitInCfg(GameDataMgr.getwayData.id);
-        view.Label_num_txt.text = GameDataMgr.playerData.GetCountByItemId(propUnit.id).ToString();
+        PropUnit propUnit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(ALDAREX.GameDataMgr.getwayData.id);
+        view.Label_num_txt.text = ALDAREX.GameDataMgr.playerData.GetCountByItemId(propUnit.id).ToString();
     }
 
     void UpdatePanel(string name, uint num, int[] getway)
@@ -98,8 +98,8 @@ public class PropGetwayFaceMdt : MediatorBase<PropGetwayUIPanel>
         view.Label_unLockTip_txt.gameObject.SetActive(getway.Length == 0);
         // A positive demand shows progress toward it, for example "3/10"; otherwise only the owned
         // count is shown.
-        if(GameDataMgr.getwayData.demandeNum>0)
-            view.Label_num_txt.text = EString.EFormat("{0}/{1}", num, GameDataMgr.getwayData.demandeNum);
+        if(ALDAREX.GameDataMgr.getwayData.demandeNum>0)
+            view.Label_num_txt.text = EString.EFormat("{0}/{1}", num, ALDAREX.GameDataMgr.getwayData.demandeNum);
         else
             view.Label_num_txt.text = num.ToString();
 
@@ -128,7 +128,7 @@ public class PropGetwayFaceMdt : MediatorBase<PropGetwayUIPanel>
         _insIcon.Clear();
         _insIcon = null;
         // The request data is cleared so the next open depends only on what the caller sets.
-        GameDataMgr.getwayData.Clear();
+        ALDAREX.GameDataMgr.getwayData.Clear();
     }
 
     public override void OnDestroy()
@@ -144,6 +144,6 @@ public class PropGetwayFaceMdt : MediatorBase<PropGetwayUIPanel>
 
     public void OnClickCloseBtn(GameObject go)
     {
-        FaceCenter.ClosePropGetwayFace();
+        ALDAREX.FaceCenter.ClosePropGetwayFace();
     }
 }

@@ -6,7 +6,6 @@ using UnityEngine;
 using CEvent;
 using UI;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the small tooltip; it shows a name and description for whichever content type is in
@@ -33,8 +32,8 @@ public class PropTipsFaceMdt : MediatorBase<PropTipsFaceView> {
 	
 	public void UpdateFace(ZEvent e){
 		if(tipsType == TIPS_TYPE.TP_Info){
-			view.Label_Name_txt.text = GameDataMgr.propData.tipsStr;
-			view.Label_Info_txt.text = GameDataMgr.propData.tipsInfoStr;
+			view.Label_Name_txt.text = ALDAREX.GameDataMgr.propData.tipsStr;
+			view.Label_Info_txt.text = ALDAREX.GameDataMgr.propData.tipsInfoStr;
 		}
 	}
 	
@@ -51,7 +50,7 @@ public class PropTipsFaceMdt : MediatorBase<PropTipsFaceView> {
 			}
 		}
 		if(!a){
-			FaceCenter.ClosePropTipsFace();
+			ALDAREX.FaceCenter.ClosePropTipsFace();
 		}
 	}
 	
@@ -60,8 +59,8 @@ public class PropTipsFaceMdt : MediatorBase<PropTipsFaceView> {
 		ZEventCenter.AddEventListener("UIMgr_CLOSE_PANEL", CloseZeven);
 		ZEventCenter.AddEventListener("EV_PROP_TIPS_UPDATE",UpdateFace);
 
-		id = GameDataMgr.propData.curTipsID;	
-		tipsType = GameDataMgr.propData.curtipsType;
+		id = ALDAREX.GameDataMgr.propData.curTipsID;	
+		tipsType = ALDAREX.GameDataMgr.propData.curtipsType;
 		switch (tipsType) {
 			case TIPS_TYPE.TP_Monster:
 				JSCMonstersCfg cfg1 = CfgMgr.Instance.GetMonstersCfg(id);
@@ -77,7 +76,7 @@ public class PropTipsFaceMdt : MediatorBase<PropTipsFaceView> {
 			case TIPS_TYPE.TP_Skill:
 				// Skill tips read the skill from the currently selected hero, not from a config
 				// table.
-				HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+				HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
 				SkillData si = heroUnit.GetSkillInfo((uint)id);
 				view.Label_Name_txt.text = si.cfg.name;
 				view.Label_Info_txt.text = EString.EFormat("[E5D4B2FF]{0}",si.SkillDescribe());
@@ -100,8 +99,8 @@ public class PropTipsFaceMdt : MediatorBase<PropTipsFaceView> {
 				break;
 			
 			case TIPS_TYPE.TP_Info:
-				view.Label_Name_txt.text = GameDataMgr.propData.tipsStr;
-				view.Label_Info_txt.text = GameDataMgr.propData.tipsInfoStr;
+				view.Label_Name_txt.text = ALDAREX.GameDataMgr.propData.tipsStr;
+				view.Label_Info_txt.text = ALDAREX.GameDataMgr.propData.tipsInfoStr;
 				break;
 			case TIPS_TYPE.TP_Beauty:
 				JSCBeauty9NameCfg cfg = CfgMgr.Instance.GetBeauty9NameCfg(id);
@@ -111,7 +110,7 @@ public class PropTipsFaceMdt : MediatorBase<PropTipsFaceView> {
 			case TIPS_TYPE.TP_LoyaltySoul:
 				JSCZCSoulTypeCfg zcCfg = CfgMgr.Instance.GetZCSoulTypeCfg(id);
 				view.Label_Name_txt.text = zcCfg.name;
-				view.Label_Info_txt.text = EString.EFormat("[E5D4B2FF]{0}",JSUtil.FormatUIString(400305,GameDataMgr.loyaltySoulData.GetAttitudeNameByList(zcCfg.strengthen_type),GameDataMgr.loyaltySoulData.GetAttitudeNameByList(zcCfg.star_type)));
+				view.Label_Info_txt.text = EString.EFormat("[E5D4B2FF]{0}",JSUtil.FormatUIString(400305,ALDAREX.GameDataMgr.loyaltySoulData.GetAttitudeNameByList(zcCfg.strengthen_type),ALDAREX.GameDataMgr.loyaltySoulData.GetAttitudeNameByList(zcCfg.star_type)));
 				break;
 		}
 		
@@ -125,7 +124,7 @@ public class PropTipsFaceMdt : MediatorBase<PropTipsFaceView> {
 	/// [-900, 450] and y in [-500, 250] so it stays inside that area.
 	/// </summary>
 	public void TipsPos(){
-		view.Position_go.transform.position = GameDataMgr.propData.curtipsPos;
+		view.Position_go.transform.position = ALDAREX.GameDataMgr.propData.curtipsPos;
 		float x;
 		if(view.Position_go.transform.localPosition.x < -900){
 			x = -900;

@@ -1,6 +1,4 @@
 using UnityEngine;
-using ALDAREX;
-using CSprotocol;
 
 /// <summary>
 /// Empty subclass; all behaviour comes from PropTipsUIPanel.

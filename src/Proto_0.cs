@@ -1,5 +1,3 @@
-using Bigfoot;
-using LitJson;
 
 /// <summary>
 /// LitJson fills these public fields by matching JSON keys to field names, so a rename or type

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ALDAREX;
 
 /// <summary>
 /// Client-side state for the trial tower: hero line-up, enemy robots, sweep results and the current
@@ -141,13 +140,13 @@ public class ProvingGroundsData
             HeroUnitCsObj cloneHeroUnitCsObj = heroFightList[i].heroUnit.ToCSObj();
             // Each bonus step is skipped when its data manager is null. The result is then the
             // plain hero snapshot with no bonuses applied.
-            if (GameDataMgr.shiLiData != null)
+            if (ALDAREX.GameDataMgr.shiLiData != null)
             {
-                provingGroundHeroDataCSObj.heroUnitCsObj = GameDataMgr.shiLiData.UpdatePlayerProp(provingGroundHeroDataCSObj.heroUnitCsObj, cloneHeroUnitCsObj);
+                provingGroundHeroDataCSObj.heroUnitCsObj = ALDAREX.GameDataMgr.shiLiData.UpdatePlayerProp(provingGroundHeroDataCSObj.heroUnitCsObj, cloneHeroUnitCsObj);
             }
-            if (GameDataMgr.embattleData != null)
+            if (ALDAREX.GameDataMgr.embattleData != null)
             {
-                provingGroundHeroDataCSObj.heroUnitCsObj = GameDataMgr.embattleData.UpdatePlayerProp(provingGroundHeroDataCSObj.heroUnitCsObj, cloneHeroUnitCsObj);
+                provingGroundHeroDataCSObj.heroUnitCsObj = ALDAREX.GameDataMgr.embattleData.UpdatePlayerProp(provingGroundHeroDataCSObj.heroUnitCsObj, cloneHeroUnitCsObj);
             }
             // Carries over the HP and anger the hero had left from the previous fight on this
             // layer.

@@ -102,8 +102,8 @@ public class ProvingGroundsFaceMdt : MediatorBase<ProvingGroundsFaceView>
     private void UpdateProvingGroundInfo(ZEvent ev)
     {
 
-        view.shengyu_txt.text = GameDataMgr.provingGroundsData.provingGroundsInfo.battleTimes.ToString();
-        view.hight_txt.text = GameDataMgr.provingGroundsData.provingGroundsInfo.maxLayer.ToString();
+        view.shengyu_txt.text = ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.battleTimes.ToString();
+        view.hight_txt.text = ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.maxLayer.ToString();
     }
 
     private void ReqFighting(ZEvent ev)
@@ -142,18 +142,18 @@ public class ProvingGroundsFaceMdt : MediatorBase<ProvingGroundsFaceView>
      
         // Without a second battle slot, the fight request is sent directly; otherwise the player
         // chooses between editing the team and fighting at once.
-        if (!GameDataMgr.playerData.IsHaveBattleSlot2())
+        if (!ALDAREX.GameDataMgr.playerData.IsHaveBattleSlot2())
         {
             MsgProvingGrounds.Instance.Req14033();
             return;
         }
 
-        FaceCenter.OpenDialogFace(JSUtil.FormatUIString(3902), DialogType.None,
+        ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(3902), DialogType.None,
             new System.Action[]
             {
                     ()=>
                     {
-                        FaceCenter.OpenTeamSelectFace(0);
+                        ALDAREX.FaceCenter.OpenTeamSelectFace(0);
                     },
                     ()=>
                     {
@@ -165,7 +165,7 @@ public class ProvingGroundsFaceMdt : MediatorBase<ProvingGroundsFaceView>
 
     public void OnClickHelpBtn(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(50165), trialCfg.rule_show);
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(50165), trialCfg.rule_show);
     }
 
     public void OnClickAddBtn(GameObject go)
@@ -173,7 +173,7 @@ public class ProvingGroundsFaceMdt : MediatorBase<ProvingGroundsFaceView>
         // Counts and prices are looked up by this goods id in the VIP goods tables.
         int goodId = 10009;
         JSCGoodsVipCfg cfg = null;
-        uint curGoodTimes = GameDataMgr.provingGroundsData.provingGroundsInfo.shopTimes;
+        uint curGoodTimes = ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.shopTimes;
         int maxGoodTimes = 0;
         int maxVip = 0;
 
@@ -183,7 +183,7 @@ public class ProvingGroundsFaceMdt : MediatorBase<ProvingGroundsFaceView>
         {
             if (item.Value.goodsID == goodId)
             {
-                if (GameDataMgr.playerData.VipLevel == (uint)item.Value.vip_level)
+                if (ALDAREX.GameDataMgr.playerData.VipLevel == (uint)item.Value.vip_level)
                 {
                     cfg = item.Value;
                 }
@@ -199,18 +199,18 @@ public class ProvingGroundsFaceMdt : MediatorBase<ProvingGroundsFaceView>
         //如果玩家当前领取次数》=表中最大值，则菜单栏中弹板子 不能购买
         if (curGoodTimes >= maxGoodTimes)
         {
-            FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50166),DialogType.Middle_Sure);
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50166),DialogType.Middle_Sure);
             return;
         }
         // cfg stays null when no row matches the player's VIP level.
         if (curGoodTimes >= cfg.goods_time)
         {
-            FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50167), DialogType.Middle_Sure);
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50167), DialogType.Middle_Sure);
             return;
         }
         // The price is that of the next purchase, numbered from the count already bought.
-        JSCGoodsVipPiceCfg piceCfg = GameDataMgr.shopData.GetGoodsVipCfgListByGoodIdAndCount(goodId, (int)curGoodTimes + 1);
+        JSCGoodsVipPiceCfg piceCfg = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgListByGoodIdAndCount(goodId, (int)curGoodTimes + 1);
         // The purchase request is sent only if the gold check passes when the player confirms.
-        FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50168, piceCfg.curPrice_1, 1), DialogType.TowButton, new System.Action[] { () => { if(GameDataMgr.playerData.IsGoldFulfil((uint)piceCfg.curPrice_1))MsgProvingGrounds.Instance.Req12071(); } });
+        ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50168, piceCfg.curPrice_1, 1), DialogType.TowButton, new System.Action[] { () => { if(ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)piceCfg.curPrice_1))MsgProvingGrounds.Instance.Req12071(); } });
     }
 }

@@ -1,11 +1,11 @@
 using CEvent;
 using Ixlarel.Asset;
-using Ixlarel.Asset.ABLoadOperation;
+using static Ixlarel.Asset.ABLoadOperation;
 using System;
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
-using ALDAREX;
+using ZMG;
 
 //爬塔界面
 public class ProvingGroundsFightingFaceMdt : MediatorBase<ProvingGroundsFightingFaceView>
@@ -52,7 +52,7 @@ public class ProvingGroundsFightingFaceMdt : MediatorBase<ProvingGroundsFighting
     public override void SendCloseEvent()
     {
         if (isBackProvingGroundsFace)
-            FaceCenter.OpenChallengeFace(true);
+            ALDAREX.FaceCenter.OpenChallengeFace(true);
     }
     public override void OnInit()
     {
@@ -91,14 +91,14 @@ public class ProvingGroundsFightingFaceMdt : MediatorBase<ProvingGroundsFighting
     {
         // boxInfo[1] is parsed as the chest id and boxInfo[0] is shown as the star target after
         // historyStar. Both must already be set, or this throws.
-        FaceCenter.OpenBoxRewardsFace(uint.Parse(boxInfo[1]), GameDataMgr.provingGroundsData.provingGroundsInfo.historyStar + "/" + boxInfo[0], boxLevel, 0, isBoxActive);
+        ALDAREX.FaceCenter.OpenBoxRewardsFace(uint.Parse(boxInfo[1]), ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.historyStar + "/" + boxInfo[0], boxLevel, 0, isBoxActive);
     }
 
     void ResetData()
     {
-        chapterId = (int)GameDataMgr.provingGroundsData.provingGroundsInfo.chapterID;
+        chapterId = (int)ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.chapterID;
         chapterCfg = CfgMgr.Instance.GetChapterCfg((int)chapterId);
-        trialRoboCfg = CfgMgr.Instance.GetTrialrobotCfg((int)GameDataMgr.provingGroundsData.provingGroundsInfo.customID);//试炼机关配置
+        trialRoboCfg = CfgMgr.Instance.GetTrialrobotCfg((int)ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.customID);//试炼机关配置
         chapterCfgList = GetChapterCfgList();
 
 
@@ -133,7 +133,7 @@ public class ProvingGroundsFightingFaceMdt : MediatorBase<ProvingGroundsFighting
     private void ResProvingGroundFinish(ZEvent ev)
     {
         //成功之后开启界面
-        FaceCenter.OpenProvingGroundsFinishFace(ev.arg, GameDataMgr.provingGroundsData.curLayer);
+        ALDAREX.FaceCenter.OpenProvingGroundsFinishFace(ev.arg, ALDAREX.GameDataMgr.provingGroundsData.curLayer);
     }
 
     //生成角色
@@ -240,7 +240,7 @@ public class ProvingGroundsFightingFaceMdt : MediatorBase<ProvingGroundsFighting
                 int state = 0;
                 // An entry counts as current only when it matches customID and the chest is not
                 // the current item. When boxState is 2, state 2 goes to the chest entry instead.
-                if (GameDataMgr.provingGroundsData.provingGroundsInfo.customID.ToString() == checkPointsIdList[j] && GameDataMgr.provingGroundsData.provingGroundsInfo.boxState != 2)
+                if (ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.customID.ToString() == checkPointsIdList[j] && ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.boxState != 2)
                 {
                     // currentLevel is the 1-based place of the current stage within its chapter.
                     // For example, the third id in checkPoints gives 3.
@@ -257,7 +257,7 @@ public class ProvingGroundsFightingFaceMdt : MediatorBase<ProvingGroundsFighting
             // Each chapter's stages are followed by one chest entry, so chest indices sit one
             // above the chapter's last stage.
             totalIndex++;
-            CreateFightItemData(true, totalIndex, chapterCfgList[i], GameDataMgr.provingGroundsData.provingGroundsInfo.boxState == 2 ? 2 : 0);
+            CreateFightItemData(true, totalIndex, chapterCfgList[i], ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.boxState == 2 ? 2 : 0);
         }
 
         bool isNotAllDown = false;
@@ -269,14 +269,14 @@ public class ProvingGroundsFightingFaceMdt : MediatorBase<ProvingGroundsFighting
         {
             // When boxState is 2 the chest itself is the current item, so it is marked done along
             // with everything before it.
-            if (i < indexItem || (i == indexItem && GameDataMgr.provingGroundsData.provingGroundsInfo.boxState == 2))
+            if (i < indexItem || (i == indexItem && ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.boxState == 2))
             {
                 fightingViewItemList[i].state = 1;
             }
             // This is overwritten on every pass, so after the loop it only reflects the last item.
             // The ready button hides only when the current item is the final entry and its box
             // state is 2.
-            isNotAllDown = i == indexItem && GameDataMgr.provingGroundsData.provingGroundsInfo.boxState == 2;
+            isNotAllDown = i == indexItem && ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.boxState == 2;
         }
 
         // The list is sorted by index, highest first, so the latest stage sits at the top of the
@@ -352,10 +352,10 @@ public class ProvingGroundsFightingFaceMdt : MediatorBase<ProvingGroundsFighting
                 wrapContent.WrapChildPosWithRealIndex(indexItem + 1, scrollView);
         }
         #region 扫荡
-        CheckPointUnit currCheckPointUnit = GameDataMgr.levelData.GetCheckPointUnit(GameDataMgr.provingGroundsData.provingGroundsInfo.customID);
+        CheckPointUnit currCheckPointUnit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit(ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.customID);
         // Sweeping is offered only when the current stage has 3 or more stars and no sweep has
         // been used (isSweep == 0).
-        if (currCheckPointUnit != null && currCheckPointUnit.stars >= 3 && GameDataMgr.provingGroundsData.provingGroundsInfo.isSweep == 0)
+        if (currCheckPointUnit != null && currCheckPointUnit.stars >= 3 && ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.isSweep == 0)
         {
             JSUtil.SetNotHui(view.shaodang_sp);
             view.Effect_go.SetActive(true);
@@ -368,7 +368,7 @@ public class ProvingGroundsFightingFaceMdt : MediatorBase<ProvingGroundsFighting
         #endregion
         #region ProTextData
         view.title_txt.text = chapterCfg.chapterName;
-        view.wuhun_txt.text = GameDataMgr.playerData.WuHun.ToString();
+        view.wuhun_txt.text = ALDAREX.GameDataMgr.playerData.WuHun.ToString();
         view.dialog_txt.text = trialRoboCfg.bubble_text;
         view.dialog_go.transform.localPosition = JSUtil.FormatVector3ByStr(trialRoboCfg.bubblePos);
 
@@ -376,7 +376,7 @@ public class ProvingGroundsFightingFaceMdt : MediatorBase<ProvingGroundsFighting
         JSUtil.FormatVector3ByStr(trialRoboCfg.offsetPos), view.model_go, true);
         #endregion
         #region 宝箱
-        if (GameDataMgr.provingGroundsData.provingGroundsInfo.boxState == 1)
+        if (ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.boxState == 1)
         {
             view.BoxEffect_go.SetActive(true);
 
@@ -439,9 +439,9 @@ public class ProvingGroundsFightingFaceMdt : MediatorBase<ProvingGroundsFighting
     //准备
     private void OnClickReadyBtn(GameObject obj)
     {
-        if (GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.Count > 0)
+        if (ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.Count > 0)
         {
-            FaceCenter.OpenProvingGroundsReadyFace();
+            ALDAREX.FaceCenter.OpenProvingGroundsReadyFace();
         }
         else
         {
@@ -500,13 +500,13 @@ public class ProvingGroundsFightingFaceMdt : MediatorBase<ProvingGroundsFighting
     {
         JSUtil.SetHui(view.shaodang_sp);
         view.Effect_go.SetActive(false);
-        FaceCenter.OpenProvingGroundsShaoDangFace();
+        ALDAREX.FaceCenter.OpenProvingGroundsShaoDangFace();
     }
 
 
     public void OnClickShaoDangBtn(GameObject go)
     {
-        if (GameDataMgr.provingGroundsData.provingGroundsInfo.isSweep == 0)
+        if (ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.isSweep == 0)
         {
             MsgProvingGrounds.Instance.Req14051(0);
         }
@@ -519,14 +519,14 @@ public class ProvingGroundsFightingFaceMdt : MediatorBase<ProvingGroundsFighting
 
     public void OnClickTopBtn(GameObject go)
     {
-        FaceCenter.OpenTopInfoFace(601);
+        ALDAREX.FaceCenter.OpenTopInfoFace(601);
     }
 
     public void OnClickCloseBtn(GameObject go)
     {
         // Quitting the run needs confirmation. Only the Yes action sends Req14049, and its reply
         // opens the finish face.
-        FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50179), DialogType.No_Yes, new Action[] { () =>
+        ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50179), DialogType.No_Yes, new Action[] { () =>
             {
                 MsgProvingGrounds.Instance.Req14049();
             } }, null);
@@ -534,6 +534,6 @@ public class ProvingGroundsFightingFaceMdt : MediatorBase<ProvingGroundsFighting
 
     public void OnClickShopBtn(GameObject go)
     {
-        FaceCenter.OpenShopFace(4);
+        ALDAREX.FaceCenter.OpenShopFace(4);
     }
 }

@@ -1,4 +1,4 @@
-using System; using System.Collections.Generic; using Expand; using UnityEngine; using UI;
+using System; using System.Collections.Generic; using UnityEngine; using UI;
 /// <summary>
 /// View for the trial fighting panel. It adds nothing to the generated panel's setup.
 /// </summary>

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
-using ALDAREX;
 //胜利
 public class ProvingGroundsFinishFaceMdt : MediatorBase<ProvingGroundsFinishFaceView>
 {
@@ -98,7 +97,7 @@ public class ProvingGroundsFinishFaceMdt : MediatorBase<ProvingGroundsFinishFace
         // When the run ended at the end of a chapter, the cleared count equals the current floor.
         // Otherwise the floor in progress is not counted, so it is one less. For example, floor 7
         // mid-chapter shows 6 cleared.
-        view.ChuangGuan_txt.text = JSUtil.FormatUIString(50173, currentLevel - (GameDataMgr.provingGroundsData.isEndChapter ? 0 : 1));
+        view.ChuangGuan_txt.text = JSUtil.FormatUIString(50173, currentLevel - (ALDAREX.GameDataMgr.provingGroundsData.isEndChapter ? 0 : 1));
 
     }
     public override void OnClose()
@@ -138,8 +137,8 @@ public class ProvingGroundsFinishFaceMdt : MediatorBase<ProvingGroundsFinishFace
     public void OnClickBackBtn(GameObject go)
     {
         // Both screens close, and Req14031 asks for the tower info again.
-        FaceCenter.CloseProvingGroundsFinishFace();
-        FaceCenter.CloseProvingGroundsFightingFace();
+        ALDAREX.FaceCenter.CloseProvingGroundsFinishFace();
+        ALDAREX.FaceCenter.CloseProvingGroundsFightingFace();
         MsgProvingGrounds.Instance.Req14031(true);
     }
 }

@@ -1,1 +1,1 @@
-using System; using System.Collections.Generic; using Expand; using UnityEngine; using UI; public class ProvingGroundsFinishFaceView : ProvingGroundsFinishUIPanel { public override void OnAwake(UnityEngine.GameObject viewGO) { base.OnAwake(viewGO); } }
+using System; using System.Collections.Generic; using UnityEngine; using UI; public class ProvingGroundsFinishFaceView : ProvingGroundsFinishUIPanel { public override void OnAwake(UnityEngine.GameObject viewGO) { base.OnAwake(viewGO); } }

@@ -1,4 +1,4 @@
-using System; using System.Collections.Generic; using UI; using UnityEngine; using ZM_Data;
+using System; using System.Collections.Generic; using UI; using UnityEngine;
 public class ProvingGroundsIconItem : ItemBase
 {
     private InstanceIconItem icon;

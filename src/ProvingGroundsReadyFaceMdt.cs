@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ZMG;
-using ALDAREX;
 using UI;
 using UnityEngine;
 
@@ -72,7 +71,7 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
         // when the restore is applied. This also sends a 14045 request, but SaveLocation does not
         // start a battle for it because isFighting stays false.
         ReqSaveLocation();
-        if (GameDataMgr.provingGroundsData.provingGroundsInfo.recoverTimes > 0)
+        if (ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.recoverTimes > 0)
         {
             MsgProvingGrounds.Instance.Req14039(0);
         }
@@ -86,7 +85,7 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
     private void OnClickMpBtn(GameObject go)
     {
         ReqSaveLocation();
-        if (GameDataMgr.provingGroundsData.provingGroundsInfo.recoverTimes > 0)
+        if (ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.recoverTimes > 0)
         {
             MsgProvingGrounds.Instance.Req14039(1);
         }
@@ -104,9 +103,9 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
         // the save.
         if ((bool)ev.arg && isFighting)
         {
-            if (GameDataMgr.provingGroundsData.GetFightingHeros().Count > 0)
+            if (ALDAREX.GameDataMgr.provingGroundsData.GetFightingHeros().Count > 0)
             {
-                LevelMgr.EnterCheckPoint((uint)checkPointCfg.id);
+                ALDAREX.LevelMgr.EnterCheckPoint((uint)checkPointCfg.id);
             }
             else
             {
@@ -156,7 +155,7 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
         // so the first pick (the leader) is always 1. Unpicked heroes follow after the team,
         // numbered N+1, N+2... in list order. Example: 3 picked, 2 not picked gives 1,2,3 then
         // 4,5.
-        GameDataMgr.provingGroundsData.ResetLocation();
+        ALDAREX.GameDataMgr.provingGroundsData.ResetLocation();
         int num = 0;
         for (int i = 0; i < heroSelectDataList.Count; i++)
         {
@@ -170,13 +169,13 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
                 heroSelectDataList[i].loc = (uint)(heroItemGos.Count + num);
                 // Indexing the dictionary throws if heroId has no entry, so every hero in
                 // heroSelectDataList must still exist in provingGroundsHeroUnitDic when this runs.
-                GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[heroSelectDataList[i].heroId].IsFightState = false;
+                ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[heroSelectDataList[i].heroId].IsFightState = false;
             }
             else
             {
                 heroSelectDataList[i].loc = (uint)(index + 1);
                 heroSelectDataList[i].isSelect = true;
-                GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[heroSelectDataList[i].heroId].IsFightState = true;
+                ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[heroSelectDataList[i].heroId].IsFightState = true;
             }
         }
 
@@ -322,7 +321,7 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
 
         // This shows the restore count held at the moment the screen opens. ReadyHPorMP refreshes
         // it after each restore reply.
-        view.Shengyu_txt.text = JSUtil.FormatUIString(50152, GameDataMgr.provingGroundsData.provingGroundsInfo.recoverTimes);
+        view.Shengyu_txt.text = JSUtil.FormatUIString(50152, ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.recoverTimes);
 
         for (int i = 0; i < view.herosEffectmp.Length; i++)
         {
@@ -369,7 +368,7 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
                 }
             }
         }
-        view.Shengyu_txt.text = JSUtil.FormatUIString(50152, GameDataMgr.provingGroundsData.provingGroundsInfo.recoverTimes);
+        view.Shengyu_txt.text = JSUtil.FormatUIString(50152, ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.recoverTimes);
     }
 
     //试炼英雄信息
@@ -378,15 +377,15 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
         heroSelectDataList.Clear();
         // The same customID is used to look up both the checkpoint config, used later to enter the
         // battle, and the trial config, which holds the team limit, rewards and enemies.
-        checkPointCfg = CfgMgr.Instance.GetCheckpointCfg((int)GameDataMgr.provingGroundsData.provingGroundsInfo.customID);
-        trialrobotCfg = CfgMgr.Instance.GetTrialrobotCfg((int)GameDataMgr.provingGroundsData.provingGroundsInfo.customID);
+        checkPointCfg = CfgMgr.Instance.GetCheckpointCfg((int)ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.customID);
+        trialrobotCfg = CfgMgr.Instance.GetTrialrobotCfg((int)ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.customID);
 
-        GameDataMgr.provingGroundsData.trialrobotCfg = trialrobotCfg;
+        ALDAREX.GameDataMgr.provingGroundsData.trialrobotCfg = trialrobotCfg;
         view.title_txt.text = trialrobotCfg.name;
         view.recommend_txt.text = trialrobotCfg.team_power.ToString();
 
         //加载英雄信息
-        List<ProvingGroundsHeroRealInfo> provingGroundsHeroRealList = new List<ProvingGroundsHeroRealInfo>(GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.Values);
+        List<ProvingGroundsHeroRealInfo> provingGroundsHeroRealList = new List<ProvingGroundsHeroRealInfo>(ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.Values);
 
 
         for (int i = 0; i < view.heros_go.Length; i++)
@@ -395,7 +394,7 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
             {
                 view.heros_go[i].SetActive(true);
                 int heroId = (int)provingGroundsHeroRealList[i].heroID;
-                ProvingGroundsHeroRealInfo phRealInfo = GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[heroId];
+                ProvingGroundsHeroRealInfo phRealInfo = ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[heroId];
                 JSCHerosCfg herosCfg = CfgMgr.Instance.GetHerosCfg(heroId);
 
                 HeroSelectData hsd = new HeroSelectData();
@@ -442,10 +441,10 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
                 view.heroIcons[i].SetIconType(index, (ii) =>
                 {
                     int _heroId = (int)provingGroundsHeroRealList[ii].heroID;
-                    if (_heroId > 0 && GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic != null &&
-                    GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.ContainsKey(_heroId))
+                    if (_heroId > 0 && ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic != null &&
+                    ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.ContainsKey(_heroId))
                     {
-                        ProvingGroundsHeroRealInfo realInfo = GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[_heroId];
+                        ProvingGroundsHeroRealInfo realInfo = ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[_heroId];
                         JSCHerosCfg heroCfg = CfgMgr.Instance.GetHerosCfg(_heroId);
                         view.heroIcons[ii].HeroIcon.Initialize(realInfo.heroUnit);
                         view.heroIcons[ii].HeroIcon.SetQuatily((int)realInfo.heroUnit.quatily);
@@ -537,9 +536,9 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
         {
             view.monsters_go[0].SetActive(true);
             ProvingGroundsMonsterInfo monsterInfo = null;
-            if (GameDataMgr.provingGroundsData.provingGroundMonsterDic.ContainsKey(trialrobotCfg.robot1_id))
+            if (ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic.ContainsKey(trialrobotCfg.robot1_id))
             {
-                monsterInfo = GameDataMgr.provingGroundsData.provingGroundMonsterDic[trialrobotCfg.robot1_id];
+                monsterInfo = ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic[trialrobotCfg.robot1_id];
             }
             JSCMonstersCfg monsterCfg = CfgMgr.Instance.GetMonstersCfg(trialrobotCfg.robot1_id);
             view.monsterIcons[0].SetIconType(() =>
@@ -574,7 +573,7 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
                     monsterInfo.hpPer = 100;
                     monsterInfo.monsterID = (uint)trialrobotCfg.robot1_id;
                     monsterInfo.state = 0;
-                    GameDataMgr.provingGroundsData.provingGroundMonsterDic.Add(trialrobotCfg.robot1_id, monsterInfo);
+                    ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic.Add(trialrobotCfg.robot1_id, monsterInfo);
 
                     // Config energy is a percentage. For example, nuqi 50 fills the bar halfway
                     // (0.5).
@@ -595,9 +594,9 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
         {
             view.monsters_go[1].SetActive(true);
             ProvingGroundsMonsterInfo monsterInfo = null;
-            if (GameDataMgr.provingGroundsData.provingGroundMonsterDic.ContainsKey(trialrobotCfg.robot2_id))
+            if (ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic.ContainsKey(trialrobotCfg.robot2_id))
             {
-                monsterInfo = GameDataMgr.provingGroundsData.provingGroundMonsterDic[trialrobotCfg.robot2_id];
+                monsterInfo = ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic[trialrobotCfg.robot2_id];
             }
             JSCMonstersCfg monsterCfg = CfgMgr.Instance.GetMonstersCfg(trialrobotCfg.robot2_id);
             view.monsterIcons[1].SetIconType(() =>
@@ -628,7 +627,7 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
                     monsterInfo.hpPer = 100;
                     monsterInfo.monsterID = (uint)trialrobotCfg.robot2_id;
                     monsterInfo.state = 0;
-                    GameDataMgr.provingGroundsData.provingGroundMonsterDic.Add(trialrobotCfg.robot2_id, monsterInfo);
+                    ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic.Add(trialrobotCfg.robot2_id, monsterInfo);
 
                     view.monsterMps[1].fillAmount = (float)trialrobotCfg.robot2_nuqi / 100f;
                     view.monsterHps[1].fillAmount = 1;
@@ -647,9 +646,9 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
         {
             view.monsters_go[2].SetActive(true);
             ProvingGroundsMonsterInfo monsterInfo = null;
-            if (GameDataMgr.provingGroundsData.provingGroundMonsterDic.ContainsKey(trialrobotCfg.robot3_id))
+            if (ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic.ContainsKey(trialrobotCfg.robot3_id))
             {
-                monsterInfo = GameDataMgr.provingGroundsData.provingGroundMonsterDic[trialrobotCfg.robot3_id];
+                monsterInfo = ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic[trialrobotCfg.robot3_id];
             }
             JSCMonstersCfg monsterCfg = CfgMgr.Instance.GetMonstersCfg(trialrobotCfg.robot3_id);
             view.monsterIcons[2].SetIconType(() =>
@@ -680,7 +679,7 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
                     monsterInfo.hpPer = 100;
                     monsterInfo.monsterID = (uint)trialrobotCfg.robot3_id;
                     monsterInfo.state = 0;
-                    GameDataMgr.provingGroundsData.provingGroundMonsterDic.Add(trialrobotCfg.robot3_id, monsterInfo);
+                    ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic.Add(trialrobotCfg.robot3_id, monsterInfo);
 
                     view.monsterMps[2].fillAmount = (float)trialrobotCfg.robot3_nuqi / 100f;
                     view.monsterHps[2].fillAmount = 1;
@@ -699,9 +698,9 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
         {
             view.monsters_go[3].SetActive(true);
             ProvingGroundsMonsterInfo monsterInfo = null;
-            if (GameDataMgr.provingGroundsData.provingGroundMonsterDic.ContainsKey(trialrobotCfg.robot4_id))
+            if (ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic.ContainsKey(trialrobotCfg.robot4_id))
             {
-                monsterInfo = GameDataMgr.provingGroundsData.provingGroundMonsterDic[trialrobotCfg.robot4_id];
+                monsterInfo = ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic[trialrobotCfg.robot4_id];
             }
             JSCMonstersCfg monsterCfg = CfgMgr.Instance.GetMonstersCfg(trialrobotCfg.robot4_id);
             view.monsterIcons[3].SetIconType(() =>
@@ -732,7 +731,7 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
                     monsterInfo.hpPer = 100;
                     monsterInfo.monsterID = (uint)trialrobotCfg.robot4_id;
                     monsterInfo.state = 0;
-                    GameDataMgr.provingGroundsData.provingGroundMonsterDic.Add(trialrobotCfg.robot4_id, monsterInfo);
+                    ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic.Add(trialrobotCfg.robot4_id, monsterInfo);
 
                     view.monsterMps[3].fillAmount = (float)trialrobotCfg.robot4_nuqi / 100f;
                     view.monsterHps[3].fillAmount = 1;

@@ -1,4 +1,4 @@
-using System; using System.Collections.Generic; using UnityEngine; using UI; using Expand;
+using System; using System.Collections.Generic; using UnityEngine; using UI;
 /// <summary>
 /// Battle-prep view. It gathers the generated per-slot fields into arrays so callers can index slot
 /// i across every array at once.

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
-using Expand;
 using Ixlarel.Asset;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the sweep results panel. It steps the round list upward one row every half second,
@@ -57,7 +55,7 @@ public class ProvingGroundsShaoDangFaceMdt : MediatorBase<ProvingGroundsShaoDang
 
     public override void OnInit()
     {
-        data = GameDataMgr.provingGroundsData;
+        data = ALDAREX.GameDataMgr.provingGroundsData;
         list_warp = view.Grid_grd.GetComponent<MUIWrapContent>();
         list_sv = view.Other_list_pn.GetComponent<UIScrollView>();
         iconlist_warp = view.reward_grd.GetComponent<MUIWrapContent>();
@@ -135,7 +133,7 @@ public class ProvingGroundsShaoDangFaceMdt : MediatorBase<ProvingGroundsShaoDang
     }
     public void OnClickCloseBtn(UnityEngine.GameObject go)
     {
-        FaceCenter.CloseProvingGroundsShaoDangFace();
+        ALDAREX.FaceCenter.CloseProvingGroundsShaoDangFace();
     }
     private void RefreshSweep(UnityEngine.GameObject go, int wrapIndex, int realIndex)
     {

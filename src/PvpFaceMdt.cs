@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using CEvent;
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// Paged mode menu: each ChallengeItem holds two mode ids, and the left/right buttons move the
@@ -111,10 +110,10 @@ public class PvpFaceMdt :  MediatorBase<PvpUIPanel>, IZUpdate
 
 		AllUpdate.AddUpdate (this);
 
-		view.Bar_scrollBar.value = (float)GameDataMgr.levelData.PvpIndex; 
+		view.Bar_scrollBar.value = (float)ALDAREX.GameDataMgr.levelData.PvpIndex; 
 		// PvpIndex is the saved scroll fraction (0..1), so this turns it back into a step on the
 		// 0..maxBar range.
-		currentBar = (int)(maxBar * GameDataMgr.levelData.PvpIndex);
+		currentBar = (int)(maxBar * ALDAREX.GameDataMgr.levelData.PvpIndex);
 		UIEventListener.Get (view.Button_left_go).onClick = delegate(GameObject o) {
 			// With fewer than three pages everything fits, so paging is disabled.
 			if(challengeItems.Count < 3)
@@ -161,12 +160,12 @@ public class PvpFaceMdt :  MediatorBase<PvpUIPanel>, IZUpdate
 		ZEventCenter.RemoveEventListener ("EV_SHILI_CHENGYUAN", RefreshItem);
 		#endregion
 		// Saved on close so reopening restores the scroll position; OnDestroy resets it to 0.
-		GameDataMgr.levelData.PvpIndex = view.Bar_scrollBar.value;
+		ALDAREX.GameDataMgr.levelData.PvpIndex = view.Bar_scrollBar.value;
 	}
 
 	public override void OnDestroy ()
 	{
-		GameDataMgr.levelData.PvpIndex = 0;
+		ALDAREX.GameDataMgr.levelData.PvpIndex = 0;
 		base.OnDestroy ();
 
 		ItemBase.ClearItemBase(challengeItems);

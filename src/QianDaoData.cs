@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 public class QianDaoData
 {
@@ -50,7 +49,7 @@ public class QianDaoData
         for (int i = stID; i <= edID; i++)
         {
             var cfg = CfgMgr.Instance.GetSignDailyCfg(i);
-            GameDataMgr.qianDaoData.jiHe.Add(cfg);
+            ALDAREX.GameDataMgr.qianDaoData.jiHe.Add(cfg);
             // Keyed by cfg.day. If a month has two configs with the same day, Dictionary.Add
             // throws. A missing config id gives a null cfg, which then throws here.
             signDailyDic.Add(cfg.day, cfg);

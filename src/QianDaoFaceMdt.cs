@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Ixlarel.Asset;
 using UI;
 using CEvent;
-using ALDAREX;
 
 /// <summary>
 /// Monthly check-in calendar: a wrap grid of 20 recycled QianDaoItem rows plus the
@@ -57,23 +56,23 @@ public class QianDaoFaceMdt : MediatorBase<QianDaoFaceView>
 	{
 		// signTotal is only set by setLeiJi, so these tips need the info reply to have arrived
 		// first.
-		GameDataMgr.propData.curPropID = signTotal.itemId_1;
-		GameDataMgr.propData.curPropNum = signTotal.itemNum_1;
-		FaceCenter.OpenPropBigToolTipFace(1);
+		ALDAREX.GameDataMgr.propData.curPropID = signTotal.itemId_1;
+		ALDAREX.GameDataMgr.propData.curPropNum = signTotal.itemNum_1;
+		ALDAREX.FaceCenter.OpenPropBigToolTipFace(1);
 	}
 
 	private void tipsClick02(GameObject go)
 	{
-		GameDataMgr.propData.curPropID = signTotal.itemId_2;
-		GameDataMgr.propData.curPropNum = signTotal.itemNum_2;
-		FaceCenter.OpenPropBigToolTipFace(1);
+		ALDAREX.GameDataMgr.propData.curPropID = signTotal.itemId_2;
+		ALDAREX.GameDataMgr.propData.curPropNum = signTotal.itemNum_2;
+		ALDAREX.FaceCenter.OpenPropBigToolTipFace(1);
 	}
 
 	private void tipsClick03(GameObject go)
 	{
-		GameDataMgr.propData.curPropID = signTotal.itemId_3;
-		GameDataMgr.propData.curPropNum = signTotal.itemNum_3;
-		FaceCenter.OpenPropBigToolTipFace(1);
+		ALDAREX.GameDataMgr.propData.curPropID = signTotal.itemId_3;
+		ALDAREX.GameDataMgr.propData.curPropNum = signTotal.itemNum_3;
+		ALDAREX.FaceCenter.OpenPropBigToolTipFace(1);
 	}
 	private void upDataVip(ZEvent go = null)
 	{
@@ -83,30 +82,30 @@ public class QianDaoFaceMdt : MediatorBase<QianDaoFaceView>
 	{
 		// Hero list is cached before claiming so the rewards view can compare against the state
 		// from before the claim.
-		GameDataMgr.heroData.CacheBeforHeroList();
+		ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
 		MsgQianDao.Instance.ReqLingQuLiBao ();
 	}
 	
 	private void qianDaoFaJiang(ZEvent go = null)
 	{
 		List<PropUnit> items = new List<PropUnit> ();
-		for(int i = 0; i<GameDataMgr.qianDaoData.jiangLiList.Count;i++)
+		for(int i = 0; i<ALDAREX.GameDataMgr.qianDaoData.jiangLiList.Count;i++)
 		{
 			PropUnit unit = new PropUnit();
-			unit.id = GameDataMgr.qianDaoData.jiangLiList[i].itemID;
-			unit.num = GameDataMgr.qianDaoData.jiangLiList[i].itemNum;
+			unit.id = ALDAREX.GameDataMgr.qianDaoData.jiangLiList[i].itemID;
+			unit.num = ALDAREX.GameDataMgr.qianDaoData.jiangLiList[i].itemNum;
 			items.Add(unit);
 		}
-		GameDataMgr.propData.AddRewardsList (items);
-		GameDataMgr.heroData.CacheBeforHeroList ();
-		FaceCenter.OpenRewardsFace ();
+		ALDAREX.GameDataMgr.propData.AddRewardsList (items);
+		ALDAREX.GameDataMgr.heroData.CacheBeforHeroList ();
+		ALDAREX.FaceCenter.OpenRewardsFace ();
 	}
 	
 	
 	
 	private void RefreshEquip(GameObject go, int wrapIndex, int realIndex)
 	{
-		List<JSCSignDailyCfg> list	=	GameDataMgr.qianDaoData.jiHe;
+		List<JSCSignDailyCfg> list	=	ALDAREX.GameDataMgr.qianDaoData.jiHe;
 		QianDaoItem item = (QianDaoItem)itemDic[go];
 		// Five columns per row: row realIndex and column wrapIndex%5 give the cell, e.g. row -2,
 		// wrap 7 gives 12. realIndex runs negative, hence the Abs.
@@ -125,13 +124,13 @@ public class QianDaoFaceMdt : MediatorBase<QianDaoFaceView>
 	}
 	private void upDataPanel(ZEvent go= null)
 	{
-		GameDataMgr.qianDaoData.setJiHe ();
+		ALDAREX.GameDataMgr.qianDaoData.setJiHe ();
 		// Rows = ceil(days/5); minIndex is negative because the wrap grows downward, e.g. 31 days
 		// give 7 rows and minIndex -6.
-		view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.qianDaoData.jiHe.Count * 0.2f) - 1);
+		view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.qianDaoData.jiHe.Count * 0.2f) - 1);
 		view.Equipwrap.ResetAllItemAndResetPositions();
 		view.MingGeBeiBao_sv.ResetPosition();
-		view.leiJiCiShu_txt.text = JSUtil.FormatUIString(60102, GameDataMgr.qianDaoData.monthSignDays);
+		view.leiJiCiShu_txt.text = JSUtil.FormatUIString(60102, ALDAREX.GameDataMgr.qianDaoData.monthSignDays);
 		setLeiJi ();
 	}
 	private void updataLeiJi(ZEvent go = null)
@@ -140,14 +139,14 @@ public class QianDaoFaceMdt : MediatorBase<QianDaoFaceView>
 	}
 	private void setLeiJi()
 	{
-		view.yueFeng_sp.spriteName = "" + GameDataMgr.qianDaoData.yueFen;
+		view.yueFeng_sp.spriteName = "" + ALDAREX.GameDataMgr.qianDaoData.yueFen;
 
-		signTotal = CfgMgr.Instance.GetSignTotalCfg((int)GameDataMgr.qianDaoData.totalGiftID);
+		signTotal = CfgMgr.Instance.GetSignTotalCfg((int)ALDAREX.GameDataMgr.qianDaoData.totalGiftID);
 		
-		view.leiJiQianDao_txt.text = GameDataMgr.qianDaoData.totalSignDays+"/"+signTotal.count;
+		view.leiJiQianDao_txt.text = ALDAREX.GameDataMgr.qianDaoData.totalSignDays+"/"+signTotal.count;
 		// The claim button stays disabled, collider included, until totalSignDays reaches the
 		// threshold.
-		if((uint)GameDataMgr.qianDaoData.totalSignDays < signTotal.count)
+		if((uint)ALDAREX.GameDataMgr.qianDaoData.totalSignDays < signTotal.count)
 		{
 			view.Btn_lingQu_sp.GetComponent<UIButton>().state=UIButtonColor.State.Disabled;
 			view.Btn_lingQu_sp.GetComponent<BoxCollider>().enabled = false;
@@ -182,7 +181,7 @@ public class QianDaoFaceMdt : MediatorBase<QianDaoFaceView>
 	
 	private void closeClick(GameObject go)
 	{
-		FaceCenter.CloseQianDao ();
+		ALDAREX.FaceCenter.CloseQianDao ();
 	}
 	
 	public override void OnDestroy() 

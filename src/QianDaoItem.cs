@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// One calendar day; qianDaoLeiXing records what a click does: 0 and 4 show tips, 1 checks in, 2
@@ -70,13 +69,13 @@ public class QianDaoItem : UI.ItemBase
 			InsIcon_inicon.GoodsIcon.Initialize((uint)Sign.ItemId);
 			bool isIllumination = false;
 			// Highlight future days and today only while check-in is available (status 1).
-			if(Sign.day>GameDataMgr.qianDaoData.dangQianTianShu)
+			if(Sign.day>ALDAREX.GameDataMgr.qianDaoData.dangQianTianShu)
 			{
 				isIllumination = true;
 			}
-			else if(Sign.day==GameDataMgr.qianDaoData.dangQianTianShu)
+			else if(Sign.day==ALDAREX.GameDataMgr.qianDaoData.dangQianTianShu)
 			{
-				isIllumination = GameDataMgr.qianDaoData.dayGiftStatus == 1;
+				isIllumination = ALDAREX.GameDataMgr.qianDaoData.dayGiftStatus == 1;
 			}
 			else
 			{
@@ -94,15 +93,15 @@ public class QianDaoItem : UI.ItemBase
 		} else {
 			shuangBei_sp.gameObject.SetActive (false);
 		}
-		if (Sign.day < GameDataMgr.qianDaoData.dangQianTianShu) {
+		if (Sign.day < ALDAREX.GameDataMgr.qianDaoData.dangQianTianShu) {
 			ZhuangTai_sp.gameObject.SetActive(true);
 			ZhuangTai_sp.spriteName = "yilingqutips";
 			qianDaoLeiXing = 0;
-		} else if (Sign.day == GameDataMgr.qianDaoData.dangQianTianShu) {
+		} else if (Sign.day == ALDAREX.GameDataMgr.qianDaoData.dangQianTianShu) {
 			ZhuangTai_sp.gameObject.SetActive (true);
 			// dayGiftStatus: 1 can check in, 2 makeup available, 3 already checked in; other
 			// values leave the previous qianDaoLeiXing.
-			switch (GameDataMgr.qianDaoData.dayGiftStatus) {
+			switch (ALDAREX.GameDataMgr.qianDaoData.dayGiftStatus) {
 			case 1:
 			{//可签到
 				tiShiTeXiao.gameObject.SetActive(true);
@@ -115,7 +114,7 @@ public class QianDaoItem : UI.ItemBase
 				// Makeup only applies to days with a membership requirement; a player below it
 				// gets the upgrade prompt instead.
 				if(Sign.viplevel > 0) {//超级福利
-					if(Sign.viplevel <= GameDataMgr.playerData.VipLevel ) {//满足条件
+					if(Sign.viplevel <= ALDAREX.GameDataMgr.playerData.VipLevel ) {//满足条件
 						tiShiTeXiao.gameObject.SetActive(true);
 						ZhuangTai_sp.gameObject.SetActive(true);
 						ZhuangTai_sp.spriteName = "bulingtips";
@@ -143,7 +142,7 @@ public class QianDaoItem : UI.ItemBase
 				break;
 			}
 			}
-		} else if (Sign.day > GameDataMgr.qianDaoData.dangQianTianShu) {
+		} else if (Sign.day > ALDAREX.GameDataMgr.qianDaoData.dangQianTianShu) {
 			tiShiTeXiao.gameObject.SetActive(false);
 			ZhuangTai_sp.gameObject.SetActive(false);
 			qianDaoLeiXing = 4;

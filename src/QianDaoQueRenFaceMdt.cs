@@ -1,7 +1,6 @@
 using UnityEngine;
 using UI;
 using CEvent;
-using ALDAREX;
 
 public class QianDaoQueRenFaceMdt : UI.MediatorBase<QianDaoQueRenFaceView>
 {
@@ -31,7 +30,7 @@ public class QianDaoQueRenFaceMdt : UI.MediatorBase<QianDaoQueRenFaceView>
 
 	private void queRenClick(GameObject go)
 	{
-		FaceCenter.OpenVipFace (1, false, 0u);
+		ALDAREX.FaceCenter.OpenVipFace (1, false, 0u);
 	}
 	/// <summary>
 	/// Must be called before the panel opens, since OnOpen reads vipLv into the text.
@@ -43,7 +42,7 @@ public class QianDaoQueRenFaceMdt : UI.MediatorBase<QianDaoQueRenFaceView>
 	
 	private void closeClick(GameObject go)
 	{
-		FaceCenter.CloseQianDaoQueRen ();
+		ALDAREX.FaceCenter.CloseQianDaoQueRen ();
 	}
 	
 	public override void OnDestroy() 

@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using CEvent;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// 快速扫荡列表项
@@ -111,7 +110,7 @@ public class QuickSweepCheckItem : UI.ItemBase
 
     public void Init(QuickSweepCheckUnit _unit)
     {
-        data = GameDataMgr.quickSweepData;
+        data = ALDAREX.GameDataMgr.quickSweepData;
         unit = _unit;
 
         UpdateLabel();
@@ -174,25 +173,25 @@ public class QuickSweepCheckItem : UI.ItemBase
         switch (unit.type)
         {
             case CheckType.TaiXu:
-                GameDataMgr.faceGotoData.FaceGoto(201);
+                ALDAREX.GameDataMgr.faceGotoData.FaceGoto(201);
                 break;
             case CheckType.DailyGood:
-                GameDataMgr.faceGotoData.FaceGoto(11001);
+                ALDAREX.GameDataMgr.faceGotoData.FaceGoto(11001);
                 break;
             case CheckType.DailyExp:
-                GameDataMgr.faceGotoData.FaceGoto(12001);
+                ALDAREX.GameDataMgr.faceGotoData.FaceGoto(12001);
                 break;
             case CheckType.DailyEquipRefine:
-                GameDataMgr.faceGotoData.FaceGoto(13001);
+                ALDAREX.GameDataMgr.faceGotoData.FaceGoto(13001);
                 break;
             case CheckType.DailyBaoRefine:
-                GameDataMgr.faceGotoData.FaceGoto(15001);
+                ALDAREX.GameDataMgr.faceGotoData.FaceGoto(15001);
                 break;
             case CheckType.DailyBaoExp:
-                GameDataMgr.faceGotoData.FaceGoto(14001);
+                ALDAREX.GameDataMgr.faceGotoData.FaceGoto(14001);
                 break;
             case CheckType.DailyHammer:
-                GameDataMgr.faceGotoData.FaceGoto(14002);
+                ALDAREX.GameDataMgr.faceGotoData.FaceGoto(14002);
                 break;
             case CheckType.GVE:
                 MsgGve.Instance.ReqWeekInfo(true);
@@ -201,16 +200,16 @@ public class QuickSweepCheckItem : UI.ItemBase
                 // Cleared before leaving so the proving grounds screen is not treated as opened
                 // from quick sweep.
                 data.isQuickSweep = false;
-                GameDataMgr.faceGotoData.FaceGoto(401);
+                ALDAREX.GameDataMgr.faceGotoData.FaceGoto(401);
                 break;
             case CheckType.Kruunu:
-                GameDataMgr.faceGotoData.FaceGoto(1800);// 皇陵
+                ALDAREX.GameDataMgr.faceGotoData.FaceGoto(1800);// 皇陵
                 break;
             case CheckType.MingRenTang:
-                GameDataMgr.faceGotoData.FaceGoto(403);
+                ALDAREX.GameDataMgr.faceGotoData.FaceGoto(403);
                 break;
             case CheckType.MingJiangCe:
-                GameDataMgr.faceGotoData.FaceGoto(3016);
+                ALDAREX.GameDataMgr.faceGotoData.FaceGoto(3016);
                 break;
         }
     }
@@ -255,7 +254,7 @@ public class QuickSweepCheckItem : UI.ItemBase
     private void UpdateIcon()
     {
         // Drawn one depth above the screen's info panel so reward icons stay visible over it.
-        Item_pn.depth = FaceCenter.quickSweepFaceMdt.view.Info_pn.depth + 1;
+        Item_pn.depth = ALDAREX.FaceCenter.quickSweepFaceMdt.view.Info_pn.depth + 1;
         Item_pn.transform.localPosition = new Vector3(13, 0, 0);
         // The clip offset mirrors the panel shift of 13 on x, keeping the clipped area in place on
         // screen.
@@ -383,10 +382,10 @@ public class QuickSweepCheckItem : UI.ItemBase
                 des2sweep_txt.text = maxCullTo > 0 ? data.GetDesOnID(maxCullTo) : JSUtil.FormatUIString(600478);
                 break;
             case CheckType.ProvingGrounps:
-                des2sweep_txt.text = JSUtil.FormatUIString(600479, GameDataMgr.provingGroundsData.provingGroundsInfo.maxLayer);
+                des2sweep_txt.text = JSUtil.FormatUIString(600479, ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.maxLayer);
                 break;
             case CheckType.Kruunu:
-                des2sweep_txt.text = JSUtil.FormatUIString(600479, GameDataMgr.quickSweepData.KruunuMaxLayer);
+                des2sweep_txt.text = JSUtil.FormatUIString(600479, ALDAREX.GameDataMgr.quickSweepData.KruunuMaxLayer);
                 break;
             case CheckType.MingRenTang:
                 HeroViewInfo heroViewInfo = data.GetCurHallOfFameBossData();
@@ -429,7 +428,7 @@ public class QuickSweepCheckItem : UI.ItemBase
 
     private void Update7DayAwardIcon()
     {
-        ActivityUnit activityUnit = GameDataMgr.activityData.GetActivityUnit(ActitityType.DLJL);
+        ActivityUnit activityUnit = ALDAREX.GameDataMgr.activityData.GetActivityUnit(ActitityType.DLJL);
         List<ActivityTaskUnit> sortTaskList = activityUnit.GetHaveSortTaskList();
         int canRecive = activityUnit.paramater1;//已经领取的7日礼包
         int hasLoginDay = activityUnit.paramater2;//已经登录天数
@@ -461,7 +460,7 @@ public class QuickSweepCheckItem : UI.ItemBase
 
     private void UpdateVIPAwardIcon()
     {
-        List<VipItem> vipDayGift = GameDataMgr.activityData.vipRiLiBaoList;
+        List<VipItem> vipDayGift = ALDAREX.GameDataMgr.activityData.vipRiLiBaoList;
         // When there are two or more entries and the first has state 1, the second entry is
         // previewed; otherwise the first. ActivityClick uses the same choice so the claimed gift
         // matches the preview.
@@ -489,11 +488,11 @@ public class QuickSweepCheckItem : UI.ItemBase
     // 王者投资
     private void UpdataWangZhe()
     {
-        RebateUnit[] invets = GameDataMgr.kingInvestmentData.rebateList;
+        RebateUnit[] invets = ALDAREX.GameDataMgr.kingInvestmentData.rebateList;
         // getDay indexes the rebate list, stepped back by one once the reward is taken so the last
         // claimed day stays shown. E.g. getDay 3 with reward set shows invets[2].
-        int index = (int)GameDataMgr.kingInvestmentData.getDay;
-        if (GameDataMgr.kingInvestmentData.reward)
+        int index = (int)ALDAREX.GameDataMgr.kingInvestmentData.getDay;
+        if (ALDAREX.GameDataMgr.kingInvestmentData.reward)
             index--;
 
         RebateUnit invetItem = invets[index];
@@ -508,10 +507,10 @@ public class QuickSweepCheckItem : UI.ItemBase
     // 签到
     private void UpdateSign()
     {
-        List<JSCSignDailyCfg> list = GameDataMgr.qianDaoData.jiHe;
+        List<JSCSignDailyCfg> list = ALDAREX.GameDataMgr.qianDaoData.jiHe;
         // dangQianTianShu counts days from 1, so day 1 reads list[0]. Same index is used again in
         // ActivityClick for state 3.
-        JSCSignDailyCfg cfgTj = list[(int)GameDataMgr.qianDaoData.dangQianTianShu - 1];
+        JSCSignDailyCfg cfgTj = list[(int)ALDAREX.GameDataMgr.qianDaoData.dangQianTianShu - 1];
         int vipLevel = cfgTj.viplevel;
 
         cloneIcon(1);
@@ -525,7 +524,7 @@ public class QuickSweepCheckItem : UI.ItemBase
     // 宠物挂机
     private void UpdatePetAdventure()
     {
-        List<PropUnit> propList = GameDataMgr.petAdventureData.GetPetRewardProp((int)unit.petSceneId);
+        List<PropUnit> propList = ALDAREX.GameDataMgr.petAdventureData.GetPetRewardProp((int)unit.petSceneId);
         cloneIcon(propList.Count);
 
         for (int i = 0; i < propList.Count; i++)
@@ -580,7 +579,7 @@ public class QuickSweepCheckItem : UI.ItemBase
                 txt_invest = unit.awardState == 1 ? JSUtil.FormatUIString(600482) : JSUtil.FormatUIString(600483);
                 // Outside the investment period the out-of-period text wins over the claim state,
                 // but the colour still follows awardState.
-                if (!GameDataMgr.kingInvestmentData.inDay)
+                if (!ALDAREX.GameDataMgr.kingInvestmentData.inDay)
                     txt_invest = JSUtil.FormatUIString(600498);
                 Function_txt.text = txt_invest;
                 SetBtnColor(Function_sp.gameObject, unit.awardState == 1);
@@ -630,23 +629,23 @@ public class QuickSweepCheckItem : UI.ItemBase
             case CheckType.ZhaoMu:// 任务 招募
                 // Remaining free pulls are the config limit minus used ones; the button is active
                 // only while this is above 0.
-                int count_zm = (int)(CfgMgr.Instance.GetAllConfigCfg(38).int_value - GameDataMgr.cardData.commonFree);
+                int count_zm = (int)(CfgMgr.Instance.GetAllConfigCfg(38).int_value - ALDAREX.GameDataMgr.cardData.commonFree);
                 Function_txt.text = JSUtil.FormatUIString(600494, count_zm);
                 SetBtnColor(Function_sp.gameObject, count_zm > 0);
                 break;
             case CheckType.QiYuan:// 任务 祈愿
-                int count_qy = (int)(CfgMgr.Instance.GetAllConfigCfg(16).int_value - GameDataMgr.cardData.prayGetTimes);
+                int count_qy = (int)(CfgMgr.Instance.GetAllConfigCfg(16).int_value - ALDAREX.GameDataMgr.cardData.prayGetTimes);
                 Function_txt.text = JSUtil.FormatUIString(600495, count_qy);
                 SetBtnColor(Function_sp.gameObject, count_qy > 0);
                 break;
             case CheckType.JiBai:// 任务 膜拜
-                Function_txt.text = JSUtil.FormatUIString(600489, GameDataMgr.shiLiData.jiBaiXingXi.isLowWorship, data.maxJiBaiCount);
-                SetBtnColor(Function_sp.gameObject, GameDataMgr.shiLiData.jiBaiXingXi.isLowWorship < data.maxJiBaiCount);
+                Function_txt.text = JSUtil.FormatUIString(600489, ALDAREX.GameDataMgr.shiLiData.jiBaiXingXi.isLowWorship, data.maxJiBaiCount);
+                SetBtnColor(Function_sp.gameObject, ALDAREX.GameDataMgr.shiLiData.jiBaiXingXi.isLowWorship < data.maxJiBaiCount);
                 break;
             case CheckType.TuTeng:
                 // TuTeng is always drawn active; the click decides whether to spin or open the
                 // shop.
-                Function_txt.text = GameDataMgr.runeShopData.currentHaveFreeTime >= 1 ?
+                Function_txt.text = ALDAREX.GameDataMgr.runeShopData.currentHaveFreeTime >= 1 ?
                      JSUtil.FormatUIString(600497) : JSUtil.FormatUIString(600496);
                 SetBtnColor(Function_sp.gameObject, true);
                 UpdateCostTotemCount();
@@ -660,10 +659,10 @@ public class QuickSweepCheckItem : UI.ItemBase
     private void UpdateCostTotemCount()
     {
         uint itemId = (uint)CfgMgr.Instance.GetAllConfigCfg(1192).int_value;
-        uint itemCount = GameDataMgr.propData.GetPropUnitCount(itemId);
+        uint itemCount = ALDAREX.GameDataMgr.propData.GetPropUnitCount(itemId);
         // Exactly one free spin hides the item cost and shows the free label; otherwise the cost
         // of 1 item is shown, in red when none is owned.
-        if (GameDataMgr.runeShopData.currentHaveFreeTime == 1)
+        if (ALDAREX.GameDataMgr.runeShopData.currentHaveFreeTime == 1)
         {
             gifticon_sp.gameObject.SetActive(false);
             giftBtntxt_txt.gameObject.SetActive(false);
@@ -718,7 +717,7 @@ public class QuickSweepCheckItem : UI.ItemBase
     /// </summary>
     public void ProvingGrounpsClick()
     {
-        ProvingGroundsData pgData = GameDataMgr.provingGroundsData;
+        ProvingGroundsData pgData = ALDAREX.GameDataMgr.provingGroundsData;
         if (pgData.provingGroundsInfo.maxLayer <= 0)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.TIP_ID, 0, JSUtil.FormatUIString(600487));
@@ -727,7 +726,7 @@ public class QuickSweepCheckItem : UI.ItemBase
         int ItemId = 10009;
         // The price is looked up for the next purchase, one past the times already bought, and is
         // used only in the dialogs below.
-        JSCGoodsVipPiceCfg vipGoodsCfg = GameDataMgr.shopData.GetGoodsVipCfgListByGoodIdAndCount(ItemId, (int)pgData.provingGroundsInfo.shopTimes + 1);
+        JSCGoodsVipPiceCfg vipGoodsCfg = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgListByGoodIdAndCount(ItemId, (int)pgData.provingGroundsInfo.shopTimes + 1);
 
         // battleState 1 is a run in progress. If it is a sweep, the dialog offers giving up, free
         // while battles remain and paid otherwise; a non-sweep run goes straight to sweeping.
@@ -737,11 +736,11 @@ public class QuickSweepCheckItem : UI.ItemBase
             {
                 if (pgData.provingGroundsInfo.battleTimes > 0)
                 {
-                    FaceCenter.OpenDialogFace(JSUtil.FormatUIString(600501), DialogType.Cancel_Sure, new Action[] { data.ProvingGrounpsGiveUpSweepAction });
+                    ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(600501), DialogType.Cancel_Sure, new Action[] { data.ProvingGrounpsGiveUpSweepAction });
                 }
                 else
                 {
-                    FaceCenter.OpenDialogFace(JSUtil.FormatUIString(600500, vipGoodsCfg.curPrice_1), DialogType.Cancel_Sure, new Action[] { data.ProvingGrounpsGiveUpAction });
+                    ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(600500, vipGoodsCfg.curPrice_1), DialogType.Cancel_Sure, new Action[] { data.ProvingGrounpsGiveUpAction });
                 }
             }
             else
@@ -759,7 +758,7 @@ public class QuickSweepCheckItem : UI.ItemBase
             else
             {
                 // With no battles left the player is offered to buy one more at the next price.
-                FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50168, vipGoodsCfg.curPrice_1, 1), DialogType.Cancel_Sure, new Action[] { data.ProvingGrounpsBuyAction });
+                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50168, vipGoodsCfg.curPrice_1, 1), DialogType.Cancel_Sure, new Action[] { data.ProvingGrounpsBuyAction });
             }
         }
     }
@@ -773,7 +772,7 @@ public class QuickSweepCheckItem : UI.ItemBase
         }
         // The sweep runs only after the confirm dialog; KruunuFightAction checks the copper cost
         // before sending.
-        FaceCenter.OpenDialogFace(JSUtil.FormatUIString(600463), DialogType.Cancel_Sure, new Action[] { KruunuFightAction }, null, false, true, 0, -500);
+        ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(600463), DialogType.Cancel_Sure, new Action[] { KruunuFightAction }, null, false, true, 0, -500);
     }
 
     public void GVEClick()
@@ -812,7 +811,7 @@ public class QuickSweepCheckItem : UI.ItemBase
             // E.g. Tili 55, action 10, sweepCount 10 gives 5; Tili 3 still gives 1, so the request
             // goes out even when stamina is short. Skipped when action is 0, which would divide by
             // zero.
-            unit.sweepCount = (int)Mathf.Clamp(GameDataMgr.playerData.Tili / unit.checkPointUnit.cfg.action, 1, unit.sweepCount);
+            unit.sweepCount = (int)Mathf.Clamp(ALDAREX.GameDataMgr.playerData.Tili / unit.checkPointUnit.cfg.action, 1, unit.sweepCount);
         }
         data.curSweepCount = unit.sweepCount;
         MsgLevel.Instance.ReqChapterSweep(unit.checkPointUnit.id, (uint)unit.sweepCount, (uint)unit.sweepType);
@@ -826,11 +825,11 @@ public class QuickSweepCheckItem : UI.ItemBase
             case CheckType.ZhaoMu:// 任务 招募
                 // Requests all remaining free pulls at once, using the same count as
                 // UpdateTaskButtonState.
-                uint count_zm = (uint)(CfgMgr.Instance.GetAllConfigCfg(38).int_value - GameDataMgr.cardData.commonFree);
+                uint count_zm = (uint)(CfgMgr.Instance.GetAllConfigCfg(38).int_value - ALDAREX.GameDataMgr.cardData.commonFree);
                 MsgCard.Instance.ReqOneCard(0, count_zm);
                 break;
             case CheckType.QiYuan://任务 祈愿
-                if (CfgMgr.Instance.GetAllConfigCfg(16).int_value - GameDataMgr.cardData.prayGetTimes > 0)
+                if (CfgMgr.Instance.GetAllConfigCfg(16).int_value - ALDAREX.GameDataMgr.cardData.prayGetTimes > 0)
                 {
                     MsgQuickSweep.Instance.ReqTaskMingGe();
                 }
@@ -843,9 +842,9 @@ public class QuickSweepCheckItem : UI.ItemBase
                 JSCUnionWorshipCfg cfg = CfgMgr.Instance.GetUnionWorshipCfg(1);
                 // When the cost cannot be met nothing happens here beyond whatever the consumption
                 // check itself does.
-                if (GameDataMgr.playerData.IsMeetConsumption(cfg.costItemID, (uint)cfg.costItemNum))
+                if (ALDAREX.GameDataMgr.playerData.IsMeetConsumption(cfg.costItemID, (uint)cfg.costItemNum))
                 {
-                    if (GameDataMgr.shiLiData.jiBaiXingXi.isLowWorship < data.maxJiBaiCount)
+                    if (ALDAREX.GameDataMgr.shiLiData.jiBaiXingXi.isLowWorship < data.maxJiBaiCount)
                     {
                         MsgShiLi.Instance.ReqJiBai(1);
                     }
@@ -860,13 +859,13 @@ public class QuickSweepCheckItem : UI.ItemBase
                 JSCAllConfigCfg freeCountCfg = CfgMgr.Instance.GetAllConfigCfg(1193);
                 // A spin is allowed with enough items or with the one free spin; otherwise the
                 // shop is opened instead.
-                if (GameDataMgr.propData.IshavePropByNum(itemId, freeCountCfg.int_value) || GameDataMgr.runeShopData.currentHaveFreeTime == 1)
+                if (ALDAREX.GameDataMgr.propData.IshavePropByNum(itemId, freeCountCfg.int_value) || ALDAREX.GameDataMgr.runeShopData.currentHaveFreeTime == 1)
                 {
                     MsgTotem.Instance.ReqRuneShopTurnOne();
                 }
                 else
                 {
-                    FaceCenter.OpenShopFace(1);
+                    ALDAREX.FaceCenter.OpenShopFace(1);
                 }
                 break;
         }
@@ -877,22 +876,22 @@ public class QuickSweepCheckItem : UI.ItemBase
         switch (unit.type)
         {
             case CheckType.vipLiBao:
-                List<VipItem> vipDayGift = GameDataMgr.activityData.vipRiLiBaoList;
+                List<VipItem> vipDayGift = ALDAREX.GameDataMgr.activityData.vipRiLiBaoList;
                 VipItem vipitem = vipDayGift.Count > 1 && vipDayGift[0].zhuangTai == 1 ? vipDayGift[1] : vipDayGift[0];
                 MsgActivity.Instance.ReqVip_LingQuMeiRi(vipitem.jiangLiItem.VipLv);
                 break;
             case CheckType.DengLuAward:
-                ActivityUnit activityUnit = GameDataMgr.activityData.GetActivityUnit(ActitityType.DLJL);
+                ActivityUnit activityUnit = ALDAREX.GameDataMgr.activityData.GetActivityUnit(ActitityType.DLJL);
                 MsgActivity.Instance.ReqDLJL_dengLuJiangliLingQu(activityUnit.activityID);
                 break;
             case CheckType.WangZheTouZi:
-                if (!GameDataMgr.kingInvestmentData.inDay)
+                if (!ALDAREX.GameDataMgr.kingInvestmentData.inDay)
                 {
                     FloatTextMgr.FloatText(FLOAT_TEXT_ID.TIP_ID, 0, JSUtil.FormatUIString(600486));
                     return;
                 }
                 // Stored before the request so the response can tell which day was claimed.
-                GameDataMgr.kingInvestmentData.curDayIndex = (int)GameDataMgr.kingInvestmentData.getDay;
+                ALDAREX.GameDataMgr.kingInvestmentData.curDayIndex = (int)ALDAREX.GameDataMgr.kingInvestmentData.getDay;
                 MsgKingInvestment.Instance.ReqKingInvestmentReward();
                 break;
             case CheckType.QianDao:
@@ -908,9 +907,9 @@ public class QuickSweepCheckItem : UI.ItemBase
                         MsgQianDao.Instance.ReqMeiRiQianDao((uint)unit.awardState);
                         break;
                     case 3:
-                        List<JSCSignDailyCfg> list = GameDataMgr.qianDaoData.jiHe;
-                        JSCSignDailyCfg cfgTj = list[(int)GameDataMgr.qianDaoData.dangQianTianShu - 1];
-                        FaceCenter.OpenQianDaoQueRen(cfgTj.viplevel);
+                        List<JSCSignDailyCfg> list = ALDAREX.GameDataMgr.qianDaoData.jiHe;
+                        JSCSignDailyCfg cfgTj = list[(int)ALDAREX.GameDataMgr.qianDaoData.dangQianTianShu - 1];
+                        ALDAREX.FaceCenter.OpenQianDaoQueRen(cfgTj.viplevel);
                         break;
                 }
                 break;
@@ -922,15 +921,15 @@ public class QuickSweepCheckItem : UI.ItemBase
                 switch (unit.petState)
                 {
                     case 0:
-                        GameDataMgr.petAdventureData.OpeningSceneID = unit.petSceneId;
-                        FaceCenter.OpenSelectPetFace();
+                        ALDAREX.GameDataMgr.petAdventureData.OpeningSceneID = unit.petSceneId;
+                        ALDAREX.FaceCenter.OpenSelectPetFace();
                         break;
                     case 1:
                         FloatTextMgr.FloatText(FLOAT_TEXT_ID.TIP_ID, 0, JSUtil.FormatUIString(600514));
                         break;
                     case 2:
-                        GameDataMgr.petAdventureData.OpeningSceneID = unit.petSceneId;
-                        PetAdvRewardData advPetData = GameDataMgr.petAdventureData.GetAdvPetInMap(unit.petSceneId);
+                        ALDAREX.GameDataMgr.petAdventureData.OpeningSceneID = unit.petSceneId;
+                        PetAdvRewardData advPetData = ALDAREX.GameDataMgr.petAdventureData.GetAdvPetInMap(unit.petSceneId);
                         // Remembered before the request so the response handler can identify the
                         // pet whose reward was collected.
                         data.lastPetUid = advPetData.petUid;
@@ -951,7 +950,7 @@ public class QuickSweepCheckItem : UI.ItemBase
     public void KruunuFightAction()
     {
         // 判断铜钱      
-        if (GameDataMgr.playerData.IsGoldFulfil((uint)data.GetKruunuCost()))
+        if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)data.GetKruunuCost()))
         {
             // Set before the request so the response is handled as a quick sweep fight.
             data.isKruunnuFight = true;
@@ -1025,7 +1024,7 @@ public class QuickSweepCheckItem : UI.ItemBase
         // 如果有宠物打宝挂机
         if (isPetTimeAct)
         {
-            PetAdvRewardData advPetData = GameDataMgr.petAdventureData.GetAdvPetInMap((int)unit.petSceneId);
+            PetAdvRewardData advPetData = ALDAREX.GameDataMgr.petAdventureData.GetAdvPetInMap((int)unit.petSceneId);
             // While the pet is still out, the remaining seconds are shown and the reward preview
             // is refreshed once each time the next update time from the data is reached.
             if (TimeMgr.serverTime < advPetData.stopTime)
@@ -1036,7 +1035,7 @@ public class QuickSweepCheckItem : UI.ItemBase
                 // shouldUpdateTime starts at 0, so the first frame always refreshes the preview.
                 if (TimeMgr.serverTime >= shouldUpdateTime)
                 {
-                    shouldUpdateTime = GameDataMgr.petAdventureData.NextUpdateTime((int)unit.petSceneId);
+                    shouldUpdateTime = ALDAREX.GameDataMgr.petAdventureData.NextUpdateTime((int)unit.petSceneId);
                     UpdatePetAdventure();
                 }
             }
@@ -1046,7 +1045,7 @@ public class QuickSweepCheckItem : UI.ItemBase
                 // sent so the list can rebuild this entry.
                 isPetTimeAct = false;
                 CD_txt.gameObject.SetActive(false);
-                GameDataMgr.petAdventureData.CompleteAdvPet((int)unit.petSceneId);
+                ALDAREX.GameDataMgr.petAdventureData.CompleteAdvPet((int)unit.petSceneId);
                 CEvent.ZEventCenter.DispatchEvent(new ZEvent("QS_PET_FINISH_UPDATE"));
             }
         }

@@ -1,4 +1,3 @@
-using EXTERN;
 
 public class QuickSweepCheckUnit
 {

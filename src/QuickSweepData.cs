@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using CEvent;
-using IXNOZA.PluginApi;
-using ALDAREX;
 
 public class QuickSweepData
 {
@@ -98,7 +96,7 @@ public class QuickSweepData
     {
         ChapterUnit chapteruint = null;
         DailyActiveUnit dailyunit = null;
-        List<ChapterUnit> chapterlist = GameDataMgr.levelData.GetChapterList(type);
+        List<ChapterUnit> chapterlist = ALDAREX.GameDataMgr.levelData.GetChapterList(type);
         // Index 1 is read only when childtype is 1, so that type needs at least two chapters. The
         // unit is returned only if the chapter's function is open; otherwise it is null.
         chapteruint = chapterlist[0];
@@ -106,9 +104,9 @@ public class QuickSweepData
         {
             chapteruint = chapterlist[1];
         }
-        if (GameDataMgr.levelData.IsFuncOpening(chapteruint.id))
+        if (ALDAREX.GameDataMgr.levelData.IsFuncOpening(chapteruint.id))
         {
-            dailyunit = GameDataMgr.levelData.GetDailyActiveUnit(type, childtype);
+            dailyunit = ALDAREX.GameDataMgr.levelData.GetDailyActiveUnit(type, childtype);
         }
         return dailyunit;
     }
@@ -118,7 +116,7 @@ public class QuickSweepData
         int[] ids = GetTaiXuOrDailyCheckID(type);
         for (int i = 0; i < ids.Length; i++)
         {
-            CheckPointUnit unit = GameDataMgr.levelData.GetCheckPointUnit((uint)ids[i]);
+            CheckPointUnit unit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)ids[i]);
             if (unit.state == CHECK_POINT_STATE.FINISH && unit.cfg.child_type == childtype)
             {
                 list.Add(unit);
@@ -148,7 +146,7 @@ public class QuickSweepData
         int[] ids = GetTaiXuOrDailyCheckID(CheckType.TaiXu);
         for (int i = 0; i < ids.Length; i++)
         {
-            CheckPointUnit unit = GameDataMgr.levelData.GetCheckPointUnit((uint)ids[i]);
+            CheckPointUnit unit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)ids[i]);
             if (unit.state == CHECK_POINT_STATE.FINISH)
             {
                 list.Add(unit);
@@ -174,7 +172,7 @@ public class QuickSweepData
             case CheckType.DailyEquipRefine:
                 // DailyDisEquipType must be set before the Daily_Disassemble lookup, because child
                 // type 0 and 1 share one function type.
-                GameDataMgr.levelData.DailyDisEquipType = 0;
+                ALDAREX.GameDataMgr.levelData.DailyDisEquipType = 0;
                 DailyActiveUnit equipunit = GetDailyDekaronTimes(FunctionType.Daily_Disassemble);
                 cd = equipunit != null ? (int)equipunit.TimeCD : 0;
                 break;
@@ -187,7 +185,7 @@ public class QuickSweepData
                 cd = expIllusionunit != null ? (int)expIllusionunit.TimeCD : 0;
                 break;
             case CheckType.DailyHammer:
-                GameDataMgr.levelData.DailyDisEquipType = 1;
+                ALDAREX.GameDataMgr.levelData.DailyDisEquipType = 1;
                 DailyActiveUnit hammerunit = GetDailyDekaronTimes(FunctionType.Daily_Disassemble, 1);
                 cd = hammerunit != null ? (int)hammerunit.TimeCD : 0;
                 break;
@@ -209,7 +207,7 @@ public class QuickSweepData
     #region 英雄会扫荡
     public int GetGveTimes()
     {
-        GveWeekInfo weeekinfo = GameDataMgr.gveData.GetWeekInfoByType((int)GveKind.SignUp);
+        GveWeekInfo weeekinfo = ALDAREX.GameDataMgr.gveData.GetWeekInfoByType((int)GveKind.SignUp);
         // Returns 1 only while weekly rewards remain and today's reward has not yet been taken.
         if (weeekinfo.fbLeftRewardCount_Week == 0)
         {
@@ -228,13 +226,13 @@ public class QuickSweepData
     public int GeyGveMaxDifficulty()
     {
         int difficulty = 0;
-        uint power = GameDataMgr.playerData.Power;
-        int gveDifficulty = GameDataMgr.gveData.GetWeekInfoByType((int)GveKind.SignUp).customsMaxDifficult;
+        uint power = ALDAREX.GameDataMgr.playerData.Power;
+        int gveDifficulty = ALDAREX.GameDataMgr.gveData.GetWeekInfoByType((int)GveKind.SignUp).customsMaxDifficult;
         // Goes down from the highest difficulty cleared this week and takes the first one whose
         // sweep power requirement is met; returns 0 if none is met or nothing has been cleared.
         for (int i = gveDifficulty; i > 0; i--)
         {
-            int chapterId = GameDataMgr.gveData.GetChapterIDByReverse((int)GveKind.SignUp, i);
+            int chapterId = ALDAREX.GameDataMgr.gveData.GetChapterIDByReverse((int)GveKind.SignUp, i);
             int needPower = CfgMgr.Instance.GetGVEChapterCfg(chapterId).saodang_need;
             if (power >= needPower)
             {
@@ -252,8 +250,8 @@ public class QuickSweepData
     public bool IsSweepGve(int difficulty)
     {
         bool isSweep = false;
-        uint power = GameDataMgr.playerData.Power;
-        int chapterId = GameDataMgr.gveData.GetChapterIDByReverse((int)GveKind.SignUp, difficulty);
+        uint power = ALDAREX.GameDataMgr.playerData.Power;
+        int chapterId = ALDAREX.GameDataMgr.gveData.GetChapterIDByReverse((int)GveKind.SignUp, difficulty);
         int needPower = CfgMgr.Instance.GetGVEChapterCfg(chapterId).saodang_need;
         isSweep = power >= needPower;
         return isSweep;
@@ -267,17 +265,17 @@ public class QuickSweepData
         {
             gveSelList.Clear();
         }
-        int maxTogNum = GameDataMgr.gveData.MaxTogNum;
-        int gveDifficulty = GameDataMgr.gveData.GetWeekInfoByType((int)GveKind.SignUp).customsMaxDifficult;
+        int maxTogNum = ALDAREX.GameDataMgr.gveData.MaxTogNum;
+        int gveDifficulty = ALDAREX.GameDataMgr.gveData.GetWeekInfoByType((int)GveKind.SignUp).customsMaxDifficult;
         // Starts at 1 and stops before MaxTogNum, so MaxTogNum - 1 options are built. Difficulties
         // above the highest cleared one get state 0.
         for (int i = 1; i < maxTogNum; i++)
         {
-            int chapterId = GameDataMgr.gveData.GetChapterIDByReverse((int)GveKind.SignUp, i);
+            int chapterId = ALDAREX.GameDataMgr.gveData.GetChapterIDByReverse((int)GveKind.SignUp, i);
             int needPower = CfgMgr.Instance.GetGVEChapterCfg(chapterId).saodang_need;
             QuickSweepGveSelUnit unit = new QuickSweepGveSelUnit();
             unit.power = needPower;
-            unit.spritename = GameDataMgr.gveData.GetTogSpriteName(i);
+            unit.spritename = ALDAREX.GameDataMgr.gveData.GetTogSpriteName(i);
             unit.difficult = i;
             unit.state = unit.difficult > gveDifficulty ? 0 : 1;
             gveSelList.Add(unit);
@@ -286,7 +284,7 @@ public class QuickSweepData
     }
     public void GveClear()
     {
-        GveData data = GameDataMgr.gveData;
+        GveData data = ALDAREX.GameDataMgr.gveData;
         data.trueRewardList.Clear();
         data.alreadyMoneyRewardNum = 0;
         data.lastOpenBoxTime = 0;
@@ -306,10 +304,10 @@ public class QuickSweepData
     public int GetProvingGrounpsTimes()
     {
         int totalTimes = GetBuyProvingGrounpsTimes();
-        uint shopTimes = GameDataMgr.provingGroundsData.provingGroundsInfo.shopTimes;
+        uint shopTimes = ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.shopTimes;
         // A remaining battle counts as available, and so does a purchase still allowed; the result
         // is 1 or 0, not a count.
-        if (GameDataMgr.provingGroundsData.provingGroundsInfo.battleTimes > 0)
+        if (ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.battleTimes > 0)
         {
             return 1;
         }
@@ -338,7 +336,7 @@ public class QuickSweepData
         {
             if (iter.Current.Value.goodsID == goodsId)
             {
-                if (GameDataMgr.playerData.VipLevel >= iter.Current.Value.vip_level)
+                if (ALDAREX.GameDataMgr.playerData.VipLevel >= iter.Current.Value.vip_level)
                 {
                     if (times < iter.Current.Value.goods_time)
                     {
@@ -354,11 +352,11 @@ public class QuickSweepData
     {
         int cost = 0;
         int goodsId = 10009;
-        uint battletimes = GameDataMgr.provingGroundsData.provingGroundsInfo.battleTimes;
-        uint shopTimes = GameDataMgr.provingGroundsData.provingGroundsInfo.shopTimes;
+        uint battletimes = ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.battleTimes;
+        uint shopTimes = ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.shopTimes;
         // Looks up the price row for the next purchase (shopTimes + 1); the first purchase, at
         // shopTimes 0, costs nothing.
-        JSCGoodsVipPiceCfg cfg = GameDataMgr.shopData.GetGoodsVipCfgListByGoodIdAndCount(goodsId, (int)shopTimes + 1);
+        JSCGoodsVipPiceCfg cfg = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgListByGoodIdAndCount(goodsId, (int)shopTimes + 1);
         if (shopTimes > 0)
         {
             cost = cfg.curPrice_1;
@@ -374,11 +372,11 @@ public class QuickSweepData
         string str = "";
         int goodsId = 10009;
         int totalTimes = GetBuyProvingGrounpsTimes();
-        uint battletimes = GameDataMgr.provingGroundsData.provingGroundsInfo.battleTimes;
-        uint battlestate = GameDataMgr.provingGroundsData.provingGroundsInfo.battleState;
-        uint issweep = GameDataMgr.provingGroundsData.provingGroundsInfo.isSweep;
-        uint shopTimes = GameDataMgr.provingGroundsData.provingGroundsInfo.shopTimes;
-        JSCGoodsVipPiceCfg cfg = GameDataMgr.shopData.GetGoodsVipCfgListByGoodIdAndCount(goodsId, (int)shopTimes + 1);
+        uint battletimes = ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.battleTimes;
+        uint battlestate = ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.battleState;
+        uint issweep = ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.isSweep;
+        uint shopTimes = ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.shopTimes;
+        JSCGoodsVipPiceCfg cfg = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgListByGoodIdAndCount(goodsId, (int)shopTimes + 1);
         // When battleState is set and isSweep is not 1, the text is always 7033 whatever the
         // remaining counts; otherwise it follows the same counts rule as the branch without
         // battleState.
@@ -429,7 +427,7 @@ public class QuickSweepData
     }
     public List<PropUnit> ProvingGrounpsSweepAward()
     {
-        ProvingGroundsData data = GameDataMgr.provingGroundsData;
+        ProvingGroundsData data = ALDAREX.GameDataMgr.provingGroundsData;
         List<ProvingGroundsSweepInfo.ItemInfo> list;
         // Merges items with the same id across all sweep rounds so each id appears once with the
         // summed count. Entries without an itemList are skipped.
@@ -473,12 +471,12 @@ public class QuickSweepData
     }
     public void ProvingGrounpsAwardLayer()
     {
-        JSCChapterCfg cfg = CfgMgr.Instance.GetChapterCfg((int)GameDataMgr.provingGroundsData.provingGroundsInfo.chapterID);
+        JSCChapterCfg cfg = CfgMgr.Instance.GetChapterCfg((int)ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.chapterID);
         int customID = 0;
         string[] customs = cfg.checkPoints.Split(',');
         for (int i = 0; i < customs.Length; i++)
         {
-            if (GameDataMgr.provingGroundsData.provingGroundsInfo.customID.ToString() == customs[i])
+            if (ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.customID.ToString() == customs[i])
             {
                 customID = i + 1;
             }
@@ -486,13 +484,13 @@ public class QuickSweepData
         // Every chapter counts as four layers, and customID is the 1-based position of the current
         // checkpoint. Example: chapter index 3 with the checkpoint second in the list gives 2*4+2
         // = 10. If the checkpoint is not in the list, customID stays 0.
-        GameDataMgr.provingGroundsData.curLayer = (cfg.index - 1) * 4 + customID;
+        ALDAREX.GameDataMgr.provingGroundsData.curLayer = (cfg.index - 1) * 4 + customID;
     }
     public void ProvingGrounpsBuyAction()
     {
         int goodsId = 10009;
-        JSCGoodsVipPiceCfg cfg = GameDataMgr.shopData.GetGoodsVipCfgListByGoodIdAndCount(goodsId, (int)GameDataMgr.provingGroundsData.provingGroundsInfo.shopTimes + 1);
-        if (GameDataMgr.playerData.IsGoldFulfil((uint)cfg.curPrice_1))
+        JSCGoodsVipPiceCfg cfg = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgListByGoodIdAndCount(goodsId, (int)ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.shopTimes + 1);
+        if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)cfg.curPrice_1))
         {
             isProvingGrounpsSweep = true;
             MsgProvingGrounds.Instance.Req12071();
@@ -519,8 +517,8 @@ public class QuickSweepData
     public int GetKruunuTimes()
     {
         int times = 0;
-        uint resetCount = GameDataMgr.kruunuData.kruunuAttrInfo.resetCount;
-        JSCVipCfg vipCfg = GameDataMgr.vipData.GetVipUnit(GameDataMgr.playerData.VipLevel).cfg;
+        uint resetCount = ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.resetCount;
+        JSCVipCfg vipCfg = ALDAREX.GameDataMgr.vipData.GetVipUnit(ALDAREX.GameDataMgr.playerData.VipLevel).cfg;
         // Only whether any paid reset is left matters; the method returns 1 or 0, not the
         // remaining count.
         if (resetCount < vipCfg.tower_charge)
@@ -536,8 +534,8 @@ public class QuickSweepData
     public int GetKruunuCost()
     {
         int cost = 0;
-        uint resetCount = GameDataMgr.kruunuData.kruunuAttrInfo.resetCount;
-        JSCVipCfg vipCfg = GameDataMgr.vipData.GetVipUnit(GameDataMgr.playerData.VipLevel).cfg;
+        uint resetCount = ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.resetCount;
+        JSCVipCfg vipCfg = ALDAREX.GameDataMgr.vipData.GetVipUnit(ALDAREX.GameDataMgr.playerData.VipLevel).cfg;
         // resetCount and tower_free are uint, so while resetCount < tower_free the subtraction
         // wraps around before the int cast. The looked-up row is only used in the last branch,
         // where resetCount >= tower_free.
@@ -561,8 +559,8 @@ public class QuickSweepData
     public string GetKruunuCostText()
     {
         string text = "";
-        uint resetCount = GameDataMgr.kruunuData.kruunuAttrInfo.resetCount;
-        JSCVipCfg vipCfg = GameDataMgr.vipData.GetVipUnit(GameDataMgr.playerData.VipLevel).cfg;
+        uint resetCount = ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.resetCount;
+        JSCVipCfg vipCfg = ALDAREX.GameDataMgr.vipData.GetVipUnit(ALDAREX.GameDataMgr.playerData.VipLevel).cfg;
         JSCTowerCostCfg costCfg = CfgMgr.Instance.GetTowerCostCfg((int)(resetCount - vipCfg.tower_free) + 1);
         if (resetCount < vipCfg.tower_free)
         {
@@ -646,12 +644,12 @@ public class QuickSweepData
             return false;
         }
         //自身战力
-        float myPower = GameDataMgr.playerData.Power;
+        float myPower = ALDAREX.GameDataMgr.playerData.Power;
         //敌人战力
         float otherPower = GetHallOfFamePower(heroInfo);
         // Stores the enemy power as a side effect, so every call to HallOfFame overwrites
         // CurrentEnemyPower with the power of the last hero checked.
-        GameDataMgr.hallOfFameData.CurrentEnemyPower = (uint)otherPower;
+        ALDAREX.GameDataMgr.hallOfFameData.CurrentEnemyPower = (uint)otherPower;
 
         // Ratio of own power to enemy power in units of 1/10000, compared against config 1076.
         // Example: own 12000 and enemy 10000 give 12000, which passes a threshold of 11000; an
@@ -670,7 +668,7 @@ public class QuickSweepData
         maxRatio = heroInfo.hfameBaseCfg.max_ratio;
 
         int lv = (int)heroInfo.masterInfo.level;
-        var naCfg = GameDataMgr.hallOfFameData.GetHallOfFameNatureCfgByBaseId(heroInfo.hfameBaseCfg.id);
+        var naCfg = ALDAREX.GameDataMgr.hallOfFameData.GetHallOfFameNatureCfgByBaseId(heroInfo.hfameBaseCfg.id);
 
         // Base value grows linearly with level and is divided by max_ratio so it adds to the
         // per-stat ratios below. Example: base 2000, increment 100, level 11 and max_ratio 10000
@@ -704,13 +702,13 @@ public class QuickSweepData
     public int SetPetState(int sceneid)
     {
         int state = 0;
-        if (GameDataMgr.petAdventureData.isSceneAdvingPet(sceneid))
+        if (ALDAREX.GameDataMgr.petAdventureData.isSceneAdvingPet(sceneid))
         {
             state = 1;
         }
         else
         {
-            if (GameDataMgr.petAdventureData.isSceneOkPet(sceneid))
+            if (ALDAREX.GameDataMgr.petAdventureData.isSceneOkPet(sceneid))
             {
                 state = 2;
             }
@@ -735,8 +733,8 @@ public class QuickSweepData
 
     public CheckPointUnit GetMingJiangMaxDifficult()
     {
-        int id = GameDataMgr.levelData.GetMaxCheckPointID(FunctionType.MingJiangCe);
-        CheckPointUnit unit = GameDataMgr.levelData.GetCheckPointUnit((uint)id);
+        int id = ALDAREX.GameDataMgr.levelData.GetMaxCheckPointID(FunctionType.MingJiangCe);
+        CheckPointUnit unit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)id);
         return unit;
     }
 
@@ -790,34 +788,34 @@ public class QuickSweepData
             switch (type)
             {
                 case CheckType.JiBai:  //工会祭拜
-                    if (GameDataMgr.playerData.UnionID > 0)
+                    if (ALDAREX.GameDataMgr.playerData.UnionID > 0)
                     {
                         newlist.Add(list[i]);
                     }
                     break;
                 case CheckType.WangZheTouZi:
-                    if (!GameDataMgr.kingInvestmentData.inDay)
+                    if (!ALDAREX.GameDataMgr.kingInvestmentData.inDay)
                     {
                         break;
                     }
                     newlist.Add(list[i]);
                     break;
                 case CheckType.DailyBaoRefine:  //梦境炼华
-                    if (GameDataMgr.playerData.Level < CfgMgr.Instance.GetFunctionCfg(49).level)
+                    if (ALDAREX.GameDataMgr.playerData.Level < CfgMgr.Instance.GetFunctionCfg(49).level)
                     {
                         break;
                     }
                     newlist.Add(list[i]);
                     break;
                 case CheckType.MingJiangCe:  //名将册关卡判断
-                    if (!GameDataMgr.levelData.IsMingjiangceOpening(false))
+                    if (!ALDAREX.GameDataMgr.levelData.IsMingjiangceOpening(false))
                     {
                         break;
                     }
                     else
                     {
-                        ChapterUnit chapterUnit = GameDataMgr.levelData.GetFirstChapterUnit(FunctionType.MingJiangCe);
-                        CheckPointUnit checkpointUnit = GameDataMgr.levelData.GetCheckPointUnit((uint)chapterUnit.chckArr[0]);
+                        ChapterUnit chapterUnit = ALDAREX.GameDataMgr.levelData.GetFirstChapterUnit(FunctionType.MingJiangCe);
+                        CheckPointUnit checkpointUnit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)chapterUnit.chckArr[0]);
                         if (checkpointUnit.state != CHECK_POINT_STATE.FINISH)
                         {
                             break;
@@ -857,7 +855,7 @@ public class QuickSweepData
                 MsgTotem.Instance.ReqRuneShopInfo();
                 // The union worship request is only sent for players who belong to a union, which
                 // matches the JiBai filter in GetNeedCheckList.
-                if (GameDataMgr.playerData.UnionID > 0)
+                if (ALDAREX.GameDataMgr.playerData.UnionID > 0)
                 {
                     MsgShiLi.Instance.ReqHuoQuJiBai();
                 }
@@ -867,7 +865,7 @@ public class QuickSweepData
                 MsgPetAdventure.Instance.ReqPetAdvInfo();
                 MsgKingInvestment.Instance.ReqKingInvestmentInfo();
                 MsgActivity.Instance.ReqVip_HuoQuZhuangTai();
-                ActivityUnit activityUnit = GameDataMgr.activityData.GetActivityUnit(ActitityType.DLJL);
+                ActivityUnit activityUnit = ALDAREX.GameDataMgr.activityData.GetActivityUnit(ActitityType.DLJL);
                 MsgActivity.Instance.ReqDLJL_dengLuJiangliHuoQu(activityUnit.activityID);
                 break;
         }
@@ -875,7 +873,7 @@ public class QuickSweepData
     public void AddCheckResData()
     {
         List<QuickSweepCheckUnit> list = GetSweepCheckList((int)curSelType);
-        int cdReset = GameDataMgr.vipData.GetVipUnit(GameDataMgr.playerData.VipLevel).cfg.dailyInstanceCdTime;
+        int cdReset = ALDAREX.GameDataMgr.vipData.GetVipUnit(ALDAREX.GameDataMgr.playerData.VipLevel).cfg.dailyInstanceCdTime;
         for (int i = 0; i < list.Count; i++)
         {
             CheckType type = list[i].type;
@@ -906,7 +904,7 @@ public class QuickSweepData
                     list[i].sweepType = cdReset > 0 ? 1 : 2;
                     break;
                 case CheckType.DailyEquipRefine:
-                    GameDataMgr.levelData.DailyDisEquipType = 0;
+                    ALDAREX.GameDataMgr.levelData.DailyDisEquipType = 0;
                     DailyActiveUnit equipunit = GetDailyDekaronTimes(FunctionType.Daily_Disassemble, 0);
                     list[i].times = equipunit != null ? (int)equipunit.surpCount : 0;
                     list[i].CD = equipunit != null ? (int)equipunit.TimeCD : 0;
@@ -931,7 +929,7 @@ public class QuickSweepData
                     list[i].sweepType = cdReset > 0 ? 1 : 2;
                     break;
                 case CheckType.DailyHammer:
-                    GameDataMgr.levelData.DailyDisEquipType = 1;
+                    ALDAREX.GameDataMgr.levelData.DailyDisEquipType = 1;
                     DailyActiveUnit hammerunit = GetDailyDekaronTimes(FunctionType.Daily_Disassemble, 1);
                     list[i].times = hammerunit != null ? (int)hammerunit.surpCount : 0;
                     list[i].CD = hammerunit != null ? (int)hammerunit.TimeCD : 0;
@@ -959,26 +957,26 @@ public class QuickSweepData
                     break;
 
                 case CheckType.vipLiBao:
-                    List<VipItem> vipList = GameDataMgr.activityData.vipRiLiBaoList;
+                    List<VipItem> vipList = ALDAREX.GameDataMgr.activityData.vipRiLiBaoList;
                     // Takes the second VIP gift once the first has state 1, and otherwise the
                     // first. Throws if the list is empty.
                     VipItem viptit = (vipList.Count > 1 && vipList[0].zhuangTai == 1) ? vipList[1] : vipList[0];
                     list[i].awardState = viptit.zhuangTai == 0 ? 1 : 0;
                     break;
                 case CheckType.DengLuAward:
-                    ActivityUnit detunit = GameDataMgr.activityData.GetActivityUnit(ActitityType.DLJL);
+                    ActivityUnit detunit = ALDAREX.GameDataMgr.activityData.GetActivityUnit(ActitityType.DLJL);
                     int lingqv = detunit.paramater1;
                     list[i].awardState = lingqv;
                     break;
                 case CheckType.WangZheTouZi:
-                    list[i].awardState = (GameDataMgr.kingInvestmentData.inDay && !GameDataMgr.kingInvestmentData.reward) ? 1 : 0;
+                    list[i].awardState = (ALDAREX.GameDataMgr.kingInvestmentData.inDay && !ALDAREX.GameDataMgr.kingInvestmentData.reward) ? 1 : 0;
                     break;
                 case CheckType.QianDao:
-                    List<JSCSignDailyCfg> dayList = GameDataMgr.qianDaoData.jiHe;
+                    List<JSCSignDailyCfg> dayList = ALDAREX.GameDataMgr.qianDaoData.jiHe;
                     // dangQianTianShu is treated as a 1-based day index into the sign-in list.
-                    JSCSignDailyCfg daycfg = dayList[(int)GameDataMgr.qianDaoData.dangQianTianShu - 1];
+                    JSCSignDailyCfg daycfg = dayList[(int)ALDAREX.GameDataMgr.qianDaoData.dangQianTianShu - 1];
                     int state = 1;
-                    switch (GameDataMgr.qianDaoData.dayGiftStatus)
+                    switch (ALDAREX.GameDataMgr.qianDaoData.dayGiftStatus)
                     {
                         case 1:
                             state = 1;
@@ -990,7 +988,7 @@ public class QuickSweepData
                                     // With dayGiftStatus 2 and a VIP requirement on the day, state
                                     // 2 means the player's VIP level is high enough and 3 means it
                                     // is not.
-                                    state = daycfg.viplevel <= GameDataMgr.playerData.VipLevel ? 2 : 3;
+                                    state = daycfg.viplevel <= ALDAREX.GameDataMgr.playerData.VipLevel ? 2 : 3;
                                 }
                                 else
                                 {
@@ -1007,7 +1005,7 @@ public class QuickSweepData
                 case CheckType.ChongWuTanSuo1:  //宠物探险
                     // Only four scenes are mapped to check types, so more maps than four are
                     // logged as an error.
-                    if (GameDataMgr.petAdventureData.MaxMapDataNum > 4)
+                    if (ALDAREX.GameDataMgr.petAdventureData.MaxMapDataNum > 4)
                     {
                         EDebug.LogError("QuickSweepData  此处宠物探险类型需要添加");
                     }

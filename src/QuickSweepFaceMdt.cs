@@ -5,7 +5,7 @@ using UI;
 using UnityEngine;
 using Random = UnityEngine.Random;
 using CEvent;
-using ALDAREX;
+using ZMG;
 
 
 /// <summary>
@@ -40,14 +40,14 @@ public class QuickSweepFaceMdt : MediatorBase<QuickSweepUIPanel>, IZUpdate
 
     public override void OnInit()
     {
-        data = GameDataMgr.quickSweepData;
+        data = ALDAREX.GameDataMgr.quickSweepData;
         data.InitData();
         toggleList = data.GetSweepToggleList();
         // Built once here from the stored selection; UpdateData rebuilds it after each tab change.
         checkList = data.GetSweepCheckList((int)data.curSelType);
         infoSV = view.Info_pn.GetComponent<UIScrollView>();
 
-        GameDataMgr.qianDaoData.setJiHe();
+        ALDAREX.GameDataMgr.qianDaoData.setJiHe();
 
         InitItem();
         UIEventListener.Get(view.Button_help_go).onClick = OnClickHelpBtn;
@@ -264,8 +264,8 @@ public class QuickSweepFaceMdt : MediatorBase<QuickSweepUIPanel>, IZUpdate
     private void ResSweep(ZEvent ev)
     {
         // Both values are read by the sweep result face, so they must be set before it opens.
-        GameDataMgr.levelData.curMapID = data.curSweepMap.id;
-        GameDataMgr.levelData.SweepDataList = (List<ResChapterFinishData>)ev.arg;
+        ALDAREX.GameDataMgr.levelData.curMapID = data.curSweepMap.id;
+        ALDAREX.GameDataMgr.levelData.SweepDataList = (List<ResChapterFinishData>)ev.arg;
         ALDAREX.FaceCenter.OpenSceneSweepFace(data.curSweepMap, data.curSweepCount, 0, 0);
     }
 
@@ -281,14 +281,14 @@ public class QuickSweepFaceMdt : MediatorBase<QuickSweepUIPanel>, IZUpdate
     private void ResProvingGroundFinish(ZEvent ev)
     {
         data.isProvingGrounpsSweep = false;
-        GameDataMgr.quickSweepData.ProvingGrounpsAwardLayer();
+        ALDAREX.GameDataMgr.quickSweepData.ProvingGrounpsAwardLayer();
         // The finish face opens half a second later; its id is kept so closing the screen cancels
         // it.
         allDelayID.Add(BehaviourUtil.DelayCall(0.5f, delegate()
         {
-            ALDAREX.FaceCenter.OpenProvingGroundsFinishFace(ev.arg, GameDataMgr.provingGroundsData.curLayer);
+            ALDAREX.FaceCenter.OpenProvingGroundsFinishFace(ev.arg, ALDAREX.GameDataMgr.provingGroundsData.curLayer);
         }));
-        GameDataMgr.quickSweepData.UpdateQSFace();
+        ALDAREX.GameDataMgr.quickSweepData.UpdateQSFace();
 
     }
 
@@ -297,7 +297,7 @@ public class QuickSweepFaceMdt : MediatorBase<QuickSweepUIPanel>, IZUpdate
         data.isKruunnuFight = false;
         ALDAREX.FaceCenter.OpenKruunnuRewardsFaceMdt();
         // A further reward request is made only while sweep buff uses remain.
-        if (GameDataMgr.kruunuData.kruunuAttrInfo.sweepBuffTimes > 0)
+        if (ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.sweepBuffTimes > 0)
         {
             MsgKruunu.Instance.Req12031(1);
         }
@@ -307,15 +307,15 @@ public class QuickSweepFaceMdt : MediatorBase<QuickSweepUIPanel>, IZUpdate
     private void qianDaoFaJiang(ZEvent go)
     {
         List<PropUnit> jiangli=new List<PropUnit>();
-        for (int i = 0; i < GameDataMgr.qianDaoData.jiangLiList.Count; i++ )
+        for (int i = 0; i < ALDAREX.GameDataMgr.qianDaoData.jiangLiList.Count; i++ )
         {
             PropUnit item=new PropUnit();
-            item.id = GameDataMgr.qianDaoData.jiangLiList[i].itemID;
-            item.num = GameDataMgr.qianDaoData.jiangLiList[i].itemNum;
+            item.id = ALDAREX.GameDataMgr.qianDaoData.jiangLiList[i].itemID;
+            item.num = ALDAREX.GameDataMgr.qianDaoData.jiangLiList[i].itemNum;
             jiangli.Add(item);
         }
-        GameDataMgr.propData.AddRewardsList(jiangli);
-        GameDataMgr.heroData.CacheBeforHeroList();
+        ALDAREX.GameDataMgr.propData.AddRewardsList(jiangli);
+        ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
         ALDAREX.FaceCenter.OpenRewardsFace();
 
     }
@@ -326,7 +326,7 @@ public class QuickSweepFaceMdt : MediatorBase<QuickSweepUIPanel>, IZUpdate
         // value.
         foreach (var item in CfgMgr.Instance.GetVipCfgDic())
         {
-            if (item.Value.vip_level == (int)GameDataMgr.playerData.VipLevel)
+            if (item.Value.vip_level == (int)ALDAREX.GameDataMgr.playerData.VipLevel)
             {
                 data.maxJiBaiCount = item.Value.union_worship_times;
             }
@@ -337,16 +337,16 @@ public class QuickSweepFaceMdt : MediatorBase<QuickSweepUIPanel>, IZUpdate
     {
         allDelayID.Add(BehaviourUtil.DelayCall(0.2f, delegate()
         {
-            if (GameDataMgr.shiLiData.tiShiList.Count > 0)
+            if (ALDAREX.GameDataMgr.shiLiData.tiShiList.Count > 0)
             {
-                for (int i = 0; i < GameDataMgr.shiLiData.tiShiList.Count; i++)
+                for (int i = 0; i < ALDAREX.GameDataMgr.shiLiData.tiShiList.Count; i++)
                 {
                     // Each hint is staggered 0.15 s apart after the first 0.2 s delay, so with 3
                     // hints they appear at 0.35, 0.5 and 0.65 s.
                     allDelayID.Add(BehaviourUtil.DelayCall<string>(0.15f * (i + 1), delegate(string str)
                     {
                         PlayAddAttributeFloatFont(str);
-                    }, GameDataMgr.shiLiData.tiShiList[i]));
+                    }, ALDAREX.GameDataMgr.shiLiData.tiShiList[i]));
                 }
             }
         }));
@@ -363,10 +363,10 @@ public class QuickSweepFaceMdt : MediatorBase<QuickSweepUIPanel>, IZUpdate
         // literal instance skips the refresh.
         if (ev.arg != null && ev.arg == (object)"ERROR") return;
         MsgTotem.Instance.ReqRuneShopInfo();
-        GameDataMgr.propData.ClearRewardsList();
-        GameDataMgr.propData.AddRewardsList(GameDataMgr.runeShopData.propHaveList);
+        ALDAREX.GameDataMgr.propData.ClearRewardsList();
+        ALDAREX.GameDataMgr.propData.AddRewardsList(ALDAREX.GameDataMgr.runeShopData.propHaveList);
         // The rewards face opens only when exactly one item was gained.
-        if (GameDataMgr.runeShopData.propHaveList.Count == 1)
+        if (ALDAREX.GameDataMgr.runeShopData.propHaveList.Count == 1)
         {
             allDelayID.Add(BehaviourUtil.DelayCall(0.1f, delegate()
             {
@@ -376,8 +376,8 @@ public class QuickSweepFaceMdt : MediatorBase<QuickSweepUIPanel>, IZUpdate
     }
     private void CardOne(ZEvent e)
     {
-        GameDataMgr.propData.ClearRewardsList();
-        GameDataMgr.propData.AddRewardsList(GameDataMgr.cardData.OneList);
+        ALDAREX.GameDataMgr.propData.ClearRewardsList();
+        ALDAREX.GameDataMgr.propData.AddRewardsList(ALDAREX.GameDataMgr.cardData.OneList);
         MsgCard.Instance.ReqFaceInfo();
         allDelayID.Add(BehaviourUtil.DelayCall(0.1f, delegate()
         {
@@ -400,12 +400,12 @@ public class QuickSweepFaceMdt : MediatorBase<QuickSweepUIPanel>, IZUpdate
             int id = 10009;   // 试炼面扫荡物品id
             MsgProvingGrounds.Instance.Req14031(true); //请求 14031
 
-            JSCGoodsVipPiceCfg good = GameDataMgr.shopData.GetGoodsVipCfgListByGoodIdAndCount(id, (int)GameDataMgr.provingGroundsData.provingGroundsInfo.shopTimes + 1);
+            JSCGoodsVipPiceCfg good = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgListByGoodIdAndCount(id, (int)ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.shopTimes + 1);
             // The next purchase price tier comes from shopTimes + 1; the sweep is flagged only
             // when the player has enough gold for it.
-            if (GameDataMgr.playerData.IsGoldFulfil((uint)good.curPrice_1))
+            if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)good.curPrice_1))
             {
-                GameDataMgr.quickSweepData.isProvingGrounpsSweep = true;
+                ALDAREX.GameDataMgr.quickSweepData.isProvingGrounpsSweep = true;
                 MsgProvingGrounds.Instance.Req12071();
             }
         }
@@ -417,7 +417,7 @@ public class QuickSweepFaceMdt : MediatorBase<QuickSweepUIPanel>, IZUpdate
             ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TEXT_ID_JAVA_ERROR, 0, JSUtil.FormatUIString(UIMsgCMD.M200098));
             return;
         }
-        if (!GameDataMgr.petsData.IsHavePet(data.lastPetUid))
+        if (!ALDAREX.GameDataMgr.petsData.IsHavePet(data.lastPetUid))
         {
             ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TEXT_ID_JAVA_ERROR, 0, JSUtil.FormatUIString(UIMsgCMD.M200097));
             return;
@@ -434,7 +434,7 @@ public class QuickSweepFaceMdt : MediatorBase<QuickSweepUIPanel>, IZUpdate
             EDebug.LogError(ex,false);
             useTimeSelect = 3;
         }
-        MsgPetAdventure.Instance.ReqAddAdvPet((uint)GameDataMgr.petAdventureData.OpeningSceneID, data.lastPetUid, (uint)useTimeSelect);
+        MsgPetAdventure.Instance.ReqAddAdvPet((uint)ALDAREX.GameDataMgr.petAdventureData.OpeningSceneID, data.lastPetUid, (uint)useTimeSelect);
         ALDAREX.FaceCenter.CloseRewardsFace();
     }
 

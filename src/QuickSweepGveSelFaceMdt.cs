@@ -4,7 +4,6 @@ using System.Linq;
 using CEvent;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Difficulty picker for the group challenge sweep; the list is re-read whenever QS_GVE_UPDATE
@@ -33,7 +32,7 @@ public class QuickSweepGveSelFaceMdt : MediatorBase<QuickSweepGveSelUIPanel>
         // Items load asynchronously; data is assigned right after, before any load callback can
         // run.
         InitItem();
-        data = GameDataMgr.quickSweepData;
+        data = ALDAREX.GameDataMgr.quickSweepData;
         UIEventListener.Get(view.Close_go).onClick = OnClickCloseBtn;
     }
 

@@ -1,6 +1,6 @@
 using UI;
 using UnityEngine;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// One row of the group challenge difficulty list; shows a unit's icon, state and power and
@@ -53,7 +53,7 @@ public class QuickSweepGveSelItem : ItemBase
         // IsSweepGve to pass before any request is sent.
         if (unit.state > 0)
         {
-            if (GameDataMgr.quickSweepData.IsSweepGve(unit.difficult))
+            if (ALDAREX.GameDataMgr.quickSweepData.IsSweepGve(unit.difficult))
             {
                 MsgQuickSweep.Instance.ReqCurLayerInfo(1, unit.difficult);
             }
@@ -74,7 +74,7 @@ public class QuickSweepGveSelItem : ItemBase
         FunctionIcon_sp.spriteName = unit.spritename;
         // Same two conditions as the click handler, so the tint matches whether a click will send
         // a request.
-        SetBtnColor(Function_sp.gameObject, unit.state > 0 && GameDataMgr.quickSweepData.IsSweepGve(unit.difficult));
+        SetBtnColor(Function_sp.gameObject, unit.state > 0 && ALDAREX.GameDataMgr.quickSweepData.IsSweepGve(unit.difficult));
         power_txt.text = JSUtil.FormatUIString(UIMsgCMD.M600508, unit.power);
         // Only state 1 gets the first label; every other value, including other positive states,
         // shows the second.

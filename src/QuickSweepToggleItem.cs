@@ -1,6 +1,5 @@
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Category tab in the sweep screen; clicking it changes the selected type shared through
@@ -42,8 +41,8 @@ public class QuickSweepToggleItem : ItemBase
     {
         // The selected type is set before ReqData so the request and the later list rebuild use
         // the new category.
-        GameDataMgr.quickSweepData.curSelType = unit.type;
-        GameDataMgr.quickSweepData.ReqData();
+        ALDAREX.GameDataMgr.quickSweepData.curSelType = unit.type;
+        ALDAREX.GameDataMgr.quickSweepData.ReqData();
     }
 
     public void Init(QuickSweepToggleUnit _unit)
@@ -56,7 +55,7 @@ public class QuickSweepToggleItem : ItemBase
     private void SetToggle()
     {
         // Only ever switches the toggle on; turning off other tabs is left to the UIToggle group.
-        if (GameDataMgr.quickSweepData.curSelType == unit.type)
+        if (ALDAREX.GameDataMgr.quickSweepData.curSelType == unit.type)
         {
             toggle.value = true;
         }
@@ -67,9 +66,9 @@ public class QuickSweepToggleItem : ItemBase
     {
         font_txt.text = unit.name;
         // The selected tab uses size 42 with no gradient; others use 38 with the gradient.
-        font_txt.fontSize = GameDataMgr.quickSweepData.curSelType == unit.type ? 42 : 38;
+        font_txt.fontSize = ALDAREX.GameDataMgr.quickSweepData.curSelType == unit.type ? 42 : 38;
 
-        font_txt.applyGradient = GameDataMgr.quickSweepData.curSelType != unit.type;
+        font_txt.applyGradient = ALDAREX.GameDataMgr.quickSweepData.curSelType != unit.type;
 
     }
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ALDAREX;
 
 public class RaidersTurntableUnit
 {
@@ -75,9 +74,9 @@ public class RaidersTurntableData
     /// </summary>
     public bool DataInit()
     {
-        if (activityID != GameDataMgr.activityData.GetActivityIDByType(ActitityType.RaidersTurntable))
+        if (activityID != ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.RaidersTurntable))
         {
-            activityID = GameDataMgr.activityData.GetActivityIDByType(ActitityType.RaidersTurntable);
+            activityID = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.RaidersTurntable);
             Dictionary<int, JSCTurntableGoldCfg>.Enumerator iter = CfgMgr.Instance.GetTurntableGoldCfgDic().GetEnumerator();
             int index = 0;
             // Fills inner slots in dictionary enumeration order. More than 4 matching configs

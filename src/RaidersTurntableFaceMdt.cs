@@ -1,10 +1,8 @@
-using ALDAREX;
 using ZMG;
 using UnityEngine;
 using System;
 using System.Collections.Generic;
 using CEvent;
-using Expand;
 
 public class RaidersTurntableFaceMdt : UI.MediatorBase<RaidersTurntableFaceView>, IZUpdate
 {
@@ -110,11 +108,11 @@ public class RaidersTurntableFaceMdt : UI.MediatorBase<RaidersTurntableFaceView>
 
     public override void OnInit()
     {
-        data = GameDataMgr.raidersTurntableData;
+        data = ALDAREX.GameDataMgr.raidersTurntableData;
         // One slot's angle on each ring; the scale counts come from DailyTurntableMgr and must not
         // be zero.
-        _waiceAngle = 360f / DailyTurntableMgr.WaiceScaleNum;
-        _neiceAngle = 360f / DailyTurntableMgr.NeiceScaleNum;
+        _waiceAngle = 360f / ALDAREX.DailyTurntableMgr.WaiceScaleNum;
+        _neiceAngle = 360f / ALDAREX.DailyTurntableMgr.NeiceScaleNum;
         UIEventListener.Get(view.TurnOne_sp.gameObject).onClick = OnOneClick;
         UIEventListener.Get(view.TurnTen_sp.gameObject).onClick = OnTenClick;
         UIEventListener.Get(view.OneRefresh_btn.gameObject).onClick = OnOneRefreshClick;
@@ -201,7 +199,7 @@ public class RaidersTurntableFaceMdt : UI.MediatorBase<RaidersTurntableFaceView>
     private void OnRefreshClick(GameObject go)
     {
         ALDAREX.GameDataMgr.commonData.curSelectTypeUnit = refreshType;
-        FaceCenter.OpenCommonSelectTypeFace();
+        ALDAREX.FaceCenter.OpenCommonSelectTypeFace();
     }
 
     private void OnCommonType()
@@ -216,12 +214,12 @@ public class RaidersTurntableFaceMdt : UI.MediatorBase<RaidersTurntableFaceView>
 
     private void OnHelpClick(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(40829), JSUtil.FormatUIString(40830));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(40829), JSUtil.FormatUIString(40830));
     }
 
     private void OnBuyClick(GameObject go)
     {
-        FaceCenter.OpenBuyShopFace(goodInfo);
+        ALDAREX.FaceCenter.OpenBuyShopFace(goodInfo);
     }
 
     private void OnEightRefreshClick(GameObject go)
@@ -257,14 +255,14 @@ public class RaidersTurntableFaceMdt : UI.MediatorBase<RaidersTurntableFaceView>
     private void RefreshClick()
     {
         // Without enough gold nothing happens here; IsGoldFulfil is relied on for any prompt.
-        if (GameDataMgr.playerData.IsGoldFulfil(data.costGold))
+        if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil(data.costGold))
         {
             // A zero flag means the player has not turned off the confirmation, so a dialog asks
             // before spending gold.
             if (data.haveNotTips == 0)
             {
                 DialogFaceMdt.checkState = 0;
-                FaceCenter.OpenDialogFace(JSUtil.FormatUIString(42012, data.costGold), DialogType.Cancel_Sure, new Action[1] { SureRefresh }, null, false, true);
+                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(42012, data.costGold), DialogType.Cancel_Sure, new Action[1] { SureRefresh }, null, false, true);
             }
             else
             {
@@ -287,7 +285,7 @@ public class RaidersTurntableFaceMdt : UI.MediatorBase<RaidersTurntableFaceView>
             return;
         }
         btnTime = Time.time;
-        if (GameDataMgr.propData.IshavePropByNum((uint)data.costPropId, data.tenCost))
+        if (ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)data.costPropId, data.tenCost))
         {
             // The ten-turn also counts as a single owed spin here; further spins are driven by the
             // ReqTurn(2) chain after each end.
@@ -296,7 +294,7 @@ public class RaidersTurntableFaceMdt : UI.MediatorBase<RaidersTurntableFaceView>
         }
         else
         {
-            FaceCenter.OpenBuyShopFace(goodInfo);
+            ALDAREX.FaceCenter.OpenBuyShopFace(goodInfo);
         }
 
     }
@@ -315,28 +313,28 @@ public class RaidersTurntableFaceMdt : UI.MediatorBase<RaidersTurntableFaceView>
         {
             MsgRaidersTurntable.Instance.ReqTurn(0);
         }
-        else if (GameDataMgr.propData.IshavePropByNum((uint)data.costPropId, data.oneCost))
+        else if (ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)data.costPropId, data.oneCost))
         {
             MsgRaidersTurntable.Instance.ReqTurn(1);
         }
         else
         {
-            FaceCenter.OpenBuyShopFace(goodInfo);
+            ALDAREX.FaceCenter.OpenBuyShopFace(goodInfo);
         }
     }
 
     private void OnDelActivity(ZEvent ev)
     {
-        if (!GameDataMgr.activityData.isHaveActivity(ActitityType.RaidersTurntable))
+        if (!ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.RaidersTurntable))
         {
-            FaceCenter.CloseLuckyDrawFace();
+            ALDAREX.FaceCenter.CloseLuckyDrawFace();
         }
     }
 
     private void UpdatePropNum(ZEvent e)
     {
-        uint _count = GameDataMgr.propData.GetPropUnitCount((uint)data.costPropId);
-        if (GameDataMgr.propData.IshavePropByNum((uint)data.costPropId, data.oneCost))
+        uint _count = ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)data.costPropId);
+        if (ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)data.costPropId, data.oneCost))
         {
             view.OneCost_txt.text = EString.EFormat("[00ff00]{0}/{1}[-]", _count, data.oneCost);
         }
@@ -345,7 +343,7 @@ public class RaidersTurntableFaceMdt : UI.MediatorBase<RaidersTurntableFaceView>
             view.OneCost_txt.text = EString.EFormat("[ff0000]{0}/{1}[-]", _count, data.oneCost);
         }
 
-        if (GameDataMgr.propData.IshavePropByNum((uint)data.costPropId, data.tenCost))
+        if (ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)data.costPropId, data.tenCost))
         {
             view.OneTen_txt.text = EString.EFormat("[00ff00]{0}/{1}[-]", _count, data.tenCost);
         }
@@ -418,8 +416,8 @@ public class RaidersTurntableFaceMdt : UI.MediatorBase<RaidersTurntableFaceView>
         SetButtonState(view.EightRefresh_btn.gameObject, turnTimes <= 0);
         view.EightRefreshCost_txt.gameObject.SetActive(data.turntableList[7].refreshTimes == 0);
         view.OneRefreshCost_txt.gameObject.SetActive(data.turntableList[0].refreshTimes == 0);
-        view.EightRefreshCost_txt.text = GameDataMgr.playerData.Gold >= data.costGold ? data.costGold.ToString() : EString.EFormat("[ff0000]{0}[-]", data.costGold);
-        view.OneRefreshCost_txt.text = GameDataMgr.playerData.Gold >= data.costGold ? data.costGold.ToString() : EString.EFormat("[ff0000]{0}[-]", data.costGold);
+        view.EightRefreshCost_txt.text = ALDAREX.GameDataMgr.playerData.Gold >= data.costGold ? data.costGold.ToString() : EString.EFormat("[ff0000]{0}[-]", data.costGold);
+        view.OneRefreshCost_txt.text = ALDAREX.GameDataMgr.playerData.Gold >= data.costGold ? data.costGold.ToString() : EString.EFormat("[ff0000]{0}[-]", data.costGold);
         UpdateBox();
         string type = data.refreshType == 1 ? JSUtil.FormatUIString(42063) : JSUtil.FormatUIString(42064);
         view.RefreshType_txt.text = type;
@@ -613,15 +611,15 @@ public class RaidersTurntableFaceMdt : UI.MediatorBase<RaidersTurntableFaceView>
         // pointer slot decides which screen is used.
         if (data.curRewardUnit.ids.Length > 2)
         {
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
             for (int i = 0; i < data.curRewardUnit.ids.Length; i++)
             {
                 PropUnit pu = new PropUnit();
                 pu.id = (uint)data.curRewardUnit.ids[i];
                 pu.num = (uint)data.curRewardUnit.nums[i];
-                GameDataMgr.propData.AddRewardsList(pu);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(pu);
             }
-            FaceCenter.OpenRewardsDrawFace();
+            ALDAREX.FaceCenter.OpenRewardsDrawFace();
         }
         else
         {
@@ -630,19 +628,19 @@ public class RaidersTurntableFaceMdt : UI.MediatorBase<RaidersTurntableFaceView>
             if (data.curTurntableIndex == 0 || data.curTurntableIndex == 7)
             {
                 turnTimes = 0;
-                GameDataMgr.propData.ClearRewardsList();
+                ALDAREX.GameDataMgr.propData.ClearRewardsList();
                 for (int i = 0; i < data.curRewardUnit.ids.Length; i++)
                 {
                     PropUnit pu = new PropUnit();
                     pu.id = (uint)data.curRewardUnit.ids[i];
                     pu.num = (uint)data.curRewardUnit.nums[i];
-                    GameDataMgr.propData.AddRewardsList(pu);
+                    ALDAREX.GameDataMgr.propData.AddRewardsList(pu);
                 }
-                FaceCenter.OpenRewardsFace();
+                ALDAREX.FaceCenter.OpenRewardsFace();
             }
             else
             {
-                GameDataMgr.luckyDrawData.OpenLuckyDrawReward(data.curRewardUnit);
+                ALDAREX.GameDataMgr.luckyDrawData.OpenLuckyDrawReward(data.curRewardUnit);
             }
         }
 

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Popup for the daily rank reward (state 0: honor and gold) or the best-rank reward (state 1: gold
@@ -102,6 +101,6 @@ public class RankRewardFaceMdt : MediatorBase<RankRewardFaceView>
 
     private void OnClick_Back(GameObject go)
     {
-        FaceCenter.CloseRankRewardFace();
+        ALDAREX.FaceCenter.CloseRankRewardFace();
     }
 }

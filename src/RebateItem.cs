@@ -1,4 +1,3 @@
-using ALDAREX;
 using UnityEngine;
 using UI;
 using CEvent;
@@ -42,7 +41,7 @@ public class RebateItem : ItemBase
         {
             MsgKingInvestment.Instance.ReqKingInvestmentReward();
             // Remembers which day was claimed, stored zero-based: day 1 becomes index 0.
-            GameDataMgr.kingInvestmentData.curDayIndex = unit.day - 1;
+            ALDAREX.GameDataMgr.kingInvestmentData.curDayIndex = unit.day - 1;
         }
     }
 
@@ -92,27 +91,27 @@ public class RebateItem : ItemBase
         isCanReward = false;
         stateGo.SetActive(false);
 
-        if (GameDataMgr.kingInvestmentData.inDay)
+        if (ALDAREX.GameDataMgr.kingInvestmentData.inDay)
         {
             // Days up to getDay are already claimed and show the state marker.
-            if (unit.day <= GameDataMgr.kingInvestmentData.getDay)
+            if (unit.day <= ALDAREX.GameDataMgr.kingInvestmentData.getDay)
             {
                 stateGo.SetActive(true);
             }
             else
             {
-                if (!GameDataMgr.kingInvestmentData.reward)
+                if (!ALDAREX.GameDataMgr.kingInvestmentData.reward)
                 {
                     // When today's reward is unclaimed, only the day right after getDay can be
                     // claimed.
-                    if (unit.day == GameDataMgr.kingInvestmentData.getDay + 1)
+                    if (unit.day == ALDAREX.GameDataMgr.kingInvestmentData.getDay + 1)
                     {
                         isCanReward = true;
                     }
                 }
                 else
                 {
-                    if (unit.day == GameDataMgr.kingInvestmentData.getDay)
+                    if (unit.day == ALDAREX.GameDataMgr.kingInvestmentData.getDay)
                     {
                         stateGo.SetActive(true);
                     }

@@ -1,7 +1,6 @@
 using CEvent;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Result view for a grabbed red envelope; it can also grab the next one from canGrabList.
@@ -33,7 +32,7 @@ public class ReceiveFaceMdt : MediatorBase<ReceiveFaceView>
 
     public override void OnInit()
     {
-        data = GameDataMgr.redEnvelopesData;
+        data = ALDAREX.GameDataMgr.redEnvelopesData;
         UIEventListener.Get(view.Button_again_sp.gameObject).onClick = GrabRedEnvelopesClick;
         UIEventListener.Get(view.Mask_sp.gameObject).onClick = CloseThisFaceClick;
         Inicon_head_inicon = new InstanceIconItem(view.ManIcon_go.transform, IconType.Icon_player);
@@ -47,7 +46,7 @@ public class ReceiveFaceMdt : MediatorBase<ReceiveFaceView>
 
         // While the opening effect plays for 0.8 seconds, the result and the "again" button are
         // hidden, then shown again.
-        if (GameDataMgr.redEnvelopesData.isEffectOpen == 1)
+        if (ALDAREX.GameDataMgr.redEnvelopesData.isEffectOpen == 1)
         {
             view.Receive_sp.gameObject.SetActive(false);
             view.Button_again_sp.gameObject.SetActive(false);
@@ -64,7 +63,7 @@ public class ReceiveFaceMdt : MediatorBase<ReceiveFaceView>
     public void UpdateFace(ZEvent ev)
     {
         view.ReceiveNum_txt.text = data.itemNum.ToString();
-        view.ReceiveName_txt.text = GameDataMgr.redEnvelopesData.roleName;
+        view.ReceiveName_txt.text = ALDAREX.GameDataMgr.redEnvelopesData.roleName;
         view.ReceiveVIP_txt.text = CfgMgr.Instance.GetLuckyMoneyNormalCfg((int)data.lmID).show_name;
         Inicon_head_inicon.SetIconType(delegate
         {
@@ -110,7 +109,7 @@ public class ReceiveFaceMdt : MediatorBase<ReceiveFaceView>
 
     public void CloseThisFaceClick(GameObject go)
     {
-        FaceCenter.CloseReceiveFace();
+        ALDAREX.FaceCenter.CloseReceiveFace();
     }
 
     public override void OnDestroy()

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// One row of the cumulative top-up activity. It shows up to four reward icons and a claim, top-up
@@ -82,7 +81,7 @@ public class RechargeItem : UI.ItemBase
             this.OnLingQuClick(self);
         };
 
-        data = GameDataMgr.activityData;
+        data = ALDAREX.GameDataMgr.activityData;
     }
     public override void OnDestroy()
     {
@@ -113,10 +112,10 @@ public class RechargeItem : UI.ItemBase
     /// </summary>
     private void OnFunctionClick(GameObject go)
     {
-        GameDataMgr.activityData.curSeleteTaskUnit = unit;
+        ALDAREX.GameDataMgr.activityData.curSeleteTaskUnit = unit;
         if (unit.buttonState == ActivityButtonState.recharge)
         {
-            FaceCenter.OpenVipFace(1, false, 0);
+            ALDAREX.FaceCenter.OpenVipFace(1, false, 0);
         }
         Init();
     }
@@ -126,11 +125,11 @@ public class RechargeItem : UI.ItemBase
     /// </summary>
     public void UpdataInfo()
     {
-        if (GameDataMgr.activityData.rechargeLeiXing == 1)
+        if (ALDAREX.GameDataMgr.activityData.rechargeLeiXing == 1)
         {
             mTransform.gameObject.SetActive(true);
 
-        }else if (GameDataMgr.activityData.rechargeLeiXing == 2)
+        }else if (ALDAREX.GameDataMgr.activityData.rechargeLeiXing == 2)
         {
             mTransform.gameObject.SetActive(false);
         }
@@ -238,17 +237,17 @@ public class RechargeItem : UI.ItemBase
     {
         // Row states are written into the Recharge activity unit's taskList, not just into this
         // row's unit.
-        unit2 = GameDataMgr.activityData.GetActivityUnit(ActitityType.Recharge);
+        unit2 = ALDAREX.GameDataMgr.activityData.GetActivityUnit(ActitityType.Recharge);
        
-        if (GameDataMgr.activityData.rechargeLeiXing == 1)
+        if (ALDAREX.GameDataMgr.activityData.rechargeLeiXing == 1)
         {
             UpdataItem();
             UpdateLabel();
 
             //类型1的按钮状态要在这里设置了
-            for (int i = 0; i < GameDataMgr.activityData.rewardArr.Length; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.activityData.rewardArr.Length; i++)
             {
-                switch (GameDataMgr.activityData.rewardArr[i].state)
+                switch (ALDAREX.GameDataMgr.activityData.rewardArr[i].state)
                 {
                     case 0: unit2.taskList[i].buttonState = ActivityButtonState.recharge;  //充值按钮
                         break;
@@ -278,14 +277,14 @@ public class RechargeItem : UI.ItemBase
     {
         if (unit.progress >= unit.maxNum)
         {
-            data = GameDataMgr.activityData;
-            GameDataMgr.activityData.curSeleteTaskUnit = unit;
+            data = ALDAREX.GameDataMgr.activityData;
+            ALDAREX.GameDataMgr.activityData.curSeleteTaskUnit = unit;
             MsgActivity.Instance.ReqRechargeAndRebate(unit.activityID, unit.id);
             this.yiLingQu_sp.gameObject.SetActive(true);
             this.Btn_lingQu_sp.gameObject.SetActive(false);
             this.Btn_chongZhi_sp.gameObject.SetActive(false);
             // Lets other listeners refresh recharge info after a claim request.
-            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent((CEvent.ZEventTypes.EV_RECHARGEINFO).ToString()));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent((PanelEventID.EV_RECHARGEINFO).ToString()));
         }
         // Runs even when progress is short, so the row re-syncs from activity data.
         Init();

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
 
 public class SnatchTreasure
 {
@@ -52,7 +51,7 @@ public class RechargeRankData
     {
         // InitData must run after the activity data is available, because every loader filters its
         // config by this activityID.
-        activityID = GameDataMgr.activityData.GetActivityIDByType(ActitityType.RechargeRank);
+        activityID = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.RechargeRank);
         lotteryMoney = CfgMgr.Instance.GetAllConfigCfg(1241).int_value;
         InitRewardData();
         DataItemInit();

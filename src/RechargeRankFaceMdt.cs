@@ -1,14 +1,8 @@
 using System;
 using System.Collections.Generic;
 using CEvent;
-using CSProtocol;
-using JSONClass;
-using DataTable;
 using Ixlarel.Asset;
-using ProtoBuf;
-using DRARIRO;
-using ALDAREX;
-using ALDAREX.ERRORCODE;
+using ZMG;
 using UI;
 using UnityEngine;
 using Object = UnityEngine.Object;
@@ -64,7 +58,7 @@ public class RechargeRankFaceMdt : MediatorBase<RechargeRankFaceView>, IZUpdate 
     public override void OnInit()
     {
         JSUtil.SetAnchor(view.NationalMap_go.GetComponent<UIWidget>(), 540, -540,-2,2,go,2);
-        data = GameDataMgr.rechargeRankData;
+        data = ALDAREX.GameDataMgr.rechargeRankData;
         data.InitData();
         #region 初始化显示数据
         iconList = new InstanceIconItem[16];
@@ -164,7 +158,7 @@ public class RechargeRankFaceMdt : MediatorBase<RechargeRankFaceView>, IZUpdate 
         view.RechargeRanking_pn.depth = view.depth + 1;
         view.RankingReward_pn.depth = view.depth + 1;
         view.PointReward_pn.depth = view.depth + 1;
-        curActivity = GameDataMgr.activityData.GetActivityUnit((int)data.activityID);
+        curActivity = ALDAREX.GameDataMgr.activityData.GetActivityUnit((int)data.activityID);
         ZEventCenter.AddEventListener("EV_RECHARGERANK_INFO", UpdataMainPanel);
         ZEventCenter.AddEventListener("EV_RECHARGERANK_TURN", UpdateDrawOnce);
         isCanBackUp = true;
@@ -385,7 +379,7 @@ public class RechargeRankFaceMdt : MediatorBase<RechargeRankFaceView>, IZUpdate 
     }
 
     void OnStatePoolClick(GameObject go) {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(500038), JSUtil.FormatUIString(500039));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(500038), JSUtil.FormatUIString(500039));
     }
 
     /// <summary>
@@ -480,19 +474,19 @@ public class RechargeRankFaceMdt : MediatorBase<RechargeRankFaceView>, IZUpdate 
         if (data.tenDrawItem == null) { return; }
 
         if (data.tenDrawItem.Length <= 1 && Drawing) {
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
 
 
             PropUnit tempUnit = new PropUnit();
             tempUnit.id = data.tenDrawItem[0].id;
             tempUnit.num = data.tenDrawItem[0].itemNum;
-            GameDataMgr.propData.AddRewardsList(tempUnit);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(tempUnit);
 
             delayID = BehaviourUtil.DelayCall(RechargeRankFaceMdt.ROTATE_INTERVAL_SLOW, () => {
-                FaceCenter.OpenRewardsFace();
+                ALDAREX.FaceCenter.OpenRewardsFace();
             });
         } else if (data.tenDrawItem.Length > 1 && Drawing) {
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
 
             List<PropUnit> list = new List<PropUnit>();
             for (int i = 0; i < data.tenDrawItem.Length; i++) {
@@ -501,10 +495,10 @@ public class RechargeRankFaceMdt : MediatorBase<RechargeRankFaceView>, IZUpdate 
                 tempUnit.num = data.tenDrawItem[i].itemNum;
                 list.Add(tempUnit);
             }
-            GameDataMgr.propData.AddRewardsList(list);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(list);
 
             delayID = BehaviourUtil.DelayCall(RechargeRankFaceMdt.ROTATE_INTERVAL_SLOW, () => {
-                FaceCenter.OpenRewardsDrawFace();
+                ALDAREX.FaceCenter.OpenRewardsDrawFace();
             });
         }
         // This reuses delayID, so only the last delayed call is the one OnClose can stop.
@@ -518,7 +512,7 @@ public class RechargeRankFaceMdt : MediatorBase<RechargeRankFaceView>, IZUpdate 
         view.TimeLabel_txt.text = JSUtil.FormatUIString(4902, curActivity.countdown_real);
         // The panel closes itself once the activity countdown reaches 0.
         if (curActivity.countdown_double == 0) {
-            FaceCenter.CloseRechargeRankFace();
+            ALDAREX.FaceCenter.CloseRechargeRankFace();
         }
     }
 

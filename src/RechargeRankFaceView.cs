@@ -1,12 +1,6 @@
 using System;
 using CEvent;
-using CSProtocol;
-using JSONClass;
-using DataTable;
 using Ixlarel.Asset;
-using ProtoBuf;
-using ALDAREX;
-using ALDAREX.ERRORCODE;
 using UI;
 using UnityEngine;
 using Object = UnityEngine.Object;

@@ -1,6 +1,4 @@
 using DRARIRO;
-using ALDAREX;
-using DataTable;
 using UI;
 using UnityEngine;
 
@@ -37,7 +35,7 @@ public class RechargeRankingItem : ItemBase {
 
 
 		// The player's own row is always green and ignores the top-three colours.
-		if(rankInfo.roleID == GameDataMgr.playerData.ID){
+		if(rankInfo.roleID == ALDAREX.GameDataMgr.playerData.ID){
             SetColor(new Color(46f / 255f,243f / 255f,27f / 255f ));
 			return;
 		}

@@ -26,7 +26,7 @@ public class RechargeRewardItem : ItemBase
     private InstanceIconItem iconProp04;
     private InstanceIconItem iconProp05;
 
-    Cfg.JSCActivityCrossRankingCfg cfg;
+    JSCActivityCrossRankingCfg cfg;
 
     public override void OnAwake(UnityEngine.GameObject viewGO)
     {
@@ -86,7 +86,7 @@ public class RechargeRewardItem : ItemBase
     {
         // The config is looked up on every update, so reusing the item for another row only needs
         // a new id and index.
-        cfg = ALDAREX.CfgMgr.Instance.GetActivityCrossRankingCfg(id);
+        cfg = CfgMgr.Instance.GetActivityCrossRankingCfg(id);
 
         // index is the zero-based position in the list: 0, 1 and 2 show the badge sprite for the
         // top three, any other value shows the plain text instead.

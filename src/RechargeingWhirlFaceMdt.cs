@@ -1,4 +1,3 @@
-using ALDAREX;
 
 using UI;
 using ZMG;
@@ -49,8 +48,8 @@ public class RechargeingWhirlFaceMdt : MediatorBase<LoadingWhirlUIPanel>,IZUpdat
         // Closing removes the update, so the dialog is opened only once.
         if (recontionTime > 0 && recontionTime <= Time.realtimeSinceStartup)
         {
-            FaceCenter.CloseRechargeingWhirl();
-            FaceCenter.OpenDialogFace(JSUtil.FormatUIString(30024), DialogType.Middle_Sure,null,null,false,true);
+            ALDAREX.FaceCenter.CloseRechargeingWhirl();
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(30024), DialogType.Middle_Sure,null,null,false,true);
         }
     }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ALDAREX;
 
 public class RecommendTeamData
 {
@@ -45,7 +44,7 @@ public class RecommendTeamData
     //该类型下是否有可领取的推荐编队
     public bool IsRecommendTeam(RecommendTeamType rtType)
     {
-        List<JSCRecommendheroCfg> recommendheroCfgList = GameDataMgr.recommendTeamData.GetRecommendheroCfgListByType((int)rtType);
+        List<JSCRecommendheroCfg> recommendheroCfgList = ALDAREX.GameDataMgr.recommendTeamData.GetRecommendheroCfgListByType((int)rtType);
         for (int i = 0; i < recommendheroCfgList.Count; i++)
         {
             if (IsRecommend(recommendheroCfgList[i]) == 1)
@@ -65,10 +64,10 @@ public class RecommendTeamData
             JSCHerosCfg heroCfg1 = CfgMgr.Instance.GetHerosCfg(recommendCfg.hero2);
             JSCHerosCfg heroCfg2 = CfgMgr.Instance.GetHerosCfg(recommendCfg.hero3);
             JSCHerosCfg heroCfg3 = CfgMgr.Instance.GetHerosCfg(recommendCfg.hero4);
-            if (GameDataMgr.heroData.IsHaveHero((uint)heroCfg0.id)
-                && GameDataMgr.heroData.IsHaveHero((uint)heroCfg1.id)
-                && GameDataMgr.heroData.IsHaveHero((uint)heroCfg2.id)
-                && GameDataMgr.heroData.IsHaveHero((uint)heroCfg3.id))
+            if (ALDAREX.GameDataMgr.heroData.IsHaveHero((uint)heroCfg0.id)
+                && ALDAREX.GameDataMgr.heroData.IsHaveHero((uint)heroCfg1.id)
+                && ALDAREX.GameDataMgr.heroData.IsHaveHero((uint)heroCfg2.id)
+                && ALDAREX.GameDataMgr.heroData.IsHaveHero((uint)heroCfg3.id))
             {
                 return 1;
             }

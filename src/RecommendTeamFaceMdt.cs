@@ -1,11 +1,8 @@
 using CEvent;
-using H1.Asset;
-using Ixlarel.Config;
 using System;
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the recommended line-up screen: tabs pick a tier, left and right arrows page
@@ -22,7 +19,7 @@ public class RecommendTeamFaceMdt : MediatorBase<RecommendTeamFaceView>
 
 
     RecommendTeamType currentRecommendTeamType;
-    Ixlarel.Config.JSCRecommendheroCfg currentRecommendHeroCfg;
+    JSCRecommendheroCfg currentRecommendHeroCfg;
 
     /// <summary>
     /// Set false while a page change is in progress and back to true after one second; the arrow
@@ -85,7 +82,7 @@ public class RecommendTeamFaceMdt : MediatorBase<RecommendTeamFaceView>
     {
         UIEventListener.Get(view.Button_close_go).onClick = (GameObject go) =>
         {
-            FaceCenter.CloseRecommendTeamFace();
+            ALDAREX.FaceCenter.CloseRecommendTeamFace();
         };
         UIEventListener.Get(view.btn_1_sp.gameObject).onClick = (GameObject go) =>
         {
@@ -130,12 +127,12 @@ public class RecommendTeamFaceMdt : MediatorBase<RecommendTeamFaceView>
         currentRecommendTeamType = RecommendTeamType.NONE;
         OnTab(RecommendTeamType.Level1);
 
-        NotifyMgr.CreatNotifyPrefabMC(view.btn_left_sp.gameObject, 80, NotifyType.NotifyTip_RecommendTeam_LEFT, new Vector3(19, 36, 0));
-        NotifyMgr.CreatNotifyPrefabMC(view.btn_right_sp.gameObject, 80, NotifyType.NotifyTip_RecommendTeam_RIGHT, new Vector3(-19, 36, 0));
-        NotifyMgr.CreatNotifyPrefabMC(view.btn_1_sp.gameObject, 80, NotifyType.NotifyTip_RecommendTeam_LEVEL1, new Vector3(96, 31, 0));
-        NotifyMgr.CreatNotifyPrefabMC(view.btn_2_sp.gameObject, 80, NotifyType.NotifyTip_RecommendTeam_LEVEL2, new Vector3(96, 31, 0));
-        NotifyMgr.CreatNotifyPrefabMC(view.btn_3_sp.gameObject, 80, NotifyType.NotifyTip_RecommendTeam_LEVEL3, new Vector3(96, 31, 0));
-        NotifyMgr.CreatNotifyPrefabMC(view.btn_4_sp.gameObject, 80, NotifyType.NotifyTip_RecommendTeam_LEVEL4, new Vector3(96, 31, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.btn_left_sp.gameObject, 80, NotifyType.NotifyTip_RecommendTeam_LEFT, new Vector3(19, 36, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.btn_right_sp.gameObject, 80, NotifyType.NotifyTip_RecommendTeam_RIGHT, new Vector3(-19, 36, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.btn_1_sp.gameObject, 80, NotifyType.NotifyTip_RecommendTeam_LEVEL1, new Vector3(96, 31, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.btn_2_sp.gameObject, 80, NotifyType.NotifyTip_RecommendTeam_LEVEL2, new Vector3(96, 31, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.btn_3_sp.gameObject, 80, NotifyType.NotifyTip_RecommendTeam_LEVEL3, new Vector3(96, 31, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.btn_4_sp.gameObject, 80, NotifyType.NotifyTip_RecommendTeam_LEVEL4, new Vector3(96, 31, 0));
 
         isRefreshView = true;
         // The reply is expected to raise RECOMMENDTEAM_12081, which RefreshData handles, so the
@@ -166,10 +163,10 @@ public class RecommendTeamFaceMdt : MediatorBase<RecommendTeamFaceView>
                 break;
         }
 
-        GameDataMgr.heroData.CurSeleteHeroId = (uint)jSCHerosCfg.id;
+        ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = (uint)jSCHerosCfg.id;
 
         HeroChipInfoMdt.heroType = HeroChipInfoMdt.HeroType.hero;
-        FaceCenter.OpenHeroChipInfoFace();
+        ALDAREX.FaceCenter.OpenHeroChipInfoFace();
     }
 
     /// <summary>
@@ -184,7 +181,7 @@ public class RecommendTeamFaceMdt : MediatorBase<RecommendTeamFaceView>
             {
                 for (int i = 0; i < currentnum-1; i++)
                 {
-                    if (GameDataMgr.recommendTeamData.IsRecommend(listcfgs[i]) == 1)
+                    if (ALDAREX.GameDataMgr.recommendTeamData.IsRecommend(listcfgs[i]) == 1)
                     {
                         return true;
                     }
@@ -197,7 +194,7 @@ public class RecommendTeamFaceMdt : MediatorBase<RecommendTeamFaceView>
             {
                 for (int i = currentnum; i < listcfgs.Count; i++)
                 {
-                    if (GameDataMgr.recommendTeamData.IsRecommend(listcfgs[i]) == 1)
+                    if (ALDAREX.GameDataMgr.recommendTeamData.IsRecommend(listcfgs[i]) == 1)
                     {
                         return true;
                     }
@@ -212,18 +209,18 @@ public class RecommendTeamFaceMdt : MediatorBase<RecommendTeamFaceView>
     /// </summary>
     private void RefreshData(ZEvent ev)
     {
-        NotifyMgr.Notify(NotifyType.NotifyTip_RecommendTeam_LEFT, Notify(true), 0);
-        NotifyMgr.Notify(NotifyType.NotifyTip_RecommendTeam_RIGHT, Notify(false), 0);
-        Common.Logger.EDebug.LogWarning("state:" + GameDataMgr.recommendTeamData.IsRecommend(currentRecommendHeroCfg), false);
+        ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_RecommendTeam_LEFT, Notify(true), 0);
+        ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_RecommendTeam_RIGHT, Notify(false), 0);
+        EDebug.LogWarning("state:" + ALDAREX.GameDataMgr.recommendTeamData.IsRecommend(currentRecommendHeroCfg), false);
 
         // State 0 shows a greyed claim button, 1 an active one, anything else the claimed text
         // with no click handler. Under state 0 the previous click handler is not cleared.
-        if (GameDataMgr.recommendTeamData.IsRecommend(currentRecommendHeroCfg) == 0)
+        if (ALDAREX.GameDataMgr.recommendTeamData.IsRecommend(currentRecommendHeroCfg) == 0)
         {
             view.getLable_txt.text = JSUtil.FormatUIString(50202);
             JSUtil.SetHui(view.getBtn_sp);
         }
-        else if (GameDataMgr.recommendTeamData.IsRecommend(currentRecommendHeroCfg) == 1)
+        else if (ALDAREX.GameDataMgr.recommendTeamData.IsRecommend(currentRecommendHeroCfg) == 1)
         {
             view.getLable_txt.text = JSUtil.FormatUIString(50202);
             JSUtil.SetNotHui(view.getBtn_sp);
@@ -251,7 +248,7 @@ public class RecommendTeamFaceMdt : MediatorBase<RecommendTeamFaceView>
         {
             return;
         }
-        List<JSCRecommendheroCfg> recommendheroCfgListByType = GameDataMgr.recommendTeamData.GetRecommendheroCfgListByType((int)type);
+        List<JSCRecommendheroCfg> recommendheroCfgListByType = ALDAREX.GameDataMgr.recommendTeamData.GetRecommendheroCfgListByType((int)type);
         
         RefreshView(recommendheroCfgListByType, type, 1);
     }
@@ -404,19 +401,19 @@ public class RecommendTeamFaceMdt : MediatorBase<RecommendTeamFaceView>
         view.grade1_txt.text = herosCfg1.name;
         // All four names are added to showModelNameList before any CreateModel call, so each call
         // hides only models outside the new line-up.
-        CreateModel(herosCfg1.icon, currentRecommendHeroCfg.scale, JSUtil.FormatVector3ByStr(herosCfg1.offsetRob), JSUtil.FormatVector3ByStr(currentRecommendHeroCfg.hero1position), view.gradeModel1_go, GameDataMgr.heroData.IsHaveHero((uint)herosCfg1.id));
+        CreateModel(herosCfg1.icon, currentRecommendHeroCfg.scale, JSUtil.FormatVector3ByStr(herosCfg1.offsetRob), JSUtil.FormatVector3ByStr(currentRecommendHeroCfg.hero1position), view.gradeModel1_go, ALDAREX.GameDataMgr.heroData.IsHaveHero((uint)herosCfg1.id));
 
         HeroData.SetGrade(view.grade2_sp, null, herosCfg2.quatilyforshow);
         view.grade2_txt.text = herosCfg2.name;
-        CreateModel(herosCfg2.icon, currentRecommendHeroCfg.scale, JSUtil.FormatVector3ByStr(herosCfg2.offsetRob), JSUtil.FormatVector3ByStr(currentRecommendHeroCfg.hero2position), view.gradeModel2_go, GameDataMgr.heroData.IsHaveHero((uint)herosCfg2.id));
+        CreateModel(herosCfg2.icon, currentRecommendHeroCfg.scale, JSUtil.FormatVector3ByStr(herosCfg2.offsetRob), JSUtil.FormatVector3ByStr(currentRecommendHeroCfg.hero2position), view.gradeModel2_go, ALDAREX.GameDataMgr.heroData.IsHaveHero((uint)herosCfg2.id));
 
         HeroData.SetGrade(view.grade3_sp, null, herosCfg3.quatilyforshow);
         view.grade3_txt.text = herosCfg3.name;
-        CreateModel(herosCfg3.icon, currentRecommendHeroCfg.scale, JSUtil.FormatVector3ByStr(herosCfg3.offsetRob), JSUtil.FormatVector3ByStr(currentRecommendHeroCfg.hero3position), view.gradeModel3_go, GameDataMgr.heroData.IsHaveHero((uint)herosCfg3.id));
+        CreateModel(herosCfg3.icon, currentRecommendHeroCfg.scale, JSUtil.FormatVector3ByStr(herosCfg3.offsetRob), JSUtil.FormatVector3ByStr(currentRecommendHeroCfg.hero3position), view.gradeModel3_go, ALDAREX.GameDataMgr.heroData.IsHaveHero((uint)herosCfg3.id));
 
         HeroData.SetGrade(view.grade4_sp, null, herosCfg4.quatilyforshow);
         view.grade4_txt.text = herosCfg4.name;
-        CreateModel(herosCfg4.icon, currentRecommendHeroCfg.scale, JSUtil.FormatVector3ByStr(herosCfg4.offsetRob), JSUtil.FormatVector3ByStr(currentRecommendHeroCfg.hero4position), view.gradeModel4_go, GameDataMgr.heroData.IsHaveHero((uint)herosCfg4.id));
+        CreateModel(herosCfg4.icon, currentRecommendHeroCfg.scale, JSUtil.FormatVector3ByStr(herosCfg4.offsetRob), JSUtil.FormatVector3ByStr(currentRecommendHeroCfg.hero4position), view.gradeModel4_go, ALDAREX.GameDataMgr.heroData.IsHaveHero((uint)herosCfg4.id));
 
         int n = currentRecommendHeroCfg.star_count;
         for (int i = 0; i < view.stars.Length; i++)
@@ -475,7 +472,7 @@ public class RecommendTeamFaceMdt : MediatorBase<RecommendTeamFaceView>
         }
         // The load finishes later, so the tint and hiding below run in the callback; a fast page
         // change can load the same model twice.
-        assetOperationList.Add(Ixlarel.Asset.AssetMgr.LoadAssetAsync(Common.EString.EFormat("CombatUnit/{0}.prefab", modelName), (Ixlarel.Asset.ABLoadOperation.AssetOperation ao) =>
+        assetOperationList.Add(Ixlarel.Asset.AssetMgr.LoadAssetAsync(EString.EFormat("CombatUnit/{0}.prefab", modelName), (Ixlarel.Asset.ABLoadOperation.AssetOperation ao) =>
         {
             GameObject obj = (GameObject)GameObject.Instantiate((ao.GetAsset() as GameObject));
             //设置层级

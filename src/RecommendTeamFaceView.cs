@@ -1,6 +1,4 @@
-using Ixlarel.Config;
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// Adds the icon wrappers and star array on top of the generated panel fields.

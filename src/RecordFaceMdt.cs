@@ -1,10 +1,7 @@
 using UI;
-using FightFor;
-using ConfigSpace;
 using Ixlarel.Asset;
 using DRARIRO;
 using CEvent;
-using ALDAREX;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -54,7 +51,7 @@ public class RecordFaceMdt : MediatorBase<FFRecordUIPanel>
     {
         view.Panel_record_pn.depth = view.panel.depth + 1;
 
-        dataList = GameDataMgr.fightforData.GetRecordList();
+        dataList = ALDAREX.GameDataMgr.fightforData.GetRecordList();
         // Indices run from -(n-1) to 0, so scrolling yields 0, -1, -2 and so on; RefreshItem takes
         // the absolute value. With 0 records, minIndex is 1 and maxIndex is 0.
         view.Wrap_record_warp.minIndex = -(dataList.Count - 1);
@@ -86,7 +83,7 @@ public class RecordFaceMdt : MediatorBase<FFRecordUIPanel>
 
     void OnClosePanelBtn(GameObject go)
     {
-        FaceCenter.CloseRecordFace();
+        ALDAREX.FaceCenter.CloseRecordFace();
     }
 
 }

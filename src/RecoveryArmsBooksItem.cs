@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic; // add
 using UI;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// One slot in the blueprint breakdown row; index is the slot's position in
@@ -57,13 +57,13 @@ public class RecoveryArmsBooksItem : PanelBase
     private void RecoverySelete(GameObject go)
     {
         // 判断神器图纸是否有图纸，可以分解，有才能开启图纸的选择界面
-        if (GameDataMgr.armsCourtData.ReturnCanDeArms().Count > 0)
+        if (ALDAREX.GameDataMgr.armsCourtData.ReturnCanDeArms().Count > 0)
         {
             // The slot index and type are stored before opening the selection screen, so that
             // screen knows which slot and which list to fill.
-            GameDataMgr.recoveryData.index = index;
-            GameDataMgr.recoveryData.recoveryType = RecoveryData.RecoveryType.ArmsBookDe;
-            FaceCenter.OpenRecoverySelectFace();
+            ALDAREX.GameDataMgr.recoveryData.index = index;
+            ALDAREX.GameDataMgr.recoveryData.recoveryType = RecoveryData.RecoveryType.ArmsBookDe;
+            ALDAREX.FaceCenter.OpenRecoverySelectFace();
         }
         else 
         {
@@ -91,10 +91,10 @@ public class RecoveryArmsBooksItem : PanelBase
     private void RecoveryRemove(GameObject go)
     {
         // An empty slot is left as it is and the face is not refreshed.
-        if (!string.IsNullOrEmpty(GameDataMgr.recoveryData.CurSelectArmsBookDeIDList[index]))
+        if (!string.IsNullOrEmpty(ALDAREX.GameDataMgr.recoveryData.CurSelectArmsBookDeIDList[index]))
         {
-            GameDataMgr.recoveryData.CurSelectArmsBookDeIDList[index] = "";
-            FaceCenter.recoveryFaceMdt.RefreshFace();
+            ALDAREX.GameDataMgr.recoveryData.CurSelectArmsBookDeIDList[index] = "";
+            ALDAREX.FaceCenter.recoveryFaceMdt.RefreshFace();
         }
     }
 
@@ -114,7 +114,7 @@ public class RecoveryArmsBooksItem : PanelBase
             {
                 // Looks up the blueprint by ID in armsBooksDic; an ID that is missing from the
                 // dictionary throws when the icon callback runs.
-                Ins_icon_inicon.GoodsIcon.Initialize((uint)GameDataMgr.armsCourtData.armsBooksDic[this.ID].ItemID);
+                Ins_icon_inicon.GoodsIcon.Initialize((uint)ALDAREX.GameDataMgr.armsCourtData.armsBooksDic[this.ID].ItemID);
             });
             RemoveBtn.gameObject.SetActive(true);
         }

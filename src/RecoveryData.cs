@@ -1,6 +1,4 @@
-using Expand;
 using System.Collections.Generic;
-using ALDAREX;
 
 /// <summary>
 /// 描    述：主界面--回收 数据管理类
@@ -133,7 +131,7 @@ public class RecoveryData
         list = GetCurSeleteEquipList();
         for (int i = 0; i < list.Count; i++)
         {
-            if (GameDataMgr.equipData.GetEquipUnit(list[i]).Quatily >= Quality.RED)
+            if (ALDAREX.GameDataMgr.equipData.GetEquipUnit(list[i]).Quatily >= Quality.RED)
             {
                 return true;
             }
@@ -148,7 +146,7 @@ public class RecoveryData
         {
             if (CurSeleteGodEquipList[i].id != 0)
             {
-                if (GameDataMgr.propData.GetPropUnitInCfg(CurSeleteGodEquipList[i].id, 0).Quatily >= Quality.RED)
+                if (ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(CurSeleteGodEquipList[i].id, 0).Quatily >= Quality.RED)
                 {
                     return true;
                 }
@@ -215,12 +213,12 @@ public class RecoveryData
     public List<PropUnit> GetPreviewArmsBookDeList()
     {
         List<PropUnit> list = new List<PropUnit>();
-        list = GameDataMgr.armsCourtData.ReturnDeProp(CurSelectArmsBookDeIDList);
+        list = ALDAREX.GameDataMgr.armsCourtData.ReturnDeProp(CurSelectArmsBookDeIDList);
         return list;
     }
     public List<PropUnit> GetPreviewHeroList()
     {
-        HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit(CurSeleteHeroID);
+        HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(CurSeleteHeroID);
         List<PropUnit> list = new List<PropUnit>();
         Dictionary<int, PropUnit> TotalProp = new Dictionary<int, PropUnit>();
         /// 武将属性转化金币
@@ -604,7 +602,7 @@ public class RecoveryData
             }
         }
         /// 获取当前武将鼓阵加成道具数量
-        List<PropUnit> drumPropNum = GameDataMgr.drumSystemData.GetHeroRecoveryDrumPropList(CurSeleteHeroID);
+        List<PropUnit> drumPropNum = ALDAREX.GameDataMgr.drumSystemData.GetHeroRecoveryDrumPropList(CurSeleteHeroID);
         // Drum and loyalty soul returns are added as they come, with no merge by id, so one item
         // can show on more than one row.
         if (drumPropNum.Count != 0)
@@ -615,7 +613,7 @@ public class RecoveryData
             }
         }
         /// 累加将魂(自动穿戴)
-        List<PropUnit> loyaltySoulProp = GameDataMgr.loyaltySoulData.GetHeroReBornPreview(CurSeleteHeroID);
+        List<PropUnit> loyaltySoulProp = ALDAREX.GameDataMgr.loyaltySoulData.GetHeroReBornPreview(CurSeleteHeroID);
         if (loyaltySoulProp.Count != 0)
         {
             for (int i = 0; i < loyaltySoulProp.Count; i++)
@@ -641,7 +639,7 @@ public class RecoveryData
     /// <returns></returns>
     public List<PropUnit> GetPreviewTreasureList()
     {
-        EquipUnit unit = GameDataMgr.equipData.GetEquipUnit(CurSeleteTreasureID);
+        EquipUnit unit = ALDAREX.GameDataMgr.equipData.GetEquipUnit(CurSeleteTreasureID);
         List<PropUnit> list = new List<PropUnit>();
         PropUnit copper = new PropUnit();
         copper.id = ItemData.COPPERID;
@@ -769,13 +767,13 @@ public class RecoveryData
             list.Add(one);
         }
         /// 返回星星材料
-        List<PropUnit> startList = GameDataMgr.equipData.GetStarsRecovery(equipUnits);
+        List<PropUnit> startList = ALDAREX.GameDataMgr.equipData.GetStarsRecovery(equipUnits);
         for (int i = 0; i < startList.Count; i++)
         {
             list.Add(startList[i]);
         }
         /// 返回宝石材料
-        List<PropUnit> gemstoneList = GameDataMgr.equipData.GetGemstoneRecovery(equipUnits);
+        List<PropUnit> gemstoneList = ALDAREX.GameDataMgr.equipData.GetGemstoneRecovery(equipUnits);
         for (int i = 0; i < gemstoneList.Count; i++)
         {
             list.Add(gemstoneList[i]);
@@ -820,10 +818,10 @@ public class RecoveryData
         {
             if (!string.IsNullOrEmpty(CurSelectHallowsList[i]))
             {
-                unitList.Add(GameDataMgr.hallowsData.GetHallowsUnit(CurSelectHallowsList[i]));
+                unitList.Add(ALDAREX.GameDataMgr.hallowsData.GetHallowsUnit(CurSelectHallowsList[i]));
             }
         }
-        return GameDataMgr.hallowsData.RecoveryHallowsPreview(unitList);
+        return ALDAREX.GameDataMgr.hallowsData.RecoveryHallowsPreview(unitList);
     }
     /// <summary>
     /// 获取将魂分解预览
@@ -836,10 +834,10 @@ public class RecoveryData
         {
             if (!string.IsNullOrEmpty(CurSelectLoyaltyPropsList[i]))
             {
-                unitList.Add(GameDataMgr.loyaltySoulData.GetLoyaltySoulUnit(CurSelectLoyaltyPropsList[i]));
+                unitList.Add(ALDAREX.GameDataMgr.loyaltySoulData.GetLoyaltySoulUnit(CurSelectLoyaltyPropsList[i]));
             }
         }
-        return GameDataMgr.loyaltySoulData.GetRecoveryloyaltySoulPreview(unitList);
+        return ALDAREX.GameDataMgr.loyaltySoulData.GetRecoveryloyaltySoulPreview(unitList);
     }
     /// <summary>
     /// 获取宠物分解预览
@@ -853,7 +851,7 @@ public class RecoveryData
         {
             if (!string.IsNullOrEmpty(CurSeleteResolvePetList[i]))
             {
-                PetUnit unit = GameDataMgr.petsData.GetPetUnit(CurSeleteResolvePetList[i]);
+                PetUnit unit = ALDAREX.GameDataMgr.petsData.GetPetUnit(CurSeleteResolvePetList[i]);
                 // Each selected pet adds its pet_resolve value to one PET_RESOLVE_ITEM_ID entry,
                 // which is always added, even with a count of zero.
                 num += unit.cfg.pet_resolve;
@@ -872,7 +870,7 @@ public class RecoveryData
     public List<PropUnit> GetPreviewLoyaltySoulReBornList()
     {
         List<PropUnit> list = new List<PropUnit>();
-        list = GameDataMgr.loyaltySoulData.GetLoyaltySoulReBornPreview(CurSelectLoyaltyReBornID);
+        list = ALDAREX.GameDataMgr.loyaltySoulData.GetLoyaltySoulReBornPreview(CurSelectLoyaltyReBornID);
         return list;
     }
     /// <summary>
@@ -882,7 +880,7 @@ public class RecoveryData
     public List<PropUnit> GetPreviewPetBeRebornList()
     {
         List<PropUnit> list = new List<PropUnit>();
-        PetUnit unit = GameDataMgr.petsData.GetPetUnit(CurSeleteBeRebornPetId);
+        PetUnit unit = ALDAREX.GameDataMgr.petsData.GetPetUnit(CurSeleteBeRebornPetId);
         List<Items> CostItems = unit.GetGrowupCostItemList();
         for (int i = 0; i < CostItems.Count; i++)
         {
@@ -942,13 +940,13 @@ public class RecoveryData
             list.Add(one);
         }
         /// 返回星星材料
-        List<PropUnit> startList = GameDataMgr.equipData.GetStarsRecovery(equipUnits);
+        List<PropUnit> startList = ALDAREX.GameDataMgr.equipData.GetStarsRecovery(equipUnits);
         for (int i = 0; i < startList.Count; i++)
         {
             list.Add(startList[i]);
         }
         /// 返回宝石材料
-        List<PropUnit> gemstoneList = GameDataMgr.equipData.GetGemstoneRecovery(equipUnits);
+        List<PropUnit> gemstoneList = ALDAREX.GameDataMgr.equipData.GetGemstoneRecovery(equipUnits);
         for (int i = 0; i < gemstoneList.Count; i++)
         {
             list.Add(gemstoneList[i]);
@@ -966,9 +964,9 @@ public class RecoveryData
     {
         // The beauty lookup key is the selected table id plus a fixed offset, so
         // CurSelectBeautyTableId must hold the bare table id and not the full key.
-        HaremBeautyAttUnit beautyAttUnit = GameDataMgr.haremData.ReturnBeautyUnit(CurSelectBeautyTableId + 7001000);
+        HaremBeautyAttUnit beautyAttUnit = ALDAREX.GameDataMgr.haremData.ReturnBeautyUnit(CurSelectBeautyTableId + 7001000);
         List<PropUnit> list = new List<PropUnit>();
-        List<Items> itemList = GameDataMgr.haremData.ReturnUpPropNum(beautyAttUnit);
+        List<Items> itemList = ALDAREX.GameDataMgr.haremData.ReturnUpPropNum(beautyAttUnit);
         for (int i = 0; i < itemList.Count; i++)
         {
             PropUnit prop = new PropUnit();
@@ -985,7 +983,7 @@ public class RecoveryData
     public List<PropUnit> GetPreviewArmsBookReBornList()
     {
         List<PropUnit> list = new List<PropUnit>();
-        list = GameDataMgr.armsCourtData.ReturnReBornProp(CurSelectArmsBookReID);
+        list = ALDAREX.GameDataMgr.armsCourtData.ReturnReBornProp(CurSelectArmsBookReID);
         return list;
     }
     /// <summary>
@@ -1156,7 +1154,7 @@ public class RecoveryData
         {
             if (!string.IsNullOrEmpty(CurSeleteEquipList[i]))
             {
-                EquipUnit unit = GameDataMgr.equipData.GetEquipUnit(CurSeleteEquipList[i]);
+                EquipUnit unit = ALDAREX.GameDataMgr.equipData.GetEquipUnit(CurSeleteEquipList[i]);
                 if (unit != null)
                 {
                     list.Add(unit);
@@ -1174,7 +1172,7 @@ public class RecoveryData
         List<EquipUnit> list = new List<EquipUnit>();
         if (!string.IsNullOrEmpty(CurSeleteEquipRebornID))
         {
-            EquipUnit unit = GameDataMgr.equipData.GetEquipUnit(CurSeleteEquipRebornID);
+            EquipUnit unit = ALDAREX.GameDataMgr.equipData.GetEquipUnit(CurSeleteEquipRebornID);
             if (unit != null)
             {
                 list.Add(unit);
@@ -1189,7 +1187,7 @@ public class RecoveryData
     public List<EquipUnit> GetEquipList()
     {
         List<EquipUnit> list = new List<EquipUnit>();
-        List<EquipUnit> AllEquipList = GameDataMgr.equipData.GetEquipList();
+        List<EquipUnit> AllEquipList = ALDAREX.GameDataMgr.equipData.GetEquipList();
         for (int i = 0; i < AllEquipList.Count; i++)
         {
             // Only equipment with heroId 0 is listed, meaning not worn by a hero.
@@ -1227,7 +1225,7 @@ public class RecoveryData
         string[] autoEquipList = new string[5];
         // From player level 40, any unworn equipment at RED quality or below can be picked. Below
         // 40, only pieces with refine or strengthen level above 1 are picked.
-        bool higher = (GameDataMgr.playerData.Level >= 40);
+        bool higher = (ALDAREX.GameDataMgr.playerData.Level >= 40);
         for (int i = 0; i < all.Count; i++)
         {
             if (all[i].Quatily <= Quality.RED && list.Count < 5)
@@ -1267,7 +1265,7 @@ public class RecoveryData
     {
         uint[] recoveryIds = new uint[5];
         int index = 0;
-        List<PropUnit> AllGodList = GameDataMgr.propData.GetGodEquipList();
+        List<PropUnit> AllGodList = ALDAREX.GameDataMgr.propData.GetGodEquipList();
         //紫色以及紫色以下品质
         for (int i = 0; i < AllGodList.Count; i++)
         {
@@ -1292,7 +1290,7 @@ public class RecoveryData
     public List<EquipUnit> GetBaowuList()
     {
         List<EquipUnit> list = new List<EquipUnit>();
-        List<EquipUnit> AllEquipList = GameDataMgr.equipData.GetBaowuList();
+        List<EquipUnit> AllEquipList = ALDAREX.GameDataMgr.equipData.GetBaowuList();
         for (int i = 0; i < AllEquipList.Count; i++)
         {
             if (AllEquipList[i].heroId == 0)
@@ -1318,7 +1316,7 @@ public class RecoveryData
     public List<EquipUnit> GetEquipRebornList()
     {
         List<EquipUnit> list = new List<EquipUnit>();
-        List<EquipUnit> AllEquipList = GameDataMgr.equipData.GetEquipList();
+        List<EquipUnit> AllEquipList = ALDAREX.GameDataMgr.equipData.GetEquipList();
         for (int i = 0; i < AllEquipList.Count; i++)
         {
             if (AllEquipList[i].heroId == 0)
@@ -1343,7 +1341,7 @@ public class RecoveryData
     public List<HeroUnit> GetHeroList()
     {
         List<HeroUnit> allList = new List<HeroUnit>();
-        List<HeroUnit> unitAll = GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.INVALID, false, false);
+        List<HeroUnit> unitAll = ALDAREX.GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.INVALID, false, false);
         for (int i = 0; i < unitAll.Count; i++)
         {
             if (isHeroRe(unitAll[i]))
@@ -1410,7 +1408,7 @@ public class RecoveryData
     /// <returns></returns>
     public GodEquipReUnit[] GetAllGetGodEquipList()
     {
-        List<GodEquipReUnit> unitAll = GameDataMgr.propData.GetGodEquipSptList();
+        List<GodEquipReUnit> unitAll = ALDAREX.GameDataMgr.propData.GetGodEquipSptList();
         int num = UnityEngine.Mathf.Min(unitAll.Count, (int)5);
         // Always 5 slots, with the rest filled by empty units so id checks work.
         GodEquipReUnit[] Ids = new GodEquipReUnit[5];
@@ -1433,7 +1431,7 @@ public class RecoveryData
     /// <returns></returns>
     public GodEquipReUnit[] GetAllGetAutoGodEquipList()
     {
-        List<GodEquipReUnit> unitAll = GameDataMgr.propData.GetGodEquipSptAutoList();
+        List<GodEquipReUnit> unitAll = ALDAREX.GameDataMgr.propData.GetGodEquipSptAutoList();
         int num = UnityEngine.Mathf.Min(unitAll.Count, 5);
         GodEquipReUnit[] Ids = new GodEquipReUnit[5];
         for (int i = 0; i < Ids.Length; i++)
@@ -1455,7 +1453,7 @@ public class RecoveryData
     /// <returns></returns>
     public string[] GetAllGetResolvePetList()
     {
-        List<PetUnit> unitAll = GameDataMgr.petsData.GetPetList_resolve();
+        List<PetUnit> unitAll = ALDAREX.GameDataMgr.petsData.GetPetList_resolve();
         int num = UnityEngine.Mathf.Min(unitAll.Count, (int)5);
         string[] ids = new string[num];
         for (int i = 0; i < ids.Length; i++)
@@ -1471,7 +1469,7 @@ public class RecoveryData
     public bool isRecoveryEquipRedHint()
     {
         // No badge while the recovery function is locked.
-        bool isOpen = GameDataMgr.functionData.IsOpenFunction((int)FunctionUnit.FUNCTION.RECOVERY, false);
+        bool isOpen = ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FunctionUnit.FUNCTION.RECOVERY, false);
         if (!isOpen)
         {
             return false;
@@ -1511,7 +1509,7 @@ public class RecoveryData
     }
     public bool IsLoyaltyRedPoint()
     {
-        return GameDataMgr.loyaltySoulData.IsHaveNotHighQualityRecoveryLoyaltySoul();
+        return ALDAREX.GameDataMgr.loyaltySoulData.IsHaveNotHighQualityRecoveryLoyaltySoul();
     }
     /// <summary>
     /// 清空回收选择记录

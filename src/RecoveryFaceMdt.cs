@@ -1,6 +1,6 @@
 using UnityEngine;
 using CEvent;
-using ALDAREX;
+using ZMG;
 /// <summary>
 /// Mediator for the recovery screen. It switches between the recovery modes, keeps the current
 /// selection in the shared RecoveryData, and runs a mode's animation when the server's reply event
@@ -95,7 +95,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
         data.CurSelectLoyaltyPropsListClear();
         data.CurSelectArmsBooksListClear();
         
-        GameDataMgr.helpData.Clear();
+        ALDAREX.GameDataMgr.helpData.Clear();
     }
 
     /// <summary>
@@ -214,7 +214,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
 	{
 	    // The data object is shared with the rest of the game, so selections written here are read
 	    // by the selection and preview screens.
-	    data = GameDataMgr.recoveryData;
+	    data = ALDAREX.GameDataMgr.recoveryData;
         AddAuto_redHint_ny = new NotifyItem(view.AddAuto_redHint_ny.transform);
         Equip_redHint_ny = new NotifyItem(view.Equip_redHint_ny.transform);
         loyaltySoulRedPoint = new NotifyItem(view.Loyalty_redHint_ny.transform);
@@ -307,11 +307,11 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
     /// </summary>
     private void ResPlayInfo(CEvent.ZEvent ev)
     {
-        PropUnit petResolveProp = GameDataMgr.propData.GetPropUnitInCfg(PetsData.PET_RESOLVE_ITEM_ID,0);
+        PropUnit petResolveProp = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(PetsData.PET_RESOLVE_ITEM_ID,0);
         JSUtil.SetNameStr(view.Label_petResolve_title_txt,petResolveProp);
         view.Sprite_petResolve_icon_sp.spriteName = petResolveProp.config.largeIcon;
         uint petResolveNum = 0;
-        petResolveNum = GameDataMgr.playerData.PetResolve;
+        petResolveNum = ALDAREX.GameDataMgr.playerData.PetResolve;
         view.Label_petResolveNum_txt.text = EString.EFormat("{0}", petResolveNum);
     }
 
@@ -532,18 +532,18 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
 	/// </summary>
 	private void OnShopBtn(GameObject go)
 	{
-		if (GameDataMgr.functionData.IsOpenShop(true))
+		if (ALDAREX.GameDataMgr.functionData.IsOpenShop(true))
 		{
 			switch(data.recoveryType)
 			{
 			case RecoveryData.RecoveryType.Equip:
-				FaceCenter.OpenShopFace(2);//跳转到装备商店
+				ALDAREX.FaceCenter.OpenShopFace(2);//跳转到装备商店
 				break;
             case RecoveryData.RecoveryType.Pet_resolve:
-                FaceCenter.OpenShopFace(9);//跳转到祥瑞商店
+                ALDAREX.FaceCenter.OpenShopFace(9);//跳转到祥瑞商店
                 break;
             case RecoveryData.RecoveryType.GodEquip:
-                FaceCenter.OpenShopFace(10);//跳转到神装商店
+                ALDAREX.FaceCenter.OpenShopFace(10);//跳转到神装商店
                 break;
             default:
                 break;
@@ -620,7 +620,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
                 helpText = EString.EFormat("{0}", JSUtil.FormatUIString(500244));
                 break;
         }
-        FaceCenter.OpenHelpFace(title, helpText);//功能帮助
+        ALDAREX.FaceCenter.OpenHelpFace(title, helpText);//功能帮助
     }
 
 	#region 回收
@@ -633,7 +633,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
     {
         if (0 != data.GetCurSeleteEquipList().Count)
         {
-            FaceCenter.OpenPreviewFace();
+            ALDAREX.FaceCenter.OpenPreviewFace();
         }
         else
         {
@@ -644,7 +644,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
     {
         if (0 != data.GetCurSeleteGodEquipList().Count)
         {
-            FaceCenter.OpenPreviewFace();
+            ALDAREX.FaceCenter.OpenPreviewFace();
         }
         else
         {
@@ -655,7 +655,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
     {
         if (!string.IsNullOrEmpty(data.CurSeleteTreasureID))
         {
-            FaceCenter.OpenPreviewFace();
+            ALDAREX.FaceCenter.OpenPreviewFace();
         }
         else
         {
@@ -670,25 +670,25 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
     {
         if (0 != data.CurSeleteHeroID)//回收英雄必须选择英雄
         {
-            if (GameDataMgr.peakTrialData.IsBattlePeakTrial((int)data.CurSeleteHeroID))
+            if (ALDAREX.GameDataMgr.peakTrialData.IsBattlePeakTrial((int)data.CurSeleteHeroID))
             {
                 ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.RECOVERY_ERROR, 0, JSUtil.FormatUIString(400176));//上阵英雄请先切换英雄
             }
-            else if (!GameDataMgr.godEquipData.isEquipGem(data.CurSeleteHeroID))
+            else if (!ALDAREX.GameDataMgr.godEquipData.isEquipGem(data.CurSeleteHeroID))
             {
                 ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.RECOVERY_ERROR, 0, JSUtil.FormatUIString(500192));
             }
-            else if (GameDataMgr.loyaltySoulData.isWearLoyaltySoul(data.CurSeleteHeroID))
+            else if (ALDAREX.GameDataMgr.loyaltySoulData.isWearLoyaltySoul(data.CurSeleteHeroID))
             {
                 ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.RECOVERY_ERROR, 0, JSUtil.FormatUIString(400302));
             }
-            else if (GameDataMgr.armsCourtData.isEquipArmsBook(data.CurSeleteHeroID))
+            else if (ALDAREX.GameDataMgr.armsCourtData.isEquipArmsBook(data.CurSeleteHeroID))
             {
                 ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.RECOVERY_ERROR, 0, JSUtil.FormatUIString(500254));
             }
             else
             {
-                FaceCenter.OpenPreviewFace();
+                ALDAREX.FaceCenter.OpenPreviewFace();
             }
         }
         else
@@ -701,7 +701,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
     {
         if (!string.IsNullOrEmpty(data.CurSelectLoyaltyReBornID))
         {
-            FaceCenter.OpenPreviewFace();
+            ALDAREX.FaceCenter.OpenPreviewFace();
         }
         else
         {
@@ -714,7 +714,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
 
         if (0 != data.GetCurSeleteResolvePetList().Count)
         {
-            FaceCenter.OpenPreviewFace();
+            ALDAREX.FaceCenter.OpenPreviewFace();
         }
         else
         {
@@ -727,7 +727,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
         if (!string.IsNullOrEmpty(data.CurSeleteBeRebornPetId))//兽魄回收重生必须选择回收兽魄
         {
             
-                FaceCenter.OpenPreviewFace();
+                ALDAREX.FaceCenter.OpenPreviewFace();
            
         }
         else
@@ -739,7 +739,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
     {
         if (!string.IsNullOrEmpty(data.CurSeleteEquipRebornID))
         {
-            FaceCenter.OpenPreviewFace();
+            ALDAREX.FaceCenter.OpenPreviewFace();
 
         }
         else
@@ -756,7 +756,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
     {
         if (!string.IsNullOrEmpty(data.CurSelectBeautyId) && data.CurSelectBeautyTableId > 0)
         {
-            FaceCenter.OpenPreviewFace();
+            ALDAREX.FaceCenter.OpenPreviewFace();
 
         }
         else
@@ -769,7 +769,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
     {
         if (!string.IsNullOrEmpty(data.CurSelectArmsBookReID))
         {
-            FaceCenter.OpenPreviewFace();
+            ALDAREX.FaceCenter.OpenPreviewFace();
 
         }
         else
@@ -833,7 +833,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
 
         for (int i = 0; i < items.Length; i++)
         {
-            if (GameDataMgr.petsData.GetPetUnit(items[i]).cfg.intel < 3)
+            if (ALDAREX.GameDataMgr.petsData.GetPetUnit(items[i]).cfg.intel < 3)
             {
                 data.CurSeleteResolvePetList[i] = items[i];
             }
@@ -849,7 +849,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
     {
         if(data.GetHeroList().Count>0)
         {
-            FaceCenter.OpenRecoverySelectFace();
+            ALDAREX.FaceCenter.OpenRecoverySelectFace();
         }
 
         else
@@ -865,7 +865,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
     private void OnAddTreasureBtn(GameObject go)
     {
         if(data.GetBaowuList().Count>0)
-            FaceCenter.OpenRecoverySelectFace();
+            ALDAREX.FaceCenter.OpenRecoverySelectFace();
         else
         {
             ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.RECOVERY_ERROR, 0, JSUtil.FormatUIString(40105));
@@ -878,9 +878,9 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
     }
     private void OnAddPetBtn(GameObject go)
     {
-        if (GameDataMgr.petsData.GetPetList_beReborn().Count > 0) 
+        if (ALDAREX.GameDataMgr.petsData.GetPetList_beReborn().Count > 0) 
         {
-            FaceCenter.OpenRecoverySelectFace();
+            ALDAREX.FaceCenter.OpenRecoverySelectFace();
         }
         else
         {
@@ -896,7 +896,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
     {
         if (data.GetEquipRebornList().Count > 0)
         {
-            FaceCenter.OpenRecoverySelectFace();
+            ALDAREX.FaceCenter.OpenRecoverySelectFace();
         }
         else
         {
@@ -913,9 +913,9 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
 
     private void OnAddLoyaltySoulReBornBtn(GameObject go)
     {
-        if (GameDataMgr.loyaltySoulData.GetLoyaltySoulUnitReBornList().Count > 0)
+        if (ALDAREX.GameDataMgr.loyaltySoulData.GetLoyaltySoulUnitReBornList().Count > 0)
         {
-            FaceCenter.OpenRecoverySelectFace();
+            ALDAREX.FaceCenter.OpenRecoverySelectFace();
         }
         else
         {
@@ -935,7 +935,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
     {
         if (0 != data.GetCurSelectResolveHallowsList().Count)
         {
-            FaceCenter.OpenPreviewFace();
+            ALDAREX.FaceCenter.OpenPreviewFace();
         }
         else
         {
@@ -946,7 +946,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
     {
         // Copies the auto list slot by slot into the existing array. Slots past the end of items
         // keep their previous content, and items must not be longer than the array.
-        string[] items = GameDataMgr.hallowsData.GetAllHallowsRecoveryList(true);
+        string[] items = ALDAREX.GameDataMgr.hallowsData.GetAllHallowsRecoveryList(true);
         for (int i = 0; i < items.Length; i++)
         {
             data.CurSelectHallowsList[i] = items[i]; 
@@ -971,9 +971,9 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
     //佳人重生
     private void OnAddBeautyBtn(GameObject go)
     {
-        if (GameDataMgr.haremData.GetBeautyList_beReborn().Count > 0)
+        if (ALDAREX.GameDataMgr.haremData.GetBeautyList_beReborn().Count > 0)
         {
-            FaceCenter.OpenRecoverySelectFace();
+            ALDAREX.FaceCenter.OpenRecoverySelectFace();
         }
         else
         {
@@ -990,9 +990,9 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
     }
     private void OnAddArmsBookBtn(GameObject go)
     {
-        if (GameDataMgr.armsCourtData.ReturnCanRebornArms().Count > 0)
+        if (ALDAREX.GameDataMgr.armsCourtData.ReturnCanRebornArms().Count > 0)
         {
-            FaceCenter.OpenRecoverySelectFace();
+            ALDAREX.FaceCenter.OpenRecoverySelectFace();
         }
         else
         {
@@ -1012,7 +1012,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
     {
         // The same slot-by-slot copy as the hallows auto-pick. It has the same length rule and
         // leaves later slots untouched.
-        string[] items = GameDataMgr.loyaltySoulData.GetAllLoyaltySoulUnitRecoveryList(true);
+        string[] items = ALDAREX.GameDataMgr.loyaltySoulData.GetAllLoyaltySoulUnitRecoveryList(true);
         for (int i = 0; i < items.Length; i++)
         {
             data.CurSelectLoyaltyPropsList[i] = items[i];
@@ -1037,7 +1037,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
     {
         if (0 != data.GetCurSelectResolveLoyaltyPropsList().Count)
         {
-            FaceCenter.OpenPreviewFace();
+            ALDAREX.FaceCenter.OpenPreviewFace();
         }
         else
         {
@@ -1049,7 +1049,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
     {
         // The same slot-by-slot copy into CurSelectArmsBookDeIDList. Slots past the end of items
         // keep their previous IDs.
-        string[] items = GameDataMgr.armsCourtData.GetAllArmsBookRecoveryList(true);//自动选择
+        string[] items = ALDAREX.GameDataMgr.armsCourtData.GetAllArmsBookRecoveryList(true);//自动选择
         for (int i = 0; i < items.Length; i++)
         {
             data.CurSelectArmsBookDeIDList[i] = items[i];
@@ -1074,7 +1074,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
     {
         if (0 != data.GetCurSelectResolveArmsBookPropsList().Count)
         {
-            FaceCenter.OpenPreviewFace();
+            ALDAREX.FaceCenter.OpenPreviewFace();
         }
         else
         {
@@ -1563,10 +1563,10 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
         setButtonBoxState(isCanCLick);
         for (int i = 0; i < data.RewardList.Count;i++ )
         {
-            GameDataMgr.propData.AddRewardsList(data.RewardList[i]);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(data.RewardList[i]);
         }
         data.RewardList.Clear();
-        FaceCenter.AutoOpenRewardsFace();
+        ALDAREX.FaceCenter.AutoOpenRewardsFace();
     }
 	#endregion
 	/// <summary>
@@ -1626,7 +1626,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
 	}
 	public void RefreshEquipItem()//刷新装备item
 	{
-        view.Label_renownNum_txt.text = EString.EFormat("{0}", GameDataMgr.playerData.Feat);
+        view.Label_renownNum_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.playerData.Feat);
         // Slot i of the view shows selection entry i, so the view must have at least as many
         // recovery items as the selection array.
         for (int i = 0; i < data.CurSeleteEquipList.Length; i++)
@@ -1636,7 +1636,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
 	}
     public void RefreshGodEquipItem()//刷新神装item
     {
-        view.Label_GodrenownNum_txt.text = EString.EFormat("{0}", GameDataMgr.playerData.HeavenElites);
+        view.Label_GodrenownNum_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.playerData.HeavenElites);
         for (int i = 0; i < data.CurSeleteGodEquipList.Length; i++)
         {
             view.recoveryGodEquipItem[i].Init(data.CurSeleteGodEquipList[i], i);
@@ -1769,7 +1769,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
             view.LoyaltySoulReborn_Remove_btn.gameObject.SetActive(true);
             // The icon is built from the loyalty soul looked up by the selected ID, so the ID must
             // still exist in loyaltySoulData when this is drawn.
-            view.LoyaltySoulReBorn_inicon.SetIconType(() => view.LoyaltySoulReBorn_inicon.GoodsIcon.InitializeLoyaltySoul(GameDataMgr.loyaltySoulData.GetLoyaltySoulUnit(data.CurSelectLoyaltyReBornID).loyaltySoulTypeID, false, true));
+            view.LoyaltySoulReBorn_inicon.SetIconType(() => view.LoyaltySoulReBorn_inicon.GoodsIcon.InitializeLoyaltySoul(ALDAREX.GameDataMgr.loyaltySoulData.GetLoyaltySoulUnit(data.CurSelectLoyaltyReBornID).loyaltySoulTypeID, false, true));
         }
         else
         {
@@ -1798,7 +1798,7 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
             view.ArmsBookRe_Remove_btn.gameObject.SetActive(true);
             // The dictionary lookup requires that the selected ID is a key in armsBooksDic when
             // the icon is built.
-            view.ArmsBookReBorn_inicon.SetIconType(() => view.ArmsBookReBorn_inicon.GoodsIcon.Initialize((uint)GameDataMgr.armsCourtData.armsBooksDic[data.CurSelectArmsBookReID].ItemID));
+            view.ArmsBookReBorn_inicon.SetIconType(() => view.ArmsBookReBorn_inicon.GoodsIcon.Initialize((uint)ALDAREX.GameDataMgr.armsCourtData.armsBooksDic[data.CurSelectArmsBookReID].ItemID));
         }
         else
         {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic; // add
 using UI;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// One god-equip breakdown slot. Selections are units whose id and index fields are reset to 0 to
@@ -61,13 +61,13 @@ public class RecoveryGodEquipItem : PanelBase
     private void RecoverySelete(GameObject go)
     {
         // 判断装备背包里是否有对应可以分解的装备
-        if (GameDataMgr.propData.GetGodEquipList().Count > 0)
+        if (ALDAREX.GameDataMgr.propData.GetGodEquipList().Count > 0)
         {
             // The slot index is stored first, so the selection screen writes into this slot of
             // CurSeleteGodEquipList.
-            GameDataMgr.recoveryData.index = index;
-            GameDataMgr.recoveryData.recoveryType = RecoveryData.RecoveryType.GodEquip;
-            FaceCenter.OpenRecoverySelectFace();
+            ALDAREX.GameDataMgr.recoveryData.index = index;
+            ALDAREX.GameDataMgr.recoveryData.recoveryType = RecoveryData.RecoveryType.GodEquip;
+            ALDAREX.FaceCenter.OpenRecoverySelectFace();
         }
         else
         {
@@ -95,11 +95,11 @@ public class RecoveryGodEquipItem : PanelBase
     private void RecoveryRemove(GameObject go)
     {
         // id 0 marks an empty slot; removing clears both id and index, then redraws the face.
-        if (GameDataMgr.recoveryData.CurSeleteGodEquipList[index].id!= 0)
+        if (ALDAREX.GameDataMgr.recoveryData.CurSeleteGodEquipList[index].id!= 0)
         {
-            GameDataMgr.recoveryData.CurSeleteGodEquipList[index].id = 0;
-            GameDataMgr.recoveryData.CurSeleteGodEquipList[index].index = 0;
-            FaceCenter.recoveryFaceMdt.RefreshFace();
+            ALDAREX.GameDataMgr.recoveryData.CurSeleteGodEquipList[index].id = 0;
+            ALDAREX.GameDataMgr.recoveryData.CurSeleteGodEquipList[index].index = 0;
+            ALDAREX.FaceCenter.recoveryFaceMdt.RefreshFace();
         }
     }
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 using UI;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// One row in the hallows breakdown list; the check toggles this item in the shared
@@ -85,7 +85,7 @@ public class RecoveryHallowsItem : ItemBase
         {
             // The limit of 5 is read from GetCurSelectResolveHallowsList. If that returns 5
             // entries, a sixth pick is refused with a tip and nothing is stored.
-            if (GameDataMgr.recoveryData.GetCurSelectResolveHallowsList().Count >= 5)
+            if (ALDAREX.GameDataMgr.recoveryData.GetCurSelectResolveHallowsList().Count >= 5)
             {
                 tempState = !tempState;
                 UpdateSeleteState(false);
@@ -97,11 +97,11 @@ public class RecoveryHallowsItem : ItemBase
 
             // Fills the first empty slot. If none is left, the row stays checked but the item is
             // not stored.
-            for (int i = 0; i < GameDataMgr.recoveryData.CurSelectHallowsList.Length; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.recoveryData.CurSelectHallowsList.Length; i++)
             {
-                if (string.IsNullOrEmpty(GameDataMgr.recoveryData.CurSelectHallowsList[i]))
+                if (string.IsNullOrEmpty(ALDAREX.GameDataMgr.recoveryData.CurSelectHallowsList[i]))
                 {
-                    GameDataMgr.recoveryData.CurSelectHallowsList[i] = this.unit.hallowsID;
+                    ALDAREX.GameDataMgr.recoveryData.CurSelectHallowsList[i] = this.unit.hallowsID;
                     break;
                 }
             }
@@ -109,15 +109,15 @@ public class RecoveryHallowsItem : ItemBase
         else
         {
             // Every slot holding this ID is cleared, which also removes duplicates.
-            for (int i = 0; i < GameDataMgr.recoveryData.CurSelectHallowsList.Length; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.recoveryData.CurSelectHallowsList.Length; i++)
             {
-                if (unit.hallowsID == GameDataMgr.recoveryData.CurSelectHallowsList[i])
+                if (unit.hallowsID == ALDAREX.GameDataMgr.recoveryData.CurSelectHallowsList[i])
                 {
-                    GameDataMgr.recoveryData.CurSelectHallowsList[i] = "";
+                    ALDAREX.GameDataMgr.recoveryData.CurSelectHallowsList[i] = "";
                 }
             }
         }
-        FaceCenter.recoverySelectMdt.RefreshEquipNum();
+        ALDAREX.FaceCenter.recoverySelectMdt.RefreshEquipNum();
     }
 
     /// <summary>
@@ -130,7 +130,7 @@ public class RecoveryHallowsItem : ItemBase
         // is already stored.
         UpdateSeleteState(false);
         ID = hallowsID;
-        unit = GameDataMgr.hallowsData.GetHallowsUnit(ID);
+        unit = ALDAREX.GameDataMgr.hallowsData.GetHallowsUnit(ID);
 
         InsIcon.SetIconType(() =>
         {
@@ -140,16 +140,16 @@ public class RecoveryHallowsItem : ItemBase
 
         //设置名字
         JSUtil.SetNameStr(LabName, unit.hallowsRewardUnit.hallowsName, unit.hallowsRewardUnit.quatily);
-        for (int i = 0; i < GameDataMgr.recoveryData.CurSelectHallowsList.Length; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.recoveryData.CurSelectHallowsList.Length; i++)
         {
-            if (GameDataMgr.recoveryData.CurSelectHallowsList[i] == ID)
+            if (ALDAREX.GameDataMgr.recoveryData.CurSelectHallowsList[i] == ID)
             {
                 UpdateSeleteState(true);
             }
         }
 
         Label_Info.text = unit.hallowsRewardUnit.des;
-        FaceCenter.recoverySelectMdt.RefreshEquipNum();
+        ALDAREX.FaceCenter.recoverySelectMdt.RefreshEquipNum();
     }
 
     /// <summary>

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic; // add
 using UI;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// One equipment breakdown slot; index is its position in CurSeleteEquipList, and an empty string
@@ -57,13 +57,13 @@ public class RecoveryItem : PanelBase
     private void RecoverySelete(GameObject go)
     {
         // 判断装备背包里是否有对应可以分解的装备
-        if (GameDataMgr.recoveryData.GetEquipList().Count > 0)
+        if (ALDAREX.GameDataMgr.recoveryData.GetEquipList().Count > 0)
         {
             // The index and type are set before opening the screen, so the selection screen writes
             // into this slot.
-            GameDataMgr.recoveryData.index = index;
-            GameDataMgr.recoveryData.recoveryType = RecoveryData.RecoveryType.Equip;
-            FaceCenter.OpenRecoverySelectFace();
+            ALDAREX.GameDataMgr.recoveryData.index = index;
+            ALDAREX.GameDataMgr.recoveryData.recoveryType = RecoveryData.RecoveryType.Equip;
+            ALDAREX.FaceCenter.OpenRecoverySelectFace();
         }
         else
         {
@@ -91,10 +91,10 @@ public class RecoveryItem : PanelBase
     private void RecoveryRemove(GameObject go)
     {
         // An already empty slot is left alone and the face is not redrawn.
-        if (!string.IsNullOrEmpty(GameDataMgr.recoveryData.CurSeleteEquipList[index]))
+        if (!string.IsNullOrEmpty(ALDAREX.GameDataMgr.recoveryData.CurSeleteEquipList[index]))
         {
-            GameDataMgr.recoveryData.CurSeleteEquipList[index] = "";
-            FaceCenter.recoveryFaceMdt.RefreshFace();
+            ALDAREX.GameDataMgr.recoveryData.CurSeleteEquipList[index] = "";
+            ALDAREX.FaceCenter.recoveryFaceMdt.RefreshFace();
         }
     }
 

@@ -1,7 +1,6 @@
 using CEvent;
 using Ixlarel.Asset;
 using ZMG;
-using ALDAREX;
 using UI;
 using UnityEngine;
 
@@ -44,11 +43,11 @@ public class RecoveryLoyaltyReItem : PanelBase
     /// </summary>
     void RecoverySelete(GameObject go)
     {
-        if (GameDataMgr.loyaltySoulData.GetLoyaltySoulUnitRecoveryList().Count > 0)
+        if (ALDAREX.GameDataMgr.loyaltySoulData.GetLoyaltySoulUnitRecoveryList().Count > 0)
         {
-            GameDataMgr.recoveryData.index = index;
-            GameDataMgr.recoveryData.recoveryType = RecoveryData.RecoveryType.LoyaltyProps;
-            FaceCenter.OpenRecoverySelectFace();
+            ALDAREX.GameDataMgr.recoveryData.index = index;
+            ALDAREX.GameDataMgr.recoveryData.recoveryType = RecoveryData.RecoveryType.LoyaltyProps;
+            ALDAREX.FaceCenter.OpenRecoverySelectFace();
         }
         else
         {
@@ -66,10 +65,10 @@ public class RecoveryLoyaltyReItem : PanelBase
     {
         // Removing clears the slot to an empty string rather than deleting it, so the list keeps
         // its length and other slots keep their indexes.
-        if (!string.IsNullOrEmpty(GameDataMgr.recoveryData.CurSelectLoyaltyPropsList[index]))
+        if (!string.IsNullOrEmpty(ALDAREX.GameDataMgr.recoveryData.CurSelectLoyaltyPropsList[index]))
         {
-            GameDataMgr.recoveryData.CurSelectLoyaltyPropsList[index] = "";
-            FaceCenter.recoveryFaceMdt.RefreshFace();
+            ALDAREX.GameDataMgr.recoveryData.CurSelectLoyaltyPropsList[index] = "";
+            ALDAREX.FaceCenter.recoveryFaceMdt.RefreshFace();
         }
     }
 
@@ -90,7 +89,7 @@ public class RecoveryLoyaltyReItem : PanelBase
             // the unit is looked up again by this.ID at that moment.
             Ins_icon_inicon.SetIconType(delegate
             {
-                Ins_icon_inicon.GoodsIcon.InitializeLoyaltySoul(GameDataMgr.loyaltySoulData.GetLoyaltySoulUnit(this.ID).loyaltySoulTypeID, false, true);
+                Ins_icon_inicon.GoodsIcon.InitializeLoyaltySoul(ALDAREX.GameDataMgr.loyaltySoulData.GetLoyaltySoulUnit(this.ID).loyaltySoulTypeID, false, true);
             });
             RemoveBtn.gameObject.SetActive(true);
         }

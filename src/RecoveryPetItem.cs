@@ -1,7 +1,6 @@
 using UI;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// One pet slot on the recovery face; index is its position in CurSeleteResolvePetList.
@@ -42,11 +41,11 @@ public class RecoveryPetItem : ItemBase
     /// </summary>
     void RecoverySelete(GameObject go)
     {
-        if (GameDataMgr.petsData.GetPetList_resolve().Count > 0)
+        if (ALDAREX.GameDataMgr.petsData.GetPetList_resolve().Count > 0)
         {
-            GameDataMgr.recoveryData.index = index;
-            GameDataMgr.recoveryData.recoveryType = RecoveryData.RecoveryType.Pet_resolve;
-            FaceCenter.OpenRecoverySelectFace();
+            ALDAREX.GameDataMgr.recoveryData.index = index;
+            ALDAREX.GameDataMgr.recoveryData.recoveryType = RecoveryData.RecoveryType.Pet_resolve;
+            ALDAREX.FaceCenter.OpenRecoverySelectFace();
         }
         else
         {
@@ -58,10 +57,10 @@ public class RecoveryPetItem : ItemBase
     {
         // Only a filled slot triggers a refresh; clearing keeps the slot as an empty string so
         // indexes stay stable.
-        if (!string.IsNullOrEmpty(GameDataMgr.recoveryData.CurSeleteResolvePetList[index]))
+        if (!string.IsNullOrEmpty(ALDAREX.GameDataMgr.recoveryData.CurSeleteResolvePetList[index]))
         {
-            GameDataMgr.recoveryData.CurSeleteResolvePetList[index] = "";
-            FaceCenter.recoveryFaceMdt.RefreshFace();
+            ALDAREX.GameDataMgr.recoveryData.CurSeleteResolvePetList[index] = "";
+            ALDAREX.FaceCenter.recoveryFaceMdt.RefreshFace();
         }
     }
 
@@ -75,7 +74,7 @@ public class RecoveryPetItem : ItemBase
         PetUnit pet = null;
         if (!string.IsNullOrEmpty(this.ID))
         {
-            pet = GameDataMgr.petsData.GetPetUnit(this.ID);
+            pet = ALDAREX.GameDataMgr.petsData.GetPetUnit(this.ID);
         }
         if (null != pet)
         {

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Ixlarel.Asset;
 using UI;
-using ALDAREX;
-using static ALDAREX.FaceCenter;
 
 /// <summary>
 /// Mediator for the recycle/rebirth selection panel. It keeps one pooled two-column grid per
@@ -73,7 +71,7 @@ public class RecoverySelectMdt : MediatorBase<RecoverySelectView>
         // Decompose-style types (Equip, Pet_resolve, GodEquip, Hallows, LoyaltyProps, ArmsBookDe)
         // use the equip background and the selection-count block. Rebirth-style types use the item
         // background without that block.
-        switch (GameDataMgr.recoveryData.recoveryType)
+        switch (ALDAREX.GameDataMgr.recoveryData.recoveryType)
         {
             case RecoveryData.RecoveryType.Equip:
                 {
@@ -182,23 +180,23 @@ public class RecoverySelectMdt : MediatorBase<RecoverySelectView>
     /// </summary>
     void OnGetAllClick(GameObject go)
     {
-        switch (GameDataMgr.recoveryData.recoveryType)
+        switch (ALDAREX.GameDataMgr.recoveryData.recoveryType)
         {
             case RecoveryData.RecoveryType.Equip:
                 {
-                    GameDataMgr.recoveryData.CurSeleteEquipList = GameDataMgr.recoveryData.GetAllGetEquipList();
+                    ALDAREX.GameDataMgr.recoveryData.CurSeleteEquipList = ALDAREX.GameDataMgr.recoveryData.GetAllGetEquipList();
                     RefreshEquip();
                     break;
                 }
             case RecoveryData.RecoveryType.Pet_resolve:
                 {
-                    GameDataMgr.recoveryData.CurSeleteResolvePetList = GameDataMgr.recoveryData.GetAllGetResolvePetList();
+                    ALDAREX.GameDataMgr.recoveryData.CurSeleteResolvePetList = ALDAREX.GameDataMgr.recoveryData.GetAllGetResolvePetList();
                     RefreshPetResolve();
                     break;
                 }
             case RecoveryData.RecoveryType.GodEquip:
                 {
-                    GameDataMgr.recoveryData.CurSeleteGodEquipList = GameDataMgr.recoveryData.GetAllGetGodEquipList();
+                    ALDAREX.GameDataMgr.recoveryData.CurSeleteGodEquipList = ALDAREX.GameDataMgr.recoveryData.GetAllGetGodEquipList();
                     RefreshGodEquip();
                     break;
                 }
@@ -207,19 +205,19 @@ public class RecoverySelectMdt : MediatorBase<RecoverySelectView>
                     // Passing false here and in the loyalty and arms-book cases asks the data
                     // layer for the full recovery list; what the flag selects is decided in that
                     // layer.
-                    GameDataMgr.recoveryData.CurSelectHallowsList = GameDataMgr.hallowsData.GetAllHallowsRecoveryList(false);
+                    ALDAREX.GameDataMgr.recoveryData.CurSelectHallowsList = ALDAREX.GameDataMgr.hallowsData.GetAllHallowsRecoveryList(false);
                     RefreshHallows();
                     break;
                 }
             case RecoveryData.RecoveryType.LoyaltyProps:
                 {
-                    AddCurSelectLoyaltyPropsList(GameDataMgr.loyaltySoulData.GetAllLoyaltySoulUnitRecoveryList(false));
+                    AddCurSelectLoyaltyPropsList(ALDAREX.GameDataMgr.loyaltySoulData.GetAllLoyaltySoulUnitRecoveryList(false));
                     RefreshLoyaltyPropsRe();
                     break;
                 }
             case RecoveryData.RecoveryType.ArmsBookDe:
                 {
-                    GameDataMgr.recoveryData.CurSelectArmsBookDeIDList = GameDataMgr.armsCourtData.GetAllArmsBookRecoveryList(false);
+                    ALDAREX.GameDataMgr.recoveryData.CurSelectArmsBookDeIDList = ALDAREX.GameDataMgr.armsCourtData.GetAllArmsBookRecoveryList(false);
                     RefreshArmsBookDe();
                     break;
                 }
@@ -234,11 +232,11 @@ public class RecoverySelectMdt : MediatorBase<RecoverySelectView>
     {
         if (list == null || list.Length == 0)
         {
-            GameDataMgr.recoveryData.CurSelectLoyaltyPropsListClear();
+            ALDAREX.GameDataMgr.recoveryData.CurSelectLoyaltyPropsListClear();
             return;
         }
         for (var i = 0; i < list.Length; i++)
-            GameDataMgr.recoveryData.CurSelectLoyaltyPropsList[i] = list[i];
+            ALDAREX.GameDataMgr.recoveryData.CurSelectLoyaltyPropsList[i] = list[i];
     }
     /// <summary>
     /// Confirm and back both only close the panel; the selection is already kept in recoveryData,
@@ -568,42 +566,42 @@ public class RecoverySelectMdt : MediatorBase<RecoverySelectView>
     /// </summary>
     public void RefreshEquipNum()
     {
-        switch (GameDataMgr.recoveryData.recoveryType)
+        switch (ALDAREX.GameDataMgr.recoveryData.recoveryType)
         {
             case RecoveryData.RecoveryType.Equip:
                 {
                     view.Label_seleteNum_title_txt.text = JSUtil.FormatUIString(2223);
-                    view.Obj_seleteNum_txt.text = EString.EFormat("{0}", GameDataMgr.recoveryData.GetCurSeleteEquipList().Count);
+                    view.Obj_seleteNum_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.recoveryData.GetCurSeleteEquipList().Count);
                     break;
                 }
             case RecoveryData.RecoveryType.Pet_resolve:
                 {
                     view.Label_seleteNum_title_txt.text = JSUtil.FormatUIString(5320);
-                    view.Obj_seleteNum_txt.text = EString.EFormat("{0}", GameDataMgr.recoveryData.GetCurSeleteResolvePetList().Count);
+                    view.Obj_seleteNum_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.recoveryData.GetCurSeleteResolvePetList().Count);
                     break;
                 }
             case RecoveryData.RecoveryType.GodEquip:
                 {
                     view.Label_seleteNum_title_txt.text = JSUtil.FormatUIString(2223);
-                    view.Obj_seleteNum_txt.text = EString.EFormat("{0}", GameDataMgr.recoveryData.GetCurSeleteGodEquipList().Count);
+                    view.Obj_seleteNum_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.recoveryData.GetCurSeleteGodEquipList().Count);
                     break;
                 }
             case RecoveryData.RecoveryType.Hallows:
                 {
                     view.Label_seleteNum_title_txt.text = JSUtil.FormatUIString(2223);
-                    view.Obj_seleteNum_txt.text = EString.EFormat("{0}", GameDataMgr.recoveryData.GetCurSelectResolveHallowsList().Count);
+                    view.Obj_seleteNum_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.recoveryData.GetCurSelectResolveHallowsList().Count);
                     break;
                 }
             case RecoveryData.RecoveryType.LoyaltyProps:
                 {
                     view.Label_seleteNum_title_txt.text = JSUtil.FormatUIString(2223);
-                    view.Obj_seleteNum_txt.text = EString.EFormat("{0}", GameDataMgr.recoveryData.GetCurSelectResolveLoyaltyPropsList().Count);
+                    view.Obj_seleteNum_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.recoveryData.GetCurSelectResolveLoyaltyPropsList().Count);
                     break;
                 }
             case RecoveryData.RecoveryType.ArmsBookDe:
                 {
                     view.Label_seleteNum_title_txt.text = JSUtil.FormatUIString(2223);
-                    view.Obj_seleteNum_txt.text = EString.EFormat("{0}", GameDataMgr.recoveryData.GetCurSelectResolveArmsBookPropsList().Count);
+                    view.Obj_seleteNum_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.recoveryData.GetCurSelectResolveArmsBookPropsList().Count);
                     break;
                 }
         }
@@ -784,7 +782,7 @@ public class RecoverySelectMdt : MediatorBase<RecoverySelectView>
     public void RefreshEquip()
     {
         RefreshShowView();
-        equipIDList = GameDataMgr.recoveryData.GetEquipList();
+        equipIDList = ALDAREX.GameDataMgr.recoveryData.GetEquipList();
         // minIndex is the negative of the last row index, so the grid can scroll down to cover
         // every item. 7 items give ceil(3.5) = 4 rows and minIndex -3; an empty list gives
         // minIndex 1, which is above maxIndex 0.
@@ -797,7 +795,7 @@ public class RecoverySelectMdt : MediatorBase<RecoverySelectView>
     public void RefreshTreasure()
     {
         RefreshShowView();
-        treasureList = GameDataMgr.recoveryData.GetBaowuList();
+        treasureList = ALDAREX.GameDataMgr.recoveryData.GetBaowuList();
         view.MUI_TreasureItem_warp.minIndex = -(Mathf.CeilToInt(treasureList.Count * 0.5f) - 1);
         // Here the scroll view resets before the cells are rebuilt, the opposite of RefreshEquip.
         view.TreasureItem_sv.ResetPosition();
@@ -806,7 +804,7 @@ public class RecoverySelectMdt : MediatorBase<RecoverySelectView>
     public void RefreshHero()
     {
         RefreshShowView();
-        heroList = GameDataMgr.recoveryData.GetHeroList();
+        heroList = ALDAREX.GameDataMgr.recoveryData.GetHeroList();
         view.MUI_HeroItem_warp.minIndex = -(Mathf.CeilToInt(heroList.Count * 0.5f) - 1);
         view.MUI_HeroItem_warp.ResetAllItem(false);
         view.HeroItem_sv.ResetPosition();
@@ -814,7 +812,7 @@ public class RecoverySelectMdt : MediatorBase<RecoverySelectView>
     public void RefreshPetResolve()
     {
         RefreshShowView();
-        petList = GameDataMgr.petsData.GetPetList_resolve();
+        petList = ALDAREX.GameDataMgr.petsData.GetPetList_resolve();
         view.MUI_PetResolve_warp.minIndex = -(Mathf.CeilToInt(petList.Count * 0.5f) - 1);
         view.MUI_PetResolve_warp.ResetAllItem(false);
         view.PetResolve_sv.ResetPosition();
@@ -823,7 +821,7 @@ public class RecoverySelectMdt : MediatorBase<RecoverySelectView>
     public void RefreshPetBeReborn()
     {
         RefreshShowView();
-        petBeRebornList = GameDataMgr.petsData.GetPetList_beReborn();
+        petBeRebornList = ALDAREX.GameDataMgr.petsData.GetPetList_beReborn();
         view.MUI_PetBeReborn_warp.minIndex = -(Mathf.CeilToInt(petBeRebornList.Count * 0.5f) - 1);
         view.PetBeReborn_sv.ResetPosition();
         view.MUI_PetBeReborn_warp.ResetAllItem(false);
@@ -832,7 +830,7 @@ public class RecoverySelectMdt : MediatorBase<RecoverySelectView>
     public void RefreshGodEquip()
     {
         RefreshShowView();
-        godEquipList = GameDataMgr.propData.GetGodEquipSptList();
+        godEquipList = ALDAREX.GameDataMgr.propData.GetGodEquipSptList();
         view.MUI_GodEquip_warp.minIndex = -(Mathf.CeilToInt(godEquipList.Count * 0.5f) - 1);
         RefreshEquipNum();
         view.MUI_GodEquip_warp.ResetAllItem(false);
@@ -841,7 +839,7 @@ public class RecoverySelectMdt : MediatorBase<RecoverySelectView>
     public void RefreshHallows()
     {
         RefreshShowView();
-        hallowsList = GameDataMgr.hallowsData.GetHallowsRecoveryList();
+        hallowsList = ALDAREX.GameDataMgr.hallowsData.GetHallowsRecoveryList();
         view.MUI_Hallows_warp.minIndex = -(Mathf.CeilToInt(hallowsList.Count * 0.5f) - 1);
         view.MUI_Hallows_warp.ResetAllItem(false);
         view.Hallows_sv.ResetPosition();
@@ -849,7 +847,7 @@ public class RecoverySelectMdt : MediatorBase<RecoverySelectView>
     public void RefreshLoyaltyPropsRe()
     {
         RefreshShowView();
-        loyaltySoulUnitList = GameDataMgr.loyaltySoulData.GetLoyaltySoulUnitRecoveryList();
+        loyaltySoulUnitList = ALDAREX.GameDataMgr.loyaltySoulData.GetLoyaltySoulUnitRecoveryList();
         view.MUI_LoyaltyPropsRe_warp.minIndex = -(Mathf.CeilToInt(loyaltySoulUnitList.Count * 0.5f) - 1);
         view.MUI_LoyaltyPropsRe_warp.ResetAllItem(false);
         view.LoyaltySoul_sv.ResetPosition();
@@ -857,7 +855,7 @@ public class RecoverySelectMdt : MediatorBase<RecoverySelectView>
     public void RefreshLoyaltySoulReBorn()
     {
         RefreshShowView();
-        loyaltySoulReBornList = GameDataMgr.loyaltySoulData.GetLoyaltySoulUnitReBornList();
+        loyaltySoulReBornList = ALDAREX.GameDataMgr.loyaltySoulData.GetLoyaltySoulUnitReBornList();
         view.MUI_LoyaltySoulReBornItem_warp.minIndex = -(Mathf.CeilToInt(loyaltySoulReBornList.Count * 0.5f) - 1);
         view.MUI_LoyaltySoulReBornItem_warp.ResetAllItem(false);
         view.LoyaltySoulReborn_sv.ResetPosition();
@@ -870,7 +868,7 @@ public class RecoverySelectMdt : MediatorBase<RecoverySelectView>
     public void RefreshEquipReborn()
     {
         RefreshShowView();
-        treasureList = GameDataMgr.recoveryData.GetEquipRebornList();
+        treasureList = ALDAREX.GameDataMgr.recoveryData.GetEquipRebornList();
         view.MUI_TreasureItem_warp.minIndex = -(Mathf.CeilToInt(treasureList.Count * 0.5f) - 1);
         view.TreasureItem_sv.ResetPosition();
         view.MUI_TreasureItem_warp.ResetAllItem(false);
@@ -879,7 +877,7 @@ public class RecoverySelectMdt : MediatorBase<RecoverySelectView>
     public void RefreshBeautyReborn()
     {
         RefreshShowView();
-        haremBeautyList = GameDataMgr.haremData.GetBeautyList_beReborn();
+        haremBeautyList = ALDAREX.GameDataMgr.haremData.GetBeautyList_beReborn();
         view.MUI_BeautyReborn_warp.minIndex = -(Mathf.CeilToInt(haremBeautyList.Count * 0.5f) - 1);
         view.BeautyReborn_sv.ResetPosition();
         view.MUI_BeautyReborn_warp.ResetAllItem(false);
@@ -888,7 +886,7 @@ public class RecoverySelectMdt : MediatorBase<RecoverySelectView>
     public void RefreshArmsBookDe()
     {
         RefreshShowView();
-        armsBookUnitsList = GameDataMgr.armsCourtData.ReturnCanDeArms();
+        armsBookUnitsList = ALDAREX.GameDataMgr.armsCourtData.ReturnCanDeArms();
         view.MUI_ArmsBookDe_warp.minIndex = -(Mathf.CeilToInt(armsBookUnitsList.Count * 0.5f) - 1);
         view.MUI_ArmsBookDe_warp.ResetAllItem(false);
         view.ArmsBooksDe_sv.ResetPosition();
@@ -896,7 +894,7 @@ public class RecoverySelectMdt : MediatorBase<RecoverySelectView>
     public void RefreshArmsBookReborn()
     {
         RefreshShowView();
-        ArmsBookReBornList = GameDataMgr.armsCourtData.ReturnCanRebornArms();
+        ArmsBookReBornList = ALDAREX.GameDataMgr.armsCourtData.ReturnCanRebornArms();
         view.MUI_ArmsBookReborn_warp.minIndex = -(Mathf.CeilToInt(ArmsBookReBornList.Count * 0.5f) - 1);
         view.ArmsBooksReborn_sv.ResetPosition();
         view.MUI_ArmsBookReborn_warp.ResetAllItem(false);
@@ -908,7 +906,7 @@ public class RecoverySelectMdt : MediatorBase<RecoverySelectView>
     /// </summary>
     private void RefreshShowView()
     {
-        var type = GameDataMgr.recoveryData.recoveryType;
+        var type = ALDAREX.GameDataMgr.recoveryData.recoveryType;
         view.MUI_EquipItem_warp.gameObject.SetActive(type == RecoveryData.RecoveryType.Equip);
         view.MUI_HeroItem_warp.gameObject.SetActive(type == RecoveryData.RecoveryType.Hero);
         view.MUI_TreasureItem_warp.gameObject.SetActive(type == RecoveryData.RecoveryType.Treasure || type == RecoveryData.RecoveryType.EquipReborn);

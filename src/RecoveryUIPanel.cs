@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Sprites;
 /// <summary>
 /// Holds every widget of the recovery screen, looked up by hierarchy path when the view is awoken
 /// and released when it is destroyed. Each field name matches the last segment of its lookup path,

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
-using Expand;
 using Ixlarel.Asset;
 using UI;
 using UnityEngine;
 using CEvent;
-using ALDAREX;
 
 /// <summary>
 /// Red envelope face with two tabs, one to grab gifts and one to send them, each with its own
@@ -38,7 +36,7 @@ public class RedEnvelopesFaceMdt : MediatorBase<RedEnvelopesFaceView>
     public void SetData(int type)
     {
         FaceState = (RedPackageState)type;
-        GameDataMgr.redEnvelopesData.state = type;
+        ALDAREX.GameDataMgr.redEnvelopesData.state = type;
     }
 
     bool isCanOutRed = false;
@@ -60,13 +58,13 @@ public class RedEnvelopesFaceMdt : MediatorBase<RedEnvelopesFaceView>
 
     public override void OnInit()
     {
-        data = GameDataMgr.redEnvelopesData;
+        data = ALDAREX.GameDataMgr.redEnvelopesData;
         // Alert badges go on both the selected and unselected versions of each tab button, so the
         // badge shows whichever one is active.
-        NotifyMgr.CreatNotifyPrefabMC(view.Button_GrabRedEnvelope1_sp.gameObject, 80, NotifyType.NT_RedEnvelopes_Grab, new Vector3(136, 25, 0));
-        NotifyMgr.CreatNotifyPrefabMC(view.Button_GrabRedEnvelope2_sp.gameObject, 80, NotifyType.NT_RedEnvelopes_Grab, new Vector3(136, 25, 0));
-        NotifyMgr.CreatNotifyPrefabMC(view.Button_OutRedEnvelopes1_sp.gameObject, 80, NotifyType.NT_RedEnvelopes_Out, new Vector3(136, 25, 0));
-        NotifyMgr.CreatNotifyPrefabMC(view.Button_OutRedEnvelopes2_sp.gameObject, 80, NotifyType.NT_RedEnvelopes_Out, new Vector3(136, 25, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.Button_GrabRedEnvelope1_sp.gameObject, 80, NotifyType.NT_RedEnvelopes_Grab, new Vector3(136, 25, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.Button_GrabRedEnvelope2_sp.gameObject, 80, NotifyType.NT_RedEnvelopes_Grab, new Vector3(136, 25, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.Button_OutRedEnvelopes1_sp.gameObject, 80, NotifyType.NT_RedEnvelopes_Out, new Vector3(136, 25, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.Button_OutRedEnvelopes2_sp.gameObject, 80, NotifyType.NT_RedEnvelopes_Out, new Vector3(136, 25, 0));
 
         // Each grid is built from 12 reused item objects (three rows of four); the wrap content
         // reuses them as the list scrolls.
@@ -129,7 +127,7 @@ public class RedEnvelopesFaceMdt : MediatorBase<RedEnvelopesFaceView>
         view.Panel_RedEnvelopesPropsG_pn.depth = view.depth + 1;
         view.Panel_RedEnvelopesPropsO_pn.depth = view.depth + 1;
 
-        FaceState = (RedPackageState)GameDataMgr.redEnvelopesData.state;
+        FaceState = (RedPackageState)ALDAREX.GameDataMgr.redEnvelopesData.state;
 
         // The stored state is read, but the face always opens on the Grab tab.
         FaceState = RedPackageState.Grab;
@@ -198,7 +196,7 @@ public class RedEnvelopesFaceMdt : MediatorBase<RedEnvelopesFaceView>
 
     void OnBackClick(GameObject go)
     {
-        FaceCenter.CloseRedEnvelopesFace();
+        ALDAREX.FaceCenter.CloseRedEnvelopesFace();
     }
     /// <summary>
     /// The tab switch records the state in the shared data, so the state is kept, and then redraws
@@ -206,7 +204,7 @@ public class RedEnvelopesFaceMdt : MediatorBase<RedEnvelopesFaceView>
     /// </summary>
     void GrabRedClick(GameObject go)
     {
-        GameDataMgr.redEnvelopesData.state = (int)RedPackageState.Grab;
+        ALDAREX.GameDataMgr.redEnvelopesData.state = (int)RedPackageState.Grab;
         view.Obj_RedEnvelopesOut_go.SetActive(false);
         view.Obj_RedEnvelopesGrab_go.SetActive(true);
         FaceState = RedPackageState.Grab;
@@ -214,7 +212,7 @@ public class RedEnvelopesFaceMdt : MediatorBase<RedEnvelopesFaceView>
     }
     void OutRedClick(GameObject go)
     {
-        GameDataMgr.redEnvelopesData.state = (int)RedPackageState.Out;
+        ALDAREX.GameDataMgr.redEnvelopesData.state = (int)RedPackageState.Out;
         view.Obj_RedEnvelopesGrab_go.SetActive(false);
         view.Obj_RedEnvelopesOut_go.SetActive(true);
         FaceState = RedPackageState.Out;
@@ -222,7 +220,7 @@ public class RedEnvelopesFaceMdt : MediatorBase<RedEnvelopesFaceView>
     }
     void HelpClick(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(500027), JSUtil.FormatUIString(500028));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(500027), JSUtil.FormatUIString(500028));
     }
 
     #region Logic
@@ -282,8 +280,8 @@ public class RedEnvelopesFaceMdt : MediatorBase<RedEnvelopesFaceView>
         }
 
         // The grab badge is based on canGrabList, not on the displayed grab list.
-        NotifyMgr.Notify(NotifyType.NT_RedEnvelopes_Grab, GameDataMgr.redEnvelopesData.canGrabList.Count > 0, 0);
-        NotifyMgr.Notify(NotifyType.NT_RedEnvelopes_Out, isCanOutRed, 0);
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_RedEnvelopes_Grab, ALDAREX.GameDataMgr.redEnvelopesData.canGrabList.Count > 0, 0);
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_RedEnvelopes_Out, isCanOutRed, 0);
     }
     //排序方式——是否已抢->发送时间
     public int Sort(GrabRedEnvelopesPersonalUnit redData1, GrabRedEnvelopesPersonalUnit redData2)

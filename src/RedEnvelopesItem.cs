@@ -1,7 +1,6 @@
 using UI;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// One envelope tile used both for envelopes the player can send (Out) and ones they can grab
@@ -156,7 +155,7 @@ public class RedEnvelopesItem : ItemBase, IZUpdate
     public void ZUpdate()
     {
         // Counts down only in send mode (state 1) and only for unsent envelopes.
-        if (redEnvelopesPersonalUnit != null && GameDataMgr.redEnvelopesData.state == 1u && redEnvelopesPersonalUnit.sentState == 0u)
+        if (redEnvelopesPersonalUnit != null && ALDAREX.GameDataMgr.redEnvelopesData.state == 1u && redEnvelopesPersonalUnit.sentState == 0u)
         {
             // A Time() of exactly 1 shows fixed text 500029 in place of a formatted time.
             if (redEnvelopesPersonalUnit.Time() != 1)
@@ -174,11 +173,11 @@ public class RedEnvelopesItem : ItemBase, IZUpdate
     {
         // state 0 is the grab list and 1 the send list; the click uses
         // grabRedEnvelopesPersonalUnit or redEnvelopesPersonalUnit to match.
-        if (GameDataMgr.redEnvelopesData.state == 0u)
+        if (ALDAREX.GameDataMgr.redEnvelopesData.state == 0u)
         {
             if (grabRedEnvelopesPersonalUnit.isRobbed == 0u)
             {
-                GameDataMgr.redEnvelopesData.isEffectOpen = 2;
+                ALDAREX.GameDataMgr.redEnvelopesData.isEffectOpen = 2;
                 
                 UI_jiemianhongbao_go.SetActive(true);
                 // Places the opening effect at a fixed screen spot by subtracting the parent
@@ -192,10 +191,10 @@ public class RedEnvelopesItem : ItemBase, IZUpdate
                 {
                     UI_jiemianhongbao_go.SetActive(false);
                     MsgRedEnvelopes.Instance.ReqGrabRedEnvelopes(grabRedEnvelopesPersonalUnit.lmUID);
-                    GameDataMgr.redEnvelopesData.canGrabList.Remove(grabRedEnvelopesPersonalUnit);
+                    ALDAREX.GameDataMgr.redEnvelopesData.canGrabList.Remove(grabRedEnvelopesPersonalUnit);
                     // Both the shared dictionary entry and this tile are set to robbed so a second
                     // click asks for the record instead of grabbing again.
-                    GameDataMgr.redEnvelopesData._grabRedEnvelopesPersonalDic[grabRedEnvelopesPersonalUnit.lmUID].isRobbed = 1u;
+                    ALDAREX.GameDataMgr.redEnvelopesData._grabRedEnvelopesPersonalDic[grabRedEnvelopesPersonalUnit.lmUID].isRobbed = 1u;
                     mTransform.GetComponent<UISprite>().spriteName = "hongbao01";
                 });
             }
@@ -209,26 +208,26 @@ public class RedEnvelopesItem : ItemBase, IZUpdate
         }
         else
         {
-            if (GameDataMgr.redEnvelopesData.state == 1u)
+            if (ALDAREX.GameDataMgr.redEnvelopesData.state == 1u)
             {
                 if (redEnvelopesPersonalUnit.sentState == 0u)
                 {
                     // CanRefresh is a shared one-second throttle on send requests across all
                     // tiles; a click inside that window only shows 50124.
-                    if (!GameDataMgr.redEnvelopesData.CanRefresh)
+                    if (!ALDAREX.GameDataMgr.redEnvelopesData.CanRefresh)
                     {
                         FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROE_RIGHT, 0, JSUtil.FormatUIString(50124));
                         return;
                     }
-                    GameDataMgr.redEnvelopesData.CanRefresh = false;
+                    ALDAREX.GameDataMgr.redEnvelopesData.CanRefresh = false;
                     BehaviourUtil.DelayCall(1f, delegate
                     {
-                        GameDataMgr.redEnvelopesData.CanRefresh = true;
+                        ALDAREX.GameDataMgr.redEnvelopesData.CanRefresh = true;
                     });
                     MsgRedEnvelopes.Instance.ReqOutRedEnvelopes(redEnvelopesPersonalUnit.lmUID);
                     // The shared unit is marked sent at once, without waiting for a reply, so the
                     // tile and countdown switch to the sent state.
-                    GameDataMgr.redEnvelopesData.OutRedEnvelopesPersonalUnit(redEnvelopesPersonalUnit.lmUID).sentState = 1u;
+                    ALDAREX.GameDataMgr.redEnvelopesData.OutRedEnvelopesPersonalUnit(redEnvelopesPersonalUnit.lmUID).sentState = 1u;
                     mTransform.GetComponent<UISprite>().spriteName = "hongbao01";
                 }
                 else

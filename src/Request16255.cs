@@ -1,4 +1,3 @@
-using MessageProtocol;
 
 /// <summary>
 /// Names a box within an activity; both IDs are unsigned.

@@ -1,4 +1,3 @@
-using MessageProtocol;
 
 /// <summary>
 /// Adds only an activity ID to what Message carries.

@@ -1,4 +1,3 @@
-using MessageProtocol;
 
 /// <summary>
 /// Pairs an activity ID with a second unsigned ID.

@@ -1,4 +1,3 @@
-using MessageProtocol;
 
 /// <summary>
 /// Both members are unsigned integers, not booleans, despite their names.

@@ -1,4 +1,3 @@
-using MessageProtocol;
 
 public class Request16371 : Message
 {

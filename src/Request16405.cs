@@ -1,4 +1,3 @@
-using MessageProtocol;
 
 public class Request16405 : Message
 {

@@ -1,4 +1,3 @@
-using MessageProtocol;
 
 public class Request16507 : Message
 {

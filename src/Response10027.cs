@@ -1,4 +1,3 @@
-using MessageProtocol;
 
 public class Response10027 : Message
 {

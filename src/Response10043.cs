@@ -1,4 +1,3 @@
-using MessageProtocol;
 
 public class Response10043 : Message
 {

@@ -1,4 +1,3 @@
-using MessageProtocol;
 
 /// <summary>
 /// Declares no fields of its own beyond those from Message.

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using MessageProtocol;
 
 public class Response10087 : Message
 {

@@ -1,4 +1,3 @@
-using ALDAREX;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -104,13 +103,13 @@ public class ReturnGiftsFaceMdt : UI.MediatorBase<ReturnGiftsFaceView>, IZUpdate
         view.CountDown_txt.text = curActivityUnit.countdown;
         if(curActivityUnit.countdown_double == 0)
         {
-            FaceCenter.CloseReturnGiftskFace();
+            ALDAREX.FaceCenter.CloseReturnGiftskFace();
         }
     }
 
     public override void OnInit()
     {
-        data = GameDataMgr.activityData;
+        data = ALDAREX.GameDataMgr.activityData;
         activityList = data.GetReturnGiftsList();
         infoSV = view.Info_pn.GetComponent<UIScrollView>();
         // Both prefabs load asynchronously, so the wrap lists are configured inside the callbacks;
@@ -287,7 +286,7 @@ public class ReturnGiftsFaceMdt : UI.MediatorBase<ReturnGiftsFaceView>, IZUpdate
         // Closes the panel once the returning-gifts activity is no longer present.
         if (!data.isHaveActivity(ActitityType.ReturnGifts))
         {
-            FaceCenter.CloseReturnGiftskFace();
+            ALDAREX.FaceCenter.CloseReturnGiftskFace();
             return;
         }
         bool isTop = false;
@@ -322,15 +321,15 @@ public class ReturnGiftsFaceMdt : UI.MediatorBase<ReturnGiftsFaceView>, IZUpdate
     {
         // Copies the rewards of the claimed task into the shared rewards list before opening the
         // rewards popup.
-        uint id = GameDataMgr.taskData.taskRwardId;
-        List<PropUnit> unitList = GameDataMgr.taskData.GetRewardList(id);
-        GameDataMgr.propData.ClearRewardsList();
+        uint id = ALDAREX.GameDataMgr.taskData.taskRwardId;
+        List<PropUnit> unitList = ALDAREX.GameDataMgr.taskData.GetRewardList(id);
+        ALDAREX.GameDataMgr.propData.ClearRewardsList();
         for (int i = 0; i < unitList.Count; i++)
         {
-            GameDataMgr.propData.AddRewardsList(unitList[i]);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(unitList[i]);
         }
 
-        FaceCenter.OpenRewardsFace();
+        ALDAREX.FaceCenter.OpenRewardsFace();
 
 
     }

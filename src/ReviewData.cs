@@ -1,5 +1,4 @@
 using Ixlarel.Asset;
-using JSON = MiniJSON.Json;
 
 public class ReviewData
 {

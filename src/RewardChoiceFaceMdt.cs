@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using CEvent;
 using Ixlarel.Asset;
 using UnityEngine;
-using ALDAREX;
 
 
 
@@ -65,16 +64,16 @@ public class RewardChoiceFaceMdt : UI.MediatorBase<RewardChoiceFaceView>, IZUpda
     public override void OnOpen()
     {
         view.Panel_ChoiceReward_pn.depth = view.panel.depth + 1;
-        GameDataMgr.propData.rewardChoiceIndex = 1;
+        ALDAREX.GameDataMgr.propData.rewardChoiceIndex = 1;
         AllUpdate.AddUpdate(this);
-        PropUnit prop = GameDataMgr.propData.GetPropUnit((uint)GameDataMgr.propData.curPropID);
+        PropUnit prop = ALDAREX.GameDataMgr.propData.GetPropUnit((uint)ALDAREX.GameDataMgr.propData.curPropID);
         string[] str = prop.config.prize.Split(';');
         propIDArr = new uint[str.Length];
         propNumArr = new uint[str.Length];
         // The selectable range is 1..max. For example, holding 250 boxes gives max 100, and
         // holding 3 gives max 3.
         this.max = Mathf.Min((int)prop.num, USING_MAX_NUM);
-        this.ID = (uint)GameDataMgr.propData.curPropID;
+        this.ID = (uint)ALDAREX.GameDataMgr.propData.curPropID;
         this.CurSeleteNum = this.max;
         view.fillBar_sp.fillAmount = 1;
         this.BarSeleteNum.value = 1;
@@ -161,10 +160,10 @@ public class RewardChoiceFaceMdt : UI.MediatorBase<RewardChoiceFaceView>, IZUpda
     }
     void OnSureClick(GameObject go)
     {
-        PropUnit prop = GameDataMgr.propData.GetPropUnit((uint)GameDataMgr.propData.curPropID);
+        PropUnit prop = ALDAREX.GameDataMgr.propData.GetPropUnit((uint)ALDAREX.GameDataMgr.propData.curPropID);
         // The server request carries the selected choice index, which starts at 1 when the panel
         // opens.
-        object[] so = new object[] { GameDataMgr.propData.rewardChoiceIndex };
+        object[] so = new object[] { ALDAREX.GameDataMgr.propData.rewardChoiceIndex };
         if (prop.Type == PROP_TYPE.PT_LOYALTYSOUL_CHOICEBOX)
         {
             MsgLoyaltySoul.Instance.ReqLoyaltySoulRewardBox(ID, (uint)CurSeleteNum, so);
@@ -173,11 +172,11 @@ public class RewardChoiceFaceMdt : UI.MediatorBase<RewardChoiceFaceView>, IZUpda
         {
             MsgProp.Instance.ReqUsingBox(ID, (uint)CurSeleteNum, so);
         }
-        FaceCenter.CloseRewardChoiceFace();
+        ALDAREX.FaceCenter.CloseRewardChoiceFace();
     }
     void OnBackClick(GameObject go)
     {
-        FaceCenter.CloseRewardChoiceFace();
+        ALDAREX.FaceCenter.CloseRewardChoiceFace();
     }
     /// <summary>
     /// Maps the slider value 0..1 onto 1..max. For example, with max 100, a value of 0.374 gives 37

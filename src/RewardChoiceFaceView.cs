@@ -1,6 +1,4 @@
 using UnityEngine;
-using CSprotocol;
-using ALDAREX;
 
 /// <summary>
 /// Choice reward view that exposes the scroll view attached to the base panel's

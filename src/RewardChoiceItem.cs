@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 using CEvent;
 
 /// <summary>
@@ -47,7 +46,7 @@ public class RewardChoiceItem : UI.ItemBase
     {
         // Only the index is stored here; every row refreshes its check mark from the dispatched
         // event.
-        GameDataMgr.propData.rewardChoiceIndex = index;
+        ALDAREX.GameDataMgr.propData.rewardChoiceIndex = index;
         ZEventCenter.DispatchEvent(new ZEvent("REWAED_CHOICE_UPDATE"));   
     }
     public void Init(uint id, uint num, int index)
@@ -55,7 +54,7 @@ public class RewardChoiceItem : UI.ItemBase
         ID = id;
         this.num = num;
         this.index = index;
-        PropUnit propUnit = GameDataMgr.propData.GetPropUnit((uint)GameDataMgr.propData.curPropID);
+        PropUnit propUnit = ALDAREX.GameDataMgr.propData.GetPropUnit((uint)ALDAREX.GameDataMgr.propData.curPropID);
         // Type is checked on the prop being opened (curPropID), not on this reward, so every row
         // in one list takes the same branch.
         if (propUnit.config.type == 53)
@@ -79,7 +78,7 @@ public class RewardChoiceItem : UI.ItemBase
 
         // Check state is recomputed on each Init, so rebuilding rows after a selection keeps
         // exactly one checked.
-        Check_go.SetActive(index == GameDataMgr.propData.rewardChoiceIndex);
+        Check_go.SetActive(index == ALDAREX.GameDataMgr.propData.rewardChoiceIndex);
     }
 
 }

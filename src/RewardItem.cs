@@ -1,7 +1,4 @@
 using UnityEngine;
-using CSprotocol;
-using ALDAREX;
-using ZController.UICoolDown;
 
 /// <summary>
 /// Reward popup cell; hallows, beauty and loyalty-soul props take separate paths because their
@@ -84,10 +81,10 @@ public class RewardItem : UI.ItemBase
             InsIcon.GoodsIcon.Initialize(ID);
             // A hero the player already owned is shown as chips; the count is multiplied by the
             // hero's PieceChange, e.g. 2 heroes with PieceChange 30 show 60.
-            if (propUnit.Type == PROP_TYPE.PT_HERO && GameDataMgr.heroData.IsBeforHaveHero((uint)propUnit.HeroId))
+            if (propUnit.Type == PROP_TYPE.PT_HERO && ALDAREX.GameDataMgr.heroData.IsBeforHaveHero((uint)propUnit.HeroId))
             {
                 InsIcon.GoodsIcon.SetChipActive(true);
-                num = unit.num * (uint)GameDataMgr.heroData.GetHeroUnit((uint)unit.HeroId).PieceChange;
+                num = unit.num * (uint)ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)unit.HeroId).PieceChange;
             }
             else
             {
@@ -129,7 +126,7 @@ public class RewardItem : UI.ItemBase
     public void UpdateHallowsRewardView()
     {
         // The shown data comes from the shared hallows reward list, not from propUnit.
-        HallowsRewardUnit rewardUnit = GameDataMgr.propData.GetRewardsHallowsAtList();
+        HallowsRewardUnit rewardUnit = ALDAREX.GameDataMgr.propData.GetRewardsHallowsAtList();
         InsIcon.SetIconType(() =>
         {
             InsIcon.GoodsIcon.Initialize(rewardUnit);
@@ -144,7 +141,7 @@ public class RewardItem : UI.ItemBase
     //显示忠魂奖励(类型53)//跟UpdateView区分开
     public void UpdataLoyaltySoulRewardView()
     {
-        LoyaltySoulUnit loyaltySoulunit = GameDataMgr.propData.GetRewardsLoyaltySoulAtList();
+        LoyaltySoulUnit loyaltySoulunit = ALDAREX.GameDataMgr.propData.GetRewardsLoyaltySoulAtList();
         InsIcon.SetIconType(() =>
         {
             InsIcon.GoodsIcon.InitializeLoyaltySoul(loyaltySoulunit.loyaltySoulTypeID, false, true);

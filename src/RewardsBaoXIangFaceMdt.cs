@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Ixlarel.Asset;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// 获得奖励的显示面板
@@ -73,7 +72,7 @@ public class RewardsBaoXiangFaceMdt : UI.MediatorBase<RewardsBaoXiangFaceView>
 
     public override void OnInit()
     {
-        rewardsBoxUnit = GameDataMgr.commonData.rewardsBaoXiangBtnUnit;
+        rewardsBoxUnit = ALDAREX.GameDataMgr.commonData.rewardsBaoXiangBtnUnit;
 
         JSUtil.SetAnchor(view.BG_go.GetComponent<UIWidget>(), 414, -458, -2, 2, go, 2);
         UIEventListener.Get(view.Ensure_go).onClick = OnEnsurButton;
@@ -92,7 +91,7 @@ public class RewardsBaoXiangFaceMdt : UI.MediatorBase<RewardsBaoXiangFaceView>
     public override void OnOpen()
     {
         UpdateButton();
-        view.RewardStr_txt.text = GameDataMgr.propData.rewardStr;
+        view.RewardStr_txt.text = ALDAREX.GameDataMgr.propData.rewardStr;
 
         #region 新修改
         isShowHero = false;
@@ -106,14 +105,14 @@ public class RewardsBaoXiangFaceMdt : UI.MediatorBase<RewardsBaoXiangFaceView>
         if (showIndex == 0)
         {
             view.Ensure_go.SetActive(false);
-            if (GameDataMgr.propData.curRewardPanelType == RewardPanelType.HALLOWSFAIL)
+            if (ALDAREX.GameDataMgr.propData.curRewardPanelType == RewardPanelType.HALLOWSFAIL)
             { 
                 view.HallowsFail_go.SetActive(false);
                 view.UIEffect_go.SetActive(false);
                 view.HallowsFail_go.SetActive(true);
                 // The failure style applies to this one display only and is reset to the universal
                 // type.
-                GameDataMgr.propData.curRewardPanelType = RewardPanelType.UNIVERSAL;
+                ALDAREX.GameDataMgr.propData.curRewardPanelType = RewardPanelType.UNIVERSAL;
             }
             else
             {
@@ -131,7 +130,7 @@ public class RewardsBaoXiangFaceMdt : UI.MediatorBase<RewardsBaoXiangFaceView>
                 OnOpenBack();
                 OnOpenBack = null;
             }
-            rewardDataList = GameDataMgr.propData.GetRewardsList();
+            rewardDataList = ALDAREX.GameDataMgr.propData.GetRewardsList();
             for (int i = 0; i < rewardDataList.Count; i++)
             {
                 GameObject go = GameObject_Instantiate.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/RewardPopupUI/RewardItem.prefab"));
@@ -153,19 +152,19 @@ public class RewardsBaoXiangFaceMdt : UI.MediatorBase<RewardsBaoXiangFaceView>
 
     public override void OnClose()
     {
-        if (UIMgr.isOpenFace(PanelID.ArenaInterServiceFace))
+        if (ALDAREX.UIMgr.isOpenFace(PanelID.ArenaInterServiceFace))
         {
             MsgArenaInterService.Instance.Req15001(); 
         }
 
-        GameDataMgr.propData.rewardStr = "";
+        ALDAREX.GameDataMgr.propData.rewardStr = "";
         for (int i = 0; i < delayIDs.Count; i++)
         {
             BehaviourUtil.StopCoroutine(delayIDs[i]);
         }
         
 
-        if (UIMgr.isOpenFace(PanelID.MainFace) && GuideMgr.guideVO == null)
+        if (ALDAREX.UIMgr.isOpenFace(PanelID.MainFace) && ALDAREX.GuideMgr.guideVO == null)
         {
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("OPEN_PANEL", 1));
         }
@@ -247,10 +246,10 @@ public class RewardsBaoXiangFaceMdt : UI.MediatorBase<RewardsBaoXiangFaceView>
         PropUnit prop = rewardItemList[showIndex].propUnit;
         // A hero reward opens the hero display and does not schedule the next reveal. Reopening
         // the panel continues the chain.
-        if (prop.Type == PROP_TYPE.PT_HERO && GameDataMgr.propData.IsAllowShowHeroModel)
+        if (prop.Type == PROP_TYPE.PT_HERO && ALDAREX.GameDataMgr.propData.IsAllowShowHeroModel)
         {
             isShowHero = true;
-            FaceCenter.OpenHeroComposeFace((uint)prop.HeroId);
+            ALDAREX.FaceCenter.OpenHeroComposeFace((uint)prop.HeroId);
         }
         else
         {
@@ -283,10 +282,10 @@ public class RewardsBaoXiangFaceMdt : UI.MediatorBase<RewardsBaoXiangFaceView>
             return;
         }
         Clear();
-        GameDataMgr.heroData.ClearBeforHeroList();
-        GameDataMgr.propData.ClearRewardsList();                // 弹窗清除道具数据
-        GameDataMgr.taskData.isRwarding = false;
-        FaceCenter.CloseRewardsFace();
+        ALDAREX.GameDataMgr.heroData.ClearBeforHeroList();
+        ALDAREX.GameDataMgr.propData.ClearRewardsList();                // 弹窗清除道具数据
+        ALDAREX.GameDataMgr.taskData.isRwarding = false;
+        ALDAREX.FaceCenter.CloseRewardsFace();
     }
 
     #region 新修改
@@ -356,16 +355,16 @@ public class RewardsBaoXiangFaceMdt : UI.MediatorBase<RewardsBaoXiangFaceView>
     {
         // When the panel closes, the layout type is consumed once and reset to Normal, and the
         // reward data is cleared.
-        LayoutType layout = GameDataMgr.propData.layoutType;
+        LayoutType layout = ALDAREX.GameDataMgr.propData.layoutType;
         if (layout == LayoutType.GveGetProp)
         {
-            FaceCenter.OpenGveTweenFace(GveTwType.FreeReward);
+            ALDAREX.FaceCenter.OpenGveTweenFace(GveTwType.FreeReward);
         }
-        GameDataMgr.propData.layoutType = LayoutType.Normal;
+        ALDAREX.GameDataMgr.propData.layoutType = LayoutType.Normal;
 
-        GameDataMgr.heroData.ClearBeforHeroList();
-        GameDataMgr.propData.ClearRewardsList();
-        GameDataMgr.taskData.isRwarding = false;
+        ALDAREX.GameDataMgr.heroData.ClearBeforHeroList();
+        ALDAREX.GameDataMgr.propData.ClearRewardsList();
+        ALDAREX.GameDataMgr.taskData.isRwarding = false;
     }
 
     /// <summary>
@@ -373,14 +372,14 @@ public class RewardsBaoXiangFaceMdt : UI.MediatorBase<RewardsBaoXiangFaceView>
     /// </summary>
     private void OnClickBGClearLayoutData()
     {
-        LayoutType layout = GameDataMgr.propData.layoutType;
+        LayoutType layout = ALDAREX.GameDataMgr.propData.layoutType;
         switch (layout)
         { 
             case LayoutType.PetAdventure:
                 CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_RESETUNSELECEPETTIME"));
                 break;
             case LayoutType.GveGetProp:
-                FaceCenter.OpenGveTweenFace(GveTwType.FreeReward);
+                ALDAREX.FaceCenter.OpenGveTweenFace(GveTwType.FreeReward);
                 break;
         }
     }

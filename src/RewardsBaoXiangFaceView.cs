@@ -1,6 +1,4 @@
 using UnityEngine;
-using ALDAREX;
-using CSprotocol;
 
 public class RewardsBaoXiangFaceView : RewardsBaoXiangUIPanel
 {

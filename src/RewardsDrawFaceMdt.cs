@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using Ixlarel.Asset;
 using ZMG;
-using ALDAREX;
 
 public class RewardsDrawFaceMdt : UI.MediatorBase<RewardsDrawFaceView>, IZUpdate
 {
@@ -44,7 +43,7 @@ public class RewardsDrawFaceMdt : UI.MediatorBase<RewardsDrawFaceView>, IZUpdate
 
     public override void OnInit()
     {
-        rewardsBoxUnit = GameDataMgr.commonData.rewardsBaoXiangBtnUnit;
+        rewardsBoxUnit = ALDAREX.GameDataMgr.commonData.rewardsBaoXiangBtnUnit;
 
         UIEventListener.Get(view.Button_One_go).onClick = OnOneClick;
         UIEventListener.Get(view.Button_Two_go).onClick = OnTwoClick;
@@ -71,12 +70,12 @@ public class RewardsDrawFaceMdt : UI.MediatorBase<RewardsDrawFaceView>, IZUpdate
         {
             spacetimer = 0;
             view.Ensure_go.SetActive(false);
-            if (GameDataMgr.propData.curRewardPanelType == RewardPanelType.HALLOWSFAIL)
+            if (ALDAREX.GameDataMgr.propData.curRewardPanelType == RewardPanelType.HALLOWSFAIL)
             {
                 view.HallowsFail_go.SetActive(false);
                 view.UIEffect_go.SetActive(false);
                 view.HallowsFail_go.SetActive(true);
-                GameDataMgr.propData.curRewardPanelType = RewardPanelType.UNIVERSAL;
+                ALDAREX.GameDataMgr.propData.curRewardPanelType = RewardPanelType.UNIVERSAL;
             }
             else
             {
@@ -90,7 +89,7 @@ public class RewardsDrawFaceMdt : UI.MediatorBase<RewardsDrawFaceView>, IZUpdate
                 rewardPanelTween[i].PlayForward();
             }
 
-            rewardDataList = GameDataMgr.propData.GetRewardsList();
+            rewardDataList = ALDAREX.GameDataMgr.propData.GetRewardsList();
             for (int i = 0; i < rewardDataList.Count; i++)
             {
                 GameObject go = GameObject_Instantiate.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/RewardPopupUI/RewardItem.prefab"));
@@ -154,10 +153,10 @@ public class RewardsDrawFaceMdt : UI.MediatorBase<RewardsDrawFaceView>, IZUpdate
 
     private void OnEnsurButton(GameObject go)
     {
-        GameDataMgr.heroData.ClearBeforHeroList();
-        GameDataMgr.propData.ClearRewardsList();                // 弹窗清除道具数据
-        GameDataMgr.taskData.isRwarding = false;
-        FaceCenter.CloseRewardsDrawFace();
+        ALDAREX.GameDataMgr.heroData.ClearBeforHeroList();
+        ALDAREX.GameDataMgr.propData.ClearRewardsList();                // 弹窗清除道具数据
+        ALDAREX.GameDataMgr.taskData.isRwarding = false;
+        ALDAREX.FaceCenter.CloseRewardsDrawFace();
     }
 
     #region 新修改
@@ -219,10 +218,10 @@ public class RewardsDrawFaceMdt : UI.MediatorBase<RewardsDrawFaceView>, IZUpdate
             rewardItemList[showIndex].Show();
 
             //-v-v-v-新增
-            if (rewardItemList[showIndex].propUnit.Type == PROP_TYPE.PT_HERO && GameDataMgr.propData.IsAllowShowHeroModel)
+            if (rewardItemList[showIndex].propUnit.Type == PROP_TYPE.PT_HERO && ALDAREX.GameDataMgr.propData.IsAllowShowHeroModel)
             {
                 isShowHero = true;
-                FaceCenter.OpenHeroComposeFace((uint)rewardItemList[showIndex].propUnit.HeroId);
+                ALDAREX.FaceCenter.OpenHeroComposeFace((uint)rewardItemList[showIndex].propUnit.HeroId);
             }
 
             showIndex++;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Item slot; its notify badge shows whether the item's fragments can be combined.
@@ -26,7 +25,7 @@ public class RobBaoWuItem : UI.ItemBase
 		UIEventListener.Get(mTransform.gameObject).onClick = OnBtn_RobBaoWu;
 		// The badge is created asynchronously; CallBackNotify stores it, and InitData updates it
 		// only once it exists.
-		NotifyMgr.CreatNotify(mTransform.gameObject, new Vector3(64.32f, 69f, 0f), itemPinziIcon.depth + 2, CallBackNotify);
+		ALDAREX.NotifyMgr.CreatNotify(mTransform.gameObject, new Vector3(64.32f, 69f, 0f), itemPinziIcon.depth + 2, CallBackNotify);
 	}
 
 	public override void OnDestroy()
@@ -52,20 +51,20 @@ public class RobBaoWuItem : UI.ItemBase
 		{
 			return false;
 		}
-		return GameDataMgr.robData.CanItemHeCheng(itemCfg);
+		return ALDAREX.GameDataMgr.robData.CanItemHeCheng(itemCfg);
 	}
 
 	private void OnBtn_RobBaoWu(GameObject obj)
 	{
 		// The shared raid screen mediator must already exist when a slot is clicked.
-		FaceCenter.robFaceMdt.RefreshRobItems(itemCfg, mTransform.gameObject);
+		ALDAREX.FaceCenter.robFaceMdt.RefreshRobItems(itemCfg, mTransform.gameObject);
 	}
 
 	public void InitData(JSCItemCfg itemCfg)
 	{
 		this.itemCfg = itemCfg;
 		itemIcon.spriteName = itemCfg.icon;
-		itemPinziIcon.spriteName = GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)itemCfg.level);
+		itemPinziIcon.spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)itemCfg.level);
 		if (notifyItem != null)
 		{
 			notifyItem.SetShowState(NotifyTip_HeCheng(null));

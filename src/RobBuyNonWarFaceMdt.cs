@@ -1,7 +1,6 @@
 using UI;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Dialog to buy and use anti-robbery items; nonWar 1 selects the small item and other values the
@@ -36,7 +35,7 @@ public class RobBuyNonWarFaceMdt : MediatorBase<RobBuyNonWarFaceView>
     {
         UIEventListener.Get(view.Button_close_go).onClick = delegate
         {
-            FaceCenter.CloseRobBuyNonWarFace();
+            ALDAREX.FaceCenter.CloseRobBuyNonWarFace();
         };
         // Both the use-result event and the general prop-use event redraw the owned count.
         CEvent.ZEventCenter.AddEventListener("EV_ROB_NONWAR_USE", UseFinish);
@@ -73,8 +72,8 @@ public class RobBuyNonWarFaceMdt : MediatorBase<RobBuyNonWarFaceView>
             view.Label_needNum_txt.text = CfgMgr.Instance.GetAllConfigCfg(1023).int_value.ToString();
             view.Label_buying_txt.text = JSUtil.FormatUIString(6042);
             curItemCfg = CfgMgr.Instance.GetItemCfg(1190002);
-            PropUnit unitCfg_1 = GameDataMgr.propData.GetPropUnitInCfg((uint)curItemCfg.id, 0u);
-            view.buying_bg_sp.spriteName = GameDataMgr.propData.GetIconQuatily(unitCfg_1.Quatily);
+            PropUnit unitCfg_1 = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)curItemCfg.id, 0u);
+            view.buying_bg_sp.spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily(unitCfg_1.Quatily);
             // Purple and orange quality turn on the flowing-light border.
             if (unitCfg_1.Quatily == PROP_QUATILY.PURPLE || unitCfg_1.Quatily == PROP_QUATILY.ORANGE)
             {
@@ -90,8 +89,8 @@ public class RobBuyNonWarFaceMdt : MediatorBase<RobBuyNonWarFaceView>
             view.Label_needNum_txt.text = CfgMgr.Instance.GetAllConfigCfg(1022).int_value.ToString();
             view.Label_buying_txt.text = JSUtil.FormatUIString(6041);
             curItemCfg = CfgMgr.Instance.GetItemCfg((int)ItemData.BIGNONWAR);
-            PropUnit unitCfg_2 = GameDataMgr.propData.GetPropUnitInCfg((uint)curItemCfg.id, 0u);
-            view.buying_bg_sp.spriteName = GameDataMgr.propData.GetIconQuatily(unitCfg_2.Quatily);
+            PropUnit unitCfg_2 = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)curItemCfg.id, 0u);
+            view.buying_bg_sp.spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily(unitCfg_2.Quatily);
             if (unitCfg_2.Quatily == PROP_QUATILY.PURPLE || unitCfg_2.Quatily == PROP_QUATILY.ORANGE)
             {
                 view.bg_liuguang_go.gameObject.SetActive(true);
@@ -108,7 +107,7 @@ public class RobBuyNonWarFaceMdt : MediatorBase<RobBuyNonWarFaceView>
     {
         num = 0;
         view.Button_willbuy_sp.spriteName = curItemCfg.icon;
-        PropUnit unitCfg = GameDataMgr.propData.GetPropUnitInCfg((uint)curItemCfg.id, 0u);
+        PropUnit unitCfg = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)curItemCfg.id, 0u);
         // The owned count decides whether the use button is enabled: 0 shows it in red and
         // disables use.
         num = (int)unitCfg.num;
@@ -141,7 +140,7 @@ public class RobBuyNonWarFaceMdt : MediatorBase<RobBuyNonWarFaceView>
         int payNum = CfgMgr.Instance.GetAllConfigCfg(1022).int_value;
         // Checked on the client only to show 20008 early; the request sends just the mode, not the
         // price.
-        if (GameDataMgr.playerData.Gold < payNum)
+        if (ALDAREX.GameDataMgr.playerData.Gold < payNum)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROE_RIGHT, 0, JSUtil.FormatUIString(20008));
             return;
@@ -152,7 +151,7 @@ public class RobBuyNonWarFaceMdt : MediatorBase<RobBuyNonWarFaceView>
     public void BuySmallNonWar(GameObject obj)
     {
         int payNum = CfgMgr.Instance.GetAllConfigCfg(1023).int_value;
-        if (GameDataMgr.playerData.Gold < payNum)
+        if (ALDAREX.GameDataMgr.playerData.Gold < payNum)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROE_RIGHT, 0, JSUtil.FormatUIString(20008));
             return;

@@ -1,6 +1,5 @@
 using System;
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the fragment detail screen. SetData must run before OnOpen, because UpdatePanel
@@ -82,7 +81,7 @@ public class RobChipInfoMdt : MediatorBase<RobChipInfoView>
 
     private void UpdatePanel()
     {
-        view.Label_name_txt.text = GameDataMgr.propData.GetNameStr(itemCfg.name, itemCfg.level);
+        view.Label_name_txt.text = ALDAREX.GameDataMgr.propData.GetNameStr(itemCfg.name, itemCfg.level);
         // Types 6 and 8 are shown from their own config; any other type is resolved through its
         // exchange entry to the item it exchanges into.
         propEquipCfg = itemCfg;
@@ -106,14 +105,14 @@ public class RobChipInfoMdt : MediatorBase<RobChipInfoView>
         view.Label_tz_tile_txt.text = itemCfg.descrip;
 
         //强化后指标
-        view.Label_strengLevel_txt.text = EString.EFormat("{0}/{1}", 1, GameDataMgr.playerData.Level*2);
+        view.Label_strengLevel_txt.text = EString.EFormat("{0}/{1}", 1, ALDAREX.GameDataMgr.playerData.Level*2);
         view.Label_refine_txt.text = EString.EFormat("{0}", propEquipCfg.quality);
         //基础属性
-        view.Label_jichu01_value_txt.text = EString.EFormat("{0}/{1}", 1, GameDataMgr.playerData.Level*2);
+        view.Label_jichu01_value_txt.text = EString.EFormat("{0}/{1}", 1, ALDAREX.GameDataMgr.playerData.Level*2);
         view.Label_jichu02_key_txt.text = EString.EFormat("{0}", JSUtil.GetAttributeName(propEquipCfg.att_type_1));
         view.Label_jichu02_value_txt.text = EString.EFormat("+{0}", propEquipCfg.att_fix_1);
         view.Label_refine01_key_txt.text = EString.EFormat("{0}", JSUtil.FormatUIString(2016));
-        view.Label_refine01_value_txt.text = EString.EFormat("{0}", 1, GameDataMgr.playerData.Level/2);
+        view.Label_refine01_value_txt.text = EString.EFormat("{0}", 1, ALDAREX.GameDataMgr.playerData.Level/2);
 
         view.Label_refine02_key_txt.text = EString.EFormat("{0}", JSUtil.GetAttributeName(refineCfg.attribute_1));
         // per_1 and value_2 are divided by 100 with integer-style truncation after the cast, so

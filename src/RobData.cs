@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 using ZTimer = ZEngine.ZTimer;
 
 public class RobData
@@ -143,7 +142,7 @@ public class RobData
         list.AddRange(itemCfgs);
 
 
-        List<PropUnit> itemCfgsByType = GameDataMgr.propData.GetBAOWUChipList();
+        List<PropUnit> itemCfgsByType = ALDAREX.GameDataMgr.propData.GetBAOWUChipList();
         for (int i = 0; i < itemCfgsByType.Count; i++)
         {
             // A fragment held in the bag is mapped to the treasure it builds through equip_id
@@ -157,7 +156,7 @@ public class RobData
             bool isBaoWu = itemCfgByType.item_type == (int) JSConstData.Prop.BAOWU ||
                            itemCfgByType.item_type == (int) JSConstData.Prop.HUNYU ||
                            itemCfgByType.item_type == (int) JSConstData.Prop.BAOWUFANGJU;
-            if (GameDataMgr.robData.GetExchangeCfg(itemCfgByType.id) != null && isBaoWu)
+            if (ALDAREX.GameDataMgr.robData.GetExchangeCfg(itemCfgByType.id) != null && isBaoWu)
             {
                 // Items already present, from the cache or earlier in this loop, are not added
                 // twice.
@@ -187,7 +186,7 @@ public class RobData
 
     public bool NotifyTip_HeCheng(CEvent.ZEvent e)
     {
-        if (!GameDataMgr.functionData.IsOpenRob(false))
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenRob(false))
         {
             return false;
         }
@@ -206,19 +205,19 @@ public class RobData
 
     public bool NotifyTip_Log(CEvent.ZEvent e)
     {
-        if (!GameDataMgr.functionData.IsOpenRob(false))
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenRob(false))
         {
             return false;
         }
 
         // The red-dot flag is stored per player ID in PlayerPrefs; a missing key counts as no new
         // log.
-        if (!UnityEngine.PlayerPrefs.HasKey(GameDataMgr.playerData.ID + "RobLogNew"))
+        if (!UnityEngine.PlayerPrefs.HasKey(ALDAREX.GameDataMgr.playerData.ID + "RobLogNew"))
         {
             return false;
         }
 
-        int value = UnityEngine.PlayerPrefs.GetInt(GameDataMgr.playerData.ID + "RobLogNew");
+        int value = UnityEngine.PlayerPrefs.GetInt(ALDAREX.GameDataMgr.playerData.ID + "RobLogNew");
         if (value == 1)
         {
             return true;
@@ -229,18 +228,18 @@ public class RobData
 
     public bool NotifyRob(CEvent.ZEvent e)
     {
-        if (!GameDataMgr.functionData.IsOpenRob(false))
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenRob(false))
         {
             return false;
         }
 
 
-        if (GameDataMgr.robData.NotifyTip_HeCheng(e))
+        if (ALDAREX.GameDataMgr.robData.NotifyTip_HeCheng(e))
         {
             return true;
         }
 
-        if (GameDataMgr.robData.NotifyTip_Log(e))
+        if (ALDAREX.GameDataMgr.robData.NotifyTip_Log(e))
         {
             return true;
         }
@@ -250,12 +249,12 @@ public class RobData
 
     public bool CanItemHeCheng(JSCItemCfg itemCfg)
     {
-        JSCExchangeCfg cfg = GameDataMgr.robData.GetExchangeCfg(itemCfg.id);
+        JSCExchangeCfg cfg = ALDAREX.GameDataMgr.robData.GetExchangeCfg(itemCfg.id);
         // needNum says how many of the six needItem slots are used; a slot is checked only when
         // needNum is above its index, so needNum 0 always allows crafting.
         if (cfg.needNum > 0)
         {
-            PropUnit unit = GameDataMgr.propData.GetPropUnitInCfg((uint) cfg.needItemID_1);
+            PropUnit unit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint) cfg.needItemID_1);
             if (unit.num < cfg.needItemNum_1)
             {
                 return false;
@@ -264,7 +263,7 @@ public class RobData
 
         if (cfg.needNum > 1)
         {
-            PropUnit unit = GameDataMgr.propData.GetPropUnitInCfg((uint) cfg.needItemID_2);
+            PropUnit unit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint) cfg.needItemID_2);
             if (unit.num < cfg.needItemNum_2)
             {
                 return false;
@@ -273,7 +272,7 @@ public class RobData
 
         if (cfg.needNum > 2)
         {
-            PropUnit unit = GameDataMgr.propData.GetPropUnitInCfg((uint) cfg.needItemID_3);
+            PropUnit unit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint) cfg.needItemID_3);
             if (unit.num < cfg.needItemNum_3)
             {
                 return false;
@@ -282,7 +281,7 @@ public class RobData
 
         if (cfg.needNum > 3)
         {
-            PropUnit unit = GameDataMgr.propData.GetPropUnitInCfg((uint) cfg.needItemID_4);
+            PropUnit unit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint) cfg.needItemID_4);
             if (unit.num < cfg.needItemNum_4)
             {
                 return false;
@@ -291,7 +290,7 @@ public class RobData
 
         if (cfg.needNum > 4)
         {
-            PropUnit unit = GameDataMgr.propData.GetPropUnitInCfg((uint) cfg.needItemID_5);
+            PropUnit unit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint) cfg.needItemID_5);
             if (unit.num < cfg.needItemNum_5)
             {
                 return false;
@@ -300,7 +299,7 @@ public class RobData
 
         if (cfg.needNum > 5)
         {
-            PropUnit unit = GameDataMgr.propData.GetPropUnitInCfg((uint) cfg.needItemID_6);
+            PropUnit unit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint) cfg.needItemID_6);
             if (unit.num < cfg.needItemNum_6)
             {
                 return false;

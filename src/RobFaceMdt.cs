@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UI;
-using ALDAREX;
-using DRARIRO;
+using ZMG;
 using Ixlarel.Asset;
 using CEvent;
 
@@ -70,7 +69,7 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
         UIEventListener.Get(view.Button_recover_go).onClick = OpenRecoverUI;
         UIEventListener.Get(view.Sprite_Bace_sp.gameObject).onClick = CloseTipsFace;
         UIEventListener.Get(view.Button_OnekeyRob_go, 223).onClick = OnClick_OnekeyRobBtn;
-        NotifyMgr.CreatNotifyPrefabOnBack(view.Button_log_go, view.Button_log_go.GetComponent<UISprite>().depth + 2,
+        ALDAREX.NotifyMgr.CreatNotifyPrefabOnBack(view.Button_log_go, view.Button_log_go.GetComponent<UISprite>().depth + 2,
             NotifyType.NotifyTip_Rob_Log, new Vector3(67.92f, 61.31f));
         // Refreshes the log badge once at init, since no push event may arrive before the first
         // view.
@@ -79,7 +78,7 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
 
     private void Notify(ZEvent z)
     {
-        NotifyMgr.Notify(NotifyType.NotifyTip_Rob_Log, GameDataMgr.robData.NotifyTip_Log());
+        ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_Rob_Log, ALDAREX.GameDataMgr.robData.NotifyTip_Log());
     }
 
     public override void OnDestroy()
@@ -146,7 +145,7 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
         {
             itemSelectId = (int)e.arg;
         }
-        itemCfgs = GameDataMgr.robData.GetRobItems();
+        itemCfgs = ALDAREX.GameDataMgr.robData.GetRobItems();
         // Order: item_type 6 first, then higher level first, then higher id first. For example,
         // levels 5, 3 come before level 2, and with levels tied, id 900 comes before 800.
         itemCfgs.Sort(delegate(JSCItemCfg item1, JSCItemCfg item2)
@@ -330,10 +329,10 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
                 view.centerType_sp.spriteName = "bwlx_fangyu";
                 break;
         }
-        view.Cur_Itembg_sp.spriteName = GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)itemCfg.level);
+        view.Cur_Itembg_sp.spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)itemCfg.level);
         view.Item_compose_sp.spriteName = itemCfg.icon;
         UIEventListener.Get(view.Item_compose_sp.gameObject).onClick = OnClickCenter;
-        exchangeCfg = GameDataMgr.robData.GetExchangeCfg(itemCfg.id);
+        exchangeCfg = ALDAREX.GameDataMgr.robData.GetExchangeCfg(itemCfg.id);
         if (exchangeCfg == null)
         {
             return find;
@@ -415,9 +414,9 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
             {
                 id = exchangeCfg.needItemID_6;
             }
-            PropUnit unit = GameDataMgr.propData.GetPropUnit((UInt32)id);
+            PropUnit unit = ALDAREX.GameDataMgr.propData.GetPropUnit((UInt32)id);
             view.debris[i].spriteName = itemCfg.icon;
-            view.debris_bg[i].spriteName = GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)itemCfg.level);
+            view.debris_bg[i].spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)itemCfg.level);
             view.LabName[i].text = CfgMgr.Instance.GetItemCfg(id).name;
             // A missing fragment marks the set incomplete and is queued in notIds for the bulk
             // take.
@@ -484,7 +483,7 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
     {
         string[] strs = obj.name.Split('_');
         int num = int.Parse(strs[1]);
-        JSCExchangeCfg cfg = GameDataMgr.robData.GetExchangeCfg(currItemCfg.id);
+        JSCExchangeCfg cfg = ALDAREX.GameDataMgr.robData.GetExchangeCfg(currItemCfg.id);
         int id = cfg.needItemID_1;
         if (num == 2)
         {
@@ -506,7 +505,7 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
         {
             id = cfg.needItemID_6;
         }
-        FaceCenter.OpenRobOtherFace(id);
+        ALDAREX.FaceCenter.OpenRobOtherFace(id);
     }
 
     private void OnClickHas(GameObject go)
@@ -516,12 +515,12 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
 
     private void OnClick_RobLogBtn(GameObject obj)
     {
-        FaceCenter.OpenRobLogFace();
+        ALDAREX.FaceCenter.OpenRobLogFace();
     }
 
     private void OnClick_RobNonWarBtn(GameObject obj)
     {
-        FaceCenter.OpenRobNonWarFace();
+        ALDAREX.FaceCenter.OpenRobNonWarFace();
     }
 
     /// <summary>
@@ -553,7 +552,7 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
             return;
         }
         //检查合成开关
-        if (!GameDataMgr.functionData.IsOpenFunction(113))
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction(113))
         {
             return;
         }
@@ -563,37 +562,37 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
 
         if (exchangeCfg.needItemID_1 > 0)
         {
-            composeNum = Mathf.Min((int)GameDataMgr.propData.GetPropUnitCount((UInt32)exchangeCfg.needItemID_1),
+            composeNum = Mathf.Min((int)ALDAREX.GameDataMgr.propData.GetPropUnitCount((UInt32)exchangeCfg.needItemID_1),
                 composeNum);
         }
 
         if (exchangeCfg.needItemID_2 > 0)
         {
-            composeNum = Mathf.Min((int)GameDataMgr.propData.GetPropUnitCount((UInt32)exchangeCfg.needItemID_2),
+            composeNum = Mathf.Min((int)ALDAREX.GameDataMgr.propData.GetPropUnitCount((UInt32)exchangeCfg.needItemID_2),
                 composeNum);
         }
 
         if (exchangeCfg.needItemID_3 > 0)
         {
-            composeNum = Mathf.Min((int)GameDataMgr.propData.GetPropUnitCount((UInt32)exchangeCfg.needItemID_3),
+            composeNum = Mathf.Min((int)ALDAREX.GameDataMgr.propData.GetPropUnitCount((UInt32)exchangeCfg.needItemID_3),
                 composeNum);
         }
 
         if (exchangeCfg.needItemID_4 > 0)
         {
-            composeNum = Mathf.Min((int)GameDataMgr.propData.GetPropUnitCount((UInt32)exchangeCfg.needItemID_4),
+            composeNum = Mathf.Min((int)ALDAREX.GameDataMgr.propData.GetPropUnitCount((UInt32)exchangeCfg.needItemID_4),
                 composeNum);
         }
 
         if (exchangeCfg.needItemID_5 > 0)
         {
-            composeNum = Mathf.Min((int)GameDataMgr.propData.GetPropUnitCount((UInt32)exchangeCfg.needItemID_5),
+            composeNum = Mathf.Min((int)ALDAREX.GameDataMgr.propData.GetPropUnitCount((UInt32)exchangeCfg.needItemID_5),
                 composeNum);
         }
 
         if (exchangeCfg.needItemID_6 > 0)
         {
-            composeNum = Mathf.Min((int)GameDataMgr.propData.GetPropUnitCount((UInt32)exchangeCfg.needItemID_6),
+            composeNum = Mathf.Min((int)ALDAREX.GameDataMgr.propData.GetPropUnitCount((UInt32)exchangeCfg.needItemID_6),
                 composeNum);
         }
             
@@ -616,14 +615,14 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
         if (e.arg == null || e.arg1 == null) //异常
         {
             isCanBackUp = true;
-            if (FaceCenter.robFaceMdt.isOpen)
+            if (ALDAREX.FaceCenter.robFaceMdt.isOpen)
             {
                 InitBaoWu(null);
             }
         }
         else
         {
-            if (FaceCenter.robFaceMdt.isOpen)
+            if (ALDAREX.FaceCenter.robFaceMdt.isOpen)
             {
                 PalyEffect();
             }
@@ -632,26 +631,26 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
 
     private void OpenRewardface()
     {
-        GameDataMgr.propData.ClearRewardsList();
+        ALDAREX.GameDataMgr.propData.ClearRewardsList();
         PropUnit unit = new PropUnit();
         unit.id = (UInt32)currItemCfg.id;
-        unit.num = (UInt32)GameDataMgr.propData.curPropNum;
-        GameDataMgr.propData.AddRewardsList(unit);
+        unit.num = (UInt32)ALDAREX.GameDataMgr.propData.curPropNum;
+        ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
         // If fewer were made than requested, a generic message is shown instead of the count
         // message.
-        if (composeNum != GameDataMgr.propData.curPropNum)
+        if (composeNum != ALDAREX.GameDataMgr.propData.curPropNum)
         {
-            GameDataMgr.propData.rewardStr = JSUtil.FormatUIString(40956);
+            ALDAREX.GameDataMgr.propData.rewardStr = JSUtil.FormatUIString(40956);
         }
         else if (currItemCfg.type == 6)
         {
-            GameDataMgr.propData.rewardStr = JSUtil.FormatUIString(40957, GameDataMgr.propData.curPropNum, unit.Name);
+            ALDAREX.GameDataMgr.propData.rewardStr = JSUtil.FormatUIString(40957, ALDAREX.GameDataMgr.propData.curPropNum, unit.Name);
         }
         else
         {
-            GameDataMgr.propData.rewardStr = JSUtil.FormatUIString(40958, GameDataMgr.propData.curPropNum, unit.Name);
+            ALDAREX.GameDataMgr.propData.rewardStr = JSUtil.FormatUIString(40958, ALDAREX.GameDataMgr.propData.curPropNum, unit.Name);
         }
-        FaceCenter.OpenRewardsFace();
+        ALDAREX.FaceCenter.OpenRewardsFace();
         InitBaoWu(null);
     }
 
@@ -662,12 +661,12 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
             view.ItemTip_pn.gameObject.SetActive(true);
             view.InsIcon.SetIconType(delegate { view.InsIcon.GoodsIcon.Initialize((uint)(currItemCfg.id)); });
             view.Info_txt.text = currItemCfg.descrip;
-            view.Lable_name_txt.text = GameDataMgr.propData.GetNameStr(currItemCfg.name, currItemCfg.level);
+            view.Lable_name_txt.text = ALDAREX.GameDataMgr.propData.GetNameStr(currItemCfg.name, currItemCfg.level);
         }
         else
         {
             Action fun = () => { InitBaoWu(null); };
-            FaceCenter.OpenEquipInfoFace(false, (uint)currItemCfg.id, fun, false, false, false, NextEquipType.None);
+            ALDAREX.FaceCenter.OpenEquipInfoFace(false, (uint)currItemCfg.id, fun, false, false, false, NextEquipType.None);
         }
     }
 
@@ -679,7 +678,7 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
     {
         isOneKeyRob = true;
         //检查开关是否开启
-        if (!GameDataMgr.functionData.IsOpenFunction(46))
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction(46))
         {
             return;
         }
@@ -691,12 +690,12 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
         }
         //检查体力值
         if (
-            !GameDataMgr.playerData.IsJingLiFulfil((UInt32) (CfgMgr.Instance.GetAllConfigCfg(30).int_value*
+            !ALDAREX.GameDataMgr.playerData.IsJingLiFulfil((UInt32) (CfgMgr.Instance.GetAllConfigCfg(30).int_value*
                                                              notIds.Count)))
         {
             return;
         }
-        FaceCenter.OpenRobFinishFace(-1, notIds, false);
+        ALDAREX.FaceCenter.OpenRobFinishFace(-1, notIds, false);
     }
 
     private void HideEffect()
@@ -774,8 +773,8 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
 
     public void OpenRecoverUI(GameObject obj)
     {
-        GameDataMgr.recoveryData.recoveryType = RecoveryData.RecoveryType.Treasure;
-        FaceCenter.OpenRecoveryFace();
+        ALDAREX.GameDataMgr.recoveryData.recoveryType = RecoveryData.RecoveryType.Treasure;
+        ALDAREX.FaceCenter.OpenRecoveryFace();
     }
 
     private void CloseTipsFace(GameObject obj)
@@ -790,7 +789,7 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
         // than every frame.
         if (Time.frameCount%8 == 0)
         {
-            if (GameDataMgr.robData.GetCurProtectTime() <= 0)
+            if (ALDAREX.GameDataMgr.robData.GetCurProtectTime() <= 0)
             {
                 view.Label_nowar_txt.text = "";
                 view.Label_timeTip_txt.text = JSUtil.FormatUIString(6021);
@@ -798,7 +797,7 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
             else
             {
                 view.Label_timeTip_txt.text = JSUtil.FormatUIString(6020);
-                view.Label_nowar_txt.text = JSUtil.GetTime(GameDataMgr.robData.GetCurProtectTime());
+                view.Label_nowar_txt.text = JSUtil.GetTime(ALDAREX.GameDataMgr.robData.GetCurProtectTime());
             }
         }
     }

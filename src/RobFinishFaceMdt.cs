@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using CEvent;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the results screen of a repeated raid: each "EV_ROB_ONEKEY" result adds a row and,
@@ -192,7 +191,7 @@ public class RobFinishFaceMdt : UI.MediatorBase<RobFinishFaceView>
 		{
 			return;
 		}
-		if (GameDataMgr.playerData.Jingli < CfgMgr.Instance.GetAllConfigCfg(30).int_value)
+		if (ALDAREX.GameDataMgr.playerData.Jingli < CfgMgr.Instance.GetAllConfigCfg(30).int_value)
 		{
 			view.Button_close_go.SetActive(value: true);
 			FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_MSG, 0, JSUtil.FormatUIString(20017));
@@ -207,7 +206,7 @@ public class RobFinishFaceMdt : UI.MediatorBase<RobFinishFaceView>
 
 	private void RefreshShow(ZEvent e)
 	{
-		RobData robData = GameDataMgr.robData;
+		RobData robData = ALDAREX.GameDataMgr.robData;
 		if (robData != null)
 		{
 			isGet = false;
@@ -290,11 +289,11 @@ public class RobFinishFaceMdt : UI.MediatorBase<RobFinishFaceView>
 
 	private void OnBtn_Close(GameObject obj)
 	{
-		FaceCenter.CloseRobFinishFace();
+		ALDAREX.FaceCenter.CloseRobFinishFace();
 		// Once an item has been obtained, the opponent list is closed as well.
 		if (isGet)
 		{
-			FaceCenter.CloseRobOtherFace();
+			ALDAREX.FaceCenter.CloseRobOtherFace();
 		}
 	}
 

@@ -1,8 +1,7 @@
 using System;
 using UI;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// One entry on the raid result list, showing experience, copper, an optional fragment and an
@@ -74,7 +73,7 @@ public class RobFinishItem : ItemBase
 			JSCItemCfg cfg = CfgMgr.Instance.GetItemCfg((int)data.chip.itemID);
 			Label_finished_txt.text = JSUtil.FormatUIString(6033, new object[]
 			{
-				GameDataMgr.propData.GetNameStr(cfg.name, cfg.level)
+				ALDAREX.GameDataMgr.propData.GetNameStr(cfg.name, cfg.level)
 			});
 		}
 		else

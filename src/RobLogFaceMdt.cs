@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using CEvent;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Raid history list; its rows are rebuilt on every log event.
@@ -20,7 +19,7 @@ public class RobLogFaceMdt : UI.MediatorBase<RobLogFaceView>
 	{
 		UIEventListener.Get(view.Button_close_go).onClick = delegate
 		{
-			FaceCenter.CloseRobLogFace();
+			ALDAREX.FaceCenter.CloseRobLogFace();
 		};
 	}
 
@@ -38,8 +37,8 @@ public class RobLogFaceMdt : UI.MediatorBase<RobLogFaceView>
 	private void OnSetView(ZEvent e)
 	{
 		// Opening the log clears this player's stored "new log" flag.
-		PlayerPrefs.SetInt(GameDataMgr.playerData.ID + "RobLogNew", 0);
-		RobData robData = GameDataMgr.robData;
+		PlayerPrefs.SetInt(ALDAREX.GameDataMgr.playerData.ID + "RobLogNew", 0);
+		RobData robData = ALDAREX.GameDataMgr.robData;
 		if (robData == null || robData.logList == null)
 		{
 			return;

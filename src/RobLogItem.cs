@@ -1,7 +1,6 @@
 using System;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// One line of the fragment loss log.
@@ -39,7 +38,7 @@ public class RobLogItem : ItemBase
 		// The robber's name is colored red inside the localized message.
 		itemtips.text = JSUtil.FormatUIString(6030, new object[]
 		{
-			GameDataMgr.propData.GetNameStr(itemCfg.name, itemCfg.level),
+			ALDAREX.GameDataMgr.propData.GetNameStr(itemCfg.name, itemCfg.level),
 			JSUtil.GetRedTxt(data.robberName)
 		});
 		// The time is a numeric timestamp cast to long for formatting.

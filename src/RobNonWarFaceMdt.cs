@@ -1,7 +1,6 @@
 using CEvent;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Shield screen: uses a small (1) or big (2) shield if owned, otherwise opens the buy screen for
@@ -21,7 +20,7 @@ public class RobNonWarFaceMdt : UI.MediatorBase<RobNonWarFaceView>
 	{
 		UIEventListener.Get(view.Button_close_go).onClick = delegate
 		{
-			FaceCenter.CloseRobNonWarFace();
+			ALDAREX.FaceCenter.CloseRobNonWarFace();
 		};
 		ZEventCenter.AddEventListener("EV_ROB_NONWAR_USE", RefreshUse);
 	}
@@ -38,12 +37,12 @@ public class RobNonWarFaceMdt : UI.MediatorBase<RobNonWarFaceView>
 
 	public void RefreshView()
 	{
-		bignonwar = GameDataMgr.propData.GetPropUnitInCfg(ItemData.BIGNONWAR);
-		smallnonwar = GameDataMgr.propData.GetPropUnitInCfg(ItemData.SMALLNONWAR);
+		bignonwar = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(ItemData.BIGNONWAR);
+		smallnonwar = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(ItemData.SMALLNONWAR);
 		// The shields are dereferenced here before the null checks below, so a missing config
 		// entry throws at this point.
 		view.item1_sp.spriteName = smallnonwar.Icon;
-		view.buy1bg_sp.spriteName = GameDataMgr.propData.GetIconQuatily(smallnonwar.Quatily);
+		view.buy1bg_sp.spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily(smallnonwar.Quatily);
 		// The glow effect is shown only for ORANGE and GODGOLD quality.
 		if (smallnonwar.Quatily == PROP_QUATILY.ORANGE || smallnonwar.Quatily == PROP_QUATILY.GODGOLD)
 		{
@@ -54,7 +53,7 @@ public class RobNonWarFaceMdt : UI.MediatorBase<RobNonWarFaceView>
 			view.bg_1liuguang_go.SetActive(value: false);
 		}
 		view.item8_sp.spriteName = bignonwar.Icon;
-		view.buy8bg_sp.spriteName = GameDataMgr.propData.GetIconQuatily(bignonwar.Quatily);
+		view.buy8bg_sp.spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily(bignonwar.Quatily);
 		if (bignonwar.Quatily == PROP_QUATILY.ORANGE || bignonwar.Quatily == PROP_QUATILY.GODGOLD)
 		{
 			view.bg_8liuguang_go.SetActive(value: true);
@@ -116,7 +115,7 @@ public class RobNonWarFaceMdt : UI.MediatorBase<RobNonWarFaceView>
 		}
 		else
 		{
-			FaceCenter.OpenRobBuyNonWarFace(1);
+			ALDAREX.FaceCenter.OpenRobBuyNonWarFace(1);
 		}
 	}
 
@@ -137,7 +136,7 @@ public class RobNonWarFaceMdt : UI.MediatorBase<RobNonWarFaceView>
 		}
 		else
 		{
-			FaceCenter.OpenRobBuyNonWarFace(2);
+			ALDAREX.FaceCenter.OpenRobBuyNonWarFace(2);
 		}
 	}
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using CEvent;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Opponent picker: players first, then robots, with a refresh cooldown counted down in ZUpdate.
@@ -24,7 +23,7 @@ public class RobOtherFaceMdt : UI.MediatorBase<RobOtherFaceView>, IZUpdate
 	{
 		UIEventListener.Get(view.Button_close_go).onClick = delegate
 		{
-			FaceCenter.CloseRobOtherFace();
+			ALDAREX.FaceCenter.CloseRobOtherFace();
 		};
 		UIEventListener.Get(view.Button_change_go).onClick = ChangeOtherList;
 		ZEventCenter.AddEventListener("EV_ROB_REQUST_OTHER", RefreshRobOtherList);
@@ -59,8 +58,8 @@ public class RobOtherFaceMdt : UI.MediatorBase<RobOtherFaceView>, IZUpdate
 
 	public void RefreshRobOtherList(ZEvent e)
 	{
-		RobData.Role[] role = GameDataMgr.robData.role;
-		uint[] robot = GameDataMgr.robData.robot;
+		RobData.Role[] role = ALDAREX.GameDataMgr.robData.role;
+		uint[] robot = ALDAREX.GameDataMgr.robData.robot;
 		view.Grid_grd.gameObject.SetActive(value: true);
 		UnityEngine.GameObject loadedAsset = Ixlarel.Asset.AssetMgr.GetLoadedAsset<UnityEngine.GameObject>("UI/RobUI/RobOtherItem.prefab");
 		UI.ItemBase.ClearItemBase(robOtherItems);
@@ -91,7 +90,7 @@ public class RobOtherFaceMdt : UI.MediatorBase<RobOtherFaceView>, IZUpdate
 		}
 		view.Grid_grd.repositionNow = true;
 		UIEventListener.Get(view.Button_change_go).onClick = ChangeOtherList;
-		view.Label_powernum_txt.text = GameDataMgr.playerData.Jingli.ToString();
+		view.Label_powernum_txt.text = ALDAREX.GameDataMgr.playerData.Jingli.ToString();
 		view.Label_neednum_txt.text = JSUtil.FormatUIString(6024);
 	}
 
@@ -135,7 +134,7 @@ public class RobOtherFaceMdt : UI.MediatorBase<RobOtherFaceView>, IZUpdate
 		// that opponent's row.
 		uint lvType = (uint)e.arg;
 		uint num = (uint)e.arg1;
-		LevelMgr.EnterCheckPointPVP(lvType);
+		ALDAREX.LevelMgr.EnterCheckPointPVP(lvType);
 		if (lvType != 0)
 		{
 			FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_MSG, 0, JSUtil.FormatUIString(6054));

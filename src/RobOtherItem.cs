@@ -3,8 +3,7 @@ using System;
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// One raid target row, filled either from a bot config or from a real player's data.
@@ -183,13 +182,13 @@ public class RobOtherItem : ItemBase
 	/// </summary>
 	private void OnBtn_RobOnce(GameObject obj)
 	{
-		if (!GameDataMgr.playerData.IsJingLiFulfil(2u))
+		if (!ALDAREX.GameDataMgr.playerData.IsJingLiFulfil(2u))
 		{
 			return;
 		}
-		if (GameDataMgr.robData.GetCurProtectTime() > 0)
+		if (ALDAREX.GameDataMgr.robData.GetCurProtectTime() > 0)
 		{
-			FaceCenter.OpenDialogFace(JSUtil.FormatUIString(6019, new object[0]), DialogType.Cancel_Sure, new Action[]
+			ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(6019, new object[0]), DialogType.Cancel_Sure, new Action[]
 			{
 				delegate
 				{
@@ -207,22 +206,22 @@ public class RobOtherItem : ItemBase
 	{
 		// The listener removes itself, so each click handles exactly one reply.
 		ZEventCenter.RemoveEventListener("GET_OTHEE_PLAYER_DATA", new EventFunc<ZEvent>(GetOtherPlayerDataBack));
-		GameDataMgr.robData.CurdebrisId = (uint)itemCfg.id;
+		ALDAREX.GameDataMgr.robData.CurdebrisId = (uint)itemCfg.id;
 		MsgRob.Instance.SetReqRobFubenEnterData((uint)itemCfg.id, roleId);
 		// Raids on players enter a random checkpoint from big type 9.
-		LevelMgr.EnterCheckPoint(GameDataMgr.levelData.GetRandomIdByList(GameDataMgr.levelData.GetCheckpointCfgListByBigType(9)), "", COUNTRY.NONE, OFFICE_NAME.NONE, "", 0u, 0u, "", false, FunctionFightType.FFT_None);
+		ALDAREX.LevelMgr.EnterCheckPoint(ALDAREX.GameDataMgr.levelData.GetRandomIdByList(ALDAREX.GameDataMgr.levelData.GetCheckpointCfgListByBigType(9)), "", COUNTRY.NONE, OFFICE_NAME.NONE, "", 0u, 0u, "", false, FunctionFightType.FFT_None);
 	}
 	/// <summary>
 	/// Bot raids do not enter a fight; they go straight to the finish screen with a count of 1.
 	/// </summary>
 	public void OnBtn_RobotOnce(GameObject obj)
 	{
-		if (!GameDataMgr.playerData.IsJingLiFulfil(2u))
+		if (!ALDAREX.GameDataMgr.playerData.IsJingLiFulfil(2u))
 		{
 			return;
 		}
 		// Besides the 2-energy check, energy must also reach the value of config entry 30.
-		if ((long)GameDataMgr.playerData.Jingli < CfgMgr.Instance.GetAllConfigCfg(30).int_value)
+		if ((long)ALDAREX.GameDataMgr.playerData.Jingli < CfgMgr.Instance.GetAllConfigCfg(30).int_value)
 		{
 			FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_DATA_COMMON_ERROR, 0, new object[]
 			{
@@ -231,7 +230,7 @@ public class RobOtherItem : ItemBase
 			return;
 		}
 		// The raid is refused while you already own at least one of the target fragment.
-		if (GameDataMgr.propData.GetPropUnitInCfg((uint)itemCfg.id, 0u).num > 0u)
+		if (ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)itemCfg.id, 0u).num > 0u)
 		{
 			FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_DATA_COMMON_ERROR, 0, new object[]
 			{
@@ -239,7 +238,7 @@ public class RobOtherItem : ItemBase
 			});
 			return;
 		}
-		FaceCenter.OpenRobFinishFace(new object[]
+		ALDAREX.FaceCenter.OpenRobFinishFace(new object[]
 		{
 			1,
 			new List<int>
@@ -255,15 +254,15 @@ public class RobOtherItem : ItemBase
 	/// </summary>
 	public void OnBtn_RobotFive(GameObject obj)
 	{
-		if (!GameDataMgr.functionData.IsOpenFunction(45, true))
+		if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction(45, true))
 		{
 			return;
 		}
-		if (!GameDataMgr.playerData.IsJingLiFulfil(10u))
+		if (!ALDAREX.GameDataMgr.playerData.IsJingLiFulfil(10u))
 		{
 			return;
 		}
-		if (GameDataMgr.propData.GetPropUnitInCfg((uint)itemCfg.id, 0u).num > 0u)
+		if (ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)itemCfg.id, 0u).num > 0u)
 		{
 			FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_DATA_COMMON_ERROR, 0, new object[]
 			{
@@ -273,7 +272,7 @@ public class RobOtherItem : ItemBase
 		}
 		// The finish screen gets the count plus one item id per raid, so five copies of the same
 		// id are passed.
-		FaceCenter.OpenRobFinishFace(new object[]
+		ALDAREX.FaceCenter.OpenRobFinishFace(new object[]
 		{
 			5,
 			new List<int>

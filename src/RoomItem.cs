@@ -96,8 +96,8 @@ public class RoomItem : ItemBase
         // captured in OnAwake.
         SetCurRoomNum(roomID + 1 >= 10);
         SetCurRoomPos(curRoom);
-        roomNum_txt.text = Util.FormatUIString(60273, roomID + 1);
-        roomName_txt.text = Util.FormatUIString(60273, curRoom.roomName);
+        roomNum_txt.text = JSUtil.FormatUIString(60273, roomID + 1);
+        roomName_txt.text = JSUtil.FormatUIString(60273, curRoom.roomName);
         notifyItem.SetShowState(ALDAREX.GameDataMgr.hallMapData.hallMap_Dic[roomID].isRoomHaveRedPoint());
     }
     private void SetCurRoomNum(bool isMoroThanTen)

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// One equip slot in the rune page. SetIndex must run before Init or a click, because both read
@@ -73,14 +72,14 @@ public class RuneIconItem : UI.ItemBase {
 	/// </summary>
 	private void fuWenClick(GameObject go){
 		//升级前置条件
-		if (runeCfg.openlevel > GameDataMgr.playerData.Level) {
+		if (runeCfg.openlevel > ALDAREX.GameDataMgr.playerData.Level) {
 			return;
 		}
 
 		//升级
 		if (runeUnit != null) {
 			// Slot numbers passed on are one-based: index 0 is slot 1.
-			FaceCenter.OpenMingGeShuXinFace (runeUnit.runeID, 60001, 60002, index + 1);
+			ALDAREX.FaceCenter.OpenMingGeShuXinFace (runeUnit.runeID, 60001, 60002, index + 1);
 		}
 
 	}
@@ -114,7 +113,7 @@ public class RuneIconItem : UI.ItemBase {
 			ui_greend01_go.SetActive (false);
 			// An empty slot that is unlocked shows nothing; a locked one shows the lock and its
 			// unlock level.
-			if (runeCfg.openlevel <= GameDataMgr.playerData.Level) {
+			if (runeCfg.openlevel <= ALDAREX.GameDataMgr.playerData.Level) {
 				
 				xinxi.SetActive (false);
 				suo.SetActive (false);
@@ -135,20 +134,20 @@ public class RuneIconItem : UI.ItemBase {
 			ui_mingge_yuan_ps.gameObject.SetActive (false);
 			// An ID missing from runeDic clears the icon but leaves runeUnit and the labels from
 			// the last call.
-			if (GameDataMgr.mingGeData.runeDic.ContainsKey (id)) {
-				runeUnit = GameDataMgr.mingGeData.runeDic [id];
+			if (ALDAREX.GameDataMgr.mingGeData.runeDic.ContainsKey (id)) {
+				runeUnit = ALDAREX.GameDataMgr.mingGeData.runeDic [id];
 				item = CfgMgr.Instance.GetItemCfg ((int)runeUnit.itemID);
 				JSUtil.SetNameStr (shuxing, item.name +  JSUtil.FormatUIString(7 ,(int)runeUnit.level) , item.level);
 
-				JSCRuneUpgradeCfg thisLevCfg = GameDataMgr.mingGeData.getRuneUp ((int)runeUnit.itemID, (int)runeUnit.level);
+				JSCRuneUpgradeCfg thisLevCfg = ALDAREX.GameDataMgr.mingGeData.getRuneUp ((int)runeUnit.itemID, (int)runeUnit.level);
 				// The upgrade hint is only turned on here, never off, on this branch; an earlier
 				// true state can stay.
 				if(runeUnit.level<thisLevCfg.maxlevel){
 					
-					runeUp = GameDataMgr.mingGeData.getRuneUp ((int)runeUnit.itemID, (int)runeUnit.level + 1);
+					runeUp = ALDAREX.GameDataMgr.mingGeData.getRuneUp ((int)runeUnit.itemID, (int)runeUnit.level + 1);
 					// Item 4000010 must cover the next level's cost minus the rune's value, for
 					// example 50 needed with 30 held gives 20.
-					if (GameDataMgr.propData.IshavePropByNum (4000010u, runeUp.costItemNum - (int)runeUnit.value)) {//可升级
+					if (ALDAREX.GameDataMgr.propData.IshavePropByNum (4000010u, runeUp.costItemNum - (int)runeUnit.value)) {//可升级
 						ui_greend01_go.SetActive (true);
 						// The hint sits 20 units right of the label's centre and bobs between y
 						// -95 and -88.
@@ -164,7 +163,7 @@ public class RuneIconItem : UI.ItemBase {
 					icon.EquipIcon.SetLiuGuang (false);
 				});
 
-				if (item.relationHeroID.Contains (GameDataMgr.heroData.CurSeleteHeroId.ToString())) {
+				if (item.relationHeroID.Contains (ALDAREX.GameDataMgr.heroData.CurSeleteHeroId.ToString())) {
 					this.ui_mingge_yuan_ps.gameObject.SetActive (true);
 				}
 			} else {

@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using ClientCommonLib;
-using ClientCommonLibWS;
-using ALDAREX;
-using DRARIRO;
+using ZMG;
 using CEvent;
-using PathologicalGames;
 
 
 public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
@@ -88,22 +84,22 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
         // skipped, so list positions can drift from the icon slots.
         if (datas[0] == null && datas[1] == null)
         {
-            if (GameDataMgr.totemData.m_TotemList == null)
+            if (ALDAREX.GameDataMgr.totemData.m_TotemList == null)
             {
                 EDebug.LogError("打开图腾符石进阶界面数据错误setdata数据为空");
                 return;
             }
-            Totem = GameDataMgr.totemData.m_TotemList[0];
+            Totem = ALDAREX.GameDataMgr.totemData.m_TotemList[0];
             Totem.runeList.Clear();
             JSCTotemCfg jSCTotemCfg = CfgMgr.Instance.GetTotemCfg(Totem.id);
             string[] runeId = jSCTotemCfg.armoryid.Split(',');
             for (int i = 0; i < runeId.Length; i++)
             {
-                for (int j = 0; j < GameDataMgr.totemData.m_runeList.Count; j++)
+                for (int j = 0; j < ALDAREX.GameDataMgr.totemData.m_runeList.Count; j++)
                 {
-                    if (GameDataMgr.totemData.m_runeList[j].id == int.Parse(runeId[i]))
+                    if (ALDAREX.GameDataMgr.totemData.m_runeList[j].id == int.Parse(runeId[i]))
                     {
-                        Totem.runeList.Add(GameDataMgr.totemData.m_runeList[j]);
+                        Totem.runeList.Add(ALDAREX.GameDataMgr.totemData.m_runeList[j]);
                     }
                 }
             }
@@ -164,7 +160,7 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
 
     public override void OnInit()
     {
-        data = GameDataMgr.totemData;
+        data = ALDAREX.GameDataMgr.totemData;
         UI.ItemBase.ClearItemBase<TotemItem>(totemDic);
         AssetGOList assetItemList = view.mTransform.GetComponent<AssetGOList>();
         GameObject item = assetItemList.goList[0];
@@ -181,7 +177,7 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
         view.itemTable_grd.onInitializeItem = TotemRefreshEquip;
         // The wrap grid indexes rows downward as negative numbers, so the range runs from
         // -(count-1) to 0. TotemRefreshEquip takes the absolute value.
-        view.itemTable_grd.minIndex = -(Mathf.CeilToInt(GameDataMgr.totemData.m_TotemList.Count) - 1);
+        view.itemTable_grd.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.totemData.m_TotemList.Count) - 1);
         view.itemTable_grd.LieShu = 1;
         view.itemTable_grd.maxIndex = 0;
         view.itemTable_grd.enabled = true;
@@ -215,7 +211,7 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
 
     private void TotemRefreshEquip(GameObject go, int wrapIndex, int realIndex)
     {
-        List<Totem_Item> listTotem = GameDataMgr.totemData.m_TotemList;
+        List<Totem_Item> listTotem = ALDAREX.GameDataMgr.totemData.m_TotemList;
         TotemItem slot = (TotemItem)totemDic[go];
         // Indices at or beyond the totem count hide the pooled slot instead of binding it.
         realIndex = System.Math.Abs(realIndex);
@@ -367,7 +363,7 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
                         iconList[ii].GoodsIcon.mTransform.name = runeId[ii].ToString();
                         iconList[ii].GoodsIcon.SetGoodNum("+" + (uint)Totem.runeList[ii].level);
                         iconList[ii].GoodsIcon.SetTipsFace(false);
-                        view.runeNotifyList[ii].SetActive(GameDataMgr.totemData.JudgeRuneLevelUp(Totem.runeList[ii]));
+                        view.runeNotifyList[ii].SetActive(ALDAREX.GameDataMgr.totemData.JudgeRuneLevelUp(Totem.runeList[ii]));
                     });
             }
         }
@@ -558,14 +554,14 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
                             levelUpItem[ii].mTransform.gameObject.SetActive(true);
                             levelUpItem[ii].GoodsIcon.Initialize((uint)itemId[ii].id);
                             string str = "";
-                            if (GameDataMgr.propData.GetPropUnitCount((uint)itemId[ii].id)
+                            if (ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)itemId[ii].id)
                                         >= (uint)itemId[ii].num)
                             {
-                                str = string.Format("{0}/{1}", GameDataMgr.propData.GetPropUnitCount((uint)itemId[ii].id), (uint)itemId[ii].num);
+                                str = string.Format("{0}/{1}", ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)itemId[ii].id), (uint)itemId[ii].num);
                             }
                             else
                             {
-                                str = JSUtil.GetRedTxt(string.Format("{0}/{1}", GameDataMgr.propData.GetPropUnitCount((uint)itemId[ii].id),
+                                str = JSUtil.GetRedTxt(string.Format("{0}/{1}", ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)itemId[ii].id),
                                     (uint)itemId[ii].num));
                             }
 
@@ -601,7 +597,7 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
                             if (itemId[ii].id == ItemData.COPPERID)
                             {
                                 if (itemId[ii].num
-                                        > (long)GameDataMgr.playerData.Copper)
+                                        > (long)ALDAREX.GameDataMgr.playerData.Copper)
                                 {
                                     if (canLevelBtn)
                                     {
@@ -712,7 +708,7 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
     /// </summary>
     bool IsEnoughGrowUpItem(int id, int num)
     {
-        if (GameDataMgr.propData.GetPropUnitCount((uint)id)
+        if (ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)id)
                 >= num)
         {
             return true;
@@ -788,8 +784,8 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
             int addNum = (int)levelUpDic[id];
             // The amount passed is the required count from the config, not the amount still
             // missing.
-            GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, id, levelUpDic[id]);
-            FaceCenter.OpenPropGetwayFace();
+            ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, id, levelUpDic[id]);
+            ALDAREX.FaceCenter.OpenPropGetwayFace();
         }
     }
 
@@ -816,10 +812,10 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
             {
                 if (itemId[i].id > 0 && itemId[i].id != ItemData.COPPERID)
                 {
-                    if (GameDataMgr.propData.GetPropUnitCount((uint)itemId[i].id)
+                    if (ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)itemId[i].id)
                         < (uint)itemId[i].num)
                     {
-                        DRARIRO.FloatTextMgr.FloatText((FLOAT_TEXT_ID)1, 0, JSUtil.FormatUIString(300083));
+                        ZMG.FloatTextMgr.FloatText((FLOAT_TEXT_ID)1, 0, JSUtil.FormatUIString(300083));
                         return;
                     }
                 }
@@ -828,9 +824,9 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
                     if (itemId[i].id == ItemData.COPPERID)
                     {
                         if (itemId[i].num
-                            > (long)GameDataMgr.playerData.Copper)
+                            > (long)ALDAREX.GameDataMgr.playerData.Copper)
                         {
-                            DRARIRO.FloatTextMgr.FloatText((FLOAT_TEXT_ID)1, 0, JSUtil.FormatUIString(300084));
+                            ZMG.FloatTextMgr.FloatText((FLOAT_TEXT_ID)1, 0, JSUtil.FormatUIString(300084));
                             return;
                         }
                     }
@@ -839,7 +835,7 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
         }
         else
         {
-            DRARIRO.FloatTextMgr.FloatText((FLOAT_TEXT_ID)1, 0, JSUtil.FormatUIString(300088));
+            ZMG.FloatTextMgr.FloatText((FLOAT_TEXT_ID)1, 0, JSUtil.FormatUIString(300088));
             return;
         }
 

@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using ZM;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Mediator for the rune breakdown screen. It recycles a fixed pool of item cells in a 9-column
@@ -63,8 +62,8 @@ public class RuneResolveFaceMdt : UI.MediatorBase<RuneResolveFaceview>
     }
     public override void OnClose()
     {
-        CEvent.ZEventCenter.RemoveEventListener(CEvent.GlobalEvent.EV_RUNERESOLVE, UpdateClear);
-        CEvent.ZEventCenter.RemoveEventListener(CEvent.GlobalEvent.USING_PROP, UpdateItem);
+        CEvent.ZEventCenter.RemoveEventListener(PanelEventID.EV_RUNERESOLVE, UpdateClear);
+        CEvent.ZEventCenter.RemoveEventListener(PanelEventID.USING_PROP, UpdateItem);
         BehaviourUtil.StopCoroutine(delayID);
     }
 
@@ -84,14 +83,14 @@ public class RuneResolveFaceMdt : UI.MediatorBase<RuneResolveFaceview>
         UpdateClear(null);
         UpdateItem(null);
         data.UpdateResolveList();
-        CEvent.ZEventCenter.AddEventListener(CEvent.GlobalEvent.EV_RUNERESOLVE, UpdateClear);
-        CEvent.ZEventCenter.AddEventListener(CEvent.GlobalEvent.USING_PROP, UpdateItem);
+        CEvent.ZEventCenter.AddEventListener(PanelEventID.EV_RUNERESOLVE, UpdateClear);
+        CEvent.ZEventCenter.AddEventListener(PanelEventID.USING_PROP, UpdateItem);
     }
 
     public override void OnInit()
     {
-        data = GameDataMgr.totemData;
-        runeList = GameDataMgr.propData.GetTotem_RuneList();
+        data = ALDAREX.GameDataMgr.totemData;
+        runeList = ALDAREX.GameDataMgr.propData.GetTotem_RuneList();
 
         UI.ItemBase.ClearItemBase(runeDic);
         var lists = view.mTransform.GetComponent<AssetGOList>();
@@ -125,7 +124,7 @@ public class RuneResolveFaceMdt : UI.MediatorBase<RuneResolveFaceview>
     }
     private void RuneRefreshEquip(GameObject go, int wrapIndex, int realIndex)
     {
-        List<Rune_Item> itemList = GameDataMgr.totemData.RuneResolveList;
+        List<Rune_Item> itemList = ALDAREX.GameDataMgr.totemData.RuneResolveList;
         TotemItem item = runeDic[go];
         // realIndex is zero or negative, so its absolute value is the row. For example, realIndex
         // -2 with wrapIndex 13 gives 2*9 + 13%9 = 22.
@@ -186,7 +185,7 @@ public class RuneResolveFaceMdt : UI.MediatorBase<RuneResolveFaceview>
         ALDAREX.GameDataMgr.propData.AddRewardsList(ALDAREX.GameDataMgr.totemData.Resolve_Reward);
         // Only exactly 1 or 10 rewards open a reward face. Any other count fills the reward list
         // but shows nothing. The handle is kept so OnClose can stop the delayed open.
-        if (GameDataMgr.totemData.Resolve_Reward.Count == 1)
+        if (ALDAREX.GameDataMgr.totemData.Resolve_Reward.Count == 1)
         {
             delayID = BehaviourUtil.DelayCall(0.1f, 
                 () => ALDAREX.FaceCenter.OpenRewardsFace());
@@ -265,7 +264,7 @@ public class RuneResolveFaceMdt : UI.MediatorBase<RuneResolveFaceview>
             UpdateItem(null);
             return;
         }
-        List<Rune_Item> itemList = GameDataMgr.totemData.RuneResolveList;
+        List<Rune_Item> itemList = ALDAREX.GameDataMgr.totemData.RuneResolveList;
         bool haveQuality = false;
         // The list is checked first, so when nothing matches, the state and the button label stay
         // unchanged.
@@ -317,7 +316,7 @@ public class RuneResolveFaceMdt : UI.MediatorBase<RuneResolveFaceview>
             //存在 紫色 及以上品质
             if(itemCfg.armoryquality >= 3)  
             {
-                FaceCenter.OpenDialogFace(
+                ALDAREX.FaceCenter.OpenDialogFace(
                     content:JSUtil.FormatUIString(300077),
                     dialogType:DialogType.None,
                     funcArr: new System.Action[] {

@@ -1,5 +1,3 @@
-using ZM;
-using ALDAREX;
 using CEvent;
 
 /// <summary>
@@ -38,12 +36,12 @@ public class RuneShopFaceMdt : UI.MediatorBase<RuneShopFaceView>
     {
         view.Box3D_fbx.UnBind();
         view.effect_turn_go.SetActive(false);
-        ZEventCenter.RemoveEventListener(GlobalEvent.EV_RUNESHOPINFO, UpdateShow);
-        ZEventCenter.RemoveEventListener(GlobalEvent.EV_RUNESHOPTURNONE, UpdateTurn);
-        ZEventCenter.RemoveEventListener(GlobalEvent.EV_RUNESHOPTURNTEN, UpdateTurn);
-        ZEventCenter.RemoveEventListener(GlobalEvent.EV_SHOP_BUYED_ITEMS, UpdateShow);
-        ZEventCenter.RemoveEventListener(GlobalEvent.USING_PROP, UpdateShow);
-        ZEventCenter.RemoveEventListener(GlobalEvent.EV_PLAYER_INFO, UpdateShow);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_RUNESHOPINFO, UpdateShow);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_RUNESHOPTURNONE, UpdateTurn);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_RUNESHOPTURNTEN, UpdateTurn);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_SHOP_BUYED_ITEMS, UpdateShow);
+        ZEventCenter.RemoveEventListener(PanelEventID.USING_PROP, UpdateShow);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_PLAYER_INFO, UpdateShow);
         BehaviourUtil.StopCoroutine(delayID);
     }
 
@@ -91,12 +89,12 @@ public class RuneShopFaceMdt : UI.MediatorBase<RuneShopFaceView>
         MsgTotem.Instance.ReqRuneShopInfo();
         NotifyTurnBtn();
 
-        ZEventCenter.AddEventListener(GlobalEvent.EV_RUNESHOPINFO, UpdateShow);
-        ZEventCenter.AddEventListener(GlobalEvent.EV_RUNESHOPTURNONE, UpdateTurn);
-        ZEventCenter.AddEventListener(GlobalEvent.EV_RUNESHOPTURNTEN, UpdateTurn);
-        ZEventCenter.AddEventListener(GlobalEvent.EV_SHOP_BUYED_ITEMS, UpdateShow);
-        ZEventCenter.AddEventListener(GlobalEvent.USING_PROP, UpdateShow);
-        ZEventCenter.AddEventListener(GlobalEvent.EV_PLAYER_INFO, UpdateShow);
+        ZEventCenter.AddEventListener(PanelEventID.EV_RUNESHOPINFO, UpdateShow);
+        ZEventCenter.AddEventListener(PanelEventID.EV_RUNESHOPTURNONE, UpdateTurn);
+        ZEventCenter.AddEventListener(PanelEventID.EV_RUNESHOPTURNTEN, UpdateTurn);
+        ZEventCenter.AddEventListener(PanelEventID.EV_SHOP_BUYED_ITEMS, UpdateShow);
+        ZEventCenter.AddEventListener(PanelEventID.USING_PROP, UpdateShow);
+        ZEventCenter.AddEventListener(PanelEventID.EV_PLAYER_INFO, UpdateShow);
 
         // The buttons are re-enabled on every open, because a draw may have left them disabled.
         SetTurnBtnState(true);
@@ -110,7 +108,7 @@ public class RuneShopFaceMdt : UI.MediatorBase<RuneShopFaceView>
         view.turn_txt.text = propNum.ToString();
 
         //单抽
-        if (GameDataMgr.runeShopData.currentHaveFreeTime == 1)
+        if (ALDAREX.GameDataMgr.runeShopData.currentHaveFreeTime == 1)
         {
             view.turn1_txt.gameObject.SetActive(false);
             view.turn1Free_txt.gameObject.SetActive(true);
@@ -134,9 +132,9 @@ public class RuneShopFaceMdt : UI.MediatorBase<RuneShopFaceView>
             view.turn2_txt.text = JSUtil.GetRedTxt("10");
 
         view.probably_txt.text = JSUtil.FormatUIString(300061, 
-            GetQualityColor(GameDataMgr.runeShopData.MustGetColorType, 
-                             GameDataMgr.runeShopData.MustGetTime.ToString()),
-                             GetQualityColor(GameDataMgr.runeShopData.MustGetColorType));
+            GetQualityColor(ALDAREX.GameDataMgr.runeShopData.MustGetColorType, 
+                             ALDAREX.GameDataMgr.runeShopData.MustGetTime.ToString()),
+                             GetQualityColor(ALDAREX.GameDataMgr.runeShopData.MustGetColorType));
 
         view.chipNum_txt.text = ALDAREX.GameDataMgr.playerData.TotemEssence.ToString();
     }
@@ -150,7 +148,7 @@ public class RuneShopFaceMdt : UI.MediatorBase<RuneShopFaceView>
         JSCAllConfigCfg turnOne = CfgMgr.Instance.GetAllConfigCfg(1193);
         // A single draw needs either the configured count from 1193 or a free draw. Without
         // either, shop 1 opens instead.
-        if (GameDataMgr.propData.IshavePropByNum(costPropId, turnOne.int_value) || GameDataMgr.runeShopData.currentHaveFreeTime == 1)
+        if (ALDAREX.GameDataMgr.propData.IshavePropByNum(costPropId, turnOne.int_value) || ALDAREX.GameDataMgr.runeShopData.currentHaveFreeTime == 1)
         {
             MsgTotem.Instance.ReqRuneShopTurnOne();
             LoadModelBegin();
@@ -160,7 +158,7 @@ public class RuneShopFaceMdt : UI.MediatorBase<RuneShopFaceView>
         }
         else
         {
-            FaceCenter.OpenShopFace(1);
+            ALDAREX.FaceCenter.OpenShopFace(1);
         }
     }
     /// <summary>
@@ -171,7 +169,7 @@ public class RuneShopFaceMdt : UI.MediatorBase<RuneShopFaceView>
     {
         JSCAllConfigCfg turnTwo = CfgMgr.Instance.GetAllConfigCfg(1194);
         // The ten-fold draw has no free path and needs the count from 1194.
-        if (GameDataMgr.propData.IshavePropByNum(costPropId, turnTwo.int_value))
+        if (ALDAREX.GameDataMgr.propData.IshavePropByNum(costPropId, turnTwo.int_value))
         {
             MsgTotem.Instance.ReqRuneShopTurnTen();
             LoadModelBegin();
@@ -179,25 +177,25 @@ public class RuneShopFaceMdt : UI.MediatorBase<RuneShopFaceView>
         }
         else
         {
-            FaceCenter.OpenShopFace(1);
+            ALDAREX.FaceCenter.OpenShopFace(1);
         }
     }
 
     //跳转到碎片商店
     private void GotoChipClick(UnityEngine.GameObject go)
     {
-        FaceCenter.OpenShopFace(13);
+        ALDAREX.FaceCenter.OpenShopFace(13);
     }
 
     //跳转到符文神殿商店
     private void GotoShopClick(UnityEngine.GameObject go)
     {
-        FaceCenter.OpenShopFace(1);
+        ALDAREX.FaceCenter.OpenShopFace(1);
     }
 
     private void GotoRuneResolve(UnityEngine.GameObject go)
     {
-        FaceCenter.OpenRuneResolveFace();
+        ALDAREX.FaceCenter.OpenRuneResolveFace();
     }
 
     /// <summary>
@@ -242,14 +240,14 @@ public class RuneShopFaceMdt : UI.MediatorBase<RuneShopFaceView>
         }
         MsgTotem.Instance.ReqRuneShopInfo();
         ALDAREX.GameDataMgr.propData.ClearRewardsList();
-        ALDAREX.GameDataMgr.propData.AddRewardsList(GameDataMgr.runeShopData.propHaveList);
+        ALDAREX.GameDataMgr.propData.AddRewardsList(ALDAREX.GameDataMgr.runeShopData.propHaveList);
         // As with breakdown, only 1 or 10 rewards open a reward face.
-        if(GameDataMgr.runeShopData.propHaveList.Count == 1)
+        if(ALDAREX.GameDataMgr.runeShopData.propHaveList.Count == 1)
         {
             delayID = BehaviourUtil.DelayCall(0.1f,
                 () => ALDAREX.FaceCenter.OpenRewardsFace());
         }
-        else if (GameDataMgr.runeShopData.propHaveList.Count == 10)
+        else if (ALDAREX.GameDataMgr.runeShopData.propHaveList.Count == 10)
         {
             delayID = BehaviourUtil.DelayCall(0.1f,
                 () => ALDAREX.FaceCenter.OpenRewardsDrawFace());
@@ -320,16 +318,16 @@ public class RuneShopFaceMdt : UI.MediatorBase<RuneShopFaceView>
     {
         JSCAllConfigCfg turnOne = CfgMgr.Instance.GetAllConfigCfg(1193);
         //单抽按钮红点标记
-        if (GameDataMgr.runeShopData.currentHaveFreeTime > 0)    //免费
+        if (ALDAREX.GameDataMgr.runeShopData.currentHaveFreeTime > 0)    //免费
             view.turn1_Notify_go.SetActive(true);                //拥有后，免费红点标记
-        else if(GameDataMgr.propData.GetPropUnitCount(costPropId) >= turnOne.int_value)
+        else if(ALDAREX.GameDataMgr.propData.GetPropUnitCount(costPropId) >= turnOne.int_value)
             view.turn1_Notify_go.SetActive(true);                //拥有后，钻石红点标记
         else
             view.turn1_Notify_go.SetActive(false);               //拥有后，钻石，无免费都不需要红点标记
 
         //十连抽按钮是否需要红点标记
         JSCAllConfigCfg turnTwo = CfgMgr.Instance.GetAllConfigCfg(1194);        
-        if (GameDataMgr.propData.GetPropUnitCount(costPropId) >= turnTwo.int_value)
+        if (ALDAREX.GameDataMgr.propData.GetPropUnitCount(costPropId) >= turnTwo.int_value)
             view.turn2_Notify_go.SetActive(true);
         else
             view.turn2_Notify_go.SetActive(false);

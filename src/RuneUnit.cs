@@ -1,6 +1,5 @@
 using UnityEngine;
 using Net;
-using ALDAREX.Util;
 public class RuneUnit
 {
     public string runeID;

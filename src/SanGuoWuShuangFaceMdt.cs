@@ -2,7 +2,6 @@ using CEvent;
 using System.Collections.Generic;
 using UI;
 using DRARIRO;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for a placeholder screen; every handler is empty, and only the panel id binding does

@@ -2,7 +2,6 @@ using CEvent;
 using UI;
 using UnityEngine;
 using DRARIRO;
-using ALDAREX;
 
 /// <summary>
 /// Placeholder mediator; only the panel id is defined.

@@ -1,8 +1,5 @@
-using FairyGUI;
-using UnityEngine.UI.Extensions;
 using UnityEngine;
 using UnityEngine.UI;
-using Spine.Unity;
 
 /// <summary>
 /// Face view that only forwards construction to SanGuoZhiUIPanel.

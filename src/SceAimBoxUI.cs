@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 using ZMG;
 using Ixlarel.Asset;
 
@@ -49,7 +48,7 @@ public class SceAimBoxUI : UI.MediatorBase<SceAimBoxUIPanel>, IZUpdate
             spriteTip.transform.localPosition = JSUtil.GetVector3(data.uiTile_pos);
             // Progress is read from the chapter's checkpoint counts; a chapter with zero
             // checkpoints would make the fill divide by zero.
-            ChapterUnit chapter = GameDataMgr.levelData.GetChapterUnit(data.checkpoint_id) as ChapterUnit;
+            ChapterUnit chapter = ALDAREX.GameDataMgr.levelData.GetChapterUnit(data.checkpoint_id) as ChapterUnit;
             int _openCheckpoint = chapter.passCheckLen;
             int _totalCheckpoint = chapter.checkLen;
             // Example: 3 of 8 checkpoints passed gives a fill of 0.375 and the label "3/8".
@@ -59,7 +58,7 @@ public class SceAimBoxUI : UI.MediatorBase<SceAimBoxUIPanel>, IZUpdate
             // the claim button appears instead.
             labelTermDes.text = _openCheckpoint >= _totalCheckpoint ? "" : data.termDes;
             objButton.SetActive(_openCheckpoint >= _totalCheckpoint);
-            RewardBoxUnit unit = GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)data.reward);
+            RewardBoxUnit unit = ALDAREX.GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)data.reward);
             // The button is interactive only while the box count is zero; any other count disables
             // it and switches the label text.
             JSUtil.SetButtonState(objButton, unit.count == 0);
@@ -70,7 +69,7 @@ public class SceAimBoxUI : UI.MediatorBase<SceAimBoxUIPanel>, IZUpdate
         {
             // The hero list is cached before the claim request so the reward flow can compare
             // against it afterwards.
-            GameDataMgr.heroData.CacheBeforHeroList();
+            ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
             MsgLevel.Instance.ReqRewardCheckAimBox((uint)data.checkpoint_id);
         }
 
@@ -172,7 +171,7 @@ public class SceAimBoxUI : UI.MediatorBase<SceAimBoxUIPanel>, IZUpdate
         view.Button_left_go.SetActive(index > 0);
         // The right button is hidden on the last reward index, so index stays within 0 to
         // ChapterRewardLen - 1.
-        view.Button_right_go.SetActive(index < GameDataMgr.levelData.ChapterRewardLen - 1);
+        view.Button_right_go.SetActive(index < ALDAREX.GameDataMgr.levelData.ChapterRewardLen - 1);
 
         curShow.UpdateItem(curCfg);
     }
@@ -182,9 +181,9 @@ public class SceAimBoxUI : UI.MediatorBase<SceAimBoxUIPanel>, IZUpdate
         // The listener is removed before the face closes so a repeated push event cannot queue the
         // rewards twice.
         CEvent.ZEventCenter.RemoveEventListener("EV_CHAPTER_PUSH_AIM_BOX", PushCheckAimBoxData);
-        FaceCenter.CloseCheckAimBoxFace();
+        ALDAREX.FaceCenter.CloseCheckAimBoxFace();
 
-        RewardBoxUnit rewardBoxUnit = GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)curCfg.reward);
+        RewardBoxUnit rewardBoxUnit = ALDAREX.GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)curCfg.reward);
         // Each reward in the box is copied into a new PropUnit and queued before the rewards face
         // opens to show them.
         for (int i = 0; i < rewardBoxUnit.Rewards.Length; i++)
@@ -192,9 +191,9 @@ public class SceAimBoxUI : UI.MediatorBase<SceAimBoxUIPanel>, IZUpdate
             PropUnit propUnit = new PropUnit();
             propUnit.id = rewardBoxUnit.Rewards[i].id;
             propUnit.num = rewardBoxUnit.Rewards[i].num;
-            GameDataMgr.propData.AddRewardsList(propUnit);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(propUnit);
         }
-        FaceCenter.OpenRewardsFace();
+        ALDAREX.FaceCenter.OpenRewardsFace();
     }
 
     void OnClickLeftBtn(GameObject go)
@@ -208,7 +207,7 @@ public class SceAimBoxUI : UI.MediatorBase<SceAimBoxUIPanel>, IZUpdate
         curShow = curHide;
         curHide = temp;
 
-        curCfg = GameDataMgr.levelData.GetChapterRewardCfgByIndex(index);
+        curCfg = ALDAREX.GameDataMgr.levelData.GetChapterRewardCfgByIndex(index);
         UpdatePanel();
     }
 
@@ -216,14 +215,14 @@ public class SceAimBoxUI : UI.MediatorBase<SceAimBoxUIPanel>, IZUpdate
     {
         // Mirror of the left button: the new page starts one width to the right and is clamped to
         // the last index.
-        index = Mathf.Min(GameDataMgr.levelData.ChapterRewardLen - 1, ++index);
+        index = Mathf.Min(ALDAREX.GameDataMgr.levelData.ChapterRewardLen - 1, ++index);
         curHide.mTransform.localPosition = new Vector3(ITEM_POS_X, 0, 0);
 
         UIRewardItem temp = curShow;
         curShow = curHide;
         curHide = temp;
 
-        curCfg = GameDataMgr.levelData.GetChapterRewardCfgByIndex(index);
+        curCfg = ALDAREX.GameDataMgr.levelData.GetChapterRewardCfgByIndex(index);
         UpdatePanel();
     }
 

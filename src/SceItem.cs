@@ -2,9 +2,7 @@ using System;
 using ZMG;
 using CEvent;
 using UnityEngine;
-using ALDAREX;
-using Ixlarel.Assets.SubAssetMgr;
-using Ixlarel.Asset.ABLoadOperation;
+using static Ixlarel.Asset.ABLoadOperation;
 using System.Collections.Generic;
 using Ixlarel.Asset;
 
@@ -73,7 +71,7 @@ public class SceItem : UI.ItemBase
         if (checkPoint != null && checkPoint.id == id) return;
 
         this.ID = id;
-        this.checkPoint = GameDataMgr.levelData.GetCheckPointUnit(id);
+        this.checkPoint = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit(id);
         switch (checkPoint.cfg.bigType)
         {
             case (int)FunctionType.SCE:
@@ -147,7 +145,7 @@ public class SceItem : UI.ItemBase
         // the same style.
         mTransform.gameObject.SetActive(true);
         this.ID = id;
-        this.checkPoint = GameDataMgr.levelData.GetCheckPointUnit(id);
+        this.checkPoint = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit(id);
         mTransform.gameObject.name = EString.EFormat("{0}-{1}", checkPoint.cfg.name, checkPoint.cfg.id);
         this.mTransform.localPosition = JSUtil.GetVector3(checkPoint.cfg.localPos);
         // All styles are hidden first, so only the style for this stage stays visible.
@@ -174,7 +172,7 @@ public class SceItem : UI.ItemBase
         }
 
         // The tip shows only on the newly opened stage and only when its config allows it.
-        _newTip.SetActive(checkPoint.id == GameDataMgr.levelData.NewOpenCheckID && checkPoint.cfg.isShowNew);
+        _newTip.SetActive(checkPoint.id == ALDAREX.GameDataMgr.levelData.NewOpenCheckID && checkPoint.cfg.isShowNew);
     }
 
     //单
@@ -182,7 +180,7 @@ public class SceItem : UI.ItemBase
     {
         _large_sce.SetActive(true);
 
-        if (LevelMgr.IsOpening(checkPoint))
+        if (ALDAREX.LevelMgr.IsOpening(checkPoint))
         {
             switch (checkPoint.state)
             {
@@ -251,7 +249,7 @@ public class SceItem : UI.ItemBase
             _starList[i].SetActive(i < checkPoint.stars);
         }
 
-        var isOpen = LevelMgr.IsOpening(checkPoint);
+        var isOpen = ALDAREX.LevelMgr.IsOpening(checkPoint);
         _big_dikuang.spriteName = isOpen ? "guankadikuang01" : "guankadikuang02";
         // Setting red to 0 tints locked stages; open stages use white.
         _big_icon.color = new Color(isOpen ? 1 : 0, 1, 1);
@@ -265,7 +263,7 @@ public class SceItem : UI.ItemBase
         _mingjiang_sce.SetActive(true);
         _mingjiang_name.text = checkPoint.cfg.name;
         _mingjiang_icon.spriteName = checkPoint.cfg.LevelIcon;
-        _mingjiang_icon.color = LevelMgr.IsOpening(checkPoint) ? new Color(1, 1, 1) : new Color(0.5f, 0.5f, 0.5f);
+        _mingjiang_icon.color = ALDAREX.LevelMgr.IsOpening(checkPoint) ? new Color(1, 1, 1) : new Color(0.5f, 0.5f, 0.5f);
         _newTip.transform.localPosition = new Vector3(0, MINGJIANG_SCE_Y, 0);
     }
 
@@ -305,24 +303,24 @@ public class SceItem : UI.ItemBase
     {
         // The selected stage id is stored before the open check, so the info panel reads this
         // stage.
-        GameDataMgr.levelData.curMapID = checkPoint.id;
+        ALDAREX.GameDataMgr.levelData.curMapID = checkPoint.id;
         FunctionType openType = (FunctionType)checkPoint.cfg.bigType;
         switch (openType)
         {
             case FunctionType.SCE:
             case FunctionType.HXQY:
                 {
-                    if (!LevelMgr.IsOpening(checkPoint, true)) return;
-                    FaceCenter.OpenSceneInfoFace();
+                    if (!ALDAREX.LevelMgr.IsOpening(checkPoint, true)) return;
+                    ALDAREX.FaceCenter.OpenSceneInfoFace();
                 }
                 break;
             case FunctionType.MINGJIANG:
                 {
-                    if (!LevelMgr.IsOpening(checkPoint, true)) return;
+                    if (!ALDAREX.LevelMgr.IsOpening(checkPoint, true)) return;
                     // General stages also have to pass the entry-count check before their info
                     // panel opens.
-                    if (!LevelMgr.CanEnterCP_bigCount(checkPoint, 1, true)) return;
-                    FaceCenter.OpenSceneMingjiangceInfoFace();
+                    if (!ALDAREX.LevelMgr.CanEnterCP_bigCount(checkPoint, 1, true)) return;
+                    ALDAREX.FaceCenter.OpenSceneMingjiangceInfoFace();
                 }
                 break;
         }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UI;
-using ALDAREX;
 using ZMG;
 using Ixlarel.Asset;
 
@@ -72,13 +71,13 @@ public class SceMingjiangInfoFaceMdt : MediatorBase<MingjiangceInfoUIPanel>, IZU
     {
         List<NotifyType> types = new List<NotifyType>();
         types.Add(NotifyType.NT_heroSetTeam);//英雄编队
-        NotifyMgr.CreatNotifyPrefabMC(view.Button_buzhen_go, 40, types, new Vector3(90, 25));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.Button_buzhen_go, 40, types, new Vector3(90, 25));
     }
 
     void ResRefreshData(CEvent.ZEvent ev)
     {
         // A stage that is not yet open shows the full count, maxSweepCount out of maxSweepCount.
-        int count = _curCheckPoint.state == CHECK_POINT_STATE.NOT_OPEN ? _curCheckPoint.cfg.maxSweepCount : GameDataMgr.levelData.enter_surp_cound;
+        int count = _curCheckPoint.state == CHECK_POINT_STATE.NOT_OPEN ? _curCheckPoint.cfg.maxSweepCount : ALDAREX.GameDataMgr.levelData.enter_surp_cound;
         view.Label_enter_count_txt.text = EString.EFormat("{0}/{1}", count, _curCheckPoint.cfg.maxSweepCount);
     }
 
@@ -88,7 +87,7 @@ public class SceMingjiangInfoFaceMdt : MediatorBase<MingjiangceInfoUIPanel>, IZU
     void ResSweep(CEvent.ZEvent ev)
     {
         CEvent.ZEventCenter.RemoveEventListener("EV_CHPATER_SWEEP", ResSweep);
-        GameDataMgr.levelData.SweepDataList = (List<ResChapterFinishData>)ev.arg;
+        ALDAREX.GameDataMgr.levelData.SweepDataList = (List<ResChapterFinishData>)ev.arg;
         CEvent.ZEventCenter.AddEventListener("EV_MINGJIANGCE_ENTER_COUNT", ResMingjiangceRest);
         MsgLevel.Instance.ReqMingjiangceEnterCount();
     }
@@ -99,12 +98,12 @@ public class SceMingjiangInfoFaceMdt : MediatorBase<MingjiangceInfoUIPanel>, IZU
     void ResMingjiangceRest(CEvent.ZEvent ev)
     {
         CEvent.ZEventCenter.RemoveEventListener("EV_MINGJIANGCE_ENTER_COUNT", ResMingjiangceRest);
-        FaceCenter.OpenSceneSweepFace(_curCheckPoint, 1);
+        ALDAREX.FaceCenter.OpenSceneSweepFace(_curCheckPoint, 1);
     }
 
     void UpdatePanel()
     {
-        _curCheckPoint = GameDataMgr.levelData.GetCheckPointUnit(GameDataMgr.levelData.curMapID);
+        _curCheckPoint = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit(ALDAREX.GameDataMgr.levelData.curMapID);
 
         int[] idArray = JSUtil.GetArticle_Int(_curCheckPoint.cfg.npcArr);
 
@@ -119,7 +118,7 @@ public class SceMingjiangInfoFaceMdt : MediatorBase<MingjiangceInfoUIPanel>, IZU
         view.Sprite_country_sp.spriteName = HeroData.GetHeroCountry((HERO_COUNTRY)monsterCfg.country);
         // Player power is shown green when it meets the recommended power and red when it falls
         // below it.
-        view.Label_zhanli_txt.text = _curCheckPoint.cfg.power <= GameDataMgr.playerData.Power ? JSUtil.GetGreenTxt(GameDataMgr.playerData.Power.ToString()) : JSUtil.GetRedTxt(GameDataMgr.playerData.Power.ToString());
+        view.Label_zhanli_txt.text = _curCheckPoint.cfg.power <= ALDAREX.GameDataMgr.playerData.Power ? JSUtil.GetGreenTxt(ALDAREX.GameDataMgr.playerData.Power.ToString()) : JSUtil.GetRedTxt(ALDAREX.GameDataMgr.playerData.Power.ToString());
         view.Label_tuijian_zhanli_txt.text = _curCheckPoint.cfg.power.ToString();
 
         view.Sprite_shoucitongguan_sp.spriteName = CfgMgr.Instance.GetItemCfg(_curCheckPoint.cfg.firsttimedrop).largeIcon;
@@ -140,7 +139,7 @@ public class SceMingjiangInfoFaceMdt : MediatorBase<MingjiangceInfoUIPanel>, IZU
         }
 
         view.Label_action_txt.text = _curCheckPoint.cfg.action.ToString();//体力消耗
-        view.Button_sweep_go.SetActive(LevelMgr.IsSweepOpening(_curCheckPoint, false));
+        view.Button_sweep_go.SetActive(ALDAREX.LevelMgr.IsSweepOpening(_curCheckPoint, false));
     }
 
     void LoadModelFinish()
@@ -187,51 +186,51 @@ public class SceMingjiangInfoFaceMdt : MediatorBase<MingjiangceInfoUIPanel>, IZU
 
     void OnClickCloseBtn(GameObject go)
     {
-        FaceCenter.CloseSceneMingjiangceInfoFace();
+        ALDAREX.FaceCenter.CloseSceneMingjiangceInfoFace();
     }
 
     void OnClickBuzhenBtn(GameObject go)
     {
-        FaceCenter.OpenTeamSelectFace(0);
+        ALDAREX.FaceCenter.OpenTeamSelectFace(0);
     }
 
     void OnClickEnterBtn(GameObject go)
     {
-        LevelMgr.EnterCheckPoint(GameDataMgr.levelData.curMapID);
+        ALDAREX.LevelMgr.EnterCheckPoint(ALDAREX.GameDataMgr.levelData.curMapID);
     }
 
     void OnClickSweepBtn(GameObject go)
     {
         // A one-second lock through CanMingJianClick blocks repeated sweep requests.
-        if (!GameDataMgr.levelData.CanMingJianClick)
+        if (!ALDAREX.GameDataMgr.levelData.CanMingJianClick)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_TEXT, 0, JSUtil.FormatUIString(50124));
             return;
         }
 
-        GameDataMgr.levelData.CanMingJianClick = false;
+        ALDAREX.GameDataMgr.levelData.CanMingJianClick = false;
         BehaviourUtil.DelayCall(1,
         () =>
         {
-            GameDataMgr.levelData.CanMingJianClick = true;
+            ALDAREX.GameDataMgr.levelData.CanMingJianClick = true;
         });
 
 
         // The checkpoint's remaining count is synced from level data before the checks read it.
-        _curCheckPoint.surpEnterCount = (uint)GameDataMgr.levelData.enter_surp_cound;
-        if (!LevelMgr.IsSweepOpening(_curCheckPoint)) return;
-        if (!LevelMgr.CanEnterCP_bigCount(_curCheckPoint, 1)) return;
-        if (!LevelMgr.CanEnterCP_count(_curCheckPoint, 1)) return;
-        if (!LevelMgr.CanEnterCP_action(_curCheckPoint, 1)) return;
+        _curCheckPoint.surpEnterCount = (uint)ALDAREX.GameDataMgr.levelData.enter_surp_cound;
+        if (!ALDAREX.LevelMgr.IsSweepOpening(_curCheckPoint)) return;
+        if (!ALDAREX.LevelMgr.CanEnterCP_bigCount(_curCheckPoint, 1)) return;
+        if (!ALDAREX.LevelMgr.CanEnterCP_count(_curCheckPoint, 1)) return;
+        if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheckPoint, 1)) return;
 
         // The listener is attached only after every check passes; the local count is lowered at
         // once and never allowed below zero.
         CEvent.ZEventCenter.AddEventListener("EV_CHPATER_SWEEP", ResSweep);
-        GameDataMgr.levelData.enter_surp_cound -= 1;
-        if (GameDataMgr.levelData.enter_surp_cound < 0)
+        ALDAREX.GameDataMgr.levelData.enter_surp_cound -= 1;
+        if (ALDAREX.GameDataMgr.levelData.enter_surp_cound < 0)
         {
-            GameDataMgr.levelData.enter_surp_cound = 0;
+            ALDAREX.GameDataMgr.levelData.enter_surp_cound = 0;
         }
-        MsgLevel.Instance.ReqChapterSweep(GameDataMgr.levelData.curMapID, 1);
+        MsgLevel.Instance.ReqChapterSweep(ALDAREX.GameDataMgr.levelData.curMapID, 1);
     }
 }

@@ -1,8 +1,6 @@
 using CEvent;
 using UnityEngine;
-using Ixlarel.Assets.SubAssetMgr;
-using Ixlarel.Asset.ABLoadOperation;
-using ALDAREX;
+using static Ixlarel.Asset.ABLoadOperation;
 using ZMG;
 using Ixlarel.Asset;
 using System.Collections.Generic;
@@ -73,12 +71,12 @@ public class ScePushMapFaceMdt : UI.MediatorBase<ScePushMapUIPanel>, IZUpdate
     {
         // The newest SCE checkpoint is the lowest stage the sweep can start from; the minus button
         // never goes below it.
-        curMapID = GameDataMgr.levelData.GetNewCheckPointID(FunctionType.SCE);
-        CheckPointUnit unitData = GameDataMgr.levelData.GetCheckPointUnit((uint)curMapID);
+        curMapID = ALDAREX.GameDataMgr.levelData.GetNewCheckPointID(FunctionType.SCE);
+        CheckPointUnit unitData = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)curMapID);
 
         // Recommended power is twice the stage's configured power, e.g. power 5000 needs 10000 to
         // show green.
-        view.Label_fight_txt.text = GameDataMgr.playerData.Power >= unitData.cfg.power * 2 ? JSUtil.GetGreenTxt(GameDataMgr.playerData.Power.ToString()) : JSUtil.GetRedTxt(GameDataMgr.playerData.Power.ToString());
+        view.Label_fight_txt.text = ALDAREX.GameDataMgr.playerData.Power >= unitData.cfg.power * 2 ? JSUtil.GetGreenTxt(ALDAREX.GameDataMgr.playerData.Power.ToString()) : JSUtil.GetRedTxt(ALDAREX.GameDataMgr.playerData.Power.ToString());
         view.Label_fight_tuijian_txt.text = (unitData.cfg.power * 2).ToString();
 
         allti = unitData.cfg.action;
@@ -92,13 +90,13 @@ public class ScePushMapFaceMdt : UI.MediatorBase<ScePushMapUIPanel>, IZUpdate
         view.arrive_level_txt.text = GetMaxMapText();
         // Add is allowed only when the stage is within both the power and role-level limits, below
         // MAX_MAP_ID, and power covers the requirement.
-        bool isCanb = curMapID <= CanPushMaxCustoms() && IsCanAdd(curMapID) && GameDataMgr.playerData.Power >= unitData.cfg.power * 2 ? true : false;
+        bool isCanb = curMapID <= CanPushMaxCustoms() && IsCanAdd(curMapID) && ALDAREX.GameDataMgr.playerData.Power >= unitData.cfg.power * 2 ? true : false;
         view.Button_add_go.GetComponent<BoxCollider>().enabled = isCanb;
         view.Button_add_go.GetComponent<UISprite>().color = isCanb ? new Color(1, 1, 1) : new Color(0, 1, 1);
 
         view.Button_miuns_go.GetComponent<BoxCollider>().enabled = IsCanMinus(curMapID);
         view.Button_miuns_go.GetComponent<UISprite>().color = IsCanMinus(curMapID) ? new Color(1, 1, 1) : new Color(0, 1, 1);
-        bool isCantrue = GameDataMgr.playerData.Power >= unitData.cfg.power * 2 && !(curMapID > CanPushMaxCustoms()) ? true : false;
+        bool isCantrue = ALDAREX.GameDataMgr.playerData.Power >= unitData.cfg.power * 2 && !(curMapID > CanPushMaxCustoms()) ? true : false;
         view.Button_right_go.GetComponent<BoxCollider>().enabled = isCantrue;
         view.Button_right_go.GetComponent<UISprite>().color = isCantrue ? new Color(1, 1, 1) : new Color(0, 1, 1);
 
@@ -117,17 +115,17 @@ public class ScePushMapFaceMdt : UI.MediatorBase<ScePushMapUIPanel>, IZUpdate
         allti = 0;
         for (int i = 0; i < selAllList.Count; i++)
         {
-            CheckPointUnit unitData = GameDataMgr.levelData.GetCheckPointUnit(selAllList[i]);
+            CheckPointUnit unitData = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit(selAllList[i]);
             allti += unitData.cfg.action;
         }
 
         int times = GetCurVipTime();
 
-        int power = GameDataMgr.levelData.GetCheckPointUnit(selAllList[selAllList.Count - 1]).cfg.power * 2;
+        int power = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit(selAllList[selAllList.Count - 1]).cfg.power * 2;
 
-        JSCCheckpointCfg jscfg = GameDataMgr.levelData.GetCheckPointUnit(selAllList[selAllList.Count - 1]).cfg;
+        JSCCheckpointCfg jscfg = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit(selAllList[selAllList.Count - 1]).cfg;
 
-        view.Label_fight_txt.text = GameDataMgr.playerData.Power >= power ? JSUtil.GetGreenTxt(GameDataMgr.playerData.Power.ToString()) : JSUtil.GetRedTxt(GameDataMgr.playerData.Power.ToString());
+        view.Label_fight_txt.text = ALDAREX.GameDataMgr.playerData.Power >= power ? JSUtil.GetGreenTxt(ALDAREX.GameDataMgr.playerData.Power.ToString()) : JSUtil.GetRedTxt(ALDAREX.GameDataMgr.playerData.Power.ToString());
         view.Label_fight_tuijian_txt.text = power.ToString();
         view.Label_costAction_txt.text = allti.ToString();
         // Sweep time is the per-stage time for the VIP level multiplied by the number of selected
@@ -136,7 +134,7 @@ public class ScePushMapFaceMdt : UI.MediatorBase<ScePushMapUIPanel>, IZUpdate
         view.rightqi_txt.text = jscfg.new_checkpoint_id.ToString();
         view.leftqi_txt.text = jscfg.new_chapter_id.ToString();
         view.arrive_level_txt.text = GetMaxMapText();
-        bool isCana = selMapID <= CanPushMaxCustoms() && IsCanAdd(selMapID) && !(GameDataMgr.playerData.Power < power) ? true : false;
+        bool isCana = selMapID <= CanPushMaxCustoms() && IsCanAdd(selMapID) && !(ALDAREX.GameDataMgr.playerData.Power < power) ? true : false;
         // Stops the hold-to-repeat loop once adding is no longer allowed, so ZUpdate does not keep
         // calling OnAddPress.
         if (!isCana)
@@ -149,14 +147,14 @@ public class ScePushMapFaceMdt : UI.MediatorBase<ScePushMapUIPanel>, IZUpdate
 
         // The sweep needs selMapID at or above curMapID, enough power for the last stage, and no
         // stage past the reachable maximum.
-        bool isCantrue = curMapID <= selMapID && GameDataMgr.playerData.Power >= power && !(selMapID > CanPushMaxCustoms()) ? true : false;
+        bool isCantrue = curMapID <= selMapID && ALDAREX.GameDataMgr.playerData.Power >= power && !(selMapID > CanPushMaxCustoms()) ? true : false;
         view.Button_right_go.GetComponent<BoxCollider>().enabled = isCantrue;
         view.Button_right_go.GetComponent<UISprite>().color = isCantrue ? new Color(1, 1, 1) : new Color(0, 1, 1);
     }
 
     private void OnBeginPushMapClick(GameObject go)
     {
-        if (GameDataMgr.playerData.Tili >= allti)
+        if (ALDAREX.GameDataMgr.playerData.Tili >= allti)
         {
             uint maxid = selAllList[selAllList.Count - 1];
             // Re-checks the last stage against the power limit, since power can change while the
@@ -174,19 +172,19 @@ public class ScePushMapFaceMdt : UI.MediatorBase<ScePushMapUIPanel>, IZUpdate
         {
             // Not enough stamina: opens the get-way panel for the POWER item instead of sending
             // the request.
-            GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Wealth, ItemData.POWER);
-            FaceCenter.OpenPropGetwayFace();
+            ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Wealth, ItemData.POWER);
+            ALDAREX.FaceCenter.OpenPropGetwayFace();
         }
     }
 
     private void OnOpenBuzhenPanel(GameObject go)
     {
-        FaceCenter.OpenTeamSelectFace(0);
+        ALDAREX.FaceCenter.OpenTeamSelectFace(0);
     }
     private void EnterPushMap(ZEvent ev)
     {
         ZEventCenter.RemoveEventListener("EV_PUSHMAP_ENTER", EnterPushMap);
-        FaceCenter.CloseScePushMapFace();
+        ALDAREX.FaceCenter.CloseScePushMapFace();
     }
 
     private void RegisteredClickEvent()
@@ -208,8 +206,8 @@ public class ScePushMapFaceMdt : UI.MediatorBase<ScePushMapUIPanel>, IZUpdate
     private void OnAddPress(GameObject go)
     {
         // At MAX_MAP_ID the cost of MAX_MAP_ID itself is used as the next stage's cost.
-        int tiaddnum = selMapID < MAX_MAP_ID ? GameDataMgr.levelData.GetCheckPointUnit((uint)selMapID).cfg.action : GameDataMgr.levelData.GetCheckPointUnit(MAX_MAP_ID).cfg.action;
-        if (GameDataMgr.playerData.Tili >= allti + tiaddnum)
+        int tiaddnum = selMapID < MAX_MAP_ID ? ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)selMapID).cfg.action : ALDAREX.GameDataMgr.levelData.GetCheckPointUnit(MAX_MAP_ID).cfg.action;
+        if (ALDAREX.GameDataMgr.playerData.Tili >= allti + tiaddnum)
         {
             // Caps one sweep at 48 stages, curMapID through curMapID + 47.
             if (selMapID - curMapID >= 47)
@@ -224,7 +222,7 @@ public class ScePushMapFaceMdt : UI.MediatorBase<ScePushMapUIPanel>, IZUpdate
             {
                 if (maxLevelid + 1 <= MAX_MAP_ID)
                 {
-                    int needlv = GameDataMgr.levelData.GetCheckPointUnit((uint)(maxLevelid + 1)).cfg.new_need_role_level;
+                    int needlv = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)(maxLevelid + 1)).cfg.new_need_role_level;
                     FloatTextMgr.FloatText(FLOAT_TEXT_ID.POPUP, 0, JSUtil.FormatUIString(20005, needlv));
                 }
                 return;
@@ -239,8 +237,8 @@ public class ScePushMapFaceMdt : UI.MediatorBase<ScePushMapUIPanel>, IZUpdate
         }
         else
         {
-            GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Wealth, ItemData.POWER);
-            FaceCenter.OpenPropGetwayFace();
+            ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Wealth, ItemData.POWER);
+            ALDAREX.FaceCenter.OpenPropGetwayFace();
         }
     }
 
@@ -297,7 +295,7 @@ public class ScePushMapFaceMdt : UI.MediatorBase<ScePushMapUIPanel>, IZUpdate
     /// </summary>
     private int GetCurVipTime()
     {
-        int curvip = (int)GameDataMgr.playerData.VipLevel;
+        int curvip = (int)ALDAREX.GameDataMgr.playerData.VipLevel;
         var enu = CfgMgr.Instance.GetZidongtuituCfgDic().GetEnumerator();
         int times = 0;
         while (enu.MoveNext())
@@ -314,17 +312,17 @@ public class ScePushMapFaceMdt : UI.MediatorBase<ScePushMapUIPanel>, IZUpdate
     /// </summary>
     private int GetCurGuanQiaID()
     {
-        int curLevelid = GameDataMgr.levelData.GetNewCheckPointID(FunctionType.SCE);
-        List<JSCCheckpointCfg> allMapList = GameDataMgr.levelData.GetCheckpointCfgListByBigType((int)FunctionType.SCE);
+        int curLevelid = ALDAREX.GameDataMgr.levelData.GetNewCheckPointID(FunctionType.SCE);
+        List<JSCCheckpointCfg> allMapList = ALDAREX.GameDataMgr.levelData.GetCheckpointCfgListByBigType((int)FunctionType.SCE);
         // Checks the last entry before sorting, so this relies on the config list already ending
         // with the highest stage.
-        if (GameDataMgr.playerData.Power >= allMapList[allMapList.Count - 1].power * 2)
+        if (ALDAREX.GameDataMgr.playerData.Power >= allMapList[allMapList.Count - 1].power * 2)
             return MAX_MAP_ID;
         allMapList.Sort(PushMapSort);
 
         for (int i = 0; i < allMapList.Count; i++)
         {
-            if (i > 0 && allMapList[i].power * 2 > GameDataMgr.playerData.Power && allMapList[i - 1].power * 2 <= GameDataMgr.playerData.Power)
+            if (i > 0 && allMapList[i].power * 2 > ALDAREX.GameDataMgr.playerData.Power && allMapList[i - 1].power * 2 <= ALDAREX.GameDataMgr.playerData.Power)
             {
                 curLevelid = allMapList[i].id;
                 break;
@@ -344,10 +342,10 @@ public class ScePushMapFaceMdt : UI.MediatorBase<ScePushMapUIPanel>, IZUpdate
     /// </summary>
     private int GetMaxLevelID()
     {
-        List<JSCCheckpointCfg> levelList = GameDataMgr.levelData.GetCheckpointCfgListByBigType((int)FunctionType.SCE);
+        List<JSCCheckpointCfg> levelList = ALDAREX.GameDataMgr.levelData.GetCheckpointCfgListByBigType((int)FunctionType.SCE);
         levelList.Sort(PushMapSort);
-        int curLevelid = GameDataMgr.levelData.GetNewCheckPointID(FunctionType.SCE);
-        uint level = GameDataMgr.playerData.Level;
+        int curLevelid = ALDAREX.GameDataMgr.levelData.GetNewCheckPointID(FunctionType.SCE);
+        uint level = ALDAREX.GameDataMgr.playerData.Level;
         // At level 110 or above every stage is allowed, so the last stage is returned without
         // subtracting one.
         if (level >= MAX_LEVEL_ID)
@@ -376,7 +374,7 @@ public class ScePushMapFaceMdt : UI.MediatorBase<ScePushMapUIPanel>, IZUpdate
             return "";
         }
 
-        JSCCheckpointCfg unitData = GameDataMgr.levelData.GetCheckPointUnit((uint)CanPushMaxCustoms()).cfg;
+        JSCCheckpointCfg unitData = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)CanPushMaxCustoms()).cfg;
         return JSUtil.FormatUIString(600026, unitData.new_chapter_id, unitData.new_checkpoint_id);
     }
     private int CanPushMaxCustoms()

@@ -1,9 +1,7 @@
 using CEvent;
 using ZMG;
-using ALDAREX;
 using UnityEngine;
-using Ixlarel.Assets.SubAssetMgr;
-using Ixlarel.Asset.ABLoadOperation;
+using static Ixlarel.Asset.ABLoadOperation;
 
 
 /// <summary>
@@ -30,7 +28,7 @@ public class SceStartAndEndAnimFaceMdt : UI.MediatorBase<SceStartAndEndAimUIPane
     public void SetData(int chapterId, int openType)
     {
         sceType = openType;
-        chapter = GameDataMgr.levelData.GetChapterUnit(chapterId);
+        chapter = ALDAREX.GameDataMgr.levelData.GetChapterUnit(chapterId);
     }
 
     public override void OnInit()
@@ -108,7 +106,7 @@ public class SceStartAndEndAnimFaceMdt : UI.MediatorBase<SceStartAndEndAimUIPane
     {
         switch (sceType)
         {
-            case 0: FaceCenter.CloseCheckStartAndEndAniFace(); break;
+            case 0: ALDAREX.FaceCenter.CloseCheckStartAndEndAniFace(); break;
             case 1:
                 // The first tap while typing stops the typing and shows the close tip; only a
                 // second tap closes the panel.
@@ -118,7 +116,7 @@ public class SceStartAndEndAnimFaceMdt : UI.MediatorBase<SceStartAndEndAimUIPane
                     writeEffect.Stop();
                     return;
                 }
-                FaceCenter.CloseCheckStartAndEndAniFace();
+                ALDAREX.FaceCenter.CloseCheckStartAndEndAniFace();
                 break;
         }
     }

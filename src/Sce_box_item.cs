@@ -1,6 +1,5 @@
 using CEvent;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// A reward chest marker. It serves two cases: chapter star chests (index 0 or 1) and a checkpoint
@@ -66,12 +65,12 @@ public class Sce_box_item : UI.ItemBase
     /// </summary>
     public void Init(uint id, int index, int chapterId, bool isShowLockStar)
     {
-        boxUnit = GameDataMgr.boxRewardData.GetRewardBoxUnit(id);
+        boxUnit = ALDAREX.GameDataMgr.boxRewardData.GetRewardBoxUnit(id);
         this.index = index;
         this.chapterId = (uint)chapterId;
-        int needStars = GameDataMgr.levelData.GetChapterUnit(chapterId).boxRewards[index].stars; //获取开箱要求的星星数
+        int needStars = ALDAREX.GameDataMgr.levelData.GetChapterUnit(chapterId).boxRewards[index].stars; //获取开箱要求的星星数
         // Tip text reads as earned stars over required stars, for example "12/30".
-        _tipFile = EString.EFormat("{0}/{1}", GameDataMgr.levelData.GetChapterSumStars(chapterId), needStars); //开箱前奖励界面小字显示 已获得星星数/领取要求星星数
+        _tipFile = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.levelData.GetChapterSumStars(chapterId), needStars); //开箱前奖励界面小字显示 已获得星星数/领取要求星星数
         _particle_box.SetActive(false);
         _starsNum.text = EString.EFormat("{0}", needStars);
         _starsNum.gameObject.SetActive(isShowLockStar);
@@ -81,11 +80,11 @@ public class Sce_box_item : UI.ItemBase
     {
         gameObject.name = EString.EFormat("PassBox-{0}", boxData.id);
         mTransform.localPosition = boxData.pos;
-        boxUnit = GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)boxData.id);
+        boxUnit = ALDAREX.GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)boxData.id);
         checkId = (uint)boxData.checkId;
         // index 2 selects the zjbx05/zjbx06 sprite pair used for checkpoint chests.
         index = 2; //用index=2代表关卡的item
-        _tipFile = JSUtil.FormatUIString(221,GameDataMgr.levelData.GetCheckPointUnit((uint) boxData.checkId).cfg.name); //开箱前奖励界面小字显示
+        _tipFile = JSUtil.FormatUIString(221,ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint) boxData.checkId).cfg.name); //开箱前奖励界面小字显示
         _particle_lizi.SetActive(false);
         _starsNum.gameObject.SetActive(false);
     }
@@ -167,6 +166,6 @@ public class Sce_box_item : UI.ItemBase
 
     void LookBoxReward(GameObject go)
     {
-        FaceCenter.OpenBoxRewardsFace(boxUnit.id, _tipFile, chapterId, checkId,false);
+        ALDAREX.FaceCenter.OpenBoxRewardsFace(boxUnit.id, _tipFile, chapterId, checkId,false);
     }
 }

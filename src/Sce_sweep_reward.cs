@@ -1,4 +1,3 @@
-using ALDAREX;
 using UI;
 using UnityEngine;
 
@@ -32,7 +31,7 @@ public class Sce_sweep_reward : UI.ItemBase
         _num = num;
         // Holiday drop items and handbook units never show as doubled, even when the run was
         // doubled.
-        isDouble = isDouble && id != GameDataMgr.activityData.GetHolidayActivityDropProp() && id != GameDataMgr.newHolidayPackData.DropitemID && !GameDataMgr.handBookData.IsHandBookUnit((int)id);
+        isDouble = isDouble && id != ALDAREX.GameDataMgr.activityData.GetHolidayActivityDropProp() && id != ALDAREX.GameDataMgr.newHolidayPackData.DropitemID && !ALDAREX.GameDataMgr.handBookData.IsHandBookUnit((int)id);
         if (_icon != null) _icon.SetIconType(() =>
         {
             _icon.GoodsIcon.Initialize(_id);

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Ixlarel.Asset;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// 主城推图奖励界面
@@ -56,7 +55,7 @@ public class SceneAwardPushMapFaceMdt : UI.MediatorBase<SceAwardPushMapPanel>, I
     {
         MsgPushMap.Instance.ReqGetPushMapInfo();
         CEvent.ZEventCenter.RemoveEventListener("EV_PUSHMAP_AWARD", ResSweep);
-        GameDataMgr.levelData.listAwardPushMap.Clear();
+        ALDAREX.GameDataMgr.levelData.listAwardPushMap.Clear();
         AllUpdate.RemoveUpdate(this);
         _curCheck = null;
         Reste();
@@ -102,13 +101,13 @@ public class SceneAwardPushMapFaceMdt : UI.MediatorBase<SceAwardPushMapPanel>, I
     {
         // Each call adds one row and schedules the next after _delay_time; once all rows are
         // shown, the extra reward appears after 0.3 s.
-        if (_index >= GameDataMgr.levelData.SweepDataList.Count)
+        if (_index >= ALDAREX.GameDataMgr.levelData.SweepDataList.Count)
         {
             _delayId_extra = BehaviourUtil.DelayCall(0.3f, ShowSweepExtraReward);
         }
         else
         {
-            CreatItem(GameDataMgr.levelData.SweepDataList[_index], _index + 1);
+            CreatItem(ALDAREX.GameDataMgr.levelData.SweepDataList[_index], _index + 1);
             _delayId = BehaviourUtil.DelayCall(_delay_time, Play);
             _index++;
 
@@ -155,15 +154,15 @@ public class SceneAwardPushMapFaceMdt : UI.MediatorBase<SceAwardPushMapPanel>, I
     void ResSweep(CEvent.ZEvent ev)
     {
         // The remaining count is lowered by one and kept at or above zero.
-        GameDataMgr.levelData.enter_surp_cound -= 1;
-        if (GameDataMgr.levelData.enter_surp_cound < 0)
+        ALDAREX.GameDataMgr.levelData.enter_surp_cound -= 1;
+        if (ALDAREX.GameDataMgr.levelData.enter_surp_cound < 0)
         {
-            GameDataMgr.levelData.enter_surp_cound = 0;
+            ALDAREX.GameDataMgr.levelData.enter_surp_cound = 0;
         }
 
         CEvent.ZEventCenter.RemoveEventListener("EV_PUSHMAP_AWARD", ResSweep);
-        GameDataMgr.levelData.SweepDataList = (List<ResChapterFinishData>)ev.arg;
-        CheckPointUnit check = GameDataMgr.levelData.GetCheckPointUnit();
+        ALDAREX.GameDataMgr.levelData.SweepDataList = (List<ResChapterFinishData>)ev.arg;
+        CheckPointUnit check = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit();
 
         Reste();
         Play();
@@ -171,7 +170,7 @@ public class SceneAwardPushMapFaceMdt : UI.MediatorBase<SceAwardPushMapPanel>, I
 
     void OnClosePanel(GameObject go)
     {
-        FaceCenter.CloseAwardPushMapFace();
+        ALDAREX.FaceCenter.CloseAwardPushMapFace();
     }
 
     /// <summary>
@@ -180,7 +179,7 @@ public class SceneAwardPushMapFaceMdt : UI.MediatorBase<SceAwardPushMapPanel>, I
     /// </summary>
     void OnStopPlayAni(GameObject go)
     {
-        if (_index >= GameDataMgr.levelData.SweepDataList.Count) return;
+        if (_index >= ALDAREX.GameDataMgr.levelData.SweepDataList.Count) return;
 
         BehaviourUtil.StopCoroutine(_delayId);
         _delay_time = 0;

@@ -2,9 +2,7 @@ using CEvent;
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
-using ALDAREX;
 using ZMG;
-using Expand;
 using Ixlarel.Asset;
 
 public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
@@ -53,7 +51,7 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
         _sceMap = AssetMgr.GetLoadedAsset<GameObject>(PATH).GetComponent<TexturesStaticLoad>();
         // One page is made per normal chapter. Elite and other modes reuse these pages by index,
         // so they must not have more chapters than normal mode.
-        for (int i = 0; i < GameDataMgr.levelData.GetChpaterTypeLen(FunctionType.CBT_normal); i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.levelData.GetChpaterTypeLen(FunctionType.CBT_normal); i++)
         {
             Debug.Log("ALDAREX.GameDataMgr.levelData.GetChpaterTypeLen(FunctionType.CBT_normal):" +
                 ALDAREX.GameDataMgr.levelData.GetChpaterTypeLen(FunctionType.CBT_normal));
@@ -94,7 +92,7 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
         //存储id
         delayIdArr_init.Add(BehaviourUtil.DelayCall(0.5f, RegisterNotifyEvent));
         
-        GameDataMgr.petAdventureData.ResetCfgData();
+        ALDAREX.GameDataMgr.petAdventureData.ResetCfgData();
 		
     }
 
@@ -127,10 +125,10 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
         AllUpdate.AddUpdate(this);
 
         //getCurShowChapterId 获取到 最新，使用中 的chapterlist里的下标 
-        int id = GameDataMgr.levelData.GetCurShowChapterId();
-        _curChapter = GameDataMgr.levelData.GetChapterUnit(id);
+        int id = ALDAREX.GameDataMgr.levelData.GetCurShowChapterId();
+        _curChapter = ALDAREX.GameDataMgr.levelData.GetChapterUnit(id);
         _cur_chapter_type = (FunctionType)_curChapter.cfg.type;
-        GameDataMgr.levelData.NewOpenCheckID = GameDataMgr.levelData.GetNewCheckPointID(_cur_chapter_type);
+        ALDAREX.GameDataMgr.levelData.NewOpenCheckID = ALDAREX.GameDataMgr.levelData.GetNewCheckPointID(_cur_chapter_type);
 
         SetButtonState();
 
@@ -147,7 +145,7 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
         }
         UpdateGridList(null);
 
-        MsgLimitLvGift.Instance.ReqLimitLvGiftState(GameDataMgr.limitLvBuyingData.activityID);
+        MsgLimitLvGift.Instance.ReqLimitLvGiftState(ALDAREX.GameDataMgr.limitLvBuyingData.activityID);
 	}
 
     public void UpdateGridList(ZEvent ev)
@@ -163,27 +161,27 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
     /// </summary>
     private void PushFriendBossShow()
     {
-        view.Button_friendBoss_go.SetActive(GameDataMgr.bossData.IsHaveFriendBoss());
+        view.Button_friendBoss_go.SetActive(ALDAREX.GameDataMgr.bossData.IsHaveFriendBoss());
     }
 
     public void ResLimitLvShow()
     {
-        isShowInMainFace = GameDataMgr.activityData.isShowInMainFace(ActitityType.LimitLvBuying, ActitityType.None) 
-            && GameDataMgr.limitLvBuyingData.isOpenActivity()&&!VersionMgr.Instance.isReview;
+        isShowInMainFace = ALDAREX.GameDataMgr.activityData.isShowInMainFace(ActitityType.LimitLvBuying, ActitityType.None) 
+            && ALDAREX.GameDataMgr.limitLvBuyingData.isOpenActivity()&&!VersionMgr.Instance.isReview;
         view.Button_LimitLvGift_go.SetActive(isShowInMainFace);
-        view.LimitNewTips_go.SetActive(GameDataMgr.activityData.GetNewTips(ActitityType.LimitLvBuying));
+        view.LimitNewTips_go.SetActive(ALDAREX.GameDataMgr.activityData.GetNewTips(ActitityType.LimitLvBuying));
         if(isShowInMainFace)
         {
-            view.LimitLv_txt.text = GameDataMgr.limitLvBuyingData.Cfg.level.ToString();
+            view.LimitLv_txt.text = ALDAREX.GameDataMgr.limitLvBuyingData.Cfg.level.ToString();
         }
         
     }
 
     public void PetAdventureShow()
     {
-        PetAdventureData petAdventureData = GameDataMgr.petAdventureData;
+        PetAdventureData petAdventureData = ALDAREX.GameDataMgr.petAdventureData;
         petAdventureData.SoonSceneID = 0;
-        view.Button_PetAdventure_go.SetActive(GameDataMgr.mainUIFunctionData.IsOpeningOfFuntion(117));
+        view.Button_PetAdventure_go.SetActive(ALDAREX.GameDataMgr.mainUIFunctionData.IsOpeningOfFuntion(117));
         view.PetPoint_go.SetActive(petAdventureData.isHaveDontBattleScene() && petAdventureData.isHaveDontBattlePet() ||
             petAdventureData.isHaveBattleOKScene());
     }
@@ -272,7 +270,7 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
             view.Button_left_go.SetActive(false);
             view.Button_right_go.SetActive(true);
         }
-        else if (_curChapter.cfg.index >= GameDataMgr.levelData.GetChpaterTypeLen(_cur_chapter_type) - 1)
+        else if (_curChapter.cfg.index >= ALDAREX.GameDataMgr.levelData.GetChpaterTypeLen(_cur_chapter_type) - 1)
         {
             view.Button_left_go.SetActive(true);
             view.Button_right_go.SetActive(false);
@@ -288,21 +286,21 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
         InitBoxInfo();
 
         //双倍掉落
-        view.Obj_double_go.SetActive(GameDataMgr.levelData.IsOpenDoubleRewards((FunctionType)_curChapter.cfg.type));
+        view.Obj_double_go.SetActive(ALDAREX.GameDataMgr.levelData.IsOpenDoubleRewards((FunctionType)_curChapter.cfg.type));
 
-        GameDataMgr.levelData.curChapterId = _curChapter.id;
+        ALDAREX.GameDataMgr.levelData.curChapterId = _curChapter.id;
         view.Sprite_chapter_name_sp.spriteName = _curChapter.cfg.name;
         view.Sprite_chapter_name_sp.MakePixelPerfect();
 
         //地图图片无缝拼接处理 
         if (_curChapter.cfg.index > 0)
         {
-            ChapterUnit ss = GameDataMgr.levelData.GetChapterUnit(_cur_chapter_type, _curChapter.cfg.index - 1);
+            ChapterUnit ss = ALDAREX.GameDataMgr.levelData.GetChapterUnit(_cur_chapter_type, _curChapter.cfg.index - 1);
             _sLevelList[_curChapter.cfg.index - 1].SetMap(ss, _sceMap);
         }
-        if (_curChapter.cfg.index < GameDataMgr.levelData.GetChpaterTypeLen(_cur_chapter_type) - 1)
+        if (_curChapter.cfg.index < ALDAREX.GameDataMgr.levelData.GetChpaterTypeLen(_cur_chapter_type) - 1)
         {
-            ChapterUnit ss = GameDataMgr.levelData.GetChapterUnit(_cur_chapter_type, _curChapter.cfg.index + 1);
+            ChapterUnit ss = ALDAREX.GameDataMgr.levelData.GetChapterUnit(_cur_chapter_type, _curChapter.cfg.index + 1);
             _sLevelList[_curChapter.cfg.index + 1].SetMap(ss, _sceMap);
         }
 
@@ -344,22 +342,22 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
         }
 
 
-        view.Button_push_aim_go.SetActive((long)GameDataMgr.playerData.Level >= CfgMgr.Instance.GetFunctionCfg(118).level && _cur_chapter_type == FunctionType.CBT_normal);
-        view.Sprite_PushAimNotify_sp.gameObject.SetActive(GameDataMgr.levelData.RedPushMap());
+        view.Button_push_aim_go.SetActive((long)ALDAREX.GameDataMgr.playerData.Level >= CfgMgr.Instance.GetFunctionCfg(118).level && _cur_chapter_type == FunctionType.CBT_normal);
+        view.Sprite_PushAimNotify_sp.gameObject.SetActive(ALDAREX.GameDataMgr.levelData.RedPushMap());
 
 	    // The auto-advance countdown only ticks while curPushMapState is 2. Any other value keeps
 	    // the label hidden and stops ZUpdate from refreshing it.
-	    if (GameDataMgr.levelData.curPushMapState == 0)
+	    if (ALDAREX.GameDataMgr.levelData.curPushMapState == 0)
         {
             view.PushMapTime_txt.gameObject.SetActive(false);
             isActPushMapTime = false;
         }
-        else if (GameDataMgr.levelData.curPushMapState == 2)
+        else if (ALDAREX.GameDataMgr.levelData.curPushMapState == 2)
         {
             view.PushMapTime_txt.gameObject.SetActive(true);
             isActPushMapTime = true;
         }
-        else if(GameDataMgr.levelData.curPushMapState == 1)
+        else if(ALDAREX.GameDataMgr.levelData.curPushMapState == 1)
         {
             view.PushMapTime_txt.gameObject.SetActive(false);
             isActPushMapTime = false;
@@ -380,8 +378,8 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
         // InitBoxInfo calls this method. The neighbour lookups at index ±1 depend on that.
         if (view.Button_left_go.activeSelf)
         {
-            int id = GameDataMgr.levelData.GetChapterUnit((FunctionType)_curChapter.cfg.type, _curChapter.cfg.index - 1).id;
-            view.Sprite_leftNotify_sp.gameObject.SetActive(GameDataMgr.boxRewardData.IsHaveUnReceiveBox_chapter(id));
+            int id = ALDAREX.GameDataMgr.levelData.GetChapterUnit((FunctionType)_curChapter.cfg.type, _curChapter.cfg.index - 1).id;
+            view.Sprite_leftNotify_sp.gameObject.SetActive(ALDAREX.GameDataMgr.boxRewardData.IsHaveUnReceiveBox_chapter(id));
         }
         else
         {
@@ -390,8 +388,8 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
 
         if (view.Button_right_go.activeSelf)
         {
-            int id = GameDataMgr.levelData.GetChapterUnit((FunctionType)_curChapter.cfg.type, _curChapter.cfg.index + 1).id;
-            view.Sprite_rightNotify_sp.gameObject.SetActive(GameDataMgr.boxRewardData.IsHaveUnReceiveBox_chapter((int)id));
+            int id = ALDAREX.GameDataMgr.levelData.GetChapterUnit((FunctionType)_curChapter.cfg.type, _curChapter.cfg.index + 1).id;
+            view.Sprite_rightNotify_sp.gameObject.SetActive(ALDAREX.GameDataMgr.boxRewardData.IsHaveUnReceiveBox_chapter((int)id));
         }
         else
         {
@@ -401,13 +399,13 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
 
     private void ResMingjiangceEnterCount(ZEvent ev)
     {
-        view.Label_enter_count_txt.text = EString.EFormat("{0}/{1}", GameDataMgr.levelData.enter_surp_cound, GameDataMgr.levelData.MINGJIANGCE_MAX_ETNER_COUNT);
+        view.Label_enter_count_txt.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.levelData.enter_surp_cound, ALDAREX.GameDataMgr.levelData.MINGJIANGCE_MAX_ETNER_COUNT);
     }
 
 
     void PushCheckAimBox(ZEvent ev)
     {
-        JSCChapterRewardCfg rewardCfg = GameDataMgr.levelData.GetChapterRewardCfgByChapterId(_curChapter.id);
+        JSCChapterRewardCfg rewardCfg = ALDAREX.GameDataMgr.levelData.GetChapterRewardCfgByChapterId(_curChapter.id);
 
         if (rewardCfg == null)
 		{
@@ -425,7 +423,7 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
             view.Sprite_check_aim_sp.fillAmount = 1.0f * _curChapter.passCheckLen / _curChapter.checkLen;
             view.Label_check_aim_txt.text = EString.EFormat("{0}/{1}", _curChapter.passCheckLen, _curChapter.checkLen);
 
-            RewardBoxUnit rBoxUnit = GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)rewardCfg.reward);
+            RewardBoxUnit rBoxUnit = ALDAREX.GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)rewardCfg.reward);
             view.Sprite_CheckAimNotify_sp.gameObject.SetActive(_curChapter.passCheckLen == _curChapter.checkLen && rBoxUnit.count == 0);
         }
         
@@ -441,20 +439,20 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
     {
         List<NotifyType> ntypeList0 = new List<NotifyType>();
         ntypeList0.Add(NotifyType.NT_Level_box_normal);
-        NotifyMgr.CreatNotifyPrefabMC(view.Button_putong_go, 40, ntypeList0, new Vector3(78, 15, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.Button_putong_go, 40, ntypeList0, new Vector3(78, 15, 0));
 
         List<NotifyType> ntypeList1 = new List<NotifyType>();
         ntypeList1.Add(NotifyType.NT_Level_box_elict);
-        NotifyMgr.CreatNotifyPrefabMC(view.Button_jingying_go, 40, ntypeList1, new Vector3(78, 15, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.Button_jingying_go, 40, ntypeList1, new Vector3(78, 15, 0));
 
         List<NotifyType> ntypeList2 = new List<NotifyType>();
         ntypeList2.Add(NotifyType.NT_Level_box_mingjiang);
-        NotifyMgr.CreatNotifyPrefabMC(view.Button_mingjiangce_go, 40, ntypeList2, new Vector3(78, 15, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.Button_mingjiangce_go, 40, ntypeList2, new Vector3(78, 15, 0));
         List<NotifyType> ntypeList3 = new List<NotifyType>();
         ntypeList3.Add(NotifyType.NT_hero_exchange_equip);
         ntypeList3.Add(NotifyType.NT_hero_streng_refine_equip);
         ntypeList3.Add(NotifyType.NT_heroSetTeam);
-        NotifyMgr.CreatNotifyPrefabMC(view.Button_team_go, 40, ntypeList3, new Vector3(40, 40, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.Button_team_go, 40, ntypeList3, new Vector3(40, 40, 0));
     }
 
 	private void RegisterOnclickEvent()
@@ -484,14 +482,14 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
     private bool IsNextChapterOpening(int index)
     {
         // An out-of-range index returns false quietly, without showing any message.
-        if (index >= GameDataMgr.levelData.GetChpaterTypeLen(_cur_chapter_type) || index < 0)
+        if (index >= ALDAREX.GameDataMgr.levelData.GetChpaterTypeLen(_cur_chapter_type) || index < 0)
         {
             return false;
         }
-        ChapterUnit chapter = GameDataMgr.levelData.GetChapterUnit(_cur_chapter_type, index);
+        ChapterUnit chapter = ALDAREX.GameDataMgr.levelData.GetChapterUnit(_cur_chapter_type, index);
         // A chapter's lock state is taken from its first checkpoint only.
-        CheckPointUnit chckPur = GameDataMgr.levelData.GetCheckPointUnit((uint)chapter.chckArr[0]);
-        if (!LevelMgr.IsOpening_lv(chckPur))
+        CheckPointUnit chckPur = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)chapter.chckArr[0]);
+        if (!ALDAREX.LevelMgr.IsOpening_lv(chckPur))
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.UI_CommonFloatText, 0, JSUtil.FormatUIString(20005, chckPur.cfg.need_role_level));
             return false;
@@ -500,19 +498,19 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
         CheckPointUnit formerElictCheck = null;
         if (chckPur.cfg.need_normal_checkpoint_id > 0)
         {
-            formerElictCheck = GameDataMgr.levelData.GetCheckPointUnit((uint)chckPur.cfg.need_normal_checkpoint_id);
+            formerElictCheck = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)chckPur.cfg.need_normal_checkpoint_id);
         }
         CheckPointUnit formerChapter = null;
         if (chckPur.cfg.need_checkpoint_id > 0)
         {
-            formerChapter = GameDataMgr.levelData.GetCheckPointUnit((uint)chckPur.cfg.need_checkpoint_id);
+            formerChapter = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)chckPur.cfg.need_checkpoint_id);
         }
         // The elite prerequisite is checked before the normal one, so only one blocking message
         // shows. Its wording depends on whether the blocking chapter is the same type as the
         // current one.
         if (formerElictCheck != null && formerElictCheck.state != CHECK_POINT_STATE.FINISH)
         {
-            ChapterUnit formerChp = GameDataMgr.levelData.GetChapterUnit(formerElictCheck.cfg.chapter_id);
+            ChapterUnit formerChp = ALDAREX.GameDataMgr.levelData.GetChapterUnit(formerElictCheck.cfg.chapter_id);
             if (_curChapter.cfg.type == formerChp.cfg.type)
             {
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.UI_CommonFloatText, 0, JSUtil.FormatUIString(20006));
@@ -527,7 +525,7 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
         }
         else if (formerChapter != null && formerChapter.state != CHECK_POINT_STATE.FINISH)
         {
-            ChapterUnit formerChp = GameDataMgr.levelData.GetChapterUnit(formerChapter.cfg.chapter_id);
+            ChapterUnit formerChp = ALDAREX.GameDataMgr.levelData.GetChapterUnit(formerChapter.cfg.chapter_id);
             if (_curChapter.cfg.type == formerChp.cfg.type)
             {
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.UI_CommonFloatText, 0, JSUtil.FormatUIString(20006));
@@ -554,9 +552,9 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
 
     public bool setNotifyAimState(int id)
     {
-        JSCChapterRewardCfg rewardCfg = GameDataMgr.levelData.GetChapterRewardCfgByChapterId(id);
-        ChapterUnit rowData = GameDataMgr.levelData.GetChapterUnit((int)rewardCfg.checkpoint_id);
-        RewardBoxUnit rBoxUnit = GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)rewardCfg.reward);
+        JSCChapterRewardCfg rewardCfg = ALDAREX.GameDataMgr.levelData.GetChapterRewardCfgByChapterId(id);
+        ChapterUnit rowData = ALDAREX.GameDataMgr.levelData.GetChapterUnit((int)rewardCfg.checkpoint_id);
+        RewardBoxUnit rBoxUnit = ALDAREX.GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)rewardCfg.reward);
         int passCheckLen = rowData.passCheckLen;
         int checkLen = rowData.checkLen;
         if (passCheckLen == checkLen && rBoxUnit.count <= 0)
@@ -575,7 +573,7 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
     /// </summary>
     private void InitBoxInfo()
     {
-        uint sumStars = GameDataMgr.levelData.GetChapterSumStars(_curChapter.id);
+        uint sumStars = ALDAREX.GameDataMgr.levelData.GetChapterSumStars(_curChapter.id);
         // maxStars is the divisor of the fill ratio. A zero value would give a NaN or infinite
         // fill.
         view.Sprite_foreground_sp.fillAmount = 1.0f * sumStars / _curChapter.cfg.maxStars;
@@ -619,8 +617,8 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
         }
         _cur_chapter_type = FunctionType.CBT_normal;
 
-        _curChapter = GameDataMgr.levelData.GetChapterUnit(GameDataMgr.levelData.GetMaxChapterID(_cur_chapter_type));
-        GameDataMgr.levelData.NewOpenCheckID = GameDataMgr.levelData.GetNewCheckPointID(_cur_chapter_type);
+        _curChapter = ALDAREX.GameDataMgr.levelData.GetChapterUnit(ALDAREX.GameDataMgr.levelData.GetMaxChapterID(_cur_chapter_type));
+        ALDAREX.GameDataMgr.levelData.NewOpenCheckID = ALDAREX.GameDataMgr.levelData.GetNewCheckPointID(_cur_chapter_type);
         SetButtonState();
         UpdateLevelInfo(null);
 
@@ -634,14 +632,14 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
             return;
         }
         // Passing true lets the check show its own message on failure, so none is shown here.
-        if (!GameDataMgr.levelData.IsEliteOpening(true))
+        if (!ALDAREX.GameDataMgr.levelData.IsEliteOpening(true))
         {
             return;
         }
         _cur_chapter_type = FunctionType.CBT_elict;
 
-        _curChapter = GameDataMgr.levelData.GetChapterUnit(GameDataMgr.levelData.GetMaxChapterID(_cur_chapter_type));
-        GameDataMgr.levelData.NewOpenCheckID = GameDataMgr.levelData.GetNewCheckPointID(_cur_chapter_type);
+        _curChapter = ALDAREX.GameDataMgr.levelData.GetChapterUnit(ALDAREX.GameDataMgr.levelData.GetMaxChapterID(_cur_chapter_type));
+        ALDAREX.GameDataMgr.levelData.NewOpenCheckID = ALDAREX.GameDataMgr.levelData.GetNewCheckPointID(_cur_chapter_type);
 
         SetButtonState();
         UpdateLevelInfo(null);
@@ -655,14 +653,14 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
         {
             return;
         }
-        if (!GameDataMgr.levelData.IsMingjiangceOpening(true))
+        if (!ALDAREX.GameDataMgr.levelData.IsMingjiangceOpening(true))
         {
             return;
         }
         _cur_chapter_type = FunctionType.CBT_Minjiangce;
 
-        _curChapter = GameDataMgr.levelData.GetChapterUnit(GameDataMgr.levelData.GetMaxChapterID(_cur_chapter_type));
-        GameDataMgr.levelData.NewOpenCheckID = GameDataMgr.levelData.GetNewCheckPointID(_cur_chapter_type);
+        _curChapter = ALDAREX.GameDataMgr.levelData.GetChapterUnit(ALDAREX.GameDataMgr.levelData.GetMaxChapterID(_cur_chapter_type));
+        ALDAREX.GameDataMgr.levelData.NewOpenCheckID = ALDAREX.GameDataMgr.levelData.GetNewCheckPointID(_cur_chapter_type);
 
         SetButtonState();
         UpdateLevelInfo(null);
@@ -685,7 +683,7 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
 
     void OnClickBossBtn(GameObject go)
     {
-        FaceCenter.OpenFriendBossFace();
+        ALDAREX.FaceCenter.OpenFriendBossFace();
     }
 
     /// <summary>
@@ -696,27 +694,27 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
     {
         // The first fighting slot is selected before opening the team screen, so the lineup must
         // not be empty.
-        GameDataMgr.heroData.CurSeleteHeroId = (uint)GameDataMgr.playerData.Fighting[0].heroID;
-        FaceCenter.OpenTeamFace(0, false);
+        ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = (uint)ALDAREX.GameDataMgr.playerData.Fighting[0].heroID;
+        ALDAREX.FaceCenter.OpenTeamFace(0, false);
     }
 
     void OnClickCheckAimBtn(GameObject go)
     {
-        JSCChapterRewardCfg rewardCfg = GameDataMgr.levelData.GetChapterRewardCfgByChapterId(_curChapter.id);
-        FaceCenter.OpenCheckAimBoxFace(rewardCfg);
+        JSCChapterRewardCfg rewardCfg = ALDAREX.GameDataMgr.levelData.GetChapterRewardCfgByChapterId(_curChapter.id);
+        ALDAREX.FaceCenter.OpenCheckAimBoxFace(rewardCfg);
     }
 
     void OnClickViewAimBtn(GameObject go)
     {
-        JSCChapterRewardCfg rewardCfg = GameDataMgr.levelData.GetChapterRewardCfgByChapterId(_curChapter.cfg.viewAimbox);
-        FaceCenter.OpenCheckAimBoxFace(rewardCfg);
+        JSCChapterRewardCfg rewardCfg = ALDAREX.GameDataMgr.levelData.GetChapterRewardCfgByChapterId(_curChapter.cfg.viewAimbox);
+        ALDAREX.FaceCenter.OpenCheckAimBoxFace(rewardCfg);
     }
 
     void OnClickLimitLvGiftBtn(GameObject go)
     {
-        GameDataMgr.activityData.SetNewTips(ActitityType.LimitLvBuying);
-        view.LimitNewTips_go.SetActive(GameDataMgr.activityData.GetNewTips(ActitityType.LimitLvBuying));
-        FaceCenter.OpenLimitLvBuyingFace();
+        ALDAREX.GameDataMgr.activityData.SetNewTips(ActitityType.LimitLvBuying);
+        view.LimitNewTips_go.SetActive(ALDAREX.GameDataMgr.activityData.GetNewTips(ActitityType.LimitLvBuying));
+        ALDAREX.FaceCenter.OpenLimitLvBuyingFace();
     }
 
     /// <summary>
@@ -725,7 +723,7 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
     /// <param name="go"></param>
     private void OnClickPetAdventureBtn(GameObject go)
     {
-        FaceCenter.OpenPetAdventureMainFace();
+        ALDAREX.FaceCenter.OpenPetAdventureMainFace();
     }
 
     /// <summary>
@@ -734,7 +732,7 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
     /// <param name="go"></param>
     private void OnClickPushMapBtn(GameObject go)
     {
-        int checkId = GameDataMgr.levelData.GetNewCheckPointID(FunctionType.CBT_normal);
+        int checkId = ALDAREX.GameDataMgr.levelData.GetNewCheckPointID(FunctionType.CBT_normal);
         
         // A limit below MIN_MAP_ID means not even the first checkpoint can be auto-advanced, so
         // the player is only told and nothing else happens.
@@ -745,20 +743,20 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
         }
         // All three conditions must hold before the "everything done" message: no new checkpoint
         // left, the limit at the final map id, and the last normal chapter reached.
-        if (checkId == -1 && CanPushMaxCustoms() >= MAX_MAP_ID && GameDataMgr.levelData.GetMaxChapterID(FunctionType.CBT_normal) >= ZHANGJIE_MAX)
+        if (checkId == -1 && CanPushMaxCustoms() >= MAX_MAP_ID && ALDAREX.GameDataMgr.levelData.GetMaxChapterID(FunctionType.CBT_normal) >= ZHANGJIE_MAX)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.UI_CommonFloatText, 0, JSUtil.FormatUIString(600012));
             return;
         }
         // curPushMapState 0 lets a run start if the VIP gate passes, 2 means a run is in progress,
         // and 1 means rewards are waiting to be collected.
-        if (GameDataMgr.levelData.curPushMapState == 0)
+        if (ALDAREX.GameDataMgr.levelData.curPushMapState == 0)
         {
-            if ((long)GameDataMgr.playerData.VipLevel >= CfgMgr.Instance.GetFunctionCfg(118).VipLv)
+            if ((long)ALDAREX.GameDataMgr.playerData.VipLevel >= CfgMgr.Instance.GetFunctionCfg(118).VipLv)
             {
                 if (checkId >= MIN_MAP_ID)
                 {
-                    FaceCenter.OpenScePushMapFace();
+                    ALDAREX.FaceCenter.OpenScePushMapFace();
                 }
             }
             else
@@ -767,11 +765,11 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
             }
             
         }
-        else if (GameDataMgr.levelData.curPushMapState == 2)
+        else if (ALDAREX.GameDataMgr.levelData.curPushMapState == 2)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.UI_CommonFloatText, 0, JSUtil.FormatUIString(600010));
         }
-        else if (GameDataMgr.levelData.curPushMapState == 1)
+        else if (ALDAREX.GameDataMgr.levelData.curPushMapState == 1)
         {
             // The listener is added just before the request so the award reply is caught. ResSweep
             // removes it again, so every press in state 1 adds exactly one listener.
@@ -784,7 +782,7 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
         {
             if (GetMaxLevelID() + 1 <= MAX_MAP_ID)
             {
-                int need_role_level = GameDataMgr.levelData.GetCheckPointUnit((uint)(GetMaxLevelID() + 1)).cfg.new_need_role_level;
+                int need_role_level = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)(GetMaxLevelID() + 1)).cfg.new_need_role_level;
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.UI_CommonFloatText, 0, JSUtil.FormatUIString(20005, need_role_level));
             }
 
@@ -804,7 +802,7 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
 
         // The new chapter is taken from the scroll view's own index, not from _curChapter. This
         // assumes the two indices still match.
-        _curChapter = GameDataMgr.levelData.GetChapterUnit(_cur_chapter_type, scroll.Index - 1);
+        _curChapter = ALDAREX.GameDataMgr.levelData.GetChapterUnit(_cur_chapter_type, scroll.Index - 1);
         UpdateLevelInfo(null);
         return true;
     }
@@ -817,7 +815,7 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
         }
         lastClickTime = TimeMgr.serverTime;
 
-        _curChapter = GameDataMgr.levelData.GetChapterUnit(_cur_chapter_type, scroll.Index + 1);
+        _curChapter = ALDAREX.GameDataMgr.levelData.GetChapterUnit(_cur_chapter_type, scroll.Index + 1);
         UpdateLevelInfo(null);
         return true;
     }
@@ -856,10 +854,10 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
     private void ResSweep(ZEvent ev)
     {
         ZEventCenter.RemoveEventListener("EV_PUSHMAP_AWARD", new EventFunc<ZEvent>(ResSweep));
-        GameDataMgr.levelData.SweepDataList = (List<ResChapterFinishData>)ev.arg;//扫荡数据
+        ALDAREX.GameDataMgr.levelData.SweepDataList = (List<ResChapterFinishData>)ev.arg;//扫荡数据
 
-        CheckPointUnit outData = GameDataMgr.levelData.GetCheckPointUnit();
-        FaceCenter.OpenAwardPushMapFace(outData, GameDataMgr.levelData.SweepDataList.Count);//打开关卡推图奖励界面
+        CheckPointUnit outData = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit();
+        ALDAREX.FaceCenter.OpenAwardPushMapFace(outData, ALDAREX.GameDataMgr.levelData.SweepDataList.Count);//打开关卡推图奖励界面
     }
 
     /// <summary>
@@ -868,11 +866,11 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
     /// </summary>
     public void UpdatePushMap(ZEvent ev)
     {
-        GameDataMgr.levelData.curChapterId = GameDataMgr.levelData.GetMaxChapterID(FunctionType.CBT_normal);
-        int id = GameDataMgr.levelData.GetCurShowChapterId();
-        _curChapter = GameDataMgr.levelData.GetChapterUnit(id);
+        ALDAREX.GameDataMgr.levelData.curChapterId = ALDAREX.GameDataMgr.levelData.GetMaxChapterID(FunctionType.CBT_normal);
+        int id = ALDAREX.GameDataMgr.levelData.GetCurShowChapterId();
+        _curChapter = ALDAREX.GameDataMgr.levelData.GetChapterUnit(id);
         _cur_chapter_type = (FunctionType)_curChapter.cfg.type;
-        GameDataMgr.levelData.NewOpenCheckID = GameDataMgr.levelData.GetNewCheckPointID(_cur_chapter_type);
+        ALDAREX.GameDataMgr.levelData.NewOpenCheckID = ALDAREX.GameDataMgr.levelData.GetNewCheckPointID(_cur_chapter_type);
 
         SetButtonState();
 
@@ -887,8 +885,8 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
     private int GetCurGuanQiaID()
     {
         //获取关卡id
-        int levelid = GameDataMgr.levelData.GetNewCheckPointID(FunctionType.CBT_normal);
-        List<JSCCheckpointCfg> checkpointList = GameDataMgr.levelData.GetCheckpointCfgListByBigType(1);
+        int levelid = ALDAREX.GameDataMgr.levelData.GetNewCheckPointID(FunctionType.CBT_normal);
+        List<JSCCheckpointCfg> checkpointList = ALDAREX.GameDataMgr.levelData.GetCheckpointCfgListByBigType(1);
         checkpointList.Sort(PushMapSort);
 
         //判断关卡存在
@@ -902,8 +900,8 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
         // 5,000 power ends the scan.
         for (int i = 0; i < checkpointList.Count;i++)
         {
-            if (i > 0 && (checkpointList[i].power * 2) > (long)GameDataMgr.playerData.Power
-                && (checkpointList[i - 1].power * 2) <= (long)GameDataMgr.playerData.Power)
+            if (i > 0 && (checkpointList[i].power * 2) > (long)ALDAREX.GameDataMgr.playerData.Power
+                && (checkpointList[i - 1].power * 2) <= (long)ALDAREX.GameDataMgr.playerData.Power)
             {
 
                 levelid = checkpointList[i].id;
@@ -933,12 +931,12 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
     //通过开放下一个关卡的等级，判断出已通关，到第几关[主线关卡id], 通过header表提供的顺序
     private int GetMaxLevelID()
     {
-        List<JSCCheckpointCfg> checkpointList = GameDataMgr.levelData.GetCheckpointCfgListByBigType(1);
+        List<JSCCheckpointCfg> checkpointList = ALDAREX.GameDataMgr.levelData.GetCheckpointCfgListByBigType(1);
         checkpointList.Sort(PushMapSort);
 
         //关卡id
-        int levelid = GameDataMgr.levelData.GetNewCheckPointID(FunctionType.CBT_normal);
-        uint playerlevel = GameDataMgr.playerData.Level;
+        int levelid = ALDAREX.GameDataMgr.levelData.GetNewCheckPointID(FunctionType.CBT_normal);
+        uint playerlevel = ALDAREX.GameDataMgr.playerData.Level;
 
         // At or above MAX_LEVEL_ID every checkpoint counts as unlocked, so the last id is returned
         // as is, with nothing subtracted. The list must not be empty here.
@@ -998,21 +996,21 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
         if (isShowInMainFace)
         {
             // Remaining time is clamped at zero so the label never shows a negative countdown.
-            view.LimitLvDeTime_txt.text = JSUtil.FormatStrTime(GameDataMgr.limitLvBuyingData.endTime >= TimeMgr.serverTime ? (int)(GameDataMgr.limitLvBuyingData.endTime - TimeMgr.serverTime) : 0);
-            GameDataMgr.limitLvBuyingData.UpdateTime();
+            view.LimitLvDeTime_txt.text = JSUtil.FormatStrTime(ALDAREX.GameDataMgr.limitLvBuyingData.endTime >= TimeMgr.serverTime ? (int)(ALDAREX.GameDataMgr.limitLvBuyingData.endTime - TimeMgr.serverTime) : 0);
+            ALDAREX.GameDataMgr.limitLvBuyingData.UpdateTime();
             // Every 307 seconds of server time since lastReqTime, the gift countdown is resynced
             // with the server.
-            if (TimeMgr.serverTime - GameDataMgr.limitLvBuyingData.lastReqTime >= 307)
+            if (TimeMgr.serverTime - ALDAREX.GameDataMgr.limitLvBuyingData.lastReqTime >= 307)
             {
-                MsgLimitLvGift.Instance.ReqDownTime(GameDataMgr.limitLvBuyingData.openingID,GameDataMgr.limitLvBuyingData.activityID);
+                MsgLimitLvGift.Instance.ReqDownTime(ALDAREX.GameDataMgr.limitLvBuyingData.openingID,ALDAREX.GameDataMgr.limitLvBuyingData.activityID);
             }
         }
         if (isActPushMapTime)
         {
-            view.PushMapTime_txt.text = JSUtil.FormatStrTime(GameDataMgr.levelData.EndTimePushMap >= TimeMgr.serverTime ? (int)(GameDataMgr.levelData.EndTimePushMap - TimeMgr.serverTime) : 0);
+            view.PushMapTime_txt.text = JSUtil.FormatStrTime(ALDAREX.GameDataMgr.levelData.EndTimePushMap >= TimeMgr.serverTime ? (int)(ALDAREX.GameDataMgr.levelData.EndTimePushMap - TimeMgr.serverTime) : 0);
             // Once the countdown ends, state is requested every frame until the reply changes
             // curPushMapState and UpdateLevelInfo turns the timer off.
-            if (GameDataMgr.levelData.EndTimePushMap - TimeMgr.serverTime <= 0)
+            if (ALDAREX.GameDataMgr.levelData.EndTimePushMap - TimeMgr.serverTime <= 0)
             {
 
                 MsgPushMap.Instance.ReqGetPushMapInfo();

@@ -1,8 +1,8 @@
 using UI;
 using CEvent;
-using ALDAREX;
 using UnityEngine;
 using System.Collections.Generic;
+using ZMG;
 
 public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
 {
@@ -19,7 +19,7 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
     public override void OnInit()
     {
         RegisterNotifyEvent();
-        GameDataMgr.newHolidayPackData.InitData();
+        ALDAREX.GameDataMgr.newHolidayPackData.InitData();
 
         // One icon wrapper per child placed under the grid in the prefab; the child count caps how
         // many enemies and rewards can be shown.
@@ -54,7 +54,7 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
 
         // The checkpoint is captured once per open; every later refresh and request reads this
         // cached unit.
-        _curCheck = GameDataMgr.levelData.GetCheckPointUnit();
+        _curCheck = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit();
         UpdatePanel();
 
     }
@@ -87,7 +87,7 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
 
     public void UpdatePanel()
     {
-        JSCChapterCfg chapterCfg = CfgMgr.Instance.GetChapterCfg(GameDataMgr.levelData.curChapterId);
+        JSCChapterCfg chapterCfg = CfgMgr.Instance.GetChapterCfg(ALDAREX.GameDataMgr.levelData.curChapterId);
         view.Label_check_name_txt.text = chapterCfg.chapter;
 
         view.Label_checkPoint_name_txt.text = _curCheck.cfg.name;
@@ -103,7 +103,7 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
 
         // Current power is green when it meets or beats the recommended power and red below it, so
         // equal power counts as enough.
-        view.Label_fight_txt.text = _curCheck.cfg.power <= GameDataMgr.playerData.Power ? JSUtil.GetGreenTxt(GameDataMgr.playerData.Power.ToString()) : JSUtil.GetRedTxt(GameDataMgr.playerData.Power.ToString());
+        view.Label_fight_txt.text = _curCheck.cfg.power <= ALDAREX.GameDataMgr.playerData.Power ? JSUtil.GetGreenTxt(ALDAREX.GameDataMgr.playerData.Power.ToString()) : JSUtil.GetRedTxt(ALDAREX.GameDataMgr.playerData.Power.ToString());
         view.Label_fight_tuijian_txt.text = _curCheck.cfg.power.ToString();
         view.Label_costAction_txt.text = _curCheck.cfg.action.ToString();
 
@@ -128,22 +128,22 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
         int[] rewards = null;
         if (_curCheck.cfg.bigType == 1)
         {
-            if (GameDataMgr.activityData.isHaveActivity(ActitityType.HolidayActivity) && !GameDataMgr.activityData.isHaveActivity(ActitityType.NewHolidayPack))
+            if (ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.HolidayActivity) && !ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.NewHolidayPack))
             {
-                rewards = JSUtil.GetArticle_Int(_curCheck.cfg.rewardArr + "," + GameDataMgr.activityData.GetHolidayActivityDropProp());
+                rewards = JSUtil.GetArticle_Int(_curCheck.cfg.rewardArr + "," + ALDAREX.GameDataMgr.activityData.GetHolidayActivityDropProp());
             }
-            if (!GameDataMgr.activityData.isHaveActivity(ActitityType.HolidayActivity) && GameDataMgr.activityData.isHaveActivity(ActitityType.NewHolidayPack))
+            if (!ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.HolidayActivity) && ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.NewHolidayPack))
             {
-                rewards = JSUtil.GetArticle_Int(_curCheck.cfg.rewardArr + "," + GameDataMgr.newHolidayPackData.DropitemID);
+                rewards = JSUtil.GetArticle_Int(_curCheck.cfg.rewardArr + "," + ALDAREX.GameDataMgr.newHolidayPackData.DropitemID);
             }
-            if (GameDataMgr.activityData.isHaveActivity(ActitityType.HolidayActivity) && GameDataMgr.activityData.isHaveActivity(ActitityType.NewHolidayPack))
+            if (ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.HolidayActivity) && ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.NewHolidayPack))
             {
                 // With both activities active, the order is base rewards, then the new holiday
                 // pack drop, then the holiday activity drop.
-                string ids = EString.EFormat("{0},{1},{2}", _curCheck.cfg.rewardArr, GameDataMgr.newHolidayPackData.DropitemID, GameDataMgr.activityData.GetHolidayActivityDropProp());
+                string ids = EString.EFormat("{0},{1},{2}", _curCheck.cfg.rewardArr, ALDAREX.GameDataMgr.newHolidayPackData.DropitemID, ALDAREX.GameDataMgr.activityData.GetHolidayActivityDropProp());
                 rewards = JSUtil.GetArticle_Int(ids);
             }
-            if (!GameDataMgr.activityData.isHaveActivity(ActitityType.HolidayActivity) && !GameDataMgr.activityData.isHaveActivity(ActitityType.NewHolidayPack))
+            if (!ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.HolidayActivity) && !ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.NewHolidayPack))
             {
                 rewards = JSUtil.GetArticle_Int(_curCheck.cfg.rewardArr);
             }
@@ -161,7 +161,7 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
                 {
                     // Holiday drop icons never show the double marker, even while double rewards
                     // are open for this stage type.
-                    bool isDouble = GameDataMgr.levelData.IsOpenDoubleRewards((FunctionType)_curCheck.cfg.bigType) && (long)((UI_Icon_goods)icon).UID != GameDataMgr.activityData.GetHolidayActivityDropProp() && (long)((UI_Icon_goods)icon).UID != GameDataMgr.newHolidayPackData.DropitemID;
+                    bool isDouble = ALDAREX.GameDataMgr.levelData.IsOpenDoubleRewards((FunctionType)_curCheck.cfg.bigType) && (long)((UI_Icon_goods)icon).UID != ALDAREX.GameDataMgr.activityData.GetHolidayActivityDropProp() && (long)((UI_Icon_goods)icon).UID != ALDAREX.GameDataMgr.newHolidayPackData.DropitemID;
                     UI_Icon_goods icon_goods = icon as UI_Icon_goods;
                     icon_goods.SetTipsFace(true);
                     icon_goods.SetDoubleActive(isDouble);
@@ -201,14 +201,14 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
     #region  按钮回调
     private void OnClosePanel(GameObject go)
     {
-        FaceCenter.CloseSceneInfoFace();
+        ALDAREX.FaceCenter.CloseSceneInfoFace();
     }
 
     private void OnRestEnterCount(GameObject go)
     {
         // 99999 is passed as the requested count, so the entry-count check fails whenever any
         // entries are limited.
-        LevelMgr.CanEnterCP_Elite_count(_curCheck, 99999);
+        ALDAREX.LevelMgr.CanEnterCP_Elite_count(_curCheck, 99999);
     }
 
 	// 进入战斗
@@ -216,19 +216,19 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
     {
         // Fuben stages are blocked when curPushMapState is 2 or 1, and each state shows its own
         // message.
-        if (_curCheck.cfg.bigType == (uint)FunctionType.Fuben && GameDataMgr.levelData.curPushMapState == 2)
+        if (_curCheck.cfg.bigType == (uint)FunctionType.Fuben && ALDAREX.GameDataMgr.levelData.curPushMapState == 2)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_FLOAT_TEXT,0, JSUtil.FormatUIString(600009));
             return;
         }
 
-        if (_curCheck.cfg.bigType == (uint)FunctionType.Fuben && GameDataMgr.levelData.curPushMapState == 1)
+        if (_curCheck.cfg.bigType == (uint)FunctionType.Fuben && ALDAREX.GameDataMgr.levelData.curPushMapState == 1)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_FLOAT_TEXT, 0, JSUtil.FormatUIString(600029));
             return;
         }
 
-        LevelMgr.EnterCheckPoint(_curCheck.id);
+        ALDAREX.LevelMgr.EnterCheckPoint(_curCheck.id);
     }
 
 	// 扫荡一次
@@ -240,25 +240,25 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
 		switch ((FunctionType)_curCheck.cfg.bigType)
 		{
 			case FunctionType.Fuben:
-				if (!LevelMgr.IsSweepOpening(_curCheck))
+				if (!ALDAREX.LevelMgr.IsSweepOpening(_curCheck))
 				{
 					return;
 				}
-				if (!LevelMgr.CanEnterCP_action(_curCheck, num))
+				if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck, num))
 				{
 					return;
 				}
 				break;
 			case FunctionType.Elite:
-				if (!LevelMgr.IsSweepOpening(_curCheck))
+				if (!ALDAREX.LevelMgr.IsSweepOpening(_curCheck))
 				{
 					return;
 				}
-				if (!LevelMgr.CanEnterCP_Elite_count(_curCheck, num))
+				if (!ALDAREX.LevelMgr.CanEnterCP_Elite_count(_curCheck, num))
 				{
 					return;
 				}
-				if (!LevelMgr.CanEnterCP_action(_curCheck, num))
+				if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck, num))
 				{
 					return;
 				}
@@ -269,7 +269,7 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
 		// handled once.
 		ZEventCenter.AddEventListener(TEventID.EV_CHPATER_SWEEP, ResSweep);
 		// The final argument is 1 for a single sweep and 2 for a multi sweep.
-		MsgLevel.Instance.ReqChapterSweep(GameDataMgr.levelData.curMapID, (uint)num, 1);
+		MsgLevel.Instance.ReqChapterSweep(ALDAREX.GameDataMgr.levelData.curMapID, (uint)num, 1);
 	}
 
 	// 扫荡十次
@@ -283,15 +283,15 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
 				{
 					return;
 				}
-				if (!LevelMgr.IsSweepOpening(_curCheck))
+				if (!ALDAREX.LevelMgr.IsSweepOpening(_curCheck))
 				{
 					return;
 				}
 				// Runs are limited by stamina, between 1 and 10. For example, 35 Tili at 6 action
 				// each gives 5 runs, and 3 Tili still requests 1 run, which the action check then
 				// refuses.
-				num = (int)Mathf.Clamp((GameDataMgr.playerData.Tili / _curCheck.cfg.action), 1, 10);
-				if (!LevelMgr.CanEnterCP_action(_curCheck, num))
+				num = (int)Mathf.Clamp((ALDAREX.GameDataMgr.playerData.Tili / _curCheck.cfg.action), 1, 10);
+				if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck, num))
 				{
 					return;
 				}
@@ -303,18 +303,18 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
 				{
                     return;
 				}
-				if (!LevelMgr.IsSweepOpening(_curCheck))
+				if (!ALDAREX.LevelMgr.IsSweepOpening(_curCheck))
 				{
 					return;
 				}
 				// Elite runs are limited by remaining entries, at most 3. With 0 entries left the
 				// request is 0, which the count check is expected to stop.
 				num = (int)Mathf.Min((float)_curCheck.surpEnterCount, 3);
-				if (!LevelMgr.CanEnterCP_Elite_count(_curCheck, num))
+				if (!ALDAREX.LevelMgr.CanEnterCP_Elite_count(_curCheck, num))
 				{
 					return;
 				}
-				if (!LevelMgr.CanEnterCP_action(_curCheck, num))
+				if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck, num))
 				{
 					return;
 				}
@@ -323,12 +323,12 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
 		}
 
 		ZEventCenter.AddEventListener(TEventID.EV_CHPATER_SWEEP, ResSweep);
-		MsgLevel.Instance.ReqChapterSweep(GameDataMgr.levelData.curMapID, (uint)num, 2);
+		MsgLevel.Instance.ReqChapterSweep(ALDAREX.GameDataMgr.levelData.curMapID, (uint)num, 2);
 	}
 
     void OnOpenBuzhenPanel(GameObject go)
     {
-        FaceCenter.OpenTeamSelectFace(0);
+        ALDAREX.FaceCenter.OpenTeamSelectFace(0);
     }
 
 
@@ -341,7 +341,7 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
 
         List<NotifyType> types = new List<NotifyType>();
         types.Add(NotifyType.NT_heroSetTeam);
-        NotifyMgr.CreatNotifyPrefabMC(view.Button_buzhen_go.gameObject, 40, types ,new Vector3(90, 25, 0));
+        ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.Button_buzhen_go.gameObject, 40, types ,new Vector3(90, 25, 0));
     }
     #endregion
 
@@ -379,25 +379,25 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
 
         // The result screen reads the run list from levelData, so it must be stored before the
         // screen opens.
-        GameDataMgr.levelData.SweepDataList = (List<ResChapterFinishData>)ev.arg;
-        FaceCenter.OpenSceneSweepFace(_curCheck,sweepCount);
+        ALDAREX.GameDataMgr.levelData.SweepDataList = (List<ResChapterFinishData>)ev.arg;
+        ALDAREX.FaceCenter.OpenSceneSweepFace(_curCheck,sweepCount);
     }
     #endregion
     #region 辅助方法
     private bool IsCheckSweepTenOpen()
     {
-        VipUnit unit = GameDataMgr.vipData.GetVipUnit();
+        VipUnit unit = ALDAREX.GameDataMgr.vipData.GetVipUnit();
         int funLimit = CfgMgr.Instance.GetFunctionCfg((int)FUNCTION_OPEN.SW_SWEEP10).level;
         // Ten-sweep is refused only when both the VIP tier and the player level fall short; either
         // one alone unlocks it.
-        if (!unit.cfg.sweep && GameDataMgr.playerData.Level < funLimit)
+        if (!unit.cfg.sweep && ALDAREX.GameDataMgr.playerData.Level < funLimit)
         {
             string vip = "";
             // Finds the lowest VIP level above the current one that allows sweep. If none exists,
             // vip stays empty in the message.
-            for (int i = (int)unit.cfg.vip_level + 1; i <= GameDataMgr.vipData.VIP_MAX_LV; i++)
+            for (int i = (int)unit.cfg.vip_level + 1; i <= ALDAREX.GameDataMgr.vipData.VIP_MAX_LV; i++)
             {
-				VipUnit lvUnit = GameDataMgr.vipData.GetVipUnit((uint)i);
+				VipUnit lvUnit = ALDAREX.GameDataMgr.vipData.GetVipUnit((uint)i);
                 if (lvUnit.cfg.sweep)
                 {
                     vip = lvUnit.cfg.vip_name;
@@ -416,7 +416,7 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
     {
         // Power as a percentage of recommended power: above 110 is easy, below 90 is hard, and 90
         // to 110 inclusive is normal. For example, 9500 against 10000 gives 95, which is normal.
-        float dis = (float)GameDataMgr.playerData.Power / _curCheck.cfg.power * 100;
+        float dis = (float)ALDAREX.GameDataMgr.playerData.Power / _curCheck.cfg.power * 100;
         if (dis > 110)
         {
             return "rongyi";

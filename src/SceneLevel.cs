@@ -1,4 +1,3 @@
-using ALDAREX;
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
@@ -126,7 +125,7 @@ public class SceneLevel : UI.ItemBase
         List<SceBoxData> boxDatas = new List<SceBoxData>();
         for (int i = 0; i < chapter.chckArr.Length; i++)
         {
-            CheckPointUnit check = GameDataMgr.levelData.GetCheckPointUnit((uint)chapter.chckArr[i]);
+            CheckPointUnit check = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)chapter.chckArr[i]);
             if (check.cfg.boxID != 0)
             {
                 SceBoxData boxData = new SceBoxData();

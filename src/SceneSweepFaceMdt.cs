@@ -1,8 +1,8 @@
 using UI;
 using CEvent;
-using ALDAREX;
 using UnityEngine;
 using System.Collections.Generic;
+using ZMG;
 
 public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
 {
@@ -129,12 +129,12 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
     private void Play()
     {
         // Once every run has been shown, the extra reward is displayed instead of another row.
-        if (_index >= GameDataMgr.levelData.SweepDataList.Count)
+        if (_index >= ALDAREX.GameDataMgr.levelData.SweepDataList.Count)
         {
             OpenExtraReward();
             return;
         }
-        CreatItem(GameDataMgr.levelData.SweepDataList[_index],_index + 1);
+        CreatItem(ALDAREX.GameDataMgr.levelData.SweepDataList[_index],_index + 1);
         // The next row is scheduled before _index is incremented. With _delay_time 0 the chain
         // continues immediately.
         _delayId = BehaviourUtil.DelayCall(_delay_time, Play);
@@ -174,7 +174,7 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
 
     private void OpenBossTipPanel()
     {
-        _delayId_boss_tip = BehaviourUtil.DelayCall(0.2f, GameDataMgr.bossData.OpenBossTipPanel);
+        _delayId_boss_tip = BehaviourUtil.DelayCall(0.2f, ALDAREX.GameDataMgr.bossData.OpenBossTipPanel);
     }
 
     private void OpenExtraReward()
@@ -211,7 +211,7 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
 
     private bool CreatExtraReward()
     {
-        CheckPointUnit check = GameDataMgr.levelData.GetCheckPointUnit(GameDataMgr.levelData.curMapID);
+        CheckPointUnit check = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit(ALDAREX.GameDataMgr.levelData.curMapID);
         int[] swipedrops = JSUtil.GetArticle_Int(check.cfg.swipedrop);
         int[] swipednums = JSUtil.GetArticle_Int(check.cfg.swipedropcount);
 
@@ -226,7 +226,7 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
             // Each extra drop is multiplied by the number of runs. For example, a count of 2 over
             // 10 runs gives 20. swipedropcount is expected to have at least as many entries as
             // swipedrop.
-            uint num = (uint)(swipednums[i] * GameDataMgr.levelData.SweepDataList.Count);
+            uint num = (uint)(swipednums[i] * ALDAREX.GameDataMgr.levelData.SweepDataList.Count);
             Sce_sweep_reward reward = CreatSweepReward((uint)swipedrops[i], num, view.Grid_grd.gameObject, false);
             _sweep_reward_list.Add(reward);
         }
@@ -252,7 +252,7 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
             break;
         case FunctionType.HunDunZhiMen:
 			// The chaos-gate type allows another run only while entries remain.
-			btnState = GameDataMgr.levelData.enter_surp_cound > 0 ? true : false;
+			btnState = ALDAREX.GameDataMgr.levelData.enter_surp_cound > 0 ? true : false;
 			break;
         default:
             btnState = false;
@@ -260,7 +260,7 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
         }
         SetBtnState(view.Button_once_go, btnState);
 		// The again button is hidden during quick sweep regardless of btnState.
-		view.Button_once_go.SetActive(!GameDataMgr.quickSweepData.isQuickSweep);
+		view.Button_once_go.SetActive(!ALDAREX.GameDataMgr.quickSweepData.isQuickSweep);
 
     }
 
@@ -308,10 +308,10 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
     {
         ZEventCenter.RemoveEventListener(TEventID.EV_CHPATER_SWEEP, ResSweep);
 
-        GameDataMgr.levelData.SweepDataList = (List<ResChapterFinishData>)ev.arg;
+        ALDAREX.GameDataMgr.levelData.SweepDataList = (List<ResChapterFinishData>)ev.arg;
 
         // This local shadows the field; the switch reads the checkpoint fresh from levelData.
-        CheckPointUnit _curCheck = GameDataMgr.levelData.GetCheckPointUnit();
+        CheckPointUnit _curCheck = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit();
         switch ((FunctionType)_curCheck.cfg.bigType)
         {
             case FunctionType.Fuben:
@@ -343,8 +343,8 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
     #region 辅助方法
     private void PushPropCount(ZEvent ev)
     {
-        uint aimPropID = GameDataMgr.faceGotoData.GetAimPropID();
-        uint aimPropNum = GameDataMgr.faceGotoData.GetAimPropNum();
+        uint aimPropID = ALDAREX.GameDataMgr.faceGotoData.GetAimPropID();
+        uint aimPropNum = ALDAREX.GameDataMgr.faceGotoData.GetAimPropNum();
         if (aimPropID == 0 || aimPropNum <= 0 || CfgMgr.Instance.GetItemCfg((int)aimPropID) == null)
         {
             view.Sprite_tip_ditu_sp.gameObject.SetActive(false);
@@ -352,7 +352,7 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
         }
 
         view.Sprite_tip_ditu_sp.gameObject.SetActive(true);
-        PropUnit pu = GameDataMgr.propData.GetPropUnitInCfg(aimPropID);
+        PropUnit pu = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(aimPropID);
         string str = EString.EFormat("{0}:{1}/{2}", pu.Name, pu.num, aimPropNum);
         view.Label_tip_txt.text = pu.num >= aimPropNum ? JSUtil.GetGreenTxt(str) : JSUtil.GetRedTxt(str);
 
@@ -362,14 +362,14 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
     #region 按钮回调
     private void OnClosePanel(GameObject go)
     {
-        FaceCenter.CloseSceneSweepFace();
+        ALDAREX.FaceCenter.CloseSceneSweepFace();
     }
 
     private void OnStopPlayAni(GameObject go)
     {
         // A tap after every row is shown does nothing; otherwise the pending step is cancelled and
         // all remaining rows are shown at once.
-        if (_index >= GameDataMgr.levelData.SweepDataList.Count)
+        if (_index >= ALDAREX.GameDataMgr.levelData.SweepDataList.Count)
         {
             return;
         }
@@ -394,9 +394,9 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
             case FunctionType.Fuben:
                 if (_sweepCount != 1)
                 {
-                    num = (int)Mathf.Clamp((GameDataMgr.playerData.Tili / _curCheck.cfg.action), 1, 10);
+                    num = (int)Mathf.Clamp((ALDAREX.GameDataMgr.playerData.Tili / _curCheck.cfg.action), 1, 10);
                 }
-                if (!LevelMgr.CanEnterCP_action(_curCheck, num))
+                if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck, num))
                 {
                     return;
                 }
@@ -406,48 +406,48 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
                 {
                     num = (int)Mathf.Min((float)_curCheck.surpEnterCount, 3);
                 }
-                if (!LevelMgr.CanEnterCP_Elite_count(_curCheck, num))
+                if (!ALDAREX.LevelMgr.CanEnterCP_Elite_count(_curCheck, num))
                 {
                     return;
                 }
-                if (!LevelMgr.CanEnterCP_action(_curCheck, num))
+                if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck, num))
                 {
                     return;
                 }
                 break;
             case FunctionType.DaTaixu:
-                if (!LevelMgr.CanEnterCP_bigCount(_curCheck, num))
+                if (!ALDAREX.LevelMgr.CanEnterCP_bigCount(_curCheck, num))
                 {
                     return;
                 }
-                if (!LevelMgr.CanEnterCP_action(_curCheck, num))
+                if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck, num))
                 {
                     return;
                 }
                 break;
             case FunctionType.HunDunZhiMen:
-                if (!GameDataMgr.levelData.CanMingJianClick)
+                if (!ALDAREX.GameDataMgr.levelData.CanMingJianClick)
                 {
                     FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_FLOAT_TEXT, 0, JSUtil.FormatUIString(50124));
                     return;
                 }
                 // Locks the button for 1 second so repeated taps cannot send duplicate requests.
-                GameDataMgr.levelData.CanMingJianClick = false;
-                BehaviourUtil.DelayCall(1, () => { GameDataMgr.levelData.CanMingJianClick = true; });
+                ALDAREX.GameDataMgr.levelData.CanMingJianClick = false;
+                BehaviourUtil.DelayCall(1, () => { ALDAREX.GameDataMgr.levelData.CanMingJianClick = true; });
                 break;
         }
 
 		// The entry count is lowered locally before the reply arrives, for every type, and clamped
 		// at 0.
-		GameDataMgr.levelData.enter_surp_cound -= 1;
+		ALDAREX.GameDataMgr.levelData.enter_surp_cound -= 1;
 
-		if(GameDataMgr.levelData.enter_surp_cound<0)
+		if(ALDAREX.GameDataMgr.levelData.enter_surp_cound<0)
 		{
-			GameDataMgr.levelData.enter_surp_cound=0;
+			ALDAREX.GameDataMgr.levelData.enter_surp_cound=0;
 		}
 
         ZEventCenter.AddEventListener(TEventID.EV_CHPATER_SWEEP, ResSweep);
-        MsgLevel.Instance.ReqChapterSweep(GameDataMgr.levelData.curMapID, (uint)num, (uint)sweepType);
+        MsgLevel.Instance.ReqChapterSweep(ALDAREX.GameDataMgr.levelData.curMapID, (uint)num, (uint)sweepType);
     }
     #endregion
 }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// Row for a guild building or technology. Type 0 is a building and type 1 a technology, matching
@@ -109,16 +108,16 @@ public class ScienceItem : ItemBase
                 btnName_txt.text = JSUtil.FormatUIString(60281);
                 describe2_txt.text = JSUtil.GetAttributeName(item.cfg.value_type) + "+" + item.buildingAddPre + "%";
                 // Without a guild the building row stays greyed and shows no cost.
-                if (GameDataMgr.playerData.UnionID <= 0)
+                if (ALDAREX.GameDataMgr.playerData.UnionID <= 0)
                     break;
                 // Only positions 1 and 2 can upgrade buildings; others have the button hidden.
-                if (GameDataMgr.shiLiData.myZhiWei == 1 || GameDataMgr.shiLiData.myZhiWei == 2)
+                if (ALDAREX.GameDataMgr.shiLiData.myZhiWei == 1 || ALDAREX.GameDataMgr.shiLiData.myZhiWei == 2)
                 {
                     // A building cannot pass the guild level or the configured maximum, e.g. guild
                     // level 5 caps a building at Lv4.
-                    if (item.lv < GameDataMgr.shiLiData.unionLv && item.lv < item.cfg.total_lv)
+                    if (item.lv < ALDAREX.GameDataMgr.shiLiData.unionLv && item.lv < item.cfg.total_lv)
                     {
-                        if (GameDataMgr.shiLiData.unionContributeValue >= item.buildingMoney)
+                        if (ALDAREX.GameDataMgr.shiLiData.unionContributeValue >= item.buildingMoney)
                         {
                             SetBtnState(Btn_click_go, true);
                             contribute_txt.text = item.buildingMoney.ToString();
@@ -144,7 +143,7 @@ public class ScienceItem : ItemBase
                 btnName_txt.text = JSUtil.FormatUIString(300019);
                 if (item.ScienceLv < item.cfg.total_lv)
                 {
-                    if (GameDataMgr.shiLiData.scienceContributeValue >= item.ScienceMoney)
+                    if (ALDAREX.GameDataMgr.shiLiData.scienceContributeValue >= item.ScienceMoney)
                     {
                         contribute_txt.text = item.ScienceMoney.ToString();
                         label_go.SetActive(true);
@@ -221,31 +220,31 @@ public class ScienceItem : ItemBase
             case ScienceItemType.build: // 建筑
                 // Repeats the checks from Init because the guild state may change between display
                 // and click.
-                if (GameDataMgr.playerData.UnionID <= 0)
+                if (ALDAREX.GameDataMgr.playerData.UnionID <= 0)
                     return;
-                if ((GameDataMgr.shiLiData.myZhiWei != 1 && GameDataMgr.shiLiData.myZhiWei != 2)
-                    || GameDataMgr.shiLiData.unionContributeValue < m_item.buildingMoney)
+                if ((ALDAREX.GameDataMgr.shiLiData.myZhiWei != 1 && ALDAREX.GameDataMgr.shiLiData.myZhiWei != 2)
+                    || ALDAREX.GameDataMgr.shiLiData.unionContributeValue < m_item.buildingMoney)
                     return;
                 MsgShiLi.Instance.ReqShiliBuild((uint)m_item.id);
                 break;
             case ScienceItemType.science: // 科技
                 // Shortfall times config rate 1172 gives the premium cost, e.g. need 120, have
                 // 100, rate 5 gives 100. The value is worked out even when there is no shortfall.
-                long needMoney = (m_item.ScienceMoney - GameDataMgr.shiLiData.scienceContributeValue) * CfgMgr.Instance.GetAllConfigCfg(1172).int_value;
+                long needMoney = (m_item.ScienceMoney - ALDAREX.GameDataMgr.shiLiData.scienceContributeValue) * CfgMgr.Instance.GetAllConfigCfg(1172).int_value;
                 // With a shortfall, a dialog offers to pay premium currency (mode 2); otherwise
                 // contribution is spent (mode 1).
-                if (m_item.ScienceMoney > GameDataMgr.shiLiData.scienceContributeValue)
+                if (m_item.ScienceMoney > ALDAREX.GameDataMgr.shiLiData.scienceContributeValue)
                 {
-                    FaceCenter.OpenDialogFace(JSUtil.FormatUIString(300017, JSUtil.GetColorTxt(needMoney.ToString(), JSUtil.s_ColorRed), JSUtil.GetColorTxt((m_item.ScienceMoney - GameDataMgr.shiLiData.scienceContributeValue).ToString(), JSUtil.s_ColorRed)), DialogType.None,
+                    ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(300017, JSUtil.GetColorTxt(needMoney.ToString(), JSUtil.s_ColorRed), JSUtil.GetColorTxt((m_item.ScienceMoney - ALDAREX.GameDataMgr.shiLiData.scienceContributeValue).ToString(), JSUtil.s_ColorRed)), DialogType.None,
                             new System.Action[] { () => {
-                                SecondCertain((int)needMoney, (int)(m_item.ScienceMoney - GameDataMgr.shiLiData.scienceContributeValue));
+                                SecondCertain((int)needMoney, (int)(m_item.ScienceMoney - ALDAREX.GameDataMgr.shiLiData.scienceContributeValue));
                             } },
                             new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
                     return;
                 }
                 else
                 {
-                    FaceCenter.OpenDialogFace(JSUtil.FormatUIString(300054), DialogType.None,
+                    ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(300054), DialogType.None,
                             new System.Action[] { () =>
                             {
                                 MsgShiLi.Instance.ReqShiliScience((uint)m_item.id, 1);
@@ -264,9 +263,9 @@ public class ScienceItem : ItemBase
     {
         // The second confirmation opens only when the player has enough gold; otherwise nothing
         // happens.
-        if (GameDataMgr.playerData.IsGoldFulfil((uint)expendMoney))
+        if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)expendMoney))
         {
-            FaceCenter.OpenDialogFace(JSUtil.FormatUIString(300057, JSUtil.GetColorTxt(expendMoney.ToString(), JSUtil.s_ColorRed), JSUtil.GetColorTxt(expend.ToString(), JSUtil.s_ColorRed)), DialogType.None,
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(300057, JSUtil.GetColorTxt(expendMoney.ToString(), JSUtil.s_ColorRed), JSUtil.GetColorTxt(expend.ToString(), JSUtil.s_ColorRed)), DialogType.None,
                new System.Action[] { () =>
             {
                 MsgShiLi.Instance.ReqShiliScience((uint)m_item.id, 2);

@@ -1,7 +1,6 @@
 using Ixlarel.Asset;
 using UI;
 using UnityEngine;
-using ALDAREX;
 /// <summary>
 /// 奖励项
 /// </summary>

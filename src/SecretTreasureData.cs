@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ALDAREX;
 
 public class SecretTreasureData
 {
@@ -44,11 +43,11 @@ public class SecretTreasureData
     /// </summary>
     public void InitData()
     {
-        uint id = GameDataMgr.activityData.GetActivityIDByType(ActitityType.SecretTreasure);
+        uint id = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.SecretTreasure);
         if (id == 0)
         {
             isCross = true;
-            id = GameDataMgr.activityData.GetActivityIDByType(ActitityType.SecretTreasureCross);
+            id = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.SecretTreasureCross);
         }
         else
         {

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using CEvent;
 using Ixlarel.Asset;
-using ALDAREX;
 using ZMG;
 using UI;
 
@@ -77,7 +76,7 @@ public class SecretTreasureFaceMdt : MediatorBase<SecretTreasureFaceView>, IZUpd
     public override void OnOpen()
     {
         view.UI_baozang_choujiang_go.SetActive(false);
-        curActivity = GameDataMgr.activityData.GetActivityUnit((int)this.data.activityID);
+        curActivity = ALDAREX.GameDataMgr.activityData.GetActivityUnit((int)this.data.activityID);
         //注册更新界面事件
         ZEventCenter.AddEventListener("USING_PROP", UpdateFace);
         ZEventCenter.AddEventListener("EV_SECRETTREASURE_UPDATE", UpdateFace);
@@ -146,7 +145,7 @@ public class SecretTreasureFaceMdt : MediatorBase<SecretTreasureFaceView>, IZUpd
         JSUtil.AddUIAnchorByPixel(this.view.Left_go, UIAnchor.Side.Left, new Vector2(0, 0), this.go);
         JSUtil.AddUIAnchorByPixel(this.view.Right_go, UIAnchor.Side.Right, new Vector2(0, 0), this.go);
 
-        this.data = GameDataMgr.secretTreasureData;
+        this.data = ALDAREX.GameDataMgr.secretTreasureData;
 
         // Data is reset each time the mediator is initialised, so old lists from an earlier
         // session are not shown.
@@ -280,7 +279,7 @@ public class SecretTreasureFaceMdt : MediatorBase<SecretTreasureFaceView>, IZUpd
         string titleStr = JSUtil.FormatUIString(42057);
         string tipsStr = GetNotesStr();
 
-        FaceCenter.OpenHelpFace(titleStr, tipsStr);
+        ALDAREX.FaceCenter.OpenHelpFace(titleStr, tipsStr);
     }
     private string GetNotesStr()
     {
@@ -289,7 +288,7 @@ public class SecretTreasureFaceMdt : MediatorBase<SecretTreasureFaceView>, IZUpd
         {
             for (int i = 0; i < this.data.recordList.Length; i++)
             {
-                PropUnit pUnit = GameDataMgr.propData.GetPropUnitInCfg(this.data.recordList[i].itemID, 0);
+                PropUnit pUnit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(this.data.recordList[i].itemID, 0);
                 // createTime is shifted by the local time zone offset before formatting, so the
                 // record shows local dates.
                 string t = JSUtil.FormatTimeYYMMDD((uint)(this.data.recordList[i].createTime + JSUtil.GetTimeZoneOffset()));
@@ -303,17 +302,17 @@ public class SecretTreasureFaceMdt : MediatorBase<SecretTreasureFaceView>, IZUpd
     {
         if(this.data.isCross)
         {
-            FaceCenter.OpenHelpFace(JSUtil.FormatUIString(40987), JSUtil.FormatUIString(40988));
+            ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(40987), JSUtil.FormatUIString(40988));
         }
         else
         {
-            FaceCenter.OpenHelpFace(JSUtil.FormatUIString(40985), JSUtil.FormatUIString(40986));
+            ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(40985), JSUtil.FormatUIString(40986));
         }
     }
 
     private void OnRankTipsClick(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(40984), this.curActivity.cfg.Des);
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(40984), this.curActivity.cfg.Des);
     }
 
     private void OnBuyClick(GameObject go)
@@ -369,7 +368,7 @@ public class SecretTreasureFaceMdt : MediatorBase<SecretTreasureFaceView>, IZUpd
         this.clickTime = Time.time;
         // A free draw skips the item check. Without enough cost items the click goes to the buy
         // flow instead.
-        if (this.data.isFree || GameDataMgr.propData.IshavePropByNum((uint)this.dataCfg.costItemID, dataCfg.costItemNum))
+        if (this.data.isFree || ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)this.dataCfg.costItemID, dataCfg.costItemNum))
         {
             MsgSecretTreasure.Instance.ReqOne();
         }
@@ -398,7 +397,7 @@ public class SecretTreasureFaceMdt : MediatorBase<SecretTreasureFaceView>, IZUpd
         }
         this.clickTime = Time.time;
         // The ten draw has no free option and always needs costItemNumTen items.
-        if (GameDataMgr.propData.IshavePropByNum((uint)this.dataCfg.costItemID, dataCfg.costItemNumTen))
+        if (ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)this.dataCfg.costItemID, dataCfg.costItemNumTen))
         {
             MsgSecretTreasure.Instance.ReqTen();
         }
@@ -505,21 +504,21 @@ public class SecretTreasureFaceMdt : MediatorBase<SecretTreasureFaceView>, IZUpd
 
         this.view.RankNotes_txt.text = JSUtil.FormatUIString(40968, this.dataCfg.rankNum);
 
-        PropUnit pUnit = GameDataMgr.propData.GetPropUnitInCfg((uint)this.dataCfg.costItemID, 0);
+        PropUnit pUnit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)this.dataCfg.costItemID, 0);
         this.view.RechargeWelfareInfo_txt.text = JSUtil.FormatUIString(40978, this.dataCfg.needGold, pUnit.TxtColor, pUnit.config.name + "*" + this.dataCfg.givingItemNum);
         this.view.MyRechargeNum_txt.text = JSUtil.FormatUIString(40979, this.data.rechargeGold);
 
         this.view.MyRechargeReward_txt.text = JSUtil.FormatUIString(40980,this.data.extraProp);
 
-        PropUnit propUnit = GameDataMgr.propData.GetPropUnitInCfg((uint)this.dataCfg.costItemID, 0);
+        PropUnit propUnit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)this.dataCfg.costItemID, 0);
         this.view.OneFree_txt.text = data.isFree ? JSUtil.FormatUIString(40969) : JSUtil.FormatUIString(40991);
         this.view.OneFree_txt.gameObject.SetActive(curActivity.countdown_double_real > 0);
         this.view.OneCost_sp.spriteName = propUnit.config.largeIcon;
         this.view.TenCost_sp.spriteName = propUnit.config.largeIcon;
         this.view.CurPropIcon_sp.spriteName = propUnit.config.largeIcon;
         // A cost the player cannot afford is shown in red using an NGUI colour tag.
-        this.view.OneCost_txt.text = GameDataMgr.propData.IshavePropByNum((uint)this.dataCfg.costItemID, dataCfg.costItemNum) ? this.dataCfg.costItemNum.ToString() : EString.EFormat("[ff0000]{0}[-]", this.dataCfg.costItemNum.ToString());
-        this.view.TenCost_txt.text = GameDataMgr.propData.IshavePropByNum((uint)this.dataCfg.costItemID, dataCfg.costItemNumTen) ? this.dataCfg.costItemNumTen.ToString() : EString.EFormat("[ff0000]{0}[-]", this.dataCfg.costItemNumTen.ToString());
+        this.view.OneCost_txt.text = ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)this.dataCfg.costItemID, dataCfg.costItemNum) ? this.dataCfg.costItemNum.ToString() : EString.EFormat("[ff0000]{0}[-]", this.dataCfg.costItemNum.ToString());
+        this.view.TenCost_txt.text = ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)this.dataCfg.costItemID, dataCfg.costItemNumTen) ? this.dataCfg.costItemNumTen.ToString() : EString.EFormat("[ff0000]{0}[-]", this.dataCfg.costItemNumTen.ToString());
         
         this.view.CurLuckyNum_txt.text = JSUtil.FormatUIString(40983, data.curLucky);
         // Markers are placed on a bar starting at x = -314 and 755 px long. For example,
@@ -610,9 +609,9 @@ public class SecretTreasureFaceMdt : MediatorBase<SecretTreasureFaceView>, IZUpd
     private void OnDelActivity(ZEvent ev)
     {
         // Closes only when the normal version has ended and the cross-server version is running.
-        if (!GameDataMgr.activityData.isHaveActivity(ActitityType.SecretTreasure)
-        && GameDataMgr.activityData.isHaveActivity(ActitityType.SecretTreasureCross))//异服版此活动结束自动切换到另一个玩法
-            FaceCenter.CloseSecretTreasureFace();
+        if (!ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.SecretTreasure)
+        && ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.SecretTreasureCross))//异服版此活动结束自动切换到另一个玩法
+            ALDAREX.FaceCenter.CloseSecretTreasureFace();
     }
 
     private int beforeCountdown;

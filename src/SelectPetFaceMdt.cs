@@ -1,9 +1,8 @@
 using System.Collections.Generic;
 using CEvent;
-using Pet;
 using UI;
 using UnityEngine;
-using Utils;
+using ZMG;
 
 public class SelectPetFaceMdt : MediatorBase<SelectPetFaceView>
 {

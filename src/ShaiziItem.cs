@@ -1,6 +1,5 @@
 using UnityEngine;
 using UI;
-using UI.Item;
 
 /// <summary>
 /// Single die view that swaps between a spinning sprite and a still face sprite by alpha.

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 using CEvent;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 public class ShakeUnit
 {
@@ -114,7 +113,7 @@ public class ShakeData: IZUpdate
 
     public bool CanShake()
     {
-        if (!GameDataMgr.functionData.IsOpenFunction((int) JSConstData.FunctionCfgID.SHAKEBOX, false))
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction((int) JSConstData.FunctionCfgID.SHAKEBOX, false))
         {
             return false;
         }

@@ -4,7 +4,6 @@ using UnityEngine;
 using ZMG;
 using UI;
 using CEvent;
-using ALDAREX;
 using Ixlarel.Asset;
 
 /// <summary>
@@ -54,7 +53,7 @@ public class ShiLiChaZhaoFaceMdt : MediatorBase<ShiLiChaZhaoFaceView>
             view.Equipwrap.onInitializeItem = this.RefreshEquip;
             // Indices run downward from 0 to -(Count-1); with 12 results minIndex is -11. An empty
             // list gives minIndex 1, above maxIndex 0.
-            view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.shiLiData.chaZhaoList.Count) - 1);
+            view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.shiLiData.chaZhaoList.Count) - 1);
             view.Equipwrap.LieShu = 1;
             view.Equipwrap.maxIndex = 0;
             view.Equipwrap.enabled = true;
@@ -68,7 +67,7 @@ public class ShiLiChaZhaoFaceMdt : MediatorBase<ShiLiChaZhaoFaceView>
     void upDataLieBiao(ZEvent go = null)
     {
         view.Equipwrap.ResetAllItem(false);
-        view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.shiLiData.chaZhaoList.Count) - 1);
+        view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.shiLiData.chaZhaoList.Count) - 1);
     }
 
     /// <summary>
@@ -76,7 +75,7 @@ public class ShiLiChaZhaoFaceMdt : MediatorBase<ShiLiChaZhaoFaceView>
     /// </summary>
     void RefreshEquip(GameObject go, int wrapIndex, int realIndex)
     {
-        List<Response12187.UnionInfo> listInfo = GameDataMgr.shiLiData.chaZhaoList;
+        List<Response12187.UnionInfo> listInfo = ALDAREX.GameDataMgr.shiLiData.chaZhaoList;
         ShiLiItem item = itemDic[go];
         // The wrap hands out negative real indices, so the absolute value is the position in the
         // list; rows past the end are hidden rather than bound.
@@ -113,7 +112,7 @@ public class ShiLiChaZhaoFaceMdt : MediatorBase<ShiLiChaZhaoFaceView>
     /// </summary>
     void closeClick(GameObject go)
     {
-        FaceCenter.CloseShiLiChaZhao();
+        ALDAREX.FaceCenter.CloseShiLiChaZhao();
     }
 
     public override void OnDestroy()

@@ -1,8 +1,4 @@
 using System.Collections.Generic;
-using Cross;
-using EXTERN;
-using ZCSG;
-using ALDAREX;
 
 /// <summary>
 /// Client state for the player's alliance. Clear resets it when the player leaves the alliance, so
@@ -78,14 +74,14 @@ public class ShiLiData
         baoXiangLevel = BaoXiaoLevel.ONE;
         while (dic.MoveNext())
         {
-            rewardBoxUnitList.Add(GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)dic.Current.Value.boxID));
+            rewardBoxUnitList.Add(ALDAREX.GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)dic.Current.Value.boxID));
         }
         dic.Dispose();
     }
     
     public bool GetRoleRollHint()
     {
-        if(GameDataMgr.vipData.GetVipUnit().cfg.rollchance - rollnum > 0)
+        if(ALDAREX.GameDataMgr.vipData.GetVipUnit().cfg.rollchance - rollnum > 0)
         {
             return true;
         }
@@ -189,7 +185,7 @@ public class ShiLiData
             NotifyBuildShow(buildList[i], ref isTrue);
         }
 
-        NotifyMgr.Notify(NotifyType.NT_SHILI_BUILD, isTrue, 0);
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_SHILI_BUILD, isTrue, 0);
     }
 
     public void UpdateScienceList(uint id, uint level)
@@ -204,7 +200,7 @@ public class ShiLiData
             NotifyScienceShow(buildList[i], ref isTrue);
         }
 
-        NotifyMgr.Notify(NotifyType.NT_SHILI_SCIENCE, isTrue, 0);
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_SHILI_SCIENCE, isTrue, 0);
     }
 
     /// <summary>
@@ -238,17 +234,17 @@ public class ShiLiData
     public void  NotifyBuildShow(ShiliScienceInfo item, ref bool isTrue)
     {
         //没有势力
-        if (GameDataMgr.playerData.UnionID <= 0)
+        if (ALDAREX.GameDataMgr.playerData.UnionID <= 0)
         {
             return;
         }
         //势力等级和自身的势力建设等级一样
-        if (item.lv >= GameDataMgr.shiLiData.unionLv)
+        if (item.lv >= ALDAREX.GameDataMgr.shiLiData.unionLv)
         {
             return;
         }
         //权限
-        if (GameDataMgr.shiLiData.myZhiWei == 3)
+        if (ALDAREX.GameDataMgr.shiLiData.myZhiWei == 3)
         {
             return;
         }
@@ -263,7 +259,7 @@ public class ShiLiData
             return;
         }
         //如果钱够了
-        if (item.buildingMoney <= GameDataMgr.shiLiData.unionContributeValue)
+        if (item.buildingMoney <= ALDAREX.GameDataMgr.shiLiData.unionContributeValue)
         {
             isTrue = true;
         }
@@ -276,7 +272,7 @@ public class ShiLiData
     public void NotifyScienceShow(ShiliScienceInfo item, ref bool isTrue)
     {
         //没有势力
-        if (GameDataMgr.playerData.UnionID <= 0)
+        if (ALDAREX.GameDataMgr.playerData.UnionID <= 0)
         {
             return;
         }
@@ -309,7 +305,7 @@ public class ShiLiData
     /// </summary>
     public HeroUnitCsObj UpdatePlayerProp(HeroUnitCsObj heroInfoList,HeroUnitCsObj initData)
     {
-        switch ((FunctionType)GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType)
+        switch ((FunctionType)ALDAREX.GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType)
         {
             case FunctionType.GVE:
             case FunctionType.CB:
@@ -323,7 +319,7 @@ public class ShiLiData
                     ShiliScienceInfo item = buildList[i];
                     if (item.ScienceLv > 0)
                     {
-                        if (item.cfg.tpye == GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType)
+                        if (item.cfg.tpye == ALDAREX.GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType)
                         {
                             // ScienceAddPre is a percent value, so 5 becomes a factor of 0.05. The
                             // uint cast rounds each gain down.
@@ -363,7 +359,7 @@ public class ShiLiData
     /// </summary>
     public HeroUnitCsObj UpdateHeroProp(HeroUnitCsObj heroInfoList, HeroUnitCsObj initData)
     {
-        switch ((FunctionType)GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType)
+        switch ((FunctionType)ALDAREX.GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType)
         {
             case FunctionType.GVE:
             case FunctionType.CB:
@@ -377,7 +373,7 @@ public class ShiLiData
                     ShiliScienceInfo item = heroproList[i];
                     if (item.ScienceLv > 0)
                     {
-                        if (item.cfg.tpye == GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType)
+                        if (item.cfg.tpye == ALDAREX.GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType)
                         {
                             float addpre = item.ScienceAddPre / 100;
                             switch (item.cfg.value_type)
@@ -489,7 +485,7 @@ public class ShiLiData
     {
         // Records for roles not in chenYuanXinXiList are dropped, so the member list has to be
         // loaded before the daily data arrives.
-        Response12189.UnionMemberInfo unionInfo = GameDataMgr.shiLiData.chenYuanXinXiList.Find(p => p.roleID == info.roleID);
+        Response12189.UnionMemberInfo unionInfo = ALDAREX.GameDataMgr.shiLiData.chenYuanXinXiList.Find(p => p.roleID == info.roleID);
         if (unionInfo != null)
         {
             info.roleName = unionInfo.roleName;
@@ -565,18 +561,18 @@ public class ShiLiData
 
     public void OnFinish()
     {
-        FaceCenter.CloseGrabInterServiceAreaFaceMdt();
-        FaceCenter.CloseGrabInterServiceAreaRankFace();
-        FaceCenter.CloseGrabInterServiceChildFaceMdt();
-        FaceCenter.CloseGrabInterServiceRankFaceMdt();
-        FaceCenter.CloseGrabInterServiceRewardFaceMdt();
-        FaceCenter.CloseGrabInterServiceHelpFaceMdt();
-        FaceCenter.CloseGrabInterServiceFaceMdt();
-        FaceCenter.CloseHongBaoPaiHang();
-        FaceCenter.CloseHongBaoLeiXing();
-        FaceCenter.CloseShiLiHongBao();
-        FaceCenter.CloseYaoshaiziFace();
-        FaceCenter.CloseShiLiHuoDong();
+        ALDAREX.FaceCenter.CloseGrabInterServiceAreaFaceMdt();
+        ALDAREX.FaceCenter.CloseGrabInterServiceAreaRankFace();
+        ALDAREX.FaceCenter.CloseGrabInterServiceChildFaceMdt();
+        ALDAREX.FaceCenter.CloseGrabInterServiceRankFaceMdt();
+        ALDAREX.FaceCenter.CloseGrabInterServiceRewardFaceMdt();
+        ALDAREX.FaceCenter.CloseGrabInterServiceHelpFaceMdt();
+        ALDAREX.FaceCenter.CloseGrabInterServiceFaceMdt();
+        ALDAREX.FaceCenter.CloseHongBaoPaiHang();
+        ALDAREX.FaceCenter.CloseHongBaoLeiXing();
+        ALDAREX.FaceCenter.CloseShiLiHongBao();
+        ALDAREX.FaceCenter.CloseYaoshaiziFace();
+        ALDAREX.FaceCenter.CloseShiLiHuoDong();
         Clear();
     }
 
@@ -699,11 +695,11 @@ public class ShiliScienceInfo
             _lv = value;
             if (cfg != null)
             {
-                bool isTure = _lv > GameDataMgr.shiLiData.DEFORMATIONLV;
+                bool isTure = _lv > ALDAREX.GameDataMgr.shiLiData.DEFORMATIONLV;
                 if (isTure)
                 {
-                    buildingMoney = cfg.all_devote + cfg.all_devote_grow * GameDataMgr.shiLiData.DEFORMATIONLV + (_lv - GameDataMgr.shiLiData.DEFORMATIONLV) * cfg.all_devote_grow_2;
-                    buildingAddPre = (cfg.value + cfg.value_grow * GameDataMgr.shiLiData.DEFORMATIONLV + (_lv - GameDataMgr.shiLiData.DEFORMATIONLV - 1) * cfg.value_grow) / 100f;
+                    buildingMoney = cfg.all_devote + cfg.all_devote_grow * ALDAREX.GameDataMgr.shiLiData.DEFORMATIONLV + (_lv - ALDAREX.GameDataMgr.shiLiData.DEFORMATIONLV) * cfg.all_devote_grow_2;
+                    buildingAddPre = (cfg.value + cfg.value_grow * ALDAREX.GameDataMgr.shiLiData.DEFORMATIONLV + (_lv - ALDAREX.GameDataMgr.shiLiData.DEFORMATIONLV - 1) * cfg.value_grow) / 100f;
                 }
                 else
                 {
@@ -728,11 +724,11 @@ public class ShiliScienceInfo
             _scienceLv = value;
             if (cfg != null)
             {
-                bool isTure = _scienceLv > GameDataMgr.shiLiData.DEFORMATIONLV;
+                bool isTure = _scienceLv > ALDAREX.GameDataMgr.shiLiData.DEFORMATIONLV;
                 if (isTure)
                 {
-                    ScienceMoney = cfg.per_devote + cfg.per_devote_grow * GameDataMgr.shiLiData.DEFORMATIONLV + (_scienceLv - GameDataMgr.shiLiData.DEFORMATIONLV) * cfg.per_devote_grow_2;
-                    ScienceAddPre = (cfg.value + cfg.value_grow * GameDataMgr.shiLiData.DEFORMATIONLV + (_scienceLv - GameDataMgr.shiLiData.DEFORMATIONLV - 1)*cfg.value_grow) / 100f;
+                    ScienceMoney = cfg.per_devote + cfg.per_devote_grow * ALDAREX.GameDataMgr.shiLiData.DEFORMATIONLV + (_scienceLv - ALDAREX.GameDataMgr.shiLiData.DEFORMATIONLV) * cfg.per_devote_grow_2;
+                    ScienceAddPre = (cfg.value + cfg.value_grow * ALDAREX.GameDataMgr.shiLiData.DEFORMATIONLV + (_scienceLv - ALDAREX.GameDataMgr.shiLiData.DEFORMATIONLV - 1)*cfg.value_grow) / 100f;
                 }
                 else
                 {

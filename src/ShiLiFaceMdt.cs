@@ -4,8 +4,8 @@ using UnityEngine;
 using ZMG;
 using UI;
 using CEvent;
-using ALDAREX;
 using Ixlarel.Asset;
+using DRARIRO;
 
 /// <summary>
 /// 势力中介者
@@ -64,7 +64,7 @@ public class ShiLiFaceMdt : MediatorBase<ShiLiFaceView> {
 
             view.Equipwrap.onInitializeItem = this.RefreshEquip;
             // Same downward index scheme as the search panel: 20 factions give minIndex -19.
-            view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.shiLiData.unionList.Count) - 1);
+            view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.shiLiData.unionList.Count) - 1);
             view.Equipwrap.LieShu = 1;
             view.Equipwrap.maxIndex = 0;
             view.Equipwrap.enabled = true;
@@ -92,7 +92,7 @@ public class ShiLiFaceMdt : MediatorBase<ShiLiFaceView> {
     }
 
     void openChaZhao(GameObject go) {
-        FaceCenter.OpenShiLiChaZhao();
+        ALDAREX.FaceCenter.OpenShiLiChaZhao();
     }
 
     void kuaiSuJiaRuClick(GameObject go) {
@@ -103,14 +103,14 @@ public class ShiLiFaceMdt : MediatorBase<ShiLiFaceView> {
     /// 打开旗帜选择
     /// </summary>
     void xiuGaiClick(GameObject go) {
-        FaceCenter.OpenJunQiXuanZe();
+        ALDAREX.FaceCenter.OpenJunQiXuanZe();
     }
 
     /// <summary>
     /// 刷新每一项
     /// </summary>
     void RefreshEquip(GameObject go, int wrapIndex, int realIndex) {
-        List<Response12183.UnionInfo> listInfo = GameDataMgr.shiLiData.unionList;
+        List<Response12183.UnionInfo> listInfo = ALDAREX.GameDataMgr.shiLiData.unionList;
         ShiLiItem item = itemDic[go];
         int absIndex = Mathf.Abs(realIndex);
         if (absIndex >= listInfo.Count) {
@@ -152,7 +152,7 @@ public class ShiLiFaceMdt : MediatorBase<ShiLiFaceView> {
                 seconds -= 24;
             }
 
-            uint gold = GameDataMgr.shiLiData.ChangeNameGold();
+            uint gold = ALDAREX.GameDataMgr.shiLiData.ChangeNameGold();
             // The window is [startTime, stopTime) in whole hours; outside it the rename is refused
             // before gold is checked.
             if (seconds < startTime || seconds >= stopTime)
@@ -163,11 +163,11 @@ public class ShiLiFaceMdt : MediatorBase<ShiLiFaceView> {
 
             // When gold is short nothing is shown here and the method still returns, so rename
             // never falls through to create.
-            if (GameDataMgr.playerData.IsGoldFulfil(gold))
+            if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil(gold))
             {
                 if (shiLiName != "")
                 {
-                    MsgShiLi.Instance.ReqChangeSLName(shiLiName, GameDataMgr.shiLiData.junQiXiuGai, (uint)leiXing);
+                    MsgShiLi.Instance.ReqChangeSLName(shiLiName, ALDAREX.GameDataMgr.shiLiData.junQiXiuGai, (uint)leiXing);
 
                     // The panel closes right after the request is sent, without waiting for the
                     // reply.
@@ -181,13 +181,13 @@ public class ShiLiFaceMdt : MediatorBase<ShiLiFaceView> {
             return;
         }
 
-        if (GameDataMgr.playerData.IsGoldFulfil((uint)CfgMgr.Instance.GetUnionConfigCfg(1).createCostGold))
+        if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)CfgMgr.Instance.GetUnionConfigCfg(1).createCostGold))
         {
             if (shiLiName != "")
             {
                 // Creation needs a confirm dialog showing the config cost; the request is sent
                 // only from its Sure callback.
-                FaceCenter.OpenDialogFace(JSUtil.FormatUIString(60090, CfgMgr.Instance.GetUnionConfigCfg(1).createCostGold), DialogType.Cancel_Sure, new System.Action[]
+                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(60090, CfgMgr.Instance.GetUnionConfigCfg(1).createCostGold), DialogType.Cancel_Sure, new System.Action[]
                 {
                     delegate ()
                     {
@@ -198,11 +198,11 @@ public class ShiLiFaceMdt : MediatorBase<ShiLiFaceView> {
                         if (PluginsSdkMgr.Instance.xunfeiPlugin != null)
                         {
                             ZEventCenter.AddEventListener("XunFei_GetWorldGroupInfo", CreateMsgGroup);
-                            ZEventCenter.DispatchEvent(new ZEvent("XunFei_CreateGroup", 2,  EString.EFormat("union_{0}_{1}", GameDataMgr.loginData.CurrentServerUnit.server_id, JSUtil.GetOnlyId())));
+                            ZEventCenter.DispatchEvent(new ZEvent("XunFei_CreateGroup", 2,  EString.EFormat("union_{0}_{1}", ALDAREX.GameDataMgr.loginData.CurrentServerUnit.server_id, JSUtil.GetOnlyId())));
                         }
                         else
                         {
-                            MsgShiLi.Instance.ReqChuangJie(shiLiName, GameDataMgr.shiLiData.junQiXiuGai, (uint)leiXing, EString.EFormat("union_{0}_{1}", GameDataMgr.loginData.CurrentServerUnit.server_id, JSUtil.GetOnlyId()));
+                            MsgShiLi.Instance.ReqChuangJie(shiLiName, ALDAREX.GameDataMgr.shiLiData.junQiXiuGai, (uint)leiXing, EString.EFormat("union_{0}_{1}", ALDAREX.GameDataMgr.loginData.CurrentServerUnit.server_id, JSUtil.GetOnlyId()));
                         }
 
                     }
@@ -221,7 +221,7 @@ public class ShiLiFaceMdt : MediatorBase<ShiLiFaceView> {
         // The listener is removed on first use so a later group event does not send a second
         // create request.
         ZEventCenter.RemoveEventListener("XunFei_GetWorldGroupInfo", CreateMsgGroup);
-        MsgShiLi.Instance.ReqChuangJie(shiLiName, GameDataMgr.shiLiData.junQiXiuGai, (uint)leiXing, ev.arg.ToString());
+        MsgShiLi.Instance.ReqChuangJie(shiLiName, ALDAREX.GameDataMgr.shiLiData.junQiXiuGai, (uint)leiXing, ev.arg.ToString());
     }
     /// <summary>
     /// 刷新
@@ -229,9 +229,9 @@ public class ShiLiFaceMdt : MediatorBase<ShiLiFaceView> {
     void upDataLieBiao(ZEvent go = null) {
 
         // The list is sorted before the wrap is reset so rows bind in the new order.
-        GameDataMgr.shiLiData.shengQingPaiXu();
+        ALDAREX.GameDataMgr.shiLiData.shengQingPaiXu();
 
-        view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.shiLiData.unionList.Count) - 1);
+        view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.shiLiData.unionList.Count) - 1);
         // Positions and scroll are reset because the list length may have changed.
         view.Equipwrap.ResetAllItemAndResetPositions();
         view.ShiLiLieBiao_sv.ResetPosition();
@@ -241,14 +241,14 @@ public class ShiLiFaceMdt : MediatorBase<ShiLiFaceView> {
     /// 旗帜数据修改
     /// </summary>
     void upDataJunQi(ZEvent go = null) {
-        view.Player_sp.spriteName = GameDataMgr.shiLiData.junQiXiuGai;
+        view.Player_sp.spriteName = ALDAREX.GameDataMgr.shiLiData.junQiXiuGai;
     }
 
     /// <summary>
     /// 关闭
     /// </summary>
     void closeClick(GameObject go) {
-        FaceCenter.CloseShiLi(true);
+        ALDAREX.FaceCenter.CloseShiLi(true);
     }
 
     public override void OnDestroy()
@@ -266,7 +266,7 @@ public class ShiLiFaceMdt : MediatorBase<ShiLiFaceView> {
         ZEventCenter.RemoveEventListener("EV_SHILI_UPDATA_JUNQI", upDataJunQi);
         // The union list is cleared on close, and again on open, so stale pages never show before
         // the first reply.
-        GameDataMgr.shiLiData.unionList.Clear();
+        ALDAREX.GameDataMgr.shiLiData.unionList.Clear();
     }
 
     /// <summary>
@@ -281,18 +281,18 @@ public class ShiLiFaceMdt : MediatorBase<ShiLiFaceView> {
 
         EventDelegate.Add(view.shuRuKuang_ip.onChange, change);
         //icon
-        view.Player_sp.spriteName = GameDataMgr.shiLiData.junQiXiuGai;
+        view.Player_sp.spriteName = ALDAREX.GameDataMgr.shiLiData.junQiXiuGai;
 
         ZEventCenter.AddEventListener("EV_TANHUANG_DOWN", daoDi);
         ZEventCenter.AddEventListener("EV_SHILI_JIARULIEBIAO", upDataLieBiao);
         ZEventCenter.AddEventListener("EV_SHILI_UPDATA_JUNQI", upDataJunQi);
 
         view.huaFeiShuLiang_txt.text = CfgMgr.Instance.GetUnionConfigCfg(1).createCostGold.ToString();
-        GameDataMgr.shiLiData.unionList.Clear();
+        ALDAREX.GameDataMgr.shiLiData.unionList.Clear();
         // The rename window is read once per open and is used for both the tip text and the check
         // in chuangJieClick.
-        startTime = GameDataMgr.shiLiData.StartAndStopChangeNameTime()[0];
-        stopTime = GameDataMgr.shiLiData.StartAndStopChangeNameTime()[1];
+        startTime = ALDAREX.GameDataMgr.shiLiData.StartAndStopChangeNameTime()[0];
+        stopTime = ALDAREX.GameDataMgr.shiLiData.StartAndStopChangeNameTime()[1];
         view.BT_changeSLnameTile_go.SetActive(isChangeSLName);
 
         view.BT_chaZhao_sp.gameObject.SetActive(!isChangeSLName);
@@ -309,12 +309,12 @@ public class ShiLiFaceMdt : MediatorBase<ShiLiFaceView> {
         // Normal mode requests the current page.
         if (isChangeSLName)
         {
-            view.huaFeiShuLiang_txt.text = GameDataMgr.shiLiData.ChangeNameGold().ToString();//改名占的钻
+            view.huaFeiShuLiang_txt.text = ALDAREX.GameDataMgr.shiLiData.ChangeNameGold().ToString();//改名占的钻
             chuangJiePnClick(null);
         }
         else
         {
-            MsgShiLi.Instance.ReqJiaRu(GameDataMgr.shiLiData.curPage);
+            MsgShiLi.Instance.ReqJiaRu(ALDAREX.GameDataMgr.shiLiData.curPage);
         }
 
         // The type selection resets to the first entry on each open.
@@ -327,7 +327,7 @@ public class ShiLiFaceMdt : MediatorBase<ShiLiFaceView> {
     /// from shiLiData.
     /// </summary>
     void daoDi(ZEvent go = null) {
-        MsgShiLi.Instance.ReqJiaRu(GameDataMgr.shiLiData.curPage);
+        MsgShiLi.Instance.ReqJiaRu(ALDAREX.GameDataMgr.shiLiData.curPage);
     }
 
     void change() {

@@ -1,8 +1,8 @@
 using System;
 using UnityEngine;
 using UI;
-using ALDAREX;
 using CEvent;
+using ZMG;
 
 //功能描述：实力副本-Boss重置界面
 public class ShiliFuBenResetFaceMdt : MediatorBase<ShiliFuBenResetFaceView>
@@ -52,7 +52,7 @@ public class ShiliFuBenResetFaceMdt : MediatorBase<ShiliFuBenResetFaceView>
 
     private void OnClickCanelBtn(GameObject go)
     {
-        FaceCenter.CloseshiliFuBenResetFace();
+        ALDAREX.FaceCenter.CloseshiliFuBenResetFace();
     }
 
     public override void OnDestroy()
@@ -65,7 +65,7 @@ public class ShiliFuBenResetFaceMdt : MediatorBase<ShiliFuBenResetFaceView>
         view.Info_pn.depth = view.panel.depth + 1;
         view.Panel_back_pn.depth = view.panel.depth + 2;
         // Cleared before UpdateUI, so a cost left from an earlier opening is not reused.
-        GameDataMgr.shiliFubenData.needPrestige = 0;
+        ALDAREX.GameDataMgr.shiliFubenData.needPrestige = 0;
         UpdateUI();
     }
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UI;
-using ALDAREX;
 using CEvent;
 
 /// <summary>
@@ -39,7 +38,7 @@ public class ShiLiGongGaoXiuGaiFaceMdt : MediatorBase<ShiLiGongGaoXiuGaiFaceView
 
     void closeClick(GameObject go)
     {
-        FaceCenter.CloseShiLiGongGaoXiuGai();
+        ALDAREX.FaceCenter.CloseShiLiGongGaoXiuGai();
     }
 
     /// <summary>
@@ -83,12 +82,12 @@ public class ShiLiGongGaoXiuGaiFaceMdt : MediatorBase<ShiLiGongGaoXiuGaiFaceView
             case 1:
                 view.biaoTi_txt.text = JSUtil.FormatUIString(60168);
                 view.ziShuXianZhi_txt.gameObject.SetActive(true);
-                view.shuRuKuang_ip.label.text = GameDataMgr.shiLiData.announcement;
+                view.shuRuKuang_ip.label.text = ALDAREX.GameDataMgr.shiLiData.announcement;
                 break;
             case 2:
                 view.biaoTi_txt.text = JSUtil.FormatUIString(60244);
                 view.ziShuXianZhi_txt.gameObject.SetActive(false);
-                view.shuRuKuang_ip.label.text = GameDataMgr.shiLiData.qqQun;
+                view.shuRuKuang_ip.label.text = ALDAREX.GameDataMgr.shiLiData.qqQun;
                 break;
         }
         // The handler is added on every open and never removed here, so repeated opens add more

@@ -1,7 +1,6 @@
-using Game.UI;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
+using UI;
 
 /// <summary>
 /// Mediator for the guild member detail panel. Callers set the public fields before opening; OnOpen
@@ -58,7 +57,7 @@ public class ShiLiGuanLiCaoZuoFaceMdt : MediatorBase<ShiLiGuanLiCaoZuoFaceView>
     /// <param name="go"></param>
     private void chaKanClick(GameObject go)
     {
-        FaceCenter.OpenTeamFace(chengYuanId, false);
+        ALDAREX.FaceCenter.OpenTeamFace(chengYuanId, false);
     }
     /// <summary>
     /// 聊天
@@ -66,15 +65,15 @@ public class ShiLiGuanLiCaoZuoFaceMdt : MediatorBase<ShiLiGuanLiCaoZuoFaceView>
     /// <param name="go"></param>
     private void liaoTianClick(GameObject go)
     {
-        GameDataMgr.liaoTianData.IsChatWithPlayer = true;
-        GameDataMgr.liaoTianData.sendID = (int)chengYuanId;
-        GameDataMgr.liaoTianData.sendName = chengYuanName;
+        ALDAREX.GameDataMgr.liaoTianData.IsChatWithPlayer = true;
+        ALDAREX.GameDataMgr.liaoTianData.sendID = (int)chengYuanId;
+        ALDAREX.GameDataMgr.liaoTianData.sendName = chengYuanName;
         // The member is added to the private chat list, stamped with server time, before the chat
         // panel opens, so the conversation is there to select.
-        GameDataMgr.liaoTianData.AddPrivatePlayer(new ChatUnit() { sendID = chengYuanId, sendName = chengYuanName, sendVipLv = vipLv, headFrame = headFrame, head = head, chatTime = (uint)TimeMgr.serverTime });
+        ALDAREX.GameDataMgr.liaoTianData.AddPrivatePlayer(new ChatUnit() { sendID = chengYuanId, sendName = chengYuanName, sendVipLv = vipLv, headFrame = headFrame, head = head, chatTime = (uint)TimeMgr.serverTime });
 
-        FaceCenter.OpenLiaoTian(ChatType.privateChat);
-        FaceCenter.CloseWanJiaXinXi();
+        ALDAREX.FaceCenter.OpenLiaoTian(ChatType.privateChat);
+        ALDAREX.FaceCenter.CloseWanJiaXinXi();
     }
     /// <summary>
     /// 权限管理
@@ -82,7 +81,7 @@ public class ShiLiGuanLiCaoZuoFaceMdt : MediatorBase<ShiLiGuanLiCaoZuoFaceView>
     /// <param name="go"></param>
     private void quanXieGuanLiClick(GameObject go)
     {
-        FaceCenter.OpenShiLiQuanXianSheZhi(chengYuanId, position);
+        ALDAREX.FaceCenter.OpenShiLiQuanXianSheZhi(chengYuanId, position);
     }
     /// <summary>
     /// 添加好友
@@ -90,7 +89,7 @@ public class ShiLiGuanLiCaoZuoFaceMdt : MediatorBase<ShiLiGuanLiCaoZuoFaceView>
     /// <param name="go"></param>
     private void tianJiaHaoYouClick(GameObject go)
     {
-        bool isAdd = GameDataMgr.buddyData.CanAddBuddy(chengYuanId, true);
+        bool isAdd = ALDAREX.GameDataMgr.buddyData.CanAddBuddy(chengYuanId, true);
         if (!isAdd)
         {
             return;
@@ -105,10 +104,10 @@ public class ShiLiGuanLiCaoZuoFaceMdt : MediatorBase<ShiLiGuanLiCaoZuoFaceView>
     {
         // Expulsion runs only from the confirm callback. After the request it closes the rank
         // settings panel as well as this one, since both refer to the expelled member.
-        FaceCenter.OpenDialogFace(JSUtil.FormatUIString(60049), DialogType.Cancel_Sure, cancalDel: null, sureDel: () => {
+        ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(60049), DialogType.Cancel_Sure, cancalDel: null, sureDel: () => {
             MsgShiLi.Instance.ReqtiChuGongHui(chengYuanId);
-            FaceCenter.CloseShiLiQuanXianSheZhi();
-            FaceCenter.CloseShiLiGuanLiCaoZuo();
+            ALDAREX.FaceCenter.CloseShiLiQuanXianSheZhi();
+            ALDAREX.FaceCenter.CloseShiLiGuanLiCaoZuo();
         }, isShowClose: false, isShowResIds: true, ViewID: 0);
 
     }
@@ -136,13 +135,13 @@ public class ShiLiGuanLiCaoZuoFaceMdt : MediatorBase<ShiLiGuanLiCaoZuoFaceView>
         // management but never expel; a vice leader may expel only rank 3 members. If no button is
         // added, the row drops 40 units to close the gap. Any other myZhiWei value leaves buttons
         // and position as they were from the previous open.
-        if (GameDataMgr.shiLiData.myZhiWei == 1)//自己是会长
+        if (ALDAREX.GameDataMgr.shiLiData.myZhiWei == 1)//自己是会长
         {
             view.Btn_quanXieGuanLi_sp.gameObject.SetActive(true);
             view.Btn_tiChuGongHui_sp.gameObject.SetActive(false);
             view.button_go.transform.localPosition = new Vector3(0, 0, 0);
         }
-        else if (GameDataMgr.shiLiData.myZhiWei == 2)//自己是副会长
+        else if (ALDAREX.GameDataMgr.shiLiData.myZhiWei == 2)//自己是副会长
         {
             if (position == 3)//玩家职位是成员
             {
@@ -157,7 +156,7 @@ public class ShiLiGuanLiCaoZuoFaceMdt : MediatorBase<ShiLiGuanLiCaoZuoFaceView>
                 view.button_go.transform.localPosition = new Vector3(0, -40, 0);
             }
         }
-        else if (GameDataMgr.shiLiData.myZhiWei == 3)
+        else if (ALDAREX.GameDataMgr.shiLiData.myZhiWei == 3)
         {
             view.Btn_quanXieGuanLi_sp.gameObject.SetActive(false);
             view.Btn_tiChuGongHui_sp.gameObject.SetActive(false);
@@ -183,7 +182,7 @@ public class ShiLiGuanLiCaoZuoFaceMdt : MediatorBase<ShiLiGuanLiCaoZuoFaceView>
     /// <param name="go"></param>
     private void closeClick(GameObject go)
     {
-        FaceCenter.CloseShiLiGuanLiCaoZuo();
+        ALDAREX.FaceCenter.CloseShiLiGuanLiCaoZuo();
     }
 
 
@@ -207,7 +206,7 @@ public class ShiLiGuanLiCaoZuoFaceMdt : MediatorBase<ShiLiGuanLiCaoZuoFaceView>
         setPanel(uid, positionId, uName, uLevel,banner, head, headFrame, vipLv);
         uint id = chengYuanId;
         var isHeiMeng = false;
-        var blackDataList = GameDataMgr.buddyData.GetBlackList();
+        var blackDataList = ALDAREX.GameDataMgr.buddyData.GetBlackList();
         // Linear scan of the block list; chat is disabled when the member is on it.
         for (int i = 0; i < blackDataList.Count; i++)
         {

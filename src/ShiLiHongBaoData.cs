@@ -1,7 +1,5 @@
-using JSTable;
 using System.Collections.Generic;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Guild red-packet lists and ranking, as a lazily created singleton. The constructor is public, so
@@ -116,7 +114,7 @@ public class ShiLiHongBaoData
                 if (luckyMondyList[j].state == 0 && luckyMondyList[j].getNum < t.luckyNum)
                 {
                     //扩展为判断是否有抢红包次数
-                    if (GameDataMgr.shiLiHongBaoData.getTimes < CfgMgr.Instance.GetVipCfg((int)GameDataMgr.playerData.VipLevel + 1).luckyRobTimes)
+                    if (ALDAREX.GameDataMgr.shiLiHongBaoData.getTimes < CfgMgr.Instance.GetVipCfg((int)ALDAREX.GameDataMgr.playerData.VipLevel + 1).luckyRobTimes)
                         return true;
 
                 }
@@ -131,7 +129,7 @@ public class ShiLiHongBaoData
     /// </summary>
     private int hongBaoPaiHangListSort(HongBaoPaiHang a, HongBaoPaiHang b)
     {
-        return ALDAREX.JSUtil.CompareTo((float)b.value1, (float)a.value1);
+        return JSUtil.CompareTo((float)b.value1, (float)a.value1);
     }
 
     /// <summary>

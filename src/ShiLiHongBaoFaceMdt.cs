@@ -2,9 +2,7 @@ using CEvent;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using ZASSET;
-using ALDAREX;
-using ZR_PROTO;
+using ZMG;
 /// <summary>
 /// Mediator for the guild red envelope screen: a guild tab, a send tab and a grab tab, with the
 /// current tab tracked in dangQianYe (0, 1 or 2).
@@ -17,7 +15,7 @@ public class ShiLiHongBaoFaceMdt : UI.MediatorBase<ShiLiHongBaoFaceView>
     /// controller for the row it is recycling.
     /// </summary>
     private Dictionary<GameObject, QiangHongBaoItem> itemDic = new Dictionary<GameObject, QiangHongBaoItem>();
-    public override ALDAREX.PanelVO uiData { get { return ALDAREX.PanelData.GetPanelVO(ALDAREX.PanelID.ShiLiHongBaoFace); } }
+    public override PanelVO uiData { get { return PanelData.GetPanelVO(PanelID.ShiLiHongBaoFace); } }
     public override int needPanelNum { get { return 2; } }
 
     public override void OnInit()
@@ -55,7 +53,7 @@ public class ShiLiHongBaoFaceMdt : UI.MediatorBase<ShiLiHongBaoFaceView>
             view.Equipwrap.onInitializeItem = RefreshEquip;
             // The wrap indexes run from minIndex up to 0, and RefreshEquip takes Mathf.Abs of each
             // index. With 5 envelopes minIndex is -4, giving rows 0 to 4.
-            view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.shiLiHongBaoData.luckyMondyList.Count) - 1);
+            view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.shiLiHongBaoData.luckyMondyList.Count) - 1);
             view.Equipwrap.LieShu = 1;
             view.Equipwrap.maxIndex = 0;
             view.Equipwrap.enabled = true;
@@ -130,9 +128,9 @@ public class ShiLiHongBaoFaceMdt : UI.MediatorBase<ShiLiHongBaoFaceView>
     private void hongBaoChuShiHua()
     {
         // The three envelope types are chosen by the guild's level through its upgrade config.
-        JSCLuckyMoneyCfg jBjsLuckyMoneyCfg = CfgMgr.Instance.GetLuckyMoneyCfg(CfgMgr.Instance.GetUnionUpgradeCfg((int)GameDataMgr.shiLiData.unionLv).copperLuckyID);
-        JSCLuckyMoneyCfg yBjsLuckyMoneyCfg = CfgMgr.Instance.GetLuckyMoneyCfg(CfgMgr.Instance.GetUnionUpgradeCfg((int)GameDataMgr.shiLiData.unionLv).goldLuckyID);
-        JSCLuckyMoneyCfg wHjsLuckyMoneyCfg = CfgMgr.Instance.GetLuckyMoneyCfg(CfgMgr.Instance.GetUnionUpgradeCfg((int)GameDataMgr.shiLiData.unionLv).soulLuckyID);
+        JSCLuckyMoneyCfg jBjsLuckyMoneyCfg = CfgMgr.Instance.GetLuckyMoneyCfg(CfgMgr.Instance.GetUnionUpgradeCfg((int)ALDAREX.GameDataMgr.shiLiData.unionLv).copperLuckyID);
+        JSCLuckyMoneyCfg yBjsLuckyMoneyCfg = CfgMgr.Instance.GetLuckyMoneyCfg(CfgMgr.Instance.GetUnionUpgradeCfg((int)ALDAREX.GameDataMgr.shiLiData.unionLv).goldLuckyID);
+        JSCLuckyMoneyCfg wHjsLuckyMoneyCfg = CfgMgr.Instance.GetLuckyMoneyCfg(CfgMgr.Instance.GetUnionUpgradeCfg((int)ALDAREX.GameDataMgr.shiLiData.unionLv).soulLuckyID);
         view.JB_zuiGao_txt.text = "";
         view.JB_geShu_txt.text = JSUtil.FormatUIString(60120,"3CF410FF", 0, jBjsLuckyMoneyCfg.luckyNum);
         view.JB_zongLiang_txt.text = jBjsLuckyMoneyCfg.itemNum + CfgMgr.Instance.GetItemCfg(jBjsLuckyMoneyCfg.itemID).name;
@@ -201,22 +199,22 @@ public class ShiLiHongBaoFaceMdt : UI.MediatorBase<ShiLiHongBaoFaceView>
     /// </summary>
     public void upDateQiangHongBao(CEvent.ZEvent go = null)
     {
-        GameDataMgr.shiLiHongBaoData.qiangHongBaoPaiXu();
+        ALDAREX.GameDataMgr.shiLiHongBaoData.qiangHongBaoPaiXu();
         // The VIP config is looked up at VipLevel + 1. The count shows green while under the limit
         // and red once the limit is reached.
-        view.ciShu_txt.text = JSUtil.FormatUIString(60120,(GameDataMgr.shiLiHongBaoData.getTimes < CfgMgr.Instance.GetVipCfg((int)GameDataMgr.playerData.VipLevel + 1).luckyRobTimes) ? "3CF410FF" : "FF0000FF", GameDataMgr.shiLiHongBaoData.getTimes, CfgMgr.Instance.GetVipCfg((int)GameDataMgr.playerData.VipLevel + 1).luckyRobTimes);
-        view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.shiLiHongBaoData.luckyMondyList.Count) - 1);
+        view.ciShu_txt.text = JSUtil.FormatUIString(60120,(ALDAREX.GameDataMgr.shiLiHongBaoData.getTimes < CfgMgr.Instance.GetVipCfg((int)ALDAREX.GameDataMgr.playerData.VipLevel + 1).luckyRobTimes) ? "3CF410FF" : "FF0000FF", ALDAREX.GameDataMgr.shiLiHongBaoData.getTimes, CfgMgr.Instance.GetVipCfg((int)ALDAREX.GameDataMgr.playerData.VipLevel + 1).luckyRobTimes);
+        view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.shiLiHongBaoData.luckyMondyList.Count) - 1);
         view.Equipwrap.ResetAllItemAndResetPositions();
         view.QiangHongBao_sv.ResetPosition();
 
         view.qiangDaoDeHongBao_txt.text = "";
-        for (int i = 0; i < GameDataMgr.shiLiHongBaoData.luckyMoneyGetList.Count; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.shiLiHongBaoData.luckyMoneyGetList.Count; i++)
         {
-            Response12233.LuckyMoneyGetInfo lKmGetInfo = GameDataMgr.shiLiHongBaoData.luckyMoneyGetList[i];
+            Response12233.LuckyMoneyGetInfo lKmGetInfo = ALDAREX.GameDataMgr.shiLiHongBaoData.luckyMoneyGetList[i];
             // Text 60121 is used when the named role is the local player, and 60122 when it is
             // someone else.
-            string getName = JSUtil.FormatUIString(lKmGetInfo.getRoleID == GameDataMgr.playerData.ID ? 60121 : 60122, lKmGetInfo.getRoleName);
-            string fName = JSUtil.FormatUIString(lKmGetInfo.sendRoleID == GameDataMgr.playerData.ID ? 60121 : 60122, lKmGetInfo.sendRoleName);
+            string getName = JSUtil.FormatUIString(lKmGetInfo.getRoleID == ALDAREX.GameDataMgr.playerData.ID ? 60121 : 60122, lKmGetInfo.getRoleName);
+            string fName = JSUtil.FormatUIString(lKmGetInfo.sendRoleID == ALDAREX.GameDataMgr.playerData.ID ? 60121 : 60122, lKmGetInfo.sendRoleName);
             string name = CfgMgr.Instance.GetItemCfg(CfgMgr.Instance.GetLuckyMoneyCfg((int)lKmGetInfo.luckyID).itemID).name;
             view.qiangDaoDeHongBao_txt.text += JSUtil.FormatUIString(60123, getName, fName, lKmGetInfo.getValue + name);
         }
@@ -228,7 +226,7 @@ public class ShiLiHongBaoFaceMdt : UI.MediatorBase<ShiLiHongBaoFaceView>
     }
     private void RefreshEquip(GameObject go, int wrapIndex, int realIndex)
     {
-        var data = GameDataMgr.shiLiHongBaoData.luckyMondyList;
+        var data = ALDAREX.GameDataMgr.shiLiHongBaoData.luckyMondyList;
         var item = itemDic[go];
         // Wrap indexes are zero or negative here, so the absolute value turns them into a list
         // position.
@@ -247,7 +245,7 @@ public class ShiLiHongBaoFaceMdt : UI.MediatorBase<ShiLiHongBaoFaceView>
     {
         // Sending an envelope changes the grab list, so the grab info is requested again.
         MsgShiLiHongBao.Instance.ReqHuoQuLingQuXinXi();
-        view.faFangCiShu_txt.text = JSUtil.FormatUIString(60120,(GameDataMgr.shiLiHongBaoData.sendTimes < CfgMgr.Instance.GetVipCfg((int)GameDataMgr.playerData.VipLevel + 1).luckySendTimes) ? "3CF410FF" : "FF0000FF", GameDataMgr.shiLiHongBaoData.sendTimes, CfgMgr.Instance.GetVipCfg((int)GameDataMgr.playerData.VipLevel + 1).luckySendTimes);
+        view.faFangCiShu_txt.text = JSUtil.FormatUIString(60120,(ALDAREX.GameDataMgr.shiLiHongBaoData.sendTimes < CfgMgr.Instance.GetVipCfg((int)ALDAREX.GameDataMgr.playerData.VipLevel + 1).luckySendTimes) ? "3CF410FF" : "FF0000FF", ALDAREX.GameDataMgr.shiLiHongBaoData.sendTimes, CfgMgr.Instance.GetVipCfg((int)ALDAREX.GameDataMgr.playerData.VipLevel + 1).luckySendTimes);
     }
     /// <summary>
     /// Error 3742 shows its float text and stops, leaving the markers as they were.
@@ -269,13 +267,13 @@ public class ShiLiHongBaoFaceMdt : UI.MediatorBase<ShiLiHongBaoFaceView>
         Response12225.UnionLuckyMoneyInfo shetuanYBHongBao = null;
         Response12225.UnionLuckyMoneyInfo shetuanWHHongBao = null;
 
-        JSCLuckyMoneyCfg jbjsLuckyMoneyCfg = CfgMgr.Instance.GetLuckyMoneyCfg(CfgMgr.Instance.GetUnionUpgradeCfg((int)GameDataMgr.shiLiData.unionLv).copperLuckyID);
-        JSCLuckyMoneyCfg ybjsLuckyMoneyCfg = CfgMgr.Instance.GetLuckyMoneyCfg(CfgMgr.Instance.GetUnionUpgradeCfg((int)GameDataMgr.shiLiData.unionLv).goldLuckyID);
-        JSCLuckyMoneyCfg whjsLuckyMoneyCfg = CfgMgr.Instance.GetLuckyMoneyCfg(CfgMgr.Instance.GetUnionUpgradeCfg((int)GameDataMgr.shiLiData.unionLv).soulLuckyID);
+        JSCLuckyMoneyCfg jbjsLuckyMoneyCfg = CfgMgr.Instance.GetLuckyMoneyCfg(CfgMgr.Instance.GetUnionUpgradeCfg((int)ALDAREX.GameDataMgr.shiLiData.unionLv).copperLuckyID);
+        JSCLuckyMoneyCfg ybjsLuckyMoneyCfg = CfgMgr.Instance.GetLuckyMoneyCfg(CfgMgr.Instance.GetUnionUpgradeCfg((int)ALDAREX.GameDataMgr.shiLiData.unionLv).goldLuckyID);
+        JSCLuckyMoneyCfg whjsLuckyMoneyCfg = CfgMgr.Instance.GetLuckyMoneyCfg(CfgMgr.Instance.GetUnionUpgradeCfg((int)ALDAREX.GameDataMgr.shiLiData.unionLv).soulLuckyID);
 
         // Each envelope is matched to a slot by moneyType 1, 2 or 3. A later entry with the same
         // type replaces an earlier one.
-        foreach (Response12225.UnionLuckyMoneyInfo item in GameDataMgr.shiLiHongBaoData.gongHuiHongBaoXinXi)
+        foreach (Response12225.UnionLuckyMoneyInfo item in ALDAREX.GameDataMgr.shiLiHongBaoData.gongHuiHongBaoXinXi)
         {
             JSCLuckyMoneyCfg config = CfgMgr.Instance.GetLuckyMoneyCfg((int)item.luckyID);
             if (config.moneyType == 1)
@@ -378,11 +376,11 @@ public class ShiLiHongBaoFaceMdt : UI.MediatorBase<ShiLiHongBaoFaceView>
             List<PropUnit> list = new List<PropUnit>();
             PropUnit item = new PropUnit
             {
-                id = GameDataMgr.shiLiHongBaoData.SheTuanItemID,
-                num = GameDataMgr.shiLiHongBaoData.SheTuanItemNum
+                id = ALDAREX.GameDataMgr.shiLiHongBaoData.SheTuanItemID,
+                num = ALDAREX.GameDataMgr.shiLiHongBaoData.SheTuanItemNum
             };
             list.Add(item);
-            GameDataMgr.propData.AddRewardsList(list);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(list);
             view.UIEffect_go.gameObject.SetActive(false);
             ALDAREX.FaceCenter.OpenRewardsFace(new object[0]);
         });
@@ -397,17 +395,17 @@ public class ShiLiHongBaoFaceMdt : UI.MediatorBase<ShiLiHongBaoFaceView>
     /// </summary>
     private void fJingBiClick(GameObject go)
     {
-        GameDataMgr.shiLiHongBaoData.hongBaoLeiXing = 0;
+        ALDAREX.GameDataMgr.shiLiHongBaoData.hongBaoLeiXing = 0;
         ALDAREX.FaceCenter.OpenHongBaoLeiXing();
     }
     private void fYuanBaoClick(GameObject go)
     {
-        GameDataMgr.shiLiHongBaoData.hongBaoLeiXing = 1;
+        ALDAREX.GameDataMgr.shiLiHongBaoData.hongBaoLeiXing = 1;
         ALDAREX.FaceCenter.OpenHongBaoLeiXing();
     }
     private void fWuHunClick(GameObject go)
     {
-        GameDataMgr.shiLiHongBaoData.hongBaoLeiXing = 2;
+        ALDAREX.GameDataMgr.shiLiHongBaoData.hongBaoLeiXing = 2;
         ALDAREX.FaceCenter.OpenHongBaoLeiXing();
     }
     /// <summary>

@@ -1,8 +1,5 @@
-using Expand;
-using Game.UI;
 using UnityEngine;
-using ZClientGame.Game.UI;
-using ALDAREX;
+using UI;
 
 /// <summary>
 /// Mediator for the guild activities hub: dice rolling, red packets and an unassigned third entry.
@@ -70,8 +67,8 @@ public class ShiLiHuoDongFaceMdt : MediatorBase<ShiLiHuoDongFaceView>
 
         // Notice markers are worked out only on open and do not update while the panel stays
         // visible.
-        view.shiLiHongBaoNp_go.SetActive(GameDataMgr.shiLiHongBaoData.GetRedBagHint());
-        view.woYaoGuanYuNp_go.SetActive(GameDataMgr.shiLiData.GetRoleRollHint());
+        view.shiLiHongBaoNp_go.SetActive(ALDAREX.GameDataMgr.shiLiHongBaoData.GetRedBagHint());
+        view.woYaoGuanYuNp_go.SetActive(ALDAREX.GameDataMgr.shiLiData.GetRoleRollHint());
 
     }
 
@@ -79,16 +76,16 @@ public class ShiLiHuoDongFaceMdt : MediatorBase<ShiLiHuoDongFaceView>
     {
         // The true argument passes through to the function check; the panel opens only when the
         // feature is unlocked.
-        if (GameDataMgr.functionData.IsOpenWoYaoGuanYu(true))
+        if (ALDAREX.GameDataMgr.functionData.IsOpenWoYaoGuanYu(true))
         {
-            FaceCenter.OpenYaoshaiziFace();
+            ALDAREX.FaceCenter.OpenYaoshaiziFace();
         }
     }
     private void shiLiHongBao(GameObject go)
     {
-        if (GameDataMgr.functionData.IsOpenShiLiHongBao(true))
+        if (ALDAREX.GameDataMgr.functionData.IsOpenShiLiHongBao(true))
         {
-            FaceCenter.OpenShiLiHongBao();
+            ALDAREX.FaceCenter.OpenShiLiHongBao();
         }
     }
     private void qiTaNeiRong(GameObject go)

@@ -1,7 +1,5 @@
 using UnityEngine;
 using UI;
-using ZV.Utils;
-using Protocol;
 
 /// <summary>
 /// List row for one guild, filled from either a list response or a search response; the two setters

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UI;
 using ZMG;
-using ALDAREX;
-using MuGame;
 using CEvent;
 /// <summary>
 /// Mediator for the guild worship screen. It handles tier selection, worship requests against the
@@ -45,12 +43,12 @@ public class ShiLiJiBaiFaceMdt : MediatorBase<ShiLiJiBaiFaceView> {
             _box_item_arr[i].OnAwake(view.tb[i].gameObject);
         }
         //请求宝箱数据
-        GameDataMgr.shiLiData.InItRewardBoxList();
+        ALDAREX.GameDataMgr.shiLiData.InItRewardBoxList();
     }
 
     private void closeClick(GameObject go)
     {
-        FaceCenter.CloseShiLiJiBai();
+        ALDAREX.FaceCenter.CloseShiLiJiBai();
     }
 
     public override void OnDestroy()
@@ -122,20 +120,20 @@ public class ShiLiJiBaiFaceMdt : MediatorBase<ShiLiJiBaiFaceView> {
     //打开玩法帮助
     public void openHelp(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(60124), JSUtil.FormatUIString(60219));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(60124), JSUtil.FormatUIString(60219));
     }
 
     private void jiBaiChengGong(ZEvent go = null)
     {
-        if (GameDataMgr.shiLiData.dangQianJiBai == 1) 
+        if (ALDAREX.GameDataMgr.shiLiData.dangQianJiBai == 1) 
         {
             view.JiBai_Lv_ps.Play();
         }
-        else if (GameDataMgr.shiLiData.dangQianJiBai == 2)
+        else if (ALDAREX.GameDataMgr.shiLiData.dangQianJiBai == 2)
         {
             view.JiBai_Lan_ps.Play();
         }
-        else if (GameDataMgr.shiLiData.dangQianJiBai == 3)
+        else if (ALDAREX.GameDataMgr.shiLiData.dangQianJiBai == 3)
         {
             view.JiBai_Zi_ps.Play();
         }
@@ -157,7 +155,7 @@ public class ShiLiJiBaiFaceMdt : MediatorBase<ShiLiJiBaiFaceView> {
             });
             BehaviourUtil.DelayCall(0.2f, () =>
             {
-                tanTiShi(GameDataMgr.shiLiData.tiShiList);
+                tanTiShi(ALDAREX.GameDataMgr.shiLiData.tiShiList);
             });
         });
     }
@@ -199,11 +197,11 @@ public class ShiLiJiBaiFaceMdt : MediatorBase<ShiLiJiBaiFaceView> {
         // shown.
         if (jiBaiLeiXing == 0)
         {
-            if (GameDataMgr.playerData.IsMeetConsumption(jSCUnionWorshipCfg1.costItemID, (uint)jSCUnionWorshipCfg1.costItemNum))
+            if (ALDAREX.GameDataMgr.playerData.IsMeetConsumption(jSCUnionWorshipCfg1.costItemID, (uint)jSCUnionWorshipCfg1.costItemNum))
             {
                 // The request is sent only while the attempts used for this tier stay below the
                 // limit. At the limit, the error text is shown instead.
-                if (GameDataMgr.shiLiData.jiBaiXingXi.isLowWorship < maxCount)
+                if (ALDAREX.GameDataMgr.shiLiData.jiBaiXingXi.isLowWorship < maxCount)
                 {
                     MsgShiLi.Instance.ReqJiBai(1);
                 }
@@ -216,9 +214,9 @@ public class ShiLiJiBaiFaceMdt : MediatorBase<ShiLiJiBaiFaceView> {
         }
         else if (jiBaiLeiXing == 1)
         {
-            if (GameDataMgr.playerData.IsMeetConsumption(jSCUnionWorshipCfg2.costItemID, (uint)jSCUnionWorshipCfg2.costItemNum))
+            if (ALDAREX.GameDataMgr.playerData.IsMeetConsumption(jSCUnionWorshipCfg2.costItemID, (uint)jSCUnionWorshipCfg2.costItemNum))
             {
-                if (GameDataMgr.shiLiData.jiBaiXingXi.isMiddleWorship < maxCount)
+                if (ALDAREX.GameDataMgr.shiLiData.jiBaiXingXi.isMiddleWorship < maxCount)
                 {
                     MsgShiLi.Instance.ReqJiBai(2);
                 }
@@ -230,9 +228,9 @@ public class ShiLiJiBaiFaceMdt : MediatorBase<ShiLiJiBaiFaceView> {
         }
         else if (jiBaiLeiXing == 2)
         {
-            if (GameDataMgr.playerData.IsMeetConsumption(jSCUnionWorshipCfg3.costItemID, (uint)jSCUnionWorshipCfg3.costItemNum))
+            if (ALDAREX.GameDataMgr.playerData.IsMeetConsumption(jSCUnionWorshipCfg3.costItemID, (uint)jSCUnionWorshipCfg3.costItemNum))
             {
-                if (GameDataMgr.shiLiData.jiBaiXingXi.isHighWorship < maxCount)
+                if (ALDAREX.GameDataMgr.shiLiData.jiBaiXingXi.isHighWorship < maxCount)
                 {
                     MsgShiLi.Instance.ReqJiBai(3);
                 }
@@ -278,23 +276,23 @@ public class ShiLiJiBaiFaceMdt : MediatorBase<ShiLiJiBaiFaceView> {
         if (jiBaiLeiXing == 0)
         {
             // The button is disabled only when the used count exactly equals the daily limit.
-            view.btn_jiBai_sp.GetComponent<BoxCollider>().enabled = (GameDataMgr.shiLiData.jiBaiXingXi.isLowWorship == maxCount) ? false : true;
-            view.btn_jiBai_sp.GetComponent<UIButton>().state = (GameDataMgr.shiLiData.jiBaiXingXi.isLowWorship == maxCount) ? UIButtonColor.State.Disabled : UIButtonColor.State.Normal;
+            view.btn_jiBai_sp.GetComponent<BoxCollider>().enabled = (ALDAREX.GameDataMgr.shiLiData.jiBaiXingXi.isLowWorship == maxCount) ? false : true;
+            view.btn_jiBai_sp.GetComponent<UIButton>().state = (ALDAREX.GameDataMgr.shiLiData.jiBaiXingXi.isLowWorship == maxCount) ? UIButtonColor.State.Disabled : UIButtonColor.State.Normal;
             // Remaining attempts are the limit minus the attempts used. For example, a limit of 5
             // with 2 used shows 3 of 5.
-            jiBaiShengYuCiSHu = (int)(maxCount - GameDataMgr.shiLiData.jiBaiXingXi.isLowWorship);
+            jiBaiShengYuCiSHu = (int)(maxCount - ALDAREX.GameDataMgr.shiLiData.jiBaiXingXi.isLowWorship);
         }
         else if (jiBaiLeiXing == 1)
         {
-            view.btn_jiBai_sp.GetComponent<BoxCollider>().enabled = (GameDataMgr.shiLiData.jiBaiXingXi.isMiddleWorship == maxCount) ? false : true;
-            view.btn_jiBai_sp.GetComponent<UIButton>().state = (GameDataMgr.shiLiData.jiBaiXingXi.isMiddleWorship == maxCount) ? UIButtonColor.State.Disabled : UIButtonColor.State.Normal;
-            jiBaiShengYuCiSHu = (int)(maxCount - GameDataMgr.shiLiData.jiBaiXingXi.isMiddleWorship);
+            view.btn_jiBai_sp.GetComponent<BoxCollider>().enabled = (ALDAREX.GameDataMgr.shiLiData.jiBaiXingXi.isMiddleWorship == maxCount) ? false : true;
+            view.btn_jiBai_sp.GetComponent<UIButton>().state = (ALDAREX.GameDataMgr.shiLiData.jiBaiXingXi.isMiddleWorship == maxCount) ? UIButtonColor.State.Disabled : UIButtonColor.State.Normal;
+            jiBaiShengYuCiSHu = (int)(maxCount - ALDAREX.GameDataMgr.shiLiData.jiBaiXingXi.isMiddleWorship);
         }
         else if (jiBaiLeiXing == 2)
         {
-            view.btn_jiBai_sp.GetComponent<BoxCollider>().enabled = (GameDataMgr.shiLiData.jiBaiXingXi.isHighWorship == maxCount) ? false : true;
-            view.btn_jiBai_sp.GetComponent<UIButton>().state = (GameDataMgr.shiLiData.jiBaiXingXi.isHighWorship == maxCount) ? UIButtonColor.State.Disabled : UIButtonColor.State.Normal;
-            jiBaiShengYuCiSHu = (int)(maxCount - GameDataMgr.shiLiData.jiBaiXingXi.isHighWorship);
+            view.btn_jiBai_sp.GetComponent<BoxCollider>().enabled = (ALDAREX.GameDataMgr.shiLiData.jiBaiXingXi.isHighWorship == maxCount) ? false : true;
+            view.btn_jiBai_sp.GetComponent<UIButton>().state = (ALDAREX.GameDataMgr.shiLiData.jiBaiXingXi.isHighWorship == maxCount) ? UIButtonColor.State.Disabled : UIButtonColor.State.Normal;
+            jiBaiShengYuCiSHu = (int)(maxCount - ALDAREX.GameDataMgr.shiLiData.jiBaiXingXi.isHighWorship);
         }
         view.tileDes_txt.text = JSUtil.FormatUIString(200025);
         view.count_txt.text = JSUtil.FormatUIString(916, jiBaiShengYuCiSHu, maxCount);
@@ -308,15 +306,15 @@ public class ShiLiJiBaiFaceMdt : MediatorBase<ShiLiJiBaiFaceView> {
         //重新刷新容器
         RefreshBoxState();
         List<PropUnit> dataList = new List<PropUnit>();
-        for (int i = 0; i < GameDataMgr.shiLiData.jiBaiJiangLiList.Count; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.shiLiData.jiBaiJiangLiList.Count; i++)
         {
             PropUnit prop = new PropUnit();
-            prop.id = GameDataMgr.shiLiData.jiBaiJiangLiList[i].itemID;
-            prop.num = GameDataMgr.shiLiData.jiBaiJiangLiList[i].itemNum;
+            prop.id = ALDAREX.GameDataMgr.shiLiData.jiBaiJiangLiList[i].itemID;
+            prop.num = ALDAREX.GameDataMgr.shiLiData.jiBaiJiangLiList[i].itemNum;
             dataList.Add(prop);
         }
-        GameDataMgr.propData.AddRewardsList(dataList);
-        FaceCenter.OpenRewardsFace();
+        ALDAREX.GameDataMgr.propData.AddRewardsList(dataList);
+        ALDAREX.FaceCenter.OpenRewardsFace();
     }
 
     private void upDataPanel(ZEvent go = null)
@@ -326,7 +324,7 @@ public class ShiLiJiBaiFaceMdt : MediatorBase<ShiLiJiBaiFaceView> {
         JSCUnionWorshipCfg jSCUnionWorshipCfg3 = CfgMgr.Instance.GetUnionWorshipCfg(3);
         // The bar compares the guild activity value against the four thresholds of the current box
         // tier.
-        float activevalue = GameDataMgr.shiLiData.jiBaiXingXi.activeValue;
+        float activevalue = ALDAREX.GameDataMgr.shiLiData.jiBaiXingXi.activeValue;
         JSCUnionConfigCfg jSCUnionConfigCfg = CfgMgr.Instance.GetUnionConfigCfg(1);
         float MAX = jSCUnionConfigCfg.ActiveValue_MAX;
         float jb_one = 0.0f;
@@ -335,14 +333,14 @@ public class ShiLiJiBaiFaceMdt : MediatorBase<ShiLiJiBaiFaceView> {
         float jb_four = 0.0f;
         // The box tier picks which four box configs set the thresholds. Boxes 1 to 4 are the first
         // tier and 5 to 8 are the second.
-        if (GameDataMgr.shiLiData.baoXiangLevel == ShiLiData.BaoXiaoLevel.ONE)
+        if (ALDAREX.GameDataMgr.shiLiData.baoXiangLevel == ShiLiData.BaoXiaoLevel.ONE)
         {
             jb_one = CfgMgr.Instance.GetUnionJibaiBoxCfg(1).needActiveValue;
             jb_two = CfgMgr.Instance.GetUnionJibaiBoxCfg(2).needActiveValue;
             jb_three = CfgMgr.Instance.GetUnionJibaiBoxCfg(3).needActiveValue;
             jb_four = CfgMgr.Instance.GetUnionJibaiBoxCfg(4).needActiveValue;
         }
-        else if (GameDataMgr.shiLiData.baoXiangLevel == ShiLiData.BaoXiaoLevel.TWO)
+        else if (ALDAREX.GameDataMgr.shiLiData.baoXiangLevel == ShiLiData.BaoXiaoLevel.TWO)
         {
             jb_one = CfgMgr.Instance.GetUnionJibaiBoxCfg(5).needActiveValue;
             jb_two = CfgMgr.Instance.GetUnionJibaiBoxCfg(6).needActiveValue;
@@ -428,9 +426,9 @@ public class ShiLiJiBaiFaceMdt : MediatorBase<ShiLiJiBaiFaceView> {
         bool i = true;
         // Only the first four entries decide the move to the second tier. It happens when none of
         // them has a count of zero or less. An empty list leaves the flag true.
-        for (int j = 0; j < GameDataMgr.shiLiData.rewardBoxUnitList.Count; j++)
+        for (int j = 0; j < ALDAREX.GameDataMgr.shiLiData.rewardBoxUnitList.Count; j++)
         {
-            if (j < 4 && GameDataMgr.shiLiData.rewardBoxUnitList[j].count <= 0)
+            if (j < 4 && ALDAREX.GameDataMgr.shiLiData.rewardBoxUnitList[j].count <= 0)
             {
                 i = false;
                 break;
@@ -439,9 +437,9 @@ public class ShiLiJiBaiFaceMdt : MediatorBase<ShiLiJiBaiFaceView> {
         // The flag is flipped before the animation runs. The animation calls upDataPanel, which
         // calls RefreshBoxState again, and the cleared flag keeps that second call from starting
         // the move a second time.
-        if (i && GameDataMgr.shiLiData.IsFirst)
+        if (i && ALDAREX.GameDataMgr.shiLiData.IsFirst)
         {
-            GameDataMgr.shiLiData.IsFirst = !GameDataMgr.shiLiData.IsFirst;
+            ALDAREX.GameDataMgr.shiLiData.IsFirst = !ALDAREX.GameDataMgr.shiLiData.IsFirst;
             BiaoXiangMoveAnimation();
         }
       
@@ -456,7 +454,7 @@ public class ShiLiJiBaiFaceMdt : MediatorBase<ShiLiJiBaiFaceView> {
         Dictionary<int, JSCVipCfg>.Enumerator e = CfgMgr.Instance.GetVipCfgDic().GetEnumerator();
         while (e.MoveNext())
         {
-            if (e.Current.Value.vip_level == (int)GameDataMgr.playerData.VipLevel)
+            if (e.Current.Value.vip_level == (int)ALDAREX.GameDataMgr.playerData.VipLevel)
             {
                 maxCount = e.Current.Value.union_worship_times;
             }
@@ -476,7 +474,7 @@ public class ShiLiJiBaiFaceMdt : MediatorBase<ShiLiJiBaiFaceView> {
         view.twPos.enabled = true;
         // The tier has to be TWO before upDataPanel runs, so that the progress bar reads its
         // thresholds from boxes 5 to 8 instead of 1 to 4.
-        GameDataMgr.shiLiData.baoXiangLevel = ShiLiData.BaoXiaoLevel.TWO;
+        ALDAREX.GameDataMgr.shiLiData.baoXiangLevel = ShiLiData.BaoXiaoLevel.TWO;
         upDataPanel();
     }
 }

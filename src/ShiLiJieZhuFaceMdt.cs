@@ -1,11 +1,9 @@
 using CEvent;
-using CSProtocol;
 using System;
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the guild hub screen. Wires every hub button, refreshes member-dependent widgets on

@@ -1,8 +1,6 @@
-using CSProtocol;
 using System;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Per-member permission panel. The opener sets uid and positionId before open. The buttons demote,

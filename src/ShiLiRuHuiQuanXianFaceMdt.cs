@@ -1,9 +1,7 @@
-using CSProtocol;
 using System;
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Join-rule editor. Cycles through the three application types and a level limit, then sends both

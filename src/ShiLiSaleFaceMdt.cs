@@ -1,7 +1,5 @@
-using CSProtocol;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Guild sale screen. Every lifecycle hook is empty and it asks for 3 panels.

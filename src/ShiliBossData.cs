@@ -1,9 +1,6 @@
 using System.Collections.Generic;
-using UnionSacredBeastCsProto;
 using ZEngine;
 using DRARIRO;
-using ALDAREX;
-using ZNet;
 using ZTimer = ZEngine.ZTimer;
 
 public class ShiliBossUnit
@@ -83,8 +80,8 @@ public class ShiliBossUnit
     /// </summary>
     public int Sort(HurtChartsUnit a, HurtChartsUnit b)
     {
-        var numA = GameDataMgr.haremData.LongToString(a.hurtValue);
-        var numB = GameDataMgr.haremData.LongToString(b.hurtValue);
+        var numA = ALDAREX.GameDataMgr.haremData.LongToString(a.hurtValue);
+        var numB = ALDAREX.GameDataMgr.haremData.LongToString(b.hurtValue);
         return JSUtil.CompareTo(numB, numA);
     }
 
@@ -96,7 +93,7 @@ public class ShiliBossUnit
             hurtList[i].ranking = (uint) (i + 1);
             // The player's own entry is found by name, not role ID; if it is missing, Myself keeps
             // its earlier values.
-            if (hurtList[i].roleName == GameDataMgr.playerData.Name)
+            if (hurtList[i].roleName == ALDAREX.GameDataMgr.playerData.Name)
             {
                 Myself.roleName = hurtList[i].roleName;
                 Myself.hurtValue = hurtList[i].hurtValue;

@@ -3,7 +3,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Client-side state for the guild boss raid: the boss list built from config, each boss's rewards,
@@ -249,7 +248,7 @@ public class ShiliFubenData
 
         ZMG.TimeMgr.AddTimeScale(0, "SHILIFUBENDATA");
 
-        FaceCenter.OpenDialogFace(JSUtil.FormatUIString(3629), DialogType.Middle_Sure, new System.Action[]
+        ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(3629), DialogType.Middle_Sure, new System.Action[]
         {
             CallOk
         });
@@ -265,7 +264,7 @@ public class ShiliFubenData
         _bossDieTipOpening = false;
         ZMG.TimeMgr.DelTimeScale(0, "SHILIFUBENDATA");
 
-        LevelMgr.reqFinishData.state = 3;
+        ALDAREX.LevelMgr.reqFinishData.state = 3;
         if (ALDAREX.GameDataMgr.haremData.comeInFighting == 0)
         {
             ALDAREX.GameDataMgr.levelData.ExitToPanelID = PanelID.MainFace;
@@ -273,13 +272,13 @@ public class ShiliFubenData
         if (ALDAREX.GameDataMgr.haremData.comeInFighting == 1)
         {
             ALDAREX.GameDataMgr.levelData.ExitToPanelID = PanelID.CrossCityWarFace;
-            LevelMgr.ExitCheckPoint(FaceCenter.haremBossWinFaceMdt == null);
+            ALDAREX.LevelMgr.ExitCheckPoint(ALDAREX.FaceCenter.haremBossWinFaceMdt == null);
             ALDAREX.GameDataMgr.haremData.causeHurt = 0;
         }
         if (ALDAREX.GameDataMgr.haremData.comeInFighting == 2)
         {
             ALDAREX.GameDataMgr.levelData.ExitToPanelID = PanelID.ShiLiJieZhuFace;
-            LevelMgr.ExitCheckPoint(FaceCenter.bossFinishMdt == null);
+            ALDAREX.LevelMgr.ExitCheckPoint(ALDAREX.FaceCenter.bossFinishMdt == null);
             ALDAREX.GameDataMgr.shiliFubenData._curBoss.causeHurt = 0;
         }
     }
@@ -295,7 +294,7 @@ public class ShiliFubenData
         {
             if (isTips == true)
             {
-                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.MSG, 0, Util.FormatUIString(40119));
+                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.MSG, 0, JSUtil.FormatUIString(40119));
             }
             return false;
         }
@@ -303,7 +302,7 @@ public class ShiliFubenData
         {
             if (isTips == true)
             {
-                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.MSG, 0, Util.FormatUIString(40120));
+                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.MSG, 0, JSUtil.FormatUIString(40120));
             }
             return false;
         }
@@ -335,7 +334,7 @@ public class ShiliFubenData
     /// </summary>
     public bool IsAllowActiveResetBtn()
     {
-        if (GameDataMgr.shiLiData.myZhiWei == 1)
+        if (ALDAREX.GameDataMgr.shiLiData.myZhiWei == 1)
         {
             for (int i = 0; i < _bossList.Count; i++)
             {

@@ -1,8 +1,8 @@
 using System;
 using UnityEngine;
 using UI;
-using ALDAREX;
 using CEvent;
+using ZMG;
 
 //功能描述：实力副本-BOSS界面 
 public class ShiliFubenFaceMdt : MediatorBase<ShiliFubenFaceView>
@@ -91,7 +91,7 @@ public class ShiliFubenFaceMdt : MediatorBase<ShiliFubenFaceView>
 
     private void OnFubenInfoClick(GameObject go)
     {
-        FaceCenter.OpenShiliFubenInfoFace();
+        ALDAREX.FaceCenter.OpenShiliFubenInfoFace();
     }
 
     private void OnRightArrowClick(GameObject go)
@@ -111,8 +111,8 @@ public class ShiliFubenFaceMdt : MediatorBase<ShiliFubenFaceView>
             // boss that is now selected.
             ALDAREX.GameDataMgr.shiliFubenData.curIndex--;
             //查看前一个BOSS的信息时请求同服务器的更新
-            if (ALDAREX.GameDataMgr.shiliFubenData._curBoss.state == ALDAREX.shiliBossState.SHILIBOSSSTATE_DEAD ||
-                ALDAREX.GameDataMgr.shiliFubenData._curBoss.state == ALDAREX.shiliBossState.SHILIBOSSSTATE_NONE)
+            if (ALDAREX.GameDataMgr.shiliFubenData._curBoss.state == shiliBossState.SHILIBOSSSTATE_DEAD ||
+                ALDAREX.GameDataMgr.shiliFubenData._curBoss.state == shiliBossState.SHILIBOSSSTATE_NONE)
             { 
                 MsgShiLi.Instance.ReqBossFaceInfo(ALDAREX.GameDataMgr.shiliFubenData.GetCurIndexBossID());
             }
@@ -125,7 +125,7 @@ public class ShiliFubenFaceMdt : MediatorBase<ShiliFubenFaceView>
 
     private void OnChartsClick(GameObject go)
     {
-        FaceCenter.OpenShiliBossHurtChartsFace();
+        ALDAREX.FaceCenter.OpenShiliBossHurtChartsFace();
     }
 
     private void OnEnterClick(GameObject go)
@@ -139,9 +139,9 @@ public class ShiliFubenFaceMdt : MediatorBase<ShiliFubenFaceView>
                 // The boss id is stored as a string before entering, because the fight reads
                 // CurSeleteBossId.
                 ALDAREX.GameDataMgr.bossData.CurSeleteBossId = EString.EFormat("{0}", _curBoss.bossID);
-                LevelMgr.EnterCheckPoint(_curBoss.CheckpointId,
+                ALDAREX.LevelMgr.EnterCheckPoint(_curBoss.CheckpointId,
                                          EString.EFormat("{0}", _curBoss.bossID),
-                                        ALDAREX.COUNTRY.NONE, ALDAREX.OFFICE_NAME.NONE, "", 0, 0, "", false, ALDAREX.FunctionFightType.FFT_ShiLiBoss);
+                                        COUNTRY.NONE, OFFICE_NAME.NONE, "", 0, 0, "", false, FunctionFightType.FFT_ShiLiBoss);
             }
             else
             {
@@ -207,7 +207,7 @@ public class ShiliFubenFaceMdt : MediatorBase<ShiliFubenFaceView>
             view.OppositeName_txt.text = JSUtil.FormatUIString(40339);
         }
         // A dead boss clears the opponent name. This overrides both branches above.
-        if (_curBoss.state == ALDAREX.shiliBossState.SHILIBOSSSTATE_DEAD)
+        if (_curBoss.state == shiliBossState.SHILIBOSSSTATE_DEAD)
         {
             view.OppositeName_txt.text = "";
         }
@@ -278,7 +278,7 @@ public class ShiliFubenFaceMdt : MediatorBase<ShiliFubenFaceView>
         }
         // The collider also stays on for a dead boss, though the button is disabled, so a click
         // still reaches OnEnterClick and shows the not-current message.
-        enterBox.enabled = ALDAREX.GameDataMgr.shiliFubenData.ifCurIndex || _curBoss.state == ALDAREX.shiliBossState.SHILIBOSSSTATE_DEAD;
+        enterBox.enabled = ALDAREX.GameDataMgr.shiliFubenData.ifCurIndex || _curBoss.state == shiliBossState.SHILIBOSSSTATE_DEAD;
     }
 
     /// <summary>
@@ -334,6 +334,6 @@ public class ShiliFubenFaceMdt : MediatorBase<ShiliFubenFaceView>
 
     public void ResetButtonClick(GameObject go)
     {
-        FaceCenter.OpenshiliFuBenResetFace();
+        ALDAREX.FaceCenter.OpenshiliFuBenResetFace();
     }
 }

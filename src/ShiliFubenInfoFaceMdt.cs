@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UI;
-using ALDAREX;
 using CEvent;
 
 //功能描述：实力副本伤害排行榜和boss奖励详情  
@@ -147,6 +146,6 @@ public class ShiliFubenInfoFaceMdt : MediatorBase<ShiliFubenInfoFaceView>
 
     private void OnCloseClick(GameObject go)
     {
-        FaceCenter.CloseShiliFubenInfoFace();
+        ALDAREX.FaceCenter.CloseShiliFubenInfoFace();
     }
 }

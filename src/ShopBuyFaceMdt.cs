@@ -1,5 +1,6 @@
 using UI;
 using UnityEngine;
+using ZMG;
 
 public class ShopBuyFaceMdt : MediatorBase<ShopBuyFaceView>, IZUpdate
 {

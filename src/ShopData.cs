@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ZMG;
-using ALDAREX;
 
 public class ShopResponseData
 {
@@ -147,7 +146,7 @@ public class ShopData
     /// </summary>
     public bool IsOpen(JSCShoppingCfg currShopCfg, bool isTips = false)
     {
-        if (GameDataMgr.playerData.Level < currShopCfg.openLevel)
+        if (ALDAREX.GameDataMgr.playerData.Level < currShopCfg.openLevel)
         {
             if (isTips == true)
             {
@@ -156,7 +155,7 @@ public class ShopData
             return false;
         }
 
-        if (currShopCfg.id == 6 && GameDataMgr.playerData.UnionID <= 0)
+        if (currShopCfg.id == 6 && ALDAREX.GameDataMgr.playerData.UnionID <= 0)
         {
             if (isTips == true)
             {

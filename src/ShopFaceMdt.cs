@@ -1,15 +1,11 @@
 using CEvent;
-using JSTable;
 using Ixlarel.Asset;
-using ZG;
-using Spine.Unity;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UI;
 using ZMG;
-using ALDAREX;
 
 public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
     #region 属性
@@ -46,7 +42,7 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
         if (data != null && data.Length > 0) {
             currId = ((int)data[0]);
             JSCShoppingCfg shoppingCfg = CfgMgr.Instance.GetShoppingCfg(currId);
-            if (!GameDataMgr.shopData.IsOpen(shoppingCfg, true))
+            if (!ALDAREX.GameDataMgr.shopData.IsOpen(shoppingCfg, true))
                 currId = 1;
         }
     }
@@ -82,8 +78,8 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
         // The row prefab must already be loaded by an earlier asset step. No load is started here.
         itemObj = AssetMgr.GetLoadedAsset<GameObject>("UI/ShopUI/ShopItem.prefab");
         delayID = BehaviourUtil.DelayCall(0.1f, ()=> {
-            if (GameDataMgr.propData.GetAutoShopProp().Count > 0) {
-                FaceCenter.OpenAutoShopFace();
+            if (ALDAREX.GameDataMgr.propData.GetAutoShopProp().Count > 0) {
+                ALDAREX.FaceCenter.OpenAutoShopFace();
             }
         });
         SetTab(currId);
@@ -107,7 +103,7 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
                     // MysteryLeftTime is an absolute server timestamp, so this gives the seconds
                     // left. The mystery tab is listed only while that value is positive. IsStery
                     // records that it is listed, so ZUpdate can rebuild the tabs once it runs out.
-                    float time = GameDataMgr.shopData.MysteryLeftTime - (int)TimeMgr.serverTime;
+                    float time = ALDAREX.GameDataMgr.shopData.MysteryLeftTime - (int)TimeMgr.serverTime;
                     if (!(time > 0)) {
                         continue;
                     } else {
@@ -116,7 +112,7 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
                 }
                 shoppingCfgs.Add(shoppingCfgs1[i]);
             } else if (shoppingCfgs1[i].openType == 2) {
-                if (type == ShoppingType.HeFu_shop && GameDataMgr.activityData.isHaveActivity(ActitityType.GrabInServerShopping)) {
+                if (type == ShoppingType.HeFu_shop && ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.GrabInServerShopping)) {
                     shoppingCfgs.Add(shoppingCfgs1[i]);
                 } else
                     continue;
@@ -125,8 +121,8 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
         // Open shops come first, then lower openLevel, then lower id. The id tie-break gives the
         // comparer a total order, so the tab order stays stable between calls.
         shoppingCfgs.Sort((JSCShoppingCfg cfg1, JSCShoppingCfg cfg2) => {
-            int status1 = (GameDataMgr.shopData.IsOpen(cfg1, false)) ? 1 : 0;
-            int status2 = (GameDataMgr.shopData.IsOpen(cfg2, false)) ? 1 : 0;
+            int status1 = (ALDAREX.GameDataMgr.shopData.IsOpen(cfg1, false)) ? 1 : 0;
+            int status2 = (ALDAREX.GameDataMgr.shopData.IsOpen(cfg2, false)) ? 1 : 0;
             if (status1 > status2) {
                 return -1;
             } else if (status1 < status2) {
@@ -173,7 +169,7 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
             item.Data = coinShopAttribute;
             item.spriteName = shoppingCfgs[i].icon;
             //是否开放
-            if (GameDataMgr.shopData.IsOpen(coinShopAttribute, false)) {
+            if (ALDAREX.GameDataMgr.shopData.IsOpen(coinShopAttribute, false)) {
                 item.color = Color.white;
             } else {
                 item.color = Color.black;
@@ -201,7 +197,7 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
     /// 刷新 获取商品列表
     /// </summary>
     private void RefreshListData() {
-        JSCGoodsCfg cfg = GameDataMgr.shopData.GetGoodsCfgByType(currShopCfg.type);
+        JSCGoodsCfg cfg = ALDAREX.GameDataMgr.shopData.GetGoodsCfgByType(currShopCfg.type);
         switch ((ShoppingType)currShopCfg.type) {
             case ShoppingType.DaoJu_shop:
             case ShoppingType.ShengWang_shop:
@@ -254,7 +250,7 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
 
         // The click still uses up the one-second window even when the shop is closed or is already
         // the current one.
-        if (!GameDataMgr.shopData.IsOpen(coinShopAttribute, true))
+        if (!ALDAREX.GameDataMgr.shopData.IsOpen(coinShopAttribute, true))
             return;
         // currId is not updated here. It is synced from currShopCfg in RefreshData once the list
         // reply arrives, so a second click on this tab before then will request again.
@@ -309,45 +305,45 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
             case ShoppingType.MingGe_shop:
                 // Refresh price configs are looked up by the refresh count about to happen, which
                 // is buyNum + 1. The first paid refresh therefore uses count 1.
-                refreshCfg = GameDataMgr.shopData.GetGoodsVipCfgListByTypeAndCount(3, (int)shopData.buyNum + 1);
+                refreshCfg = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgListByTypeAndCount(3, (int)shopData.buyNum + 1);
                 break;
             case ShoppingType.ShenMi_shop:
                 // With a mystery-shop count of exactly 1, the lookup uses buyNum without +1. The
                 // first refresh is then priced at count 0.
-                if (GameDataMgr.vipData.GetShenMiCount() == 1) {
-                    refreshCfg = GameDataMgr.shopData.GetGoodsVipCfgListByTypeAndCount(4, (int)shopData.buyNum);
+                if (ALDAREX.GameDataMgr.vipData.GetShenMiCount() == 1) {
+                    refreshCfg = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgListByTypeAndCount(4, (int)shopData.buyNum);
                 } else {
-                    refreshCfg = GameDataMgr.shopData.GetGoodsVipCfgListByTypeAndCount(4, (int)shopData.buyNum + 1);
+                    refreshCfg = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgListByTypeAndCount(4, (int)shopData.buyNum + 1);
                 }
                 break;
             case ShoppingType.ShengWang_shop:
-                refreshCfg = GameDataMgr.shopData.GetGoodsVipCfgListByTypeAndCount(7, (int)shopData.buyNum + 1);
+                refreshCfg = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgListByTypeAndCount(7, (int)shopData.buyNum + 1);
                 break;
             case ShoppingType.ShiLi_shop:
-                refreshCfg = GameDataMgr.shopData.GetGoodsVipCfgListByTypeAndCount(8, (int)shopData.buyNum + 1);
+                refreshCfg = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgListByTypeAndCount(8, (int)shopData.buyNum + 1);
                 break;
             case ShoppingType.WangChao_shop:
-                refreshCfg = GameDataMgr.shopData.GetGoodsVipCfgListByTypeAndCount(9, (int)shopData.buyNum + 1);
+                refreshCfg = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgListByTypeAndCount(9, (int)shopData.buyNum + 1);
                 break;
             case ShoppingType.ChongWu_shop:
-                refreshCfg = GameDataMgr.shopData.GetGoodsVipCfgListByTypeAndCount(11, (int)shopData.buyNum + 1);
+                refreshCfg = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgListByTypeAndCount(11, (int)shopData.buyNum + 1);
                 break;
             case ShoppingType.ShenBing_shop:
-                refreshCfg = GameDataMgr.shopData.GetGoodsVipCfgListByTypeAndCount(12, (int)shopData.buyNum + 1);
+                refreshCfg = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgListByTypeAndCount(12, (int)shopData.buyNum + 1);
                 break;
             case ShoppingType.HeFu_shop:
                 isMoney = false;
-                refreshCfg = GameDataMgr.shopData.GetGoodsVipCfgListByTypeAndCount(13, (int)shopData.buyNum + 1);
+                refreshCfg = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgListByTypeAndCount(13, (int)shopData.buyNum + 1);
                 break;
             case ShoppingType.FanRong_shop:
                 isMoney = false;
-                refreshCfg = GameDataMgr.shopData.GetGoodsVipCfgListByTypeAndCount(15, (int)shopData.buyNum + 1);
+                refreshCfg = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgListByTypeAndCount(15, (int)shopData.buyNum + 1);
                 break;
             case ShoppingType.Totem_shop:
-                refreshCfg = GameDataMgr.shopData.GetGoodsVipCfgListByTypeAndCount(14, (int)shopData.buyNum + 1);
+                refreshCfg = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgListByTypeAndCount(14, (int)shopData.buyNum + 1);
                 break;
             case ShoppingType.Hallows_shop:
-                refreshCfg = GameDataMgr.shopData.GetGoodsVipCfgListByInterval(16, (int)shopData.buyNum + 1);
+                refreshCfg = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgListByInterval(16, (int)shopData.buyNum + 1);
                 break;
         }
         // When no tiered price is found, the shop's flat refreshGold is used. For shops marked
@@ -361,18 +357,18 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
                 return;
             }
         }
-        if (!GameDataMgr.playerData.IsGoldFulfil((uint)refreshGold))
+        if (!ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)refreshGold))
             return;
         // Type 5 with buyNum 0 and a mystery-shop count of 1 gets its own confirm text. The
         // general confirm, which shows the price, is skipped in that case.
-        if (refreshTimeLeft > 0 && GameDataMgr.vipData.GetShenMiCount() == 1 && shopData.buyNum == 0 && 5 == currShopCfg.type) {
-            FaceCenter.OpenDialogFace(JSUtil.FormatUIString(500031), DialogType.Cancel_Sure, new Action[] { () => { MsgShop.Instance.ReqShopNewItemList((uint)currShopCfg.type); } });
+        if (refreshTimeLeft > 0 && ALDAREX.GameDataMgr.vipData.GetShenMiCount() == 1 && shopData.buyNum == 0 && 5 == currShopCfg.type) {
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(500031), DialogType.Cancel_Sure, new Action[] { () => { MsgShop.Instance.ReqShopNewItemList((uint)currShopCfg.type); } });
             return;
         }
         // Asking for confirmation only happens while the countdown is still running. Once the
         // timer is at or below 0, the new list is requested at once.
         if (refreshTimeLeft > 0) {
-            FaceCenter.OpenDialogFace(JSUtil.FormatUIString(7027, refreshGold), DialogType.Cancel_Sure, new Action[] { () => { MsgShop.Instance.ReqShopNewItemList((uint)currShopCfg.type); } });
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(7027, refreshGold), DialogType.Cancel_Sure, new Action[] { () => { MsgShop.Instance.ReqShopNewItemList((uint)currShopCfg.type); } });
         } else {
             MsgShop.Instance.ReqShopNewItemList((uint)currShopCfg.type);
         }
@@ -384,7 +380,7 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
     /// 购买成功刷新列表
     /// </summary>
     private void RefreshBuyed(ZEvent e) {
-        ShopData data = GameDataMgr.shopData;
+        ShopData data = ALDAREX.GameDataMgr.shopData;
         if (data != null && shopData != null) {
             // Only the bought good's canShop and leftTimes are copied in. Every row is redrawn for
             // every good, so the work is goods × rows.
@@ -424,7 +420,7 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
             // itemStartDays 1 shows from the next 5-hour boundary on.
             double days = (serverTime - serverStartTime) / 86400;
 
-            uint RoleLv = GameDataMgr.playerData.Level;
+            uint RoleLv = ALDAREX.GameDataMgr.playerData.Level;
 
             // Walk the list backwards so that RemoveAt does not shift entries that have not been
             // checked yet. The filtered goods are removed from the shared shopData list itself.
@@ -488,7 +484,7 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
         refreshTimeLeft = (int)shopData.leftTime;
         if (currShopCfg.id == 5) {
             //神秘商店 的刷新时间永远不变 为固定时间
-            refreshTimeLeft = (int)GameDataMgr.shopData.MysteryLeftTime;
+            refreshTimeLeft = (int)ALDAREX.GameDataMgr.shopData.MysteryLeftTime;
         }
         view.Exploit_Time_txt.gameObject.SetActive(refreshTimeLeft > 0);
         view.refresh_btn_go.gameObject.SetActive(refreshTimeLeft > 0);
@@ -497,12 +493,12 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
         view.title_txt.text = currShopCfg.name;
 
 
-        JSCGoodsCfg cfg = GameDataMgr.shopData.GetGoodsCfgByType(currShopCfg.type);
+        JSCGoodsCfg cfg = ALDAREX.GameDataMgr.shopData.GetGoodsCfgByType(currShopCfg.type);
         // Balance is read from costItemID_1, or from costItemID_2 if the player holds none of the
         // first. If neither is held, the count shown is 0.
-        PropUnit propUnit = GameDataMgr.propData.GetPropUnit((uint)cfg.costItemID_1);
+        PropUnit propUnit = ALDAREX.GameDataMgr.propData.GetPropUnit((uint)cfg.costItemID_1);
         if (propUnit == null) {
-            propUnit = GameDataMgr.propData.GetPropUnit((uint)cfg.costItemID_2);
+            propUnit = ALDAREX.GameDataMgr.propData.GetPropUnit((uint)cfg.costItemID_2);
         }
         uint num = 0;
         if (propUnit != null) {
@@ -510,17 +506,17 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
         }
         switch ((ShoppingType)currShopCfg.type) {
             case ShoppingType.DaoJu_shop:
-                view.zuan_txt.text = JSUtil.FormatIntToString(GameDataMgr.playerData.Gold);
+                view.zuan_txt.text = JSUtil.FormatIntToString(ALDAREX.GameDataMgr.playerData.Gold);
                 view.moneyIcon_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)ItemData.GOLD).largeIcon;
                 break;
             case ShoppingType.GongXun_shop:
-                view.zuan1_txt.text = JSUtil.FormatIntToString(GameDataMgr.playerData.Feat);
+                view.zuan1_txt.text = JSUtil.FormatIntToString(ALDAREX.GameDataMgr.playerData.Feat);
                 view.zuan2_txt.text = JSUtil.FormatIntToString(num);
                 view.moneyIcon1_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)ItemData.EXPLOIT).largeIcon;
                 view.moneyIcon2_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)cfg.costItemID_2).largeIcon;
                 break;
             case ShoppingType.ShengWang_shop:
-                view.zuan_txt.text = JSUtil.FormatIntToString(GameDataMgr.playerData.Honor);
+                view.zuan_txt.text = JSUtil.FormatIntToString(ALDAREX.GameDataMgr.playerData.Honor);
                 view.moneyIcon_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)ItemData.HONOR).largeIcon;
                 break;
             case ShoppingType.MingGe_shop:
@@ -528,53 +524,53 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
                 view.moneyIcon_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)cfg.costItemID_1).largeIcon;
                 break;
             case ShoppingType.ShenMi_shop:
-                view.zuan_txt.text = JSUtil.FormatIntToString(GameDataMgr.playerData.Gold);
+                view.zuan_txt.text = JSUtil.FormatIntToString(ALDAREX.GameDataMgr.playerData.Gold);
                 view.moneyIcon_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)ItemData.GOLD).largeIcon;
                 break;
             case ShoppingType.ShiLi_shop:
-                view.zuan_txt.text = JSUtil.FormatIntToString(GameDataMgr.playerData.Contribute);
+                view.zuan_txt.text = JSUtil.FormatIntToString(ALDAREX.GameDataMgr.playerData.Contribute);
                 view.moneyIcon_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)ItemData.CONTRIBUTE).largeIcon;
                 break;
             case ShoppingType.WangChao_shop:
                 // Salary is requested only once per opening, and only for players with an Office.
                 // OnOpen sets the flag and the first wangchao draw clears it.
-                if (GameDataMgr.playerData.Office != 0 && IsFirstReqSalary) {
+                if (ALDAREX.GameDataMgr.playerData.Office != 0 && IsFirstReqSalary) {
                     IsFirstReqSalary = false;
                     MsgFightfor.Instance.ReqBalanceSalary();
                 }
-                view.zuan_txt.text = JSUtil.FormatIntToString(GameDataMgr.playerData.Salary);
+                view.zuan_txt.text = JSUtil.FormatIntToString(ALDAREX.GameDataMgr.playerData.Salary);
                 view.moneyIcon_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)ItemData.SALARY).largeIcon;
                 break;
             case ShoppingType.ChongWu_shop:
-                view.zuan_txt.text = JSUtil.FormatIntToString(GameDataMgr.playerData.PetResolve);
+                view.zuan_txt.text = JSUtil.FormatIntToString(ALDAREX.GameDataMgr.playerData.PetResolve);
                 view.moneyIcon_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)ItemData.PETRESOLVE).largeIcon;
                 break;
             case ShoppingType.ShenBing_shop:
-                view.zuan_txt.text = JSUtil.FormatIntToString(GameDataMgr.playerData.HeavenElites);
+                view.zuan_txt.text = JSUtil.FormatIntToString(ALDAREX.GameDataMgr.playerData.HeavenElites);
                 view.moneyIcon_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)ItemData.GODEQUIPBEST).largeIcon;
                 break;
             case ShoppingType.HeFu_shop:
-                view.zuan_txt.text = JSUtil.FormatIntToString(GameDataMgr.playerData.Gold);
+                view.zuan_txt.text = JSUtil.FormatIntToString(ALDAREX.GameDataMgr.playerData.Gold);
                 view.moneyIcon_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)ItemData.GOLD).largeIcon;
                 break;
             case ShoppingType.FanRong_shop:
-                view.zuan_txt.text = JSUtil.FormatIntToString(GameDataMgr.playerData.Prosperity);
+                view.zuan_txt.text = JSUtil.FormatIntToString(ALDAREX.GameDataMgr.playerData.Prosperity);
                 view.moneyIcon_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)ItemData.PROSPERITY).largeIcon;
                 break;
             case ShoppingType.Head_shop:
-                view.zuan_txt.text = JSUtil.FormatIntToString(GameDataMgr.playerData.HeaddEbris);
+                view.zuan_txt.text = JSUtil.FormatIntToString(ALDAREX.GameDataMgr.playerData.HeaddEbris);
                 view.moneyIcon_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)ItemData.HEADDEBRIS).largeIcon;
                 break;
             case ShoppingType.Totem_shop:
-                view.zuan_txt.text = JSUtil.FormatIntToString(GameDataMgr.playerData.TotemEssence);
+                view.zuan_txt.text = JSUtil.FormatIntToString(ALDAREX.GameDataMgr.playerData.TotemEssence);
                 view.moneyIcon_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)ItemData.TOTEMESSENCE).largeIcon;
                 break;
             case ShoppingType.Hallows_shop:
-                view.zuan_txt.text = JSUtil.FormatIntToString(GameDataMgr.propData.GetPropUnitCount(ItemData.HALLOWSCLIP));
+                view.zuan_txt.text = JSUtil.FormatIntToString(ALDAREX.GameDataMgr.propData.GetPropUnitCount(ItemData.HALLOWSCLIP));
                 view.moneyIcon_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)ItemData.HALLOWSCLIP).largeIcon;
                 break;
             case ShoppingType.Loyalty_shop:
-                view.LoyaltyMoneyOneNum_txt.text = JSUtil.FormatIntToString(GameDataMgr.playerData.Gold);
+                view.LoyaltyMoneyOneNum_txt.text = JSUtil.FormatIntToString(ALDAREX.GameDataMgr.playerData.Gold);
                 view.LoyaltyMoneyTwoNum_txt.text = JSUtil.FormatIntToString(num);
                 view.LoyaltymoneyOne_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)ItemData.GOLD).largeIcon;
                 view.LoyaltymoneyTwo_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)cfg.costItemID_2).largeIcon;
@@ -672,7 +668,7 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
         SetScrollViewData(data, view.wrap_Loyalty_grd, view.Panel_Loyalty_pn, IsRefresh);
     }
     public void ZUpdate() {
-        int time = (int)GameDataMgr.shopData.MysteryLeftTime;
+        int time = (int)ALDAREX.GameDataMgr.shopData.MysteryLeftTime;
         timer = time - (int)TimeMgr.serverTime;
         // When the mystery shop expires, the tabs are rebuilt. If the mystery shop was the one
         // open, the view jumps to shop 1. Otherwise the current shop is kept without asking for
@@ -691,7 +687,7 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
                 view.Other_Time_txt.text = JSUtil.GetBrownTxt(JSUtil.FormatUIString(7031, JSUtil.GetGreenTxt(JSUtil.FormatStrTime((int)timer))));
             } else if (currShopCfg.id == 11) {
                 if (activityUnit == null) {
-                    activityUnit = GameDataMgr.activityData.GetActivityUnit(ActitityType.GrabInServerShopping);
+                    activityUnit = ALDAREX.GameDataMgr.activityData.GetActivityUnit(ActitityType.GrabInServerShopping);
                 }
                 if (activityUnit != null) {
                     view.Exploit_Time_txt.text = JSUtil.GetBrownTxt(JSUtil.FormatUIString(7034, JSUtil.GetGreenTxt(JSUtil.FormatStrTime_CH_day((int)activityUnit.activityEndTime - (int)TimeMgr.serverTime))));

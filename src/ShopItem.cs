@@ -1,5 +1,6 @@
 using UnityEngine;
 using UI;
+using ZMG;
 
 /// <summary>
 /// One shop tile: price, discount badge, VIP lock, free text and the item icon.

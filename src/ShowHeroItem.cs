@@ -1,4 +1,5 @@
 using UnityEngine;
+using ZMG;
 
 /// <summary>
 /// One statue slot in the rotating hero display; depth and scale are recomputed from its distance

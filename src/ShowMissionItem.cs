@@ -1,6 +1,5 @@
 using UnityEngine;
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// Static listing of the three objective texts from the level config, without progress.
@@ -32,9 +31,9 @@ public class ShowMissionItem : PanelBase
 	{
 		// These are the plain gradetextN fields, not the "type_text" _lose fields that
 		// MainMissionItem parses.
-		ShowMission1_txt.text = LevelMgr.checkPointCfg.gradetext1;
-		ShowMission2_txt.text = LevelMgr.checkPointCfg.gradetext2;
-		ShowMission3_txt.text = LevelMgr.checkPointCfg.gradetext3;
+		ShowMission1_txt.text = ALDAREX.LevelMgr.checkPointCfg.gradetext1;
+		ShowMission2_txt.text = ALDAREX.LevelMgr.checkPointCfg.gradetext2;
+		ShowMission3_txt.text = ALDAREX.LevelMgr.checkPointCfg.gradetext3;
 	}
 
 	public override void OnDestroy()

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// Tooltip for a gem, or for the large gem of the current artifact when IsClickLargeSoulJade is
@@ -37,19 +36,19 @@ public class SoulJadeInfoFaceMdt : MediatorBase<SoulJadeInfoUIPanel>
         // The tip is placed before the null checks, so it moves even when the early returns leave
         // the text unchanged.
         view.mTransform.position = GetTipPos();
-        if (!GameDataMgr.hallowsData.IsClickLargeSoulJade)
+        if (!ALDAREX.GameDataMgr.hallowsData.IsClickLargeSoulJade)
         {
-            if (GameDataMgr.hallowsData.currentSoulJade == null)
+            if (ALDAREX.GameDataMgr.hallowsData.currentSoulJade == null)
             {
                 return;
             }
             // The growth bonus always comes from the large gem, so a small-gem tip cannot be built
             // without one.
-            if (GameDataMgr.hallowsData.currentLargeSoulJade == null)
+            if (ALDAREX.GameDataMgr.hallowsData.currentLargeSoulJade == null)
             {
                 return;
             }
-            soulJadeUnit = GameDataMgr.hallowsData.currentSoulJade;
+            soulJadeUnit = ALDAREX.GameDataMgr.hallowsData.currentSoulJade;
             view.soulJadeName_txt.text = soulJadeUnit.soulJadeName + ":";
             float totalRate = 0;
             if (soulJadeUnit.IsLight) //处于点亮状态
@@ -57,7 +56,7 @@ public class SoulJadeInfoFaceMdt : MediatorBase<SoulJadeInfoUIPanel>
                 // Bonus factor is the gem rate plus the large-gem rate plus 1; for example 0.2 +
                 // 0.1 + 1 = 1.3. A total of 1 or less means no bonus, so the plain format 400081
                 // is used.
-                totalRate = soulJadeUnit.rate + GameDataMgr.hallowsData.currentLargeSoulJade.rate+1f;
+                totalRate = soulJadeUnit.rate + ALDAREX.GameDataMgr.hallowsData.currentLargeSoulJade.rate+1f;
                 if (totalRate <= 1)
                 {
                     view.soulJadeInfo_txt.text = JSUtil.FormatUIString(400081, soulJadeUnit.soulJadeLevel, soulJadeUnit.value);   //400081=Lv.[b]{0}[-]\n当前数值:[b]{1}[-]
@@ -71,7 +70,7 @@ public class SoulJadeInfoFaceMdt : MediatorBase<SoulJadeInfoUIPanel>
             {
                 // An unlit gem gets only the large gem's rate in its factor; its own rate is left
                 // out.
-                totalRate = GameDataMgr.hallowsData.currentLargeSoulJade.rate + 1f;
+                totalRate = ALDAREX.GameDataMgr.hallowsData.currentLargeSoulJade.rate + 1f;
                 if (totalRate <= 1)
                 {
                     view.soulJadeInfo_txt.text = JSUtil.FormatUIString(400081, soulJadeUnit.soulJadeLevel, soulJadeUnit.value);
@@ -84,12 +83,12 @@ public class SoulJadeInfoFaceMdt : MediatorBase<SoulJadeInfoUIPanel>
         }
         else
         {
-            if (GameDataMgr.hallowsData.currentLargeSoulJade == null)
+            if (ALDAREX.GameDataMgr.hallowsData.currentLargeSoulJade == null)
             {
                 return;
             }
-            largeSoulJadeUnit = GameDataMgr.hallowsData.currentLargeSoulJade;
-            view.soulJadeName_txt.text = GameDataMgr.hallowsData.GetHallowsUnit(GameDataMgr.hallowsData.currentHallowsID).hallowsRewardUnit.hallowsName;
+            largeSoulJadeUnit = ALDAREX.GameDataMgr.hallowsData.currentLargeSoulJade;
+            view.soulJadeName_txt.text = ALDAREX.GameDataMgr.hallowsData.GetHallowsUnit(ALDAREX.GameDataMgr.hallowsData.currentHallowsID).hallowsRewardUnit.hallowsName;
             view.soulJadeInfo_txt.text = JSUtil.FormatUIString(400083, largeSoulJadeUnit.rate);     //400083=(成长加成[ff8400]{0}[-])
         }
     }
@@ -103,7 +102,7 @@ public class SoulJadeInfoFaceMdt : MediatorBase<SoulJadeInfoUIPanel>
     {
         // Fixed offset from the clicked position, in world units, so the tip does not cover the
         // clicked gem.
-        return GameDataMgr.hallowsData.curTipPos + new Vector3(0.5f, -0.15f, 0f);
+        return ALDAREX.GameDataMgr.hallowsData.curTipPos + new Vector3(0.5f, -0.15f, 0f);
     }
 
 }

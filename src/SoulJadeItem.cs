@@ -1,6 +1,5 @@
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Gem cell on the forge panel; all glow parts follow the gem's IsLight flag.

@@ -1,8 +1,7 @@
 using CEvent;
 using UI;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// One stat row in the refine panel, showing its value, its roll range and a lock toggle.
@@ -59,7 +58,7 @@ public class SoulJadeSlimItem : ItemBase
     private void OnClickLockTog(GameObject go)
     {
         //已选择锁定3个或是更多
-        if (GameDataMgr.hallowsData.soulJadeSlimList.Count >= 3 && Lock_tog.value)           
+        if (ALDAREX.GameDataMgr.hallowsData.soulJadeSlimList.Count >= 3 && Lock_tog.value)           
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.FTI_COMMON_TEXT,0,JSUtil.FormatUIString(400117));   //400117=    培养洗炼锁定词条数量已满，不能再解锁更多词条
             Lock_tog.value = !Lock_tog.value;
@@ -68,35 +67,35 @@ public class SoulJadeSlimItem : ItemBase
         if (Lock_tog.value)
         {
             // The lock list holds stat types, not gems; Contains keeps it free of duplicates.
-            if (!GameDataMgr.hallowsData.soulJadeSlimList.Contains(soulJadeUnit.type))
-                GameDataMgr.hallowsData.soulJadeSlimList.Add(soulJadeUnit.type);
+            if (!ALDAREX.GameDataMgr.hallowsData.soulJadeSlimList.Contains(soulJadeUnit.type))
+                ALDAREX.GameDataMgr.hallowsData.soulJadeSlimList.Add(soulJadeUnit.type);
         }
         else
         {
-            if (GameDataMgr.hallowsData.soulJadeSlimList.Contains(soulJadeUnit.type))
-                GameDataMgr.hallowsData.soulJadeSlimList.Remove(soulJadeUnit.type);
+            if (ALDAREX.GameDataMgr.hallowsData.soulJadeSlimList.Contains(soulJadeUnit.type))
+                ALDAREX.GameDataMgr.hallowsData.soulJadeSlimList.Remove(soulJadeUnit.type);
         }
         int lockNum = 0;
         // The server-side rule may also refuse this lock set; the list is rolled back so it
         // matches the toggle.
-        if (!GameDataMgr.hallowsData.IsAllowsFixed(GameDataMgr.hallowsData.currentHallowsID, out lockNum))
+        if (!ALDAREX.GameDataMgr.hallowsData.IsAllowsFixed(ALDAREX.GameDataMgr.hallowsData.currentHallowsID, out lockNum))
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.FTI_COMMON_TEXT, 0, JSUtil.FormatUIString(400118));       //400118=    洗练锁定失败
             Lock_tog.value = !Lock_tog.value;
-            if (GameDataMgr.hallowsData.soulJadeSlimList.Contains(soulJadeUnit.type))
-                GameDataMgr.hallowsData.soulJadeSlimList.Remove(soulJadeUnit.type);
+            if (ALDAREX.GameDataMgr.hallowsData.soulJadeSlimList.Contains(soulJadeUnit.type))
+                ALDAREX.GameDataMgr.hallowsData.soulJadeSlimList.Remove(soulJadeUnit.type);
             return;
         }
 
         // Checked after the list change, because the premium cost depends on how many stats are
         // locked.
-        uint stoneCnt = GameDataMgr.propData.GetPropUnitCount(ItemData.GOLD);
-        if(GameDataMgr.hallowsData.NeedYuanBaoNum()>stoneCnt)
+        uint stoneCnt = ALDAREX.GameDataMgr.propData.GetPropUnitCount(ItemData.GOLD);
+        if(ALDAREX.GameDataMgr.hallowsData.NeedYuanBaoNum()>stoneCnt)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.FTI_COMMON_TEXT, 0, JSUtil.FormatUIString(400118));       //洗练锁定失败
             Lock_tog.value = !Lock_tog.value;
-            if (GameDataMgr.hallowsData.soulJadeSlimList.Contains(soulJadeUnit.type))
-                GameDataMgr.hallowsData.soulJadeSlimList.Remove(soulJadeUnit.type);
+            if (ALDAREX.GameDataMgr.hallowsData.soulJadeSlimList.Contains(soulJadeUnit.type))
+                ALDAREX.GameDataMgr.hallowsData.soulJadeSlimList.Remove(soulJadeUnit.type);
             return;
         }
 
@@ -114,14 +113,14 @@ public class SoulJadeSlimItem : ItemBase
         if (soulJadeUnit == null)
             return;
 
-        soulJadeName_txt.text = GameDataMgr.hallowsData.GetNameByType(soulJadeUnit.type) + JSUtil.FormatUIString(400114);   //加成
+        soulJadeName_txt.text = ALDAREX.GameDataMgr.hallowsData.GetNameByType(soulJadeUnit.type) + JSUtil.FormatUIString(400114);   //加成
         GetCurrentValue(soulJadeUnit.type);
         //计算加成
         float addNum = 0;
         if (isClickSlimBtn)
         {
             float calFinalValue = 0;
-            calFinalValue = GameDataMgr.hallowsData.CalFinalByCorrect(hallowType, soulJadeUnit.type, currentValue,1);
+            calFinalValue = ALDAREX.GameDataMgr.hallowsData.CalFinalByCorrect(hallowType, soulJadeUnit.type, currentValue,1);
             // A gain is shown in green and a loss in red, each as a positive amount after its
             // sign.
             if (finalValue <= calFinalValue)
@@ -139,7 +138,7 @@ public class SoulJadeSlimItem : ItemBase
         }
         else
         {
-            finalValue = GameDataMgr.hallowsData.CalFinalByCorrect(hallowType, soulJadeUnit.type, currentValue,1);
+            finalValue = ALDAREX.GameDataMgr.hallowsData.CalFinalByCorrect(hallowType, soulJadeUnit.type, currentValue,1);
             currentValue_txt.color = textOrgColor;
             currentValue_txt.text = "+" + finalValue;
         }
@@ -147,13 +146,13 @@ public class SoulJadeSlimItem : ItemBase
         // A throwaway unit is used only to work out the small icon for this value, so the live
         // unit is not changed.
         tempSoulJadeUnit = new SoulJadeUnit { initValue = currentValue, type = soulJadeUnit.type };
-        GameDataMgr.hallowsData.CalSoulJadeOtherInfo(tempSoulJadeUnit);
+        ALDAREX.GameDataMgr.hallowsData.CalSoulJadeOtherInfo(tempSoulJadeUnit);
         SoulJadeIcon_sp.spriteName = tempSoulJadeUnit.iconSmallName;
         BG_go.SetActive(isShowBG);
-        range_txt.text = GameDataMgr.hallowsData.GetSlimRangeValueByType(hallowType, soulJadeUnit.type);
+        range_txt.text = ALDAREX.GameDataMgr.hallowsData.GetSlimRangeValueByType(hallowType, soulJadeUnit.type);
         // The toggle is set from the shared list so pooled rows do not carry a stale lock.
-        Lock_tog.value = GameDataMgr.hallowsData.soulJadeSlimList.Contains(soulJadeUnit.type);
-        SetButtonState(Lock_tog.gameObject, !GameDataMgr.hallowsData.IsHallowFixing); //洗练过程中仙器洗练项的锁定按钮抛灰不可点
+        Lock_tog.value = ALDAREX.GameDataMgr.hallowsData.soulJadeSlimList.Contains(soulJadeUnit.type);
+        SetButtonState(Lock_tog.gameObject, !ALDAREX.GameDataMgr.hallowsData.IsHallowFixing); //洗练过程中仙器洗练项的锁定按钮抛灰不可点
     }
 
     private void GetCurrentValue(uint type)

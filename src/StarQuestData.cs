@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Expand;
-using JSTable;
 using ZMG;
 /// <summary>
 ///保存 选择界面的 星宝排行榜
@@ -146,10 +144,10 @@ public class StarQuestData
     /// </summary>
     public static int Sort_StarQuestProp(StarQuestProp a, StarQuestProp b)
     {
-        int num = ALDAREX.JSUtil.CompareTo((int)b.prizeClass, (int)a.prizeClass);
+        int num = JSUtil.CompareTo((int)b.prizeClass, (int)a.prizeClass);
         if (num == 0)
         {
-            num = ALDAREX.JSUtil.CompareTo(a.cfgID, b.cfgID);
+            num = JSUtil.CompareTo(a.cfgID, b.cfgID);
         }
         return num;
     }

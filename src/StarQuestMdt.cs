@@ -1,5 +1,4 @@
 using CEvent;
-using Expand;
 using Ixlarel.Asset;
 using System;
 using System.Collections.Generic;
@@ -7,7 +6,6 @@ using System.Linq;
 using UI;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the star lottery screen. It wires the prize pool, rank and reward wrap grids and
@@ -47,7 +45,7 @@ public class StarQuestMdt : MediatorBase<StarQuestView>,IZUpdate
     private Dictionary<GameObject, StarRewardItem> donateRewardItemDic = new Dictionary<GameObject, StarRewardItem>();
     public override void OnInit()
     {
-        data = GameDataMgr.starQuestData;
+        data = ALDAREX.GameDataMgr.starQuestData;
         UIAnchorByPixel();
         InitPrizePool();
         InitScroll();
@@ -83,10 +81,10 @@ public class StarQuestMdt : MediatorBase<StarQuestView>,IZUpdate
         // is no longer active. The id is kept so that OnClose can stop the call.
         delayid = BehaviourUtil.DelayCall(0.1f, () =>
         {
-            if (!GameDataMgr.activityData.isHaveActivity(ActitityType.StarQuest))
+            if (!ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.StarQuest))
             {
-                FaceCenter.CloseStarQuestFace();
-                FaceCenter.CloseHelpFace();
+                ALDAREX.FaceCenter.CloseStarQuestFace();
+                ALDAREX.FaceCenter.CloseHelpFace();
             }
         });
         ZEventCenter.AddEventListener("USING_PROP", UpdataMain);
@@ -100,7 +98,7 @@ public class StarQuestMdt : MediatorBase<StarQuestView>,IZUpdate
         view.Panel_reward_pn.depth = view.depth + 3;
         view.Panel_Rank_pn.depth = view.depth + 3;
         view.RankAndReward_go.GetComponent<UIPanel>().depth = view.depth + 2;
-        curActivity = GameDataMgr.activityData.GetActivityUnit((int)data.activityID);
+        curActivity = ALDAREX.GameDataMgr.activityData.GetActivityUnit((int)data.activityID);
         nowStarPointBefor = (int)data.nowStarPoint;
         // A board number is 1-based and boardIndex is 0-based. This throws if the current star
         // point is missing from starQuestsDic.
@@ -314,8 +312,8 @@ public class StarQuestMdt : MediatorBase<StarQuestView>,IZUpdate
         view.Label_ItemOneNum_txt.text = lotteryOneNeedNum.ToString();
         view.Label_ItemTenNum_txt.text = lotteryTenNeedNum.ToString();
 
-        view.Label_ItemOneNum_txt.color = GameDataMgr.propData.IshavePropByNum((uint)data.superGivePropID, lotteryOneNeedNum) ? Color.white : Color.red;
-        view.Label_ItemTenNum_txt.color = GameDataMgr.propData.IshavePropByNum((uint)data.superGivePropID, lotteryTenNeedNum) ? Color.white : Color.red;
+        view.Label_ItemOneNum_txt.color = ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)data.superGivePropID, lotteryOneNeedNum) ? Color.white : Color.red;
+        view.Label_ItemTenNum_txt.color = ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)data.superGivePropID, lotteryTenNeedNum) ? Color.white : Color.red;
 
         // The last argument is the integer division rechargeNum / superGiveNeedNum, multiplied
         // after the division. For example, 250 / 100 * 3 = 6. It fails with a division by zero if
@@ -430,9 +428,9 @@ public class StarQuestMdt : MediatorBase<StarQuestView>,IZUpdate
             }
             if (curActivity.countdown_double == 0)
             {
-                FaceCenter.CloseStarQuestFace();
-                FaceCenter.CloseHelpFace();
-                FaceCenter.CloseShopFace();
+                ALDAREX.FaceCenter.CloseStarQuestFace();
+                ALDAREX.FaceCenter.CloseHelpFace();
+                ALDAREX.FaceCenter.CloseShopFace();
             }
         }
     }
@@ -501,9 +499,9 @@ public class StarQuestMdt : MediatorBase<StarQuestView>,IZUpdate
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.打招呼, 0, JSUtil.FormatUIString(50140));
             return;
         }
-        if (!GameDataMgr.propData.IshavePropByNum((uint)data.superGivePropID, lotteryOneNeedNum) && data.isFree == 0)
+        if (!ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)data.superGivePropID, lotteryOneNeedNum) && data.isFree == 0)
         {       
-            FaceCenter.OpenBuyShopFace(goodInfo);
+            ALDAREX.FaceCenter.OpenBuyShopFace(goodInfo);
             return;
         }
         if (Time.time - clickTime < 1f)
@@ -529,9 +527,9 @@ public class StarQuestMdt : MediatorBase<StarQuestView>,IZUpdate
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.打招呼, 0, JSUtil.FormatUIString(500271));
             return;
         }
-        if (!GameDataMgr.propData.IshavePropByNum((uint)data.superGivePropID, lotteryTenNeedNum))
+        if (!ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)data.superGivePropID, lotteryTenNeedNum))
         {
-            FaceCenter.OpenBuyShopFace(goodInfo);
+            ALDAREX.FaceCenter.OpenBuyShopFace(goodInfo);
             return;
         }
         if (Time.time - clickTime < 1f)
@@ -598,15 +596,15 @@ public class StarQuestMdt : MediatorBase<StarQuestView>,IZUpdate
             return;
         }
         // The shared dialog unit is filled before opening, and ReqGoNextPrize runs on confirm.
-        GameDataMgr.commonData.checkInDialogUnit.btnClick = ReqGoNextPrize;
-        GameDataMgr.commonData.checkInDialogUnit.buttonState = buttonState.Default;
-        GameDataMgr.commonData.checkInDialogUnit.downTipsStr = JSUtil.FormatUIString(500276);
-        GameDataMgr.commonData.checkInDialogUnit.centerTipsStr = JSUtil.FormatUIString(500270);
-        GameDataMgr.commonData.checkInDialogUnit.parms = new string[2];
-        GameDataMgr.commonData.checkInDialogUnit.parms[0] = JSUtil.FormatUIString(24);
-        GameDataMgr.commonData.checkInDialogUnit.parms[1] = JSUtil.FormatUIString(23);
-        GameDataMgr.commonData.checkInDialogUnit.propItems.Clear();
-        FaceCenter.OpenCheckInGiftDialogFace();
+        ALDAREX.GameDataMgr.commonData.checkInDialogUnit.btnClick = ReqGoNextPrize;
+        ALDAREX.GameDataMgr.commonData.checkInDialogUnit.buttonState = buttonState.Default;
+        ALDAREX.GameDataMgr.commonData.checkInDialogUnit.downTipsStr = JSUtil.FormatUIString(500276);
+        ALDAREX.GameDataMgr.commonData.checkInDialogUnit.centerTipsStr = JSUtil.FormatUIString(500270);
+        ALDAREX.GameDataMgr.commonData.checkInDialogUnit.parms = new string[2];
+        ALDAREX.GameDataMgr.commonData.checkInDialogUnit.parms[0] = JSUtil.FormatUIString(24);
+        ALDAREX.GameDataMgr.commonData.checkInDialogUnit.parms[1] = JSUtil.FormatUIString(23);
+        ALDAREX.GameDataMgr.commonData.checkInDialogUnit.propItems.Clear();
+        ALDAREX.FaceCenter.OpenCheckInGiftDialogFace();
     }
 
     private float downTime = 0f;
@@ -628,7 +626,7 @@ public class StarQuestMdt : MediatorBase<StarQuestView>,IZUpdate
 
     private void OnStatePoolClick(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(500274), JSUtil.FormatUIString(500275));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(500274), JSUtil.FormatUIString(500275));
     }
     #endregion
     

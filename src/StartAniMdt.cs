@@ -1,13 +1,9 @@
 using System.Collections.Generic;
-using JSTable;
 using Ixlarel.Asset;
 using UI;
 using UnityEngine;
-using Expand;
-using ALDAREX;
 using CEvent;
 using ZMG;
-using CustomLog;
 
 public class StartAniMdt : MediatorBase<StartAniPanel>
 {
@@ -59,7 +55,7 @@ public class StartAniMdt : MediatorBase<StartAniPanel>
         {
             // Sound stays muted during the outro until OnClose restores it.
             SoundMgr.mute = true;
-            FaceCenter.CloseCombatFace();
+            ALDAREX.FaceCenter.CloseCombatFace();
         }
         view.jump_btn.gameObject.SetActive(false);
         RefreshView();
@@ -168,7 +164,7 @@ public class StartAniMdt : MediatorBase<StartAniPanel>
         if (delayID > 0) BehaviourUtil.StopCoroutine(delayID);
         if (type != 2)
         {
-            FaceCenter.CloseStartAni();
+            ALDAREX.FaceCenter.CloseStartAni();
             ZEventCenter.DispatchEvent(new ZEvent("Story_START_ANI_COMPLETE"));
             ZEventCenter.DispatchEvent(new ZEvent("START_ANI_COMPLETE"));
         }

@@ -1,7 +1,6 @@
 using UnityEngine;
-using ZM.Event;
 using CEvent;
-using Ixlarel.Assets;
+using ZMG;
 
 /// <summary>
 /// Decides when and how to offer the optional asset download based on guide progress, first-chapter
@@ -156,7 +155,7 @@ public class SubAssetJSMgr {
 			ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.DEFINE, 0, JSUtil.FormatUIString(30003));
 			break;
 		case 2:
-			ALDAREX.FaceCenter.OpenDialogFace(Util.FormatUIString(30002, ZMG.SubAssetMgr.TotalSize), DialogType.Yes_No,new System.Action[]{OnDownasset});
+			ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(30002, ZMG.SubAssetMgr.TotalSize), DialogType.Yes_No,new System.Action[]{OnDownasset});
 			break;
 		case 3:
 			if(ALDAREX.UIMgr.isOpenFace(PanelID.SubAssetLoad))

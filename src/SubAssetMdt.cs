@@ -1,8 +1,7 @@
 using CEvent;
 using UI;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// SubAsset加载对话框
@@ -46,8 +45,8 @@ public class SubAssetMdt : MediatorBase<SubLoadAssetPanel> , IZUpdate {
 	}
 
 	void OnClickHander(GameObject go){
-		SubAssetJSMgr.SubLoadType type = SubAssetJSMgr.GetLoadType();
-		SubAssetJSMgr.ShowDialog(type);
+		SubAssetJSMgr.SubLoadType type = ALDAREX.SubAssetJSMgr.GetLoadType();
+		ALDAREX.SubAssetJSMgr.ShowDialog(type);
 	}
 
 	public void ZUpdate(){

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ALDAREX;
 
 /// <summary>
 /// Holds the gift packs of the active CJLB activity, joined with their recharge offers. Listens for
@@ -51,7 +50,7 @@ public class SuperGiftData
             InitCfg();
         }
 
-        uint activityID = GameDataMgr.activityData.GetActivityIDByType(ActitityType.CJLB);
+        uint activityID = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.CJLB);
 
         if(activityID != 0)
         {
@@ -74,7 +73,7 @@ public class SuperGiftData
             InitCfg();
         }
 
-        uint activityID = GameDataMgr.activityData.GetActivityIDByType(ActitityType.CJLB);
+        uint activityID = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.CJLB);
 
         if (activityID != 0)
         {
@@ -164,9 +163,9 @@ public class SuperGiftData
                 item = new SuperGiftInfoVO(cfg);
                 break;
             case 2:
-                if((GameDataMgr.playerData.CreditGoldNum <= 0 && GameDataMgr.playerData.RechargeCount <= 0) || !VersionMgr.Instance.isHide2000)
+                if((ALDAREX.GameDataMgr.playerData.CreditGoldNum <= 0 && ALDAREX.GameDataMgr.playerData.RechargeCount <= 0) || !VersionMgr.Instance.isHide2000)
                 {
-                    if (GameDataMgr.playerData.CreditGoldNum >= cfg.Buy_Limit_count || GameDataMgr.playerData.RechargeCount >= cfg.Buy_Limit_times)
+                    if (ALDAREX.GameDataMgr.playerData.CreditGoldNum >= cfg.Buy_Limit_count || ALDAREX.GameDataMgr.playerData.RechargeCount >= cfg.Buy_Limit_times)
                     {
                         item = new SuperGiftInfoVO(cfg);
                     }
@@ -220,7 +219,7 @@ public class SuperGiftData
             InitCfg();
         }
 
-        int activityID = (int)GameDataMgr.activityData.GetActivityIDByType(ActitityType.CJLB);
+        int activityID = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.CJLB);
 
         if(activityID == 0)
         {

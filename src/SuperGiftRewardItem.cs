@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX.CommonData;
 
 /// <summary>
 /// One reward icon in the gift panel; holds both a goods icon and an equipment icon and shows only

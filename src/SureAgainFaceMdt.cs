@@ -1,6 +1,6 @@
 using CEvent;
 using UnityEngine;
-using ALDAREX;
+using UI;
 
 /// <summary>
 /// Reusable two-button confirm dialog; the caller must call ReSetData before opening it, because
@@ -113,7 +113,7 @@ public class SureAgainFaceMdt : MediatorBase<SureAgainFaceView>
      //关闭界面
 	public void OnCloseFace()
     {
-        FaceCenter.CloseSureAgainFace();
+        ALDAREX.FaceCenter.CloseSureAgainFace();
     }
 
     public void OnClick_Cancel(GameObject go)

@@ -1,5 +1,4 @@
 using UI;
-using Expand;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using ALDAREX;
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
@@ -57,17 +56,17 @@ public class SweepItem : UI.ItemBase
         // and checkpoint of the cleared level.
         if (!isPushMap)
         {
-            isDoubleReward = GameDataMgr.levelData.IsOpenDoubleRewardByCurCheck() &&
-                             GameDataMgr.levelData.IsSupportDoubleCopperAndExp(FunctionType.SweepWipe);
+            isDoubleReward = ALDAREX.GameDataMgr.levelData.IsOpenDoubleRewardByCurCheck() &&
+                             ALDAREX.GameDataMgr.levelData.IsSupportDoubleCopperAndExp(FunctionType.SweepWipe);
             _lab_tile.text = JSUtil.FormatUIString(200, count);
-            GameDataMgr.levelData.ispush = false;
+            ALDAREX.GameDataMgr.levelData.ispush = false;
         }
         else
         {
             // count is 1-based here and indexes listAwardPushMap, so it must be between 1 and the
             // list length.
-            var completedCheckPointId = GameDataMgr.levelData.listAwardPushMap[count - 1];
-            var complementCheckUnit = GameDataMgr.levelData.GetCheckPointUnit(completedCheckPointId); //获取完成的关卡配置数据
+            var completedCheckPointId = ALDAREX.GameDataMgr.levelData.listAwardPushMap[count - 1];
+            var complementCheckUnit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit(completedCheckPointId); //获取完成的关卡配置数据
             var chapterId = complementCheckUnit.cfg.new_chapter_id; //sheet新章节id
             var checkPointId = complementCheckUnit.cfg.new_checkpoint_id; //sheet新关卡id
             // The spacing varies with whether chapter or checkpoint is 1, presumably to balance
@@ -87,7 +86,7 @@ public class SweepItem : UI.ItemBase
                 _lab_tile.text = chapterId + " - " + checkPointId;
             }
             // ispush set here is read by CreatRewardsItem to turn off doubling for push-map rows.
-            GameDataMgr.levelData.ispush = true;
+            ALDAREX.GameDataMgr.levelData.ispush = true;
         }
 
         // Doubled copper and experience are shown halved with a badge; the badge hides when the
@@ -109,13 +108,13 @@ public class SweepItem : UI.ItemBase
     void CreatRewardsItem(ResChapterFinishData _data, int _count)
     {
         bool isDoubleReward = false;
-        if (GameDataMgr.levelData.ispush)
+        if (ALDAREX.GameDataMgr.levelData.ispush)
         {
             isDoubleReward = false;
         }
         else
         {
-            isDoubleReward = GameDataMgr.levelData.IsOpenDoubleRewardByCurCheck();
+            isDoubleReward = ALDAREX.GameDataMgr.levelData.IsOpenDoubleRewardByCurCheck();
         }
         ResChapterFinishData data = _data;
         int count = _count;

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Tab button in the leaderboard tab list; one prefab holds both the layer-1 tab ("kuafu" branch)

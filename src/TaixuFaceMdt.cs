@@ -1,4 +1,5 @@
 using UnityEngine;
+using ZMG;
 
 /// <summary>
 /// Entry screen for the three-tier trial dungeon: locks tiers below the player's level and blocks

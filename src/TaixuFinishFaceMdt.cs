@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using ZMG;
 
 /// <summary>
 /// Result panel for a finished stage. It shows time, coins and reward icons, and sends the

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Ixlarel.Asset;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// 太虚 界面
@@ -61,13 +60,13 @@ public class TaixuInfoFaceMdt : UI.MediatorBase<TaixuInfoUIPanel>
         // Registered on every open and removed in OnClose; the same event also drives the sweep
         // flow through ResEnterCount, which adds its own listener only after a sweep reply.
         CEvent.ZEventCenter.AddEventListener("EV_TAIXU_ENTER_COUNT", ResUpdateUI);
-        _chapter = GameDataMgr.levelData.GetChapterUnit(GameDataMgr.levelData.curChapterId);
+        _chapter = ALDAREX.GameDataMgr.levelData.GetChapterUnit(ALDAREX.GameDataMgr.levelData.curChapterId);
         // Walks the tiers from hardest to easiest and selects the highest one LevelMgr.IsOpening
         // accepts, then stops. If none is open, nothing is selected and _curCheck stays as it was.
         for (int i = _chapter.chckArr.Length - 1; i >= 0; i--)
         {
-            var check = GameDataMgr.levelData.GetCheckPointUnit((uint)_chapter.chckArr[i]);
-            if (LevelMgr.IsOpening(check))
+            var check = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)_chapter.chckArr[i]);
+            if (ALDAREX.LevelMgr.IsOpening(check))
             {
                 // Index i maps to tier: 0 simple, 1 ordinary, 2 difficulty. Entries past index 2
                 // in chckArr are ignored.
@@ -106,7 +105,7 @@ public class TaixuInfoFaceMdt : UI.MediatorBase<TaixuInfoUIPanel>
         view.Label_tile_txt.text = JSUtil.FormatUIString((uint)(422 + _chapter.cfg.index));
         // Shows the player's own power, green when it meets the stage requirement and red
         // otherwise; the required value is shown separately below.
-        view.Label_power_txt.text = _curCheck.cfg.power <= GameDataMgr.playerData.Power ? JSUtil.GetGreenTxt(GameDataMgr.playerData.Power.ToString()) : JSUtil.GetRedTxt(GameDataMgr.playerData.Power.ToString());
+        view.Label_power_txt.text = _curCheck.cfg.power <= ALDAREX.GameDataMgr.playerData.Power ? JSUtil.GetGreenTxt(ALDAREX.GameDataMgr.playerData.Power.ToString()) : JSUtil.GetRedTxt(ALDAREX.GameDataMgr.playerData.Power.ToString());
         view.Label_com_power_txt.text =  _curCheck.cfg.power.ToString();
 
         int[] iconIDs = JSUtil.GetArticle_Int(_curCheck.cfg.rewardArr);
@@ -136,7 +135,7 @@ public class TaixuInfoFaceMdt : UI.MediatorBase<TaixuInfoUIPanel>
     private void ResUpdateUI(CEvent.ZEvent ev)
     {
         RefreshSweepBtnState();
-        view.Label_surp_count_txt.text = GameDataMgr.levelData.enter_surp_cound.ToString();
+        view.Label_surp_count_txt.text = ALDAREX.GameDataMgr.levelData.enter_surp_cound.ToString();
     }
 
     /// <summary>
@@ -146,7 +145,7 @@ public class TaixuInfoFaceMdt : UI.MediatorBase<TaixuInfoUIPanel>
     private void ResSweep(CEvent.ZEvent ev)
     {
         CEvent.ZEventCenter.RemoveEventListener("EV_CHPATER_SWEEP", ResSweep);
-        GameDataMgr.levelData.SweepDataList = ev.arg as List<ResChapterFinishData>;
+        ALDAREX.GameDataMgr.levelData.SweepDataList = ev.arg as List<ResChapterFinishData>;
         CEvent.ZEventCenter.AddEventListener("EV_TAIXU_ENTER_COUNT", ResEnterCount);
         MsgLevel.Instance.ReqTaixuEnterCount();
     }
@@ -155,12 +154,12 @@ public class TaixuInfoFaceMdt : UI.MediatorBase<TaixuInfoUIPanel>
     {
         CEvent.ZEventCenter.RemoveEventListener("EV_TAIXU_ENTER_COUNT", ResEnterCount);
         // Opens the sweep screen only after the entry count reply, so it shows up-to-date counts.
-        FaceCenter.OpenSceneSweepFace(_curCheck, 1, 0, 0);
+        ALDAREX.FaceCenter.OpenSceneSweepFace(_curCheck, 1, 0, 0);
     }
 
     private void RefreshSweepBtnState()
     {
-        bool isOpening = LevelMgr.IsSweepOpening(_curCheck, false, false);
+        bool isOpening = ALDAREX.LevelMgr.IsSweepOpening(_curCheck, false, false);
         view.Button_sweep_go.transform.GetComponent<BoxCollider>().enabled = isOpening;
         // Only the red channel changes: 1 for usable, 0 for not, giving a cyan tint when the sweep
         // is unavailable.
@@ -171,9 +170,9 @@ public class TaixuInfoFaceMdt : UI.MediatorBase<TaixuInfoUIPanel>
     {
         // Checks run in this order and stop at the first failure; the listener is added only once
         // all pass, so a refused click leaves nothing registered.
-        if (!LevelMgr.IsSweepOpening(_curCheck, true, false)) return;
-        if (!LevelMgr.CanEnterCP_bigCount(_curCheck)) return;
-        if (!LevelMgr.CanEnterCP_action(_curCheck)) return;
+        if (!ALDAREX.LevelMgr.IsSweepOpening(_curCheck, true, false)) return;
+        if (!ALDAREX.LevelMgr.CanEnterCP_bigCount(_curCheck)) return;
+        if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck)) return;
 
         CEvent.ZEventCenter.AddEventListener("EV_CHPATER_SWEEP", ResSweep);
         MsgLevel.Instance.ReqChapterSweep(_curCheck.id, 1,1);
@@ -181,15 +180,15 @@ public class TaixuInfoFaceMdt : UI.MediatorBase<TaixuInfoUIPanel>
 
     private void OnClickCloseBtn(GameObject go)
     {
-        FaceCenter.CloseTaixuInfoFace();
+        ALDAREX.FaceCenter.CloseTaixuInfoFace();
     }
 
     private void OnClickSimpleBtn(GameObject go)
     {
         // _curCheck is replaced before the level check, so even a refused click leaves it pointing
         // at this tier while the panel still shows the previous one.
-        _curCheck = GameDataMgr.levelData.GetCheckPointUnit((uint)_chapter.chckArr[0]);
-        if (!LevelMgr.IsOpening_lv(_curCheck))
+        _curCheck = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)_chapter.chckArr[0]);
+        if (!ALDAREX.LevelMgr.IsOpening_lv(_curCheck))
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.BTN_NOT_OPEN, 0, JSUtil.FormatUIString((uint)127, _curCheck.cfg.need_role_level));
             return;
@@ -198,14 +197,14 @@ public class TaixuInfoFaceMdt : UI.MediatorBase<TaixuInfoUIPanel>
         SetSeleteBtnState(0);
         // curMapID is what the enter button uses, so it changes only when a tier is actually
         // selected.
-        GameDataMgr.levelData.curMapID = _curCheck.id;
+        ALDAREX.GameDataMgr.levelData.curMapID = _curCheck.id;
         UpdatePanel();
     }
 
     private void OnClickOrdinaryBtn(GameObject go)
     {
-        _curCheck = GameDataMgr.levelData.GetCheckPointUnit((uint)_chapter.chckArr[1]);
-        if (!LevelMgr.IsOpening_lv(_curCheck))
+        _curCheck = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)_chapter.chckArr[1]);
+        if (!ALDAREX.LevelMgr.IsOpening_lv(_curCheck))
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.BTN_NOT_OPEN, 0, JSUtil.FormatUIString((uint)127, _curCheck.cfg.need_role_level));
             return;
@@ -213,41 +212,41 @@ public class TaixuInfoFaceMdt : UI.MediatorBase<TaixuInfoUIPanel>
 
         // The ordinary and difficulty tiers also need IsOpening_topCheck; the simple tier only
         // checks role level.
-        if (!LevelMgr.IsOpening_topCheck(_curCheck))
+        if (!ALDAREX.LevelMgr.IsOpening_topCheck(_curCheck))
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.BTN_NOT_OPEN, 0, JSUtil.FormatUIString((uint)20013));
             return;
         }
 
         SetSeleteBtnState(1);
-        GameDataMgr.levelData.curMapID = _curCheck.id;
+        ALDAREX.GameDataMgr.levelData.curMapID = _curCheck.id;
         UpdatePanel();
     }
 
     private void OnClickDifficultyBtn(GameObject go)
     {
-        _curCheck = GameDataMgr.levelData.GetCheckPointUnit((uint)_chapter.chckArr[2]);
-        if (!LevelMgr.IsOpening_lv(_curCheck))
+        _curCheck = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)_chapter.chckArr[2]);
+        if (!ALDAREX.LevelMgr.IsOpening_lv(_curCheck))
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.BTN_NOT_OPEN, 0, JSUtil.FormatUIString((uint)127, _curCheck.cfg.need_role_level));
             return;
         }
 
-        if (!LevelMgr.IsOpening_topCheck(_curCheck))
+        if (!ALDAREX.LevelMgr.IsOpening_topCheck(_curCheck))
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.BTN_NOT_OPEN, 0, JSUtil.FormatUIString((uint)20014));
             return;
         }
 
         SetSeleteBtnState(2);
-        GameDataMgr.levelData.curMapID = _curCheck.id;
+        ALDAREX.GameDataMgr.levelData.curMapID = _curCheck.id;
         UpdatePanel();
     }
 
     //进入
     private void OnClickEnterBtn(GameObject go)
     {
-        LevelMgr.EnterCheckPoint(GameDataMgr.levelData.curMapID);
+        ALDAREX.LevelMgr.EnterCheckPoint(ALDAREX.GameDataMgr.levelData.curMapID);
     }
 
     //选择了那个按钮
@@ -264,9 +263,9 @@ public class TaixuInfoFaceMdt : UI.MediatorBase<TaixuInfoUIPanel>
     /// </summary>
     private void SetButtonState()
     {
-        bool state_easy = LevelMgr.IsOpening(GameDataMgr.levelData.GetCheckPointUnit((uint)_chapter.chckArr[0]));
-        bool state_normal = LevelMgr.IsOpening(GameDataMgr.levelData.GetCheckPointUnit((uint)_chapter.chckArr[1]));
-        bool state_hard = LevelMgr.IsOpening(GameDataMgr.levelData.GetCheckPointUnit((uint)_chapter.chckArr[2]));
+        bool state_easy = ALDAREX.LevelMgr.IsOpening(ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)_chapter.chckArr[0]));
+        bool state_normal = ALDAREX.LevelMgr.IsOpening(ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)_chapter.chckArr[1]));
+        bool state_hard = ALDAREX.LevelMgr.IsOpening(ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)_chapter.chckArr[2]));
         // Same tint rule as the sweep button: red channel 0 marks a tier that is not open.
         view.Button_simple_go.GetComponent<UISprite>().color = new Color(state_easy ? 1 : 0, 1f, 1f, 1f); 
         view.Button_ordinary_go.GetComponent<UISprite>().color = new Color(state_normal ? 1 : 0, 1f, 1f, 1f);

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// 任务单元
@@ -639,7 +638,7 @@ public class TaskData
         {
             // startLevel returns 0 whenever the achievement config lookup is null, so such tasks
             // always pass the level check.
-            if (_taskList[i].king == (uint)TASK_KIND.TK_ARCHIEVE && GameDataMgr.playerData.Level >= _taskList[i].startLevel)
+            if (_taskList[i].king == (uint)TASK_KIND.TK_ARCHIEVE && ALDAREX.GameDataMgr.playerData.Level >= _taskList[i].startLevel)
             {
                 // States 0 and 3 are excluded, as are achievements above the player's level. The
                 // red hint and the main-screen text therefore ignore them too.
@@ -794,7 +793,7 @@ public class TaskData
 
         // Notifies even when nothing was removed, so the red hint is always refreshed after a
         // delete attempt.
-        NotifyMgr.Notify(NotifyType.NT_TASK_PERFORM, isTaskRedHint(), 0);
+        ALDAREX.NotifyMgr.Notify(NotifyType.NT_TASK_PERFORM, isTaskRedHint(), 0);
     }
     /// <summary>
     /// 删除任务列表中任务
@@ -976,7 +975,7 @@ public class TaskData
     /// </summary>
     public void OnClickDailyTaskOfMain()
     {
-        if (!GameDataMgr.functionData.isOpenDailyTask())
+        if (!ALDAREX.GameDataMgr.functionData.isOpenDailyTask())
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.Normal, 0, JSUtil.FormatUIString(40604));
             return;
@@ -1002,13 +1001,13 @@ public class TaskData
             {
                 // The hero list is cached before the claim, presumably so the result can be
                 // compared against the state before the reward.
-                GameDataMgr.heroData.CacheBeforHeroList();
+                ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
                 MsgTask.Instance.ReqTaskReward(unit.id, unit.king);
                 isRwarding = true;
             }
             else if (unit.state == (uint)TASK_STATE.TS_UNFINISH)
             {
-                GameDataMgr.faceGotoData.FaceGoto(unit.JumpID);
+                ALDAREX.GameDataMgr.faceGotoData.FaceGoto(unit.JumpID);
             }
         }
 
@@ -1033,13 +1032,13 @@ public class TaskData
             }
             if (unit.state == (uint)TASK_STATE.TS_CANREWAED && !this.isRwarding)
             {
-                GameDataMgr.heroData.CacheBeforHeroList();
+                ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
                 MsgTask.Instance.ReqTaskReward(unit.id, unit.king);
                 isRwarding = true;
             }
             else if (unit.state == (uint)TASK_STATE.TS_UNFINISH)
             {
-                GameDataMgr.faceGotoData.FaceGoto(unit.JumpID);
+                ALDAREX.GameDataMgr.faceGotoData.FaceGoto(unit.JumpID);
             }
         }
     }
@@ -1103,7 +1102,7 @@ public class TaskData
         string taskInfo = "";
 
         // A locked daily feature shows its lock text before the list is consulted.
-        if (!GameDataMgr.functionData.isOpenDailyTask())
+        if (!ALDAREX.GameDataMgr.functionData.isOpenDailyTask())
         {
             taskInfo = JSUtil.FormatUIString(40604);
             return taskInfo;
@@ -1215,7 +1214,7 @@ public class TaskData
         for (int i = 0; i < 5; ++i)
         {
             JSCDailytreasureCfg cfg = CfgMgr.Instance.GetDailytreasureCfg(i + 1);
-            if (GameDataMgr.playerData.Activeness >= cfg.activeness && GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)cfg.treasureID).count == 0)
+            if (ALDAREX.GameDataMgr.playerData.Activeness >= cfg.activeness && ALDAREX.GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)cfg.treasureID).count == 0)
             {
                 return true;
             }

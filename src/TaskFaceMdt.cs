@@ -4,7 +4,6 @@ using Ixlarel.Asset;
 using System.Collections.Generic;
 using UI;
 using ZMG;
-using ALDAREX;
 
 public class TaskFaceMdt : MediatorBase<TaskFaceView>
 {
@@ -40,7 +39,7 @@ public class TaskFaceMdt : MediatorBase<TaskFaceView>
     public void SetData(int type)
     {
         FaceToggle = (TaskToggle)type;
-        GameDataMgr.taskData.toggle = type;
+        ALDAREX.GameDataMgr.taskData.toggle = type;
     }
 
     public override void OnDestroy()
@@ -78,15 +77,15 @@ public class TaskFaceMdt : MediatorBase<TaskFaceView>
         view.OneKey_pn.depth = view.depth + 2;
         // Wrap indexes run from 0 down to -(count - 1), so 5 tasks give minIndex -4. An empty list
         // gives minIndex 1, above maxIndex 0.
-        view.Archievewrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.taskData.GetTaskArchieveList().Count) - 1);
-        view.Dailywrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.taskData.GetTaskDailyList().Count) - 1);
+        view.Archievewrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.taskData.GetTaskArchieveList().Count) - 1);
+        view.Dailywrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.taskData.GetTaskDailyList().Count) - 1);
 
-        FaceToggle = (TaskToggle)GameDataMgr.taskData.toggle;
+        FaceToggle = (TaskToggle)ALDAREX.GameDataMgr.taskData.toggle;
 
         view.DailyTaskTips_txt.gameObject.SetActive(false);
         // With daily tasks locked, the daily tab is forced off and disabled and the achievement
         // tab is shown.
-        if (!GameDataMgr.functionData.isOpenDailyTask(false))
+        if (!ALDAREX.GameDataMgr.functionData.isOpenDailyTask(false))
         {
             FaceToggle = TaskToggle.ArchieveTask;
             view.Toggle_DailyTask_tog.Set(false);
@@ -98,7 +97,7 @@ public class TaskFaceMdt : MediatorBase<TaskFaceView>
             view.Toggle_DailyTask_tog.enabled = true;
             // Daily tasks are unlocked but none exist: switch to achievements and show the tips
             // label.
-            if (GameDataMgr.taskData.GetTaskDailyList().Count == 0)
+            if (ALDAREX.GameDataMgr.taskData.GetTaskDailyList().Count == 0)
             {
                 FaceToggle = TaskToggle.ArchieveTask;
                 view.DailyTaskTips_txt.gameObject.SetActive(true);
@@ -119,8 +118,8 @@ public class TaskFaceMdt : MediatorBase<TaskFaceView>
         // RefreshPanel.
         MsgTask.Instance.ReqTaskList();
 
-        ArchieveTask_ny.SetShowState(GameDataMgr.taskData.isArchieveTaskRedHint());
-        DailyTask_ny.SetShowState(GameDataMgr.taskData.isDiailyTaskRedHint());
+        ArchieveTask_ny.SetShowState(ALDAREX.GameDataMgr.taskData.isArchieveTaskRedHint());
+        DailyTask_ny.SetShowState(ALDAREX.GameDataMgr.taskData.isDiailyTaskRedHint());
 
         CEvent.ZEventCenter.AddEventListener("TASK_REQ", RefreshPanel);
         CEvent.ZEventCenter.AddEventListener("TASK_REWARD", TaskRewardBack);
@@ -129,7 +128,7 @@ public class TaskFaceMdt : MediatorBase<TaskFaceView>
 
         // total is read last, after the first tab is drawn; RefreshDaily divides by it to fill the
         // activeness slider.
-        total = GameDataMgr.taskData.GetActivenessTotal();
+        total = ALDAREX.GameDataMgr.taskData.GetActivenessTotal();
     }
 
     #endregion
@@ -176,8 +175,8 @@ public class TaskFaceMdt : MediatorBase<TaskFaceView>
             view.Archievewrap.cullContent = false;
 
             // Recomputed here because the task lists can change while the prefab loads.
-            view.Archievewrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.taskData.GetTaskArchieveList().Count) - 1);
-            view.Dailywrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.taskData.GetTaskDailyList().Count) - 1);
+            view.Archievewrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.taskData.GetTaskArchieveList().Count) - 1);
+            view.Dailywrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.taskData.GetTaskDailyList().Count) - 1);
 
             view.Dailywrap.ResetAllItem();
             view.Daily_sv.ResetPosition();
@@ -199,15 +198,15 @@ public class TaskFaceMdt : MediatorBase<TaskFaceView>
     /// </summary>
     private void ToggleDailyTask(GameObject go)
     {
-        if (!GameDataMgr.functionData.isOpenDailyTask(false))
+        if (!ALDAREX.GameDataMgr.functionData.isOpenDailyTask(false))
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.BTN_NOT_OPEN, 0, JSUtil.FormatUIString(40604));
             return;
         }
         
 
-        view.Dailywrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.taskData.GetTaskDailyList().Count) - 1);
-        GameDataMgr.taskData.toggle = 0;//当前面板为日常
+        view.Dailywrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.taskData.GetTaskDailyList().Count) - 1);
+        ALDAREX.GameDataMgr.taskData.toggle = 0;//当前面板为日常
         view.Toggle_DailyTask_tog.value = true;
 
         view.Obj_DailyTask_go.SetActive(true);
@@ -227,12 +226,12 @@ public class TaskFaceMdt : MediatorBase<TaskFaceView>
 
     private void ToggleArchieveTask(GameObject go) {
         // The OPEN_PANEL event with 117 is raised only when no guide step is active.
-        if (GuideMgr.guideVO == null)
+        if (ALDAREX.GuideMgr.guideVO == null)
         {
             ZEventCenter.DispatchEvent(new ZEvent("OPEN_PANEL", 117));
         }
-        view.Archievewrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.taskData.GetTaskArchieveList().Count) - 1);
-        GameDataMgr.taskData.toggle = 1;//当前面板为成就
+        view.Archievewrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.taskData.GetTaskArchieveList().Count) - 1);
+        ALDAREX.GameDataMgr.taskData.toggle = 1;//当前面板为成就
         view.Toggle_ArchieveTask_tog.value = true;
         view.Obj_DailyTask_go.SetActive(false);
         view.Obj_ArchieveTask_go.SetActive(true);
@@ -254,7 +253,7 @@ public class TaskFaceMdt : MediatorBase<TaskFaceView>
     private void OneKey(GameObject go) {
         int type = 1;
         // One-key type is 1 for the achievement tab and 2 for every other tab value.
-        if (GameDataMgr.taskData.toggle == 1)
+        if (ALDAREX.GameDataMgr.taskData.toggle == 1)
         {
             type = 1;
         }
@@ -262,7 +261,7 @@ public class TaskFaceMdt : MediatorBase<TaskFaceView>
         {
             type = 2;
         }
-        object[] ids = GameDataMgr.taskData.GetFinishTask(type);
+        object[] ids = ALDAREX.GameDataMgr.taskData.GetFinishTask(type);
         // No request is sent when there is nothing finished to claim.
         if (ids != null && ids.Length != 0)
         {
@@ -273,18 +272,18 @@ public class TaskFaceMdt : MediatorBase<TaskFaceView>
     public void RefreshPanel(CEvent.ZEvent e)
     {
         // Only the tab in view is rebuilt; a toggle value other than 0 or 1 refreshes nothing.
-        if (GameDataMgr.taskData.toggle == 1) {
-            view.Archievewrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.taskData.GetTaskArchieveList().Count) - 1);
+        if (ALDAREX.GameDataMgr.taskData.toggle == 1) {
+            view.Archievewrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.taskData.GetTaskArchieveList().Count) - 1);
             view.Archievewrap.ResetAllItem();
             view.Archieve_sv.ResetPosition();
-            ArchieveTask_ny.SetShowState(GameDataMgr.taskData.isArchieveTaskRedHint());
+            ArchieveTask_ny.SetShowState(ALDAREX.GameDataMgr.taskData.isArchieveTaskRedHint());
         }
-        else if (GameDataMgr.taskData.toggle == 0)
+        else if (ALDAREX.GameDataMgr.taskData.toggle == 0)
         {
-            view.Dailywrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.taskData.GetTaskDailyList().Count) - 1);
+            view.Dailywrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.taskData.GetTaskDailyList().Count) - 1);
             view.Dailywrap.ResetAllItem();
             view.Daily_sv.ResetPosition();
-            DailyTask_ny.SetShowState(GameDataMgr.taskData.isDiailyTaskRedHint());
+            DailyTask_ny.SetShowState(ALDAREX.GameDataMgr.taskData.isDiailyTaskRedHint());
             ReFreshBox();
         }
     }
@@ -299,7 +298,7 @@ public class TaskFaceMdt : MediatorBase<TaskFaceView>
 
     private void RefreshArchieve(GameObject go, int wrapIndex, int realIndex)
     {
-        List<TaskUnit> list = GameDataMgr.taskData.GetTaskArchieveList();
+        List<TaskUnit> list = ALDAREX.GameDataMgr.taskData.GetTaskArchieveList();
         TaskItem tmp = itemDic[go];
         // realIndex runs from 0 toward negative values, so its absolute value is the list
         // position.
@@ -320,7 +319,7 @@ public class TaskFaceMdt : MediatorBase<TaskFaceView>
 
     private void RefreshDaily(GameObject go, int wrapIndex, int realIndex)
     {
-        List<TaskUnit> list = GameDataMgr.taskData.GetTaskDailyList();
+        List<TaskUnit> list = ALDAREX.GameDataMgr.taskData.GetTaskDailyList();
         TaskItem tmp = itemDic[go];
         int index = Mathf.Abs(realIndex);
         if (index >= list.Count)
@@ -336,7 +335,7 @@ public class TaskFaceMdt : MediatorBase<TaskFaceView>
             tmp.Init((int)list[index].id);
         }
         // The slider is updated on every item refresh; if total is 0 the division is by zero.
-        activeness = (int)(GameDataMgr.playerData.Activeness);
+        activeness = (int)(ALDAREX.GameDataMgr.playerData.Activeness);
         slider.value = ((float)activeness / (float)total);
     }
 
@@ -344,18 +343,18 @@ public class TaskFaceMdt : MediatorBase<TaskFaceView>
 
         // The claimed task id comes from taskData, not from the event argument, so this also works
         // when called with null.
-        uint id = GameDataMgr.taskData.taskRwardId;
+        uint id = ALDAREX.GameDataMgr.taskData.taskRwardId;
 
-        List<PropUnit> rewardList = GameDataMgr.taskData.GetRewardList(id);
-        GameDataMgr.propData.ClearRewardsList();
+        List<PropUnit> rewardList = ALDAREX.GameDataMgr.taskData.GetRewardList(id);
+        ALDAREX.GameDataMgr.propData.ClearRewardsList();
         for (int i = 0; i < rewardList.Count; i++)
         {
-            GameDataMgr.propData.AddRewardsList(rewardList[i]);
+            ALDAREX.GameDataMgr.propData.AddRewardsList(rewardList[i]);
         }
         // The claimed entry is removed before the refresh so it disappears from the list.
-        GameDataMgr.taskData.DeleteArchieveUnit(id);
+        ALDAREX.GameDataMgr.taskData.DeleteArchieveUnit(id);
         RefreshPanel(null);
-        FaceCenter.OpenRewardsFace();
+        ALDAREX.FaceCenter.OpenRewardsFace();
     }
 
     public override UnityEngine.Transform GetGuideBtnTr(int type, uint itemID, string btnPath)
@@ -363,7 +362,7 @@ public class TaskFaceMdt : MediatorBase<TaskFaceView>
         Transform tweenL = null;
         if (type == 1) //日常任务
         {
-            if (GameDataMgr.taskData.toggle != 0)
+            if (ALDAREX.GameDataMgr.taskData.toggle != 0)
             {
                
                 view.Dailywrap.OnStart();
@@ -375,12 +374,12 @@ public class TaskFaceMdt : MediatorBase<TaskFaceView>
                 view.Daily_sv.ResetPosition();
             }
             int index = 0;
-            TaskUnit task = GameDataMgr.taskData.GetTaskUnit(itemID);
+            TaskUnit task = ALDAREX.GameDataMgr.taskData.GetTaskUnit(itemID);
             if (task == null)
             {
                 return null;
             }
-            List<TaskUnit> list = GameDataMgr.taskData.GetTaskDailyList();
+            List<TaskUnit> list = ALDAREX.GameDataMgr.taskData.GetTaskDailyList();
             index = list.IndexOf(task);
             // The wrap is scrolled to the task at position index - 1. A task missing from the list
             // gives IndexOf -1 and an offset of -2.
@@ -400,7 +399,7 @@ public class TaskFaceMdt : MediatorBase<TaskFaceView>
         {
             // Switching tabs first calls OnStart on the wrap, then rebuilds it through the tab
             // handler before the item lookup.
-            if (GameDataMgr.taskData.toggle != 1)
+            if (ALDAREX.GameDataMgr.taskData.toggle != 1)
             {
                 view.Archievewrap.OnStart();
                 ToggleArchieveTask(null);
@@ -410,13 +409,13 @@ public class TaskFaceMdt : MediatorBase<TaskFaceView>
                 view.Archievewrap.ResetAllItem();
                 view.Archieve_sv.ResetPosition();
             }
-            TaskUnit task = GameDataMgr.taskData.GetTaskUnit(itemID);
+            TaskUnit task = ALDAREX.GameDataMgr.taskData.GetTaskUnit(itemID);
             if (task == null)
             {
                 return null;
             }
             int index = 0;
-            List<TaskUnit> list = GameDataMgr.taskData.GetTaskArchieveList();
+            List<TaskUnit> list = ALDAREX.GameDataMgr.taskData.GetTaskArchieveList();
             index = list.IndexOf(task);
 
             tweenL = view.Archievewrap.zhiDing(index - 1,list.Count);

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using ALDAREX;
 
 /// <summary>
 /// One row of the task list: name, description, up to three rewards, progress and a claim or go-to
@@ -108,7 +107,7 @@ public class TaskItem : UI.ItemBase
     public void Init(int id)
     {
         ID = id;
-        unit = GameDataMgr.taskData.GetTaskUnit((uint)id);
+        unit = ALDAREX.GameDataMgr.taskData.GetTaskUnit((uint)id);
         // The state codes used here are 2 for ready to claim and 3 for already claimed; any other
         // value is treated as still in progress.
         BGPit_sp.gameObject.SetActive(unit.state == 2);//任务状态 可领取
@@ -219,12 +218,12 @@ public class TaskItem : UI.ItemBase
         //成就任务 玩家等级
         if(unit.king == 1  && unit.type == 2)
         {
-            Label_count_txt.text = EString.EFormat("{0}/{1}", GameDataMgr.playerData.Level.ToString(), unit.sum.ToString());   
+            Label_count_txt.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.playerData.Level.ToString(), unit.sum.ToString());   
         }
         //成就任务 玩家战力
         if (unit.king == 1 && unit.type == 13)
         {
-            Label_count_txt.text = EString.EFormat("{0}/{1}", GameDataMgr.playerData.Power.ToString(), unit.sum.ToString());
+            Label_count_txt.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.playerData.Power.ToString(), unit.sum.ToString());
         }
         boxCollider.enabled = true;
     }
@@ -233,17 +232,17 @@ public class TaskItem : UI.ItemBase
     {
         // isRwarding is a shared guard for all rows; if no reply clears it, it is reset after more
         // than 5 seconds so claims are not blocked for good.
-        if (Time.time - GameDataMgr.taskData.lastRwardTime > 5f)
+        if (Time.time - ALDAREX.GameDataMgr.taskData.lastRwardTime > 5f)
         {
             // The timestamp only moves forward here, once the 5 second window has passed, so a
             // burst of taps never pushes the reset further away.
-            GameDataMgr.taskData.lastRwardTime = Time.time;
-            GameDataMgr.taskData.isRwarding = false;
+            ALDAREX.GameDataMgr.taskData.lastRwardTime = Time.time;
+            ALDAREX.GameDataMgr.taskData.isRwarding = false;
         }
-        if (unit.state == 2 && !GameDataMgr.taskData.isRwarding)//可领取
+        if (unit.state == 2 && !ALDAREX.GameDataMgr.taskData.isRwarding)//可领取
         {
             MsgTask.Instance.ReqTaskReward((uint)ID, unit.king);
-            GameDataMgr.taskData.isRwarding = true;
+            ALDAREX.GameDataMgr.taskData.isRwarding = true;
             // The row's collider stays off until the next Init, which stops repeat taps on the
             // same row.
             boxCollider.enabled = false;
@@ -251,6 +250,6 @@ public class TaskItem : UI.ItemBase
     }
     void FaceGoto(GameObject go)
     {
-        GameDataMgr.faceGotoData.FaceGoto(unit.JumpID);
+        ALDAREX.GameDataMgr.faceGotoData.FaceGoto(unit.JumpID);
     }
 }

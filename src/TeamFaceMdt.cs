@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 {
@@ -104,7 +103,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			UILabel component = view.YuanFen_go.transform.GetChild(k).GetComponent<UILabel>();
 			labFateList.Add(component);
 		}
-		GameDataMgr.godEquipData.InitGemType();
+		ALDAREX.GameDataMgr.godEquipData.InitGemType();
 	}
 
 	public override void OnOpen()
@@ -113,8 +112,8 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		// Mode 0 is the player's own lineup. Mode 1 is another player's lineup, chosen when
 		// teamData.playerID is set, and it is read-only: buttons, listeners and red points are all
 		// gated on this value.
-		_openTheway = ((GameDataMgr.teamData.playerID != 0) ? 1 : 0);
-		GameDataMgr.equipData.isNeedSendEquipInfo = false;
+		_openTheway = ((ALDAREX.GameDataMgr.teamData.playerID != 0) ? 1 : 0);
+		ALDAREX.GameDataMgr.equipData.isNeedSendEquipInfo = false;
 		isFrist = true;
 		view.Hero3D_fbx.Bind(UIModelDisplayType.team);
 		view.Fbx_pet_fbx.Bind(UIModelDisplayType.pet);
@@ -133,8 +132,8 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		view.Obj_heroInfo_go.transform.localPosition = new Vector3(0f, (_openTheway == 0) ? 0 : (-55));
 		view.Sprite_Bg_bottom_go.SetActive(_openTheway == 0);
 		// Another player's lineup always opens on the gear view, never on the relic view.
-		GameDataMgr.hallowsData.IsHallowsViewShow = ((_openTheway == 0) ? GameDataMgr.hallowsData.IsHallowsViewShow : false);
-		GameDataMgr.hallowsData.IsAllowsActiveUnLoadAndChange = false;
+		ALDAREX.GameDataMgr.hallowsData.IsHallowsViewShow = ((_openTheway == 0) ? ALDAREX.GameDataMgr.hallowsData.IsHallowsViewShow : false);
+		ALDAREX.GameDataMgr.hallowsData.IsAllowsActiveUnLoadAndChange = false;
 		for (int i = 0; i < _heroWearPos.Count; i++)
 		{
 			_heroWearPos[i].SetBtnFunction(_openTheway == 0);
@@ -170,7 +169,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		AllUpdate.RemoveUpdate(this);
 		ClearListenerEvent();
 		// OnOpen turned this off; it is turned back on here, so the two must stay paired.
-		GameDataMgr.equipData.isNeedSendEquipInfo = true;
+		ALDAREX.GameDataMgr.equipData.isNeedSendEquipInfo = true;
 		view.Hero3D_fbx.UnBind();
 		view.Fbx_pet_fbx.UnBind();
 		FloatTextMgr.ClearTeamTips();
@@ -180,7 +179,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		}
 		// Clears teamData, including playerID, so the next open defaults to the player's own
 		// lineup.
-		GameDataMgr.teamData.Clear();
+		ALDAREX.GameDataMgr.teamData.Clear();
 		_curHero = null;
 		// Moves the selection highlight back under the panel root before the icons can be
 		// destroyed.
@@ -199,7 +198,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 	{
 		resHerogo = null;
 		toHeroInfoPanelCacheHeroId = 0u;
-		GameDataMgr.hallowsData.IsHallowsViewShow = false;
+		ALDAREX.GameDataMgr.hallowsData.IsHallowsViewShow = false;
 		isBackFromHeroInfoPanel = false;
 		labFateList.Clear();
 		ItemBase.ClearItemBase(_heroWearPos);
@@ -219,7 +218,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		Notify_Loyalty_ny = new NotifyItem(view.Notify_LoyaltySoul_ny.transform);
 		List<NotifyType> list = new List<NotifyType>();
 		list.Add(NotifyType.NT_heroSetTeam);
-		NotifyMgr.CreatNotifyPrefabMC(view.Button_teamSelect_sp.gameObject, 40, list, new Vector3(112f, 32f, 0f));
+		ALDAREX.NotifyMgr.CreatNotifyPrefabMC(view.Button_teamSelect_sp.gameObject, 40, list, new Vector3(112f, 32f, 0f));
 	}
 
 	private void RegisterClickEvent()
@@ -295,7 +294,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			CEvent.ZEventCenter.RemoveEventListener("EV_REFRESHINFO_HALLOWS", UpdateTipTypePanel);
 			CEvent.ZEventCenter.RemoveEventListener("EV_HERO_INFO", PushHeroWearEquip);
 			CEvent.ZEventCenter.RemoveEventListener("EV_TEAM_YIJIAN_STRENGTHEN", ResYijianqianghua);
-			CEvent.ZEventCenter.RemoveEventListener("EV_HERO_INFO", GameDataMgr.equipData.PlayAddAttribute);
+			CEvent.ZEventCenter.RemoveEventListener("EV_HERO_INFO", ALDAREX.GameDataMgr.equipData.PlayAddAttribute);
 			CEvent.ZEventCenter.RemoveEventListener("EV_GODEQUIP_REFINEINFO", UpdateHeroGodEquip);
 		}
 	}
@@ -309,7 +308,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		{
 			return;
 		}
-		GameDataMgr.heroData.CurSeleteHeroId = _curHero.id;
+		ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = _curHero.id;
 		for (int i = 0; i < heroItemList.Count; i++)
 		{
 			if (_curHero.id == heroItemList[i].ID)
@@ -340,7 +339,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			isUpdateTipTypePanel = false;
 			RefreshHeroListRedPoint();
 			RefreshHeroDevelopTip();
-			if (!GameDataMgr.hallowsData.IsHallowsViewShow)
+			if (!ALDAREX.GameDataMgr.hallowsData.IsHallowsViewShow)
 			{
 				RefreshEquipRedPoint();
 				RefreshPetRedPoint();
@@ -368,9 +367,9 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		// arrives before any hero was selected.
 		if (_curHero == null)
 		{
-			if (GameDataMgr.heroData.CurSeleteHeroId > 0)
+			if (ALDAREX.GameDataMgr.heroData.CurSeleteHeroId > 0)
 			{
-				_curHero = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+				_curHero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
 			}
 			if (_curHero == null)
 			{
@@ -403,11 +402,11 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		// Assumes labFateList has at least as many labels as the hero has bonds.
 		for (int k = 0; k < _curHero.WithEage.Length; k++)
 		{
-			HeroWithEageUnit heroEageUnit = GameDataMgr.heroData.GetHeroEageUnit((int)_curHero.WithEage[k]);
+			HeroWithEageUnit heroEageUnit = ALDAREX.GameDataMgr.heroData.GetHeroEageUnit((int)_curHero.WithEage[k]);
 			labFateList[k].text = heroEageUnit.cfg.name;
-			SetHeroWithEageState(labFateList[k], GameDataMgr.heroData.IsWithEageActive(_curHero, heroEageUnit));
+			SetHeroWithEageState(labFateList[k], ALDAREX.GameDataMgr.heroData.IsWithEageActive(_curHero, heroEageUnit));
 		}
-		if (GameDataMgr.hallowsData.IsHallowsViewShow)
+		if (ALDAREX.GameDataMgr.hallowsData.IsHallowsViewShow)
 		{
 			UpdateHallowsWearShow();
 		}
@@ -484,7 +483,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		{
 			// Refine info is requested once per unit, and only for the player's own hero once the
 			// player level reaches the unit's awaken level.
-			if (!_curHero.godEquipUnit.isRrfineInfoOk && _openTheway == 0 && GameDataMgr.playerData.Level >= _curHero.godEquipUnit.openGodEquipAwakenLv)
+			if (!_curHero.godEquipUnit.isRrfineInfoOk && _openTheway == 0 && ALDAREX.GameDataMgr.playerData.Level >= _curHero.godEquipUnit.openGodEquipAwakenLv)
 			{
 				MsgGodEquip.Instance.ReqRefineInfo(_curHero.godEquipUnit.heroID);
 			}
@@ -520,7 +519,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			}
 			// Below player level 50 the player's own weapon is tinted with the red channel at
 			// zero.
-			if (GameDataMgr.playerData.Level < 50 && _openTheway == 0)
+			if (ALDAREX.GameDataMgr.playerData.Level < 50 && _openTheway == 0)
 			{
 				view.GodEquipBG_sp.color = new Color(0f, 1f, 1f);
 				view.GodEquip_sp.color = new Color(0f, 1f, 1f);
@@ -563,15 +562,15 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			return;
 		}
 		string text = "";
-		if (GameDataMgr.heroData.CanShengxingHero(_curHero.id))
+		if (ALDAREX.GameDataMgr.heroData.CanShengxingHero(_curHero.id))
 		{
 			text = "keshengxing";
 		}
-		else if (GameDataMgr.heroData.CanJinhuaHero(_curHero.id))
+		else if (ALDAREX.GameDataMgr.heroData.CanJinhuaHero(_curHero.id))
 		{
 			text = "kejinhua";
 		}
-		else if (GameDataMgr.heroData.CanShengjiHero(_curHero.id))
+		else if (ALDAREX.GameDataMgr.heroData.CanShengjiHero(_curHero.id))
 		{
 			text = "keshengji";
 		}
@@ -604,17 +603,17 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 				state2 |= _heroWearPos[i].CanStrengthenEquip();
 				continue;
 			}
-			string canWearTeauseID = GameDataMgr.equipData.GetCanWearTeauseID((EQUIP_TYPE)i, _heroWearPos[i].EquipID);
-			bool flag = !string.IsNullOrEmpty(canWearTeauseID) && canWearTeauseID != _heroWearPos[i].EquipID && !GameDataMgr.equipData.isSame(canWearTeauseID, _heroWearPos[i].EquipID);
+			string canWearTeauseID = ALDAREX.GameDataMgr.equipData.GetCanWearTeauseID((EQUIP_TYPE)i, _heroWearPos[i].EquipID);
+			bool flag = !string.IsNullOrEmpty(canWearTeauseID) && canWearTeauseID != _heroWearPos[i].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(canWearTeauseID, _heroWearPos[i].EquipID);
 			state |= flag;
 		}
 		// The relic hint is only computed on the player's own lineup. Otherwise it stays false.
-		state3 = ((_openTheway == 0) ? GameDataMgr.hallowsData.IsCanChangeOrForingHallowsOne(_curHero) : state3);
-		state4 = GameDataMgr.heroData.CanLoyaltySoulUpdate(_curHero.id);
-		Notify_hallows_ny.SetShowState(_openTheway == 0 && GameDataMgr.functionData.IsOpenFunction(122, showTips: false) && state3);
+		state3 = ((_openTheway == 0) ? ALDAREX.GameDataMgr.hallowsData.IsCanChangeOrForingHallowsOne(_curHero) : state3);
+		state4 = ALDAREX.GameDataMgr.heroData.CanLoyaltySoulUpdate(_curHero.id);
+		Notify_hallows_ny.SetShowState(_openTheway == 0 && ALDAREX.GameDataMgr.functionData.IsOpenFunction(122, showTips: false) && state3);
 		Notify_exchangeEquip_ny.SetShowState(state);
 		Notify_onceStrengthen_ny.SetShowState(state2);
-		Notify_Loyalty_ny.SetShowState(GameDataMgr.functionData.IsOpenFunction(133, showTips: false) && state4);
+		Notify_Loyalty_ny.SetShowState(ALDAREX.GameDataMgr.functionData.IsOpenFunction(133, showTips: false) && state4);
 	}
 
 	private void RefreshPetRedPoint()
@@ -624,7 +623,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			view.Obj_petSlot_redPoint_go.SetActive(value: false);
 			return;
 		}
-		view.Obj_petSlot_redPoint_go.SetActive(_openTheway == 0 && GameDataMgr.petsData.IsRedPoint(_curHero.wearPetId));
+		view.Obj_petSlot_redPoint_go.SetActive(_openTheway == 0 && ALDAREX.GameDataMgr.petsData.IsRedPoint(_curHero.wearPetId));
 		if (PetUt != null)
 		{
 			// A new icon load is started only when no icon exists or no load is in progress.
@@ -677,7 +676,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		// One-shot listener: it removes itself first and is added again by FloatStrengtenTip for
 		// each strengthen.
 		CEvent.ZEventCenter.RemoveEventListener("EV_TEAMFACE_YIJIANQIANGHUA", FloatFighting);
-		if (GameDataMgr.equipData.isTeamInfo)
+		if (ALDAREX.GameDataMgr.equipData.isTeamInfo)
 		{
 			SetRollNumber(view.ATKDE_rn, _curHero.beforHeroAtt.attack, (int)_curHero.attack);
 			SetRollNumber(view.HPDE_rn, _curHero.beforHeroAtt.hp, (int)_curHero.hp);
@@ -693,10 +692,10 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		}
 		// The power float runs only when power changed. It is what arms FloatMaster, which shows
 		// the master level-up text after it.
-		if (_curHero.beforHeroAtt.power != GameDataMgr.playerData.Power)
+		if (_curHero.beforHeroAtt.power != ALDAREX.GameDataMgr.playerData.Power)
 		{
 			CEvent.ZEventCenter.AddEventListener("EV_TEAMFACE_FIGHTINGFLOAT", FloatMaster);
-			FloatTextMgr.FloatText(FLOAT_TEXT_ID.FIGHT_TIP25, -390, _curHero.beforHeroAtt.power, (int)GameDataMgr.playerData.Power);
+			FloatTextMgr.FloatText(FLOAT_TEXT_ID.FIGHT_TIP25, -390, _curHero.beforHeroAtt.power, (int)ALDAREX.GameDataMgr.playerData.Power);
 		}
 	}
 
@@ -723,7 +722,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		{
 			_changeEquipNum = 0;
 			CEvent.ZEventCenter.RemoveEventListener("EV_HERO_INFO", PushHeroWearEquip);
-			GameDataMgr.equipData.PlayAddAttribute(null);
+			ALDAREX.GameDataMgr.equipData.PlayAddAttribute(null);
 		}
 	}
 
@@ -760,7 +759,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		{
 			if (_openTheway == 0)
 			{
-				FaceCenter.OpenTeamSelectFace(heroItemDic[go].GetSlotPage());
+				ALDAREX.FaceCenter.OpenTeamSelectFace(heroItemDic[go].GetSlotPage());
 			}
 			return;
 		}
@@ -772,7 +771,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		// on EV_HERO_REQ_INFO. Another player's hero is applied directly from cached data.
 		if (_openTheway == 0)
 		{
-			GameDataMgr.heroData.GetHeroUnitSer(iD);
+			ALDAREX.GameDataMgr.heroData.GetHeroUnitSer(iD);
 		}
 		else
 		{
@@ -789,7 +788,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		// of Level*2.
 		for (int i = 0; i < _heroWearPos.Count - 2; i++)
 		{
-			if (!string.IsNullOrEmpty(_heroWearPos[i].EquipID) && _heroWearPos[i].EquipUt != null && _heroWearPos[i].EquipUt.strengthenLv < GameDataMgr.playerData.Level * 2)
+			if (!string.IsNullOrEmpty(_heroWearPos[i].EquipID) && _heroWearPos[i].EquipUt != null && _heroWearPos[i].EquipUt.strengthenLv < ALDAREX.GameDataMgr.playerData.Level * 2)
 			{
 				flag = true;
 			}
@@ -801,7 +800,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		}
 		// The cost preview runs on copies of copper and levels, so the real data is not changed
 		// before the player confirms.
-		cacheCopper = GameDataMgr.playerData.Copper;
+		cacheCopper = ALDAREX.GameDataMgr.playerData.Copper;
 		cacheEquipList.Clear();
 		for (int j = 0; j < _heroWearPos.Count - 2; j++)
 		{
@@ -817,7 +816,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		// server-side upgrade would spend. Example: at level 10 there are up to 20 passes. With
 		// two pieces costing 100 each and 250 copper, pass one spends 200 and pass two spends 0
 		// for the piece costing 100, since only 50 is left.
-		for (int k = 0; k < GameDataMgr.playerData.Level * 2; k++)
+		for (int k = 0; k < ALDAREX.GameDataMgr.playerData.Level * 2; k++)
 		{
 			num += YijianqianghuaCost();
 		}
@@ -828,73 +827,73 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		}
 		else
 		{
-			FaceCenter.OpenDialogFace(JSUtil.FormatUIString(328, JSUtil.GetGreenTxt(num.ToString())), DialogType.Cancel_Sure, new Action[] { OnSureYijianStrengthen });
+			ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(328, JSUtil.GetGreenTxt(num.ToString())), DialogType.Cancel_Sure, new Action[] { OnSureYijianStrengthen });
 		}
 	}
 
 	private void OnReloadingButtonClick(GameObject go)
 	{
-		if (GameDataMgr.peakTrialData.IsBattlePeakTrial((int)_curHero.id))
+		if (ALDAREX.GameDataMgr.peakTrialData.IsBattlePeakTrial((int)_curHero.id))
 		{
 			FloatTextMgr.FloatText(FLOAT_TEXT_ID.FIGHT_TIP1, 0, JSUtil.FormatUIString(400174));
 			return;
 		}
-		if (GameDataMgr.hallowsData.IsHallowsViewShow)
+		if (ALDAREX.GameDataMgr.hallowsData.IsHallowsViewShow)
 		{
 			OnClickReloadingHallows();
 			return;
 		}
 		_changeEquipNum = 0;
-		string canWearEquipID = GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_WEAPON, _curHero);
-		string canWearEquipID2 = GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_HEAD, _curHero);
-		string canWearEquipID3 = GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_CHEST, _curHero);
-		string canWearEquipID4 = GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_FOOT, _curHero);
-		string canWearTeauseID = GameDataMgr.equipData.GetCanWearTeauseID(EQUIP_TYPE.ET_LEFT, _heroWearPos[4].EquipID);
-		string canWearTeauseID2 = GameDataMgr.equipData.GetCanWearTeauseID(EQUIP_TYPE.ET_RIGHT, _heroWearPos[5].EquipID);
+		string canWearEquipID = ALDAREX.GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_WEAPON, _curHero);
+		string canWearEquipID2 = ALDAREX.GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_HEAD, _curHero);
+		string canWearEquipID3 = ALDAREX.GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_CHEST, _curHero);
+		string canWearEquipID4 = ALDAREX.GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_FOOT, _curHero);
+		string canWearTeauseID = ALDAREX.GameDataMgr.equipData.GetCanWearTeauseID(EQUIP_TYPE.ET_LEFT, _heroWearPos[4].EquipID);
+		string canWearTeauseID2 = ALDAREX.GameDataMgr.equipData.GetCanWearTeauseID(EQUIP_TYPE.ET_RIGHT, _heroWearPos[5].EquipID);
 		// A slot is swapped only when the suggested ID is non-empty, differs from the worn one,
 		// and is not the same item as judged by isSame.
-		bool flag = !string.IsNullOrEmpty(canWearEquipID) && canWearEquipID != _heroWearPos[0].EquipID && !GameDataMgr.equipData.isSame(canWearEquipID, _heroWearPos[0].EquipID);
-		bool flag2 = !string.IsNullOrEmpty(canWearEquipID2) && canWearEquipID2 != _heroWearPos[1].EquipID && !GameDataMgr.equipData.isSame(canWearEquipID2, _heroWearPos[1].EquipID);
-		bool flag3 = !string.IsNullOrEmpty(canWearEquipID3) && canWearEquipID3 != _heroWearPos[2].EquipID && !GameDataMgr.equipData.isSame(canWearEquipID3, _heroWearPos[2].EquipID);
-		bool flag4 = !string.IsNullOrEmpty(canWearEquipID4) && canWearEquipID4 != _heroWearPos[3].EquipID && !GameDataMgr.equipData.isSame(canWearEquipID4, _heroWearPos[3].EquipID);
-		bool flag5 = !string.IsNullOrEmpty(canWearTeauseID) && canWearTeauseID != _heroWearPos[4].EquipID && !GameDataMgr.equipData.isSame(canWearTeauseID, _heroWearPos[4].EquipID);
-		bool flag6 = !string.IsNullOrEmpty(canWearTeauseID2) && canWearTeauseID2 != _heroWearPos[5].EquipID && !GameDataMgr.equipData.isSame(canWearTeauseID2, _heroWearPos[5].EquipID);
+		bool flag = !string.IsNullOrEmpty(canWearEquipID) && canWearEquipID != _heroWearPos[0].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(canWearEquipID, _heroWearPos[0].EquipID);
+		bool flag2 = !string.IsNullOrEmpty(canWearEquipID2) && canWearEquipID2 != _heroWearPos[1].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(canWearEquipID2, _heroWearPos[1].EquipID);
+		bool flag3 = !string.IsNullOrEmpty(canWearEquipID3) && canWearEquipID3 != _heroWearPos[2].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(canWearEquipID3, _heroWearPos[2].EquipID);
+		bool flag4 = !string.IsNullOrEmpty(canWearEquipID4) && canWearEquipID4 != _heroWearPos[3].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(canWearEquipID4, _heroWearPos[3].EquipID);
+		bool flag5 = !string.IsNullOrEmpty(canWearTeauseID) && canWearTeauseID != _heroWearPos[4].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(canWearTeauseID, _heroWearPos[4].EquipID);
+		bool flag6 = !string.IsNullOrEmpty(canWearTeauseID2) && canWearTeauseID2 != _heroWearPos[5].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(canWearTeauseID2, _heroWearPos[5].EquipID);
 		List<string> list = new List<string>();
 		if (flag)
 		{
 			_changeEquipNum++;
 			// changeEquip ends up holding the last swapped ID in slot order.
-			GameDataMgr.equipData.changeEquip = canWearEquipID;
+			ALDAREX.GameDataMgr.equipData.changeEquip = canWearEquipID;
 			list.Add(canWearEquipID);
 		}
 		if (flag2)
 		{
 			_changeEquipNum++;
-			GameDataMgr.equipData.changeEquip = canWearEquipID2;
+			ALDAREX.GameDataMgr.equipData.changeEquip = canWearEquipID2;
 			list.Add(canWearEquipID2);
 		}
 		if (flag3)
 		{
 			_changeEquipNum++;
-			GameDataMgr.equipData.changeEquip = canWearEquipID3;
+			ALDAREX.GameDataMgr.equipData.changeEquip = canWearEquipID3;
 			list.Add(canWearEquipID3);
 		}
 		if (flag4)
 		{
 			_changeEquipNum++;
-			GameDataMgr.equipData.changeEquip = canWearEquipID4;
+			ALDAREX.GameDataMgr.equipData.changeEquip = canWearEquipID4;
 			list.Add(canWearEquipID4);
 		}
 		if (flag5)
 		{
 			_changeEquipNum++;
-			GameDataMgr.equipData.changeEquip = canWearTeauseID;
+			ALDAREX.GameDataMgr.equipData.changeEquip = canWearTeauseID;
 			list.Add(canWearTeauseID);
 		}
 		if (flag6)
 		{
 			_changeEquipNum++;
-			GameDataMgr.equipData.changeEquip = canWearTeauseID2;
+			ALDAREX.GameDataMgr.equipData.changeEquip = canWearTeauseID2;
 			list.Add(canWearTeauseID2);
 		}
 		if (list.Count > 0)
@@ -911,28 +910,28 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		if (flag || flag2 || flag3 || flag4 || flag5 || flag6)
 		{
 			CEvent.ZEventCenter.AddEventListener("EV_HERO_INFO", PushHeroWearEquip);
-			GameDataMgr.equipData.CurEquipStrengMasterLv = GameDataMgr.equipData.getEquipStrengMaster(_curHero.id);
+			ALDAREX.GameDataMgr.equipData.CurEquipStrengMasterLv = ALDAREX.GameDataMgr.equipData.getEquipStrengMaster(_curHero.id);
 			// Stats, master level, sets and bonds are cached before the request so the later
 			// floats can show before and after values.
 			_curHero.CacheBeforHeroAtt();
-			GameDataMgr.equipData.beforeSuitList = GameDataMgr.equipData.GetCurSuitInfoList(_curHero.id);
-			GameDataMgr.heroData.beforWithEageList = GameDataMgr.heroData.GetFateIds(_curHero.id, 2);
+			ALDAREX.GameDataMgr.equipData.beforeSuitList = ALDAREX.GameDataMgr.equipData.GetCurSuitInfoList(_curHero.id);
+			ALDAREX.GameDataMgr.heroData.beforWithEageList = ALDAREX.GameDataMgr.heroData.GetFateIds(_curHero.id, 2);
 		}
 		else
 		{
 			FloatTextMgr.FloatText(FLOAT_TEXT_ID.FIGHT_TIP1, 0, JSUtil.FormatUIString(339));
-			GameDataMgr.equipData.changeEquip = "";
+			ALDAREX.GameDataMgr.equipData.changeEquip = "";
 		}
 	}
 
 	private void OnUnReloadingButtonClick(GameObject go)
 	{
-		if (GameDataMgr.peakTrialData.IsBattlePeakTrial((int)_curHero.id))
+		if (ALDAREX.GameDataMgr.peakTrialData.IsBattlePeakTrial((int)_curHero.id))
 		{
 			FloatTextMgr.FloatText(FLOAT_TEXT_ID.FIGHT_TIP1, 0, JSUtil.FormatUIString(400174));
 			return;
 		}
-		if (GameDataMgr.hallowsData.IsHallowsViewShow)
+		if (ALDAREX.GameDataMgr.hallowsData.IsHallowsViewShow)
 		{
 			List<string> list = new List<string>();
 			for (int i = 0; i < _curHero.wearHallows.Length; i++)
@@ -967,10 +966,10 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		if (list2.Count > 0)
 		{
 			CEvent.ZEventCenter.AddEventListener("EV_HERO_INFO", PushHeroWearEquip);
-			GameDataMgr.equipData.CurEquipStrengMasterLv = GameDataMgr.equipData.getEquipStrengMaster(_curHero.id);
+			ALDAREX.GameDataMgr.equipData.CurEquipStrengMasterLv = ALDAREX.GameDataMgr.equipData.getEquipStrengMaster(_curHero.id);
 			_curHero.CacheBeforHeroAtt();
-			GameDataMgr.equipData.beforeSuitList = GameDataMgr.equipData.GetCurSuitInfoList(_curHero.id);
-			GameDataMgr.heroData.beforWithEageList = GameDataMgr.heroData.GetFateIds(_curHero.id, 2);
+			ALDAREX.GameDataMgr.equipData.beforeSuitList = ALDAREX.GameDataMgr.equipData.GetCurSuitInfoList(_curHero.id);
+			ALDAREX.GameDataMgr.heroData.beforWithEageList = ALDAREX.GameDataMgr.heroData.GetFateIds(_curHero.id, 2);
 			SetButtonState(isState: false);
 			MsgEquip.Instance.ReqEquipOneKeyTake(_curHero.id, list2.ToArray());
 			delayID = BehaviourUtil.DelayCall(1f, delegate
@@ -986,22 +985,22 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 
 	private void OnLoyaltySoulButtonClick(GameObject go)
 	{
-		if (GameDataMgr.functionData.IsOpenFunction(133))
+		if (ALDAREX.GameDataMgr.functionData.IsOpenFunction(133))
 		{
-			if (GameDataMgr.peakTrialData.IsBattlePeakTrial((int)_curHero.id))
+			if (ALDAREX.GameDataMgr.peakTrialData.IsBattlePeakTrial((int)_curHero.id))
 			{
 				FloatTextMgr.FloatText(FLOAT_TEXT_ID.FIGHT_TIP1, 0, JSUtil.FormatUIString(400174));
 				return;
 			}
-			GameDataMgr.heroData.CurIndexTogger = HeroInfoFaceMdt.HeroInfoPanelToggle.hpt_loyaltysoul;
-			GameDataMgr.heroData.CurSeleteHeroId = _curHero.id;
-			FaceCenter.OpenHeroInfoFace();
+			ALDAREX.GameDataMgr.heroData.CurIndexTogger = HeroInfoFaceMdt.HeroInfoPanelToggle.hpt_loyaltysoul;
+			ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = _curHero.id;
+			ALDAREX.FaceCenter.OpenHeroInfoFace();
 		}
 	}
 
 	private void OnTeamSelectButtonClick(GameObject go)
 	{
-		FaceCenter.OpenTeamSelectFace();
+		ALDAREX.FaceCenter.OpenTeamSelectFace();
 	}
 
 	private void OnClickHeroModelBtn(GameObject go)
@@ -1012,9 +1011,9 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		}
 		if (_curHero == null)
 		{
-			if (GameDataMgr.heroData.CurSeleteHeroId > 0)
+			if (ALDAREX.GameDataMgr.heroData.CurSeleteHeroId > 0)
 			{
-				_curHero = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+				_curHero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
 			}
 			if (_curHero == null)
 			{
@@ -1023,8 +1022,8 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		}
 		toHeroInfoPanelCacheHeroId = _curHero.id;
 		isBackFromHeroInfoPanel = true;
-		GameDataMgr.heroData.CurIndexTogger = HeroInfoFaceMdt.HeroInfoPanelToggle.hpt_jinhua;
-		FaceCenter.OpenHeroInfoFace();
+		ALDAREX.GameDataMgr.heroData.CurIndexTogger = HeroInfoFaceMdt.HeroInfoPanelToggle.hpt_jinhua;
+		ALDAREX.FaceCenter.OpenHeroInfoFace();
 	}
 
 	private void OnClickHeroFateBtn(GameObject go)
@@ -1035,8 +1034,8 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		}
 		toHeroInfoPanelCacheHeroId = _curHero.id;
 		isBackFromHeroInfoPanel = true;
-		GameDataMgr.heroData.CurIndexTogger = HeroInfoFaceMdt.HeroInfoPanelToggle.hpt_xiangqing;
-		FaceCenter.OpenHeroInfoFace();
+		ALDAREX.GameDataMgr.heroData.CurIndexTogger = HeroInfoFaceMdt.HeroInfoPanelToggle.hpt_xiangqing;
+		ALDAREX.FaceCenter.OpenHeroInfoFace();
 	}
 
 	private void OnClickStrengMastBtn(GameObject go)
@@ -1047,13 +1046,13 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		}
 		else
 		{
-			FaceCenter.OpenEquipStrengMasterFace();
+			ALDAREX.FaceCenter.OpenEquipStrengMasterFace();
 		}
 	}
 
 	private void OnClickXiangqingBtn(GameObject go)
 	{
-		GameDataMgr.equipData.isTeamInfo = true;
+		ALDAREX.GameDataMgr.equipData.isTeamInfo = true;
 		view.Obj_att_offset_go.GetComponent<TweenPosition>().PlayForward();
 		BehaviourUtil.DelayCall(0.32f, delegate
 		{
@@ -1065,7 +1064,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 
 	private void OnClickAttributeBtn(GameObject go)
 	{
-		GameDataMgr.equipData.isTeamInfo = false;
+		ALDAREX.GameDataMgr.equipData.isTeamInfo = false;
 		view.Obj_att_offset_go.GetComponent<TweenPosition>().PlayReverse();
 	}
 
@@ -1077,10 +1076,10 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 
 	private void OnClickGodEquip(GameObject go)
 	{
-		if (_openTheway == 0 && GameDataMgr.functionData.IsOpenFunction(108) && _curHero.godEquipUnit != null)
+		if (_openTheway == 0 && ALDAREX.GameDataMgr.functionData.IsOpenFunction(108) && _curHero.godEquipUnit != null)
 		{
-			GameDataMgr.godEquipData.curGodEquipID = _curHero.godEquipUnit.id;
-			FaceCenter.OpenGodEquipFace();
+			ALDAREX.GameDataMgr.godEquipData.curGodEquipID = _curHero.godEquipUnit.id;
+			ALDAREX.FaceCenter.OpenGodEquipFace();
 		}
 	}
 
@@ -1097,27 +1096,27 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		}
 		if (petIconItem.PetIcon == null)
 		{
-			List<PetUnit> petList = GameDataMgr.petsData.GetPetList();
+			List<PetUnit> petList = ALDAREX.GameDataMgr.petsData.GetPetList();
 			if (petList.Count <= 0)
 			{
 				FloatTextMgr.FloatText(FLOAT_TEXT_ID.FIGHT_TIP1, 0, JSUtil.FormatUIString(5315));
 			}
 			else
 			{
-				FaceCenter.OpenPetSeleteWearListFace(petList);
+				ALDAREX.FaceCenter.OpenPetSeleteWearListFace(petList);
 			}
 		}
 		else
 		{
-			FaceCenter.OpenPetUpgrowFace(petIconItem.PetIcon.petUiId, PetUpgrowFaceMdt.PetToggle.infor, 1);
+			ALDAREX.FaceCenter.OpenPetUpgrowFace(petIconItem.PetIcon.petUiId, PetUpgrowFaceMdt.PetToggle.infor, 1);
 		}
 	}
 
 	private void OnClickHallowsBtn(GameObject go)
 	{
-		if (GameDataMgr.functionData.IsOpenFunction(122))
+		if (ALDAREX.GameDataMgr.functionData.IsOpenFunction(122))
 		{
-			GameDataMgr.hallowsData.IsHallowsViewShow = true;
+			ALDAREX.GameDataMgr.hallowsData.IsHallowsViewShow = true;
 			isUpdateTipTypePanel = true;
 			UpdateHeroInfo(null);
 			changeView();
@@ -1126,7 +1125,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 
 	private void onClickGoBackEquip(GameObject go)
 	{
-		GameDataMgr.hallowsData.IsHallowsViewShow = false;
+		ALDAREX.GameDataMgr.hallowsData.IsHallowsViewShow = false;
 		isUpdateTipTypePanel = true;
 		UpdateHeroInfo(null);
 		changeView();
@@ -1145,7 +1144,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 				return;
 			}
 		}
-		FaceCenter.OpenHallowsForgingMasterFace();
+		ALDAREX.FaceCenter.OpenHallowsForgingMasterFace();
 	}
 
 	private TeamUIHeroIcon CreatHeroTag(PlayerData.FightingPos fp)
@@ -1211,18 +1210,18 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		if (isBackFromHeroInfoPanel)
 		{
 			isBackFromHeroInfoPanel = false;
-			if (toHeroInfoPanelCacheHeroId != GameDataMgr.heroData.CurSeleteHeroId)
+			if (toHeroInfoPanelCacheHeroId != ALDAREX.GameDataMgr.heroData.CurSeleteHeroId)
 			{
 				num2 = toHeroInfoPanelCacheHeroId;
 			}
 			else
 			{
-				num2 = GameDataMgr.heroData.CurSeleteHeroId;
+				num2 = ALDAREX.GameDataMgr.heroData.CurSeleteHeroId;
 			}
 		}
 		else
 		{
-			num2 = GameDataMgr.heroData.CurSeleteHeroId;
+			num2 = ALDAREX.GameDataMgr.heroData.CurSeleteHeroId;
 		}
 		for (int i = 0; i < heroSlotList.Count; i++)
 		{
@@ -1241,7 +1240,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			{
 				teamUIHeroIcon.UnLockSlot();
 				HeroUnit curHero = null;
-				curHero = ((_openTheway == 0) ? GameDataMgr.heroData.GetHeroUnit((uint)fp.heroID) : GetOtherPlayerData().GetHeroUnit((uint)fp.heroID));
+				curHero = ((_openTheway == 0) ? ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)fp.heroID) : GetOtherPlayerData().GetHeroUnit((uint)fp.heroID));
 				teamUIHeroIcon.UpdateView(curHero);
 			}
 			else if (fp.heroID == 0)
@@ -1342,7 +1341,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			UIModelDisplayMgr.Instance.SetTransform(_curHero.OffsetPos, _curHero.OffsetRot, UIModelDisplayType.team, (int)_curHero.id, 1f);
 			UIModelDisplayMgr.Instance.PlayAniamtion(UIModelDisplayType.team, (int)_curHero.id, AnimationRunner.AniType.show);
 			UIModelDisplayMgr.Instance.RelationSpin(view.Hero3D_fbx.transform.GetComponent<SpinWithMouse>(), UIModelDisplayType.team, (int)_curHero.id);
-			GameDataMgr.heroData.PlayTake001Effect((int)_curHero.id, view.Hero3D_fbx.gameObject, 9);
+			ALDAREX.GameDataMgr.heroData.PlayTake001Effect((int)_curHero.id, view.Hero3D_fbx.gameObject, 9);
 			if (_curHero.config.line != 0)
 			{
 				SoundMgr.PlaySound(_curHero.config.line);
@@ -1377,9 +1376,9 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		int num = 0;
 		for (int i = 0; i < cacheEquipList.Count; i++)
 		{
-			if (cacheEquipList[i].lv < GameDataMgr.playerData.Level * 2)
+			if (cacheEquipList[i].lv < ALDAREX.GameDataMgr.playerData.Level * 2)
 			{
-				EquipUnit equipUnit = GameDataMgr.equipData.GetEquipUnit(cacheEquipList[i].uId);
+				EquipUnit equipUnit = ALDAREX.GameDataMgr.equipData.GetEquipUnit(cacheEquipList[i].uId);
 				int num2 = equipUnit.GetEquipStrengthenCost(cacheEquipList[i].lv);
 				// Checking before subtracting keeps the unsigned cacheCopper from wrapping below
 				// zero.
@@ -1405,10 +1404,10 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 				_heroWearPos[i].RecordTopAttribute();
 			}
 		}
-		GameDataMgr.equipData.CurEquipStrengMasterLv = GameDataMgr.equipData.getEquipStrengMaster(_curHero.id);
+		ALDAREX.GameDataMgr.equipData.CurEquipStrengMasterLv = ALDAREX.GameDataMgr.equipData.getEquipStrengMaster(_curHero.id);
 		_curHero.CacheBeforHeroAtt();
-		GameDataMgr.equipData.beforeSuitList = GameDataMgr.equipData.GetCurSuitInfoList(_curHero.id);
-		GameDataMgr.heroData.beforWithEageList = GameDataMgr.heroData.GetFateIds(_curHero.id, 2);
+		ALDAREX.GameDataMgr.equipData.beforeSuitList = ALDAREX.GameDataMgr.equipData.GetCurSuitInfoList(_curHero.id);
+		ALDAREX.GameDataMgr.heroData.beforWithEageList = ALDAREX.GameDataMgr.heroData.GetFateIds(_curHero.id, 2);
 		MsgHero.Instance.ReqYijianStrengthen(_curHero.id);
 		SoundMgr.PlaySound(229);
 	}
@@ -1433,23 +1432,23 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		string text2 = "";
 		if (!flag)
 		{
-			GameDataMgr.equipData.TeamSetEquipMaster();
-			if (GameDataMgr.equipData.CurEquipStrengMasterLv < GameDataMgr.equipData.getEquipStrengMaster(_curHero.id))
+			ALDAREX.GameDataMgr.equipData.TeamSetEquipMaster();
+			if (ALDAREX.GameDataMgr.equipData.CurEquipStrengMasterLv < ALDAREX.GameDataMgr.equipData.getEquipStrengMaster(_curHero.id))
 			{
-				uint num = GameDataMgr.equipData.getEquipStrengMaster(_curHero.id);
+				uint num = ALDAREX.GameDataMgr.equipData.getEquipStrengMaster(_curHero.id);
 				masterLv = (int)num;
 				text2 = (floatMasterArr[0] = num.ToString());
 				// Master levels are shown multiplied by 10. Example: level 3 shows as 30.
 				floatMasterArr[4] = JSUtil.FormatUIString(2040, num * 10);
 				// Master attribute config keys are the master level plus 1000.
-				floatMasterArr[1] = GameDataMgr.equipData.getMasterAttStringOnColor(num + 1000);
-				text = GameDataMgr.equipData.getMasterAttStringInFloat(num + 1000);
-				floatMasterArr[3] = GameDataMgr.equipData.GetMasterAddAttString(num + 1000);
+				floatMasterArr[1] = ALDAREX.GameDataMgr.equipData.getMasterAttStringOnColor(num + 1000);
+				text = ALDAREX.GameDataMgr.equipData.getMasterAttStringInFloat(num + 1000);
+				floatMasterArr[3] = ALDAREX.GameDataMgr.equipData.GetMasterAddAttString(num + 1000);
 				// num is above the cached master level, so it is at least 1. For num 1 there is no
 				// previous level, so floatMasterArr[2] is empty.
 				if (num - 1 > 0)
 				{
-					floatMasterArr[2] = GameDataMgr.equipData.getMasterAttStringOnColor(num - 1 + 1000);
+					floatMasterArr[2] = ALDAREX.GameDataMgr.equipData.getMasterAttStringOnColor(num - 1 + 1000);
 				}
 				else
 				{
@@ -1458,15 +1457,15 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			}
 			else
 			{
-				uint num2 = GameDataMgr.equipData.getEquipStrengMaster(_curHero.id);
+				uint num2 = ALDAREX.GameDataMgr.equipData.getEquipStrengMaster(_curHero.id);
 				if (num2 != 0)
 				{
 					text2 = num2.ToString();
-					text = GameDataMgr.equipData.getMasterAttStringInFloat(num2 + 1000);
+					text = ALDAREX.GameDataMgr.equipData.getMasterAttStringInFloat(num2 + 1000);
 				}
 			}
 		}
-		string aDDArr = GameDataMgr.equipData.GetAddAttributeArr();
+		string aDDArr = ALDAREX.GameDataMgr.equipData.GetAddAttributeArr();
 		// Arms FloatFighting just before the tip float, which chains into the stat roll and the
 		// power float.
 		CEvent.ZEventCenter.AddEventListener("EV_TEAMFACE_YIJIANQIANGHUA", FloatFighting);
@@ -1505,12 +1504,12 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 
 	private void OnClickReloadingHallows()
 	{
-		string text = GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_ACCESSORIES, _curHero);
-		string text2 = GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_BRACERS, _curHero);
-		string text3 = GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_CLOTH, _curHero);
-		string text4 = GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_SHIELD, _curHero);
-		string text5 = GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_SHOES, _curHero);
-		string text6 = GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_WEAPON, _curHero);
+		string text = ALDAREX.GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_ACCESSORIES, _curHero);
+		string text2 = ALDAREX.GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_BRACERS, _curHero);
+		string text3 = ALDAREX.GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_CLOTH, _curHero);
+		string text4 = ALDAREX.GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_SHIELD, _curHero);
+		string text5 = ALDAREX.GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_SHOES, _curHero);
+		string text6 = ALDAREX.GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_WEAPON, _curHero);
 		List<string> list = new List<string>();
 		if (!string.IsNullOrEmpty(text))
 		{
@@ -1577,7 +1576,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			{
 				// The relic swap hint is shown when any relic type has a suggested swap. The loop
 				// index is used as the HALLOWS_TYPE, matching the order in OnInit.
-				if (!string.IsNullOrEmpty(GameDataMgr.hallowsData.OneChangeWearHallows((HALLOWS_TYPE)j, _curHero)))
+				if (!string.IsNullOrEmpty(ALDAREX.GameDataMgr.hallowsData.OneChangeWearHallows((HALLOWS_TYPE)j, _curHero)))
 				{
 					state = true;
 					break;
@@ -1592,13 +1591,13 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		OtherPlayer otherPlayer = null;
 		// Prefers the cached other player when its roleId matches. Otherwise it falls back to
 		// arena data, which may return null.
-		if (GameDataMgr.playerData.currentOtherPlayer != null && GameDataMgr.playerData.currentOtherPlayer.roleId == GameDataMgr.teamData.playerID)
+		if (ALDAREX.GameDataMgr.playerData.currentOtherPlayer != null && ALDAREX.GameDataMgr.playerData.currentOtherPlayer.roleId == ALDAREX.GameDataMgr.teamData.playerID)
 		{
-			otherPlayer = GameDataMgr.playerData.currentOtherPlayer;
+			otherPlayer = ALDAREX.GameDataMgr.playerData.currentOtherPlayer;
 		}
 		if (otherPlayer == null)
 		{
-			otherPlayer = GameDataMgr.arenaData.GetOtherPlayer(GameDataMgr.teamData.playerID);
+			otherPlayer = ALDAREX.GameDataMgr.arenaData.GetOtherPlayer(ALDAREX.GameDataMgr.teamData.playerID);
 		}
 		return otherPlayer;
 	}
@@ -1616,7 +1615,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			{
 				if (_curHero != null && !string.IsNullOrEmpty(_curHero.wearPetId))
 				{
-					petUnit = GameDataMgr.petsData.GetPetUnit(_curHero.wearPetId);
+					petUnit = ALDAREX.GameDataMgr.petsData.GetPetUnit(_curHero.wearPetId);
 				}
 			}
 			else if (_curHero != null)
@@ -1634,9 +1633,9 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		{
 		case 0:
 		{
-			for (int i = 0; i < GameDataMgr.playerData.Fighting.Length; i++)
+			for (int i = 0; i < ALDAREX.GameDataMgr.playerData.Fighting.Length; i++)
 			{
-				PlayerData.FightingPos fightingPos = GameDataMgr.playerData.Fighting[i];
+				PlayerData.FightingPos fightingPos = ALDAREX.GameDataMgr.playerData.Fighting[i];
 				PlayerData.FightingPos fightingPos2 = new PlayerData.FightingPos();
 				fightingPos2.location = fightingPos.location;
 				int num = 0;
@@ -1644,7 +1643,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 				// that is closed is reported as -3 even when the level would also lock it.
 				if (CfgMgr.Instance.GetHeroEmbattleCfg((int)fightingPos.location).is_open)
 				{
-					if (GameDataMgr.playerData.Level >= CfgMgr.Instance.GetHeroEmbattleCfg((int)fightingPos.location).level)
+					if (ALDAREX.GameDataMgr.playerData.Level >= CfgMgr.Instance.GetHeroEmbattleCfg((int)fightingPos.location).level)
 					{
 						if (CfgMgr.Instance.GetHeroEmbattleCfg((int)fightingPos.location).costGold > 0)
 						{
@@ -1673,7 +1672,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			}
 			// Heroes in the RESCUE state are added after the formation entries with location 0.
 			// SetHeroParent places location 0 in the unFight grid.
-			List<HeroUnit> heroList = GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.HC_ALL, isUseFilter: false, isSort: false);
+			List<HeroUnit> heroList = ALDAREX.GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.HC_ALL, isUseFilter: false, isSort: false);
 			for (int j = 0; j < heroList.Count; j++)
 			{
 				if (heroList[j].state == HERO_STATE.RESCUE)
@@ -1740,7 +1739,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 
 	private void changeView()
 	{
-		if (GameDataMgr.hallowsData.IsHallowsViewShow)
+		if (ALDAREX.GameDataMgr.hallowsData.IsHallowsViewShow)
 		{
 			view.Fbx_pet_fbx.gameObject.SetActive(value: false);
 			view.Obj_Equipment_go.SetActive(value: false);
@@ -1754,7 +1753,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			view.hallows_go.SetActive(value: true);
 			// Unload and swap of relics are allowed only while the relic view shows. OnOpen clears
 			// this flag again.
-			GameDataMgr.hallowsData.IsAllowsActiveUnLoadAndChange = true;
+			ALDAREX.GameDataMgr.hallowsData.IsAllowsActiveUnLoadAndChange = true;
 			return;
 		}
 		view.Obj_Equipment_go.SetActive(value: true);
@@ -1766,7 +1765,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		view.Button_GoBackEquip_sp.gameObject.SetActive(value: false);
 		view.Button_HallowsForgingMaster_sp.gameObject.SetActive(value: false);
 		view.hallows_go.SetActive(value: false);
-		GameDataMgr.hallowsData.IsAllowsActiveUnLoadAndChange = false;
+		ALDAREX.GameDataMgr.hallowsData.IsAllowsActiveUnLoadAndChange = false;
 	}
 
 	private void SetButtonState(GameObject go, bool isState)

@@ -1,7 +1,6 @@
 using UI;
 using UnityEngine;
 using System.Collections.Generic;
-using ALDAREX;
 
 /// <summary>
 /// Read-only panel listing the stat bonus the reserve slots add to the lineup; SetData must run
@@ -44,7 +43,7 @@ public class TeamReinInfoFaceMdt : UI.MediatorBase<TeamReinInfoFaceView>
         view.Panel_close_pn.depth = view.panel.depth + 2;
 
         // With the gift, every reserve slot takes its attPlus_T value instead of attPlus.
-        bool isHaveVipGirt = GameDataMgr.vipData.IsHaveGifg(VipGiftType.Gift_2);
+        bool isHaveVipGirt = ALDAREX.GameDataMgr.vipData.IsHaveGifg(VipGiftType.Gift_2);
         int pos5_num = isHaveVipGirt ? CfgMgr.Instance.GetHeroEmbattleCfg(5).attPlus_T : CfgMgr.Instance.GetHeroEmbattleCfg(5).attPlus;
         int pos6_num = isHaveVipGirt ? CfgMgr.Instance.GetHeroEmbattleCfg(6).attPlus_T : CfgMgr.Instance.GetHeroEmbattleCfg(6).attPlus;
         int pos7_num = isHaveVipGirt ? CfgMgr.Instance.GetHeroEmbattleCfg(7).attPlus_T : CfgMgr.Instance.GetHeroEmbattleCfg(7).attPlus;
@@ -98,7 +97,7 @@ public class TeamReinInfoFaceMdt : UI.MediatorBase<TeamReinInfoFaceView>
         if (heroTeamList[(int)lineup - 1] > 0)
         {
             // Assumes the hero exists locally, since heroUnit is read at once with no null check.
-            var heroUnit = GameDataMgr.heroData.GetHeroUnit((uint)heroTeamList[(int)lineup - 1]);
+            var heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)heroTeamList[(int)lineup - 1]);
 
             var plua = Formula.ComputReinPlusAtt(heroUnit.hp, heroUnit.attack, heroUnit.phy_def, heroUnit.mag_def, plus);
             plusAtt.hp += plua.hp;
@@ -115,7 +114,7 @@ public class TeamReinInfoFaceMdt : UI.MediatorBase<TeamReinInfoFaceView>
 
     void OnBackClick(GameObject go)
     {
-        FaceCenter.CloseTeamReinInfoFace();
+        ALDAREX.FaceCenter.CloseTeamReinInfoFace();
     }
     #endregion
 }

@@ -3,8 +3,7 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using CEvent;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Lineup editor. Slots below 7 make up the first page and the rest the second page. Only slots 0
@@ -62,7 +61,7 @@ public class TeamSelectFaceMdt : UI.MediatorBase<TeamSelectFaceView>
         }
 
         //创建并初始化阵容槽Item
-        PlayerData.FightingPos[] Fighting = GameDataMgr.playerData.Fighting;
+        PlayerData.FightingPos[] Fighting = ALDAREX.GameDataMgr.playerData.Fighting;
         // Slots are matched to Fighting by index, so Fighting must hold at least as many entries
         // as the grid has children.
         for (int i = 0; i < view.BattleHeroGrid_go.transform.childCount; i++)
@@ -87,7 +86,7 @@ public class TeamSelectFaceMdt : UI.MediatorBase<TeamSelectFaceView>
         // state.
         OnClickTogBtn(view.Button_quanbu_go);
 
-        PlayerData.FightingPos[] Fighting = GameDataMgr.playerData.Fighting;
+        PlayerData.FightingPos[] Fighting = ALDAREX.GameDataMgr.playerData.Fighting;
         for (int i = 0; i < Fighting.Length; i++)
         {
             slotList[i].RefreshState(Fighting[i].heroID, false);
@@ -95,7 +94,7 @@ public class TeamSelectFaceMdt : UI.MediatorBase<TeamSelectFaceView>
 
         ChangeSlotPage(curSeletePage);
 
-        view.Damage_txt.text = GameDataMgr.playerData.Power.ToString();
+        view.Damage_txt.text = ALDAREX.GameDataMgr.playerData.Power.ToString();
         // The displayed value starts from the server power, and only edits made after this point
         // animate it.
         canPlayPower = true;
@@ -113,7 +112,7 @@ public class TeamSelectFaceMdt : UI.MediatorBase<TeamSelectFaceView>
         }
         delayIdList.Clear();
         // On close, the hero currently selected goes back to the captain in slot 0.
-        GameDataMgr.heroData.CurSeleteHeroId = (uint)GameDataMgr.playerData.Fighting[0].heroID;
+        ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = (uint)ALDAREX.GameDataMgr.playerData.Fighting[0].heroID;
     }
     public override void OnDestroy()
     {
@@ -160,7 +159,7 @@ public class TeamSelectFaceMdt : UI.MediatorBase<TeamSelectFaceView>
     void CallbackTogBtn(int togIndex)
     {
         heroDatalist =
-            GameDataMgr.heroData.GetHeroList((HERO_COUNTRY)togIndex, false, false);
+            ALDAREX.GameDataMgr.heroData.GetHeroList((HERO_COUNTRY)togIndex, false, false);
         // Six heroes per row, and rows run downward as negative indices. For example, 13 heroes
         // give ceil(13/6)=3 rows, so minIndex is -2.
         view.Wrap_warp.minIndex = -(Mathf.CeilToInt(heroDatalist.Count / 6.0f) - 1);
@@ -205,7 +204,7 @@ public class TeamSelectFaceMdt : UI.MediatorBase<TeamSelectFaceView>
             {
                 if (slotList[i].SlotState > 0)
                 {
-                    HeroUnit unit = GameDataMgr.heroData.GetHeroUnit((uint)slotList[i].SlotState);
+                    HeroUnit unit = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)slotList[i].SlotState);
                     // Slots 0 to 3 count the hero's full power, and the other slots add only the
                     // bonus estimate. This is a display estimate, not the server value.
                     if (i < 4)
@@ -250,7 +249,7 @@ public class TeamSelectFaceMdt : UI.MediatorBase<TeamSelectFaceView>
             {
                 if (slotList[i].SlotState > 0)
                 {
-                    HeroUnit hero = GameDataMgr.heroData.GetHeroUnit((uint)slotList[i].SlotState);
+                    HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)slotList[i].SlotState);
                     SkillData skillData = hero.GetDuizhangSkill();
                     view.CaptainSkill_txt.text = skillData.cfg.SkillDes;
                 }
@@ -271,7 +270,7 @@ public class TeamSelectFaceMdt : UI.MediatorBase<TeamSelectFaceView>
         canClosePanel = true;
         // This is a one-shot listener, removed as soon as the save is confirmed.
         ZEventCenter.RemoveEventListener("EV_HERO_ONLINE", ResClosePanel);
-        FaceCenter.CloseTeamSelectFace();
+        ALDAREX.FaceCenter.CloseTeamSelectFace();
     }
     /// <summary>
     /// 响应服务器信息，向slot槽添加一个英雄
@@ -318,7 +317,7 @@ public class TeamSelectFaceMdt : UI.MediatorBase<TeamSelectFaceView>
             // ResGetHeroInfo.
             ZEventCenter.AddEventListener("EV_HERO_REQ_INFO", ResGetHeroInfo);
 
-            GameDataMgr.heroData.GetHeroUnitSer(item.hero.id);
+            ALDAREX.GameDataMgr.heroData.GetHeroUnitSer(item.hero.id);
         }
         else
         {
@@ -342,7 +341,7 @@ public class TeamSelectFaceMdt : UI.MediatorBase<TeamSelectFaceView>
         {
             heroIdList.Add(slotList[i].SlotState);
         }
-        FaceCenter.OpenTeamReinInfoFace(heroIdList);
+        ALDAREX.FaceCenter.OpenTeamReinInfoFace(heroIdList);
     }
     /// <summary>
     ///点击Toggle组件
@@ -388,7 +387,7 @@ public class TeamSelectFaceMdt : UI.MediatorBase<TeamSelectFaceView>
         {
             // Stays true only when every slot matches the saved lineup, and then the panel just
             // closes with no request.
-            canClosePanel &= slotList[i].SlotState == GameDataMgr.playerData.Fighting[i].heroID ? true : false;
+            canClosePanel &= slotList[i].SlotState == ALDAREX.GameDataMgr.playerData.Fighting[i].heroID ? true : false;
             if (slotList[i].SlotState > 0)
             {
                 PlayerData.FightingPos _fp = new PlayerData.FightingPos();
@@ -400,7 +399,7 @@ public class TeamSelectFaceMdt : UI.MediatorBase<TeamSelectFaceView>
 
         if (canClosePanel)
         {
-            FaceCenter.CloseTeamSelectFace();
+            ALDAREX.FaceCenter.CloseTeamSelectFace();
             return;
         }
         // The leading slot must not be empty, so the save is refused and the panel stays open.
@@ -409,11 +408,11 @@ public class TeamSelectFaceMdt : UI.MediatorBase<TeamSelectFaceView>
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.BASE_TEXT, 0, JSUtil.FormatUIString(10024));//不能空出主角位置
             return;
         }
-        for (int i = 0; i < GameDataMgr.playerData.Fighting.Length; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.playerData.Fighting.Length; i++)
         {
-            if (slotList[i].SlotState >= 0 || GameDataMgr.playerData.Fighting[i].heroID >= 0)
+            if (slotList[i].SlotState >= 0 || ALDAREX.GameDataMgr.playerData.Fighting[i].heroID >= 0)
             {
-                if (slotList[i].SlotState != GameDataMgr.playerData.Fighting[i].heroID)
+                if (slotList[i].SlotState != ALDAREX.GameDataMgr.playerData.Fighting[i].heroID)
                 {
                     ZEventCenter.AddEventListener("EV_HERO_ONLINE", ResClosePanel);
                     MsgHero.Instance.ReqHeroSaveLineup(fp.ToArray());
@@ -443,7 +442,7 @@ public class TeamSelectFaceMdt : UI.MediatorBase<TeamSelectFaceView>
     /// </summary>
     uint ReinAttToPower(HeroUnit hero, int slot)
     {
-        bool isHaveVipGirt = GameDataMgr.vipData.IsHaveGifg(VipGiftType.Gift_2);
+        bool isHaveVipGirt = ALDAREX.GameDataMgr.vipData.IsHaveGifg(VipGiftType.Gift_2);
 
         // Example: attack 1000, defences 200 each, hp 5000 give 500+300+300+500=1600. With attPlus
         // 500, meaning 5%, that is 80, and with three heroes in the main slots it comes to 240.

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-using ALDAREX;
 
 /// <summary>
 /// Tracks the heroes picked for a team and their summed power.
@@ -34,7 +33,7 @@ public class TeamSeleteHeroUIData
         else
         {
             hero = new TsHeroInfo();
-            var cfg = GameDataMgr.heroData.GetHeroUnit(id);
+            var cfg = ALDAREX.GameDataMgr.heroData.GetHeroUnit(id);
             hero.InitData(cfg);
             _tsHeroList.Add(hero);
         }

@@ -2,7 +2,7 @@ using UnityEngine;
 using UI;
 using Ixlarel.Asset;
 using CEvent;
-using DRARIRO;
+using ZMG;
 
 /// <summary>
 /// Team-skill overlay. Its prefabs come from the currently selected team skill, and it hides itself

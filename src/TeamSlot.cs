@@ -1,7 +1,6 @@
 using CEvent;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// One line-up slot. SlotState is above 0 for a hero id, 0 for open and empty, -1 for locked by
@@ -59,7 +58,7 @@ public class TeamSlot : UI.ItemBase
         {
             // Once the level is reached, a config gold cost above 0 still keeps the slot locked
             // until it is bought.
-            if (GameDataMgr.playerData.Level >= CfgMgr.Instance.GetHeroEmbattleCfg((int)SlotLocation).level)
+            if (ALDAREX.GameDataMgr.playerData.Level >= CfgMgr.Instance.GetHeroEmbattleCfg((int)SlotLocation).level)
             {
                 if (CfgMgr.Instance.GetHeroEmbattleCfg((int)SlotLocation).costGold > 0)
                 {
@@ -117,7 +116,7 @@ public class TeamSlot : UI.ItemBase
         }
         else if(!_icon.IsIconLoading)
         {
-            HeroUnit CurHero = GameDataMgr.heroData.GetHeroUnit((uint)SlotState);
+            HeroUnit CurHero = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)SlotState);
             _icon.SetIconType(() =>
             {
                 _icon.HeroIcon.mTransform.localScale = Vector3.one * 0.8f;
@@ -173,10 +172,10 @@ public class TeamSlot : UI.ItemBase
     public string GetAttributeArr(bool isAdd)
     {
         string param = "";
-        HeroUnit hero = GameDataMgr.heroData.GetHeroUnit((uint)SlotState);
+        HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)SlotState);
         int add = isAdd ? 1 : -1;
         // Gift_2 switches to the attPlus_T bonus column.
-        bool isGiftTwo = GameDataMgr.vipData.IsHaveGifg(VipGiftType.Gift_2);
+        bool isGiftTwo = ALDAREX.GameDataMgr.vipData.IsHaveGifg(VipGiftType.Gift_2);
         float att = isGiftTwo ? CfgMgr.Instance.GetHeroEmbattleCfg((int)SlotLocation).attPlus_T / 10000f
             : CfgMgr.Instance.GetHeroEmbattleCfg((int)SlotLocation).attPlus / 10000f;
         param += JSUtil.AddAttribute("attack", (int)(add * hero.attack * att)) + "\n";
@@ -207,7 +206,7 @@ public class TeamSlot : UI.ItemBase
         }
         else if(SlotState == -2)
         {
-            FaceCenter.OpenDialogFace(JSUtil.FormatUIString(346,
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(346,
                 CfgMgr.Instance.GetHeroEmbattleCfg((int)SlotLocation).costGold), 
                 DialogType.None, new System.Action[] { OnSureBuySlot}, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) }, false, false);
             
@@ -224,7 +223,7 @@ public class TeamSlot : UI.ItemBase
     /// </summary>
     private void OnSureBuySlot()
     {
-        if (!GameDataMgr.playerData.IsGoldFulfil((uint) CfgMgr.Instance.GetHeroEmbattleCfg((int) SlotLocation).costGold))
+        if (!ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint) CfgMgr.Instance.GetHeroEmbattleCfg((int) SlotLocation).costGold))
         {
             return;
         }

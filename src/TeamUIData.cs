@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 
 public class TeamUIData
 {

@@ -1,6 +1,4 @@
 using UnityEngine;
-using ZyGames;
-using ALDAREX;
 using CEvent;
 
 /// <summary>
@@ -101,9 +99,9 @@ public class TeamUIHeroIcon : UI.ItemBase {
 
         if (panelId == 1)
         {
-            _redPoint.SetShowState(GameDataMgr.heroData.CanExchangeEquip(ID)
-                                   || GameDataMgr.heroData.CanStrengthenAndRefineEquipHero(ID)
-                                   || GameDataMgr.hallowsData.IsCanChangeOrForingHallowsOne(CurHero));
+            _redPoint.SetShowState(ALDAREX.GameDataMgr.heroData.CanExchangeEquip(ID)
+                                   || ALDAREX.GameDataMgr.heroData.CanStrengthenAndRefineEquipHero(ID)
+                                   || ALDAREX.GameDataMgr.hallowsData.IsCanChangeOrForingHallowsOne(CurHero));
         }
         else if (panelId == 2)
         {
@@ -176,7 +174,7 @@ public class TeamUIHeroIcon : UI.ItemBase {
     {
         if (SlotState == -2)
         {
-            FaceCenter.OpenDialogFace(JSUtil.FormatUIString(346,
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(346,
                 CfgMgr.Instance.GetHeroEmbattleCfg(SlotIndex).costGold),
                 DialogType.None, new System.Action[] { OnSureBuySlot }, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) }, false, false);
         }
@@ -185,7 +183,7 @@ public class TeamUIHeroIcon : UI.ItemBase {
 
     private void OnSureBuySlot()
     {
-        if (!GameDataMgr.playerData.IsGoldFulfil((uint)CfgMgr.Instance.GetHeroEmbattleCfg(SlotIndex).costGold))
+        if (!ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)CfgMgr.Instance.GetHeroEmbattleCfg(SlotIndex).costGold))
         {
             return;
         }

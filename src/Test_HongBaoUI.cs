@@ -3,8 +3,6 @@
  * 
  * */
 using UnityEngine;
-using ZR.Util;
-using ALDAREX;
 
 /***
  * 红包排行item
@@ -148,7 +146,7 @@ public class HongBaoPaiHangItem : UI.ItemBase
             Inicon_head_inicon.PlayerIcon.InitHeadOrFrame(item.headIcon, item.headframeIcon);
             // The office badge comes from the local player's country and office, not from the
             // ranked row's player.
-            Inicon_head_inicon.PlayerIcon.ShowPlayerOffice(GameDataMgr.playerData.Country, GameDataMgr.playerData.Office);
+            Inicon_head_inicon.PlayerIcon.ShowPlayerOffice(ALDAREX.GameDataMgr.playerData.Country, ALDAREX.GameDataMgr.playerData.Office);
         });
         if (item.rank <= 3)
         {
@@ -178,7 +176,7 @@ public class HongBaoPaiHangItem : UI.ItemBase
         Inicon_head_inicon.SetIconType(() =>
         {
             Inicon_head_inicon.PlayerIcon.InitHeadOrFrame(item.headIcon, item.headframeIcon);
-            Inicon_head_inicon.PlayerIcon.ShowPlayerOffice(GameDataMgr.playerData.Country, GameDataMgr.playerData.Office);
+            Inicon_head_inicon.PlayerIcon.ShowPlayerOffice(ALDAREX.GameDataMgr.playerData.Country, ALDAREX.GameDataMgr.playerData.Office);
         });
 
         if (item.rank <= 3)

@@ -1,4 +1,3 @@
-using Expand;
 using UnityEngine;
 using System.Collections.Generic;
 

@@ -118,7 +118,7 @@ public class Text_CrossBossFighting : JSTextUnit, IZUpdate
         // hits do not stack.
         if (Time.time - time > 0.5f)
         {
-            DRARIRO.SoundMgr.PlaySound(228);
+            ZMG.SoundMgr.PlaySound(228);
 
             ResetToBeginning();
         }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using ZMG;
 
 /// <summary>
 /// A quality tab. It is locked below the player level read from the config of the heroes in its

@@ -3,10 +3,8 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UI;
-using DRARIRO;
+using ZMG;
 using Ixlarel.Asset;
-using UI.GridColumn;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the leaderboard panel: a left tab list of ranking categories in two groups (type 1
@@ -318,7 +316,7 @@ public class TopInfoFaceMdt : MediatorBase<TopInfoFaceView> {
                 case TopType.Union:
                     // With no union, a local error event is raised instead of a request, which
                     // releases the IsTab lock and blocks stale replies.
-                    if (GameDataMgr.playerData.UnionID > 0)
+                    if (ALDAREX.GameDataMgr.playerData.UnionID > 0)
                         MsgTop.Instance.Req10859();
                     else {
                         FloatTextMgr.FloatText(FLOAT_TEXT_ID.OPEN_LEVEL, 0, new object[] { JSUtil.FormatUIString(7029) });
@@ -372,27 +370,27 @@ public class TopInfoFaceMdt : MediatorBase<TopInfoFaceView> {
         // nothing.
         if (data.arg.ToString() == "fightingPowerData")
         {
-            UpdateData(GameDataMgr.topData.fightingPowerData);
+            UpdateData(ALDAREX.GameDataMgr.topData.fightingPowerData);
         }
         else if (data.arg.ToString() == "arenaPVPData")
         {
-            UpdateData(GameDataMgr.topData.arenaPVPData);
+            UpdateData(ALDAREX.GameDataMgr.topData.arenaPVPData);
         }
         else if (data.arg.ToString() == "LevelData")
         {
-            UpdateData(GameDataMgr.topData.LevelData);
+            UpdateData(ALDAREX.GameDataMgr.topData.LevelData);
         }
         else if (data.arg.ToString() == "CheckPointData")
         {
-            UpdateData(GameDataMgr.topData.CheckPointData);
+            UpdateData(ALDAREX.GameDataMgr.topData.CheckPointData);
         }
         else if (data.arg.ToString() == "unionData")
         {
-            UpdateData(GameDataMgr.topData.unionData);
+            UpdateData(ALDAREX.GameDataMgr.topData.unionData);
         }
         else if (data.arg.ToString() == "provingGroundData")
         {
-            UpdateData(GameDataMgr.topData.provingGroundData);
+            UpdateData(ALDAREX.GameDataMgr.topData.provingGroundData);
         }
         else if (data.arg.ToString() == "arenaInterServiceData")
         {
@@ -400,22 +398,22 @@ public class TopInfoFaceMdt : MediatorBase<TopInfoFaceView> {
         }
         else if (data.arg.ToString() == "GrabUnionTopItem")
         {
-            UpdateData(GameDataMgr.topData.grabUnionData);
+            UpdateData(ALDAREX.GameDataMgr.topData.grabUnionData);
         }
         else if (data.arg.ToString() == "CrossBossUnionTopItem")
         {
-            UpdateData(GameDataMgr.topData.crossBossUnionData);
+            UpdateData(ALDAREX.GameDataMgr.topData.crossBossUnionData);
         }
         else if (data.arg.ToString() == "CrossBossPersionTopItem")
         {
-            UpdateData(GameDataMgr.topData.crossBossPersionData);
+            UpdateData(ALDAREX.GameDataMgr.topData.crossBossPersionData);
         }else if (data.arg.ToString() == "PeakTrialData")
         {
-            UpdateData(GameDataMgr.topData.PeakTrialData);
+            UpdateData(ALDAREX.GameDataMgr.topData.PeakTrialData);
         }
         else if (data.arg.ToString() == "ExploreLandData")
         {
-            UpdateData(GameDataMgr.topData.ExploreLandData);
+            UpdateData(ALDAREX.GameDataMgr.topData.ExploreLandData);
         }
     }
 
@@ -472,7 +470,7 @@ public class TopInfoFaceMdt : MediatorBase<TopInfoFaceView> {
             case TopType.Level:
                 ShowPnl(view.GridLevel_go);
                 view.TitleName_txt.text = JSUtil.FormatUIString(137);
-                view.RankContext_txt.text = JSUtil.FormatUIString(134, GameDataMgr.playerData.Level);
+                view.RankContext_txt.text = JSUtil.FormatUIString(134, ALDAREX.GameDataMgr.playerData.Level);
                 itemGo = view.GridLevel_WC;
                 scrollView = view.GridLevel_SV;
                 uiPan = view.SvLevel_pn;
@@ -673,6 +671,6 @@ public class TopInfoFaceMdt : MediatorBase<TopInfoFaceView> {
     }
 
     private void OnClick_Close(GameObject go) {
-        FaceCenter.CloseBattleInfoFace();
+        ALDAREX.FaceCenter.CloseBattleInfoFace();
     }
 }

@@ -1,4 +1,3 @@
-using ALDAREX;
 using UnityEngine;
 /// <summary>
 /// Binds the wrap-content grids and scroll views for each ranking category to the game objects the

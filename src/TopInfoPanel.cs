@@ -1,6 +1,4 @@
-using SPacket;
 using UnityEngine;
-using UI.UIManager;
 using UI;
 /// <summary>
 /// Binds the leaderboard panel's child widgets by hierarchy path so other code can reach them

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using SharpKit.JavaScript;
 
-using ALDAREX;
 
 [JsType(JsMode.Clr, Filename = "~/Assets/Scripts/JavaScript/SharpKitGeneratedFiles.javascript")]
 public class TotemData
@@ -237,7 +236,7 @@ public class TotemData
 	/// </summary>
 	public void UpdateResolveList()
 	{
-		List<PropUnit> proplist = GameDataMgr.propData.GetTotem_RuneList();
+		List<PropUnit> proplist = ALDAREX.GameDataMgr.propData.GetTotem_RuneList();
 		Dictionary<int, int> m_relateDic = GetRelateDic();//key为道具的id，value为对应的符文id
 
 		RuneResolveList.Clear();
@@ -277,11 +276,11 @@ public class TotemData
 		{
 			if (JudgeTotemGrowUp(m_TotemList[i]))
 			{
-				NotifyMgr.Notify(NotifyType.NotifyTip_TOTEM, true);
+				ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_TOTEM, true);
 				return;
 			}
 		}
-		NotifyMgr.Notify(NotifyType.NotifyTip_TOTEM, false);
+		ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_TOTEM, false);
 	}
 
 	//满足了符文提升等级的条件才可以判断图腾是否可升到下一级
@@ -316,18 +315,18 @@ public class TotemData
 
 		//以下情况都不能升级
 		if (nextRuneCfg.itemID1 > 0 && nextRuneCfg.itemNum1 > 0
-		    && GameDataMgr.propData.GetPropUnitCount((uint)nextRuneCfg.itemID1) < nextRuneCfg.itemNum1)
+		    && ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)nextRuneCfg.itemID1) < nextRuneCfg.itemNum1)
 		{	//等级不足
 			return false;
 		}
 		if (nextRuneCfg.itemID2 > 0 && nextRuneCfg.itemNum2 > 0
-            && GameDataMgr.propData.GetPropUnitCount((uint)nextRuneCfg.itemID2) < nextRuneCfg.itemNum2)
+            && ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)nextRuneCfg.itemID2) < nextRuneCfg.itemNum2)
 		{	//素材不足
 			return false;
 		}
 		// itemID3 is compared against the copper id. If slot 3 holds any other item, it never
 		// blocks the upgrade.
-		if (nextRuneCfg.itemID3 == (uint)ItemData.COPPERID && GameDataMgr.playerData.Copper < nextRuneCfg.itemNum3)
+		if (nextRuneCfg.itemID3 == (uint)ItemData.COPPERID && ALDAREX.GameDataMgr.playerData.Copper < nextRuneCfg.itemNum3)
 		{	//铜钱不足
 			return false;
 		}
@@ -343,11 +342,11 @@ public class TotemData
 		{
 			if (JudgeRuneLevelUp(m_runeList[i]))
 			{
-				NotifyMgr.Notify(NotifyType.NotifyTip_RUNE, true);
+				ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_RUNE, true);
 				return;
 			}
 		}
-		NotifyMgr.Notify(NotifyType.NotifyTip_RUNE, false);
+		ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_RUNE, false);
 	}
 	//当前符文是否可升级
 	public bool JudgeRuneLevelUp(Rune_Item info)
@@ -364,17 +363,17 @@ public class TotemData
 		}
 
 		//以下情况都不能升级
-		if (nextCfg.itemID1 == (uint)ItemData.COPPERID && GameDataMgr.playerData.Copper < nextCfg.itemNum1)
+		if (nextCfg.itemID1 == (uint)ItemData.COPPERID && ALDAREX.GameDataMgr.playerData.Copper < nextCfg.itemNum1)
 		{	//铜钱不足
 			return false;
 		}
 		if (nextCfg.itemID2 > 0 && nextCfg.itemNum2 > 0
-            && GameDataMgr.propData.GetPropUnitCount((uint)nextCfg.itemID2) < nextCfg.itemNum2)
+            && ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)nextCfg.itemID2) < nextCfg.itemNum2)
 		{	//等级不足
 			return false;
 		}
 		if (nextCfg.itemID3 > 0 && nextCfg.itemNum3 > 0
-            && GameDataMgr.propData.GetPropUnitCount((uint)nextCfg.itemID3) < nextCfg.itemNum3)
+            && ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)nextCfg.itemID3) < nextCfg.itemNum3)
 		{	//材料不足
 			return false;
 		}
@@ -406,16 +405,16 @@ public class TotemData
 
 		//以下情况都不能升级
 		if (nextRuneCfg.itemID1 > 0 && nextRuneCfg.itemNum1 > 0
-		    && GameDataMgr.propData.GetPropUnitCount((uint)nextRuneCfg.itemID1) < nextRuneCfg.itemNum1)
+		    && ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)nextRuneCfg.itemID1) < nextRuneCfg.itemNum1)
 		{	//等级不足
 			return false;
 		}
 		if (nextRuneCfg.itemID2 > 0 && nextRuneCfg.itemNum2 > 0
-            && GameDataMgr.propData.GetPropUnitCount((uint)nextRuneCfg.itemID2) < nextRuneCfg.itemNum2)
+            && ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)nextRuneCfg.itemID2) < nextRuneCfg.itemNum2)
 		{	//素材不足
 			return false;
 		}
-		if (nextRuneCfg.itemID3 == (uint)ItemData.COPPERID && GameDataMgr.playerData.Copper < nextRuneCfg.itemNum3)
+		if (nextRuneCfg.itemID3 == (uint)ItemData.COPPERID && ALDAREX.GameDataMgr.playerData.Copper < nextRuneCfg.itemNum3)
 		{	//铜钱不足
 			return false;
 		}
@@ -469,7 +468,7 @@ public class RuneShopData
 		int itemCfgId = CfgMgr.Instance.GetAllConfigCfg(1192).int_value;
 		int x1 = CfgMgr.Instance.GetAllConfigCfg(1193).int_value;
 		int x2 = CfgMgr.Instance.GetAllConfigCfg(1194).int_value;
-		uint count = GameDataMgr.propData.GetPropUnitCount((uint)itemCfgId);
+		uint count = ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)itemCfgId);
 		if (currentHaveFreeTime > 0)//有免费次数时为true
 		{
 			return true;
@@ -488,18 +487,18 @@ public class RuneShopData
 		int itemCfgId = CfgMgr.Instance.GetAllConfigCfg(1192).int_value;
 		int x1 = CfgMgr.Instance.GetAllConfigCfg(1193).int_value;
 		int x2 = CfgMgr.Instance.GetAllConfigCfg(1194).int_value;
-		uint count = GameDataMgr.propData.GetPropUnitCount((uint)itemCfgId);
+		uint count = ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)itemCfgId);
 		if (currentHaveFreeTime > 0)//有免费次数时为true
 		{
-			NotifyMgr.Notify(NotifyType.NotifyTip_RUNESHOP, true);
+			ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_RUNESHOP, true);
 			return;
 		}
 		if (count >= x1 || count >= x2)//道具满足时有可购买提示
 		{
-			NotifyMgr.Notify(NotifyType.NotifyTip_RUNESHOP, true);
+			ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_RUNESHOP, true);
 			return;
 		}
-		NotifyMgr.Notify(NotifyType.NotifyTip_RUNESHOP, false);
+		ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_RUNESHOP, false);
 	}
 
 	public void Reset()

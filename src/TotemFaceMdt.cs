@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using UI;
 using CEvent;
-using ALDAREX;
+using ZMG;
 
 
 /// <summary>
@@ -81,7 +81,7 @@ public class TotemFaceMdt : UI.MediatorBase<TotemFaceView> {
     /// 读取当前界面配置信息
     /// </summary>
     /// <value>The user interface data.</value>
-    public override UI.PanelVO uiData
+    public override PanelVO uiData
     {
         get
         {
@@ -166,7 +166,7 @@ public class TotemFaceMdt : UI.MediatorBase<TotemFaceView> {
     {
         // data holds the shared GameDataMgr.totemData, and some methods read GameDataMgr.totemData
         // directly, so both names refer to the same lists.
-        data = GameDataMgr.totemData;
+        data = ALDAREX.GameDataMgr.totemData;
 
         UIEventListener.Get(view.btnLeft_go.gameObject).onClick = OnPressLeft;
         UIEventListener.Get(view.btnRight_go.gameObject).onClick = OnPressRight;
@@ -215,7 +215,7 @@ public class TotemFaceMdt : UI.MediatorBase<TotemFaceView> {
         // The grid scrolls toward negative indices, so minIndex is -(count - 1) and maxIndex is 0;
         // with 12 totems, realIndex runs from -11 to 0. With an empty list minIndex becomes +1,
         // above maxIndex.
-        view.totemGrd.minIndex = -(Mathf.CeilToInt(GameDataMgr.totemData.m_TotemList.Count) - 1);
+        view.totemGrd.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.totemData.m_TotemList.Count) - 1);
         view.totemGrd.LieShu = 1;
         view.totemGrd.maxIndex = 0;
         view.totemGrd.enabled = true;
@@ -253,7 +253,7 @@ public class TotemFaceMdt : UI.MediatorBase<TotemFaceView> {
     //重创
     private void TotemRefreshEquip(GameObject go, int wrapIndex, int realIndex)
     {
-        List<Totem_Item> totemList = GameDataMgr.totemData.m_TotemList;
+        List<Totem_Item> totemList = ALDAREX.GameDataMgr.totemData.m_TotemList;
         TotemItem totemItem = totemDic[go];
 
         // realIndex is 0 or negative (see minIndex above), so its absolute value is the list
@@ -492,7 +492,7 @@ public class TotemFaceMdt : UI.MediatorBase<TotemFaceView> {
                 JSCTotemArmoryCfg cfg = CfgMgr.Instance.GetTotemArmoryCfg(curTotemItem.runeList[i].id);
                 view.runeSpList[i].spriteName = CfgMgr.Instance.GetItemCfg(cfg.relate_itemid).icon;
                 view.runeLabList[i].text = curTotemItem.runeList[i].level.ToString();
-                view.runeQualityList[i].spriteName = GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)CfgMgr.Instance.GetItemCfg(cfg.relate_itemid).level);
+                view.runeQualityList[i].spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)CfgMgr.Instance.GetItemCfg(cfg.relate_itemid).level);
                 view.runeNotifyList[i].SetActive(data.JudgeRuneLevelUp(curTotemItem.runeList[i]));
             }
             else
@@ -526,13 +526,13 @@ public class TotemFaceMdt : UI.MediatorBase<TotemFaceView> {
                 EDebug.Log("图腾系统主界面totem表内读取armoryId读取错误totemId=" + id);
                 continue;
             }
-            for (int j = 0; j < GameDataMgr.totemData.m_runeList.Count; j++)
+            for (int j = 0; j < ALDAREX.GameDataMgr.totemData.m_runeList.Count; j++)
             {
-                if (GameDataMgr.totemData.m_runeList[j].id == runeId)
+                if (ALDAREX.GameDataMgr.totemData.m_runeList[j].id == runeId)
                 {
                     Rune_Item runeItem = new Rune_Item();
-                    runeItem.id = GameDataMgr.totemData.m_runeList[j].id;
-                    runeItem.level = GameDataMgr.totemData.m_runeList[j].level;
+                    runeItem.id = ALDAREX.GameDataMgr.totemData.m_runeList[j].id;
+                    runeItem.level = ALDAREX.GameDataMgr.totemData.m_runeList[j].level;
                     curTotemItem.runeList.Add(runeItem);
                 }
             }
@@ -690,7 +690,7 @@ public class TotemFaceMdt : UI.MediatorBase<TotemFaceView> {
         // throws.
         if (curTotemItem != null&&curTotemItem.runeList != null&&curTotemItem.runeList.Count>0)
         {
-            FaceCenter.OpenRuneLevelUpFace(curTotemItem, curTotemItem.runeList[runeItemIndex], runeItemIndex);
+            ALDAREX.FaceCenter.OpenRuneLevelUpFace(curTotemItem, curTotemItem.runeList[runeItemIndex], runeItemIndex);
         }
     }
 
@@ -729,7 +729,7 @@ public class TotemFaceMdt : UI.MediatorBase<TotemFaceView> {
     /// <param name="go"></param>
     private void OnRuneShopClick(GameObject go)
     {
-        FaceCenter.OpenRuneShopFace();
+        ALDAREX.FaceCenter.OpenRuneShopFace();
     }
 
     /// <summary>
@@ -760,7 +760,7 @@ public class TotemFaceMdt : UI.MediatorBase<TotemFaceView> {
         int id = curTotemItem.id;
         int level = curTotemItem.level;
 
-        FaceCenter.OpenTotemGrowUpFace(id, level);
+        ALDAREX.FaceCenter.OpenTotemGrowUpFace(id, level);
     }
 
     /// <summary>
@@ -781,7 +781,7 @@ public class TotemFaceMdt : UI.MediatorBase<TotemFaceView> {
     /// </summary>
     private void NotifyBtnRuneShop()
     {
-        if (GameDataMgr.runeShopData.CurNotifyRuneShop())
+        if (ALDAREX.GameDataMgr.runeShopData.CurNotifyRuneShop())
         {
             view.NotifyRuneShop_go.SetActive(true);
             return;
@@ -795,7 +795,7 @@ public class TotemFaceMdt : UI.MediatorBase<TotemFaceView> {
     /// <param name="go"></param>
     private void OnHelpClick(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(60279), JSUtil.FormatUIString(300003));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(60279), JSUtil.FormatUIString(300003));
     }
 
     private void SetButtonState(GameObject go, bool isState)

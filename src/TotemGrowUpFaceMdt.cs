@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UI;
 using UnityEngine;
 using CEvent;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// 图腾成长度突破界面
@@ -119,7 +119,7 @@ public class TotemGrowUpFaceMdt : UI.MediatorBase<TotemGrowUpFaceView> {
     /// </summary>
     public override void OnInit()
     {
-        data = GameDataMgr.totemData;
+        data = ALDAREX.GameDataMgr.totemData;
 
         growUpList = new InstanceIconItem[2];
         for (int i = 0; i < growUpList.Length; i++)
@@ -187,18 +187,18 @@ public class TotemGrowUpFaceMdt : UI.MediatorBase<TotemGrowUpFaceView> {
             }
         }
         //判断物品数量是否充足
-        if (cfg.itemID1 > 0 && cfg.itemNum1 > 0 && (long)GameDataMgr.propData.GetPropUnitCount((uint)cfg.itemID1) < cfg.itemNum1)
+        if (cfg.itemID1 > 0 && cfg.itemNum1 > 0 && (long)ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)cfg.itemID1) < cfg.itemNum1)
         {
             ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.OTHER, 0, JSUtil.FormatUIString(300083));
             return;
         }
-        if (cfg.itemID2 > 0 && cfg.itemNum2 > 0 && (long)GameDataMgr.propData.GetPropUnitCount((uint)cfg.itemID2) < cfg.itemNum2)
+        if (cfg.itemID2 > 0 && cfg.itemNum2 > 0 && (long)ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)cfg.itemID2) < cfg.itemNum2)
         {
             ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.OTHER, 0, JSUtil.FormatUIString(300083));
             return;
         }
         //判断金钱是否充足
-        if (cfg.itemID3 == ItemData.COPPERID && (long)GameDataMgr.playerData.Copper < cfg.itemNum3)
+        if (cfg.itemID3 == ItemData.COPPERID && (long)ALDAREX.GameDataMgr.playerData.Copper < cfg.itemNum3)
         {
             ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.OTHER, 0, JSUtil.FormatUIString(300084));
             return;
@@ -252,7 +252,7 @@ public class TotemGrowUpFaceMdt : UI.MediatorBase<TotemGrowUpFaceView> {
                     {
                         uint closeDelayID = BehaviourUtil.DelayCall(0.52f, () =>
                         {
-                            FaceCenter.CloseTotemGrowUpFace();
+                            ALDAREX.FaceCenter.CloseTotemGrowUpFace();
                         });
                         delayList.Add(closeDelayID);
                         return;
@@ -301,7 +301,7 @@ public class TotemGrowUpFaceMdt : UI.MediatorBase<TotemGrowUpFaceView> {
             {
                 growUpList[0].GoodsIcon.Initialize((uint)cfg.itemID1);
                 string txt1 = "";
-                if ((long)GameDataMgr.propData.GetPropUnitCount((uint)cfg.itemID1) >= cfg.itemNum1)
+                if ((long)ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)cfg.itemID1) >= cfg.itemNum1)
                 {
                     txt1 = cfg.itemNum1.ToString();
                 }
@@ -326,7 +326,7 @@ public class TotemGrowUpFaceMdt : UI.MediatorBase<TotemGrowUpFaceView> {
                 growUpList[1].GoodsIcon.Initialize((uint)cfg.itemID2);
                 string txt2 = "";
                 growUpList[1].GoodsIcon.Initialize((uint)cfg.itemID2);
-                if ((long)GameDataMgr.propData.GetPropUnitCount((uint)cfg.itemID2) >= cfg.itemNum2)
+                if ((long)ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)cfg.itemID2) >= cfg.itemNum2)
                 {
                     txt2 = cfg.itemNum2.ToString();
                 }
@@ -348,7 +348,7 @@ public class TotemGrowUpFaceMdt : UI.MediatorBase<TotemGrowUpFaceView> {
         // When slot 3 is not coins, moneyNeed_txt keeps its earlier text.
         if (cfg.itemID3 == ItemData.COPPERID)
         {
-            if ((long)GameDataMgr.playerData.Copper >= cfg.itemNum3)
+            if ((long)ALDAREX.GameDataMgr.playerData.Copper >= cfg.itemNum3)
             {
                 view.moneyNeed_txt.text = cfg.itemNum3.ToString();
             }
@@ -373,7 +373,7 @@ public class TotemGrowUpFaceMdt : UI.MediatorBase<TotemGrowUpFaceView> {
     /// <param name="go"></param>
     private void OnCloseClick(GameObject go)
     {
-        FaceCenter.CloseTotemGrowUpFace();
+        ALDAREX.FaceCenter.CloseTotemGrowUpFace();
     }
 
     private void ShutDownDelayList()

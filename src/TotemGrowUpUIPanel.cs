@@ -1,6 +1,4 @@
-using SPacket;
 using UnityEngine;
-using UI.UIManager;
 using UI;
 /// <summary>
 /// Binds the totem upgrade panel's widgets by hierarchy path. All of them sit under "growUp_go", so

@@ -1,8 +1,6 @@
 using UnityEngine;
-using MHJM;
 using System.Collections.Generic;
 using UI;
-using ALDAREX;
 
 /// <summary>
 /// One tile in the totem and rune lists; its open type decides whether it shows a totem and its
@@ -162,7 +160,7 @@ public class TotemItem : ItemBase
                 totem_item = m_totem;
                 // Rebuilds the totem's rune list before the notify checks, which read it.
                 CurItemRuneCertain(m_totem.id);
-                if (GameDataMgr.totemData.CurNotifyTotemShow(totem_item)||GameDataMgr.totemData.CurNotifyTotemToRuneShow(totem_item))
+                if (ALDAREX.GameDataMgr.totemData.CurNotifyTotemShow(totem_item)||ALDAREX.GameDataMgr.totemData.CurNotifyTotemToRuneShow(totem_item))
                 {
                     notify_go.SetActive(true);
                 }
@@ -176,7 +174,7 @@ public class TotemItem : ItemBase
                 mTransform.localRotation = Quaternion.Euler(new Vector3(0, 0, -90));
                 // Totem quality is offset by one to match the prop quality scale, so quality 0
                 // shows as quality 1.
-                this.quality_go.spriteName =GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)(CfgMgr.Instance.GetTotemCfg(totem_item.id).totemquality+1));
+                this.quality_go.spriteName =ALDAREX.GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)(CfgMgr.Instance.GetTotemCfg(totem_item.id).totemquality+1));
                 this.icon_sp.spriteName = CfgMgr.Instance.GetTotemCfg(totem_item.id).icon;
                 this.choice_go.SetActive(false);
                 this.choiceNum_txt.gameObject.SetActive(false);
@@ -185,7 +183,7 @@ public class TotemItem : ItemBase
             case OpenType.LevelUp:
                 totem_item = m_totem;
                 CurItemRuneCertain(m_totem.id);
-                if (GameDataMgr.totemData.CurNotifyTotemToRuneShow(totem_item))
+                if (ALDAREX.GameDataMgr.totemData.CurNotifyTotemToRuneShow(totem_item))
                 {
                     notify_go.SetActive(true);
                 }
@@ -194,7 +192,7 @@ public class TotemItem : ItemBase
                     notify_go.SetActive(false); 
                 }
                 UIEventListener.Get(mTransform.gameObject).onClick = OnChoiceLevelUpClick;
-                this.quality_go.spriteName = GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)(CfgMgr.Instance.GetTotemCfg(totem_item.id).totemquality + 1));
+                this.quality_go.spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)(CfgMgr.Instance.GetTotemCfg(totem_item.id).totemquality + 1));
                 this.icon_sp.spriteName = CfgMgr.Instance.GetTotemCfg(totem_item.id).icon;
                 this.choice_go.SetActive(false);
                 this.choiceNum_txt.gameObject.SetActive(false);
@@ -209,7 +207,7 @@ public class TotemItem : ItemBase
                 // Needs the tile's final position, so it must run after placement in the grid.
                 TipPosJudge();
                 this.icon_sp.spriteName = itemCfg.icon;
-                this.quality_go.spriteName = GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)(itemCfg.level));
+                this.quality_go.spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)(itemCfg.level));
                 // Quality 1 to 5 preselects every rune of that quality; 0 clears the choice.
                 QuickResolve(Quality);
                 UIEventListener.Get(mTransform.gameObject).onPress = OpenTipsFace;
@@ -245,13 +243,13 @@ public class TotemItem : ItemBase
             {
                 // Matching runes are copied, so later changes to owned runes do not show until
                 // this runs again.
-                for(int j=0;j<GameDataMgr.totemData.m_runeList.Count;++j)
+                for(int j=0;j<ALDAREX.GameDataMgr.totemData.m_runeList.Count;++j)
                 {
-                    if(GameDataMgr.totemData.m_runeList[j].id==index)
+                    if(ALDAREX.GameDataMgr.totemData.m_runeList[j].id==index)
                     {
                         Rune_Item rune = new Rune_Item();
-                        rune.id = GameDataMgr.totemData.m_runeList[j].id;
-                        rune.level = GameDataMgr.totemData.m_runeList[j].level;
+                        rune.id = ALDAREX.GameDataMgr.totemData.m_runeList[j].id;
+                        rune.level = ALDAREX.GameDataMgr.totemData.m_runeList[j].level;
                         totem_item.runeList.Add(rune);
                     }
                 }
@@ -271,7 +269,7 @@ public class TotemItem : ItemBase
         {
             case OpenType.Totem:
                 CurItemRuneCertain(totem_item.id);
-                if (GameDataMgr.totemData.CurNotifyTotemShow(totem_item) || GameDataMgr.totemData.CurNotifyTotemToRuneShow(totem_item))
+                if (ALDAREX.GameDataMgr.totemData.CurNotifyTotemShow(totem_item) || ALDAREX.GameDataMgr.totemData.CurNotifyTotemToRuneShow(totem_item))
                 {
                     notify_go.SetActive(true);
                 }
@@ -282,7 +280,7 @@ public class TotemItem : ItemBase
                 break;
             case OpenType.LevelUp:
                 CurItemRuneCertain(totem_item.id);
-                if (GameDataMgr.totemData.CurNotifyTotemToRuneShow(totem_item))
+                if (ALDAREX.GameDataMgr.totemData.CurNotifyTotemToRuneShow(totem_item))
                 {
                     notify_go.SetActive(true);
                 }
@@ -297,34 +295,34 @@ public class TotemItem : ItemBase
 
     private void OnChoiceTotemClick(GameObject go)
     {
-        if (FaceCenter.totemFaceMdt != null)
+        if (ALDAREX.FaceCenter.totemFaceMdt != null)
         {
             // The stored item may be stale, so the latest entry with the same id is taken before
             // handing it on.
-            for (int i = 0; i < GameDataMgr.totemData.m_TotemList.Count;++i )
+            for (int i = 0; i < ALDAREX.GameDataMgr.totemData.m_TotemList.Count;++i )
             {
-                if(GameDataMgr.totemData.m_TotemList[i].id==totem_item.id)//取最新的图腾
+                if(ALDAREX.GameDataMgr.totemData.m_TotemList[i].id==totem_item.id)//取最新的图腾
                 {
-                    totem_item = GameDataMgr.totemData.m_TotemList[i];
+                    totem_item = ALDAREX.GameDataMgr.totemData.m_TotemList[i];
                 }
             }
-            FaceCenter.totemFaceMdt.curTotemItem = totem_item;
+            ALDAREX.FaceCenter.totemFaceMdt.curTotemItem = totem_item;
             select_go.SetActive(true);
         }
     }
 
     private void OnChoiceLevelUpClick(GameObject go)
     {
-        if (FaceCenter.runeLevelUpMdt != null)
+        if (ALDAREX.FaceCenter.runeLevelUpMdt != null)
         {
-            for (int i = 0; i < GameDataMgr.totemData.m_TotemList.Count; ++i)
+            for (int i = 0; i < ALDAREX.GameDataMgr.totemData.m_TotemList.Count; ++i)
             {
-                if (GameDataMgr.totemData.m_TotemList[i].id == totem_item.id)
+                if (ALDAREX.GameDataMgr.totemData.m_TotemList[i].id == totem_item.id)
                 {
-                    totem_item = GameDataMgr.totemData.m_TotemList[i];
+                    totem_item = ALDAREX.GameDataMgr.totemData.m_TotemList[i];
                 }
             }
-            FaceCenter.runeLevelUpMdt.Totem = totem_item;
+            ALDAREX.FaceCenter.runeLevelUpMdt.Totem = totem_item;
             select_go.SetActive(true);
         }
     }
@@ -335,19 +333,19 @@ public class TotemItem : ItemBase
     /// </summary>
     private void OnAddClick(GameObject go)
     {
-        if (FaceCenter.runeResolveMdt == null)
+        if (ALDAREX.FaceCenter.runeResolveMdt == null)
         {
             return;
         }
         // Uses != not <, so num must never pass rune_item.num.
         if (num != rune_item.num)
         {
-            FaceCenter.runeResolveMdt.UpdatechoiceNum(this, 1);
+            ALDAREX.FaceCenter.runeResolveMdt.UpdatechoiceNum(this, 1);
             num++;
         }
         else
         {
-            FaceCenter.runeResolveMdt.UpdatechoiceNum(this, 0);
+            ALDAREX.FaceCenter.runeResolveMdt.UpdatechoiceNum(this, 0);
         }
         UpdateResolveShow();
     }
@@ -376,17 +374,17 @@ public class TotemItem : ItemBase
     /// </summary>
     private void OnMinusClick(GameObject go)
     {
-        if (FaceCenter.runeResolveMdt == null)
+        if (ALDAREX.FaceCenter.runeResolveMdt == null)
         {
             return;
         }
         if (num == 0)
         {
-            FaceCenter.runeResolveMdt.UpdatechoiceNum(this, 0);
+            ALDAREX.FaceCenter.runeResolveMdt.UpdatechoiceNum(this, 0);
         }
         else
         {
-            FaceCenter.runeResolveMdt.UpdatechoiceNum(this, -1);
+            ALDAREX.FaceCenter.runeResolveMdt.UpdatechoiceNum(this, -1);
             num--;
         }
         UpdateResolveShow();
@@ -433,15 +431,15 @@ public class TotemItem : ItemBase
     {
         if (state == true)
         {
-            GameDataMgr.propData.curtipsType = TIPS_TYPE.TP_Prop;
+            ALDAREX.GameDataMgr.propData.curtipsType = TIPS_TYPE.TP_Prop;
             JSCTotemArmoryCfg armoryCfg = CfgMgr.Instance.GetTotemArmoryCfg(rune_item.id);
-            GameDataMgr.propData.curTipsID = armoryCfg.relate_itemid;
-            GameDataMgr.propData.curtipsPos = TipsJudge_go.transform.position;
-            FaceCenter.OpenPropTipsFace();
+            ALDAREX.GameDataMgr.propData.curTipsID = armoryCfg.relate_itemid;
+            ALDAREX.GameDataMgr.propData.curtipsPos = TipsJudge_go.transform.position;
+            ALDAREX.FaceCenter.OpenPropTipsFace();
         }
         else
         {
-            FaceCenter.ClosePropTipsFace();
+            ALDAREX.FaceCenter.ClosePropTipsFace();
         }
     }
 }

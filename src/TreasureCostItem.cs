@@ -1,8 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ALDAREX;
 using System;
-using CSprotocol;
+using ZMG;
 
 /// <summary>
 /// Slot on the upgrade screen for one chosen feed item; ID is either an equipment id or a stacked
@@ -57,7 +56,7 @@ public class TreasureCostItem : UI.PanelBase,IZUpdate
             return ;   
         }
         EquipSeleteFaceMdt.FaceType = EquipSeleteFaceMdt.OpenType.treasure;
-        FaceCenter.OpenEquipSeleteFace();
+        ALDAREX.FaceCenter.OpenEquipSeleteFace();
     }
 
     void RegisterBtnEvent()
@@ -76,7 +75,7 @@ public class TreasureCostItem : UI.PanelBase,IZUpdate
             // count and drops the last equipment id.
             if (ID.Contains("@"))
             {
-                List<string> idList = GameDataMgr.equipData.CurEatableTreasure;
+                List<string> idList = ALDAREX.GameDataMgr.equipData.CurEatableTreasure;
                 for (int i = 0; i < idList.Count; i++)
                 {
                     if (idList[i] == this.ID)
@@ -88,7 +87,7 @@ public class TreasureCostItem : UI.PanelBase,IZUpdate
                             // The last unit is gone, so repeated removal stops before the entry
                             // leaves the list.
                             OnPressTreasureRemove(null, false);
-                            GameDataMgr.equipData.CurEatableTreasure.Remove(ID);
+                            ALDAREX.GameDataMgr.equipData.CurEatableTreasure.Remove(ID);
                         }
                         else
                         {
@@ -105,7 +104,7 @@ public class TreasureCostItem : UI.PanelBase,IZUpdate
                                 }
                             }
                             string st = EString.EFormat("{0}|{1}|{2}", sArr[0], num, equipIdStr);                        
-                            GameDataMgr.equipData.CurEatableTreasure[i] = st;
+                            ALDAREX.GameDataMgr.equipData.CurEatableTreasure[i] = st;
                             // The loop ends after the edit; in the removal branch the list shrinks
                             // and the loop keeps going.
                             break;
@@ -116,10 +115,10 @@ public class TreasureCostItem : UI.PanelBase,IZUpdate
             }
             else
             {
-                GameDataMgr.equipData.CurEatableTreasure.Remove(ID);
+                ALDAREX.GameDataMgr.equipData.CurEatableTreasure.Remove(ID);
             }          
             // The panel is rebuilt, which calls Init again on the slots.
-            FaceCenter.equipStrengthenFaceMdt.UpdatePanel();
+            ALDAREX.FaceCenter.equipStrengthenFaceMdt.UpdatePanel();
         }
     }
 
@@ -158,7 +157,7 @@ public class TreasureCostItem : UI.PanelBase,IZUpdate
             }
             else
             {
-                unit = GameDataMgr.equipData.GetEquipUnit(ID);
+                unit = ALDAREX.GameDataMgr.equipData.GetEquipUnit(ID);
                 Ins_icon_inicon.SetIconType(() =>
                 {
                     Ins_icon_inicon.GoodsIcon.Initialize(unit.id);

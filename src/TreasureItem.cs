@@ -1,7 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using ALDAREX;
+using ZMG;
 
 
 /// <summary>
@@ -67,33 +67,33 @@ public class TreasureItem : UI.ItemBase
         {
             // Props in the treasure list are stacked: one entry per prop id, with a count and the
             // equipment ids joined by commas.
-            if (GameDataMgr.equipData.isPropIDInTreList(unit.id.ToString()))
+            if (ALDAREX.GameDataMgr.equipData.isPropIDInTreList(unit.id.ToString()))
             {
                 //炼制的时候特殊处理
                 int num = Int32.Parse(unit.equipId);
-                for (int i = 0; i < GameDataMgr.equipData.CurEatableTreasure.Count; i++)
+                for (int i = 0; i < ALDAREX.GameDataMgr.equipData.CurEatableTreasure.Count; i++)
                 {
-                    string st = GameDataMgr.equipData.CurEatableTreasure[i];
+                    string st = ALDAREX.GameDataMgr.equipData.CurEatableTreasure[i];
                     string[] sArr = null;
                     // An existing stack for this prop grows by one and the equipment id is
                     // appended, e.g. "@7|1|12" becomes "@7|2|12,15".
-                    if (GameDataMgr.equipData.isEatableContainsPropID((uint)unit.id, st, ref sArr))
+                    if (ALDAREX.GameDataMgr.equipData.isEatableContainsPropID((uint)unit.id, st, ref sArr))
                     {
                         st = EString.EFormat("{0}|{1}|{2}", sArr[0], int.Parse(sArr[1]) + 1, sArr[2] + "," + num);
-                        GameDataMgr.equipData.CurEatableTreasure[i]=st;
+                        ALDAREX.GameDataMgr.equipData.CurEatableTreasure[i]=st;
                         isCheck = true;
                         Sprite_check.gameObject.SetActive(isCheck);
-                        FaceCenter.equipSeleteFaceMdt.RefreshExp();
+                        ALDAREX.FaceCenter.equipSeleteFaceMdt.RefreshExp();
                         return;
                     }
                 }
                 // A new stack takes one of the four slots, and so does a plain entry; a stack of
                 // any size still counts as one.
-                if (GameDataMgr.equipData.CurEatableTreasure.Count < 4)
+                if (ALDAREX.GameDataMgr.equipData.CurEatableTreasure.Count < 4)
                 {
                     string eatStr = EString.EFormat("@{0}|{1}|{2}", unit.id, 1, num);
                     isCheck = true;
-                    GameDataMgr.equipData.CurEatableTreasure.Add(eatStr);
+                    ALDAREX.GameDataMgr.equipData.CurEatableTreasure.Add(eatStr);
                 }
                 else
                 {
@@ -102,9 +102,9 @@ public class TreasureItem : UI.ItemBase
             }
             else
             {
-                if (GameDataMgr.equipData.CurEatableTreasure.Count < 4)
+                if (ALDAREX.GameDataMgr.equipData.CurEatableTreasure.Count < 4)
                 {
-                    GameDataMgr.equipData.CurEatableTreasure.Add(ID);
+                    ALDAREX.GameDataMgr.equipData.CurEatableTreasure.Add(ID);
                     isCheck = true;
                 }
                 else
@@ -115,30 +115,30 @@ public class TreasureItem : UI.ItemBase
         }
         else
         {
-            if (GameDataMgr.equipData.isPropIDInTreList(unit.id.ToString()))
+            if (ALDAREX.GameDataMgr.equipData.isPropIDInTreList(unit.id.ToString()))
             {
                 //炼制的时候特殊处理
                 int num = Int32.Parse(unit.equipId);
                 // RemovePropNum is called for every index, so this equipment's share is taken out
                 // of each matching stack.
-                for (int i = 0; i < GameDataMgr.equipData.CurEatableTreasure.Count; i++)
+                for (int i = 0; i < ALDAREX.GameDataMgr.equipData.CurEatableTreasure.Count; i++)
                 {
-                    GameDataMgr.equipData.RemovePropNum(i, unit);
+                    ALDAREX.GameDataMgr.equipData.RemovePropNum(i, unit);
 
                 }
             }
             else
             {
-                if (GameDataMgr.equipData.CurEatableTreasure.Contains(ID))
+                if (ALDAREX.GameDataMgr.equipData.CurEatableTreasure.Contains(ID))
                 {
-                    GameDataMgr.equipData.CurEatableTreasure.Remove(ID);
+                    ALDAREX.GameDataMgr.equipData.CurEatableTreasure.Remove(ID);
                 }
             }
             isCheck = false;
         }
 
         Sprite_check.gameObject.SetActive(isCheck);
-        FaceCenter.equipSeleteFaceMdt.RefreshExp();
+        ALDAREX.FaceCenter.equipSeleteFaceMdt.RefreshExp();
 
     }
 
@@ -157,19 +157,19 @@ public class TreasureItem : UI.ItemBase
             Sprite_check.gameObject.SetActive(isCheck);
 
             // Exp shown is what feeding this unit gives the equipment being upgraded.
-            Label_Exp.text = EString.EFormat("{0}", JSUtil.FormatUIString(2071, GameDataMgr.equipData.GetTreasureCost(GameDataMgr.equipData.CurSeleteEquipId, unit.id)));
+            Label_Exp.text = EString.EFormat("{0}", JSUtil.FormatUIString(2071, ALDAREX.GameDataMgr.equipData.GetTreasureCost(ALDAREX.GameDataMgr.equipData.CurSeleteEquipId, unit.id)));
             #region 复选框是否选中的判断
             // For stacked props the box is checked only when this exact equipment id is in a
             // matching stack.
-            if (GameDataMgr.equipData.isPropIDInTreList(unit.id.ToString()))
+            if (ALDAREX.GameDataMgr.equipData.isPropIDInTreList(unit.id.ToString()))
             {
                 isCheck = false;
-                for (int i = 0; i < GameDataMgr.equipData.CurEatableTreasure.Count; i++)
+                for (int i = 0; i < ALDAREX.GameDataMgr.equipData.CurEatableTreasure.Count; i++)
                 {
-                    string st = GameDataMgr.equipData.CurEatableTreasure[i];
+                    string st = ALDAREX.GameDataMgr.equipData.CurEatableTreasure[i];
                     string[] sArr = null;
 
-                    if (GameDataMgr.equipData.isEatableContainsPropID((uint)unit.id, st, ref sArr))
+                    if (ALDAREX.GameDataMgr.equipData.isEatableContainsPropID((uint)unit.id, st, ref sArr))
                     {
                         string[] s = sArr[2].Split(',');
                         foreach (string sE in s)
@@ -185,7 +185,7 @@ public class TreasureItem : UI.ItemBase
             }
             else
             {
-                if (GameDataMgr.equipData.CurEatableTreasure.Contains(ID))
+                if (ALDAREX.GameDataMgr.equipData.CurEatableTreasure.Contains(ID))
                 {
                     isCheck = true;
                 }

@@ -61,11 +61,11 @@ public class TreasureReItem : ItemBase
     /// </summary>
     void OnCheck(GameObject go)
     {
-        if (ALDAREX.GameDataMgr.recoveryData.recoveryType == ALDAREX.RecoveryData.RecoveryType.Treasure)
+        if (ALDAREX.GameDataMgr.recoveryData.recoveryType == RecoveryData.RecoveryType.Treasure)
         {
             ALDAREX.GameDataMgr.recoveryData.CurSeleteTreasureID = ID;
         }
-        else if (ALDAREX.GameDataMgr.recoveryData.recoveryType == ALDAREX.RecoveryData.RecoveryType.EquipReborn)
+        else if (ALDAREX.GameDataMgr.recoveryData.recoveryType == RecoveryData.RecoveryType.EquipReborn)
         {
             ALDAREX.GameDataMgr.recoveryData.CurSeleteEquipRebornID = ID;
         }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
 
 
 /// <summary>
@@ -59,7 +58,7 @@ public class TsHeroInfo
 
         // Must run after plusAtt is filled, because it subtracts from those values.
         RemoveFightingHeorAtt();
-        RecordSkillAndElementData(GameDataMgr.heroData.GetHeroUnit(data.heroID));
+        RecordSkillAndElementData(ALDAREX.GameDataMgr.heroData.GetHeroUnit(data.heroID));
     }
 
     /// <summary>
@@ -242,7 +241,7 @@ public class TsHeroInfo
     {
         // Assumes Fighting has at least one entry and that slot 0 holds the leader; an empty
         // line-up throws.
-        HeroUnit hu = GameDataMgr.heroData.GetHeroUnit((uint)GameDataMgr.playerData.Fighting[0].heroID);
+        HeroUnit hu = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)ALDAREX.GameDataMgr.playerData.Fighting[0].heroID);
         SkillData sd = hu.GetDuizhangSkill();
         string att = sd.cfg.leader_skill_att;
         uint val = (uint)sd.cfg.leader_skill_value;

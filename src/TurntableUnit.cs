@@ -1,6 +1,4 @@
 using UnityEngine;
-using ALDAREX;
-using MH;
 
 /// <summary>
 /// Plain data holder with public fields and no behavior.

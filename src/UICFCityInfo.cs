@@ -1,7 +1,6 @@
 using CEvent;
 using Ixlarel.Asset;
 using UnityEngine;
-using ALDAREX;
 
 public partial class CampFightMainFaceMdt
 {
@@ -65,12 +64,12 @@ public partial class CampFightMainFaceMdt
 
     public void UpdateView()
     {
-      CFCityUnit cityUnit = GameDataMgr.campFightData.GetCityUnit(cityId);
+      CFCityUnit cityUnit = ALDAREX.GameDataMgr.campFightData.GetCityUnit(cityId);
       // Both groups are hidden first so UNOPEN, or any phase the switch does not handle, shows
       // neither.
       objReadying.SetActive(false);
       objFighting.SetActive(false);
-      CAMPFIGHT_OPEN_STATE fightState = GameDataMgr.campFightData.GetCampFightSysState();
+      CAMPFIGHT_OPEN_STATE fightState = ALDAREX.GameDataMgr.campFightData.GetCampFightSysState();
       switch (fightState)
       {
         case CAMPFIGHT_OPEN_STATE.FREE_JOIN:
@@ -187,7 +186,7 @@ public partial class CampFightMainFaceMdt
     private void ResTeamPlayers(ZEvent ev)
     {
       ZEventCenter.RemoveEventListener("EV_CAMPFIGHT_TEAM_PLAYER", ResTeamPlayers);
-      FaceCenter.OpenCampFightJoinCityFace(cityId);
+      ALDAREX.FaceCenter.OpenCampFightJoinCityFace(cityId);
     }
 
     private void ResCityTeams(ZEvent ev)
@@ -199,7 +198,7 @@ public partial class CampFightMainFaceMdt
       {
         teamList.Add(teamDataArry[i]);
       }
-      FaceCenter.OpenCampFightCityInfoFace(cityId, teamList);
+      ALDAREX.FaceCenter.OpenCampFightCityInfoFace(cityId, teamList);
     }
 
     private void ClickBtnHandle()
@@ -208,21 +207,21 @@ public partial class CampFightMainFaceMdt
       // scaled.
       mTransform.localScale = Vector3.one;
       cityBtnAnimator.enabled = false;
-      switch (GameDataMgr.campFightData.GetCampFightSysState())
+      switch (ALDAREX.GameDataMgr.campFightData.GetCampFightSysState())
       {
         case CAMPFIGHT_OPEN_STATE.UNOPEN:
           EDebug.Log("阵营战系统功能未开启......");
           break;
         case CAMPFIGHT_OPEN_STATE.FREE_JOIN:
           ZEventCenter.AddEventListener("EV_CAMPFIGHT_TEAM_PLAYER", ResTeamPlayers);
-          MsgCampFight.Instance.ReqTeamPlayers((uint)GameDataMgr.playerData.Country, (uint)cityId);
+          MsgCampFight.Instance.ReqTeamPlayers((uint)ALDAREX.GameDataMgr.playerData.Country, (uint)cityId);
           break;
         case CAMPFIGHT_OPEN_STATE.ALLOCATION:
           // During allocation the WANG office picks teams for the city; everyone else only sees
           // the city's teams.
-          if (GameDataMgr.playerData.Office == OFFICE_NAME.WANG)
+          if (ALDAREX.GameDataMgr.playerData.Office == OFFICE_NAME.WANG)
           {
-            FaceCenter.OpenCampFightSeleteTeamFace(cityId);
+            ALDAREX.FaceCenter.OpenCampFightSeleteTeamFace(cityId);
           }
           else
           {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UI;
 using System.Collections.Generic;
-using Package;
 
 /// <summary>
 /// Binds the escort result screen: the title art, the close button, and one entry per child of the

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Ixlarel.Asset;
 using System.Collections.Generic;
-using DRARIRO;
+using ZMG;
 
 
 /// <summary>

@@ -1,4 +1,5 @@
 using UnityEngine;
+using ZMG;
 
 /// <summary>
 /// One main-menu function button. ActiveType and ActiveType2 hold linked event types, with -1
@@ -207,7 +208,7 @@ public class UISysFuncData
         {
             // A closed or missing button shows the "not yet available" float text instead of
             // running its click.
-            DRARIRO.FloatTextMgr.FloatText((FLOAT_TEXT_ID)1, 0, new object[] { JSUtil.FormatUIString(10000) });
+            ZMG.FloatTextMgr.FloatText((FLOAT_TEXT_ID)1, 0, new object[] { JSUtil.FormatUIString(10000) });
         }
     }
 }

@@ -1,8 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using CEvent;
-using ALDAREX;
-using DRARIRO;
+using ZMG;
 
 public class UITileFaceMdt : UI.MediatorBase<UITileFaceView>
 {
@@ -83,7 +82,7 @@ public class UITileFaceMdt : UI.MediatorBase<UITileFaceView>
                     ZEventCenter.DispatchEvent(new ZEvent("EV_GVEDOOTHERTHING"));
                     break;
                 default:
-                    UIMgr.Close(PanelData.GetPanelVO(currentPanelId));
+                    ALDAREX.UIMgr.Close(PanelData.GetPanelVO(currentPanelId));
                     break;
             }
 
@@ -94,31 +93,31 @@ public class UITileFaceMdt : UI.MediatorBase<UITileFaceView>
         {
             // Each plus button opens the exchange screen with a fixed type and a fixed number,
             // passed through as they are.
-            FaceCenter.OpenExchangeFace(ExchangeUIData.EXCHANG_TYPE.ET_TO_TILI, 285, -1);
+            ALDAREX.FaceCenter.OpenExchangeFace(ExchangeUIData.EXCHANG_TYPE.ET_TO_TILI, 285, -1);
             //面板体力加号按钮
         };
 
         UIEventListener.Get(view.Button_addEnergy_btn.gameObject).onClick = go =>
         {
-            FaceCenter.OpenExchangeFace(ExchangeUIData.EXCHANG_TYPE.ET_TO_JINGLI, 286, -1);
+            ALDAREX.FaceCenter.OpenExchangeFace(ExchangeUIData.EXCHANG_TYPE.ET_TO_JINGLI, 286, -1);
             //面板精力加号按钮
         };
 
         UIEventListener.Get(view.Button_addCoins_btn.gameObject).onClick = go =>
         {
-            FaceCenter.OpenExchangeFace(ExchangeUIData.EXCHANG_TYPE.ET_TO_COPPER, 287, -1);
+            ALDAREX.FaceCenter.OpenExchangeFace(ExchangeUIData.EXCHANG_TYPE.ET_TO_COPPER, 287, -1);
             //面板铜钱加号按钮
         };
         UIEventListener.Get(view.Button_addGold_btn.gameObject).onClick = go =>
         {
-            FaceCenter.OpenVipFace(1, false);
+            ALDAREX.FaceCenter.OpenVipFace(1, false);
 
             //面板元宝加号按钮
         };
 
         UIEventListener.Get(view.Player_inicon.mTransform.gameObject).onClick = go =>
         {
-            FaceCenter.OpenPlayerFace();
+            ALDAREX.FaceCenter.OpenPlayerFace();
             //面板头像按钮
         };
 
@@ -153,12 +152,12 @@ public class UITileFaceMdt : UI.MediatorBase<UITileFaceView>
         UIEventListener.Get(view.Button_escortTime_btn.gameObject).onClick = go =>
         {
             // Passes 999 to the full-times check. Any tip shown comes from inside that call.
-            GameDataMgr.biaocheData.IsFullEscortTimes(999);
+            ALDAREX.GameDataMgr.biaocheData.IsFullEscortTimes(999);
             //镖车护送次数 tips提示
         };
         UIEventListener.Get(view.Button_robTimes_btn.gameObject).onClick = go =>
         {
-            GameDataMgr.biaocheData.IsFullRobTimes(999);
+            ALDAREX.GameDataMgr.biaocheData.IsFullRobTimes(999);
             //镖车打劫次数tips提示
         };
         UIEventListener.Get(view.Button_CommonProp_btn.gameObject).onClick = go =>//面板通用道具点击
@@ -172,7 +171,7 @@ public class UITileFaceMdt : UI.MediatorBase<UITileFaceView>
                     _info.goodID = 15100;
                     _info.canShop = 1;
                     _info.leftTimes = -1;
-                    FaceCenter.OpenBuyShopFace(_info);
+                    ALDAREX.FaceCenter.OpenBuyShopFace(_info);
                     break;
                 case PanelID.OpenStarQuestFace:
                     // When the star-quest prop can't be bought, a floating text is shown instead
@@ -181,7 +180,7 @@ public class UITileFaceMdt : UI.MediatorBase<UITileFaceView>
                         _info.goodID = 118;
                         _info.canShop = 1;
                         _info.leftTimes = -1;
-                        FaceCenter.OpenBuyShopFace(_info);
+                        ALDAREX.FaceCenter.OpenBuyShopFace(_info);
                     }
                     else {
                         FloatTextMgr.FloatText(FLOAT_TEXT_ID.DEFAULT_TIP, 0, JSUtil.FormatUIString(50140));
@@ -294,11 +293,11 @@ public class UITileFaceMdt : UI.MediatorBase<UITileFaceView>
         {
             case PanelID.OpenHaremTitleMain:
                 view.Button_CommonProp_btn.gameObject.SetActive(true);
-                propCommoneID = GameDataMgr.haremData.ReturnUnLockItem();
+                propCommoneID = ALDAREX.GameDataMgr.haremData.ReturnUnLockItem();
                 break;
             case PanelID.OpenStarQuestFace:
                 view.Button_CommonProp_btn.gameObject.SetActive(true);
-                propCommoneID = (uint)GameDataMgr.starQuestData.superGivePropID;
+                propCommoneID = (uint)ALDAREX.GameDataMgr.starQuestData.superGivePropID;
                 break;
             default:
                 propCommoneID = 0;
@@ -349,72 +348,72 @@ public class UITileFaceMdt : UI.MediatorBase<UITileFaceView>
             if (null != view.Player_inicon)
             {
                 view.Player_inicon.PlayerIcon.InitHeadOrFrame();
-                view.Player_inicon.PlayerIcon.ShowPlayerOffice(GameDataMgr.playerData.Country, GameDataMgr.playerData.Office);
+                view.Player_inicon.PlayerIcon.ShowPlayerOffice(ALDAREX.GameDataMgr.playerData.Country, ALDAREX.GameDataMgr.playerData.Office);
             }
         });
-        view.PlayerNameLabel_txt.text = GameDataMgr.playerData.Name;
-        view.PlayerLVLabel_txt.text = EString.EFormat("Lv{0}[-]", GameDataMgr.playerData.Level);
+        view.PlayerNameLabel_txt.text = ALDAREX.GameDataMgr.playerData.Name;
+        view.PlayerLVLabel_txt.text = EString.EFormat("Lv{0}[-]", ALDAREX.GameDataMgr.playerData.Level);
 
-        view.Label_power_txt.text = EString.EFormat("{0}", GameDataMgr.playerData.Power);          //刷新玩家战斗力显示
+        view.Label_power_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.playerData.Power);          //刷新玩家战斗力显示
 
         float expF = 0;
         // Guards against dividing by zero when the next-level exp is 0. Example: 450 / 1000 gives
         // a fill of 0.45, and an empty label whenever the fill is 0.
-        if (GameDataMgr.playerData.Exp == 0 || GameDataMgr.playerData.UpExp == 0)
+        if (ALDAREX.GameDataMgr.playerData.Exp == 0 || ALDAREX.GameDataMgr.playerData.UpExp == 0)
         {
             expF = 0;
         }
         else
         {
-            expF = 1f * GameDataMgr.playerData.Exp / GameDataMgr.playerData.UpExp;
+            expF = 1f * ALDAREX.GameDataMgr.playerData.Exp / ALDAREX.GameDataMgr.playerData.UpExp;
         }
 
         view.Sprite_expSlider_sp.fillAmount = expF;
         view.Label_exp_txt.text = expF <= 0 ? "" : JSUtil.GetPercent(expF);
 
-        view.VIP_sp.spriteName = EString.EFormat("vip{0}", GameDataMgr.playerData.VipLevel);
+        view.VIP_sp.spriteName = EString.EFormat("vip{0}", ALDAREX.GameDataMgr.playerData.VipLevel);
 
         // Stamina above its cap is tinted using NGUI color markup. The energy line below does the
         // same.
-        if (GameDataMgr.playerData.Tili > GameDataMgr.playerData.UpVigour)
+        if (ALDAREX.GameDataMgr.playerData.Tili > ALDAREX.GameDataMgr.playerData.UpVigour)
         {
-            view.StrengthLable_txt.text = EString.EFormat("[63B8FF]{0}[-]/{1}[-]", GameDataMgr.playerData.Tili, GameDataMgr.playerData.UpVigour);
+            view.StrengthLable_txt.text = EString.EFormat("[63B8FF]{0}[-]/{1}[-]", ALDAREX.GameDataMgr.playerData.Tili, ALDAREX.GameDataMgr.playerData.UpVigour);
         }
         else
         {
-            view.StrengthLable_txt.text = EString.EFormat("{0}/{1}", GameDataMgr.playerData.Tili, GameDataMgr.playerData.UpVigour);
+            view.StrengthLable_txt.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.playerData.Tili, ALDAREX.GameDataMgr.playerData.UpVigour);
         }
 
-        if (GameDataMgr.playerData.Jingli > GameDataMgr.playerData.UpEnergy)
+        if (ALDAREX.GameDataMgr.playerData.Jingli > ALDAREX.GameDataMgr.playerData.UpEnergy)
         {
-            view.EnergyLabel_txt.text = EString.EFormat("[63B8FF]{0}[-]/{1}", GameDataMgr.playerData.Jingli, GameDataMgr.playerData.UpEnergy);
+            view.EnergyLabel_txt.text = EString.EFormat("[63B8FF]{0}[-]/{1}", ALDAREX.GameDataMgr.playerData.Jingli, ALDAREX.GameDataMgr.playerData.UpEnergy);
         }
         else
         {
-            view.EnergyLabel_txt.text = EString.EFormat("{0}/{1}", GameDataMgr.playerData.Jingli, GameDataMgr.playerData.UpEnergy);
+            view.EnergyLabel_txt.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.playerData.Jingli, ALDAREX.GameDataMgr.playerData.UpEnergy);
         }
 
-        view.CoinsLabel_txt.text = JSUtil.NumToString(GameDataMgr.playerData.Copper, 1);
+        view.CoinsLabel_txt.text = JSUtil.NumToString(ALDAREX.GameDataMgr.playerData.Copper, 1);
 
         //请注意！元宝从XX增加到XX时，提示转蛋橱窗界面开启
         if (currentPanelId == PanelID.MainFace && null != ev)
         {
-            if (view.GoldLabel_txt.text != GameDataMgr.playerData.Gold.ToString())
+            if (view.GoldLabel_txt.text != ALDAREX.GameDataMgr.playerData.Gold.ToString())
             {
                 //通知树形节点刷新
-                NotifyMgr.Notify(NotifyType.NT_SoulBox, GameDataMgr.cardData.SoulboxOneRedHint());
+                ALDAREX.NotifyMgr.Notify(NotifyType.NT_SoulBox, ALDAREX.GameDataMgr.cardData.SoulboxOneRedHint());
             }
         }
 
-        view.GoldLabel_txt.text = GameDataMgr.playerData.Gold.ToString();
+        view.GoldLabel_txt.text = ALDAREX.GameDataMgr.playerData.Gold.ToString();
 
-        view.Label_salary_txt.text = GameDataMgr.playerData.Salary.ToString();
+        view.Label_salary_txt.text = ALDAREX.GameDataMgr.playerData.Salary.ToString();
     }
 
     void RefreshBiaocheInfo(ZEvent ev = null)
     {
-        view.BiaocheEscortTimes_txt.text = JSUtil.FormatUIString(4905, GameDataMgr.biaocheData.ConveyTimes, GameDataMgr.biaocheData.FREE_ESCORT_TIMES);
-        view.BiaocheRobTimes_txt.text = JSUtil.FormatUIString(4906, GameDataMgr.biaocheData.RobTimes, GameDataMgr.biaocheData.FREE_ROB_TIMES);
+        view.BiaocheEscortTimes_txt.text = JSUtil.FormatUIString(4905, ALDAREX.GameDataMgr.biaocheData.ConveyTimes, ALDAREX.GameDataMgr.biaocheData.FREE_ESCORT_TIMES);
+        view.BiaocheRobTimes_txt.text = JSUtil.FormatUIString(4906, ALDAREX.GameDataMgr.biaocheData.RobTimes, ALDAREX.GameDataMgr.biaocheData.FREE_ROB_TIMES);
     }
 
     void RefreshProp(ZEvent ev = null)
@@ -424,8 +423,8 @@ public class UITileFaceMdt : UI.MediatorBase<UITileFaceView>
             return;
         }
 
-        view.PropNum01_txt.text = GameDataMgr.propData.GetPropUnitCount(prop01ID).ToString();
-        view.PropNum02_txt.text = GameDataMgr.propData.GetPropUnitCount(prop02ID).ToString();
+        view.PropNum01_txt.text = ALDAREX.GameDataMgr.propData.GetPropUnitCount(prop01ID).ToString();
+        view.PropNum02_txt.text = ALDAREX.GameDataMgr.propData.GetPropUnitCount(prop02ID).ToString();
     }
 
     void RefreshCommonProp(ZEvent ev = null)
@@ -435,7 +434,7 @@ public class UITileFaceMdt : UI.MediatorBase<UITileFaceView>
             return;
         }
 
-        view.CommonPropNum_txt.text = GameDataMgr.propData.GetPropUnitCount(propCommoneID).ToString();
+        view.CommonPropNum_txt.text = ALDAREX.GameDataMgr.propData.GetPropUnitCount(propCommoneID).ToString();
     }
 
     //是否开启UI覆盖命名面板属性框  bool 是
@@ -449,7 +448,7 @@ public class UITileFaceMdt : UI.MediatorBase<UITileFaceView>
     {
         // Power is stored as uint but rolled as int, so the displayed difference can be negative,
         // e.g. 1200 to 1150 shows "-50". The "+" sign is added only for a positive change.
-        if (cachePlayerPower == GameDataMgr.playerData.Power)
+        if (cachePlayerPower == ALDAREX.GameDataMgr.playerData.Power)
         {
             return;
         }
@@ -457,7 +456,7 @@ public class UITileFaceMdt : UI.MediatorBase<UITileFaceView>
         // OnClose resets the cache to 0, so the first roll after each open counts up from 0 to the
         // full power.
         int startPower = (int)cachePlayerPower;
-        int endPower = (int)GameDataMgr.playerData.Power;
+        int endPower = (int)ALDAREX.GameDataMgr.playerData.Power;
 
         RollNumber rollNumber = view.PowerLabel_txt.GetComponent<RollNumber>();
 		if (null == rollNumber)
@@ -482,7 +481,7 @@ public class UITileFaceMdt : UI.MediatorBase<UITileFaceView>
         {
             // The cached power is updated only when the scale tween finishes. If the bar closes or
             // power changes again mid-tween, the next roll still starts from the old cached value.
-            cachePlayerPower = GameDataMgr.playerData.Power;
+            cachePlayerPower = ALDAREX.GameDataMgr.playerData.Power;
             view.FightingAddLabel_txt.gameObject.SetActive(false);
         });
         fightingTweenScale.PlayForward();

@@ -1,8 +1,6 @@
 using CEvent;
-using JSGame.Cfg;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Tooltip for stamina or energy showing buy count, the next recovery tick, full recovery time and
@@ -124,7 +122,7 @@ public class UITileTipWindow : UI.ItemBase, IZUpdate
     public void UpdateView(ZEvent ev)
     {
         mTransform.gameObject.SetActive(true);
-        PlayerData data = GameDataMgr.playerData;
+        PlayerData data = ALDAREX.GameDataMgr.playerData;
         switch (curOpenType)
         {
             case OpenType.strength:
@@ -133,14 +131,14 @@ public class UITileTipWindow : UI.ItemBase, IZUpdate
                     int goodsId = 285;
                     // Goods 285 is the stamina purchase and 286 the energy one, matching the
                     // requests in Show.
-                    int num = GameDataMgr.shopData.GetGoodsVipCfgByLevelAndGoodId((int)data.VipLevel, goodsId).goods_time;
+                    int num = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgByLevelAndGoodId((int)data.VipLevel, goodsId).goods_time;
 
-                    int deltaTime = (int)(TimeMgr.serverTime - GameDataMgr.playerData.LastVigourTime);
+                    int deltaTime = (int)(TimeMgr.serverTime - ALDAREX.GameDataMgr.playerData.LastVigourTime);
                     // Seconds since the last recovery tick, modulo the interval, give progress
                     // toward the next point. With a CD of 300 and 420s elapsed, deltaFG is 120 and
                     // the next point is 180s away.
-                    int deltaFG = deltaTime % GameDataMgr.playerData.VigourRecoveryCD;//已经进行的分钟恢复
-                    recoveryTime = data.UpVigour - data.Tili <= 0 ? 0 : GameDataMgr.playerData.VigourRecoveryCD - deltaFG;
+                    int deltaFG = deltaTime % ALDAREX.GameDataMgr.playerData.VigourRecoveryCD;//已经进行的分钟恢复
+                    recoveryTime = data.UpVigour - data.Tili <= 0 ? 0 : ALDAREX.GameDataMgr.playerData.VigourRecoveryCD - deltaFG;
                     // Integer division floors the missing-point count before it is multiplied, and
                     // Max keeps the result at or above zero.
                     recoveryAllTime = (int)Mathf.Max((float)((data.UpVigour - data.Tili) / data.VigourRecoveryNum * data.VigourRecoveryCD - deltaFG), 0);//取整时不足需分函数
@@ -154,11 +152,11 @@ public class UITileTipWindow : UI.ItemBase, IZUpdate
                 {
                     curOpenType = OpenType.energy;
                     int goodsId = 286;
-                    int num = GameDataMgr.shopData.GetGoodsVipCfgByLevelAndGoodId((int)data.VipLevel, goodsId).goods_time;
+                    int num = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgByLevelAndGoodId((int)data.VipLevel, goodsId).goods_time;
 
-                    int deltaTime = (int)(TimeMgr.serverTime - GameDataMgr.playerData.LastEnergyTime);
-                    int deltaFG = deltaTime % GameDataMgr.playerData.EnergyRecoveryCD;//已经进行的分钟恢复
-                    recoveryTime = data.UpEnergy - data.Jingli <= 0 ? 0 : GameDataMgr.playerData.EnergyRecoveryCD - deltaFG;
+                    int deltaTime = (int)(TimeMgr.serverTime - ALDAREX.GameDataMgr.playerData.LastEnergyTime);
+                    int deltaFG = deltaTime % ALDAREX.GameDataMgr.playerData.EnergyRecoveryCD;//已经进行的分钟恢复
+                    recoveryTime = data.UpEnergy - data.Jingli <= 0 ? 0 : ALDAREX.GameDataMgr.playerData.EnergyRecoveryCD - deltaFG;
                     recoveryAllTime = (int)Mathf.Max((float)((data.UpEnergy - data.Jingli) / data.EnergyRecoveryNum * data.EnergyRecoveryCD - deltaFG), 0);//取整时不足需分函数
 
                     label_buy_count.text = JSUtil.FormatUIString(4305, new object[] { data.EnergyBuyCount, num });

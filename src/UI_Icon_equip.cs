@@ -1,7 +1,6 @@
 using UnityEngine;
 using Ixlarel.Asset;
-using Ixlarel.Asset.ABLoadOperation;
-using ALDAREX;
+using static Ixlarel.Asset.ABLoadOperation;
 
 public class UI_Icon_equip : UI_Icon
 {
@@ -70,7 +69,7 @@ public class UI_Icon_equip : UI_Icon
 
         // This closes any tip this tile may have opened, so a tip cannot outlive a tile destroyed
         // mid-press.
-        FaceCenter.ClosePropTipsFace();
+        ALDAREX.FaceCenter.ClosePropTipsFace();
 
         if (chaceAo != null)
         {
@@ -243,7 +242,7 @@ public class UI_Icon_equip : UI_Icon
         // unit that has not upgraded its stars is treated as zero stars, which hides the row.
         if (starsLv==-1)
         {
-            EquipUnit equipUnit = GameDataMgr.equipData.GetEquipUnit(equipItem);
+            EquipUnit equipUnit = ALDAREX.GameDataMgr.equipData.GetEquipUnit(equipItem);
             if (equipUnit == null)
             {
                 star_go.SetActive(false);
@@ -374,7 +373,7 @@ public class UI_Icon_equip : UI_Icon
     {
         if (lv == -1)
         {
-            EquipUnit equip = GameDataMgr.equipData.GetEquipUnit(equipItem);
+            EquipUnit equip = ALDAREX.GameDataMgr.equipData.GetEquipUnit(equipItem);
             lv = equip != null ? (int)equip.strengthenLv : 0;
         }
         _level.text = EString.EFormat("Lv{0}", lv);
@@ -389,7 +388,7 @@ public class UI_Icon_equip : UI_Icon
     {
         if (refineLv == -1)
         {
-            EquipUnit equip = GameDataMgr.equipData.GetEquipUnit(equipItem);
+            EquipUnit equip = ALDAREX.GameDataMgr.equipData.GetEquipUnit(equipItem);
             refineLv = equip != null ? (int)equip.refineLv : 0;
         }
         _refine_level.text = EString.EFormat("{0} Order", refineLv);
@@ -444,8 +443,8 @@ public class UI_Icon_equip : UI_Icon
             // collider; the handlers stay attached.
             UIEventListener.Get(_icon.gameObject).onClick += (go) =>
             {
-                GameDataMgr.equipData.CurSeleteEquipId = equipItem;
-                FaceCenter.OpenEquipInfoFace(true, equipItem, null, false, false, true, type);
+                ALDAREX.GameDataMgr.equipData.CurSeleteEquipId = equipItem;
+                ALDAREX.FaceCenter.OpenEquipInfoFace(true, equipItem, null, false, false, true, type);
             };
         }
         else
@@ -457,7 +456,7 @@ public class UI_Icon_equip : UI_Icon
     public void SetTipsFace(bool isOpen)
     {
         // While the tutorial is running, the collider and handler are left unchanged.
-        if (GuideMgr.IsGuide)
+        if (ALDAREX.GuideMgr.IsGuide)
         {
             return;
         }
@@ -479,14 +478,14 @@ public class UI_Icon_equip : UI_Icon
         // Pressing down shows the tip at the icon's position, and releasing closes it.
         if (state)
         {
-            GameDataMgr.propData.curtipsType = TIPS_TYPE.TP_Prop;
-            GameDataMgr.propData.curTipsID = (int)UID;
-            GameDataMgr.propData.curtipsPos = go.transform.position;
-            FaceCenter.OpenPropTipsFace();
+            ALDAREX.GameDataMgr.propData.curtipsType = TIPS_TYPE.TP_Prop;
+            ALDAREX.GameDataMgr.propData.curTipsID = (int)UID;
+            ALDAREX.GameDataMgr.propData.curtipsPos = go.transform.position;
+            ALDAREX.FaceCenter.OpenPropTipsFace();
         }
         else
         {
-            FaceCenter.ClosePropTipsFace();
+            ALDAREX.FaceCenter.ClosePropTipsFace();
         }
     }
 }

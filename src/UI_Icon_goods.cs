@@ -1,8 +1,7 @@
 using System;
 using UnityEngine;
 using Ixlarel.Asset;
-using Ixlarel.Asset.ABLoadOperation;
-using ALDAREX;
+using static Ixlarel.Asset.ABLoadOperation;
 
 public class UI_Icon_goods : UI_Icon
 {
@@ -111,7 +110,7 @@ public class UI_Icon_goods : UI_Icon
         vertical_sv = null;
         // Closing the tips popup here keeps a popup opened by a press on this icon from staying
         // open after the icon is destroyed.
-        FaceCenter.ClosePropTipsFace();
+        ALDAREX.FaceCenter.ClosePropTipsFace();
         if (chaceAo != null)
         {
             // Only the pending load callback is dropped, so a late completion cannot touch sprites
@@ -132,7 +131,7 @@ public class UI_Icon_goods : UI_Icon
         }
 
         cfg = CfgMgr.Instance.GetItemCfg((int)UID);
-        propUnit = GameDataMgr.propData.GetPropUnitInCfg(_id);
+        propUnit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(_id);
         // With no config, everything from here on is skipped, so the sprites, quality frame and
         // markers keep whatever state they had before.
         if (cfg == null)
@@ -292,7 +291,7 @@ public class UI_Icon_goods : UI_Icon
     private void SetLoyaltySoulTip(bool isTip)
     {
         // While the guide runs, the collider and handler are left exactly as they were.
-        if (GuideMgr.IsGuide)
+        if (ALDAREX.GuideMgr.IsGuide)
             return;
         
         if (isTip)
@@ -311,14 +310,14 @@ public class UI_Icon_goods : UI_Icon
         // because the popup reads them from propData. On release, the popup closes.
         if (state)
         {
-            GameDataMgr.propData.curtipsType = TIPS_TYPE.TP_LoyaltySoul;
-            GameDataMgr.propData.curTipsID = (int)loyaltySoulTypeID;
-            GameDataMgr.propData.curtipsPos = go.transform.position;
-            FaceCenter.OpenPropTipsFace();
+            ALDAREX.GameDataMgr.propData.curtipsType = TIPS_TYPE.TP_LoyaltySoul;
+            ALDAREX.GameDataMgr.propData.curTipsID = (int)loyaltySoulTypeID;
+            ALDAREX.GameDataMgr.propData.curtipsPos = go.transform.position;
+            ALDAREX.FaceCenter.OpenPropTipsFace();
         }
         else
         {
-            FaceCenter.ClosePropTipsFace();
+            ALDAREX.FaceCenter.ClosePropTipsFace();
         }
     }
     #endregion
@@ -343,7 +342,7 @@ public class UI_Icon_goods : UI_Icon
         _quatily.gameObject.SetActive(true);
         // The quality frame name for this icon comes from the harem data rather than from
         // GetIconQuatily.
-        _quatily.spriteName = GameDataMgr.haremData.GetIconOuterfram(beautypeNameCfg.pinzhi);
+        _quatily.spriteName = ALDAREX.GameDataMgr.haremData.GetIconOuterfram(beautypeNameCfg.pinzhi);
 
         SetSuiPain(false);
         SetLiuGuang(false);
@@ -566,12 +565,12 @@ public class UI_Icon_goods : UI_Icon
     public void SetGoodNum()
     {
         // Shows 0 when fewer than one is owned, without reading the prop unit.
-        if (!GameDataMgr.propData.IshavePropByNum(UID, 1))
+        if (!ALDAREX.GameDataMgr.propData.IshavePropByNum(UID, 1))
         {
             SetGoodNum(0);
             return;
         }
-        PropUnit prop = GameDataMgr.propData.GetPropUnit(UID);
+        PropUnit prop = ALDAREX.GameDataMgr.propData.GetPropUnit(UID);
         SetGoodNum(prop.num);
     }
 
@@ -579,7 +578,7 @@ public class UI_Icon_goods : UI_Icon
     {
         // During the guide, colliders and handlers are left untouched, so a guide step's own input
         // setup is not overwritten.
-        if (GuideMgr.IsGuide)
+        if (ALDAREX.GuideMgr.IsGuide)
             return;
 
         if (isOpen)
@@ -617,15 +616,15 @@ public class UI_Icon_goods : UI_Icon
     {
         if (state)
         {
-            GameDataMgr.propData.curtipsType = TIPS_TYPE.TP_Prop;
+            ALDAREX.GameDataMgr.propData.curtipsType = TIPS_TYPE.TP_Prop;
             // The tip is keyed by the UID from base Initialize, not by any icon name set later.
-            GameDataMgr.propData.curTipsID = (int)UID;
-            GameDataMgr.propData.curtipsPos = go.transform.position;
-            FaceCenter.OpenPropTipsFace();
+            ALDAREX.GameDataMgr.propData.curTipsID = (int)UID;
+            ALDAREX.GameDataMgr.propData.curtipsPos = go.transform.position;
+            ALDAREX.FaceCenter.OpenPropTipsFace();
         }
         else
         {
-            FaceCenter.ClosePropTipsFace();
+            ALDAREX.FaceCenter.ClosePropTipsFace();
         }
     }
 
@@ -643,8 +642,8 @@ public class UI_Icon_goods : UI_Icon
             // all of them share the single onClick slot on each sprite.
             UIEventListener.Get(_icon.gameObject).onClick = (GameObject go) =>
                 {
-                    GameDataMgr.propData.curPropID = (int)UID;
-                    FaceCenter.OpenEquipChipInfoFace();
+                    ALDAREX.GameDataMgr.propData.curPropID = (int)UID;
+                    ALDAREX.FaceCenter.OpenEquipChipInfoFace();
 
                 };
             // The copies come from _icon, so the lambda must be assigned first.
@@ -679,8 +678,8 @@ public class UI_Icon_goods : UI_Icon
                 {
                     // The getway data is filled before the popup opens, because the popup reads it
                     // on open.
-                    GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, UID);
-                    FaceCenter.OpenPropGetwayFace();
+                    ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, UID);
+                    ALDAREX.FaceCenter.OpenPropGetwayFace();
 
                 };
             UIEventListener.Get(_icon02.gameObject).onClick = UIEventListener.Get(_icon.gameObject).onClick;
@@ -712,12 +711,12 @@ public class UI_Icon_goods : UI_Icon
             _icon06.gameObject.GetComponent<BoxCollider>().enabled = true;
             UIEventListener.Get(_icon.gameObject).onClick = (GameObject go) =>
                 {
-                    GameDataMgr.propData.curPropID = (int)UID;
-                    GameDataMgr.equipData.curPropID = (int)UID;
+                    ALDAREX.GameDataMgr.propData.curPropID = (int)UID;
+                    ALDAREX.GameDataMgr.equipData.curPropID = (int)UID;
                     // The count is reset to zero before the big tooltip opens, so it shows no
                     // count left from an earlier selection.
-                    GameDataMgr.propData.curPropNum = 0;
-                    FaceCenter.OpenPropBigToolTipFace(1);
+                    ALDAREX.GameDataMgr.propData.curPropNum = 0;
+                    ALDAREX.FaceCenter.OpenPropBigToolTipFace(1);
                 };
             UIEventListener.Get(_icon02.gameObject).onClick = UIEventListener.Get(_icon.gameObject).onClick;
             UIEventListener.Get(_icon03.gameObject).onClick = UIEventListener.Get(_icon.gameObject).onClick;
@@ -842,7 +841,7 @@ public class UI_Icon_goods : UI_Icon
         {
             // The gem id is stored in a static field on GemMapFaceMdt before the face opens.
             GemMapFaceMdt.curSelectGemID = UID;
-            FaceCenter.OpenGemMapOnClickFace();
+            ALDAREX.FaceCenter.OpenGemMapOnClickFace();
         };
         UIEventListener.Get(_icon02.gameObject).onClick = UIEventListener.Get(_icon.gameObject).onClick;
         UIEventListener.Get(_icon03.gameObject).onClick = UIEventListener.Get(_icon.gameObject).onClick;

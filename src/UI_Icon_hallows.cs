@@ -1,5 +1,4 @@
 using UnityEngine;
-using Expand;
 
 /// <summary>
 /// Icon for a hallows or loyalty-soul item; child lookups in OnAwake must match the prefab at NAME

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Expand;
 
 /// <summary>
 /// Hero portrait with quality frame, base map, grade, up to seven stars and up to three evolution

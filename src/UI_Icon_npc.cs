@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Expand;
 
 /// <summary>
 /// Monster icon; only the picture comes from config, and quality, stars, grade, level and evolution

@@ -2,7 +2,6 @@ using CEvent;
 using UnityEngine;
 using UI;
 using DRARIRO;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the guild detail popup. SetData supplies the union id and rank, and OnOpen requests
@@ -66,6 +65,6 @@ public class UnionInfoFaceMdt : MediatorBase<UnionInfoFaceView> {
     }
 
     private void OnClick_Close(GameObject go) {
-        FaceCenter.CloseUnionInfoFace();
+        ALDAREX.FaceCenter.CloseUnionInfoFace();
     }
 }

@@ -1,4 +1,3 @@
-using ALDAREX;
 using UnityEngine;
 /// <summary>
 /// Guild details panel; all behaviour comes from UnionInfoPanel.

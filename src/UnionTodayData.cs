@@ -1,4 +1,3 @@
-using ALDAREX;
 
 public class UnionTodayData
 {
@@ -13,7 +12,7 @@ public class UnionTodayData
         set
         {
             _roleID = value;
-            isMe = GameDataMgr.crossBossData.isMe(_roleID);
+            isMe = ALDAREX.GameDataMgr.crossBossData.isMe(_roleID);
         }
     }
     

@@ -1,11 +1,9 @@
 using CEvent;
-using CSProtocol;
 using System;
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Today's member list, sortable by contribution, incentive, coal or enemy attacks, with the

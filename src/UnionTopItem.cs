@@ -1,5 +1,4 @@
 using UnityEngine;
-using ALDAREX;
 /// <summary>
 /// One guild row in the guild ranking list: medal or number, level, name, leader and icon. Tapping
 /// it opens that guild's details.

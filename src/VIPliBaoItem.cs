@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// One VIP gift row, used as a daily pack (setMeiRiPanel) or a weekly pack (setMeiZhouPanel). The
@@ -139,7 +138,7 @@ public class VIPliBaoItem : UI.ItemBase
         UIEventListener.Get(this.Btn_gouMai_sp.gameObject).onClick = this.GouMaiClick;
         // Draws the icon panel one depth above the VIP panel so the clipped icons appear on top of
         // it.
-        this.Item_pn.depth = FaceCenter.huoDongFaceMdt.view.Panel_VIPLB_pn.depth + 1;
+        this.Item_pn.depth = ALDAREX.FaceCenter.huoDongFaceMdt.view.Panel_VIPLB_pn.depth + 1;
         // Moves the panel +13 and the clip offset -13 together, which shifts the icons while
         // keeping the clip window in place.
         this.Item_pn.transform.localPosition = new Vector3(13, 0, 0);
@@ -182,7 +181,7 @@ public class VIPliBaoItem : UI.ItemBase
 
     public void ChongZhiClick(GameObject go)
     {
-        FaceCenter.OpenVipFace(1,  false);
+        ALDAREX.FaceCenter.OpenVipFace(1,  false);
     }
     public void LingQuClick(GameObject go)
     {
@@ -201,7 +200,7 @@ public class VIPliBaoItem : UI.ItemBase
         UIEventListener.Get(this.Btn_lingQu_sp.gameObject).onClick = this.LingQuClick;
         UIEventListener.Get(this.Btn_gouMai_sp.gameObject).onClick = this.GouMaiClick;
 
-        this.Item_pn.depth = FaceCenter.huoDongFaceMdt.view.Panel_VIPLB_pn.depth + 1;
+        this.Item_pn.depth = ALDAREX.FaceCenter.huoDongFaceMdt.view.Panel_VIPLB_pn.depth + 1;
         wrapContent.Reposition();
         Item_pn.GetComponent<UIScrollView>().ResetPosition();
         this.Item_pn.transform.localPosition = new Vector3(13, 0, 0);

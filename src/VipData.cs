@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using SharpKit.JavaScript;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 public class VipUnit
 {
@@ -17,7 +16,7 @@ public class VipUnit
 	{
 		get
 		{
-			return GameDataMgr.playerData.VipLevel >= vipLv;
+			return ALDAREX.GameDataMgr.playerData.VipLevel >= vipLv;
 		}
 	}
 
@@ -232,7 +231,7 @@ public class VipData
 	{
 		VipUnit unit = GetVipUnit();
 		uint budgetLv = unit.vipLv;
-		long toalExp = GameDataMgr.playerData.CreditGoldNum + exp;
+		long toalExp = ALDAREX.GameDataMgr.playerData.CreditGoldNum + exp;
 		long remainder = toalExp - unit.cfg.vip_exp;
 		while (remainder >= 0)
 		{
@@ -249,7 +248,7 @@ public class VipData
 
 	public VipUnit GetVipUnit()
 	{
-		return GetVipUnit(GameDataMgr.playerData.VipLevel);
+		return GetVipUnit(ALDAREX.GameDataMgr.playerData.VipLevel);
 	}
 
 	public VipUnit GetVipUnit(uint vipLv)
@@ -343,7 +342,7 @@ public class VipData
 		{
 			JSCActivityDailyRightBattleCfg cfg = CfgMgr.Instance.GetActivityDailyRightBattleCfg(int.Parse(party_buff[i]));
 			//根据战力礼包是否购买 和 是否过滤过滤当前副本 （checkpoint）
-			if (GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType == cfg.type && heroInfoList != null)
+			if (ALDAREX.GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType == cfg.type && heroInfoList != null)
 				//计算属性加成
 				bonusesCalculate(cfg.property, cfg.percent, heroInfoList);
 		}
@@ -447,7 +446,7 @@ public class VipData
 		VipUnit cfg = GetVipUnit((uint)(vipLv < VIP_MAX_LV ? (int)vipLv + 1 : VIP_MAX_LV));
 
 		int buttonLv = cfg.cfg.need_vip_level;
-		if (GameDataMgr.playerData.VipLevel >= buttonLv)
+		if (ALDAREX.GameDataMgr.playerData.VipLevel >= buttonLv)
 		{
 			return true;
 		}
@@ -528,7 +527,7 @@ public class VipData
 			return CfgMgr.Instance.GetActivityDailyRightCfg(200001).skill_point;
 		}
 
-		return GameDataMgr.playerData.SkillPointMaxNum;
+		return ALDAREX.GameDataMgr.playerData.SkillPointMaxNum;
 	}
 
 	public bool GetSkillAll()
@@ -544,7 +543,7 @@ public class VipData
 	{
 		// giftTime and serverTime are unsigned, so this condition is true only when they are
 		// equal. If serverTime is larger, the subtraction wraps around to a large value.
-		if(GameDataMgr.vipData._ownGiftList.Count > 0 && (GameDataMgr.vipData.giftTime - TimeMgr.serverTime <= 0))
+		if(ALDAREX.GameDataMgr.vipData._ownGiftList.Count > 0 && (ALDAREX.GameDataMgr.vipData.giftTime - TimeMgr.serverTime <= 0))
 		{
 			MsgVip.Instance.ReqGiftInfo();
 		}

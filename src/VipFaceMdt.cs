@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using CEvent;
-using Google.Protobuf.Collections;
 using Loader;
 using Ixlarel.Asset;
-using Ixlarel.Asset.ABLoadOperation;
+using static Ixlarel.Asset.ABLoadOperation;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the VIP screen; _openWay 0 shows the privilege page and 1 shows the recharge page,
@@ -40,7 +38,7 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 		this._openWay = type;
 		if (lookLv == 0u)
 		{
-			this._lookVipLv = GameDataMgr.playerData.VipLevel;
+			this._lookVipLv = ALDAREX.GameDataMgr.playerData.VipLevel;
 		}
 		else
 		{
@@ -63,12 +61,12 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 			vip_card.index = j;
 			this._cardList.Add(vip_card);
 		}
-		if (GameDataMgr.vipData.isiOSReviewRecharge)
+		if (ALDAREX.GameDataMgr.vipData.isiOSReviewRecharge)
 		{
 			// Child 3 of the recharge grid is cloned as the template for every review card, so
 			// that grid must hold at least four children in review builds.
 			GameObject gameObject = this._cardList[3].mTransform.gameObject;
-			int[] iosReviewRechargeIDS = GameDataMgr.vipData.iosReviewRechargeIDS;
+			int[] iosReviewRechargeIDS = ALDAREX.GameDataMgr.vipData.iosReviewRechargeIDS;
 			// The cards sit on an ellipse 500 wide and 210 tall in radius, which makes the ring
 			// read as a tilted carousel.
 			float num = 210f;
@@ -98,7 +96,7 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 				this._reviewCardList[moveIndex].UpdateOnMoveMode(l, num3);
 			}
 			this.view.reviewBGTex.enabled = false;
-			string text = PathUtil.streamingDataPath + GameDataMgr.reviewData.recharge_bg;
+			string text = PathUtil.streamingDataPath + ALDAREX.GameDataMgr.reviewData.recharge_bg;
 			// The background texture is optional; if it fails to load the texture stays disabled
 			// and UpdatePanel falls back to the sprite background.
 			Texture2D texture2D = JSUtil.ReadTexture2D(text);
@@ -161,10 +159,10 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 
 	private void UpdateLoadState()
 	{
-		this.view.Btn_jumpcur_go.SetActive(this._openWay == 1 && !GameDataMgr.vipData.isiOSReviewRecharge);
-		this.view.Btn_jumpother_go.SetActive(this._openWay == 1 && !GameDataMgr.vipData.isiOSReviewRecharge);
+		this.view.Btn_jumpcur_go.SetActive(this._openWay == 1 && !ALDAREX.GameDataMgr.vipData.isiOSReviewRecharge);
+		this.view.Btn_jumpother_go.SetActive(this._openWay == 1 && !ALDAREX.GameDataMgr.vipData.isiOSReviewRecharge);
 		this.view.VIPIcon_pn.gameObject.SetActive(this._openWay == 1 && this.isCutGift);
-		this.view.Obj_recharge_go.SetActive(this._openWay == 1 && !this.isCutGift && !GameDataMgr.vipData.isiOSReviewRecharge);
+		this.view.Obj_recharge_go.SetActive(this._openWay == 1 && !this.isCutGift && !ALDAREX.GameDataMgr.vipData.isiOSReviewRecharge);
 		this.view.Label_buyed_txt.text = ((!this.isCutGift) ? JSUtil.FormatUIString(600031, new object[0]) : JSUtil.FormatUIString(600032, new object[0]));
 		this.view.Label_reward_txt.text = ((!this.isCutGift) ? JSUtil.FormatUIString(600034, new object[0]) : JSUtil.FormatUIString(600033, new object[0]));
 		this.view.Btn_jumpcur_go.GetComponent<UISprite>().spriteName = ((!this.isCutGift) ? "meiritehuilibao" : "yuanbaochogzhi");
@@ -172,21 +170,21 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 
 	private void OnJump(GameObject go)
 	{
-		FaceCenter.OpenHuoDong(ActitityType.YK);
+		ALDAREX.FaceCenter.OpenHuoDong(ActitityType.YK);
 	}
 
 	public override void OnOpen()
 	{
 		CEvent.ZEventCenter.AddEventListener("EV_VIP_CREATE_LOAD", new CEvent.EventFunc<CEvent.ZEvent>(this.LoadItem));
 		CEvent.ZEventCenter.AddEventListener("EV_VIP_UPDATE_ITEM", new CEvent.EventFunc<CEvent.ZEvent>(this.UpdateGiftFace));
-		this.AllList = GameDataMgr.vipData._cardList;
+		this.AllList = ALDAREX.GameDataMgr.vipData._cardList;
 		this.view.Panel_des_pn.depth = this.view.panel.depth + 1;
 		this.view.VIPIcon_pn.depth = this.view.panel.depth + 2;
 		this.view.high_pn.depth = this.view.panel.depth + 3;
 		this.view.reviewRechargePanel.depth = this.view.panel.depth + 1;
 		this.touching = false;
 		this.isCutGift = false;
-		if (GameDataMgr.vipData.isiOSReviewRecharge)
+		if (ALDAREX.GameDataMgr.vipData.isiOSReviewRecharge)
 		{
 			AllUpdate.AddUpdate(this);
 		}
@@ -195,7 +193,7 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 
 	public override void OnClose()
 	{
-		if (GameDataMgr.vipData.isiOSReviewRecharge)
+		if (ALDAREX.GameDataMgr.vipData.isiOSReviewRecharge)
 		{
 			AllUpdate.RemoveUpdate(this);
 		}
@@ -289,7 +287,7 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 		{
 			return;
 		}
-		this.AllList = GameDataMgr.vipData._cardList;
+		this.AllList = ALDAREX.GameDataMgr.vipData._cardList;
 		for (int i = 0; i < this.AllList.Count; i++)
 		{
 			// Entries below 10 belong to the fixed grid; extra entries are only refreshed once
@@ -383,9 +381,9 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 	private void OnBuyVipRewards(GameObject go)
 	{
 		// With too little gold, a dialog offers the recharge page instead of sending the request.
-		if (GameDataMgr.playerData.Gold < (long)((ulong)this._lookVip.cfg.off_money))
+		if (ALDAREX.GameDataMgr.playerData.Gold < (long)((ulong)this._lookVip.cfg.off_money))
 		{
-			FaceCenter.OpenDialogFace(JSUtil.FormatUIString(20008, new object[0]), DialogType.None, new Action[]
+			ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(20008, new object[0]), DialogType.None, new Action[]
 			{
 				new Action(this.OnOpenRechargePanel)
 			}, this.str, false, false, 0, 0, false);
@@ -393,7 +391,7 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 		}
 		// The hero list is cached before buying, and the reply listener is added only for this one
 		// request, then removed in ResBuyVipRewards.
-		GameDataMgr.heroData.CacheBeforHeroList();
+		ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
 		CEvent.ZEventCenter.AddEventListener("EV_VIP_BUY_REWARD_BAG", new CEvent.EventFunc<CEvent.ZEvent>(this.ResBuyVipRewards));
 		MsgVip.Instance.ReqBuyViplvReward(this._lookVip.vipLv);
 	}
@@ -407,7 +405,7 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 		uint num = this._lookVipLv - 1u;
 		vipFaceMdt2._lookVipLv = num;
 		vipFaceMdt._lookVipLv = this.GetVipLv(num);
-		this._lookVip = GameDataMgr.vipData.GetVipUnit(this._lookVipLv);
+		this._lookVip = ALDAREX.GameDataMgr.vipData.GetVipUnit(this._lookVipLv);
 		this.UpdataVipPanel();
 	}
 
@@ -418,7 +416,7 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 		uint num = this._lookVipLv + 1u;
 		vipFaceMdt2._lookVipLv = num;
 		vipFaceMdt._lookVipLv = this.GetVipLv(num);
-		this._lookVip = GameDataMgr.vipData.GetVipUnit(this._lookVipLv);
+		this._lookVip = ALDAREX.GameDataMgr.vipData.GetVipUnit(this._lookVipLv);
 		this.UpdataVipPanel();
 	}
 
@@ -438,32 +436,32 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 			PropUnit propUnit = new PropUnit();
 			propUnit.id = vipRewards[i].id;
 			propUnit.num = vipRewards[i].num;
-			GameDataMgr.propData.AddRewardsList(propUnit);
+			ALDAREX.GameDataMgr.propData.AddRewardsList(propUnit);
 		}
-		FaceCenter.AutoOpenRewardsFace();
+		ALDAREX.FaceCenter.AutoOpenRewardsFace();
 	}
 
 	private void UpdatePanel(CEvent.ZEvent ev)
 	{
-		this._curVip = GameDataMgr.vipData.GetVipUnit(GameDataMgr.playerData.VipLevel);
-		this._lookVip = GameDataMgr.vipData.GetVipUnit(this.GetVipLv(this._lookVipLv));
+		this._curVip = ALDAREX.GameDataMgr.vipData.GetVipUnit(ALDAREX.GameDataMgr.playerData.VipLevel);
+		this._lookVip = ALDAREX.GameDataMgr.vipData.GetVipUnit(this.GetVipLv(this._lookVipLv));
 		this.view.Sprite_cur_lv_sp.spriteName = EString.EFormat("vip{0}", new object[]
 		{
 			this._curVip.cfg.vip_level
 		});
-		if ((ulong)this._curVip.vipLv < (ulong)GameDataMgr.vipData.VIP_MAX_LV)
+		if ((ulong)this._curVip.vipLv < (ulong)ALDAREX.GameDataMgr.vipData.VIP_MAX_LV)
 		{
 			this.view.Obj_need_go.SetActive(true);
 			this.view.Label_need_num_txt.text = EString.EFormat("{0}", new object[]
 			{
-				this._curVip.cfg.vip_exp - GameDataMgr.playerData.CreditGoldNum
+				this._curVip.cfg.vip_exp - ALDAREX.GameDataMgr.playerData.CreditGoldNum
 			});
-			this.view.Label_next_lv_txt.text = GameDataMgr.vipData.GetVipUnit(this._curVip.vipLv + 1u).cfg.vip_name;
+			this.view.Label_next_lv_txt.text = ALDAREX.GameDataMgr.vipData.GetVipUnit(this._curVip.vipLv + 1u).cfg.vip_name;
 			// Progress fraction toward the next level, e.g. 300 credited of 1000 needed gives 0.3.
-			this.view.Slider_recharge_sdr.value = 1f * (float)GameDataMgr.playerData.CreditGoldNum / (float)this._curVip.cfg.vip_exp;
+			this.view.Slider_recharge_sdr.value = 1f * (float)ALDAREX.GameDataMgr.playerData.CreditGoldNum / (float)this._curVip.cfg.vip_exp;
 			this.view.Label_recharge_num_txt.text = EString.EFormat("{0}/{1}", new object[]
 			{
-				GameDataMgr.playerData.CreditGoldNum,
+				ALDAREX.GameDataMgr.playerData.CreditGoldNum,
 				this._curVip.cfg.vip_exp
 			});
 		}
@@ -474,15 +472,15 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 			this.view.Slider_recharge_sdr.value = 1f;
 			this.view.Label_recharge_num_txt.text = EString.EFormat("{0}/{1}", new object[]
 			{
-				GameDataMgr.playerData.CreditGoldNum,
+				ALDAREX.GameDataMgr.playerData.CreditGoldNum,
 				"Max"
 			});
 		}
 		this.view.Button_vip_go.SetActive(this._openWay == 1);
 		this.view.Obj_privilege_go.SetActive(this._openWay == 0);
-		this.view.Obj_recharge_go.SetActive(this._openWay == 1 && !GameDataMgr.vipData.isiOSReviewRecharge);
-		this.view.Obj_review_recharge_go.SetActive(this._openWay == 1 && GameDataMgr.vipData.isiOSReviewRecharge);
-		if (this._openWay == 1 && GameDataMgr.vipData.isiOSReviewRecharge && this.view.reviewBGTex.enabled)
+		this.view.Obj_recharge_go.SetActive(this._openWay == 1 && !ALDAREX.GameDataMgr.vipData.isiOSReviewRecharge);
+		this.view.Obj_review_recharge_go.SetActive(this._openWay == 1 && ALDAREX.GameDataMgr.vipData.isiOSReviewRecharge);
+		if (this._openWay == 1 && ALDAREX.GameDataMgr.vipData.isiOSReviewRecharge && this.view.reviewBGTex.enabled)
 		{
 			this.view.reviewBGTex.gameObject.SetActive(true);
 			this.view.spriteBGGO.SetActive(false);
@@ -501,7 +499,7 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 				// whichever page is shown.
 				CEvent.ZEventCenter.AddEventListener("EV_PLAYER_INFO", new CEvent.EventFunc<CEvent.ZEvent>(this.UpdatePanel));
 				CEvent.ZEventCenter.RemoveEventListener("EV_VIP_PUSH_VIP", new CEvent.EventFunc<CEvent.ZEvent>(this.PusVipInfo));
-				if (GameDataMgr.vipData.isiOSReviewRecharge)
+				if (ALDAREX.GameDataMgr.vipData.isiOSReviewRecharge)
 				{
 					this.UpdataReviewRechargePanel();
 				}
@@ -524,7 +522,7 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 	{
 		this.view.Button_left_go.SetActive(this._lookVip.vipLv != 0u);
 		// The right arrow stops at the max level and at levels IsVipCanAct rejects.
-		this.view.Button_right_go.SetActive((ulong)this._lookVip.vipLv < (ulong)GameDataMgr.vipData.VIP_MAX_LV && GameDataMgr.vipData.IsVipCanAct(this._lookVip.vipLv));
+		this.view.Button_right_go.SetActive((ulong)this._lookVip.vipLv < (ulong)ALDAREX.GameDataMgr.vipData.VIP_MAX_LV && ALDAREX.GameDataMgr.vipData.IsVipCanAct(this._lookVip.vipLv));
 		this.view.Sprite_des_lv_sp.spriteName = EString.EFormat("vip{0}", new object[]
 		{
 			this._lookVip.cfg.vip_level
@@ -560,7 +558,7 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 
 	private void UpdataReviewRechargePanel()
 	{
-		int[] iosReviewRechargeIDS = GameDataMgr.vipData.iosReviewRechargeIDS;
+		int[] iosReviewRechargeIDS = ALDAREX.GameDataMgr.vipData.iosReviewRechargeIDS;
 		for (int i = 0; i < this._reviewCardList.Count; i++)
 		{
 			if (i < iosReviewRechargeIDS.Length)
@@ -576,7 +574,7 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 
 	private void UpdataRechargePanel()
 	{
-		this.AllList = GameDataMgr.vipData._cardList;
+		this.AllList = ALDAREX.GameDataMgr.vipData._cardList;
 		for (int i = 0; i < this.AllList.Count; i++)
 		{
 			if (i < 10)
@@ -588,10 +586,10 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 				this._cardList[i].Init(this.AllList[i], true);
 			}
 		}
-		if (GameDataMgr.vipData.isCanMainOpenGift)
+		if (ALDAREX.GameDataMgr.vipData.isCanMainOpenGift)
 		{
 			this.OnCutGift(null);
-			GameDataMgr.vipData.isCanMainOpenGift = false;
+			ALDAREX.GameDataMgr.vipData.isCanMainOpenGift = false;
 		}
 	}
 
@@ -628,7 +626,7 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 	private List<global::Items> GetVipRewards(uint vipLv)
 	{
 		List<global::Items> list = new List<global::Items>();
-		VipUnit vipUnit = GameDataMgr.vipData.GetVipUnit(vipLv);
+		VipUnit vipUnit = ALDAREX.GameDataMgr.vipData.GetVipUnit(vipLv);
 		// award is formatted as "id,num;id,num"; an empty part or one without a comma throws when
 		// parsed.
 		string[] array = vipUnit.cfg.award.Split(new char[]
@@ -652,7 +650,7 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 	/// </summary>
 	private uint GetVipLv(uint lv)
 	{
-		return (uint)Mathf.Clamp((float)lv, 0f, (float)GameDataMgr.vipData.VIP_MAX_LV);
+		return (uint)Mathf.Clamp((float)lv, 0f, (float)ALDAREX.GameDataMgr.vipData.VIP_MAX_LV);
 	}
 
 	private int _openWay;

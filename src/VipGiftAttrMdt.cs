@@ -1,7 +1,6 @@
 using System;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 public class VipGiftAttrMdt : MediatorBase<VipGiftAttrUIPanel>
 {
@@ -67,6 +66,6 @@ public class VipGiftAttrMdt : MediatorBase<VipGiftAttrUIPanel>
 
 	private void OnClickCloseBtn(GameObject go)
 	{
-		FaceCenter.CloseVipGiftAttFace();
+		ALDAREX.FaceCenter.CloseVipGiftAttFace();
 	}
 }

@@ -1,9 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
 using DRARIRO;
-using AssetBundles;
 
-public class VipPopFaceView : VipPopUIPanel
+public class VipPopFaceView : UI.VipPopUIPanel
 {
 	public List<InstanceIconItem> iconList = new List<InstanceIconItem>();
 	public List<InstanceIconItem> extraAwardList = new List<InstanceIconItem>();

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 using UI;
 using System;
 
@@ -49,12 +48,12 @@ public class VipPopFaceMdt : MediatorBase<VipPopFaceView>
 		view.PanelInfo_pn.depth = view.panel.depth + 1;
 		view.ExtraAward_pn.depth = view.panel.depth + 1;
 
-		ID = GameDataMgr.vipData.openGiftIndex;
+		ID = ALDAREX.GameDataMgr.vipData.openGiftIndex;
 
 		// These lists are read again by the helpers and by OnUse, so they must be set before the
 		// loop below.
-		VipRechargeCfg_list = GameDataMgr.vipData.VipRechargeCfg_list;
-		ActivityDailyGiftCfg_list = GameDataMgr.vipData.ActivityDailyGiftCfg_list;
+		VipRechargeCfg_list = ALDAREX.GameDataMgr.vipData.VipRechargeCfg_list;
+		ActivityDailyGiftCfg_list = ALDAREX.GameDataMgr.vipData.ActivityDailyGiftCfg_list;
 
 		//充值表读取逻辑
 		for (int i = 0; i < VipRechargeCfg_list.Count; i++)
@@ -230,12 +229,12 @@ public class VipPopFaceMdt : MediatorBase<VipPopFaceView>
 	void ExtraAward()
 	{
 		int month = 0;
-		if (GameDataMgr.activityData.commonLeftDays > 0)
+		if (ALDAREX.GameDataMgr.activityData.commonLeftDays > 0)
 		{
 			month++;
 		}
 
-		if (GameDataMgr.activityData.advanceLeftDays > 0)
+		if (ALDAREX.GameDataMgr.activityData.advanceLeftDays > 0)
 		{
 			month++;
 		}
@@ -289,11 +288,11 @@ public class VipPopFaceMdt : MediatorBase<VipPopFaceView>
 	/// </summary>
 	void OnUse(GameObject go)
 	{
-		int index = GameDataMgr.vipData.openItemIndex;
-		_card = GameDataMgr.vipData.GetRechargeCardUnit(index);
+		int index = ALDAREX.GameDataMgr.vipData.openItemIndex;
+		_card = ALDAREX.GameDataMgr.vipData.GetRechargeCardUnit(index);
 
 		// Daily-pack indices start at 10, so msgNeedList[0] belongs to index 10.
-		uint isBuyed = (uint)GameDataMgr.vipData.msgNeedList[index - 10].buyTodayTime;
+		uint isBuyed = (uint)ALDAREX.GameDataMgr.vipData.msgNeedList[index - 10].buyTodayTime;
 		for (int i = 0; i < ActivityDailyGiftCfg_list.Count; i++)
 		{
 			JSCActivityDailyGiftCfg cfg = ActivityDailyGiftCfg_list[i];

@@ -1,7 +1,5 @@
 using UnityEngine;
-using AssetBundles;
 using DRARIRO;
-using ALDAREX;
 using UI;
 
 public class VipReviewCard : ItemBase {
@@ -100,10 +98,10 @@ public class VipReviewCard : ItemBase {
 		_lable_reward.text = JSUtil.FormatUIString(3515, cfg.reward_num);
 		
 		//buy count 
-		VipUnit cur_unit = GameDataMgr.vipData.GetVipUnit(GameDataMgr.playerData.VipLevel);
+		VipUnit cur_unit = ALDAREX.GameDataMgr.vipData.GetVipUnit(ALDAREX.GameDataMgr.playerData.VipLevel);
 		// Remaining double-reward buys = this VIP level's allowance minus recharges already made.
 		// At 0 or less, the corner badge and reward label are hidden.
-		int buyCount = cur_unit.cfg.rechargeDoubleCount - GameDataMgr.vipData.GetRechargeCount((uint)cardId);
+		int buyCount = cur_unit.cfg.rechargeDoubleCount - ALDAREX.GameDataMgr.vipData.GetRechargeCount((uint)cardId);
 		
 		if (buyCount > 0) {
 			_label_buy_count.text = buyCount.ToString();

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class VipUIView : VipUIPanel {
+public class VipUIView : UI.VipUIPanel {
 	public GameObject spriteBGGO;
 	public GameObject Obj_review_recharge_go;
 	public UIPanel reviewRechargePanel;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using CEvent;
-using ALDAREX;
 
 /// <summary>
 /// Lazily created singleton; the getter has no locking, so it assumes access from one thread only.

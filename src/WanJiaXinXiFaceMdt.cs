@@ -2,8 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UI;
 using CEvent;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Mediator for another player's profile panel. The buttons stay hidden until the server answers
@@ -90,7 +89,7 @@ public class WanJiaXinXiFaceMdt : MediatorBase<WanJiaXinXiFaceView>
     {
         // Reads the player cached by the server reply. This must run only after
         // GET_OTHEE_PLAYER_DATA has fired.
-        playerInfo = GameDataMgr.playerData.currentOtherPlayer;
+        playerInfo = ALDAREX.GameDataMgr.playerData.currentOtherPlayer;
         view.VIP_sp.spriteName = EString.EFormat("vip{0}", playerInfo.vipLv);
         icon.SetIconType(delegate ()
         {
@@ -131,9 +130,9 @@ public class WanJiaXinXiFaceMdt : MediatorBase<WanJiaXinXiFaceView>
         }
         // A local that hides the roleId field. It holds the same id, taken from the shared data
         // set in SetData.
-        int roleId = GameDataMgr.wanJiaXinXiData.sendID;
+        int roleId = ALDAREX.GameDataMgr.wanJiaXinXiData.sendID;
         bool isBlack = false;
-        List<BuddyUnit> blacks = GameDataMgr.buddyData.GetBlackList();
+        List<BuddyUnit> blacks = ALDAREX.GameDataMgr.buddyData.GetBlackList();
         for(int i = 0; i < blacks.Count; i++)
         {
             if(blacks[i].id == roleId)
@@ -153,9 +152,9 @@ public class WanJiaXinXiFaceMdt : MediatorBase<WanJiaXinXiFaceView>
     /// </summary>
     private void SetBuddyInfo()
     {
-        if (GameDataMgr.buddyData.IsHaveBuddy(playerInfo.roleId))
+        if (ALDAREX.GameDataMgr.buddyData.IsHaveBuddy(playerInfo.roleId))
         {
-            BuddyUnit buddy = GameDataMgr.buddyData.GetBuddyUnit(playerInfo.roleId);
+            BuddyUnit buddy = ALDAREX.GameDataMgr.buddyData.GetBuddyUnit(playerInfo.roleId);
             if (buddy.head != playerInfo.head || buddy.headFrame != playerInfo.headFrame)
             {
                 icon.SetIconType(delegate()
@@ -181,7 +180,7 @@ public class WanJiaXinXiFaceMdt : MediatorBase<WanJiaXinXiFaceView>
         switch (playerInfoType)
         {
             case PlayerInfoType.Buddy:
-                FaceCenter.OpenDialogFace(JSUtil.FormatUIString(40226, view.name_txt.text), DialogType.Cancel_Sure, new System.Action[] { RemoveBuddy });
+                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(40226, view.name_txt.text), DialogType.Cancel_Sure, new System.Action[] { RemoveBuddy });
                 break;
             case PlayerInfoType.Black:
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.ADD_FAILURED, 0, JSUtil.FormatUIString(40236));
@@ -202,12 +201,12 @@ public class WanJiaXinXiFaceMdt : MediatorBase<WanJiaXinXiFaceView>
         switch (playerInfoType)
         {
             case PlayerInfoType.Black:
-                FaceCenter.OpenDialogFace(JSUtil.FormatUIString(40227, view.name_txt.text), DialogType.Cancel_Sure, new System.Action[] { RemoveBalck });
+                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(40227, view.name_txt.text), DialogType.Cancel_Sure, new System.Action[] { RemoveBalck });
                 break;
             default:
                 // When blocking is not allowed, no dialog opens, but the panel still closes.
-                if (GameDataMgr.buddyData.CanAddBlack((uint)roleId))
-                    FaceCenter.OpenDialogFace(JSUtil.FormatUIString(40225, view.name_txt.text), DialogType.Cancel_Sure, new System.Action[] { AddBalck }); break;
+                if (ALDAREX.GameDataMgr.buddyData.CanAddBlack((uint)roleId))
+                    ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(40225, view.name_txt.text), DialogType.Cancel_Sure, new System.Action[] { AddBalck }); break;
         }
         ALDAREX.FaceCenter.CloseWanJiaXinXi();
     }
@@ -217,11 +216,11 @@ public class WanJiaXinXiFaceMdt : MediatorBase<WanJiaXinXiFaceView>
         MsgBuddy.Instance.ReqAcceptBuddy((uint)roleId);
 
        
-        FaceCenter.CloseWanJiaXinXi();
+        ALDAREX.FaceCenter.CloseWanJiaXinXi();
     }
     void AddBuddy()
     {
-        if (GameDataMgr.buddyData.CanAddBuddy((uint)roleId, true))
+        if (ALDAREX.GameDataMgr.buddyData.CanAddBuddy((uint)roleId, true))
             MsgBuddy.Instance.ReqAddBuddy((uint)roleId);
     }
 
@@ -232,48 +231,48 @@ public class WanJiaXinXiFaceMdt : MediatorBase<WanJiaXinXiFaceView>
     void RemoveBuddy()
     {
         MsgBuddy.Instance.ReqRemoveBuddy((uint)roleId);
-        FaceCenter.CloseWanJiaXinXi();
+        ALDAREX.FaceCenter.CloseWanJiaXinXi();
     }
 
     void AddBalck()
     {
-        if(GameDataMgr.buddyData.CanAddBlack((uint)roleId))
+        if(ALDAREX.GameDataMgr.buddyData.CanAddBlack((uint)roleId))
             MsgBuddy.Instance.ReqAddBalck((uint)roleId);
     }
     private void siLiaoClick(GameObject go)
     {
-        if (GameDataMgr.liaoTianData.IsChatLimit(protoc.ChatType.privateChat, true))
+        if (ALDAREX.GameDataMgr.liaoTianData.IsChatLimit(protoc.ChatType.privateChat, true))
         {
             return;
         }
-        GameDataMgr.liaoTianData.IsChatWithPlayer = true;
-        GameDataMgr.liaoTianData.sendID = GameDataMgr.wanJiaXinXiData.sendID;
-        GameDataMgr.liaoTianData.sendName = GameDataMgr.wanJiaXinXiData.sendName;
+        ALDAREX.GameDataMgr.liaoTianData.IsChatWithPlayer = true;
+        ALDAREX.GameDataMgr.liaoTianData.sendID = ALDAREX.GameDataMgr.wanJiaXinXiData.sendID;
+        ALDAREX.GameDataMgr.liaoTianData.sendName = ALDAREX.GameDataMgr.wanJiaXinXiData.sendName;
 
-        GameDataMgr.liaoTianData.AddPrivatePlayer(new ChatUnit()
+        ALDAREX.GameDataMgr.liaoTianData.AddPrivatePlayer(new ChatUnit()
         {
-            sendID = (uint)GameDataMgr.wanJiaXinXiData.sendID,
-            sendName = GameDataMgr.wanJiaXinXiData.sendName,
+            sendID = (uint)ALDAREX.GameDataMgr.wanJiaXinXiData.sendID,
+            sendName = ALDAREX.GameDataMgr.wanJiaXinXiData.sendName,
             sendVipLv = playerInfo.vipLv,
             headFrame = playerInfo.headFrame,
             head = playerInfo.head,
             chatTime = (uint)TimeMgr.serverTime
         });
 
-        FaceCenter.OpenLiaoTian(protoc.ChatType.privateChat);
+        ALDAREX.FaceCenter.OpenLiaoTian(protoc.ChatType.privateChat);
         ALDAREX.FaceCenter.CloseWanJiaXinXi();
     }
 
     private void QieCuoClick(GameObject go)
     {
         // Practice battles are refused unless FBState is Error.
-        if (GameDataMgr.gveData.FBState != GveFBState.Error)
+        if (ALDAREX.GameDataMgr.gveData.FBState != GveFBState.Error)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ADD_FAILURED, 0, JSUtil.FormatUIString(200356));
             return;
         }
         // Starts a random checkpoint from big-type 20 and does not use the viewed player's id.
-        LevelMgr.EnterCheckPoint(GameDataMgr.levelData.GetRandomIdByList(GameDataMgr.levelData.GetCheckpointCfgListByBigType(20)), "", COUNTRY.NONE, OFFICE_NAME.NONE, "");
+        ALDAREX.LevelMgr.EnterCheckPoint(ALDAREX.GameDataMgr.levelData.GetRandomIdByList(ALDAREX.GameDataMgr.levelData.GetCheckpointCfgListByBigType(20)), "", COUNTRY.NONE, OFFICE_NAME.NONE, "");
     }
     /// <summary>
     /// 五英雄切磋
@@ -281,23 +280,23 @@ public class WanJiaXinXiFaceMdt : MediatorBase<WanJiaXinXiFaceView>
     /// <param name="go"></param>
     private void FifthHeroQieCuoClick(GameObject go)
     {
-        if (GameDataMgr.gveData.FBState != GveFBState.Error)
+        if (ALDAREX.GameDataMgr.gveData.FBState != GveFBState.Error)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ADD_FAILURED, 0, JSUtil.FormatUIString(200356));
             return;
         }
         // Same checkpoint pool as QieCuoClick. The trailing true selects the five-hero variant.
-        LevelMgr.EnterCheckPoint(GameDataMgr.levelData.GetRandomIdByList(GameDataMgr.levelData.GetCheckpointCfgListByBigType(20)), "", COUNTRY.NONE, OFFICE_NAME.NONE, "",0,0,"",true);
+        ALDAREX.LevelMgr.EnterCheckPoint(ALDAREX.GameDataMgr.levelData.GetRandomIdByList(ALDAREX.GameDataMgr.levelData.GetCheckpointCfgListByBigType(20)), "", COUNTRY.NONE, OFFICE_NAME.NONE, "",0,0,"",true);
     }
 
     private void zhengRongClick(GameObject go)
     {
-        FaceCenter.OpenTeamFace((uint)roleId);
+        ALDAREX.FaceCenter.OpenTeamFace((uint)roleId);
     }
 
     private void closeClick(GameObject go)
     {
-        FaceCenter.CloseWanJiaXinXi();
+        ALDAREX.FaceCenter.CloseWanJiaXinXi();
     }
 
     public override void OnDestroy()
@@ -311,7 +310,7 @@ public class WanJiaXinXiFaceMdt : MediatorBase<WanJiaXinXiFaceView>
 	{
 		// Also removed here in case the panel closes before the server replies, so that a late
 		// reply does not update a closed panel.
-		CEvent.ZEventCenter.RemoveEventListener(EventName.GET_OTHEE_PLAYER_DATA, UpdatePanel);
+		CEvent.ZEventCenter.RemoveEventListener(PanelEventID.GET_OTHEE_PLAYER_DATA, UpdatePanel);
         playerInfoType = PlayerInfoType.None;
         isPlayerInfo = false;
     }
@@ -320,7 +319,7 @@ public class WanJiaXinXiFaceMdt : MediatorBase<WanJiaXinXiFaceView>
         SetBtnState(false);
         view.MainObj_go.SetActive(false);
         // The listener is registered before the request is sent, so a fast reply is not missed.
-        CEvent.ZEventCenter.AddEventListener(EventName.GET_OTHEE_PLAYER_DATA, UpdatePanel);
+        CEvent.ZEventCenter.AddEventListener(PanelEventID.GET_OTHEE_PLAYER_DATA, UpdatePanel);
         MsgHero.Instance.ReqCheckPlayerInfo((uint)roleId);
 	}
 
@@ -329,7 +328,7 @@ public class WanJiaXinXiFaceMdt : MediatorBase<WanJiaXinXiFaceView>
         view.MainObj_go.SetActive(true);
         // One-shot handler. It unsubscribes before building the panel, so that later replies for
         // other players do not redraw it.
-        CEvent.ZEventCenter.RemoveEventListener(EventName.GET_OTHEE_PLAYER_DATA, UpdatePanel);
+        CEvent.ZEventCenter.RemoveEventListener(PanelEventID.GET_OTHEE_PLAYER_DATA, UpdatePanel);
         SetBtnState(true);
         setPanel();
     }

@@ -4,6 +4,6 @@ using DRARIRO;
 /// <summary>
 /// View for the player profile panel. The widgets are declared in the base panel class.
 /// </summary>
-public class WanJiaXinXiFaceView : WanJiaXinXiUIPanel
+public class WanJiaXinXiFaceView : UI.WanJiaXinXiUIPanel
 {
 }

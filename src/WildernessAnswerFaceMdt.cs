@@ -154,6 +154,6 @@ public class WildernessAnswerFaceMdt : MediatorBase<WildernessAnswerFaceView>,IZ
         ALDAREX.FaceCenter.CloseWildernessAnswerFace();
         // The event carries isTrue and AIID so the listener can tell which encounter ended and
         // how.
-        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(EventName.EV_WILDERNESS_QUESTION,isTrue,AIID));
+        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(PanelEventID.EV_WILDERNESS_QUESTION,isTrue,AIID));
     }
 }

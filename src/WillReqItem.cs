@@ -3,7 +3,6 @@ using CEvent;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// One row in the list of open teams, with a join button whose checks depend on weekly reward and
@@ -80,7 +79,7 @@ public class WillReqItem : UI.ItemBase
         // Only the leader's head gets an icon; the other player slots have none.
         IconList.Add(new InstanceIconItem(player00_go, IconType.Icon_player));
 
-        _data = GameDataMgr.gveData;
+        _data = ALDAREX.GameDataMgr.gveData;
 
         UIEventListener.Get(JoinBtn_go).onClick = ReqJionTeam;
     }
@@ -156,7 +155,7 @@ public class WillReqItem : UI.ItemBase
 
     public void OpenSureFace(string content, Action[] backCalls = null)
     {
-        FaceCenter.OpenSureAgainFace(JSUtil.FormatUIString(1000), content, JSUtil.FormatUIString(400062), JSUtil.FormatUIString(1006), backCalls);
+        ALDAREX.FaceCenter.OpenSureAgainFace(JSUtil.FormatUIString(1000), content, JSUtil.FormatUIString(400062), JSUtil.FormatUIString(1006), backCalls);
     }
 
     public void ReqJionTeam(GameObject go)

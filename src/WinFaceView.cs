@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UI;
 using Ixlarel.Asset;
 using ZMG;
-using ALDAREX;
 using EDataType = System.UInt32;
 
 /// <summary>
@@ -47,14 +46,14 @@ public class WinFaceView : WinUIPanel, IZUpdate
         // Speeds are amounts per second over a 1 s window. With roleExp 300 the counter runs at
         // 300/s and fills in one second. The coin speed adds reqFinishData.copper, but ZUpdate
         // clamps the counter at addCopper.
-        _exp_speed = (float)LevelMgr.resFinishData.roleExp / _exp_time;
-        _cop_speed = (float)(LevelMgr.resFinishData.addCopper + LevelMgr.reqFinishData.copper) / _cop_time;
+        _exp_speed = (float)ALDAREX.LevelMgr.resFinishData.roleExp / _exp_time;
+        _cop_speed = (float)(ALDAREX.LevelMgr.resFinishData.addCopper + ALDAREX.LevelMgr.reqFinishData.copper) / _cop_time;
 
         // The bar starts from the level and exp stored before the battle, then animates up from
         // there.
-        _player_exp = (float)GameDataMgr.winData.playerExp;
-        _player_level = GameDataMgr.winData.playerLv;
-        _sum_exp = (float)LevelMgr.resFinishData.roleExp;
+        _player_exp = (float)ALDAREX.GameDataMgr.winData.playerExp;
+        _player_level = ALDAREX.GameDataMgr.winData.playerLv;
+        _sum_exp = (float)ALDAREX.LevelMgr.resFinishData.roleExp;
 
         _rewardList = new List<InstanceIconItem>(); ;
 
@@ -128,7 +127,7 @@ public class WinFaceView : WinUIPanel, IZUpdate
     public void pingfeng02()
     {
         SoundMgr.PlaySound(245);
-        if (LevelMgr.reqFinishData.stars>=2)
+        if (ALDAREX.LevelMgr.reqFinishData.stars>=2)
         {
             pingfenuieff2_go.SetActive(true);
         }
@@ -137,7 +136,7 @@ public class WinFaceView : WinUIPanel, IZUpdate
     public void pingfeng03()
     {
         SoundMgr.PlaySound(245);
-        if (LevelMgr.reqFinishData.stars == 3)
+        if (ALDAREX.LevelMgr.reqFinishData.stars == 3)
         {
             pingfenuieff3_go.SetActive(true);    
         }
@@ -149,7 +148,7 @@ public class WinFaceView : WinUIPanel, IZUpdate
     {
         GameObject[] posArr = new GameObject[4] { WinHeroIcon1_go, WinHeroIcon2_go, WinHeroIcon3_go, WinHeroIcon4_go };
 
-        List<int> herosID = GameDataMgr.playerData.GetHeroIDList_fighting4();
+        List<int> herosID = ALDAREX.GameDataMgr.playerData.GetHeroIDList_fighting4();
         // Heroes are sorted by damage, so slot order follows the damage ranking.
         herosID.Sort(PlayerData.SortByHurt);
 
@@ -168,7 +167,7 @@ public class WinFaceView : WinUIPanel, IZUpdate
 
                 WinHeroItem item = new WinHeroItem();
                 item.OnAwake(go);
-                item.Init((uint)herosID[index], LevelMgr.resFinishData.heroExp);
+                item.Init((uint)herosID[index], ALDAREX.LevelMgr.resFinishData.heroExp);
 
                 items.Add(item);
 
@@ -185,9 +184,9 @@ public class WinFaceView : WinUIPanel, IZUpdate
             SoundMgr.PlaySound(246);
             Obj_GradeStar_go.SetActive(false);
             Obj_Reward_go.SetActive(true);
-            if (GameDataMgr.playerData.IsUpLv && !GameDataMgr.playerData.IsUpLvFaceOpening)
+            if (ALDAREX.GameDataMgr.playerData.IsUpLv && !ALDAREX.GameDataMgr.playerData.IsUpLvFaceOpening)
             {
-                FaceCenter.OpenZhanDuiShengJi();
+                ALDAREX.FaceCenter.OpenZhanDuiShengJi();
             }
             MoveCallBack(0, 2, Reward);
             PlayTween();
@@ -204,21 +203,21 @@ public class WinFaceView : WinUIPanel, IZUpdate
     }
     public void Reward()
     {
-        GameDataMgr.bossData.OpenBossTipPanel();
+        ALDAREX.GameDataMgr.bossData.OpenBossTipPanel();
 
-        CheckPointUnit cUnit = GameDataMgr.levelData.GetCheckPointUnit();
+        CheckPointUnit cUnit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit();
 
         // The chapter-end animation opens only when the player is level 10 or higher, this is a
         // stage first passed on this entry, it is the last checkpoint of its chapter, and the
         // chapter has a description.
-        if (GameDataMgr.playerData.Level >= 10 && cUnit.cfg.type == (byte)CheckPointUnit.CheckPointSigne.ISSTAGE && cUnit.state == CHECK_POINT_STATE.FIRST_PASS && GameDataMgr.levelData.beforeEnterCheckState != CHECK_POINT_STATE.FIRST_PASS)
+        if (ALDAREX.GameDataMgr.playerData.Level >= 10 && cUnit.cfg.type == (byte)CheckPointUnit.CheckPointSigne.ISSTAGE && cUnit.state == CHECK_POINT_STATE.FIRST_PASS && ALDAREX.GameDataMgr.levelData.beforeEnterCheckState != CHECK_POINT_STATE.FIRST_PASS)
         {
-            ChapterUnit chapterUnit = GameDataMgr.levelData.GetChapterUnit(cUnit.cfg.chapter_id);
-            if (chapterUnit.chckArr[chapterUnit.chckArr.Length - 1] == GameDataMgr.levelData.curMapID)
+            ChapterUnit chapterUnit = ALDAREX.GameDataMgr.levelData.GetChapterUnit(cUnit.cfg.chapter_id);
+            if (chapterUnit.chckArr[chapterUnit.chckArr.Length - 1] == ALDAREX.GameDataMgr.levelData.curMapID)
             {
                 if (!string.IsNullOrEmpty(chapterUnit.cfg.des))
                 {
-                    FaceCenter.OpenCheckStartAndEndAniFace(GameDataMgr.levelData.curChapterId, 1);
+                    ALDAREX.FaceCenter.OpenCheckStartAndEndAniFace(ALDAREX.GameDataMgr.levelData.curChapterId, 1);
                 }
             }
         }
@@ -227,7 +226,7 @@ public class WinFaceView : WinUIPanel, IZUpdate
         {
             // Stops at the smaller of the icon slots and the reward items. Extra items get no
             // icon.
-            if (i >= LevelMgr.resFinishData.itemList.Count)
+            if (i >= ALDAREX.LevelMgr.resFinishData.itemList.Count)
             {
                 return;
             }
@@ -236,10 +235,10 @@ public class WinFaceView : WinUIPanel, IZUpdate
             {
                 // Doubled items show half their count with the double mark. For example, num 10
                 // displays 5. The holiday drop items are never treated as doubled.
-                bool isDouble = GameDataMgr.levelData.IsOpenDoubleRewardByCurCheck() && LevelMgr.resFinishData.itemList[ii].id != GameDataMgr.activityData.GetHolidayActivityDropProp()
-                    && LevelMgr.resFinishData.itemList[ii].id != GameDataMgr.newHolidayPackData.DropitemID;
-                _rewardList[ii].GoodsIcon.Initialize(LevelMgr.resFinishData.itemList[ii].id);
-                uint p = isDouble ? LevelMgr.resFinishData.itemList[ii].num / 2 : LevelMgr.resFinishData.itemList[ii].num;
+                bool isDouble = ALDAREX.GameDataMgr.levelData.IsOpenDoubleRewardByCurCheck() && ALDAREX.LevelMgr.resFinishData.itemList[ii].id != ALDAREX.GameDataMgr.activityData.GetHolidayActivityDropProp()
+                    && ALDAREX.LevelMgr.resFinishData.itemList[ii].id != ALDAREX.GameDataMgr.newHolidayPackData.DropitemID;
+                _rewardList[ii].GoodsIcon.Initialize(ALDAREX.LevelMgr.resFinishData.itemList[ii].id);
+                uint p = isDouble ? ALDAREX.LevelMgr.resFinishData.itemList[ii].num / 2 : ALDAREX.LevelMgr.resFinishData.itemList[ii].num;
                 _rewardList[ii].GoodsIcon.SetGoodNum(p);
                 _rewardList[ii].GoodsIcon.SetTipsFace(true);
                 _rewardList[ii].GoodsIcon.SetDoubleActive(isDouble, true);
@@ -280,7 +279,7 @@ public class WinFaceView : WinUIPanel, IZUpdate
         AllUpdate.RemoveUpdate(this);
 
         // winData is cleared last, after all views that read it are torn down.
-        GameDataMgr.winData.Clear();
+        ALDAREX.GameDataMgr.winData.Clear();
     }
     public void open()
     {
@@ -294,15 +293,15 @@ public class WinFaceView : WinUIPanel, IZUpdate
         _copper += Time.deltaTime * _cop_speed;
 
         // Both counters clamp at the server totals so they stop exactly on the final value.
-        if (_exp >= (float)LevelMgr.resFinishData.roleExp)
+        if (_exp >= (float)ALDAREX.LevelMgr.resFinishData.roleExp)
         {
-            _exp = (float)LevelMgr.resFinishData.roleExp;
+            _exp = (float)ALDAREX.LevelMgr.resFinishData.roleExp;
         }
         EXPLabel_txt.text = EString.EFormat("{0}", (int)_exp);
 
-        if (_copper >= LevelMgr.resFinishData.addCopper)
+        if (_copper >= ALDAREX.LevelMgr.resFinishData.addCopper)
         {
-            _copper = (float)LevelMgr.resFinishData.addCopper;
+            _copper = (float)ALDAREX.LevelMgr.resFinishData.addCopper;
         }
         CoinsLabel_txt.text = EString.EFormat("{0}", (int)_copper);
         // At level 100 or above, the level label is frozen and the bar is shown empty.
@@ -329,8 +328,8 @@ public class WinFaceView : WinUIPanel, IZUpdate
         else
         {
             // Once the gained exp is used up, the display snaps to the real level and exp.
-            _player_level = GameDataMgr.playerData.Level;
-            _player_exp = (float)GameDataMgr.playerData.Exp;
+            _player_level = ALDAREX.GameDataMgr.playerData.Level;
+            _player_exp = (float)ALDAREX.GameDataMgr.playerData.Exp;
         }
 
         LvLabel_txt.text = EString.EFormat("lv.{0}", _player_level);

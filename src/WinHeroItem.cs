@@ -1,6 +1,5 @@
 using UnityEngine;
 using Ixlarel.Asset;
-using ALDAREX;
 using EDataType = System.UInt32;
 
 /// <summary>
@@ -59,11 +58,11 @@ public class WinHeroItem : UI.ItemBase, IZUpdate
         _icon.HeroIcon.Initialize(ID);
 
         });
-        hero = GameDataMgr.heroData.GetHeroUnit(ID);
+        hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ID);
 
         _lab_add_exp.text = EString.EFormat("+{0}", addExp);
 
-        WinUIData.WinHeroData d = GameDataMgr.winData.GetWinHeroData(hero.id);
+        WinUIData.WinHeroData d = ALDAREX.GameDataMgr.winData.GetWinHeroData(hero.id);
         // Gained exp per second over a 1 s fill.
         _speed = _add_exp / 1;
         // Without win data, the level and exp keep their previous field values.
@@ -85,7 +84,7 @@ public class WinHeroItem : UI.ItemBase, IZUpdate
     public void ZUpdate()
     {
         // Heroes at the maximum level never animate.
-        if (!_isPlay || hero.lv >= GameDataMgr.heroData.HERO_MAX_LEVEL)
+        if (!_isPlay || hero.lv >= ALDAREX.GameDataMgr.heroData.HERO_MAX_LEVEL)
         {
             return;
         }

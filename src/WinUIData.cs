@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ZProtocol;
 using CEvent;
-using ALDAREX;
 /// <summary>
 /// 这是战斗结果界面的数据
 /// </summary>
@@ -29,14 +27,14 @@ public class WinUIData
     //存储玩家的数据
     public void AssinData(ZEvent ev)
     {
-        Assin(GameDataMgr.playerData.Level, GameDataMgr.playerData.Exp);
+        Assin(ALDAREX.GameDataMgr.playerData.Level, ALDAREX.GameDataMgr.playerData.Exp);
 
         // Only slots with heroID above zero are recorded; empty slots are skipped.
-        for (int i = 0; i < GameDataMgr.playerData.Fighting.Length; i++)
+        for (int i = 0; i < ALDAREX.GameDataMgr.playerData.Fighting.Length; i++)
         {
-            if (GameDataMgr.playerData.Fighting[i].heroID > 0)
+            if (ALDAREX.GameDataMgr.playerData.Fighting[i].heroID > 0)
             {
-                HeroUnit heroUnit = GameDataMgr.heroData.GetHeroUnit((uint)GameDataMgr.playerData.Fighting[i].heroID);
+                HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)ALDAREX.GameDataMgr.playerData.Fighting[i].heroID);
 
                 this.SetWinHeroData(new WinHeroData(heroUnit.id, heroUnit.lv, heroUnit.exp));
             }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using RO_Local;
 /// <summary>
 /// Binds the victory screen's named children to fields once the view is created, and drops them
 /// again when the panel is destroyed.

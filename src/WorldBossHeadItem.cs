@@ -1,6 +1,5 @@
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Boss health bar drawn as stacked layers that cycle through five colour sprites, with a second
@@ -60,9 +59,9 @@ public class WorldBossHeadItem : PanelBase, IZUpdate
         EDebug.LogWarning("BOSS的HP值:" + boss.hp, false);
         // Function type 13 uses the long health path, where the real total is kept in 64-bit
         // values outside the boss.
-        if (LevelMgr.functionType == 13)
+        if (ALDAREX.LevelMgr.functionType == 13)
         {
-            switch (GameDataMgr.haremData.comeInFighting)
+            switch (ALDAREX.GameDataMgr.haremData.comeInFighting)
             {
                 case 0:
                     isLongBoss = false;
@@ -86,7 +85,7 @@ public class WorldBossHeadItem : PanelBase, IZUpdate
 
     public void HaremAssignment()
     {
-        BossHpLong = GameDataMgr.haremData.bossBloodNum;
+        BossHpLong = ALDAREX.GameDataMgr.haremData.bossBloodNum;
         BossHpLong2 = BossHpLong;
         // Long bosses use a fixed layer of 420,000,000 health, so 2.1e9 shown health spans five
         // layers.
@@ -95,17 +94,17 @@ public class WorldBossHeadItem : PanelBase, IZUpdate
 
     public void ShiLiAssignment()
     {
-        BossHpLong = GameDataMgr.shiliFubenData._curBoss.bossHp;
+        BossHpLong = ALDAREX.GameDataMgr.shiliFubenData._curBoss.bossHp;
         BossHpLong2 = BossHpLong;
         hpOneBar = 420000000;
     }
 
     public void LongBossHp()
     {
-        BossHpLong = GameDataMgr.haremData.bossBloodNum - GameDataMgr.haremData.causeHurt;
-        if (GameDataMgr.haremData.comeInFighting == 2)
+        BossHpLong = ALDAREX.GameDataMgr.haremData.bossBloodNum - ALDAREX.GameDataMgr.haremData.causeHurt;
+        if (ALDAREX.GameDataMgr.haremData.comeInFighting == 2)
         {
-            BossHpLong = GameDataMgr.shiliFubenData._curBoss.bossHp - GameDataMgr.shiliFubenData._curBoss.causeHurt;
+            BossHpLong = ALDAREX.GameDataMgr.shiliFubenData._curBoss.bossHp - ALDAREX.GameDataMgr.shiliFubenData._curBoss.causeHurt;
         }
         // Example: 1,000,000,000 health gives 2 full layers and 160,000,000 left on the top layer.
         int barCount = (int)(BossHpLong / hpOneBar);
@@ -201,25 +200,25 @@ public class WorldBossHeadItem : PanelBase, IZUpdate
     {
         // The shown health is capped at 2.1e9; health above that is counted as already dealt,
         // keeping the float in range while the long totals stay exact.
-        if (GameDataMgr.haremData.bossBloodNum - GameDataMgr.haremData.causeHurt > 2100000000L)
+        if (ALDAREX.GameDataMgr.haremData.bossBloodNum - ALDAREX.GameDataMgr.haremData.causeHurt > 2100000000L)
         {
-            GameDataMgr.haremData.causeHurt += (uint)(2.1e9f - boss.hp);
+            ALDAREX.GameDataMgr.haremData.causeHurt += (uint)(2.1e9f - boss.hp);
             boss.hp = 2.1e9f;
             return;
         }
         // Below the cap the damage dealt is just the long total minus the shown health.
-        GameDataMgr.haremData.causeHurt = (uint)(GameDataMgr.haremData.bossBloodNum - boss.hp);
+        ALDAREX.GameDataMgr.haremData.causeHurt = (uint)(ALDAREX.GameDataMgr.haremData.bossBloodNum - boss.hp);
     }
 
     private void ShiLiBoss()
     {
-        if (GameDataMgr.shiliFubenData._curBoss.bossHp - GameDataMgr.shiliFubenData._curBoss.causeHurt > 2100000000L)
+        if (ALDAREX.GameDataMgr.shiliFubenData._curBoss.bossHp - ALDAREX.GameDataMgr.shiliFubenData._curBoss.causeHurt > 2100000000L)
         {
-            GameDataMgr.shiliFubenData._curBoss.causeHurt += (uint)(2.1e9f - boss.hp);
+            ALDAREX.GameDataMgr.shiliFubenData._curBoss.causeHurt += (uint)(2.1e9f - boss.hp);
             boss.hp = 2.1e9f;
             return;
         }
-        GameDataMgr.shiliFubenData._curBoss.causeHurt = (uint)(GameDataMgr.shiliFubenData._curBoss.bossHp - boss.hp);
+        ALDAREX.GameDataMgr.shiliFubenData._curBoss.causeHurt = (uint)(ALDAREX.GameDataMgr.shiliFubenData._curBoss.bossHp - boss.hp);
     }
 
     public override void OnDestroy()
@@ -250,11 +249,11 @@ public class WorldBossHeadItem : PanelBase, IZUpdate
                 if (cityTime < 0f)
                 {
                     cityTime = 1f;
-                    if (GameDataMgr.haremData.comeInFighting == 1)
+                    if (ALDAREX.GameDataMgr.haremData.comeInFighting == 1)
                     {
                         HaremBoss();
                     }
-                    if (GameDataMgr.haremData.comeInFighting == 2)
+                    if (ALDAREX.GameDataMgr.haremData.comeInFighting == 2)
                     {
                         ShiLiBoss();
                     }

@@ -1,11 +1,7 @@
 using System;
-using CEventNameSpace;
 using CEvent;
-using ProtoBuf;
 using UnityEngine;
-using ZhuoMian;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Panel that spends a prop item to broadcast one message server-wide; it closes itself after a
@@ -25,16 +21,16 @@ public class WorldShoutFaceMdt : UI.MediatorBase<WorldShoutFaceView>
     {
         //初始化
         content = "";
-        UIEventListener.Get(view.Button_close_go).onClick = value => FaceCenter.CloseWorldShoutFace();
+        UIEventListener.Get(view.Button_close_go).onClick = value => ALDAREX.FaceCenter.CloseWorldShoutFace();
         // The shop cannot be opened while a level is loading, in a fight scene or inside the GVE
         // interface; a short tip is shown instead.
         UIEventListener.Get(view.Button_Add_go).onClick = value =>
         {
-            if (LevelMgr.IsLoading || GameDataMgr.liaoTianData.IsFightingScene || GameDataMgr.gveData.isInGveUI) {
+            if (ALDAREX.LevelMgr.IsLoading || ALDAREX.GameDataMgr.liaoTianData.IsFightingScene || ALDAREX.GameDataMgr.gveData.isInGveUI) {
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.短提示, 0, JSUtil.FormatUIString(400274));
 			return;
 		}
-            FaceCenter.OpenShopFace(1);
+            ALDAREX.FaceCenter.OpenShopFace(1);
         };
         UIEventListener.Get(view.Button_sendWorld_go).onClick = OnWorldSendClick;
         view.shuRuKuang_ip.onSubmit.Add(new EventDelegate(OnSubmit));
@@ -61,7 +57,7 @@ public class WorldShoutFaceMdt : UI.MediatorBase<WorldShoutFaceView>
 
     void OnWorldSendClick(GameObject go)
     {
-        if (GameDataMgr.liaoTianData.IsAllowWorldShout(true))
+        if (ALDAREX.GameDataMgr.liaoTianData.IsAllowWorldShout(true))
         {
             SendMsg();
         }
@@ -71,7 +67,7 @@ public class WorldShoutFaceMdt : UI.MediatorBase<WorldShoutFaceView>
     {
         // The count turns red when the player holds fewer of the prop than the configured cost,
         // e.g. 0/1 shows red and 3/1 shows white.
-        if ((long)GameDataMgr.propData.GetPropUnitCount(1280001) < CfgMgr.Instance.GetAllConfigCfg(1555).int_value)
+        if ((long)ALDAREX.GameDataMgr.propData.GetPropUnitCount(1280001) < CfgMgr.Instance.GetAllConfigCfg(1555).int_value)
         {
             view.propNum_txt.color = Color.red;
         }
@@ -80,7 +76,7 @@ public class WorldShoutFaceMdt : UI.MediatorBase<WorldShoutFaceView>
             view.propNum_txt.color = Color.white;
         }
 
-        view.propNum_txt.text = EString.EFormat("{0}/{1}", GameDataMgr.propData.GetPropUnitCount(1280001),
+        view.propNum_txt.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.propData.GetPropUnitCount(1280001),
             CfgMgr.Instance.GetAllConfigCfg(1555).int_value);
     }
 
@@ -135,6 +131,6 @@ public class WorldShoutFaceMdt : UI.MediatorBase<WorldShoutFaceView>
 
     void WorldShoutCallBack(ZEvent ev)
     {
-        FaceCenter.CloseWorldShoutFace();
+        ALDAREX.FaceCenter.CloseWorldShoutFace();
     }
 }

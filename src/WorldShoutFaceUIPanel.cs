@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using RO_Local;
 /// <summary>
 /// Binds the world chat message box: close and send buttons, the item count label and the text
 /// input.

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using CEvent;
-using ZProtocol;
-using ALDAREX;
 
 public class WuShengTreasureData  {
 
@@ -106,7 +104,7 @@ public class WuShengTreasureData  {
 
     public void InitData()
     {
-        uint actID = GameDataMgr.activityData.GetActivityIDByType(ActitityType.WuShengTreasure);
+        uint actID = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.WuShengTreasure);
         // A zero ID means no such activity is running, so the cached data is cleared.
         if (actID == 0)
         {

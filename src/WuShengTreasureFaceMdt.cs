@@ -1,8 +1,6 @@
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 using CEvent;
-using Cfg;
 using System;
 using System.Collections.Generic;
 
@@ -62,7 +60,7 @@ public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, 
 
     public override void OnOpen()
     {
-        curActivity = GameDataMgr.activityData.GetActivityUnit((int)data.activityID);
+        curActivity = ALDAREX.GameDataMgr.activityData.GetActivityUnit((int)data.activityID);
         ZEventCenter.AddEventListener("USING_PROP", new EventFunc<ZEvent>(UpdateFace));
         ZEventCenter.AddEventListener("EV_WUSHENGTREASURE_UPDATE", new EventFunc<ZEvent>(UpdateFace));
         ZEventCenter.AddEventListener("EV_HUODONGGUANLI_UPDATA", new EventFunc<ZEvent>(OnDelActivity));
@@ -117,7 +115,7 @@ public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, 
         JSUtil.AddUIAnchorByPixel(view.Left_go, UIAnchor.Side.Left, new Vector2(0, 0), go,-1);
         JSUtil.AddUIAnchorByPixel(view.Right_go, UIAnchor.Side.Right, new Vector2(0, 0), go, -1);
 
-        data = GameDataMgr.wuShengTreasureData;
+        data = ALDAREX.GameDataMgr.wuShengTreasureData;
         data.InitData();
 
         //创建临时商品，用作于限购
@@ -232,13 +230,13 @@ public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, 
     //积分池描述
     private void OnStatePoolClick(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(43151), JSUtil.FormatUIString(43152));
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(43151), JSUtil.FormatUIString(43152));
     }
 
     //榜单描述
     private void OnRankTipsClick(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(40984), curActivity.cfg.Des);
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(40984), curActivity.cfg.Des);
     }
 
     //更新榜单排名
@@ -293,8 +291,8 @@ public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, 
         // A chest index beyond the received list does nothing.
         if (data.boxList != null && data.boxList.Length > index)
         {
-            GameDataMgr.commonData.curBoxReward.btnStr = JSUtil.FormatUIString(23);
-            GameDataMgr.commonData.curBoxReward.downTipsStr = JSUtil.FormatUIString(43159);
+            ALDAREX.GameDataMgr.commonData.curBoxReward.btnStr = JSUtil.FormatUIString(23);
+            ALDAREX.GameDataMgr.commonData.curBoxReward.downTipsStr = JSUtil.FormatUIString(43159);
 
             // Items are appended to the shared reward list; with itemId 0 or less the slot is
             // skipped.
@@ -303,25 +301,25 @@ public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, 
             if (cfg.itemId1 > 0)
             {
                 Items item = new Items((uint)cfg.itemId1, (uint)cfg.itemNum1);
-                GameDataMgr.commonData.curBoxReward.propItems.Add(item);
+                ALDAREX.GameDataMgr.commonData.curBoxReward.propItems.Add(item);
             }
             if (cfg.itemId2 > 0)
             {
                 Items item = new Items((uint)cfg.itemId2, (uint)cfg.itemNum2);
-                GameDataMgr.commonData.curBoxReward.propItems.Add(item);
+                ALDAREX.GameDataMgr.commonData.curBoxReward.propItems.Add(item);
             }
             if (cfg.itemId3 > 0)
             {
                 Items item = new Items((uint)cfg.itemId3, (uint)cfg.itemNum3);
-                GameDataMgr.commonData.curBoxReward.propItems.Add(item);
+                ALDAREX.GameDataMgr.commonData.curBoxReward.propItems.Add(item);
             }
-            FaceCenter.OpenCommonBoxRewardsFace();
+            ALDAREX.FaceCenter.OpenCommonBoxRewardsFace();
         }
     }
 
     private void OnNotesClick(GameObject go)
     {
-        FaceCenter.OpenHelpFace(JSUtil.FormatUIString(42057), GetNotesStr());
+        ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(42057), GetNotesStr());
     }
 
     private string GetNotesStr()
@@ -331,7 +329,7 @@ public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, 
         {
             for (int i = 0; i < data.recordList.Length; i++)
             {
-                Cfg.PropUnit unit = GameDataMgr.propData.GetPropUnitInCfg(data.recordList[i].itemID, 0);
+                PropUnit unit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(data.recordList[i].itemID, 0);
                 // createTime is shifted by the local time zone offset before formatting as a date.
                 string timeStr = JSUtil.FormatTimeYYMMDD((uint)(data.recordList[i].createTime + JSUtil.GetTimeZoneOffset()));
                 str += JSUtil.FormatUIString(43167, new object[] { unit.TxtColor, unit.config.name, data.recordList[i].itemNum, timeStr }) + "\n";
@@ -363,7 +361,7 @@ public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, 
         }
         else
         {
-            if (GameDataMgr.propData.IshavePropByNum((uint)data.costItemID, data.costItemNum))
+            if (ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)data.costItemID, data.costItemNum))
             {
                 MsgWuShengTreasure.Instance.ReqOne();
             }
@@ -388,7 +386,7 @@ public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, 
         clickTime = Time.time;
 
         // The ten flip uses its own token count and has no free path.
-        if (GameDataMgr.propData.IshavePropByNum((uint)data.costItemID, data.costItemNumTen))
+        if (ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)data.costItemID, data.costItemNumTen))
         {
             MsgWuShengTreasure.Instance.ReqTen();
         }
@@ -431,7 +429,7 @@ public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, 
         }
 
         //调出购买界面并设置默认值
-        FaceCenter.OpenBuyShopFace(new System.Object[] { info });
+        ALDAREX.FaceCenter.OpenBuyShopFace(new System.Object[] { info });
     }
 
     //大透明BG按钮
@@ -523,7 +521,7 @@ public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, 
         data.lastIndex = 0;
 
         //翻牌后自动打开奖励面板
-        FaceCenter.AutoOpenRewardsFace();
+        ALDAREX.FaceCenter.AutoOpenRewardsFace();
     }
 
     //刷新显示
@@ -556,7 +554,7 @@ public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, 
         {
             for (int i = 0; i < data.normalList.Count; i++)
             {
-                Cfg.JSCWushengTreasureCfg cfg = CfgMgr.Instance.GetWushengTreasureCfg(data.normalList[i]);
+                JSCWushengTreasureCfg cfg = CfgMgr.Instance.GetWushengTreasureCfg(data.normalList[i]);
                 //设置显示
                 SetIcon(boxIconArr[cfg.position - 1], cfg.itemID, cfg.itemNum);
 
@@ -570,7 +568,7 @@ public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, 
             for (int i = 0; i < data.superList.Count; i++)
             {
                 
-                Cfg.JSCWushengTreasureCfg cfg = CfgMgr.Instance.GetWushengTreasureCfg(data.superList[i]);
+                JSCWushengTreasureCfg cfg = CfgMgr.Instance.GetWushengTreasureCfg(data.superList[i]);
                 SetIcon(boxIconArr[cfg.position - 1], cfg.itemID, cfg.itemNum);
 
                 hongEffectArr[cfg.position - 1].SetActive(cfg.iconAvatar == 1 ? true : false);
@@ -603,7 +601,7 @@ public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, 
         //超级翻牌获取积分描述
         view.SuperScordInfo_txt.text = JSUtil.FormatUIString(43148, data.superAddScord);
 
-        PropUnit propUnit = GameDataMgr.propData.GetPropUnitInCfg((uint)data.givePropID, 0);
+        PropUnit propUnit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)data.givePropID, 0);
 
         //充值换物品描述
         if (data.curType == 1)
@@ -623,7 +621,7 @@ public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, 
             view.MyRechargeReward_txt.text = JSUtil.FormatUIString(43157, data.givePropNum);
         }
 
-        PropUnit costUnit = GameDataMgr.propData.GetPropUnitInCfg((uint)data.costItemID, 0);
+        PropUnit costUnit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)data.costItemID, 0);
         //免费翻牌剩余次数描述
         view.OneFree_txt.text = data.isFree ? JSUtil.FormatUIString(40969):JSUtil.FormatUIString(40991);
         view.OneFree_txt.gameObject.SetActive(curActivity.countdown_double_real > 0);
@@ -633,12 +631,12 @@ public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, 
         view.TenCost_sp.spriteName = costUnit.config.largeIcon;
         view.CurPropIcon_sp.spriteName = costUnit.config.largeIcon;
         //设置参与一次消耗品描述
-        view.OneCost_txt.text = GameDataMgr.propData.IshavePropByNum((uint)data.costItemID,data.costItemNum) ? data.costItemNum.ToString() : EString.EFormat("[ff0000]{0}[-]", data.costItemNum.ToString());
+        view.OneCost_txt.text = ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)data.costItemID,data.costItemNum) ? data.costItemNum.ToString() : EString.EFormat("[ff0000]{0}[-]", data.costItemNum.ToString());
         //设置参与十次消耗品描述
-        view.TenCost_txt.text = GameDataMgr.propData.IshavePropByNum((uint)data.costItemID, data.costItemNumTen) ? data.costItemNumTen.ToString() : EString.EFormat("[ff0000]{0}[-]", data.costItemNumTen.ToString());
+        view.TenCost_txt.text = ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)data.costItemID, data.costItemNumTen) ? data.costItemNumTen.ToString() : EString.EFormat("[ff0000]{0}[-]", data.costItemNumTen.ToString());
 
-        view.NormalToggleProp_sp.spriteName = GameDataMgr.propData.GetPropUnitInCfg((uint)data.normalCostItemID, 0).config.largeIcon;
-        view.SuperToggleProp_sp.spriteName = GameDataMgr.propData.GetPropUnitInCfg((uint)data.superCostItemID, 0).config.largeIcon;
+        view.NormalToggleProp_sp.spriteName = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)data.normalCostItemID, 0).config.largeIcon;
+        view.SuperToggleProp_sp.spriteName = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)data.superCostItemID, 0).config.largeIcon;
 
         //积分描述
         view.CurLuckyNum_txt.text = JSUtil.FormatUIString(40983, data.curLucky);
@@ -741,9 +739,9 @@ public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, 
     {
         // The screen closes itself when the activity is no longer listed, whatever the update was
         // about.
-        if (!GameDataMgr.activityData.isHaveActivity(ActitityType.WuShengTreasure))
+        if (!ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.WuShengTreasure))
         {
-            FaceCenter.CloseWuShengTreasureFace();
+            ALDAREX.FaceCenter.CloseWuShengTreasureFace();
         }
     }
 

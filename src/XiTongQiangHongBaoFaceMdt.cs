@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UI;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the panel that lists who received what from one system envelope, fed by
@@ -62,7 +61,7 @@ public class XiTongQiangHongBaoFaceMdt : MediatorBase<XiTongQiangHongBaoFaceView
             view.Equipwrap.onInitializeItem = new MUIWrapContent.OnInitializeItem(RefreshEquip);
             // The wrap indexes run downward from 0, so minIndex is -(Count - 1): 5 records give
             // -4..0. With 0 records it is 1, above maxIndex.
-            view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.redEnvelopesData.hongBaoJiLuList.Count) - 1);
+            view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.redEnvelopesData.hongBaoJiLuList.Count) - 1);
             view.Equipwrap.LieShu = 1f;
             view.Equipwrap.maxIndex = 0;
             view.Equipwrap.enabled = true;
@@ -79,7 +78,7 @@ public class XiTongQiangHongBaoFaceMdt : MediatorBase<XiTongQiangHongBaoFaceView
     /// </summary>
     private void RefreshEquip(GameObject go, int wrapIndex, int realIndex)
     {
-        List<RobInfo> infos = GameDataMgr.redEnvelopesData.hongBaoJiLuList;
+        List<RobInfo> infos = ALDAREX.GameDataMgr.redEnvelopesData.hongBaoJiLuList;
         XiTongQiangHongBaoItem item = (XiTongQiangHongBaoItem)itemDic[go];
         int index = Mathf.Abs(realIndex);
         if (index >= infos.Count)
@@ -97,7 +96,7 @@ public class XiTongQiangHongBaoFaceMdt : MediatorBase<XiTongQiangHongBaoFaceView
 
     private void closeClick(GameObject go)
     {
-        FaceCenter.CloseXiTongQiangHongBaoFace();
+        ALDAREX.FaceCenter.CloseXiTongQiangHongBaoFace();
     }
 
     public override void OnDestroy()
@@ -131,15 +130,15 @@ public class XiTongQiangHongBaoFaceMdt : MediatorBase<XiTongQiangHongBaoFaceView
     {
         // Caches the envelope config id; hongBaoJiLu reads it for the lucky count, so upDatePanel
         // must run before it.
-        lmID = (int)GameDataMgr.redEnvelopesData.lmID;
-        view.lv_txt.text = JSUtil.FormatUIString(7, (int)GameDataMgr.redEnvelopesData.roleLv);
-        view.name_txt.text = GameDataMgr.redEnvelopesData.roleName;
-        view.zhanDouLi_txt.text = GameDataMgr.redEnvelopesData.rolePower + "";
+        lmID = (int)ALDAREX.GameDataMgr.redEnvelopesData.lmID;
+        view.lv_txt.text = JSUtil.FormatUIString(7, (int)ALDAREX.GameDataMgr.redEnvelopesData.roleLv);
+        view.name_txt.text = ALDAREX.GameDataMgr.redEnvelopesData.roleName;
+        view.zhanDouLi_txt.text = ALDAREX.GameDataMgr.redEnvelopesData.rolePower + "";
         view.liBao_txt.text = CfgMgr.Instance.GetLuckyMoneyNormalCfg(lmID).show_name;
-        view.VIPBG_sp.spriteName = "vip" + GameDataMgr.redEnvelopesData.roleVipLv;
+        view.VIPBG_sp.spriteName = "vip" + ALDAREX.GameDataMgr.redEnvelopesData.roleVipLv;
         Inicon_head_inicon.SetIconType(() =>
         {
-            Inicon_head_inicon.PlayerIcon.InitHeadOrFrame(GameDataMgr.redEnvelopesData.roleHead, GameDataMgr.redEnvelopesData.roleHeadFrame);
+            Inicon_head_inicon.PlayerIcon.InitHeadOrFrame(ALDAREX.GameDataMgr.redEnvelopesData.roleHead, ALDAREX.GameDataMgr.redEnvelopesData.roleHeadFrame);
         });
     }
 
@@ -150,8 +149,8 @@ public class XiTongQiangHongBaoFaceMdt : MediatorBase<XiTongQiangHongBaoFaceView
     /// </summary>
     public void hongBaoJiLu(CEvent.ZEvent go)
     {
-        view.lingQu_txt.text = JSUtil.FormatUIString(60157, GameDataMgr.redEnvelopesData.hongBaoJiLuList.Count, CfgMgr.Instance.GetLuckyMoneyNormalCfg(lmID).luckyNum);
-        if (GameDataMgr.redEnvelopesData.hongBaoJiLuList.Count == 0)
+        view.lingQu_txt.text = JSUtil.FormatUIString(60157, ALDAREX.GameDataMgr.redEnvelopesData.hongBaoJiLuList.Count, CfgMgr.Instance.GetLuckyMoneyNormalCfg(lmID).luckyNum);
+        if (ALDAREX.GameDataMgr.redEnvelopesData.hongBaoJiLuList.Count == 0)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROE_RIGHT, 0, JSUtil.FormatUIString(40819));
         }
@@ -159,6 +158,6 @@ public class XiTongQiangHongBaoFaceMdt : MediatorBase<XiTongQiangHongBaoFaceView
         view.Equipwrap.ResetAllItem(false);
         view.lingQuXiangQing_sv.ResetPosition();
         // Set again after the reset so scrolling range follows the new record count.
-        view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.redEnvelopesData.hongBaoJiLuList.Count) - 1);
+        view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.redEnvelopesData.hongBaoJiLuList.Count) - 1);
     }
 }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using RO_Local;
 /// <summary>
 /// Binds the limited-time chest reward window: confirm button, title and a grid of three reward
 /// slots.

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using CEvent;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the card-face panel of the limited-time chest event. It requests a draw when it
@@ -427,7 +426,7 @@ public class XianShiBaoXiangCardFaceMdt : UI.MediatorBase<XianShiBaoXiangCardFac
     // 重置
     private void CardAgainOneClick( GameObject obj)
     {
-        if (!GameDataMgr.activityData.isOpenXianShiBaoXiang())
+        if (!ALDAREX.GameDataMgr.activityData.isOpenXianShiBaoXiang())
         {
             return;
         }
@@ -451,7 +450,7 @@ public class XianShiBaoXiangCardFaceMdt : UI.MediatorBase<XianShiBaoXiangCardFac
         }else{
             // When gold is short, this returns before the buttons are disabled, so the player can
             // click again right away.
-            if (!GameDataMgr.playerData.IsGoldFulfil((uint)activityLimitedTimeCfg.oneCostGold))
+            if (!ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)activityLimitedTimeCfg.oneCostGold))
             {
                 return;
             }
@@ -464,7 +463,7 @@ public class XianShiBaoXiangCardFaceMdt : UI.MediatorBase<XianShiBaoXiangCardFac
     // 重置
     private void CardAgainTenClick(GameObject obj)
     {
-        if (!GameDataMgr.activityData.isOpenXianShiBaoXiang())
+        if (!ALDAREX.GameDataMgr.activityData.isOpenXianShiBaoXiang())
         {
             return;
         }
@@ -479,7 +478,7 @@ public class XianShiBaoXiangCardFaceMdt : UI.MediatorBase<XianShiBaoXiangCardFac
         
         // The ten-draw is charged only on tenCostGold, with no free branch. On failure the buttons
         // stay enabled.
-        if (!GameDataMgr.playerData.IsGoldFulfil((uint)activityLimitedTimeCfg.tenCostGold))
+        if (!ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)activityLimitedTimeCfg.tenCostGold))
         {
             return;
         }

@@ -1,11 +1,9 @@
 using CEvent;
-using JSTable;
 using Ixlarel.Asset;
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 
 /// <summary>
@@ -89,10 +87,10 @@ public class XianShiBaoXiangFaceMdt : MediatorBase<XianShiBaoXiangFaceView>, IZU
 
     void CheckHero(GameObject obj)
     {
-        GameDataMgr.heroData.CurSeleteHeroId = _curHero.id;
+        ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = _curHero.id;
         HeroChipInfoMdt.heroType = HeroChipInfoMdt.HeroType.chip;
         view.mTransform.gameObject.SetActive(false);
-        FaceCenter.OpenHeroChipInfoFace(new System.Action(() =>
+        ALDAREX.FaceCenter.OpenHeroChipInfoFace(new System.Action(() =>
         {
             view.mTransform.gameObject.SetActive(true);
         }));
@@ -111,7 +109,7 @@ public class XianShiBaoXiangFaceMdt : MediatorBase<XianShiBaoXiangFaceView>, IZU
 
     void HelpClick(GameObject obj)
     {
-        FaceCenter.OpenXianShiBaoXiangHelpInfoFace(activityCfg.Des);
+        ALDAREX.FaceCenter.OpenXianShiBaoXiangHelpInfoFace(activityCfg.Des);
     }
 
     void kaiXiangYiCiClick(GameObject obj)
@@ -128,11 +126,11 @@ public class XianShiBaoXiangFaceMdt : MediatorBase<XianShiBaoXiangFaceView>, IZU
         }
         // Gold is checked only when freeTimes is above zero; with no free times left the card face
         // opens without a gold check here.
-        if (xsbxData.freeTimes > 0 && !GameDataMgr.playerData.IsGoldFulfil((uint)activityLimitedTimeCfg.oneCostGold))
+        if (xsbxData.freeTimes > 0 && !ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)activityLimitedTimeCfg.oneCostGold))
         {
             return;
         }
-        FaceCenter.OpenXianShiBaoXiangCardFace(true, activityId, activityLimitedTimeCfg, (int)xsbxData.freeTimes, (int)xsbxData.integral);
+        ALDAREX.FaceCenter.OpenXianShiBaoXiangCardFace(true, activityId, activityLimitedTimeCfg, (int)xsbxData.freeTimes, (int)xsbxData.integral);
     }
 
     void kaiXiangShiCiClick(GameObject obj)
@@ -147,11 +145,11 @@ public class XianShiBaoXiangFaceMdt : MediatorBase<XianShiBaoXiangFaceView>, IZU
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.FT_NOMAL, 0, JSUtil.FormatUIString(50140));
             return;
         }
-        if (!GameDataMgr.playerData.IsGoldFulfil((uint)activityLimitedTimeCfg.tenCostGold))
+        if (!ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)activityLimitedTimeCfg.tenCostGold))
         {
             return;
         }
-        FaceCenter.OpenXianShiBaoXiangCardFace(false, activityId, activityLimitedTimeCfg, (int)xsbxData.freeTimes, (int)xsbxData.integral);
+        ALDAREX.FaceCenter.OpenXianShiBaoXiangCardFace(false, activityId, activityLimitedTimeCfg, (int)xsbxData.freeTimes, (int)xsbxData.integral);
     }
 
     public override void SetData(params object[] datas)
@@ -168,7 +166,7 @@ public class XianShiBaoXiangFaceMdt : MediatorBase<XianShiBaoXiangFaceView>, IZU
         activityLimitedTimeCfg = xsbxData.GetActivityLimitedTimeCfg(activityId);
         if (activityLimitedTimeCfg != null)
         {
-            _curHero = GameDataMgr.heroData.GetHeroUnit((uint)activityLimitedTimeCfg.showHeroes);
+            _curHero = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)activityLimitedTimeCfg.showHeroes);
         }
     }
 
@@ -299,7 +297,7 @@ public class XianShiBaoXiangFaceMdt : MediatorBase<XianShiBaoXiangFaceView>, IZU
         }
         view.paiMing_txt.text = xsbxData.myRank <= 0 ? JSUtil.FormatUIString(33) : xsbxData.myRank.ToString();
         view.jiFeng_txt.text = xsbxData.integral.ToString();
-        view.yongYou_txt.text = GameDataMgr.playerData.Gold.ToString();
+        view.yongYou_txt.text = ALDAREX.GameDataMgr.playerData.Gold.ToString();
         view.yiCiYuanBao_txt.text = activityLimitedTimeCfg.oneCostGold.ToString();
         view.shiCiYuanBao_txt.text = activityLimitedTimeCfg.tenCostGold.ToString();
         JSCItemCfg item_cfg_1 = CfgMgr.Instance.GetItemCfg(activityLimitedTimeCfg.advancedBoxID_1);
@@ -379,7 +377,7 @@ public class XianShiBaoXiangFaceMdt : MediatorBase<XianShiBaoXiangFaceView>, IZU
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.FT_NOMAL, 0, JSUtil.FormatUIString(50140));
             return;
         }
-        FaceCenter.OpenXianShiBaoXiangBoxRewardFace(state, boxId, activityId);
+        ALDAREX.FaceCenter.OpenXianShiBaoXiangBoxRewardFace(state, boxId, activityId);
     }
 
     void UpdateBoxState(ZEvent ev)
@@ -463,7 +461,7 @@ public class XianShiBaoXiangFaceMdt : MediatorBase<XianShiBaoXiangFaceView>, IZU
     int UpdateBoxState(uint boxID, float jindu, uint integral, int needIntegral, GameObject baoXiang_go, UISprite baoXiang_sp, UILabel baoxiang_txt)
     {
         baoxiang_txt.text = needIntegral.ToString();
-        RewardBoxUnit rewardBoxUnit = GameDataMgr.boxRewardData.GetRewardBoxUnit(boxID);
+        RewardBoxUnit rewardBoxUnit = ALDAREX.GameDataMgr.boxRewardData.GetRewardBoxUnit(boxID);
         int state = 0;
         if (rewardBoxUnit != null)
         {
@@ -595,6 +593,6 @@ public class XianShiBaoXiangFaceMdt : MediatorBase<XianShiBaoXiangFaceView>, IZU
     }
     public void closeClick(GameObject go)
     {
-        FaceCenter.CloseXianShiBaoXiangFace();
+        ALDAREX.FaceCenter.CloseXianShiBaoXiangFace();
     }
 }

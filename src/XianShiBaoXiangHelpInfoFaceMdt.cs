@@ -1,6 +1,4 @@
 using UnityEngine;
-using JSTable;
-using ALDAREX;
 
 /// <summary>
 /// Help page that shows the activity description passed in by SetData.
@@ -26,7 +24,7 @@ public class XianShiBaoXiangHelpInfoFaceMdt : UI.MediatorBase<XianShiBaoXiangHel
 
     void CloseClick(GameObject obj)
     {
-        FaceCenter.CloseXianShiBaoXiangHelpInfoFace();
+        ALDAREX.FaceCenter.CloseXianShiBaoXiangHelpInfoFace();
     }
 
     public override void OnOpen()

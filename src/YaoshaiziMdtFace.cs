@@ -1,12 +1,8 @@
 using CEvent;
-using DRARIRO;
+using ZMG;
 using UnityEngine;
 using UI;
 using System.Collections.Generic;
-using CalibDataSolution;
-using ALDAREX;
-using Massive;
-using Chuanqi;
 
 /// <summary>
 /// Mediator for the dice-rolling panel, covering roll, reroll and reward claim. Input is locked
@@ -209,7 +205,7 @@ public class YaoshaiziMdtFace : MediatorBase<YaoshaiziUIPanel>
         // Rolling is refused with a message once the daily allowance is used up.
         if (vipUnit.cfg.rollchance - (int)roll.rollnum <= 0)
         {
-            DRARIRO.FloatTextMgr.FloatText(FLOAT_TEXT_ID.FLOAT_TEXT_ID_CORNER, 0, JSUtil.FormatUIString(3310));
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.FLOAT_TEXT_ID_CORNER, 0, JSUtil.FormatUIString(3310));
             return;
         }
 

@@ -2,10 +2,7 @@ using System;
 using UnityEngine;
 using UI;
 using ZMG;
-using App;
-using ALDAREX;
 using CEvent;
-using test;
 
 /// <summary>
 /// Bulk break-down dialog. Four toggle buttons pick the quality, and the default is 2.
@@ -43,7 +40,7 @@ public class YiJieFengJieFaceMdt : MediatorBase<YiJieFengJieFaceView>
 	public void fengJieClick (GameObject go)
 	{
 		if (pingZhi >= 4) {
-			FaceCenter.OpenDialogFace (JSUtil.FormatUIString (60027), DialogType.Cancel_Sure, new Action[]{queRenFengJie}, null);
+			ALDAREX.FaceCenter.OpenDialogFace (JSUtil.FormatUIString (60027), DialogType.Cancel_Sure, new Action[]{queRenFengJie}, null);
 		} else {
 			queRenFengJie ();
 		}
@@ -55,15 +52,15 @@ public class YiJieFengJieFaceMdt : MediatorBase<YiJieFengJieFaceView>
 	public void queRenFengJie ()
 	{
 		// Debounce shared through mingGeData.btnTime. A second request within 0.9 s is dropped.
-		if(Time.time - GameDataMgr.mingGeData.btnTime < 0.9f)return;
-		GameDataMgr.mingGeData.btnTime = Time.time;
+		if(Time.time - ALDAREX.GameDataMgr.mingGeData.btnTime < 0.9f)return;
+		ALDAREX.GameDataMgr.mingGeData.btnTime = Time.time;
 		
 		MsgMingGe.Instance.ReqYiJieFengJie (pingZhi);
 	}
 
 	public void quXiaoClick (GameObject go)
 	{
-		FaceCenter.CloseYiJieFengJie ();
+		ALDAREX.FaceCenter.CloseYiJieFengJie ();
 	}
 
 	public void gouXuanClick (GameObject go)
@@ -78,10 +75,10 @@ public class YiJieFengJieFaceMdt : MediatorBase<YiJieFengJieFaceView>
 
 	private void updatePanel ()
 	{
-		int mingGeNum = GameDataMgr.mingGeData.GetResolveRuneNum (pingZhi);
+		int mingGeNum = ALDAREX.GameDataMgr.mingGeData.GetResolveRuneNum (pingZhi);
 		// Shows resolveRunePropNum, which the detail screen sets. It does not depend on the chosen
 		// quality.
-		view.mingHunZhi_txt.text = GameDataMgr.mingGeData.resolveRunePropNum + "";
+		view.mingHunZhi_txt.text = ALDAREX.GameDataMgr.mingGeData.resolveRunePropNum + "";
 		view.mingGeZhi_txt.text = mingGeNum + "";
 	}
 

@@ -1,5 +1,5 @@
 /// <summary>
 /// Empty subclass; all behaviour comes from the base panel.
 /// </summary>
-public class YiJieFengJieFaceView : JSGame.YiJieFengJieUIPanel {
+public class YiJieFengJieFaceView : YiJieFengJieUIPanel {
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using CEvent;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the faction screen; five tabs (members, news, applications, building, research)
@@ -82,13 +81,13 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 			this.view.chengYuan_Eq.onInitializeItem = new MUIWrapContent.OnInitializeItem(this.ChengYuanRefreshEquip);
 			// Wrap contents count rows downward with negative indices, so N entries give minIndex
 			// -(N-1); for example 7 members give -6..0. With an empty list the range is 1..0.
-			this.view.chengYuan_Eq.minIndex = -(Mathf.CeilToInt((float)GameDataMgr.shiLiData.chenYuanXinXiList.Count) - 1);
+			this.view.chengYuan_Eq.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.shiLiData.chenYuanXinXiList.Count) - 1);
 			this.view.chengYuan_Eq.LieShu = 1f;
 			this.view.chengYuan_Eq.maxIndex = 0;
 			this.view.chengYuan_Eq.enabled = true;
 			this.view.chengYuan_Eq.cullContent = false;
 			this.view.shengQing_Eq.onInitializeItem = new MUIWrapContent.OnInitializeItem(this.ShengQingRefreshEquip);
-			this.view.shengQing_Eq.minIndex = -(Mathf.CeilToInt((float)GameDataMgr.shiLiData.shengQingLieBiao.Count) - 1);
+			this.view.shengQing_Eq.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.shiLiData.shengQingLieBiao.Count) - 1);
 			this.view.shengQing_Eq.LieShu = 1f;
 			this.view.shengQing_Eq.maxIndex = 0;
 			this.view.shengQing_Eq.enabled = true;
@@ -115,14 +114,14 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 			this.view.Build_Eq.onInitializeItem = new MUIWrapContent.OnInitializeItem(this.BuildRefreshItem);
 			// Three cells per row: the integer division drops the remainder, so for example 8
 			// entries give 8/3 = 2 and minIndex -1, two rows.
-			this.view.Build_Eq.minIndex = -(Mathf.CeilToInt((float)(GameDataMgr.shiLiData.buildList.Count / 3)) - 1);
+			this.view.Build_Eq.minIndex = -(Mathf.CeilToInt((float)(ALDAREX.GameDataMgr.shiLiData.buildList.Count / 3)) - 1);
 			this.view.Build_Eq.LieShu = 3f;
 			this.view.Build_Eq.maxIndex = 0;
 			this.view.Build_Eq.enabled = true;
 			this.view.Build_Eq.cullContent = false;
 			this.view.Science_Eq.onInitializeItem = new MUIWrapContent.OnInitializeItem(this.ScienceRefreshItem);
 			// The research grid is also driven by buildList, both here and in ScienceRefreshItem.
-			this.view.Science_Eq.minIndex = -(Mathf.CeilToInt((float)(GameDataMgr.shiLiData.buildList.Count / 3)) - 1);
+			this.view.Science_Eq.minIndex = -(Mathf.CeilToInt((float)(ALDAREX.GameDataMgr.shiLiData.buildList.Count / 3)) - 1);
 			this.view.Science_Eq.LieShu = 3f;
 			this.view.Science_Eq.maxIndex = 0;
 			this.view.Science_Eq.enabled = true;
@@ -152,13 +151,13 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 		list.Add(NotifyType.NT_SHILI_SHENGQINGJIARU);
 		// Red-dot badges on the manage, build and research tabs, placed at the same offset on each
 		// button.
-		NotifyMgr.CreatNotifyPrefabMC(this.view.Bt_guanLi_sp.gameObject, 80, list, new Vector3(80f, 54f, 0f));
+		ALDAREX.NotifyMgr.CreatNotifyPrefabMC(this.view.Bt_guanLi_sp.gameObject, 80, list, new Vector3(80f, 54f, 0f));
 		List<NotifyType> list2 = new List<NotifyType>();
 		list2.Add(NotifyType.NT_SHILI_BUILD);
-		NotifyMgr.CreatNotifyPrefabMC(this.view.Bt_jianShe_sp.gameObject, 80, list2, new Vector3(80f, 54f, 0f));
+		ALDAREX.NotifyMgr.CreatNotifyPrefabMC(this.view.Bt_jianShe_sp.gameObject, 80, list2, new Vector3(80f, 54f, 0f));
 		List<NotifyType> list3 = new List<NotifyType>();
 		list3.Add(NotifyType.NT_SHILI_SCIENCE);
-		NotifyMgr.CreatNotifyPrefabMC(this.view.Bt_keJi_sp.gameObject, 80, list3, new Vector3(80f, 54f, 0f));
+		ALDAREX.NotifyMgr.CreatNotifyPrefabMC(this.view.Bt_keJi_sp.gameObject, 80, list3, new Vector3(80f, 54f, 0f));
 	}
 
 	public override void OnDestroy()
@@ -236,12 +235,12 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 
 	private void xiuGaiQQClick(GameObject go)
 	{
-		FaceCenter.OpenShiLiGongGaoXiuGai(2);
+		ALDAREX.FaceCenter.OpenShiLiGongGaoXiuGai(2);
 	}
 
 	private void sheZhiClick(GameObject go)
 	{
-		FaceCenter.OpenShiLiRuHuiQuanXian();
+		ALDAREX.FaceCenter.OpenShiLiRuHuiQuanXian();
 	}
 
 	private void juJueClick(GameObject go)
@@ -253,7 +252,7 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 	{
 		// Position 0 shows no leave button (see UpdateChengYuan); here it only asks for member
 		// data again.
-		if (GameDataMgr.shiLiData.myZhiWei == 0u)
+		if (ALDAREX.GameDataMgr.shiLiData.myZhiWei == 0u)
 		{
 			MsgShiLi.Instance.ReqChenYuanXinXi();
 			return;
@@ -261,7 +260,7 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 		int msg_id;
 		// Position 1 gets a different confirmation text from the other positions; the leave
 		// request is sent only after the player confirms.
-		if (GameDataMgr.shiLiData.myZhiWei == 1u)
+		if (ALDAREX.GameDataMgr.shiLiData.myZhiWei == 1u)
 		{
 			msg_id = 60073;
 		}
@@ -269,11 +268,11 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 		{
 			msg_id = 60074;
 		}
-		FaceCenter.OpenDialogFace(JSUtil.FormatUIString(msg_id, new object[0]), DialogType.Cancel_Sure, new Action[]
+		ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(msg_id, new object[0]), DialogType.Cancel_Sure, new Action[]
 		{
 			delegate
 			{
-				MsgShiLi.Instance.ReqTuiChuShiLi(GameDataMgr.shiLiData.unionID);
+				MsgShiLi.Instance.ReqTuiChuShiLi(ALDAREX.GameDataMgr.shiLiData.unionID);
 			}
 		}, null, false, true, 0, 0, false);
 	}
@@ -317,12 +316,12 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 
 	private void GotoWarshipClick(GameObject go)
 	{
-		FaceCenter.OpenShiLiJiBai();
+		ALDAREX.FaceCenter.OpenShiLiJiBai();
 	}
 
 	private void GotoProClick(GameObject go)
 	{
-		string text = GameDataMgr.shiLiData.PropShow();
+		string text = ALDAREX.GameDataMgr.shiLiData.PropShow();
 		// Null means there is nothing to show, and the popup stays closed.
 		if (text == null)
 		{
@@ -342,7 +341,7 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 	{
 		// Clears any pending scroll-to-member target when the tab changes, so a later member
 		// refresh does not jump.
-		GameDataMgr.shiLiData.findPositionIndex = -1;
+		ALDAREX.GameDataMgr.shiLiData.findPositionIndex = -1;
 		for (int i = 0; i < this.view.tableObj.Length; i++)
 		{
 			this.view.tableObj[i].SetActive((int)this.m_type == i);
@@ -351,7 +350,7 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 
 	private void ChengYuanRefreshEquip(GameObject go, int wrapIndex, int realIndex)
 	{
-		List<Response12189.UnionMemberInfo> list = GameDataMgr.shiLiData.chenYuanXinXiList;
+		List<Response12189.UnionMemberInfo> list = ALDAREX.GameDataMgr.shiLiData.chenYuanXinXiList;
 		ChengYuanItem chengYuanItem = this.itemDic[go];
 		// realIndex is zero or negative (see minIndex), so its absolute value is the list
 		// position; rows past the end are hidden.
@@ -370,7 +369,7 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 
 	private void ShengQingRefreshEquip(GameObject go, int wrapIndex, int realIndex)
 	{
-		List<Response12203.ApplyMemberInfo> list = GameDataMgr.shiLiData.shengQingLieBiao;
+		List<Response12203.ApplyMemberInfo> list = ALDAREX.GameDataMgr.shiLiData.shengQingLieBiao;
 		ChengYuanItem chengYuanItem = this.itemDic[go];
 		int num = Mathf.Abs(realIndex);
 		if (num >= list.Count)
@@ -387,7 +386,7 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 
 	private void BuildRefreshItem(GameObject go, int wrapIndex, int realIndex)
 	{
-		List<ShiliScienceInfo> list = GameDataMgr.shiLiData.buildList;
+		List<ShiliScienceInfo> list = ALDAREX.GameDataMgr.shiLiData.buildList;
 		ScienceItem scienceItem = this.scienceDic[go];
 		// Row index times three plus the column; with three columns, wrapIndex 5 on row -2 gives 6
 		// + 2 = 8.
@@ -406,7 +405,7 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 
 	private void ScienceRefreshItem(GameObject go, int wrapIndex, int realIndex)
 	{
-		List<ShiliScienceInfo> list = GameDataMgr.shiLiData.buildList;
+		List<ShiliScienceInfo> list = ALDAREX.GameDataMgr.shiLiData.buildList;
 		ScienceItem scienceItem = this.scienceDic[go];
 		int num = Mathf.Abs(realIndex * 3) + wrapIndex % 3;
 		if (num >= list.Count)
@@ -423,53 +422,53 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 
 	private void UpdateChengYuan(ZEvent go = null)
 	{
-		GameDataMgr.shiLiData.chengYuanPaiXu();
-		this.view.shiLiName_txt.text = GameDataMgr.shiLiData.unionName;
+		ALDAREX.GameDataMgr.shiLiData.chengYuanPaiXu();
+		this.view.shiLiName_txt.text = ALDAREX.GameDataMgr.shiLiData.unionName;
 		this.view.chengYuan_txt.text = string.Concat(new object[]
 		{
-			GameDataMgr.shiLiData.unionNum,
+			ALDAREX.GameDataMgr.shiLiData.unionNum,
 			"/",
-			CfgMgr.Instance.GetUnionUpgradeCfg((int)GameDataMgr.shiLiData.unionLv).maxMember
+			CfgMgr.Instance.GetUnionUpgradeCfg((int)ALDAREX.GameDataMgr.shiLiData.unionLv).maxMember
 		});
-		this.view.dengJi_txt.text = string.Concat((int)GameDataMgr.shiLiData.unionLv);
-		this.view.paiMing_txt.text = string.Concat(GameDataMgr.shiLiData.unionRank);
+		this.view.dengJi_txt.text = string.Concat((int)ALDAREX.GameDataMgr.shiLiData.unionLv);
+		this.view.paiMing_txt.text = string.Concat(ALDAREX.GameDataMgr.shiLiData.unionRank);
 		// Fraction of experience toward the next level, for example 300 of 1200 fills a quarter of
 		// the bar.
-		this.view.Sprite_py_hp_sp.fillAmount = 1f * (float)GameDataMgr.shiLiData.unionExp / CfgMgr.Instance.GetUnionUpgradeCfg((int)GameDataMgr.shiLiData.unionLv).nextExp;
+		this.view.Sprite_py_hp_sp.fillAmount = 1f * (float)ALDAREX.GameDataMgr.shiLiData.unionExp / CfgMgr.Instance.GetUnionUpgradeCfg((int)ALDAREX.GameDataMgr.shiLiData.unionLv).nextExp;
 		this.view.Label_pyLifeValue_txt.text = string.Concat(new object[]
 		{
-			GameDataMgr.shiLiData.unionExp,
+			ALDAREX.GameDataMgr.shiLiData.unionExp,
 			"/",
-			CfgMgr.Instance.GetUnionUpgradeCfg((int)GameDataMgr.shiLiData.unionLv).nextExp
+			CfgMgr.Instance.GetUnionUpgradeCfg((int)ALDAREX.GameDataMgr.shiLiData.unionLv).nextExp
 		});
-		this.view.qiZhi_sp.spriteName = GameDataMgr.shiLiData.banner;
-		this.view.totalScienceNum_txt.text = GameDataMgr.shiLiData.scienceContributeValue.ToString();
-		this.view.totalBuildNum_txt.text = GameDataMgr.shiLiData.unionContributeValue.ToString();
+		this.view.qiZhi_sp.spriteName = ALDAREX.GameDataMgr.shiLiData.banner;
+		this.view.totalScienceNum_txt.text = ALDAREX.GameDataMgr.shiLiData.scienceContributeValue.ToString();
+		this.view.totalBuildNum_txt.text = ALDAREX.GameDataMgr.shiLiData.unionContributeValue.ToString();
 		// One entry per row, so the range is -(count-1)..0, matching the setup in OnInit.
-		this.view.chengYuan_Eq.minIndex = -(Mathf.CeilToInt((float)GameDataMgr.shiLiData.chenYuanXinXiList.Count) - 1);
+		this.view.chengYuan_Eq.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.shiLiData.chenYuanXinXiList.Count) - 1);
 		this.view.chengYuan_Eq.ResetAllItemAndResetPositions();
 		this.view.chengYuan_sv.ResetPosition();
 		// Only indices above 0 scroll; index 0 is already at the top after the reset, and -1 means
 		// no target. It is cleared after use so it jumps only once.
-		if (GameDataMgr.shiLiData.findPositionIndex > 0)
+		if (ALDAREX.GameDataMgr.shiLiData.findPositionIndex > 0)
 		{
-			this.view.chengYuan_Eq.TopByIndex(GameDataMgr.shiLiData.findPositionIndex, GameDataMgr.shiLiData.chenYuanXinXiList.Count, 5, this.view.Panel_equip_pn);
-			GameDataMgr.shiLiData.findPositionIndex = -1;
+			this.view.chengYuan_Eq.TopByIndex(ALDAREX.GameDataMgr.shiLiData.findPositionIndex, ALDAREX.GameDataMgr.shiLiData.chenYuanXinXiList.Count, 5, this.view.Panel_equip_pn);
+			ALDAREX.GameDataMgr.shiLiData.findPositionIndex = -1;
 		}
 		this.view.Bt_tuiChu_sp.gameObject.SetActive(true);
 		// Position 1 gets one button text, 2 and 3 get another; 3 and any other position lose the
 		// manage tab, and any position other than 1 to 3 loses the leave button.
-		if (GameDataMgr.shiLiData.myZhiWei == 1u)
+		if (ALDAREX.GameDataMgr.shiLiData.myZhiWei == 1u)
 		{
 			this.view.Bt_tuiChu_txt.text = JSUtil.FormatUIString(60059, new object[0]);
 			this.view.Bt_guanLi_sp.gameObject.SetActive(true);
 		}
-		else if (GameDataMgr.shiLiData.myZhiWei == 2u)
+		else if (ALDAREX.GameDataMgr.shiLiData.myZhiWei == 2u)
 		{
 			this.view.Bt_tuiChu_txt.text = JSUtil.FormatUIString(60058, new object[0]);
 			this.view.Bt_guanLi_sp.gameObject.SetActive(true);
 		}
-		else if (GameDataMgr.shiLiData.myZhiWei == 3u)
+		else if (ALDAREX.GameDataMgr.shiLiData.myZhiWei == 3u)
 		{
 			this.view.Bt_tuiChu_txt.text = JSUtil.FormatUIString(60058, new object[0]);
 			this.view.Bt_guanLi_sp.gameObject.SetActive(false);
@@ -484,14 +483,14 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 
 	public void UpdateXinXi(ZEvent go = null)
 	{
-		this.view.qqQun_txt.text = GameDataMgr.shiLiData.qqQun;
+		this.view.qqQun_txt.text = ALDAREX.GameDataMgr.shiLiData.qqQun;
 	}
 
 	private void UpdateShiJian(ZEvent go = null)
 	{
 		this.view.dongTai_txt.text = "";
 		string text = "";
-		foreach (Response12251.EventInfo current in GameDataMgr.shiLiData.shiJieLieBiao)
+		foreach (Response12251.EventInfo current in ALDAREX.GameDataMgr.shiLiData.shiJieLieBiao)
 		{
 			string eventStr = CfgMgr.Instance.GetUnionEventCfg((int)current.eventType).eventStr;
 			text = text + JSUtil.FormatUIString(eventStr, new object[]
@@ -509,31 +508,31 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 
 	private void UpdateDongTai(ZEvent go = null)
 	{
-		this.view.shengQing_Eq.minIndex = -(Mathf.CeilToInt((float)GameDataMgr.shiLiData.shengQingLieBiao.Count) - 1);
+		this.view.shengQing_Eq.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.shiLiData.shengQingLieBiao.Count) - 1);
 		this.view.shengQing_Eq.ResetAllItemAndResetPositions();
 		this.view.shengQing_sv.ResetPosition();
 	}
 
 	private void UpdateBuild(ZEvent go = null)
 	{
-		this.view.totalBuildNum_txt.text = GameDataMgr.shiLiData.unionContributeValue.ToString();
+		this.view.totalBuildNum_txt.text = ALDAREX.GameDataMgr.shiLiData.unionContributeValue.ToString();
 		// Unlike OnInit, this range does not divide by three, so it covers more rows than there
 		// are filled rows; rows past the end are hidden by BuildRefreshItem.
-		this.view.Build_Eq.minIndex = -(Mathf.CeilToInt((float)GameDataMgr.shiLiData.buildList.Count) - 1);
+		this.view.Build_Eq.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.shiLiData.buildList.Count) - 1);
 		this.view.Build_Eq.ResetAllItemAndResetPositions();
 		this.view.Build_sv.ResetPosition();
 	}
 
 	public void UpdateScience(ZEvent go = null)
 	{
-		this.view.totalScienceNum_txt.text = GameDataMgr.shiLiData.scienceContributeValue.ToString();
-		this.view.Science_Eq.minIndex = -(Mathf.CeilToInt((float)GameDataMgr.shiLiData.buildList.Count) - 1);
+		this.view.totalScienceNum_txt.text = ALDAREX.GameDataMgr.shiLiData.scienceContributeValue.ToString();
+		this.view.Science_Eq.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.shiLiData.buildList.Count) - 1);
 		this.view.Science_Eq.ResetAllItemAndResetPositions();
 		this.view.Science_sv.ResetPosition();
 	}
 
 	private void OnHelpClick(GameObject go)
 	{
-		FaceCenter.OpenHelpFace(JSUtil.FormatUIString(60124, new object[0]), JSUtil.FormatUIString(300055, new object[0]));
+		ALDAREX.FaceCenter.OpenHelpFace(JSUtil.FormatUIString(60124, new object[0]), JSUtil.FormatUIString(300055, new object[0]));
 	}
 }

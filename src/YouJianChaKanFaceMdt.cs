@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using CEvent;
-using Expand;
 using UI;
 using UnityEngine;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the mail detail view: shows one mail, claims its attachments, deletes it, follows
@@ -46,7 +44,7 @@ public class YouJianChaKanFaceMdt : MediatorBase<YouJianChaKanFaceView>, IZUpdat
     {
         UIEventListener.Get(view.Btn_lingQu_sp.gameObject).onClick = lingQuClick;
         UIEventListener.Get(view.Btn_ShanChu_sp.gameObject).onClick = ShanChuClick;
-        ZEventCenter.AddEventListener(EventName.EV_YOUJIAN_LINGQU, setPanel);
+        ZEventCenter.AddEventListener(PanelEventID.EV_YOUJIAN_LINGQU, setPanel);
         UIEventListener.Get(view.Back_btn.gameObject).onClick = closeClick;
         UIEventListener.Get(view.neiRong_txt.gameObject).onClick = HyperlinkClick;
         UIEventListener.Get(view.Btn_Share_sp.gameObject).onClick = OnClickShare;
@@ -66,20 +64,20 @@ public class YouJianChaKanFaceMdt : MediatorBase<YouJianChaKanFaceView>, IZUpdat
             switch (mJumpType)
             {
                 case JumpType.normol:
-                    GameDataMgr.faceGotoData.FaceGoto(int.Parse(getArgs[1]), "");
+                    ALDAREX.GameDataMgr.faceGotoData.FaceGoto(int.Parse(getArgs[1]), "");
                     break;
                 case JumpType.CrossCityWar:
-                    GameDataMgr.crossCityWarData.jumpCityID = int.Parse(getArgs[1]);
-                    GameDataMgr.crossCityWarData.openCityID = GameDataMgr.crossCityWarData.jumpCityID;
-                    GameDataMgr.haremData.openMethod = 1;
+                    ALDAREX.GameDataMgr.crossCityWarData.jumpCityID = int.Parse(getArgs[1]);
+                    ALDAREX.GameDataMgr.crossCityWarData.openCityID = ALDAREX.GameDataMgr.crossCityWarData.jumpCityID;
+                    ALDAREX.GameDataMgr.haremData.openMethod = 1;
 
                     // With the war screen already open, both mail screens close and an event
                     // carries the jump; otherwise a request to enter the war is sent instead.
-                    if (UIMgr.isOpenFace(PanelID.CrossCityWarFace))
+                    if (ALDAREX.UIMgr.isOpenFace(PanelID.CrossCityWarFace))
                     {
-                        FaceCenter.CloseYouJian();
-                        FaceCenter.CloseYouJianChaKan();
-                        ZEventCenter.DispatchEvent(new ZEvent(CEvent.EventName.EV_CROSSCITYWAR_JUMP));
+                        ALDAREX.FaceCenter.CloseYouJian();
+                        ALDAREX.FaceCenter.CloseYouJianChaKan();
+                        ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.EV_CROSSCITYWAR_JUMP));
                     }
                     else
                     {                
@@ -98,13 +96,13 @@ public class YouJianChaKanFaceMdt : MediatorBase<YouJianChaKanFaceView>, IZUpdat
     {
         string[] mailParams = mail.parameter.Split(new string[] { "$@&" }, System.StringSplitOptions.None);
         JSCChatShareCfg cfg = CfgMgr.Instance.GetChatShareCfg(int.Parse(mailParams[0]));
-        if (GameDataMgr.liaoTianData.IsChatLimit((ChatType)cfg.channel, true))
+        if (ALDAREX.GameDataMgr.liaoTianData.IsChatLimit((ChatType)cfg.channel, true))
         {
             return;
         }
-        GameDataMgr.liaoTianData.SendShare(mail.parameter);
+        ALDAREX.GameDataMgr.liaoTianData.SendShare(mail.parameter);
         // The share time is stored per mail id, and setPanel reads it back to start the cooldown.
-        GameDataMgr.liaoTianData.AddCDToShareDic(mailId, TimeMgr.serverTime);
+        ALDAREX.GameDataMgr.liaoTianData.AddCDToShareDic(mailId, TimeMgr.serverTime);
         setPanel();
     }
 
@@ -119,7 +117,7 @@ public class YouJianChaKanFaceMdt : MediatorBase<YouJianChaKanFaceView>, IZUpdat
         }
 
         // The hero list is cached before the claim request goes out, so it must run first.
-        GameDataMgr.heroData.CacheBeforHeroList();
+        ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
         MsgYouJian.Instance.ReqLingQuFuJian(mailId);
     }
 
@@ -135,7 +133,7 @@ public class YouJianChaKanFaceMdt : MediatorBase<YouJianChaKanFaceView>, IZUpdat
     public void setData(string _mailId)
     {
         mailId = _mailId;
-        foreach (YouJianData.MailList item in GameDataMgr.youJianData.youJianLieBiao)
+        foreach (YouJianData.MailList item in ALDAREX.GameDataMgr.youJianData.youJianLieBiao)
         {
             if (item.mailID == mailId)
             {
@@ -155,8 +153,8 @@ public class YouJianChaKanFaceMdt : MediatorBase<YouJianChaKanFaceView>, IZUpdat
     //刷新界面
     private void setPanel(ZEvent et = null)
     {
-        view.biaoTi_txt.text = mail.subject.Replace("@appname", JSSDKMgr.getAppName);
-        view.neiRong_txt.text = mail.content.Replace("@appname", JSSDKMgr.getAppName);
+        view.biaoTi_txt.text = mail.subject.Replace("@appname", ALDAREX.JSSDKMgr.getAppName);
+        view.neiRong_txt.text = mail.content.Replace("@appname", ALDAREX.JSSDKMgr.getAppName);
         isHaveShareParams = !string.IsNullOrEmpty(mail.parameter);
         view.share_go.SetActive(isHaveShareParams && mail.mailType == MailType.Share);
         // The collider is resized to the text so link clicks are caught over the whole text.
@@ -255,18 +253,18 @@ public class YouJianChaKanFaceMdt : MediatorBase<YouJianChaKanFaceView>, IZUpdat
 
         // The cooldown is active while less than shareCDValue seconds have passed since the last
         // share of this mail.
-        isShareCDTime = TimeMgr.serverTime - GameDataMgr.liaoTianData.GetCDTimeByShareCDDic(mailId) < shareCDValue;
+        isShareCDTime = TimeMgr.serverTime - ALDAREX.GameDataMgr.liaoTianData.GetCDTimeByShareCDDic(mailId) < shareCDValue;
         SetButtonState(view.Btn_Share_sp.gameObject, !isShareCDTime);
     }
 
     void closeClick(GameObject go)
     {
-        FaceCenter.CloseYouJianChaKan();
+        ALDAREX.FaceCenter.CloseYouJianChaKan();
     }
 
     public override void OnDestroy()
     {
-        ZEventCenter.RemoveEventListener(EventName.EV_YOUJIAN_LINGQU, setPanel);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_YOUJIAN_LINGQU, setPanel);
         UI.ItemBase.ClearItemBase(iconList);
     }
 
@@ -292,7 +290,7 @@ public class YouJianChaKanFaceMdt : MediatorBase<YouJianChaKanFaceView>, IZUpdat
         view.version_txt.gameObject.SetActive(false);
         setPanel();
 
-        double cdDiffTime = TimeMgr.serverTime - GameDataMgr.liaoTianData.GetCDTimeByShareCDDic(mailId);
+        double cdDiffTime = TimeMgr.serverTime - ALDAREX.GameDataMgr.liaoTianData.GetCDTimeByShareCDDic(mailId);
         // The remaining cooldown is capped at shareCDValue; for example, with a 30s cooldown
         // shared 12s ago it is 18s.
         shareCD = Mathf.Min(cdDiffTime < shareCDValue ? (float)(shareCDValue - cdDiffTime) : shareCDValue, shareCDValue);

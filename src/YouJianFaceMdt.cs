@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using CEvent;
-using Expand;
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Mediator for the mail list: a recycled wrap list of mails plus buttons to claim all and delete
@@ -40,7 +38,7 @@ public class YouJianFaceMdt : MediatorBase<YouJianFaceView> {
             view.Equipwrap.onInitializeItem = RefreshEquip;
             // Indices run from -(count-1) to 0, and RefreshEquip takes their absolute value as the
             // list index; with 8 mails minIndex is -7.
-            view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.youJianData.youJianLieBiao.Count) - 1);
+            view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.youJianData.youJianLieBiao.Count) - 1);
             view.Equipwrap.LieShu = 1f;
             view.Equipwrap.maxIndex = 0;
             view.Equipwrap.enabled = true;
@@ -49,13 +47,13 @@ public class YouJianFaceMdt : MediatorBase<YouJianFaceView> {
     }
 
     void yiJianLingQuClick(GameObject go) {
-        GameDataMgr.heroData.CacheBeforHeroList();
+        ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
         MsgYouJian.Instance.ReqYiJianLingQu();
     }
 
     void yiJianShanChuClick(GameObject go) {
         // Deleting all asks for confirmation first; claiming all does not.
-        FaceCenter.OpenDialogFace(JSUtil.FormatUIString(600073), DialogType.Cancel_Sure, YouJianShanChu);
+        ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(600073), DialogType.Cancel_Sure, YouJianShanChu);
     }
 
     void YouJianShanChu() {
@@ -63,7 +61,7 @@ public class YouJianFaceMdt : MediatorBase<YouJianFaceView> {
     }
 
     void RefreshEquip(GameObject go, int wrapIndex, int realIndex) {
-        List<YouJianData.MailList> dataList = GameDataMgr.youJianData.youJianLieBiao;
+        List<YouJianData.MailList> dataList = ALDAREX.GameDataMgr.youJianData.youJianLieBiao;
 
         YouJianItem item = (YouJianItem)itemDic[go];
         int realIndex1 = Mathf.Abs(realIndex);
@@ -79,16 +77,16 @@ public class YouJianFaceMdt : MediatorBase<YouJianFaceView> {
     }
 
     void upDataPanel(ZEvent go = null) {
-        view.kongYouXiang_txt.gameObject.SetActive(GameDataMgr.youJianData.youJianLieBiao.Count <= 0);
+        view.kongYouXiang_txt.gameObject.SetActive(ALDAREX.GameDataMgr.youJianData.youJianLieBiao.Count <= 0);
         // The list is sorted before the wrap is reset, so the rows show the new order.
-        GameDataMgr.youJianData.paiXu();
-        view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.youJianData.youJianLieBiao.Count) - 1);
+        ALDAREX.GameDataMgr.youJianData.paiXu();
+        view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.youJianData.youJianLieBiao.Count) - 1);
         view.Equipwrap.ResetAllItemAndResetPositions();
         view.YouJianeBiao_sv.ResetPosition();
     }
 
     void closeClick(GameObject go) {
-        FaceCenter.CloseYouJian();
+        ALDAREX.FaceCenter.CloseYouJian();
     }
 
     public override void OnDestroy()
@@ -97,15 +95,15 @@ public class YouJianFaceMdt : MediatorBase<YouJianFaceView> {
     }
     public override void OnClose() {
         // Listeners are added in OnOpen and removed here, so they stay balanced across reopenings.
-        ZEventCenter.RemoveEventListener(CEvent.EventName.EV_YOUJIAN_UPDATA, upDataPanel);
-        ZEventCenter.RemoveEventListener(CEvent.EventName.EV_YOUJIAN_LINGQU, lingQuFuJian);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_YOUJIAN_UPDATA, upDataPanel);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_YOUJIAN_LINGQU, lingQuFuJian);
     }
 
     public override void OnOpen() {
         UIPanel uipanel = view.mTransform.GetComponent<UIPanel>();
         view.Panel_equip_pn.depth = uipanel.depth + 1;
-        ZEventCenter.AddEventListener(EventName.EV_YOUJIAN_UPDATA, upDataPanel);
-        ZEventCenter.AddEventListener(EventName.EV_YOUJIAN_LINGQU, lingQuFuJian);
+        ZEventCenter.AddEventListener(PanelEventID.EV_YOUJIAN_UPDATA, upDataPanel);
+        ZEventCenter.AddEventListener(PanelEventID.EV_YOUJIAN_LINGQU, lingQuFuJian);
         upDataPanel();
     }
 
@@ -115,13 +113,13 @@ public class YouJianFaceMdt : MediatorBase<YouJianFaceView> {
     /// </summary>
     void lingQuFuJian(ZEvent go = null) {
         List<PropUnit> propUnits = new List<PropUnit>();
-        for (int i = 0; i < GameDataMgr.youJianData.itemList.Count; i++) {
+        for (int i = 0; i < ALDAREX.GameDataMgr.youJianData.itemList.Count; i++) {
             PropUnit pu = new PropUnit();
-            pu.id = GameDataMgr.youJianData.itemList[i].itemID;
-            pu.num = GameDataMgr.youJianData.itemList[i].itemNum;
+            pu.id = ALDAREX.GameDataMgr.youJianData.itemList[i].itemID;
+            pu.num = ALDAREX.GameDataMgr.youJianData.itemList[i].itemNum;
             propUnits.Add(pu);
         }
-        GameDataMgr.propData.AddRewardsList(propUnits);
-        FaceCenter.AutoOpenRewardsFace();
+        ALDAREX.GameDataMgr.propData.AddRewardsList(propUnits);
+        ALDAREX.FaceCenter.AutoOpenRewardsFace();
     }
 }

@@ -1,6 +1,5 @@
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// One pooled row of the mail list, filled again by setPanel each time the wrap reuses it.
@@ -48,7 +47,7 @@ public class YouJianItem : UI.ItemBase {
     public void setPanel(YouJianData.MailList _item) {
         item = _item;
         mailId = item.mailID;
-        biaoTi_txt.text = item.subject.Replace("@appname", JSSDKMgr.getAppName);
+        biaoTi_txt.text = item.subject.Replace("@appname", ALDAREX.JSSDKMgr.getAppName);
         faJianRen_txt.text = item.sendName;
         // State 0 shows the unread mark; any other state shows it as read.
         zhuangTai_sp.spriteName = item.state == 0 ? "weidubiaoshi" : "yidubiaoshi";
@@ -97,8 +96,8 @@ public class YouJianItem : UI.ItemBase {
 
     void xiangQingClick(GameObject go)
     {
-        GameDataMgr.youJianData.dangQianYouJian = mailId;
-        FaceCenter.OpenYouJianChaKan(mailId);
+        ALDAREX.GameDataMgr.youJianData.dangQianYouJian = mailId;
+        ALDAREX.FaceCenter.OpenYouJianChaKan(mailId);
         // Only mails without attachments are marked read when opened; mails with attachments
         // change state when they are claimed.
         if(item.itemList.Count <= 0)

@@ -1,6 +1,5 @@
 using UI;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// Short pop-up telling the player that new mail has arrived; it closes itself when its move tween
@@ -40,7 +39,7 @@ public class YouJianTanChuangFaceMdt : MediatorBase<YouJianTanChuangFaceView> {
         tp.SetOnFinished(delegate () {
             view.tiShiTips_sp.gameObject.SetActive(false);
 
-            FaceCenter.CloseYouJianTanChuang();
+            ALDAREX.FaceCenter.CloseYouJianTanChuang();
         });
     }
 }

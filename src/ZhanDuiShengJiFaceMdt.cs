@@ -1,8 +1,7 @@
 using UnityEngine;
 using System;
 using CEvent;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Level-up popup: counts stamina, energy and level caps from the previous level's values up to the
@@ -84,7 +83,7 @@ public class ZhanDuiShengJiFaceMdt : UI.MediatorBase<ZhanDuiShengJiFaceView>
     {
         // Cleared first so other code can open the level-up popup again even if the steps below
         // fail.
-        GameDataMgr.playerData.IsUpLvFaceOpening = false;
+        ALDAREX.GameDataMgr.playerData.IsUpLvFaceOpening = false;
         if (aa != 0)
         {
             BehaviourUtil.StopCoroutine(aa);
@@ -129,8 +128,8 @@ public class ZhanDuiShengJiFaceMdt : UI.MediatorBase<ZhanDuiShengJiFaceView>
     {
         SoundMgr.PlaySound(241);
         // IsUpLv is reset here, so the pending level-up is counted as shown once the popup opens.
-        GameDataMgr.playerData.IsUpLvFaceOpening = true;
-        GameDataMgr.playerData.IsUpLv = false;
+        ALDAREX.GameDataMgr.playerData.IsUpLvFaceOpening = true;
+        ALDAREX.GameDataMgr.playerData.IsUpLv = false;
         // The unlock text stays hidden until the fade-in that starts 0.7 s after the slide-in
         // ends.
         view.jieSuo_txt.alpha = 0;
@@ -141,7 +140,7 @@ public class ZhanDuiShengJiFaceMdt : UI.MediatorBase<ZhanDuiShengJiFaceView>
 
     private void OnClickCloseFace(CEvent.ZEvent e)
     {
-        FaceCenter.CloseZhanDuiShengJi();
+        ALDAREX.FaceCenter.CloseZhanDuiShengJi();
     }
 
     /// <summary>
@@ -150,8 +149,8 @@ public class ZhanDuiShengJiFaceMdt : UI.MediatorBase<ZhanDuiShengJiFaceView>
     /// </summary>
     private void setPanel()
     {
-        lv = GameDataMgr.playerData.Level;
-        lastLv = GameDataMgr.playerData.LastLv;
+        lv = ALDAREX.GameDataMgr.playerData.Level;
+        lastLv = ALDAREX.GameDataMgr.playerData.LastLv;
         view.BT_lv_txt.text = JSUtil.FormatUIString(60031);
         view.BT_tiLi_txt.text = JSUtil.FormatUIString(60029);
         view.BT_tiLiShangXie_txt.text = JSUtil.FormatUIString(60028);
@@ -159,9 +158,9 @@ public class ZhanDuiShengJiFaceMdt : UI.MediatorBase<ZhanDuiShengJiFaceView>
         tiLiShangXie = (int) CfgMgr.Instance.GetLeadUpgradeCfg((int) lastLv).energy;
         // The stamina shown at the start is the current stamina minus what this level-up granted,
         // e.g. 120 - 20 = 100.
-        dangQianTiLi = (int) GameDataMgr.playerData.Tili -
+        dangQianTiLi = (int) ALDAREX.GameDataMgr.playerData.Tili -
                        (int) CfgMgr.Instance.GetLeadUpgradeCfg((int) lastLv).energy_add;
-        dangQianJingLi = (uint) GameDataMgr.playerData.LastJingLi;
+        dangQianJingLi = (uint) ALDAREX.GameDataMgr.playerData.LastJingLi;
         tiLi = (int) CfgMgr.Instance.GetLeadUpgradeCfg((int) lastLv).vigour;
         lvShangXie = (int) lastLv;
         view.tiLiShangXie_txt.text = dangQianTiLi + "/" + tiLiShangXie;
@@ -247,7 +246,7 @@ public class ZhanDuiShengJiFaceMdt : UI.MediatorBase<ZhanDuiShengJiFaceView>
         });
         // The auto-close counts from the start of the open, not from the end of the animation, so
         // counting that lasts longer than about 2.6 s is cut short.
-        delayid = BehaviourUtil.DelayCall(3.2f, () => { FaceCenter.CloseZhanDuiShengJi(); });
+        delayid = BehaviourUtil.DelayCall(3.2f, () => { ALDAREX.FaceCenter.CloseZhanDuiShengJi(); });
     }
 
     /// <summary>
@@ -264,14 +263,14 @@ public class ZhanDuiShengJiFaceMdt : UI.MediatorBase<ZhanDuiShengJiFaceView>
                 tiLiShangXie++;
             }
 
-            if (dangQianTiLi != GameDataMgr.playerData.Tili)
+            if (dangQianTiLi != ALDAREX.GameDataMgr.playerData.Tili)
             {
                 dangQianTiLi++;
             }
 
             view.tiLiUp_txt.text = dangQianTiLi + "/" + tiLiShangXie;
             if (tiLiShangXie < CfgMgr.Instance.GetLeadUpgradeCfg((int) lv).energy ||
-                dangQianTiLi < GameDataMgr.playerData.Tili)
+                dangQianTiLi < ALDAREX.GameDataMgr.playerData.Tili)
             {
                 SetTiLiShangXie();
             }
@@ -290,14 +289,14 @@ public class ZhanDuiShengJiFaceMdt : UI.MediatorBase<ZhanDuiShengJiFaceView>
                 tiLi++;
             }
 
-            if (dangQianJingLi != GameDataMgr.playerData.Jingli)
+            if (dangQianJingLi != ALDAREX.GameDataMgr.playerData.Jingli)
             {
                 dangQianJingLi++;
             }
 
             view.tiLiShangXieUp_txt.text = dangQianJingLi + "/" + tiLi;
             if (tiLi < CfgMgr.Instance.GetLeadUpgradeCfg((int) lv).vigour ||
-                dangQianJingLi < GameDataMgr.playerData.Jingli)
+                dangQianJingLi < ALDAREX.GameDataMgr.playerData.Jingli)
             {
                 SetTiLi();
             }

@@ -1,4 +1,3 @@
-using ZProtocol;
 using System.Collections.Generic;
 
 /// <summary>

@@ -3,8 +3,7 @@ using System;
 using System.Collections.Generic;
 using CEvent;
 using Ixlarel.Asset;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 /// <summary>
 /// Combat-power contest panel with four tabs: rankings, rank rewards, power rewards and a hero
@@ -67,7 +66,7 @@ public class ZhanLiBiPinFaceMdt : UI.MediatorBase<ZhanLiBiPinFaceView>, IZUpdate
             // Indices run from -(count-1) to 0, and a row uses Abs(realIndex), so 10 entries give
             // minIndex -9 for rows 0 to 9. An empty list gives minIndex 1, which is above
             // maxIndex.
-            view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.zhanLiBiPinData.paiHangBangList.Count) - 1);
+            view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.zhanLiBiPinData.paiHangBangList.Count) - 1);
             view.Equipwrap.LieShu = 1;
             view.Equipwrap.maxIndex = 0;
             view.Equipwrap.enabled = true;
@@ -89,7 +88,7 @@ public class ZhanLiBiPinFaceMdt : UI.MediatorBase<ZhanLiBiPinFaceView>, IZUpdate
             //容器的初始化
             view.PHJLEquipwrap.onInitializeItem = PaiHangJiangLiRefreshEquip;
             view.PHJLEquipwrap.minIndex =
-                -(Mathf.CeilToInt(GameDataMgr.zhanLiBiPinData.paiHangBangList.Count) - 1);
+                -(Mathf.CeilToInt(ALDAREX.GameDataMgr.zhanLiBiPinData.paiHangBangList.Count) - 1);
             view.PHJLEquipwrap.LieShu = 1;
             view.PHJLEquipwrap.maxIndex = 0;
             view.PHJLEquipwrap.enabled = true;
@@ -111,7 +110,7 @@ public class ZhanLiBiPinFaceMdt : UI.MediatorBase<ZhanLiBiPinFaceView>, IZUpdate
             //容器的初始化
             view.DDJLEquipwrap.onInitializeItem = ZhanLiJiangLiRefreshEquip;
             view.DDJLEquipwrap.minIndex =
-                -(Mathf.CeilToInt(GameDataMgr.zhanLiBiPinData.zhanLiJiangLiList.Count) - 1);
+                -(Mathf.CeilToInt(ALDAREX.GameDataMgr.zhanLiBiPinData.zhanLiJiangLiList.Count) - 1);
             view.DDJLEquipwrap.LieShu = 1;
             view.DDJLEquipwrap.maxIndex = 0;
             view.DDJLEquipwrap.enabled = true;
@@ -148,7 +147,7 @@ public class ZhanLiBiPinFaceMdt : UI.MediatorBase<ZhanLiBiPinFaceView>, IZUpdate
 
         if (closeDjsTime <= 0)
         {
-            FaceCenter.CloseZhanLiBiPinFace();
+            ALDAREX.FaceCenter.CloseZhanLiBiPinFace();
         }
     }
 
@@ -167,19 +166,19 @@ public class ZhanLiBiPinFaceMdt : UI.MediatorBase<ZhanLiBiPinFaceView>, IZUpdate
     /// </summary>
     public void paiHangBangShuJu(ZEvent go = null)
     {
-        view.ZhanDouLi_txt.text = GameDataMgr.zhanLiBiPinData.ziShengZhanDouLi + "";
-        view.paiMing_txt.text = GameDataMgr.zhanLiBiPinData.ziJiPaiMing + "";
+        view.ZhanDouLi_txt.text = ALDAREX.GameDataMgr.zhanLiBiPinData.ziShengZhanDouLi + "";
+        view.paiMing_txt.text = ALDAREX.GameDataMgr.zhanLiBiPinData.ziJiPaiMing + "";
         // Ranks above 50 show the not-ranked label.
-        view.weiShangBang_txt.gameObject.SetActive(GameDataMgr.zhanLiBiPinData.ziJiPaiMing > 50);
+        view.weiShangBang_txt.gameObject.SetActive(ALDAREX.GameDataMgr.zhanLiBiPinData.ziJiPaiMing > 50);
         view.Equipwrap.ResetAllItem(false);
-        view.Equipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.zhanLiBiPinData.paiHangBangList.Count) - 1);
+        view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.zhanLiBiPinData.paiHangBangList.Count) - 1);
         view.Equipwrap.ResetAllItemAndResetPositions();
         view.ZhanLiBiPin_sv.ResetPosition();
     }
 
     private void ItemRefreshEquip(GameObject go, int wrapIndex, int realIndex)
     {
-        List<Response10861.RankInfo> campDicBuffer = GameDataMgr.zhanLiBiPinData.paiHangBangList;
+        List<Response10861.RankInfo> campDicBuffer = ALDAREX.GameDataMgr.zhanLiBiPinData.paiHangBangList;
         var tempView = (HuoDongPaiMingItem) PaiMingItemDic[go];
         int index = Mathf.Abs(realIndex);
         // A pooled row whose index is past the data is hidden rather than left with stale content.
@@ -213,17 +212,17 @@ public class ZhanLiBiPinFaceMdt : UI.MediatorBase<ZhanLiBiPinFaceView>, IZUpdate
     /// </summary>
     private void zhanLiPaiHangJiangLi(ZEvent go = null)
     {
-        view.ZhanDouLi_txt.text = GameDataMgr.zhanLiBiPinData.ziShengZhanDouLi + "";
-        view.paiMing_txt.text = GameDataMgr.zhanLiBiPinData.ziJiPaiMing + "";
+        view.ZhanDouLi_txt.text = ALDAREX.GameDataMgr.zhanLiBiPinData.ziShengZhanDouLi + "";
+        view.paiMing_txt.text = ALDAREX.GameDataMgr.zhanLiBiPinData.ziJiPaiMing + "";
         view.PHJLEquipwrap.ResetAllItem(false);
-        view.PHJLEquipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.zhanLiBiPinData.paiMingJiangLiList.Count) - 1);
+        view.PHJLEquipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.zhanLiBiPinData.paiMingJiangLiList.Count) - 1);
         view.PHJLEquipwrap.ResetAllItemAndResetPositions();
         view.PaiHangJiangLi_sv.ResetPosition();
     }
 
     private void PaiHangJiangLiRefreshEquip(GameObject go, int wrapIndex, int realIndex)
     {
-        List<JSCFightingRankCfg> campDicBuffer = GameDataMgr.zhanLiBiPinData.paiMingJiangLiList;
+        List<JSCFightingRankCfg> campDicBuffer = ALDAREX.GameDataMgr.zhanLiBiPinData.paiMingJiangLiList;
         var tempView = (HuoDongJiangLiItem) PaiHangJiangLiItemDic[go];
         int index = Mathf.Abs(realIndex);
         if (index >= campDicBuffer.Count)
@@ -255,17 +254,17 @@ public class ZhanLiBiPinFaceMdt : UI.MediatorBase<ZhanLiBiPinFaceView>, IZUpdate
     /// </summary>
     private void daDaoZhanLiJiangLi(ZEvent go = null)
     {
-        view.ZhanDouLi_txt.text = GameDataMgr.zhanLiBiPinData.ziShengZhanDouLi + "";
-        view.paiMing_txt.text = GameDataMgr.zhanLiBiPinData.ziJiPaiMing + "";
+        view.ZhanDouLi_txt.text = ALDAREX.GameDataMgr.zhanLiBiPinData.ziShengZhanDouLi + "";
+        view.paiMing_txt.text = ALDAREX.GameDataMgr.zhanLiBiPinData.ziJiPaiMing + "";
         view.DDJLEquipwrap.ResetAllItem(false);
-        view.DDJLEquipwrap.minIndex = -(Mathf.CeilToInt(GameDataMgr.zhanLiBiPinData.zhanLiJiangLiList.Count) - 1);
+        view.DDJLEquipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.zhanLiBiPinData.zhanLiJiangLiList.Count) - 1);
         view.DDJLEquipwrap.ResetAllItemAndResetPositions();
         view.DaDaoJiangLi_sv.ResetPosition();
     }
 
     private void ZhanLiJiangLiRefreshEquip(GameObject go, int wrapIndex, int realIndex)
     {
-        List<JSCFightingPowerCfg> campDicBuffer = GameDataMgr.zhanLiBiPinData.zhanLiJiangLiList;
+        List<JSCFightingPowerCfg> campDicBuffer = ALDAREX.GameDataMgr.zhanLiBiPinData.zhanLiJiangLiList;
         var tempView = (ZhanLiJiangLiItem) ZhanLiJiangLiItemDic[go];
         int index = Mathf.Abs(realIndex);
         if (index >= campDicBuffer.Count)
@@ -289,7 +288,7 @@ public class ZhanLiBiPinFaceMdt : UI.MediatorBase<ZhanLiBiPinFaceView>, IZUpdate
     {
         // The showcase always shows hero 1002, and GetHeroUnit must return it because its config
         // is read right away.
-        _curHero = GameDataMgr.heroData.GetHeroUnit(1002u);
+        _curHero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(1002u);
         setPanel();
         view.guanYuJieShao_go.SetActive(true);
         view.HeroName_txt.text = _curHero.config.name;
@@ -388,8 +387,8 @@ public class ZhanLiBiPinFaceMdt : UI.MediatorBase<ZhanLiBiPinFaceView>, IZUpdate
         view.geZe_txt.text = JSUtil.FormatUIString(60193);
         // closeTime (activityEndTime) closes the panel, while endTime (activityRealEndTime) drives
         // the countdown text.
-        closeTime = (int) GameDataMgr.activityData.GetActivityUnit(ActitityType.ZLBP).activityEndTime; //关闭的时间
-        endTime = (int) GameDataMgr.activityData.GetActivityUnit(ActitityType.ZLBP).activityRealEndTime; //结束时间
+        closeTime = (int) ALDAREX.GameDataMgr.activityData.GetActivityUnit(ActitityType.ZLBP).activityEndTime; //关闭的时间
+        endTime = (int) ALDAREX.GameDataMgr.activityData.GetActivityUnit(ActitityType.ZLBP).activityRealEndTime; //结束时间
         // Zero forces the countdown text to redraw on the first ZUpdate.
         lastTime = 0; //上一次结束时间
     }

@@ -1,6 +1,4 @@
 using UnityEngine;
-using ALDAREX;
-using MH;
 
 /// <summary>
 /// Binds the three scroll lists of the combat-power event panel to the grids declared in the base

@@ -1,6 +1,4 @@
 using UnityEngine;
-using ALDAREX;
-using MH;
 
 /// <summary>
 /// One row of the combat-power milestone rewards. It shows the threshold, up to three prizes and a
@@ -109,7 +107,7 @@ public class ZhanLiJiangLiItem : UI.ItemBase
 
         // The claimable label is shown only on the row whose id matches the milestone reward
         // currently held by the player.
-        if (GameDataMgr.zhanLiBiPinData.daDaoJiangLiID == item.id)
+        if (ALDAREX.GameDataMgr.zhanLiBiPinData.daDaoJiangLiID == item.id)
         {
             keLingQu_txt.gameObject.SetActive(true);
         }

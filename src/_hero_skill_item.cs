@@ -1,11 +1,8 @@
 using System;
 using UnityEngine;
 using CEvent;
-using script.ZMGuiSystem;
-using JSTimer;
 using UI;
 using ZMG;
-using ALDAREX;
 
 /// <summary>
 /// List item for one hero skill; it registers itself for per-frame updates in UpdateView so a held
@@ -118,7 +115,7 @@ public class _hero_skill_item : ItemBase, IZUpdate
 
         // During the guide the add button is shown for every skill type so the guide step can
         // reach it.
-        _button_add.gameObject.SetActive(Skill.cfg.type == (uint)SKILL_TYPE.TYPE_CHONGNEXIULIAN || Skill.cfg.type == (uint)SKILL_TYPE.TYPE_PUTUNGONGFA  || Skill.cfg.type == (uint)SKILL_TYPE.TYPE_NEIGONGGONGFA || GuideMgr.IsGuide);
+        _button_add.gameObject.SetActive(Skill.cfg.type == (uint)SKILL_TYPE.TYPE_CHONGNEXIULIAN || Skill.cfg.type == (uint)SKILL_TYPE.TYPE_PUTUNGONGFA  || Skill.cfg.type == (uint)SKILL_TYPE.TYPE_NEIGONGGONGFA || ALDAREX.GuideMgr.IsGuide);
         _label_open_term.gameObject.SetActive(Skill.cfg.type == (uint)SKILL_TYPE.TYPE_CHONGNEXIULIAN || Skill.cfg.type == (uint)SKILL_TYPE.TYPE_NEIGONGGONGFA);
 
         switch ((SKILL_TYPE)Skill.cfg.type)
@@ -178,7 +175,7 @@ public class _hero_skill_item : ItemBase, IZUpdate
         _sprite_bj.spriteName = Skill.cfg.type == (int)SKILL_TYPE.TYPE_BEILV ? "jnxxkbg02" : "jnxxkbg01";
         _sprite_bj2.spriteName = Skill.cfg.type == (int)SKILL_TYPE.TYPE_BEILV ? "jnxxkbg02" : "jnxxkbg01";
         _button.enabled = enable;
-        var hero = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+        var hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         // The add button is drawn active only while the hero's level is above the skill level,
         // because a skill cannot pass its hero's level.
         SetBtnAddState(enable && hero.lv > Skill.level);
@@ -205,7 +202,7 @@ public class _hero_skill_item : ItemBase, IZUpdate
                 return;
             }
             var needCopper = skillUPGCfg.copper;
-            _label_cost.text = GameDataMgr.playerData.Copper >= needCopper ? JSUtil.GetGreenTxt(needCopper.ToString()) : JSUtil.GetRedTxt(needCopper.ToString());
+            _label_cost.text = ALDAREX.GameDataMgr.playerData.Copper >= needCopper ? JSUtil.GetGreenTxt(needCopper.ToString()) : JSUtil.GetRedTxt(needCopper.ToString());
         }
     }
     /// <summary>
@@ -222,14 +219,14 @@ public class _hero_skill_item : ItemBase, IZUpdate
     private void OnLearnSkill(GameObject go, bool ispress)
     {
         isAddPress = ispress;
-        if (!isAddPress && Press < 0.8f && isSkillUp && GameDataMgr.vipData.GetSkillAll())
+        if (!isAddPress && Press < 0.8f && isSkillUp && ALDAREX.GameDataMgr.vipData.GetSkillAll())
         {
             OnOneLearnSkill(go);
         }
 
         if (!isAddPress)
         {
-             if(GameDataMgr.vipData.GetSkillAll())
+             if(ALDAREX.GameDataMgr.vipData.GetSkillAll())
             {
                 // Reset on every release so the next press starts timing from zero.
                 Press = 0;
@@ -248,24 +245,24 @@ public class _hero_skill_item : ItemBase, IZUpdate
     /// </summary>
     private void OnOneLearnSkill(GameObject go)
     {
-        var hero = GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId);
+        var hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         if (hero.lv <= Skill.level)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_0, 0, JSUtil.FormatUIString(878));
             return;
         }
-        if (!GameDataMgr.playerData.IsCopperFulfil((uint)Skill.GetUpgradeCfg(0).copper))
+        if (!ALDAREX.GameDataMgr.playerData.IsCopperFulfil((uint)Skill.GetUpgradeCfg(0).copper))
         {
             return;
         }
-        if (!GameDataMgr.playerData.IsSkillPointFulfil(1))
+        if (!ALDAREX.GameDataMgr.playerData.IsSkillPointFulfil(1))
         {
             return;
         }
         // Stores the level before the request so the result can be compared after the server
         // replies.
-        GameDataMgr.vipData.SkillLvBefore = Skill.level;
-        MsgHero.Instance.ReqLearnSkill((uint)GameDataMgr.heroData.CurSeleteHeroId, Skill.id);
+        ALDAREX.GameDataMgr.vipData.SkillLvBefore = Skill.level;
+        MsgHero.Instance.ReqLearnSkill((uint)ALDAREX.GameDataMgr.heroData.CurSeleteHeroId, Skill.id);
     }
 
     /// <summary>
@@ -284,7 +281,7 @@ public class _hero_skill_item : ItemBase, IZUpdate
 
     private void OnOpenSkillPanel(GameObject go)
     {
-        FaceCenter.OpenSkillInfoFace(Skill);
+        ALDAREX.FaceCenter.OpenSkillInfoFace(Skill);
     }
 
     /// <summary>
@@ -302,8 +299,8 @@ public class _hero_skill_item : ItemBase, IZUpdate
 
     private void ReqLearnSkillAll()
     {
-        GameDataMgr.vipData.SkillLvBefore = Skill.level;
-        MsgHero.Instance.ReqLearnSkillAll((uint)GameDataMgr.heroData.CurSeleteHeroId, Skill.id);
+        ALDAREX.GameDataMgr.vipData.SkillLvBefore = Skill.level;
+        MsgHero.Instance.ReqLearnSkillAll((uint)ALDAREX.GameDataMgr.heroData.CurSeleteHeroId, Skill.id);
     }
 
     /// <summary>
@@ -312,14 +309,14 @@ public class _hero_skill_item : ItemBase, IZUpdate
     /// </summary>
     public void ZUpdate()
     {
-        if (isAddPress && GameDataMgr.vipData.GetSkillAll())
+        if (isAddPress && ALDAREX.GameDataMgr.vipData.GetSkillAll())
         {
             Press += Time.deltaTime;
             if (Press >= 0.8f)
             {
                 isSkillUp = false;
                 Press = 0;
-                FaceCenter.OpenDialogFace(JSUtil.FormatUIString(600070, CostUpSkillAll(Skill.level, GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId).lv), GameDataMgr.heroData.GetHeroUnit(GameDataMgr.heroData.CurSeleteHeroId).lv), DialogType.Cancel_Sure, new Action[] { ReqLearnSkillAll });
+                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(600070, CostUpSkillAll(Skill.level, ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId).lv), ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId).lv), DialogType.Cancel_Sure, new Action[] { ReqLearnSkillAll });
             }
         }
     }

@@ -1,10 +1,6 @@
 using CEvent;
-using code.framework.logic.data;
-using code.js;
-using main;
 using System.Collections.Generic;
 using UnityEngine;
-using ALDAREX;
 
 /// <summary>
 /// 每日转盘 管理类
@@ -174,6 +170,6 @@ public class DailyTurntableMgr
     private void OpenZhuanpanPanel(ZEvent ev)
     {
         // The id is kept so that Clear can cancel this delayed open.
-        openPanelDelayId = BehaviourUtil.DelayCall(3, FaceCenter.OpenDailyZhuanpanFace);
+        openPanelDelayId = BehaviourUtil.DelayCall(3, ALDAREX.FaceCenter.OpenDailyZhuanpanFace);
     }
 }

@@ -1,9 +1,5 @@
 /*generate begin*/
 using System.Collections.Generic;
-using ili;
-using ProtoBuf;
-using pbc = global::Google.Protobuf.Collections;
-using pb = global::Google.Protobuf;
 using UI;
 
 public partial class FaceCenter : Singleton<FaceCenter> {

@@ -1,10 +1,9 @@
 using CEvent;
 using UnityEngine;
 using Ixlarel.Asset;
-using Ixlarel.Asset.ABLoadOperation;
+using static Ixlarel.Asset.ABLoadOperation;
 using System;
 using ZMG;
-using ALDAREX;
 using EDataType = System.UInt32;
 
 /// <summary>
@@ -65,7 +64,7 @@ public class WinFaceMdt : UI.MediatorBase<WinFaceView>, IZUpdate
         // the attached instance.
         UIModelDisplayMgr.Instance.AttachObject(UIModelDisplayType.WinFace,_heroId, delegate()
             {
-                HeroUnit hero = GameDataMgr.heroData.GetHeroUnit((uint)_heroId);
+                HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)_heroId);
                 UIModelDisplayMgr.Instance.ChangeGaoliangShader(UIModelDisplayType.WinFace, (int)hero.id, true);
                 UIModelDisplayMgr.Instance.SetTransform(hero.OffsetPos, hero.OffsetRot, UIModelDisplayType.WinFace, _heroId);
                 UIModelDisplayMgr.Instance.PlayAniamtion(UIModelDisplayType.WinFace, _heroId, AnimationRunner.AniType.VICTORY);
@@ -89,14 +88,14 @@ public class WinFaceMdt : UI.MediatorBase<WinFaceView>, IZUpdate
     void OnRestButtonClick(GameObject go)
     {
         //! 大闹天工、平定东华、教场不能重来
-        if (GveData.IsGveCheckPoint((int)GameDataMgr.levelData.curMapID))
+        if (GveData.IsGveCheckPoint((int)ALDAREX.GameDataMgr.levelData.curMapID))
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.SPREAD_FLOW, 0, JSUtil.FormatUIString(200291));
             return;
         }
 
-        CheckPointUnit checkUnit = GameDataMgr.levelData.GetCheckPointUnit(GameDataMgr.levelData.curMapID);
-        if (!LevelMgr.CanEnterCP_action(checkUnit, 1))
+        CheckPointUnit checkUnit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit(ALDAREX.GameDataMgr.levelData.curMapID);
+        if (!ALDAREX.LevelMgr.CanEnterCP_action(checkUnit, 1))
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.SPREAD_FLOW, 0, JSUtil.FormatUIString(200094));
             return;
@@ -105,7 +104,7 @@ public class WinFaceMdt : UI.MediatorBase<WinFaceView>, IZUpdate
         // These modes re-enter at once. Mingjiangce first asks the server for its entry count.
         if (GameMgr.instance.functionType == FunctionType.Minggejue || GameMgr.instance.functionType == FunctionType.NEW_HERO)
         {
-            LevelMgr.EnterCheckPoint(GameDataMgr.levelData.curMapID);
+            ALDAREX.LevelMgr.EnterCheckPoint(ALDAREX.GameDataMgr.levelData.curMapID);
         }
         else if (GameMgr.instance.functionType == FunctionType.MINGJIANGCE)
         {
@@ -118,24 +117,24 @@ public class WinFaceMdt : UI.MediatorBase<WinFaceView>, IZUpdate
 
     void OnContinueButtonClick(GameObject go)
     {
-        GameDataMgr.levelData.ExitCheckPoint();
+        ALDAREX.GameDataMgr.levelData.ExitCheckPoint();
     }
 
     void OnBackButtonClick(GameObject go)
     {
         // The exit target is set before ExitCheckPoint so that the exit goes to the main face.
-        GameDataMgr.levelData.ExitToPanelID = PanelID.MainFace;
-        GameDataMgr.levelData.ExitCheckPoint();
+        ALDAREX.GameDataMgr.levelData.ExitToPanelID = PanelID.MainFace;
+        ALDAREX.GameDataMgr.levelData.ExitCheckPoint();
     }
 
     void OnHurtRecordClick(GameObject go)
     {
-        FaceCenter.OpenHurtRecordFace();
+        ALDAREX.FaceCenter.OpenHurtRecordFace();
     }
     void ResMingjiangceRest(ZEvent ev)
     {
         ZEventCenter.RemoveEventListener(MsgLevel.EV_MINGJIANGCE_ENTER_COUNT, ResMingjiangceRest);
-        LevelMgr.EnterCheckPoint(GameDataMgr.levelData.curMapID);
+        ALDAREX.LevelMgr.EnterCheckPoint(ALDAREX.GameDataMgr.levelData.curMapID);
     }
     /// <summary>
     /// Counterpart of ResMingjiangceRest that enters the checkpoint held in nextId instead of the
@@ -144,7 +143,7 @@ public class WinFaceMdt : UI.MediatorBase<WinFaceView>, IZUpdate
     void ResMingjiangceNext(ZEvent ev)
     {
         ZEventCenter.RemoveEventListener(MsgLevel.EV_MINGJIANGCE_ENTER_COUNT, ResMingjiangceNext);
-        LevelMgr.EnterCheckPoint((uint)nextId);
+        ALDAREX.LevelMgr.EnterCheckPoint((uint)nextId);
     }
     #region 基础&UI
     public void ZUpdate()
@@ -157,10 +156,10 @@ public class WinFaceMdt : UI.MediatorBase<WinFaceView>, IZUpdate
     /// </summary>
     public void GradeStar()
     {
-            view.Mission1_txt.text = LevelMgr.checkPointCfg.gradetext1_lose;
+            view.Mission1_txt.text = ALDAREX.LevelMgr.checkPointCfg.gradetext1_lose;
             view.Mission1_txt.color = Color.green;
-            view.Mission2_txt.text = LevelMgr.checkPointCfg.gradetext2_lose;
-            view.Mission3_txt.text = LevelMgr.checkPointCfg.gradetext3_lose;
+            view.Mission2_txt.text = ALDAREX.LevelMgr.checkPointCfg.gradetext2_lose;
+            view.Mission3_txt.text = ALDAREX.LevelMgr.checkPointCfg.gradetext3_lose;
             if (!GameMgr.instance.missionTwo)
             {
                 ((UIWidget)view.Mission2_txt).color = new Color(88f / 255f, 81f / 255f, 76f / 255f);

@@ -1,5 +1,3 @@
-using code.framework.logic.data;
-using Logic;
 
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using TogContentItemUI;
 using System.Collections.Generic;
-using ALDAREX;
 using UI;
 
 /// <summary>
@@ -248,6 +247,6 @@ public class Pet_infor_tog : TogContentMediatorBase<Pet_infor_togPanel>
     }
     void OnClickTalentLook(GameObject go)
     {
-        FaceCenter.OpenPetTalentLookFace(petUt);
+        ALDAREX.FaceCenter.OpenPetTalentLookFace(petUt);
     }
 }

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using UnityEngine;
 using System.Runtime.CompilerServices;
-using ALDAREX;
 using ZMG;
+using DRARIRO;
 
 
 public class MsgTotem
@@ -49,25 +49,25 @@ public class MsgTotem
             Rune_Item tempRune;
             // Totems and runes are rebuilt from scratch rather than merged, then sorted, so the UI
             // always sees the full server state in sort order.
-            GameDataMgr.totemData.m_TotemList.Clear();
+            ALDAREX.GameDataMgr.totemData.m_TotemList.Clear();
             for (int i = 0; i < resMsg.totemList.Length; i++)
             {
                 tempTotem = new Totem_Item();
                 tempTotem.id = (int)resMsg.totemList[i].totemID;
                 tempTotem.level = (int)resMsg.totemList[i].totemLv;
-                GameDataMgr.totemData.m_TotemList.Add(tempTotem);
+                ALDAREX.GameDataMgr.totemData.m_TotemList.Add(tempTotem);
             }
-            GameDataMgr.totemData.m_runeList.Clear();
+            ALDAREX.GameDataMgr.totemData.m_runeList.Clear();
             for (int j = 0; j < resMsg.armoryList.Length; j++)
             {
                 tempRune = new Rune_Item();
                 tempRune.id = (int)resMsg.armoryList[j].armoryID;
                 tempRune.level = (int)resMsg.armoryList[j].armoryLv;
-                GameDataMgr.totemData.m_runeList.Add(tempRune);
+                ALDAREX.GameDataMgr.totemData.m_runeList.Add(tempRune);
 
             }
-            GameDataMgr.totemData.m_TotemList.Sort(SortTotemItem.Compare);
-            GameDataMgr.totemData.m_runeList.Sort(SortRuneItem.Compare);
+            ALDAREX.GameDataMgr.totemData.m_TotemList.Sort(SortTotemItem.Compare);
+            ALDAREX.GameDataMgr.totemData.m_runeList.Sort(SortRuneItem.Compare);
 
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_TOTEMINFO"));
         }
@@ -87,29 +87,29 @@ public class MsgTotem
             Push15902 resMsg = serverMsg.msgBody as Push15902;
             Totem_Item tempTotem;
             Rune_Item tempRune;
-            GameDataMgr.totemData.m_TotemList.Clear();
+            ALDAREX.GameDataMgr.totemData.m_TotemList.Clear();
             for (int i = 0; i < resMsg.totemList.Length; i++)
             {
                 tempTotem = new Totem_Item();
                 tempTotem.id = (int)resMsg.totemList[i].totemID;
                 tempTotem.level = (int)resMsg.totemList[i].totemLv;
-                GameDataMgr.totemData.m_TotemList.Add(tempTotem);
+                ALDAREX.GameDataMgr.totemData.m_TotemList.Add(tempTotem);
             }
-            GameDataMgr.totemData.m_runeList.Clear();
+            ALDAREX.GameDataMgr.totemData.m_runeList.Clear();
             for (int j = 0; j < resMsg.armoryList.Length; j++)
             {
                 tempRune = new Rune_Item();
                 tempRune.id = (int)resMsg.armoryList[j].armoryID;
                 tempRune.level = (int)resMsg.armoryList[j].armoryLv;
-                GameDataMgr.totemData.m_runeList.Add(tempRune);
+                ALDAREX.GameDataMgr.totemData.m_runeList.Add(tempRune);
 
             }
-            GameDataMgr.totemData.m_TotemList.Sort(SortTotemItem.Compare);
-            GameDataMgr.totemData.m_runeList.Sort(SortRuneItem.Compare);
+            ALDAREX.GameDataMgr.totemData.m_TotemList.Sort(SortTotemItem.Compare);
+            ALDAREX.GameDataMgr.totemData.m_runeList.Sort(SortRuneItem.Compare);
 
-            GameDataMgr.runeShopData.currentHaveFreeTime = (int)resMsg.freeTimes;
-            GameDataMgr.runeShopData.MustGetTime = (int)resMsg.specialTimes;
-            GameDataMgr.runeShopData.MustGetColorType = (int)resMsg.specialColor;
+            ALDAREX.GameDataMgr.runeShopData.currentHaveFreeTime = (int)resMsg.freeTimes;
+            ALDAREX.GameDataMgr.runeShopData.MustGetTime = (int)resMsg.specialTimes;
+            ALDAREX.GameDataMgr.runeShopData.MustGetColorType = (int)resMsg.specialColor;
 
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_TOTEMINFO_PUSH"));
         }
@@ -134,11 +134,11 @@ public class MsgTotem
 
             // Only the local level changes; no other totem data is touched, and an id not found
             // locally is ignored.
-            for (int i = 0; i < GameDataMgr.totemData.m_TotemList.Count; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.totemData.m_TotemList.Count; i++)
             {
-                if (GameDataMgr.totemData.m_TotemList[i].id == resMsg.totemID)
+                if (ALDAREX.GameDataMgr.totemData.m_TotemList[i].id == resMsg.totemID)
                 {
-                    GameDataMgr.totemData.m_TotemList[i].level = (int)resMsg.totemLv;
+                    ALDAREX.GameDataMgr.totemData.m_TotemList[i].level = (int)resMsg.totemLv;
                 }
             }
 
@@ -163,26 +163,26 @@ public class MsgTotem
             Response15905 resMsg = serverMsg.msgBody as Response15905;
             // A rune's level is stored both in its totem's runeList and in the flat m_runeList, so
             // both copies are updated to stay in step.
-            for (int i = 0; i < GameDataMgr.totemData.m_TotemList.Count; i++)
+            for (int i = 0; i < ALDAREX.GameDataMgr.totemData.m_TotemList.Count; i++)
             {
-                if (GameDataMgr.totemData.m_TotemList[i].id == resMsg.totemID)
+                if (ALDAREX.GameDataMgr.totemData.m_TotemList[i].id == resMsg.totemID)
                 {
 
-                    for (int j = 0; j < GameDataMgr.totemData.m_TotemList[i].runeList.Count; j++)
+                    for (int j = 0; j < ALDAREX.GameDataMgr.totemData.m_TotemList[i].runeList.Count; j++)
                     {
-                        if (GameDataMgr.totemData.m_TotemList[i].runeList[j].id == resMsg.armoryID)
+                        if (ALDAREX.GameDataMgr.totemData.m_TotemList[i].runeList[j].id == resMsg.armoryID)
                         {
-                            GameDataMgr.totemData.m_TotemList[i].runeList[j].level = (int)resMsg.armoryLv;
+                            ALDAREX.GameDataMgr.totemData.m_TotemList[i].runeList[j].level = (int)resMsg.armoryLv;
                         }
                     }
                 }
 
             }
-            for (int k = 0; k < GameDataMgr.totemData.m_runeList.Count; k++)
+            for (int k = 0; k < ALDAREX.GameDataMgr.totemData.m_runeList.Count; k++)
             {
-                if (GameDataMgr.totemData.m_runeList[k].id == resMsg.armoryID)
+                if (ALDAREX.GameDataMgr.totemData.m_runeList[k].id == resMsg.armoryID)
                 {
-                    GameDataMgr.totemData.m_runeList[k].level = (int)resMsg.armoryLv;
+                    ALDAREX.GameDataMgr.totemData.m_runeList[k].level = (int)resMsg.armoryLv;
                 }
             }
 
@@ -205,13 +205,13 @@ public class MsgTotem
         if (serverMsg.code == 0)
         {
             Response15907 resMsg = serverMsg.msgBody as Response15907;
-            GameDataMgr.runeShopData.currentHaveFreeTime = (int)resMsg.freeTimes;
-            GameDataMgr.runeShopData.MustGetTime = (int)resMsg.specialTimes;
-            GameDataMgr.runeShopData.MustGetColorType = (int)resMsg.specialColor;
+            ALDAREX.GameDataMgr.runeShopData.currentHaveFreeTime = (int)resMsg.freeTimes;
+            ALDAREX.GameDataMgr.runeShopData.MustGetTime = (int)resMsg.specialTimes;
+            ALDAREX.GameDataMgr.runeShopData.MustGetColorType = (int)resMsg.specialColor;
 
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_RUNESHOPINFO"));
 
-            GameDataMgr.quickSweepData.UpdateQSFace();
+            ALDAREX.GameDataMgr.quickSweepData.UpdateQSFace();
         }
     }
 
@@ -226,19 +226,19 @@ public class MsgTotem
         if (serverMsg.code == 0)
         {
             Response15909 resMsg = serverMsg.msgBody as Response15909;
-            GameDataMgr.runeShopData.currentHaveFreeTime = (int)resMsg.freeTimes;
+            ALDAREX.GameDataMgr.runeShopData.currentHaveFreeTime = (int)resMsg.freeTimes;
 
             PropUnit tempProp;
 
             // A new list replaces the last draw's result instead of clearing it, so any earlier
             // reference still holds the previous draw.
-            GameDataMgr.runeShopData.propHaveList = new List<PropUnit>();
+            ALDAREX.GameDataMgr.runeShopData.propHaveList = new List<PropUnit>();
             for (int i = 0; i < resMsg.itemList.Length; i++)
             {
                 tempProp = new PropUnit();
                 tempProp.id = resMsg.itemList[i].itemID;
                 tempProp.num = resMsg.itemList[i].itemNum;
-                GameDataMgr.runeShopData.propHaveList.Add(tempProp);
+                ALDAREX.GameDataMgr.runeShopData.propHaveList.Add(tempProp);
             }
 
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_RUNESHOPTURNONE"));
@@ -263,17 +263,17 @@ public class MsgTotem
         if (serverMsg.code == 0)
         {
             Response15911 resMsg = serverMsg.msgBody as Response15911;
-            GameDataMgr.runeShopData.currentHaveFreeTime = (int)resMsg.freeTimes;
+            ALDAREX.GameDataMgr.runeShopData.currentHaveFreeTime = (int)resMsg.freeTimes;
 
             PropUnit tempProp;
 
-            GameDataMgr.runeShopData.propHaveList = new List<PropUnit>();
+            ALDAREX.GameDataMgr.runeShopData.propHaveList = new List<PropUnit>();
             for (int i = 0; i < resMsg.itemList.Length; i++)
             {
                 tempProp = new PropUnit();
                 tempProp.id = resMsg.itemList[i].itemID;
                 tempProp.num = resMsg.itemList[i].itemNum;
-                GameDataMgr.runeShopData.propHaveList.Add(tempProp);
+                ALDAREX.GameDataMgr.runeShopData.propHaveList.Add(tempProp);
             }
 
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_RUNESHOPTURNTEN"));
@@ -310,14 +310,14 @@ public class MsgTotem
             Response15913 resMsg = serverMsg.msgBody as Response15913;
 
             // Holds only this breakdown's rewards; earlier ones are discarded.
-            GameDataMgr.totemData.Resolve_Reward = new List<PropUnit>();
+            ALDAREX.GameDataMgr.totemData.Resolve_Reward = new List<PropUnit>();
 
             for (int i = 0; i < resMsg.itemList.Length; i++)
             {
                 PropUnit tempPropUnit = new PropUnit();
                 tempPropUnit.id = resMsg.itemList[i].itemID;
                 tempPropUnit.num = resMsg.itemList[i].itemNum;
-                GameDataMgr.totemData.Resolve_Reward.Add(tempPropUnit);
+                ALDAREX.GameDataMgr.totemData.Resolve_Reward.Add(tempPropUnit);
             }
 
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_RUNERESOLVE"));
@@ -371,7 +371,7 @@ public class MsgVip {
 
 		for (int i = 0; i < msgBody.giftList.Length; i++)
 		{
-			VipUnit agent = GameDataMgr.vipData.GetVipUnit(msgBody.giftList[i].lv);
+			VipUnit agent = ALDAREX.GameDataMgr.vipData.GetVipUnit(msgBody.giftList[i].lv);
 			agent.rewardState = msgBody.giftList[i].purchase;
 			agent.date = msgBody.giftList[i].date;
 		}
@@ -386,7 +386,7 @@ public class MsgVip {
 		CEvent.ZEventCenter.AddEventListener("CurrentChannel", GetCurrentChannel);
 		// With channel recharge open, the server first checks age and play-time limits;
 		// OldRecharge runs only when ResRechargeLimit reports no limit.
-		if (JSSDKMgr.isOpenRecharge && JSSDKMgr.isChannelRecharge)
+		if (ALDAREX.JSSDKMgr.isOpenRecharge && ALDAREX.JSSDKMgr.isChannelRecharge)
 		{
 			ReqRechargeLimit((uint)(rechagreCfg.rmb));
 		}
@@ -399,8 +399,8 @@ public class MsgVip {
 	public void ResRecharge(CEvent.ZEvent ev) {
 		CEvent.ZEventCenter.RemoveEventListener("PRO_VIP_000001", ResRecharge);
 		isShip = true;
-		FaceCenter.CloseRechargeingWhirl();
-		FaceCenter.OpenDialogFace(JSUtil.FormatUIString(53), DialogType.Middle_Sure);
+		ALDAREX.FaceCenter.CloseRechargeingWhirl();
+		ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(53), DialogType.Middle_Sure);
 		CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_VIP_RECHARGE", ev.arg));
 	}
 
@@ -411,7 +411,7 @@ public class MsgVip {
 
 	public void GetCurrentChannel(CEvent.ZEvent ev)
 	{
-		JSSDKMgr.isChannelRecharge = (bool)ev.arg;
+		ALDAREX.JSSDKMgr.isChannelRecharge = (bool)ev.arg;
 	}
 
 	public void ReqBuyViplvReward(uint vipLv)
@@ -435,9 +435,9 @@ public class MsgVip {
 		Request16331 reqMsg = new Request16331();
 		// The new gift activity is preferred; the old one is used only when no new one exists, and
 		// no request is sent when neither is active.
-		uint activityId = GameDataMgr.activityData.GetActivityIDByType(ActitityType.Gift_new);
+		uint activityId = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.Gift_new);
 		if(activityId == 0) {
-			activityId = GameDataMgr.activityData.GetActivityIDByType(ActitityType.Gift_old);
+			activityId = ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.Gift_old);
 		}
 		if (activityId != 0) {
 			reqMsg.activityID = activityId;
@@ -450,8 +450,8 @@ public class MsgVip {
 		if (serMessage.code == 0) {
 			if (!serMessage.hasMsgbody) { return; }
 			var msgBody = serMessage.msgBody as Response16331;
-			var _cardList = GameDataMgr.vipData._cardList;
-			GameDataMgr.vipData.msgNeedList.Clear();
+			var _cardList = ALDAREX.GameDataMgr.vipData._cardList;
+			ALDAREX.GameDataMgr.vipData.msgNeedList.Clear();
 			// Entries from index 10 onward are dropped before matching, so the first ten cards are
 			// kept and anything this handler appended last time is replaced rather than piling up
 			// across responses.
@@ -482,7 +482,7 @@ public class MsgVip {
 								{
 									if(item.Value.activityid == activityId && msgBody.giftsList[i].isRoleLvOpen == 1)
 									{
-										GameDataMgr.vipData.msgNeedList.Add(msgBody.giftsList[i]);
+										ALDAREX.GameDataMgr.vipData.msgNeedList.Add(msgBody.giftsList[i]);
 										_cardList.Add(new RechargeCardUnit(id));
 										// The break stops at the first matching server gift, so
 										// each config card adds at most one card and one
@@ -510,14 +510,14 @@ public class MsgVip {
 			if (!serMessage.hasMsgbody) {
 				// An empty body means the player owns no privilege gifts, so both collections are
 				// cleared and the UI still gets its update event.
-				GameDataMgr.vipData.giftDic.Clear();
-				GameDataMgr.vipData._ownGiftList.Clear();
+				ALDAREX.GameDataMgr.vipData.giftDic.Clear();
+				ALDAREX.GameDataMgr.vipData._ownGiftList.Clear();
 
                 CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_VIP_UPDATE_GIFT"));
 				return;
 			}
-			GameDataMgr.vipData.giftDic.Clear();
-			GameDataMgr.vipData._ownGiftList.Clear();
+			ALDAREX.GameDataMgr.vipData.giftDic.Clear();
+			ALDAREX.GameDataMgr.vipData._ownGiftList.Clear();
 			Response16333 msgBody = serMessage.msgBody as Response16333;
 			var rftList = msgBody.rightGifts;
 			// The response entries are copied into the push type so that giftDic and _ownGiftList
@@ -533,14 +533,14 @@ public class MsgVip {
 			}
 			for (int i = 0; i < rftList.Length; i++)
 			{
-				GameDataMgr.vipData.giftDic.Add(rslt[i].rightsGiftID, rslt[i]);
-				GameDataMgr.vipData._ownGiftList.Add(rslt[i]);
+				ALDAREX.GameDataMgr.vipData.giftDic.Add(rslt[i].rightsGiftID, rslt[i]);
+				ALDAREX.GameDataMgr.vipData._ownGiftList.Add(rslt[i]);
 				// Only the first owned gift's overTime is compared, on every pass, so giftTime
 				// follows element 0 and only ever grows; a later gift with a longer end time does
 				// not raise it.
-				if (GameDataMgr.vipData._ownGiftList[0].overTime > GameDataMgr.vipData.giftTime)
+				if (ALDAREX.GameDataMgr.vipData._ownGiftList[0].overTime > ALDAREX.GameDataMgr.vipData.giftTime)
 				{
-					GameDataMgr.vipData.giftTime = GameDataMgr.vipData._ownGiftList[0].overTime;
+					ALDAREX.GameDataMgr.vipData.giftTime = ALDAREX.GameDataMgr.vipData._ownGiftList[0].overTime;
 				}
 			}
 
@@ -552,12 +552,12 @@ public class MsgVip {
 
 	public void PushGiftAwardInfo(ServerMessage serMessage) {
 		if (!serMessage.hasMsgbody) { return; }
-		FaceCenter.CloseVipPopFace();
+		ALDAREX.FaceCenter.CloseVipPopFace();
 		// The owned privilege list is requested again so the VIP cards reflect the award that was
 		// just granted.
 		Instance.ReqCurOwnPrivilege();
 		Push16332 msgBody = serMessage.msgBody as Push16332;
-		GameDataMgr.propData.ClearRewardsList();
+		ALDAREX.GameDataMgr.propData.ClearRewardsList();
 		Push16332.ItemList[] itemList = msgBody.itemList;
 		Push16332.RewardItemList[] rewardItemList = msgBody.rewardItemList;
 		for (int i = 0; i < itemList.Length; i++)
@@ -565,7 +565,7 @@ public class MsgVip {
 			var unit = new PropUnit();
 			unit.id = itemList[i].itemID;
 			unit.num = itemList[i].itemNum;
-			GameDataMgr.propData.AddRewardsList(unit);
+			ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
 		}
 		// The extra reward list may be absent from the push, unlike itemList, which is read
 		// without a check.
@@ -575,34 +575,34 @@ public class MsgVip {
 				var unit = new PropUnit();
 				unit.id = rewardItemList[i].itemID;
 				unit.num = rewardItemList[i].itemNum;
-				GameDataMgr.propData.AddRewardsList(unit);
+				ALDAREX.GameDataMgr.propData.AddRewardsList(unit);
 			}
 		}
 
-		FaceCenter.OpenRewardsFace();
+		ALDAREX.FaceCenter.OpenRewardsFace();
 	}
 
 	public void PushPrivilegeInfo(ServerMessage serMessage) {
 		// Refreshes ownership even when the push has no body, before the early return.
 		MsgVip.Instance.ReqCurOwnPrivilege();
 		if (!serMessage.hasMsgbody) { return; }
-		FaceCenter.CloseVipPopFace();
+		ALDAREX.FaceCenter.CloseVipPopFace();
 		Push16334 msgBody = serMessage.msgBody as Push16334;
 		for (int i = 0; i < msgBody.rightGifts.Length; i++)
 		{
-			if (!GameDataMgr.vipData.giftDic.ContainsKey(msgBody.rightGifts[i].rightsGiftID))
+			if (!ALDAREX.GameDataMgr.vipData.giftDic.ContainsKey(msgBody.rightGifts[i].rightsGiftID))
 			{
-				GameDataMgr.vipData.giftDic.Add(msgBody.rightGifts[i].rightsGiftID, msgBody.rightGifts[i]);
-				GameDataMgr.vipData._ownGiftList.Add(msgBody.rightGifts[i]);
+				ALDAREX.GameDataMgr.vipData.giftDic.Add(msgBody.rightGifts[i].rightsGiftID, msgBody.rightGifts[i]);
+				ALDAREX.GameDataMgr.vipData._ownGiftList.Add(msgBody.rightGifts[i]);
 			}
             else
             {
-				GameDataMgr.vipData.giftDic[msgBody.rightGifts[i].rightsGiftID].overTime = msgBody.rightGifts[i].overTime;
+				ALDAREX.GameDataMgr.vipData.giftDic[msgBody.rightGifts[i].rightsGiftID].overTime = msgBody.rightGifts[i].overTime;
 				// The existing entry is located by key in giftDic, but the list entry is taken at
 				// the push's own index i, so this assumes the push lists gifts in the same order
 				// as _ownGiftList; with a different order or a shorter list the wrong gift is
 				// updated or the index is out of range.
-				GameDataMgr.vipData._ownGiftList[i].overTime = msgBody.rightGifts[i].overTime;
+				ALDAREX.GameDataMgr.vipData._ownGiftList[i].overTime = msgBody.rightGifts[i].overTime;
 			}
 		}
 
@@ -633,21 +633,21 @@ public class MsgVip {
 		            JSUtil.GetOnlyId(),
 		            rechargeCfg.cardName, 
 		            rechargeCfg.cardType.ToString(), 
-		            GameDataMgr.playerData.ID.ToString(), 
-		            GameDataMgr.playerData.Name, 
-		            GameDataMgr.playerData.Level.ToString(),
-		            GameDataMgr.loginData.CurrentServerUnit.server_id,
-		            GameDataMgr.loginData.CurrentServerUnit.showname,
+		            ALDAREX.GameDataMgr.playerData.ID.ToString(), 
+		            ALDAREX.GameDataMgr.playerData.Name, 
+		            ALDAREX.GameDataMgr.playerData.Level.ToString(),
+		            ALDAREX.GameDataMgr.loginData.CurrentServerUnit.server_id,
+		            ALDAREX.GameDataMgr.loginData.CurrentServerUnit.showname,
 		            rechargeCfg.id,
-		            GameDataMgr.playerData.UnionName,
-		            GameDataMgr.playerData.VipLevel,
-		            GameDataMgr.playerData.Gold,
-			        string.IsNullOrEmpty(GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.openid) ? "" : GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.openid,
+		            ALDAREX.GameDataMgr.playerData.UnionName,
+		            ALDAREX.GameDataMgr.playerData.VipLevel,
+		            ALDAREX.GameDataMgr.playerData.Gold,
+			        string.IsNullOrEmpty(ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.openid) ? "" : ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.openid,
 		            rechargeCfg.gold,            // 应用内获得货币数量
 					rechargeCfg.SWcardName,		// 支付ID
 					rechargeCfg.SWreward_num,		// 自定义参数
-					GameDataMgr.playerData.CreditGoldNum,
-					GameDataMgr.playerData.RechargeCount));
+					ALDAREX.GameDataMgr.playerData.CreditGoldNum,
+					ALDAREX.GameDataMgr.playerData.RechargeCount));
 		
 		// These card types get no success dialog from ResRecharge; only ChangeState is attached
 		// for them.
@@ -665,7 +665,7 @@ public class MsgVip {
 			MsgMisc.Instance.ReqGM(EString.EFormat("813_{0}_{1}", rechargeCfg.cardType, rechargeCfg.gold));
 		}
 		// Marks the super gift as in progress only for the level 5 time-limited gift type.
-		GameDataMgr.activityData.superGiftData.isRechargeing = rechargeCfg.cardType == (int)RechargeType.Gift_Time_Limit_Level5;
+		ALDAREX.GameDataMgr.activityData.superGiftData.isRechargeing = rechargeCfg.cardType == (int)RechargeType.Gift_Time_Limit_Level5;
 		if (castState.Contains(rechargeCfg.cardType) == false)
 		{
 			// Both handlers remove themselves when PRO_VIP_000001 fires, so each order registers
@@ -679,7 +679,7 @@ public class MsgVip {
 	{
 		Request10821 reqMsg = new Request10821();
 
-		reqMsg.userID = (uint)GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.uid;
+		reqMsg.userID = (uint)ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.uid;
 		reqMsg.money = money;
 
 
@@ -752,10 +752,10 @@ public class MsgVip {
 
 	void DialogSet(int textStringID)
 	{
-		FaceCenter.OpenDialogFace(JSUtil.FormatUIString(textStringID)
+		ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(textStringID)
 	                          ,DialogType.Middle_Close
 	                          ,new System.Action[]{
-								FaceCenter.CloseDialogFace
+								ALDAREX.FaceCenter.CloseDialogFace
 							  });
 	}
 }
@@ -788,7 +788,7 @@ public class MsgWuShengTreasure
         JsClient.instance.AddEventListener("17053", ResOne);
         JsClient.instance.AddEventListener("17055", ResTen);
 
-        data = GameDataMgr.wuShengTreasureData;
+        data = ALDAREX.GameDataMgr.wuShengTreasureData;
     }
 
     #endregion
@@ -862,7 +862,7 @@ public class MsgWuShengTreasure
         {
             Response17053 resMsg = serverMsg.msgBody as Response17053;
 
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
 
             for (int i = 0; i < resMsg.itemList.Length; i++)
             {
@@ -871,7 +871,7 @@ public class MsgWuShengTreasure
                 tempPropUnit.num = resMsg.itemList[i].itemNum;
                 JSCWushengTreasureCfg wushengTreasureCfg = CfgMgr.Instance.GetWushengTreasureCfg((int)resMsg.itemList[i].id);
                 tempPropUnit.EffectIndex = wushengTreasureCfg.iconAvatar;
-                GameDataMgr.propData.AddRewardsList(tempPropUnit);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(tempPropUnit);
 
                 // The last item's config position, shifted to start from zero, is kept as the
                 // index where the draw animation stops; position 1 gives index 0.
@@ -895,7 +895,7 @@ public class MsgWuShengTreasure
         {
             Response17055 resMsg = serverMsg.msgBody as Response17055;
 
-            GameDataMgr.propData.ClearRewardsList();
+            ALDAREX.GameDataMgr.propData.ClearRewardsList();
 
             for (int i = 0; i < resMsg.itemList.Length; i++)
             {
@@ -904,7 +904,7 @@ public class MsgWuShengTreasure
                 tempPropUnit.num = resMsg.itemList[i].itemNum;
                 JSCWushengTreasureCfg wushengTreasureCfg = CfgMgr.Instance.GetWushengTreasureCfg((int)resMsg.itemList[i].id);
                 tempPropUnit.EffectIndex = wushengTreasureCfg.iconAvatar;
-                GameDataMgr.propData.AddRewardsList(tempPropUnit);
+                ALDAREX.GameDataMgr.propData.AddRewardsList(tempPropUnit);
 
                 if (i == resMsg.itemList.Length - 1)
                 {

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System. Collections.Generic;
-using AssetBundles;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 using UI;
 
 public class vip_card : ItemBase, IZUpdate {
@@ -71,7 +69,7 @@ public class vip_card : ItemBase, IZUpdate {
 	public void UpdateItem() {
 		// Daily packs are not of the RECHARGE reward type and match neither case, so their labels
 		// are set only in Init.
-		_card = GameDataMgr.vipData.GetRechargeCardUnit(index);
+		_card = ALDAREX.GameDataMgr.vipData.GetRechargeCardUnit(index);
 
 		switch (_card.cfg.reward_type) {
 			case 1:
@@ -79,8 +77,8 @@ public class vip_card : ItemBase, IZUpdate {
 				_label_buyed.text = JSUtil.FormatUIString(3525, _card.cfg.gold);
 				_lable_reward.text = JSUtil.FormatUIString(3515, _card.cfg.reward_num);
 
-				VipUnit cur_unit = GameDataMgr.vipData.GetVipUnit(GameDataMgr.playerData.VipLevel);
-				int buyCount = cur_unit.cfg.rechargeDoubleCount - GameDataMgr.vipData.GetRechargeCount(_card.cardId);
+				VipUnit cur_unit = ALDAREX.GameDataMgr.vipData.GetVipUnit(ALDAREX.GameDataMgr.playerData.VipLevel);
+				int buyCount = cur_unit.cfg.rechargeDoubleCount - ALDAREX.GameDataMgr.vipData.GetRechargeCount(_card.cardId);
 
 				if (buyCount > 0) {
 					_label_buy_count.text = buyCount.ToString();
@@ -95,7 +93,7 @@ public class vip_card : ItemBase, IZUpdate {
 				break;
 
 			case 2:
-				ActivityUnit activity = GameDataMgr.activityData.GetActivityUnit(ActitityType.YK);
+				ActivityUnit activity = ALDAREX.GameDataMgr.activityData.GetActivityUnit(ActitityType.YK);
 				// The monthly card cannot be bought again while its activity is still running.
 				if (activity != null && activity.activityEndTime - TimeMgr.serverTime > 0) {
 					_boxCollider.enabled = false;
@@ -113,7 +111,7 @@ public class vip_card : ItemBase, IZUpdate {
 	public void Init(RechargeCardUnit unit, bool isloop = true) {
 		// index must be set before this call. The unit argument is not used; the card is looked up
 		// by index.
-		_card = GameDataMgr.vipData.GetRechargeCardUnit(index);
+		_card = ALDAREX.GameDataMgr.vipData.GetRechargeCardUnit(index);
 
 		AllUpdate.AddUpdate(this);
 
@@ -135,9 +133,9 @@ public class vip_card : ItemBase, IZUpdate {
 		}
 
 		//每日礼包
-		if (GameDataMgr.vipData.msgNeedList.Count > 0 && index >= 10)
+		if (ALDAREX.GameDataMgr.vipData.msgNeedList.Count > 0 && index >= 10)
 		{
-			uint isBuyed = (uint)GameDataMgr.vipData.msgNeedList[index - 10].buyTodayTime;
+			uint isBuyed = (uint)ALDAREX.GameDataMgr.vipData.msgNeedList[index - 10].buyTodayTime;
 			foreach (var kv in CfgMgr.Instance.GetActivityDailyGiftCfgDic())
 			{
 				if (_card.cfg.activityid == kv.Value.activityid)
@@ -171,9 +169,9 @@ public class vip_card : ItemBase, IZUpdate {
 		// request the recharge directly.
 		if (_card.cfg.cardType >= 9 && _card.cfg.cardType <= 10)
 		{
-			GameDataMgr.vipData.openGiftIndex = _card.cardId;
-			GameDataMgr.vipData.openItemIndex = index;
-			FaceCenter.OpenVipPopFace();
+			ALDAREX.GameDataMgr.vipData.openGiftIndex = _card.cardId;
+			ALDAREX.GameDataMgr.vipData.openItemIndex = index;
+			ALDAREX.FaceCenter.OpenVipPopFace();
 		} else
 		{
 			
@@ -196,12 +194,12 @@ public class vip_card : ItemBase, IZUpdate {
 	}
 
 	public void ZUpdate() {
-		if (index >= 10 && GameDataMgr.vipData.msgNeedList.Count > 0)
+		if (index >= 10 && ALDAREX.GameDataMgr.vipData.msgNeedList.Count > 0)
 		{
 			// The countdown targets 30 seconds after nextReshTime and stops at 0 rather than going
 			// negative.
-			_label_buy_time.text = JSUtil.FormatStrTime(GameDataMgr.vipData.msgNeedList[index - 10].nextReshTime + 30 >= TimeMgr.serverTime ?
-	                                       (int)(GameDataMgr.vipData.msgNeedList[index - 10].nextReshTime + 30 - TimeMgr.serverTime) : 0);
+			_label_buy_time.text = JSUtil.FormatStrTime(ALDAREX.GameDataMgr.vipData.msgNeedList[index - 10].nextReshTime + 30 >= TimeMgr.serverTime ?
+	                                       (int)(ALDAREX.GameDataMgr.vipData.msgNeedList[index - 10].nextReshTime + 30 - TimeMgr.serverTime) : 0);
 		}
 	}
 }

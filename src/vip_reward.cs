@@ -1,4 +1,3 @@
-using AssetBundles;
 using UnityEngine;
 using DRARIRO;
 using UI;

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using SharpKit.JavaScript;
-namespace ALDAREX
-{
+using ZMG;
     /// <summary>
     /// BuddyData
     /// </summary>
@@ -326,14 +325,14 @@ namespace ALDAREX
         {
             // The limit grows with player level: configured base plus level. A base of 20 at level
             // 30 gives 50.
-            return CfgMgr.Instance.GetAllConfigCfg(25).int_value + (int)GameDataMgr.playerData.Level;
+            return CfgMgr.Instance.GetAllConfigCfg(25).int_value + (int)ALDAREX.GameDataMgr.playerData.Level;
         }
         /// <summary>
         /// BuddyData
         /// </summary>
         public uint GetAway()
         {
-            return GameDataMgr.playerData.receiveFriendGift;
+            return ALDAREX.GameDataMgr.playerData.receiveFriendGift;
         }
         /// <summary>
         /// BuddyData
@@ -364,7 +363,7 @@ namespace ALDAREX
                 }
                 return false;
             }
-            if (!GameDataMgr.functionData.IsOpenBuddy(false))
+            if (!ALDAREX.GameDataMgr.functionData.IsOpenBuddy(false))
             {
                 if (isTap)
                 {
@@ -386,7 +385,7 @@ namespace ALDAREX
                 ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.NORMAL, 0, JSUtil.FormatUIString(40236));
                 return false;
             }
-            if (!GameDataMgr.functionData.IsOpenBuddy(false))
+            if (!ALDAREX.GameDataMgr.functionData.IsOpenBuddy(false))
             {
                 ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.NORMAL, 0, JSUtil.FormatUIString(40248));
                 return false;
@@ -502,10 +501,7 @@ namespace ALDAREX
             _WaitingDic.Clear();
         }
     }
-}
 
-namespace ALDAREX
-{
     /// <summary>
     /// CaiShenData
     /// </summary>
@@ -559,10 +555,7 @@ namespace ALDAREX
         /// </summary>
         public Dictionary<uint, WorshipData> worshipDataDic = new Dictionary<uint, WorshipData>();
     }
-}
 
-namespace ALDAREX
-{
     /// <summary>
     /// WorshipData
     /// </summary>
@@ -574,10 +567,7 @@ namespace ALDAREX
         public uint mNumGold;
         public List<string> msgs = new List<string>();
     }
-}
 
-namespace ALDAREX
-{
     /// <summary>
     /// CFHeroUnit
     /// </summary>
@@ -636,10 +626,7 @@ namespace ALDAREX
             star = ht.star;
         }
     }
-}
 
-namespace ALDAREX
-{
     /// <summary>
     /// CFPlayerUnit
     /// </summary>
@@ -756,8 +743,8 @@ namespace ALDAREX
                         baseScore = CfgMgr.Instance.GetAllConfigCfg(101).int_value;
                         break;
                 }
-                int myPlus = GameDataMgr.fightforData.GetOfficeScorePlus(GameDataMgr.playerData.Office);
-                int enemyPlus = GameDataMgr.fightforData.GetOfficeScorePlus(office);
+                int myPlus = ALDAREX.GameDataMgr.fightforData.GetOfficeScorePlus(ALDAREX.GameDataMgr.playerData.Office);
+                int enemyPlus = ALDAREX.GameDataMgr.fightforData.GetOfficeScorePlus(office);
                 // Both office bonuses are in units of 0.0001 and are added before scaling. With
                 // base 100, my bonus 300 and enemy bonus 500, the factor is 1.08 and the result is
                 // 108. The cast to uint truncates the fraction.
@@ -794,12 +781,12 @@ namespace ALDAREX
             surpEnterCount = data.remainTimes;
             restCount = data.buyFightTimes;
             changeEnemyCount = data.resetEnemyTimes;
-            office = GameDataMgr.playerData.Office;
-            country = GameDataMgr.playerData.Country;
-            name = GameDataMgr.playerData.Name;
-            level = GameDataMgr.playerData.Level;
-            power = GameDataMgr.playerData.Power;
-            headIcon = GameDataMgr.playerData.Icon;
+            office = ALDAREX.GameDataMgr.playerData.Office;
+            country = ALDAREX.GameDataMgr.playerData.Country;
+            name = ALDAREX.GameDataMgr.playerData.Name;
+            level = ALDAREX.GameDataMgr.playerData.Level;
+            power = ALDAREX.GameDataMgr.playerData.Power;
+            headIcon = ALDAREX.GameDataMgr.playerData.Icon;
             // Personal and nation buffs go through the same list. A later entry with the same id
             // overwrites the earlier count; counts are not added.
             if (data.buffs != null)
@@ -829,12 +816,12 @@ namespace ALDAREX
             surpEnterCount = data.remainTimes;
             restCount = data.buyFightTimes;
             changeEnemyCount = data.resetEnemyTimes;
-            office = GameDataMgr.playerData.Office;
-            country = GameDataMgr.playerData.Country;
-            name = GameDataMgr.playerData.Name;
-            level = GameDataMgr.playerData.Level;
-            power = GameDataMgr.playerData.Power;
-            headIcon = GameDataMgr.playerData.Icon;
+            office = ALDAREX.GameDataMgr.playerData.Office;
+            country = ALDAREX.GameDataMgr.playerData.Country;
+            name = ALDAREX.GameDataMgr.playerData.Name;
+            level = ALDAREX.GameDataMgr.playerData.Level;
+            power = ALDAREX.GameDataMgr.playerData.Power;
+            headIcon = ALDAREX.GameDataMgr.playerData.Icon;
             if (data.buffs != null)
             {
                 for (int i = 0; i < data.buffs.Length; i++)
@@ -899,14 +886,14 @@ namespace ALDAREX
                 // Robot ids are folded into the range 1..MAX_ROBOT_COUNT so they can be looked up
                 // in the robot config. A remainder of 0 maps to MAX_ROBOT_COUNT, not 0. With
                 // MAX_ROBOT_COUNT 100, roleID 205 gives 5 and roleID 300 gives 100.
-                uint robotId = data.roleID % GameDataMgr.fightforData.MAX_ROBOT_COUNT;
+                uint robotId = data.roleID % ALDAREX.GameDataMgr.fightforData.MAX_ROBOT_COUNT;
                 if (robotId != 0)
                 {
                     roleId = robotId;
                 }
                 else
                 {
-                    roleId = GameDataMgr.fightforData.MAX_ROBOT_COUNT;
+                    roleId = ALDAREX.GameDataMgr.fightforData.MAX_ROBOT_COUNT;
                 }
             }
             else
@@ -946,14 +933,14 @@ namespace ALDAREX
             {
                 // Same folding as the other enemy Assin: roleID % MAX_ROBOT_COUNT, with 0 mapped
                 // to MAX_ROBOT_COUNT, so robots resolve to config ids 1..MAX_ROBOT_COUNT.
-                uint robotId = data.roleID % GameDataMgr.fightforData.MAX_ROBOT_COUNT;
+                uint robotId = data.roleID % ALDAREX.GameDataMgr.fightforData.MAX_ROBOT_COUNT;
                 if (robotId != 0)
                 {
                     roleId = robotId;
                 }
                 else
                 {
-                    roleId = GameDataMgr.fightforData.MAX_ROBOT_COUNT;
+                    roleId = ALDAREX.GameDataMgr.fightforData.MAX_ROBOT_COUNT;
                 }
             }
             else
@@ -1083,10 +1070,7 @@ namespace ALDAREX
             EDebug.Log(EString.EFormat("cfplayer.addAttributeList中没有id：{0}的buff信息。", id), false);
         }
     }
-}
 
-namespace ALDAREX
-{
     /// <summary>
     /// CampFightTeamData
     /// </summary>
@@ -1142,10 +1126,7 @@ namespace ALDAREX
             byCityId = (CITY_ID)data.city;
         }
     }
-}
 
-namespace ALDAREX
-{
     /// <summary>
     /// ToCSCampFightAddAttributeData
     /// </summary>
@@ -1162,10 +1143,7 @@ namespace ALDAREX
             this.value = value;
         }
     }
-}
 
-namespace ALDAREX
-{
     /// <summary>
     /// ToCSCampFightMonsterData
     /// </summary>
@@ -1186,10 +1164,7 @@ namespace ALDAREX
             attLevel = level;
         }
     }
-}
 
-namespace ALDAREX
-{
     /// <summary>
     /// CampFightAddAttributeUnit
     /// </summary>
@@ -1226,10 +1201,7 @@ namespace ALDAREX
             this.count = count;
         }
     }
-}
 
-namespace ALDAREX
-{
     /// <summary>
     /// CFCityUnit
     /// </summary>
@@ -1277,10 +1249,7 @@ namespace ALDAREX
             myRank = data.rank;
         }
     }
-}
 
-namespace ALDAREX
-{
     /// <summary>
     /// CampfightCsObj
     /// </summary>
@@ -1327,4 +1296,3 @@ namespace ALDAREX
         /// </summary>
         public int enemyValue;
     }
-}

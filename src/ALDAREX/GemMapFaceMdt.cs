@@ -1,11 +1,8 @@
-namespace ALDAREX
-{
-    using JSTable;
     using System.Collections.Generic;
     using UnityEngine;
     using UI;
     using Ixlarel.Asset;
-    using Ixlarel.Asset.ABLoadOperation;
+    using static Ixlarel.Asset.ABLoadOperation;
    
     /// <summary>
     /// Gem catalogue. Rows are gem kinds and each row lists every level of that kind from highest
@@ -26,7 +23,7 @@ namespace ALDAREX
         public void addGemID()
         {
             GemIdList = new List<int>();
-            foreach (var v in ALDAREX.CfgMgr.Instance.GetEquipGemCfgDic())
+            foreach (var v in CfgMgr.Instance.GetEquipGemCfgDic())
             {
                 //宝石的种类，有多少种宝石
                 if (v.Value.type <= maxGemKind)
@@ -42,7 +39,7 @@ namespace ALDAREX
         {
             get
             {
-                return PanelData.GetPanelVO(ALDAREX.PanelID.GemMapFace);
+                return PanelData.GetPanelVO(PanelID.GemMapFace);
             }
         }
 
@@ -142,7 +139,7 @@ namespace ALDAREX
                         // OnDestroy clears the dictionary.
                         GemDataDic.Add(gemUnit.id, gemUnit);
                         GameObject pthis = NGUITools.AddChild(gridInfo_All[m].gameObject, iconItem);
-                        PropUnit pu = GameDataMgr.propData.GetPropUnitInCfg(gemUnit.id, 0);
+                        PropUnit pu = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(gemUnit.id, 0);
                         UI_Icon_goods goods = new UI_Icon_goods();
                         goods.OnAwake(pthis);
                         goods.Initialize(gemUnit.id);
@@ -165,4 +162,3 @@ namespace ALDAREX
 
 
     }
-}

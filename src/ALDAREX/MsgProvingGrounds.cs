@@ -2,8 +2,6 @@ using CEvent;
 using System;
 using System.Collections.Generic;
 
-namespace ALDAREX
-{
     /// <summary>
     /// Client-side handler for the trial-tower server messages. It stores each reply in
     /// GameDataMgr.provingGroundsData and raises a PROVINGGROUNDS_* event so open screens can
@@ -57,11 +55,11 @@ namespace ALDAREX
             if (serverMsg.code != 0) return;
 
             var res = (Response12071)serverMsg.msgBody;
-            GameDataMgr.provingGroundsData.provingGroundsInfo.shopTimes = res.shopTimes;
+            ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.shopTimes = res.shopTimes;
 
             // During a proving-grounds quick sweep, only the sweep screen is told. The full 14031
             // refresh and the PROVINGGROUNDS_12071 event are both skipped.
-            if (GameDataMgr.quickSweepData.isProvingGrounpsSweep)
+            if (ALDAREX.GameDataMgr.quickSweepData.isProvingGrounpsSweep)
             {
                 ZEventCenter.DispatchEvent(new ZEvent("QS_PROVINGGROUND_UPDATE"));
                 return;
@@ -98,8 +96,8 @@ namespace ALDAREX
                 // These are reset before parsing. If the body is null or the chapter config is
                 // missing, they stay at 0 and false instead of keeping the previous chapter's
                 // values.
-                GameDataMgr.provingGroundsData.curLayer = 0; // 从0重置层数
-                GameDataMgr.provingGroundsData.isEndChapter = false; // 从false重置结束章节
+                ALDAREX.GameDataMgr.provingGroundsData.curLayer = 0; // 从0重置层数
+                ALDAREX.GameDataMgr.provingGroundsData.isEndChapter = false; // 从false重置结束章节
 
                 var res = (Response14031)serverMsg.msgBody;
 
@@ -107,17 +105,17 @@ namespace ALDAREX
                 {
                     // The whole info object is replaced, so no field survives from an earlier
                     // reply.
-                    GameDataMgr.provingGroundsData.provingGroundsInfo = new ProvingGroundsInfo();
+                    ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo = new ProvingGroundsInfo();
 
-                    GameDataMgr.provingGroundsData.provingGroundsInfo.battleTimes = res.battleTimes;
-                    GameDataMgr.provingGroundsData.provingGroundsInfo.shopTimes = res.shopTimes;
-                    GameDataMgr.provingGroundsData.provingGroundsInfo.recoverTimes = res.recoverTimes;
-                    GameDataMgr.provingGroundsData.provingGroundsInfo.maxLayer = res.maxLayer;
-                    GameDataMgr.provingGroundsData.provingGroundsInfo.battleState = res.battleState;
-                    GameDataMgr.provingGroundsData.provingGroundsInfo.chapterID = res.chapterID; //挑战到第几章
-                    GameDataMgr.provingGroundsData.provingGroundsInfo.customID = res.customID;
-                    GameDataMgr.provingGroundsData.provingGroundsInfo.boxState = res.boxState;
-                    GameDataMgr.provingGroundsData.provingGroundsInfo.isSweep = res.isSweep; // 是否能扫荡
+                    ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.battleTimes = res.battleTimes;
+                    ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.shopTimes = res.shopTimes;
+                    ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.recoverTimes = res.recoverTimes;
+                    ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.maxLayer = res.maxLayer;
+                    ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.battleState = res.battleState;
+                    ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.chapterID = res.chapterID; //挑战到第几章
+                    ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.customID = res.customID;
+                    ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.boxState = res.boxState;
+                    ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.isSweep = res.isSweep; // 是否能扫荡
 
                     var chapterCfg = CfgMgr.Instance.GetChapterCfg((int)res.chapterID);
                     if (chapterCfg != null)
@@ -129,7 +127,7 @@ namespace ALDAREX
                         var checkPoints = chapterCfg.checkPoints.Split(new char[] { ',' });
                         for (int i = 0; i < checkPoints.Length; i++)
                         {
-                            if (GameDataMgr.provingGroundsData.provingGroundsInfo.customID.ToString() == checkPoints[i])
+                            if (ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.customID.ToString() == checkPoints[i])
                             {
                                 pointIdx = i + 1;
                             }
@@ -137,16 +135,16 @@ namespace ALDAREX
 
                         // This assumes four layers per chapter. Example: chapter index 3 with
                         // customID at the 2nd checkpoint gives (3-1)*4+2 = 10.
-                        GameDataMgr.provingGroundsData.curLayer = (chapterCfg.index - 1) * 4 + pointIdx;
+                        ALDAREX.GameDataMgr.provingGroundsData.curLayer = (chapterCfg.index - 1) * 4 + pointIdx;
                         // The tower counts as finished only when all three hold: there is no next
                         // chapter, boxState is 2, and the current checkpoint is the last one
                         // listed.
-                        GameDataMgr.provingGroundsData.isEndChapter = chapterCfg.nextChapterID == 0 && res.boxState == 2 && pointIdx == checkPoints.Length;
+                        ALDAREX.GameDataMgr.provingGroundsData.isEndChapter = chapterCfg.nextChapterID == 0 && res.boxState == 2 && pointIdx == checkPoints.Length;
                     }
 
 
                     // 是否挂机中
-                    if (!GameDataMgr.quickSweepData.isQuickSweep)
+                    if (!ALDAREX.GameDataMgr.quickSweepData.isQuickSweep)
                     {
                         // No panel is opened or refreshed while quick sweep is running.
                         if (isOpenPanel)
@@ -157,19 +155,19 @@ namespace ALDAREX
                             {
                                 // If the panel is already open, it is refreshed through the event
                                 // instead of being opened a second time.
-                                if (FaceCenter.provingGroundsFaceMdt                    != null && FaceCenter.provingGroundsFaceMdt.isOpen          )
+                                if (ALDAREX.FaceCenter.provingGroundsFaceMdt                    != null && ALDAREX.FaceCenter.provingGroundsFaceMdt.isOpen          )
                                     ZEventCenter              .DispatchEvent(new ZEvent("PROVINGGROUNDS_14031")                                 );
 
-                                else FaceCenter.OpenProvingGroundsFace                 (                                                                );
+                                else ALDAREX.FaceCenter.OpenProvingGroundsFace                 (                                                                );
                             }
                             else
                             {
-                                FaceCenter.CloseProvingGroundsFace                     (                                                                );
+                                ALDAREX.FaceCenter.CloseProvingGroundsFace                     (                                                                );
 
-                                if (FaceCenter.provingGroundsFightingFaceMdt            != null && FaceCenter.provingGroundsFightingFaceMdt.isOpen  )
+                                if (ALDAREX.FaceCenter.provingGroundsFightingFaceMdt            != null && ALDAREX.FaceCenter.provingGroundsFightingFaceMdt.isOpen  )
                                     ZEventCenter              .DispatchEvent(new ZEvent("PROVINGGROUNDS_14031")                                 );
 
-                                else FaceCenter.OpenProvingGroundsFightingFace         (                                                                );
+                                else ALDAREX.FaceCenter.OpenProvingGroundsFightingFace         (                                                                );
                             }
                         }
                         else ZEventCenter                     .DispatchEvent(new ZEvent("PROVINGGROUNDS_14031")                                 );
@@ -178,7 +176,7 @@ namespace ALDAREX
 
                 // This runs on every successful reply, even when the body is null or quick sweep
                 // is active.
-                GameDataMgr.quickSweepData.UpdateQSFace();
+                ALDAREX.GameDataMgr.quickSweepData.UpdateQSFace();
             }
         }
 
@@ -213,12 +211,12 @@ namespace ALDAREX
             {
                 var res = (Response14035)serverMsg.msgBody;
                 // Power is updated even when the hero list is empty.
-                GameDataMgr.provingGroundsData.power = res.power;
+                ALDAREX.GameDataMgr.provingGroundsData.power = res.power;
                 // The roster is cleared only when the reply lists heroes. An empty or null list
                 // keeps the previous roster.
                 if (res.heroList != null && res.heroList.Length > 0)
                 {
-                    GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.Clear();
+                    ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.Clear();
                     for (int i = 0; i < res.heroList.Length; i++)
                     {
                         var heroID = res.heroList[i].heroID;
@@ -329,7 +327,7 @@ namespace ALDAREX
                                 }
                                 // The types are collected in reply order before the type is looked
                                 // up.
-                                hallowsReward.type = GameDataMgr.hallowsData.GetHallowsType(soulJadesType);
+                                hallowsReward.type = ALDAREX.GameDataMgr.hallowsData.GetHallowsType(soulJadesType);
                                 var hallowsUnit = new HallowsUnit();
                                 hallowsUnit.hallowsRewardUnit = hallowsReward;
                                 hallowsUnit.hallowsID = hallowsReward.hallowsID;
@@ -341,11 +339,11 @@ namespace ALDAREX
                                         type = hallowsInfo[j].soulJade[k].type,
                                         initValue = (float)hallowsInfo[j].soulJade[k].initValue
                                     };
-                                    GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJade);
+                                    ALDAREX.GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJade);
                                     hallowsUnit.soulJadeUnitList.Add(soulJade);
                                 }
 
-                                GameDataMgr.hallowsData.CalImageNameDes(hallowsReward, hallowsUnit);
+                                ALDAREX.GameDataMgr.hallowsData.CalImageNameDes(hallowsReward, hallowsUnit);
                                 heroInfo.AssinHallowsData(hallowsUnit, hallowsUnit.hallowsRewardUnit.EquipType);
                             }
                         }
@@ -374,7 +372,7 @@ namespace ALDAREX
                         provingGroundsHeroRealInfo.heroID = heroID;
 
                         // Dictionary.Add throws if the same heroID appears twice in one reply.
-                        GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.Add((int)heroID, provingGroundsHeroRealInfo);
+                        ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.Add((int)heroID, provingGroundsHeroRealInfo);
 
                     }
 
@@ -404,7 +402,7 @@ namespace ALDAREX
                 var res = (Response14037)serverMsg.msgBody;
                 // Monsters are always cleared, even when the new list is null, so stale monsters
                 // never stay.
-                GameDataMgr.provingGroundsData.provingGroundMonsterDic.Clear();
+                ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic.Clear();
 
                 if (res.monsterList != null)
                 {
@@ -418,7 +416,7 @@ namespace ALDAREX
                         // dead.
                         monsterInfo.state = (uint)(res.monsterList[i].hp > 0 ? 0 : 1);
 
-                        GameDataMgr.provingGroundsData.provingGroundMonsterDic.Add((int)monsterInfo.monsterID, monsterInfo);
+                        ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic.Add((int)monsterInfo.monsterID, monsterInfo);
                     }
                 }
 
@@ -428,16 +426,16 @@ namespace ALDAREX
                 {
                     for (int i = 0; i < res.heroRealList.Length; i++)
                     {
-                        if (GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.ContainsKey((int)res.heroRealList[i].heroID))
+                        if (ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.ContainsKey((int)res.heroRealList[i].heroID))
                         {
-                            GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[(int)res.heroRealList[i].heroID].heroID = res.heroRealList[i].heroID;
-                            GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[(int)res.heroRealList[i].heroID].loc = res.heroRealList[i].loc;
-                            GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[(int)res.heroRealList[i].heroID].state = res.heroRealList[i].state;
-                            GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[(int)res.heroRealList[i].heroID].hpPre = res.heroRealList[i].hp;
+                            ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[(int)res.heroRealList[i].heroID].heroID = res.heroRealList[i].heroID;
+                            ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[(int)res.heroRealList[i].heroID].loc = res.heroRealList[i].loc;
+                            ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[(int)res.heroRealList[i].heroID].state = res.heroRealList[i].state;
+                            ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[(int)res.heroRealList[i].heroID].hpPre = res.heroRealList[i].hp;
 
-                            GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[(int)res.heroRealList[i].heroID].heroUnit.residual_hpPer = (int)res.heroRealList[i].hp;
-                            GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[(int)res.heroRealList[i].heroID].heroUnit.residual_mpPer = (int)res.heroRealList[i].anger;
-                            GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[(int)res.heroRealList[i].heroID].angerPre = res.heroRealList[i].anger;
+                            ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[(int)res.heroRealList[i].heroID].heroUnit.residual_hpPer = (int)res.heroRealList[i].hp;
+                            ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[(int)res.heroRealList[i].heroID].heroUnit.residual_mpPer = (int)res.heroRealList[i].anger;
+                            ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[(int)res.heroRealList[i].heroID].angerPre = res.heroRealList[i].anger;
                         }
                         else
                         {
@@ -448,7 +446,7 @@ namespace ALDAREX
                             provingGroundsHeroRealInfo.hpPre = res.heroRealList[i].hp;
                             provingGroundsHeroRealInfo.angerPre = res.heroRealList[i].anger;
 
-                            GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.Add((int)res.heroRealList[i].heroID, provingGroundsHeroRealInfo);
+                            ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.Add((int)res.heroRealList[i].heroID, provingGroundsHeroRealInfo);
                         }
                     }
                 }
@@ -496,14 +494,14 @@ namespace ALDAREX
                 var self = (Request14041)serverMsg.self;
                 // The same id is checked in both the hero and monster tables, and state 1 is set
                 // wherever it is found.
-                if (GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.ContainsKey((int)self.heroID))
+                if (ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.ContainsKey((int)self.heroID))
                 {
-                    GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[(int)self.heroID].state = 1;
+                    ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[(int)self.heroID].state = 1;
                 }
 
-                if (GameDataMgr.provingGroundsData.provingGroundMonsterDic.ContainsKey((int)self.heroID))
+                if (ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic.ContainsKey((int)self.heroID))
                 {
-                    GameDataMgr.provingGroundsData.provingGroundMonsterDic[(int)self.heroID].state = 1;
+                    ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic[(int)self.heroID].state = 1;
                 }
             }
         }
@@ -542,15 +540,15 @@ namespace ALDAREX
                 var self = (Request14043)serverMsg.self;
                 for (int i = 0; i < self.heroList.Length; i++)
                 {
-                    GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[(int)self.heroList[i].heroID].hpPre = self.heroList[i].hp;
-                    GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[(int)self.heroList[i].heroID].angerPre = self.heroList[i].anger;
+                    ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[(int)self.heroList[i].heroID].hpPre = self.heroList[i].hp;
+                    ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[(int)self.heroList[i].heroID].angerPre = self.heroList[i].anger;
                 }
                 for (int i = 0; i < self.monsterList.Length; i++)
                 {
-                    if (GameDataMgr.provingGroundsData.provingGroundMonsterDic.ContainsKey((int)self.monsterList[i].monsterID))
+                    if (ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic.ContainsKey((int)self.monsterList[i].monsterID))
                     {
-                        GameDataMgr.provingGroundsData.provingGroundMonsterDic[(int)self.monsterList[i].monsterID].hpPer = self.monsterList[i].hp;
-                        GameDataMgr.provingGroundsData.provingGroundMonsterDic[(int)self.monsterList[i].monsterID].angerPer = self.monsterList[i].anger;
+                        ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic[(int)self.monsterList[i].monsterID].hpPer = self.monsterList[i].hp;
+                        ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic[(int)self.monsterList[i].monsterID].angerPer = self.monsterList[i].anger;
                     }
                     else
                     {
@@ -560,7 +558,7 @@ namespace ALDAREX
                         monsterInfo.hpPer = self.monsterList[i].hp;
                         monsterInfo.state = (uint)(self.monsterList[i].hp > 0 ? 0 : 1);
 
-                        GameDataMgr.provingGroundsData.provingGroundMonsterDic.Add((int)self.monsterList[i].monsterID, monsterInfo);
+                        ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic.Add((int)self.monsterList[i].monsterID, monsterInfo);
                     }
                 }
             }
@@ -588,7 +586,7 @@ namespace ALDAREX
 
                 for (int i = 0; i < self.heroList.Length; i++)
                 {
-                    GameDataMgr.provingGroundsData.SetHeroLocation((int)self.heroList[i].heroID, (int)self.heroList[i].loc);
+                    ALDAREX.GameDataMgr.provingGroundsData.SetHeroLocation((int)self.heroList[i].heroID, (int)self.heroList[i].loc);
                 }
             }
             // This is raised on failure too. The flag tells listeners whether the change was
@@ -616,7 +614,7 @@ namespace ALDAREX
                     prop.id = res.itemList[i].itemID;
                     prop.num = res.itemList[i].itemNum;
 
-                    GameDataMgr.propData.AddRewardsList(prop);
+                    ALDAREX.GameDataMgr.propData.AddRewardsList(prop);
                 }
 
                 // When the rewards panel closes, progress is fetched again and the tower panel is
@@ -626,7 +624,7 @@ namespace ALDAREX
                     Req14031();
                 };
 
-                FaceCenter.OpenRewardsFace(null, aciton);
+                ALDAREX.FaceCenter.OpenRewardsFace(null, aciton);
             }
         }
 
@@ -677,11 +675,11 @@ namespace ALDAREX
                 // without a null check.
                 if (res.sweepList != null) 
                 {
-                    GameDataMgr.provingGroundsData.provingGroundsSweepArr = res.sweepList;
+                    ALDAREX.GameDataMgr.provingGroundsData.provingGroundsSweepArr = res.sweepList;
                 }
                 else
                 {
-                    GameDataMgr.provingGroundsData.provingGroundsSweepArr = new Response14051.SweepInfo[0];
+                    ALDAREX.GameDataMgr.provingGroundsData.provingGroundsSweepArr = new Response14051.SweepInfo[0];
                 }
 
                 // 更新神话修罗场数据
@@ -692,12 +690,11 @@ namespace ALDAREX
 
                 // During a proving-grounds quick sweep, the sweep award summary is sent to the
                 // sweep screen.
-                if (GameDataMgr.quickSweepData.isProvingGrounpsSweep)
+                if (ALDAREX.GameDataMgr.quickSweepData.isProvingGrounpsSweep)
                 {
-                    var info = GameDataMgr.quickSweepData.ProvingGrounpsSweepAward();
+                    var info = ALDAREX.GameDataMgr.quickSweepData.ProvingGrounpsSweepAward();
                     ZEventCenter.DispatchEvent(new ZEvent("QS_PROVINGGROUND_GIVE_UP",info));
                 }
             }
         }
     }
-}

@@ -1,8 +1,6 @@
 using CEvent;
 using System.Collections.Generic;
 
-namespace ALDAREX
-{
     /// <summary>
     /// Client-side handler for the automatic stage-clearing messages. Four reply codes update the
     /// same two fields in levelData.
@@ -45,9 +43,9 @@ namespace ALDAREX
             {
                 var res = (Response16291)serverMsg.msgBody;
                 var isFinished =                        res.isFinished;
-                GameDataMgr.levelData.curPushMapState = (int)isFinished;
+                ALDAREX.GameDataMgr.levelData.curPushMapState = (int)isFinished;
                 var finishTime =                        res.finishTime;
-                GameDataMgr.levelData.EndTimePushMap =  (int)finishTime;
+                ALDAREX.GameDataMgr.levelData.EndTimePushMap =  (int)finishTime;
 
                 ZEventCenter.DispatchEvent(new ZEvent("EV_PUSHMAP_ENTER"));
             }
@@ -68,9 +66,9 @@ namespace ALDAREX
             var isFinished =                                msgBody.data.isFinished;
             // These two fields are written exactly as in the request replies, and the same
             // EV_PUSHMAP_ENTER event follows.
-            GameDataMgr.levelData.curPushMapState =         (int)isFinished;
+            ALDAREX.GameDataMgr.levelData.curPushMapState =         (int)isFinished;
             var finishTime=                                 msgBody.data.finishTime;
-            GameDataMgr.levelData.EndTimePushMap =          (int)finishTime;
+            ALDAREX.GameDataMgr.levelData.EndTimePushMap =          (int)finishTime;
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_PUSHMAP_ENTER"));
         }
@@ -96,9 +94,9 @@ namespace ALDAREX
             {
                 var res = (Response16293)serverMsg.msgBody;
                 var isFinished =                        res.isFinished;
-                GameDataMgr.levelData.curPushMapState = (int)isFinished;
+                ALDAREX.GameDataMgr.levelData.curPushMapState = (int)isFinished;
                 var finishTime =                        res.finishTime;
-                GameDataMgr.levelData.EndTimePushMap =  (int)finishTime;
+                ALDAREX.GameDataMgr.levelData.EndTimePushMap =  (int)finishTime;
 
                 ZEventCenter.DispatchEvent(new ZEvent("EV_PUSHMAP_ENTER"));
             }
@@ -132,7 +130,7 @@ namespace ALDAREX
             // claims until something else clears it.
             foreach(var v in finalList) {
                 //临时存储本次领取的断点ID
-                GameDataMgr.levelData.listAwardPushMap.Add(v.customID);
+                ALDAREX.GameDataMgr.levelData.listAwardPushMap.Add(v.customID);
 
                 var item = new ResChapterFinishData();
                 item.roleExp = v.roleExp;
@@ -160,4 +158,3 @@ namespace ALDAREX
     }
 
 
-}

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-namespace ALDAREX
-{
 	/// <summary>
 	/// Avatar picker view; the first four toggles come from Toggle1_pn and the next six from
 	/// Toggle2_pn.
@@ -49,4 +47,3 @@ namespace ALDAREX
 			headDic.Clear();
 		}
 	}
-}

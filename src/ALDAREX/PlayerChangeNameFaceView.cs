@@ -1,9 +1,6 @@
-namespace ALDAREX
-{
 	/// <summary>
 	/// Adds nothing to its base panel.
 	/// </summary>
 	public class PlayerChangeNameFaceView : PlayerChangeNameUIPanel
 	{
 	}
-}

@@ -1,8 +1,6 @@
 using CEvent;
 using UnityEngine;
 
-namespace ALDAREX
-{
 	/// <summary>
 	/// Mediator for the player profile panel; it binds the buttons once and refreshes the labels
 	/// from player data on every open.
@@ -66,13 +64,13 @@ namespace ALDAREX
 			view.Inicon_head_inicon.SetIconType(delegate
 			{
 				view.Inicon_head_inicon.PlayerIcon.InitHeadOrFrame();
-				view.Inicon_head_inicon.PlayerIcon.ShowPlayerOffice(GameDataMgr.playerData.Country, GameDataMgr.playerData.Office);
+				view.Inicon_head_inicon.PlayerIcon.ShowPlayerOffice(ALDAREX.GameDataMgr.playerData.Country, ALDAREX.GameDataMgr.playerData.Office);
 			});
-			view.Label_name_txt.text = GameDataMgr.playerData.Name;
-			view.Label_fight_txt.text = EString.EFormat("{0}", GameDataMgr.playerData.Power);
-			view.Label_level_txt.text = EString.EFormat("{0}", GameDataMgr.playerData.Level);
+			view.Label_name_txt.text = ALDAREX.GameDataMgr.playerData.Name;
+			view.Label_fight_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.playerData.Power);
+			view.Label_level_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.playerData.Level);
 			// At max level the bar is forced full, which also avoids dividing by UpExp.
-			if (GameDataMgr.playerData.Level >= GameDataMgr.playerData.MaxLevel)
+			if (ALDAREX.GameDataMgr.playerData.Level >= ALDAREX.GameDataMgr.playerData.MaxLevel)
 			{
 				view.Sprite_exp_sp.fillAmount = 1f;
 				view.Label_exp_txt.text = "Max";
@@ -81,21 +79,21 @@ namespace ALDAREX
 			{
 				// Fill is Exp divided by UpExp, e.g. 300 of 1200 gives 0.25; the 1f factor keeps
 				// the division in float.
-				view.Sprite_exp_sp.fillAmount = 1f * (float)GameDataMgr.playerData.Exp / GameDataMgr.playerData.UpExp;
-				view.Label_exp_txt.text = EString.EFormat("{0}/{1}", GameDataMgr.playerData.Exp, GameDataMgr.playerData.UpExp);
+				view.Sprite_exp_sp.fillAmount = 1f * (float)ALDAREX.GameDataMgr.playerData.Exp / ALDAREX.GameDataMgr.playerData.UpExp;
+				view.Label_exp_txt.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.playerData.Exp, ALDAREX.GameDataMgr.playerData.UpExp);
 			}
-			view.Label_vip_txt.text = GameDataMgr.vipData.GetVipUnit(GameDataMgr.playerData.VipLevel).cfg.vip_name;
-			view.Label_id_txt.text = EString.EFormat("{0}", GameDataMgr.playerData.ID);
-			view.Label_maxlv_txt.text = EString.EFormat("{0}", GameDataMgr.playerData.MaxLevel);
-			view.Label_area_txt.text = EString.EFormat("{0}", GameDataMgr.loginData.CurrentServerUnit.showname);
+			view.Label_vip_txt.text = ALDAREX.GameDataMgr.vipData.GetVipUnit(ALDAREX.GameDataMgr.playerData.VipLevel).cfg.vip_name;
+			view.Label_id_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.playerData.ID);
+			view.Label_maxlv_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.playerData.MaxLevel);
+			view.Label_area_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.loginData.CurrentServerUnit.showname);
 			// A player with no guild gets a UI string instead of an empty label.
-			if (string.IsNullOrEmpty(GameDataMgr.playerData.UnionName))
+			if (string.IsNullOrEmpty(ALDAREX.GameDataMgr.playerData.UnionName))
 			{
 				view.Label_gonghui_txt.text = JSUtil.FormatUIString(41);
 			}
 			else
 			{
-				view.Label_gonghui_txt.text = GameDataMgr.playerData.UnionName;
+				view.Label_gonghui_txt.text = ALDAREX.GameDataMgr.playerData.UnionName;
 			}
 		}
 
@@ -112,42 +110,41 @@ namespace ALDAREX
 
 		private void OnSuggest(GameObject go)
 		{
-			FaceCenter.OpenGameSuggestFace();
+			ALDAREX.FaceCenter.OpenGameSuggestFace();
 		}
 
 		private void OnClosePanel(GameObject go)
 		{
-			FaceCenter.ClosePlayerFace();
+			ALDAREX.FaceCenter.ClosePlayerFace();
 		}
 
 		private void OnExchangeHeadIcon(GameObject go)
 		{
-			FaceCenter.OpenPlayerChangeHeadIconFace(0);
+			ALDAREX.FaceCenter.OpenPlayerChangeHeadIconFace(0);
 		}
 
 		private void OnReviseName(GameObject go)
 		{
-			FaceCenter.OpenPlayerChangeNameFace();
+			ALDAREX.FaceCenter.OpenPlayerChangeNameFace();
 		}
 
 		private void OnLookVip(GameObject go)
 		{
-			FaceCenter.OpenVipFace();
+			ALDAREX.FaceCenter.OpenVipFace();
 		}
 
 		private void OnClickGameHelperBtn(GameObject go)
 		{
-			FaceCenter.OpenGameHelperFace();
+			ALDAREX.FaceCenter.OpenGameHelperFace();
 		}
 
 		private void OnSystermNotice(GameObject go)
 		{
-			FaceCenter.OpenBulletinFace();
+			ALDAREX.FaceCenter.OpenBulletinFace();
 		}
 
 		private void OnSystermSet(GameObject go)
 		{
-			FaceCenter.OpenPlayerSystemSetFace();
+			ALDAREX.FaceCenter.OpenPlayerSystemSetFace();
 		}
 	}
-}

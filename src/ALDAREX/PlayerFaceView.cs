@@ -1,7 +1,5 @@
 using UnityEngine;
 
-namespace ALDAREX
-{
 	public class PlayerFaceView : PlayerUIPanel
 	{
 		public InstanceIconItem Inicon_head_inicon;
@@ -20,4 +18,3 @@ namespace ALDAREX
 			Inicon_head_inicon = null;
 		}
 	}
-}

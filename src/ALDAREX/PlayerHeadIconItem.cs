@@ -1,7 +1,5 @@
 using UnityEngine;
 
-namespace ALDAREX
-{
 	/// <summary>
 	/// Avatar tile; when its unit has an effect it animates by cycling numbered sprite frames each
 	/// update.
@@ -65,7 +63,7 @@ namespace ALDAREX
 
 		private void OnIconClick(GameObject go)
 		{
-			GameDataMgr.playerheadData.curHeadUnit = unit;
+			ALDAREX.GameDataMgr.playerheadData.curHeadUnit = unit;
 			CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_PLAYER_CHANGEHEADTEXT_OK"));
 		}
 
@@ -117,7 +115,7 @@ namespace ALDAREX
 					frame.spriteName = unit.icon;
 					lockk.gameObject.SetActive(!isCanUse);
 				}
-				select.gameObject.SetActive(GameDataMgr.playerheadData.curHeadUnit.id == unit.id);
+				select.gameObject.SetActive(ALDAREX.GameDataMgr.playerheadData.curHeadUnit.id == unit.id);
 			}
 			// Tiles without an effect leave the update list at once.
 			if (unit.eff == null)
@@ -190,4 +188,3 @@ namespace ALDAREX
 			}
 		}
 	}
-}

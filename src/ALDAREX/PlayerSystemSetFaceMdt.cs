@@ -1,7 +1,5 @@
 using UnityEngine;
 
-namespace ALDAREX
-{
 	/// <summary>
 	/// Settings panel; every setter updates the widget and writes the value to player data, so UI
 	/// and stored setting stay in step.
@@ -44,7 +42,7 @@ namespace ALDAREX
 		/// </summary>
 		private void OnClickPowerBtn(GameObject go)
 		{
-			if (DRARIRO.PluginsSdkMgr.SettingPushState(GameDataMgr.playerData.ID.ToString(), PushType.Power, false))
+			if (DRARIRO.PluginsSdkMgr.SettingPushState(ALDAREX.GameDataMgr.playerData.ID.ToString(), PushType.Power, false))
 			{
 				view.Label_Power_txt.text = JSUtil.FormatUIString(50094);
 			}
@@ -56,7 +54,7 @@ namespace ALDAREX
 
 		private void OnClickGetPowerBtn(GameObject go)
 		{
-			if (DRARIRO.PluginsSdkMgr.SettingPushState(GameDataMgr.playerData.ID.ToString(), PushType.Get_power, true))
+			if (DRARIRO.PluginsSdkMgr.SettingPushState(ALDAREX.GameDataMgr.playerData.ID.ToString(), PushType.Get_power, true))
 			{
 				view.Label_GetPower_txt.text = JSUtil.FormatUIString(50094);
 			}
@@ -68,7 +66,7 @@ namespace ALDAREX
 
 		private void OnClickEnergyBtn(GameObject go)
 		{
-			if (DRARIRO.PluginsSdkMgr.SettingPushState(GameDataMgr.playerData.ID.ToString(), PushType.Energy, false))
+			if (DRARIRO.PluginsSdkMgr.SettingPushState(ALDAREX.GameDataMgr.playerData.ID.ToString(), PushType.Energy, false))
 			{
 				view.Label_Energy_txt.text = JSUtil.FormatUIString(50094);
 			}
@@ -84,14 +82,14 @@ namespace ALDAREX
 		/// </summary>
 		public override void OnOpen()
 		{
-			SetGameQuatilyToggle(GameDataMgr.playerData.gameQuatilly);
-			SetGameSound(GameDataMgr.playerData.gameSound);
-			SetGameMusic(GameDataMgr.playerData.gameMusic);
-			view.Label_Power_txt.text = ((!DRARIRO.PluginsSdkMgr.GetPushState(GameDataMgr.playerData.ID.ToString(), PushType.Power)) ? JSUtil.FormatUIString(50093) : JSUtil.FormatUIString(50094));
-			view.Label_GetPower_txt.text = ((!DRARIRO.PluginsSdkMgr.GetPushState(GameDataMgr.playerData.ID.ToString(), PushType.Get_power)) ? JSUtil.FormatUIString(50093) : JSUtil.FormatUIString(50094));
-			view.Label_Energy_txt.text = ((!DRARIRO.PluginsSdkMgr.GetPushState(GameDataMgr.playerData.ID.ToString(), PushType.Energy)) ? JSUtil.FormatUIString(50093) : JSUtil.FormatUIString(50094));
-			SetQiangHongBao(GameDataMgr.playerData.isQiangHongBao);
-			SetGveInvation(GameDataMgr.playerData.isGveInvation);
+			SetGameQuatilyToggle(ALDAREX.GameDataMgr.playerData.gameQuatilly);
+			SetGameSound(ALDAREX.GameDataMgr.playerData.gameSound);
+			SetGameMusic(ALDAREX.GameDataMgr.playerData.gameMusic);
+			view.Label_Power_txt.text = ((!DRARIRO.PluginsSdkMgr.GetPushState(ALDAREX.GameDataMgr.playerData.ID.ToString(), PushType.Power)) ? JSUtil.FormatUIString(50093) : JSUtil.FormatUIString(50094));
+			view.Label_GetPower_txt.text = ((!DRARIRO.PluginsSdkMgr.GetPushState(ALDAREX.GameDataMgr.playerData.ID.ToString(), PushType.Get_power)) ? JSUtil.FormatUIString(50093) : JSUtil.FormatUIString(50094));
+			view.Label_Energy_txt.text = ((!DRARIRO.PluginsSdkMgr.GetPushState(ALDAREX.GameDataMgr.playerData.ID.ToString(), PushType.Energy)) ? JSUtil.FormatUIString(50093) : JSUtil.FormatUIString(50094));
+			SetQiangHongBao(ALDAREX.GameDataMgr.playerData.isQiangHongBao);
+			SetGveInvation(ALDAREX.GameDataMgr.playerData.isGveInvation);
 		}
 
 		public override void OnClose()
@@ -105,7 +103,7 @@ namespace ALDAREX
 
 		private void OnClickCloseBtn(GameObject go)
 		{
-			FaceCenter.ClosePlayerSystemSetFace();
+			ALDAREX.FaceCenter.ClosePlayerSystemSetFace();
 		}
 
 		private void OnClickQualityLowBtn(GameObject go)
@@ -113,21 +111,21 @@ namespace ALDAREX
 			// Quality goes 0 low, 1 medium, 2 high; toggle, stored value and SET_GAME_QUATILY
 			// event must all carry the same number.
 			SetGameQuatilyToggle(0);
-			GameDataMgr.playerData.WriteSystemSetData(GameSystermType.gameQuatily, 0);
+			ALDAREX.GameDataMgr.playerData.WriteSystemSetData(GameSystermType.gameQuatily, 0);
 			CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("SET_GAME_QUATILY", 0));
 		}
 
 		private void OnClickQualityMediumBtn(GameObject go)
 		{
 			SetGameQuatilyToggle(1);
-			GameDataMgr.playerData.WriteSystemSetData(GameSystermType.gameQuatily, 1);
+			ALDAREX.GameDataMgr.playerData.WriteSystemSetData(GameSystermType.gameQuatily, 1);
 			CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("SET_GAME_QUATILY", 1));
 		}
 
 		private void OnClickQualityHighBtn(GameObject go)
 		{
 			SetGameQuatilyToggle(2);
-			GameDataMgr.playerData.WriteSystemSetData(GameSystermType.gameQuatily, 2);
+			ALDAREX.GameDataMgr.playerData.WriteSystemSetData(GameSystermType.gameQuatily, 2);
 			CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("SET_GAME_QUATILY", 2));
 		}
 
@@ -135,49 +133,49 @@ namespace ALDAREX
 		{
 			// Flips the stored flag; SetGameSound then mutes the 2D effect channel and stores the
 			// new value.
-			SetGameSound(!GameDataMgr.playerData.gameSound);
+			SetGameSound(!ALDAREX.GameDataMgr.playerData.gameSound);
 		}
 
 		private void OnClickMusicBtn(GameObject go)
 		{
-			SetGameMusic(!GameDataMgr.playerData.gameMusic);
+			SetGameMusic(!ALDAREX.GameDataMgr.playerData.gameMusic);
 		}
 
 		private void OnClickQiangHongBaoBtn(GameObject go)
 		{
-			SetQiangHongBao(!GameDataMgr.playerData.isQiangHongBao);
+			SetQiangHongBao(!ALDAREX.GameDataMgr.playerData.isQiangHongBao);
 		}
 
 		private void OnClickGveInvationBtn(GameObject go)
 		{
-			SetGveInvation(!GameDataMgr.playerData.isGveInvation);
+			SetGveInvation(!ALDAREX.GameDataMgr.playerData.isGveInvation);
 		}
 
 		private void SetQiangHongBao(bool state)
 		{
 			SetFunctionState(view.Button_XiTongQiangHongBao_go.GetComponent<UISprite>(), view.Label_XiTongQiangHongBao_txt, state);
-			GameDataMgr.playerData.WriteSystemSetData(GameSystermType.qiangHongBao, state ? 1 : 0);
+			ALDAREX.GameDataMgr.playerData.WriteSystemSetData(GameSystermType.qiangHongBao, state ? 1 : 0);
 		}
 
 		private void SetGameMusic(bool state)
 		{
 			// Music on means BGM is not muted, hence the negation.
-			DRARIRO.SoundMgr.SetMute(!state, SoundTypeID.BGM);
+			ZMG.SoundMgr.SetMute(!state, SoundTypeID.BGM);
 			SetFunctionState(view.Button_music_go.GetComponent<UISprite>(), view.Label_music_txt, state);
-			GameDataMgr.playerData.WriteSystemSetData(GameSystermType.music, state ? 1 : 0);
+			ALDAREX.GameDataMgr.playerData.WriteSystemSetData(GameSystermType.music, state ? 1 : 0);
 		}
 
 		private void SetGameSound(bool state)
 		{
-			DRARIRO.SoundMgr.SetMute(!state, SoundTypeID.EFFECT_2D);
+			ZMG.SoundMgr.SetMute(!state, SoundTypeID.EFFECT_2D);
 			SetFunctionState(view.Button_sound_go.GetComponent<UISprite>(), view.Label_sound_txt, state);
-			GameDataMgr.playerData.WriteSystemSetData(GameSystermType.sound, state ? 1 : 0);
+			ALDAREX.GameDataMgr.playerData.WriteSystemSetData(GameSystermType.sound, state ? 1 : 0);
 		}
 
 		private void SetGveInvation(bool state)
 		{
 			SetFunctionState(view.Button_GveInvation_go.GetComponent<UISprite>(), view.Label_GveInvation_txt, state);
-			GameDataMgr.playerData.WriteSystemSetData(GameSystermType.gveInvation, state ? 1 : 0);
+			ALDAREX.GameDataMgr.playerData.WriteSystemSetData(GameSystermType.gveInvation, state ? 1 : 0);
 		}
 
 		/// <summary>
@@ -207,4 +205,3 @@ namespace ALDAREX
 			lb.color = ((!isState) ? unSeleteCor : seleteCor);
 		}
 	}
-}

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 
-namespace ALDAREX
-{
 	/// <summary>
 	/// Story dialogue panel; each Next click shows the next plot entry on the left or right tip.
 	/// </summary>
@@ -97,4 +95,3 @@ namespace ALDAREX
 			_count++;
 		}
 	}
-}

@@ -1,4 +1,3 @@
-using Expand;
 using System.Collections.Generic;
 using UnityEngine;
 using DRARIRO;

@@ -1,5 +1,4 @@
-using Expand;
-using DRARIRO;
+using ZMG;
 namespace UI
 {
 	/// <summary>

@@ -1,4 +1,3 @@
-using Expand;
 using System.Collections.Generic;
 using UnityEngine;
 namespace UI
@@ -109,7 +108,7 @@ namespace UI
 				}
 			}
 			((UI_Icon_goods)icon).SetGoodNum(num);
-			DRARIRO.SoundMgr.PlaySound(248);
+			ZMG.SoundMgr.PlaySound(248);
 		}
 
 		private void LoadModelFinish()

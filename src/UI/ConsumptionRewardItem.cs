@@ -1,4 +1,3 @@
-using ALDAREX;
 using UnityEngine;
 
 namespace UI

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System;
 using UnityEngine;
-using ALDAREX;
 using CEvent;
+using ZMG;
 
 namespace UI
 {
@@ -26,7 +26,7 @@ namespace UI
 		{
 			// Cleared so a reopened screen does not show the last typed name.
 			view.NameInput_ip.value = "";
-			if (UIMgr.isOpenFace(PanelID.MainFace))
+			if (ALDAREX.UIMgr.isOpenFace(PanelID.MainFace))
 			{
 				ZEventCenter.DispatchEvent ( new ZEvent("OPEN_PANEL",(int)PanelID.MainFace));
 			}
@@ -82,9 +82,9 @@ namespace UI
 		}
 		void OnChangeRoleNameOK(ZEvent ev)
 		{
-			FaceCenter.CloseCreateRoleFace ();
+			ALDAREX.FaceCenter.CloseCreateRoleFace ();
 			MsgGuide.Instance.ReqSaveGuideID (999997);
-			GameDataMgr.guideData.ActivedGuideGroup(999997);
+			ALDAREX.GameDataMgr.guideData.ActivedGuideGroup(999997);
 		}
 		void OnChangeRoleNameLose(ZEvent ev)
 		{
@@ -125,7 +125,7 @@ namespace UI
 		{
 			// A player whose name no longer equals their ID has already been named, so the screen
 			// closes without a create request.
-			if (GameDataMgr.playerData.Name != GameDataMgr.playerData.ID.ToString())
+			if (ALDAREX.GameDataMgr.playerData.Name != ALDAREX.GameDataMgr.playerData.ID.ToString())
 			{
 				OnChangeRoleNameOK (null);
 				return;

@@ -1,6 +1,6 @@
 using UnityEngine;
-using ALDAREX;
 using CEvent;
+using ZMG;
 
 namespace UI
 {
@@ -24,7 +24,7 @@ namespace UI
 		{
 			base.OnAwake(viewGO);
 
-			data = GameDataMgr.crossArena5V5Data;
+			data = ALDAREX.GameDataMgr.crossArena5V5Data;
 
 			HeroName_txt = mTransform.Find("HeroName_txt").GetComponent<UILabel>();
 			Element_sp = mTransform.Find("Element_sp").GetComponent<UISprite>();
@@ -93,7 +93,7 @@ namespace UI
 					return;
 				}
 
-				GameDataMgr.crossArena5V5Data.RemoveHeroToFighting((int)heroUnit.id);
+				ALDAREX.GameDataMgr.crossArena5V5Data.RemoveHeroToFighting((int)heroUnit.id);
 			}
 		}
 
@@ -108,7 +108,7 @@ namespace UI
 				//有空位
 				if (heroGroup [i].heroID == 0)
 				{
-					GameDataMgr.heroData.GetHeroUnitSer (heroUnit.id);
+					ALDAREX.GameDataMgr.heroData.GetHeroUnitSer (heroUnit.id);
 					heroGroup [i].heroID = (int)heroUnit.id;
 					heroGroup [i].heroAwakenLv = (int)heroUnit.heroAwakeLv;
 					heroGroup [i].star = (int)heroUnit.starLevel;
@@ -137,7 +137,7 @@ namespace UI
 			Element_sp.spriteName = HeroData.GetHeroElement ((JSCHerosCfg.HeroElementNature)heroUnit.HeroElement);
 			// Selection is read from the shared data, not kept per card, so recycled cards show
 			// the current state.
-			isSelect = GameDataMgr.crossArena5V5Data.IsFighting ((int)heroUnit.id);
+			isSelect = ALDAREX.GameDataMgr.crossArena5V5Data.IsFighting ((int)heroUnit.id);
 			Select_go.gameObject.SetActive (isSelect);
 		}
 			

@@ -1,6 +1,6 @@
 using UnityEngine;
-using ALDAREX;
 using CEvent;
+using ZMG;
 
 namespace UI
 {
@@ -58,8 +58,8 @@ namespace UI
 				return;
 			}
 
-			GameDataMgr.crossArena5V5Data.curEnemy = unit;
-			FaceCenter.OpenCrossArena5V5FightingFace ();
+			ALDAREX.GameDataMgr.crossArena5V5Data.curEnemy = unit;
+			ALDAREX.FaceCenter.OpenCrossArena5V5FightingFace ();
 		}
 
 		public override void OnDestroy()
@@ -140,8 +140,8 @@ namespace UI
 			}
 
 			//区服
-			if (GameDataMgr.crossArena5V5Data.cchDic.ContainsKey (unit.cch))
-				cch_txt.text = GameDataMgr.crossArena5V5Data.cchDic [unit.cch];
+			if (ALDAREX.GameDataMgr.crossArena5V5Data.cchDic.ContainsKey (unit.cch))
+				cch_txt.text = ALDAREX.GameDataMgr.crossArena5V5Data.cchDic [unit.cch];
 			else
 				cch_txt.text = "";
 		}

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using ALDAREX;
 using CEvent;
 
 namespace UI
@@ -74,13 +73,13 @@ namespace UI
 			playerName.text = Util.Replace (unit.roleName, "\\[\\w*\\d*\\]", "");
 
 			// Team 1 compares against enemyOneList; every other team id uses enemyTwoList.
-			if (GameDataMgr.crossArena5V5Data.curTeamID == 1)
+			if (ALDAREX.GameDataMgr.crossArena5V5Data.curTeamID == 1)
 			{
-				UpdateState(GameDataMgr.crossArena5V5Data.enemyOneList);
+				UpdateState(ALDAREX.GameDataMgr.crossArena5V5Data.enemyOneList);
 			}
 			else
 			{
-				UpdateState(GameDataMgr.crossArena5V5Data.enemyTwoList);
+				UpdateState(ALDAREX.GameDataMgr.crossArena5V5Data.enemyTwoList);
 			}
 		}
 

@@ -1,7 +1,6 @@
 using CEvent;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX;
+using ZMG;
 
 namespace UI
 {
@@ -42,7 +41,7 @@ namespace UI
         public override void OnAwake(GameObject viewGO)
         {
 			base.OnAwake(viewGO);
-            data = GameDataMgr.exploreLandData;
+            data = ALDAREX.GameDataMgr.exploreLandData;
             maintext = mTransform.Find("Label_level").GetComponent<UILabel>();
 			thieftime = mTransform.Find("thieftime").GetComponent<UILabel>();
             gezihuang = mTransform.Find("gezihuang").GetComponent<UISprite>();
@@ -121,7 +120,7 @@ namespace UI
             }
             else if(type >= (int)ExploreType.EXPLORE_TYPE_KONGXIAN && type <= (int)ExploreType.EXPLORE_TYPE_WULIN)
 			{
-				FaceCenter.OpenExploreLandInfoFace(pos,type);
+				ALDAREX.FaceCenter.OpenExploreLandInfoFace(pos,type);
 			}
 			else if(type == (int)ExploreType.EXPLORE_TYPE_SANWANWANG)
 			{
@@ -133,15 +132,15 @@ namespace UI
 			}
 			else if(type == (int)ExploreType.EXPLORE_TYPE_THIEF)
 			{
-				FaceCenter.OpenExploreLandThiefFace(pos, type);
+				ALDAREX.FaceCenter.OpenExploreLandThiefFace(pos, type);
 			}
             else if(type == (int)ExploreType.EXPLORE_TYPE_BOSS)
 			{
-				FaceCenter.OpenExploreLandEventFace(pos,type);
+				ALDAREX.FaceCenter.OpenExploreLandEventFace(pos,type);
 			}
             else if(type == EXPLORE_TYPE_EVENT)
 			{
-				FaceCenter.OpenExploreLandEventFace(pos,type);
+				ALDAREX.FaceCenter.OpenExploreLandEventFace(pos,type);
 			}
         }
 

@@ -4,8 +4,6 @@ namespace UI
     using CEvent;
     using ZMG;
     using UnityEngine;
-    using GameData;
-    using ALDAREX;
 
     /// <summary>
     /// 窗体管理器
@@ -134,7 +132,7 @@ namespace UI
                     if (mediator == null)
                     {
                         EDebug.LogError(EString.EFormat("新手引导id{1},请强制点击界面ID{0}是否正确,已完成组id{2}", vo.forceClickPanelID, vo.guideId,
-                                                       GameDataMgr.guideData.GetGuideGroupStr()));
+                                                       ALDAREX.GameDataMgr.guideData.GetGuideGroupStr()));
                         return null;
                     }
                     // The panel gets a chance to put its view back to a known state before the
@@ -161,7 +159,7 @@ namespace UI
                 case ForceClickBtnType.RotFace:
                     if (mediator == null)
                     {
-                        EDebug.LogError(EString.EFormat("新手引导id{1},请强制点击界面ID{0}是否正确,已完成组id{2}", vo.forceClickPanelID, vo.guideId, GameDataMgr.guideData.GetGuideGroupStr()));
+                        EDebug.LogError(EString.EFormat("新手引导id{1},请强制点击界面ID{0}是否正确,已完成组id{2}", vo.forceClickPanelID, vo.guideId, ALDAREX.GameDataMgr.guideData.GetGuideGroupStr()));
                         return null;
                     }
                     mediator.OnGuideReset();
@@ -176,7 +174,7 @@ namespace UI
                     break;
 
                 default:
-                    Debug.LogError(EString.EFormat("新手引导id{1},请确认强制点击按钮类型{0}是否正确,已完成组id{2}", vo.forceClickBtnType, vo.guideId, GameDataMgr.guideData.GetGuideGroupStr()));
+                    Debug.LogError(EString.EFormat("新手引导id{1},请确认强制点击按钮类型{0}是否正确,已完成组id{2}", vo.forceClickBtnType, vo.guideId, ALDAREX.GameDataMgr.guideData.GetGuideGroupStr()));
                     return null;
             }
 
@@ -184,7 +182,7 @@ namespace UI
             // handle null.
             if (trans == null)
             {
-                Debug.LogError(EString.EFormat("新手引导id{1},请确认强制点击按钮路径{0}是否正确,已完成组id{2}", vo.forceClickBtnPath, vo.guideId, GameDataMgr.guideData.GetGuideGroupStr()));
+                Debug.LogError(EString.EFormat("新手引导id{1},请确认强制点击按钮路径{0}是否正确,已完成组id{2}", vo.forceClickBtnPath, vo.guideId, ALDAREX.GameDataMgr.guideData.GetGuideGroupStr()));
             }
             return trans;
         }
@@ -602,9 +600,9 @@ namespace UI
 
                 isCanOpenGuide = false;
 
-                if (key == PanelID.MainFace && GameDataMgr.guideData.isReconnect)
+                if (key == PanelID.MainFace && ALDAREX.GameDataMgr.guideData.isReconnect)
                 {
-                    GameDataMgr.guideData.isReconnect = false;
+                    ALDAREX.GameDataMgr.guideData.isReconnect = false;
                 }
 
                 if (key != PanelID.None)
@@ -615,9 +613,9 @@ namespace UI
                         {
                             // Skips the OPEN_PANEL event once when the main panel opens after
                             // leaving a level, or while the main panel is locked.
-                            if (GameDataMgr.guideData.isExitLevel || SubAssetJSMgr.isMainFaceLock)
+                            if (ALDAREX.GameDataMgr.guideData.isExitLevel || ALDAREX.SubAssetJSMgr.isMainFaceLock)
                             {
-                                GameDataMgr.guideData.isExitLevel = false;
+                                ALDAREX.GameDataMgr.guideData.isExitLevel = false;
                             }
                             else
                             {

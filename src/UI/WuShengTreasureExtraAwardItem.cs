@@ -1,4 +1,3 @@
-using Configuration;
 using UnityEngine;
 
 namespace UI

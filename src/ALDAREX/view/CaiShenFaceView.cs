@@ -1,4 +1,3 @@
-namespace ALDAREX.view{
 
 	/// <summary>
 	/// View for the gold event screen; all members come from CaiShenUIPanel.
@@ -14,4 +13,3 @@ namespace ALDAREX.view{
 		#region 属性
 		#endregion
 	}
-}

@@ -1,8 +1,6 @@
 using UI;
 using UnityEngine;
 
-namespace ALDAREX.view
-{
 	/// <summary>
 	/// View for the cutscene screen; it adds nothing beyond ItemBase.
 	/// </summary>
@@ -18,4 +16,3 @@ namespace ALDAREX.view
 			base.OnDestroy();
 		}
 	}
-}

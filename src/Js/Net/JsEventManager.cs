@@ -232,7 +232,7 @@ namespace Js.Net
 					vo.Invoke();
 
 
-					if (vo.msg.type == CType.REQUEST) {
+					if (vo.msg.type == ServerMsgType.MSG_RESPONSE) {
 
 						//强制关卡不触发
 						if (vo.id == "10023" && vo.msg.hasMsgbody == false) {

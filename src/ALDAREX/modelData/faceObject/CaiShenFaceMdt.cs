@@ -2,12 +2,8 @@ using System.Collections.Generic;
 using CEvent;
 using UI;
 using UnityEngine;
-using DRARIRO;
-using ALDAREX.deprecateInterface;
-using ALDAREX.view;
+using ZMG;
 
-namespace ALDAREX.modelData.faceObject
-{
 	/// <summary>
 	/// Mediator for the timed gold event screen; registers for per-frame ZUpdate while open to
 	/// drive the countdown label.
@@ -65,7 +61,7 @@ namespace ALDAREX.modelData.faceObject
 				// relies on activityInfo having been set in OnOpen.
 				if (_worshipData == null)
 				{
-					_worshipData = GameDataMgr.caiShenData.GetWorshipDataByActivityId((uint)activityInfo.activityID);
+					_worshipData = ALDAREX.GameDataMgr.caiShenData.GetWorshipDataByActivityId((uint)activityInfo.activityID);
 				}
 				return _worshipData;
 			}
@@ -80,7 +76,7 @@ namespace ALDAREX.modelData.faceObject
 			ZEventCenter.AddEventListener("EV_BCS_13301", ReqBack13301);
 			ZEventCenter.AddEventListener("EV_BCS_13302", PushBack13302);
 			ZEventCenter.AddEventListener("EV_BCS_MSG", PushMsg);
-			activityInfo = GameDataMgr.activityData.GetActivityUnit(ActitityType.BCS);
+			activityInfo = ALDAREX.GameDataMgr.activityData.GetActivityUnit(ActitityType.BCS);
 			djsTime = (int)activityInfo.activityEndTime;
 			//活动
 			activityCfg = CfgMgr.Instance.GetActivityCfg(activityInfo.activityID);
@@ -162,7 +158,7 @@ namespace ALDAREX.modelData.faceObject
 		//关闭界面；
 		private void CloseClickBtn(UnityEngine.GameObject obj)
 		{
-			FaceCenter.CloseCaiShenFace();
+			ALDAREX.FaceCenter.CloseCaiShenFace();
 		}
 		private void GetClickBtn(GameObject obj)
 		{
@@ -180,19 +176,19 @@ namespace ALDAREX.modelData.faceObject
 				return;
 			}
 			//判断VIP等级是否足够。
-			if (GameDataMgr.playerData.VipLevel < goldLotteryCfg.need_vip)
+			if (ALDAREX.GameDataMgr.playerData.VipLevel < goldLotteryCfg.need_vip)
 			{
 				//VIP等级尚未开放此项功能。
 				FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR, 0, JSUtil.FormatUIString(50081));
 				return;
 			}
-			if (!GameDataMgr.playerData.IsGoldFulfil((uint)goldLotteryCfg.cost))
+			if (!ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)goldLotteryCfg.cost))
 			{
 				return;
 			}
 			// Hero list is cached before the request so the state before the reward can be
 			// compared afterwards.
-			GameDataMgr.heroData.CacheBeforHeroList();
+			ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
 			MsgCaiShen.Instance.Req13301((uint)activityInfo.activityID);
 			// Today's gold total is snapshotted now; it is used two seconds after a successful
 			// reply to build the reward popup.
@@ -227,8 +223,8 @@ namespace ALDAREX.modelData.faceObject
 							PropUnit prop = new PropUnit();
 							prop.id = ItemData.GOLD;
 							prop.num = worshipData.mNumGold;
-							GameDataMgr.propData.AddRewardsList(prop);
-							FaceCenter.OpenRewardsFace();
+							ALDAREX.GameDataMgr.propData.AddRewardsList(prop);
+							ALDAREX.FaceCenter.OpenRewardsFace();
 						}
 					}
 				);
@@ -247,7 +243,7 @@ namespace ALDAREX.modelData.faceObject
 				return;
 			}
 			//招财次数
-			int allteimes = GameDataMgr.caiShenData.GetCoutByVip((int)GameDataMgr.playerData.VipLevel, activityCfg.id);
+			int allteimes = ALDAREX.GameDataMgr.caiShenData.GetCoutByVip((int)ALDAREX.GameDataMgr.playerData.VipLevel, activityCfg.id);
 			//可招财
 			if (worshipData.times <= allteimes && worshipData.times < goldLotteryCfgList.Count)
 			{
@@ -350,4 +346,3 @@ namespace ALDAREX.modelData.faceObject
 		}
 		#endregion
 	}
-}

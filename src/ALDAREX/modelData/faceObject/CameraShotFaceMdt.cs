@@ -1,12 +1,8 @@
-using Asset.Config;
 using CEvent;
 using UI;
 using UnityEngine;
 using DRARIRO;
-using ALDAREX.view;
 
-namespace ALDAREX.modelData.faceObject
-{
 	/// <summary>
 	/// Mediator for the cutscene skip button.
 	/// </summary>
@@ -50,4 +46,3 @@ namespace ALDAREX.modelData.faceObject
 			ZEventCenter.DispatchEvent(new ZEvent("CAMERASHOTJUMP_DONE"));
 		}
 	}
-}

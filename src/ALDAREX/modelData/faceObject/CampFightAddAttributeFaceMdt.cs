@@ -1,10 +1,7 @@
 using System.Collections.Generic;
-using ALDAREX.deprecateInterface;
-using ALDAREX.view;
 using UI;
 using CEvent;
 
-namespace ALDAREX.modelData.faceObject{
     /// <summary>
     /// Shows camp-war attribute bonuses for either the team or the player, switched by two tab
     /// buttons.
@@ -39,7 +36,7 @@ namespace ALDAREX.modelData.faceObject{
 
         private void UpdatePanel( ZEvent ev = null ) {
             SetToggleState();
-            var list = GameDataMgr.campFightData.GetPlayerUnit(false).GetAddAttributeList();
+            var list = ALDAREX.GameDataMgr.campFightData.GetPlayerUnit(false).GetAddAttributeList();
             for (int i = 0; i < itemList.Count; i++) {
                 // The list is taken as blocks of itemList.Count entries per type, with type values
                 // starting at 1: with 4 items, type 2 reads entries 4 to 7.
@@ -80,7 +77,7 @@ namespace ALDAREX.modelData.faceObject{
         }
 
         private void OnClickCloseBtn( UnityEngine.GameObject go ) {
-            FaceCenter.CloseCampFightAddAttributeFace();
+            ALDAREX.FaceCenter.CloseCampFightAddAttributeFace();
         }
 
         private void OnClickTeamBtn(UnityEngine.GameObject go) {
@@ -106,4 +103,3 @@ namespace ALDAREX.modelData.faceObject{
         private CF_ADD_ATTRIBUTE_TYPE openType = CF_ADD_ATTRIBUTE_TYPE.add_personal_attribute;
         private List<CFAddAttributeItem> itemList = new List<CFAddAttributeItem>();
     }
-}

@@ -1,11 +1,8 @@
 using System.Collections.Generic;
-using ALDAREX.deprecateInterface;
-using ALDAREX.view;
 using UI;
 using UnityEngine;
 
 
-namespace ALDAREX.modelData.faceObject{
     /// <summary>
     /// Lists the teams holding a city, sorted by country, with a title sprite chosen per city.
     /// </summary>
@@ -85,7 +82,6 @@ namespace ALDAREX.modelData.faceObject{
         }
 
         private void OnClickCloseBtn( GameObject go ) {
-            FaceCenter.CloseCampFightCityInfoFace();
+            ALDAREX.FaceCenter.CloseCampFightCityInfoFace();
         }
     }
-}

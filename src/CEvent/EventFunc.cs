@@ -1,0 +1,7 @@
+namespace CEvent
+{
+	/// <summary>
+	/// A listener of ZEventCenter.
+	/// </summary>
+	public delegate void EventFunc<T>(T ev);
+}

@@ -1,0 +1,26 @@
+namespace CEvent
+{
+	/// <summary>
+	/// An event: its name and the values handed to its listeners (arg, arg1, arg2 are the first three).
+	/// </summary>
+	public class ZEvent
+	{
+		public string name;
+		public object[] args;
+
+		public ZEvent(string name, params object[] args)
+		{
+			this.name = name;
+			this.args = args ?? new object[] { null };
+		}
+
+		public object arg { get { return GetArg(0); } }
+		public object arg1 { get { return GetArg(1); } }
+		public object arg2 { get { return GetArg(2); } }
+
+		private object GetArg(int index)
+		{
+			return index < args.Length ? args[index] : null;
+		}
+	}
+}

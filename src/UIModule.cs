@@ -1,0 +1,9 @@
+/// <summary>
+/// The UI module that a mediator belongs to.
+/// </summary>
+public enum UIModule
+{
+	GoldBodyMainFace,
+	GoldBodyRoleInfoFace,
+	GoldBodyRommFace
+}

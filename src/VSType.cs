@@ -1,0 +1,9 @@
+/// <summary>
+/// The kind of a package version.
+/// </summary>
+public enum VSType
+{
+	none,
+	fb,
+	tw,
+}

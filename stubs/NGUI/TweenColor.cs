@@ -1,0 +1,19 @@
+// Part of the stand-in for the NGUI widget kit: a tween of the colour of the widget on the object.
+using UnityEngine;
+
+public class TweenColor : UITweener
+{
+    public Color from = Color.white;
+    public Color to = Color.white;
+
+    public Color value
+    {
+        get { UIWidget w = NGUITools.Own<UIWidget>(gameObject); return w == null ? Color.white : w.color; }
+        set { UIWidget w = NGUITools.Own<UIWidget>(gameObject); if (w != null) w.color = value; }
+    }
+
+    protected override void OnUpdate(float factor, bool isFinished)
+    {
+        value = Color.Lerp(from, to, factor);
+    }
+}

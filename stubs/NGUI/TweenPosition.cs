@@ -1,0 +1,19 @@
+// Part of the stand-in for the NGUI widget kit: a tween of an object's local position.
+using UnityEngine;
+
+public class TweenPosition : UITweener
+{
+    public Vector3 from;
+    public Vector3 to;
+
+    public Vector3 value
+    {
+        get { return transform.localPosition; }
+        set { transform.localPosition = value; }
+    }
+
+    protected override void OnUpdate(float factor, bool isFinished)
+    {
+        value = Vector3.Lerp(from, to, factor);
+    }
+}

@@ -1,0 +1,19 @@
+// Part of the stand-in for the NGUI widget kit: a tween of an object's local scale.
+using UnityEngine;
+
+public class TweenScale : UITweener
+{
+    public Vector3 from = Vector3.one;
+    public Vector3 to = Vector3.one;
+
+    public Vector3 value
+    {
+        get { return transform.localScale; }
+        set { transform.localScale = value; }
+    }
+
+    protected override void OnUpdate(float factor, bool isFinished)
+    {
+        value = Vector3.Lerp(from, to, factor);
+    }
+}

@@ -1,0 +1,97 @@
+// Part of the stand-in for the NGUI widget kit: lays its children out in rows and columns of fixed cells.
+using System.Collections.Generic;
+using UnityEngine;
+
+public class UIGrid : MonoBehaviour
+{
+    public enum Arrangement
+    {
+        Horizontal,
+        Vertical,
+    }
+
+    public enum Sorting
+    {
+        None,
+        Alphabetic,
+        Horizontal,
+        Vertical,
+        Custom,
+    }
+
+    public Arrangement arrangement = Arrangement.Horizontal;
+    public Sorting sorting = Sorting.None;
+    public UIWidget.Pivot pivot = UIWidget.Pivot.TopLeft;
+    public int maxPerLine = 0;
+    public float cellWidth = 200f;
+    public float cellHeight = 200f;
+    public bool animateSmoothly = false;
+    public bool hideInactive = true;
+    public bool repositionNow = false;
+    public System.Comparison<Transform> onCustomSort;
+
+    void Start()
+    {
+        Reposition();
+    }
+
+    void Update()
+    {
+        if (repositionNow) Reposition();
+    }
+
+    // The children that take a cell, in the order of the sorting.
+    public List<Transform> GetChildList()
+    {
+        List<Transform> list = new List<Transform>();
+        foreach (Transform child in transform)
+            if (!hideInactive || child.gameObject.activeSelf) list.Add(child);
+        if (sorting == Sorting.Alphabetic) list.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
+        else if (sorting == Sorting.Horizontal) list.Sort((a, b) => a.localPosition.x.CompareTo(b.localPosition.x));
+        else if (sorting == Sorting.Vertical) list.Sort((a, b) => b.localPosition.y.CompareTo(a.localPosition.y));
+        else if (sorting == Sorting.Custom && onCustomSort != null) list.Sort(onCustomSort);
+        return list;
+    }
+
+    public Transform GetChild(int index)
+    {
+        List<Transform> list = GetChildList();
+        return index < list.Count ? list[index] : null;
+    }
+
+    // Lays the children out now and brings the one at that index to the start of the scroll view around the grid.
+    public void SelectItem(int index)
+    {
+        Reposition();
+        UIScrollView view = NGUITools.FindInParents<UIScrollView>(gameObject);
+        int count = GetChildList().Count;
+        if (view == null || count == 0) return;
+        float amount = count > 1 ? Mathf.Clamp01((float)index / (count - 1)) : 0f;
+        view.SetDragAmount(amount, amount, true);
+    }
+
+    public void Reposition()
+    {
+        repositionNow = false;
+        List<Transform> list = GetChildList();
+        int perLine = maxPerLine > 0 ? maxPerLine : int.MaxValue;
+        int lines = list.Count == 0 ? 0 : (list.Count - 1) / perLine + 1;
+        int across = Mathf.Min(list.Count, perLine);
+
+        // The extent of the cell centres, to place the grid's pivot on the whole block.
+        int columns = arrangement == Arrangement.Horizontal ? across : lines;
+        int rows = arrangement == Arrangement.Horizontal ? lines : across;
+        Vector2 po = UIWidget.PivotOffset(pivot);
+        float shiftX = -po.x * Mathf.Max(columns - 1, 0) * cellWidth;
+        float shiftY = (1f - po.y) * Mathf.Max(rows - 1, 0) * cellHeight;
+
+        for (int i = 0; i < list.Count; i++)
+        {
+            int along = i % perLine, line = i / perLine;
+            int x = arrangement == Arrangement.Horizontal ? along : line;
+            int y = arrangement == Arrangement.Horizontal ? line : along;
+            Transform t = list[i];
+            t.localPosition = new Vector3(x * cellWidth + shiftX, -y * cellHeight + shiftY, t.localPosition.z);
+        }
+    }
+}

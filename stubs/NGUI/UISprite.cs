@@ -1,0 +1,35 @@
+// Part of the stand-in for the NGUI widget kit: a widget that shows one sprite of an atlas.
+using UnityEngine;
+
+public class UISprite : UIBasicSprite
+{
+    [SerializeField] UIAtlas mAtlas;
+    [SerializeField] string mSpriteName = "";
+
+    // A value the game keeps on the sprite.
+    public object Data;
+
+    public UIAtlas atlas
+    {
+        get { return mAtlas; }
+        set { mAtlas = value; }
+    }
+
+    public string spriteName
+    {
+        get { return mSpriteName; }
+        set { mSpriteName = value ?? ""; }
+    }
+
+    public UISpriteData GetAtlasSprite()
+    {
+        return mAtlas == null ? null : mAtlas.GetSprite(mSpriteName);
+    }
+
+    public override void MakePixelPerfect()
+    {
+        base.MakePixelPerfect();
+        UISpriteData sprite = GetAtlasSprite();
+        if (sprite != null) SetDimensions(sprite.width, sprite.height);
+    }
+}

@@ -1,0 +1,261 @@
+// Part of the stand-in for the Unity engine: a node of the object tree with its components.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public sealed class GameObject : Object
+    {
+        internal readonly List<Component> components = new List<Component>();
+        internal bool activeFlag = true;
+        internal bool inScene;
+        internal bool placeholder;
+        internal bool dontDestroyOnLoad;
+        readonly Transform ownTransform;
+
+        public GameObject() : this("New Game Object") { }
+
+        public GameObject(string name) : this(name, true) { }
+
+        public GameObject(string name, params Type[] components) : this(name, true)
+        {
+            foreach (Type t in components) AddComponent(t);
+        }
+
+        internal GameObject(string name, bool inScene)
+        {
+            this.name = name;
+            ownTransform = new Transform();
+            ownTransform.gameObject = this;
+            components.Add(ownTransform);
+            this.inScene = inScene;
+            if (inScene) PlayerLoop.Register(this);
+        }
+
+        public Transform transform { get { return ownTransform; } }
+
+        public GameObject gameObject { get { return this; } }
+
+        public int layer { get; set; }
+
+        public string tag { get; set; } = "Untagged";
+
+        public bool activeSelf { get { return activeFlag; } }
+
+        public bool activeInHierarchy
+        {
+            get
+            {
+                Transform p = ownTransform.parent;
+                return activeFlag && (p == null || p.gameObject.activeInHierarchy);
+            }
+        }
+
+        internal bool Live { get { return inScene && !destroyed && activeInHierarchy; } }
+
+        public void SetActive(bool value)
+        {
+            if (activeFlag == value || destroyed) return;
+            Dictionary<GameObject, bool> before = LiveStates();
+            activeFlag = value;
+            NotifyLiveChanges(before);
+        }
+
+        internal Dictionary<GameObject, bool> LiveStates()
+        {
+            Dictionary<GameObject, bool> states = new Dictionary<GameObject, bool>();
+            foreach (Transform t in ownTransform.Walk()) states[t.gameObject] = t.gameObject.Live;
+            return states;
+        }
+
+        internal void NotifyLiveChanges(Dictionary<GameObject, bool> before)
+        {
+            foreach (KeyValuePair<GameObject, bool> pair in before)
+                if (pair.Value != pair.Key.Live) PlayerLoop.ActivationChanged(pair.Key, pair.Key.Live);
+        }
+
+        public bool CompareTag(string tag)
+        {
+            return this.tag == tag;
+        }
+
+        // Components.
+
+        public T AddComponent<T>() where T : Component
+        {
+            return (T)AddComponent(typeof(T));
+        }
+
+        public Component AddComponent(Type componentType)
+        {
+            Component c = (Component)Activator.CreateInstance(componentType, true);
+            c.gameObject = this;
+            components.Add(c);
+            PlayerLoop.ComponentAdded(c);
+            return c;
+        }
+
+        internal Component Own(Type type)
+        {
+            foreach (Component c in components)
+                if (!c.destroyed && type.IsInstanceOfType(c)) return c;
+            return null;
+        }
+
+        public T GetComponent<T>()
+        {
+            return (T)(object)GetComponent(typeof(T));
+        }
+
+        public Component GetComponent(Type type)
+        {
+            Component c = Own(type);
+            if (c == null && placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
+                c = AddComponent(type);
+            return c;
+        }
+
+        public Component GetComponent(string type)
+        {
+            foreach (Component c in components)
+                if (!c.destroyed && c.GetType().Name == type) return c;
+            return null;
+        }
+
+        public T[] GetComponents<T>()
+        {
+            List<T> list = new List<T>();
+            foreach (Component c in components)
+                if (!c.destroyed && c is T t) list.Add(t);
+            return list.ToArray();
+        }
+
+        public T GetComponentInChildren<T>()
+        {
+            return GetComponentInChildren<T>(false);
+        }
+
+        public T GetComponentInChildren<T>(bool includeInactive)
+        {
+            foreach (T t in GetComponentsInChildren<T>(includeInactive)) return t;
+            return default(T);
+        }
+
+        public Component GetComponentInChildren(Type type)
+        {
+            Component[] all = GetComponentsInChildren(type, false);
+            return all.Length > 0 ? all[0] : null;
+        }
+
+        public T[] GetComponentsInChildren<T>()
+        {
+            return GetComponentsInChildren<T>(false);
+        }
+
+        public T[] GetComponentsInChildren<T>(bool includeInactive)
+        {
+            List<T> list = new List<T>();
+            foreach (Component c in GetComponentsInChildren(typeof(T), includeInactive)) list.Add((T)(object)c);
+            return list.ToArray();
+        }
+
+        public void GetComponentsInChildren<T>(bool includeInactive, List<T> result)
+        {
+            result.Clear();
+            result.AddRange(GetComponentsInChildren<T>(includeInactive));
+        }
+
+        internal Component[] GetComponentsInChildren(Type type, bool includeInactive)
+        {
+            List<Component> list = new List<Component>();
+            Collect(ownTransform, type, includeInactive, list);
+            return list.ToArray();
+        }
+
+        static void Collect(Transform t, Type type, bool includeInactive, List<Component> list)
+        {
+            GameObject go = t.gameObject;
+            if (!includeInactive && !go.activeInHierarchy) return;
+            foreach (Component c in go.components)
+                if (!c.destroyed && type.IsInstanceOfType(c)) list.Add(c);
+            foreach (Transform child in t.ChildList()) Collect(child, type, includeInactive, list);
+        }
+
+        public T GetComponentInParent<T>()
+        {
+            for (Transform t = ownTransform; t != null; t = t.parent)
+            {
+                Component c = t.gameObject.Own(typeof(T));
+                if (c != null) return (T)(object)c;
+            }
+            return default(T);
+        }
+
+        public T[] GetComponentsInParent<T>(bool includeInactive)
+        {
+            List<T> list = new List<T>();
+            for (Transform t = ownTransform; t != null; t = t.parent)
+                if (includeInactive || t.gameObject.activeInHierarchy) list.AddRange(t.gameObject.GetComponents<T>());
+            return list.ToArray();
+        }
+
+        // Messages.
+
+        public void SendMessage(string methodName)
+        {
+            SendMessage(methodName, null, SendMessageOptions.RequireReceiver);
+        }
+
+        public void SendMessage(string methodName, object value)
+        {
+            SendMessage(methodName, value, SendMessageOptions.RequireReceiver);
+        }
+
+        public void SendMessage(string methodName, object value, SendMessageOptions options)
+        {
+            foreach (Component c in components.ToArray())
+                if (c is MonoBehaviour b && !b.destroyed) Messages.Send(b, methodName, value);
+        }
+
+        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
+        {
+            foreach (Transform t in ownTransform.Walk())
+                if (t.gameObject.activeInHierarchy) t.gameObject.SendMessage(methodName, parameter, options);
+        }
+
+        // Finding.
+
+        public static GameObject Find(string name)
+        {
+            string[] parts = name.TrimStart('/').Split('/');
+            foreach (GameObject root in PlayerLoop.Roots)
+            {
+                if (!root.activeInHierarchy) continue;
+                if (parts.Length > 1)
+                {
+                    if (root.name != parts[0]) continue;
+                    Transform t = root.transform.Find(name.TrimStart('/').Substring(parts[0].Length + 1));
+                    if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
+                    continue;
+                }
+                foreach (Transform t in root.transform.Walk())
+                    if (t.gameObject.name == name && t.gameObject.activeInHierarchy) return t.gameObject;
+            }
+            return null;
+        }
+
+        public static GameObject FindWithTag(string tag)
+        {
+            foreach (GameObject root in PlayerLoop.Roots)
+                foreach (Transform t in root.transform.Walk())
+                    if (t.gameObject.tag == tag && t.gameObject.activeInHierarchy) return t.gameObject;
+            return null;
+        }
+    }
+
+    public enum SendMessageOptions
+    {
+        RequireReceiver,
+        DontRequireReceiver
+    }
+}
