@@ -109,7 +109,7 @@ public class ArenaData
     /// <summary>
     /// 新战报获得提示
     /// </summary>
-    public bool NotifyTip_BattleLog(ZEvent e)
+    public bool NotifyTip_BattleLog(ZEvent e = null)
     {
         // No alert while the arena function is closed.
         if (!ALDAREX.GameDataMgr.functionData.IsOpenArena())
@@ -134,7 +134,7 @@ public class ArenaData
     /// <summary>
     /// 新的积分奖励提示
     /// </summary>
-    public bool NotifyTip_Integral(ZEvent e)
+    public bool NotifyTip_Integral(ZEvent e = null)
     {
         if (!ALDAREX.GameDataMgr.functionData.IsOpenArena())
         {
@@ -163,7 +163,7 @@ public class ArenaData
     /// <summary>
     /// Integral rewards are checked before battle logs; either one lights the arena alert.
     /// </summary>
-    public bool NotifyArena(ZEvent ev)
+    public bool NotifyArena(ZEvent ev = null)
     {
         if (ALDAREX.GameDataMgr.arenaData.NotifyTip_Integral(ev))
         {

@@ -1,6 +1,5 @@
 using System.Security;
 using UnityEngine;
-using UnityEngine.Networking;
 
 public partial class CfgMgr
 {

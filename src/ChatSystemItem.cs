@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Events;
 using UI;
 
 //聊天系统Item

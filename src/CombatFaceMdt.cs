@@ -5,7 +5,6 @@ using CEvent;
 using Ixlarel.Asset;
 using UI;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using ZMG;
 
 public class CombatFaceMdt : UI.MediatorBase<CombatFaceView>, IZUpdate
@@ -1244,7 +1243,7 @@ public class CombatFaceMdt : UI.MediatorBase<CombatFaceView>, IZUpdate
                         item.mTransform.GetComponent<BoxCollider>().enabled = true;
                     }
                 }
-                skillCfg skillmpJson = item.skillmpJson;
+                JSCSkillCfg skillmpJson = item.skillmpJson;
                 // The break marker shows only while a break progress bar is open and the skill
                 // allows breaking.
                 if (canBreak && skillmpJson.break_or_not == 1)

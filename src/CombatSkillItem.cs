@@ -1,6 +1,7 @@
 using UnityEngine;
 using UI;
 using Ixlarel.Asset;
+using CEvent;
 
 /// <summary>
 /// A hero's skill icon in combat. It shows a buff-state overlay and reports clicks.
@@ -51,7 +52,7 @@ public class CombatSkillItem : PanelBase
 
     public bool showJin;
 
-    public skillCfg skillmpJson;
+    public JSCSkillCfg skillmpJson;
 
     private int curBuffState;
     private float upBuffTimer;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using CEvent;
 using UI;
 using UnityEngine;
-using ZEngine;
 using ZMG;
 
 /// <summary>

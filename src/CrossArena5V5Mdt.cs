@@ -2,7 +2,6 @@ using CEvent;
 using static Response16621;
 using UI;
 using UnityEngine;
-using ZEngine;
 
 /// <summary>
 /// One slot in the two five-hero teams, bound to a Fighting entry from the shared arena data.

@@ -47,16 +47,16 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
         data = ALDAREX.GameDataMgr.crossBossData;
         view.Model_fbx.Bind();
         JSUtil.SetAnchor(view.mTransform.Find("CommonUI/NationalMapBg").GetComponent<UIWidget>(), 540, -540, -2, -2, go);
-        ZEventCenter.AddEventListener(PushEventType.EV_CSRESPLUNDEROK, OpenBattleFace);
-        ZEventCenter.AddEventListener(PushEventType.EV_CSREHELPOTHEROK, UpdateView);
-        ZEventCenter.AddEventListener(PushEventType.EV_CSRESATTBOSSOK, AttBossOk);
-        ZEventCenter.AddEventListener(PushEventType.EV_CSRESDONTHELPOK, UpdateView);
-        ZEventCenter.AddEventListener(PushEventType.EV_CSPUSHALLRANKINFOOK, UpdateView);
-        ZEventCenter.AddEventListener(PushEventType.EV_CSRESALLRANKINFOOK, OnOpenCallBack);
+        ZEventCenter.AddEventListener(PanelEventID.EV_CSRESPLUNDEROK, OpenBattleFace);
+        ZEventCenter.AddEventListener(PanelEventID.EV_CSREHELPOTHEROK, UpdateView);
+        ZEventCenter.AddEventListener(PanelEventID.EV_CSRESATTBOSSOK, AttBossOk);
+        ZEventCenter.AddEventListener(PanelEventID.EV_CSRESDONTHELPOK, UpdateView);
+        ZEventCenter.AddEventListener(PanelEventID.EV_CSPUSHALLRANKINFOOK, UpdateView);
+        ZEventCenter.AddEventListener(PanelEventID.EV_CSRESALLRANKINFOOK, OnOpenCallBack);
 
-        ZEventCenter.AddEventListener(PushEventType.EV_CSPUSHGETOUTUNION, GetOutUnion);
-        ZEventCenter.AddEventListener(PushEventType.EV_CSPUSHPAOMADENG, PlayPaoMaDeng);
-        ZEventCenter.AddEventListener(PushEventType.EV_CSPUSHSELFGIFTINFO, CheckGiftRedPoint);
+        ZEventCenter.AddEventListener(PanelEventID.EV_CSPUSHGETOUTUNION, GetOutUnion);
+        ZEventCenter.AddEventListener(PanelEventID.EV_CSPUSHPAOMADENG, PlayPaoMaDeng);
+        ZEventCenter.AddEventListener(PanelEventID.EV_CSPUSHSELFGIFTINFO, CheckGiftRedPoint);
 
         SetMusicMute();
         OnOpenReset();
@@ -87,15 +87,15 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
     public override void OnClose()
     {
         view.Model_fbx.UnBind();
-        ZEventCenter.RemoveEventListener(PushEventType.EV_CSRESPLUNDEROK, OpenBattleFace);
-        ZEventCenter.RemoveEventListener(PushEventType.EV_CSREHELPOTHEROK, UpdateView);
-        ZEventCenter.RemoveEventListener(PushEventType.EV_CSRESATTBOSSOK, AttBossOk);
-        ZEventCenter.RemoveEventListener(PushEventType.EV_CSRESDONTHELPOK, UpdateView);
-        ZEventCenter.RemoveEventListener(PushEventType.EV_CSPUSHALLRANKINFOOK, UpdateView);
-        ZEventCenter.RemoveEventListener(PushEventType.EV_CSRESALLRANKINFOOK, OnOpenCallBack);
-        ZEventCenter.RemoveEventListener(PushEventType.EV_CSPUSHGETOUTUNION, GetOutUnion);
-        ZEventCenter.RemoveEventListener(PushEventType.EV_CSPUSHPAOMADENG, PlayPaoMaDeng);
-        ZEventCenter.RemoveEventListener(PushEventType.EV_CSPUSHSELFGIFTINFO, CheckGiftRedPoint);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_CSRESPLUNDEROK, OpenBattleFace);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_CSREHELPOTHEROK, UpdateView);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_CSRESATTBOSSOK, AttBossOk);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_CSRESDONTHELPOK, UpdateView);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_CSPUSHALLRANKINFOOK, UpdateView);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_CSRESALLRANKINFOOK, OnOpenCallBack);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_CSPUSHGETOUTUNION, GetOutUnion);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_CSPUSHPAOMADENG, PlayPaoMaDeng);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_CSPUSHSELFGIFTINFO, CheckGiftRedPoint);
 
         // Stops every pending delayed call (kill tips, gift fly, boss shake reset, score float) so
         // none touch the view or data after close.

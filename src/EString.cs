@@ -1,9 +1,9 @@
 /// <summary>
-/// String helpers: composite formatting and replacement, and the Format extension of string.
+/// String helpers: composite formatting and replacement, and the EFormat and Format extensions of string.
 /// </summary>
 public static class EString
 {
-	public static string EFormat(string format, params object[] args)
+	public static string EFormat(this string format, params object[] args)
 	{
 		return string.Format(format, args);
 	}

@@ -1,6 +1,5 @@
 using UI;
 using UnityEngine;
-using UnityEngine.UI;
 using CEvent;
 
 public class EquipGemMasterFaceMdt : MediatorBase<EquipGemMasterFaceView>

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UI;
 using UnityEngine;
-using UnityEngine.UI;
 using CEvent;
 using ZMG;
 

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using ZMG;
 using CEvent;
+using UI;
 
 /// <summary>
 /// Main exploration map: fog tiles, cloud effects, stamina, explore progress toward the layer boss,

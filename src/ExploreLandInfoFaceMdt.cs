@@ -72,8 +72,8 @@ public class ExploreLandInfoFaceMdt : MediatorBase<ExploreLandInfoUIPanel>, IZUp
 		view.Hero3D_fbx.Bind(UIModelDisplayType.EXPLORE_LAND_INFO_FACE);
 		AllUpdate.AddUpdate(this);
 		// The close-face listener is removed by CloseFace itself, not by OnClose.
-		CEvent.ZEventCenter.AddEventListener(EventNames.PT_EA_UPDATE_ACTION, UpdateActionInfo);
-		CEvent.ZEventCenter.AddEventListener(EventNames.PT_EA_CLOSE_FACE, CloseFace);
+		CEvent.ZEventCenter.AddEventListener(PanelEventID.PT_EA_UPDATE_ACTION, UpdateActionInfo);
+		CEvent.ZEventCenter.AddEventListener(PanelEventID.PT_EA_CLOSE_FACE, CloseFace);
 		UpdatePanel();
 	}
 
@@ -82,7 +82,7 @@ public class ExploreLandInfoFaceMdt : MediatorBase<ExploreLandInfoUIPanel>, IZUp
 		isCheckActionInfo = false;
 		view.Hero3D_fbx.UnBind();
 		AllUpdate.RemoveUpdate(this);
-		CEvent.ZEventCenter.RemoveEventListener(EventNames.PT_EA_UPDATE_ACTION, UpdateActionInfo);
+		CEvent.ZEventCenter.RemoveEventListener(PanelEventID.PT_EA_UPDATE_ACTION, UpdateActionInfo);
 	}
 
 	public override void OnDestroy()
@@ -224,7 +224,7 @@ public class ExploreLandInfoFaceMdt : MediatorBase<ExploreLandInfoUIPanel>, IZUp
 	void CloseFace(CEvent.ZEvent ev)
 	{
 		// Unsubscribes before closing, because OnClose does not remove this listener.
-		CEvent.ZEventCenter.RemoveEventListener(EventNames.PT_EA_CLOSE_FACE, CloseFace);
+		CEvent.ZEventCenter.RemoveEventListener(PanelEventID.PT_EA_CLOSE_FACE, CloseFace);
 		ALDAREX.FaceCenter.CloseExploreLandInfoFace();
 	}
 

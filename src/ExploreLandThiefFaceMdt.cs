@@ -45,7 +45,7 @@ public class ExploreLandThiefFaceMdt : MediatorBase<ExploreLandThiefUIPanel>, IZ
 	{
 		AllUpdate.AddUpdate(this);
 		view.Hero3D_fbx.Bind(UIModelDisplayType.EXPLORE_LAND_THIEF_FACE);
-		CEvent.ZEventCenter.AddEventListener(EventNames.PT_EA_UPDATE_ACTION, UpdateActionInfo);
+		CEvent.ZEventCenter.AddEventListener(PanelEventID.PT_EA_UPDATE_ACTION, UpdateActionInfo);
 		UpdateFace();
 	}
 
@@ -54,7 +54,7 @@ public class ExploreLandThiefFaceMdt : MediatorBase<ExploreLandThiefUIPanel>, IZ
 		isCheckActionInfo = false;
 		AllUpdate.RemoveUpdate(this);
 		view.Hero3D_fbx.UnBind();
-		CEvent.ZEventCenter.RemoveEventListener(EventNames.PT_EA_UPDATE_ACTION, UpdateActionInfo);
+		CEvent.ZEventCenter.RemoveEventListener(PanelEventID.PT_EA_UPDATE_ACTION, UpdateActionInfo);
 	}
 
 	public override void OnDestroy()

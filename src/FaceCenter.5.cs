@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UI;
 
 public partial class FaceCenter
 {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using System.Collections;
+using UI;
 /// <summary>
 /// 界面主调度中心，集成各功能界面的主函数，以及界面调度
 /// </summary>

@@ -980,7 +980,7 @@ public class GveData
         }
     }
 
-    public void ClearFriendInvationInfo(ZEvent ev)
+    public void ClearFriendInvationInfo(ZEvent ev = null)
     {
         isInvationing = false;
         friendInvationQueue.Clear();
@@ -992,7 +992,7 @@ public class GveData
     /// invitations instead. Declining retries after 3 seconds; the "keep" choice of that prompt
     /// retries after 1 second.
     /// </summary>
-    public void CheckFriendInvitation(ZEvent ev)
+    public void CheckFriendInvitation(ZEvent ev = null)
     {
         if (!isInvationing && isInMainUI && FBState == GveFBState.Error)
         {

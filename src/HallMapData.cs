@@ -236,7 +236,7 @@ public class HallMapData
 		return false;
 	}
 
-	public void SetMainRedPoint(ZEvent ev)
+	public void SetMainRedPoint(ZEvent ev = null)
 	{
 		// Events with an argument only refresh when it is "copper"; events with no argument always
 		// refresh.

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using CEvent;
 using Ixlarel.Asset;
 using UI;
-using UnityEngine.EventSystems;
 using ZMG;
 
 /// <summary>

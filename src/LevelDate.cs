@@ -1623,7 +1623,7 @@ public class LevelDate //: BaseData
                 }
                 else if (GveData.IsGveCheckPoint((int)ALDAREX.GameDataMgr.levelData.curMapID)) //如果刚刚打完GVE，退出该界面
                 {
-                    ZEventCenter.DispatchEvent(new ZEvent(GveTools.EV_GVEOPENFIGHTFACE));
+                    ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.EV_GVEOPENFIGHTFACE));
                 }
                 break;
 			}
@@ -1668,7 +1668,7 @@ public class LevelDate //: BaseData
                 ALDAREX.FaceCenter.OpenMingGeFace();
                 break;
             case PanelID.GveEntranceFace:
-                ZEventCenter.DispatchEvent(new ZEvent(GveTools.EV_GVEOPENFIGHTFACE));
+                ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.EV_GVEOPENFIGHTFACE));
                 break;
             case PanelID.PeakTrialReadyFace://巅峰试炼
                 if (ALDAREX.GameDataMgr.peakTrialData.isHaveAward)
@@ -1714,7 +1714,7 @@ public class LevelDate //: BaseData
                 {
                     if (GveData.IsGveCheckPoint((int)ALDAREX.GameDataMgr.levelData.curMapID))
                     {
-                        ZEventCenter.DispatchEvent(new ZEvent(GveTools.EV_GVEOPENFIGHTFACE));
+                        ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.EV_GVEOPENFIGHTFACE));
                     }
                     else
                     {

@@ -34,9 +34,9 @@ public class LimitLvBuyingFaceMdt : MediatorBase<LimitLvBuyingFaceView>, IZUpdat
         // scroll offset.
         ResetPanel();
         AllUpdate.AddUpdate(this);
-        ZEventCenter.AddEventListener((string)ZEventDefine.REQ_UPDATESTATUE_SUCCESS, UpdateStatueSuccess);
-		ZEventCenter.AddEventListener((string)ZEventDefine.REQ_UPDATESTATUE_FAIL, UpdateStatueFail);
-        ZEventCenter.AddEventListener((string)ZEventDefine.ONACTIVITYEND, OnActivityEnd);
+        ZEventCenter.AddEventListener((string)PanelEventID.REQ_UPDATESTATUE_SUCCESS, UpdateStatueSuccess);
+		ZEventCenter.AddEventListener((string)PanelEventID.REQ_UPDATESTATUE_FAIL, UpdateStatueFail);
+        ZEventCenter.AddEventListener((string)PanelEventID.ONACTIVITYEND, OnActivityEnd);
         data = ALDAREX.GameDataMgr.limitLvBuyingData;
         // The panel is only filled in once the state reply arrives, through UpdateStatueSuccess or
         // UpdateStatueFail.
@@ -50,9 +50,9 @@ public class LimitLvBuyingFaceMdt : MediatorBase<LimitLvBuyingFaceView>, IZUpdat
     public override void OnClose()
     {
         AllUpdate.RemoveUpdate(this);
-        ZEventCenter.RemoveEventListener((string)ZEventDefine.REQ_UPDATESTATUE_SUCCESS, UpdateStatueSuccess);
-        ZEventCenter.RemoveEventListener((string)ZEventDefine.REQ_UPDATESTATUE_FAIL, UpdateStatueFail);
-        ZEventCenter.RemoveEventListener((string)ZEventDefine.ONACTIVITYEND, OnActivityEnd);
+        ZEventCenter.RemoveEventListener((string)PanelEventID.REQ_UPDATESTATUE_SUCCESS, UpdateStatueSuccess);
+        ZEventCenter.RemoveEventListener((string)PanelEventID.REQ_UPDATESTATUE_FAIL, UpdateStatueFail);
+        ZEventCenter.RemoveEventListener((string)PanelEventID.ONACTIVITYEND, OnActivityEnd);
     }
 
     public override void OnDestroy()

@@ -4,6 +4,7 @@ using UI;
 using ZMG;
 using CEvent;
 using UnityEngine;
+using static Ixlarel.Asset.ABLoadOperation;
 
 /// <summary>
 /// Mediator for the tiered limited-time gift shop; each tier (rank) has its own offer, and the buy
@@ -74,7 +75,7 @@ public class LimitTimePreFaceMdt : MediatorBase<LimitTimePreFaceView>, IZUpdate
         MsgLimitGift.Instance.ReqLimitGiftState((uint)curActivityID);
         // UpdateFace runs below before the async prefab load has finished, so at that point only
         // the null slot is in itemList.
-        ZEventCenter.AddEventListener((string)ZEventDefine.EV_HUODONGGUANLI_UPDATA, UpdateFace);
+        ZEventCenter.AddEventListener((string)PanelEventID.EV_HUODONGGUANLI_UPDATA, UpdateFace);
 
         AllUpdate.AddUpdate(this);
         UpdateFace(null);
@@ -84,7 +85,7 @@ public class LimitTimePreFaceMdt : MediatorBase<LimitTimePreFaceView>, IZUpdate
     {
         curActivityID = 0;
         AllUpdate.RemoveUpdate(this);
-        ZEventCenter.RemoveEventListener((string)ZEventDefine.EV_HUODONGGUANLI_UPDATA, UpdateFace);
+        ZEventCenter.RemoveEventListener((string)PanelEventID.EV_HUODONGGUANLI_UPDATA, UpdateFace);
     }
 
     public override void OnDestroy()

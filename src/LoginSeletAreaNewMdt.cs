@@ -141,7 +141,7 @@ public class LoginSeletAreaNewMdt : MediatorBase<SeleteAreaNewUIPanel>
         AllServerList_sv.ResetPosition();
         // Clicking a section item raises this event; the listener is removed in OnClose so a
         // closed panel never rebuilds its lists.
-        ZEventCenter.AddEventListener(LoginEventDef.LOGIN_SELETE_NEW, SetSection);
+        ZEventCenter.AddEventListener(Login.LOGIN_SELETE_NEW, SetSection);
     }
 
     /// <summary>
@@ -173,7 +173,7 @@ public class LoginSeletAreaNewMdt : MediatorBase<SeleteAreaNewUIPanel>
 
     public override void OnClose()
     {
-        ZEventCenter.RemoveEventListener(LoginEventDef.LOGIN_SELETE_NEW, SetSection);
+        ZEventCenter.RemoveEventListener(Login.LOGIN_SELETE_NEW, SetSection);
     }
 
     public override void OnDestroy()
@@ -358,7 +358,7 @@ public class Login_area : ItemBase
     }
     public void OnClickSeleteBtn(GameObject go)
     {
-        ZEventCenter.DispatchEvent(new ZEvent(LoginEventDef.SELETE_AREA, this));
+        ZEventCenter.DispatchEvent(new ZEvent(Login.SELETE_AREA, this));
     }
     public override void OnDestroy()
     {
@@ -407,11 +407,11 @@ public class Login_selete_area : MediatorBase<SeleteAreaUIPanel>
 
     public override void OnOpen()
     {
-        ZEventCenter.AddEventListener(LoginEventDef.SELETE_AREA, SetSeleteSpritePos);
+        ZEventCenter.AddEventListener(Login.SELETE_AREA, SetSeleteSpritePos);
     }
     public override void OnClose()
     {
-        ZEventCenter.RemoveEventListener(LoginEventDef.SELETE_AREA, SetSeleteSpritePos);
+        ZEventCenter.RemoveEventListener(Login.SELETE_AREA, SetSeleteSpritePos);
     }
 
     public override void OnDestroy()
@@ -536,7 +536,7 @@ public class LoginedServerItem : ItemBase
         if(unit.state != 0)
         {
             ALDAREX.GameDataMgr.loginData.CurrentServerUnit = unit;
-            ZEventCenter.DispatchEvent(new ZEvent(LoginEventDef.SELETE_AREA));
+            ZEventCenter.DispatchEvent(new ZEvent(Login.SELETE_AREA));
             ALDAREX.FaceCenter.CloseLoginSeleAreaNewFace();
         }
     }
@@ -641,7 +641,7 @@ public class ServerItem : ItemBase
         if (unit.state != 0)
         {
             ALDAREX.GameDataMgr.loginData.CurrentServerUnit = unit;
-            ZEventCenter.DispatchEvent(new ZEvent(LoginEventDef.SELETE_AREA));
+            ZEventCenter.DispatchEvent(new ZEvent(Login.SELETE_AREA));
             ALDAREX.FaceCenter.CloseLoginSeleAreaNewFace();
         }
     }
@@ -682,7 +682,7 @@ public class ServerSectionItem : ItemBase
         // Stores the chosen section and notifies the mediator, which rebuilds the server list
         // through SetSection.
         ALDAREX.GameDataMgr.loginData.curSectionUnit = unit;
-        ZEventCenter.DispatchEvent(new ZEvent(LoginEventDef.LOGIN_SELETE_NEW));
+        ZEventCenter.DispatchEvent(new ZEvent(Login.LOGIN_SELETE_NEW));
     }
 
     public override void OnDestroy()

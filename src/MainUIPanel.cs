@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 /// <summary>
 /// Panel for the main screen. Each public field is bound by path in OnAwake and cleared in
 /// OnDestroy, so adding an element means adding a field, a lookup and a null-out.

@@ -69,13 +69,13 @@ public class MsgArena
                 item.itemNum = msg.itemList[i].itemNum;
                 finishData.itemList.Add(item);
             }
-            ZEventCenter.DispatchEvent(new ZEvent(EventEnum.PVP_ARENA_FINISH.ToString(), finishData));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.PVP_ARENA_FINISH.ToString(), finishData));
         }
         else
         {
             // On failure the event carries no finish data, so listeners must handle a missing
             // payload.
-            ZEventCenter.DispatchEvent(new ZEvent(EventEnum.PVP_ARENA_FINISH.ToString()));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.PVP_ARENA_FINISH.ToString()));
         }
     }
     #endregion
@@ -156,9 +156,9 @@ public class MsgArena
         // Listeners get the decoded text only when the stored replay exists and is not flagged
         // abnormal; otherwise they get "".
         if (ALDAREX.GameDataMgr.arenaData.replayData != null && !ALDAREX.GameDataMgr.arenaData.replayData.isDataAbnormal)
-            ZEventCenter.DispatchEvent(new ZEvent(EventEnum.GET_REPLAYDATA.ToString(), videoText));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.GET_REPLAYDATA.ToString(), videoText));
         else
-            ZEventCenter.DispatchEvent(new ZEvent(EventEnum.GET_REPLAYDATA.ToString(), ""));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.GET_REPLAYDATA.ToString(), ""));
     }
 
     #endregion
@@ -190,7 +190,7 @@ public class MsgArena
     {
         Push10804 msg = (Push10804)serverMsg.msgBody;
         ALDAREX.GameDataMgr.playerData.Score = msg.scores;
-        ZEventCenter.DispatchEvent(new ZEvent(EventEnum.PVP_AREAN_INTEGRAL_INFO.ToString()));
+        ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.PVP_AREAN_INTEGRAL_INFO.ToString()));
     }
 
     #endregion
@@ -239,7 +239,7 @@ public class MsgArena
             // Saved after the comparison so the next push is measured against this one.
             PlayerPrefs.SetInt(ALDAREX.GameDataMgr.playerData.ID + "Arena_BattleLog_Count", logList.Length);
         }
-        ZEventCenter.DispatchEvent(new ZEvent(EventEnum.PVP_ARENA_BATTLE_INFO.ToString(), ALDAREX.GameDataMgr.arenaData.battleLogList));
+        ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.PVP_ARENA_BATTLE_INFO.ToString(), ALDAREX.GameDataMgr.arenaData.battleLogList));
     }
 
     #endregion
@@ -306,7 +306,7 @@ public class MsgArena
             }
         }
         // Listeners are notified without a payload and read any data from their own source.
-        ZEventCenter.DispatchEvent(new ZEvent(EventEnum.PVP_ARENA_BATTLE_INFO.ToString()));
+        ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.PVP_ARENA_BATTLE_INFO.ToString()));
     }
 
     #endregion
@@ -341,7 +341,7 @@ public class MsgArena
             }
         }
         ALDAREX.GameDataMgr.arenaData.integralList = integralList;
-        ZEventCenter.DispatchEvent(new ZEvent(EventEnum.PVP_AREAN_INTEGRAL_INFO.ToString()));
+        ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.PVP_AREAN_INTEGRAL_INFO.ToString()));
     }
 
     #endregion
@@ -395,7 +395,7 @@ public class MsgArena
             ALDAREX.FaceCenter.OpenRewardsFace(action);
             #endregion
 
-            ZEventCenter.DispatchEvent(new ZEvent(EventEnum.PVP_AREAN_GET_INTEGRAL_REWARD.ToString()));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.PVP_AREAN_GET_INTEGRAL_REWARD.ToString()));
         }
         else
         {
@@ -493,7 +493,7 @@ public class MsgArena
             }
         }
 
-        ZEventCenter.DispatchEvent(new ZEvent(EventEnum.FightArenaResultOpenBox.ToString()));
+        ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.FightArenaResultOpenBox.ToString()));
     }
 
     #endregion
@@ -715,7 +715,7 @@ public class MsgArena
         }
         #endregion
 
-        ZEventCenter.DispatchEvent(new ZEvent(EventEnum.PVP_ARENA_ResArenaInfo.ToString()));
+        ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.PVP_ARENA_ResArenaInfo.ToString()));
     }
     
     #endregion

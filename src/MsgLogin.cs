@@ -261,9 +261,9 @@ public partial class MsgLogin {
             // The SDK path logs in as userType 3 and the HTTP path as 2. Even so, ReqLogin lets a
             // positive VersionMgr.userType override either.
             if (VersionMgr.Instance.isSdkLogin)
-                ReqLogin(ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.token, (uint)(ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.uid), 3, PluginsSdkMgr.Instance.DeviceID);
+                ReqLogin(ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.token, (uint)(ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.uid), 3, PluginsSdkMgr.DeviceID);
             else
-                ReqLogin(ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.token, (uint)(ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.uid), 2, PluginsSdkMgr.Instance.DeviceID);
+                ReqLogin(ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.token, (uint)(ALDAREX.GameDataMgr.loginData.CurrentServerUnit.sdkLoginData.uid), 2, PluginsSdkMgr.DeviceID);
         }
     }
 
@@ -463,10 +463,10 @@ public partial class MsgLogin {
 		Debug.Log("===========worldChatId:"+push.worldChatId+"     campChatId:"+push.campChatId+"      unionChatId:"+push.unionChatId);
         // If the chat plugin is not logged in yet, group checking waits for XunFei_CheckGroup. If
         // the plugin is null, no group check is scheduled.
-        if (PluginsSdkMgr.Instance.xunfeiPlugin != null)
+        if (PluginsSdkMgr.xunfeiPlugin != null)
         {
-            Debug.Log("===========PluginsSdkMgr.Instance.xunfeiPlugin.IsLoginSuccess:" + PluginsSdkMgr.Instance.xunfeiPlugin.IsLoginSuccess.ToString());
-            if (PluginsSdkMgr.Instance.xunfeiPlugin.IsLoginSuccess)
+            Debug.Log("===========PluginsSdkMgr.Instance.xunfeiPlugin.IsLoginSuccess:" + PluginsSdkMgr.xunfeiPlugin.IsLoginSuccess.ToString());
+            if (PluginsSdkMgr.xunfeiPlugin.IsLoginSuccess)
             {                
                 CheckChatGroup(null);
                 // A player who is in a union but has no union chat id asks the server for one.
@@ -565,8 +565,8 @@ public partial class MsgLogin {
 		}
 		if (!string.IsNullOrEmpty(groups)) {
 			groups = groups.Remove(groups.Length-1);
-			if (PluginsSdkMgr.Instance.xunfeiPlugin != null) {
-				PluginsSdkMgr.Instance.xunfeiPlugin.CheckGroups (groups);
+			if (PluginsSdkMgr.xunfeiPlugin != null) {
+				PluginsSdkMgr.xunfeiPlugin.CheckGroups (groups);
 			}
 		}
 

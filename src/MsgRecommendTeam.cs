@@ -58,7 +58,7 @@ public class MsgRecommendTeam
 			ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_RecommendTeam_LEVEL2, ALDAREX.GameDataMgr.recommendTeamData.IsRecommendTeam(RecommendTeamType.Level2));
 			ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_RecommendTeam_LEVEL3, ALDAREX.GameDataMgr.recommendTeamData.IsRecommendTeam(RecommendTeamType.Level3));
 			ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_RecommendTeam_LEVEL4, ALDAREX.GameDataMgr.recommendTeamData.IsRecommendTeam(RecommendTeamType.Level4));
-			ZEventCenter.DispatchEvent( new ZEvent(ZEvConst.RECOMMENDTEAM_12081));
+			ZEventCenter.DispatchEvent( new ZEvent(PanelEventID.RECOMMENDTEAM_12081));
 		}
 	}
 

@@ -80,11 +80,11 @@ public class MsgRecovery
             {
                 AnalysisItem(itemunit.itemID, itemunit.itemNum);
             }
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.RECOVERY_EQUIP_EQUIP));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.RECOVERY_EQUIP_EQUIP));
         }
         else
         {
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.RECOVERY_WAIT, true));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.RECOVERY_WAIT, true));
         }
     }
 
@@ -116,11 +116,11 @@ public class MsgRecovery
             {
                 AnalysisItem(itemunit.itemID, itemunit.itemNum);
             }
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.RECOVERY_EQUIP));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.RECOVERY_EQUIP));
         }
         else
         {
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.RECOVERY_WAIT, true));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.RECOVERY_WAIT, true));
         }
     }
     /// <summary>宝物分解响应</summary>
@@ -143,12 +143,12 @@ public class MsgRecovery
                     AnalysisItem(itemunit.itemID, itemunit.itemNum);
                 }
             }
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.RECOVERY_TREASURE));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.RECOVERY_TREASURE));
         }
         else
         {
             
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.RECOVERY_WAIT, true));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.RECOVERY_WAIT, true));
         }
     }
     /// <summary>分解宝器请求</summary>
@@ -182,12 +182,12 @@ public class MsgRecovery
             {
                 AnalysisItem(itemunit.itemID, itemunit.itemNum);
             }
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.REWARDS_PROP));
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.EV_RECOVERY_HALLOWS_BACK));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.REWARDS_PROP));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.EV_RECOVERY_HALLOWS_BACK));
         }
         else
         {
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.RECOVERY_WAIT, true));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.RECOVERY_WAIT, true));
         }
     }
     /// <summary>忠魂分解请求</summary>
@@ -219,12 +219,12 @@ public class MsgRecovery
             {
                 AnalysisItem(itemunit.itemID, itemunit.itemNum);
             }
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.REWARDS_PROP));
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.EV_LOYALTYSOUL_RECOVERY));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.REWARDS_PROP));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.EV_LOYALTYSOUL_RECOVERY));
         }
         else
         {
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.RECOVERY_WAIT, true));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.RECOVERY_WAIT, true));
         }
     }
     /// <summary>忠魂转生</summary>
@@ -254,11 +254,11 @@ public class MsgRecovery
             {
                 AnalysisItem(itemunit.itemID, itemunit.itemNum);
             }
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.EV_LOYALTYSOUL_REBRON));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.EV_LOYALTYSOUL_REBRON));
         }
         else
         {
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.RECOVERY_WAIT, true));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.RECOVERY_WAIT, true));
         }
     }
     /// <summary>英雄分解响应</summary>
@@ -288,11 +288,11 @@ public class MsgRecovery
             {
                 AnalysisItem(itemunit.itemID, itemunit.itemNum);
             }
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.RECOVERY_HERO));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.RECOVERY_HERO));
         }
         else
         {
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.RECOVERY_WAIT, true));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.RECOVERY_WAIT, true));
         }
     }
     /// <summary>神装分解请求</summary>
@@ -310,11 +310,11 @@ public class MsgRecovery
             Response10411 _retsult = (Response10411)serverMsg.msgBody;
             // heavenElites is a single count, queued as one GODEQUIPBEST reward.
             AnalysisGodEquip(_retsult.heavenElites);
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.RECOVERY_GOD_EQUIP));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.RECOVERY_GOD_EQUIP));
         }
         else
         {
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.RECOVERY_WAIT, true));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.RECOVERY_WAIT, true));
         }
     }
 

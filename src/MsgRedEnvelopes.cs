@@ -62,9 +62,9 @@ public class MsgRedEnvelopes
             // success.
             if(ALDAREX.GameDataMgr.playerData.isQiangHongBao)
             {
-                ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.EV_14002));
+                ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.EV_HONGBAOTUISONG));
             }
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.EV_REDENVELOPESINFO));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.EV_REDENVELOPESINFO));
         }
     }
     //红包详情请求(14003)
@@ -111,7 +111,7 @@ public class MsgRedEnvelopes
                 ALDAREX.GameDataMgr.redEnvelopesData.hongBaoJiLuList = new List<RobInfo>();
             }
             ALDAREX.FaceCenter.OpenXiTongQiangHongBaoFace();
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.EV_14003));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.EV_HONGBAOJILU));
         }
     }
     /// <summary>红包信息推送(14004)</summary>
@@ -141,7 +141,7 @@ public class MsgRedEnvelopes
                 // A null list returns without dispatching EV_REDENVELOPESINFO.
                 return;
             }
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.EV_REDENVELOPESINFO));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.EV_REDENVELOPESINFO));
         }
     }
 
@@ -185,8 +185,8 @@ public class MsgRedEnvelopes
             // RestData runs after the receive face opens, so the face must take the owner fields
             // before they are reset.
             ALDAREX.GameDataMgr.redEnvelopesData.RestData();
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.EV_RECEIVEUIINFO));
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.EV_REDENVELOPESINFO));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.EV_RECEIVEUIINFO));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.EV_REDENVELOPESINFO));
         }
         else if (serverMsg.code == 4513)
         {
@@ -265,8 +265,8 @@ public class MsgRedEnvelopes
                 ALDAREX.GameDataMgr.redEnvelopesData.AddCanGrabList();
                 ALDAREX.NotifyMgr.Notify(NotifyType.NT_RedEnvelopes_Grab, (ALDAREX.GameDataMgr.redEnvelopesData.canGrabList.Count > 0));
             }
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.EV_REDENVELOPESINFO));
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.EV_RECEIVEUIINFO));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.EV_REDENVELOPESINFO));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.EV_RECEIVEUIINFO));
         }
     }
     /// <summary>红包领取返回请求(14009)</summary>
@@ -295,7 +295,7 @@ public class MsgRedEnvelopes
                 ALDAREX.GameDataMgr.propData.AddRewardsList(rewardItem);
             }
             ALDAREX.FaceCenter.OpenRewardsFace();
-            ZEventCenter.DispatchEvent(new ZEvent(ZEvConst.EV_REDENVELOPESINFO));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.EV_REDENVELOPESINFO));
         }
     }
     #endregion

@@ -2386,4 +2386,8 @@ public class PanelEventID
     public const string EV_CROSSARENA5V5_UPDATE = "EV_CROSSARENA5V5_UPDATE";
     public const string EV_WILDERNESS_QUESTION = "EV_WILDERNESS_QUESTION";
     #endregion
+    /// <summary>
+    /// The connection is lost (Client) or a request timed out (LoadingWhirlFaceMdt).
+    /// </summary>
+    public const string NETWORK_DISCONNECTED = "NetWork_DISCONNECTED";
 }

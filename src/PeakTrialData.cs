@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using ZMG;
 using UI;
 using UnityEngine;
-using ZGame;
 public class PeakTrialHeroReadyInfo
 {
 	public HeroUnit heroUnit;

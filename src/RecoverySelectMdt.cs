@@ -14,7 +14,7 @@ public class RecoverySelectMdt : MediatorBase<RecoverySelectView>
     /// Closing this panel refreshes the main recycle screen so it picks up any selection change
     /// made here.
     /// </summary>
-    public override void OnClose() { recoveryFaceMdt.RefreshFace(); }
+    public override void OnClose() { ALDAREX.FaceCenter.recoveryFaceMdt.RefreshFace(); }
     public override int needPanelNum { get { return 4; } }
 
     public Dictionary<GameObject, EquipReItem> equipDic;
@@ -244,7 +244,7 @@ public class RecoverySelectMdt : MediatorBase<RecoverySelectView>
     /// </summary>
     void OnSureClick(GameObject go)
     {
-        CloseRecoverySelectFace();
+        ALDAREX.FaceCenter.CloseRecoverySelectFace();
     }
 
 
@@ -527,7 +527,7 @@ public class RecoverySelectMdt : MediatorBase<RecoverySelectView>
     }
 
     void OnBackClick(GameObject go)
-    { CloseRecoverySelectFace(); }
+    { ALDAREX.FaceCenter.CloseRecoverySelectFace(); }
 
     /// <summary>
     /// Releases the pooled cells and empties the cached lists. HaremReBeautyDic and haremBeautyList

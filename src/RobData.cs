@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ZMG;
-using ZTimer = ZEngine.ZTimer;
 
 public class RobData
 {
@@ -203,7 +202,7 @@ public class RobData
         return false;
     }
 
-    public bool NotifyTip_Log(CEvent.ZEvent e)
+    public bool NotifyTip_Log(CEvent.ZEvent e = null)
     {
         if (!ALDAREX.GameDataMgr.functionData.IsOpenRob(false))
         {
@@ -226,7 +225,7 @@ public class RobData
         return false;
     }
 
-    public bool NotifyRob(CEvent.ZEvent e)
+    public bool NotifyRob(CEvent.ZEvent e = null)
     {
         if (!ALDAREX.GameDataMgr.functionData.IsOpenRob(false))
         {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Face view that only forwards construction to SanGuoZhiUIPanel.

@@ -49,8 +49,8 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
     {
        
 
-        ZEventCenter.AddEventListener(TEventID.EV_CHAPTER_INFO, ResRefreshData);
-        ZEventCenter.AddEventListener(TEventID.EV_CHAPTER_REST_COUNT, ResRefreshData);
+        ZEventCenter.AddEventListener(PanelEventID.EV_CHAPTER_INFO, ResRefreshData);
+        ZEventCenter.AddEventListener(PanelEventID.EV_CHAPTER_REST_COUNT, ResRefreshData);
 
         // The checkpoint is captured once per open; every later refresh and request reads this
         // cached unit.
@@ -64,11 +64,11 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
         // sweepCount is reset here so that the next open starts as a single sweep; OnSweepTen sets
         // it only on success, so a stale 10 or 3 would otherwise carry over to the result screen.
         sweepCount = 1;
-        ZEventCenter.RemoveEventListener(TEventID.EV_CHAPTER_INFO, ResRefreshData);
-        ZEventCenter.RemoveEventListener(TEventID.EV_CHAPTER_REST_COUNT, ResRefreshData);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_CHAPTER_INFO, ResRefreshData);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_CHAPTER_REST_COUNT, ResRefreshData);
         // ResSweep is only registered once a sweep request is sent, so this removal covers a panel
         // closed before the reply arrives.
-        ZEventCenter.RemoveEventListener(TEventID.EV_CHPATER_SWEEP, ResSweep);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_CHAPTER_SWEEP, ResSweep);
     }
 
     public override void OnDestroy()
@@ -267,7 +267,7 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
 
 		// The listener is added just before the request and removed in ResSweep, so each reply is
 		// handled once.
-		ZEventCenter.AddEventListener(TEventID.EV_CHPATER_SWEEP, ResSweep);
+		ZEventCenter.AddEventListener(PanelEventID.EV_CHAPTER_SWEEP, ResSweep);
 		// The final argument is 1 for a single sweep and 2 for a multi sweep.
 		MsgLevel.Instance.ReqChapterSweep(ALDAREX.GameDataMgr.levelData.curMapID, (uint)num, 1);
 	}
@@ -322,7 +322,7 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
 				break;
 		}
 
-		ZEventCenter.AddEventListener(TEventID.EV_CHPATER_SWEEP, ResSweep);
+		ZEventCenter.AddEventListener(PanelEventID.EV_CHAPTER_SWEEP, ResSweep);
 		MsgLevel.Instance.ReqChapterSweep(ALDAREX.GameDataMgr.levelData.curMapID, (uint)num, 2);
 	}
 
@@ -375,7 +375,7 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
 
     void ResSweep(ZEvent ev)
     {
-        ZEventCenter.RemoveEventListener(TEventID.EV_CHPATER_SWEEP, ResSweep);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_CHAPTER_SWEEP, ResSweep);
 
         // The result screen reads the run list from levelData, so it must be stored before the
         // screen opens.

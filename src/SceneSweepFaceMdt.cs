@@ -47,7 +47,7 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
 
     public override void OnOpen()
     {
-        ZEventCenter.AddEventListener(TEventID.USING_PROP, PushPropCount);
+        ZEventCenter.AddEventListener(PanelEventID.USING_PROP, PushPropCount);
 
 		AllUpdate.AddUpdate(this);
 
@@ -73,9 +73,9 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
     public override void OnClose()
     {
 
-        ZEventCenter.RemoveEventListener(TEventID.USING_PROP, PushPropCount);
-        ZEventCenter.RemoveEventListener(TEventID.EV_CHPATER_SWEEP, ResSweep);
-        ZEventCenter.RemoveEventListener(TEventID.EV_TAIXU_ENTER_COUNT, ResEnterCount);
+        ZEventCenter.RemoveEventListener(PanelEventID.USING_PROP, PushPropCount);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_CHAPTER_SWEEP, ResSweep);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_TAIXU_ENTER_COUNT, ResEnterCount);
 
         AllUpdate.RemoveUpdate(this);
 
@@ -306,7 +306,7 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
 
     void ResSweep(ZEvent ev)
     {
-        ZEventCenter.RemoveEventListener(TEventID.EV_CHPATER_SWEEP, ResSweep);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_CHAPTER_SWEEP, ResSweep);
 
         ALDAREX.GameDataMgr.levelData.SweepDataList = (List<ResChapterFinishData>)ev.arg;
 
@@ -321,7 +321,7 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
             case FunctionType.DaTaixu:
                 // DaTaixu replays only after its entry count reply arrives, so Play also runs once
                 // immediately below and again on that reply.
-                ZEventCenter.AddEventListener(TEventID.EV_TAIXU_ENTER_COUNT, ResEnterCount);
+                ZEventCenter.AddEventListener(PanelEventID.EV_TAIXU_ENTER_COUNT, ResEnterCount);
                 MsgLevel.Instance.ReqTaixuEnterCount();
                 break;
         }
@@ -333,7 +333,7 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
 
     void ResEnterCount(ZEvent ev)
     {
-        ZEventCenter.RemoveEventListener(TEventID.EV_TAIXU_ENTER_COUNT, ResEnterCount);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_TAIXU_ENTER_COUNT, ResEnterCount);
         Reste();
         RefreshSweepBtnState();
         Play();
@@ -446,7 +446,7 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
 			ALDAREX.GameDataMgr.levelData.enter_surp_cound=0;
 		}
 
-        ZEventCenter.AddEventListener(TEventID.EV_CHPATER_SWEEP, ResSweep);
+        ZEventCenter.AddEventListener(PanelEventID.EV_CHAPTER_SWEEP, ResSweep);
         MsgLevel.Instance.ReqChapterSweep(ALDAREX.GameDataMgr.levelData.curMapID, (uint)num, (uint)sweepType);
     }
     #endregion

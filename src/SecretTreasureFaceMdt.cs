@@ -102,7 +102,7 @@ public class SecretTreasureFaceMdt : MediatorBase<SecretTreasureFaceView>, IZUpd
         this.view.ExtraAward_warp.ResetAllItem();
         this.view.RankAward_pn.GetComponent<UIScrollView>().ResetPosition();
 
-        this.AllUpdate.AddUpdate(this);
+        AllUpdate.AddUpdate(this);
     }
 
     public override void OnDestroy()

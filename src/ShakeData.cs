@@ -64,8 +64,8 @@ public class ShakeData: IZUpdate
             nowSerTime = (uint)TimeMgr.serverTime;
             if (oldSerTime != nowSerTime)
             {
-                int oldHour = DateUtil.GetHour(oldSerTime);
-                int nowHour = DateUtil.GetHour(nowSerTime);
+                int oldHour = JSDateUtil.GetHour(oldSerTime);
+                int nowHour = JSDateUtil.GetHour(nowSerTime);
                 // Requests data exactly when the hour rolls into 8, 12, 15, 18, 21 or 24, matching
                 // the refresh slots in SetNextRefreshShakeTime.
                 if (oldHour == 7 && nowHour == 8 || oldHour == 11 && nowHour == 12 || oldHour == 14 && nowHour == 15 || oldHour == 17 && nowHour == 18 || oldHour == 20 && nowHour == 21 || oldHour == 23 && nowHour == 24)

@@ -195,7 +195,7 @@ public class ShiLiFaceMdt : MediatorBase<ShiLiFaceView> {
                         // request waits for "XunFei_GetWorldGroupInfo" to return the group id.
                         // Without one, the generated "union_<server>_<id>" string is sent
                         // directly.
-                        if (PluginsSdkMgr.Instance.xunfeiPlugin != null)
+                        if (PluginsSdkMgr.xunfeiPlugin != null)
                         {
                             ZEventCenter.AddEventListener("XunFei_GetWorldGroupInfo", CreateMsgGroup);
                             ZEventCenter.DispatchEvent(new ZEvent("XunFei_CreateGroup", 2,  EString.EFormat("union_{0}_{1}", ALDAREX.GameDataMgr.loginData.CurrentServerUnit.server_id, JSUtil.GetOnlyId())));

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using ZEngine;
 using DRARIRO;
-using ZTimer = ZEngine.ZTimer;
 
 public class ShiliBossUnit
 {

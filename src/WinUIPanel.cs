@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 /// <summary>
 /// Binds the victory screen's named children to fields once the view is created, and drops them
 /// again when the panel is destroyed.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 /// <summary>
 /// Binds the world chat message box: close and send buttons, the item count label and the text
 /// input.

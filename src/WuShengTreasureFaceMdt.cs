@@ -3,6 +3,7 @@ using ZMG;
 using CEvent;
 using System;
 using System.Collections.Generic;
+using UI;
 
 public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, IZUpdate
 {

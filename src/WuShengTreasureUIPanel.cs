@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 /// <summary>
 /// Binds the treasure draw screen: ranking and award lists on the left, score, recharge and item
 /// info on the right, the one and ten draw buttons, the stage progress bar and the two draw-mode

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 /// <summary>
 /// Binds the limited-time chest reward window: confirm button, title and a grid of three reward
 /// slots.

@@ -21,7 +21,7 @@ public class KruunuData
 	/// <summary>
 	/// True while the tower resets used are below the free count at the player's VIP level.
 	/// </summary>
-	public bool NotifyKruunu(CEvent.ZEvent e)
+	public bool NotifyKruunu(CEvent.ZEvent e = null)
 	{
 		if (!ALDAREX.GameDataMgr.functionData.IsOpenKruunu(false))
 			return false;

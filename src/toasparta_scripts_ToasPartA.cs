@@ -660,7 +660,7 @@ public class MsgVip {
 		// isShip stays false until the order result arrives or payment fails, which is what the 60
 		// second guard above checks.
 		isShip = false;
-		if (!PluginsSdkMgr.Instance.IsLoginClick) 
+		if (!PluginsSdkMgr.IsLoginClick) 
 		{
 			MsgMisc.Instance.ReqGM(EString.EFormat("813_{0}_{1}", rechargeCfg.cardType, rechargeCfg.gold));
 		}

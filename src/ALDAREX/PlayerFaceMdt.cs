@@ -103,9 +103,9 @@ using UnityEngine;
 			// told, and DontRequireReceiver keeps a missing handler from raising an error.
 			if (!VersionMgr.enabled || !VersionMgr.Instance.isSdkLogin)
 			{
-				DRARIRO.Logout();
+				ALDAREX.Logout();
 			}
-			DRARIRO.PluginsSdkMgr.SendMessage("OnLogoutSuccess", "ingame", SendMessageOptions.DontRequireReceiver);
+			DRARIRO.PluginsSdkMgr.Instance.SendMessage("OnLogoutSuccess", "ingame", SendMessageOptions.DontRequireReceiver);
 		}
 
 		private void OnSuggest(GameObject go)

@@ -14,13 +14,22 @@ namespace CEvent
 			this.args = args ?? new object[] { null };
 		}
 
-		public object arg { get { return GetArg(0); } }
-		public object arg1 { get { return GetArg(1); } }
-		public object arg2 { get { return GetArg(2); } }
+		public object arg { get { return GetArg(0); } set { SetArg(0, value); } }
+		public object arg1 { get { return GetArg(1); } set { SetArg(1, value); } }
+		public object arg2 { get { return GetArg(2); } set { SetArg(2, value); } }
 
 		private object GetArg(int index)
 		{
 			return index < args.Length ? args[index] : null;
+		}
+
+		private void SetArg(int index, object value)
+		{
+			if (index >= args.Length)
+			{
+				System.Array.Resize(ref args, index + 1);
+			}
+			args[index] = value;
 		}
 	}
 }

@@ -33,6 +33,17 @@ namespace CEvent
 			}
 		}
 
+		/// <summary>The same as AddEventListener(name, func): T names the event class, ZEvent.</summary>
+		public static void AddEventListener<T>(string name, EventFunc<ZEvent> func) where T : ZEvent
+		{
+			AddEventListener(name, func);
+		}
+
+		public static void RemoveEventListener<T>(string name, EventFunc<ZEvent> func) where T : ZEvent
+		{
+			RemoveEventListener(name, func);
+		}
+
 		public static void DispatchEvent(ZEvent ev)
 		{
 			List<EventFunc<ZEvent>> list;

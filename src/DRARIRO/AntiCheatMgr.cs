@@ -22,6 +22,12 @@ namespace DRARIRO
 			return values.TryGetValue(id + "|" + field, out masked) ? masked[0] ^ masked[1] : 0;
 		}
 
+		/// <summary>The value as an int, or defaultValue where none is kept.</summary>
+		public static int GetHeroAntiCheat(string id, string field, int defaultValue)
+		{
+			return values.ContainsKey(id + "|" + field) ? (int)GetHeroAntiCheat(id, field) : defaultValue;
+		}
+
 		public static void ClearHeroAntiCheatCS()
 		{
 			List<string> keys = new List<string>(values.Keys);

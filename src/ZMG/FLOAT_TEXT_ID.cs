@@ -191,5 +191,7 @@ namespace ZMG
 		ftNotice,
 		ftSuccess,
 		rally_put,
+		短提示,
+		打招呼,
 	}
 }

@@ -6,45 +6,28 @@ public class EventDelegate
     public delegate void Callback();
 
     Callback mCallback;
-    public bool oneShot;
 
     public EventDelegate(Callback call)
     {
         mCallback = call;
     }
 
-    public bool isValid { get { return mCallback != null; } }
-
-    public bool Execute()
-    {
-        if (mCallback == null) return false;
-        mCallback();
-        return true;
-    }
 
     public static void Execute(List<EventDelegate> list)
     {
         if (list == null) return;
         foreach (EventDelegate del in list.ToArray())
         {
-            if (del == null) continue;
-            del.Execute();
-            if (del.oneShot) list.Remove(del);
+            if (del != null && del.mCallback != null) del.mCallback();
         }
     }
 
     public static EventDelegate Add(List<EventDelegate> list, Callback callback)
     {
-        return Add(list, callback, false);
-    }
-
-    public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot)
-    {
         if (list == null) return null;
         foreach (EventDelegate del in list)
             if (del != null && del.mCallback == callback) return del;
         EventDelegate added = new EventDelegate(callback);
-        added.oneShot = oneShot;
         list.Add(added);
         return added;
     }

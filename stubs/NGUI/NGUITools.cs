@@ -69,10 +69,10 @@ public static class NGUITools
         float w = Screen.width, h = Screen.height;
         Vector3[] sides = new Vector3[]
         {
-            (new Vector3(0f, h * 0.5f, depth)),
-            (new Vector3(w * 0.5f, h, depth)),
-            (new Vector3(w, h * 0.5f, depth)),
-            (new Vector3(w * 0.5f, 0f, depth)),
+            cam.ScreenToWorldPoint(new Vector3(0f, h * 0.5f, depth)),
+            cam.ScreenToWorldPoint(new Vector3(w * 0.5f, h, depth)),
+            cam.ScreenToWorldPoint(new Vector3(w, h * 0.5f, depth)),
+            cam.ScreenToWorldPoint(new Vector3(w * 0.5f, 0f, depth)),
         };
         if (relativeTo != null)
             for (int i = 0; i < sides.Length; i++) sides[i] = relativeTo.InverseTransformPoint(sides[i]);

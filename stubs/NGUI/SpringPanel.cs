@@ -3,22 +3,9 @@ using UnityEngine;
 
 public class SpringPanel : MonoBehaviour
 {
-    public delegate void OnFinished();
-
     public Vector3 target = Vector3.zero;
-    public float strength = 10f;
-    public OnFinished onFinished;
 
-    public static SpringPanel Begin(GameObject go, Vector3 pos, float strength)
-    {
-        SpringPanel sp = NGUITools.Own<SpringPanel>(go);
-        if (sp == null) sp = go.AddComponent<SpringPanel>();
-        sp.target = pos;
-        sp.strength = strength;
-        sp.onFinished = null;
-        sp.enabled = true;
-        return sp;
-    }
+    const float strength = 13f;
 
     void Update()
     {
@@ -31,11 +18,6 @@ public class SpringPanel : MonoBehaviour
         UIPanel panel = NGUITools.Own<UIPanel>(gameObject);
         Vector3 moved = after - before;
         if (panel != null) panel.clipOffset = panel.clipOffset - new Vector2(moved.x, moved.y);
-
-        if (done)
-        {
-            enabled = false;
-            if (onFinished != null) onFinished();
-        }
+        if (done) enabled = false;
     }
 }

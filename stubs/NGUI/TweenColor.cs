@@ -6,14 +6,9 @@ public class TweenColor : UITweener
     public Color from = Color.white;
     public Color to = Color.white;
 
-    public Color value
-    {
-        get { UIWidget w = NGUITools.Own<UIWidget>(gameObject); return w == null ? Color.white : w.color; }
-        set { UIWidget w = NGUITools.Own<UIWidget>(gameObject); if (w != null) w.color = value; }
-    }
-
     protected override void OnUpdate(float factor, bool isFinished)
     {
-        value = Color.Lerp(from, to, factor);
+        UIWidget w = NGUITools.Own<UIWidget>(gameObject);
+        if (w != null) w.color = Color.Lerp(from, to, factor);
     }
 }

@@ -6,14 +6,8 @@ public class TweenRotation : UITweener
     public Vector3 from;
     public Vector3 to;
 
-    public Quaternion value
-    {
-        get { return transform.localRotation; }
-        set { transform.localRotation = value; }
-    }
-
     protected override void OnUpdate(float factor, bool isFinished)
     {
-        value = Quaternion.Euler(Vector3.Lerp(from, to, factor));
+        transform.localRotation = Quaternion.Euler(Vector3.Lerp(from, to, factor));
     }
 }

@@ -6,14 +6,9 @@ public class TweenWidth : UITweener
     public int from = 100;
     public int to = 100;
 
-    public int value
-    {
-        get { UIWidget w = NGUITools.Own<UIWidget>(gameObject); return w == null ? 0 : w.width; }
-        set { UIWidget w = NGUITools.Own<UIWidget>(gameObject); if (w != null) w.width = value; }
-    }
-
     protected override void OnUpdate(float factor, bool isFinished)
     {
-        value = Mathf.RoundToInt(Mathf.Lerp(from, to, factor));
+        UIWidget w = NGUITools.Own<UIWidget>(gameObject);
+        if (w != null) w.width = Mathf.RoundToInt(Mathf.Lerp(from, to, factor));
     }
 }

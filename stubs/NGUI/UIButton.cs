@@ -6,7 +6,6 @@ public class UIButton : UIButtonColor
 {
     public string hoverSprite;
     public string pressedSprite;
-    public string disabledSprite;
     public List<EventDelegate> onClick = new List<EventDelegate>();
 
     [SerializeField] string mNormalSprite;
@@ -49,7 +48,7 @@ public class UIButton : UIButtonColor
     {
         UISprite sprite = targetWidget as UISprite;
         if (sprite == null) return;
-        string name = mState == State.Hover ? hoverSprite : mState == State.Pressed ? pressedSprite : mState == State.Disabled ? disabledSprite : mNormalSprite;
+        string name = mState == State.Hover ? hoverSprite : mState == State.Pressed ? pressedSprite : mNormalSprite;
         if (!string.IsNullOrEmpty(name)) sprite.spriteName = name;
     }
 

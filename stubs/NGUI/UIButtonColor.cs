@@ -11,7 +11,6 @@ public class UIButtonColor : MonoBehaviour
         Disabled,
     }
 
-    public GameObject tweenTarget;
     public Color hover = new Color(0.88f, 0.88f, 0.88f, 1f);
     public Color pressed = new Color(0.7f, 0.7f, 0.7f, 1f);
     public Color disabledColor = Color.grey;
@@ -37,7 +36,12 @@ public class UIButtonColor : MonoBehaviour
 
     protected UIWidget targetWidget
     {
-        get { return NGUITools.Own<UIWidget>(tweenTarget != null ? tweenTarget : gameObject); }
+        get { return NGUITools.Own<UIWidget>(gameObject); }
+    }
+
+    void OnPress(bool isPressed)
+    {
+        if (enabled && mState != State.Disabled) SetState(isPressed ? State.Pressed : State.Normal, false);
     }
 
     public virtual void SetState(State state, bool instant)

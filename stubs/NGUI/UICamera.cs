@@ -33,7 +33,7 @@ public class UICamera : MonoBehaviour
 
     // A touch on the object, as the host's click hands it in: press, release, then click, each sent to every
     // script on the object. An object whose collider is off, or a disabled button, takes no touch.
-    public static void Notify(GameObject go)
+    public static void Click(GameObject go)
     {
         Collider c = NGUITools.Own<Collider>(go);
         UIButton button = NGUITools.Own<UIButton>(go);

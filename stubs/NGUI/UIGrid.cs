@@ -10,25 +10,13 @@ public class UIGrid : MonoBehaviour
         Vertical,
     }
 
-    public enum Sorting
-    {
-        None,
-        Alphabetic,
-        Horizontal,
-        Vertical,
-        Custom,
-    }
-
     public Arrangement arrangement = Arrangement.Horizontal;
-    public Sorting sorting = Sorting.None;
     public UIWidget.Pivot pivot = UIWidget.Pivot.TopLeft;
     public int maxPerLine = 0;
     public float cellWidth = 200f;
     public float cellHeight = 200f;
     public bool animateSmoothly = false;
-    public bool hideInactive = true;
     public bool repositionNow = false;
-    public System.Comparison<Transform> onCustomSort;
 
     void Start()
     {
@@ -40,16 +28,12 @@ public class UIGrid : MonoBehaviour
         if (repositionNow) Reposition();
     }
 
-    // The children that take a cell, in the order of the sorting.
+    // The active children, which take a cell each, in their order.
     public List<Transform> GetChildList()
     {
         List<Transform> list = new List<Transform>();
         foreach (Transform child in transform)
-            if (!hideInactive || child.gameObject.activeSelf) list.Add(child);
-        if (sorting == Sorting.Alphabetic) list.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
-        else if (sorting == Sorting.Horizontal) list.Sort((a, b) => a.localPosition.x.CompareTo(b.localPosition.x));
-        else if (sorting == Sorting.Vertical) list.Sort((a, b) => b.localPosition.y.CompareTo(a.localPosition.y));
-        else if (sorting == Sorting.Custom && onCustomSort != null) list.Sort(onCustomSort);
+            if (child.gameObject.activeSelf) list.Add(child);
         return list;
     }
 

@@ -7,7 +7,6 @@ public class UIInput : MonoBehaviour
     public enum InputType
     {
         Standard,
-        AutoCorrect,
         Password,
     }
 

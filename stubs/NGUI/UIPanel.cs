@@ -57,7 +57,7 @@ public class UIPanel : UIRect
     }
 
     // The clipping rectangle with its offset, in local space: centre (x, y) and size (z, w).
-    public Vector4 finalClipRegion
+    internal Vector4 finalClipRegion
     {
         get { return new Vector4(mClipRange.x + mClipOffset.x, mClipRange.y + mClipOffset.y, mClipRange.z, mClipRange.w); }
     }

@@ -14,10 +14,6 @@ public abstract class UIRect : MonoBehaviour
 
     public abstract float alpha { get; set; }
 
-    public Transform cachedTransform { get { return transform; } }
-
-    public GameObject cachedGameObject { get { return gameObject; } }
-
     // The nearest rectangle above this one.
     public UIRect parent
     {
@@ -38,5 +34,5 @@ public abstract class UIRect : MonoBehaviour
         UpdateAnchors();
     }
 
-    public virtual void UpdateAnchors() { }
+    protected virtual void UpdateAnchors() { }
 }

@@ -7,7 +7,6 @@ public class UIScrollView : MonoBehaviour
     {
         Horizontal,
         Vertical,
-        Unrestricted,
     }
 
     public Movement movement = Movement.Horizontal;
@@ -63,7 +62,7 @@ public class UIScrollView : MonoBehaviour
         }
     }
 
-    public void MoveRelative(Vector3 relative)
+    void MoveRelative(Vector3 relative)
     {
         transform.localPosition = transform.localPosition + relative;
         UIPanel p = panel;
@@ -72,7 +71,7 @@ public class UIScrollView : MonoBehaviour
 
     // x: 0 puts the content's left edge at the view's left, 1 its right edge at the view's right;
     // y: 0 puts the content's top at the view's top, 1 its bottom at the view's bottom.
-    public void SetDragAmount(float x, float y, bool updateScrollbars)
+    internal void SetDragAmount(float x, float y, bool updateScrollbars)
     {
         Vector3 min, max;
         Vector4 clip;
@@ -98,26 +97,23 @@ public class UIScrollView : MonoBehaviour
         SetDragAmount(UIWidget.PivotOffset(contentPivot).x, 1f, true);
     }
 
-    // Scrolls by delta times scrollWheelFactor of the view towards the start of the content (up or left), staying inside it.
+    // Scrolls by delta times scrollWheelFactor of the view towards the start of the content (up or left).
     public void Scroll(float delta)
     {
         Vector2 size = panel.GetViewSize() * (delta * scrollWheelFactor);
         MoveRelative(new Vector3(canMoveHorizontally ? size.x : 0f, canMoveVertically ? -size.y : 0f, 0f));
-        RestrictWithinBounds(true);
+        if (restrictWithinPanel) RestrictWithinBounds();
     }
 
     // Moves the content back so that it covers the view, or starts at its top-left where it is smaller.
-    public bool RestrictWithinBounds(bool instant)
+    void RestrictWithinBounds()
     {
         Vector3 min, max;
         Vector4 clip;
-        if (!GetBounds(out min, out max, out clip)) return false;
+        if (!GetBounds(out min, out max, out clip)) return;
         float dx = canMoveHorizontally ? Constrain(min.x, max.x, clip.x - clip.z * 0.5f, clip.x + clip.z * 0.5f, false) : 0f;
         float dy = canMoveVertically ? Constrain(min.y, max.y, clip.y - clip.w * 0.5f, clip.y + clip.w * 0.5f, true) : 0f;
-        if (dx == 0f && dy == 0f) return false;
-        if (instant) MoveRelative(new Vector3(dx, dy, 0f));
-        else SpringPanel.Begin(gameObject, transform.localPosition + new Vector3(dx, dy, 0f), 13f);
-        return true;
+        if (dx != 0f || dy != 0f) MoveRelative(new Vector3(dx, dy, 0f));
     }
 
     static float Constrain(float min, float max, float viewMin, float viewMax, bool alignToMax)

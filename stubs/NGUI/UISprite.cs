@@ -21,15 +21,10 @@ public class UISprite : UIBasicSprite
         set { mSpriteName = value ?? ""; }
     }
 
-    public UISpriteData GetAtlasSprite()
-    {
-        return mAtlas == null ? null : mAtlas.GetSprite(mSpriteName);
-    }
-
     public override void MakePixelPerfect()
     {
         base.MakePixelPerfect();
-        UISpriteData sprite = GetAtlasSprite();
+        UISpriteData sprite = mAtlas == null ? null : mAtlas.GetSprite(mSpriteName);
         if (sprite != null) SetDimensions(sprite.width, sprite.height);
     }
 }

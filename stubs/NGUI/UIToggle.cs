@@ -7,7 +7,6 @@ public class UIToggle : MonoBehaviour
     static readonly List<UIToggle> list = new List<UIToggle>();
 
     public int group = 0;
-    public bool optionCanBeNone = false;
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
     [SerializeField] bool mIsActive = false;
@@ -31,7 +30,8 @@ public class UIToggle : MonoBehaviour
     void OnClick()
     {
         if (!enabled) return;
-        if (mIsActive && group != 0 && !optionCanBeNone) return;
+        // A click does not turn off the toggle that is on in its group.
+        if (mIsActive && group != 0) return;
         value = !mIsActive;
     }
 

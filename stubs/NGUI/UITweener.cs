@@ -7,19 +7,15 @@ public abstract class UITweener : MonoBehaviour
     public enum Method
     {
         Linear,
-        EaseIn,
         EaseOut,
-        EaseInOut,
     }
 
     public enum Style
     {
         Once,
-        Loop,
-        PingPong,
     }
 
-    //TMP public AnimationCurve animationCurve;
+    public AnimationCurve animationCurve;
     public Method method = Method.Linear;
     public Style style = Style.Once;
     public float delay = 0f;
@@ -31,12 +27,6 @@ public abstract class UITweener : MonoBehaviour
     float mFactor;
     float mDirection = 1f;
 
-    public float tweenFactor
-    {
-        get { return mFactor; }
-        set { mFactor = Mathf.Clamp01(value); }
-    }
-
     void Update()
     {
         if (!mStarted)
@@ -47,18 +37,7 @@ public abstract class UITweener : MonoBehaviour
         if (Time.time < mStartTime) return;
 
         mFactor += duration > 0f ? mDirection * Time.deltaTime / duration : mDirection;
-        if (style == Style.Loop)
-        {
-            if (mFactor > 1f) mFactor -= Mathf.Floor(mFactor);
-        }
-        else if (style == Style.PingPong)
-        {
-            if (mFactor > 1f) { mFactor = 2f - mFactor; mDirection = -mDirection; }
-            else if (mFactor < 0f) { mFactor = -mFactor; mDirection = -mDirection; }
-            mFactor = Mathf.Clamp01(mFactor);
-        }
-
-        if (style == Style.Once && (mFactor > 1f || mFactor < 0f))
+        if (mFactor >= 1f || mFactor <= 0f)
         {
             mFactor = Mathf.Clamp01(mFactor);
             Sample(mFactor, true);
@@ -71,13 +50,11 @@ public abstract class UITweener : MonoBehaviour
         }
     }
 
-    public void Sample(float factor, bool isFinished)
+    void Sample(float factor, bool isFinished)
     {
         float value = Mathf.Clamp01(factor);
-        if (method == Method.EaseIn) value = 1f - Mathf.Sin(0.5f * Mathf.PI * (1f - value));
-        else if (method == Method.EaseOut) value = Mathf.Sin(0.5f * Mathf.PI * value);
-        else if (method == Method.EaseInOut) value = value - Mathf.Sin(2f * Mathf.PI * value) / (2f * Mathf.PI);
-        //TMP if (animationCurve != null)
+        if (method == Method.EaseOut) value = Mathf.Sin(0.5f * Mathf.PI * value);
+        if (animationCurve != null) value = animationCurve.Evaluate(value);
         OnUpdate(value, isFinished);
     }
 
@@ -93,7 +70,7 @@ public abstract class UITweener : MonoBehaviour
         Play(false);
     }
 
-    public void Play(bool forward)
+    void Play(bool forward)
     {
         mDirection = forward ? 1f : -1f;
         enabled = true;

@@ -20,7 +20,6 @@ public class UIWidget : UIRect
     {
         Free,
         BasedOnWidth,
-        BasedOnHeight,
     }
 
     [SerializeField] protected Color mColor = Color.white;
@@ -70,11 +69,7 @@ public class UIWidget : UIRect
     public virtual int height
     {
         get { return mHeight; }
-        set
-        {
-            mHeight = Mathf.Max(value, 2);
-            if (keepAspectRatio == AspectRatioSource.BasedOnHeight) mWidth = Mathf.RoundToInt(mHeight * aspectRatio);
-        }
+        set { mHeight = Mathf.Max(value, 2); }
     }
 
     public void SetDimensions(int w, int h)
@@ -86,9 +81,7 @@ public class UIWidget : UIRect
     public Vector2 localSize { get { return new Vector2(width, height); } }
 
     // The offset of the pivot from the bottom-left corner, as a fraction of the size.
-    public Vector2 pivotOffset { get { return PivotOffset(mPivot); } }
-
-    public static Vector2 PivotOffset(Pivot pivot)
+    internal static Vector2 PivotOffset(Pivot pivot)
     {
         float x = pivot == Pivot.TopLeft || pivot == Pivot.Left || pivot == Pivot.BottomLeft ? 0f
             : pivot == Pivot.TopRight || pivot == Pivot.Right || pivot == Pivot.BottomRight ? 1f : 0.5f;
@@ -98,11 +91,11 @@ public class UIWidget : UIRect
     }
 
     // The corners in local space: bottom-left, top-left, top-right, bottom-right.
-    public Vector3[] localCorners
+    internal Vector3[] localCorners
     {
         get
         {
-            Vector2 po = pivotOffset;
+            Vector2 po = PivotOffset(mPivot);
             float x0 = -po.x * width, y0 = -po.y * height, x1 = x0 + width, y1 = y0 + height;
             return new Vector3[] { new Vector3(x0, y0), new Vector3(x0, y1), new Vector3(x1, y1), new Vector3(x1, y0) };
         }
@@ -125,9 +118,7 @@ public class UIWidget : UIRect
         transform.localPosition = new Vector3(Mathf.Round(pos.x), Mathf.Round(pos.y), Mathf.Round(pos.z));
     }
 
-    public virtual void MarkAsChanged() { }
-
-    public override void UpdateAnchors()
+    protected override void UpdateAnchors()
     {
         UIWidget[] targets = anchorTarget == null ? new UIWidget[0] : anchorTarget.GetComponents<UIWidget>();
         if (targets.Length == 0) return;

@@ -56,6 +56,14 @@ namespace UnityEngine
             this.shader = shader;
         }
 
+        public Material(Material source)
+        {
+            shader = source.shader;
+            mainTexture = source.mainTexture;
+            color = source.color;
+            properties = new System.Collections.Generic.Dictionary<string, object>(source.properties);
+        }
+
         readonly System.Collections.Generic.Dictionary<string, object> properties = new System.Collections.Generic.Dictionary<string, object>();
 
         public Shader shader { get; set; }

@@ -56,7 +56,7 @@ namespace UnityEngine
 
         public T GetComponentInParent<T>() { return owner.GetComponentInParent<T>(); }
 
-        public T[] GetComponentsInParent<T>(bool includeInactive) { return owner.GetComponentsInParent<T>(includeInactive); }
+        public T[] GetComponentsInParent<T>(bool includeInactive = false) { return owner.GetComponentsInParent<T>(includeInactive); }
 
         public void SendMessage(string methodName) { owner.SendMessage(methodName); }
 

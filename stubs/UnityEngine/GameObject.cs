@@ -191,7 +191,7 @@ namespace UnityEngine
             return default(T);
         }
 
-        public T[] GetComponentsInParent<T>(bool includeInactive)
+        public T[] GetComponentsInParent<T>(bool includeInactive = false)
         {
             List<T> list = new List<T>();
             for (Transform t = ownTransform; t != null; t = t.parent)

@@ -41,9 +41,9 @@ namespace UnityEngine
             extents = (hi - lo) * 0.5f;
         }
 
-        public bool Contains(Vector3 p)
+        public bool Intersects(Bounds b)
         {
-            return p.x >= min.x && p.x <= max.x && p.y >= min.y && p.y <= max.y && p.z >= min.z && p.z <= max.z;
+            return min.x <= b.max.x && max.x >= b.min.x && min.y <= b.max.y && max.y >= b.min.y && min.z <= b.max.z && max.z >= b.min.z;
         }
     }
 }

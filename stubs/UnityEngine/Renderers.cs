@@ -59,6 +59,21 @@ namespace UnityEngine
     {
         public Vector3 center { get; set; }
         public Vector3 size { get; set; }
+
+        // The box in world space, as an axis-aligned box around its corners.
+        public Bounds bounds
+        {
+            get
+            {
+                Bounds b = new Bounds(transform.TransformPoint(center), Vector3.zero);
+                for (int i = 0; i < 8; i++)
+                {
+                    Vector3 corner = new Vector3((i & 1) == 0 ? -0.5f : 0.5f, (i & 2) == 0 ? -0.5f : 0.5f, (i & 4) == 0 ? -0.5f : 0.5f);
+                    b.Encapsulate(transform.TransformPoint(center + Vector3.Scale(size, corner)));
+                }
+                return b;
+            }
+        }
     }
 
     public struct LayerMask

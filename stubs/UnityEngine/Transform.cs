@@ -190,7 +190,18 @@ namespace UnityEngine
 
         public Vector3 right { get { return rotation * Vector3.right; } }
 
-        public Vector3 up { get { return rotation * Vector3.up; } }
+        public Vector3 up
+        {
+            get { return rotation * Vector3.up; }
+            set
+            {
+                // The shortest rotation that turns the world's up onto the given direction.
+                Vector3 to = value.normalized;
+                float d = Vector3.Dot(Vector3.up, to);
+                Vector3 axis = d < -0.999999f ? Vector3.right : Vector3.Cross(Vector3.up, to);
+                rotation = Quaternion.AngleAxis((float)System.Math.Acos(Mathf.Clamp(d, -1f, 1f)) * Mathf.Rad2Deg, axis);
+            }
+        }
 
         public Vector3 forward { get { return rotation * Vector3.forward; } }
 

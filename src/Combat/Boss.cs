@@ -1,0 +1,11 @@
+// Written from the callers of the first commit because the combat engine was not in it.
+
+/// <summary>
+/// The boss of a checkpoint.
+/// </summary>
+public class Boss : CombatEntity
+{
+    public Boss(int id) : base(id, EntityEnum.UnitType.Boss)
+    {
+    }
+}

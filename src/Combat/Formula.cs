@@ -1,0 +1,54 @@
+// Written from the callers of the first commit because the combat engine was not in it.
+using UnityEngine;
+
+/// <summary>
+/// The formulas of a hero's numbers that the screens show.
+/// </summary>
+public static class Formula
+{
+    public class PlusAtt
+    {
+        public int hp;
+        public int attack;
+        public int phy_def;
+        public int mag_def;
+    }
+
+    /// <summary>
+    /// The gain of a star level: starLevel × (Intelligence − 12) × add, floored, as HeroUnit.GetUpgradeAddHp counts it.
+    /// </summary>
+    public static int ComputStarUpGrowUp(uint starLevel, int intelligence, float add)
+    {
+        return Mathf.FloorToInt((int)starLevel * (intelligence - 12) * add);
+    }
+
+    /// <summary>
+    /// What one more star adds: (Intelligence − 12) × add, floored.
+    /// </summary>
+    public static int ComputStarUpGrowUpAdd(int intelligence, float add, uint lv)
+    {
+        return ComputStarUpGrowUp(1, intelligence, add);
+    }
+
+    /// <summary>
+    /// The training limit grows with the player's level: limit + level × factor.
+    /// </summary>
+    public static int ComputHeroTrainUpperlimit(int limit, uint level, int limitFactor)
+    {
+        return limit + (int)level * limitFactor;
+    }
+
+    /// <summary>
+    /// A reinforcement slot adds plus ten-thousandths of the hero's numbers, as TeamSlot shows them.
+    /// </summary>
+    public static PlusAtt ComputReinPlusAtt(float hp, float attack, float phy_def, float mag_def, int plus)
+    {
+        float att = plus / 10000f;
+        PlusAtt plusAtt = new PlusAtt();
+        plusAtt.hp = (int)(hp * att);
+        plusAtt.attack = (int)(attack * att);
+        plusAtt.phy_def = (int)(phy_def * att);
+        plusAtt.mag_def = (int)(mag_def * att);
+        return plusAtt;
+    }
+}

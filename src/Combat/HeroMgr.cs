@@ -1,0 +1,88 @@
+// Written from the callers of the first commit because the combat engine was not in it.
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The fighters of the player's side in the current fight.
+/// </summary>
+public class HeroMgr
+{
+    public static HeroMgr instance = new HeroMgr();
+
+    public Hero captain;
+    public int power;
+    public bool isPowerBuff;
+    public int killMonsterCount;
+    private List<Hero> heros = new List<Hero>();
+
+    public void AddHero(Hero hero)
+    {
+        heros.Add(hero);
+        if (captain == null || hero.isCaptain)
+            captain = hero;
+        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("CREAT_NPC_HERO", hero));
+    }
+
+    public List<Hero> GetAllHeros()
+    {
+        return heros.FindAll(h => h.hp > 0);
+    }
+
+    public List<CombatEntity> GetAllHero()
+    {
+        return GetAllHeros().ConvertAll<CombatEntity>(h => h);
+    }
+
+    public Hero GetHero(int id)
+    {
+        return heros.Find(h => h.id == id);
+    }
+
+    public Hero GetHeroByID(int id)
+    {
+        return GetHero(id);
+    }
+
+    /// <summary>
+    /// The dead leave the field and the hero of the given id comes in for them.
+    /// </summary>
+    public void ChangeHeroToDead(int id)
+    {
+        heros.RemoveAll(h => h.hp <= 0);
+        Hero hero = new Hero(id);
+        hero.hp = hero.maxHp = 1;
+        AddHero(hero);
+    }
+
+    public void CreatGuideNpcs(int round)
+    {
+        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("CREAT_GUIDE_HERO", round));
+    }
+
+    /// <summary>
+    /// The place of the lowest marshal slot, and that slot's index.
+    /// </summary>
+    public GameObject GetMinMarshalPoint(ref int marshalIndex)
+    {
+        Hero first = null;
+        foreach (Hero hero in heros)
+            if (first == null || hero.marshalIndex < first.marshalIndex)
+                first = hero;
+        if (first == null)
+            return null;
+        marshalIndex = first.marshalIndex;
+        return first.tr.gameObject;
+    }
+
+    public void AddBuffOnTeamSkill()
+    {
+        foreach (Hero hero in heros)
+            hero.isSkillFrozen = true;
+    }
+
+    public void RemoveBuffOnTeamEnd()
+    {
+        foreach (Hero hero in heros)
+            hero.isSkillFrozen = false;
+    }
+}

@@ -1,0 +1,107 @@
+// Written from the callers of the first commit because the combat engine was not in it.
+using System.Collections.Generic;
+
+/// <summary>
+/// The fighters of the other side in the current fight, round after round, and the buffs laid on all of them.
+/// </summary>
+public class NpcMgr
+{
+    public static NpcMgr instance = new NpcMgr();
+
+    public int curRound;
+    public int TotalRound;
+    public bool isPowerBuff;
+    public float scrAtkInAllBuff;
+    public float _BossConsumeHp;
+    public List<int> globalBuffs = new List<int>();
+    public List<HERO_ELEMENT> roundElements = new List<HERO_ELEMENT>();
+    private List<CombatEntity> npcs = new List<CombatEntity>();
+
+    public void AddNpc(CombatEntity npc)
+    {
+        npcs.Add(npc);
+        foreach (int buffID in globalBuffs)
+            npc.buffCtrl.AddBuff(buffID);
+    }
+
+    private bool IsFriend(CombatEntity npc)
+    {
+        return npc.unitType == EntityEnum.UnitType.FriendsNpc;
+    }
+
+    public List<CombatEntity> GetAllMonsters()
+    {
+        return npcs.FindAll(n => n.hp > 0 && !IsFriend(n));
+    }
+
+    public List<CombatEntity> GetAllFriendNpc()
+    {
+        return npcs.FindAll(n => n.hp > 0 && IsFriend(n));
+    }
+
+    /// <summary>
+    /// The heroes of the other side (PVP) among the living monsters.
+    /// </summary>
+    public List<CombatEntity> GetHeroNpcList()
+    {
+        return GetAllMonsters().FindAll(n => n.unitType == EntityEnum.UnitType.Ally || n.unitType == EntityEnum.UnitType.Friend);
+    }
+
+    public CombatEntity GetNpc(int id)
+    {
+        return npcs.Find(n => n.id == id);
+    }
+
+    public CombatEntity GetHostilNpcById(int id)
+    {
+        return GetAllMonsters().Find(n => n.id == id);
+    }
+
+    public Biaoche GetBiaoche()
+    {
+        return (Biaoche)npcs.Find(n => n is Biaoche);
+    }
+
+    public HERO_ELEMENT GetElement(int round)
+    {
+        return round >= 0 && round < roundElements.Count ? roundElements[round] : default(HERO_ELEMENT);
+    }
+
+    public void AddGlobalBuff(int buffID)
+    {
+        if (!globalBuffs.Contains(buffID))
+            globalBuffs.Add(buffID);
+    }
+
+    public Boss GetBoss()
+    {
+        return (Boss)npcs.Find(n => n is Boss);
+    }
+
+    public bool bossIsKilled()
+    {
+        Boss boss = GetBoss();
+        return boss != null && boss.hp <= 0;
+    }
+
+    public bool shiliBossIsKilled()
+    {
+        return bossIsKilled();
+    }
+
+    /// <summary>
+    /// The dead leave the field and the hero of the given id comes in for them.
+    /// </summary>
+    public void ChangeHeroToDead(int id)
+    {
+        npcs.RemoveAll(n => n.hp <= 0);
+        CombatEntity npc = new CombatEntity(id, EntityEnum.UnitType.Ally);
+        npc.hp = npc.maxHp = 1;
+        AddNpc(npc);
+    }
+
+    public void CreatGuideNpcs(int round, bool canFight)
+    {
+        CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("CREAT_GUIDE_NPC", round, canFight));
+    }
+}

@@ -1,0 +1,6 @@
+// Written from the callers of the first commit because the combat engine was not in it.
+
+public enum ReplayExecuteType
+{
+    ChangeGameSpeed,
+}

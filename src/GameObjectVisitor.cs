@@ -1,0 +1,14 @@
+using UnityEngine;
+
+/// <summary>
+/// Finds objects under a game object.
+/// </summary>
+public static class GameObjectVisitor
+{
+	/// <summary>The first descendant named name, searched depth first, or null.</summary>
+	public static GameObject FindChild(GameObject parent, string name)
+	{
+		Transform found = MonoBehaviourVisitor.FindChild(parent.transform, name);
+		return found != null ? found.gameObject : null;
+	}
+}
