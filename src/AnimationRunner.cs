@@ -30,6 +30,13 @@ public class AnimationRunner : MonoBehaviour
 		curAniName = type.ToString();
 	}
 
+	/// <summary>Plays the animation of that name, looped or once.</summary>
+	public void Play(string aniName, float fadeTime, bool isLoop)
+	{
+		curAniName = aniName;
+		wrapMode = isLoop ? WrapMode.Loop : WrapMode.Once;
+	}
+
 	public bool IsPlay(AniType type)
 	{
 		return curAniName != "" && curAniType == type;

@@ -348,7 +348,7 @@ public class ArenaFaceMdt : MediatorBase<ArenaFaceView>
 
     private void OnClick_BattleRankBtn(GameObject obj)
     {
-        ALDAREX.FaceCenter.OpenTopInfoFace((int)TopRankType.ArenaRank);
+        ALDAREX.FaceCenter.OpenTopInfoFace((int)TopType.ArenaPVP);
     }
 
     private void OnClick_JiFenRewardBtn(GameObject obj)
@@ -359,7 +359,7 @@ public class ArenaFaceMdt : MediatorBase<ArenaFaceView>
     private void OnClick_ReputationShopBtn(GameObject obj)
     {
         if (ALDAREX.GameDataMgr.functionData.IsOpenShop(true))
-            ALDAREX.FaceCenter.OpenShopFace((int)ShopType.EvilForces);
+            ALDAREX.FaceCenter.OpenShopFace((int)ShoppingType.ShengWang_shop);
     }
 
     private void OnClick_HelpInfoBtn(GameObject obj)

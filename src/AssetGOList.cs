@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -7,5 +6,5 @@ using UnityEngine;
 /// </summary>
 public class AssetGOList : MonoBehaviour
 {
-	public List<GameObject> goList = new List<GameObject>();
+	public GameObject[] goList = new GameObject[0];
 }

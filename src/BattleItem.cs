@@ -109,7 +109,7 @@ public class BattleItem : ItemBase
         Name.text = battleLog.rivalName;
         FightingNum.text = "" + battleLog.rivalPower;
         // Elapsed seconds since the battle, rounded before formatting.
-        TimerLable.text = Mathf.RoundToInt((TimeMgr.serverTime - battleLog.battleTime)).FormatStrTime();
+        TimerLable.text = Mathf.RoundToInt((float)(TimeMgr.serverTime - battleLog.battleTime)).FormatStrTime();
     }
 
     void GetOtherPlayerDataBack(CEvent.ZEvent ev)

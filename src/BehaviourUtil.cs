@@ -49,6 +49,11 @@ public class BehaviourUtil : MonoBehaviour
 		return DelayCall(delay, callback, arg);
 	}
 
+	public static uint JSDelayCall<T1, T2>(float delay, Action<T1, T2> callback, T1 arg1, T2 arg2)
+	{
+		return DelayCall(delay, () => callback(arg1, arg2));
+	}
+
 	public static void StopCoroutine(uint id)
 	{
 		Coroutine coroutine;

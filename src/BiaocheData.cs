@@ -360,7 +360,7 @@ public class BiaocheData : IZUpdate
         }
         return true;
     }
-    public bool IsFullRobTimes( uint times)
+    public bool IsFullRobTimes( uint times = 1)
     {
         if (ALDAREX.GameDataMgr.biaocheData.RobTimes < times)
         {

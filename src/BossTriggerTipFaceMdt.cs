@@ -48,7 +48,7 @@ public class BossTriggerTipFaceMdt : MediatorBase<BossTriggerTipUIPanel>
 		// Outside the house scene the checkpoint is exited and ExitToPanelID reopens the boss
 		// screen after the exit, because the boss screen can be opened directly only from the
 		// house scene.
-		if(SceneMgr.curSceneName == CfgMgr.Instance.GetCheckpointCfg((uint)CHECKID.CHECKID_MYHOUSE).sceneName)
+		if(SceneMgr.curSceneName == CfgMgr.Instance.GetCheckpointCfg((int)CHECKID.CHECKID_MYHOUSE).sceneName)
 			ALDAREX.FaceCenter.OpenFriendBossFace();
 		else{
 			ALDAREX.GameDataMgr.levelData.ExitToPanelID = PanelID.FriendBossFace;

@@ -25,7 +25,7 @@ public class CFFightWinRankingItem : ItemBase
             }
             set { this._rank = value; }
         }
-        public WinPointData(COUNTRY country, int winPoint)
+        public WinPointData(COUNTRY country, int winPoint = 0)
         {
             this.country = country; this.winPoint = winPoint;
         }

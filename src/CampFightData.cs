@@ -248,7 +248,7 @@ public class CampFightData
         {
             return false;
         }
-        if (ALDAREX.GameDataMgr.playerData.Office == POSITION.UNKNOWN)
+        if (ALDAREX.GameDataMgr.playerData.Office == OFFICE_NAME.NONE)
         {
              if (isFloat)
              {

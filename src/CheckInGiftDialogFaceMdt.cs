@@ -29,7 +29,7 @@ public class CheckInGiftDialogFaceMdt : MediatorBase<CheckInGiftDialogUIPanel>
         view.Label_yuanbao_txt.text = data.checkInDialogUnit.downTipsStr;
         view.Label_centerTips_txt.text = data.checkInDialogUnit.centerTipsStr;
         // Default puts OK on the right slot with parms[1] and Cancel on the left with parms[0];
-        // Swap mirrors both. parms must hold at least two strings.
+        // Reverse mirrors both. parms must hold at least two strings.
         switch (data.checkInDialogUnit.buttonState)
         {
             case buttonState.Default:
@@ -40,7 +40,7 @@ public class CheckInGiftDialogFaceMdt : MediatorBase<CheckInGiftDialogUIPanel>
                     view.CancelLabel_txt.text = data.checkInDialogUnit.parms[0];
                 }
                 break;
-            case buttonState.Swap:
+            case buttonState.Reverse:
                 {
                     view.OKBtn_sp.transform.localPosition = new Vector3(twoBtns[0], 0, 0);
                     view.OKLabel_txt.text = data.checkInDialogUnit.parms[0];

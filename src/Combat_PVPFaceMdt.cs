@@ -141,7 +141,7 @@ public class Combat_PVPFaceMdt : MediatorBase<Combat_PVPFaceView>, IZUpdate
         {
             otherPlayerUnit CFOtherPlayer = new otherPlayerUnit();
 
-            if (ALDAREX.LevelMgr.functionType == (int)GameFunctionType.CampFight)//鏖战斗
+            if (ALDAREX.LevelMgr.functionType == (int)FunctionType.CampFight)//鏖战斗
             {
                 CFPlayerUnit CFPlayer = ALDAREX.GameDataMgr.campFightData.GetPlayerUnit(ALDAREX.GameDataMgr.campFightData.CurEnemyPlayerID);
                 CFOtherPlayer.id = CFPlayer.id;
@@ -279,7 +279,7 @@ public class Combat_PVPFaceMdt : MediatorBase<Combat_PVPFaceView>, IZUpdate
                 helpItemgo.transform.localPosition = new Vector3(isPartyAData ? dis : -dis, 0, 0);
                 HelpItem helpItem = new HelpItem();
                 helpItem.OnAwake(helpItemgo);
-                if (ALDAREX.LevelMgr.functionType == (int)GameFunctionType.CampFight)//鏖战斗
+                if (ALDAREX.LevelMgr.functionType == (int)FunctionType.CampFight)//鏖战斗
                 {
                     // The second argument counts from the end: with 7 entries, entry 6 gets 1.
                     helpItem.SetCFData(heros[i], mList.Count - i, 0.8f - (i - index) * 0.1f);

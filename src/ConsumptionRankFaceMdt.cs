@@ -83,7 +83,7 @@ public class ConsumptionRankFaceMdt : MediatorBase<ConsumptionRankFaceView>, IZU
                 "UI/ConsumptionRankUI/ConsumptionRewardItem.prefab",
                 (ABLoadOperation.AssetOperation ao) =>
                 {
-                    ClearItemBase(consumptionRewardItemDic);
+                    ItemBase.ClearItemBase(consumptionRewardItemDic);
                     GameObject asset = (GameObject)ao.GetAsset();
                     // Five pooled rows are recycled by the wrap content to show the whole reward
                     // pool.
@@ -113,7 +113,7 @@ public class ConsumptionRankFaceMdt : MediatorBase<ConsumptionRankFaceView>, IZU
                 "UI/ConsumptionRankUI/ConsumptionRankItem.prefab",
                 (ABLoadOperation.AssetOperation ao) =>
                 {
-                    ClearItemBase(consumptionRankingItemDic);
+                    ItemBase.ClearItemBase(consumptionRankingItemDic);
                     GameObject asset = (GameObject)ao.GetAsset();
                     // Eleven pooled rows recycle across the whole ranking array.
                     const int CELL_COUNT = 11;
@@ -508,7 +508,7 @@ public class ConsumptionRankFaceMdt : MediatorBase<ConsumptionRankFaceView>, IZU
         data = null;
         IsFirst = true;
         curActivity = null;
-        ClearItemBase(consumptionRewardItemDic);
-        ClearItemBase(consumptionRankingItemDic);
+        ItemBase.ClearItemBase(consumptionRewardItemDic);
+        ItemBase.ClearItemBase(consumptionRankingItemDic);
     }
 }

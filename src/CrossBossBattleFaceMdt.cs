@@ -74,8 +74,8 @@ public class CrossBossBattleFaceMdt : UI.MediatorBase<CrossBossBattleFaceView>, 
         view.leftAttDes_txt.text    = JSUtil.FormatUIString(109);
         view.rightAttDes_txt.text   = JSUtil.FormatUIString(109);
 
-        selfIcon    = new InstanceIconItem(view.leftUIIcon_go, InstanceIconItem.IconType.Icon_player);
-        plunderIcon = new InstanceIconItem(view.rightUIIcon_go, InstanceIconItem.IconType.Icon_player);
+        selfIcon    = new InstanceIconItem(view.leftUIIcon_go, IconType.Icon_player);
+        plunderIcon = new InstanceIconItem(view.rightUIIcon_go, IconType.Icon_player);
 
         // dropBoomPre is the health percent per explosion step, so 8 gives (int)(100/8) = 12 steps
         // and minBoomDistance 0.08 of the bar.

@@ -210,11 +210,11 @@ public class DynamicActivitiesData
                 {
                     if (!IsFinishMission(cfg1.id, cfg1.taskid))
                     {
-                        if (tu1.state == (uint)TaskUnit.STATE.STATE_COMMITTABLE)
+                        if (tu1.state == (uint)TASK_STATE.TS_CANREWAED)
                         {
                             v1 = 2;
                         }
-                        else if (tu1.state > (uint)TaskUnit.STATE.STATE_COMMITTABLE)
+                        else if (tu1.state > (uint)TASK_STATE.TS_CANREWAED)
                         {
                             v1 = -1;
                         }
@@ -230,11 +230,11 @@ public class DynamicActivitiesData
                 {
                     if (!IsFinishMission(cfg2.id, cfg2.taskid))
                     {
-                        if (tu2.state == (uint)TaskUnit.STATE.STATE_COMMITTABLE)
+                        if (tu2.state == (uint)TASK_STATE.TS_CANREWAED)
                         {
                             v2 = 2;
                         }
-                        else if (tu2.state > (uint)TaskUnit.STATE.STATE_COMMITTABLE)
+                        else if (tu2.state > (uint)TASK_STATE.TS_CANREWAED)
                         {
                             v2 = -1;
                         }
@@ -404,7 +404,7 @@ public class DynamicActivitiesData
                 else
                 {
                     TaskUnit tu = ALDAREX.GameDataMgr.taskData.GetTaskUnit((uint)cfgList[j].taskid);
-                    if (tu != null && tu.king == 3 && tu.state == (uint)TaskUnit.STATE.STATE_COMMITTABLE)
+                    if (tu != null && tu.king == 3 && tu.state == (uint)TASK_STATE.TS_CANREWAED)
                         return true;
                 }
             }

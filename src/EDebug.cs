@@ -5,17 +5,17 @@ using UnityEngine;
 /// </summary>
 public static class EDebug
 {
-	public static void Log(object message, bool withStack = true)
+	public static void Log(object message, bool is_need_submit = true)
 	{
 		Debug.Log(message);
 	}
 
-	public static void LogWarning(object message, bool withStack = true)
+	public static void LogWarning(object message, bool is_need_submit = true)
 	{
 		Debug.LogWarning(message);
 	}
 
-	public static void LogError(object message, bool withStack = true)
+	public static void LogError(object message, bool is_need_submit = true)
 	{
 		Debug.LogError(message);
 	}

@@ -6,7 +6,7 @@ public class EquipAtt
     /// shown as "12.5%". Other nonzero values are shown as integers. When _value is 0 and isSetNum
     /// is false, the percentage from _per is shown instead.
     /// </summary>
-    public EquipAtt(string _attribute, int _value, int _per, int _addValue, bool isSetNum = false, int _beforAddValue=0)
+    public EquipAtt(string _attribute, int _value, int _per, int _addValue = 0, bool isSetNum = false, int _beforAddValue=0)
     {
         en_key = _attribute;
         key = JSUtil.GetAttributeName(_attribute);

@@ -183,7 +183,7 @@ public class EquipItem : UI.ItemBase
             ALDAREX.FaceCenter.CloseEquipSeleteFace();
             ALDAREX.FaceCenter.CloseEquipInfoFace();
             ALDAREX.GameDataMgr.equipData.changeEquip = equipID;
-            ALDAREX.GameDataMgr.heroData.beforWithEageList = ALDAREX.GameDataMgr.heroData.GetFateIds(heroUnit.id);
+            ALDAREX.GameDataMgr.heroData.beforWithEageList = ALDAREX.GameDataMgr.heroData.GetFateIds(heroUnit.id, 2);
             ALDAREX.GameDataMgr.equipData.beforeSuitList = ALDAREX.GameDataMgr.equipData.GetCurSuitInfoList(heroUnit.id);
             // A nonzero heroId means the piece is taken from another hero. That case is flagged as
             // a replacement.
@@ -419,12 +419,12 @@ public class EquipItem : UI.ItemBase
                 value += EString.EFormat("{0}\n", unit.attSumList[i].value);
             }
         }
-        // A fate tag is shown only when the hero's state is at least HHS_Pass_Train_Rang and one
+        // A fate tag is shown only when the hero's state is at least HS_PRIMARY (owned) and one
         // of its type-2 fates includes this item. The first match ends the search.
         if (Open == OpenTheway.wear_equip)
         {
             HeroUnit curHeroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
-            if(curHeroUnit!=null&&(int)curHeroUnit.state>=(int)HeroHeroState.HHS_Pass_Train_Rang)
+            if(curHeroUnit!=null&&(int)curHeroUnit.state>=(int)HERO_STATE.HS_PRIMARY)
             {
             for (int i = 0; i < curHeroUnit.WithEage.Length; i++)
             {

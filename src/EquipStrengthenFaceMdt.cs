@@ -1360,7 +1360,7 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
     void SetArrowActive()
     {
         // With NextType All, the arrows are not re-shown here, only hidden by the checks below.
-        if (data.NextType != EquipNextType.All)
+        if (data.NextType != NextEquipType.All)
         {
             view.Button_Right_btn.gameObject.SetActive(true);
             view.Button_Left_btn.gameObject.SetActive(true);

@@ -57,7 +57,7 @@ public class EquipUsingPropFaceMdt : UI.MediatorBase<EquipUsingPropFaceView>, IZ
         ID = ALDAREX.GameDataMgr.propData.curPropID;
         type = ALDAREX.GameDataMgr.propData.usingPropFaceType;
         SetIcon();
-        if(type == UsingPropFaceType.Normal)
+        if(type == UsingPropFaceType.Prop)
         {
             view.Tips_txt.text = JSUtil.FormatUIString(2008);
             view.functionbutton_txt.text = JSUtil.FormatUIString(2010);
@@ -228,7 +228,7 @@ public class EquipUsingPropFaceMdt : UI.MediatorBase<EquipUsingPropFaceView>, IZ
         };
         UIEventListener.Get(view.Button_using_btn.gameObject).onClick = (GameObject go) =>
         {
-            if (type == UsingPropFaceType.Normal)
+            if (type == UsingPropFaceType.Prop)
             {
                 // Store the chosen count before any branch, since the choice-box face opened next
                 // reads it from curPropNum.

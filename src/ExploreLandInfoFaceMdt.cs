@@ -107,8 +107,8 @@ public class ExploreLandInfoFaceMdt : MediatorBase<ExploreLandInfoUIPanel>, IZUp
 
 	void InitOnClick()
 	{
-		UIEventListener.Get(view.Button_enter_go.gameObject, SoundIDs.SOUND_ID_223).onClick = this.OnEnterCheck;
-		UIEventListener.Get(view.Button_sweep_go.gameObject, SoundIDs.SOUND_ID_223).onClick = this.OnSweepOne;
+		UIEventListener.Get(view.Button_enter_go.gameObject, SOUND_TYPE.SWITCH_TAB_BTN).onClick = this.OnEnterCheck;
+		UIEventListener.Get(view.Button_sweep_go.gameObject, SOUND_TYPE.SWITCH_TAB_BTN).onClick = this.OnSweepOne;
 		UIEventListener.Get(view.button_embattle_go.gameObject).onClick = this.OnOpenBuzhenPanel;
 		UIEventListener.Get(view.Button_addEnergy_btn.gameObject).onClick = this.OnClickBuyActionBtn;
 		UIEventListener.Get(view.PlayerEnergy_go).onPress = this.OnClickCheckActionInfo;

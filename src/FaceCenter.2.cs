@@ -849,6 +849,12 @@ public partial class FaceCenter
         ALDAREX.UIMgr.Open(dialogFaceMdt.uiData);
     }
 
+    /// <summary>A dialog whose OK button calls backCall.</summary>
+    public void OpenDialogFace(string content, DialogType dialogType, System.Action backCall)
+    {
+        OpenDialogFace(content, dialogType, new System.Action[] { backCall });
+    }
+
     public void CloseDialogFace()
     {
         if (dialogFaceMdt != null)

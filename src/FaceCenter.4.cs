@@ -1048,7 +1048,7 @@ public partial class FaceCenter
     /// A type other than 0 or 1 with isChangeTog set passes the hidden-activity check and SetData
     /// but then neither opens the face nor switches a tab.
     /// </summary>
-    public void OpenVipFace(int type, bool isChangeTog = false, uint lookVipLv = 0)
+    public void OpenVipFace(int type = 0, bool isChangeTog = false, uint lookVipLv = 0)
     {
         // When the hidden activity types contain -1, the VIP face is blocked entirely: a floating
         // message is shown and no mediator is created or updated.

@@ -8,6 +8,13 @@ using ZMG;
 /// </summary>
 public class FunctionData
 {
+    /// <summary>Function config ids of the modes on the challenge screens.</summary>
+    public const int FUNCTION_ARENA = 2, FUNCTION_ROB = 8, FUNCTION_TAIXUHUANJIN = 12, FUNCTION_KRUUNU = 13,
+        FUNCTION_DEKARON_DAILY = 0x19, FUNCTION_FRIEND_BOSS = 0x1f, FUNCTION_HALLOFFAME = 0x3b, FUNCTION_STYUNAIR = 0x40,
+        FUNCTION_PVP_FIGHT_FOR = 0x65, FUNCTION_PVP_CAMP_FIGHT = 102, FUNCTION_PROVING_GROUPS = 0x6b, FUNCTION_BIAOCHE = 109,
+        FUNCTION_PVP_CROSS_CITY_WAR = 110, FUNCTION_CROSSBOSS = 120, FUNCTION_GVE = 123, FUNCTION_PEAK_TRIAL = 124,
+        FUNCTION_METIER = 130, FUNCTION_EXPLORE_LAND = 132;
+
     public bool IsFirst;
 
     public bool IsOpenArena(bool isTip = false)
@@ -258,7 +265,7 @@ public class FunctionData
         return this.IsOpenFunction(0x23, isTip);
     }
 
-    public bool isOpenArmsBooks(bool isTip)
+    public bool isOpenArmsBooks(bool isTip = false)
     {
         return this.IsOpenFunction(0x86, isTip);
     }

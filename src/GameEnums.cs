@@ -187,6 +187,7 @@ public enum NotifyType
 /// </summary>
 public enum OFFICE_NAME
 {
+  LINSHI = -1,
   NONE = 0,
   WANG = 1,
   CHENGXIANG = 2,
@@ -218,6 +219,7 @@ public enum PET_STATE
 /// </summary>
 public enum PROP_TYPE
 {
+  PT_UNKNOW = 0,
   PT_TILI = 1,
   PT_JINGLI = 2,
   PT_HERO_CHIP = 3,
@@ -731,6 +733,8 @@ public enum PanelID
   QuickSweepFace = 1340,
   QuickSweepGveSelFace = 1341,
   CardAdsUIFace = 1350,
+  // Only PropTipsFaceMdt names it; no screen of this id stands in the files.
+  HeroNine = 1351,
 }
 
 /// <summary>

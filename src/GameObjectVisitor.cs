@@ -6,7 +6,7 @@ using UnityEngine;
 public static class GameObjectVisitor
 {
 	/// <summary>The first descendant named name, searched depth first, or null.</summary>
-	public static GameObject FindChild(GameObject parent, string name)
+	public static GameObject FindChild(this GameObject parent, string name)
 	{
 		Transform found = MonoBehaviourVisitor.FindChild(parent.transform, name);
 		return found != null ? found.gameObject : null;

@@ -9,7 +9,7 @@ public static class GameObject_Hierarchy
 	/// Puts child under parent; with resetTransform its local position, rotation and scale are
 	/// reset, so it sits at the parent's origin.
 	/// </summary>
-	public static void ChangeParent(GameObject child, GameObject parent, bool resetTransform = false)
+	public static void ChangeParent(this GameObject child, GameObject parent, bool resetTransform = false)
 	{
 		child.transform.parent = parent.transform;
 		if (resetTransform)

@@ -6,7 +6,7 @@ using UnityEngine;
 public static class GameObject_Instantiate
 {
 	/// <summary>A copy of original with its children and components, at the root.</summary>
-	public static T Instantiate<T>(T original) where T : Object
+	public static T Instantiate<T>(this T original) where T : Object
 	{
 		return Object.Instantiate(original);
 	}

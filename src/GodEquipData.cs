@@ -267,27 +267,27 @@ public class GodEquipData
         while (dices.MoveNext())
         {
             JSCEquipGemCfg itemCfg = dices.Current.Value;
-            if (dices.Current.Value.type == (int)GOD_GEMSTONE_TYPE.LIGHTNING)
+            if (dices.Current.Value.type == (int)GOD_GEMS_TYPE.LIGHTNING)
             {
                 Items item = new Items((uint)itemCfg.id, 0);
                 unitZero.propItems.Add(item);
             }
-            else if (dices.Current.Value.type == (int)GOD_GEMSTONE_TYPE.WATER)
+            else if (dices.Current.Value.type == (int)GOD_GEMS_TYPE.WATER)
             {
                 Items item = new Items((uint)itemCfg.id, 0);
                 unitOne.propItems.Add(item);
             }
-            else if (dices.Current.Value.type == (int)GOD_GEMSTONE_TYPE.FIRE)
+            else if (dices.Current.Value.type == (int)GOD_GEMS_TYPE.FIRE)
             {
                 Items item = new Items((uint)itemCfg.id, 0);
                 unitTwo.propItems.Add(item);
             }
-            else if (dices.Current.Value.type == (int)GOD_GEMSTONE_TYPE.EARTH)
+            else if (dices.Current.Value.type == (int)GOD_GEMS_TYPE.EARTH)
             {
                 Items item = new Items((uint)itemCfg.id, 0);
                 unitThree.propItems.Add(item);
             }
-            else if (dices.Current.Value.type == (int)GOD_GEMSTONE_TYPE.LIGHT)
+            else if (dices.Current.Value.type == (int)GOD_GEMS_TYPE.LIGHT)
             {
                 Items item = new Items((uint)itemCfg.id, 0);
                 unitFour.propItems.Add(item);

@@ -118,7 +118,7 @@ public class GodEquipItem : ItemBase
         InsIcon.SetIconType(delegate
         {
             InsIcon.GoodsIcon.Initialize(unit.id);
-            InsIcon.GoodsIcon.SetBox();
+            InsIcon.GoodsIcon.SetBox(true);
             
         });
         // The item config supplies the exchange id used by shards.

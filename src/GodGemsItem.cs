@@ -52,7 +52,7 @@ public class GodGemsItem : UI.ItemBase
                 }
                 else
                 {
-                    InsIcon.GoodsIcon.SetColor();
+                    InsIcon.GoodsIcon.SetColor(true);
                 }
             });
         }

@@ -38,5 +38,9 @@ public enum HERO_STATE
 	HS_UN_CALL = HS_PRIMARY,
 	HS_ON_SUMMONED = HS_CALL,
 	HS_SECONDARY = HERO_CAN_COMP,
-	IDLE = HS_PRIMARY
+	IDLE = HS_PRIMARY,
+	HeroState_NoWork = 14,
+	HeroState_Work = CITY_WORK,
+	HeroState_WorkReward = 15,
+	HeroState_WorkReward_Back = 16
 }

@@ -425,7 +425,7 @@ public class HeroData
         // line then throws.
         if (unit.IsRequestInfoed)
         {
-            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(MsgHero.EV_HERO_REQ_INFO, unit));
+            CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent(PanelEventID.EV_HERO_REQ_INFO, unit));
         }
         else
         {
@@ -1040,7 +1040,7 @@ public class HeroData
         JSCHeroEvolveCfg cfg = unit.HeroEvolveCfg;
         // Evolution stops at the evolve cap. It also needs the configured open level and all five
         // item costs.
-        bool ret = unit.quatily < ALDAREX.GameDataMgr.heroData.HERO_MAX_JINHUA_LEVEL;
+        bool ret = (int)unit.quatily < ALDAREX.GameDataMgr.heroData.HERO_MAX_JINHUA_LEVEL;
         ret &= unit.lv >= cfg.openLevel;
         ret &= ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.locationItem_1).num >= cfg.location_cost_num1;
         ret &= ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)cfg.locationItem_2).num >= cfg.location_cost_num2;
@@ -1066,9 +1066,9 @@ public class HeroData
         // Costs come from the next awaken level's config. Pieces are counted by the hero's
         // next_ship item.
         JSCAweakCfg awakenCfg = unit.GetHeroAwakenCfg(unit.awakenLv + 1);
-        uint props1 = ALDAREX.GameDataMgr.propData.GetPropUnitCount(unit.config.next_ship);
-        uint props2 = ALDAREX.GameDataMgr.propData.GetPropUnitCount(awakenCfg.aweak_item2);
-        uint props3 = ALDAREX.GameDataMgr.propData.GetPropUnitCount(awakenCfg.aweak_item3);
+        uint props1 = ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)unit.config.next_ship);
+        uint props2 = ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)awakenCfg.aweak_item2);
+        uint props3 = ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)awakenCfg.aweak_item3);
         bool ret = (props1 >= awakenCfg.chip_number
             && props2 >= awakenCfg.aweak_number2
             && props3 >= awakenCfg.aweak_number3);
@@ -1384,7 +1384,7 @@ public class HeroData
 
     public bool CanZhanhunUpgrade(uint id)
     {
-        if (ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FunctionData.Function.Zhanhun) == false)
+        if (ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_LEGION) == false)
         {
             return false;
         }
@@ -1411,7 +1411,7 @@ public class HeroData
 
     public bool CanWarDrumUpdate(uint id)
     {
-        if (ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FunctionData.Function.WarDrum) == false)
+        if (ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_WAR_DRUM) == false)
         {
             return false;
         }
@@ -1423,7 +1423,7 @@ public class HeroData
 
     public bool CanLoyaltySoulUpdate(uint id)
     {
-        if (ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FunctionData.Function.LoyaltySoul) == false)
+        if (ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_OPEN_ID.FOID_LOYALTY_SOUL) == false)
         {
             return false;
         }

@@ -3035,7 +3035,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	public override Transform GetGuideBtnTr(int type, uint itemID, string btnPath)
 	{
 		Transform retTr = null;
-		if (type == (int)GuideMgr.GuideDynOpType.HeroSkill)
+		if (type == (int)ForceClickBtnType.HeroSkillInHeroInfoUI)
 		{
 			for (int index = 0; index < _skill_list.Count; index++)
 			{

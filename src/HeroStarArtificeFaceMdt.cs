@@ -311,8 +311,8 @@ public class HeroStarArtificeFaceMdt : UI.MediatorBase<HeroStarArtificeUIPanel>
 		ZEventCenter.RemoveEventListener ("USING_PROP", ResHeroChip);
 		curAddChipNum = 0;
 		propList.Clear ();
-		artificeItemList.ClearItemBase ();
-		lineList.ClearItemBase ();
+		UI.ItemBase.ClearItemBase (artificeItemList);
+		UI.ItemBase.ClearItemBase (lineList);
 		BehaviourUtil.StopCoroutine (delayUpdateId);
 	}
 		
@@ -320,9 +320,9 @@ public class HeroStarArtificeFaceMdt : UI.MediatorBase<HeroStarArtificeUIPanel>
 	{
 		texMap = null;
 		base.OnDestroy ();
-		propItemList.ClearItemBase ();
-		artificeItemList.ClearItemBase ();
-		lineList.ClearItemBase ();
+		UI.ItemBase.ClearItemBase (propItemList);
+		UI.ItemBase.ClearItemBase (artificeItemList);
+		UI.ItemBase.ClearItemBase (lineList);
 	}
 
 	#region Event
@@ -407,8 +407,8 @@ public class HeroStarArtificeFaceMdt : UI.MediatorBase<HeroStarArtificeUIPanel>
 
 	private void HeroStarStep()
 	{
-		artificeItemList.ClearItemBase ();
-		lineList.ClearItemBase ();
+		UI.ItemBase.ClearItemBase (artificeItemList);
+		UI.ItemBase.ClearItemBase (lineList);
 		UpdatePanel ();
 	}
 

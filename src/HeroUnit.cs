@@ -569,6 +569,12 @@ public class HeroUnit
     // state     0=未召唤，1=等待中，2=已获得
     public HERO_STATE state;
 
+    // The state from which a hero may go to war (a deployed hero); guessed from its one caller.
+    public static class CampStatus
+    {
+        public const HERO_STATE WAR = HERO_STATE.HS_LINEUP;
+    }
+
     // line_up 0=未上阵，1=等待中，2=已上阵
     public HERO_LINEUP lineup;
 

@@ -1181,7 +1181,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
         else if (tab == 2)
         {
             // The daily ranking shows only its top three through fixed items, not through a wrap.
-            List<ExpenseRankData> dayList = data.expenseRankDataDayList;
+            List<ExpenseRankUnit> dayList = data.expenseRankDataDayList;
             if (dayList.Count > 0)
             {
                 view.NoData_txt.text = "";
@@ -1499,8 +1499,8 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
                 });
 
                 this.view.oppoVipDes_txt.text = 200417.FormatUIString();
-                this.view.oppoVipGiftDes_txt.gradientTop = this.view.oppoVipDes_txt.gradientTop = oppoSignData.GetVipTopColor();
-                this.view.oppoVipGiftDes_txt.gradientBottom = this.view.oppoVipDes_txt.gradientBottom = oppoSignData.GetVipBottomColor();
+                this.view.oppoVipGiftDes_txt.gradientTop = this.view.oppoVipDes_txt.gradientTop = oppoSignData.GetVipTopColor(oppoSignData.OppoVipLv);
+                this.view.oppoVipGiftDes_txt.gradientBottom = this.view.oppoVipDes_txt.gradientBottom = oppoSignData.GetVipBottomColor(oppoSignData.OppoVipLv);
             }
             
             // Black marks a gift that has already been claimed.

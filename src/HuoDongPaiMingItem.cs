@@ -96,7 +96,7 @@ public class HuoDongPaiMingItem : UI.ItemBase
             Player_inicon.PlayerIcon.InitHeadOrFrame(item.head, item.headFrame);
             // The office badge takes country and office from the local player, not from the ranked
             // entry.
-            Player_inicon.PlayerIcon.ShowPlayerOffice((int)ALDAREX.GameDataMgr.playerData.Country, (int)ALDAREX.GameDataMgr.playerData.Office);
+            Player_inicon.PlayerIcon.ShowPlayerOffice(ALDAREX.GameDataMgr.playerData.Country, ALDAREX.GameDataMgr.playerData.Office);
             Player_inicon.PlayerIcon.ShowVIPlevelThem(item.vipLv);
         });
     }

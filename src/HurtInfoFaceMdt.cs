@@ -117,7 +117,7 @@ public class HurtInfoFaceMdt : MediatorBase<HurtInfoFaceView>
 			player1Name = ALDAREX.GameDataMgr.playerData.Name;
 			player1Power = ALDAREX.GameDataMgr.playerData.Power;
 			player2Name = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.name;
-			if (ALDAREX.GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType == (int)CheckpointType.Hall_Of_Fame)
+			if (ALDAREX.GameDataMgr.levelData.GetCheckPointUnit().cfg.bigType == (int)FunctionType.HallOfFame)
 			{
 				player2Power = ALDAREX.GameDataMgr.hallOfFameData.CurrentEnemyPower;
 			}

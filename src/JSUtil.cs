@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// <summary>
 /// 获取自定义颜色
 /// </summary>
-public class JSUtil
+public static class JSUtil
 {
        //颜色
     public static readonly string s_ColorWhite = "FFFFFF";//白色
@@ -354,7 +354,7 @@ public class JSUtil
     /// </summary>
     /// <param name="str"></param>
     /// <returns></returns>
-    public static Vector3 GetVector3(string str) {
+    public static Vector3 GetVector3(this string str) {
         Vector3 vector = Vector3.zero;
         float[] strs = GetArticle_Float(str);
         // Missing values stay zero and values past the third are ignored.
@@ -417,7 +417,7 @@ public class JSUtil
         }
     }
     //整数显示单位
-    public static string FormatDoubleToString(double num) {
+    public static string FormatDoubleToString(this double num) {
         if (num >= 10000000) {
             return Math.Round(num / 1000000, 1) + FormatUIString(40108);
         } else if (num >= 100000) {
@@ -492,7 +492,7 @@ public class JSUtil
     }
 
     //时间格式化
-    public static string FormatStrTime(int time) {
+    public static string FormatStrTime(this int time) {
         // Unlike GetTime, negative input is not clamped and produces negative fields.
         int h = time / 3600;
         int m = (time % 3600) / 60;
@@ -621,11 +621,19 @@ public class JSUtil
     }
 
     /// <summary>
+    /// The same text for a key given as a uint.
+    /// </summary>
+    public static string FormatUIString(uint key, params object[] datas)
+    {
+        return FormatUIString((int)key, datas);
+    }
+
+    /// <summary>
     /// 刷新文字显示
     /// </summary>
     /// <param name="key"></param>
     /// <param name="datas"></param>
-    public static string FormatUIString(int key, params object[] datas)
+    public static string FormatUIString(this int key, params object[] datas)
     {
         string returnStr = string.Empty;
         JSCTextStringCfg cfg = CfgMgr.Instance.GetTextStringCfg(key);
@@ -1233,11 +1241,11 @@ public class JSUtil
         return str;
     }
 
-    public static void SetNotHui(UISprite sprite) {
+    public static void SetNotHui(this UISprite sprite) {
         sprite.color = Color.white;
     }
 
-    public static void SetHui(UISprite sprite) {
+    public static void SetHui(this UISprite sprite) {
         sprite.color = Color.black;
     }
 
@@ -1428,7 +1436,7 @@ public class JSUtil
     /// <param name="str"></param>
     /// <param name="length"></param>
     /// <returns></returns>
-    public static bool isGreaterThan(string str, int length) {
+    public static bool isGreaterThan(this string str, int length) {
         return ((getBytesNum(str) > length) ? true : false);
     }
     /// <summary>
@@ -1437,7 +1445,7 @@ public class JSUtil
     /// <param name="str"></param>
     /// <param name="length"></param>
     /// <returns></returns>
-    public static bool isLessThan(string str, int length) {
+    public static bool isLessThan(this string str, int length) {
         return ((getBytesNum(str) < length) ? true : false);
     }
 
@@ -1560,7 +1568,7 @@ public class JSUtil
     /// <param name="value">值</param>
     /// <param name="num">保留几位</param>
     /// <returns></returns>
-    public static float MathRound(float value, int num) {
+    public static float MathRound(float value, int num = 0) {
         // Truncates toward zero rather than rounding, e.g. 1.279 with num 2 gives 1.27.
         int pow = (int)Mathf.Pow(10, num);
         float per = (int)(value * pow);
@@ -1695,7 +1703,7 @@ public class JSUtil
     /// </summary>
     /// <param name="label"></param>
     /// <param name="unit"></param>
-    public static void SetNameStr(UILabel label, PropUnit unit) {
+    public static void SetNameStr(this UILabel label, PropUnit unit) {
         SetNameStr(label, unit.config.name, unit.Quatily);
     }
 
@@ -1756,7 +1764,7 @@ public class JSUtil
         }
     }
 
-    public static void AddUIAnchorByPixel(GameObject go, UIAnchor.Side side, Vector2 pixelOffset, GameObject container, int yType = 0) {
+    public static void AddUIAnchorByPixel(this GameObject go, UIAnchor.Side side, Vector2 pixelOffset, GameObject container, int yType = 0) {
         
         if (GetPkgvs() != "0" || Application.isEditor) {
             UIAnchor uiAnchor = go.GetComponent<UIAnchor>();

@@ -128,7 +128,9 @@ public enum ActivityButtonState
 	unfinished = 5,
 	unExchange = 6,
 	beenReward = 7,
-	beenBuy = 8
+	beenBuy = 8,
+	get = isCanReward,
+	beenCanGet = isCanReward
 }
 
 public enum AdventureState
@@ -286,11 +288,12 @@ public enum CheckPointType
 {
 	CPT_normal = 1,
 	/// <summary>
-	/// CPT_yincang is 2, and CPT_large follows CPT_yabiao so it is 6; 3 and 4 are not used.
+	/// CPT_yincang is 2, and CPT_large follows CPT_yabiao so it is 6; DailyElite is 3 and 4 is not used.
 	/// </summary>
 	CPT_yincang,
 	CPT_yabiao = 5,
-	CPT_large
+	CPT_large,
+	DailyElite = 3
 }
 
 public enum CheckState
@@ -422,7 +425,8 @@ public enum EQUIP_TYPE
 	ET_FOOT,
 	ET_LEFT,
 	ET_RIGHT,
-	ET_ROBEXP
+	ET_ROBEXP,
+	ET_FIRST_WEAPON
 }
 
 public enum EShakeBoxCorlor
@@ -667,7 +671,8 @@ public enum FunctionFightType
 	FFT_DailyEndless,
 	FFT_ExploreLand,
 	FFT_HamemBoss,
-	FFT_ShiLiBoss
+	FFT_ShiLiBoss,
+	FFT_Boss
 }
 
 public enum GOD_GEMSTONE_TYPE
@@ -795,6 +800,9 @@ public enum HERO_COUNTRY_JS
 
 public enum HandBookToggle
 {
+	// Push: the main screen's entry, which opens with 0; HandHero: the first hero category.
+	Push = 0,
+	HandHero = 1,
 	sanguolaochen = 1,
 	shejijunwang,
 	zhongchenyishi,
@@ -947,5 +955,6 @@ public enum NextEquipType
 	NT_BagBaowu,
 	NT_hero,
 	NT_Master_Equip,
-	NT_Master_Baowu
+	NT_Master_Baowu,
+	All
 }

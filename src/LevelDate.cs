@@ -86,8 +86,8 @@ public class LevelDate //: BaseData
 
         // Removes before adding so the same handler is never registered twice. The listener is not
         // removed in Reset.
-        ZEventCenter.RemoveEventListener(MsgVip.SET_VIPLV, vipUpData);
-        ZEventCenter.AddEventListener(MsgVip.SET_VIPLV, vipUpData);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_VIP_SETVIPLV, vipUpData);
+        ZEventCenter.AddEventListener(PanelEventID.EV_VIP_SETVIPLV, vipUpData);
 
         ExitToPanelID = PanelID.None;
         functionType = FunctionType.PuConquer;
@@ -461,7 +461,7 @@ public class LevelDate //: BaseData
         {
             if (isFloat)
             {
-                CheckPointUnit c = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit(check.cfg.need_normal_checkpoint_id);
+                CheckPointUnit c = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)check.cfg.need_normal_checkpoint_id);
                 string funName = JSUtil.GetCheckPointFunctionName((FunctionType)c.cfg.bigType);
                 string chapterName = GetChapterUnit(c.cfg.chapter_id).cfg.chapter;
                 ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TopCommon, 0, JSUtil.FormatUIString(uis.c20003, funName, chapterName));
@@ -490,7 +490,7 @@ public class LevelDate //: BaseData
         {
             if (isFloat)
             {
-                CheckPointUnit c = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit(check.cfg.need_normal_checkpoint_id);
+                CheckPointUnit c = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)check.cfg.need_normal_checkpoint_id);
                 string funName = JSUtil.GetCheckPointFunctionName((FunctionType)c.cfg.bigType);
                 string chapterName = GetChapterUnit(c.cfg.chapter_id).cfg.chapter;
                 ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TopCommon, 0, JSUtil.FormatUIString(uis.c20003, funName, chapterName));
@@ -659,7 +659,7 @@ public class LevelDate //: BaseData
         // never sees the battle flags from this fight.
         SetExitCheckResetFunctionFight();
         ALDAREX.GameDataMgr.guideData.isExitLevel = true;
-        ZEventCenter.DispatchEvent(new ZEvent(MsgLevel.EXITCHECKPOINTSCENE, ALDAREX.GameDataMgr.levelData.curMapID));
+        ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.EV_EXITCHECKPOINTSCENE, ALDAREX.GameDataMgr.levelData.curMapID));
         ZEventCenter.AddEventListener("LOAD_SCENE_PANEL_OK", ExitEnded);
 
         //显示界面前释放资源
@@ -865,7 +865,7 @@ public class LevelDate //: BaseData
             SendPlotEnterGame();
         }
 
-        ZEventCenter.DispatchEvent(new ZEvent(MsgLevel.ENTER_FUBEN, (int)curMapID));
+        ZEventCenter.DispatchEvent(new ZEvent("ENTER_FUBEN", (int)curMapID));
         //设定各种buff，国策，植灵，援军，英雄npc，神兵npc，主公npc，旧式神兵
         AddAwakenBuff();
         ALDAREX.CombatJSMgr.StartCombat();
@@ -1819,7 +1819,7 @@ public class LevelDate //: BaseData
             case FunctionType.CampFight:
                 // If camp fight has closed during the battle, the player is sent to the PvP screen
                 // with a notice, not to the camp screen.
-                if (ALDAREX.GameDataMgr.campFightData.GetCampFightSysState() != CampFightSysState.Close)
+                if (ALDAREX.GameDataMgr.campFightData.GetCampFightSysState() != CAMPFIGHT_OPEN_STATE.UNOPEN)
                 {
                     ALDAREX.GameDataMgr.campFightData.IsSceneExit = true;
                     ALDAREX.FaceCenter.OpenCampFightMainFace();

@@ -132,7 +132,7 @@ public class LevelSpecialData
         //检测是否有可以购买的等级礼包，若有则返回true，若没有则返回false
         for (int i= 1; i <= StateDic.Count; i++)
         {
-            if (StateDic[i] == SpecialState.CanCharge)
+            if (StateDic[i] == SpecialState.DontBuy)
                 return true;
         }
         return false;
@@ -145,7 +145,7 @@ public class LevelSpecialData
     {
         for (int i = 1; i <= StateDic.Count; i++)
         {
-            if (StateDic[i] == SpecialState.CanCharge)
+            if (StateDic[i] == SpecialState.DontBuy)
             {
                 rank = i;
                 return;

@@ -93,7 +93,7 @@ public class LimitTimePreData
     {
         for (int i = 1; i <= StateDic.Count; i++)
         {
-            if (StateDic[i] == LimitState.CanBuy)
+            if (StateDic[i] == LimitState.DontBuy)
                 return true;
         }
         return false;
@@ -101,7 +101,7 @@ public class LimitTimePreData
 
     public bool PreviousIsBuy()
     {
-        if (rank > 1 && StateDic[rank - 1] == LimitState.CanBuy)
+        if (rank > 1 && StateDic[rank - 1] == LimitState.DontBuy)
         {
             return false;
         }

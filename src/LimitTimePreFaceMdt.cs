@@ -180,7 +180,7 @@ public class LimitTimePreFaceMdt : MediatorBase<LimitTimePreFaceView>, IZUpdate
         {
             view.Label_Buy_txt.text = JSUtil.FormatUIString(500054);
         }
-        if (state == LimitState.CanBuy && data.PreviousIsBuy())
+        if (state == LimitState.DontBuy && data.PreviousIsBuy())
         {
             view.buy_sp.color = new Color(1, 1, 1);
             view.buy_sp.GetComponent<BoxCollider>().enabled = true;
@@ -199,7 +199,7 @@ public class LimitTimePreFaceMdt : MediatorBase<LimitTimePreFaceView>, IZUpdate
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.COMMON_1, JSUtil.FormatUIString(500499));
             return;
         }
-        if ((LimitState)data.StateDic[data.rank] != LimitState.CanBuy)
+        if ((LimitState)data.StateDic[data.rank] != LimitState.DontBuy)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.COMMON_1, JSUtil.FormatUIString(200176));
             return;

@@ -631,7 +631,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
             ZEventCenter.AddEventListener("LOGIN_SERVER", EndServerConnection);
             if (ConnectCount <= 0)
             {
-                Logout();
+                ALDAREX.Logout();
                 ConnectCount = 5;
                 return;
             }

@@ -21,6 +21,9 @@ public class ResponseServerList
 }
 public class ServerUnit
 {
+    // A server's state as the server list sends it: shown grey, green, yellow and red.
+    public const int SERVERSTATE_REPAIR = 0, SERVERSTATE_GOOD = 1, SERVERSTATE_MISSON = 2, SERVERSTATE_FULL = 3;
+
     public uint server_id;
     public string name;
     public string showname;

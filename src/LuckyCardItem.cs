@@ -79,7 +79,7 @@ public class LuckyCardItem : UI.ItemBase {
     type=_type;
     index=_index;
 
-    if (type==LuckyDrawData.LuckyDrawItmeType.common)
+    if (type==LuckyDrawData.LuckyDrawItmeType.Normal)
     {
       // A common card keeps its current position; targetPos is only where deal and shuffle tweens
       // send it.
@@ -275,7 +275,7 @@ public class LuckyCardItem : UI.ItemBase {
   /// left, then either a free flip or enough of the spend item. The server index is 1-based.
   /// </summary>
   void OnCardClick(GameObject go) {
-    if (type==LuckyDrawData.LuckyDrawItmeType.common) {
+    if (type==LuckyDrawData.LuckyDrawItmeType.Normal) {
       if (isTween) {
         return;
       }

@@ -38,7 +38,7 @@ public class MToggleItem :  ItemBase
     /// <summary>
     /// Binds components first; the target starts hidden until UpdateView selects the tab.
     /// </summary>
-    public MToggleItem(GameObject viewGO, GameObject targeGo, int toggleValue, OnFunction onFunction = null)
+    public MToggleItem(GameObject viewGO, GameObject targeGo = null, int toggleValue = 0, OnFunction onFunction = null)
         : base()
     {
         OnAwake(viewGO);

@@ -1031,7 +1031,7 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
                     uiFunDic[UIGroupType.right_up_2][i].IsOpening = ALDAREX.GameDataMgr.activityData.isShowInMainFace((int)ActitityType.JNH);
                     break;
                 case FunctionEntranceType.FET_Banyueqingdian:
-                    uiFunDic[UIGroupType.right_up_2][i].IsOpening = ALDAREX.GameDataMgr.activityData.isShowInMainFace((int)ActitityType.BYQD);
+                    uiFunDic[UIGroupType.right_up_2][i].IsOpening = ALDAREX.GameDataMgr.activityData.isShowInMainFace((int)DynaActityIdType.BYQD);
                     break;
                 case FunctionEntranceType.FET_GrabInServerShopping:  //新服抢购
                     uiFunDic[UIGroupType.right_up_2][i].IsOpening = ALDAREX.GameDataMgr.activityData.isShowInMainFace((ActitityType)uiFunDic[UIGroupType.right_up_2][i].ActiveType,

@@ -279,7 +279,7 @@ public class MingGeData
     {
         // An empty slot shows the dot when its unlock level (slot config index + 1) has been
         // reached and any free rune exists.
-        if (string.IsNullOrEmpty(id) && CfgMgr.Instance.GetRuneCfg(index + 1).openlevel <= (ulong)ALDAREX.GameDataMgr.playerData.Level)
+        if (string.IsNullOrEmpty(id) && CfgMgr.Instance.GetRuneCfg(index + 1).openlevel <= (int)ALDAREX.GameDataMgr.playerData.Level)
         {
             if (isHaveFreeRune())
             {
@@ -543,7 +543,7 @@ public class MingGeData
         int[] tempInt = GetStartAndEnd(dangQianYe);
         for (int i = tempInt[0]; i < tempInt[1]; i++)
         {
-            if (string.IsNullOrEmpty(heroUnit.runeList[i]) && CfgMgr.Instance.GetRuneCfg(i + 1).openlevel <= (ulong)ALDAREX.GameDataMgr.playerData.Level)
+            if (string.IsNullOrEmpty(heroUnit.runeList[i]) && CfgMgr.Instance.GetRuneCfg(i + 1).openlevel <= (int)ALDAREX.GameDataMgr.playerData.Level)
             {
                 return i + 1;
             }

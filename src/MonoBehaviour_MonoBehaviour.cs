@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public static class MonoBehaviour_MonoBehaviour
 {
-	public static T AddComponent<T>(Component component) where T : Component
+	public static T AddComponent<T>(this Component component) where T : Component
 	{
 		return component.gameObject.AddComponent<T>();
 	}

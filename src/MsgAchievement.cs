@@ -64,7 +64,7 @@ public class MsgAchievement
 	{
 		if (serverMsg.code == 0 && serverMsg.hasMsgbody) {
 			// Pushes are ignored until the XUNZHANG function is open.
-			if(!ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FunctionType.XUNZHANG))
+			if(!ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_ID.XUNZHANG))
 				return;
 			Push15702 resp = (Push15702)serverMsg.msgBody;
 

@@ -248,7 +248,7 @@ public class MsgArenaInterService
 										if (ALDAREX.GameDataMgr.arenaInterServiceData.IsOpenLocation((int)Fighting.location)
 											&& (Fighting.team <= ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas[i].heroGroups.Length))
 										{
-											ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas[i].heroGroups[Fighting.team - 1].Add(Fighting.heroID, new AISHeroInfo(Fighting.heroID, Fighting));
+											ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas[i].heroGroups[Fighting.team - 1].Add(Fighting.heroID, new AISHeroInfo(Fighting.heroID, null, Fighting));
 										}
 									}
 								}
@@ -340,11 +340,11 @@ public class MsgArenaInterService
 							{
 								if (ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas[i].heroGroups[(int)Fighting.team - 1].ContainsKey(Fighting.heroID))
 								{
-									ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas[i].heroGroups[(int)Fighting.team - 1][Fighting.heroID] = new AISHeroInfo(Fighting.heroID, Fighting);
+									ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas[i].heroGroups[(int)Fighting.team - 1][Fighting.heroID] = new AISHeroInfo(Fighting.heroID, null, Fighting);
 								}
 								else
 								{
-									ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas[i].heroGroups[(int)Fighting.team - 1].Add(Fighting.heroID, new AISHeroInfo(Fighting.heroID, Fighting));
+									ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas[i].heroGroups[(int)Fighting.team - 1].Add(Fighting.heroID, new AISHeroInfo(Fighting.heroID, null, Fighting));
 								}
 							}
 						}

@@ -66,7 +66,7 @@ public class MsgArmsCourt
     /// <param name="serMessage"></param>
     public void ResArmsBookInfo(ServerMessage serMessage)
     {
-        if (serMessage.code == (uint)ErrorCodeID.Succeed && serMessage.hasMsgbody)
+        if (serMessage.code == (uint)ErrorCode.Succeed && serMessage.hasMsgbody)
         {
             Response17071 res = (Response17071)serMessage.msgBody;
             ArmsBookUnit armsBookUnit = null;
@@ -117,7 +117,7 @@ public class MsgArmsCourt
     {
         // Push version of the list handler, with the same merge and equip rules. It also raises
         // the red-point event even when the list is null.
-        if (serMessage.code == (uint)ErrorCodeID.Succeed && serMessage.hasMsgbody)
+        if (serMessage.code == (uint)ErrorCode.Succeed && serMessage.hasMsgbody)
         {
             Push17072 res = (Push17072)serMessage.msgBody;
             ArmsBookUnit armsBookUnit = null;
@@ -174,7 +174,7 @@ public class MsgArmsCourt
     //【17073】res 响应服务器秘籍升级
     public void ResArmsBookUpgrade(ServerMessage serMessage)
     {
-        if (serMessage.code == (uint)ErrorCodeID.Succeed && serMessage.hasMsgbody)
+        if (serMessage.code == (uint)ErrorCode.Succeed && serMessage.hasMsgbody)
         {
             Response17073 responseMsg = (Response17073)serMessage.msgBody;
 
@@ -202,7 +202,7 @@ public class MsgArmsCourt
     //【17075】res 响应服务器秘籍进阶
     public void ResArmsBookAdvance(ServerMessage serMessage)
     {
-        if (serMessage.code == (uint)ErrorCodeID.Succeed && serMessage.hasMsgbody)
+        if (serMessage.code == (uint)ErrorCode.Succeed && serMessage.hasMsgbody)
         {
             // serMessage.self is the request object that was sent, so the consumed book ids are
             // taken from the request and not from the reply.
@@ -238,7 +238,7 @@ public class MsgArmsCourt
     {
         // Unlike most handlers, this one does not require a message body; it works only from the
         // echoed request and never reads the response.
-        if (serMessage.code == (uint)ErrorCodeID.Succeed)
+        if (serMessage.code == (uint)ErrorCode.Succeed)
         {
             Request17077 requestMsg = (Request17077)serMessage.self;
             Response17077 responseMsg = (Response17077)serMessage.msgBody;
@@ -278,7 +278,7 @@ public class MsgArmsCourt
     //【17079】res 响应服务器秘籍卸下武功
     public void ResArmsBookUninstall(ServerMessage serMessage)
     {
-        if (serMessage.code == (uint)ErrorCodeID.Succeed && serMessage.hasMsgbody)
+        if (serMessage.code == (uint)ErrorCode.Succeed && serMessage.hasMsgbody)
         {
             Request17079 requestMsg = (Request17079)serMessage.self;
             Response17079 responseMsg = (Response17079)serMessage.msgBody;
@@ -320,7 +320,7 @@ public class MsgArmsCourt
     //【17081】res 响应服务器秘籍重置
     public void ResRebirthArmsBook(ServerMessage serMessage)
     {
-        if (serMessage.code == (uint)ErrorCodeID.Succeed && serMessage.hasMsgbody)
+        if (serMessage.code == (uint)ErrorCode.Succeed && serMessage.hasMsgbody)
         {
             Response17081 res = (Response17081)serMessage.msgBody;
             ArmsBookUnit armsBookUnit = data.ReturnArmsBookUnit(res.id);
@@ -354,7 +354,7 @@ public class MsgArmsCourt
     //【17083】res 响应服务器秘籍分解
     public void ResBreakDownAremsBook(ServerMessage serMessage)
     {
-        if (serMessage.code == (uint)ErrorCodeID.Succeed && serMessage.hasMsgbody)
+        if (serMessage.code == (uint)ErrorCode.Succeed && serMessage.hasMsgbody)
         {
             Request17083 req = (Request17083)serMessage.self;
             Response17083 res = (Response17083)serMessage.msgBody;
@@ -398,7 +398,7 @@ public class MsgArmsCourt
     {
         // This checks only the code. The moved book is then re-read from the old book's hero and
         // slot, which must still hold when the reply arrives.
-        if (serMessage.code == (uint)ErrorCodeID.Succeed)
+        if (serMessage.code == (uint)ErrorCode.Succeed)
         {
             Request17085 req = (Request17085)serMessage.self;
             Response17085 res = (Response17085)serMessage.msgBody;

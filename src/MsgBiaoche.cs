@@ -62,7 +62,7 @@ public class MsgBiaoche
     //【14101】res 服务器响应
     public void ResStartEscort(ServerMessage serMessage)
     {
-        if (serMessage.code == (uint)ErrorCodeID.Succeed)
+        if (serMessage.code == (uint)ErrorCode.Succeed)
         {
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("PRO_BIAOCHE_START"));
         }
@@ -99,7 +99,7 @@ public class MsgBiaoche
     //【14103】 响应：
     public void ResBiaocheInfo(ServerMessage serMessage)
     {
-        if (serMessage.code == (uint)ErrorCodeID.Succeed)
+        if (serMessage.code == (uint)ErrorCode.Succeed)
         {
             Response14103 res = (Response14103)serMessage.msgBody;
             // The true argument is passed to GetBiaocheUnit; what it does there is not visible,
@@ -108,7 +108,7 @@ public class MsgBiaoche
             biaocheUnit.Assin(res);
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("PRO_BIAOCHE_INFOR"));
         }
-        else if (serMessage.code == (uint)ErrorCodeID.NoEscort)
+        else if (serMessage.code == (uint)ErrorCode.NoEscort)
         {
             ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ID_STRING_REMIND, 0, JSUtil.FormatUIString(400271));
         }
@@ -125,7 +125,7 @@ public class MsgBiaoche
     //【14105】 响应：请求镖车列表
     public void ResBiaocheList(ServerMessage serMessage)
     {
-        if (serMessage.code == (uint)ErrorCodeID.Succeed && serMessage.hasMsgbody)
+        if (serMessage.code == (uint)ErrorCode.Succeed && serMessage.hasMsgbody)
         {
             Response14105 req = (Response14105)serMessage.msgBody;
             ALDAREX.GameDataMgr.biaocheData.Assin(req);
@@ -186,7 +186,7 @@ public class MsgBiaoche
     //【14113】 响应：
     public void ResServerList(ServerMessage serMessage)
     {
-        if (serMessage.code == (uint)ErrorCodeID.Succeed)
+        if (serMessage.code == (uint)ErrorCode.Succeed)
         {
             Response14113 res = (Response14113)serMessage.msgBody;
 

@@ -54,7 +54,7 @@ public class MsgBoss
     }
     public void ResInvitationFriend(ServerMessage serMessage)
     {
-        if (serMessage.code == (uint)ErrorCodeID.Succeed)
+        if (serMessage.code == (uint)ErrorCode.Succeed)
         {
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_BOSS_INVITATION_FRIEND"));
         }
@@ -74,7 +74,7 @@ public class MsgBoss
     }
     public void ResReceiveReward(ServerMessage serMessage)
     {
-        if (serMessage.code == (uint)ErrorCodeID.Succeed && serMessage.hasMsgbody)
+        if (serMessage.code == (uint)ErrorCode.Succeed && serMessage.hasMsgbody)
         {
             Response12503 resout = (Response12503)serMessage.msgBody;
 
@@ -107,7 +107,7 @@ public class MsgBoss
     }
     public void ResGetBosssInfoList(ServerMessage serMessage)
     {
-        if (serMessage.code == (uint)ErrorCodeID.Succeed && serMessage.hasMsgbody)
+        if (serMessage.code == (uint)ErrorCode.Succeed && serMessage.hasMsgbody)
         {
             Response12505 resout = (Response12505)serMessage.msgBody;
 
@@ -152,7 +152,7 @@ public class MsgBoss
     //【12502】 推送：推送BOSS信息及奖励次数
     public void PushBossInfo(ServerMessage serMessage)
     {
-        if (serMessage.code == (uint)ErrorCodeID.Succeed && serMessage.hasMsgbody)
+        if (serMessage.code == (uint)ErrorCode.Succeed && serMessage.hasMsgbody)
         {
             Push12502 resout = (Push12502)serMessage.msgBody;
 
@@ -232,7 +232,7 @@ public class MsgBoss
 
     public void ResSweepBoss(ServerMessage serMessage)
     {
-        if (serMessage.code == (uint)ErrorCodeID.Succeed)
+        if (serMessage.code == (uint)ErrorCode.Succeed)
         {
             Request12507 question           = (Request12507)serMessage.self;
             Response12507 resout            = (Response12507)serMessage.msgBody;
@@ -284,7 +284,7 @@ public class MsgBoss
     //【12509】 响应领取击杀宝箱
     public void ResRewardsBossKillBox(ServerMessage serMessage)
     {
-        if (serMessage.code == (uint)ErrorCodeID.Succeed)
+        if (serMessage.code == (uint)ErrorCode.Succeed)
         {
             ResRewardBoxData resout = new ResRewardBoxData();
             Request12509 req = (Request12509)serMessage.self;

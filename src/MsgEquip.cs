@@ -123,7 +123,7 @@ public class MsgEquip
 	public void ResEquipDelete(ServerMessage serverMsg)
 	{
 		// Only the code is checked; a success reply is assumed to carry a Push10010 body.
-		if (serverMsg.code != (uint)enums.ErrorCode.success)
+		if (serverMsg.code != (uint)ErrorCode.success)
 		{
 			EDebug.Log("返回的装备为空");
 			return;
@@ -140,7 +140,7 @@ public class MsgEquip
 	//装备更新(强化、精练、穿戴、卸下)
 	public void ResEquipUpdate(ServerMessage serverMsg)
 	{
-		if (serverMsg.code != (uint)enums.ErrorCode.success)
+		if (serverMsg.code != (uint)ErrorCode.success)
 		{
 			EDebug.Log("返回的装备为空");
 			return;
@@ -202,7 +202,7 @@ public class MsgEquip
 	//接受请求装备强化
 	public void ResEquipStrengthen(ServerMessage serverMsg)
 	{
-		if (serverMsg.code == (uint)enums.ErrorCode.success)
+		if (serverMsg.code == (uint)ErrorCode.success)
 		{
 			Response10007 response10007 = serverMsg.msgBody as Response10007;
             ALDAREX.GameDataMgr.equipData.addstrengthenLv = 0;
@@ -277,7 +277,7 @@ public class MsgEquip
 	//接受请求装备精炼
 	public void ResEquipRefine(ServerMessage serverMsg)
 	{
-		if (serverMsg.code == (uint)enums.ErrorCode.success)
+		if (serverMsg.code == (uint)ErrorCode.success)
 		{
 			Response10009 response10009 = serverMsg.msgBody as Response10009;
             ALDAREX.GameDataMgr.equipData.addstrengthenLv = 0;
@@ -328,7 +328,7 @@ public class MsgEquip
     //接受请求宝具强化
     public void ResBaowuStrengthen(ServerMessage serverMsg)
     {
-        if (serverMsg.code == (uint)enums.ErrorCode.success)
+        if (serverMsg.code == (uint)ErrorCode.success)
         {
             Response10011 response10011 = serverMsg.msgBody as Response10011;
             ALDAREX.GameDataMgr.equipData.addstrengthenLv = 0;
@@ -353,7 +353,7 @@ public class MsgEquip
     //接受请求宝具精炼
     public void ResBaowuRefine(ServerMessage serverMsg)
     {
-        if (serverMsg.code == (uint)enums.ErrorCode.success)
+        if (serverMsg.code == (uint)ErrorCode.success)
         {
             Response10013 response10013 = serverMsg.msgBody as Response10013;
             uint curRefineLevel = response10013.refineLevel;
@@ -382,7 +382,7 @@ public class MsgEquip
         // The original request is read from serverMsg.self so the equip ids are still known when
         // the reply has no body.
         Request10015 request10015 = serverMsg.self as Request10015;
-        if (serverMsg.code != (uint)enums.ErrorCode.success)
+        if (serverMsg.code != (uint)ErrorCode.success)
         {
             // On failure the attribute animation listener is detached first, so the EQUIP_PUT
             // events below still fire but do not trigger it.
@@ -409,7 +409,7 @@ public class MsgEquip
 	public void ResEquipTake(ServerMessage serverMsg)
 	{
         Request10017 request10017 = serverMsg.self as Request10017;
-        if (serverMsg.code != (uint)enums.ErrorCode.success)
+        if (serverMsg.code != (uint)ErrorCode.success)
         {
             ZEventCenter.RemoveEventListener("EQUIP_PUT",ALDAREX.GameDataMgr.equipData.PlayAddAttribute);
         }
@@ -426,7 +426,7 @@ public class MsgEquip
 
     public void ResEquipOneKeyTake(ServerMessage serverMsg)
     {
-        if (serverMsg.code != (uint)enums.ErrorCode.success)
+        if (serverMsg.code != (uint)ErrorCode.success)
         {
             ZEventCenter.RemoveEventListener("EQUIP_PUT", ALDAREX.GameDataMgr.equipData.PlayAddAttribute);
         }
@@ -459,7 +459,7 @@ public class MsgEquip
     //接受请求升星
     public void ResEquipStarsUp(ServerMessage serverMsg)
     {
-        if (serverMsg.code == (uint)enums.ErrorCode.success)
+        if (serverMsg.code == (uint)ErrorCode.success)
         {
             Response14551 response14551 = serverMsg.msgBody as Response14551;
             // Star-up replies carry no gem list, so false is passed and the current gems are kept.
@@ -482,7 +482,7 @@ public class MsgEquip
     //服务器返回宝石镶嵌
     public void ResEquipGemstonePut(ServerMessage serverMsg)
     {
-        if (serverMsg.code == (uint)enums.ErrorCode.success)
+        if (serverMsg.code == (uint)ErrorCode.success)
         {
             Response14601 response14601 = serverMsg.msgBody as Response14601;
             //新增宝石数据
@@ -520,7 +520,7 @@ public class MsgEquip
     //服务器返回宝石取下
     public void ResEquipGemstoneTack(ServerMessage serverMsg)
     {
-        if (serverMsg.code == (uint)enums.ErrorCode.success)
+        if (serverMsg.code == (uint)ErrorCode.success)
         {
             Response14603 response14603 = serverMsg.msgBody as Response14603;
             ZEventCenter.DispatchEvent(new ZEvent("EQUIP_GEMSTONE_TACK"));
@@ -538,7 +538,7 @@ public class MsgEquip
     //服务器返回一键镶嵌
     public void ResEquipGemstoneOneKeyPut(ServerMessage serverMsg)
     {
-        if (serverMsg.code == (uint)enums.ErrorCode.success)
+        if (serverMsg.code == (uint)ErrorCode.success)
         {
             Response14605 response14605 = serverMsg.msgBody as Response14605;
             ZEventCenter.DispatchEvent(new ZEvent("EQUIP_GEMSTONE_ONEKEY_PUT"));
@@ -557,7 +557,7 @@ public class MsgEquip
     //服务器返回宝石合成
     public void ResEquipGemstoneCompose(ServerMessage serverMsg)
     {
-        if (serverMsg.code == (uint)enums.ErrorCode.success)
+        if (serverMsg.code == (uint)ErrorCode.success)
         {
             Response14607 response14607 = serverMsg.msgBody as Response14607;
             ZEventCenter.DispatchEvent(new ZEvent("EQUIP_GEMSTONE_COMPOSE"));
@@ -578,7 +578,7 @@ public class MsgEquip
     //接受请求特殊装备进阶
     public void ResEquipUpgrade(ServerMessage serverMsg)
     {
-        if (serverMsg.code == (uint)enums.ErrorCode.success)
+        if (serverMsg.code == (uint)ErrorCode.success)
         {
             Request10065 request10065 = serverMsg.self as Request10065;
             // The exchange id is taken from the sent request, not from the reply.
@@ -597,7 +597,7 @@ public class MsgEquip
 	//一键卸下
 	public void ResOneClickUninstall(ServerMessage serverMsg)
 	{
-		if (serverMsg.code == (uint)enums.ErrorCode.success)
+		if (serverMsg.code == (uint)ErrorCode.success)
 		{
 			Response14609 response14609 = serverMsg.msgBody as Response14609;
 			

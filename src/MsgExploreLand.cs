@@ -48,7 +48,7 @@ public class MsgExploreLand
 	//返回当前层
 	public void ResCurLayerInfo(ServerMessage serverMsg)
 	{
-		if (serverMsg.code == (uint)enums.ErrorCode.success)
+		if (serverMsg.code == (uint)ErrorCode.success)
         {
 			Response16851 response16851 = serverMsg.msgBody as Response16851;
 
@@ -89,7 +89,7 @@ public class MsgExploreLand
     //请求点击迷雾
 	public void ResClickFog(ServerMessage serverMsg)
 	{
-		if (serverMsg.code == (uint)enums.ErrorCode.success)
+		if (serverMsg.code == (uint)ErrorCode.success)
 		{
 			Response16853 response16853 = serverMsg.msgBody as Response16853;
 
@@ -138,7 +138,7 @@ public class MsgExploreLand
 	//请求进入事件推送事件数值
 	public void ResEnterEvent(ServerMessage serverMsg)
 	{
-		if (serverMsg.code == (uint)enums.ErrorCode.success)
+		if (serverMsg.code == (uint)ErrorCode.success)
 		{
 			Response16855 response16855 = serverMsg.msgBody as Response16855;
 			if (response16855 == null)
@@ -187,7 +187,7 @@ public class MsgExploreLand
 	//请求结束事件请求探索秘境信息
 	public void ResEndEvent(ServerMessage serverMsg)
 	{
-		if (serverMsg.code == (uint)enums.ErrorCode.success)
+		if (serverMsg.code == (uint)ErrorCode.success)
 		{
 			Response16857 response16857 = serverMsg.msgBody as Response16857;
 			if (response16857 == null)
@@ -217,7 +217,7 @@ public class MsgExploreLand
     //请求扫荡单层返回数值
     public void ResEventSweep(ServerMessage serverMsg)
     {
-        if (serverMsg.code == (uint)enums.ErrorCode.success)
+        if (serverMsg.code == (uint)ErrorCode.success)
 		{
 			Response16859 response16859 = serverMsg.msgBody as Response16859;
 			if (response16859 == null)
@@ -245,7 +245,7 @@ public class MsgExploreLand
 	//收到请求购买行动力返回行动力
     public void ResBuyAction(ServerMessage serverMsg)
     {	
-		if (serverMsg.code == (uint)enums.ErrorCode.success)
+		if (serverMsg.code == (uint)ErrorCode.success)
 		{
 			Response16861 response16861 = serverMsg.msgBody as Response16861;
 			if (response16861 == null)
@@ -266,7 +266,7 @@ public class MsgExploreLand
 	//返回重置当前层
 	public void ResResetCurLayer(ServerMessage serverMsg)
 	{
-		if (serverMsg.code == (uint)enums.ErrorCode.success)
+		if (serverMsg.code == (uint)ErrorCode.success)
 		{
 			Response16863 response16863 = serverMsg.msgBody as Response16863;
 			if (response16863 == null)
@@ -289,7 +289,7 @@ public class MsgExploreLand
     public void ResResetTopInfo(ServerMessage serverMsg)
     {
 		// A failure still raises an event so the ranking view can stop waiting.
-		if (serverMsg.code != (uint)enums.ErrorCode.success)
+		if (serverMsg.code != (uint)ErrorCode.success)
         {
 			ZEventCenter.DispatchEvent(new ZEvent("TOP_INFO_ERROR"));
 			return;

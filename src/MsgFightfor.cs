@@ -30,12 +30,12 @@ public class MsgFightfor
     /// </summary>
     public void Init()
     {
-        JsClient.instance.AddEventListener<ServerMessage>("13101", ResGetCountryInfo);
-        JsClient.instance.AddEventListener<ServerMessage>("13102", PushRecordList);
-        JsClient.instance.AddEventListener<ServerMessage>("13103", ResOfficeList);
-        JsClient.instance.AddEventListener<ServerMessage>("13105", ResResign);
-        JsClient.instance.AddEventListener<ServerMessage>("13107", ResRestEnterCount);
-        JsClient.instance.AddEventListener<ServerMessage>("13109", ResBalanceSalary);
+        JsClient.instance.AddEventListener("13101", ResGetCountryInfo);
+        JsClient.instance.AddEventListener("13102", PushRecordList);
+        JsClient.instance.AddEventListener("13103", ResOfficeList);
+        JsClient.instance.AddEventListener("13105", ResResign);
+        JsClient.instance.AddEventListener("13107", ResRestEnterCount);
+        JsClient.instance.AddEventListener("13109", ResBalanceSalary);
     }
 
     //------------------------------------ 获取总览 ------------------------------------

@@ -16,8 +16,8 @@ public class MsgGameHelper
     }
     public void Init()
     {
-        JsClient.instance.AddEventListener<ServerMessage>("14071", ResPraiserInfo);
-        JsClient.instance.AddEventListener<ServerMessage>("14073", ResPraise);
+        JsClient.instance.AddEventListener("14071", ResPraiserInfo);
+        JsClient.instance.AddEventListener("14073", ResPraise);
     }
     //------------------------- 点赞操作 -------------------------
     public void ReqPraise(uint contextId)

@@ -15,7 +15,7 @@ public class MsgGameSuggest
     //============================【初始化】===============================
     public void Init()
     {
-        JsClient.instance.AddEventListener<ServerMessage>("15851", ResSuggest);
+        JsClient.instance.AddEventListener("15851", ResSuggest);
     }
     /// <summary>
     /// 推荐有奖、意见反馈

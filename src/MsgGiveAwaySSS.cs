@@ -22,8 +22,8 @@ public class MsgGiveAwaySSS
     public void Init()
     {
         data = ALDAREX.GameDataMgr.giveAwaySSSData;
-        JsClient.instance.AddEventListener<ServerMessage>("17011", ResGiveAwaySSS);
-        JsClient.instance.AddEventListener<ServerMessage>("17013", ResExchange);
+        JsClient.instance.AddEventListener("17011", ResGiveAwaySSS);
+        JsClient.instance.AddEventListener("17013", ResExchange);
     }
     public void ReqGiveAwaySSS(uint activity)
     {

@@ -24,16 +24,16 @@ public class MsgGodEquip
     /// </summary>
     public void Init()
     {
-        JsClient.instance.AddEventListener<ServerMessage>("10401", ResStreng);
-        JsClient.instance.AddEventListener<ServerMessage>("10403", ResAwaken);
-        JsClient.instance.AddEventListener<ServerMessage>("10405", ResRefineInfo);
-        JsClient.instance.AddEventListener<ServerMessage>("10407", ResRefine);
-        JsClient.instance.AddEventListener<ServerMessage>("10409", ResRefineSure);
-        JsClient.instance.AddEventListener<ServerMessage>("10413", ResUpStar);
-        JsClient.instance.AddEventListener<ServerMessage>("10415", ResAdvance);
-        JsClient.instance.AddEventListener<ServerMessage>("10417", ResGemEquip);
-        JsClient.instance.AddEventListener<ServerMessage>("10419", ResGemUninstall);
-        JsClient.instance.AddEventListener<ServerMessage>("10421", ResOneGemEquip);
+        JsClient.instance.AddEventListener("10401", ResStreng);
+        JsClient.instance.AddEventListener("10403", ResAwaken);
+        JsClient.instance.AddEventListener("10405", ResRefineInfo);
+        JsClient.instance.AddEventListener("10407", ResRefine);
+        JsClient.instance.AddEventListener("10409", ResRefineSure);
+        JsClient.instance.AddEventListener("10413", ResUpStar);
+        JsClient.instance.AddEventListener("10415", ResAdvance);
+        JsClient.instance.AddEventListener("10417", ResGemEquip);
+        JsClient.instance.AddEventListener("10419", ResGemUninstall);
+        JsClient.instance.AddEventListener("10421", ResOneGemEquip);
     }
 
     /// <summary>

@@ -172,7 +172,7 @@ public class MsgLiaoTian
     /// </summary>
     public void ResGetGroup11173(ServerMessage serverMsg)
     {
-        if (serverMsg.code == (uint)FLAG.SUCCESS)
+        if (serverMsg.code == (uint)ErrorCode.SUCCESS)
         {
             Response11173 msg = (Response11173)(serverMsg.msgBody);
             Request11173 reqData = (Request11173)(serverMsg.self);
@@ -235,7 +235,7 @@ public class MsgLiaoTian
     /// </summary>
     public void ResJoinGroup11171(ServerMessage serverMsg)
     {
-        if (serverMsg.code == (uint)FLAG.SUCCESS)
+        if (serverMsg.code == (uint)ErrorCode.SUCCESS)
         {
             Debug.Log("=========后台加入群组成功");
 
@@ -253,7 +253,7 @@ public class MsgLiaoTian
 
     public void ResJoinGroup11169(ServerMessage serverMsg)
     {
-        if (serverMsg.code == (uint)FLAG.SUCCESS)
+        if (serverMsg.code == (uint)ErrorCode.SUCCESS)
         {
             Debug.Log("=========后台加入群组成功");
 
@@ -274,7 +274,7 @@ public class MsgLiaoTian
     /// </summary>
     public void ResJoinGroup11167(ServerMessage serverMsg)
     {
-        if (serverMsg.code == (uint)FLAG.SUCCESS)
+        if (serverMsg.code == (uint)ErrorCode.SUCCESS)
         {
             Debug.Log("=========后台加入群组成功");
 
@@ -292,7 +292,7 @@ public class MsgLiaoTian
 
     public void ResCreateGroup11165(ServerMessage serverMsg)
     {
-        if (serverMsg.code == (uint)FLAG.SUCCESS)
+        if (serverMsg.code == (uint)ErrorCode.SUCCESS)
         {
             Debug.Log("=========后台创建群组成功");
         }
@@ -307,7 +307,7 @@ public class MsgLiaoTian
 
     public void ResCreateGroup11163(ServerMessage serverMsg)
     {
-        if (serverMsg.code == (uint)FLAG.SUCCESS)
+        if (serverMsg.code == (uint)ErrorCode.SUCCESS)
         {
             Debug.Log("=========后台创建群组成功");
         }
@@ -322,7 +322,7 @@ public class MsgLiaoTian
 
     public void ResCreateGroup11161(ServerMessage serverMsg)
     {
-        if (serverMsg.code == (uint)FLAG.SUCCESS)
+        if (serverMsg.code == (uint)ErrorCode.SUCCESS)
         {   
             Debug.Log("=========后台创建群组成功");
         }
@@ -335,7 +335,7 @@ public class MsgLiaoTian
     /// </summary>
     public void PushPaoMaDengMsg(ServerMessage serverMsg)
     {
-        if (serverMsg.code == (uint)FLAG.SUCCESS)
+        if (serverMsg.code == (uint)ErrorCode.SUCCESS)
         {
             if(serverMsg.msgBody == null){
                 return;
@@ -368,7 +368,7 @@ public class MsgLiaoTian
     /// <param name="serverMsg"></param>
     public void ResUnionChat(ServerMessage serverMsg)
     {
-        if (serverMsg.code == (uint)FLAG.SUCCESS)
+        if (serverMsg.code == (uint)ErrorCode.SUCCESS)
         {
             Response11155 msg = (Response11155)(serverMsg.msgBody);
             // A positive shutUpTime means the player is muted. Only the notice is shown and the
@@ -400,7 +400,7 @@ public class MsgLiaoTian
 
 	public void ResWorldChat(ServerMessage serverMsg)
 	{
-		if (serverMsg.code == (uint)FLAG.SUCCESS)
+		if (serverMsg.code == (uint)ErrorCode.SUCCESS)
         {
             Response11153 msg = (Response11153)(serverMsg.msgBody);
             if(msg.shutUpTime > 0)//被禁言
@@ -427,7 +427,7 @@ public class MsgLiaoTian
 
     public void ResCrossChat(ServerMessage serverMsg)
     {
-        if (serverMsg.code == (uint)FLAG.SUCCESS)
+        if (serverMsg.code == (uint)ErrorCode.SUCCESS)
         {
             Response11177 msg = (Response11177)(serverMsg.msgBody);
             if(msg.shutUpTime > 0)//被禁言
@@ -454,7 +454,7 @@ public class MsgLiaoTian
 
     public void ResGveChat(ServerMessage serverMsg)
     {
-        if (serverMsg.code == (uint)FLAG.SUCCESS)
+        if (serverMsg.code == (uint)ErrorCode.SUCCESS)
         {
             Response11179 msg = (Response11179)(serverMsg.msgBody);
         }
@@ -474,7 +474,7 @@ public class MsgLiaoTian
 
     public void ResPrivateChat(ServerMessage serverMsg)
     {
-        if (serverMsg.code == (uint)FLAG.SUCCESS)
+        if (serverMsg.code == (uint)ErrorCode.SUCCESS)
         {
             Response11151 msg = (Response11151)(serverMsg.msgBody);
             if(msg.shutUpTime > 0)//被禁言
@@ -504,7 +504,7 @@ public class MsgLiaoTian
     /// <param name="serverMsg"></param>
     public void ResCampChat(ServerMessage serverMsg)
     {
-        if (serverMsg.code == (uint)FLAG.SUCCESS)
+        if (serverMsg.code == (uint)ErrorCode.SUCCESS)
         {
             Response11159 msg = (Response11159)(serverMsg.msgBody);
             if(msg.shutUpTime > 0)//被禁言

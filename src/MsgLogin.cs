@@ -67,7 +67,7 @@ public partial class MsgLogin {
     {
         // A userType from VersionMgr greater than zero takes precedence over the caller's
         // argument.
-        userType = VersionMgr.Instance.userType > 0 ? VersionMgr.Instance.userType : userType;
+        userType = VersionMgr.Instance.userType > 0 ? (uint)VersionMgr.Instance.userType : userType;
 
         //IOS热更
         if (VersionMgr.enabled)
@@ -528,7 +528,7 @@ public partial class MsgLogin {
         }
         ALDAREX.GameDataMgr.playerData.Fighting = arr_fight.ToArray();
 
-        ALDAREX.GameDataMgr.robData.SetOverTime((int)push.snatchProtect);
+        ALDAREX.GameDataMgr.robData.SetOverTime((uint)push.snatchProtect);
         ALDAREX.GameDataMgr.playerData.TotemEssence = push.totemEssence;
         // Union build levels are only applied when the player belongs to a union (UnionID > 0).
         if (ALDAREX.GameDataMgr.playerData.UnionID > 0)
@@ -651,7 +651,7 @@ public partial class MsgLogin {
             case "snatchProtect":
                 int timeout = (int)msg.value;
                 ALDAREX.GameDataMgr.playerData.SnatchProtect = (uint)timeout;
-                ALDAREX.GameDataMgr.robData.SetOverTime(timeout);
+                ALDAREX.GameDataMgr.robData.SetOverTime((uint)timeout);
                 break;
             case "gold":
                 // A drop in gold counts as spending. The accumulated-spend activity is refreshed
@@ -750,8 +750,8 @@ public partial class MsgLogin {
                 // back from playerData.
                 ZEventCenter.DispatchEvent(new ZEvent("TLOG_HONOR", ((int)ALDAREX.GameDataMgr.playerData.Office).ToString(), FightForData.GetOfficeName(ALDAREX.GameDataMgr.playerData.Country, ALDAREX.GameDataMgr.playerData.Office)));
                 break;
-            case "petElites": ALDAREX.GameDataMgr.playerData.PetResolve = (int)msg.value; break;
-            case "heavenElites": ALDAREX.GameDataMgr.playerData.HeavenElites = (int)msg.value; break;
+            case "petElites": ALDAREX.GameDataMgr.playerData.PetResolve = (uint)msg.value; break;
+            case "heavenElites": ALDAREX.GameDataMgr.playerData.HeavenElites = (uint)msg.value; break;
             case "dailyChatCount":
                 {
                     if (ALDAREX.GameDataMgr.liaoTianData.lastFreeNum != (int)msg.value)
@@ -770,11 +770,11 @@ public partial class MsgLogin {
                     }
                     break;
                 }
-            case "totemEssence": ALDAREX.GameDataMgr.playerData.TotemEssence = (int)msg.value; break;
+            case "totemEssence": ALDAREX.GameDataMgr.playerData.TotemEssence = (uint)msg.value; break;
             case "prosperity": ALDAREX.GameDataMgr.playerData.Prosperity = (uint)msg.value; break;
-            case "iconSystemPieces": ALDAREX.GameDataMgr.playerData.HeaddEbris = (int)msg.value; break;
-            case "headFrame": ALDAREX.GameDataMgr.playerData.Frame = (int)msg.value; break;
-            case "head": ALDAREX.GameDataMgr.playerData.Head = (int)msg.value; break;
+            case "iconSystemPieces": ALDAREX.GameDataMgr.playerData.HeaddEbris = (uint)msg.value; break;
+            case "headFrame": ALDAREX.GameDataMgr.playerData.Frame = (uint)msg.value; break;
+            case "head": ALDAREX.GameDataMgr.playerData.Head = (uint)msg.value; break;
             // Unknown keys are only logged. EV_PLAYER_INFO below still fires with that key.
             default: EDebug.Log(EString.EFormat("客户端还未接入{0}字段", msg.value)); break;
         }
@@ -899,5 +899,15 @@ public partial class MsgLogin {
             Logout(null);
         }
         PluginsSdkMgr.Instance.SendMessage("OnLogoutSuccess", "ingame", SendMessageOptions.DontRequireReceiver);//重新登录
+    }
+
+    /// <summary>
+    /// Leaves the account (ALDAREX.Logout), then runs callback if one is given.
+    /// </summary>
+    private void Logout(System.Action callback)
+    {
+        ALDAREX.Logout();
+        if (callback != null)
+            callback();
     }
 }

@@ -97,7 +97,7 @@ public class MsgPlayerHead
             }
             EDebug.Log("使用头像成功");
             // Config type 1 means an avatar; any other type is treated as a frame.
-            ProfilePictureCfg PicCfg = CfgMgr.Instance.GetProfilePictureCfg((int) req.profilePictureID);
+            JSCProfilePictureCfg PicCfg = CfgMgr.Instance.GetProfilePictureCfg((int) req.profilePictureID);
             if (PicCfg.type == 1)
             {
                 ALDAREX.GameDataMgr.playerData.Head = req.profilePictureID;

@@ -373,7 +373,7 @@ public  class MsgRequestManage
             return false;
         // The configuration entry is read without a null check, so an active id must have a
         // matching ActivityCfg or the next line throws.
-        ActivityCfg staticInfo = CfgMgr.Instance.GetActivityCfg(id);
+        JSCActivityCfg staticInfo = CfgMgr.Instance.GetActivityCfg(id);
         return MsgActivity.Instance.ReqSBJGData12895(id, staticInfo.tab_value_type);
     }
     /// <summary>
@@ -383,7 +383,7 @@ public  class MsgRequestManage
         int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.QYSL);
         if(id == 0)
             return false;
-        ActivityCfg staticInfo = CfgMgr.Instance.GetActivityCfg(id);
+        JSCActivityCfg staticInfo = CfgMgr.Instance.GetActivityCfg(id);
         return MsgActivity.Instance.ReqSBJGData12895(id, staticInfo.tab_value_type);
     }
     /// <summary>
@@ -575,7 +575,7 @@ public  class MsgRequestManage
         int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.FSQY);
         if (id == 0)
             return false;
-        ActivityCfg staticInfo = CfgMgr.Instance.GetActivityCfg(id);
+        JSCActivityCfg staticInfo = CfgMgr.Instance.GetActivityCfg(id);
         return MsgActivity.Instance.ReqSBJGData12895(id, staticInfo.tab_value_type);
     }
     /// <summary>
@@ -585,7 +585,7 @@ public  class MsgRequestManage
         int id = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.LimitGodCard);
         if(id == 0)
             return false;
-        ActivityCfg staticInfo = CfgMgr.Instance.GetActivityCfg(id);
+        JSCActivityCfg staticInfo = CfgMgr.Instance.GetActivityCfg(id);
         return MsgActivity.Instance.ReqSBJGData12895(id, staticInfo.tab_value_type);
     }
     /// <summary>

@@ -357,34 +357,34 @@ public class MsgTop
                     if(cfg.robot1_id > 0)
                     {
 						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[0] = new TopData.FightingPower.Fighting();
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[0].heroID = (uint)cfg.robot1_id;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[0].heroID = (int)cfg.robot1_id;
 						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[0].location = (uint)1;
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[0].evolveLevel = (uint)cfg.robot1_evolve;
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[0].star = (uint)cfg.robot1_star;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[0].evolveLevel = (int)cfg.robot1_evolve;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[0].star = (int)cfg.robot1_star;
                     }
                     if (cfg.robot2_id > 0)
                     {
 						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[1] = new TopData.FightingPower.Fighting();
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[1].heroID = (uint)cfg.robot2_id;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[1].heroID = (int)cfg.robot2_id;
 						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[1].location = (uint)1;
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[1].evolveLevel = (uint)cfg.robot2_evolve;
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[1].star = (uint)cfg.robot2_star;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[1].evolveLevel = (int)cfg.robot2_evolve;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[1].star = (int)cfg.robot2_star;
                     }
                     if (cfg.robot3_id > 0)
                     {
 						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[2] = new TopData.FightingPower.Fighting();
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[2].heroID = (uint)cfg.robot3_id;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[2].heroID = (int)cfg.robot3_id;
 						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[2].location = (uint)1;
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[2].evolveLevel = (uint)cfg.robot3_evolve;
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[2].star = (uint)cfg.robot3_star;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[2].evolveLevel = (int)cfg.robot3_evolve;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[2].star = (int)cfg.robot3_star;
                     }
                     if (cfg.robot4_id > 0)
                     {
 						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[3] = new TopData.FightingPower.Fighting();
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[3].heroID = (uint)cfg.robot4_id;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[3].heroID = (int)cfg.robot4_id;
 						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[3].location = (uint)1;
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[3].evolveLevel = (uint)cfg.robot4_evolve;
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[3].star = (uint)cfg.robot4_star;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[3].evolveLevel = (int)cfg.robot4_evolve;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[3].star = (int)cfg.robot4_star;
                     }
 
                 }

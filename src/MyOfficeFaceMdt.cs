@@ -65,7 +65,7 @@ using CEvent;
 
         private void OnTuiweiBtn(UnityEngine.GameObject go)
         {
-            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(3881), DialogType.Cancel_Sure, OnSureTuiwei);
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(3881), DialogType.Cancel_Sure, new System.Action[] { OnSureTuiwei });
         }
 
         private void OnSureTuiwei()

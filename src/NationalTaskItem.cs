@@ -84,8 +84,8 @@ public class NationalTaskItem : ItemBase
                     TaskAmount_txt.text = JSUtil.FormatUIString(200090, tu.count, tu.sum);
                     stateDes_txt.text = JSUtil.FormatUIString(15);
                     // The go button and the done mark are mutually exclusive.
-                    stateBtn_go.SetActive(tu.state != (uint)TaskState.TaskState_done);
-                    stateOK_go.SetActive(tu.state == (uint)TaskState.TaskState_done);
+                    stateBtn_go.SetActive(tu.state != (uint)TASK_STATE.TS_GET);
+                    stateOK_go.SetActive(tu.state == (uint)TASK_STATE.TS_GET);
                 }
                 break;
         }

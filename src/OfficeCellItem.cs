@@ -85,7 +85,7 @@ public class OfficeCellItem : ItemBase
 
         // A locked office only shows the lock sprite while it cannot yet be unlocked; once
         // unlocking is allowed it is drawn as open.
-        if (officeCellUnit.state == OfficeSystemFaceMdt.OfficePaneState.Lock)
+        if (officeCellUnit.state == (int)Office_Lock_State.UNLOCK)
         {
             if (!ALDAREX.GameDataMgr.officeSystemData.IsAllowUnLock(Country, OfficeID))
             {
@@ -156,19 +156,19 @@ public class OfficeCellItem : ItemBase
         bool IsRedPoint3 = false;
         bool IsRedPoint4 = false;
 
-        if(officeCellUnit.state == OfficeSystemFaceMdt.OfficePaneState.Lock)
+        if(officeCellUnit.state == (int)Office_Lock_State.UNLOCK)
         {
             IsRedPoint1 = officeSystemData.IsAllowUnLock(officeCellUnit.country, officeCellUnit.officeID);
         }
-        else if (officeCellUnit.state == OfficeSystemFaceMdt.OfficePaneState.unLock)
+        else if (officeCellUnit.state == (int)Office_Lock_State.CURRENT_LOCK)
         {
             IsRedPoint2 = officeSystemData.IsAllowUnLockTask(officeCellUnit.country, officeCellUnit.officeID);
         }
-        else if (officeCellUnit.state == OfficeSystemFaceMdt.OfficePaneState.selectHero)
+        else if (officeCellUnit.state == (int)Office_Lock_State.HINE_UNLOCK)
         {
             IsRedPoint4 = officeSystemData.IsAllowsSeleceHero(officeCellUnit.country, officeCellUnit.officeID);
         }
-        else if (officeCellUnit.state == OfficeSystemFaceMdt.OfficePaneState.Unable)
+        else if (officeCellUnit.state == (int)Office_Lock_State.ASK_FINISH)
         {
             IsRedPoint3 = officeSystemData.IsAllowLevelUp(officeCellUnit.country, officeCellUnit.officeID);
         }

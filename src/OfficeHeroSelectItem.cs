@@ -51,10 +51,10 @@ public class OfficeHeroSelectItem : ItemBase
                 // Heroes in any of these work states are always greyed and not counted as taken by
                 // another office; their level is not set.
                 if (
-                    hero.state == HeroState.HeroState_NoWork
-                    || hero.state == HeroState.HeroState_WorkReward
-                    || hero.state == HeroState.HeroState_WorkReward_Back
-                    || hero.state == HeroState.HeroState_Work
+                    hero.state == HERO_STATE.HeroState_NoWork
+                    || hero.state == HERO_STATE.HeroState_WorkReward
+                    || hero.state == HERO_STATE.HeroState_WorkReward_Back
+                    || hero.state == HERO_STATE.HeroState_Work
                     )
                 {
                     inicon.HeroIcon.SetHui(true);

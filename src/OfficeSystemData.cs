@@ -96,7 +96,7 @@ public class OfficeSystemData
                 unit.taskList.Add(new TaskUnit
                 {
                     id = (uint)officeIDTaskIDDic[_JSCGZCfg[i].id][k].tasklistID,
-                    state = (uint)TackCompleteState.LINGQU,
+                    state = (uint)TASK_STATE.TS_CANREWAED,
                     king = (uint)TaskTypeEnum.SUBMIT_HERO,
                 });
             }

@@ -361,7 +361,7 @@ public class OpponentItem : ItemBase,IZUpdate
         MsgArena.Instance.SetReqArenaFightData(playerInfo.roleId, playerInfo.rank, (uint)myRank);
 
         // The arena level is chosen at random from every checkpoint of the Arena type.
-        uint checkpointID = ALDAREX.GameDataMgr.levelData.GetRandomIdByList(ALDAREX.GameDataMgr.levelData.GetCheckpointCfgListByBigType((uint)CheckpointBigType.Arena));
+        uint checkpointID = ALDAREX.GameDataMgr.levelData.GetRandomIdByList(ALDAREX.GameDataMgr.levelData.GetCheckpointCfgListByBigType((int)FunctionType.Arena));
         ALDAREX.LevelMgr.EnterCheckPoint(checkpointID, "", COUNTRY.NONE, OFFICE_NAME.NONE, "", 0, 0, "",false,FunctionFightType.FFT_None);
     }
 

@@ -442,7 +442,7 @@ public class PeakTrialData : IZUpdate
     //根据对应的id获取战斗力
     public int GetIDForPower(int id)
     {
-        JSCDFSLCheckpointCfg checkCfg = CfgMgr.Instance.GetCheckpointCfg(id);
+        JSCCheckpointCfg checkCfg = CfgMgr.Instance.GetCheckpointCfg(id);
         return checkCfg.power;
     }
 

@@ -101,7 +101,7 @@ public class PeakTrialItem : ItemBase
 				icons[0].GoodsIcon.SetGoodNum((uint)data.chapterCfg.item_num1);
 				icons[0].GoodsIcon.SetColor(data.state != 0);
 				icons[0].GoodsIcon.SetScale(0.7f);
-				icons[0].GoodsIcon.SetTipsFace(active: true);
+				icons[0].GoodsIcon.SetTipsFace(true);
 			});
 		}
 		if (data.chapterCfg.reward_item2 > 0)
@@ -112,7 +112,7 @@ public class PeakTrialItem : ItemBase
 				icons[1].GoodsIcon.SetGoodNum((uint)data.chapterCfg.item_num2);
 				icons[1].GoodsIcon.SetColor(data.state != 0);
 				icons[1].GoodsIcon.SetScale(0.7f);
-				icons[1].GoodsIcon.SetTipsFace(active: true);
+				icons[1].GoodsIcon.SetTipsFace(true);
 			});
 		}
 		if (data.chapterCfg.reward_item3 > 0)
@@ -123,7 +123,7 @@ public class PeakTrialItem : ItemBase
 				icons[2].GoodsIcon.SetGoodNum((uint)data.chapterCfg.item_num3);
 				icons[2].GoodsIcon.SetColor(data.state != 0);
 				icons[2].GoodsIcon.SetScale(0.7f);
-				icons[2].GoodsIcon.SetTipsFace(active: true);
+				icons[2].GoodsIcon.SetTipsFace(true);
 			});
 		}
 		LockIcon(data.state != 0);

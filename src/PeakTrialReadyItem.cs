@@ -94,7 +94,7 @@ public class PeakTrialReadyItem : ItemBase
 			{
 				InsIcon.HeroIcon.Init("tubiao_weizhi", HeroData.GetIconQuatily(HERO_EVOLVE_LEVEL.HERO_EVOLVE_THIRD_STAR), HeroData.GetIconBasemap(HERO_EVOLVE_LEVEL.HERO_EVOLVE_THIRD_STAR));
 				InsIcon.HeroIcon.LockIcon(active: true);
-				InsIcon.HeroIcon.SetGardeShow(active: false);
+				InsIcon.HeroIcon.SetGardeShow(false);
 			});
 		}
 		else

@@ -102,6 +102,9 @@ public class CheckPointUnit
 	public uint surpEnterCount; // 剩余挑战次数
 	public CHECK_POINT_STATE state;
 
+	// cfg.type of a chapter's large checkpoint (LevelMgr.CanEnterCP_largeCheckPoint: type 6).
+	public enum CheckPointSigne { ISSTAGE = 6 }
+
 	public CheckPointUnit(uint checkId)
 	{
 		id = checkId;

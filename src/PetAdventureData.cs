@@ -445,7 +445,7 @@ public class PetAdventureData
     {
         PetAdvRewardData data = GetAdvPetInMap(sceneID);
         // An area is free only if it is open by level as well as empty or idle.
-        return (data == null || data.state == AdventureState.NoBattle) && isSceneOpening(sceneID);
+        return (data == null || data.state == AdventureState.DontBattle) && isSceneOpening(sceneID);
     }
     public bool isSceneOkPet(int sceneID)
     {

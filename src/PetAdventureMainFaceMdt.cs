@@ -293,7 +293,7 @@ public class PetAdventureMainFaceMdt : MediatorBase<PetAdventureMainFaceView>, I
 		propIcon.SetIconType(absIndex, delegate(int ii)
 		{
 			propIcon.GoodsIcon.Initialize(data.previewPropList[ii].id);
-			propIcon.GoodsIcon.SetTipsFace(active: true);
+			propIcon.GoodsIcon.SetTipsFace(true);
 		});
 	}
 

@@ -38,7 +38,7 @@ public class PetAwakenWindow : UI.MediatorBase<PetAwakeWindowPanel>
     public override void OnInit()
     {
         // 背景适配
-        JSUtil.SetAnchor(view.SpriteBG_sp,340, -480, -2, 2, go, UIAnchor.side.Left);
+        JSUtil.SetAnchor(view.SpriteBG_sp,340, -480, -2, 2, go, (int)UIAnchor.Side.Left);
         Insicon01_inicon = new InstanceIconItem(view.Insicon01_inicon.transform, IconType.Icon_pet);
         Insicon02_inicon = new InstanceIconItem(view.Insicon02_inicon.transform, IconType.Icon_pet);
     }

@@ -41,7 +41,7 @@ public class PetComposeFaceMdt : UI.MediatorBase<PetComposeUIPanel>
     public override void OnInit()
     {
         // 背景适配
-        JSUtil.SetAnchor(view.Texture_BG_go.GetComponent<UITexture>(), 540, -540, -2, 2, go, UIAnchor.side.Left);
+        JSUtil.SetAnchor(view.Texture_BG_go.GetComponent<UITexture>(), 540, -540, -2, 2, go, (int)UIAnchor.Side.Left);
 
         // 监听关闭面板按钮
         UIEventListener.Get(view.Button_close_go).onClick = OnOkPanel;

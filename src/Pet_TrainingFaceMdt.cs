@@ -561,7 +561,7 @@ public class Pet_TrainingFaceMdt : MediatorBase<Pet_Training_UIPanel>
     {
         UIEventListener.Get(view.decomposition_go.gameObject).onClick = delegate (GameObject go)
         {
-            if (ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FunctionID.FUNC_DECOMPOSE, true))
+            if (ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_ID.FUNC_DECOMPOSE, true))
             {
                 ALDAREX.GameDataMgr.recoveryData.recoveryType = RecoveryData.RecoveryType.Pet_beReborn;
                 ALDAREX.FaceCenter.OpenRecoveryFace();

@@ -1066,7 +1066,7 @@ public class PlayerData
             {
                 ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(20007)
                     , DialogType.None
-                    , new Action[] { () => { ALDAREX.FaceCenter.OpenExchangeFace(ExchangeUIData.EXCHANG_TYPE.ET_TO_COPPER,(uint)ExchangeUIData.EXCHANGE_LEVEL.ETL_WULIN); } }
+                    , new Action[] { () => { ALDAREX.FaceCenter.OpenExchangeFace(ExchangeUIData.EXCHANG_TYPE.ET_TO_COPPER,ExchangeUIData.EXCHANGE_COPPER_ID); } }
                     , str, false, false);
                 return false;
             }

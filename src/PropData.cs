@@ -31,7 +31,7 @@ public class PropData
     public string tipsStr;
     public string tipsInfoStr;
     public int rewardChoiceIndex = 0;
-    public UsingPropFaceType usingPropFaceType = UsingPropFaceType.ICON;
+    public UsingPropFaceType usingPropFaceType = UsingPropFaceType.Prop;
     public ActivityTaskUnit rechangeActivityTask;
 
     public RewardPanelType curRewardPanelType = RewardPanelType.UNIVERSAL;

@@ -211,6 +211,6 @@ public class ProvingGroundsFaceMdt : MediatorBase<ProvingGroundsFaceView>
         // The price is that of the next purchase, numbered from the count already bought.
         JSCGoodsVipPiceCfg piceCfg = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgListByGoodIdAndCount(goodId, (int)curGoodTimes + 1);
         // The purchase request is sent only if the gold check passes when the player confirms.
-        ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50168, piceCfg.curPrice_1, 1), DialogType.TowButton, new System.Action[] { () => { if(ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)piceCfg.curPrice_1))MsgProvingGrounds.Instance.Req12071(); } });
+        ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50168, piceCfg.curPrice_1, 1), DialogType.Cancel_Sure, new System.Action[] { () => { if(ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)piceCfg.curPrice_1))MsgProvingGrounds.Instance.Req12071(); } });
     }
 }

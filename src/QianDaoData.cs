@@ -64,6 +64,10 @@ public class QianDaoData
         }
         return null;
     }
+    // dayGiftStatus: 1 can check in, 2 makeup, 3 already checked in (see QianDaoItem).
+    public enum QianDaoStatus { CanGet = 1, HasGet = 3 }
+    // totalGiftFlag: taken to read like dayGiftStatus (no file gives its values).
+    public enum TotalGiftStatus { CanGet = 1 }
     public class JiangLi
     {
         public uint itemID;

@@ -299,7 +299,7 @@ public class QuickSweepFaceMdt : MediatorBase<QuickSweepUIPanel>, IZUpdate
         // A further reward request is made only while sweep buff uses remain.
         if (ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.sweepBuffTimes > 0)
         {
-            MsgKruunu.Instance.Req12031(1);
+            MsgKruunu.Instance.Req12031(1, null);
         }
         
     }

@@ -131,7 +131,7 @@ public class RecoveryData
         list = GetCurSeleteEquipList();
         for (int i = 0; i < list.Count; i++)
         {
-            if (ALDAREX.GameDataMgr.equipData.GetEquipUnit(list[i]).Quatily >= Quality.RED)
+            if (ALDAREX.GameDataMgr.equipData.GetEquipUnit(list[i]).Quatily >= PROP_QUATILY.RED)
             {
                 return true;
             }
@@ -146,7 +146,7 @@ public class RecoveryData
         {
             if (CurSeleteGodEquipList[i].id != 0)
             {
-                if (ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(CurSeleteGodEquipList[i].id, 0).Quatily >= Quality.RED)
+                if (ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(CurSeleteGodEquipList[i].id, 0).Quatily >= PROP_QUATILY.RED)
                 {
                     return true;
                 }
@@ -1228,7 +1228,7 @@ public class RecoveryData
         bool higher = (ALDAREX.GameDataMgr.playerData.Level >= 40);
         for (int i = 0; i < all.Count; i++)
         {
-            if (all[i].Quatily <= Quality.RED && list.Count < 5)
+            if (all[i].Quatily <= PROP_QUATILY.RED && list.Count < 5)
             {
                 if(higher)
                 {
@@ -1271,7 +1271,7 @@ public class RecoveryData
         {
             // Only items below ORANGE are taken, at most 5. Unused slots stay 0, which marks them
             // empty.
-            if ((int)AllGodList[i].Quatily < (int)Quality.ORANGE)
+            if ((int)AllGodList[i].Quatily < (int)PROP_QUATILY.ORANGE)
             {
                 recoveryIds[index] = AllGodList[i].id;
                 index++;
@@ -1469,7 +1469,7 @@ public class RecoveryData
     public bool isRecoveryEquipRedHint()
     {
         // No badge while the recovery function is locked.
-        bool isOpen = ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FunctionUnit.FUNCTION.RECOVERY, false);
+        bool isOpen = ALDAREX.GameDataMgr.functionData.IsOpenFunction((int)FUNCTION_ID.RECOVERY, false);
         if (!isOpen)
         {
             return false;

@@ -207,13 +207,13 @@ public class ReturnGiftsFaceMdt : UI.MediatorBase<ReturnGiftsFaceView>, IZUpdate
         switch (data.curSeleteType)
         {
             case ActitityType.CumulativeLogin:
-                if (data.curSeleteTaskUnit.buttonState == ActivityButtonState.noHas)
+                if (data.curSeleteTaskUnit.buttonState == ActivityButtonState.isCanReward)
                 {
                     MsgActivity.Instance.ReqCumulativeLoginInfo(data.curSeleteTaskUnit.activityID);
                 }
                 break;
             case ActitityType.ChallengeGift:
-                if (data.curSeleteTaskUnit.buttonState == ActivityButtonState.noHas)
+                if (data.curSeleteTaskUnit.buttonState == ActivityButtonState.isCanReward)
                 {
                     MsgTask.Instance.ReqTaskReward((uint)data.curSeleteTaskUnit.id, 3u);
                 }
@@ -234,7 +234,7 @@ public class ReturnGiftsFaceMdt : UI.MediatorBase<ReturnGiftsFaceView>, IZUpdate
                 }
                 break;
             case ActitityType.EveryDayRecharge:
-                if (data.curSeleteTaskUnit.buttonState == ActivityButtonState.noHas)
+                if (data.curSeleteTaskUnit.buttonState == ActivityButtonState.isCanReward)
                 {
                     MsgActivity.Instance.ReqReceiveEveryDarrecharge((uint)data.curSeleteTaskUnit.activityID, (uint)data.curSeleteTaskUnit.id);
                 }

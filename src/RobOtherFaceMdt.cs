@@ -84,7 +84,7 @@ public class RobOtherFaceMdt : UI.MediatorBase<RobOtherFaceView>, IZUpdate
 				GameObject_Hierarchy.ChangeParent(gameObject2, view.Grid_grd.gameObject);
 				RobOtherItem robOtherItem2 = new RobOtherItem();
 				robOtherItem2.OnAwake(gameObject2);
-				robOtherItem2.InitRobotData(robot[j], itemId, isboss: false);
+				robOtherItem2.InitRobotData(robot[j], itemId);
 				robOtherItems.Add(robOtherItem2);
 			}
 		}
@@ -107,12 +107,12 @@ public class RobOtherFaceMdt : UI.MediatorBase<RobOtherFaceView>, IZUpdate
 			view.Grid_grd.transform.localPosition = new UnityEngine.Vector3(0f, 156f, 0f);
 			if (btnPath == "1")
 			{
-				((RobOtherItem)robOtherItems[2]).SetGuide(isguide: true);
+				((RobOtherItem)robOtherItems[2]).SetGuide(isGuide: true);
 				return ((RobOtherItem)robOtherItems[2]).Button_RobOnce_go.transform;
 			}
 			if (btnPath == "2")
 			{
-				((RobOtherItem)robOtherItems[2]).SetGuide(isguide: true);
+				((RobOtherItem)robOtherItems[2]).SetGuide(isGuide: true);
 				return ((RobOtherItem)robOtherItems[2]).Button_RobFive_go.transform;
 			}
 		}

@@ -140,9 +140,9 @@ public class RuneResolveFaceMdt : UI.MediatorBase<RuneResolveFaceview>
         // Only the quality-driven selection passes QualityLv, so the cell can show it differently
         // from manual picks.
         if (showQuality)
-            item.Init(InstanceIconItem.IconType.Icon_rune, null, itemList[index], QualityLv);
+            item.Init(2, null, itemList[index], QualityLv);
         else
-            item.Init(InstanceIconItem.IconType.Icon_rune, null, itemList[index]);
+            item.Init(2, null, itemList[index]);
     }
     #endregion
 
@@ -319,14 +319,12 @@ public class RuneResolveFaceMdt : UI.MediatorBase<RuneResolveFaceview>
                 ALDAREX.FaceCenter.OpenDialogFace(
                     content:JSUtil.FormatUIString(300077),
                     dialogType:DialogType.None,
-                    funcArr: new System.Action[] {
+                    backCalls: new System.Action[] {
                         () => {
                             MsgTotem.Instance.ReqRuneResolve(choiceList);
                         },
                     },
-                    strs: new string[] { JSUtil.FormatUIString(1003), JSUtil.FormatUIString(1004) },
-                    isBlinkArrowBtn: true,
-                    isShowFastBuy: false);
+                    parms: new string[] { JSUtil.FormatUIString(1003), JSUtil.FormatUIString(1004) });
                 // The return stops the direct request below, so a confirmed breakdown is sent only
                 // once.
                 return;

@@ -65,7 +65,7 @@ public class RuneShopFaceMdt : UI.MediatorBase<RuneShopFaceView>
         string[] info = prposeStr.Split(',');
         for (int i = 0; i < itemList.Length; ++i)
         {
-            itemList[i] = new InstanceIconItem(view.probably_grd.transform.GetChild(i), InstanceIconItem.IconType.Icon_goods);
+            itemList[i] = new InstanceIconItem(view.probably_grd.transform.GetChild(i), IconType.Icon_goods);
             // The callback uses the index it is given, not the loop variable, so each cell gets
             // its own id from the list.
             itemList[i].SetIconType(i, (ii) =>

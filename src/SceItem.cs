@@ -76,7 +76,7 @@ public class SceItem : UI.ItemBase
         {
             case (int)FunctionType.SCE:
                 {
-                    if (checkPoint.cfg.type == (int)CHECKPOINT_TYPE.LARGE)
+                    if (checkPoint.cfg.type == (int)CheckPointType.CPT_large)
                         Init_large();
                     else
                         Init_big();
@@ -157,7 +157,7 @@ public class SceItem : UI.ItemBase
         {
             case (int)FunctionType.SCE:
                 {
-                    if (checkPoint.cfg.type == (int)CHECKPOINT_TYPE.LARGE)
+                    if (checkPoint.cfg.type == (int)CheckPointType.CPT_large)
                         Refresh_large();
                     else
                         Refresh_big();

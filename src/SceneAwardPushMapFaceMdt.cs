@@ -134,7 +134,7 @@ public class SceneAwardPushMapFaceMdt : UI.MediatorBase<SceAwardPushMapPanel>, I
         itemGo.transform.localPosition = new Vector3(0, -208 * (posIndex - 0.5f));
         SweepItem item = new SweepItem();
         item.OnAwake(itemGo);
-        item.UpdateView(data, posIndex);
+        item.UpdateView(data, posIndex, true);
         _itemList.Add(item);
 
         if (posIndex > SHOW_ITEM_MAX_NUM)

@@ -825,7 +825,7 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
     public override Transform GetGuideBtnTr(int type, uint itemID, string btnPath)
     {
         Transform btnTrans = null;
-        if (type == (int)BTN_TYPE.BT_LEVEL_ITEM)
+        if (type == (int)GuideBtnType.BT_LEVEL_ITEM)
         {
             List<SceItem> itemList = _sLevelList[_curChapter.cfg.index].SceItemList;
             for (int i = 0; i < itemList.Count; i++)

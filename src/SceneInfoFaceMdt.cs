@@ -387,7 +387,7 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
     private bool IsCheckSweepTenOpen()
     {
         VipUnit unit = ALDAREX.GameDataMgr.vipData.GetVipUnit();
-        int funLimit = CfgMgr.Instance.GetFunctionCfg((int)FUNCTION_OPEN.SW_SWEEP10).level;
+        int funLimit = CfgMgr.Instance.GetFunctionCfg((int)FUNCTION_ID.SW_SWEEP10).level;
         // Ten-sweep is refused only when both the VIP tier and the player level fall short; either
         // one alone unlocks it.
         if (!unit.cfg.sweep && ALDAREX.GameDataMgr.playerData.Level < funLimit)

@@ -162,7 +162,7 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
 
         SweepItem item = new SweepItem();
         item.OnAwake(go);
-        item.UpdateView(data, posIndex);
+        item.UpdateView(data, posIndex, false);
         _itemList.Add(item);
 
         // The first two rows fit in view; each later row adds one scroll step.

@@ -139,7 +139,7 @@ public class SelectPetFaceMdt : MediatorBase<SelectPetFaceView>
             if (PetAdventureData.isPetAdving(petUt))
             {
                 FLOAT_TEXT_ID floater = (FLOAT_TEXT_ID) 1;
-                ZMG.FloatTextMgr.FloatText(floater, 0, JSUtil.FormatUIString(200044, PetsData.GetPetName(petUt.Name, petUt.cfg.quatily)));
+                ZMG.FloatTextMgr.FloatText(floater, 0, JSUtil.FormatUIString(200044, PetsData.GetPetName(petUt.Name, petUt.cfg.quatily, 0)));
             }
             else
             {

@@ -30,8 +30,8 @@ public class ShaiziReward : ItemBase
         _heroIcon.enabled = false;
         _icon.enabled = false;
 
-        if (cfg.type == (int)PROP_TYPE.PROP_TYPE_HERO_0 ||
-            cfg.type == (int)PROP_TYPE.PROP_TYPE_HERO_1)
+        if (cfg.type == (int)PROP_TYPE.PT_HERO_CHIP ||
+            cfg.type == (int)PROP_TYPE.PT_HERO)
         {
             _heroIcon.enabled = true;
             _heroIcon.spriteName = cfg.icon;

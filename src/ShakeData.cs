@@ -113,7 +113,7 @@ public class ShakeData: IZUpdate
 
     public bool CanShake()
     {
-        if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction((int) JSConstData.FunctionCfgID.SHAKEBOX, false))
+        if (!ALDAREX.GameDataMgr.functionData.IsOpenFunction((int) FUNCTION_ID.FUNCTION_ID_SHAKE, false))
         {
             return false;
         }
@@ -171,8 +171,8 @@ public class ShakeData: IZUpdate
         uint newLevel = (uint) ev.arg1;
         // Asks for data only on the level-up that crosses the shake box's unlock level, not on
         // later level-ups.
-        if (oldLevel < CfgMgr.Instance.GetFunctionCfg((int) JSConstData.FunctionCfgID.SHAKEBOX).level &&
-            newLevel >= CfgMgr.Instance.GetFunctionCfg((int) JSConstData.FunctionCfgID.SHAKEBOX).level)
+        if (oldLevel < CfgMgr.Instance.GetFunctionCfg((int) FUNCTION_ID.FUNCTION_ID_SHAKE).level &&
+            newLevel >= CfgMgr.Instance.GetFunctionCfg((int) FUNCTION_ID.FUNCTION_ID_SHAKE).level)
         {
             MsgShake.Instance.ReqShakeData();
         }

@@ -104,11 +104,11 @@ public class ShiLiGuanLiCaoZuoFaceMdt : MediatorBase<ShiLiGuanLiCaoZuoFaceView>
     {
         // Expulsion runs only from the confirm callback. After the request it closes the rank
         // settings panel as well as this one, since both refer to the expelled member.
-        ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(60049), DialogType.Cancel_Sure, cancalDel: null, sureDel: () => {
+        ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(60049), DialogType.Cancel_Sure, new System.Action[] { () => {
             MsgShiLi.Instance.ReqtiChuGongHui(chengYuanId);
             ALDAREX.FaceCenter.CloseShiLiQuanXianSheZhi();
             ALDAREX.FaceCenter.CloseShiLiGuanLiCaoZuo();
-        }, isShowClose: false, isShowResIds: true, ViewID: 0);
+        } }, isCloseBtn: false);
 
     }
     /// <summary>

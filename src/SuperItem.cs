@@ -109,7 +109,7 @@ public class SuperItem : ItemBase, IZUpdate
         m_flash.gameObject.SetActive(false);
         isHuiMask = false;
         // Friend-mode NPC units use the NPC icon style, as regular NPCs do.
-        if (entity.unitType == EntityEnum.UnitType.Npc || (ALDAREX.LevelMgr.functionType == (int)FunctionState.FunctionState_FRIND && entity.unitType == EntityEnum.UnitType.FriendsNpc))
+        if (entity.unitType == EntityEnum.UnitType.Npc || (ALDAREX.LevelMgr.functionType == (int)FunctionType.FriendBoss && entity.unitType == EntityEnum.UnitType.FriendsNpc))
         {
             m_Icon.UpdateIconType(IconType.Icon_npc);
             m_Icon.SetIconType(()=> {

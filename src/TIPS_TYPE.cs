@@ -1,5 +1,5 @@
 /// <summary>
-/// Values run 0 to 11 in declared order, so TP_HaremChildSkill is 11.
+/// Values run 0 to 11 in declared order, so TP_HaremChildSkill is 11; TP_None, no tip yet, is -1.
 /// </summary>
 public enum TIPS_TYPE
 {
@@ -14,5 +14,6 @@ public enum TIPS_TYPE
 	TP_Hallows,
 	TP_Beauty,
 	TP_LoyaltySoul,
-	TP_HaremChildSkill
+	TP_HaremChildSkill,
+	TP_None = -1
 }

@@ -123,7 +123,7 @@ public class TaixuInfoFaceMdt : UI.MediatorBase<TaixuInfoUIPanel>
             }
         }
 
-        LootCfg lootCfg = CfgMgr.Instance.GetLootCfg(_curCheck.cfg.dropId);
+        JSCLootCfg lootCfg = CfgMgr.Instance.GetLootCfg(_curCheck.cfg.dropId);
         // Only maxcount1 of the loot entry is shown as the reward count.
         view.Label_reward_num_txt.text = EString.EFormat("x{0}", lootCfg.maxcount1);
 
@@ -171,8 +171,8 @@ public class TaixuInfoFaceMdt : UI.MediatorBase<TaixuInfoUIPanel>
         // Checks run in this order and stop at the first failure; the listener is added only once
         // all pass, so a refused click leaves nothing registered.
         if (!ALDAREX.LevelMgr.IsSweepOpening(_curCheck, true, false)) return;
-        if (!ALDAREX.LevelMgr.CanEnterCP_bigCount(_curCheck)) return;
-        if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck)) return;
+        if (!ALDAREX.LevelMgr.CanEnterCP_bigCount(_curCheck, 1, true)) return;
+        if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck, 1, true)) return;
 
         CEvent.ZEventCenter.AddEventListener("EV_CHPATER_SWEEP", ResSweep);
         MsgLevel.Instance.ReqChapterSweep(_curCheck.id, 1,1);

@@ -610,10 +610,10 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		// The relic hint is only computed on the player's own lineup. Otherwise it stays false.
 		state3 = ((_openTheway == 0) ? ALDAREX.GameDataMgr.hallowsData.IsCanChangeOrForingHallowsOne(_curHero) : state3);
 		state4 = ALDAREX.GameDataMgr.heroData.CanLoyaltySoulUpdate(_curHero.id);
-		Notify_hallows_ny.SetShowState(_openTheway == 0 && ALDAREX.GameDataMgr.functionData.IsOpenFunction(122, showTips: false) && state3);
+		Notify_hallows_ny.SetShowState(_openTheway == 0 && ALDAREX.GameDataMgr.functionData.IsOpenFunction(122, isTip: false) && state3);
 		Notify_exchangeEquip_ny.SetShowState(state);
 		Notify_onceStrengthen_ny.SetShowState(state2);
-		Notify_Loyalty_ny.SetShowState(ALDAREX.GameDataMgr.functionData.IsOpenFunction(133, showTips: false) && state4);
+		Notify_Loyalty_ny.SetShowState(ALDAREX.GameDataMgr.functionData.IsOpenFunction(133, isTip: false) && state4);
 	}
 
 	private void RefreshPetRedPoint()
@@ -1672,7 +1672,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			}
 			// Heroes in the RESCUE state are added after the formation entries with location 0.
 			// SetHeroParent places location 0 in the unFight grid.
-			List<HeroUnit> heroList = ALDAREX.GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.HC_ALL, isUseFilter: false, isSort: false);
+			List<HeroUnit> heroList = ALDAREX.GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.HC_ALL);
 			for (int j = 0; j < heroList.Count; j++)
 			{
 				if (heroList[j].state == HERO_STATE.RESCUE)
@@ -1732,7 +1732,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		}
 		else
 		{
-			EDebug.Log("新手引导--获取阵容界面的动态按钮类型错误或者界面ID---即param2或param1错误", without_stack: false);
+			EDebug.Log("新手引导--获取阵容界面的动态按钮类型错误或者界面ID---即param2或param1错误", false);
 		}
 		return result;
 	}

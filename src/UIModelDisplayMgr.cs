@@ -63,6 +63,16 @@ public class UIModelDisplayMgr
 		}
 	}
 
+	/// <summary>Plays a named animation once; hero and monster models are kept alike here.</summary>
+	public void PlayAniamtion(UIModelDisplayType type, int id, string aniName, bool isHero)
+	{
+		AnimationRunner runner = GetCurModelAnimation(type, id);
+		if (runner != null)
+		{
+			runner.Play(aniName, 0f, false);
+		}
+	}
+
 	public void PlayMonsterAniamtion(UIModelDisplayType type, int id, AnimationRunner.AniType aniType)
 	{
 		PlayAniamtion(type, id, aniType);

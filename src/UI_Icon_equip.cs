@@ -249,7 +249,7 @@ public class UI_Icon_equip : UI_Icon
                 return;
             }
             starsLv = (int)equipUnit.starsLv;
-            if (!equipUnit.isHaveUpstars())
+            if (!equipUnit.isHaveUpstars(false))
             {
                 starsLv = 0;
             }

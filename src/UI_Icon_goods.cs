@@ -574,7 +574,7 @@ public class UI_Icon_goods : UI_Icon
         SetGoodNum(prop.num);
     }
 
-    public void SetTipsFace(bool isOpen)
+    public void SetTipsFace(bool isOpen = true)
     {
         // During the guide, colliders and handlers are left untouched, so a guide step's own input
         // setup is not overwritten.

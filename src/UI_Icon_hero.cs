@@ -227,6 +227,10 @@ public class UI_Icon_hero : UI_Icon
     {
         SetActiveStars(star, 0);
     }
+    public void SetActiveStars(int[] starAndAwaken)
+    {
+        SetActiveStars(starAndAwaken[0], starAndAwaken[1]);
+    }
     public void SetActiveStars(int star,int awaken)
     {
         // Nothing to show hides the whole grid; the else branch must re-enable it for reused

@@ -219,7 +219,7 @@ public class UI_Icon_player : UI_Icon, IZUpdate {
     /// </summary>
     public void ShowPlayerOffice(COUNTRY count, OFFICE_NAME office) {
         // Normal office has no title; the label keeps whatever state it had.
-        if (office == OFFICE_NAME.NOMAL) {
+        if (office == OFFICE_NAME.NONE) {
             return;
         }
         string officeName = FightForData.GetOfficeName(count, office);

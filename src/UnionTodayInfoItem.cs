@@ -62,7 +62,7 @@ public class UnionTodayInfoItem : UI.ItemBase
     private void SetTxtColor() {
         // Each column is tinted only when it is the active sort; the rest are reset to white
         // because rows are reused.
-        Contribution_txt.color = _data.SortType == UnionSortType.Active ? clickColor : Color.white;
+        Contribution_txt.color = _data.SortType == UnionSortType.Contribution ? clickColor : Color.white;
         IncentivePre_txt.color = _data.SortType == UnionSortType.Incentive ? clickColor : Color.white;
         Coal_txt.color = _data.SortType == UnionSortType.Coal ? clickColor : Color.white;
         AttEnemy_txt.color = _data.SortType == UnionSortType.AttEnemy ? clickColor : Color.white;

@@ -241,7 +241,7 @@ public class WanJiaXinXiFaceMdt : MediatorBase<WanJiaXinXiFaceView>
     }
     private void siLiaoClick(GameObject go)
     {
-        if (ALDAREX.GameDataMgr.liaoTianData.IsChatLimit(protoc.ChatType.privateChat, true))
+        if (ALDAREX.GameDataMgr.liaoTianData.IsChatLimit(ChatType.privateChat, true))
         {
             return;
         }
@@ -259,7 +259,7 @@ public class WanJiaXinXiFaceMdt : MediatorBase<WanJiaXinXiFaceView>
             chatTime = (uint)TimeMgr.serverTime
         });
 
-        ALDAREX.FaceCenter.OpenLiaoTian(protoc.ChatType.privateChat);
+        ALDAREX.FaceCenter.OpenLiaoTian(ChatType.privateChat);
         ALDAREX.FaceCenter.CloseWanJiaXinXi();
     }
 

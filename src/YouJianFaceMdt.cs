@@ -53,7 +53,7 @@ public class YouJianFaceMdt : MediatorBase<YouJianFaceView> {
 
     void yiJianShanChuClick(GameObject go) {
         // Deleting all asks for confirmation first; claiming all does not.
-        ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(600073), DialogType.Cancel_Sure, YouJianShanChu);
+        ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(600073), DialogType.Cancel_Sure, new System.Action[] { YouJianShanChu });
     }
 
     void YouJianShanChu() {

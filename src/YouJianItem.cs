@@ -29,7 +29,7 @@ public class YouJianItem : UI.ItemBase {
     public override void OnDestroy()
     {
         // The row's GameObject is destroyed together with the item.
-        Destroy(mTransform.gameObject);
+        GameObject.Destroy(mTransform.gameObject);
         base.OnDestroy();
         biaoTi_txt = null;
         faJianRen_txt = null;

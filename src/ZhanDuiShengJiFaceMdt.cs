@@ -41,7 +41,7 @@ public class ZhanDuiShengJiFaceMdt : UI.MediatorBase<ZhanDuiShengJiFaceView>
 
     public override void OnInit()
     {
-        JSUtil.SetAnchor(view.mTransform.Find("bg_go/BG").GetComponent<UIWidget>(), 298f, -374f, -2f, 2f, go, 2);
+        JSUtil.SetAnchor(view.mTransform.Find("bg_go/BG").GetComponent<UIWidget>(), 298, -374, -2, 2, go, 2);
     }
 
     public override void OnDestroy()

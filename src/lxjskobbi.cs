@@ -44,8 +44,8 @@ public class WinFaceMdt : UI.MediatorBase<WinFaceView>, IZUpdate
         // Uses the same _heroId that OnOpen attached, so the model hidden here is the one that was
         // shown.
         UIModelDisplayMgr.Instance.SetActive(UIModelDisplayType.WinFace,_heroId,false);
-        ZEventCenter.RemoveEventListener(MsgLevel.EV_MINGJIANGCE_ENTER_COUNT, ResMingjiangceRest);
-        ZEventCenter.RemoveEventListener(MsgLevel.EV_MINGJIANGCE_ENTER_COUNT, ResMingjiangceNext);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_MINGJIANGCE_ENTER_COUNT, ResMingjiangceRest);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_MINGJIANGCE_ENTER_COUNT, ResMingjiangceNext);
     }
     public override void OnOpen()
     {
@@ -110,7 +110,7 @@ public class WinFaceMdt : UI.MediatorBase<WinFaceView>, IZUpdate
         {
             // The listener is added before the request so the reply cannot be missed.
             // ResMingjiangceRest removes itself, so one reply causes one entry.
-            ZEventCenter.AddEventListener(MsgLevel.EV_MINGJIANGCE_ENTER_COUNT, ResMingjiangceRest);
+            ZEventCenter.AddEventListener(PanelEventID.EV_MINGJIANGCE_ENTER_COUNT, ResMingjiangceRest);
             MsgLevel.Instance.ReqMingjiangceEnterCount();
         }
     }
@@ -133,7 +133,7 @@ public class WinFaceMdt : UI.MediatorBase<WinFaceView>, IZUpdate
     }
     void ResMingjiangceRest(ZEvent ev)
     {
-        ZEventCenter.RemoveEventListener(MsgLevel.EV_MINGJIANGCE_ENTER_COUNT, ResMingjiangceRest);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_MINGJIANGCE_ENTER_COUNT, ResMingjiangceRest);
         ALDAREX.LevelMgr.EnterCheckPoint(ALDAREX.GameDataMgr.levelData.curMapID);
     }
     /// <summary>
@@ -142,7 +142,7 @@ public class WinFaceMdt : UI.MediatorBase<WinFaceView>, IZUpdate
     /// </summary>
     void ResMingjiangceNext(ZEvent ev)
     {
-        ZEventCenter.RemoveEventListener(MsgLevel.EV_MINGJIANGCE_ENTER_COUNT, ResMingjiangceNext);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_MINGJIANGCE_ENTER_COUNT, ResMingjiangceNext);
         ALDAREX.LevelMgr.EnterCheckPoint((uint)nextId);
     }
     #region 基础&UI

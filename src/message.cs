@@ -6,6 +6,12 @@ public class Message
     public Message()
     {
     }
+
+    /// <summary>
+    /// The route of a request: the number in its class name (Request16403 goes to "16403").
+    /// </summary>
+    [Newtonsoft.Json.JsonIgnore]
+    public string cmd { get { return GetType().Name.Substring("Request".Length); } }
 }
 
 /// <summary>

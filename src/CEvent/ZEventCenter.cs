@@ -44,6 +44,11 @@ namespace CEvent
 			RemoveEventListener(name, func);
 		}
 
+		public static void DispatchEvent(string name, object arg)
+		{
+			DispatchEvent(new ZEvent(name, arg));
+		}
+
 		public static void DispatchEvent(ZEvent ev)
 		{
 			List<EventFunc<ZEvent>> list;

@@ -134,7 +134,7 @@ namespace UI
 			});
 
 			HeroName_txt .text = heroUnit.name;
-			Element_sp.spriteName = HeroData.GetHeroElement ((JSCHerosCfg.HeroElementNature)heroUnit.HeroElement);
+			Element_sp.spriteName = HeroData.GetHeroElement ((HERO_ELEMENT)heroUnit.HeroElement);
 			// Selection is read from the shared data, not kept per card, so recycled cards show
 			// the current state.
 			isSelect = ALDAREX.GameDataMgr.crossArena5V5Data.IsFighting ((int)heroUnit.id);

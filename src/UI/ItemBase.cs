@@ -8,6 +8,12 @@ namespace UI
 		[HideInInspector]
 		public Transform mTransform;
 
+		public GameObject gameObject { get { return mTransform.gameObject; } }
+
+		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
+
+		protected static void Destroy(Object obj) { GameObject.Destroy(obj); }
+
 		public virtual void OnAwake(GameObject viewGO)
 		{
 			mTransform = viewGO.transform;

@@ -41,10 +41,28 @@ public class UIEventListener : MonoBehaviour
         return listener;
     }
 
+    public static UIEventListener Get(GameObject go, SoundID soundID, EButtonClickMode clickMode)
+    {
+        // ShortPress, the only mode, is the ordinary click.
+        return Get(go, (int)soundID);
+    }
+
     public static UIEventListener Get(GameObject go, float clickInterval)
     {
         UIEventListener listener = Get(go);
         listener.clickInterval = clickInterval;
         return listener;
     }
+}
+
+// The click sounds that a listener can be given by name.
+public enum SoundID
+{
+    SoundID_1 = 1
+}
+
+// The press that counts as a click: a short press is an ordinary click.
+public enum EButtonClickMode
+{
+    ShortPress
 }

@@ -20,7 +20,7 @@ namespace UnityEngine
             return null;
         }
 
-        internal static Object Copy(Object original, Transform parent)
+        internal static Object Copy(Object original)
         {
             if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
             Transform source = TransformOf(original);
@@ -35,7 +35,6 @@ namespace UnityEngine
             Transform top = CopyTree(source, map, pairs);
             top.gameObject.name = source.gameObject.name + "(Clone)";
             foreach ((Component from, Component to) in pairs) CopyFields(from, to, from.GetType(), map, 0);
-            if (parent != null) top.SetParent(parent, false);
             foreach (Transform t in top.Walk())
             {
                 t.gameObject.inScene = true;
@@ -54,7 +53,6 @@ namespace UnityEngine
             dst.placeholder = src.placeholder;
             dst.activeFlag = src.activeFlag;
             dst.layer = src.layer;
-            dst.tag = src.tag;
             Transform to = dst.transform;
             to.localPosition = from.localPosition;
             to.localRotation = from.localRotation;

@@ -9,7 +9,6 @@ namespace UnityEngine
     {
         internal MonoBehaviour owner;
         internal IEnumerator routine;
-        internal string methodName;
         internal bool done;
         internal object wait;
         internal float resumeAt;
@@ -36,16 +35,5 @@ namespace UnityEngine
         public bool MoveNext() { return keepWaiting; }
 
         public void Reset() { }
-    }
-
-    public class AsyncOperation : YieldInstruction
-    {
-        internal int readyFrame;
-
-        public bool isDone { get { return Time.frameCount >= readyFrame; } }
-
-        public float progress { get { return isDone ? 1f : 0f; } }
-
-        public bool allowSceneActivation { get; set; } = true;
     }
 }

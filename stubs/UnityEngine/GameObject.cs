@@ -17,11 +17,6 @@ namespace UnityEngine
 
         public GameObject(string name) : this(name, true) { }
 
-        public GameObject(string name, params Type[] components) : this(name, true)
-        {
-            foreach (Type t in components) AddComponent(t);
-        }
-
         internal GameObject(string name, bool inScene)
         {
             this.name = name;
@@ -37,8 +32,6 @@ namespace UnityEngine
         public GameObject gameObject { get { return this; } }
 
         public int layer { get; set; }
-
-        public string tag { get; set; } = "Untagged";
 
         public bool activeSelf { get { return activeFlag; } }
 
@@ -74,11 +67,6 @@ namespace UnityEngine
                 if (pair.Value != pair.Key.Live) PlayerLoop.ActivationChanged(pair.Key, pair.Key.Live);
         }
 
-        public bool CompareTag(string tag)
-        {
-            return this.tag == tag;
-        }
-
         // Components.
 
         public T AddComponent<T>() where T : Component
@@ -86,7 +74,7 @@ namespace UnityEngine
             return (T)AddComponent(typeof(T));
         }
 
-        public Component AddComponent(Type componentType)
+        internal Component AddComponent(Type componentType)
         {
             Component c = (Component)Activator.CreateInstance(componentType, true);
             c.gameObject = this;
@@ -107,7 +95,7 @@ namespace UnityEngine
             return (T)(object)GetComponent(typeof(T));
         }
 
-        public Component GetComponent(Type type)
+        internal Component GetComponent(Type type)
         {
             Component c = Own(type);
             if (c == null && placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
@@ -115,10 +103,17 @@ namespace UnityEngine
             return c;
         }
 
+        /// <summary>The component whose class has that name; a placeholder grows it.</summary>
         public Component GetComponent(string type)
         {
             foreach (Component c in components)
                 if (!c.destroyed && c.GetType().Name == type) return c;
+            if (!placeholder) return null;
+            foreach (System.Reflection.Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type t = a.GetType(type);
+                if (t != null) return GetComponent(t);
+            }
             return null;
         }
 
@@ -132,37 +127,15 @@ namespace UnityEngine
 
         public T GetComponentInChildren<T>()
         {
-            return GetComponentInChildren<T>(false);
-        }
-
-        public T GetComponentInChildren<T>(bool includeInactive)
-        {
-            foreach (T t in GetComponentsInChildren<T>(includeInactive)) return t;
+            foreach (T t in GetComponentsInChildren<T>(false)) return t;
             return default(T);
         }
 
-        public Component GetComponentInChildren(Type type)
-        {
-            Component[] all = GetComponentsInChildren(type, false);
-            return all.Length > 0 ? all[0] : null;
-        }
-
-        public T[] GetComponentsInChildren<T>()
-        {
-            return GetComponentsInChildren<T>(false);
-        }
-
-        public T[] GetComponentsInChildren<T>(bool includeInactive)
+        public T[] GetComponentsInChildren<T>(bool includeInactive = false)
         {
             List<T> list = new List<T>();
             foreach (Component c in GetComponentsInChildren(typeof(T), includeInactive)) list.Add((T)(object)c);
             return list.ToArray();
-        }
-
-        public void GetComponentsInChildren<T>(bool includeInactive, List<T> result)
-        {
-            result.Clear();
-            result.AddRange(GetComponentsInChildren<T>(includeInactive));
         }
 
         internal Component[] GetComponentsInChildren(Type type, bool includeInactive)
@@ -201,26 +174,17 @@ namespace UnityEngine
 
         // Messages.
 
-        public void SendMessage(string methodName)
-        {
-            SendMessage(methodName, null, SendMessageOptions.RequireReceiver);
-        }
-
-        public void SendMessage(string methodName, object value)
-        {
-            SendMessage(methodName, value, SendMessageOptions.RequireReceiver);
-        }
-
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
+            bool received = false;
             foreach (Component c in components.ToArray())
-                if (c is MonoBehaviour b && !b.destroyed) Messages.Send(b, methodName, value);
-        }
-
-        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
-        {
-            foreach (Transform t in ownTransform.Walk())
-                if (t.gameObject.activeInHierarchy) t.gameObject.SendMessage(methodName, parameter, options);
+                if (c is MonoBehaviour b && !b.destroyed && Messages.Has(b, methodName))
+                {
+                    received = true;
+                    Messages.Send(b, methodName, value);
+                }
+            if (!received && options == SendMessageOptions.RequireReceiver)
+                Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
 
         // Finding.
@@ -241,14 +205,6 @@ namespace UnityEngine
                 foreach (Transform t in root.transform.Walk())
                     if (t.gameObject.name == name && t.gameObject.activeInHierarchy) return t.gameObject;
             }
-            return null;
-        }
-
-        public static GameObject FindWithTag(string tag)
-        {
-            foreach (GameObject root in PlayerLoop.Roots)
-                foreach (Transform t in root.transform.Walk())
-                    if (t.gameObject.tag == tag && t.gameObject.activeInHierarchy) return t.gameObject;
             return null;
         }
     }

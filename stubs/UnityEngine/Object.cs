@@ -1,8 +1,6 @@
 // Part of the stand-in for the Unity engine: the base of every engine object.
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -17,11 +15,6 @@ namespace UnityEngine
         {
             get { return objectName; }
             set { objectName = value ?? ""; }
-        }
-
-        public int GetInstanceID()
-        {
-            return instanceId;
         }
 
         public override string ToString()
@@ -78,35 +71,12 @@ namespace UnityEngine
 
         public static Object Instantiate(Object original)
         {
-            return Copier.Copy(original, null);
-        }
-
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            Object copy = Copier.Copy(original, null);
-            Transform t = Copier.TransformOf(copy);
-            if (t != null) { t.position = position; t.rotation = rotation; }
-            return copy;
-        }
-
-        public static Object Instantiate(Object original, Transform parent)
-        {
-            return Copier.Copy(original, parent);
-        }
-
-        public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace)
-        {
-            return Copier.Copy(original, parent);
+            return Copier.Copy(original);
         }
 
         public static T Instantiate<T>(T original) where T : Object
         {
-            return (T)Copier.Copy(original, null);
-        }
-
-        public static T Instantiate<T>(T original, Transform parent) where T : Object
-        {
-            return (T)Copier.Copy(original, parent);
+            return (T)Copier.Copy(original);
         }
 
         // Destroying.
@@ -126,26 +96,10 @@ namespace UnityEngine
             PlayerLoop.DestroyNow(obj);
         }
 
-        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets)
-        {
-            PlayerLoop.DestroyNow(obj);
-        }
-
         public static void DontDestroyOnLoad(Object target)
         {
             Transform t = Copier.TransformOf(target);
             if (t != null) t.root.gameObject.dontDestroyOnLoad = true;
-        }
-
-        public static T FindObjectOfType<T>() where T : Object
-        {
-            return (T)FindObjectOfType(typeof(T));
-        }
-
-        public static Object FindObjectOfType(Type type)
-        {
-            Object[] found = FindObjectsOfType(type);
-            return found.Length > 0 ? found[0] : null;
         }
 
         public static T[] FindObjectsOfType<T>() where T : Object
@@ -153,7 +107,7 @@ namespace UnityEngine
             return Array.ConvertAll(FindObjectsOfType(typeof(T)), o => (T)o);
         }
 
-        public static Object[] FindObjectsOfType(Type type)
+        static Object[] FindObjectsOfType(Type type)
         {
             List<Object> list = new List<Object>();
             foreach (GameObject go in PlayerLoop.Roots)

@@ -8,18 +8,9 @@ namespace UnityEngine
 {
     public static class PlayerLoop
     {
-        sealed class Invocation
-        {
-            internal MonoBehaviour owner;
-            internal string methodName;
-            internal float at;
-            internal float repeat;
-        }
-
         static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
-        static readonly List<Invocation> invocations = new List<Invocation>();
         static readonly List<(Object, float)> destroys = new List<(Object, float)>();
         static int tick = -1;
         static string dataFolder;
@@ -52,17 +43,10 @@ namespace UnityEngine
                 if (!b.destroyed && b.awoken && !b.started && b.isActiveAndEnabled)
                 {
                     b.started = true;
-                    if (Messages.Send(b, "Start", null) is IEnumerator routine) StartCoroutine(b, routine, null);
+                    if (Messages.Send(b, "Start", null) is IEnumerator routine) StartCoroutine(b, routine);
                 }
             foreach (MonoBehaviour b in behaviours.ToArray())
                 if (!b.destroyed && b.started && b.isActiveAndEnabled) Messages.Send(b, "Update", null);
-            foreach (Invocation i in invocations.ToArray())
-            {
-                if (i.at > Time.time + 1e-4f) continue;
-                if (i.repeat >= 0f && !i.owner.destroyed) i.at += Math.Max(i.repeat, Time.deltaTime);
-                else invocations.Remove(i);
-                if (!i.owner.destroyed) Messages.Send(i.owner, i.methodName, null);
-            }
             StepCoroutines(false);
             foreach (MonoBehaviour b in behaviours.ToArray())
                 if (!b.destroyed && b.started && b.isActiveAndEnabled) Messages.Send(b, "LateUpdate", null);
@@ -92,7 +76,6 @@ namespace UnityEngine
             objects.Clear();
             behaviours.Clear();
             coroutines.Clear();
-            invocations.Clear();
             destroys.Clear();
             Resources.Clear();
             SceneManagement.SceneManager.Reset();
@@ -181,7 +164,7 @@ namespace UnityEngine
 
         // Coroutines.
 
-        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
             if (routine == null) return null;
             if (owner.gameObject == null || !owner.gameObject.Live)
@@ -189,7 +172,7 @@ namespace UnityEngine
                 Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
                 return null;
             }
-            Coroutine c = new Coroutine { owner = owner, routine = routine, methodName = methodName };
+            Coroutine c = new Coroutine { owner = owner, routine = routine };
             coroutines.Add(c);
             Step(c);
             return c;
@@ -217,7 +200,7 @@ namespace UnityEngine
             object y = c.routine.Current;
             c.wait = y;
             if (y is WaitForSeconds w) c.resumeAt = Time.time + w.seconds;
-            else if (y is IEnumerator nested && !(y is CustomYieldInstruction)) c.wait = StartCoroutine(c.owner, nested, null);
+            else if (y is IEnumerator nested && !(y is CustomYieldInstruction)) c.wait = StartCoroutine(c.owner, nested);
         }
 
         static bool Ready(Coroutine c, bool endOfFrame)
@@ -229,7 +212,6 @@ namespace UnityEngine
             if (w is WaitForSeconds) return Time.time + 1e-4f >= c.resumeAt;
             if (w is Coroutine k) return k.done;
             if (w is CustomYieldInstruction y) return !y.keepWaiting;
-            if (w is AsyncOperation a) return a.isDone;
             return true;
         }
 
@@ -255,23 +237,6 @@ namespace UnityEngine
                     c.done = true;
                     coroutines.Remove(c);
                 }
-        }
-
-        // Delayed calls.
-
-        internal static void AddInvoke(MonoBehaviour owner, string methodName, float delay, float repeat)
-        {
-            invocations.Add(new Invocation { owner = owner, methodName = methodName, at = Time.time + delay, repeat = repeat });
-        }
-
-        internal static void CancelInvoke(MonoBehaviour owner, string methodName)
-        {
-            invocations.RemoveAll(i => ReferenceEquals(i.owner, owner) && (methodName == null || i.methodName == methodName));
-        }
-
-        internal static bool IsInvoking(MonoBehaviour owner, string methodName)
-        {
-            return invocations.Exists(i => ReferenceEquals(i.owner, owner) && i.methodName == methodName);
         }
     }
 }

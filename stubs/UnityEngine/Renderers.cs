@@ -6,7 +6,6 @@ namespace UnityEngine
         public bool enabled { get; set; } = true;
         public Material material { get; set; }
         public Material sharedMaterial { get; set; }
-        public int sortingOrder { get; set; }
     }
 
     public class SkinnedMeshRenderer : Renderer { }
@@ -39,12 +38,13 @@ namespace UnityEngine
             return new Vector3((local.x / (orthographicSize * aspect) + 1f) / 2f * Screen.width, (local.y / orthographicSize + 1f) / 2f * Screen.height, local.z);
         }
 
+        // No scene is written, so no camera is tagged: the main camera is the first enabled one.
         public static Camera main
         {
             get
             {
                 foreach (Camera c in Object.FindObjectsOfType<Camera>())
-                    if (c.CompareTag("MainCamera")) return c;
+                    if (c.enabled) return c;
                 return null;
             }
         }

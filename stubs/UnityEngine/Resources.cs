@@ -41,6 +41,8 @@ namespace UnityEngine
                 asset = type == typeof(Object) || type == typeof(GameObject) ? go : (Object)go.GetComponent(type);
             }
             else if (type.IsAbstract) asset = null;
+            else if (type == typeof(Material)) asset = new Material((Shader)null);
+            else if (type == typeof(Texture2D)) asset = new Texture2D(0, 0);
             else asset = (Object)Activator.CreateInstance(type, true);
             if (asset != null && !(asset is Component)) asset.name = name;
             return asset;

@@ -14,8 +14,6 @@ namespace UnityEngine
 
         public static float deltaTime { get { return FrameTime * scale; } }
 
-        public static float unscaledDeltaTime { get { return FrameTime; } }
-
         public static float timeScale
         {
             get { return scale; }

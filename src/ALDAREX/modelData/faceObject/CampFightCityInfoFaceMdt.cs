@@ -32,7 +32,7 @@ using UnityEngine;
             // A fresh item is created for each team on every open; OnClose clears them again so
             // they do not pile up.
             for( int i = 0; i < teamDataList.Count; ++i ) {
-                var go = GameObject.Instantiate( GetPrefab( "UI/CampFightUI/Teams/CFTeamItem.prefab" ) );
+                var go = GameObject.Instantiate( Ixlarel.Asset.AssetMgr.GetLoadedAsset<GameObject>( "UI/CampFightUI/Teams/CFTeamItem.prefab" ) );
                 go.ChangeParent( view.Grid_team_grd.gameObject );
                 var item = new CFTeamItem();
                 item.OnAwake( go );

@@ -1,0 +1,9 @@
+/// <summary>
+/// The state of a beauty boss; one not born yet can not be attacked.
+/// </summary>
+public enum BossState
+{
+	Not_Birth,
+	Birth,
+	Dead
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Ids of checkpoints that the code names.
+/// </summary>
+public enum CHECKID
+{
+	CHECKID_MYHOUSE = 1
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// The kind of a system notice added to the chat.
+/// </summary>
+public enum ChatInfoType
+{
+	System_Send = 1
+}

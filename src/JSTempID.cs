@@ -1,0 +1,7 @@
+/// <summary>
+/// Floating texts of the card screen, as the FLOAT_TEXT_ID kinds they are shown with.
+/// </summary>
+public enum JSTempID
+{
+	FLOAT_TEXT_ID_NOT_ENOUFG = (int)ZMG.FLOAT_TEXT_ID.ITEM_NOT_ENOUGH
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Floating texts of the hero star screen, as the FLOAT_TEXT_ID kinds they are shown with.
+/// </summary>
+public enum TextID
+{
+	TEXT_BASE_MSG = (int)ZMG.FLOAT_TEXT_ID.BASE_TEXT,
+	TEXT_HERO_ARTIFICE_COMPLETE_TIP = (int)ZMG.FLOAT_TEXT_ID.COMMON_TIP,
+	TEXT_HERO_ARTIFICE_SUCCESS_TIP = (int)ZMG.FLOAT_TEXT_ID.COMMON_TIP
+}

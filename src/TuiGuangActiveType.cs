@@ -1,0 +1,7 @@
+/// <summary>
+/// Ids of promoted activities; the carnival is activity 2.
+/// </summary>
+public enum TuiGuangActiveType
+{
+	FESTVALACTIVE = 2
+}

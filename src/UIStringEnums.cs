@@ -1,0 +1,7 @@
+/// <summary>
+/// Ids of UI strings that the shop shows.
+/// </summary>
+public enum UIStringEnums
+{
+	UI_SHOP_BUY_SUCCESS = 60001
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// The lord's screen controller; the code uses only its states, which are function ids.
+/// </summary>
+public class ZhuJueUIController
+{
+    public enum STATE
+    {
+        MBX_PEIYANG = (int)FUNCTION_OPEN_ID.FOID_PEIYANG,
+    }
+}

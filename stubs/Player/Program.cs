@@ -1,0 +1,178 @@
+// Stand-in for Unity's player: loads the first scene (an object with the game's start component),
+// runs frames, and takes typed commands from standard input in place of screen and touch.
+//
+// dotnet run --project stubs/Player -- [--prefs FILE] [--data DIR]
+//   FILE: the PlayerPrefs settings (JSON); DIR: persistent data. Commands, one a line:
+//   show [PATH]        the active objects under PATH (or every root), with label and input texts,
+//                      sprite names and toggle states
+//   click PATH         a touch on the object: its OnClick (UIEventListener, UIButton, UIToggle)
+//   type PATH TEXT     sets the UIInput's value, which fires its change
+//   wait SECONDS       runs frames for that much game time
+//   quit
+// PATH is the object's names from its root, joined by '/'.
+using System;
+using System.Globalization;
+using System.Text;
+using UnityEngine;
+
+static class Program
+{
+	static int Main(string[] args)
+	{
+		for (int i = 0; i < args.Length; i += 2)
+		{
+			string value = i + 1 < args.Length ? args[i + 1] : null;
+			if (args[i] == "--prefs" && value != null) PlayerLoop.PrefsFile = value;
+			else if (args[i] == "--data" && value != null) PlayerLoop.DataFolder = value;
+			else
+			{
+				Console.Error.WriteLine("usage: Player [--prefs FILE] [--data DIR]");
+				return 2;
+			}
+		}
+		new GameObject("GameStart").AddComponent<GameStart>();
+		Wait(1);
+		string line;
+		while ((line = Console.ReadLine()) != null)
+		{
+			line = line.Trim();
+			if (line.Length == 0 || line.StartsWith("#")) continue;
+			string[] parts = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+			string command = parts[0], path = parts.Length > 1 ? parts[1] : null;
+			if (command == "quit") return 0;
+			try
+			{
+				Run(command, path, parts.Length > 2 ? parts[2] : "");
+			}
+			catch (Exception e)
+			{
+				Error(e);
+			}
+		}
+		return 0;
+	}
+
+	static void Run(string command, string path, string text)
+	{
+		float seconds;
+		if (command == "wait")
+		{
+			if (float.TryParse(path, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) Wait(seconds);
+			else Console.WriteLine("error: wait SECONDS");
+			return;
+		}
+		if (command == "show" && path == null)
+		{
+			foreach (GameObject root in PlayerLoop.Roots)
+				if (root.activeSelf) Show(root.transform, 0);
+			return;
+		}
+		if (command != "show" && command != "click" && command != "type")
+		{
+			Console.WriteLine("error: unknown command " + command);
+			return;
+		}
+		GameObject go = path == null ? null : Find(path);
+		if (go == null)
+		{
+			Console.WriteLine("error: no active object " + path);
+			return;
+		}
+		if (command == "show")
+		{
+			Show(go.transform, 0);
+			return;
+		}
+		if (command == "type")
+		{
+			UIInput input = Own<UIInput>(go);
+			if (input == null)
+			{
+				Console.WriteLine("error: no input at " + path);
+				return;
+			}
+			input.value = text;
+		}
+		else go.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+		Wait(0);
+	}
+
+	// Runs frames for that much game time; what a frame throws is printed and the loop goes on.
+	static void Wait(float seconds)
+	{
+		try
+		{
+			PlayerLoop.Run(seconds);
+		}
+		catch (Exception e)
+		{
+			Error(e);
+		}
+	}
+
+	static void Error(Exception e)
+	{
+		if (e is System.Reflection.TargetInvocationException && e.InnerException != null) e = e.InnerException;
+		Console.WriteLine("error: " + e.GetType().Name + ": " + e.Message.Replace('\n', ' '));
+	}
+
+	// The active object at the path; each name is looked up among the children, so no placeholder grows.
+	static GameObject Find(string path)
+	{
+		string[] names = path.Trim('/').Split('/');
+		Transform found = null;
+		foreach (GameObject root in PlayerLoop.Roots)
+			if (root.activeSelf && root.name == names[0])
+			{
+				found = root.transform;
+				break;
+			}
+		for (int i = 1; i < names.Length && found != null; i++)
+		{
+			Transform parent = found;
+			found = null;
+			for (int c = 0; c < parent.childCount; c++)
+			{
+				Transform child = parent.GetChild(c);
+				if (child.gameObject.activeSelf && child.name == names[i])
+				{
+					found = child;
+					break;
+				}
+			}
+		}
+		return found == null ? null : found.gameObject;
+	}
+
+	static void Show(Transform t, int depth)
+	{
+		StringBuilder line = new StringBuilder(new string(' ', 2 * depth)).Append(t.name);
+		GameObject go = t.gameObject;
+		UILabel label = Own<UILabel>(go);
+		if (label != null) line.Append(" label=").Append(Quote(label.text));
+		UIInput input = Own<UIInput>(go);
+		if (input != null) line.Append(" input=").Append(Quote(input.value));
+		UISprite sprite = Own<UISprite>(go);
+		if (sprite != null && !string.IsNullOrEmpty(sprite.spriteName)) line.Append(" sprite=").Append(Quote(sprite.spriteName));
+		UIToggle toggle = Own<UIToggle>(go);
+		if (toggle != null) line.Append(toggle.value ? " toggle=on" : " toggle=off");
+		Console.WriteLine(line.ToString());
+		for (int c = 0; c < t.childCount; c++)
+		{
+			Transform child = t.GetChild(c);
+			if (child.gameObject.activeSelf) Show(child, depth + 1);
+		}
+	}
+
+	// A component the object holds; unlike GetComponent, this adds none to a placeholder.
+	static T Own<T>(GameObject go)
+	{
+		T[] found = go.GetComponents<T>();
+		return found.Length > 0 ? found[0] : default(T);
+	}
+
+	static string Quote(string text)
+	{
+		return "\"" + (text ?? "").Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\n", "\\n") + "\"";
+	}
+}
