@@ -25,7 +25,9 @@ cat > "$DATA/prefs.json" <<JSON
 {
   "_lastServerIP": "127.0.0.1",
   "LOGIN_URL": "http://127.0.0.1:$HTTP_PORT/login?",
-  "ALLVS_URL": "http://127.0.0.1:$HTTP_PORT/allvs"
+  "ALLVS_URL": "http://127.0.0.1:$HTTP_PORT/allvs",
+  "HIDE_ACTIVITY_URL": "http://127.0.0.1:$HTTP_PORT/api/client/querySwitch?",
+  "WHITE_LIST_URL": "http://127.0.0.1:$HTTP_PORT/api/client/queryWhite?"
 }
 JSON
 

@@ -8,8 +8,9 @@ using DRARIRO;
 public class JSSDKMgr : IZUpdate
 {
     #region Hide
-    public string HIDE_ACTIVITY_URL = "http://192.168.1.162:9001/api/client/querySwitch?";
-    public string WHITE_LIST_URL = "http://192.168.1.162:9001/api/client/queryWhite?";
+    // The settings "HIDE_ACTIVITY_URL" and "WHITE_LIST_URL" point these at another service.
+    public string HIDE_ACTIVITY_URL = PlayerPrefs.GetString("HIDE_ACTIVITY_URL", "http://192.168.1.162:9001/api/client/querySwitch?");
+    public string WHITE_LIST_URL = PlayerPrefs.GetString("WHITE_LIST_URL", "http://192.168.1.162:9001/api/client/queryWhite?");
     string _AppName = "";
     public string getAppName
     {

@@ -3,14 +3,15 @@ using System.Collections.Generic;
 /// <summary>
 /// The version data of the package: the current version, the named entries and the account kind.
 /// enabled is on only once version data is loaded; this program is a desktop build run on its
-/// own, with no version data, so it stays off and the entries are empty.
+/// own, with no version data, so it stays off, the current version is a blank entry and the
+/// entries are empty.
 /// </summary>
 public class VersionMgr
 {
 	public static bool enabled;
 	public static readonly VersionMgr Instance = new VersionMgr();
 
-	public VersionInfo currentVS;
+	public VersionInfo currentVS = new VersionInfo();
 	public VersionInfo vsTag = new VersionInfo();
 	public bool isReview;
 	public bool isSdkLogin;

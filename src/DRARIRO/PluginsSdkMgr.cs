@@ -8,8 +8,9 @@ namespace DRARIRO
 	/// The bridge to the platform's SDKs. On this desktop player there is no SDK: login goes
 	/// through the game's own account login (IsLoginClick is off), the ad and analytics ids are
 	/// empty, there is no voice-chat plugin, and a native dialog is only logged. The push
-	/// settings are kept in PlayerPrefs, on by default. Messages sent to the bridge
-	/// (OnLoginSuccess, OnLogoutSuccess) have no receiver here.
+	/// settings are kept in PlayerPrefs, on by default. The account form of the game is opened
+	/// where the SDK's login would be (OpenUserLogin, and the OnLogoutSuccess message); the
+	/// OnLoginSuccess message has no receiver here.
 	/// </summary>
 	public class PluginsSdkMgr : MonoBehaviour
 	{
@@ -88,9 +89,16 @@ namespace DRARIRO
 			EDebug.LogWarning("No sign-in SDK");
 		}
 
+		/// <summary>Without a sign-in SDK the game's own account form is asked for.</summary>
 		public void OpenUserLogin()
 		{
-			EDebug.LogWarning("No sign-in SDK");
+			CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("requestOpenUserLogin"));
+		}
+
+		/// <summary>The message that logs the account out ("switch account"): the account form is asked for again.</summary>
+		public void OnLogoutSuccess(string arg)
+		{
+			OpenUserLogin();
 		}
 
 		public bool isAutoRelogin()

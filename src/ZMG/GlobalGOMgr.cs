@@ -21,7 +21,7 @@ namespace ZMG
 			{
 				if (root == null)
 				{
-					GameObject go = new GameObject("UIRoot");
+					GameObject go = new GameObject("UI Root");
 					Object.DontDestroyOnLoad(go);
 					root = go.transform;
 					GameObject cameraGo = new GameObject("Camera");

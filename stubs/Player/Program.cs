@@ -9,7 +9,7 @@
 //   type PATH TEXT     sets the UIInput's value, which fires its change
 //   wait SECONDS       runs frames for that much game time
 //   quit
-// PATH is the object's names from its root, joined by '/'.
+// PATH is the object's names from its root, joined by '/', in double quotes where it holds a space.
 using System;
 using System.Globalization;
 using System.Text;
@@ -37,12 +37,17 @@ static class Program
 		{
 			line = line.Trim();
 			if (line.Length == 0 || line.StartsWith("#")) continue;
-			string[] parts = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
-			string command = parts[0], path = parts.Length > 1 ? parts[1] : null;
+			string[] parts = line.Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+			string command = parts[0], rest = parts.Length > 1 ? parts[1] : "";
 			if (command == "quit") return 0;
+			// A path with spaces is written in double quotes: "UI Root/LoginFace(Clone)".
+			int end = rest.StartsWith("\"") ? rest.IndexOf('"', 1) : rest.IndexOf(' ');
+			if (end < 0) end = rest.Length;
+			string path = rest.StartsWith("\"") ? rest.Substring(1, end - 1) : rest.Substring(0, end);
+			string text = end + 1 < rest.Length ? rest.Substring(end + 1).TrimStart() : "";
 			try
 			{
-				Run(command, path, parts.Length > 2 ? parts[2] : "");
+				Run(command, path.Length > 0 ? path : null, text);
 			}
 			catch (Exception e)
 			{
@@ -97,16 +102,24 @@ static class Program
 		Wait(0);
 	}
 
-	// Runs frames for that much game time; what a frame throws is printed and the loop goes on.
+	// Runs frames for that much time, as a player does, at most 30 a second of the clock, so that
+	// downloads and the server's replies come in meanwhile; what a frame throws is printed.
 	static void Wait(float seconds)
 	{
-		try
+		System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+		int frames = Math.Max(1, (int)Math.Ceiling(seconds * 30 - 1e-3));
+		for (int i = 1; i <= frames; i++)
 		{
-			PlayerLoop.Run(seconds);
-		}
-		catch (Exception e)
-		{
-			Error(e);
+			try
+			{
+				PlayerLoop.Frame();
+			}
+			catch (Exception e)
+			{
+				Error(e);
+			}
+			int ahead = i * 1000 / 30 - (int)clock.ElapsedMilliseconds;
+			if (ahead > 0) System.Threading.Thread.Sleep(ahead);
 		}
 	}
 

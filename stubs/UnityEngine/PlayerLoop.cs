@@ -69,13 +69,11 @@ namespace UnityEngine
             for (int i = 0; i < frames; i++) Frame();
         }
 
-        // Destroys everything and resets time, for tests.
+        // Destroys the scene (what DontDestroyOnLoad marks stays, as the game's static state does) and resets time, for tests.
         public static void Reset()
         {
-            foreach (GameObject go in Roots) DestroyNow(go);
-            objects.Clear();
-            behaviours.Clear();
-            coroutines.Clear();
+            foreach (GameObject go in Roots) if (!go.dontDestroyOnLoad) DestroyNow(go);
+            coroutines.RemoveAll(c => c.owner.destroyed);
             destroys.Clear();
             Resources.Clear();
             SceneManagement.SceneManager.Reset();

@@ -8,9 +8,10 @@ namespace UnityEngine
     {
         static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
 
+        // Untyped, a missing asset's type is unknown, so none is made (as Unity returns null).
         public static Object Load(string path)
         {
-            return Load(path, typeof(Object));
+            return null;
         }
 
         public static T Load<T>(string path) where T : Object
@@ -40,7 +41,7 @@ namespace UnityEngine
                 go.placeholder = true;
                 asset = type == typeof(Object) || type == typeof(GameObject) ? go : (Object)go.GetComponent(type);
             }
-            else if (type.IsAbstract) asset = null;
+            else if (type.IsAbstract || type == typeof(TextAsset)) asset = null; // text data is not art: none ships, so it is missing
             else if (type == typeof(Material)) asset = new Material((Shader)null);
             else if (type == typeof(Texture2D)) asset = new Texture2D(0, 0);
             else asset = (Object)Activator.CreateInstance(type, true);

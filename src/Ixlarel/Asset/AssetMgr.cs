@@ -49,7 +49,7 @@ namespace Ixlarel.Asset
 			if (!loaded.TryGetValue(path, out asset) || asset == null)
 			{
 				int dot = path.LastIndexOf('.');
-				asset = Resources.Load(dot > path.LastIndexOf('/') ? path.Substring(0, dot) : path);
+				asset = Resources.Load(dot > path.LastIndexOf('/') ? path.Substring(0, dot) : path, typeof(GameObject));
 				loaded[path] = asset;
 			}
 			return asset;
