@@ -44,7 +44,7 @@ public class UIInput : MonoBehaviour
     // The label shows the value, as stars for a password, or the default text while the value is empty.
     public void UpdateLabel()
     {
-        if (label == null) label = GetComponent<UILabel>(); // an input with its label on its own object
+        if (label == null) label = GetComponentInChildren<UILabel>() ?? GetComponent<UILabel>(); // the label on its own object or under it
         if (label == null) return;
         if (string.IsNullOrEmpty(mValue)) label.text = mDefaultText;
         else label.text = inputType == InputType.Password ? new string('*', mValue.Length) : mValue;

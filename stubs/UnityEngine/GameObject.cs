@@ -205,7 +205,10 @@ namespace UnityEngine
                 foreach (Transform t in root.transform.Walk())
                     if (t.gameObject.name == name && t.gameObject.activeInHierarchy) return t.gameObject;
             }
-            return null;
+            if (parts.Length > 1 || !SceneManagement.SceneManager.placeholderActive) return null;
+            GameObject grown = new GameObject(name);
+            grown.placeholder = true;
+            return grown;
         }
     }
 

@@ -5,6 +5,9 @@ namespace UnityEngine.SceneManagement
     {
         static string pending;
 
+        // A scene loaded by name is art that is not here: a blank placeholder scene, whose objects grow when looked up.
+        internal static bool placeholderActive;
+
         public static void LoadScene(string sceneName)
         {
             pending = sceneName;
@@ -17,11 +20,13 @@ namespace UnityEngine.SceneManagement
             foreach (GameObject go in PlayerLoop.Roots)
                 if (!go.dontDestroyOnLoad) PlayerLoop.DestroyNow(go);
             pending = null;
+            placeholderActive = true;
         }
 
         internal static void Reset()
         {
             pending = null;
+            placeholderActive = false;
         }
     }
 }
