@@ -1,8 +1,15 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Threading;
 using UI;
 using UnityEngine;
+using Xunit;
 
 // Starts the game as the player does (a fresh scene with the start component, run until the login screen is up),
 // and opens the naming screen through FaceCenter; the tests that open it destroy it when they end.
+// WithLoginScreen and WithMainScreen run the game against the server stand-in with the shipped replies, as ./run.sh does.
 public static class GameRun
 {
     public static void Start()
@@ -19,5 +26,130 @@ public static class GameRun
         // AssetMgr hands a prefab not loaded before on the next frame.
         PlayerLoop.Frame();
         return ALDAREX.FaceCenter.createRoleFaceMdt;
+    }
+
+    /// <summary>The engine's log (standard error) since the game of WithLoginScreen started.</summary>
+    public static StringWriter Log { get; private set; }
+
+    /// <summary>Runs frames, with the real time that a round trip to the server takes, until done() holds.</summary>
+    public static bool FramesUntil(Func<bool> done)
+    {
+        DateTime end = DateTime.Now.AddSeconds(15);
+        while (!done() && DateTime.Now < end)
+        {
+            PlayerLoop.Frame();
+            Thread.Sleep(10);
+        }
+        return done();
+    }
+
+    static string SourceFile([CallerFilePath] string path = "")
+    {
+        return path;
+    }
+
+    /// <summary>
+    /// The active object at PATH under the UI root ("MainFace(Clone)/Obj_left_down_go/Button_bag_go"), or null.
+    /// The UI root outlives a start, as the game keeps it: the screens of this start are its last.
+    /// </summary>
+    public static GameObject Find(string path)
+    {
+        string[] parts = path.Split('/', 2);
+        Transform root = ZMG.GlobalGOMgr.uiparent;
+        for (int i = root.childCount - 1; i >= 0; i--)
+            if (root.GetChild(i).name == parts[0])
+            {
+                Transform t = parts.Length > 1 ? root.GetChild(i).Find(parts[1]) : root.GetChild(i);
+                return t != null && t.gameObject.activeInHierarchy ? t.gameObject : null;
+            }
+        return null;
+    }
+
+    /// <summary>A touch on the object at PATH, then a frame.</summary>
+    public static void Click(string path)
+    {
+        GameObject go = Find(path);
+        Assert.True(go != null, path + " is not shown");
+        UICamera.Click(go);
+        PlayerLoop.Frame();
+    }
+
+    public static string Label(string path)
+    {
+        GameObject go = Find(path);
+        return go == null ? null : go.GetComponent<UILabel>().text;
+    }
+
+    /// <summary>
+    /// Starts the server stand-in on free ports with a copy of the shipped replies (the server list
+    /// names the game port it got), changed by edit where it is given, and the game with settings
+    /// pointing at it, up to the login screen asking for an account.
+    /// </summary>
+    public static void WithLoginScreen(Action play, Action<string> edit = null)
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
+        string replies = Path.Combine(folder, "replies");
+        Directory.CreateDirectory(replies);
+        ProcessStartInfo start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, UseShellExecute = false };
+        foreach (string arg in new[] { Path.Combine(AppContext.BaseDirectory, "GameServer.dll"), "--port", "0", "--http-port", "0", "--replies", replies })
+            start.ArgumentList.Add(arg);
+        Process server = Process.Start(start);
+        TextWriter error = Console.Error;
+        try
+        {
+            int port = int.Parse(server.StandardOutput.ReadLine().Substring(5));
+            int http = int.Parse(server.StandardOutput.ReadLine().Substring(5));
+            string shipped = Path.Combine(Path.GetDirectoryName(SourceFile()), "..", "..", "stubs", "GameServer", "replies");
+            foreach (string file in Directory.GetFiles(shipped, "*.json", SearchOption.AllDirectories))
+            {
+                string copy = Path.Combine(replies, Path.GetRelativePath(shipped, file));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.WriteAllText(copy, File.ReadAllText(file).Replace("\"ports\":[20001]", "\"ports\":[" + port + "]"));
+            }
+            if (edit != null) edit(replies);
+            string url = "http://127.0.0.1:" + http;
+            File.WriteAllText(Path.Combine(folder, "prefs.json"), "{\"_lastServerIP\":\"127.0.0.1\",\"LOGIN_URL\":\"" + url + "/login?\",\"ALLVS_URL\":\"" + url
+                + "/allvs\",\"HIDE_ACTIVITY_URL\":\"" + url + "/api/client/querySwitch?\",\"WHITE_LIST_URL\":\"" + url + "/api/client/queryWhite?\"}");
+            PlayerLoop.PrefsFile = Path.Combine(folder, "prefs.json");
+            Log = new StringWriter();
+            Console.SetError(Log);
+
+            Start();
+            // Once signed in with the account it keeps, the login screen asks for another through "change".
+            Assert.True(FramesUntil(() => Find("LoginFace(Clone)/login_go/login_sp") != null || Find("LoginFace(Clone)/change_go/change_sp") != null));
+            if (Find("LoginFace(Clone)/change_go/change_sp") != null) Click("LoginFace(Clone)/change_go/change_sp");
+            Assert.NotNull(Find("LoginFace(Clone)/login_go/login_sp"));
+            play();
+        }
+        finally
+        {
+            Console.SetError(error);
+            Client.instance.CloseNetState();
+            server.Kill();
+            server.WaitForExit();
+            PlayerLoop.PrefsFile = null;
+            Directory.Delete(folder, true);
+        }
+    }
+
+    /// <summary>
+    /// The README's session: logs in as tester1 with the shipped replies, names the role "Tester" and
+    /// waits until the main screen shows the name, then plays.
+    /// </summary>
+    public static void WithMainScreen(Action play, Action<string> edit = null)
+    {
+        WithLoginScreen(() =>
+        {
+            Find("LoginFace(Clone)/login_go/userName/userName_txt").GetComponent<UIInput>().value = "tester1";
+            Find("LoginFace(Clone)/login_go/password/password_txt").GetComponent<UIInput>().value = "secret123";
+            Click("LoginFace(Clone)/login_go/login_sp");
+            Assert.True(FramesUntil(() => Label("LoginFace(Clone)/Button_selete_area_btn/Label_area_txt") == "S1"));
+            Click("LoginFace(Clone)/Button_login_btn");
+            Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.CreateRoleFace)));
+            Find("CreateRoleFace(Clone)/NameInput_ip").GetComponent<UIInput>().value = "Tester";
+            Click("CreateRoleFace(Clone)/ok_btn");
+            Assert.True(FramesUntil(() => Label("TileFace(Clone)/Obj_left_go/PlayerHead_go/PlayerNameLabel_txt") == "Tester"));
+            play();
+        }, edit);
     }
 }
