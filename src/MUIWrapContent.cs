@@ -19,10 +19,34 @@ public class MUIWrapContent : MonoBehaviour
 	public OnInitializeItem onInitializeItem;
 	protected List<Transform> mChildren = new List<Transform>();
 	private int firstRow;
+	private bool handed;
 
 	protected virtual void Start()
 	{
 		OnStart();
+	}
+
+	/// <summary>
+	/// A prefab holds the list disabled until the code has handed it its rows, callback and count:
+	/// enabling it fills them on the next frame, as its Start would.
+	/// </summary>
+	public new bool enabled
+	{
+		get { return base.enabled; }
+		set
+		{
+			base.enabled = value;
+			handed = value;
+		}
+	}
+
+	void LateUpdate()
+	{
+		if (handed)
+		{
+			handed = false;
+			ResetAllItem(true);
+		}
 	}
 
 	public void OnStart()

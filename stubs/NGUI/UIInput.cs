@@ -10,7 +10,14 @@ public class UIInput : MonoBehaviour
         Password,
     }
 
-    public UILabel label;
+    [SerializeField] UILabel mLabel;
+
+    // The label that shows the value: the one set, else the one on its object or under it.
+    public UILabel label
+    {
+        get { return mLabel != null ? mLabel : (mLabel = GetComponentInChildren<UILabel>() ?? GetComponent<UILabel>()); }
+        set { mLabel = value; }
+    }
     public InputType inputType = InputType.Standard;
     public List<EventDelegate> onChange = new List<EventDelegate>();
     public List<EventDelegate> onSubmit = new List<EventDelegate>();
@@ -44,7 +51,6 @@ public class UIInput : MonoBehaviour
     // The label shows the value, as stars for a password, or the default text while the value is empty.
     public void UpdateLabel()
     {
-        if (label == null) label = GetComponentInChildren<UILabel>() ?? GetComponent<UILabel>(); // the label on its own object or under it
         if (label == null) return;
         if (string.IsNullOrEmpty(mValue)) label.text = mDefaultText;
         else label.text = inputType == InputType.Password ? new string('*', mValue.Length) : mValue;

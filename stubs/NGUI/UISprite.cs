@@ -9,9 +9,14 @@ public class UISprite : UIBasicSprite
     // A value the game keeps on the sprite.
     public object Data;
 
+    // A prefab's sprite holds its atlas; a placeholder's is a blank one, as the art is not here.
     public UIAtlas atlas
     {
-        get { return mAtlas; }
+        get
+        {
+            if (mAtlas == null && gameObject != null && gameObject.placeholder) mAtlas = Resources.Load<UIAtlas>("Atlas");
+            return mAtlas;
+        }
         set { mAtlas = value; }
     }
 

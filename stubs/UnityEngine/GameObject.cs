@@ -99,7 +99,17 @@ namespace UnityEngine
         {
             Component c = Own(type);
             if (c == null && placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
+            {
                 c = AddComponent(type);
+                // A prefab sets its lists of prefabs (row templates, icons); a placeholder's hold blank ones, six, the most a screen takes.
+                foreach (System.Reflection.FieldInfo f in type.GetFields())
+                    if (f.FieldType == typeof(GameObject[]) && !(f.GetValue(c) is GameObject[] set && set.Length > 0))
+                    {
+                        GameObject[] list = new GameObject[6];
+                        for (int i = 0; i < list.Length; i++) list[i] = (GameObject)Resources.Placeholder(f.Name + i, typeof(GameObject));
+                        f.SetValue(c, list);
+                    }
+            }
             return c;
         }
 
@@ -125,10 +135,11 @@ namespace UnityEngine
             return list.ToArray();
         }
 
+        // A placeholder that holds none grows it on itself, as GetComponent does.
         public T GetComponentInChildren<T>()
         {
             foreach (T t in GetComponentsInChildren<T>(false)) return t;
-            return default(T);
+            return placeholder ? GetComponent<T>() : default(T);
         }
 
         public T[] GetComponentsInChildren<T>(bool includeInactive = false)
