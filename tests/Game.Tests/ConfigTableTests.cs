@@ -4,6 +4,7 @@ using CEvent;
 using Xunit;
 using ZMG;
 
+[Collection("Game")]
 public class ConfigTableTests
 {
     [Fact]

@@ -3,6 +3,7 @@ using UI;
 using UnityEngine;
 using Xunit;
 
+[Collection("Game")]
 public class EngineTests : IDisposable
 {
     public void Dispose()

@@ -4,6 +4,7 @@ using UI;
 using UnityEngine;
 using Xunit;
 
+[Collection("Game")]
 public class FrameworkTests : IDisposable
 {
     public void Dispose()

@@ -82,10 +82,10 @@ public static class GameRun
 
     /// <summary>
     /// Starts the server stand-in on free ports with a copy of the shipped replies (the server list
-    /// names the game port it got), changed by edit where it is given, and the game with settings
-    /// pointing at it, up to the login screen asking for an account.
+    /// names the game port it got), changed by edit where it is given, writes settings (PlayerPrefs)
+    /// pointing at it, and hands the folder that holds them to play.
     /// </summary>
-    public static void WithLoginScreen(Action play, Action<string> edit = null)
+    static void WithServer(Action<string> edit, Action<string> play)
     {
         string folder = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
         string replies = Path.Combine(folder, "replies");
@@ -94,7 +94,6 @@ public static class GameRun
         foreach (string arg in new[] { Path.Combine(AppContext.BaseDirectory, "GameServer.dll"), "--port", "0", "--http-port", "0", "--replies", replies })
             start.ArgumentList.Add(arg);
         Process server = Process.Start(start);
-        TextWriter error = Console.Error;
         try
         {
             int port = int.Parse(server.StandardOutput.ReadLine().Substring(5));
@@ -110,31 +109,98 @@ public static class GameRun
             string url = "http://127.0.0.1:" + http;
             File.WriteAllText(Path.Combine(folder, "prefs.json"), "{\"_lastServerIP\":\"127.0.0.1\",\"LOGIN_URL\":\"" + url + "/login?\",\"ALLVS_URL\":\"" + url
                 + "/allvs\",\"HIDE_ACTIVITY_URL\":\"" + url + "/api/client/querySwitch?\",\"WHITE_LIST_URL\":\"" + url + "/api/client/queryWhite?\"}");
-            PlayerLoop.PrefsFile = Path.Combine(folder, "prefs.json");
-            Log = new StringWriter();
-            Console.SetError(Log);
-
-            Start();
-            // Once signed in with the account it keeps, the login screen asks for another through "change".
-            Assert.True(FramesUntil(() => Find("LoginFace(Clone)/login_go/login_sp") != null || Find("LoginFace(Clone)/change_go/change_sp") != null));
-            if (Find("LoginFace(Clone)/change_go/change_sp") != null) Click("LoginFace(Clone)/change_go/change_sp");
-            Assert.NotNull(Find("LoginFace(Clone)/login_go/login_sp"));
-            play();
+            play(folder);
         }
         finally
         {
-            Console.SetError(error);
-            Client.instance.CloseNetState();
             server.Kill();
             server.WaitForExit();
-            PlayerLoop.PrefsFile = null;
             Directory.Delete(folder, true);
         }
     }
 
     /// <summary>
+    /// Runs the game in this process against the server stand-in (see WithServer), up to the login
+    /// screen asking for an account, then plays. The game's static state stays for the process:
+    /// a second run in one process does not start as a new player; Play does.
+    /// </summary>
+    public static void WithLoginScreen(Action play, Action<string> edit = null)
+    {
+        WithServer(edit, folder =>
+        {
+            TextWriter error = Console.Error;
+            try
+            {
+                PlayerLoop.PrefsFile = Path.Combine(folder, "prefs.json");
+                Log = new StringWriter();
+                Console.SetError(Log);
+
+                Start();
+                // Once signed in with the account it keeps, the login screen asks for another through "change".
+                Assert.True(FramesUntil(() => Find("LoginFace(Clone)/login_go/login_sp") != null || Find("LoginFace(Clone)/change_go/change_sp") != null));
+                if (Find("LoginFace(Clone)/change_go/change_sp") != null) Click("LoginFace(Clone)/change_go/change_sp");
+                Assert.NotNull(Find("LoginFace(Clone)/login_go/login_sp"));
+                play();
+            }
+            finally
+            {
+                Console.SetError(error);
+                Client.instance.CloseNetState();
+                PlayerLoop.PrefsFile = null;
+            }
+        });
+    }
+
+    /// <summary>The README's session up to the main screen: log in as tester1 and name the role "Tester".</summary>
+    public const string Login = @"wait 2
+click ""UI Root/LoginFace(Clone)/change_go/change_sp""
+type ""UI Root/LoginFace(Clone)/login_go/userName/userName_txt"" tester1
+type ""UI Root/LoginFace(Clone)/login_go/password/password_txt"" secret123
+click ""UI Root/LoginFace(Clone)/login_go/login_sp""
+wait 1
+click ""UI Root/LoginFace(Clone)/Button_login_btn""
+wait 3
+type ""UI Root/CreateRoleFace(Clone)/NameInput_ip"" Tester
+click ""UI Root/CreateRoleFace(Clone)/ok_btn""
+wait 1
+";
+
+    /// <summary>What a run of the player gave: its standard output (the answers to show) and the engine's log.</summary>
+    public sealed class Played
+    {
+        public string Output;
+        public string Log;
+    }
+
+    /// <summary>
+    /// Runs the player (stubs/Player) in a process of its own, as ./run.sh does, against the server
+    /// stand-in with the shipped replies (changed by edit where it is given): the commands of Login,
+    /// then these commands (show, click, type, wait, one a line), then quit.
+    /// </summary>
+    public static Played Play(string commands, Action<string> edit = null)
+    {
+        Played played = null;
+        WithServer(edit, folder =>
+        {
+            ProcessStartInfo start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
+            foreach (string arg in new[] { Path.Combine(AppContext.BaseDirectory, "Player.dll"), "--prefs", Path.Combine(folder, "prefs.json"), "--data", folder })
+                start.ArgumentList.Add(arg);
+            using (Process player = Process.Start(start))
+            {
+                System.Threading.Tasks.Task<string> output = player.StandardOutput.ReadToEndAsync();
+                System.Threading.Tasks.Task<string> log = player.StandardError.ReadToEndAsync();
+                player.StandardInput.Write(Login + commands + "\nquit\n");
+                player.StandardInput.Close();
+                if (!player.WaitForExit(180000)) player.Kill();
+                played = new Played { Output = output.Result, Log = log.Result };
+            }
+        });
+        return played;
+    }
+
+    /// <summary>
     /// The README's session: logs in as tester1 with the shipped replies, names the role "Tester" and
-    /// waits until the main screen shows the name, then plays.
+    /// waits until the main screen shows the name, then plays: in this process, once (see WithLoginScreen).
     /// </summary>
     public static void WithMainScreen(Action play, Action<string> edit = null)
     {

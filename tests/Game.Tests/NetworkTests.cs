@@ -6,6 +6,7 @@ using System.Threading;
 using UnityEngine;
 using Xunit;
 
+[Collection("Game")]
 public class NetworkTests
 {
     // Runs frames, with the real time that a round trip to the server takes, until done() holds.

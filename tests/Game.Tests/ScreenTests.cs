@@ -7,6 +7,7 @@ using static GameRun;
 // Screens that the main screen's buttons open through FaceCenter, on placeholder prefabs: their
 // rows in the screens table, lists that fill when the code hands them their rows, and what a
 // prefab would hold. The data stands where the reply handlers put it.
+[Collection("Game")]
 public class ScreenTests : IDisposable
 {
     readonly TextWriter error = Console.Error;

@@ -6,6 +6,7 @@ using static GameRun;
 
 // The way a new player goes, from the start component to the main screen, against the server
 // stand-in on this machine with the reply folder that the README's run uses.
+[Collection("Game")]
 public class StartTests : IDisposable
 {
     public void Dispose()

@@ -3,6 +3,7 @@ using UI;
 using UnityEngine;
 using Xunit;
 
+[Collection("Game")]
 public class WidgetTests : IDisposable
 {
     public void Dispose()

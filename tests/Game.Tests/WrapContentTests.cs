@@ -1,6 +1,7 @@
 using UnityEngine;
 using Xunit;
 
+[Collection("Game")]
 public class WrapContentTests
 {
     [Fact]
