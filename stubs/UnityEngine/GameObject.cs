@@ -98,8 +98,15 @@ namespace UnityEngine
         internal Component GetComponent(Type type)
         {
             Component c = Own(type);
-            if (c == null && placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
-                c = AddComponent(type);
+            if (c == null && placeholder && typeof(Component).IsAssignableFrom(type))
+            {
+                // Asked for an abstract kind (a tween), it grows the first kind of it by name that can stand.
+                Type grow = type;
+                if (type.IsAbstract)
+                    foreach (Type t in type.Assembly.GetTypes())
+                        if (!t.IsAbstract && type.IsAssignableFrom(t) && (grow == type || string.CompareOrdinal(t.Name, grow.Name) < 0)) grow = t;
+                if (!grow.IsAbstract) c = AddComponent(grow);
+            }
             return c;
         }
 
@@ -128,7 +135,8 @@ namespace UnityEngine
         public T GetComponentInChildren<T>()
         {
             foreach (T t in GetComponentsInChildren<T>(false)) return t;
-            return default(T);
+            // A placeholder stands for a prefab whose children are not here: it grows the component itself.
+            return placeholder ? (T)(object)GetComponent(typeof(T)) : default(T);
         }
 
         public T[] GetComponentsInChildren<T>(bool includeInactive = false)
@@ -205,9 +213,19 @@ namespace UnityEngine
                 foreach (Transform t in root.transform.Walk())
                     if (t.gameObject.name == name && t.gameObject.activeInHierarchy) return t.gameObject;
             }
-            if (parts.Length > 1 || !SceneManagement.SceneManager.placeholderActive) return null;
-            GameObject grown = new GameObject(name);
+            if (!SceneManagement.SceneManager.placeholderActive) return null;
+            GameObject grown = new GameObject(parts[parts.Length - 1]);
             grown.placeholder = true;
+            // The last object of a path grows under its parent, which is found or grown the same way.
+            if (parts.Length > 1) grown.transform.SetParent(Find(name.Substring(0, name.LastIndexOf('/'))).transform, false);
+            int slots;
+            if (SceneManagement.SceneManager.slots.TryGetValue(name, out slots))
+                for (int i = 0; i < slots; i++)
+                {
+                    GameObject slot = new GameObject(name + i, true);
+                    slot.placeholder = true;
+                    slot.transform.SetParent(grown.transform, false);
+                }
             return grown;
         }
     }

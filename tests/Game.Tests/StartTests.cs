@@ -33,11 +33,25 @@ public class StartTests : IDisposable
 
             string head = "TileFace(Clone)/Obj_left_go/PlayerHead_go/";
             Assert.True(FramesUntil(() => Label(head + "PlayerNameLabel_txt") == "Tester"));
-            Assert.Equal("Lv1[-]", Label(head + "PlayerLVLabel_txt"));
             Assert.False(ALDAREX.UIMgr.isOpenFace(PanelID.CreateRoleFace));
 
+            // The top bar shows the player of the replies (10002 and the handbook's power of 16351).
+            string bar = "TileFace(Clone)/Obj_right_go/";
+            Assert.Equal("Lv30[-]", Label(head + "PlayerLVLabel_txt"));
+            Assert.Equal("vip3", Find(head + "VIP_sp").GetComponent<UISprite>().spriteName);
+            Assert.Equal("8600", Label(head + "PlayerPower/Label_power_txt"));
+            Assert.Equal("80/150", Label(bar + "PlayerStrength_go/StrengthLable_txt"));
+            Assert.Equal("40/80", Label(bar + "PlayerEnergy_go/EnergyLabel_txt"));
+            Assert.Equal("50000", Label(bar + "PlayerCoins_go/CoinsLabel_txt"));
+            Assert.Equal("420", Label(bar + "PlayerGold_go/GoldLabel_txt"));
+
+            // The main screen's delayed requests and its heroes' idle turns (every 5 s) run too;
+            // the guide leaves the screen to the player.
+            float end = Time.time + 6;
+            Assert.True(FramesUntil(() => Time.time > end));
             Click("MainFace(Clone)/Obj_left_down_go/Button_bag_go");
             Assert.True(FramesUntil(() => Find("EquipFace(Clone)") != null));
+            Assert.DoesNotContain("Exception:", Log.ToString());
         });
     }
 
