@@ -51,7 +51,7 @@ public class StartTests : IDisposable
             Assert.True(FramesUntil(() => Time.time > end));
             Click("MainFace(Clone)/Obj_left_down_go/Button_bag_go");
             Assert.True(FramesUntil(() => Find("EquipFace(Clone)") != null));
-            Assert.DoesNotContain("Exception:", Log.ToString());
+            Assert.False(Log.ToString().Contains("Exception:"), Log.ToString());
         });
     }
 

@@ -21,5 +21,7 @@ public class WidgetTests : IDisposable
         // A surname (type 1) then a given name (type 2) of src/Tables/roleName.txt.
         Assert.Matches("^(Li|Zhao|Chen)(Yun|Feng|Ming)$", mdt.view.NameInput_txt.text);
         Assert.Equal(mdt.view.NameInput_txt.text, mdt.view.NameInput_ip.value);
+        // The click's blink stops 0.2 s later, while the screen still stands.
+        PlayerLoop.Run(0.3f);
     }
 }
