@@ -19,6 +19,15 @@ public class GameStart : MonoBehaviour
 		{
 			yield return null;
 		}
+		yield return OpenLoginScene();
+	}
+
+	/// <summary>
+	/// Ends the load of the "Login" scene, so UIMgr opens that scene's screens; the start and a
+	/// logout (PluginsSdkMgr.OnLogoutSuccess) come back to the login screen this way.
+	/// </summary>
+	public static IEnumerator OpenLoginScene()
+	{
 		SceneMgr.curSceneName = "Login";
 		ZEventCenter.DispatchEvent(new LoadEvent(SceneMgr.PROGRESS_UPDATE, 100));
 		ZEventCenter.DispatchEvent(new ZEvent(SceneMgr.SCENE_LOAD_OK));

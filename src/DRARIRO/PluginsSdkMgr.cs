@@ -9,8 +9,8 @@ namespace DRARIRO
 	/// through the game's own account login (IsLoginClick is off), the ad and analytics ids are
 	/// empty, there is no voice-chat plugin, and a native dialog is only logged. The push
 	/// settings are kept in PlayerPrefs, on by default. The account form of the game is opened
-	/// where the SDK's login would be (OpenUserLogin, and the OnLogoutSuccess message); the
-	/// OnLoginSuccess message has no receiver here.
+	/// where the SDK's login would be (OpenUserLogin, and the OnLogoutSuccess message, which first
+	/// takes the game back to its login scene); the OnLoginSuccess message has no receiver here.
 	/// </summary>
 	public class PluginsSdkMgr : MonoBehaviour
 	{
@@ -95,10 +95,10 @@ namespace DRARIRO
 			CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("requestOpenUserLogin"));
 		}
 
-		/// <summary>The message that logs the account out ("switch account"): the account form is asked for again.</summary>
+		/// <summary>The message that logs the account out ("switch account"): the game goes back to its login scene, where the account form is asked for.</summary>
 		public void OnLogoutSuccess(string arg)
 		{
-			OpenUserLogin();
+			StartCoroutine(GameStart.OpenLoginScene());
 		}
 
 		public bool isAutoRelogin()

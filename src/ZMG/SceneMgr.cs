@@ -5,7 +5,7 @@ namespace ZMG
 {
 	/// <summary>
 	/// Loads the scene of a checkpoint: SCENE_START_LOAD on the next frame, then the engine's scene
-	/// load, its progress and SCENE_LOAD_OK on the frame after.
+	/// load on the frame after, and its progress and SCENE_LOAD_OK once that scene stands.
 	/// </summary>
 	public static class SceneMgr
 	{
@@ -37,9 +37,12 @@ namespace ZMG
 				{
 					SceneManager.LoadScene(checkPoint.sceneName);
 					curSceneName = checkPoint.sceneName;
-					ZEventCenter.DispatchEvent(new LoadEvent(PROGRESS_UPDATE, 100));
-					isloading = false;
-					ZEventCenter.DispatchEvent(new ZEvent(SCENE_LOAD_OK, id));
+					BehaviourUtil.DelayCall(0f, () =>
+					{
+						ZEventCenter.DispatchEvent(new LoadEvent(PROGRESS_UPDATE, 100));
+						isloading = false;
+						ZEventCenter.DispatchEvent(new ZEvent(SCENE_LOAD_OK, id));
+					});
 				});
 			});
 		}

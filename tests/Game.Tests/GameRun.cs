@@ -123,6 +123,7 @@ public static class GameRun
         }
         finally
         {
+            EndGame();
             Console.SetError(error);
             Client.instance.CloseNetState();
             server.Kill();
@@ -151,5 +152,24 @@ public static class GameRun
             Assert.True(FramesUntil(() => Label("TileFace(Clone)/Obj_left_go/PlayerHead_go/PlayerNameLabel_txt") == "Tester"));
             play();
         }, edit);
+    }
+
+    /// <summary>
+    /// Ends the game of a start: the UI root and the managers outlive a start, so the player's data
+    /// is reset as a logout does and every screen left open is closed, and the next start opens its
+    /// main screen (and the naming guide) anew. The main screen's popups are hidden first, as its
+    /// prefab has them (a placeholder's sprite starts shown, and MainFaceMdt.OnClose resets only a
+    /// popup that was shown through its button).
+    /// </summary>
+    static void EndGame()
+    {
+        ALDAREX.Logout();
+        foreach (string popup in new[] { "Sprite_train_sp", "Sprite_more_sp", "Sprite_MergeServer_sp" })
+        {
+            GameObject go = Find("MainFace(Clone)/Panel_zhedang_pn/" + popup);
+            if (go != null) go.GetComponent<UISprite>().alpha = 0;
+        }
+        foreach (PanelID id in Enum.GetValues(typeof(PanelID)))
+            ALDAREX.UIMgr.ForceDestroy(id);
     }
 }

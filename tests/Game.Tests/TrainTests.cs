@@ -1,0 +1,84 @@
+using UnityEngine;
+using Xunit;
+using static GameRun;
+
+// The entries of the main screen's training menu: achievement, office, war drum and loyalty soul,
+// each opened on the shipped player's data, with its main action sent and its reply shown.
+public class TrainTests
+{
+    // Waits for the pooled rows under list, if given, before a path reaches into them (Find grows a
+    // missing child on a placeholder).
+    static void OpenFromTrainMenu(string button, PanelID screen, string list = null)
+    {
+        Click("MainFace(Clone)/Obj_left_down_go/Button_train_go");
+        Click("MainFace(Clone)/Panel_zhedang_pn/Sprite_train_sp/Grid_train_grd/" + button);
+        Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(screen) && (list == null || Find(list).transform.childCount > 0)));
+    }
+
+    [Fact]
+    public void AchievementsListTheProgressAndAClaimShowsTheNewLevel()
+    {
+        WithMainScreen(() =>
+        {
+            OpenFromTrainMenu("Button_achievement_go", PanelID.AchievementFace, "AchievementFace(Clone)/Obj_Left_grd");
+            Assert.True(FramesUntil(() => Label("AchievementFace(Clone)/Obj_Left_grd/AchievementItem/ProgressBar_txt") == "12/20"));
+            Assert.Equal("Stage stars", Label("AchievementFace(Clone)/Obj_Left_grd/AchievementItem/Info_txt"));
+            Assert.Equal(8, ALDAREX.GameDataMgr.achievementData.taskList.Count);
+
+            // The reward raises the points to the next level; the level-up then shows it.
+            Click("AchievementFace(Clone)/OneKeyReward_sp");
+            Assert.True(FramesUntil(() => ALDAREX.GameDataMgr.achievementData.isUpLv()));
+            Click("AchievementFace(Clone)/Obj_Down/UpLv_sp");
+            Assert.True(FramesUntil(() => Label("AchievementFace(Clone)/Obj_Down/Label/CurLv_txt") == "Lv5"));
+        });
+    }
+
+    [Fact]
+    public void TheOfficeOpensOnTheFirstOfficeAndItsLevelUpIsSent()
+    {
+        WithMainScreen(() =>
+        {
+            string title = "OfficeSystemFace(Clone)/RightPanel_pn/Obj_offset_go/BasicInfo_go/OfficeNameTitle_txt";
+            OpenFromTrainMenu("Button_OfficeSystem_go", PanelID.OfficeSystemFace);
+            Assert.True(FramesUntil(() => Label(title) == "Wei Guard Lv5"));
+            Click("OfficeSystemFace(Clone)/RightPanel_pn/Obj_offset_go/BasicInfo_go/Content/LevelUpStatePanel_go/LevelUpBtn_go");
+            Assert.True(FramesUntil(() => Label(title) == "Wei Guard Lv6"));
+            Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.OfficeLevelUpFace)));
+        });
+    }
+
+    [Fact]
+    public void TheWarDrumShowsItsStarsAndRaisesOne()
+    {
+        WithMainScreen(() =>
+        {
+            string title = "DrumSystemFace(Clone)/RightPanel/titleName_txt";
+            OpenFromTrainMenu("Button_DrumSystem_go", PanelID.DrumSystemFace);
+            Assert.True(FramesUntil(() => Label(title) == "War drum: 3 stars"));
+            Click("DrumSystemFace(Clone)/RightPanel/LevelStarBtn_go");
+            Assert.True(FramesUntil(() => Label(title) == "War drum: 4 stars"));
+        });
+    }
+
+    [Fact]
+    public void TheLoyaltySoulsAreListedAndOneIsStrengthened()
+    {
+        WithMainScreen(() =>
+        {
+            string list = "LoyaltySoulBackPackFace(Clone)/Obj_loyaltySoul_go/Panel_loyaltySoul_pn/Grid_loyaltySoul_go";
+            string item = list + "/LoyaltySoulEquipItem/Mian_tr/";
+            OpenFromTrainMenu("Button_LoyaltySoul_go", PanelID.LoyaltySoulBackPackFace, list);
+            Click("LoyaltySoulBackPackFace(Clone)/Toggle/Toggle_loyaltySoul_tog");
+            Assert.Equal("[FC1FFF]Attack soul[-]", Label(item + "Label_Name"));
+            Assert.Equal(2, ALDAREX.GameDataMgr.loyaltySoulData.loyaltySoulUnitList.Count);
+
+            Click(item + "Button_go_btn");
+            Assert.True(FramesUntil(() => Find("LoyaltySoulInfoFace(Clone)/Grid_tag_grd/Button_togStrength_go") != null));
+            Click("LoyaltySoulInfoFace(Clone)/Grid_tag_grd/Button_togStrength_go");
+            string level = "LoyaltySoulInfoFace(Clone)/Obj_Right_go/SrengthPanel_go/strength/Obj_strengthLv/Label_curStrengthLv_txt";
+            Assert.Equal("Lv3", Label(level));
+            Click("LoyaltySoulInfoFace(Clone)/Obj_Right_go/SrengthPanel_go/strength/Obj_operation/Button_strength_go");
+            Assert.True(FramesUntil(() => Label(level) == "Lv4"));
+        });
+    }
+}
