@@ -14,6 +14,13 @@ public static class GameRun
 {
     public static void Start()
     {
+        // A start without a server still has settings that point the game's addresses at this
+        // machine: some are read once, when the managers are first built.
+        if (PlayerLoop.PrefsFile == null)
+        {
+            PlayerLoop.PrefsFile = Path.Combine(Path.GetTempPath(), "game-tests-prefs.json");
+            File.WriteAllText(PlayerLoop.PrefsFile, Prefs("http://127.0.0.1:9"));
+        }
         PlayerLoop.Reset();
         new GameObject("GameStart").AddComponent<GameStart>();
         PlayerLoop.Run(1f);
@@ -106,9 +113,7 @@ public static class GameRun
                 File.WriteAllText(copy, File.ReadAllText(file).Replace("\"ports\":[20001]", "\"ports\":[" + port + "]"));
             }
             if (edit != null) edit(replies);
-            string url = "http://127.0.0.1:" + http;
-            File.WriteAllText(Path.Combine(folder, "prefs.json"), "{\"_lastServerIP\":\"127.0.0.1\",\"LOGIN_URL\":\"" + url + "/login?\",\"ALLVS_URL\":\"" + url
-                + "/allvs\",\"HIDE_ACTIVITY_URL\":\"" + url + "/api/client/querySwitch?\",\"WHITE_LIST_URL\":\"" + url + "/api/client/queryWhite?\"}");
+            File.WriteAllText(Path.Combine(folder, "prefs.json"), Prefs("http://127.0.0.1:" + http));
             play(folder);
         }
         finally
@@ -119,10 +124,17 @@ public static class GameRun
         }
     }
 
+    // The settings of ./run.sh: the game's addresses at url.
+    static string Prefs(string url)
+    {
+        return "{\"_lastServerIP\":\"127.0.0.1\",\"LOGIN_URL\":\"" + url + "/login?\",\"ALLVS_URL\":\"" + url
+            + "/allvs\",\"HIDE_ACTIVITY_URL\":\"" + url + "/api/client/querySwitch?\",\"WHITE_LIST_URL\":\"" + url + "/api/client/queryWhite?\"}";
+    }
+
     /// <summary>
     /// Runs the game in this process against the server stand-in (see WithServer), up to the login
-    /// screen asking for an account, then plays. The game's static state stays for the process:
-    /// a second run in one process does not start as a new player; Play does.
+    /// screen asking for an account, then plays; then ends the game (EndGame), so the next run in
+    /// this process starts as a new player too.
     /// </summary>
     public static void WithLoginScreen(Action play, Action<string> edit = null)
     {
@@ -144,6 +156,7 @@ public static class GameRun
             }
             finally
             {
+                EndGame();
                 Console.SetError(error);
                 Client.instance.CloseNetState();
                 PlayerLoop.PrefsFile = null;
@@ -217,5 +230,24 @@ wait 1
             Assert.True(FramesUntil(() => Label("TileFace(Clone)/Obj_left_go/PlayerHead_go/PlayerNameLabel_txt") == "Tester"));
             play();
         }, edit);
+    }
+
+    /// <summary>
+    /// Ends the game of a start: the UI root and the managers outlive a start, so the player's data
+    /// is reset as a logout does and every screen left open is closed, and the next start opens its
+    /// main screen (and the naming guide) anew. The main screen's popups are hidden first, as its
+    /// prefab has them (a placeholder's sprite starts shown, and MainFaceMdt.OnClose resets only a
+    /// popup that was shown through its button).
+    /// </summary>
+    static void EndGame()
+    {
+        ALDAREX.Logout();
+        foreach (string popup in new[] { "Sprite_train_sp", "Sprite_more_sp", "Sprite_MergeServer_sp" })
+        {
+            GameObject go = Find("MainFace(Clone)/Panel_zhedang_pn/" + popup);
+            if (go != null) go.GetComponent<UISprite>().alpha = 0;
+        }
+        foreach (PanelID id in Enum.GetValues(typeof(PanelID)))
+            ALDAREX.UIMgr.ForceDestroy(id);
     }
 }
