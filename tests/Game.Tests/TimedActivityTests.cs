@@ -5,16 +5,17 @@ using Xunit;
 using static GameRun;
 
 // The timed activities of the main screen's second button row, from the login's activity push
-// to each screen's main action, against the shipped replies.
+// to each screen's main action, against the shipped replies. A process names its role once, so
+// the screens share one login: each check opens its screen from the main screen and closes it.
 public class TimedActivityTests : IDisposable
 {
     const string Row = "MainFace(Clone)/Obj_right_top2_go/";
-    const string Task = "HuoDongFace(Clone)/Others_go/InfoObj/Info_pn/Info_warp/HolidayActivityTaskItem/";
+    const string Warp = "HuoDongFace(Clone)/Others_go/InfoObj/Info_pn/Info_warp";
+    const string Task = Warp + "/HolidayActivityTaskItem/";
 
     public void Dispose()
     {
-        foreach (PanelID id in new[] { PanelID.kingInvestmentFace, PanelID.HuoDongFace, PanelID.RewardsBaoXiangFace })
-            ALDAREX.UIMgr.ForceDestroy(id);
+        ALDAREX.UIMgr.ForceDestroy(PanelID.CreateRoleFace);
     }
 
     static bool Floats(string text)
@@ -22,73 +23,113 @@ public class TimedActivityTests : IDisposable
         return ZMG.GlobalGOMgr.uiparent.Cast<Transform>().Any(t => t.name == "FloatText" && t.GetComponent<UILabel>().text == text);
     }
 
-    [Fact]
-    public void TheActivityPushShowsTheButtonsAndTheAdventureIsNotOpenYet()
+    static void Rewarded()
     {
-        WithMainScreen(() =>
-        {
-            Assert.True(FramesUntil(() => Find(Row + "Button_SecretTreasure_go") != null));
-            foreach (string b in new[] { "damaoxian", "baicaishen", "xianShiBaoXiang", "zhanLiBiPin", "jiaNianHua", "xiaofeipaihang", "luckyDraw", "openEgg",
-                "KingInvestment", "RaidersTurntable", "DoubleRechange", "DeluxeSign", "SmallRechange", "HolidayActivity", "MoneyTree", "IntegralDraw" })
-                Assert.True(Find(Row + "Button_" + b + "_go") != null, b);
-            Click(Row + "Button_damaoxian_go");
-            Assert.True(Floats("Coming soon"));
-        });
+        Assert.True(FramesUntil(() => Find("RewardsBaoXiangFace(Clone)") != null));
+        ALDAREX.FaceCenter.CloseRewardsFace();
+    }
+
+    /// <summary>
+    /// Waits for the task rows of the activity screen. A path through the screen's placeholder
+    /// grows what it names, so no row is looked up before the screen has made its rows.
+    /// </summary>
+    static void TasksShown()
+    {
+        Assert.True(FramesUntil(() => Find(Warp).transform.childCount > 0));
     }
 
     [Fact]
-    public void TheKingFundClaimsTheDaysRebate()
+    public void EachTimedActivityOpensFromItsButtonAndItsMainActionShowsTheReply()
     {
         WithMainScreen(() =>
         {
-            Click(Row + "Button_KingInvestment_go");
-            string item = "kingInvestmentFace(Clone)/Panel_Rebate_pn/Grid_Rebate_grd/RebateItem";
-            Assert.True(FramesUntil(() => Find(item + "/LiuguangSprite") != null));
-            Assert.Equal("29 days of rebates left", Label("kingInvestmentFace(Clone)/LastRebateNum_txt"));
-            Click(item);
-            Assert.True(FramesUntil(() => Find("RewardsBaoXiangFace(Clone)") != null));
-            Assert.True(FramesUntil(() => Find(item + "/LiuguangSprite") == null && Find(item + "/State") != null));
+            TheActivityPushShowsTheButtonsAndTheAdventureIsNotOpenYet();
+            TheKingFundClaimsTheDaysRebate();
+            TheDeluxeSignInClaimsAReachedStepAndKeepsTheClaimedOneClaimed();
+            TheDoubleTopUpClaimCountsDownItsTimes();
+            TheSmallTopUpClaimsTodaysGift();
+            TheWealthGodDrawAddsTheGoldAndTheNextDrawNeedsAHigherVip();
+            TheTimedOfferShowsABoughtGiftThatCannotBeBoughtAgain();
         });
     }
 
-    [Fact]
-    public void TheDeluxeSignInClaimsAReachedStepAndKeepsTheClaimedOneClaimed()
+    static void TheActivityPushShowsTheButtonsAndTheAdventureIsNotOpenYet()
     {
-        WithMainScreen(() =>
-        {
-            Click(Row + "Button_DeluxeSign_go");
-            Assert.True(FramesUntil(() => Label(Task + "Function_sp/Function_txt") == "Claim"));
-            Assert.Equal("[5AFF00]400/300[-]", Label(Task + "progress_txt"));
-            Assert.Contains(Find(Task).transform.parent.Cast<Transform>(), t => t.Find("haveFunction_sp") != null && t.Find("haveFunction_sp").gameObject.activeSelf);
-            Click(Task + "Function_sp");
-            Assert.True(FramesUntil(() => Find("RewardsBaoXiangFace(Clone)") != null));
-        });
+        Assert.True(FramesUntil(() => Find(Row + "Button_LimitTimePre_go") != null));
+        foreach (string b in new[] { "damaoxian", "baicaishen", "xianShiBaoXiang", "zhanLiBiPin", "jiaNianHua", "xiaofeipaihang", "luckyDraw", "openEgg",
+            "KingInvestment", "RaidersTurntable", "DoubleRechange", "DeluxeSign", "SmallRechange", "HolidayActivity", "MoneyTree", "IntegralDraw", "SecretTreasure" })
+            Assert.True(Find(Row + "Button_" + b + "_go") != null, b);
+        Click(Row + "Button_damaoxian_go");
+        Assert.True(Floats("Coming soon"));
     }
 
-    [Fact]
-    public void TheDoubleTopUpClaimCountsDownItsTimes()
+    static void TheKingFundClaimsTheDaysRebate()
     {
-        WithMainScreen(() =>
-        {
-            Click(Row + "Button_DoubleRechange_go");
-            Assert.True(FramesUntil(() => Label(Task + "name_txt") == "[5AFF00]2 times left[-]"));
-            Click(Task + "Function_sp");
-            Assert.True(FramesUntil(() => Label(Task + "name_txt") == "[5AFF00]1 times left[-]"));
-            Assert.Equal("Top up", Label(Task + "Function_sp/Function_txt"));
-            Assert.NotNull(Find("RewardsBaoXiangFace(Clone)"));
-        });
+        Click(Row + "Button_KingInvestment_go");
+        string item = "kingInvestmentFace(Clone)/Panel_Rebate_pn/Grid_Rebate_grd/RebateItem";
+        Assert.True(FramesUntil(() => Label("kingInvestmentFace(Clone)/LastRebateNum_txt") == "29 days of rebates left"));
+        Assert.NotNull(Find(item + "/LiuguangSprite"));
+        Click(item);
+        Assert.True(FramesUntil(() => Find(item + "/LiuguangSprite") == null && Find(item + "/State") != null));
+        Rewarded();
+        ALDAREX.FaceCenter.CloseKingInvestmentFace();
     }
 
-    [Fact]
-    public void TheSmallTopUpClaimsTodaysGift()
+    static void TheDeluxeSignInClaimsAReachedStepAndKeepsTheClaimedOneClaimed()
     {
-        WithMainScreen(() =>
-        {
-            Click(Row + "Button_SmallRechange_go");
-            Assert.True(FramesUntil(() => Label("HuoDongFace(Clone)/xiaoECHongZhi_go/chongZhiXinXi_txt") == "Gift ready to claim"));
-            Assert.Equal("6", Label("HuoDongFace(Clone)/xiaoECHongZhi_go/AgainRechange_go/chongZhiYuanBao_txt"));
-            Click("HuoDongFace(Clone)/xiaoECHongZhi_go/XECZ_Btn_lingQu_sp");
-            Assert.True(FramesUntil(() => Find("RewardsBaoXiangFace(Clone)") != null));
-        });
+        Click(Row + "Button_DeluxeSign_go");
+        TasksShown();
+        Assert.True(FramesUntil(() => Label(Task + "Function_sp/Function_txt") == "Claim"));
+        Assert.Equal("[5AFF00]400/300[-]", Label(Task + "progress_txt"));
+        Assert.Contains(Find(Task).transform.parent.Cast<Transform>(), t => t.Find("haveFunction_sp").gameObject.activeSelf);
+        Click(Task + "Function_sp");
+        Rewarded();
+        ALDAREX.FaceCenter.CloseHuoDong();
+    }
+
+    static void TheDoubleTopUpClaimCountsDownItsTimes()
+    {
+        Click(Row + "Button_DoubleRechange_go");
+        TasksShown();
+        Assert.True(FramesUntil(() => Label(Task + "name_txt") == "[5AFF00]2 times left[-]"));
+        Click(Task + "Function_sp");
+        Assert.True(FramesUntil(() => Label(Task + "name_txt") == "[5AFF00]1 times left[-]"));
+        Assert.Equal("Top up", Label(Task + "Function_sp/Function_txt"));
+        Rewarded();
+        ALDAREX.FaceCenter.CloseHuoDong();
+    }
+
+    static void TheSmallTopUpClaimsTodaysGift()
+    {
+        Click(Row + "Button_SmallRechange_go");
+        Assert.True(FramesUntil(() => Label("HuoDongFace(Clone)/xiaoECHongZhi_go/chongZhiXinXi_txt") == "Gift ready to claim"));
+        Assert.Equal("6", Label("HuoDongFace(Clone)/xiaoECHongZhi_go/AgainRechange_go/chongZhiYuanBao_txt"));
+        Click("HuoDongFace(Clone)/xiaoECHongZhi_go/XECZ_Btn_lingQu_sp");
+        Rewarded();
+        ALDAREX.FaceCenter.CloseHuoDong();
+    }
+
+    static void TheWealthGodDrawAddsTheGoldAndTheNextDrawNeedsAHigherVip()
+    {
+        Click(Row + "Button_baicaishen_go");
+        string face = "CaiShenFace(Clone)/caishen_go/";
+        Assert.True(FramesUntil(() => Label(face + "countLable_txt") == "Draws left: 1"));
+        Assert.Equal("40", Label(face + "counthuodeLable/counthuode_txt"));
+        Click("CaiShenFace(Clone)/GetBtn_sp");
+        Assert.True(FramesUntil(() => Label(face + "counthuodeLable/counthuode_txt") == "140"));
+        Assert.Equal("VIP 3", Label(face + "vipLable_txt"));
+        Click("CaiShenFace(Clone)/GetBtn_sp");
+        Assert.True(Floats("Your VIP level is too low for this draw"));
+        Rewarded();
+        ALDAREX.FaceCenter.CloseCaiShenFace();
+    }
+
+    static void TheTimedOfferShowsABoughtGiftThatCannotBeBoughtAgain()
+    {
+        Click(Row + "Button_LimitTimePre_go");
+        Assert.True(FramesUntil(() => Label("LimitTimePreFace(Clone)/buy_sp/Label_Buy_txt") == "Bought"));
+        Assert.Equal("Now 6", Label("LimitTimePreFace(Clone)/curprice_txt"));
+        Assert.False(Find("LimitTimePreFace(Clone)/buy_sp").GetComponent<BoxCollider>().enabled);
+        ALDAREX.FaceCenter.CloseLimitTimePreOnClickFace();
     }
 }
