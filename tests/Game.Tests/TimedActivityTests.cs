@@ -30,12 +30,12 @@ public class TimedActivityTests : IDisposable
     }
 
     /// <summary>
-    /// Waits for the task rows of the activity screen. A path through the screen's placeholder
-    /// grows what it names, so no row is looked up before the screen has made its rows.
+    /// Waits for the rows of a screen's list. A path through the screen's placeholder grows what
+    /// it names, so no row is looked up before the screen has made its rows.
     /// </summary>
-    static void TasksShown()
+    static void RowsShown(string list)
     {
-        Assert.True(FramesUntil(() => Find(Warp).transform.childCount > 0));
+        Assert.True(FramesUntil(() => Find(list).transform.childCount > 0));
     }
 
     [Fact]
@@ -50,6 +50,9 @@ public class TimedActivityTests : IDisposable
             TheSmallTopUpClaimsTodaysGift();
             TheWealthGodDrawAddsTheGoldAndTheNextDrawNeedsAHigherVip();
             TheTimedOfferShowsABoughtGiftThatCannotBeBoughtAgain();
+            ThePointDrawUsesTheFreeDrawAndAddsAPoint();
+            TheHolidayWelfareClaimsTheNextDay();
+            TheLuckyDrawStartsAndFlipsACard();
         });
     }
 
@@ -78,7 +81,7 @@ public class TimedActivityTests : IDisposable
     static void TheDeluxeSignInClaimsAReachedStepAndKeepsTheClaimedOneClaimed()
     {
         Click(Row + "Button_DeluxeSign_go");
-        TasksShown();
+        RowsShown(Warp);
         Assert.True(FramesUntil(() => Label(Task + "Function_sp/Function_txt") == "Claim"));
         Assert.Equal("[5AFF00]400/300[-]", Label(Task + "progress_txt"));
         Assert.Contains(Find(Task).transform.parent.Cast<Transform>(), t => t.Find("haveFunction_sp").gameObject.activeSelf);
@@ -90,7 +93,7 @@ public class TimedActivityTests : IDisposable
     static void TheDoubleTopUpClaimCountsDownItsTimes()
     {
         Click(Row + "Button_DoubleRechange_go");
-        TasksShown();
+        RowsShown(Warp);
         Assert.True(FramesUntil(() => Label(Task + "name_txt") == "[5AFF00]2 times left[-]"));
         Click(Task + "Function_sp");
         Assert.True(FramesUntil(() => Label(Task + "name_txt") == "[5AFF00]1 times left[-]"));
@@ -131,5 +134,52 @@ public class TimedActivityTests : IDisposable
         Assert.Equal("Now 6", Label("LimitTimePreFace(Clone)/curprice_txt"));
         Assert.False(Find("LimitTimePreFace(Clone)/buy_sp").GetComponent<BoxCollider>().enabled);
         ALDAREX.FaceCenter.CloseLimitTimePreOnClickFace();
+    }
+
+    static void ThePointDrawUsesTheFreeDrawAndAddsAPoint()
+    {
+        Click(Row + "Button_IntegralDraw_go");
+        string face = "IntegralCircleDrawFace(Clone)/";
+        Assert.True(FramesUntil(() => Label(face + "RightIntegralPanel/TotalIntegral/totalCount_txt") == "12"));
+        Assert.Equal("Free draw ready", Label(face + "CenterPanel/freeTime_txt"));
+        Click(face + "CenterPanel/onceBtn_go");
+        Assert.True(FramesUntil(() => Label(face + "RightIntegralPanel/TotalIntegral/totalCount_txt") == "13"));
+        Assert.Equal("No free draw left", Label(face + "CenterPanel/freeTime_txt"));
+        Rewarded();
+        ALDAREX.FaceCenter.CloseIntegralCircleDrawFace();
+    }
+
+    static void TheHolidayWelfareClaimsTheNextDay()
+    {
+        Click(Row + "Button_HolidayActivity_go");
+        string toggles = "HolidayActivityFace(Clone)/ToggleObj/Toggle_pn/Toggle_warp";
+        string task = "HolidayActivityFace(Clone)/InfoObj/Info_pn/Info_warp/HolidayActivityTaskItem/";
+        RowsShown(toggles);
+        RowsShown("HolidayActivityFace(Clone)/InfoObj/Info_pn/Info_warp");
+        Click(toggles + "/HolidayActivityToggleItem");
+        Assert.True(FramesUntil(() => Label(task + "progress_txt") == "[5AFF00]1/2[-]"));
+        Assert.Equal("Holiday drop: Copper", Label("HolidayActivityFace(Clone)/InfoObj/HitProp_txt"));
+        Click(task + "Function_sp");
+        Assert.True(FramesUntil(() => Label(task + "progress_txt") == "[5AFF00]2/3[-]"));
+        Rewarded();
+        ALDAREX.FaceCenter.CloseHolidayActivityFace();
+    }
+
+    static void TheLuckyDrawStartsAndFlipsACard()
+    {
+        Click(Row + "Button_luckyDraw_go");
+        string info = "LuckyDrawFace(Clone)/Obj_RightInfo/";
+        Assert.True(FramesUntil(() => Label(info + "LuckyValue_txt") == "Luck: [00ff00]30/100[-]"));
+        Click(info + "StartSeek_btn");
+        Assert.True(FramesUntil(() => Label(info + "StartSeek_btn/StartSeek_txt") == "Again"));
+        RowsShown("LuckyDrawFace(Clone)/Obj_LuckyCard_go");
+        Assert.True(FramesUntil(() =>
+        {
+            UICamera.Click(Find("LuckyDrawFace(Clone)/Obj_LuckyCard_go/LuckyCardItem/BG_sp"));
+            PlayerLoop.Frame();
+            return Label(info + "RemainingNumber_txt") == "3";
+        }));
+        Assert.Equal("Luck: [00ff00]40/100[-]", Label(info + "LuckyValue_txt"));
+        ALDAREX.FaceCenter.CloseLuckyDrawFace();
     }
 }
