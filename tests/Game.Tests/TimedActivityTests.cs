@@ -15,7 +15,7 @@ public class TimedActivityTests : IDisposable
 
     public void Dispose()
     {
-        ALDAREX.UIMgr.ForceDestroy(PanelID.CreateRoleFace);
+        ALDAREX.FaceCenter.CloseRewardsFace();
     }
 
     static bool Floats(string text)
@@ -38,10 +38,32 @@ public class TimedActivityTests : IDisposable
         Assert.True(FramesUntil(() => Find(list).transform.childCount > 0));
     }
 
+    /// <summary>
+    /// Logs in as a player whose role is already named (the guide's naming group done), so the
+    /// naming screen, which opens once a process, stays for the start tests.
+    /// </summary>
+    static void WithNamedPlayer(Action play)
+    {
+        WithLoginScreen(() =>
+        {
+            Find("LoginFace(Clone)/login_go/userName/userName_txt").GetComponent<UIInput>().value = "tester1";
+            Find("LoginFace(Clone)/login_go/password/password_txt").GetComponent<UIInput>().value = "secret123";
+            Click("LoginFace(Clone)/login_go/login_sp");
+            Assert.True(FramesUntil(() => Label("LoginFace(Clone)/Button_selete_area_btn/Label_area_txt") == "S1"));
+            Click("LoginFace(Clone)/Button_login_btn");
+            Assert.True(FramesUntil(() => Find(Row + "Button_KingInvestment_go") != null));
+            play();
+        }, replies =>
+        {
+            string login = System.IO.Path.Combine(replies, "10001.json");
+            System.IO.File.WriteAllText(login, System.IO.File.ReadAllText(login).Replace("\"guideProgress\":[999999]", "\"guideProgress\":[999999,999997]"));
+        });
+    }
+
     [Fact]
     public void EachTimedActivityOpensFromItsButtonAndItsMainActionShowsTheReply()
     {
-        WithMainScreen(() =>
+        WithNamedPlayer(() =>
         {
             TheActivityPushShowsTheButtonsAndTheAdventureIsNotOpenYet();
             TheKingFundClaimsTheDaysRebate();
