@@ -1,8 +1,22 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using Xunit.Abstractions;
 using static GameRun;
+
+// The guide opens the naming screen at a process's first main screen only, so the test classes
+// run in the order of their names: the start tests, which name the role, before these.
+[assembly: TestCollectionOrderer("TestClassesByName", "Game.Tests")]
+
+public class TestClassesByName : ITestCollectionOrderer
+{
+    public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> collections)
+    {
+        return collections.OrderBy(c => c.DisplayName, StringComparer.Ordinal);
+    }
+}
 
 // The timed activities of the main screen's second button row, from the login's activity push
 // to each screen's main action, against the shipped replies. A process names its role once, so
@@ -38,10 +52,7 @@ public class TimedActivityTests : IDisposable
         Assert.True(FramesUntil(() => Find(list).transform.childCount > 0));
     }
 
-    /// <summary>
-    /// Logs in as a player whose role is already named (the guide's naming group done), so the
-    /// naming screen, which opens once a process, stays for the start tests.
-    /// </summary>
+    /// <summary>Logs in as a player whose role is already named (the guide's naming group done).</summary>
     static void WithNamedPlayer(Action play)
     {
         WithLoginScreen(() =>
