@@ -10,6 +10,7 @@
 //   wait SECONDS       runs frames for that much game time
 //   quit
 // PATH is the object's names from its root, joined by '/', in double quotes where it holds a space.
+// A name followed by [N] takes the Nth (from 0) active object of that name, where siblings share it.
 using System;
 using System.Globalization;
 using System.Text;
@@ -144,10 +145,13 @@ static class Program
 		{
 			Transform parent = found;
 			found = null;
+			string name = names[i];
+			int skip = 0, open = name.EndsWith("]") ? name.LastIndexOf('[') : -1;
+			if (open > 0 && int.TryParse(name.Substring(open + 1, name.Length - open - 2), out skip)) name = name.Substring(0, open);
 			for (int c = 0; c < parent.childCount; c++)
 			{
 				Transform child = parent.GetChild(c);
-				if (child.gameObject.activeSelf && child.name == names[i])
+				if (child.gameObject.activeSelf && child.name == name && skip-- == 0)
 				{
 					found = child;
 					break;
