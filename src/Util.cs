@@ -51,11 +51,12 @@ public static class Util
 	}
 
 	/// <summary>
-	/// A random key for the values that AntiCheatMgr keeps.
+	/// A random key for the values that AntiCheatMgr keeps. It stays below 2^16, so a price kept
+	/// with it in a float (RechargeCardUnit.RMB) reads back exact.
 	/// </summary>
 	public static uint AntiCheating()
 	{
-		return (uint)random.Next(1, int.MaxValue);
+		return (uint)random.Next(1, 1 << 16);
 	}
 
 	/// <summary>

@@ -106,6 +106,10 @@ namespace UnityEngine
                     grown.placeholder = true;
                     grown.transform.SetParent(t, false);
                     next = grown.transform;
+                    int slots;
+                    if (SceneManagement.SceneManager.slots.TryGetValue(part, out slots))
+                        for (int i = 0; i < slots; i++)
+                            new GameObject(part + i, t.gameObject.inScene) { placeholder = true }.transform.SetParent(next, false);
                 }
                 if (next == null) return null;
                 t = next;

@@ -62,18 +62,33 @@ public class ShopAndActivityTests
     }
 
     [Fact]
-    public void TheVipScreenShowsTheLevelsAndAnUnpaidRechargeLeavesTheGold()
+    public void TheVipScreenShowsTheLevelsAndTheCardsAndAnUnpaidRechargeLeavesTheGold()
     {
         const string Vip = "\"UI Root/VipFace(Clone)/";
         string output = Played("click " + Top1 + "Button_vipPackage_go\"\nwait 1\nshow " + Vip + "Obj_lv_info_go\"\n"
             + "click " + Vip + "Obj_privilege_go/Obj_des/Button_left_go\"\nshow " + Vip + "Obj_privilege_go/Obj_des/Panel_des_pn\"\n"
-            + "click " + Top1 + "Button_action_go\"\nwait 1\nclick \"UI Root/HuoDongFace(Clone)/yueKa_go/puTong/Btn_PTgouMai_sp\"\nwait 2\n" + Gold);
+            + "click " + Vip + "Obj_lv_info_go/Button_recharge_go\"\nshow " + Vip + "Obj_recharge_go\"\n"
+            + "click " + Vip + "Obj_recharge_go/Obj_recharge_go2\"\nwait 2\n" + Gold);
         Assert.Contains("Sprite_cur_lv_sp sprite=\"vip3\"", output);
         Assert.Contains("Label_next_lv_txt label=\"VIP 4\"", output);
         Assert.Contains("Label_recharge_num_txt label=\"300/1000\"", output);
         Assert.Contains("Sprite_des_lv_sp sprite=\"vip2\"", output);
+        // The month cards, then the gold cards.
+        Assert.Contains("Label_rmb label=\"25 yuan\"", output);
+        Assert.Contains("Label_buyed label=\"of 60 gold\"", output);
+        Assert.Contains("Label_rmb label=\"198 yuan\"", output);
         // The platform's payment answers unpaid and the server pushes no gold.
         Assert.Contains("GoldLabel_txt label=\"420\"", output);
+    }
+
+    [Fact]
+    public void TheDailyGiftShowsTheGiftsOnSaleWithTodaysBuys()
+    {
+        string output = Played("click " + Top1 + "Button_dailyGift_go\"\nwait 2\nshow \"UI Root/VipFace(Clone)/VIPIcon_pn\"\n");
+        Assert.Contains("Label_reward label=\"Stamina pack\"", output);
+        Assert.Contains("Label_buy_count label=\"Bought 0/1 today\"", output);
+        Assert.Contains("Label_reward label=\"Recruit pack\"", output);
+        Assert.Contains("Label_buy_count label=\"Bought 1/1 today\"", output);
     }
 
     [Fact]

@@ -8,9 +8,10 @@ namespace UnityEngine.SceneManagement
         // A scene loaded by name is art that is not here: a blank placeholder scene, whose objects grow when looked up.
         internal static bool placeholderActive;
 
-        // The placeholder scene objects whose children the code walks by count, with the count it relies on:
-        // the main city's Heros holds a slot for each of the four team heroes that the main screen shows.
-        internal static readonly System.Collections.Generic.Dictionary<string, int> slots = new System.Collections.Generic.Dictionary<string, int> { { "Heros", 4 } };
+        // The placeholder scene and prefab objects whose children the code walks by count, with the count it relies on:
+        // the main city's Heros holds a slot for each of the four team heroes that the main screen shows; the VIP
+        // screen's Obj_recharge_go holds its ten recharge cards, ahead of the ones it adds (VipFaceMdt.OnInit).
+        internal static readonly System.Collections.Generic.Dictionary<string, int> slots = new System.Collections.Generic.Dictionary<string, int> { { "Heros", 4 }, { "Obj_recharge_go", 10 } };
 
         public static void LoadScene(string sceneName)
         {
