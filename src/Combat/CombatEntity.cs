@@ -1,5 +1,7 @@
 // Written from the callers of the first commit because the combat engine was not in it.
+using System.Collections;
 using UnityEngine;
+using CEvent;
 
 /// <summary>
 /// A fighter on the map: its numbers, its skill and buff controllers and the object that places it.
@@ -19,17 +21,27 @@ public class CombatEntity
     public float maxHp;
     public float rage;
     public float maxRage;
+    /// <summary>
+    /// Rage gained each second (anger_growth) and for each hit taken (behurtanger).
+    /// </summary>
+    public float rageGrowth;
+    public float beHurtRage;
     public float atkPower;
     public float PD;
     public float MD;
     public float hurtP;
     public float hurtL;
+    /// <summary>
+    /// The attack nature of the fighter's table (1 physical, met by PD; else magic, met by MD).
+    /// </summary>
+    public int attackNature;
     public float halfwidth;
     public bool isNotSelected;
     public Transform tr;
     public FightCtrl fightCtrl;
     public BuffCtrl buffCtrl;
     public Skill activeSkill;
+    public Skill normalSkill;
 
     public CombatEntity(int id, EntityEnum.UnitType unitType)
     {
@@ -49,5 +61,98 @@ public class CombatEntity
     public Skill GetActiveSkill()
     {
         return activeSkill;
+    }
+
+    /// <summary>
+    /// The numbers of a hero (the player's, or the opponent's in a PVP fight) as the game side hands them on.
+    /// </summary>
+    public void SetNumbers(HeroUnitCsObj unit)
+    {
+        JSCHerosCfg cfg = CfgMgr.Instance.GetHerosCfg((int)unit.id);
+        name = cfg.name;
+        level = (int)unit.lv;
+        starLevel = (int)unit.starLevel;
+        hp = maxHp = unit.hp;
+        atkPower = unit.attack;
+        PD = unit.phy_def;
+        MD = unit.mag_def;
+        hurtP = unit.damage_bonus;
+        hurtL = unit.damage_reduce;
+        rage = unit.anger_initial;
+        maxRage = unit.anger_max;
+        rageGrowth = unit.anger_growth;
+        beHurtRage = unit.beHurtAnger;
+        attackNature = cfg.attack_nature;
+        halfwidth = cfg.halfwidth;
+        SetSkills(unit.skillIdList);
+    }
+
+    /// <summary>
+    /// The numbers of a monster row.
+    /// </summary>
+    public void SetNumbers(JSCMonstersCfg cfg)
+    {
+        name = cfg.name;
+        starLevel = cfg.star_level;
+        hp = maxHp = cfg.hp;
+        atkPower = cfg.attack;
+        PD = cfg.phy_def;
+        MD = cfg.mag_def;
+        hurtP = cfg.damage_bonus;
+        hurtL = cfg.damage_reduce;
+        rage = cfg.anger_initial;
+        maxRage = cfg.anger_max;
+        rageGrowth = cfg.anger_growth;
+        beHurtRage = cfg.behurtanger;
+        attackNature = cfg.attack_nature;
+        halfwidth = cfg.halfwidth;
+        SetSkills(JSUtil.GetArticle_Int(cfg.skills));
+    }
+
+    /// <summary>
+    /// The active skill is the one of type 0 (as HeroUnit.GetzhudongSkill), the normal attack the one of type ATTACK.
+    /// </summary>
+    private void SetSkills(IEnumerable skillIds)
+    {
+        if (skillIds == null)
+            return;
+        int index = 0;
+        foreach (object skillId in skillIds)
+        {
+            int tplID = System.Convert.ToInt32(skillId);
+            JSCSkillCfg cfg = CfgMgr.Instance.GetSkillCfg(tplID);
+            if (cfg == null)
+                continue;
+            if (cfg.type == SkillType.ZhudongSkill && activeSkill == null)
+                activeSkill = new Skill(index, tplID);
+            else if (cfg.type == (int)SKILL_TYPE.ATTACK && normalSkill == null)
+                normalSkill = new Skill(index, tplID);
+            index++;
+        }
+    }
+
+    /// <summary>
+    /// Takes a hit: hp falls, rage rises; at 0 hp the fighter is out.
+    /// </summary>
+    public void Hurt(float damage, CombatEntity atker)
+    {
+        if (hp <= 0)
+            return;
+        bool isHero = this is Hero;
+        damage = Mathf.Min(damage, hp);
+        hp -= damage;
+        rage = Mathf.Min(maxRage, rage + beHurtRage);
+        ZEventCenter.DispatchEvent(new ZEvent("COMBATHURT", atker.id, atker is Hero, damage));
+        ZEventCenter.DispatchEvent(new ZEvent("COMBATBEHURT", id, isHero, damage));
+        if (this is Boss)
+            NpcMgr.instance._BossConsumeHp += damage;
+        if (hp > 0)
+            return;
+        fightCtrl.BreakSkill(true);
+        if (isHero)
+            ZEventCenter.DispatchEvent(new ZEvent("HERO_DEAD", this));
+        else if (unitType != EntityEnum.UnitType.FriendsNpc)
+            HeroMgr.instance.killMonsterCount++;
+        ZEventCenter.DispatchEvent(new ZEvent("BATTLE_HEROORNPC_DEAD", id, isHero));
     }
 }

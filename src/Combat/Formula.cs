@@ -2,7 +2,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The formulas of a hero's numbers that the screens show.
+/// The formulas of a hero's numbers that the screens show, and of the damage of a hit in a fight.
 /// </summary>
 public static class Formula
 {
@@ -50,5 +50,22 @@ public static class Formula
         plusAtt.phy_def = (int)(phy_def * att);
         plusAtt.mag_def = (int)(mag_def * att);
         return plusAtt;
+    }
+
+    /// <summary>
+    /// The damage of a hit: the attacker's attack, raised by its buffs and scaled by the skill's coefficient, meets
+    /// the defence of its attack nature (1 physical: PD, else magic: MD), raised by the target's buffs, as
+    /// attack × attack / (attack + defence); the attacker's damage bonus raises it and the target's damage reduce
+    /// lowers it (ten-thousandths).
+    /// </summary>
+    public static float ComputDamage(CombatEntity atker, CombatEntity target, float coefficient)
+    {
+        float attack = atker.atkPower * (1 + atker.buffCtrl.GetAdd(BuffCtrl.ATTACK) / 10000f) * coefficient;
+        bool physical = atker.attackNature == 1;
+        float defence = (physical ? target.PD : target.MD) * (1 + target.buffCtrl.GetAdd(physical ? BuffCtrl.PHY_DEF : BuffCtrl.MAG_DEF) / 10000f);
+        if (attack <= 0)
+            return 0;
+        float damage = attack * attack / (attack + Mathf.Max(0, defence));
+        return Mathf.Max(0, damage * (1 + (atker.hurtP - target.hurtL) / 10000f));
     }
 }

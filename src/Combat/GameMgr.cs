@@ -5,11 +5,17 @@ using UnityEngine;
 using CEvent;
 
 /// <summary>
-/// The running fight: its checkpoint, clock, auto modes and public skill cooldown. instance is null outside a fight.
+/// The running fight: its checkpoint, clock, auto modes and public skill cooldown, and its fighters' actions on the
+/// frame loop. instance is null outside a fight.
 /// </summary>
 public class GameMgr : IZUpdate
 {
     public static GameMgr instance;
+
+    /// <summary>
+    /// The seconds a fight lasts: the code names no table for the fight's clock.
+    /// </summary>
+    public const int FIGHT_TIME = 90;
 
     public CheckPointUnit checkPoint;
     public FunctionType functionType;
@@ -40,6 +46,57 @@ public class GameMgr : IZUpdate
         this.maxTime = time = maxTime;
         instance = this;
         AllUpdate.AddUpdate(this);
+        ZEventCenter.AddEventListener("COMBAT_WIN", OnCombatWin);
+        ZEventCenter.AddEventListener("COMBAT_LOSE", OnCombatLose);
+        ZEventCenter.AddEventListener(PanelEventID.EV_EXITCHECKPOINTSCENE, OnExit);
+    }
+
+    /// <summary>
+    /// The engine of a fight scene that has loaded: the fight of the checkpoint, the player's fighting heroes
+    /// against the checkpoint's monsters or the current opponent, which the level gets with GAMEINIT.
+    /// </summary>
+    public static void StartFight(CheckPointUnit checkPoint)
+    {
+        if (instance != null)
+            instance.OnExit(null);
+        HeroMgr.instance = new HeroMgr();
+        NpcMgr.instance = new NpcMgr();
+        new GameMgr(checkPoint, FIGHT_TIME);
+        ZEventCenter.DispatchEvent(new ZEvent("GAMEINIT", checkPoint.id));
+        HeroMgr.instance.CreateHeros();
+        NpcMgr.instance.CreateNpcs(checkPoint.cfg);
+    }
+
+    private void OnExit(ZEvent e)
+    {
+        AllUpdate.RemoveUpdate(this);
+        ZEventCenter.RemoveEventListener("COMBAT_WIN", OnCombatWin);
+        ZEventCenter.RemoveEventListener("COMBAT_LOSE", OnCombatLose);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_EXITCHECKPOINTSCENE, OnExit);
+        if (instance == this)
+            instance = null;
+    }
+
+    private void OnCombatWin(ZEvent e)
+    {
+        if (!isOver)
+            Over(true);
+    }
+
+    private void OnCombatLose(ZEvent e)
+    {
+        if (!isOver)
+            Over(false);
+    }
+
+    /// <summary>
+    /// The enemies of a fighter that stand, front first: the monsters for the player's side, the heroes for theirs.
+    /// </summary>
+    public List<CombatEntity> GetEnemies(CombatEntity entity)
+    {
+        if (entity is Hero || entity.unitType == EntityEnum.UnitType.FriendsNpc)
+            return NpcMgr.instance.GetAllMonsters();
+        return HeroMgr.instance.GetAllHero();
     }
 
     public void ZUpdate()
@@ -48,10 +105,12 @@ public class GameMgr : IZUpdate
         {
             publicCDTime -= Time.deltaTime;
             isPublicCD = publicCDTime > 0;
+            if (!isPublicCD)
+                ZEventCenter.DispatchEvent(new ZEvent("PUBLIC_CD_END"));
         }
-        if (isOver)
+        if (isOver || !IsTimeLock)
             return;
-        if (IsTimeLock && time > 0)
+        if (time > 0)
         {
             secondTimer += Time.deltaTime;
             while (secondTimer >= 1f && time > 0)
@@ -59,6 +118,16 @@ public class GameMgr : IZUpdate
                 secondTimer -= 1f;
                 time--;
             }
+        }
+        // The heroes' skills go from the fight screen's buttons where it has them (panelType 1), else on their own.
+        foreach (Hero hero in HeroMgr.instance.GetAllHeros())
+            hero.fightCtrl.Update(Time.deltaTime, checkPoint.cfg.panelType != 1);
+        foreach (CombatEntity npc in NpcMgr.instance.GetAllFriendNpc())
+            npc.fightCtrl.Update(Time.deltaTime, true);
+        if (!isNpcBehaviourLocked)
+        {
+            foreach (CombatEntity npc in NpcMgr.instance.GetAllMonsters())
+                npc.fightCtrl.Update(Time.deltaTime, true);
         }
         CheckOver();
     }
@@ -74,13 +143,24 @@ public class GameMgr : IZUpdate
         if (!isFighting)
             return;
         if (heroCount == 0 || time <= 0)
+            Over(false);
+        else if (monsterCount == 0)
+            Over(true);
+    }
+
+    /// <summary>
+    /// A lost fight goes to the level with GAMELOST; a won one with GAMEWIN and its stars, then the level opens its
+    /// finish panel.
+    /// </summary>
+    private void Over(bool isWin)
+    {
+        isOver = true;
+        if (!isWin)
         {
-            isOver = true;
             ZEventCenter.DispatchEvent(new ZEvent("GAMELOST"));
         }
-        else if (monsterCount == 0)
+        else
         {
-            isOver = true;
             CSCheckFinishData data = new CSCheckFinishData();
             bool[] grades = { IsGradeStar1(), IsGradeStar2(), IsGradeStar3() };
             foreach (bool grade in grades)
@@ -91,6 +171,7 @@ public class GameMgr : IZUpdate
             Boss boss = NpcMgr.instance.GetBoss();
             data.bossHpPer = boss == null || boss.maxHp <= 0 ? 0u : (uint)((boss.maxHp - boss.hp) * 100 / boss.maxHp);
             ZEventCenter.DispatchEvent(new ZEvent("GAMEWIN", data));
+            ZEventCenter.DispatchEvent(new ZEvent("OPEN_FINISH_PANLE"));
         }
     }
 

@@ -15,6 +15,23 @@ public class HeroMgr
     public int killMonsterCount;
     private List<Hero> heros = new List<Hero>();
 
+    /// <summary>
+    /// The player's fighting heroes, in the team's order, with the numbers the game side hands on.
+    /// </summary>
+    public void CreateHeros()
+    {
+        List<HeroUnitCsObj> infos = CSGameDataMgr.heroData.GetHeroInfos();
+        for (int i = 0; i < infos.Count; i++)
+        {
+            Hero hero = new Hero((int)infos[i].id);
+            hero.SetNumbers(infos[i]);
+            hero.largeIcon = CfgMgr.Instance.GetHerosCfg(hero.id).largeIcon;
+            hero.atkSpeed = 1;
+            hero.marshalIndex = i;
+            AddHero(hero);
+        }
+    }
+
     public void AddHero(Hero hero)
     {
         heros.Add(hero);

@@ -17,6 +17,37 @@ public class NpcMgr
     public List<HERO_ELEMENT> roundElements = new List<HERO_ELEMENT>();
     private List<CombatEntity> npcs = new List<CombatEntity>();
 
+    /// <summary>
+    /// The monsters that the checkpoint's npcArr names; a checkpoint that names none is fought against the current
+    /// opponent: its heroes, or the monsters of a robot.
+    /// </summary>
+    public void CreateNpcs(JSCCheckpointCfg checkPoint)
+    {
+        TotalRound = 1;
+        int[] monsterIds = JSUtil.GetArticle_Int(checkPoint.npcArr);
+        OtherPlayerCsObj other = CSGameDataMgr.playerData.data.currentOtherPlayer;
+        if (monsterIds.Length == 0 && other != null)
+        {
+            foreach (HeroUnitCsObj unit in CSGameDataMgr.playerData.GetMonsterUnits())
+            {
+                CombatEntity npc = new CombatEntity((int)unit.id, EntityEnum.UnitType.Ally);
+                npc.SetNumbers(unit);
+                AddNpc(npc);
+            }
+            foreach (PVPRobotNPC robot in other.robotNpcs)
+                AddMonster(robot.npcId);
+        }
+        foreach (int monsterId in monsterIds)
+            AddMonster(monsterId);
+    }
+
+    private void AddMonster(int monsterId)
+    {
+        CombatEntity npc = new CombatEntity(monsterId, EntityEnum.UnitType.Npc);
+        npc.SetNumbers(CfgMgr.Instance.GetMonstersCfg(monsterId));
+        AddNpc(npc);
+    }
+
     public void AddNpc(CombatEntity npc)
     {
         npcs.Add(npc);

@@ -5,7 +5,9 @@ namespace ZMG
 {
 	/// <summary>
 	/// Loads the scene of a checkpoint: SCENE_START_LOAD on the next frame, then the engine's scene
-	/// load, its progress and SCENE_LOAD_OK on the frame after.
+	/// load on the frame after; once the scene has replaced the last one (a frame later), a fight
+	/// scene (every checkpoint but the main city's, bigType -1) starts its fight (GameMgr), then its
+	/// progress and SCENE_LOAD_OK.
 	/// </summary>
 	public static class SceneMgr
 	{
@@ -37,9 +39,14 @@ namespace ZMG
 				{
 					SceneManager.LoadScene(checkPoint.sceneName);
 					curSceneName = checkPoint.sceneName;
-					ZEventCenter.DispatchEvent(new LoadEvent(PROGRESS_UPDATE, 100));
-					isloading = false;
-					ZEventCenter.DispatchEvent(new ZEvent(SCENE_LOAD_OK, id));
+					BehaviourUtil.DelayCall(0f, () =>
+					{
+						if (checkPoint.bigType != -1)
+							GameMgr.StartFight(ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)id));
+						ZEventCenter.DispatchEvent(new LoadEvent(PROGRESS_UPDATE, 100));
+						isloading = false;
+						ZEventCenter.DispatchEvent(new ZEvent(SCENE_LOAD_OK, id));
+					});
 				});
 			});
 		}

@@ -35,6 +35,13 @@ namespace UnityEngine
 
         public Transform GetChild(int index)
         {
+            // A placeholder holds the children that the code reads by index, as its prefab would; each is named by its index.
+            while (gameObject.placeholder && children.Count <= index)
+            {
+                GameObject grown = new GameObject(children.Count.ToString(), gameObject.inScene);
+                grown.placeholder = true;
+                grown.transform.SetParent(this, false);
+            }
             return children[index];
         }
 

@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using Xunit;
+using static GameRun;
+
+// Fights as the player has them: from the request a checkpoint's or the arena's fight button sends,
+// through the fight scene and the engine, to the result screen; the outcome comes from the numbers
+// of the heroes in the replies and of the monsters in the tables.
+public class CombatTests
+{
+    // As WithMainScreen, up to the main screen after the login; a fight leaves the naming screen,
+    // which a new player's guide may open, to the scene it loads.
+    static void AtMainScreen(Action play, Action<string> edit = null)
+    {
+        WithLoginScreen(() =>
+        {
+            Find("LoginFace(Clone)/login_go/userName/userName_txt").GetComponent<UIInput>().value = "tester1";
+            Find("LoginFace(Clone)/login_go/password/password_txt").GetComponent<UIInput>().value = "secret123";
+            Click("LoginFace(Clone)/login_go/login_sp");
+            Assert.True(FramesUntil(() => Label("LoginFace(Clone)/Button_selete_area_btn/Label_area_txt") == "S1"));
+            Click("LoginFace(Clone)/Button_login_btn");
+            Assert.True(FramesUntil(() => !ALDAREX.UIMgr.isOpenFace(PanelID.LoginFace) && ALDAREX.UIMgr.isOpenFace(PanelID.MainFace) && !ZMG.SceneMgr.isloading));
+            play();
+        }, edit);
+    }
+
+    // The shipped heroes (10329.json) with their attack and hp cut to a tenth.
+    static void WeakerTeam(string replies)
+    {
+        string file = Path.Combine(replies, "10329.json");
+        File.WriteAllText(file, File.ReadAllText(file).Replace("\"attack\":300", "\"attack\":30").Replace("\"hp\":3000", "\"hp\":300"));
+    }
+
+    [Fact]
+    public void TheTeamBeatsTheCheckpointsMonstersAndTheWinScreenShowsTheReply()
+    {
+        AtMainScreen(() =>
+        {
+            int start = Log.ToString().Length;
+            ALDAREX.LevelMgr.EnterCheckPoint(1001);
+            Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.WinFace)), Log.ToString().Substring(start));
+        });
+    }
+
+    [Fact]
+    public void AWeakerTeamLosesTheCheckpointFight()
+    {
+        AtMainScreen(() =>
+        {
+            int start = Log.ToString().Length;
+            ALDAREX.LevelMgr.EnterCheckPoint(1001);
+            Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.LoseFace)), Log.ToString().Substring(start));
+        }, WeakerTeam);
+    }
+
+    // An arena challenge: the opponent's data (10033, as OpponentItem fetches it), then the arena's checkpoint.
+    static void ChallengeTheRival()
+    {
+        MsgHero.Instance.ReqCheckPlayerInfo(2001);
+        Assert.True(FramesUntil(() => ALDAREX.GameDataMgr.playerData.currentOtherPlayer != null));
+        ALDAREX.LevelMgr.EnterCheckPoint(4001);
+    }
+
+    [Fact]
+    public void TheTeamBeatsTheArenaRival()
+    {
+        AtMainScreen(() =>
+        {
+            int start = Log.ToString().Length;
+            ChallengeTheRival();
+            Assert.True(FramesUntil(() => Find("ArenaResultFace(Clone)/win_go") != null), Log.ToString().Substring(start));
+        });
+    }
+
+    [Fact]
+    public void AWeakerTeamLosesToTheArenaRival()
+    {
+        AtMainScreen(() =>
+        {
+            int start = Log.ToString().Length;
+            ChallengeTheRival();
+            Assert.True(FramesUntil(() => Find("ArenaResultFace(Clone)/lose_go") != null), Log.ToString().Substring(start));
+        }, WeakerTeam);
+    }
+}
