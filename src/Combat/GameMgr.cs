@@ -48,12 +48,13 @@ public class GameMgr : IZUpdate
         AllUpdate.AddUpdate(this);
         ZEventCenter.AddEventListener("COMBAT_WIN", OnCombatWin);
         ZEventCenter.AddEventListener("COMBAT_LOSE", OnCombatLose);
-        ZEventCenter.AddEventListener(PanelEventID.EV_EXITCHECKPOINTSCENE, OnExit);
+        ZEventCenter.AddEventListener(ZMG.SceneMgr.SCENE_START_LOAD, OnExit);
     }
 
     /// <summary>
     /// The engine of a fight scene that has loaded: the fight of the checkpoint, the player's fighting heroes
-    /// against the checkpoint's monsters or the current opponent, which the level gets with GAMEINIT.
+    /// against the checkpoint's monsters or the current opponent, which the level gets with GAMEINIT. It ends when
+    /// the next scene starts to load.
     /// </summary>
     public static void StartFight(CheckPointUnit checkPoint)
     {
@@ -65,6 +66,7 @@ public class GameMgr : IZUpdate
         ZEventCenter.DispatchEvent(new ZEvent("GAMEINIT", checkPoint.id));
         HeroMgr.instance.CreateHeros();
         NpcMgr.instance.CreateNpcs(checkPoint.cfg);
+        ReplayMgr.Instance.RecordSides();
     }
 
     private void OnExit(ZEvent e)
@@ -72,7 +74,7 @@ public class GameMgr : IZUpdate
         AllUpdate.RemoveUpdate(this);
         ZEventCenter.RemoveEventListener("COMBAT_WIN", OnCombatWin);
         ZEventCenter.RemoveEventListener("COMBAT_LOSE", OnCombatLose);
-        ZEventCenter.RemoveEventListener(PanelEventID.EV_EXITCHECKPOINTSCENE, OnExit);
+        ZEventCenter.RemoveEventListener(ZMG.SceneMgr.SCENE_START_LOAD, OnExit);
         if (instance == this)
             instance = null;
     }

@@ -34,6 +34,25 @@ public class ReplayMgr
         isRecording = true;
     }
 
+    /// <summary>
+    /// The two sides of the fight being recorded, as it starts: names, powers and fighters.
+    /// </summary>
+    public void RecordSides()
+    {
+        if (!isRecording)
+            return;
+        PalyerDataCSObj player = CSGameDataMgr.playerData.data;
+        replay.mineName = player.name;
+        replay.minePower = (int)player.power;
+        replay.mineHeroIDList = HeroMgr.instance.GetAllHeros().ConvertAll(h => h.id);
+        if (player.currentOtherPlayer != null)
+        {
+            replay.enemyName = player.currentOtherPlayer.name;
+            replay.enemyPower = (int)player.currentOtherPlayer.power;
+        }
+        replay.enemyHeroIDList = NpcMgr.instance.GetAllMonsters().ConvertAll(n => n.id);
+    }
+
     public void AddData(ReplayExecuteType type, object[] args)
     {
         if (!isRecording)

@@ -38,7 +38,10 @@ public class CombatTests
         {
             int start = Log.ToString().Length;
             ALDAREX.LevelMgr.EnterCheckPoint(1001);
-            Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.WinFace)), Log.ToString().Substring(start));
+            Assert.True(FramesUntil(() => Find("WinFace(Clone)/Obj_GradeStar_go/Sprite_click_sp") != null), Log.ToString().Substring(start));
+            // A tap counts up the copper that the finish reply (10023.json) gives.
+            Click("WinFace(Clone)/Obj_GradeStar_go/Sprite_click_sp");
+            Assert.True(FramesUntil(() => Label("WinFace(Clone)/Obj_Reward_go/TeamExp_go/Coins/CoinsLabel_txt") == "100"));
         });
     }
 
