@@ -37,6 +37,7 @@ public class CombatTests
         AtMainScreen(() =>
         {
             int start = Log.ToString().Length;
+            // The call that the checkpoint screen's fight button makes (SceneInfoFaceMdt).
             ALDAREX.LevelMgr.EnterCheckPoint(1001);
             Assert.True(FramesUntil(() => Find("WinFace(Clone)/Obj_GradeStar_go/Sprite_click_sp") != null), Log.ToString().Substring(start));
             // A tap counts up the copper that the finish reply (10023.json) gives.
@@ -56,11 +57,15 @@ public class CombatTests
         }, WeakerTeam);
     }
 
-    // An arena challenge: the opponent's data (10033, as OpponentItem fetches it), then the arena's checkpoint.
+    // An arena challenge as OpponentItem makes it: the opponent's data (10033), then the arena's checkpoint.
     static void ChallengeTheRival()
     {
+        bool answered = false;
+        CEvent.EventFunc<CEvent.ZEvent> onAnswer = e => answered = true;
+        CEvent.ZEventCenter.AddEventListener("GET_OTHEE_PLAYER_DATA", onAnswer);
         MsgHero.Instance.ReqCheckPlayerInfo(2001);
-        Assert.True(FramesUntil(() => ALDAREX.GameDataMgr.playerData.currentOtherPlayer != null));
+        Assert.True(FramesUntil(() => answered));
+        CEvent.ZEventCenter.RemoveEventListener("GET_OTHEE_PLAYER_DATA", onAnswer);
         ALDAREX.LevelMgr.EnterCheckPoint(4001);
     }
 
