@@ -1,0 +1,95 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using Xunit;
+using static GameRun;
+
+// Fights as the player has them: from the request a checkpoint's or the arena's fight button sends,
+// through the fight scene and the engine, to the result screen; the outcome comes from the numbers
+// of the heroes in the replies and of the monsters in the tables.
+[Collection("Game")]
+public class CombatTests
+{
+    // As WithMainScreen, up to the main screen after the login; a fight leaves the naming screen,
+    // which a new player's guide may open, to the scene it loads.
+    static void AtMainScreen(Action play, Action<string> edit = null)
+    {
+        WithLoginScreen(() =>
+        {
+            Find("LoginFace(Clone)/login_go/userName/userName_txt").GetComponent<UIInput>().value = "tester1";
+            Find("LoginFace(Clone)/login_go/password/password_txt").GetComponent<UIInput>().value = "secret123";
+            Click("LoginFace(Clone)/login_go/login_sp");
+            Assert.True(FramesUntil(() => Label("LoginFace(Clone)/Button_selete_area_btn/Label_area_txt") == "S1"));
+            Click("LoginFace(Clone)/Button_login_btn");
+            Assert.True(FramesUntil(() => !ALDAREX.UIMgr.isOpenFace(PanelID.LoginFace) && ALDAREX.UIMgr.isOpenFace(PanelID.MainFace) && !ZMG.SceneMgr.isloading));
+            play();
+        }, edit);
+    }
+
+    // The shipped heroes (10329.json) with their attack and hp cut to a tenth.
+    static void WeakerTeam(string replies)
+    {
+        string file = Path.Combine(replies, "10329.json");
+        File.WriteAllText(file, Regex.Replace(File.ReadAllText(file), "\"(attack|hp)\":(\\d+)", m => "\"" + m.Groups[1].Value + "\":" + int.Parse(m.Groups[2].Value) / 10));
+    }
+
+    [Fact]
+    public void TheTeamBeatsTheCheckpointsMonstersAndTheWinScreenShowsTheReply()
+    {
+        AtMainScreen(() =>
+        {
+            int start = Log.ToString().Length;
+            // The call that the checkpoint screen's fight button makes (SceneInfoFaceMdt).
+            ALDAREX.LevelMgr.EnterCheckPoint(1001);
+            Assert.True(FramesUntil(() => Find("WinFace(Clone)/Obj_GradeStar_go/Sprite_click_sp") != null), Log.ToString().Substring(start));
+            // A tap counts up the copper that the finish reply (10023.json) gives.
+            Click("WinFace(Clone)/Obj_GradeStar_go/Sprite_click_sp");
+            Assert.True(FramesUntil(() => Label("WinFace(Clone)/Obj_Reward_go/TeamExp_go/Coins/CoinsLabel_txt") == "100"));
+        });
+    }
+
+    [Fact]
+    public void AWeakerTeamLosesTheCheckpointFight()
+    {
+        AtMainScreen(() =>
+        {
+            int start = Log.ToString().Length;
+            ALDAREX.LevelMgr.EnterCheckPoint(1001);
+            Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.LoseFace)), Log.ToString().Substring(start));
+        }, WeakerTeam);
+    }
+
+    // An arena challenge as OpponentItem makes it: the opponent's data (10033), then the arena's checkpoint.
+    static void ChallengeTheRival()
+    {
+        bool answered = false;
+        CEvent.EventFunc<CEvent.ZEvent> onAnswer = e => answered = true;
+        CEvent.ZEventCenter.AddEventListener("GET_OTHEE_PLAYER_DATA", onAnswer);
+        MsgHero.Instance.ReqCheckPlayerInfo(2001);
+        Assert.True(FramesUntil(() => answered));
+        CEvent.ZEventCenter.RemoveEventListener("GET_OTHEE_PLAYER_DATA", onAnswer);
+        ALDAREX.LevelMgr.EnterCheckPoint(4001);
+    }
+
+    [Fact]
+    public void TheTeamBeatsTheArenaRival()
+    {
+        AtMainScreen(() =>
+        {
+            int start = Log.ToString().Length;
+            ChallengeTheRival();
+            Assert.True(FramesUntil(() => Find("ArenaResultFace(Clone)/win_go") != null), Log.ToString().Substring(start));
+        });
+    }
+
+    [Fact]
+    public void AWeakerTeamLosesToTheArenaRival()
+    {
+        AtMainScreen(() =>
+        {
+            int start = Log.ToString().Length;
+            ChallengeTheRival();
+            Assert.True(FramesUntil(() => Find("ArenaResultFace(Clone)/lose_go") != null), Log.ToString().Substring(start));
+        }, WeakerTeam);
+    }
+}
