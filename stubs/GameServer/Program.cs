@@ -7,11 +7,13 @@
 //   {"id":N,"code":C,"body":{...}} from DIR/R.json, a file of the form
 //   {"code":0,"body":{...},"push":[{"route":"...","body":{...}}]} (every key may be left out), or
 //   with code 0 and body {} where there is no such file. Then each push of the file is sent as
-//   {"route":"...","body":{...}}. A notify (no id) gets no answer, only the pushes.
+//   {"route":"...","body":{...}}. A notify (no id) gets no answer, only the pushes. A string "$NAME"
+//   in a reply or push stands for the field NAME of the request's body, as a server echoes it.
 // HTTP: GET or POST /PATH is answered with the file DIR/PATH, or, where that is no file and the
 //   query names cmdID=C, with DIR/PATH/C.json; else 404.
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -78,6 +80,7 @@ static class Program
 		Console.WriteLine ("request " + route + " " + (msg ["body"] == null ? "{}" : msg ["body"].ToJsonString ()));
 		string path = Path.Combine (folder, route + ".json");
 		JsonObject reply = File.Exists (path) ? JsonNode.Parse (File.ReadAllText (path)).AsObject () : new JsonObject ();
+		Fill (reply, msg ["body"] as JsonObject);
 		if (msg ["id"] != null) {
 			JsonObject answer = new JsonObject {
 				["id"] = msg ["id"].DeepClone (),
@@ -89,6 +92,25 @@ static class Program
 		if (reply ["push"] != null) {
 			foreach (JsonNode push in reply ["push"].AsArray ()) {
 				writer.WriteLine (push.ToJsonString ());
+			}
+		}
+	}
+
+	// Puts the request's field NAME where a value of the reply is the string "$NAME".
+	static void Fill (JsonNode node, JsonObject request)
+	{
+		if (node is JsonObject obj) {
+			foreach (string key in obj.Select (pair => pair.Key).ToList ()) {
+				string name = obj [key] is JsonValue value && value.TryGetValue (out string text) && text.StartsWith ("$") ? text.Substring (1) : null;
+				if (name != null && request != null && request [name] != null) {
+					obj [key] = request [name].DeepClone ();
+				} else {
+					Fill (obj [key], request);
+				}
+			}
+		} else if (node is JsonArray array) {
+			foreach (JsonNode item in array) {
+				Fill (item, request);
 			}
 		}
 	}

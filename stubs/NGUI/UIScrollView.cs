@@ -17,6 +17,12 @@ public class UIScrollView : MonoBehaviour
 
     [SerializeField] UIProgressBar mVerticalScrollBar;
 
+    // A prefab's list moves the way its rows are laid out; a placeholder's moves up and down, as the lists laid out in rows do.
+    void Awake()
+    {
+        if (gameObject.placeholder) movement = Movement.Vertical;
+    }
+
     public UIPanel panel
     {
         get
