@@ -33,8 +33,11 @@ namespace UnityEngine
 
         public int childCount { get { return children.Count; } }
 
+        /// <summary>The child at index; a placeholder grows placeholder children up to it, as a prefab holds them.</summary>
         public Transform GetChild(int index)
         {
+            while (gameObject.placeholder && index >= children.Count)
+                Find(children.Count.ToString());
             return children[index];
         }
 
