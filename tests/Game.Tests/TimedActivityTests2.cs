@@ -1,0 +1,110 @@
+using System;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+using static GameRun;
+
+// The timed activities of the main screen's activity row (part 2), each from its button, with the
+// shipped activity push and replies: the screen shows the activity's data and time left, and its
+// main action sends its request and shows the reply. The tests share one login (MainScreen), as a
+// player goes from one button to the next.
+public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
+{
+    /// <summary>Keeps a game at the main screen, and its server, while the class's tests run.</summary>
+    public class MainScreen : IDisposable
+    {
+        readonly ManualResetEventSlim ready = new ManualResetEventSlim(), done = new ManualResetEventSlim();
+        readonly Thread game;
+        Exception fault;
+
+        public MainScreen()
+        {
+            game = new Thread(() =>
+            {
+                try { WithMainScreen(() => { ready.Set(); done.Wait(); }); }
+                catch (Exception e) { fault = e; }
+                ready.Set();
+            });
+            game.Start();
+            ready.Wait();
+            if (fault != null) throw fault;
+        }
+
+        public void Dispose()
+        {
+            done.Set();
+            game.Join();
+        }
+    }
+
+    const string Row = "MainFace(Clone)/Obj_right_top2_go/";
+
+    static void Open(string button, string face)
+    {
+        Assert.True(FramesUntil(() => Find(Row + button) != null), button + " is not shown");
+        Click(Row + button);
+        Assert.True(FramesUntil(() => Find(face) != null), face + " did not open");
+    }
+
+    /// <summary>Clicks PATH and returns the count of the first item that the rewards screen shows.</summary>
+    static string Reward(string path)
+    {
+        ALDAREX.UIMgr.ForceDestroy(PanelID.RewardsBaoXiangFace);
+        Click(path);
+        FramesUntil(() => Label("RewardsBaoXiangFace(Clone)/Reward_grd/RewardItem(Clone)/Label_num") != null);
+        return Label("RewardsBaoXiangFace(Clone)/Reward_grd/RewardItem(Clone)/Label_num");
+    }
+
+    [Fact]
+    public void CheckInGiftsShowTodaysSpendingAndCheckingInGivesTheDaysReward()
+    {
+        {
+            string face = "OpenCheckInGiftGivFace(Clone)/";
+            Open("Button_CheckInGiftGiving_go", face);
+            Assert.True(FramesUntil(() => Label(face + "Label_ConsumptionNum_txt") == "Spent today: 120 gold"));
+            Assert.StartsWith("21", Label(face + "Label_time_txt"));
+            Assert.Equal("2", Reward(face + "Grid_DayCheckIn_grd/DayCheckInItem"));
+        }
+    }
+
+    [Fact]
+    public void TheChargeMallShowsThePointsAndAnExchangeSpendsThem()
+    {
+        {
+            string face = "ChargeMallFace(Clone)/";
+            Open("Button_ChargeMall_go", face);
+            Assert.True(FramesUntil(() => Label(face + "leftChargeIntegralNum_txt") == "450"));
+            Assert.True(FramesUntil(() => Label(face + "DownTime_txt").StartsWith("21")));
+            Click(face + "PreviewList_grd/ChargeMallPropItemList_go/propList_grd/PropItem_go");
+            Assert.True(FramesUntil(() => Find("ActivityExchangeFace(Clone)/BG/Button_Buy_btn") != null));
+            Assert.Equal("5", Reward("ActivityExchangeFace(Clone)/BG/Button_Buy_btn"));
+            Assert.Equal("350", Label(face + "leftChargeIntegralNum_txt"));
+        }
+    }
+
+    [Fact]
+    public void TheMergedServerRowOpensTheReturnGiftsAndClaimingGivesTheDaysGift()
+    {
+        Open("Button_MergeServerActivity_go", "MainFace(Clone)/Panel_zhedang_pn/Sprite_MergeServer_sp");
+        string face = "OpenGrabInServerBack(Clone)/";
+        Click("MainFace(Clone)/Panel_zhedang_pn/Sprite_MergeServer_sp/Grid_MergeServer_grd/Button_GrabInServerBack_go");
+        Assert.True(FramesUntil(() => Label(face + "MainFace_go/Receive_sp/Receive_txt") == "Claim"));
+        Assert.Equal("Now 300", Label(face + "MainFace_go/NowPrice_txt"));
+        Assert.StartsWith("21", Label(face + "Countdown/Countdown_txt"));
+        Assert.Equal("1", Reward(face + "MainFace_go/Receive_sp"));
+    }
+
+    [Theory]
+    [InlineData("Button_RechargeRank_go", "OpenRechargeRankFace(Clone)/")]
+    [InlineData("Button_ConsumptionRank_go", "OpenConsumptionRankFace(Clone)/")]
+    public void ARankShowsThePointsAndTheRankingAndADrawGivesTheBoardsItem(string button, string face)
+    {
+        {
+            Open(button, face);
+            Assert.True(FramesUntil(() => Label(face + "Obj_RightDown_go/CenterPanel/NowRanking_txt") == "Points: 300"));
+            Assert.Equal("2", Label(face + "Obj_LeftDown_go/MyRanking_txt"));
+            Assert.StartsWith("Time left: 21", Label(face + "Obj_LeftTop_go/TimeLabel_txt"));
+            Assert.Equal("3", Reward(face + "Obj_RightDown_go/CenterPanel/oneBtn_go"));
+        }
+    }
+}
