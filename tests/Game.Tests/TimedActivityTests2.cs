@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading;
 using UnityEngine;
 using Xunit;
@@ -92,6 +93,39 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
         Assert.Equal("Now 300", Label(face + "MainFace_go/NowPrice_txt"));
         Assert.StartsWith("21", Label(face + "Countdown/Countdown_txt"));
         Assert.Equal("1", Reward(face + "MainFace_go/Receive_sp"));
+    }
+
+    [Fact]
+    public void TheLevelSaleShowsTheOpenGiftItsPriceAndTimeLeft()
+    {
+        string face = "LimitLvBuyingFace(Clone)/";
+        Open("Button_LimitLvBuying_go", face);
+        Assert.Equal("1", Label(Row + "Button_LimitLvBuying_go/LV_txt"));
+        Assert.True(FramesUntil(() => Label(face + "curprice_txt") == "Now 3"));
+        Assert.Equal("Level 1 gift", Label(face + "activityDes_txt"));
+        Assert.StartsWith("Ends in 5", Label(face + "Time_txt"));
+    }
+
+    [Fact]
+    public void GoldX5ShowsBothTiersAndRefusesABuyOutsideItsBuyingState()
+    {
+        string face = "GoldX5Face(Clone)/";
+        Open("Button_GoldX5_go", face);
+        Assert.True(FramesUntil(() => Label(face + "FirstBuyCfg_go/Firstprice_txt") == "300 gold"));
+        Assert.Equal("1500 gold", Label(face + "SecendBuyCfg_go/Secendprice_txt"));
+        Click(face + "FirstBuyCfg_go/FirstBuy_btn");
+        Assert.Contains(ZMG.GlobalGOMgr.uiparent.Cast<Transform>(), t => t.name == "FloatText" && t.GetComponent<UILabel>().text == "The activity has ended");
+    }
+
+    [Fact]
+    public void TheLevelSpecialShowsTheFirstPackNotBoughtAndTimeLeft()
+    {
+        string face = "OpenLevelSpecialFace(Clone)/";
+        Open("Button_LevelSpecial_go", face);
+        Assert.True(FramesUntil(() => Label(face + "curprice_txt") == "Now 6"));
+        Assert.Equal("First pack", Label(face + "activityDes_txt"));
+        Assert.True(FramesUntil(() => Label(face + "Label_Time/Countdown_txt").StartsWith("21")));
+        Assert.Equal("Level pack 1", Label(face + "Grid_Level_grd/LevelSpecialItem_sp/Label_ItemName_txt"));
     }
 
     [Theory]
