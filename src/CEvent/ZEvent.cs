@@ -11,7 +11,9 @@ namespace CEvent
 		public ZEvent(string name, params object[] args)
 		{
 			this.name = name;
-			this.args = args ?? new object[] { null };
+			// A single array of another element type (a reply's list) is one argument, as its callers
+			// pass it, not the argument list.
+			this.args = args == null ? new object[] { null } : args.GetType() == typeof(object[]) ? args : new object[] { args };
 		}
 
 		public object arg { get { return GetArg(0); } set { SetArg(0, value); } }

@@ -11,7 +11,7 @@ using static GameRun;
 // player goes from one button to the next.
 public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
 {
-    /// <summary>Keeps a game at the main screen, and its server, while the class's tests run.</summary>
+    /// <summary>Keeps a game at the main screen (the README's session), and its server, while the class's tests run.</summary>
     public class MainScreen : IDisposable
     {
         readonly ManualResetEventSlim ready = new ManualResetEventSlim(), done = new ManualResetEventSlim();
