@@ -96,6 +96,16 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
     }
 
     [Fact]
+    public void TheMergedServerRowOpensTheDoubleArenaWithItsRateAndTimeLeft()
+    {
+        Open("Button_MergeServerActivity_go", "MainFace(Clone)/Panel_zhedang_pn/Sprite_MergeServer_sp");
+        Click("MainFace(Clone)/Panel_zhedang_pn/Sprite_MergeServer_sp/Grid_MergeServer_grd/Button_GrabInServerArea_go");
+        string face = "HuoDongFace(Clone)/ShuangBeiJingjichang_go/";
+        Assert.True(FramesUntil(() => Label(face + "sbjjcValue_txt") == "x2"));
+        Assert.True(FramesUntil(() => Label(face + "sbjjc_txt").StartsWith("21")));
+    }
+
+    [Fact]
     public void TheLevelSaleShowsTheOpenGiftItsPriceAndTimeLeft()
     {
         string face = "LimitLvBuyingFace(Clone)/";
