@@ -106,6 +106,19 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
     }
 
     [Fact]
+    public void TheNewServerRankShowsTheOpenDaysRankingAndRefusesADayNotOpen()
+    {
+        string face = "NewServerRankFace(Clone)/";
+        Open("Button_NewServerRank_go", face);
+        Assert.True(FramesUntil(() => Label(face + "bg/myRankNum_txt") == "Rank 2"));
+        Assert.Equal("Day one: spending ranking", Label(face + "bg/DayTitle_txt"));
+        Assert.True(FramesUntil(() => Label(face + "bg/DownTime_txt").StartsWith("5")));
+        Assert.Equal("Lubu", Label(face + "Rank/Rank_pn/Rank_warp/RankItem_go/content/roleName_txt"));
+        UICamera.Click(Find(face + "Tog/Toggle_pn/Toggle_warp").transform.GetChild(1).gameObject);
+        Assert.Contains(ZMG.GlobalGOMgr.uiparent.Cast<Transform>(), t => t.name == "FloatText" && t.GetComponent<UILabel>().text.EndsWith("has not opened yet"));
+    }
+
+    [Fact]
     public void TheLevelSaleShowsTheOpenGiftItsPriceAndTimeLeft()
     {
         string face = "LimitLvBuyingFace(Clone)/";
