@@ -119,6 +119,17 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
     }
 
     [Fact]
+    public void ReturnGiftsListTheDailyLoginDaysAndClaimingTheReachedDayGivesItsGifts()
+    {
+        string face = "OpenReturnGiftsFace(Clone)/";
+        Open("Button_ReturnGifts_go", face);
+        string task = face + "InfoObj/Info_pn/Info_warp/HolidayActivityTaskItem/";
+        Assert.True(FramesUntil(() => Label(task + "progress_txt") == "[5AFF00]2/2[-]"));
+        Assert.True(FramesUntil(() => Label(face + "InfoObj/CountDown_txt").StartsWith("21")));
+        Assert.Equal("2", Reward(task + "Function_sp"));
+    }
+
+    [Fact]
     public void TheLevelSaleShowsTheOpenGiftItsPriceAndTimeLeft()
     {
         string face = "LimitLvBuyingFace(Clone)/";
