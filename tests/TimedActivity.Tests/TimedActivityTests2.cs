@@ -130,6 +130,18 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
     }
 
     [Fact]
+    public void TheHolidayPackShowsTheDonationAndRankingAndABoxReachedGivesItsReward()
+    {
+        string face = "OpenNewHolidayPackFace(Clone)/";
+        Open("Button_NewHolidayPack_go", face);
+        Assert.True(FramesUntil(() => Label(face + "Label_donateNum_txt") == "Donated: 150"));
+        Assert.StartsWith("Ends in 21", Label(face + "Label_time_txt"));
+        Click(face + "Grid_Box_grd/BoxItem/Sprite_Box_sp");
+        Assert.True(FramesUntil(() => Label("CommonBoxRewardsFace(Clone)/Button_ok_btn/Label_btn_txt") == "Claim"));
+        Assert.Equal("2", Reward("CommonBoxRewardsFace(Clone)/Button_ok_btn"));
+    }
+
+    [Fact]
     public void TheLevelSaleShowsTheOpenGiftItsPriceAndTimeLeft()
     {
         string face = "LimitLvBuyingFace(Clone)/";
