@@ -33,15 +33,11 @@ namespace UnityEngine
 
         public int childCount { get { return children.Count; } }
 
+        /// <summary>The child at index; a placeholder grows placeholder children up to it, as a prefab holds them.</summary>
         public Transform GetChild(int index)
         {
-            // A placeholder holds the children that the code reads by index, as its prefab would; each is named by its index.
-            while (gameObject.placeholder && children.Count <= index)
-            {
-                GameObject grown = new GameObject(children.Count.ToString(), gameObject.inScene);
-                grown.placeholder = true;
-                grown.transform.SetParent(this, false);
-            }
+            while (gameObject.placeholder && index >= children.Count)
+                Find(children.Count.ToString());
             return children[index];
         }
 

@@ -1,0 +1,191 @@
+using System;
+using System.Linq;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+using static GameRun;
+
+// The timed activities of the main screen's activity row (part 2), each from its button, with the
+// shipped activity push and replies: the screen shows the activity's data and time left, and its
+// main action sends its request and shows the reply. The tests share one login (MainScreen), as a
+// player goes from one button to the next.
+[Collection("Game")]
+public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
+{
+    /// <summary>Keeps a game at the main screen (the README's session), and its server, while the class's tests run.</summary>
+    public class MainScreen : IDisposable
+    {
+        readonly ManualResetEventSlim ready = new ManualResetEventSlim(), done = new ManualResetEventSlim();
+        readonly Thread game;
+        Exception fault;
+
+        public MainScreen()
+        {
+            game = new Thread(() =>
+            {
+                try { WithMainScreen(() => { ready.Set(); done.Wait(); }); }
+                catch (Exception e) { fault = e; }
+                ready.Set();
+            });
+            game.Start();
+            ready.Wait();
+            if (fault != null) throw fault;
+        }
+
+        public void Dispose()
+        {
+            done.Set();
+            game.Join();
+        }
+    }
+
+    const string Row = "MainFace(Clone)/Obj_right_top2_go/";
+
+    static void Open(string button, string face)
+    {
+        Assert.True(FramesUntil(() => Find(Row + button) != null), button + " is not shown");
+        Click(Row + button);
+        Assert.True(FramesUntil(() => Find(face) != null), face + " did not open");
+    }
+
+    /// <summary>Clicks PATH and returns the count of the first item that the rewards screen shows.</summary>
+    static string Reward(string path)
+    {
+        ALDAREX.UIMgr.ForceDestroy(PanelID.RewardsBaoXiangFace);
+        Click(path);
+        FramesUntil(() => Label("RewardsBaoXiangFace(Clone)/Reward_grd/RewardItem(Clone)/Label_num") != null);
+        return Label("RewardsBaoXiangFace(Clone)/Reward_grd/RewardItem(Clone)/Label_num");
+    }
+
+    [Fact]
+    public void CheckInGiftsShowTodaysSpendingAndCheckingInGivesTheDaysReward()
+    {
+        {
+            string face = "OpenCheckInGiftGivFace(Clone)/";
+            Open("Button_CheckInGiftGiving_go", face);
+            Assert.True(FramesUntil(() => Label(face + "Label_ConsumptionNum_txt") == "Spent today: 120 gold"));
+            Assert.StartsWith("21", Label(face + "Label_time_txt"));
+            Assert.Equal("2", Reward(face + "Grid_DayCheckIn_grd/DayCheckInItem"));
+        }
+    }
+
+    [Fact]
+    public void TheChargeMallShowsThePointsAndAnExchangeSpendsThem()
+    {
+        {
+            string face = "ChargeMallFace(Clone)/";
+            Open("Button_ChargeMall_go", face);
+            Assert.True(FramesUntil(() => Label(face + "leftChargeIntegralNum_txt") == "450"));
+            Assert.True(FramesUntil(() => Label(face + "DownTime_txt").StartsWith("21")));
+            Click(face + "PreviewList_grd/ChargeMallPropItemList_go/propList_grd/PropItem_go");
+            Assert.True(FramesUntil(() => Find("ActivityExchangeFace(Clone)/BG/Button_Buy_btn") != null));
+            Assert.Equal("5", Reward("ActivityExchangeFace(Clone)/BG/Button_Buy_btn"));
+            Assert.Equal("350", Label(face + "leftChargeIntegralNum_txt"));
+        }
+    }
+
+    [Fact]
+    public void TheMergedServerRowOpensTheReturnGiftsAndClaimingGivesTheDaysGift()
+    {
+        Open("Button_MergeServerActivity_go", "MainFace(Clone)/Panel_zhedang_pn/Sprite_MergeServer_sp");
+        string face = "OpenGrabInServerBack(Clone)/";
+        Click("MainFace(Clone)/Panel_zhedang_pn/Sprite_MergeServer_sp/Grid_MergeServer_grd/Button_GrabInServerBack_go");
+        Assert.True(FramesUntil(() => Label(face + "MainFace_go/Receive_sp/Receive_txt") == "Claim"));
+        Assert.Equal("Now 300", Label(face + "MainFace_go/NowPrice_txt"));
+        Assert.StartsWith("21", Label(face + "Countdown/Countdown_txt"));
+        Assert.Equal("1", Reward(face + "MainFace_go/Receive_sp"));
+    }
+
+    [Fact]
+    public void TheMergedServerRowOpensTheDoubleArenaWithItsRateAndTimeLeft()
+    {
+        Open("Button_MergeServerActivity_go", "MainFace(Clone)/Panel_zhedang_pn/Sprite_MergeServer_sp");
+        Click("MainFace(Clone)/Panel_zhedang_pn/Sprite_MergeServer_sp/Grid_MergeServer_grd/Button_GrabInServerArea_go");
+        string face = "HuoDongFace(Clone)/ShuangBeiJingjichang_go/";
+        Assert.True(FramesUntil(() => Label(face + "sbjjcValue_txt") == "x2"));
+        Assert.True(FramesUntil(() => Label(face + "sbjjc_txt").StartsWith("21")));
+    }
+
+    [Fact]
+    public void TheNewServerRankShowsTheOpenDaysRankingAndRefusesADayNotOpen()
+    {
+        string face = "NewServerRankFace(Clone)/";
+        Open("Button_NewServerRank_go", face);
+        Assert.True(FramesUntil(() => Label(face + "bg/myRankNum_txt") == "Rank 2"));
+        Assert.Equal("Day one: spending ranking", Label(face + "bg/DayTitle_txt"));
+        Assert.True(FramesUntil(() => Label(face + "bg/DownTime_txt").StartsWith("5")));
+        Assert.Equal("Lubu", Label(face + "Rank/Rank_pn/Rank_warp/RankItem_go/content/roleName_txt"));
+        UICamera.Click(Find(face + "Tog/Toggle_pn/Toggle_warp").transform.GetChild(1).gameObject);
+        Assert.Contains(ZMG.GlobalGOMgr.uiparent.Cast<Transform>(), t => t.name == "FloatText" && t.GetComponent<UILabel>().text.EndsWith("has not opened yet"));
+    }
+
+    [Fact]
+    public void ReturnGiftsListTheDailyLoginDaysAndClaimingTheReachedDayGivesItsGifts()
+    {
+        string face = "OpenReturnGiftsFace(Clone)/";
+        Open("Button_ReturnGifts_go", face);
+        string task = face + "InfoObj/Info_pn/Info_warp/HolidayActivityTaskItem/";
+        Assert.True(FramesUntil(() => Label(task + "progress_txt") == "[5AFF00]2/2[-]"));
+        Assert.True(FramesUntil(() => Label(face + "InfoObj/CountDown_txt").StartsWith("21")));
+        Assert.Equal("2", Reward(task + "Function_sp"));
+    }
+
+    [Fact]
+    public void TheHolidayPackShowsTheDonationAndRankingAndABoxReachedGivesItsReward()
+    {
+        string face = "OpenNewHolidayPackFace(Clone)/";
+        Open("Button_NewHolidayPack_go", face);
+        Assert.True(FramesUntil(() => Label(face + "Label_donateNum_txt") == "Donated: 150"));
+        Assert.StartsWith("Ends in 21", Label(face + "Label_time_txt"));
+        Click(face + "Grid_Box_grd/BoxItem/Sprite_Box_sp");
+        Assert.True(FramesUntil(() => Label("CommonBoxRewardsFace(Clone)/Button_ok_btn/Label_btn_txt") == "Claim"));
+        Assert.Equal("2", Reward("CommonBoxRewardsFace(Clone)/Button_ok_btn"));
+    }
+
+    [Fact]
+    public void TheLevelSaleShowsTheOpenGiftItsPriceAndTimeLeft()
+    {
+        string face = "LimitLvBuyingFace(Clone)/";
+        Open("Button_LimitLvBuying_go", face);
+        Assert.Equal("1", Label(Row + "Button_LimitLvBuying_go/LV_txt"));
+        Assert.True(FramesUntil(() => Label(face + "curprice_txt") == "Now 3"));
+        Assert.Equal("Level 1 gift", Label(face + "activityDes_txt"));
+        Assert.StartsWith("Ends in 5", Label(face + "Time_txt"));
+    }
+
+    [Fact]
+    public void GoldX5ShowsBothTiersAndRefusesABuyOutsideItsBuyingState()
+    {
+        string face = "GoldX5Face(Clone)/";
+        Open("Button_GoldX5_go", face);
+        Assert.True(FramesUntil(() => Label(face + "FirstBuyCfg_go/Firstprice_txt") == "300 gold"));
+        Assert.Equal("1500 gold", Label(face + "SecendBuyCfg_go/Secendprice_txt"));
+        Click(face + "FirstBuyCfg_go/FirstBuy_btn");
+        Assert.Contains(ZMG.GlobalGOMgr.uiparent.Cast<Transform>(), t => t.name == "FloatText" && t.GetComponent<UILabel>().text == "The activity has ended");
+    }
+
+    [Fact]
+    public void TheLevelSpecialShowsTheFirstPackNotBoughtAndTimeLeft()
+    {
+        string face = "OpenLevelSpecialFace(Clone)/";
+        Open("Button_LevelSpecial_go", face);
+        Assert.True(FramesUntil(() => Label(face + "curprice_txt") == "Now 6"));
+        Assert.Equal("First pack", Label(face + "activityDes_txt"));
+        Assert.True(FramesUntil(() => Label(face + "Label_Time/Countdown_txt").StartsWith("21")));
+        Assert.Equal("Level pack 1", Label(face + "Grid_Level_grd/LevelSpecialItem_sp/Label_ItemName_txt"));
+    }
+
+    [Theory]
+    [InlineData("Button_RechargeRank_go", "OpenRechargeRankFace(Clone)/")]
+    [InlineData("Button_ConsumptionRank_go", "OpenConsumptionRankFace(Clone)/")]
+    public void ARankShowsThePointsAndTheRankingAndADrawGivesTheBoardsItem(string button, string face)
+    {
+        {
+            Open(button, face);
+            Assert.True(FramesUntil(() => Label(face + "Obj_RightDown_go/CenterPanel/NowRanking_txt") == "Points: 300"));
+            Assert.Equal("2", Label(face + "Obj_LeftDown_go/MyRanking_txt"));
+            Assert.StartsWith("Time left: 21", Label(face + "Obj_LeftTop_go/TimeLabel_txt"));
+            Assert.Equal("3", Reward(face + "Obj_RightDown_go/CenterPanel/oneBtn_go"));
+        }
+    }
+}
