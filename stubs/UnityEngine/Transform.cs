@@ -35,6 +35,14 @@ namespace UnityEngine
 
         public Transform GetChild(int index)
         {
+            // A placeholder stands for a prefab whose children are not here: asked for one by
+            // its place, it grows blank ones, named by their place, up to it.
+            while (index >= children.Count && gameObject.placeholder)
+            {
+                GameObject grown = new GameObject(children.Count.ToString(), gameObject.inScene);
+                grown.placeholder = true;
+                grown.transform.SetParent(this, false);
+            }
             return children[index];
         }
 

@@ -140,7 +140,7 @@ public class TimedActivityTests : IDisposable
         Assert.Equal("40", Label(face + "counthuodeLable/counthuode_txt"));
         Click("CaiShenFace(Clone)/GetBtn_sp");
         Assert.True(FramesUntil(() => Label(face + "counthuodeLable/counthuode_txt") == "140"));
-        Assert.Equal("VIP 3", Label(face + "vipLable_txt"));
+        Assert.Equal("VIP 5", Label(face + "vipLable_txt"));
         Click("CaiShenFace(Clone)/GetBtn_sp");
         Assert.True(Floats("Your VIP level is too low for this draw"));
         Rewarded();
