@@ -73,6 +73,13 @@ public class TimedActivityTests : IDisposable
             ThePointDrawUsesTheFreeDrawAndAddsAPoint();
             TheHolidayWelfareClaimsTheNextDay();
             TheLuckyDrawStartsAndFlipsACard();
+            ThePowerRaceRanksThePlayerAndMarksTheRankRewardHeHolds();
+            TheSpendingRankTradesSecretKeysUntilTooFewAreLeft();
+            TheTimedChestDrawsAndOpensAReachedChestOnce();
+            TheTreasureWheelSpinsFreeAndRefreshesASlot();
+            TheMoneyTreeShakesFreeThenCostsACharm();
+            TheSecretTreasureDigsFreeAndOffersMapsForTenDigs();
+            Assert.False(Log.ToString().Contains("Exception"), Log.ToString());
         });
     }
 
@@ -201,5 +208,102 @@ public class TimedActivityTests : IDisposable
         }));
         Assert.Equal("Luck: [00ff00]40/100[-]", Label(info + "LuckyValue_txt"));
         ALDAREX.FaceCenter.CloseLuckyDrawFace();
+    }
+
+    static void ThePowerRaceRanksThePlayerAndMarksTheRankRewardHeHolds()
+    {
+        Click(Row + "Button_zhanLiBiPin_go");
+        string face = "ZhanLiBiPinFace(Clone)/";
+        Assert.True(FramesUntil(() => Label(face + "geRenXinXi_go/paiMing_txt") == "3"));
+        Assert.Equal("Stone", Label(face + "huoDongPaiMing_go/Obj_HDPM_go/Panel_HDPM_pn/Grid_HDPM_go/HuoDongPaiMingItem/name_txt"));
+        Click(face + "yeQian/huoDongJiangLi_sp");
+        Transform rows = Find(face + "huoDongJiangLi_go/Obj_HDJL_go/Panel_HDJL_pn/Grid_HDJL_go").transform;
+        Func<Transform, bool> held = r => r.gameObject.activeSelf && r.Find("keLing_txt").gameObject.activeSelf;
+        Assert.True(FramesUntil(() => rows.Cast<Transform>().Any(held)));
+        Assert.Equal("no3icon", Assert.Single(rows.Cast<Transform>(), r => held(r)).Find("Rank_sp").GetComponent<UISprite>().spriteName);
+        ALDAREX.FaceCenter.CloseZhanLiBiPinFace();
+    }
+
+    static void TheSpendingRankTradesSecretKeysUntilTooFewAreLeft()
+    {
+        Click(Row + "Button_xiaofeipaihang_go");
+        string expense = "HuoDongFace(Clone)/expense_go/";
+        string task = expense + "EncryptedExchange_go/Obj_EncryptedExchange_go/Panel_EncryptedExchange_pn/Grid_EncryptedExchange_go/HolidayActivityTaskItem/";
+        Assert.True(FramesUntil(() => Label(expense + "WeekTop_go/Down/myrankLable/week_myrank_txt") == "2"));
+        Click(expense + "Btn_EncryptedExchange_sp");
+        Assert.True(FramesUntil(() => Label(expense + "EncryptedExchange_go/Down/EncryptedExchangeNum_txt") == "6"));
+        Assert.Equal("Exchange", Label(task + "Function_sp/Function_txt"));
+        Click(task + "Function_sp");
+        Assert.True(FramesUntil(() => ALDAREX.GameDataMgr.propData.GetPropUnitCount(1130007) == 1));
+        Click(task + "Function_sp");
+        Assert.True(Floats("Not enough secret keys"));
+        Rewarded();
+        ALDAREX.FaceCenter.CloseHuoDong();
+    }
+
+    static void TheTimedChestDrawsAndOpensAReachedChestOnce()
+    {
+        Click(Row + "Button_xianShiBaoXiang_go");
+        string face = "XianShiBaoXiangFace(Clone)/";
+        Assert.True(FramesUntil(() => Label(face + "jiFeng_txt") == "120"));
+        Assert.Equal("Your free chest is ready", Label(face + "context_txt"));
+        // The chest opens once the countdown has run a second.
+        Assert.True(FramesUntil(() => Label(face + "shiJian_txt") != ""));
+        Click(face + "JueSeMoXing_pn/Btn_kaiXiangYiCi_sp");
+        Assert.True(FramesUntil(() => Label("XianShiBaoXiangCardFace(Clone)/Obj_Card_go/Obj_CardDown_go/CardAgainOneCost_txt") == "20"));
+        ALDAREX.FaceCenter.CloseXianShiBaoXiangCardFace();
+        Click(face + "baoXiang/baoXiang_2_sp");
+        Assert.True(FramesUntil(() => Label("XianShiBaoXiangBoxRewards(Clone)/Button_ok_sp/Label_btn_txt") == "Claim"));
+        Click("XianShiBaoXiangBoxRewards(Clone)/Button_ok_sp");
+        Rewarded();
+        Assert.Equal("baoxiang_dakai", Find(face + "baoXiang/baoXiang_2_sp").GetComponent<UISprite>().spriteName);
+        Click(face + "baoXiang/baoXiang_2_sp");
+        Assert.True(FramesUntil(() => Label("XianShiBaoXiangBoxRewards(Clone)/Button_ok_sp/Label_btn_txt") == "Claimed"));
+        Assert.False(Find("XianShiBaoXiangBoxRewards(Clone)/Button_ok_sp").GetComponent<UIButton>().isEnabled);
+        ALDAREX.FaceCenter.CloseXianShiBaoXiangBoxRewardFace();
+        ALDAREX.FaceCenter.CloseXianShiBaoXiangFace();
+    }
+
+    static void TheTreasureWheelSpinsFreeAndRefreshesASlot()
+    {
+        Click(Row + "Button_RaidersTurntable_go");
+        string face = "RaidersTurntableFace(Clone)/";
+        Assert.True(FramesUntil(() => Label(face + "Obj_Turntable/LuckyValue/LuckyValue_txt") == "30/100"));
+        Assert.Equal("Free refreshes: 1", Label(face + "Obj_Turntable/Sprite_waiquan/OneRefresh_btn/OneRefresh_txt"));
+        Click(face + "Obj_Turntable/Sprite_waiquan/OneRefresh_btn");
+        Assert.True(FramesUntil(() => Label(face + "Obj_Turntable/Sprite_waiquan/OneRefresh_btn/OneRefresh_txt") == "Refresh"));
+        Click(face + "TurnOne/TurnOne_sp");
+        Assert.True(FramesUntil(() => Label(face + "ObjNotice/Notice_pn/Notice_txt") == "Won 2000 Copper and 20 gold"));
+        ALDAREX.FaceCenter.CloseRaidersTurntableFace();
+    }
+
+    static void TheMoneyTreeShakesFreeThenCostsACharm()
+    {
+        Click(Row + "Button_MoneyTree_go");
+        string face = "MoneytreeFace(Clone)/";
+        Assert.True(FramesUntil(() => Label(face + "RewardBoxObj/totalGetPropNum_txt") == "250"));
+        Assert.Null(Find(face + "CostOne_sp"));
+        Click(face + "ActionOne_go");
+        Assert.True(FramesUntil(() => Label(face + "RewardBoxObj/totalGetPropNum_txt") == "260"));
+        Assert.Equal("[00ff00]3[-]/1", Label(face + "CostOne_sp/CostOne_txt"));
+        Assert.Equal("Shook out 3000 copper", Label(face + "MoneytreeInfo_pn/MoneytreeInfo_txt"));
+        Rewarded();
+        ALDAREX.FaceCenter.CloseMoneytreeFace();
+    }
+
+    static void TheSecretTreasureDigsFreeAndOffersMapsForTenDigs()
+    {
+        Click(Row + "Button_SecretTreasure_go");
+        string face = "SecretTreasureFace(Clone)/";
+        Assert.True(FramesUntil(() => Label(face + "Left_go/LeftGo/MyCore_txt") == "340"));
+        Assert.Equal("Free dig ready", Label(face + "OneClickGo/OneFree_txt"));
+        Click(face + "OneClickGo/OneClick_sp");
+        Rewarded();
+        // The dig buttons take no second touch within 0.3 s.
+        PlayerLoop.Run(0.5f);
+        Click(face + "TenClickGo/TenClick_sp");
+        Assert.True(FramesUntil(() => Label("ShopBuyFace(Clone)/BG/name_txt") == "Treasure map"));
+        ALDAREX.FaceCenter.CloseBuyShopFace();
+        ALDAREX.FaceCenter.CloseSecretTreasureFace();
     }
 }
