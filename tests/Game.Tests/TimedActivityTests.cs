@@ -79,6 +79,7 @@ public class TimedActivityTests : IDisposable
             TheTreasureWheelSpinsFreeAndRefreshesASlot();
             TheMoneyTreeShakesFreeThenCostsACharm();
             TheSecretTreasureDigsFreeAndOffersMapsForTenDigs();
+            TheCarnivalClaimsADoneTaskAndShowsAClaimedOne();
             Assert.False(Log.ToString().Contains("Exception"), Log.ToString());
         });
     }
@@ -305,5 +306,51 @@ public class TimedActivityTests : IDisposable
         Assert.True(FramesUntil(() => Label("ShopBuyFace(Clone)/BG/name_txt") == "Treasure map"));
         ALDAREX.FaceCenter.CloseBuyShopFace();
         ALDAREX.FaceCenter.CloseSecretTreasureFace();
+    }
+
+    static void TheCarnivalClaimsADoneTaskAndShowsAClaimedOne()
+    {
+        Click(Row + "Button_jiaNianHua_go");
+        string face = "DynamicActivitiesFace(Clone)/";
+        Transform rows = Find(face + "Obj_equip_go/Panel_equip_pn/Grid_equip_go").transform;
+        Func<string, Transform> task = text => rows.Cast<Transform>().FirstOrDefault(r => r.gameObject.activeSelf && r.Find("yaoQiu_txt").GetComponent<UILabel>().text == text);
+        Transform days = Find(face + "SvBtn_pn/GridBtn_go").transform;
+        Func<Transform> dayOne = () => days.Cast<Transform>().FirstOrDefault(d => d.Find("lable").GetComponent<UILabel>().text == "Day 1");
+        Assert.True(FramesUntil(() => dayOne() != null));
+        UICamera.Click(dayOne().gameObject);
+        Assert.True(FramesUntil(() => task("Reach level 30") != null));
+        Assert.Equal("30/30", task("Reach level 30").Find("wanChengDu_txt").GetComponent<UILabel>().text);
+        UICamera.Click(task("Reach level 30").Find("btn_lingQu_sp").gameObject);
+        Rewarded();
+        Click(face + "xiaoYeQian_go/btn_2_sp");
+        Assert.True(FramesUntil(() => task("Win 3 arena fights") != null));
+        Assert.True(task("Win 3 arena fights").Find("btn_yiLingQu_sp").gameObject.activeSelf);
+        ALDAREX.FaceCenter.CloseDynamicActivitiesFace();
+    }
+}
+
+// The half-month fest of the second button row, run by the player in a process of its own.
+public class HalfMonthFestTests
+{
+    // A server runs one activity of the carnival's type at a time: the replies run the carnival (2);
+    // one that runs the half-month fest (21) instead shows its button, which opens the same screen.
+    [Fact]
+    public void TheHalfMonthFestTakesTheCarnivalsPlaceAndOpensItsTasks()
+    {
+        Played run = Play(@"show ""UI Root/MainFace(Clone)/Obj_right_top2_go/Button_jiaNianHua_go""
+click ""UI Root/MainFace(Clone)/Obj_right_top2_go/Button_banyueqingdian_go""
+wait 3
+click ""UI Root/DynamicActivitiesFace(Clone)/SvBtn_pn/GridBtn_go/Btn_sp""
+wait 1
+show ""UI Root/DynamicActivitiesFace(Clone)""
+", replies =>
+        {
+            string login = System.IO.Path.Combine(replies, "10001.json");
+            System.IO.File.WriteAllText(login, System.IO.File.ReadAllText(login).Replace("\"activityID\":2,", "\"activityID\":21,"));
+        });
+        Assert.Contains("error: no active object UI Root/MainFace(Clone)/Obj_right_top2_go/Button_jiaNianHua_go", run.Output);
+        Assert.Contains("Btn_qmbjl_sp sprite=\"byqdbt\"", run.Output);
+        Assert.Contains("yaoQiu_txt label=\"Reach level 30\"", run.Output);
+        Assert.False(run.Log.Contains("Exception"), run.Log);
     }
 }
