@@ -49,7 +49,9 @@ public class TimedActivityTests : IDisposable
             Click("LoginFace(Clone)/login_go/login_sp");
             Assert.True(FramesUntil(() => Label("LoginFace(Clone)/Button_selete_area_btn/Label_area_txt") == "S1"));
             Click("LoginFace(Clone)/Button_login_btn");
-            Assert.True(FramesUntil(() => Find(Row + "Button_KingInvestment_go") != null));
+            // An earlier game of this process leaves its screens under the UI root: this game's main
+            // screen is the one the screen manager holds open.
+            Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.MainFace) && Find(Row + "Button_KingInvestment_go") != null));
             play();
         }, replies =>
         {
@@ -122,7 +124,8 @@ public class TimedActivityTests : IDisposable
     {
         Click(Row + "Button_DoubleRechange_go");
         RowsShown(Warp);
-        Assert.True(FramesUntil(() => Label(Task + "name_txt") == "[5AFF00]2 times left[-]"));
+        // Both rows have two times left; the reply puts the claimable one first.
+        Assert.True(FramesUntil(() => Label(Task + "name_txt") == "[5AFF00]2 times left[-]" && Label(Task + "Function_sp/Function_txt") == "Claim"));
         Click(Task + "Function_sp");
         Assert.True(FramesUntil(() => Label(Task + "name_txt") == "[5AFF00]1 times left[-]"));
         Assert.Equal("Top up", Label(Task + "Function_sp/Function_txt"));
