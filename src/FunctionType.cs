@@ -111,9 +111,11 @@ public enum FunctionType
 	Daily_Disassemble = 103,
 	Daily_Illusion = 104,
 	Daily_IllusionExp = 105,
-	SCE = 106,
+	// The normal campaign's checkpoints (bigType 1) as the map's markers (SceItem), the auto-advance
+	// (ScePushMapFaceMdt) and the checkpoint's info and sweep screens name them.
+	SCE = PuConquer,
 	HXQY = 107,
-	Fuben = 108,
+	Fuben = PuConquer,
 	HunDunZhiMen = 109,
 	GVE = 110,
 	CB = 111,
