@@ -57,6 +57,7 @@ public class CrossBossReadyFaceMdt : MediatorBase<CrossBossReadyFaceView>, IZUpd
 
         // Loads the model once now; EV_CSCANJOINING later reloads it through the same method.
         LoadBossMode(null);
+        SetUITile();
         AllUpdate.AddUpdate(this);
 
 		// 跨服boss进入界面时打开聊天框,延迟0.1s调用,防止聊天界面被叠着

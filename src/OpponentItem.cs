@@ -333,9 +333,10 @@ public class OpponentItem : ItemBase,IZUpdate
             return;
         }
 
-        // The loading overlay closes after 1.5 s whether or not the challenge has started.
+        // The loading overlay closes after 1.5 s whether or not the challenge has started, unless
+        // the fight's scene change has closed the arena screen by then.
         ALDAREX.FaceCenter.arenaFaceMdt.OpenLoading(true);
-        BehaviourUtil.DelayCall(1.5f, () => { ALDAREX.FaceCenter.arenaFaceMdt.OpenLoading(false); });
+        BehaviourUtil.DelayCall(1.5f, () => { if (ALDAREX.FaceCenter.arenaFaceMdt.isOpen) ALDAREX.FaceCenter.arenaFaceMdt.OpenLoading(false); });
 
         state = 1;
         // type 0 opponents need their full data fetched before the fight, while others can start
