@@ -16,7 +16,8 @@ public class UIProgressBar : MonoBehaviour
             float v = Mathf.Clamp01(value);
             if (mValue == v) return;
             mValue = v;
-            EventDelegate.Execute(onChange);
+            // As NGUI does, only a bar that is shown tells of the change.
+            if (enabled && gameObject.activeInHierarchy) EventDelegate.Execute(onChange);
         }
     }
 }
