@@ -130,31 +130,26 @@ static class Program
 	}
 
 	// The active object at the path; each name is looked up among the children, so no placeholder grows.
+	// Where siblings share a name, the first whose subtree holds the rest of the path is taken.
 	static GameObject Find(string path)
 	{
 		string[] names = path.Trim('/').Split('/');
-		Transform found = null;
 		foreach (GameObject root in PlayerLoop.Roots)
 			if (root.activeSelf && root.name == names[0])
-			{
-				found = root.transform;
-				break;
-			}
-		for (int i = 1; i < names.Length && found != null; i++)
+				return Find(root.transform, names, 1);
+		return null;
+	}
+
+	static GameObject Find(Transform parent, string[] names, int i)
+	{
+		if (i == names.Length) return parent.gameObject;
+		for (int c = 0; c < parent.childCount; c++)
 		{
-			Transform parent = found;
-			found = null;
-			for (int c = 0; c < parent.childCount; c++)
-			{
-				Transform child = parent.GetChild(c);
-				if (child.gameObject.activeSelf && child.name == names[i])
-				{
-					found = child;
-					break;
-				}
-			}
+			Transform child = parent.GetChild(c);
+			GameObject found = child.gameObject.activeSelf && child.name == names[i] ? Find(child, names, i + 1) : null;
+			if (found != null) return found;
 		}
-		return found == null ? null : found.gameObject;
+		return null;
 	}
 
 	static void Show(Transform t, int depth)

@@ -35,6 +35,13 @@ namespace UnityEngine
 
         public Transform GetChild(int index)
         {
+            // A placeholder stands for a prefab whose children are not here: it grows the child asked for by number.
+            while (index >= children.Count && gameObject.placeholder)
+            {
+                GameObject grown = new GameObject(gameObject.name + children.Count, gameObject.inScene);
+                grown.placeholder = true;
+                grown.transform.SetParent(this, false);
+            }
             return children[index];
         }
 
