@@ -6,6 +6,8 @@
 //   show [PATH]        the active objects under PATH (or every root), with label and input texts,
 //                      sprite names and toggle states
 //   click PATH         a touch on the object: its OnClick (UIEventListener, UIButton, UIToggle)
+//   press PATH         a finger held down on the object: its OnPress(true)
+//   release PATH       the finger lifted from it: its OnPress(false)
 //   type PATH TEXT     sets the UIInput's value, which fires its change
 //   wait SECONDS       runs frames for that much game time
 //   quit
@@ -72,7 +74,7 @@ static class Program
 				if (root.activeSelf) Show(root.transform, 0);
 			return;
 		}
-		if (command != "show" && command != "click" && command != "type")
+		if (command != "show" && command != "click" && command != "type" && command != "press" && command != "release")
 		{
 			Console.WriteLine("error: unknown command " + command);
 			return;
@@ -98,7 +100,8 @@ static class Program
 			}
 			input.value = text;
 		}
-		else go.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+		else if (command == "click") go.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+		else go.SendMessage("OnPress", command == "press", SendMessageOptions.DontRequireReceiver);
 		Wait(0);
 	}
 
