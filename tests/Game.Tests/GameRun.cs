@@ -14,6 +14,13 @@ public static class GameRun
 {
     public static void Start()
     {
+        // A start without a server still has settings that point the game's addresses at this
+        // machine: some are read once, when the managers are first built.
+        if (PlayerLoop.PrefsFile == null)
+        {
+            PlayerLoop.PrefsFile = Path.Combine(Path.GetTempPath(), "game-tests-prefs.json");
+            File.WriteAllText(PlayerLoop.PrefsFile, Prefs("http://127.0.0.1:9"));
+        }
         PlayerLoop.Reset();
         new GameObject("GameStart").AddComponent<GameStart>();
         PlayerLoop.Run(1f);
@@ -82,10 +89,10 @@ public static class GameRun
 
     /// <summary>
     /// Starts the server stand-in on free ports with a copy of the shipped replies (the server list
-    /// names the game port it got), changed by edit where it is given, and the game with settings
-    /// pointing at it, up to the login screen asking for an account.
+    /// names the game port it got), changed by edit where it is given, writes settings (PlayerPrefs)
+    /// pointing at it, and hands the folder that holds them to play.
     /// </summary>
-    public static void WithLoginScreen(Action play, Action<string> edit = null)
+    static void WithServer(Action<string> edit, Action<string> play)
     {
         string folder = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
         string replies = Path.Combine(folder, "replies");
@@ -94,7 +101,6 @@ public static class GameRun
         foreach (string arg in new[] { Path.Combine(AppContext.BaseDirectory, "GameServer.dll"), "--port", "0", "--http-port", "0", "--replies", replies })
             start.ArgumentList.Add(arg);
         Process server = Process.Start(start);
-        TextWriter error = Console.Error;
         try
         {
             int port = int.Parse(server.StandardOutput.ReadLine().Substring(5));
@@ -107,34 +113,107 @@ public static class GameRun
                 File.WriteAllText(copy, File.ReadAllText(file).Replace("\"ports\":[20001]", "\"ports\":[" + port + "]"));
             }
             if (edit != null) edit(replies);
-            string url = "http://127.0.0.1:" + http;
-            File.WriteAllText(Path.Combine(folder, "prefs.json"), "{\"_lastServerIP\":\"127.0.0.1\",\"LOGIN_URL\":\"" + url + "/login?\",\"ALLVS_URL\":\"" + url
-                + "/allvs\",\"HIDE_ACTIVITY_URL\":\"" + url + "/api/client/querySwitch?\",\"WHITE_LIST_URL\":\"" + url + "/api/client/queryWhite?\"}");
-            PlayerLoop.PrefsFile = Path.Combine(folder, "prefs.json");
-            Log = new StringWriter();
-            Console.SetError(Log);
-
-            Start();
-            // Once signed in with the account it keeps, the login screen asks for another through "change".
-            Assert.True(FramesUntil(() => Find("LoginFace(Clone)/login_go/login_sp") != null || Find("LoginFace(Clone)/change_go/change_sp") != null));
-            if (Find("LoginFace(Clone)/change_go/change_sp") != null) Click("LoginFace(Clone)/change_go/change_sp");
-            Assert.NotNull(Find("LoginFace(Clone)/login_go/login_sp"));
-            play();
+            File.WriteAllText(Path.Combine(folder, "prefs.json"), Prefs("http://127.0.0.1:" + http));
+            play(folder);
         }
         finally
         {
-            Console.SetError(error);
-            Client.instance.CloseNetState();
             server.Kill();
             server.WaitForExit();
-            PlayerLoop.PrefsFile = null;
             Directory.Delete(folder, true);
         }
     }
 
+    // The settings of ./run.sh: the game's addresses at url.
+    static string Prefs(string url)
+    {
+        return "{\"_lastServerIP\":\"127.0.0.1\",\"LOGIN_URL\":\"" + url + "/login?\",\"ALLVS_URL\":\"" + url
+            + "/allvs\",\"HIDE_ACTIVITY_URL\":\"" + url + "/api/client/querySwitch?\",\"WHITE_LIST_URL\":\"" + url + "/api/client/queryWhite?\"}";
+    }
+
+    /// <summary>
+    /// Runs the game in this process against the server stand-in (see WithServer), up to the login
+    /// screen asking for an account, then plays; then ends the game (EndGame), so the next run in
+    /// this process starts as a new player too.
+    /// </summary>
+    public static void WithLoginScreen(Action play, Action<string> edit = null)
+    {
+        WithServer(edit, folder =>
+        {
+            TextWriter error = Console.Error;
+            try
+            {
+                PlayerLoop.PrefsFile = Path.Combine(folder, "prefs.json");
+                Log = new StringWriter();
+                Console.SetError(Log);
+
+                Start();
+                // Once signed in with the account it keeps, the login screen asks for another through "change".
+                Assert.True(FramesUntil(() => Find("LoginFace(Clone)/login_go/login_sp") != null || Find("LoginFace(Clone)/change_go/change_sp") != null));
+                if (Find("LoginFace(Clone)/change_go/change_sp") != null) Click("LoginFace(Clone)/change_go/change_sp");
+                Assert.NotNull(Find("LoginFace(Clone)/login_go/login_sp"));
+                play();
+            }
+            finally
+            {
+                EndGame();
+                Console.SetError(error);
+                Client.instance.CloseNetState();
+                PlayerLoop.PrefsFile = null;
+            }
+        });
+    }
+
+    /// <summary>The README's session up to the main screen: log in as tester1 and name the role "Tester".</summary>
+    public const string Login = @"wait 2
+click ""UI Root/LoginFace(Clone)/change_go/change_sp""
+type ""UI Root/LoginFace(Clone)/login_go/userName/userName_txt"" tester1
+type ""UI Root/LoginFace(Clone)/login_go/password/password_txt"" secret123
+click ""UI Root/LoginFace(Clone)/login_go/login_sp""
+wait 1
+click ""UI Root/LoginFace(Clone)/Button_login_btn""
+wait 3
+type ""UI Root/CreateRoleFace(Clone)/NameInput_ip"" Tester
+click ""UI Root/CreateRoleFace(Clone)/ok_btn""
+wait 1
+";
+
+    /// <summary>What a run of the player gave: its standard output (the answers to show) and the engine's log.</summary>
+    public sealed class Played
+    {
+        public string Output;
+        public string Log;
+    }
+
+    /// <summary>
+    /// Runs the player (stubs/Player) in a process of its own, as ./run.sh does, against the server
+    /// stand-in with the shipped replies (changed by edit where it is given): the commands of Login,
+    /// then these commands (show, click, type, wait, one a line), then quit.
+    /// </summary>
+    public static Played Play(string commands, Action<string> edit = null)
+    {
+        Played played = null;
+        WithServer(edit, folder =>
+        {
+            ProcessStartInfo start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
+            foreach (string arg in new[] { Path.Combine(AppContext.BaseDirectory, "Player.dll"), "--prefs", Path.Combine(folder, "prefs.json"), "--data", folder })
+                start.ArgumentList.Add(arg);
+            using (Process player = Process.Start(start))
+            {
+                System.Threading.Tasks.Task<string> output = player.StandardOutput.ReadToEndAsync();
+                System.Threading.Tasks.Task<string> log = player.StandardError.ReadToEndAsync();
+                player.StandardInput.Write(Login + commands + "\nquit\n");
+                player.StandardInput.Close();
+                if (!player.WaitForExit(180000)) player.Kill();
+                played = new Played { Output = output.Result, Log = log.Result };
+            }
+        });
+        return played;
+    }
+
     /// <summary>
     /// The README's session: logs in as tester1 with the shipped replies, names the role "Tester" and
-    /// waits until the main screen shows the name, then plays.
+    /// waits until the main screen shows the name, then plays: in this process, once (see WithLoginScreen).
     /// </summary>
     public static void WithMainScreen(Action play, Action<string> edit = null)
     {
@@ -151,5 +230,24 @@ public static class GameRun
             Assert.True(FramesUntil(() => Label("TileFace(Clone)/Obj_left_go/PlayerHead_go/PlayerNameLabel_txt") == "Tester"));
             play();
         }, edit);
+    }
+
+    /// <summary>
+    /// Ends the game of a start: the UI root and the managers outlive a start, so the player's data
+    /// is reset as a logout does and every screen left open is closed, and the next start opens its
+    /// main screen (and the naming guide) anew. The main screen's popups are hidden first, as its
+    /// prefab has them (a placeholder's sprite starts shown, and MainFaceMdt.OnClose resets only a
+    /// popup that was shown through its button).
+    /// </summary>
+    static void EndGame()
+    {
+        ALDAREX.Logout();
+        foreach (string popup in new[] { "Sprite_train_sp", "Sprite_more_sp", "Sprite_MergeServer_sp" })
+        {
+            GameObject go = Find("MainFace(Clone)/Panel_zhedang_pn/" + popup);
+            if (go != null) go.GetComponent<UISprite>().alpha = 0;
+        }
+        foreach (PanelID id in Enum.GetValues(typeof(PanelID)))
+            ALDAREX.UIMgr.ForceDestroy(id);
     }
 }
