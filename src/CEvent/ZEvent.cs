@@ -11,7 +11,8 @@ namespace CEvent
 		public ZEvent(string name, params object[] args)
 		{
 			this.name = name;
-			this.args = args ?? new object[] { null };
+			// An array of another element kind (a reply's list) is one argument, not the argument list.
+			this.args = args == null ? new object[] { null } : args.GetType() != typeof(object[]) ? new object[] { args } : args;
 		}
 
 		public object arg { get { return GetArg(0); } set { SetArg(0, value); } }
