@@ -1,0 +1,220 @@
+using UnityEngine;
+using Xunit;
+using static GameRun;
+
+// The other entries of the main screen and of the top bar, each opened on the shipped player's data,
+// with its main action sent and its reply shown.
+[Collection("Game")]
+public class MainEntryTests
+{
+    const string Right = "TileFace(Clone)/Obj_right_go/";
+
+    /// <summary>
+    /// Logs in as a player whose role is already named (the guide's naming group done), as a process
+    /// names its role once; edit may change the copy of the replies further.
+    /// </summary>
+    static void WithMainScreen(System.Action play, System.Action<string> edit = null)
+    {
+        WithLoginScreen(() =>
+        {
+            Find("LoginFace(Clone)/login_go/userName/userName_txt").GetComponent<UIInput>().value = "tester1";
+            Find("LoginFace(Clone)/login_go/password/password_txt").GetComponent<UIInput>().value = "secret123";
+            Click("LoginFace(Clone)/login_go/login_sp");
+            Assert.True(FramesUntil(() => Label("LoginFace(Clone)/Button_selete_area_btn/Label_area_txt") == "S1"));
+            Click("LoginFace(Clone)/Button_login_btn");
+            Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.MainFace) && ALDAREX.GameDataMgr.playerData.Level == 30));
+            // The requests that the main screen sends as it opens are answered.
+            PlayerLoop.Run(1f);
+            play();
+        }, replies =>
+        {
+            string login = System.IO.Path.Combine(replies, "10001.json");
+            System.IO.File.WriteAllText(login, System.IO.File.ReadAllText(login).Replace("\"guideProgress\":[999999]", "\"guideProgress\":[999999,999997]"));
+            if (edit != null) edit(replies);
+        });
+    }
+
+    // Waits for the rows of a list before a path reaches into them (Find grows a missing child on a placeholder).
+    static void RowsOf(string list)
+    {
+        Assert.True(FramesUntil(() => Find(list) != null && Find(list).transform.childCount > 0));
+    }
+
+    static void OpenFromMoreMenu(string button, PanelID screen)
+    {
+        Click("MainFace(Clone)/Obj_left_go/Button_more_go");
+        Click("MainFace(Clone)/Panel_zhedang_pn/Sprite_more_sp/Grid_more_grd/" + button);
+        Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(screen)));
+    }
+
+    [Fact]
+    public void AStaminaBuyRaisesTheStaminaAndABuyAboveTheGoldIsRefused()
+    {
+        WithMainScreen(() =>
+        {
+            Click(Right + "PlayerStrength_go/Button_addStrength_btn");
+            Assert.True(FramesUntil(() => Label("ExchangeFace(Clone)/Obj_to_tili_jingli_go/Label_buy_times_txt") == "Bought today: 0/10"));
+            Click("ExchangeFace(Clone)/Obj_to_tili_jingli_go/Button_buy_go");
+            Assert.True(FramesUntil(() => Label(Right + "PlayerStrength_go/StrengthLable_txt") == "120/150"));
+            Assert.Equal("370", Label(Right + "PlayerGold_go/GoldLabel_txt"));
+            Click("ExchangeFace(Clone)/Obj_to_tili_jingli_go/Button_cancel_go");
+
+            // Ten copper buys at 50 gold cost more than the 370 left.
+            Click(Right + "PlayerCoins_go/Button_addCoins_btn");
+            Assert.True(FramesUntil(() => Label("ExchangeFace(Clone)/Obj_to_copper_go/Label_copper_buy_times_txt") == "Bought today: 0/10"));
+            Click("ExchangeFace(Clone)/Obj_to_copper_go/Button_copper_max_go");
+            Assert.True(FramesUntil(() => Label("DialogFace(Clone)/content_txt") == "Not enough gold. Recharge?"));
+            Assert.Equal("370", Label(Right + "PlayerGold_go/GoldLabel_txt"));
+        });
+    }
+
+    [Fact]
+    public void TheEscortListsCartsItsCountsBuyMoreAndARobStartsTheFight()
+    {
+        WithMainScreen(() =>
+        {
+            Click("MainFace(Clone)/Obj_right_down_go/Button_pvp_go");
+            Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.PvpFace)));
+            // The escort is one of the PvP pages' tiles.
+            Transform pages = Find("PvpFace(Clone)/Panel_Item_pn/Grid_go").transform;
+            for (int i = 0; i < pages.childCount; i++)
+                foreach (Transform tile in pages.GetChild(i).gameObject.GetComponentsInChildren<Transform>())
+                    if (tile.name == "biaoche") UICamera.Click(tile.gameObject);
+            Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.BiaocheMainFace)));
+            Assert.True(FramesUntil(() => Find("BiaocheMainFace(Clone)/Texture_go").transform.childCount == 5));
+            Assert.Equal("Iron\nLord", Label("BiaocheMainFace(Clone)/Texture_go/Obj_cartItem3d_go/Label_name"));
+            Assert.Equal("Robs 2/3", Label(Right + "BiaocheRobTimes_go/BiaocheRobTimes_txt"));
+
+            Click(Right + "BiaocheEscortTimes_go/Button_escortTime_btn");
+            Assert.Equal("Buy an escort for 10 gold?", Label("DialogFace(Clone)/content_txt"));
+            Click("DialogFace(Clone)/Btn_go/OKBtn_sp");
+            Assert.True(FramesUntil(() => Label(Right + "BiaocheEscortTimes_go/BiaocheEscortTimes_txt") == "Escorts 3/3"));
+
+            Click("BiaocheMainFace(Clone)/Texture_go/Obj_cartItem3d_go");
+            Assert.True(FramesUntil(() => Label("BiaocheRobFace(Clone)/Obj_info/Label_player/Label_player_txt") == "Lord"));
+            // The rob asks to enter the cart's fight; here the server answers that the cart has arrived.
+            Click("BiaocheRobFace(Clone)/Button_rob_go");
+            Assert.True(FramesUntil(() => Label("DialogFace(Clone)/content_txt") == "This cart has arrived"));
+            Assert.Equal(100u, ALDAREX.GameDataMgr.levelData.curMapID);
+        }, folder => System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "10021.json"), "{\"code\":4760}"));
+    }
+
+    [Fact]
+    public void TheCrossServerRankListsThePlayersAndAWorshipGivesItsReward()
+    {
+        WithMainScreen(() =>
+        {
+            OpenFromMoreMenu("Button_CrossRank_go", PanelID.CrossRankFace);
+            Assert.True(FramesUntil(() => Label("CrossRankFace(Clone)/CrossRankChampions_go/CrossRankFirst_go/CrossRankFirstName_txt") == "Lord"));
+            Click("CrossRankFace(Clone)/ObjPublic/InfoOrBack_go");
+            RowsOf("CrossRankFace(Clone)/CrossRankAll_go/CrossRankList_pn/CrossRankList_warp");
+            Click("CrossRankFace(Clone)/CrossRankAll_go/CrossRankList_pn/CrossRankList_warp/CrossRankItem/BG_sp");
+            Click("CrossRankFace(Clone)/ObjPublic/Worship_sp");
+            Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.RewardsBaoXiangFace)));
+            Assert.Equal(5000u, ALDAREX.GameDataMgr.propData.GetRewardsList()[0].num);
+        });
+    }
+
+    [Fact]
+    public void TheCrossServerArenaTopListsATierAndAnotherTierIsAsked()
+    {
+        WithMainScreen(() =>
+        {
+            OpenFromMoreMenu("Button_arenaInterServiceTop_go", PanelID.ArenaInterServiceRankInfoFace);
+            Assert.True(FramesUntil(() => Label("ArenaInterServiceRankInfoFace(Clone)/TitleBG/TitleName_txt") == "Bronze tier rank"));
+            RowsOf("ArenaInterServiceRankInfoFace(Clone)/ArenaInterService_go/SvRank_pn/GridRank_warp");
+            Assert.Equal("Lord", Label("ArenaInterServiceRankInfoFace(Clone)/ArenaInterService_go/SvRank_pn/GridRank_warp/AISRankItem/name"));
+            UICamera.Click(Find("ArenaInterServiceRankInfoFace(Clone)/TabScrollView_pn/TabGrid_warp").transform.GetChild(1).gameObject);
+            Assert.True(FramesUntil(() => Label("ArenaInterServiceRankInfoFace(Clone)/TitleBG/TitleName_txt") == "Silver tier rank"));
+        });
+    }
+
+    [Fact]
+    public void ARecommendedTeamOfOwnedHeroesIsClaimed()
+    {
+        WithMainScreen(() =>
+        {
+            OpenFromMoreMenu("Button_reteam_go", PanelID.RecommendTeamFace);
+            Assert.Equal("Iron wall", Label("RecommendTeamFace(Clone)/nameBg/name_txt"));
+            Assert.True(FramesUntil(() => Label("RecommendTeamFace(Clone)/getBtn_sp/getLable_txt") == "Claim"));
+            Click("RecommendTeamFace(Clone)/getBtn_sp");
+            Assert.True(FramesUntil(() => Label(Right + "PlayerGold_go/GoldLabel_txt") == "470"));
+        });
+    }
+
+    [Fact]
+    public void AFinishedPetAdventureShowsItsEntryAndIsCollected()
+    {
+        WithMainScreen(() =>
+        {
+            Assert.True(FramesUntil(() => Find("MainFace(Clone)/Obj_right_top1_go/Button_petadv_go") != null));
+            Click("MainFace(Clone)/Obj_right_top1_go/Button_petadv_go");
+            Assert.True(FramesUntil(() => Label("PetAdventureMainFace(Clone)/SceneDes_txt/SceneInfo_txt") == "A quiet forest with herbs and coins."));
+            Click("PetAdventureMainFace(Clone)/Button_Select_go");
+            Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.PetLogFace)));
+            Click("PetLogFace(Clone)/Button_AdvOk_go");
+            Assert.True(FramesUntil(() => Label(Right + "PlayerGold_go/GoldLabel_txt") == "425"));
+        });
+    }
+
+    [Fact]
+    public void TheHaremListsCompanionsAndOpensTheirTitles()
+    {
+        WithMainScreen(() =>
+        {
+            Click("MainFace(Clone)/Obj_left_down_go/Button_train_go");
+            Click("MainFace(Clone)/Panel_zhedang_pn/Sprite_train_sp/Grid_train_grd/Button_Harem_go");
+            Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.OpenHaremFace)));
+            Click("OpenHaremFace(Clone)/MainButton/Sprite_Beauty_sp");
+            Assert.True(FramesUntil(() => Label("OpenHaremBeautyMain(Clone)/Sprite_TitleName/Label_TitleName_txt") == "Lady"));
+            Click("OpenHaremBeautyMain(Clone)/Sprite_BookCover_sp");
+            Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.OpenHaremTitleMain)));
+            Assert.Equal(7100001u, ALDAREX.GameDataMgr.haremData.ReturnUnLockItem());
+        });
+    }
+
+    [Fact]
+    public void TheFirstRechargeShowsItsTiersAndADayIsClaimed()
+    {
+        WithMainScreen(() =>
+        {
+            Click("MainFace(Clone)/Obj_right_top1_go/Button_firstRecharge_go");
+            string item = "OpenNewFirstRecharge(Clone)/Panel_TaskItem_pn/Grid_TaskList_grd/NewFirstRechargeTaskItem/";
+            RowsOf("OpenNewFirstRecharge(Clone)/Panel_TaskItem_pn/Grid_TaskList_grd");
+            Assert.True(FramesUntil(() => Label(item + "Sprite_Function_sp/Label_Function_txt") == "Claim"));
+            Assert.Equal("Recharge 60, day 1", Label("OpenNewFirstRecharge(Clone)/oldprice_txt"));
+            Click(item + "Sprite_Function_sp");
+            Assert.True(FramesUntil(() => Label(Right + "PlayerGold_go/GoldLabel_txt") == "450"));
+        });
+    }
+
+    [Fact]
+    public void TheBubblesTipsAndGiftsShowWhatIsPushed()
+    {
+        WithMainScreen(() =>
+        {
+            // The coming-soon tip opens its details and closes them.
+            Assert.Equal("Opens at level 45", Label("MainFace(Clone)/Obj_jiJiangKaiFang_go/jiJiangKaiFang_sp/jijiangkaifang_txt"));
+            Click("MainFace(Clone)/Obj_jiJiangKaiFang_go/jiJiangKaiFang_sp");
+            Assert.Equal("Offices", Label("MainFace(Clone)/Obj_jiJiangKaiFang_go/xiangQingJieMian_go/biaoTi_txt"));
+            Click("MainFace(Clone)/Obj_jiJiangKaiFang_go/xiangQingJieMian_go/Btn_guanBi_sp");
+            Assert.Null(Find("MainFace(Clone)/Obj_jiJiangKaiFang_go/xiangQingJieMian_go"));
+
+            // A held gift shows what it grants.
+            Assert.True(FramesUntil(() => Find("MainFace(Clone)/Obj_gift_go/Button_gift1_go") != null));
+            Find("MainFace(Clone)/Obj_gift_go/Button_gift1_go").SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+            Assert.Equal("Skills level up in one tap", Label("MainFace(Clone)/bg_gift_go/gift1_txt"));
+
+            // A red envelope pushed after the main screen opens is grabbed.
+            Assert.True(FramesUntil(() => Find("MainFace(Clone)/Button_redBags_go") != null));
+            Click("MainFace(Clone)/Button_redBags_go");
+            Assert.True(FramesUntil(() => Label("OpenReceiveFace(Clone)/Receive_sp/ReceiveNum_txt") == "18"));
+
+            // A world chat comes with the more menu's rank request; its bubble opens the chat.
+            Click("MainFace(Clone)/Obj_left_go/Button_more_go");
+            Assert.True(FramesUntil(() => Find("MainFace(Clone)/Obj_right_go/qiPao_go") != null));
+            Click("MainFace(Clone)/Obj_right_go/qiPao_go");
+            Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.LiaoTianFace)));
+        });
+    }
+}
