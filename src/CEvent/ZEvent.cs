@@ -11,8 +11,9 @@ namespace CEvent
 		public ZEvent(string name, params object[] args)
 		{
 			this.name = name;
-			// An array of another element kind (a reply's list) is one argument, not the argument list.
-			this.args = args == null ? new object[] { null } : args.GetType() != typeof(object[]) ? new object[] { args } : args;
+			// A single array of another element type (a reply's list) is one argument, as its callers
+			// pass it, not the argument list.
+			this.args = args == null ? new object[] { null } : args.GetType() == typeof(object[]) ? args : new object[] { args };
 		}
 
 		public object arg { get { return GetArg(0); } set { SetArg(0, value); } }

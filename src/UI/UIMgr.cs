@@ -369,8 +369,8 @@ namespace UI
             topUIMgr.Reset();
 
             // Goes backwards because Close can remove the entry from openList when the panel is
-            // not loaded yet.
-            for (int i = openList.Count - 1; i >= 0; --i)
+            // not loaded yet, and the entries of the panels it closes with it.
+            for (int i = openList.Count - 1; i >= 0; i = System.Math.Min(i, openList.Count) - 1)
             {
                 var key = openList[i];
                 if (registedList[key].uiData.destroyUnload)

@@ -5,7 +5,9 @@ namespace ZMG
 {
 	/// <summary>
 	/// Loads the scene of a checkpoint: SCENE_START_LOAD on the next frame, then the engine's scene
-	/// load on the frame after, and its progress and SCENE_LOAD_OK once that scene stands.
+	/// load on the frame after; once the scene has replaced the last one (a frame later), a fight
+	/// scene (every checkpoint but the main city's, bigType -1) starts its fight (GameMgr), then its
+	/// progress and SCENE_LOAD_OK.
 	/// </summary>
 	public static class SceneMgr
 	{
@@ -39,6 +41,8 @@ namespace ZMG
 					curSceneName = checkPoint.sceneName;
 					BehaviourUtil.DelayCall(0f, () =>
 					{
+						if (checkPoint.bigType != -1)
+							GameMgr.StartFight(ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)id));
 						ZEventCenter.DispatchEvent(new LoadEvent(PROGRESS_UPDATE, 100));
 						isloading = false;
 						ZEventCenter.DispatchEvent(new ZEvent(SCENE_LOAD_OK, id));

@@ -33,15 +33,11 @@ namespace UnityEngine
 
         public int childCount { get { return children.Count; } }
 
+        /// <summary>The child at index; a placeholder grows placeholder children up to it, as a prefab holds them.</summary>
         public Transform GetChild(int index)
         {
-            // A placeholder stands for a prefab whose children are not here: it grows the child asked for by number.
-            while (index >= children.Count && gameObject.placeholder)
-            {
-                GameObject grown = new GameObject(gameObject.name + children.Count, gameObject.inScene);
-                grown.placeholder = true;
-                grown.transform.SetParent(this, false);
-            }
+            while (gameObject.placeholder && index >= children.Count)
+                Find(children.Count.ToString());
             return children[index];
         }
 
