@@ -208,7 +208,7 @@ public class MainEntryTests
             // A red envelope pushed after the main screen opens is grabbed.
             Assert.True(FramesUntil(() => Find("MainFace(Clone)/Button_redBags_go") != null));
             Click("MainFace(Clone)/Button_redBags_go");
-            Assert.True(FramesUntil(() => Label("OpenReceiveFace(Clone)/Receive_sp/ReceiveNum_txt") == "18"));
+            Assert.True(FramesUntil(() => Label("OpenReceiveFace(Clone)/Receive_sp/ReceiveNum_txt") == "800"));
 
             // A world chat comes with the more menu's rank request; its bubble opens the chat.
             Click("MainFace(Clone)/Obj_left_go/Button_more_go");
