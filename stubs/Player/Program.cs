@@ -12,6 +12,7 @@
 //   wait SECONDS       runs frames for that much game time
 //   quit
 // PATH is the object's names from its root, joined by '/', in double quotes where it holds a space.
+// A name followed by [N] takes the Nth (from 0) active object of that name, where siblings share it.
 using System;
 using System.Globalization;
 using System.Text;
@@ -133,26 +134,34 @@ static class Program
 	}
 
 	// The active object at the path; each name is looked up among the children, so no placeholder grows.
-	// Where siblings share a name, the first whose subtree holds the rest of the path is taken.
 	static GameObject Find(string path)
 	{
 		string[] names = path.Trim('/').Split('/');
+		Transform found = null;
 		foreach (GameObject root in PlayerLoop.Roots)
 			if (root.activeSelf && root.name == names[0])
-				return Find(root.transform, names, 1);
-		return null;
-	}
-
-	static GameObject Find(Transform parent, string[] names, int i)
-	{
-		if (i == names.Length) return parent.gameObject;
-		for (int c = 0; c < parent.childCount; c++)
+			{
+				found = root.transform;
+				break;
+			}
+		for (int i = 1; i < names.Length && found != null; i++)
 		{
-			Transform child = parent.GetChild(c);
-			GameObject found = child.gameObject.activeSelf && child.name == names[i] ? Find(child, names, i + 1) : null;
-			if (found != null) return found;
+			Transform parent = found;
+			found = null;
+			string name = names[i];
+			int skip = 0, open = name.EndsWith("]") ? name.LastIndexOf('[') : -1;
+			if (open > 0 && int.TryParse(name.Substring(open + 1, name.Length - open - 2), out skip)) name = name.Substring(0, open);
+			for (int c = 0; c < parent.childCount; c++)
+			{
+				Transform child = parent.GetChild(c);
+				if (child.gameObject.activeSelf && child.name == name && skip-- == 0)
+				{
+					found = child;
+					break;
+				}
+			}
 		}
-		return null;
+		return found == null ? null : found.gameObject;
 	}
 
 	static void Show(Transform t, int depth)
