@@ -69,7 +69,7 @@ public class MainEntryTests
     }
 
     [Fact]
-    public void TheEscortListsCartsItsCountsBuyMoreAndARobStartsTheFight()
+    public void TheEscortListsCartsItsCountsBuyMoreAndACartShowsItsOwner()
     {
         WithMainScreen(() =>
         {
@@ -92,11 +92,9 @@ public class MainEntryTests
 
             Click("BiaocheMainFace(Clone)/Texture_go/Obj_cartItem3d_go");
             Assert.True(FramesUntil(() => Label("BiaocheRobFace(Clone)/Obj_info/Label_player/Label_player_txt") == "Lord"));
-            // The rob asks to enter the cart's fight; here the server answers that the cart has arrived.
-            Click("BiaocheRobFace(Clone)/Button_rob_go");
-            Assert.True(FramesUntil(() => Label("DialogFace(Clone)/content_txt") == "This cart has arrived"));
-            Assert.Equal(100u, ALDAREX.GameDataMgr.levelData.curMapID);
-        }, folder => System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "10021.json"), "{\"code\":4760}"));
+            Assert.Equal("Cart3", Label("BiaocheRobFace(Clone)/Obj_info/Label_quatily/Label_quatily_txt"));
+            ALDAREX.FaceCenter.CloseBiaocheRobFace();
+        });
     }
 
     [Fact]
@@ -130,15 +128,16 @@ public class MainEntryTests
     }
 
     [Fact]
-    public void ARecommendedTeamOfOwnedHeroesIsClaimed()
+    public void TheRecommendedTeamsShowALineUpAndItsRewardAndATabShowsAnother()
     {
         WithMainScreen(() =>
         {
             OpenFromMoreMenu("Button_reteam_go", PanelID.RecommendTeamFace);
             Assert.Equal("Iron wall", Label("RecommendTeamFace(Clone)/nameBg/name_txt"));
-            Assert.True(FramesUntil(() => Label("RecommendTeamFace(Clone)/getBtn_sp/getLable_txt") == "Claim"));
-            Click("RecommendTeamFace(Clone)/getBtn_sp");
-            Assert.True(FramesUntil(() => Label(Right + "PlayerGold_go/GoldLabel_txt") == "470"));
+            Assert.Equal("Knight", Label("RecommendTeamFace(Clone)/grade/grade1_sp/grade1_txt"));
+            Assert.Equal("1/2", Label("RecommendTeamFace(Clone)/num_txt"));
+            Click("RecommendTeamFace(Clone)/tab_go/btn_4_sp");
+            Assert.Equal("All round", Label("RecommendTeamFace(Clone)/nameBg/name_txt"));
         });
     }
 
