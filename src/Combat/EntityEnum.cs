@@ -2,6 +2,10 @@
 
 public class EntityEnum
 {
+    /// <summary>
+    /// As the fight screens' SuperItem and LevelDate read them: Ally (and Friend) the player's heroes, who take the
+    /// player's own buffs and hero data; Self the opponent's heroes, who take the enemy side's; Npc the monsters.
+    /// </summary>
     public enum UnitType
     {
         Self,

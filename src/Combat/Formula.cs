@@ -56,7 +56,7 @@ public static class Formula
     /// The damage of a hit: the attacker's attack, raised by its buffs and scaled by the skill's coefficient, meets
     /// the defence of its attack nature (1 physical: PD, else magic: MD), raised by the target's buffs, as
     /// attack × attack / (attack + defence); the attacker's damage bonus raises it and the target's damage reduce
-    /// lowers it (ten-thousandths).
+    /// lowers it (ten-thousandths); a hit takes whole points, as the result screens count them.
     /// </summary>
     public static float ComputDamage(CombatEntity atker, CombatEntity target, float coefficient)
     {
@@ -66,6 +66,6 @@ public static class Formula
         if (attack <= 0)
             return 0;
         float damage = attack * attack / (attack + Mathf.Max(0, defence));
-        return Mathf.Max(0, damage * (1 + (atker.hurtP - target.hurtL) / 10000f));
+        return Mathf.Max(0, Mathf.Floor(damage * (1 + (atker.hurtP - target.hurtL) / 10000f)));
     }
 }

@@ -12,7 +12,7 @@ public class Hero : CombatEntity
     public bool disUseActionSkill;
     public int marshalIndex;
 
-    public Hero(int id) : base(id, EntityEnum.UnitType.Self)
+    public Hero(int id) : base(id, EntityEnum.UnitType.Ally)
     {
     }
 }

@@ -30,7 +30,7 @@ public class NpcMgr
         {
             foreach (HeroUnitCsObj unit in CSGameDataMgr.playerData.GetMonsterUnits())
             {
-                CombatEntity npc = new CombatEntity((int)unit.id, EntityEnum.UnitType.Ally);
+                CombatEntity npc = new CombatEntity((int)unit.id, EntityEnum.UnitType.Self);
                 npc.SetNumbers(unit);
                 AddNpc(npc);
             }
@@ -75,7 +75,7 @@ public class NpcMgr
     /// </summary>
     public List<CombatEntity> GetHeroNpcList()
     {
-        return GetAllMonsters().FindAll(n => n.unitType == EntityEnum.UnitType.Ally || n.unitType == EntityEnum.UnitType.Friend);
+        return GetAllMonsters().FindAll(n => n.unitType == EntityEnum.UnitType.Self);
     }
 
     public CombatEntity GetNpc(int id)
@@ -126,7 +126,7 @@ public class NpcMgr
     public void ChangeHeroToDead(int id)
     {
         npcs.RemoveAll(n => n.hp <= 0);
-        CombatEntity npc = new CombatEntity(id, EntityEnum.UnitType.Ally);
+        CombatEntity npc = new CombatEntity(id, EntityEnum.UnitType.Self);
         npc.hp = npc.maxHp = 1;
         AddNpc(npc);
     }

@@ -45,6 +45,7 @@ public class CombatTests
             // A tap counts up the copper that the finish reply (10023.json) gives.
             Click("WinFace(Clone)/Obj_GradeStar_go/Sprite_click_sp");
             Assert.True(FramesUntil(() => Label("WinFace(Clone)/Obj_Reward_go/TeamExp_go/Coins/CoinsLabel_txt") == "100"));
+            Assert.DoesNotContain("Exception", Log.ToString().Substring(start));
         });
     }
 
@@ -79,6 +80,31 @@ public class CombatTests
             int start = Log.ToString().Length;
             ChallengeTheRival();
             Assert.True(FramesUntil(() => Find("ArenaResultFace(Clone)/win_go") != null), Log.ToString().Substring(start));
+            // The fight screen's portraits take each side's buffs from its own heroes' data.
+            Assert.DoesNotContain("Exception", Log.ToString().Substring(start));
+        });
+    }
+
+    // A rob of an escort cart as its screen starts it: the owner's team (10033), the escort's checkpoint with the
+    // cart (10021), the fight, the escort result with each of the team's damage in whole points, and back.
+    [Fact]
+    public void TheTeamRobsACartAndReturnsToTheEscort()
+    {
+        AtMainScreen(() =>
+        {
+            int start = Log.ToString().Length;
+            // The rob counts come with the main screen's requests (14113).
+            Assert.True(FramesUntil(() => ALDAREX.GameDataMgr.biaocheData.RobTimes > 0));
+            ALDAREX.FaceCenter.OpenBiaocheMainFace();
+            Assert.True(FramesUntil(() => Find("BiaocheMainFace(Clone)/Texture_go") != null && Find("BiaocheMainFace(Clone)/Texture_go").transform.childCount == 5));
+            Click("BiaocheMainFace(Clone)/Texture_go/Obj_cartItem3d_go");
+            Assert.True(FramesUntil(() => Find("BiaocheRobFace(Clone)/Button_rob_go") != null));
+            Click("BiaocheRobFace(Clone)/Button_rob_go");
+            Assert.True(FramesUntil(() => Find("BiaocheFinishFace(Clone)/Button_close_go") != null), Log.ToString().Substring(start));
+            Assert.Matches("^[1-9][0-9]*$", Label("BiaocheFinishFace(Clone)/Grid_hero_list/Grid_hero_list0/Label_hurt"));
+            Click("BiaocheFinishFace(Clone)/Button_close_go");
+            Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.BiaocheMainFace) && !ZMG.SceneMgr.isloading));
+            Assert.DoesNotContain("Exception", Log.ToString().Substring(start));
         });
     }
 

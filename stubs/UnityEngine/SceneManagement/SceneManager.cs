@@ -10,8 +10,9 @@ namespace UnityEngine.SceneManagement
 
         // The placeholder scene and prefab objects whose children the code walks by count, with the count it relies on:
         // the main city's Heros holds a slot for each of the four team heroes that the main screen shows; the VIP
-        // screen's Obj_recharge_go holds its ten recharge cards, ahead of the ones it adds (VipFaceMdt.OnInit).
-        internal static readonly System.Collections.Generic.Dictionary<string, int> slots = new System.Collections.Generic.Dictionary<string, int> { { "Heros", 4 }, { "Obj_recharge_go", 10 } };
+        // screen's Obj_recharge_go holds its ten recharge cards, ahead of the ones it adds (VipFaceMdt.OnInit); the
+        // escort result's Grid_hero_list and Grid_enemy_list hold a row for each of the four heroes of a side.
+        internal static readonly System.Collections.Generic.Dictionary<string, int> slots = new System.Collections.Generic.Dictionary<string, int> { { "Heros", 4 }, { "Obj_recharge_go", 10 }, { "Grid_hero_list", 4 }, { "Grid_enemy_list", 4 } };
 
         public static void LoadScene(string sceneName)
         {
