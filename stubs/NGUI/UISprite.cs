@@ -9,12 +9,18 @@ public class UISprite : UIBasicSprite
     // A value the game keeps on the sprite.
     public object Data;
 
-    // A prefab's sprite holds its atlas; a placeholder's is a blank one, as the art is not here.
+    // A prefab's sprite holds its atlas; a placeholder's is a blank one, as the art is not here,
+    // holding blank frames of the sweep effect that the game's items name (tx1_000 to tx1_044).
     public UIAtlas atlas
     {
         get
         {
-            if (mAtlas == null && gameObject != null && gameObject.placeholder) mAtlas = Resources.Load<UIAtlas>("Atlas");
+            if (mAtlas == null && gameObject != null && gameObject.placeholder)
+            {
+                mAtlas = Resources.Load<UIAtlas>("Atlas");
+                for (int i = mAtlas.spriteList.Count; i < 45; i++)
+                    mAtlas.spriteList.Add(new UISpriteData { name = "tx1_" + i.ToString("000") });
+            }
             return mAtlas;
         }
         set { mAtlas = value; }

@@ -76,7 +76,7 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
             string face = "ChargeMallFace(Clone)/";
             Open("Button_ChargeMall_go", face);
             Assert.True(FramesUntil(() => Label(face + "leftChargeIntegralNum_txt") == "450"));
-            Assert.True(FramesUntil(() => Label(face + "DownTime_txt").StartsWith("21")));
+            Assert.True(FramesUntil(() => Label(face + "DownTime_txt").StartsWith("2239 days")));
             Click(face + "PreviewList_grd/ChargeMallPropItemList_go/propList_grd/PropItem_go");
             Assert.True(FramesUntil(() => Find("ActivityExchangeFace(Clone)/BG/Button_Buy_btn") != null));
             Assert.Equal("5", Reward("ActivityExchangeFace(Clone)/BG/Button_Buy_btn"));
@@ -103,7 +103,7 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
         Click("MainFace(Clone)/Panel_zhedang_pn/Sprite_MergeServer_sp/Grid_MergeServer_grd/Button_GrabInServerArea_go");
         string face = "HuoDongFace(Clone)/ShuangBeiJingjichang_go/";
         Assert.True(FramesUntil(() => Label(face + "sbjjcValue_txt") == "x2"));
-        Assert.True(FramesUntil(() => Label(face + "sbjjc_txt").StartsWith("21")));
+        Assert.True(FramesUntil(() => Label(face + "sbjjc_txt").StartsWith("2239 days")));
     }
 
     [Fact]
@@ -126,7 +126,7 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
         Open("Button_ReturnGifts_go", face);
         string task = face + "InfoObj/Info_pn/Info_warp/HolidayActivityTaskItem/";
         Assert.True(FramesUntil(() => Label(task + "progress_txt") == "[5AFF00]2/2[-]"));
-        Assert.True(FramesUntil(() => Label(face + "InfoObj/CountDown_txt").StartsWith("21")));
+        Assert.True(FramesUntil(() => Label(face + "InfoObj/CountDown_txt").StartsWith("2239 days")));
         Assert.Equal("2", Reward(task + "Function_sp"));
     }
 
@@ -136,7 +136,7 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
         string face = "OpenNewHolidayPackFace(Clone)/";
         Open("Button_NewHolidayPack_go", face);
         Assert.True(FramesUntil(() => Label(face + "Label_donateNum_txt") == "Donated: 150"));
-        Assert.StartsWith("Ends in 21", Label(face + "Label_time_txt"));
+        Assert.StartsWith("Ends in 2239 days", Label(face + "Label_time_txt"));
         Click(face + "Grid_Box_grd/BoxItem/Sprite_Box_sp");
         Assert.True(FramesUntil(() => Label("CommonBoxRewardsFace(Clone)/Button_ok_btn/Label_btn_txt") == "Claim"));
         Assert.Equal("2", Reward("CommonBoxRewardsFace(Clone)/Button_ok_btn"));
@@ -171,7 +171,7 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
         Open("Button_LevelSpecial_go", face);
         Assert.True(FramesUntil(() => Label(face + "curprice_txt") == "Now 6"));
         Assert.Equal("First pack", Label(face + "activityDes_txt"));
-        Assert.True(FramesUntil(() => Label(face + "Label_Time/Countdown_txt").StartsWith("21")));
+        Assert.True(FramesUntil(() => Label(face + "Label_Time/Countdown_txt").StartsWith("2239 days")));
         Assert.Equal("Level pack 1", Label(face + "Grid_Level_grd/LevelSpecialItem_sp/Label_ItemName_txt"));
     }
 
@@ -184,7 +184,7 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
             Open(button, face);
             Assert.True(FramesUntil(() => Label(face + "Obj_RightDown_go/CenterPanel/NowRanking_txt") == "Points: 300"));
             Assert.Equal("2", Label(face + "Obj_LeftDown_go/MyRanking_txt"));
-            Assert.StartsWith("Time left: 21", Label(face + "Obj_LeftTop_go/TimeLabel_txt"));
+            Assert.StartsWith("Time left: 2239 days", Label(face + "Obj_LeftTop_go/TimeLabel_txt"));
             Assert.Equal("3", Reward(face + "Obj_RightDown_go/CenterPanel/oneBtn_go"));
         }
     }
