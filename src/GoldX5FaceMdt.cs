@@ -181,7 +181,7 @@ public class GoldX5FaceMdt : UI.MediatorBase<GoldX5FaceView>
     {
         // Checks are made in order: activity state, then the chosen tier, then the role level from
         // the activity config. Each failure shows its own tip and stops the purchase.
-        if (data.State != LvGift.Opening)
+        if (data.State != LvGift.DontOpen)
         {
 			ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.SystemTip, 0, JSUtil.FormatUIString(4009));
             return;

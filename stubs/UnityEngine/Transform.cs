@@ -95,6 +95,9 @@ namespace UnityEngine
             parentTransform = null;
         }
 
+        // The children that the code counts on a prefab object (the star quest's five board pages): a placeholder grows them with it.
+        static readonly Dictionary<string, int> slots = new Dictionary<string, int> { { "choicePage_go", 5 } };
+
         public Transform Find(string path)
         {
             Transform t = this;
@@ -109,6 +112,8 @@ namespace UnityEngine
                     grown.placeholder = true;
                     grown.transform.SetParent(t, false);
                     next = grown.transform;
+                    int count;
+                    if (slots.TryGetValue(part, out count)) next.GetChild(count - 1);
                 }
                 if (next == null) return null;
                 t = next;

@@ -64,7 +64,7 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
             string face = "OpenCheckInGiftGivFace(Clone)/";
             Open("Button_CheckInGiftGiving_go", face);
             Assert.True(FramesUntil(() => Label(face + "Label_ConsumptionNum_txt") == "Spent today: 120 gold"));
-            Assert.StartsWith("21", Label(face + "Label_time_txt"));
+            Assert.StartsWith("2239 days", Label(face + "Label_time_txt"));
             Assert.Equal("2", Reward(face + "Grid_DayCheckIn_grd/DayCheckInItem"));
         }
     }
@@ -92,7 +92,7 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
         Click("MainFace(Clone)/Panel_zhedang_pn/Sprite_MergeServer_sp/Grid_MergeServer_grd/Button_GrabInServerBack_go");
         Assert.True(FramesUntil(() => Label(face + "MainFace_go/Receive_sp/Receive_txt") == "Claim"));
         Assert.Equal("Now 300", Label(face + "MainFace_go/NowPrice_txt"));
-        Assert.StartsWith("21", Label(face + "Countdown/Countdown_txt"));
+        Assert.StartsWith("2239 days", Label(face + "Countdown/Countdown_txt"));
         Assert.Equal("1", Reward(face + "MainFace_go/Receive_sp"));
     }
 
@@ -125,8 +125,8 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
         string face = "OpenReturnGiftsFace(Clone)/";
         Open("Button_ReturnGifts_go", face);
         string task = face + "InfoObj/Info_pn/Info_warp/HolidayActivityTaskItem/";
-        Assert.True(FramesUntil(() => Label(task + "progress_txt") == "[5AFF00]2/2[-]"));
         Assert.True(FramesUntil(() => Label(face + "InfoObj/CountDown_txt").StartsWith("2239 days")));
+        Assert.True(FramesUntil(() => Label(task + "progress_txt") == "[5AFF00]2/2[-]"));
         Assert.Equal("2", Reward(task + "Function_sp"));
     }
 
@@ -154,14 +154,95 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
     }
 
     [Fact]
-    public void GoldX5ShowsBothTiersAndRefusesABuyOutsideItsBuyingState()
+    public void GoldX5ShowsBothTiersAndTheFirstBuyAsksToConfirmBothPrices()
     {
         string face = "GoldX5Face(Clone)/";
         Open("Button_GoldX5_go", face);
         Assert.True(FramesUntil(() => Label(face + "FirstBuyCfg_go/Firstprice_txt") == "300 gold"));
         Assert.Equal("1500 gold", Label(face + "SecendBuyCfg_go/Secendprice_txt"));
         Click(face + "FirstBuyCfg_go/FirstBuy_btn");
-        Assert.Contains(ZMG.GlobalGOMgr.uiparent.Cast<Transform>(), t => t.name == "FloatText" && t.GetComponent<UILabel>().text == "The activity has ended");
+        Assert.True(FramesUntil(() => Label("GoldX5SureFace(Clone)/Obj_BG_ditu/surebtn_go/surebtntxt_txt") == "Pay 6"));
+        Assert.Equal("Pay 30", Label("GoldX5SureFace(Clone)/Obj_BG_ditu/quxiaobtn_go/cancelbtntxt_txt"));
+    }
+
+    [Fact]
+    public void NationalWelfareShowsThePointsAndADrawGivesItsItemAndPoints()
+    {
+        string face = "NationalMainFace(Clone)/UIBG/";
+        Open("Button_National_go", face);
+        Assert.True(FramesUntil(() => Label(face + "curIntgerDes_txt/curIntger_txt") == "120"));
+        Assert.StartsWith("2239 days", Label(face + "downTimeDes_txt/downTime_txt"));
+        Assert.Equal("2", Reward(face + "Button_draw_go"));
+        Assert.True(FramesUntil(() => Label(face + "curIntgerDes_txt/curIntger_txt") == "130"));
+    }
+
+    [Fact]
+    public void TheDigShowsThePointsAndAFreeDigLandsOnItsPrize()
+    {
+        string face = "DigTreasureFace(Clone)/content/";
+        Open("Button_DigTreasure_go", face);
+        Assert.True(FramesUntil(() => Label(face + "CurIntger_txt") == "Points: 40"));
+        Assert.True(FramesUntil(() => Label(face + "DownTime_txt").StartsWith("Ends in 2239 days")));
+        Assert.Equal("Free dig ready", Label(face + "OneBtn/Button_DrawOne_sp/DrawOneDes_txt"));
+        Assert.Equal("100", Reward(face + "OneBtn/Button_DrawOne_sp"));
+        Assert.True(FramesUntil(() => Label(face + "CurIntger_txt") == "Points: 50"));
+    }
+
+    [Fact]
+    public void TheSaintsTreasureShowsTheRankingAndAFreeDrawGivesTheSlotItsSpinStopsOn()
+    {
+        string face = "WuShengTreasureFace(Clone)/";
+        Open("Button_WushengTreasure_go", face);
+        Assert.True(FramesUntil(() => Label(face + "Left_go/LeftGo/MyRank_txt") == "3"));
+        Assert.Equal("Luck: 120", Label(face + "CurLuckyNum_txt"));
+        Assert.True(FramesUntil(() => Label(face + "Right_go/CountDown_txt").StartsWith("Time left: 2239 days")));
+        Assert.Equal("1", Reward(face + "OneClickGo/OneClick_sp"));
+    }
+
+    [Fact]
+    public void TheGodTreasureListsThePoolAndABuyGivesTheGoodForItsGold()
+    {
+        string face = "OpenGodWillTreasure(Clone)/";
+        string good = face + "Obj_PurchaseProps_go/Panel_PurchaseProps_pn/Grid_PurchaseProps_warp/GodWillTreasureBuyItem/";
+        Open("Button_GodWillTreasures_go", face);
+        Assert.True(FramesUntil(() => Label(face + "Obj_Right_go/Obj_IntegralRanking_go/Obj_MyIntegral_go/MyIntegral_txt") == "150"));
+        Assert.Equal("100", Label(good + "xianjia/Label_DProceNum_txt"));
+        Assert.True(FramesUntil(() => Label(face + "Obj_Look_go/Obj_HotSpot_go/TimeLabel_txt").StartsWith("2239 days")));
+        Assert.Equal("10", Reward(good + "Button_buy_go"));
+        Assert.True(FramesUntil(() => Label("TileFace(Clone)/Obj_right_go/PlayerGold_go/GoldLabel_txt") == "320"));
+    }
+
+    [Fact]
+    public void TheStarQuestShowsTheStarsPrizesAndAFreeDrawGivesOne()
+    {
+        string face = "OpenStarQuestFace(Clone)/";
+        Open("Button_StarQuest_go", face);
+        Assert.True(FramesUntil(() => Label(face + "Label_Integral_txt") == "Stars drawn: 2/12"));
+        Assert.Equal("【1】First star", Label(face + "Board_go/Panel_Board_pn/Label_BoardStarName_txt"));
+        Assert.True(FramesUntil(() => Label(face + "Label_time_txt").StartsWith("Ends in 2239 days")));
+        Assert.Equal("5", Reward(face + "PrizePool/Lottery/Sprite_One_sp"));
+        Assert.Equal("Stars drawn: 3/12", Label(face + "Label_Integral_txt"));
+    }
+
+    [Fact]
+    public void TheMergedServerRowOpensTheMergedShopAndABuyPaysItsGold()
+    {
+        Open("Button_MergeServerActivity_go", "MainFace(Clone)/Panel_zhedang_pn/Sprite_MergeServer_sp");
+        Click("MainFace(Clone)/Panel_zhedang_pn/Sprite_MergeServer_sp/Grid_MergeServer_grd/Button_GrabInServerShopping_go");
+        string good = "ShopFace(Clone)/BG_pn/Other_go/Obj_other_go/Panel_other_pn/wrap_other_grd/0/Item1";
+        Assert.True(FramesUntil(() => Label("ShopFace(Clone)/bg/title_txt") == "Merged shop"));
+        Assert.Equal("Recruit token", Label(good + "/name_txt"));
+        Click(good);
+        Assert.True(FramesUntil(() => Find("ShopBuyFace(Clone)/BG/Button_Buy_go") != null));
+        Click("ShopBuyFace(Clone)/BG/Button_Buy_go");
+        Assert.True(FramesUntil(() => Label("TileFace(Clone)/Obj_right_go/PlayerGold_go/GoldLabel_txt") == "340"));
+    }
+
+    [Fact]
+    public void TheSSSCardGiftIsHiddenBelowTenThousandGoldToppedUp()
+    {
+        Assert.True(FramesUntil(() => Find(Row + "Button_StarQuest_go") != null));
+        Assert.Null(Find(Row + "Button_GiveAwaySSS_go"));
     }
 
     [Fact]
@@ -187,5 +268,24 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
             Assert.StartsWith("Time left: 2239 days", Label(face + "Obj_LeftTop_go/TimeLabel_txt"));
             Assert.Equal("3", Reward(face + "Obj_RightDown_go/CenterPanel/oneBtn_go"));
         }
+    }
+}
+
+// The SSS card gift shows only to a player who topped up 10000 gold or more: its own player.
+public class GiveAwaySSSTests
+{
+    [Fact]
+    public void TheSSSCardGiftListsTheTopUpTiersAndAReachedTierGivesItsItems()
+    {
+        const string face = "\"UI Root/OpenGiveAwaySSSMain(Clone)/";
+        GameRun.Played run = GameRun.Play("click \"UI Root/MainFace(Clone)/Obj_right_top2_go/Button_GiveAwaySSS_go\"\nwait 2\nshow " + face + "Label_NowRechargeNum_txt\"\n"
+            + "click " + face + "Panel_RechargeTask_pn/Grid_RechargeTask_warp/GiveAwaySSSItem/Function_sp\"\nwait 2\n"
+            + "show \"UI Root/RewardsBaoXiangFace(Clone)/Reward_grd\"\nshow \"UI Root/TileFace(Clone)/Obj_right_go/PlayerGold_go\"\n",
+            replies => System.IO.File.WriteAllText(System.IO.Path.Combine(replies, "10001.json"),
+                System.IO.File.ReadAllText(System.IO.Path.Combine(replies, "10001.json")).Replace("\"creditGoldNum\":300", "\"creditGoldNum\":10000")));
+        foreach (string line in new[] { "label=\"Topped up: 600 gold\"", "Label_name label=\"[FFFFFF]Monk shard[-]\"", "GoldLabel_txt label=\"520\"" })
+            Assert.True(run.Output.Contains(line), line + " is not shown in\n" + run.Output);
+        Assert.DoesNotContain(run.Output.Split('\n'), l => l.StartsWith("error:"));
+        Assert.False(run.Log.Contains("Exception"), run.Log);
     }
 }
