@@ -6,10 +6,13 @@
 //   show [PATH]        the active objects under PATH (or every root), with label and input texts,
 //                      sprite names and toggle states
 //   click PATH         a touch on the object: its OnClick (UIEventListener, UIButton, UIToggle)
+//   press PATH         a finger held down on the object: its OnPress(true)
+//   release PATH       the finger lifted from it: its OnPress(false)
 //   type PATH TEXT     sets the UIInput's value, which fires its change
 //   wait SECONDS       runs frames for that much game time
 //   quit
 // PATH is the object's names from its root, joined by '/', in double quotes where it holds a space.
+// A name followed by [N] takes the Nth (from 0) active object of that name, where siblings share it.
 using System;
 using System.Globalization;
 using System.Text;
@@ -72,7 +75,7 @@ static class Program
 				if (root.activeSelf) Show(root.transform, 0);
 			return;
 		}
-		if (command != "show" && command != "click" && command != "type")
+		if (command != "show" && command != "click" && command != "type" && command != "press" && command != "release")
 		{
 			Console.WriteLine("error: unknown command " + command);
 			return;
@@ -98,7 +101,8 @@ static class Program
 			}
 			input.value = text;
 		}
-		else go.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+		else if (command == "click") go.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+		else go.SendMessage("OnPress", command == "press", SendMessageOptions.DontRequireReceiver);
 		Wait(0);
 	}
 
@@ -144,10 +148,13 @@ static class Program
 		{
 			Transform parent = found;
 			found = null;
+			string name = names[i];
+			int skip = 0, open = name.EndsWith("]") ? name.LastIndexOf('[') : -1;
+			if (open > 0 && int.TryParse(name.Substring(open + 1, name.Length - open - 2), out skip)) name = name.Substring(0, open);
 			for (int c = 0; c < parent.childCount; c++)
 			{
 				Transform child = parent.GetChild(c);
-				if (child.gameObject.activeSelf && child.name == names[i])
+				if (child.gameObject.activeSelf && child.name == name && skip-- == 0)
 				{
 					found = child;
 					break;

@@ -95,9 +95,6 @@ namespace UnityEngine
             parentTransform = null;
         }
 
-        // The children that the code counts on a prefab object (the star quest's five board pages): a placeholder grows them with it.
-        static readonly Dictionary<string, int> slots = new Dictionary<string, int> { { "choicePage_go", 5 } };
-
         public Transform Find(string path)
         {
             Transform t = this;
@@ -112,8 +109,10 @@ namespace UnityEngine
                     grown.placeholder = true;
                     grown.transform.SetParent(t, false);
                     next = grown.transform;
-                    int count;
-                    if (slots.TryGetValue(part, out count)) next.GetChild(count - 1);
+                    int slots;
+                    if (SceneManagement.SceneManager.slots.TryGetValue(part, out slots))
+                        for (int i = 0; i < slots; i++)
+                            new GameObject(part + i, t.gameObject.inScene) { placeholder = true }.transform.SetParent(next, false);
                 }
                 if (next == null) return null;
                 t = next;
