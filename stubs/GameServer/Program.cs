@@ -6,7 +6,8 @@
 // Game port: one JSON object a line. A request {"id":N,"route":"R","body":{...}} is answered with
 //   {"id":N,"code":C,"body":{...}} from DIR/R.json, a file of the form
 //   {"code":0,"body":{...},"push":[{"route":"...","body":{...}}]} (every key may be left out), or
-//   with code 0 and body {} where there is no such file. Then each push of the file is sent as
+//   with code 0 and body {} where there is no such file; DIR/R.NAME=VALUE.json, where there is one for
+//   a field NAME of the request's body holding VALUE, comes first. Then each push of the file is sent as
 //   {"route":"...","body":{...}}. A notify (no id) gets no answer, only the pushes. A string "$NAME"
 //   in a reply or push stands for the field NAME of the request's body, as a server echoes it.
 // HTTP: GET or POST /PATH is answered with the file DIR/PATH, or, where that is no file and the
@@ -79,6 +80,17 @@ static class Program
 		string route = (string)msg ["route"];
 		Console.WriteLine ("request " + route + " " + (msg ["body"] == null ? "{}" : msg ["body"].ToJsonString ()));
 		string path = Path.Combine (folder, route + ".json");
+		// A reply for one value of a request's field, DIR/R.NAME=VALUE.json, comes before DIR/R.json, as a
+		// server answers each shop of a route with its own goods.
+		if (msg ["body"] is JsonObject fields) {
+			foreach (var field in fields) {
+				string one = Path.Combine (folder, route + "." + field.Key + "=" + (field.Value == null ? "" : field.Value.ToJsonString ().Trim ('"')) + ".json");
+				if (File.Exists (one)) {
+					path = one;
+					break;
+				}
+			}
+		}
 		JsonObject reply = File.Exists (path) ? JsonNode.Parse (File.ReadAllText (path)).AsObject () : new JsonObject ();
 		Fill (reply, msg ["body"] as JsonObject);
 		if (msg ["id"] != null) {
