@@ -32,6 +32,14 @@ public class UIWidget : UIRect
     public float aspectRatio = 1f;
     public bool autoResizeBoxCollider = false;
 
+    // The main screen's popups, which its prefab holds folded (a placeholder's widgets start shown).
+    static readonly string[] folded = { "Sprite_train_sp", "Sprite_more_sp", "Sprite_MergeServer_sp" };
+
+    void Awake()
+    {
+        if (gameObject.placeholder && System.Array.IndexOf(folded, gameObject.name) >= 0) mColor.a = 0f;
+    }
+
     public Color color
     {
         get { return mColor; }

@@ -35,6 +35,13 @@ namespace UnityEngine
 
         public Transform GetChild(int index)
         {
+            // A placeholder holds the children that the code reads by index, as its prefab would; each is named by its index.
+            while (gameObject.placeholder && children.Count <= index)
+            {
+                GameObject grown = new GameObject(children.Count.ToString(), gameObject.inScene);
+                grown.placeholder = true;
+                grown.transform.SetParent(this, false);
+            }
             return children[index];
         }
 
@@ -92,6 +99,9 @@ namespace UnityEngine
             parentTransform = null;
         }
 
+        // The children that the code counts on a prefab object (the team's six equipment slots and six places): a placeholder grows them with it.
+        static readonly Dictionary<string, int> slots = new Dictionary<string, int> { { "Obj_Equipment_go", 6 }, { "BattleHeroGrid_go", 6 } };
+
         public Transform Find(string path)
         {
             Transform t = this;
@@ -106,6 +116,8 @@ namespace UnityEngine
                     grown.placeholder = true;
                     grown.transform.SetParent(t, false);
                     next = grown.transform;
+                    int count;
+                    if (slots.TryGetValue(part, out count)) next.GetChild(count - 1);
                 }
                 if (next == null) return null;
                 t = next;
