@@ -9,6 +9,7 @@
 //   with code 0 and body {} where there is no such file. Then each push of the file is sent as
 //   {"route":"...","body":{...}}. A notify (no id) gets no answer, only the pushes. A string "$NAME"
 //   in a reply or push stands for the field NAME of the request's body, as a server echoes it.
+//   DIR/R.NAME=VALUE.json, where it is, answers a request whose field NAME holds VALUE in place of R.json.
 // HTTP: GET or POST /PATH is answered with the file DIR/PATH, or, where that is no file and the
 //   query names cmdID=C, with DIR/PATH/C.json; else 404.
 using System;
@@ -79,6 +80,15 @@ static class Program
 		string route = (string)msg ["route"];
 		Console.WriteLine ("request " + route + " " + (msg ["body"] == null ? "{}" : msg ["body"].ToJsonString ()));
 		string path = Path.Combine (folder, route + ".json");
+		// A reply for one value of a request's field, R.NAME=VALUE.json, answers that request in place of R.json.
+		if (msg ["body"] is JsonObject body) {
+			foreach (var pair in body) {
+				string one = Path.Combine (folder, route + "." + pair.Key + "=" + (pair.Value is JsonValue ? pair.Value.ToJsonString ().Trim ('"') : "") + ".json");
+				if (pair.Value is JsonValue && File.Exists (one)) {
+					path = one;
+				}
+			}
+		}
 		JsonObject reply = File.Exists (path) ? JsonNode.Parse (File.ReadAllText (path)).AsObject () : new JsonObject ();
 		Fill (reply, msg ["body"] as JsonObject);
 		if (msg ["id"] != null) {
