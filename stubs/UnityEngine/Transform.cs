@@ -33,15 +33,11 @@ namespace UnityEngine
 
         public int childCount { get { return children.Count; } }
 
+        /// <summary>The child at index; a placeholder grows placeholder children up to it, as a prefab holds them.</summary>
         public Transform GetChild(int index)
         {
-            // A placeholder holds the children that the code reads by index, as its prefab would; each is named by its index.
-            while (gameObject.placeholder && children.Count <= index)
-            {
-                GameObject grown = new GameObject(children.Count.ToString(), gameObject.inScene);
-                grown.placeholder = true;
-                grown.transform.SetParent(this, false);
-            }
+            while (gameObject.placeholder && index >= children.Count)
+                Find(children.Count.ToString());
             return children[index];
         }
 
@@ -99,9 +95,6 @@ namespace UnityEngine
             parentTransform = null;
         }
 
-        // The children that the code counts on a prefab object (the team's six equipment slots and six places): a placeholder grows them with it.
-        static readonly Dictionary<string, int> slots = new Dictionary<string, int> { { "Obj_Equipment_go", 6 }, { "BattleHeroGrid_go", 6 } };
-
         public Transform Find(string path)
         {
             Transform t = this;
@@ -116,8 +109,10 @@ namespace UnityEngine
                     grown.placeholder = true;
                     grown.transform.SetParent(t, false);
                     next = grown.transform;
-                    int count;
-                    if (slots.TryGetValue(part, out count)) next.GetChild(count - 1);
+                    int slots;
+                    if (SceneManagement.SceneManager.slots.TryGetValue(part, out slots))
+                        for (int i = 0; i < slots; i++)
+                            new GameObject(part + i, t.gameObject.inScene) { placeholder = true }.transform.SetParent(next, false);
                 }
                 if (next == null) return null;
                 t = next;
