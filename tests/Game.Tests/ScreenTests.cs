@@ -83,7 +83,8 @@ public class ScreenTests : IDisposable
     {
         ALDAREX.FaceCenter.OpenMingGeFace();
         Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.MingGeFace)));
-        Assert.Same(Find("MingGeFace(Clone)/MingGeBUT_go/mgBUT_1_go/hongDian").GetComponent<UISprite>(), ALDAREX.FaceCenter.mingGeFaceMdt.view.mgBtn1_hongDian);
+        // The screen hides its tab marks when it opens, so the mark is looked up hidden.
+        Assert.Same(ALDAREX.FaceCenter.mingGeFaceMdt.view.mTransform.Find("MingGeBUT_go/mgBUT_1_go/hongDian").GetComponent<UISprite>(), ALDAREX.FaceCenter.mingGeFaceMdt.view.mgBtn1_hongDian);
 
         // Its mediator asks for its row as GetPanelVO (PanelID.YiJieFengJieFace).
         Click("MingGeFace(Clone)/YiJieFenJie_sp");
