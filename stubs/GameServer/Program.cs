@@ -80,14 +80,12 @@ static class Program
 		string route = (string)msg ["route"];
 		Console.WriteLine ("request " + route + " " + (msg ["body"] == null ? "{}" : msg ["body"].ToJsonString ()));
 		string path = Path.Combine (folder, route + ".json");
-		// A reply for one value of a request's field, DIR/R.NAME=VALUE.json, comes before DIR/R.json, as a
-		// server answers each shop of a route with its own goods.
-		if (msg ["body"] is JsonObject fields) {
-			foreach (var field in fields) {
-				string one = Path.Combine (folder, route + "." + field.Key + "=" + (field.Value == null ? "" : field.Value.ToJsonString ().Trim ('"')) + ".json");
-				if (File.Exists (one)) {
+		// A reply for one value of a request's field, R.NAME=VALUE.json, answers that request in place of R.json.
+		if (msg ["body"] is JsonObject body) {
+			foreach (var pair in body) {
+				string one = Path.Combine (folder, route + "." + pair.Key + "=" + (pair.Value is JsonValue ? pair.Value.ToJsonString ().Trim ('"') : "") + ".json");
+				if (pair.Value is JsonValue && File.Exists (one)) {
 					path = one;
-					break;
 				}
 			}
 		}
