@@ -93,7 +93,8 @@ public class CombatTests
         AtMainScreen(() =>
         {
             int start = Log.ToString().Length;
-            // The rob counts come with the main screen's requests (14113).
+            // The PvP page's escort tile asks for the servers, whose reply pushes the rob counts (14113), and opens the escort.
+            MsgBiaoche.Instance.ReqServerList();
             Assert.True(FramesUntil(() => ALDAREX.GameDataMgr.biaocheData.RobTimes > 0));
             ALDAREX.FaceCenter.OpenBiaocheMainFace();
             Assert.True(FramesUntil(() => Find("BiaocheMainFace(Clone)/Texture_go") != null && Find("BiaocheMainFace(Clone)/Texture_go").transform.childCount == 5));
