@@ -241,6 +241,8 @@ wait 1
     /// </summary>
     static void EndGame()
     {
+        // A screen's assets still loading arrive (a frame later) before the screens go, as they would on screen.
+        PlayerLoop.Frame();
         ALDAREX.Logout();
         foreach (string popup in new[] { "Sprite_train_sp", "Sprite_more_sp", "Sprite_MergeServer_sp" })
         {
