@@ -1939,6 +1939,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
             data.curSeleteType == ActitityType.ZXTZ ||
             data.curSeleteType == ActitityType.JYTZ ||
             data.curSeleteType == ActitityType.XECZ ||
+            data.curSeleteType == ActitityType.XFPH ||
             data.curSeleteType == ActitityType.GrabInServerArea ||
             data.curSeleteType == ActitityType.FSQY ||
             data.curSeleteType == ActitityType.DLJL_new ||
@@ -2160,6 +2161,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
         view.XECZ_chiXuShiJie_txt.text = curActivityUnit.countdown;
 
         view.OthersTimer_txt.text = curActivityUnit.countdown;
+        view.Time_txt.text = curActivityUnit.countdown;
 
         view.sbfb_txt.text = curActivityUnit.countdown;
         view.sbjjc_txt.text = curActivityUnit.countdown;

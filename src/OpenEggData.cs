@@ -33,8 +33,9 @@ public class OpenEggData
     }
 
     /// <summary>
-    /// Stores the server counts, then marks each milestone box active once the total hammers spent
-    /// reaches its need_cost_hammer, otherwise locked.
+    /// Stores the server counts, then marks each milestone box RBS_LOCK (reached: claimable while its
+    /// count is 0, as the chest row and the red point read it) once the total hammers spent reaches
+    /// its need_cost_hammer, otherwise RBS_ACTIVE.
     /// </summary>
     public void Assin(uint freeTimes, uint costHammerNum)
     {
@@ -44,7 +45,7 @@ public class OpenEggData
         for (int i = 0; i < rewardBoxList.Count; i++)
         {
             JSCGoldenEggsHammerCfg cfgHammer = CfgMgr.Instance.GetGoldenEggsHammerCfg(rewardBoxList[i]);
-            REWARD_BOX_STATE state = CostHammerNum < cfgHammer.need_cost_hammer ? REWARD_BOX_STATE.RBS_LOCK : REWARD_BOX_STATE.RBS_ACTIVE;
+            REWARD_BOX_STATE state = CostHammerNum >= cfgHammer.need_cost_hammer ? REWARD_BOX_STATE.RBS_LOCK : REWARD_BOX_STATE.RBS_ACTIVE;
             ALDAREX.GameDataMgr.boxRewardData.RefreshRewardBoxState((uint)cfgHammer.special_box_id, state);
         }
     }

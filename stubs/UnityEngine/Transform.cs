@@ -110,7 +110,8 @@ namespace UnityEngine
                     grown.transform.SetParent(t, false);
                     next = grown.transform;
                     int slots;
-                    if (SceneManagement.SceneManager.slots.TryGetValue(part, out slots))
+                    if (SceneManagement.SceneManager.slots.TryGetValue(part, out slots)
+                        || SceneManagement.SceneManager.slots.TryGetValue(t.gameObject.name.Replace("(Clone)", "") + "/" + part, out slots))
                         for (int i = 0; i < slots; i++)
                             new GameObject(part + i, t.gameObject.inScene) { placeholder = true }.transform.SetParent(next, false);
                 }
