@@ -75,8 +75,9 @@ public class TimedActivityTests : IDisposable
             ThePointDrawUsesTheFreeDrawAndAddsAPoint();
             TheHolidayWelfareClaimsTheNextDay();
             TheLuckyDrawStartsAndFlipsACard();
-            ThePowerRaceRanksThePlayerAndMarksTheRankRewardHeHolds();
-            TheSpendingRankTradesSecretKeysUntilTooFewAreLeft();
+            TheEggSmashSmashesTheFreeEggAndOpensTheChestItReaches();
+            ThePowerRaceRanksThePlayerMarksTheRankRewardHeHoldsAndShowsItsHero();
+            TheSpendingRankCountsDownAndTradesSecretKeysUntilTooFewAreLeft();
             TheTimedChestDrawsAndOpensAReachedChestOnce();
             TheTreasureWheelSpinsFreeAndRefreshesASlot();
             TheMoneyTreeShakesFreeThenCostsACharm();
@@ -214,7 +215,31 @@ public class TimedActivityTests : IDisposable
         ALDAREX.FaceCenter.CloseLuckyDrawFace();
     }
 
-    static void ThePowerRaceRanksThePlayerAndMarksTheRankRewardHeHolds()
+    static void TheEggSmashSmashesTheFreeEggAndOpensTheChestItReaches()
+    {
+        Click(Row + "Button_openEgg_go");
+        string face = "OpenEggMainFace(Clone)/";
+        string chest = face + "Obj_rewardsBox/Obj_box_list/Obj_box_list0/Obj_boxItem_go";
+        Assert.True(FramesUntil(() => Label(face + "Grid_egg_grd/Obj_eggItem_go/Label_freeTimes") == "Free x1"));
+        Assert.Equal("dabaoxiang001", Find(chest + "/obj_offset/Sprite_rewardBox").GetComponent<UISprite>().spriteName);
+        Click(face + "Grid_egg_grd/Obj_eggItem_go");
+        Rewarded();
+        // Six hammers spent reach the first chest (five): it glows until it is opened.
+        Assert.True(FramesUntil(() => Find(chest + "/ui_effect_lock") != null));
+        Click(chest);
+        Rewarded();
+        Assert.True(FramesUntil(() => Find(chest + "/obj_offset/Sprite_rewardBox") != null));
+        Assert.Equal("dabaoxiang001kai", Find(chest + "/obj_offset/Sprite_rewardBox").GetComponent<UISprite>().spriteName);
+        // The chest gave two hammers, one short of an egg: a touch on it offers hammers.
+        Assert.Equal("2", Label(face + "Obj_hammerNum/Label_hammerNum_txt"));
+        PlayerLoop.Run(0.5f);
+        UICamera.Click(Find(face + "Grid_egg_grd").transform.GetChild(1).gameObject);
+        Assert.True(FramesUntil(() => Label("ShopBuyFace(Clone)/BG/name_txt") == "Hammer"));
+        ALDAREX.FaceCenter.CloseBuyShopFace();
+        ALDAREX.FaceCenter.CloseEggMainUIFace();
+    }
+
+    static void ThePowerRaceRanksThePlayerMarksTheRankRewardHeHoldsAndShowsItsHero()
     {
         Click(Row + "Button_zhanLiBiPin_go");
         string face = "ZhanLiBiPinFace(Clone)/";
@@ -225,15 +250,18 @@ public class TimedActivityTests : IDisposable
         Func<Transform, bool> held = r => r.gameObject.activeSelf && r.Find("keLing_txt").gameObject.activeSelf;
         Assert.True(FramesUntil(() => rows.Cast<Transform>().Any(held)));
         Assert.Equal("no3icon", Assert.Single(rows.Cast<Transform>(), r => held(r)).Find("Rank_sp").GetComponent<UISprite>().spriteName);
+        Click(face + "yeQian/guanYuJieShao_sp");
+        Assert.Equal("Warlord", Label(face + "guanYuJieShao_go/NameBG/HeroName_txt"));
         ALDAREX.FaceCenter.CloseZhanLiBiPinFace();
     }
 
-    static void TheSpendingRankTradesSecretKeysUntilTooFewAreLeft()
+    static void TheSpendingRankCountsDownAndTradesSecretKeysUntilTooFewAreLeft()
     {
         Click(Row + "Button_xiaofeipaihang_go");
         string expense = "HuoDongFace(Clone)/expense_go/";
         string task = expense + "EncryptedExchange_go/Obj_EncryptedExchange_go/Panel_EncryptedExchange_pn/Grid_EncryptedExchange_go/HolidayActivityTaskItem/";
         Assert.True(FramesUntil(() => Label(expense + "WeekTop_go/Down/myrankLable/week_myrank_txt") == "2"));
+        Assert.True(FramesUntil(() => Label(expense + "TimeLable/Time_txt").StartsWith("2314 days")));
         Click(expense + "Btn_EncryptedExchange_sp");
         Assert.True(FramesUntil(() => Label(expense + "EncryptedExchange_go/Down/EncryptedExchangeNum_txt") == "6"));
         Assert.Equal("Exchange", Label(task + "Function_sp/Function_txt"));
