@@ -2408,7 +2408,7 @@ public class HeroUnit
 
         IsRequestInfoed = false;
 
-        state = HERO_STATE.HS_UN_CALL;
+        state = HERO_STATE.HS_UNHAVE;
         lineup = HERO_LINEUP.HL_UN_FIGHT;
         quatily = HERO_EVOLVE_LEVEL.HEROQUATILY_1;
         // Each of these writes goes through the anti-cheat store under the same uuid, so the uuid

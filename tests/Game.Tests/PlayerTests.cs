@@ -109,6 +109,8 @@ public class PlayerTests
             Assert.True(FramesUntil(() => (Label("LoginFace(Clone)/change_go/loginInfo_txt") ?? "").Contains("tester2")));
             Click("LoginFace(Clone)/Button_login_btn");
             Assert.True(FramesUntil(() => !string.IsNullOrEmpty(ALDAREX.GameDataMgr.playerData.Name) && Client.instance.IsNetConnected));
+            // The logout left no hero owned: the new login holds the four heroes of its replies alone.
+            Assert.True(FramesUntil(() => ALDAREX.GameDataMgr.heroData.GetHeroList().Count == 4));
         });
     }
 }
