@@ -128,7 +128,7 @@ public class SuperItem : ItemBase, IZUpdate
             {
                 m_Icon.HeroIcon.InitializeLocal((uint)entityData.id);
 
-                int Lv = ALDAREX.GameDataMgr.levelData.GetAwakenLvByFunction((FunctionType)ALDAREX.LevelMgr.functionType, entityData.unitType != EntityEnum.UnitType.Self, entityData.id);
+                int Lv = ALDAREX.GameDataMgr.levelData.GetAwakenLvByFunction((FunctionType)ALDAREX.LevelMgr.functionType, entityData.unitType == EntityEnum.UnitType.Self, entityData.id);
                 if (Lv > 0)
                 {
                     int buffid = ALDAREX.GameDataMgr.heroData.GetHeroAwakenCfg(entityData.id, Lv).buffid;
@@ -156,7 +156,7 @@ public class SuperItem : ItemBase, IZUpdate
 
                 string b = "";
                 int starLv;
-                starLv = ALDAREX.GameDataMgr.levelData.GetStarLvByFunction((FunctionType)ALDAREX.LevelMgr.functionType, entityData.unitType != EntityEnum.UnitType.Self, entityData.id);
+                starLv = ALDAREX.GameDataMgr.levelData.GetStarLvByFunction((FunctionType)ALDAREX.LevelMgr.functionType, entityData.unitType == EntityEnum.UnitType.Self, entityData.id);
                 if (starLv > 0)
                 {
                     for (int i = 0; i < starLv; i++)
@@ -196,7 +196,7 @@ public class SuperItem : ItemBase, IZUpdate
         {
             return;
         }
-        HeroUnit item = ALDAREX.GameDataMgr.levelData.GetHeroUnitByFunction((FunctionType)ALDAREX.LevelMgr.functionType, entityData.unitType != EntityEnum.UnitType.Self, entityData.id);
+        HeroUnit item = ALDAREX.GameDataMgr.levelData.GetHeroUnitByFunction((FunctionType)ALDAREX.LevelMgr.functionType, entityData.unitType == EntityEnum.UnitType.Self, entityData.id);
         for (int i = 0; i < item.armsBookList.Length; i++)
         {
             if (item.armsBookList[i]!=null&&item.armsBookList[i].buffTargetList!=null)

@@ -64,8 +64,7 @@ public class ArenaTests
         for (int i = 1; i < ranks.Length; i++)
             Assert.True(run.Output.IndexOf(ranks[i - 1]) >= 0 && run.Output.IndexOf(ranks[i - 1]) < run.Output.IndexOf(ranks[i]), run.Output);
         Assert.Contains("PartyB_Name_txt label=\"Rival\"", run.Output);
-        Assert.DoesNotContain("at ArenaFaceMdt", run.Log);
-        Assert.DoesNotContain("at OpponentItem", run.Log);
+        Assert.DoesNotContain("Exception", run.Log);
     }
 
     [Fact]
