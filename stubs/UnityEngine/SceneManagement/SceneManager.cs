@@ -12,8 +12,9 @@ namespace UnityEngine.SceneManagement
         // the main city's Heros holds a slot for each of the four team heroes that the main screen shows; the VIP
         // screen's Obj_recharge_go holds its ten recharge cards, ahead of the ones it adds (VipFaceMdt.OnInit); the star
         // quest's choicePage_go holds a page for each of its five boards (StarQuestView, StarQuestData.boardNum); the team
-        // screen's Obj_Equipment_go its six equipment slots and the line-up's BattleHeroGrid_go its six places.
-        internal static readonly System.Collections.Generic.Dictionary<string, int> slots = new System.Collections.Generic.Dictionary<string, int> { { "Heros", 4 }, { "Obj_recharge_go", 10 }, { "choicePage_go", 5 }, { "Obj_Equipment_go", 6 }, { "BattleHeroGrid_go", 6 } };
+        // screen's Obj_Equipment_go its six equipment slots and the line-up's BattleHeroGrid_go its six places; the arms
+        // court's EquipArtsBook_go a slot for each of a hero's four martial books (ArmsCourtView, HeroUnit.armsBookList).
+        internal static readonly System.Collections.Generic.Dictionary<string, int> slots = new System.Collections.Generic.Dictionary<string, int> { { "Heros", 4 }, { "Obj_recharge_go", 10 }, { "choicePage_go", 5 }, { "Obj_Equipment_go", 6 }, { "BattleHeroGrid_go", 6 }, { "EquipArtsBook_go", 4 } };
 
         public static void LoadScene(string sceneName)
         {
