@@ -65,6 +65,10 @@ public class MainEntryTests
             Click("ExchangeFace(Clone)/Obj_to_copper_go/Button_copper_max_go");
             Assert.True(FramesUntil(() => Label("DialogFace(Clone)/content_txt") == "Not enough gold. Recharge?"));
             Assert.Equal("370", Label(Right + "PlayerGold_go/GoldLabel_txt"));
+
+            // The gold buy opens the top-up screen.
+            Click(Right + "PlayerGold_go/Button_addGold_btn");
+            Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.VipFace)));
         });
     }
 
@@ -128,7 +132,7 @@ public class MainEntryTests
     }
 
     [Fact]
-    public void TheRecommendedTeamsShowALineUpAndItsRewardAndATabShowsAnother()
+    public void TheRecommendedTeamsShowALineUpAndItsRewardAndAnOwnedLineUpsRewardIsClaimed()
     {
         WithMainScreen(() =>
         {
@@ -136,8 +140,11 @@ public class MainEntryTests
             Assert.Equal("Iron wall", Label("RecommendTeamFace(Clone)/nameBg/name_txt"));
             Assert.Equal("Knight", Label("RecommendTeamFace(Clone)/grade/grade1_sp/grade1_txt"));
             Assert.Equal("1/2", Label("RecommendTeamFace(Clone)/num_txt"));
-            Click("RecommendTeamFace(Clone)/tab_go/btn_4_sp");
-            Assert.Equal("All round", Label("RecommendTeamFace(Clone)/nameBg/name_txt"));
+            // The expert line-up is the player's own four heroes.
+            Click("RecommendTeamFace(Clone)/tab_go/btn_3_sp");
+            Assert.Equal("Home guard", Label("RecommendTeamFace(Clone)/nameBg/name_txt"));
+            Click("RecommendTeamFace(Clone)/getBtn_sp");
+            Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.RewardsBaoXiangFace) && ALDAREX.GameDataMgr.playerData.Gold == 520));
         });
     }
 
@@ -152,7 +159,8 @@ public class MainEntryTests
             Click("PetAdventureMainFace(Clone)/Button_Select_go");
             Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.PetLogFace)));
             Click("PetLogFace(Clone)/Button_AdvOk_go");
-            Assert.True(FramesUntil(() => Label(Right + "PlayerGold_go/GoldLabel_txt") == "425"));
+            // The top bar holds only its back button on the pet adventure's screens.
+            Assert.True(FramesUntil(() => ALDAREX.GameDataMgr.playerData.Gold == 425));
         });
     }
 
@@ -169,6 +177,40 @@ public class MainEntryTests
             Click("OpenHaremBeautyMain(Clone)/Sprite_BookCover_sp");
             Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.OpenHaremTitleMain)));
             Assert.Equal(7100001u, ALDAREX.GameDataMgr.haremData.ReturnUnLockItem());
+
+            // The top bar's common item buys the title seal.
+            Click(Right + "CommonProp3_go/Button_CommonProp_btn");
+            Assert.True(FramesUntil(() => Label("ShopBuyFace(Clone)/BG/name_txt") == "Title seal"));
+            Click("ShopBuyFace(Clone)/BG/Button_Buy_go");
+            Assert.True(FramesUntil(() => Label(Right + "CommonProp3_go/CommonPropNum_txt") == "1"));
+            Assert.Equal("400", Label(Right + "PlayerGold_go/GoldLabel_txt"));
+        });
+    }
+
+    [Fact]
+    public void TheArmsCourtEquipsABookAndItsBackButtonReturnsToTheMainScreen()
+    {
+        WithMainScreen(() =>
+        {
+            Click("MainFace(Clone)/Obj_left_down_go/Button_train_go");
+            Click("MainFace(Clone)/Panel_zhedang_pn/Sprite_train_sp/Grid_train_grd/Button_ArmsCourt_go");
+            Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.OpenArmsCourt)));
+            // Blade wears the Iron body in his second slot; the Sword manual is the one free book.
+            Assert.Equal("b1", ALDAREX.GameDataMgr.heroData.GetHeroUnit(1).armsBookList[1].ID);
+            string book = "OpenArmsCourt(Clone)/Obj_ArtsBooks_go/Panel_ArtsBooks_pn/ArtsBooks_warp/ArmsBookItem";
+            RowsOf("OpenArmsCourt(Clone)/Obj_ArtsBooks_go/Panel_ArtsBooks_pn/ArtsBooks_warp");
+            Assert.Equal("[FC1FFF]Sword manual[-]", Label(book + "/Label_ArmsBookItemName_txt"));
+            Click(book);
+            Assert.Equal("Attack +100", Label("OpenArmsCourt(Clone)/Backpack_go/Panel_BackAtt_pn/BackAttTable_go/BackComAtt_go/BackComAtt_left_txt"));
+            Click("OpenArmsCourt(Clone)/Backpack_go/Sprite_BackUninstall_sp");
+            Assert.True(FramesUntil(() => ALDAREX.GameDataMgr.heroData.GetHeroUnit(1).armsBookList[0]?.ID == "b2"));
+            Assert.Null(Find(book));
+
+            // The top bar's back button closes the court, and the main screen's bar comes back.
+            Assert.Null(Find("TileFace(Clone)/Obj_left_go/PlayerHead_go"));
+            Click("TileFace(Clone)/Obj_left_go/Button_back_go");
+            Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.MainFace) && Find("TileFace(Clone)/Obj_left_go/PlayerHead_go") != null));
+            Assert.Null(Find("TileFace(Clone)/Obj_left_go/Button_back_go"));
         });
     }
 
