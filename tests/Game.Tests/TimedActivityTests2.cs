@@ -97,13 +97,15 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
     }
 
     [Fact]
-    public void TheMergedServerRowOpensTheDoubleArenaWithItsRateAndTimeLeft()
+    public void TheMergedServerRowOpensTheDoubleArenaWithItsRateAndTimeLeftAndItsButtonTheArena()
     {
         Open("Button_MergeServerActivity_go", "MainFace(Clone)/Panel_zhedang_pn/Sprite_MergeServer_sp");
         Click("MainFace(Clone)/Panel_zhedang_pn/Sprite_MergeServer_sp/Grid_MergeServer_grd/Button_GrabInServerArea_go");
         string face = "HuoDongFace(Clone)/ShuangBeiJingjichang_go/";
         Assert.True(FramesUntil(() => Label(face + "sbjjcValue_txt") == "x2"));
         Assert.True(FramesUntil(() => Label(face + "sbjjc_txt").StartsWith("2239 days")));
+        Click(face + "sbjjcBtn_go");
+        Assert.True(FramesUntil(() => Label("ArenaFace(Clone)/arena_go/MyInfoBG_sp/Prize/PrizeCoins_sp/PrizeCoinsNum_txt") == "1000[5AFF00] x 2[-]"));
     }
 
     [Fact]
