@@ -202,6 +202,18 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
     }
 
     [Fact]
+    public void TheSaintsTreasureSellsItsTokensForGoldWhenATenDrawLacksThem()
+    {
+        string face = "WuShengTreasureFace(Clone)/";
+        Open("Button_WushengTreasure_go", face);
+        // The first touch asks how many buys are left, a later one opens the buy.
+        Assert.True(FramesUntil(() => { Click(face + "TenClickGo/TenClick_sp"); return Find("ShopBuyFace(Clone)/BG/Button_Buy_go") != null; }));
+        Assert.Equal("Saint token", Label("ShopBuyFace(Clone)/BG/name_txt"));
+        Click("ShopBuyFace(Clone)/BG/Button_Buy_go");
+        Assert.True(FramesUntil(() => Label("TileFace(Clone)/Obj_right_go/PlayerGold_go/GoldLabel_txt") == "400"));
+    }
+
+    [Fact]
     public void TheGodTreasureListsThePoolAndABuyGivesTheGoodForItsGold()
     {
         string face = "OpenGodWillTreasure(Clone)/";
