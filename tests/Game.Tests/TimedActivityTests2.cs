@@ -179,6 +179,18 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
     }
 
     [Fact]
+    public void NationalWelfareListsItsTasksAndATasksGoOpensItsScreen()
+    {
+        string task = "NationalTaskFace(Clone)/TaskList_pn/TaskList_warp/TaskItem_go(Clone)/TaskItemBg/";
+        Open("Button_National_go", "NationalMainFace(Clone)/UIBG/");
+        Click("NationalMainFace(Clone)/UIBG/DaliyTask_go");
+        Assert.True(FramesUntil(() => Label(task + "TaskAmount_txt") == "1/3"));
+        Assert.Equal("Win 3 arena fights", Label(task + "TaskDes_txt"));
+        Click(task + "stateBtn_go");
+        Assert.True(FramesUntil(() => Label("ArenaFace(Clone)/arena_go/MyInfoBG_sp/Ranking/Ranking_txt") == "20"));
+    }
+
+    [Fact]
     public void TheDigShowsThePointsAndAFreeDigLandsOnItsPrize()
     {
         string face = "DigTreasureFace(Clone)/content/";
