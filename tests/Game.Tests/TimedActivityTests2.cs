@@ -133,7 +133,7 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
     }
 
     [Fact]
-    public void TheHolidayPackShowsTheDonationAndRankingAndABoxReachedGivesItsReward()
+    public void TheHolidayPackShowsTheDonationAndRankingAndABoxReachedGivesItsRewardAndADonationCounts()
     {
         string face = "OpenNewHolidayPackFace(Clone)/";
         Open("Button_NewHolidayPack_go", face);
@@ -142,6 +142,8 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
         Click(face + "Grid_Box_grd/BoxItem/Sprite_Box_sp");
         Assert.True(FramesUntil(() => Label("CommonBoxRewardsFace(Clone)/Button_ok_btn/Label_btn_txt") == "Claim"));
         Assert.Equal("2", Reward("CommonBoxRewardsFace(Clone)/Button_ok_btn"));
+        Click(face + "donate/Sprite_One_sp");
+        Assert.True(FramesUntil(() => Label(face + "Label_donateNum_txt") == "Donated: 160"));
     }
 
     [Fact]
@@ -223,6 +225,8 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
         Assert.Equal("Saint token", Label("ShopBuyFace(Clone)/BG/name_txt"));
         Click("ShopBuyFace(Clone)/BG/Button_Buy_go");
         Assert.True(FramesUntil(() => Label("TileFace(Clone)/Obj_right_go/PlayerGold_go/GoldLabel_txt") == "400"));
+        // The screen takes no touch for 0.6 s after one: the draw's test may touch it next.
+        PlayerLoop.Run(1f);
     }
 
     [Fact]
