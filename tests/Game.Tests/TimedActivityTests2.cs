@@ -97,13 +97,15 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
     }
 
     [Fact]
-    public void TheMergedServerRowOpensTheDoubleArenaWithItsRateAndTimeLeft()
+    public void TheMergedServerRowOpensTheDoubleArenaWithItsRateAndTimeLeftAndItsButtonTheArena()
     {
         Open("Button_MergeServerActivity_go", "MainFace(Clone)/Panel_zhedang_pn/Sprite_MergeServer_sp");
         Click("MainFace(Clone)/Panel_zhedang_pn/Sprite_MergeServer_sp/Grid_MergeServer_grd/Button_GrabInServerArea_go");
         string face = "HuoDongFace(Clone)/ShuangBeiJingjichang_go/";
         Assert.True(FramesUntil(() => Label(face + "sbjjcValue_txt") == "x2"));
         Assert.True(FramesUntil(() => Label(face + "sbjjc_txt").StartsWith("2239 days")));
+        Click(face + "sbjjcBtn_go");
+        Assert.True(FramesUntil(() => Label("ArenaFace(Clone)/arena_go/MyInfoBG_sp/Prize/PrizeCoins_sp/PrizeCoinsNum_txt") == "1000[5AFF00] x 2[-]"));
     }
 
     [Fact]
@@ -131,7 +133,7 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
     }
 
     [Fact]
-    public void TheHolidayPackShowsTheDonationAndRankingAndABoxReachedGivesItsReward()
+    public void TheHolidayPackShowsTheDonationAndRankingAndABoxReachedGivesItsRewardAndADonationCounts()
     {
         string face = "OpenNewHolidayPackFace(Clone)/";
         Open("Button_NewHolidayPack_go", face);
@@ -140,6 +142,8 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
         Click(face + "Grid_Box_grd/BoxItem/Sprite_Box_sp");
         Assert.True(FramesUntil(() => Label("CommonBoxRewardsFace(Clone)/Button_ok_btn/Label_btn_txt") == "Claim"));
         Assert.Equal("2", Reward("CommonBoxRewardsFace(Clone)/Button_ok_btn"));
+        Click(face + "donate/Sprite_One_sp");
+        Assert.True(FramesUntil(() => Label(face + "Label_donateNum_txt") == "Donated: 160"));
     }
 
     [Fact]
@@ -177,6 +181,18 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
     }
 
     [Fact]
+    public void NationalWelfareListsItsTasksAndATasksGoOpensItsScreen()
+    {
+        string task = "NationalTaskFace(Clone)/TaskList_pn/TaskList_warp/TaskItem_go(Clone)/TaskItemBg/";
+        Open("Button_National_go", "NationalMainFace(Clone)/UIBG/");
+        Click("NationalMainFace(Clone)/UIBG/DaliyTask_go");
+        Assert.True(FramesUntil(() => Label(task + "TaskAmount_txt") == "1/3"));
+        Assert.Equal("Win 3 arena fights", Label(task + "TaskDes_txt"));
+        Click(task + "stateBtn_go");
+        Assert.True(FramesUntil(() => Label("ArenaFace(Clone)/arena_go/MyInfoBG_sp/Ranking/Ranking_txt") == "20"));
+    }
+
+    [Fact]
     public void TheDigShowsThePointsAndAFreeDigLandsOnItsPrize()
     {
         string face = "DigTreasureFace(Clone)/content/";
@@ -197,6 +213,20 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
         Assert.Equal("Luck: 120", Label(face + "CurLuckyNum_txt"));
         Assert.True(FramesUntil(() => Label(face + "Right_go/CountDown_txt").StartsWith("Time left: 2239 days")));
         Assert.Equal("1", Reward(face + "OneClickGo/OneClick_sp"));
+    }
+
+    [Fact]
+    public void TheSaintsTreasureSellsItsTokensForGoldWhenATenDrawLacksThem()
+    {
+        string face = "WuShengTreasureFace(Clone)/";
+        Open("Button_WushengTreasure_go", face);
+        // The first touch asks how many buys are left, a later one opens the buy.
+        Assert.True(FramesUntil(() => { Click(face + "TenClickGo/TenClick_sp"); return Find("ShopBuyFace(Clone)/BG/Button_Buy_go") != null; }));
+        Assert.Equal("Saint token", Label("ShopBuyFace(Clone)/BG/name_txt"));
+        Click("ShopBuyFace(Clone)/BG/Button_Buy_go");
+        Assert.True(FramesUntil(() => Label("TileFace(Clone)/Obj_right_go/PlayerGold_go/GoldLabel_txt") == "400"));
+        // The screen takes no touch for 0.6 s after one: the draw's test may touch it next.
+        PlayerLoop.Run(1f);
     }
 
     [Fact]
