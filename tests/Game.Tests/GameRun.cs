@@ -16,7 +16,7 @@ public static class GameRun
     {
         // A start without a server still has settings that point the game's addresses at this
         // machine: some are read once, when the managers are first built.
-        if (PlayerLoop.PrefsFile == null)
+        if (PlayerLoop.PrefsFile == Path.Combine(PlayerLoop.DataFolder, "PlayerPrefs.json"))
         {
             PlayerLoop.PrefsFile = Path.Combine(Path.GetTempPath(), "game-tests-prefs.json");
             File.WriteAllText(PlayerLoop.PrefsFile, Prefs("http://127.0.0.1:9"));
@@ -241,8 +241,6 @@ wait 1
     /// </summary>
     static void EndGame()
     {
-        // A screen's assets still loading arrive (a frame later) before the screens go, as they would on screen.
-        PlayerLoop.Frame();
         ALDAREX.Logout();
         foreach (string popup in new[] { "Sprite_train_sp", "Sprite_more_sp", "Sprite_MergeServer_sp" })
         {

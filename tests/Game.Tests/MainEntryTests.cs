@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 using static GameRun;
@@ -256,6 +257,8 @@ public class MainEntryTests
             Assert.True(FramesUntil(() => Find("MainFace(Clone)/Obj_right_go/qiPao_go") != null));
             Click("MainFace(Clone)/Obj_right_go/qiPao_go");
             Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.LiaoTianFace)));
+            // The chat makes its rows when their prefab arrives, a frame later.
+            Assert.True(FramesUntil(() => Find("LiaoTianFace(Clone)").GetComponentsInChildren<Transform>().Any(t => t.name.StartsWith("ChatContentItem"))));
         });
     }
 }
