@@ -211,6 +211,16 @@ wait 1
         return played;
     }
 
+    /// <summary>On the login screen: logs in as tester1 and enters the server of the list (S1).</summary>
+    public static void LogIn()
+    {
+        Find("LoginFace(Clone)/login_go/userName/userName_txt").GetComponent<UIInput>().value = "tester1";
+        Find("LoginFace(Clone)/login_go/password/password_txt").GetComponent<UIInput>().value = "secret123";
+        Click("LoginFace(Clone)/login_go/login_sp");
+        Assert.True(FramesUntil(() => Label("LoginFace(Clone)/Button_selete_area_btn/Label_area_txt") == "S1"));
+        Click("LoginFace(Clone)/Button_login_btn");
+    }
+
     /// <summary>
     /// The README's session: logs in as tester1 with the shipped replies, names the role "Tester" and
     /// waits until the main screen shows the name, then plays: in this process, once (see WithLoginScreen).
@@ -219,11 +229,7 @@ wait 1
     {
         WithLoginScreen(() =>
         {
-            Find("LoginFace(Clone)/login_go/userName/userName_txt").GetComponent<UIInput>().value = "tester1";
-            Find("LoginFace(Clone)/login_go/password/password_txt").GetComponent<UIInput>().value = "secret123";
-            Click("LoginFace(Clone)/login_go/login_sp");
-            Assert.True(FramesUntil(() => Label("LoginFace(Clone)/Button_selete_area_btn/Label_area_txt") == "S1"));
-            Click("LoginFace(Clone)/Button_login_btn");
+            LogIn();
             Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.CreateRoleFace)));
             Find("CreateRoleFace(Clone)/NameInput_ip").GetComponent<UIInput>().value = "Tester";
             Click("CreateRoleFace(Clone)/ok_btn");

@@ -18,11 +18,7 @@ public class MainEntryTests
     {
         WithLoginScreen(() =>
         {
-            Find("LoginFace(Clone)/login_go/userName/userName_txt").GetComponent<UIInput>().value = "tester1";
-            Find("LoginFace(Clone)/login_go/password/password_txt").GetComponent<UIInput>().value = "secret123";
-            Click("LoginFace(Clone)/login_go/login_sp");
-            Assert.True(FramesUntil(() => Label("LoginFace(Clone)/Button_selete_area_btn/Label_area_txt") == "S1"));
-            Click("LoginFace(Clone)/Button_login_btn");
+            LogIn();
             Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.MainFace) && ALDAREX.GameDataMgr.playerData.Level == 30));
             // The requests that the main screen sends as it opens are answered.
             PlayerLoop.Run(1f);

@@ -44,11 +44,7 @@ public class TimedActivityTests : IDisposable
     {
         WithLoginScreen(() =>
         {
-            Find("LoginFace(Clone)/login_go/userName/userName_txt").GetComponent<UIInput>().value = "tester1";
-            Find("LoginFace(Clone)/login_go/password/password_txt").GetComponent<UIInput>().value = "secret123";
-            Click("LoginFace(Clone)/login_go/login_sp");
-            Assert.True(FramesUntil(() => Label("LoginFace(Clone)/Button_selete_area_btn/Label_area_txt") == "S1"));
-            Click("LoginFace(Clone)/Button_login_btn");
+            LogIn();
             // An earlier game of this process leaves its screens under the UI root: this game's main
             // screen is the one the screen manager holds open.
             Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.MainFace) && Find(Row + "Button_KingInvestment_go") != null));
