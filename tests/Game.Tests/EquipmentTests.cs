@@ -95,8 +95,15 @@ show ""UI Root/GoldBodySureFace(Clone)/Obj_BG_ditu/PanelTips_pn""
 click ""UI Root/GoldBodySureFace(Clone)/Obj_BG_ditu/surebtn_go""
 wait 1
 show ""UI Root/GoldBodyBuyFace(Clone)/Panel_GoldBody_pn/YouCeInfo/PanelYouCeInfo_pn/Buy_grd/0""
+click ""UI Root/GoldBodyBuyFace(Clone)/Panel_GoldBody_pn/Obj_BG_ditu/liQuan_go/addliQuan_go""
+wait 1
+show ""UI Root/ShopBuyFace(Clone)/BG/name_txt""
+click ""UI Root/ShopBuyFace(Clone)/BG/Button_Buy_go""
+wait 1
+show ""UI Root/FloatText""
 " + Coins);
         AssertShown(run, "roomName_txt label=\"Hall of valor\"", "heroName_txt label=\"Blade\"", "heroName_txt label=\"Archer\"",
-            "tipstxt_txt label=\"Buy the Bronze Plain statue and set it up?\"", "useing_go", "CoinsLabel_txt label=\"45000\"");
+            "tipstxt_txt label=\"Buy the Bronze Plain statue and set it up?\"", "useing_go", "CoinsLabel_txt label=\"45000\"",
+            "name_txt label=\"Statue pass\"", "FloatText label=\"Bought\"");
     }
 }

@@ -39,6 +39,18 @@ public class TimedActivityTests : IDisposable
         Assert.True(FramesUntil(() => Find(list).transform.childCount > 0));
     }
 
+    /// <summary>
+    /// Buys one of the good that the open buy screen offers: an activity's good is of the hidden
+    /// shop's type, bought without a shop's group, and the reply's text shows.
+    /// </summary>
+    static void Buys(string good)
+    {
+        Assert.True(FramesUntil(() => Label("ShopBuyFace(Clone)/BG/name_txt") == good));
+        Assert.True(FramesUntil(() => !Floats("Bought")));
+        Click("ShopBuyFace(Clone)/BG/Button_Buy_go");
+        Assert.True(FramesUntil(() => Floats("Bought")));
+    }
+
     /// <summary>Logs in as a player whose role is already named (the guide's naming group done).</summary>
     static void WithNamedPlayer(Action play)
     {
@@ -212,6 +224,10 @@ public class TimedActivityTests : IDisposable
             return Label(info + "RemainingNumber_txt") == "3";
         }));
         Assert.Equal("Luck: [00ff00]40/100[-]", Label(info + "LuckyValue_txt"));
+        // The stones' good is of the lucky draw's own type, bought through the draw's request.
+        Click("LuckyDrawFace(Clone)/Obj_LeftInfo/AddProp_btn");
+        Assert.True(FramesUntil(() => Label("ShopBuyFace(Clone)/BG/name_txt") == "Lucky stone"));
+        Click("ShopBuyFace(Clone)/BG/Button_Buy_go");
         ALDAREX.FaceCenter.CloseLuckyDrawFace();
     }
 
@@ -234,8 +250,7 @@ public class TimedActivityTests : IDisposable
         Assert.Equal("2", Label(face + "Obj_hammerNum/Label_hammerNum_txt"));
         PlayerLoop.Run(0.5f);
         UICamera.Click(Find(face + "Grid_egg_grd").transform.GetChild(1).gameObject);
-        Assert.True(FramesUntil(() => Label("ShopBuyFace(Clone)/BG/name_txt") == "Hammer"));
-        ALDAREX.FaceCenter.CloseBuyShopFace();
+        Buys("Hammer");
         ALDAREX.FaceCenter.CloseEggMainUIFace();
     }
 
@@ -302,6 +317,8 @@ public class TimedActivityTests : IDisposable
         string face = "RaidersTurntableFace(Clone)/";
         Assert.True(FramesUntil(() => Label(face + "Obj_Turntable/LuckyValue/LuckyValue_txt") == "30/100"));
         Assert.Equal("Free refreshes: 1", Label(face + "Obj_Turntable/Sprite_waiquan/OneRefresh_btn/OneRefresh_txt"));
+        Click(face + "TurnTen/buy02_sp");
+        Buys("Wheel token");
         Click(face + "Obj_Turntable/Sprite_waiquan/OneRefresh_btn");
         Assert.True(FramesUntil(() => Label(face + "Obj_Turntable/Sprite_waiquan/OneRefresh_btn/OneRefresh_txt") == "Refresh"));
         Click(face + "TurnOne/TurnOne_sp");
@@ -320,6 +337,8 @@ public class TimedActivityTests : IDisposable
         Assert.Equal("[00ff00]3[-]/1", Label(face + "CostOne_sp/CostOne_txt"));
         Assert.Equal("Shook out 3000 copper", Label(face + "MoneytreeInfo_pn/MoneytreeInfo_txt"));
         Rewarded();
+        Click(face + "CostOne_sp/BuyOne_go");
+        Buys("Tree charm");
         ALDAREX.FaceCenter.CloseMoneytreeFace();
     }
 
@@ -334,8 +353,7 @@ public class TimedActivityTests : IDisposable
         // The dig buttons take no second touch within 0.3 s.
         PlayerLoop.Run(0.5f);
         Click(face + "TenClickGo/TenClick_sp");
-        Assert.True(FramesUntil(() => Label("ShopBuyFace(Clone)/BG/name_txt") == "Treasure map"));
-        ALDAREX.FaceCenter.CloseBuyShopFace();
+        Buys("Treasure map");
         ALDAREX.FaceCenter.CloseSecretTreasureFace();
     }
 
