@@ -261,4 +261,31 @@ public class MainEntryTests
             Assert.True(FramesUntil(() => Find("LiaoTianFace(Clone)").GetComponentsInChildren<Transform>().Any(t => t.name.StartsWith("ChatContentItem"))));
         });
     }
+
+    [Fact]
+    public void TheBossEntryOpensTheCityWarWhereACitysRobStartsItsFight()
+    {
+        WithMainScreen(() =>
+        {
+            const string Map = "CrossCityWarFace(Clone)/MainCity_pn/Scale_go/";
+            // The entry shows while the bosses pushed at the game's init last.
+            Assert.True(Find("MainFace(Clone)/Obj_right_top1_go/Button_haremBeauty_go").activeInHierarchy);
+            Click("MainFace(Clone)/Obj_right_top1_go/Button_haremBeauty_go");
+            Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.CrossCityWarFace)));
+            RowsOf(Map + "City_go");
+            Assert.Equal("Iron Gate", Label(Map + "City_go/goList0/CityName_txt"));
+            RowsOf(Map + "HeroModel_go");
+
+            Click(Map + "City_go/goList0/City_sp");
+            Assert.True(FramesUntil(() => Label("CrossCityWarInfoFace(Clone)/OwnerGo/OwnerFightNum_txt") == "6000"));
+            Assert.Equal("Robs left: 4", Label("CrossCityWarInfoFace(Clone)/SurplusNum_txt"));
+            Click("CrossCityWarInfoFace(Clone)/Capture_sp");
+            Assert.True(FramesUntil(() => Label("CrossCityWarFightingFace(Clone)/RightGo/OpponentName_txt") == "Rose"));
+            // The fight waits for the details of the player's heroes, asked for one by one.
+            Assert.True(FramesUntil(() => ALDAREX.GameDataMgr.crossCityWarData.ourPlayerData.GetHeroUnits().All(h => h.IsRequestInfoed)));
+            Click("CrossCityWarFightingFace(Clone)/FightingBtn_sp");
+            // The fight's reply enters the siege's checkpoint; the combat engine does not yet build the sides of a cross-server fight.
+            Assert.True(FramesUntil(() => ALDAREX.GameDataMgr.crossCityWarData.checkPointId == 6001 && ALDAREX.GameDataMgr.crossCityWarData.isCrossCity));
+        });
+    }
 }
