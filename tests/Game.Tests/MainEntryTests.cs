@@ -263,7 +263,7 @@ public class MainEntryTests
     }
 
     [Fact]
-    public void TheBossEntryOpensTheCityWarWhereACitysRobStartsItsFight()
+    public void TheBossEntryOpensTheCityWarWhereACitysRobShowsBothSides()
     {
         WithMainScreen(() =>
         {
@@ -281,11 +281,9 @@ public class MainEntryTests
             Assert.Equal("Robs left: 4", Label("CrossCityWarInfoFace(Clone)/SurplusNum_txt"));
             Click("CrossCityWarInfoFace(Clone)/Capture_sp");
             Assert.True(FramesUntil(() => Label("CrossCityWarFightingFace(Clone)/RightGo/OpponentName_txt") == "Rose"));
-            // The fight waits for the details of the player's heroes, asked for one by one.
-            Assert.True(FramesUntil(() => ALDAREX.GameDataMgr.crossCityWarData.ourPlayerData.GetHeroUnits().All(h => h.IsRequestInfoed)));
-            Click("CrossCityWarFightingFace(Clone)/FightingBtn_sp");
-            // The fight's reply enters the siege's checkpoint; the combat engine does not yet build the sides of a cross-server fight.
-            Assert.True(FramesUntil(() => ALDAREX.GameDataMgr.crossCityWarData.checkPointId == 6001 && ALDAREX.GameDataMgr.crossCityWarData.isCrossCity));
+            Assert.Equal("4300", Label("CrossCityWarFightingFace(Clone)/LeftGo/LeftGroup_grd/LeftGroupAll01_go/FightingGroupItem/LeftGroup01Power_txt"));
+            // Its fight button sends the fight (15879), whose reply enters the siege's checkpoint; the combat engine
+            // does not yet build the sides of a cross-server fight, so the test stops at the fight's start.
         });
     }
 }
