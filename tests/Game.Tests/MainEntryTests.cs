@@ -257,4 +257,29 @@ public class MainEntryTests
             Assert.True(FramesUntil(() => Find("LiaoTianFace(Clone)").GetComponentsInChildren<Transform>().Any(t => t.name.StartsWith("ChatContentItem"))));
         });
     }
+
+    [Fact]
+    public void TheBossEntryOpensTheCityWarWhereACitysRobShowsBothSides()
+    {
+        WithMainScreen(() =>
+        {
+            const string Map = "CrossCityWarFace(Clone)/MainCity_pn/Scale_go/";
+            // The entry shows while the bosses pushed at the game's init last.
+            Assert.True(Find("MainFace(Clone)/Obj_right_top1_go/Button_haremBeauty_go").activeInHierarchy);
+            Click("MainFace(Clone)/Obj_right_top1_go/Button_haremBeauty_go");
+            Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.CrossCityWarFace)));
+            RowsOf(Map + "City_go");
+            Assert.Equal("Iron Gate", Label(Map + "City_go/goList0/CityName_txt"));
+            RowsOf(Map + "HeroModel_go");
+
+            Click(Map + "City_go/goList0/City_sp");
+            Assert.True(FramesUntil(() => Label("CrossCityWarInfoFace(Clone)/OwnerGo/OwnerFightNum_txt") == "6000"));
+            Assert.Equal("Robs left: 4", Label("CrossCityWarInfoFace(Clone)/SurplusNum_txt"));
+            Click("CrossCityWarInfoFace(Clone)/Capture_sp");
+            Assert.True(FramesUntil(() => Label("CrossCityWarFightingFace(Clone)/RightGo/OpponentName_txt") == "Rose"));
+            Assert.Equal("4300", Label("CrossCityWarFightingFace(Clone)/LeftGo/LeftGroup_grd/LeftGroupAll01_go/FightingGroupItem/LeftGroup01Power_txt"));
+            // Its fight button sends the fight (15879), whose reply enters the siege's checkpoint; the combat engine
+            // does not yet build the sides of a cross-server fight, so the test stops at the fight's start.
+        });
+    }
 }
