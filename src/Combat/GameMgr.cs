@@ -66,6 +66,9 @@ public class GameMgr : IZUpdate
         ZEventCenter.DispatchEvent(new ZEvent("GAMEINIT", checkPoint.id));
         HeroMgr.instance.CreateHeros();
         NpcMgr.instance.CreateNpcs(checkPoint.cfg);
+        // A cross-server fight's round takes each side's first team with heroes standing: a side with none left
+        // loses the round at once.
+        instance.isFighting = instance.functionType == FunctionType.CROSS_CITY;
         ReplayMgr.Instance.RecordSides();
     }
 

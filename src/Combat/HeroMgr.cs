@@ -16,11 +16,14 @@ public class HeroMgr
     private List<Hero> heros = new List<Hero>();
 
     /// <summary>
-    /// The player's fighting heroes, in the team's order, with the numbers the game side hands on.
+    /// The player's fighting heroes, in the team's order, with the numbers the game side hands on; a cross-server
+    /// fight (CROSS_CITY) takes the round's heroes of the player's side of its data.
     /// </summary>
     public void CreateHeros()
     {
-        List<HeroUnitCsObj> infos = CSGameDataMgr.heroData.GetHeroInfos();
+        List<HeroUnitCsObj> infos = GameMgr.instance.functionType == FunctionType.CROSS_CITY
+            ? new List<HeroUnitCsObj>(CSGameDataMgr.arenaInterServiceData.ourPlayerData.heroGroups)
+            : CSGameDataMgr.heroData.GetHeroInfos();
         for (int i = 0; i < infos.Count; i++)
         {
             Hero hero = new Hero((int)infos[i].id);

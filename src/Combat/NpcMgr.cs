@@ -19,26 +19,36 @@ public class NpcMgr
 
     /// <summary>
     /// The monsters that the checkpoint's npcArr names; a checkpoint that names none is fought against the current
-    /// opponent: its heroes, or the monsters of a robot.
+    /// opponent: its heroes, or the monsters of a robot; a cross-server fight (CROSS_CITY) against the round's heroes
+    /// of the other side of its data.
     /// </summary>
     public void CreateNpcs(JSCCheckpointCfg checkPoint)
     {
         TotalRound = 1;
         int[] monsterIds = JSUtil.GetArticle_Int(checkPoint.npcArr);
+        if (monsterIds.Length == 0 && (FunctionType)checkPoint.bigType == FunctionType.CROSS_CITY)
+        {
+            foreach (HeroUnitCsObj unit in CSGameDataMgr.arenaInterServiceData.enemyPlayerData.heroGroups)
+                AddHero(unit);
+            return;
+        }
         OtherPlayerCsObj other = CSGameDataMgr.playerData.data.currentOtherPlayer;
         if (monsterIds.Length == 0 && other != null)
         {
             foreach (HeroUnitCsObj unit in CSGameDataMgr.playerData.GetMonsterUnits())
-            {
-                CombatEntity npc = new CombatEntity((int)unit.id, EntityEnum.UnitType.Self);
-                npc.SetNumbers(unit);
-                AddNpc(npc);
-            }
+                AddHero(unit);
             foreach (PVPRobotNPC robot in other.robotNpcs)
                 AddMonster(robot.npcId);
         }
         foreach (int monsterId in monsterIds)
             AddMonster(monsterId);
+    }
+
+    private void AddHero(HeroUnitCsObj unit)
+    {
+        CombatEntity npc = new CombatEntity((int)unit.id, EntityEnum.UnitType.Self);
+        npc.SetNumbers(unit);
+        AddNpc(npc);
     }
 
     private void AddMonster(int monsterId)

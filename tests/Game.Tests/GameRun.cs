@@ -248,6 +248,8 @@ wait 1
     static void EndGame()
     {
         ALDAREX.Logout();
+        // The cross-city war's flag outlives the war's reset at logout; the next player's fights start outside it.
+        ALDAREX.GameDataMgr.crossCityWarData.isCrossCity = false;
         foreach (string popup in new[] { "Sprite_train_sp", "Sprite_more_sp", "Sprite_MergeServer_sp" })
         {
             GameObject go = Find("MainFace(Clone)/Panel_zhedang_pn/" + popup);

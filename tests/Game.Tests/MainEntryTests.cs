@@ -259,7 +259,7 @@ public class MainEntryTests
     }
 
     [Fact]
-    public void TheBossEntryOpensTheCityWarWhereACitysRobShowsBothSides()
+    public void TheBossEntryOpensTheCityWarWhereACitysRobIsFoughtToItsResult()
     {
         WithMainScreen(() =>
         {
@@ -278,8 +278,14 @@ public class MainEntryTests
             Click("CrossCityWarInfoFace(Clone)/Capture_sp");
             Assert.True(FramesUntil(() => Label("CrossCityWarFightingFace(Clone)/RightGo/OpponentName_txt") == "Rose"));
             Assert.Equal("4300", Label("CrossCityWarFightingFace(Clone)/LeftGo/LeftGroup_grd/LeftGroupAll01_go/FightingGroupItem/LeftGroup01Power_txt"));
-            // Its fight button sends the fight (15879), whose reply enters the siege's checkpoint; the combat engine
-            // does not yet build the sides of a cross-server fight, so the test stops at the fight's start.
+            // The fight waits for the details of the player's heroes, asked for one by one. Its button sends the fight
+            // (15879), whose reply enters the siege's checkpoint: the team fights the owner's, and two rounds won of
+            // three win the city, whose report (15881) opens the result.
+            Assert.True(FramesUntil(() => ALDAREX.GameDataMgr.crossCityWarData.ourPlayerData.GetHeroUnits().All(h => h.IsRequestInfoed)));
+            int start = Log.ToString().Length;
+            Click("CrossCityWarFightingFace(Clone)/FightingBtn_sp");
+            Assert.True(FramesUntil(() => Find("ArenaResult_AISFace(Clone)/win_go") != null), Log.ToString().Substring(start));
+            Assert.DoesNotContain("Exception", Log.ToString().Substring(start));
         });
     }
 }
