@@ -74,7 +74,7 @@ public class MsgSecretTreasure
         {
             // An expired or invalid activity only shows a floating error. The cached data is left
             // as it was.
-            FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR, 0, new object[] { CfgMgr.Instance.GetFloatTextCfg((int)ErrorCode.EC_INVALID_ACTIVITY) });
+            FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR, 0, new object[] { CfgMgr.Instance.GetFloatTextCfg((int)ErrorCode.EC_INVALID_ACTIVITY).file });
         }
     }
 
@@ -113,7 +113,7 @@ public class MsgSecretTreasure
         }
         else if (serverMsg.code == (int)ErrorCode.EC_INVALID_ACTIVITY)
         {
-            FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR, 0, new object[] { CfgMgr.Instance.GetFloatTextCfg((int)ErrorCode.EC_INVALID_ACTIVITY) });
+            FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR, 0, new object[] { CfgMgr.Instance.GetFloatTextCfg((int)ErrorCode.EC_INVALID_ACTIVITY).file });
         }
         // Runs for every reply code, so the luck, score and free status are re-fetched even after
         // a failed draw.
@@ -152,7 +152,7 @@ public class MsgSecretTreasure
         }
         else if (serverMsg.code == (int)ErrorCode.EC_INVALID_ACTIVITY)
         {
-            FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR, 0, new object[] { CfgMgr.Instance.GetFloatTextCfg((int)ErrorCode.EC_INVALID_ACTIVITY) });
+            FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR, 0, new object[] { CfgMgr.Instance.GetFloatTextCfg((int)ErrorCode.EC_INVALID_ACTIVITY).file });
         }
         ReqInfo(false);
     }
