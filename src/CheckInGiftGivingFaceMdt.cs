@@ -92,13 +92,13 @@ public class CheckInGiftGivingFaceMdt : MediatorBase<CheckInGiftGivingView>, IZU
         view.Panel_GrandCheckIn_pn.depth = (int)view.depth + 1;
     }
     /// <summary>
-    /// The wrap content passes zero or negative real indexes, so the absolute value picks the
-    /// entry; slots past the end are hidden.
+    /// The wrap content passes zero or negative real indexes, one a row of five, and wrapIndex % 5
+    /// gives the column; slots past the end are hidden.
     /// </summary>
     private void GrandReward(GameObject go, int wrapIndex, int realIndex)
     {
         GrandCheckInItem gci = grandCheckInItemDic[go];
-        var realindex = Mathf.Abs(realIndex);
+        var realindex = Mathf.Abs(realIndex * 5) + wrapIndex % 5;
         if (realindex >= data.grandCheckList.Count)
         {
             go.SetActive(false);

@@ -159,7 +159,7 @@ public class ConsumptionRankFaceMdt : MediatorBase<ConsumptionRankFaceView>, IZU
             IsFirst = !IsFirst;
             for (int i = 0; i < iconList.Length; i++)
             {
-                iconList[i] = new InstanceIconItem(view.itemTable_go.transform.GetChild(i));
+                iconList[i] = new InstanceIconItem(view.itemTable_go.transform.GetChild(i), IconType.Icon_goods);
                 iconList[i].SetIconType(i, (ii) => {
                     iconList[ii].GoodsIcon.Initialize(data.consumptionTreasure[ii].itemID);
                     iconList[ii].GoodsIcon.SetGoodNum(data.consumptionTreasure[ii].itemNum);

@@ -37,9 +37,11 @@ public class UIGrid : MonoBehaviour
         return list;
     }
 
+    // A placeholder grid grows the cells that a prefab would hold, as Transform.GetChild does.
     public Transform GetChild(int index)
     {
         List<Transform> list = GetChildList();
+        if (index >= list.Count && gameObject.placeholder) return transform.GetChild(transform.childCount + index - list.Count);
         return index < list.Count ? list[index] : null;
     }
 

@@ -5,7 +5,8 @@
 //   FILE: the PlayerPrefs settings (JSON); DIR: persistent data. Commands, one a line:
 //   show [PATH]        the active objects under PATH (or every root), with label and input texts,
 //                      sprite names and toggle states
-//   click PATH         a touch on the object: its OnClick (UIEventListener, UIButton, UIToggle)
+//   click PATH         a touch on the object, as UICamera hands it in: press, release, OnClick
+//                      (UIEventListener, UIButton, UIToggle); a disabled button takes none
 //   press PATH         a finger held down on the object: its OnPress(true)
 //   release PATH       the finger lifted from it: its OnPress(false)
 //   type PATH TEXT     sets the UIInput's value, which fires its change
@@ -101,7 +102,7 @@ static class Program
 			}
 			input.value = text;
 		}
-		else if (command == "click") go.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+		else if (command == "click") UICamera.Click(go);
 		else go.SendMessage("OnPress", command == "press", SendMessageOptions.DontRequireReceiver);
 		Wait(0);
 	}
