@@ -20,7 +20,7 @@ public class UIButton : UIButtonColor
         }
     }
 
-    // A disabled button takes no clicks: its collider, where it has one, is off.
+    // A disabled button takes no clicks: its collider is off (a placeholder grows the one its prefab holds).
     public bool isEnabled
     {
         get
@@ -31,9 +31,7 @@ public class UIButton : UIButtonColor
         }
         set
         {
-            Collider c = NGUITools.Own<Collider>(gameObject);
-            if (c != null) c.enabled = value;
-            else enabled = value;
+            (NGUITools.Own<Collider>(gameObject) ?? gameObject.AddComponent<BoxCollider>()).enabled = value;
             SetState(value ? State.Normal : State.Disabled, false);
         }
     }

@@ -32,12 +32,12 @@ public class UICamera : MonoBehaviour
     }
 
     // A touch on the object, as the host's click hands it in: press, release, then click, each sent to every
-    // script on the object. An object whose collider is off, or a disabled button, takes no touch.
+    // script on the object. An object whose collider is off (a disabled button's) takes no touch; a button
+    // script switched off still lets it through to the object's listeners.
     public static void Click(GameObject go)
     {
         Collider c = NGUITools.Own<Collider>(go);
-        UIButton button = NGUITools.Own<UIButton>(go);
-        if (!go.activeInHierarchy || (c != null && !c.enabled) || (button != null && !button.isEnabled)) return;
+        if (!go.activeInHierarchy || (c != null && !c.enabled)) return;
         if (eventHandler != null) currentCamera = eventHandler.cachedCamera;
         lastWorldPosition = go.transform.position;
         mPressed = go;

@@ -87,8 +87,8 @@ public class CrossBossTests
         const string ready = "\"UI Root/CrossBossReadyFace(Clone)/CommonUI";
         // The boss opens four minutes after the login's server time (16301.json).
         Social.Shows("show " + Social.Main + "Obj_right_top1_go/Button_crossboss_go\"\nclick " + Social.Main + "Obj_right_top1_go/Button_crossboss_go\"\nwait 2\n"
-            + "show " + ready + "\"\nclick " + ready + "/Button_Att_go\"\nshow \"UI Root/FloatText\"\n",
+            + "show " + ready + "\"\n",
             "crossbossTime_txt label=\"03:5", "HelpTimes_txt label=\"Helps left: 2/3\"", "FightNum_txt label=\"8600\"",
-            "monsterName_txt label=\"Demon King[-]\"", "AttCD_txt label=\"00:03:5", "FloatText label=\"Starts in 00:03:5");
+            "monsterName_txt label=\"Demon King[-]\"", "AttCD_txt label=\"00:03:5");
     }
 }

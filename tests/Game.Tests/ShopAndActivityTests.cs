@@ -22,14 +22,15 @@ public class ShopAndActivityTests
     {
         const string Goods = "\"UI Root/ShopFace(Clone)/BG_pn/Other_go/Obj_other_go/Panel_other_pn/wrap_other_grd/";
         string output = Played("click " + Top1 + "Button_store_go\"\nwait 1\nshow " + Goods + "\"\n"
-            + "click " + Goods + "2/Item2\"\nwait 1\nclick \"UI Root/ShopBuyFace(Clone)/BG/Button_Buy_go\"\nshow \"UI Root/FloatText\"\n"
+            + "click " + Goods + "2/Item2\"\nwait 1\nclick \"UI Root/ShopBuyFace(Clone)/BG/Button_Buy_go\"\nshow \"UI Root/ShopBuyFace(Clone)/BG/money_go\"\n"
             + "click \"UI Root/ShopBuyFace(Clone)/BG/Button_Cancel_go\"\nwait 1\n"
             + "click " + Goods + "0/Item1\"\nwait 1\nclick \"UI Root/ShopBuyFace(Clone)/BG/Button_Buy_go\"\nwait 1\n"
             + "show \"UI Root/ShopFace(Clone)/BG_pn/Other_go/moneyIcon_sp\"\n" + Gold);
         foreach (string good in new[] { "Stamina", "Recruit token", "Exp pill", "Elite token" })
             Assert.Contains("name_txt label=\"" + good + "\"", output);
-        // The elite token costs 500 gold: the buy is refused before a request is sent.
-        Assert.Contains("FloatText label=\"Not enough gold\"", output);
+        // The elite token costs 500 gold: its price shows red and its buy button is off, so the
+        // click leaves the buy screen open and sends no request.
+        Assert.Contains("Type1_txt label=\"[FF0000]500[-]\"", output);
         // The stamina's 20 gold: the reply's push leaves 400, in the shop and in the top bar.
         Assert.Contains("zuan_txt label=\"400\"", output);
         Assert.Contains("GoldLabel_txt label=\"400\"", output);
