@@ -19,8 +19,10 @@ namespace UnityEngine.SceneManagement
         // for each of the four heroes of a side; the arms court's EquipArtsBook_go a slot for each of a hero's four
         // martial books (ArmsCourtView, HeroUnit.armsBookList); the cross-city war's attack screen holds four places in each
         // of its three teams a side (CrossCityWarFightingFaceMdt.OnInit: twelve heroes, four to a team), and the peak
-        // trial's ready screen a fourth team a side (PeakTrialReadyFaceMdt.OnInit: sixteen places, four to a team).
-        internal static readonly System.Collections.Generic.Dictionary<string, int> slots = new System.Collections.Generic.Dictionary<string, int> { { "Heros", 4 }, { "Obj_recharge_go", 10 }, { "choicePage_go", 5 }, { "Obj_Equipment_go", 6 }, { "BattleHeroGrid_go", 6 }, { "Obj_box_list", 7 }, { "BoxRewardsFace/Grid_grd", 3 }, { "Grid_hero_list", 4 }, { "Grid_enemy_list", 4 }, { "EquipArtsBook_go", 4 }, { "LeftGroup01_go", 4 }, { "LeftGroup02_go", 4 }, { "LeftGroup03_go", 4 }, { "RightGroup01_go", 4 }, { "RightGroup02_go", 4 }, { "RightGroup03_go", 4 }, { "LeftGroup04_go", 4 }, { "RightGroup04_go", 4 } };
+        // trial's ready screen a fourth team a side (PeakTrialReadyFaceMdt.OnInit: sixteen places, four to a team); the
+        // daily challenge's reward grid, its stage list (a key "list_pn/Grid_grd") and its result screen's grid an entry
+        // for each of a chapter's three stages and rewards (DailyDekaronFaceMdt, DailyDekaronInofFaceMdt, DailyFinishFaceMdt).
+        internal static readonly System.Collections.Generic.Dictionary<string, int> slots = new System.Collections.Generic.Dictionary<string, int> { { "Heros", 4 }, { "Obj_recharge_go", 10 }, { "choicePage_go", 5 }, { "Obj_Equipment_go", 6 }, { "BattleHeroGrid_go", 6 }, { "Obj_box_list", 7 }, { "BoxRewardsFace/Grid_grd", 3 }, { "Grid_hero_list", 4 }, { "Grid_enemy_list", 4 }, { "EquipArtsBook_go", 4 }, { "LeftGroup01_go", 4 }, { "LeftGroup02_go", 4 }, { "LeftGroup03_go", 4 }, { "RightGroup01_go", 4 }, { "RightGroup02_go", 4 }, { "RightGroup03_go", 4 }, { "LeftGroup04_go", 4 }, { "RightGroup04_go", 4 }, { "Grid_gold_reward_grd", 3 }, { "list_pn/Grid_grd", 3 }, { "DailyFinishFace/Grid_grd", 3 } };
 
         public static void LoadScene(string sceneName)
         {
