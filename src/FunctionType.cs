@@ -87,7 +87,7 @@ public enum FunctionType
 	PEAKTRIAL = 79,
 	SHILI_FUBEN = 80,
 	DEMON = 81,
-	YongZheZhanChang = 82,
+	YongZheZhanChang = ProvingGrounds,
 	KuaFuJingJiChang = CrossCityWar,
 	NVzhuBossFuBen = 84,
 	GongCheng = 85,

@@ -17,17 +17,24 @@ public class HeroMgr
 
     /// <summary>
     /// The player's fighting heroes, in the team's order, with the numbers the game side hands on; a cross-server
-    /// fight (CROSS_CITY) takes the round's heroes of the player's side of its data.
+    /// fight (CROSS_CITY) takes the round's heroes of the player's side of its data, the proving grounds the heroes
+    /// picked for the tower, with the hp they kept (a percentage; 0 before their first fight there).
     /// </summary>
     public void CreateHeros()
     {
         List<HeroUnitCsObj> infos = GameMgr.instance.functionType == FunctionType.CROSS_CITY
             ? new List<HeroUnitCsObj>(CSGameDataMgr.arenaInterServiceData.ourPlayerData.heroGroups)
             : CSGameDataMgr.heroData.GetHeroInfos();
+        ProvingGroundsHeroDataCSObj[] picked = GameMgr.instance.functionType == FunctionType.PROVING_GROUNDS
+            ? CSGameDataMgr.provingGroundData.data.heroRealInfo : null;
+        if (picked != null)
+            infos = new List<HeroUnitCsObj>(System.Array.ConvertAll(picked, p => p.heroUnitCsObj));
         for (int i = 0; i < infos.Count; i++)
         {
             Hero hero = new Hero((int)infos[i].id);
             hero.SetNumbers(infos[i]);
+            if (picked != null && picked[i].hp > 0)
+                hero.hp = hero.maxHp * picked[i].hp / 100;
             hero.largeIcon = CfgMgr.Instance.GetHerosCfg(hero.id).largeIcon;
             hero.atkSpeed = 1;
             hero.marshalIndex = i;

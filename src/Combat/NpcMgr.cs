@@ -20,12 +20,23 @@ public class NpcMgr
     /// <summary>
     /// The monsters that the checkpoint's npcArr names; a checkpoint that names none is fought against the current
     /// opponent: its heroes, or the monsters of a robot; a cross-server fight (CROSS_CITY) against the round's heroes
-    /// of the other side of its data.
+    /// of the other side of its data; the proving grounds against the tower's robots still standing, with the hp they
+    /// kept (a percentage; 0 before they are first fought).
     /// </summary>
     public void CreateNpcs(JSCCheckpointCfg checkPoint)
     {
         TotalRound = 1;
         int[] monsterIds = JSUtil.GetArticle_Int(checkPoint.npcArr);
+        if (monsterIds.Length == 0 && (FunctionType)checkPoint.bigType == FunctionType.PROVING_GROUNDS)
+        {
+            foreach (TrialRobotNPCCSObj robot in CSGameDataMgr.provingGroundData.data.trialRobots)
+            {
+                CombatEntity npc = AddMonster(robot.npcId);
+                if (robot.residualHp > 0)
+                    npc.hp = npc.maxHp * robot.residualHp / 100;
+            }
+            return;
+        }
         if (monsterIds.Length == 0 && (FunctionType)checkPoint.bigType == FunctionType.CROSS_CITY)
         {
             foreach (HeroUnitCsObj unit in CSGameDataMgr.arenaInterServiceData.enemyPlayerData.heroGroups)
@@ -51,11 +62,12 @@ public class NpcMgr
         AddNpc(npc);
     }
 
-    private void AddMonster(int monsterId)
+    private CombatEntity AddMonster(int monsterId)
     {
         CombatEntity npc = new CombatEntity(monsterId, EntityEnum.UnitType.Npc);
         npc.SetNumbers(CfgMgr.Instance.GetMonstersCfg(monsterId));
         AddNpc(npc);
+        return npc;
     }
 
     public void AddNpc(CombatEntity npc)

@@ -10,7 +10,8 @@ public class UISprite : UIBasicSprite
     public object Data;
 
     // A prefab's sprite holds its atlas; a placeholder's is a blank one, as the art is not here,
-    // holding blank frames of the sweep effect that the game's items name (tx1_000 to tx1_044).
+    // holding blank frames of the sweep effect that the game's items name (tx1_000 to tx1_044)
+    // and of the tower stages' icon that the proving grounds' robots name (tower_stage).
     public UIAtlas atlas
     {
         get
@@ -20,6 +21,8 @@ public class UISprite : UIBasicSprite
                 mAtlas = Resources.Load<UIAtlas>("Atlas");
                 for (int i = mAtlas.spriteList.Count; i < 45; i++)
                     mAtlas.spriteList.Add(new UISpriteData { name = "tx1_" + i.ToString("000") });
+                if (mAtlas.GetSprite("tower_stage") == null)
+                    mAtlas.spriteList.Add(new UISpriteData { name = "tower_stage" });
             }
             return mAtlas;
         }
