@@ -10,7 +10,8 @@ public class UISprite : UIBasicSprite
     public object Data;
 
     // A prefab's sprite holds its atlas; a placeholder's is a blank one, as the art is not here,
-    // holding blank frames of the sweep effect that the game's items name (tx1_000 to tx1_044).
+    // holding blank frames of the sweep effect that the game's items name (tx1_000 to tx1_044) and
+    // the hall of fame's marks of difficulty, whose size the challenge screen reads.
     public UIAtlas atlas
     {
         get
@@ -20,6 +21,9 @@ public class UISprite : UIBasicSprite
                 mAtlas = Resources.Load<UIAtlas>("Atlas");
                 for (int i = mAtlas.spriteList.Count; i < 45; i++)
                     mAtlas.spriteList.Add(new UISpriteData { name = "tx1_" + i.ToString("000") });
+                foreach (string mark in new[] { "kunan", "putong", "rongyi" })
+                    if (mAtlas.GetSprite(mark) == null)
+                        mAtlas.spriteList.Add(new UISpriteData { name = mark, width = 100, height = 100 });
             }
             return mAtlas;
         }

@@ -109,6 +109,9 @@ namespace UnityEngine
                     grown.placeholder = true;
                     grown.transform.SetParent(t, false);
                     next = grown.transform;
+                    float z;
+                    if (SceneManagement.SceneManager.depths.TryGetValue(part, out z))
+                        next.localPosition = new Vector3(0f, 0f, z);
                     int slots;
                     if (SceneManagement.SceneManager.slots.TryGetValue(part, out slots)
                         || SceneManagement.SceneManager.slots.TryGetValue(t.gameObject.name.Replace("(Clone)", "") + "/" + part, out slots))

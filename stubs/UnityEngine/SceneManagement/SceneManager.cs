@@ -21,6 +21,11 @@ namespace UnityEngine.SceneManagement
         // of its three teams a side (CrossCityWarFightingFaceMdt.OnInit: twelve heroes, four to a team).
         internal static readonly System.Collections.Generic.Dictionary<string, int> slots = new System.Collections.Generic.Dictionary<string, int> { { "Heros", 4 }, { "Obj_recharge_go", 10 }, { "choicePage_go", 5 }, { "Obj_Equipment_go", 6 }, { "BattleHeroGrid_go", 6 }, { "Obj_box_list", 7 }, { "BoxRewardsFace/Grid_grd", 3 }, { "Grid_hero_list", 4 }, { "Grid_enemy_list", 4 }, { "EquipArtsBook_go", 4 }, { "LeftGroup01_go", 4 }, { "LeftGroup02_go", 4 }, { "LeftGroup03_go", 4 }, { "RightGroup01_go", 4 }, { "RightGroup02_go", 4 }, { "RightGroup03_go", 4 } };
 
+        // The placeholder objects that the code tells apart by depth, with the z that the prefab gives them: the hall of
+        // fame's ring of seven masters stands with slots 1, 2 and 7 before its divider and the others behind it
+        // (HallOfFameFaceMdt.RefreshModelState: a master before the divider can be picked).
+        internal static readonly System.Collections.Generic.Dictionary<string, float> depths = new System.Collections.Generic.Dictionary<string, float> { { "Division_go", 1f }, { "hero3_go", 2f }, { "hero4_go", 2f }, { "hero5_go", 2f }, { "hero6_go", 2f } };
+
         public static void LoadScene(string sceneName)
         {
             pending = sceneName;
