@@ -367,12 +367,6 @@ public class RobResultFaceMdt : UI.MediatorBase<RobResultFaceView>, IZUpdate
             }
             view.TatisticsBtn_sp.transform.localScale = Vector3.one;
 
-            view.player01_lose_txt.text = ALDAREX.GameDataMgr.playerData.Name;
-            view.player01_win_txt.text = string.Empty;
-
-            view.player02_lose_txt.text = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.name;
-            view.player02_txt.text = string.Empty;
-
             // These are the final values. While counting, ZUpdate overwrites them with the rising
             // numbers.
             view.EXPLabel_txt.text = exp.ToString();
