@@ -10,8 +10,9 @@ public class UISprite : UIBasicSprite
     public object Data;
 
     // A prefab's sprite holds its atlas; a placeholder's is a blank one, as the art is not here,
-    // holding blank frames of the sweep effect that the game's items name (tx1_000 to tx1_044)
-    // and of the tower stages' icon that the proving grounds' robots name (tower_stage).
+    // holding blank frames of the sweep effect that the game's items name (tx1_000 to tx1_044), of
+    // the tower stages' icon that the proving grounds' robots name (tower_stage), and of the hall of
+    // fame's marks of difficulty, whose size the challenge screen reads.
     public UIAtlas atlas
     {
         get
@@ -21,8 +22,9 @@ public class UISprite : UIBasicSprite
                 mAtlas = Resources.Load<UIAtlas>("Atlas");
                 for (int i = mAtlas.spriteList.Count; i < 45; i++)
                     mAtlas.spriteList.Add(new UISpriteData { name = "tx1_" + i.ToString("000") });
-                if (mAtlas.GetSprite("tower_stage") == null)
-                    mAtlas.spriteList.Add(new UISpriteData { name = "tower_stage" });
+                foreach (string name in new[] { "tower_stage", "kunan", "putong", "rongyi" })
+                    if (mAtlas.GetSprite(name) == null)
+                        mAtlas.spriteList.Add(new UISpriteData { name = name, width = 100, height = 100 });
             }
             return mAtlas;
         }
