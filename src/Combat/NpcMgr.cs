@@ -20,7 +20,7 @@ public class NpcMgr
     /// <summary>
     /// The monsters that the checkpoint's npcArr names; a checkpoint that names none is fought against the current
     /// opponent: its heroes, or the monsters of a robot; a cross-server fight (CROSS_CITY) against the round's heroes
-    /// of the other side of its data.
+    /// of the other side of its data; a friend boss's fight (FriendBoss) against the chosen boss, with the hp it has left.
     /// </summary>
     public void CreateNpcs(JSCCheckpointCfg checkPoint)
     {
@@ -30,6 +30,16 @@ public class NpcMgr
         {
             foreach (HeroUnitCsObj unit in CSGameDataMgr.arenaInterServiceData.enemyPlayerData.heroGroups)
                 AddHero(unit);
+            return;
+        }
+        if (monsterIds.Length == 0 && (FunctionType)checkPoint.bigType == FunctionType.FriendBoss)
+        {
+            BossUnitCsObj unit = CSGameDataMgr.bossData.data;
+            Boss boss = new Boss((int)unit.monsterID);
+            boss.SetNumbers(CfgMgr.Instance.GetMonstersCfg((int)unit.monsterID));
+            boss.maxHp = unit.maxHp;
+            boss.hp = unit.hp;
+            AddNpc(boss);
             return;
         }
         OtherPlayerCsObj other = CSGameDataMgr.playerData.data.currentOtherPlayer;
