@@ -5,10 +5,10 @@ using UnityEngine;
 /// </summary>
 public static class MonoBehaviourVisitor
 {
-	/// <summary>The first descendant named name, searched depth first, or null.</summary>
+	/// <summary>The first descendant named name, searched depth first, else the child that Find gives, or null.</summary>
 	public static Transform FindChild(Component parent, string name)
 	{
-		return FindChild(parent.transform, name);
+		return FindChild(parent.transform, name) ?? parent.transform.Find(name);
 	}
 
 	private static Transform FindChild(Transform parent, string name)

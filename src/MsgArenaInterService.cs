@@ -248,7 +248,7 @@ public class MsgArenaInterService
 										if (ALDAREX.GameDataMgr.arenaInterServiceData.IsOpenLocation((int)Fighting.location)
 											&& (Fighting.team <= ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas[i].heroGroups.Length))
 										{
-											ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas[i].heroGroups[Fighting.team - 1].Add(Fighting.heroID, new AISHeroInfo(Fighting.heroID, null, Fighting));
+											ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas[i].heroGroups[Fighting.team - 1].Add(Fighting.heroID, new AISHeroInfo(Fighting.heroID, new HeroUnit((uint)Fighting.heroID), Fighting));
 										}
 									}
 								}

@@ -154,5 +154,8 @@ public class CombatEntity
         else if (unitType != EntityEnum.UnitType.FriendsNpc)
             HeroMgr.instance.killMonsterCount++;
         ZEventCenter.DispatchEvent(new ZEvent("BATTLE_HEROORNPC_DEAD", id, isHero));
+        // A cross-server fight's data keeps who fell, so its next round fields the heroes still standing.
+        if (GameMgr.instance != null && GameMgr.instance.functionType == FunctionType.CROSS_CITY)
+            ZEventCenter.DispatchEvent(new ZEvent("REFRESH_FIGHTDATA", id, isHero));
     }
 }

@@ -4,8 +4,8 @@ using UnityEngine;
 namespace ZMG
 {
 	/// <summary>
-	/// The objects that stand through every scene: the UI root that screens are put under, with
-	/// the UI camera; and the touch locks, kept by key: the UI takes touches while no 2D lock is
+	/// The objects that stand through every scene: the UI root that screens are put under, which
+	/// holds the UI camera; and the touch locks, kept by key: the UI takes touches while no 2D lock is
 	/// held, the scene while no 3D lock is held.
 	/// </summary>
 	public static class GlobalGOMgr
@@ -24,10 +24,11 @@ namespace ZMG
 					GameObject go = new GameObject("UI Root");
 					Object.DontDestroyOnLoad(go);
 					root = go.transform;
-					GameObject cameraGo = new GameObject("Camera");
-					cameraGo.transform.parent = root;
-					camera = cameraGo.AddComponent<Camera>();
-					cameraGo.AddComponent<UICamera>();
+					// The UI camera stands on the root, above every screen, as the screens look for it among their
+					// parents; its child "Camera" holds the main city's UI.
+					new GameObject("Camera").transform.parent = root;
+					camera = go.AddComponent<Camera>();
+					go.AddComponent<UICamera>();
 				}
 				return root;
 			}

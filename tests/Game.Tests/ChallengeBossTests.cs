@@ -37,3 +37,20 @@ public class GveTests
             "Reward_txt label=\"Not open this week\"", "FloatText label=\"The team raid is closed this week\"");
     }
 }
+
+public class CrossServerArenaTests
+{
+    [Fact]
+    public void TheOpponentsAreListedAndAChallengeIsFoughtRoundByRoundToItsResult()
+    {
+        const string face = "\"UI Root/ArenaInterServiceFace(Clone)/";
+        // 15001.json: three opponents and five tries left, so none can be bought; Falcon's two teams
+        // fall to the player's (15007.json), and the report (15005) gives the new score and honor.
+        Social.Shows(Challenge.Open + "[2]/ArenaInterService\"\nwait 2\nshow " + face + "item2_go\"\n"
+            + "click " + face + "addTimes_go\"\nshow \"UI Root/FloatText\"\nclick " + face + "item1_go\"\nwait 1\n"
+            + "click \"UI Root/ArenaInterServiceFightingFace(Clone)/FightingBtn_sp\"\nwait 30\n"
+            + "show \"UI Root/ArenaResult_AISFace(Clone)\"\n",
+            "name2_txt label=\"Otter\"", "FloatText label=\"Tries are full; no need to buy\"",
+            "score_txt label=\"Score 1530\"", "honor_txt label=\"Honor +20\"", "player02_txt label=\"Falcon\"");
+    }
+}
