@@ -2,12 +2,6 @@ using Xunit;
 
 // The challenge screen's friend boss, GVE and cross-server arena, played as ./run.sh does on the
 // shipped player. One class a mode, so that they run side by side.
-static class Challenge
-{
-    public const string Open = "click " + Social.Main + "Obj_right_down_go/Button_challenge_go\"\nwait 1\n"
-        + "click \"UI Root/ChallengeFace(Clone)/Grid_go/ChallengeItem(Clone)";
-}
-
 public class FriendBossTests
 {
     [Fact]

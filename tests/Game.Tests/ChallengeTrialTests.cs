@@ -7,12 +7,12 @@ using static GameRun;
 static class Challenge
 {
     public const string Open = "click \"UI Root/MainFace(Clone)/Obj_right_down_go/Button_challenge_go\"\nwait 2\n"
-        + "click \"UI Root/ChallengeFace(Clone)/Grid_go/";
+        + "click \"UI Root/ChallengeFace(Clone)/Grid_go/ChallengeItem(Clone)";
 }
 
 public class PeakTrialTests
 {
-    const string Fight = Challenge.Open + "ChallengeItem(Clone)/PeakTrial\"\nwait 3\nshow \"UI Root/PeakTrialFace(Clone)/data/bg\"\n"
+    const string Fight = Challenge.Open + "/PeakTrial\"\nwait 3\nshow \"UI Root/PeakTrialFace(Clone)/data/bg\"\n"
         + "click \"UI Root/PeakTrialFace(Clone)/data/bg/Read_sp\"\nwait 6\n"
         + "click \"UI Root/PeakTrialReadyFace(Clone)/other/FightingBtn_sp\"\n";
 
@@ -42,7 +42,7 @@ public class DailyChallengeTests
     {
         const string stages = "\"UI Root/DailyDekaronInfoFace(Clone)/list_pn/Grid_grd/";
         // 10020 (in 10001.json): one of VIP 3's three tries used; 10085.json: the tower at floor 2.
-        Social.Shows(Challenge.Open + "ChallengeItem(Clone)[1]/dailyDekaron\"\nwait 3\nshow \"UI Root/DailyDekaronFace(Clone)/Obj_Gdown\"\n"
+        Social.Shows(Challenge.Open + "[1]/dailyDekaron\"\nwait 3\nshow \"UI Root/DailyDekaronFace(Clone)/Obj_Gdown\"\n"
             + "click \"UI Root/DailyDekaronFace(Clone)/Obj_Gdown/Button_enter_go\"\nwait 2\nshow " + stages + "Grid_grd1\"\n"
             + "click " + stages + "Grid_grd2/Button_nandu\"\nwait 30\nshow \"UI Root/DailyFinishFace(Clone)/Grid_grd\"\n",
             "Label_count_txt label=\"2/3\"", "Label_level label=\"Opens at level 40\"", "LabelNum label=\"4\"");
@@ -56,7 +56,7 @@ public class ProvingGroundsTests
     {
         const string tower = "\"UI Root/ProvingGroundsFightingFace(Clone)/data/bg/";
         // 14031.json: a run on the iron tower's second stage, already swept; 14037.json: Sage has fallen.
-        Social.Shows(Challenge.Open + "ChallengeItem(Clone)[3]/ProvingGrounps\"\nwait 3\nshow " + tower + "title\"\n"
+        Social.Shows(Challenge.Open + "[3]/ProvingGrounps\"\nwait 3\nshow " + tower + "title\"\n"
             + "click " + tower + "shaodang_sp\"\nshow \"UI Root/FloatText\"\nclick " + tower + "Read_sp\"\nwait 2\n"
             + "show \"UI Root/ProvingGroundsReadyFace(Clone)/peopleNum_txt\"\nclick \"UI Root/ProvingGroundsReadyFace(Clone)/bg/FightingBtn_sp\"\nwait 3\n"
             + "show \"UI Root/Combat_RobFace(Clone)\"\nwait 30\nshow \"UI Root/KruunuWinFace(Clone)\"\n",
