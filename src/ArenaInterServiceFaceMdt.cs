@@ -371,7 +371,7 @@ public class ArenaInterServiceFaceMdt : MediatorBase<ArenaInterServiceFaceView>,
 
         if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil(g))
         {
-            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50554, g), DialogType.None, new System.Action[] { OnBuyChallengeTime }, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50554, g), DialogType.None, new System.Action[] { OnBuyChallengeTime }, new string[] { JSUtil.FormatUIString(23), JSUtil.FormatUIString(24) });
         }
     }
     private void OnBuyChallengeTime()

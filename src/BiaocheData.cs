@@ -347,14 +347,14 @@ public class BiaocheData : IZUpdate
             VipUnit vipUnit = ALDAREX.GameDataMgr.vipData.GetVipUnit();
             if (buyTimes >= vipUnit.cfg.escort_buy_times)
             {
-                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(4949), DialogType.None, new Action[] { OnSureTOVipPanel }, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
+                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(4949), DialogType.None, new Action[] { OnSureTOVipPanel }, new string[] { JSUtil.FormatUIString(23), JSUtil.FormatUIString(24) });
                 return false;
             }
             else
             {
                 // The purchase count indexes the cost array, so the config needs at least as many
                 // entries as the highest VIP escort_buy_times allows.
-                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(4947, ALDAREX.GameDataMgr.biaocheData.BUY_ESCORT_TIMES_COST[buyTimes]), DialogType.None, new Action[] { OnSureBuyEscortTimes }, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
+                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(4947, ALDAREX.GameDataMgr.biaocheData.BUY_ESCORT_TIMES_COST[buyTimes]), DialogType.None, new Action[] { OnSureBuyEscortTimes }, new string[] { JSUtil.FormatUIString(23), JSUtil.FormatUIString(24) });
                  return false;
             }
         }
@@ -368,12 +368,12 @@ public class BiaocheData : IZUpdate
             VipUnit vipUnit = ALDAREX.GameDataMgr.vipData.GetVipUnit();
             if (buyTimes >= vipUnit.cfg.escort_rob_times)
             {
-                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(4949), DialogType.None, new Action[] { OnSureTOVipPanel }, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
+                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(4949), DialogType.None, new Action[] { OnSureTOVipPanel }, new string[] { JSUtil.FormatUIString(23), JSUtil.FormatUIString(24) });
                 return false;
             }
             else
             {
-                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(4948, ALDAREX.GameDataMgr.biaocheData.BUY_ROB_TIMES_COST[buyTimes]), DialogType.None, new Action[] { OnSureBuyRobTimes }, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
+                ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(4948, ALDAREX.GameDataMgr.biaocheData.BUY_ROB_TIMES_COST[buyTimes]), DialogType.None, new Action[] { OnSureBuyRobTimes }, new string[] { JSUtil.FormatUIString(23), JSUtil.FormatUIString(24) });
                 return false;
             }
         }

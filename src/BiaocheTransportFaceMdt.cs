@@ -217,7 +217,7 @@ public class BiaocheTransportFaceMdt : MediatorBase<BiaocheTransportUIPanel>
         // OnSureEscort runs only from the dialog's button.
         if (BCseletePropItem.PropTypeNum < ALDAREX.GameDataMgr.biaocheData.MAX_PROP_TYPE_NUM)
         {
-            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(4943,ALDAREX.GameDataMgr.biaocheData.MAX_PROP_TYPE_NUM , BCseletePropItem.PropTypeNum), DialogType.None, new Action[] { OnSureEscort }, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(4943,ALDAREX.GameDataMgr.biaocheData.MAX_PROP_TYPE_NUM , BCseletePropItem.PropTypeNum), DialogType.None, new Action[] { OnSureEscort }, new string[] { JSUtil.FormatUIString(23), JSUtil.FormatUIString(24) });
             return;
         }
 

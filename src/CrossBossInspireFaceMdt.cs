@@ -145,7 +145,7 @@ public class CrossBossInspireFaceMdt : MediatorBase<CrossBossInspireFaceView>
             ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(20008), DialogType.None, new System.Action[] { delegate 
                 {
                     ALDAREX.FaceCenter.OpenVipFace( 1);
-                } }, new string[] { JSUtil.FormatUIString(1006), JSUtil.FormatUIString(1007) });
+                } }, new string[] { JSUtil.FormatUIString(1007), JSUtil.FormatUIString(1006) });
             return false;
         }
         return true;

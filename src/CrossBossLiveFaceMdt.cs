@@ -62,7 +62,7 @@ public class CrossBossLiveFaceMdt : MediatorBase<CrossBossLiveFaceView>,IZUpdate
             ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(20008), DialogType.None, new System.Action[] { delegate 
                 {
                     ALDAREX.FaceCenter.OpenVipFace(1);
-                } }, new string[] { JSUtil.FormatUIString(1006), JSUtil.FormatUIString(1007) });
+                } }, new string[] { JSUtil.FormatUIString(1007), JSUtil.FormatUIString(1006) });
             return false;
         }
         return true;

@@ -254,7 +254,7 @@ public class FriendBossFaceMdt : MediatorBase<FriendBossUIPanel>
 			return;
 		if(ALDAREX.GameDataMgr.bossData.CurRewardCount >= ALDAREX.GameDataMgr.bossData.MAX_REWARD_COUNT)
 			ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(3604), DialogType.None, new Action[]{
-				OnSureSweepBoss}, new string[]{JSUtil.FormatUIString(24), JSUtil.FormatUIString(23)});
+				OnSureSweepBoss}, new string[]{JSUtil.FormatUIString(23), JSUtil.FormatUIString(24)});
 		else
 			OnSureSweepBoss();
 	}

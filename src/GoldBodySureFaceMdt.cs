@@ -33,7 +33,7 @@ public class GoldBodySureFaceMdt : MediatorBase<GoldBodySureFaceView>
     /// separate equip message.
     /// </summary>
     private bool isBuyReq = false;
-    private string[] str = new string[] { JSUtil.FormatUIString(1006), JSUtil.FormatUIString(1007) };
+    private string[] str = new string[] { JSUtil.FormatUIString(1007), JSUtil.FormatUIString(1006) };
     public override PanelVO uiData
     {
         get { return PanelData.GetPanelVO(PanelID.GoldBodySureFace); }

@@ -180,7 +180,7 @@ public class LoyaltySoulSelectFaceMdt : MediatorBase<LoyaltySoulSelectView>
             // The dialog reports its checkbox through this callback, and a ticked box turns the
             // second window off for later picks.
             DialogFaceMdt.LoginCheckStateMethod = TipActiveCallBack;
-            ALDAREX.FaceCenter.OpenDialogFace(key, DialogType.None, new System.Action[] { OnSureStarLevel, OnCancelStarLevel }, new[]{JSUtil.FormatUIString(24),JSUtil.FormatUIString(23)});
+            ALDAREX.FaceCenter.OpenDialogFace(key, DialogType.None, new System.Action[] { OnSureStarLevel, OnCancelStarLevel }, new[]{JSUtil.FormatUIString(23),JSUtil.FormatUIString(24)});
         }
     }
     void OnClickClose(GameObject go)

@@ -401,7 +401,7 @@ public class OfficeSystemFaceMdt : MediatorBase<OfficeSystemView>
         if (officeSystemData.IsAllowUnLock(officeSystemData.curTogType, officeSystemData.curOfficeID))
         {
             var officeCfg = CfgMgr.Instance.GetGZCfg(officeSystemData.curOfficeID);
-            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(400164, officeSystemData.GetCountryName(officeSystemData.curTogType), officeCfg.name), DialogType.None, new System.Action[]{OnSureBeginLock}, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
+            ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(400164, officeSystemData.GetCountryName(officeSystemData.curTogType), officeCfg.name), DialogType.None, new System.Action[]{OnSureBeginLock}, new string[] { JSUtil.FormatUIString(23), JSUtil.FormatUIString(24) });
         }
         else
         {
@@ -532,7 +532,7 @@ public class OfficeSystemFaceMdt : MediatorBase<OfficeSystemView>
 
     void OnClickTaskCancelLock(GameObject go)
     {
-        ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(400165), DialogType.None, new System.Action[]{OnSureTaskCancelLock}, new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
+        ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(400165), DialogType.None, new System.Action[]{OnSureTaskCancelLock}, new string[] { JSUtil.FormatUIString(23), JSUtil.FormatUIString(24) });
     }
 
     void OnClickToggle(int selectID)

@@ -239,7 +239,7 @@ public class ScienceItem : ItemBase
                             new System.Action[] { () => {
                                 SecondCertain((int)needMoney, (int)(m_item.ScienceMoney - ALDAREX.GameDataMgr.shiLiData.scienceContributeValue));
                             } },
-                            new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
+                            new string[] { JSUtil.FormatUIString(23), JSUtil.FormatUIString(24) });
                     return;
                 }
                 else
@@ -249,7 +249,7 @@ public class ScienceItem : ItemBase
                             {
                                 MsgShiLi.Instance.ReqShiliScience((uint)m_item.id, 1);
                             } },
-                            new string[] { JSUtil.FormatUIString(24), JSUtil.FormatUIString(23) });
+                            new string[] { JSUtil.FormatUIString(23), JSUtil.FormatUIString(24) });
                 }
                 break;
         }
@@ -270,7 +270,7 @@ public class ScienceItem : ItemBase
             {
                 MsgShiLi.Instance.ReqShiliScience((uint)m_item.id, 2);
             } },
-               new string[] { JSUtil.FormatUIString(1004), JSUtil.FormatUIString(1003)});
+               new string[] { JSUtil.FormatUIString(1003), JSUtil.FormatUIString(1004)});
         }
     }
 
