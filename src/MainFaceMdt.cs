@@ -247,9 +247,8 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
                 view.qiPaoWenZi_txt.gameObject.SetActive(true);
                 (view.qiPaoBiaoQing_sp).gameObject.SetActive(isbiaoqing);
                 view.qiPaoWenZi_txt.text = JSUtil.FormatUIString(TXT_ID, chatcontent, chatcontent1);
-                // The bubble hides itself after 3 s. This delay is not tracked, so it is not
-                // stopped by OnClose.
-                BehaviourUtil.DelayCall(3f, () =>{
+                // The bubble hides itself after 3 s.
+                qiPaoDelayId = BehaviourUtil.DelayCall(3f, () =>{
                     view.qiPao_go.gameObject.SetActive(false);
                 });
             }
@@ -365,7 +364,7 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
             txtAlpha.duration = 0.5f;
             txtAlpha.from = 0;
             txtAlpha.to = 1;
-            BehaviourUtil.DelayCall(2.5f, () =>
+            bcsTipsDelayId = BehaviourUtil.DelayCall(2.5f, () =>
             {
                 view.bcsTips_go.SetActive(false);
                 UnityEngine.Object.Destroy(spAlpha);
@@ -375,6 +374,7 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
         }
     }
 
+    private uint bcsTipsDelayId, qiPaoDelayId;
     private TweenAlpha spAlpha;
     private TweenAlpha txtAlpha;
     private TweenPosition spPosition;
@@ -819,7 +819,10 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
             tweenMergeServerArr = null;
         }
 
-        // Stops the delayed first request in case it has not fired yet.
+        // Stops the tip's and the bubble's hiding and the delayed first request in case they have
+        // not fired yet.
+        BehaviourUtil.StopCoroutine(bcsTipsDelayId);
+        BehaviourUtil.StopCoroutine(qiPaoDelayId);
         for (int i = 0; i < delayIdList_init.Count; i++)
         {
             BehaviourUtil.StopCoroutine(delayIdList_init[i]);

@@ -186,7 +186,8 @@ public class TimedActivityTests : IDisposable
         Assert.True(FramesUntil(() => Label(face + "RightIntegralPanel/TotalIntegral/totalCount_txt") == "13"));
         Assert.Equal("No free draw left", Label(face + "CenterPanel/freeTime_txt"));
         Rewarded();
-        ALDAREX.FaceCenter.CloseIntegralCircleDrawFace();
+        // The screen refuses to close while its draw spins.
+        Assert.True(FramesUntil(() => { ALDAREX.FaceCenter.CloseIntegralCircleDrawFace(); return !ALDAREX.UIMgr.isOpenFace(PanelID.IntegralCircleDrawFace); }));
     }
 
     static void TheHolidayWelfareClaimsTheNextDay()
@@ -294,7 +295,8 @@ public class TimedActivityTests : IDisposable
         Assert.True(FramesUntil(() => Label(face + "shiJian_txt") != ""));
         Click(face + "JueSeMoXing_pn/Btn_kaiXiangYiCi_sp");
         Assert.True(FramesUntil(() => Label("XianShiBaoXiangCardFace(Clone)/Obj_Card_go/Obj_CardDown_go/CardAgainOneCost_txt") == "20"));
-        ALDAREX.FaceCenter.CloseXianShiBaoXiangCardFace();
+        // The draw's screen refuses to close while its cards turn, then returns to the chests.
+        Assert.True(FramesUntil(() => { ALDAREX.FaceCenter.CloseXianShiBaoXiangCardFace(); return Find(face + "baoXiang/baoXiang_2_sp") != null; }));
         Click(face + "baoXiang/baoXiang_2_sp");
         Assert.True(FramesUntil(() => Label("XianShiBaoXiangBoxRewards(Clone)/Button_ok_sp/Label_btn_txt") == "Claim"));
         Click("XianShiBaoXiangBoxRewards(Clone)/Button_ok_sp");
@@ -335,7 +337,8 @@ public class TimedActivityTests : IDisposable
         Rewarded();
         Click(face + "CostOne_sp/BuyOne_go");
         Buys("Tree charm");
-        ALDAREX.FaceCenter.CloseMoneytreeFace();
+        // The tree refuses to close while it shakes.
+        Assert.True(FramesUntil(() => { ALDAREX.FaceCenter.CloseMoneytreeFace(); return !ALDAREX.UIMgr.isOpenFace(PanelID.MoneytreeFace); }));
     }
 
     static void TheSecretTreasureDigsFreeAndOffersMapsForTenDigs()

@@ -41,9 +41,19 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
 
     const string Row = "MainFace(Clone)/Obj_right_top2_go/";
 
+    // A screen that the last test left open may hide the main screen: the top bar's back button returns to it.
+    static bool Shown(string button)
+    {
+        return FramesUntil(() =>
+        {
+            if (Find(Row + button) == null && Find("TileFace(Clone)/Obj_left_go/Button_back_go") != null) UICamera.Click(Find("TileFace(Clone)/Obj_left_go/Button_back_go"));
+            return Find(Row + button) != null;
+        });
+    }
+
     static void Open(string button, string face)
     {
-        Assert.True(FramesUntil(() => Find(Row + button) != null), button + " is not shown");
+        Assert.True(Shown(button), button + " is not shown");
         Click(Row + button);
         Assert.True(FramesUntil(() => Find(face) != null), face + " did not open");
     }
@@ -271,7 +281,7 @@ public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
     [Fact]
     public void TheSSSCardGiftIsHiddenBelowTenThousandGoldToppedUp()
     {
-        Assert.True(FramesUntil(() => Find(Row + "Button_StarQuest_go") != null));
+        Assert.True(Shown("Button_StarQuest_go"));
         Assert.Null(Find(Row + "Button_GiveAwaySSS_go"));
     }
 
