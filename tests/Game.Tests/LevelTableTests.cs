@@ -65,6 +65,8 @@ show ""UI Root/WinFace(Clone)""
         const string Tip = "show \"UI Root/GuideFace(Clone)/GuideTip(Clone)/Label_file\"\n";
         const string Step = "click \"UI Root/GuideFace(Clone)/Buttonpos_go/";
         Played run = Play(Tip + Step + "Button_team_go\"\nwait 2\n" + Tip + Step + "Button_back_go\"\nwait 2\n" + Tip + Step + "Button_level_go\"\nwait 2\n"
+            // The last step opens the checkpoint map, whose back button leads to the main screen again.
+            + "show \"UI Root/SceneFace(Clone)/Panel_dikuang_pn\"\nclick \"UI Root/TileFace(Clone)/Obj_left_go/Button_back_go\"\nwait 1\n"
             + "show \"UI Root/TileFace(Clone)/Obj_right_go/PlayerCoins_go/CoinsLabel_txt\"\nshow \"UI Root/MainFace(Clone)/Obj_right_down_go/Button_level_go\"\n", replies =>
         {
             Edit(replies, "10001.json", "\"guideProgress\":[999999]", "\"guideProgress\":[]");
