@@ -9,14 +9,6 @@ public class EquipmentTests
         + "click \"UI Root/MainFace(Clone)/Panel_zhedang_pn/Sprite_train_sp/Grid_train_grd/";
     const string Coins = "show \"UI Root/TileFace(Clone)/Obj_right_go/PlayerCoins_go\"\n";
 
-    static void AssertShown(Played run, params string[] shown)
-    {
-        foreach (string s in shown)
-            Assert.Contains(s, run.Output);
-        Assert.DoesNotContain("error:", run.Output);
-        Assert.False(run.Log.Contains("Exception"), run.Log);
-    }
-
     [Fact]
     public void TheEquipTabListsEquipmentItsInfoOpensAndAStrengthenShowsTheNewLevel()
     {

@@ -211,6 +211,15 @@ wait 1
         return played;
     }
 
+    /// <summary>Each of shown is in the run's output, every command found its object, and the engine's log holds no exception.</summary>
+    public static void AssertShown(Played run, params string[] shown)
+    {
+        foreach (string s in shown)
+            Assert.Contains(s, run.Output);
+        Assert.DoesNotContain("error:", run.Output);
+        Assert.False(run.Log.Contains("Exception"), run.Log);
+    }
+
     /// <summary>On the login screen: logs in as tester1 and enters the server of the list (S1).</summary>
     public static void LogIn()
     {

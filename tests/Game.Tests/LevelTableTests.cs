@@ -13,14 +13,6 @@ public class LevelTableTests
         File.WriteAllText(path, File.ReadAllText(path).Replace(from, to));
     }
 
-    static void AssertShown(Played run, params string[] shown)
-    {
-        foreach (string s in shown)
-            Assert.Contains(s, run.Output);
-        Assert.DoesNotContain("error:", run.Output);
-        Assert.False(run.Log.Contains("Exception"), run.Log);
-    }
-
     [Fact]
     public void APlayerAndAHeroBetweenTheShippedLevelsShowTheirStaminaCapAndLevel()
     {
