@@ -22,13 +22,13 @@ public class HeroMgr
     /// </summary>
     public void CreateHeros()
     {
-        List<HeroUnitCsObj> infos = GameMgr.instance.functionType == FunctionType.CROSS_CITY
-            ? new List<HeroUnitCsObj>(CSGameDataMgr.arenaInterServiceData.ourPlayerData.heroGroups)
-            : CSGameDataMgr.heroData.GetHeroInfos();
         ProvingGroundsHeroDataCSObj[] picked = GameMgr.instance.functionType == FunctionType.PROVING_GROUNDS
             ? CSGameDataMgr.provingGroundData.data.heroRealInfo : null;
-        if (picked != null)
-            infos = new List<HeroUnitCsObj>(System.Array.ConvertAll(picked, p => p.heroUnitCsObj));
+        List<HeroUnitCsObj> infos = picked != null
+            ? new List<HeroUnitCsObj>(System.Array.ConvertAll(picked, p => p.heroUnitCsObj))
+            : GameMgr.instance.functionType == FunctionType.CROSS_CITY
+            ? new List<HeroUnitCsObj>(CSGameDataMgr.arenaInterServiceData.ourPlayerData.heroGroups)
+            : CSGameDataMgr.heroData.GetHeroInfos();
         for (int i = 0; i < infos.Count; i++)
         {
             Hero hero = new Hero((int)infos[i].id);
