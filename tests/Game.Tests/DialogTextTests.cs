@@ -16,10 +16,7 @@ click ""UI Root/DialogFace(Clone)/Btn_go/OKBtn_sp""
 wait 1
 show ""UI Root/VipFace(Clone)/Obj_recharge_go/Obj_recharge_go0/Label_rmb""
 ");
-        Assert.Contains("content_txt label=\"Not enough gold. Recharge?\"\n  Btn_go\n    OKBtn_sp sprite=\"axgan_zonghong\"\n      OKLabel_txt label=\"Yes\"\n", run.Output);
-        Assert.Contains("CancelLabel_txt label=\"Cancel\"", run.Output);
-        Assert.Contains("Label_rmb label=\"25 yuan\"", run.Output);
-        Assert.DoesNotContain("error:", run.Output);
-        Assert.False(run.Log.Contains("Exception"), run.Log);
+        AssertShown(run, "content_txt label=\"Not enough gold. Recharge?\"\n  Btn_go\n    OKBtn_sp sprite=\"axgan_zonghong\"\n      OKLabel_txt label=\"Yes\"\n",
+            "CancelLabel_txt label=\"Cancel\"", "Label_rmb label=\"25 yuan\"");
     }
 }
