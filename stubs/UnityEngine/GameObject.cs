@@ -159,6 +159,10 @@ namespace UnityEngine
         internal Component[] GetComponentsInChildren(Type type, bool includeInactive)
         {
             List<Component> list = new List<Component>();
+            // A placeholder's slots stand for the prefab's widgets that the code collects: each grows the component.
+            if (placeholder && SceneManagement.SceneManager.slots.ContainsKey(name))
+                foreach (Transform slot in ownTransform.ChildList())
+                    if (slot.gameObject.placeholder) slot.gameObject.GetComponent(type);
             Collect(ownTransform, type, includeInactive, list);
             return list.ToArray();
         }

@@ -117,6 +117,10 @@ namespace UnityEngine
                         || SceneManagement.SceneManager.slots.TryGetValue(t.gameObject.name.Replace("(Clone)", "") + "/" + part, out slots))
                         for (int i = 0; i < slots; i++)
                             new GameObject(part + i, t.gameObject.inScene) { placeholder = true }.transform.SetParent(next, false);
+                    string[] names;
+                    if (SceneManagement.SceneManager.named.TryGetValue(part, out names))
+                        foreach (string child in names)
+                            new GameObject(child, t.gameObject.inScene) { placeholder = true }.transform.SetParent(next, false);
                 }
                 if (next == null) return null;
                 t = next;

@@ -23,8 +23,21 @@ namespace UnityEngine.SceneManagement
         // Trophies_go the four item slots whose icons pop in one by one (WinFaceView); the peak trial's ready screen a
         // fourth team a side (PeakTrialReadyFaceMdt.OnInit: sixteen places, four to a team); the daily challenge's reward
         // grid, its stage list (a key "list_pn/Grid_grd") and its result screen's grid an entry for each of a chapter's
-        // three stages and rewards (DailyDekaronFaceMdt, DailyDekaronInofFaceMdt, DailyFinishFaceMdt).
-        internal static readonly System.Collections.Generic.Dictionary<string, int> slots = new System.Collections.Generic.Dictionary<string, int> { { "Heros", 4 }, { "Obj_recharge_go", 10 }, { "choicePage_go", 5 }, { "Obj_Equipment_go", 6 }, { "BattleHeroGrid_go", 6 }, { "Obj_box_list", 7 }, { "BoxRewardsFace/Grid_grd", 3 }, { "Grid_hero_list", 4 }, { "Grid_enemy_list", 4 }, { "EquipArtsBook_go", 4 }, { "LeftGroup01_go", 4 }, { "LeftGroup02_go", 4 }, { "LeftGroup03_go", 4 }, { "RightGroup01_go", 4 }, { "RightGroup02_go", 4 }, { "RightGroup03_go", 4 }, { "Obj_rewards/Grid_reward_grd", 3 }, { "Trophies_go", 4 }, { "LeftGroup04_go", 4 }, { "RightGroup04_go", 4 }, { "Grid_gold_reward_grd", 3 }, { "list_pn/Grid_grd", 3 }, { "DailyFinishFace/Grid_grd", 3 } };
+        // three stages and rewards (DailyDekaronFaceMdt, DailyDekaronInofFaceMdt, DailyFinishFaceMdt); the camp fight's
+        // opponents, two a city (CampFightMyFightFaceMdt), its three bonuses a kind (CampFightAddAttributeFaceMdt), a
+        // rank a camp (CampFightRankingFaceMdt), a row a hero place on its ready screen (CampFightingReadyFaceMdt), and
+        // two rewards of its finish and of each reward row (CampFightFinishFaceMdt, CFScoreRankingItem, CFWinRankingItem); the
+        // cross-server 5v5's fight screen five heroes of the opponent's team (CrossArena5V5FightingFaceMdt), its line-up
+        // five places a team (CrossArena5V5EmbattleFaceMdt), its fight record ten rows of the group, above and below
+        // (CrossArena5V5FightRecordFaceMdt), and its help a row for each of the three day and week rewards
+        // (CrossArena5V5HelpFaceMdt), each reward row its five icons and counts and each record row its ten marks, which
+        // they collect as the slots' widgets (GetComponentsInChildren).
+        internal static readonly System.Collections.Generic.Dictionary<string, int> slots = new System.Collections.Generic.Dictionary<string, int> { { "Heros", 4 }, { "Obj_recharge_go", 10 }, { "choicePage_go", 5 }, { "Obj_Equipment_go", 6 }, { "BattleHeroGrid_go", 6 }, { "Obj_box_list", 7 }, { "BoxRewardsFace/Grid_grd", 3 }, { "Grid_hero_list", 4 }, { "Grid_enemy_list", 4 }, { "EquipArtsBook_go", 4 }, { "LeftGroup01_go", 4 }, { "LeftGroup02_go", 4 }, { "LeftGroup03_go", 4 }, { "RightGroup01_go", 4 }, { "RightGroup02_go", 4 }, { "RightGroup03_go", 4 }, { "Obj_rewards/Grid_reward_grd", 3 }, { "Trophies_go", 4 }, { "LeftGroup04_go", 4 }, { "RightGroup04_go", 4 }, { "Grid_gold_reward_grd", 3 }, { "list_pn/Grid_grd", 3 }, { "DailyFinishFace/Grid_grd", 3 }, { "Grid_enemyList_grd", 2 }, { "Grid_buyAtt_grd", 3 }, { "Grid_cityRewards_grd", 4 }, { "Grid_winPoint_grd", 4 }, { "Grid_team_list", 4 }, { "CampFightFinishFace/Grid_grd", 2 }, { "CFScoreRankingItem/Grid_list", 2 }, { "CFWinRankingItem/Grid_list", 2 }, { "EnemyGroup_go", 5 }, { "OneGroup_go", 5 }, { "TwoGroup_go", 5 }, { "GroupInfoUp_go", 10 }, { "GroupInfo_go", 10 }, { "DayReward_go", 3 }, { "WeenReward_go", 3 }, { "RewardPropIconGo", 5 }, { "RewardPropNumGo", 5 }, { "DownStateGo", 10 }, { "UpStateGo", 10 } };
+
+        // The placeholder prefab objects whose children the code tells apart by name, with the names that the prefab gives
+        // them: the camp fight's map holds a button for each of its five cities (CampFightMainFaceMdt.UICFCityInfo), and its
+        // sign-up screen a button for each city and for each of the three ways to sign (CampFightSignCityFaceMdt).
+        internal static readonly System.Collections.Generic.Dictionary<string, string[]> named = new System.Collections.Generic.Dictionary<string, string[]> { { "Obj_citys_list", new[] { "Button_luoYang", "Button_changAn", "Button_xuChang", "Button_chengDu", "Button_jianYe" } }, { "Grid_city_list", new[] { "Button_city_luoyang", "Button_city_yecheng", "Button_city_xuchang", "Button_city_chengdu", "Button_city_jianye" } }, { "Grid_sign_list", new[] { "Button_selete_sign_import", "Button_selete_sign_normal", "Button_selete_sign_giveup" } } };
 
         // The placeholder objects that the code tells apart by depth, with the z that the prefab gives them: the hall of
         // fame's ring of seven masters stands with slots 1, 2 and 7 before its divider and the others behind it
