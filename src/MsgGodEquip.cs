@@ -248,6 +248,7 @@ public class MsgGodEquip
             Response10413 msgBody = (Response10413)serverMsg.msgBody;
             GodEquipUnit data = ALDAREX.GameDataMgr.godEquipData.GetGodEquipUnitByHeroID(_request.heroID);
             data.starLv = (int)msgBody.heavenStars;
+            data.UpdateData();
             ZEventCenter.DispatchEvent(new ZEvent("GOD_UPSTAR_OPERATING"));
         }
         ZEventCenter.DispatchEvent(new ZEvent("GOD_UPSTAR_OPENWINDOW", serverMsg.code == 0, serverMsg.hasMsgbody));
@@ -283,6 +284,7 @@ public class MsgGodEquip
             GodEquipUnit data = ALDAREX.GameDataMgr.godEquipData.GetGodEquipUnitByHeroID(_request.heroID);
             data.advanceLv = (int)msgBody.advanceLv;
             data.nowLuckyNum = (int)msgBody.advanceExp;
+            data.UpdateData();
             addExp = msgBody.addExp;
             advanceExp = msgBody.advanceExp;
             // One-key mode reports the total cost. Item 4000002 goes to the gold count and any
