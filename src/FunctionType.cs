@@ -79,13 +79,16 @@ public enum FunctionType
 	// The exit of a Kruunu fight goes back to the Kruunu screen under this name.
 	GoldCoast = Kruunu,
 	FriendBoss = 71,
-	ShiliChallenge = 72,
+	// The long-lived bosses' checkpoints (the union dungeon's, the harem's): the boss's head bar
+	// (WorldBossHeadItem) and the union boss's death tip (ShiliFubenData) read them as big type 13.
+	ShiliChallenge = Function_Type_Daily,
 	Cart = 73,
 	PvpFightingForLands = 74,
 	PVP = 75,
 	RESCUE_HERO = 76,
 	FRIEND_LOSE_HERO = FriendBoss,
-	WAIWUBOSS = 78,
+	// The same checkpoints: their entry, win and finish read them under these names.
+	WAIWUBOSS = ShiliChallenge,
 	PEAKTRIAL = 79,
 	SHILI_FUBEN = 80,
 	DEMON = 81,
@@ -100,7 +103,7 @@ public enum FunctionType
 	GuoJiaZhanChangA = 90,
 	GuoJiaZhanChangC = 91,
 	GuoJiaZhanChangD = 92,
-	UNION_BOSS = 93,
+	UNION_BOSS = ShiliChallenge,
 	PASSIVE_PK = 94,
 	FIRST_COUNTRYMAP = 95,
 	MULTIACTIVITY = 96,

@@ -672,7 +672,10 @@ public enum FunctionFightType
 	FFT_ExploreLand,
 	FFT_HamemBoss,
 	FFT_ShiLiBoss,
-	FFT_Boss
+	// The boss result screen's kinds, as the level passes them (LevelMgr.OpenWinFace): the friend boss
+	// and the union dungeon's boss.
+	FFT_Boss = 8,
+	FFT_shili = 10
 }
 
 public enum GOD_GEMSTONE_TYPE

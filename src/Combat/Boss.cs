@@ -5,6 +5,8 @@
 /// </summary>
 public class Boss : CombatEntity
 {
+    public bool headShown;
+
     public Boss(int id) : base(id, EntityEnum.UnitType.Boss)
     {
     }

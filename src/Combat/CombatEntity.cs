@@ -145,7 +145,16 @@ public class CombatEntity
         ZEventCenter.DispatchEvent(new ZEvent("COMBATHURT", atker.id, atker is Hero, damage));
         ZEventCenter.DispatchEvent(new ZEvent("COMBATBEHURT", id, isHero, damage));
         if (this is Boss)
+        {
+            // The fight screen shows the boss's head bar from the first hit that it sees.
+            Boss boss = (Boss)this;
+            if (!boss.headShown && ALDAREX.UIMgr.isOpenFace(PanelID.CombatFace))
+            {
+                boss.headShown = true;
+                ZEventCenter.DispatchEvent(new ZEvent("ATK_BOSS", boss));
+            }
             NpcMgr.instance._BossConsumeHp += damage;
+        }
         if (hp > 0)
             return;
         fightCtrl.BreakSkill(true);

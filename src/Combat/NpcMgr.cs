@@ -22,7 +22,7 @@ public class NpcMgr
     /// opponent: its heroes, or the monsters of a robot; a cross-server fight (CROSS_CITY) against the round's heroes
     /// of the other side of its data; the proving grounds against the tower's robots still standing, with the hp they
     /// kept (a percentage; 0 before they are first fought); a friend boss's fight (FriendBoss) against the chosen boss,
-    /// with the hp it has left.
+    /// with the hp it has left; the union dungeon's boss (ShiliChallenge) with the hp its union has left.
     /// </summary>
     public void CreateNpcs(JSCCheckpointCfg checkPoint)
     {
@@ -47,6 +47,16 @@ public class NpcMgr
         if (monsterIds.Length == 0 && (FunctionType)checkPoint.bigType == FunctionType.FriendBoss)
         {
             BossUnitCsObj unit = CSGameDataMgr.bossData.data;
+            Boss boss = new Boss((int)unit.monsterID);
+            boss.SetNumbers(CfgMgr.Instance.GetMonstersCfg((int)unit.monsterID));
+            boss.maxHp = unit.maxHp;
+            boss.hp = unit.hp;
+            AddNpc(boss);
+            return;
+        }
+        if (monsterIds.Length == 0 && (FunctionType)checkPoint.bigType == FunctionType.ShiliChallenge)
+        {
+            ShiliBossUnitCsObj unit = CSGameDataMgr.shiliBossData.data;
             Boss boss = new Boss((int)unit.monsterID);
             boss.SetNumbers(CfgMgr.Instance.GetMonstersCfg((int)unit.monsterID));
             boss.maxHp = unit.maxHp;

@@ -94,7 +94,7 @@ namespace UI
 				// made a percentage by the code itself.
 				view.Label_preHurt_txt.text = EString.EFormat("({0})", JSUtil.GetPercent((1f * NpcMgr.instance._BossConsumeHp) / boss.maxHp, 2));
 			}
-			else if (type == (int)FunctionFightType.FFT_ShiLiBoss)
+			else if (type == (int)FunctionFightType.FFT_shili)
 			{
 				view.Label_hurt_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.haremData.LongToString(ALDAREX.GameDataMgr.shiliFubenData._curBoss.causeHurt));
 				var percent = ((float)ALDAREX.GameDataMgr.shiliFubenData._curBoss.causeHurt / (float)ALDAREX.GameDataMgr.shiliFubenData._curBoss.bossMaxHp) * 100;
