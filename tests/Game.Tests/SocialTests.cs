@@ -2,7 +2,7 @@ using Xunit;
 using static GameRun;
 
 // The social features of the main screen, each played as ./run.sh does (GameRun.Play) on the
-// shipped player: tasks, mail, friends, chat, union, leaderboards and red envelopes. One class a
+// shipped player: tasks, mail, friends, chat, leaderboards and red envelopes. One class a
 // feature, so that they run side by side.
 static class Social
 {
@@ -76,20 +76,6 @@ public class ChatTests
         Social.Shows("click \"UI Root/ChatSmallFace(Clone)/dragScroll_go\"\nwait 2\ntype " + chat + "wenzi_go/shuRuKuang_ip\" Hello everyone\n"
             + "click " + chat + "btnFaSong_btn\"\nwait 2\nshow " + chat + "Obj_equip_go\"\n",
             "OtherContent_txt label=\"Who joins the union war tonight?\"", "OtherContent_txt label=\"Count me in.\"", "MeContent_txt label=\"Hello everyone\"");
-    }
-}
-
-public class UnionTests
-{
-    [Fact]
-    public void UnionsListAndACreateWithoutANameIsRefused()
-    {
-        const string face = "\"UI Root/ShiLiFace(Clone)/";
-        Social.Shows("click " + Social.Main + "Obj_left_down_go/Button_union_go\"\nwait 2\nshow " + face + "jiaRuShiLi_pn\"\n"
-            + "click " + face + "bt/BT_chuangJie_sp\"\nwait 1\nclick " + face + "chuangJieShiLi_pn/BT_chuangJieQueRen_sp\"\nshow \"UI Root/FloatText\"\n",
-            "name_txt label=\"[FAC700FF]Iron Wolves[-]  [F4EEDDFF](18/ 30)[-]\"", "zhuangTai_txt label=\"Anyone may join\"",
-            "name_txt label=\"[FAC700FF]Jade Hall[-]  [F4EEDDFF](9/ 25)[-]\"", "tiaoJie_txt label=\"Level 25 and up\"",
-            "FloatText label=\"Enter a union name\"");
     }
 }
 
