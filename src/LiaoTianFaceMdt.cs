@@ -186,6 +186,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
         UIEventListener.Get(view.btnGuanBi_sp.gameObject).onClick = OnClickCloseFace;//点击空白处关闭
 
         UIEventListener.Get(view.btnFaSong_btn.gameObject).onClick = OnClickSend;
+        UIEventListener.Get(view.btnBiaoQing_sp.gameObject).onClick = BiaoQingClick;
         UIEventListener.Get(view.btnShiJian_sp.gameObject).onClick = OnClickTog;
         UIEventListener.Get(view.btnSiLiao_sp.gameObject).onClick = OnClickTog;
         UIEventListener.Get(view.btnXiTong_sp.gameObject).onClick = OnClickTog;
