@@ -35,9 +35,17 @@ public class UIWidget : UIRect
     // The main screen's popups, which its prefab holds folded (a placeholder's widgets start shown).
     static readonly string[] folded = { "Sprite_train_sp", "Sprite_more_sp", "Sprite_MergeServer_sp" };
 
+    // The texts that a prefab's labels hold: the login screen's line with the links to its terms.
+    static readonly System.Collections.Generic.Dictionary<string, string> prefabTexts = new System.Collections.Generic.Dictionary<string, string>
+    {
+        { "UserAgreement_PrivacyPolicy_txt", "I agree to the [url=ua]user agreement[/url] and the [url=pp]privacy policy[/url]" },
+    };
+
     void Awake()
     {
         if (gameObject.placeholder && System.Array.IndexOf(folded, gameObject.name) >= 0) mColor.a = 0f;
+        string prefabText;
+        if (gameObject.placeholder && this is UILabel && prefabTexts.TryGetValue(gameObject.name, out prefabText)) ((UILabel)this).text = prefabText;
     }
 
     public Color color
