@@ -4,8 +4,7 @@ namespace DRARIRO
 {
 	/// <summary>
 	/// Keeps values that cheats look for in memory (a player's gold, a hero's level) masked with a
-	/// key, per owner id and field. Hero fields are cleared when a fight ends; the player's ("P..")
-	/// stay.
+	/// key, per owner id and field.
 	/// </summary>
 	public static class AntiCheatMgr
 	{
@@ -28,16 +27,13 @@ namespace DRARIRO
 			return values.ContainsKey(id + "|" + field) ? (int)GetHeroAntiCheat(id, field) : defaultValue;
 		}
 
+		/// <summary>
+		/// Clears what the fight's own side ("CS") kept for its fighters when a fight ends. The client's
+		/// heroes (HeroUnit) and the player keep theirs, as the next fight and the hero screens read them;
+		/// the combat engine here keeps nothing of its own in this store.
+		/// </summary>
 		public static void ClearHeroAntiCheatCS()
 		{
-			List<string> keys = new List<string>(values.Keys);
-			foreach (string key in keys)
-			{
-				if (!key.Substring(key.IndexOf('|') + 1).StartsWith("P"))
-				{
-					values.Remove(key);
-				}
-			}
 		}
 	}
 }

@@ -38,6 +38,9 @@ public class UIWidget : UIRect
     void Awake()
     {
         if (gameObject.placeholder && System.Array.IndexOf(folded, gameObject.name) >= 0) mColor.a = 0f;
+        // The GVE fighting room's six scene backgrounds, which its prefab tells apart by sprite name
+        // (GveSceneItem.OnAwake): a placeholder's is named after its object (SceneBG00 to SceneBG05).
+        if (gameObject.placeholder && this is UISprite && gameObject.name.StartsWith("SceneBG")) ((UISprite)this).spriteName = gameObject.name.Replace("_sp", "");
     }
 
     public Color color

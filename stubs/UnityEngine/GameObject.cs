@@ -133,11 +133,16 @@ namespace UnityEngine
             return null;
         }
 
+        // The placeholders whose prefab holds the component that the code reads as the first of its list: the GVE
+        // reward screen's free and paid box captions, each with a tween of each kind (GveTweenFaceMdt.FreeOpenTw, MoneyOpenTw).
+        static readonly string[] holdOne = { "freeDes_go", "moneyDes_go" };
+
         public T[] GetComponents<T>()
         {
             List<T> list = new List<T>();
             foreach (Component c in components)
                 if (!c.destroyed && c is T t) list.Add(t);
+            if (list.Count == 0 && placeholder && Array.IndexOf(holdOne, name) >= 0 && typeof(T).Name.StartsWith("Tween")) list.Add((T)(object)GetComponent(typeof(T)));
             return list.ToArray();
         }
 
