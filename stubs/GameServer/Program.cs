@@ -7,7 +7,8 @@
 //   {"id":N,"code":C,"body":{...}} from DIR/R.json, a file of the form
 //   {"code":0,"body":{...},"push":[{"route":"...","body":{...}}]} (every key may be left out), or
 //   with code 0 and body {} where there is no such file; DIR/R.NAME=VALUE.json, where there is one for
-//   a field NAME of the request's body holding VALUE, comes first. Then each push of the file is sent as
+//   a field NAME of the request's body holding VALUE, comes first, and DIR/R.first.json, where there is
+//   one, answers the first request on R. Then each push of the file is sent as
 //   {"route":"...","body":{...}}. A notify (no id) gets no answer, only the pushes. A string "$NAME"
 //   in a reply or push stands for the field NAME of the request's body, as a server echoes it.
 // HTTP: GET or POST /PATH is answered with the file DIR/PATH, or, where that is no file and the
@@ -75,11 +76,20 @@ static class Program
 		}
 	}
 
+	static readonly System.Collections.Generic.HashSet<string> asked = new System.Collections.Generic.HashSet<string> ();
+
 	static void Answer (JsonObject msg, StreamWriter writer)
 	{
 		string route = (string)msg ["route"];
 		Console.WriteLine ("request " + route + " " + (msg ["body"] == null ? "{}" : msg ["body"].ToJsonString ()));
 		string path = Path.Combine (folder, route + ".json");
+		// The first request on a route, where the folder has R.first.json, is answered with it: what a server
+		// tells once (a week's summary), and then no more.
+		lock (asked) {
+			if (asked.Add (route) && File.Exists (Path.Combine (folder, route + ".first.json"))) {
+				path = Path.Combine (folder, route + ".first.json");
+			}
+		}
 		// A reply for one value of a request's field, R.NAME=VALUE.json, answers that request in place of R.json.
 		if (msg ["body"] is JsonObject body) {
 			foreach (var pair in body) {
