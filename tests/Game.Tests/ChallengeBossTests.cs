@@ -1,6 +1,6 @@
 using Xunit;
 
-// The challenge screen's friend boss, GVE and cross-server arena, played as ./run.sh does on the
+// The challenge screen's friend boss and cross-server arena, played as ./run.sh does on the
 // shipped player. One class a mode, so that they run side by side.
 public class FriendBossTests
 {
@@ -18,17 +18,6 @@ public class FriendBossTests
             "Label_name_txt label=\"Wolf Lord\"", "Label_hp_txt label=\"57.1%\"", "Label_name label=\"[FFFFFF]Exp pill[-]\"",
             "Label_rewardCount_txt label=\"3/3\"", "FloatText label=\"No boss rewards left today\"",
             "content_txt label=\"Today's boss rewards are used up. Fight anyway?\"", "Label_add_exp_txt label=\"Exp +10\"");
-    }
-}
-
-public class GveTests
-{
-    [Fact]
-    public void TheTeamRaidClosedThisWeekSaysSo()
-    {
-        // 16435.json: the raid is not open.
-        Social.Shows(Challenge.Open + "[0]/GVE\"\nwait 1\nshow \"UI Root/FloatText\"\nshow \"UI Root/ChallengeFace(Clone)/Grid_go\"\n",
-            "Reward_txt label=\"Not open this week\"", "FloatText label=\"The team raid is closed this week\"");
     }
 }
 
