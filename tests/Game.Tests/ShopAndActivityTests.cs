@@ -87,9 +87,9 @@ public class ShopAndActivityTests
     {
         string output = Played("click " + Top1 + "Button_dailyGift_go\"\nwait 2\nshow \"UI Root/VipFace(Clone)/VIPIcon_pn\"\n");
         Assert.Contains("Label_reward label=\"Stamina pack\"", output);
-        Assert.Contains("Label_buy_count label=\"Bought 0/1 today\"", output);
+        Assert.Contains("Label_buy_count label=\"0/1\"", output);
         Assert.Contains("Label_reward label=\"Recruit pack\"", output);
-        Assert.Contains("Label_buy_count label=\"Bought 1/1 today\"", output);
+        Assert.Contains("Label_buy_count label=\"1/1\"", output);
     }
 
     [Fact]
