@@ -101,7 +101,7 @@ public enum FunctionType
 	GuoJiaZhanChangC = 91,
 	GuoJiaZhanChangD = 92,
 	UNION_BOSS = 93,
-	PASSIVE_PK = 94,
+	PASSIVE_PK = FriendBoss,
 	FIRST_COUNTRYMAP = 95,
 	MULTIACTIVITY = 96,
 	MASSACREBOSS = 97,

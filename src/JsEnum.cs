@@ -671,8 +671,8 @@ public enum FunctionFightType
 	FFT_DailyEndless,
 	FFT_ExploreLand,
 	FFT_HamemBoss,
-	FFT_ShiLiBoss,
-	FFT_Boss
+	FFT_ShiLiBoss = 10,
+	FFT_Boss = 8
 }
 
 public enum GOD_GEMSTONE_TYPE

@@ -340,11 +340,11 @@ public class MsgArenaInterService
 							{
 								if (ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas[i].heroGroups[(int)Fighting.team - 1].ContainsKey(Fighting.heroID))
 								{
-									ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas[i].heroGroups[(int)Fighting.team - 1][Fighting.heroID] = new AISHeroInfo(Fighting.heroID, null, Fighting);
+									ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas[i].heroGroups[(int)Fighting.team - 1][Fighting.heroID] = new AISHeroInfo(Fighting.heroID, new HeroUnit((uint)Fighting.heroID), Fighting);
 								}
 								else
 								{
-									ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas[i].heroGroups[(int)Fighting.team - 1].Add(Fighting.heroID, new AISHeroInfo(Fighting.heroID, null, Fighting));
+									ALDAREX.GameDataMgr.arenaInterServiceData.enemyPlayerGroupDatas[i].heroGroups[(int)Fighting.team - 1].Add(Fighting.heroID, new AISHeroInfo(Fighting.heroID, new HeroUnit((uint)Fighting.heroID), Fighting));
 								}
 							}
 						}

@@ -160,6 +160,8 @@ public class GameMgr : IZUpdate
     private void Over(bool isWin)
     {
         isOver = true;
+        ZEventCenter.DispatchEvent(new ZEvent("BATTLE_HEROHPORMP_DATA", Standing(HeroMgr.instance.GetAllHero()),
+            Standing(NpcMgr.instance.GetAllMonsters()), isWin));
         if (!isWin)
         {
             ZEventCenter.DispatchEvent(new ZEvent("GAMELOST"));
@@ -178,6 +180,15 @@ public class GameMgr : IZUpdate
             ZEventCenter.DispatchEvent(new ZEvent("GAMEWIN", data));
             ZEventCenter.DispatchEvent(new ZEvent("OPEN_FINISH_PANLE"));
         }
+    }
+
+    /// <summary>
+    /// The fighters still standing, a line each: id_hpPercent_angerPercent_hp_mp.
+    /// </summary>
+    private static string Standing(List<CombatEntity> fighters)
+    {
+        return string.Join("\n", fighters.ConvertAll(f => EString.EFormat("{0}_{1}_{2}_{3}_{4}", f.id,
+            Mathf.CeilToInt(f.hp * 100 / f.maxHp), f.maxRage > 0 ? (int)(f.rage * 100 / f.maxRage) : 0, (int)f.hp, (int)f.rage)));
     }
 
     public void EnterPublicCD(float waittime)
