@@ -24,6 +24,8 @@ namespace ZMG
 					GameObject go = new GameObject("UI Root");
 					Object.DontDestroyOnLoad(go);
 					root = go.transform;
+					// As NGUI's UI root: a layout 1080 high fills the camera's two units of height.
+					root.localScale = Vector3.one * (2f / 1080);
 					// The UI camera stands on the root, above every screen, as the screens look for it among their
 					// parents; its child "Camera" holds the main city's UI.
 					new GameObject("Camera").transform.parent = root;

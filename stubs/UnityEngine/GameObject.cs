@@ -10,6 +10,8 @@ namespace UnityEngine
         internal bool activeFlag = true;
         internal bool inScene;
         internal bool placeholder;
+        // One of the slots that a placeholder grows (stubs' SceneManager.slots).
+        internal bool slot;
         internal bool dontDestroyOnLoad;
         readonly Transform ownTransform;
 
@@ -138,13 +140,23 @@ namespace UnityEngine
             List<T> list = new List<T>();
             foreach (Component c in components)
                 if (!c.destroyed && c is T t) list.Add(t);
+            // A prefab chains its tweens of a kind (there and back): a placeholder that holds none grows two.
+            if (list.Count == 0 && placeholder && !typeof(T).IsAbstract && IsTween(typeof(T)))
+                for (int i = 0; i < 2; i++) list.Add((T)(object)AddComponent(typeof(T)));
             return list.ToArray();
+        }
+
+        static bool IsTween(Type type)
+        {
+            for (Type t = type; t != null; t = t.BaseType)
+                if (t.Name == "UITweener") return true;
+            return false;
         }
 
         // A placeholder that holds none grows it on itself, as GetComponent does.
         public T GetComponentInChildren<T>()
         {
-            foreach (T t in GetComponentsInChildren<T>(false)) return t;
+            foreach (Component c in GetComponentsInChildren(typeof(T), false)) return (T)(object)c;
             // A placeholder stands for a prefab whose children are not here: it grows the component itself.
             return placeholder ? (T)(object)GetComponent(typeof(T)) : default(T);
         }
@@ -153,6 +165,10 @@ namespace UnityEngine
         {
             List<T> list = new List<T>();
             foreach (Component c in GetComponentsInChildren(typeof(T), includeInactive)) list.Add((T)(object)c);
+            // A placeholder with slots (a prefab's row of digits or icons) grows the kind on each of them.
+            if (list.Count == 0 && placeholder)
+                foreach (Transform child in ownTransform.ChildList())
+                    if (child.gameObject.slot && child.gameObject.activeSelf) list.Add((T)(object)child.gameObject.GetComponent(typeof(T)));
             return list.ToArray();
         }
 
@@ -234,6 +250,7 @@ namespace UnityEngine
                 {
                     GameObject slot = new GameObject(name + i, true);
                     slot.placeholder = true;
+                    slot.slot = true;
                     slot.transform.SetParent(grown.transform, false);
                 }
             return grown;

@@ -116,7 +116,7 @@ namespace UnityEngine
                     if (SceneManagement.SceneManager.slots.TryGetValue(part, out slots)
                         || SceneManagement.SceneManager.slots.TryGetValue(t.gameObject.name.Replace("(Clone)", "") + "/" + part, out slots))
                         for (int i = 0; i < slots; i++)
-                            new GameObject(part + i, t.gameObject.inScene) { placeholder = true }.transform.SetParent(next, false);
+                            new GameObject(part + i, t.gameObject.inScene) { placeholder = true, slot = true }.transform.SetParent(next, false);
                 }
                 if (next == null) return null;
                 t = next;
