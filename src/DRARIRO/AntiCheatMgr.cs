@@ -4,8 +4,7 @@ namespace DRARIRO
 {
 	/// <summary>
 	/// Keeps values that cheats look for in memory (a player's gold, a hero's level) masked with a
-	/// key, per owner id and field. Hero fields are cleared when a fight ends; the player's ("P..")
-	/// stay.
+	/// key, per owner id and field.
 	/// </summary>
 	public static class AntiCheatMgr
 	{
@@ -28,16 +27,12 @@ namespace DRARIRO
 			return values.ContainsKey(id + "|" + field) ? (int)GetHeroAntiCheat(id, field) : defaultValue;
 		}
 
+		/// <summary>
+		/// Clears the combat side's (CS) values when a fight ends. The combat engine keeps none here: the
+		/// game's heroes and player keep theirs, so the main city's plates show each hero's level after a fight.
+		/// </summary>
 		public static void ClearHeroAntiCheatCS()
 		{
-			List<string> keys = new List<string>(values.Keys);
-			foreach (string key in keys)
-			{
-				if (!key.Substring(key.IndexOf('|') + 1).StartsWith("P"))
-				{
-					values.Remove(key);
-				}
-			}
 		}
 	}
 }
