@@ -92,6 +92,8 @@ public static class GameRun
     /// names the game port it got), changed by edit where it is given, writes settings (PlayerPrefs)
     /// pointing at it, and hands the folder that holds them to play.
     /// </summary>
+    [ThreadStatic] static string serverLog;
+
     static void WithServer(Action<string> edit, Action<string> play)
     {
         string folder = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
@@ -120,6 +122,7 @@ public static class GameRun
         {
             server.Kill();
             server.WaitForExit();
+            serverLog = server.StandardOutput.ReadToEnd();
             Directory.Delete(folder, true);
         }
     }
@@ -183,6 +186,8 @@ wait 1
     {
         public string Output;
         public string Log;
+        /// <summary>The server stand-in's log: a line a request ("request ROUTE BODY").</summary>
+        public string Server;
     }
 
     /// <summary>
@@ -208,6 +213,7 @@ wait 1
                 played = new Played { Output = output.Result, Log = log.Result };
             }
         });
+        played.Server = serverLog;
         return played;
     }
 

@@ -45,8 +45,11 @@ public class PlayerTests
 
             name.value = "Guan";
             Click("PlayerChangeNameFace(Clone)/ok_btn");
+            // Over player info the top bar shows its back button (player info goes back to the main screen), and the
+            // head again once player info closes.
+            Assert.True(FramesUntil(() => Label("PlayerFace(Clone)/Label_name_txt") == "Guan"));
+            Click("PlayerFace(Clone)/Button_close_go");
             Assert.True(FramesUntil(() => Label(Head + "PlayerNameLabel_txt") == "Guan"));
-            Assert.Equal("Guan", Label("PlayerFace(Clone)/Label_name_txt"));
             Assert.False(ALDAREX.UIMgr.isOpenFace(PanelID.PlayerChangeNameFace));
         });
     }
@@ -67,9 +70,11 @@ public class PlayerTests
             Click("PlayerChangeHeadIconFace(Clone)/Toggle1_pn/Toggle_Huo_tog");
             Assert.Equal("General", Label("PlayerChangeHeadIconFace(Clone)/else_go/name_txt"));
             Click("PlayerChangeHeadIconFace(Clone)/else_go/use_btn");
-            Assert.True(FramesUntil(() => Find(Head + "PlayerIcon_go/UI_Icon_player(Clone)/Sprite_icon").GetComponent<UISprite>().spriteName == "head_1102"));
-            Assert.Equal(1102u, ALDAREX.GameDataMgr.playerData.Head);
+            Assert.True(FramesUntil(() => ALDAREX.GameDataMgr.playerData.Head == 1102u));
             Assert.Equal("In use", Label("PlayerChangeHeadIconFace(Clone)/else_go/use_btn/usebtntxt_txt"));
+            Click("PlayerChangeHeadIconFace(Clone)/BG/Button_close_go");
+            Click("PlayerFace(Clone)/Button_close_go");
+            Assert.True(FramesUntil(() => Find(Head + "PlayerIcon_go/UI_Icon_player(Clone)/Sprite_icon")?.GetComponent<UISprite>().spriteName == "head_1102"));
         });
     }
 

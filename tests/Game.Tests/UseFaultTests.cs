@@ -1,0 +1,45 @@
+using Xunit;
+using static GameRun;
+
+// Faults seen by use, played as ./run.sh does on the shipped player: one class a point, so that they
+// run side by side.
+public class WayBackTests
+{
+    [Fact]
+    public void BackFromTheVipScreenReturnsToTheScreenItWasOpenedFrom()
+    {
+        const string back = "click \"UI Root/TileFace(Clone)/Obj_left_go/Button_back_go\"\nwait 1\n";
+        AssertShown(Play("click \"UI Root/TileFace(Clone)/Obj_left_go/PlayerHead_go/PlayerIcon_go\"\nwait 1\n"
+            + "click \"UI Root/PlayerFace(Clone)/Button_lookVip_go\"\nwait 1\n" + back + "show \"UI Root/PlayerFace(Clone)/Label_name_txt\"\n"
+            + "click \"UI Root/PlayerFace(Clone)/Button_close_go\"\nwait 1\nclick " + Social.Main + "Obj_right_top1_go/Button_firstRecharge_go\"\nwait 1\n"
+            + "click \"UI Root/OpenNewFirstRecharge(Clone)/buy_sp\"\nwait 1\n" + back + "show \"UI Root/OpenNewFirstRecharge(Clone)/oldprice_txt\"\n"),
+            "Label_name_txt label=\"Tester\"", "oldprice_txt label=\"Recharge 60, day 1\"");
+    }
+}
+
+public class ActivityTabTests
+{
+    [Fact]
+    public void TheTabsAreTheActivitiesWithAPageAndTheOthersKeepTheirButtons()
+    {
+        Played run = Play("show " + Social.Main + "Obj_right_top2_go/Button_MoneyTree_go\"\n"
+            + "click " + Social.Main + "Obj_right_top1_go/Button_action_go\"\nwait 1\nshow \"UI Root/HuoDongFace(Clone)/ToggleObj\"\n");
+        AssertShown(run, "Button_MoneyTree_go\n", "font_txt label=\"Small top-up\"", "font_txt label=\"Month card\"");
+        foreach (string own in new[] { "Holiday", "Money tree", "King fund", "Super gift" })
+            Assert.DoesNotContain("font_txt label=\"" + own + "\"", run.Output);
+    }
+}
+
+public class PlateTests
+{
+    [Fact]
+    public void AfterAFightTheMainCitysPlatesShowTheHeroesLevels()
+    {
+        // An escort rob (14105.json's third cart) and its fight; the escort's screen opens again over the main city.
+        AssertShown(Play("click " + Social.Main + "Obj_right_down_go/Button_pvp_go\"\nwait 1\n"
+            + "click \"UI Root/PvpFace(Clone)/Panel_Item_pn/Grid_go/ChallengeItem(Clone)[1]/biaoche\"\nwait 2\n"
+            + "click \"UI Root/BiaocheMainFace(Clone)/Texture_go/Obj_cartItem3d_go\"\nwait 1\nclick \"UI Root/BiaocheRobFace(Clone)/Button_rob_go\"\nwait 25\n"
+            + "click \"UI Root/BiaocheFinishFace(Clone)/Button_close_go\"\nwait 4\nshow \"UI Root/Camera/MainUI(Clone)\"\n"),
+            "Label_lvAndName label=\"Lv30 [FC1FFF]Blade[-]\"", "Label_lvAndName label=\"Lv27 [00B4FF]Sage[-]\"");
+    }
+}
