@@ -104,7 +104,7 @@ public enum FunctionType
 	GuoJiaZhanChangC = 91,
 	GuoJiaZhanChangD = 92,
 	UNION_BOSS = ShiliChallenge,
-	PASSIVE_PK = 94,
+	PASSIVE_PK = FriendBoss,
 	FIRST_COUNTRYMAP = 95,
 	MULTIACTIVITY = 96,
 	MASSACREBOSS = 97,

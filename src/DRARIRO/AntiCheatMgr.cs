@@ -28,9 +28,9 @@ namespace DRARIRO
 		}
 
 		/// <summary>
-		/// Clears what the fight's own side ("CS") kept for its fighters when a fight ends. The client's
-		/// heroes (HeroUnit) and the player keep theirs, as the next fight and the hero screens read them;
-		/// the combat engine here keeps nothing of its own in this store.
+		/// Clears what the fight's own side ("CS") kept for its fighters when a fight ends. The combat engine
+		/// here keeps nothing of its own in this store: the client's heroes (HeroUnit) and the player keep
+		/// theirs, as the next fight, the hero screens and the main city's plates read them.
 		/// </summary>
 		public static void ClearHeroAntiCheatCS()
 		{

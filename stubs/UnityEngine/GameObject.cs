@@ -10,6 +10,8 @@ namespace UnityEngine
         internal bool activeFlag = true;
         internal bool inScene;
         internal bool placeholder;
+        // One of the slots that a placeholder grows (stubs' SceneManager.slots).
+        internal bool slot;
         internal bool dontDestroyOnLoad;
         readonly Transform ownTransform;
 
@@ -133,17 +135,22 @@ namespace UnityEngine
             return null;
         }
 
-        // The placeholders whose prefab holds the component that the code reads as the first of its list: the GVE
-        // reward screen's free and paid box captions, each with a tween of each kind (GveTweenFaceMdt.FreeOpenTw, MoneyOpenTw).
-        static readonly string[] holdOne = { "freeDes_go", "moneyDes_go" };
-
         public T[] GetComponents<T>()
         {
             List<T> list = new List<T>();
             foreach (Component c in components)
                 if (!c.destroyed && c is T t) list.Add(t);
-            if (list.Count == 0 && placeholder && Array.IndexOf(holdOne, name) >= 0 && typeof(T).Name.StartsWith("Tween")) list.Add((T)(object)GetComponent(typeof(T)));
+            // A prefab chains its tweens of a kind (there and back): a placeholder that holds none grows two.
+            if (list.Count == 0 && placeholder && !typeof(T).IsAbstract && IsTween(typeof(T)))
+                for (int i = 0; i < 2; i++) list.Add((T)(object)AddComponent(typeof(T)));
             return list.ToArray();
+        }
+
+        static bool IsTween(Type type)
+        {
+            for (Type t = type; t != null; t = t.BaseType)
+                if (t.Name == "UITweener") return true;
+            return false;
         }
 
         // A placeholder that holds none grows it on itself, as GetComponent does.
@@ -164,10 +171,11 @@ namespace UnityEngine
         internal Component[] GetComponentsInChildren(Type type, bool includeInactive)
         {
             List<Component> list = new List<Component>();
-            // A placeholder's slots stand for the prefab's widgets that the code collects: each grows the component.
-            if (placeholder && SceneManagement.SceneManager.slots.ContainsKey(name))
+            // A placeholder's slots stand for the prefab's widgets that the code collects (a row of digits or
+            // icons): each grows the component.
+            if (placeholder)
                 foreach (Transform slot in ownTransform.ChildList())
-                    if (slot.gameObject.placeholder) slot.gameObject.GetComponent(type);
+                    if (slot.gameObject.slot) slot.gameObject.GetComponent(type);
             Collect(ownTransform, type, includeInactive, list);
             return list.ToArray();
         }
@@ -243,6 +251,7 @@ namespace UnityEngine
                 {
                     GameObject slot = new GameObject(name + i, true);
                     slot.placeholder = true;
+                    slot.slot = true;
                     slot.transform.SetParent(grown.transform, false);
                 }
             return grown;
