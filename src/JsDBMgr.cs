@@ -46,8 +46,16 @@ public static class JsDBMgr
         string path = Path.Combine(folder, table + ".txt");
         if (File.Exists(path))
         {
-            foreach (string line in File.ReadAllLines(path))
+            string[] lines = File.ReadAllLines(path);
+            for (int n = 0; n < lines.Length; n++)
             {
+                // A row whose line ends in a backslash goes on in the next line, joined by a line
+                // break: a field that holds one (a fate's two-line description).
+                string line = lines[n];
+                while (line.EndsWith("\\") && n + 1 < lines.Length)
+                {
+                    line = line.Substring(0, line.Length - 1) + "\n" + lines[++n];
+                }
                 if (line.Length == 0)
                 {
                     continue;
