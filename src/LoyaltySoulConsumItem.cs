@@ -114,7 +114,8 @@ public class LoyaltySoulConsumItem : ItemBase
             consumIcon.GoodsIcon.SetIcon("daojutubiao_renyizhonghun");
             if (IsOK)
             {
-                consumIcon.GoodsIcon.SetNormalColor();
+                // A soul's icon has no item row, so it takes no flowing-light frame.
+                consumIcon.GoodsIcon.SetNormalColor(false);
             }
             else
             {
@@ -136,7 +137,7 @@ public class LoyaltySoulConsumItem : ItemBase
             consumIcon.GoodsIcon.InitializeLoyaltySoul(loyaltySoulTypeID, false, true);
             if (isAllow)
             {
-                consumIcon.GoodsIcon.SetNormalColor();
+                consumIcon.GoodsIcon.SetNormalColor(false);
             }
             else
             {
