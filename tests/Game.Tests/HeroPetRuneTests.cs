@@ -1,0 +1,49 @@
+using Xunit;
+
+// The hero, pet and rune jobs of the hero screen, the pet screen and the totem, played as ./run.sh
+// does on the shipped player.
+public class HeroLevelUpTests
+{
+    [Fact]
+    public void LancerBelowThePlayersLevelLevelsUpOnExpPills()
+    {
+        const string panel = "\"UI Root/HeroInfoFace(Clone)/Obj_Right/Sprite_shengji_go";
+        Heroes.Shows("click " + Heroes.Main + "Button_hero_go\"\nwait 1\nclick \"UI Root/HeroFace(Clone)/GridTag/Button_quanbu_go\"\nwait 1\n"
+            + "click \"UI Root/HeroFace(Clone)/Panel_HeroList_pn/Grid_heroList_grd/HeroItem[2]/Obj_offse/SpriteBG\"\nwait 2\n"
+            + "click \"UI Root/HeroInfoFace(Clone)/Obj_Kuangjia/GridTag1_go/Button_shengji_tag_sp\"\nwait 1\nshow " + panel + "/Obj_level\"\n"
+            + "click " + panel + "/Obj_upgrade/Button_one_go\"\nwait 3\nshow " + panel + "\"\n", null,
+            "Label_sjLevel_txt label=\"28\"", "Label_shengjiExp_txt label=\"1500/2800\"",
+            "Label_sjLevel_txt label=\"29\"", "Label_shengjiExp_txt label=\"200/2900\"", "LabelNum label=\"17\"");
+    }
+}
+
+public class PetFeedTests
+{
+    [Fact]
+    public void TheHawkEatsThePetFoodOfTheBag()
+    {
+        const string tab = "\"UI Root/PetUpgrowFace(Clone)/Obj_Right_go/Pet_upLv_tog(Clone)";
+        Heroes.Shows(Heroes.Train + "Button_pet_go\"\nwait 2\n"
+            + "click \"UI Root/PetsFace(Clone)/Panel_petList_pn/Wrap_petList_warp/PetItem_go(Clone)[1]/Obj_offse/SpriteBG\"\nwait 2\n"
+            + "click \"UI Root/PetUpgrowFace(Clone)/Grid_tag_grd/Button_togItem_go[1]\"\nwait 2\nshow " + tab + "\"\n"
+            + "click " + tab + "/Obj_upgrade/Button_one_go\"\nwait 2\nshow " + tab + "\"\n"
+            + "click " + tab + "/Obj_upgrade/Button_one_go\"\nshow \"UI Root/FloatText\"\n", null,
+            "Label_exp_txt label=\"0/500\"", "LabelNum label=\"4\"", "Label_exp_txt label=\"400/500\"", "LabelNum label=\"0\"",
+            "FloatText label=\"No pet food\"");
+    }
+}
+
+public class TotemRuneTests
+{
+    [Fact]
+    public void NoRuneChosenIsRefusedAndTheFangAndClawRunesBreakDownIntoEssence()
+    {
+        const string resolve = "\"UI Root/RuneResolveFace(Clone)/";
+        const string item = "click " + resolve + "itemList_go/itemList_pn/itemList_grd/goList0";
+        Heroes.Shows(Heroes.Train + "Button_Totem_go\"\nwait 3\nclick \"UI Root/TotemFace(Clone)/runeShop_go\"\nwait 2\nclick \"UI Root/RuneShopFace(Clone)/downGo/rune_go\"\nwait 2\n"
+            + "click " + resolve + "resolve_go\"\nshow \"UI Root/FloatText\"\n" + item + "[0]\"\n" + item + "[1]\"\n" + item + "[1]\"\n"
+            + "click " + resolve + "resolve_go\"\nwait 2\nshow \"UI Root/RewardsBaoXiangFace(Clone)/Reward_grd\"\n", null,
+            "FloatText label=\"Choose runes to break down\"", "Label_num label=\"30\"",
+            "Label_name label=\"[5AFF00]Totem essence[-]\"");
+    }
+}
