@@ -10,6 +10,8 @@
 //   press PATH         a finger held down on the object: its OnPress(true)
 //   release PATH       the finger lifted from it: its OnPress(false)
 //   type PATH TEXT     sets the UIInput's value, which fires its change
+//   key NAME           presses the keyboard key (its KeyCode name, e.g. F1) for one frame
+//   mouse N            presses mouse button N (0 left, 1 right, 2 middle) for one frame
 //   wait SECONDS       runs frames for that much game time
 //   quit
 // PATH is the object's names from its root, joined by '/', in double quotes where it holds a space.
@@ -68,6 +70,16 @@ static class Program
 		{
 			if (float.TryParse(path, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) Wait(seconds);
 			else Console.WriteLine("error: wait SECONDS");
+			return;
+		}
+		if (command == "key" || command == "mouse")
+		{
+			KeyCode key;
+			int button;
+			if (command == "key" && Enum.TryParse(path, out key)) Input.PressKey(key);
+			else if (command == "mouse" && int.TryParse(path, out button)) Input.PressMouseButton(button);
+			else Console.WriteLine(command == "key" ? "error: key NAME" : "error: mouse N");
+			Wait(0);
 			return;
 		}
 		if (command == "show" && path == null)

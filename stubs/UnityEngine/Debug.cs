@@ -5,6 +5,10 @@ namespace UnityEngine
 {
     public static class Debug
     {
+        // The player is a development build (the game's developers run it), as Unity's is with
+        // "Development Build" ticked.
+        public static bool isDebugBuild { get { return true; } }
+
         static void Write(string kind, object message)
         {
             Console.Error.WriteLine(kind + (message == null ? "Null" : message.ToString()));

@@ -1,4 +1,5 @@
-// Part of the stand-in for the Unity engine: the screen (nothing is drawn) and input (none comes from a device).
+// Part of the stand-in for the Unity engine: the screen (nothing is drawn) and input (no device: only
+// the keys and mouse buttons that the host presses, stubs/Player's `key` and `mouse`).
 namespace UnityEngine
 {
     public static class Screen
@@ -41,11 +42,31 @@ namespace UnityEngine
             throw new System.ArgumentException("Index out of bounds.");
         }
 
-        public static bool GetKey(KeyCode key) { return false; }
-        public static bool GetKeyDown(KeyCode key) { return false; }
+        // A key or mouse button pressed by the host is down during the next frame only, as a quick
+        // press on a desktop: pressed and released before the frame after.
+        static int pressFrame = -1;
+        static KeyCode pressedKey;
+        static int pressedButton = -1;
+
+        public static void PressKey(KeyCode key)
+        {
+            pressFrame = Time.frameCount;
+            pressedKey = key;
+            pressedButton = -1;
+        }
+
+        public static void PressMouseButton(int button)
+        {
+            pressFrame = Time.frameCount;
+            pressedKey = KeyCode.None;
+            pressedButton = button;
+        }
+
+        public static bool GetKey(KeyCode key) { return GetKeyDown(key); }
+        public static bool GetKeyDown(KeyCode key) { return pressFrame == Time.frameCount && key != KeyCode.None && key == pressedKey; }
         public static bool GetKeyUp(KeyCode key) { return false; }
-        public static bool GetMouseButton(int button) { return false; }
-        public static bool GetMouseButtonDown(int button) { return false; }
+        public static bool GetMouseButton(int button) { return GetMouseButtonDown(button); }
+        public static bool GetMouseButtonDown(int button) { return pressFrame == Time.frameCount && button == pressedButton; }
         public static float GetAxis(string axisName) { return 0f; }
     }
 
