@@ -107,10 +107,9 @@ public class EquipChipInfoFaceMdt : MediatorBase<EquipChipinfoFaceView>
     {
         //根据物品类型
         JSCItemCfg itemCfg = CfgMgr.Instance.GetItemCfg(ALDAREX.GameDataMgr.propData.curPropID);
-        // Equipment and equipment-soul items show their own config. Every other type is treated as
-        // a fragment and shown through its exchange target.
+        // Equipment shows its own config; a fragment is shown through its exchange target.
         prop = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)ALDAREX.GameDataMgr.propData.curPropID, 0);
-        if (itemCfg.type == (int)PROP_TYPE.PT_EQUIP || itemCfg.type == (int)PROP_TYPE.PT_EQUIP_CHIP)//物品类型等于装备或者碎片时
+        if (itemCfg.type == (int)PROP_TYPE.PT_EQUIP)
         {
             propEquipCfg = itemCfg;        
             view.Obj_ChipBar_go.SetActive(false);
