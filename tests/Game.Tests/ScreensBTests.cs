@@ -217,7 +217,7 @@ public class ProvingGroundsScreensTests
     }
 }
 
-public class ArenaScreensTests
+public class ArenaGiftAndBestRankTests
 {
     [Fact]
     public void TheVipGiftsBonusShowsAndAWinsBestRankRewardShowsBackInTheArena()
