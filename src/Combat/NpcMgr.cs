@@ -47,21 +47,13 @@ public class NpcMgr
         if (monsterIds.Length == 0 && (FunctionType)checkPoint.bigType == FunctionType.FriendBoss)
         {
             BossUnitCsObj unit = CSGameDataMgr.bossData.data;
-            Boss boss = new Boss((int)unit.monsterID);
-            boss.SetNumbers(CfgMgr.Instance.GetMonstersCfg((int)unit.monsterID));
-            boss.maxHp = unit.maxHp;
-            boss.hp = unit.hp;
-            AddNpc(boss);
+            AddBoss((int)unit.monsterID, unit.maxHp, unit.hp);
             return;
         }
         if (monsterIds.Length == 0 && (FunctionType)checkPoint.bigType == FunctionType.ShiliChallenge)
         {
             ShiliBossUnitCsObj unit = CSGameDataMgr.shiliBossData.data;
-            Boss boss = new Boss((int)unit.monsterID);
-            boss.SetNumbers(CfgMgr.Instance.GetMonstersCfg((int)unit.monsterID));
-            boss.maxHp = unit.maxHp;
-            boss.hp = unit.hp;
-            AddNpc(boss);
+            AddBoss((int)unit.monsterID, unit.maxHp, unit.hp);
             return;
         }
         OtherPlayerCsObj other = CSGameDataMgr.playerData.data.currentOtherPlayer;
@@ -89,6 +81,16 @@ public class NpcMgr
         npc.SetNumbers(CfgMgr.Instance.GetMonstersCfg(monsterId));
         AddNpc(npc);
         return npc;
+    }
+
+    // A boss fought with the hp that its owner (the player's, or the union's) has left.
+    private void AddBoss(int monsterID, float maxHp, float hp)
+    {
+        Boss boss = new Boss(monsterID);
+        boss.SetNumbers(CfgMgr.Instance.GetMonstersCfg(monsterID));
+        boss.maxHp = maxHp;
+        boss.hp = hp;
+        AddNpc(boss);
     }
 
     public void AddNpc(CombatEntity npc)
