@@ -84,7 +84,7 @@ public class CampFightTests
             + "click " + sign + "Grid_city_list/Button_city_yecheng\"\nclick " + sign + "Grid_sign_list/Button_selete_sign_import\"\n"
             + "click " + sign + "Button_ok_go\"\nwait 1\nshow " + sign + "Grid_sign_list\"\nclick " + sign + "Button_close_go\"\n"
             + "click " + Main + "Obj_citys_list/Button_changAn\"\nwait 1\nclick \"UI Root/CampFightJoinCityFace(Clone)/Button_ok_go\"\nwait 1\n"
-            + "show \"UI Root/CampFightJoinCityFace(Clone)\"\n", Pvp.Edit("10001", Login, "\"roleLoginTime\":1794521600")),
+            + "show \"UI Root/CampFightJoinCityFace(Clone)\"\n", Pvp.Edit("10001", Login, "\"roleLoginTime\":1794532400")),
             "Button_selete_sign_import\n    Sprite_selete", "Label_playerNum_txt label=\"Players 3/30\"", "Label_ok_txt label=\"Leave\"",
             "Label_name label=\"Tester\"");
     }
@@ -98,7 +98,7 @@ public class CampFightTests
             + "click " + pick + "Panel_teamList_right_pn/Wrap_team_right_warp/CFSeleteTeamPlayerItem(Clone)[0]\"\n"
             + "click " + pick + "Button_joinPar_go/Button_join_go\"\nwait 1\nshow " + pick + "Panel_teamList_left_pn\"\n"
             + "show " + pick + "Obj_left_teamInfo\"\n",
-            Pvp.Edit("10001", Login, "\"roleLoginTime\":1794567600")),
+            Pvp.Edit("10001", Login, "\"roleLoginTime\":1794578400")),
             "Label_name label=\"Ash\"", "Label_personNum_txt label=\"Players 1/30\"", "Label_power_txt label=\"9000\"");
     }
 
@@ -106,7 +106,7 @@ public class CampFightTests
     public void OnADayWithoutTheCampFightTheTileSaysItIsNotOpen()
     {
         // Tuesday night: the camp fight's schedule (CampFightData.GetCampFightSysState) is closed.
-        Pvp.Shows(GameRun.Play(Open + "show \"UI Root/FloatText\"\n", Pvp.Edit("10001", Login, "\"roleLoginTime\":1794348800")),
+        Pvp.Shows(GameRun.Play(Open + "show \"UI Root/FloatText\"\n", Pvp.Edit("10001", Login, "\"roleLoginTime\":1794359600")),
             "FloatText label=\"The camp fight is not open now\"");
     }
 }

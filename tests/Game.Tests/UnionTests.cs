@@ -26,10 +26,9 @@ public class UnionDungeonTests
     [Fact]
     public void TheBossIsFoughtToItsResultScreen()
     {
-        // The dungeon opens from 9:00 to 21:00: the server's clock read two hours west is 20:13.
+        // The dungeon opens from 9:00 to 21:00; the server's clock reads 19:13 where it stands.
         AssertShown(Play(Union.Open + "click " + Union.Hall + "Btn_shiLiFuBen_sp\"\nwait 2\n"
-            + "click \"UI Root/ShiliFubenFace(Clone)/Obj_HurtTips_go/Enter_btn\"\nwait 20\nshow \"UI Root/BossFinishFace(Clone)\"\n",
-            Heroes.Replace("10001", "\"timezoneOffset\":0", "\"timezoneOffset\":7200")),
+            + "click \"UI Root/ShiliFubenFace(Clone)/Obj_HurtTips_go/Enter_btn\"\nwait 20\nshow \"UI Root/BossFinishFace(Clone)\"\n"),
             "Label_hurt_txt label=\"4000\"", "Label_add_exp_txt label=\"Exp +20\"");
     }
 }
