@@ -1,0 +1,55 @@
+using Xunit;
+
+// The screens of group D that the first and second halves left: the fight for the lands with its
+// finish and promotion, and the hall of fame's reward, each played as ./run.sh does (GameRun.Play),
+// one class a group so that they run side by side.
+public class FightForLandsTests
+{
+    const string Face = "\"UI Root/PvpFightForFace(Clone)/";
+    const string Open = Pvp.Open + "[3]/fightfor\"\nwait 2\n";
+    // Wei's grand commandant (13101.json: Elm), whose tile asks for the office's holders (13103).
+    const string Office = "click " + Face + "Obj_model_info_go/FFOfficeItem(Clone)[2]/Obj_tile/Button_dekaron\"\nwait 1\n";
+
+    [Fact]
+    public void OnTheShippedSaturdayTheOfficesShowAndTheirFightIsNotOpen()
+    {
+        Pvp.Shows(GameRun.Play(Open + "show " + Face + "Obj_model_info_go\"\nshow " + Face + "Obj_fightInfo_go\"\n" + Office
+            + "show \"UI Root/FloatText\"\n"),
+            "Label_name label=\"Tester\"", "Label_name label=\"Elm\"", "Label_name label=\"0/2\"", "Label_salary label=\"Salary: 3000\"",
+            "Label_count_txt label=\"3/5\"", "FloatText label=\"The office fight is not open now\"");
+    }
+
+    [Fact]
+    public void OnATuesdayAGeneralBeatsTheGrandCommandantToTheFinishAndIsPromoted()
+    {
+        // A copy of 10001.json: Tuesday 10:00 (the fight's hours) and the player a general of Wei. Elm's team
+        // (10033.roleID=3302.json) falls; the finish (10023.customID=801.json) pays 300 salary and makes the
+        // player grand commandant, so the fight screen's return shows the promotion.
+        System.Action<string> tuesday = Pvp.Edit("10001", "\"roleLoginTime\":1794694400", "\"roleLoginTime\":1794304800");
+        System.Action<string> general = Pvp.Edit("10001", "\"fightOfficeType\":1", "\"fightOfficeType\":4");
+        Pvp.Shows(GameRun.Play(Open + Office + "show \"UI Root/PvpFFOfficeInfoFace(Clone)\"\n"
+            + "click \"UI Root/PvpFFOfficeInfoFace(Clone)/PlayerFightItem1_go/Button_fight\"\nwait 28\n"
+            + "show \"UI Root/FightforFinishFace(Clone)\"\nclick \"UI Root/FightforFinishFace(Clone)/Button_back_sp\"\nwait 3\n"
+            + "show \"UI Root/FFPromotionPopupFace(Clone)\"\nshow " + Face + "Obj_fightInfo_go\"\n", r => { tuesday(r); general(r); }),
+            "Label_plus_txt label=\"Wei: Physical defence +7%\"", "Label_player02_txt label=\"Elm\"", "Label_salary_txt label=\"+300\"",
+            "Sprite_office_sp sprite=\"taiwei-js\"", "Label_count_txt label=\"Wei\"", "Label_count_txt label=\"2/5\"");
+    }
+}
+
+public class HallOfFameRewardTests
+{
+    [Fact]
+    public void AMasterWhoseHallIsFoughtGivesItsRewardsAndOneIsRerolled()
+    {
+        const string reward = "\"UI Root/HallOfFameRewardFace(Clone)/";
+        // 14401.json: Warden, the seventh master, near the player's power (10033.roleID=3407.json: 9000), is
+        // fought on checkpoint 7001; back from the win, his challenge screen opens the rewards (10023.customID=7001.json),
+        // whose fourth is rerolled (14413) and all claimed (14411).
+        Social.Shows(Challenge.Open + "[2]/hallOfFame\"\nwait 2\nclick \"UI Root/HallOfFameFace(Clone)/heros_go/hero7_go\"\nwait 2\n"
+            + "click \"UI Root/HallOfFameChallengeFace(Clone)/attribute/jiangli/challenge_sp\"\nwait 28\n"
+            + "click \"UI Root/WinFace(Clone)/Obj_Reward_go/ContinueBtn_sp\"\nwait 3\nshow " + reward + "icons\"\n"
+            + "click " + reward + "Button_change_go\"\nwait 1\nshow " + reward + "icons/changeicon_inicon\"\nshow " + reward + "gold\"\n"
+            + "click " + reward + "Button_ok_go\"\nwait 1\n",
+            "Sprite_icon sprite=\"item6\"", "Sprite_icon sprite=\"treasure1\"", "Sprite_icon sprite=\"treasure2\"", "gold_txt label=\"20\"");
+    }
+}
