@@ -11,11 +11,11 @@ public class FightForLandsTests
     const string Office = "click " + Face + "Obj_model_info_go/FFOfficeItem(Clone)[2]/Obj_tile/Button_dekaron\"\nwait 1\n";
 
     [Fact]
-    public void OnTheShippedSaturdayTheOfficesShowAndTheirFightIsNotOpen()
+    public void OnTheShippedSaturdayTheOfficesAndRecordsShowAndTheFightIsNotOpen()
     {
         Pvp.Shows(GameRun.Play(Open + "show " + Face + "Obj_model_info_go\"\nshow " + Face + "Obj_fightInfo_go\"\n" + Office
-            + "show \"UI Root/FloatText\"\n"),
-            "Label_name label=\"Tester\"", "Label_name label=\"Elm\"", "Label_name label=\"0/2\"", "Label_salary label=\"Salary: 3000\"",
+            + "show \"UI Root/FloatText\"\nclick " + Face + "Obj_jump_enter_go/Button_record_go\"\nwait 1\nshow \"UI Root/PvpFFRecordFace(Clone)\"\n"),
+            "Label_name label=\"Tester\"", "Label_tip label=\"Took the office of King of Wei\"", "Label_name label=\"Elm\"", "Label_name label=\"0/2\"", "Label_salary label=\"Salary: 3000\"",
             "Label_count_txt label=\"3/5\"", "FloatText label=\"The office fight is not open now\"");
     }
 
