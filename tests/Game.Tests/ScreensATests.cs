@@ -7,7 +7,6 @@ using static GameRun;
 static class ScreensA
 {
     public const string Level = "click \"UI Root/MainFace(Clone)/Obj_right_down_go/Button_level_go\"\nwait 2\n";
-    public const string Pvp = "click \"UI Root/MainFace(Clone)/Obj_right_down_go/Button_pvp_go\"\nwait 1\nclick \"UI Root/PvpFace(Clone)/Panel_Item_pn/Grid_go/";
     public const string CrossArena = "\"UI Root/ArenaInterServiceFace(Clone)/btnParent/";
 }
 
@@ -116,7 +115,7 @@ public class ArenaScreensTests
     {
         const string arena = "\"UI Root/ArenaFace(Clone)/arena_go/";
         // 10801.json: 120 points; 10811.json: marks 1 and 2 claimed; a lower rank's quick fight is 10819.
-        Social.Shows(ScreensA.Pvp + "ChallengeItem(Clone)/Arena\"\nwait 2\nclick " + arena + @"MyInfoBG_sp/BtnGrid/JiFenReward_sp""
+        Social.Shows(Pvp.Open + "/Arena\"\nwait 2\nclick " + arena + @"MyInfoBG_sp/BtnGrid/JiFenReward_sp""
 wait 1
 show ""UI Root/JiFenReward(Clone)/Title""
 click ""UI Root/JiFenReward(Clone)/DiBanBG_pn/GetAllBtn_sp""
@@ -356,7 +355,7 @@ public class EscortScreensTests
     {
         const string send = "\"UI Root/BiaocheTransportFace(Clone)/";
         const string copper = send + "Panel_props_pn/Grid_props_grd/Obj_propItem_go/Button_add\"";
-        Social.Shows(ScreensA.Pvp + "ChallengeItem(Clone)[1]/biaoche\"\nwait 2\nclick \"UI Root/BiaocheMainFace(Clone)/Button_start_go\"\nwait 2\n"
+        Social.Shows(Pvp.Open + "[1]/biaoche\"\nwait 2\nclick \"UI Root/BiaocheMainFace(Clone)/Button_start_go\"\nwait 2\n"
             + "click " + send + @"Grid_biaocheQuatily_grd/Obj_quatilyItem_go[4]""
 wait 1
 click " + send + @"Button_start_go""

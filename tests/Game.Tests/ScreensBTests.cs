@@ -224,7 +224,7 @@ public class ProvingGroundsScreensTests
         const string entry = "\"UI Root/ProvingGroundsFace(Clone)/bg_go/";
         Played run = Play(Challenge.Open + "[3]/ProvingGrounps\"\nwait 3\nshow " + entry + "probabilitylable\"\n"
             + "click " + entry + "shengyulable/add_sp\"\nwait 1\nshow \"UI Root/DialogFace(Clone)/content_txt\"\nclick \"UI Root/DialogFace(Clone)/Btn_go/OKBtn_sp\"\nwait 2\n"
-            + "click " + entry + "FightingBtn_sp\"\nwait 1\nclick \"UI Root/DialogFace(Clone)/Btn_go/CancelBtn_sp\"\nwait 2\n",
+            + "click " + entry + "FightingBtn_sp\"\nwait 2\n",
             Heroes.Replace("14031", "\"battleState\":1", "\"battleState\":0"));
         AssertShown(run, "Sprite_icon sprite=\"hunshi\"", "content_txt label=\"Buy 1 more for 50 gold?\"");
         Assert.Matches("request 12071 \\{\\}\n(.*\n)*request 14033 \\{\\}\nrequest 14031", run.Server);
