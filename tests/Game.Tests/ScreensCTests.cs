@@ -1,8 +1,8 @@
 using Xunit;
 
 // The screens of group D that the first and second halves left: the fight for the lands with its
-// finish and promotion, and the hall of fame's reward, each played as ./run.sh does (GameRun.Play),
-// one class a group so that they run side by side.
+// finish and promotion, the hall of fame's reward and the advertisement pop-up, each played as
+// ./run.sh does (GameRun.Play), one class a group so that they run side by side.
 public class FightForLandsTests
 {
     const string Face = "\"UI Root/PvpFightForFace(Clone)/";
@@ -51,5 +51,25 @@ public class HallOfFameRewardTests
             + "click " + reward + "Button_change_go\"\nwait 1\nshow " + reward + "icons/changeicon_inicon\"\nshow " + reward + "gold\"\n"
             + "click " + reward + "Button_ok_go\"\nwait 1\n",
             "Sprite_icon sprite=\"item6\"", "Sprite_icon sprite=\"treasure1\"", "Sprite_icon sprite=\"treasure2\"", "gold_txt label=\"20\"");
+    }
+}
+
+public class AdvertisementTests
+{
+    const string BagAndBack = "click \"UI Root/MainFace(Clone)/Obj_left_down_go/Button_bag_go\"\nwait 1\nclick \"UI Root/TileFace(Clone)/Obj_left_go/Button_back_go\"\nwait 2\n";
+
+    [Fact]
+    public void APlayerPastCheckpoint1008SeesTheBannerOnceBackOnTheMainScreenAndItsConfirmClosesIt()
+    {
+        // A copy of 10071.json's checkpoint push (10014) with 1008 passed. The naming guide shuts the
+        // pop-up at the first main screen; back from the bag it shows all_config 1171's banner, which has
+        // no target (no go button), and its confirm closes it for good (last_pass2_1): the second
+        // return shows no pop-up.
+        GameRun.Played run = GameRun.Play(BagAndBack + "show \"UI Root/AdvertisementFace(Clone)\"\n"
+            + "click \"UI Root/AdvertisementFace(Clone)/Sure_btn\"\nwait 1\n" + BagAndBack + "show\n",
+            Heroes.Replace("10071", "{\"customID\":1003,", "{\"customID\":1008,\"num\":0,\"state\":2,\"star\":3,\"starStatus\":7},{\"customID\":1003,"));
+        GameRun.AssertShown(run, "AdvertisementFace(Clone)\n  Obj_movePos\n    Obj_move_go\n      BGItem\n  Sure_btn\n");
+        Assert.DoesNotContain("Goface_btn", run.Output);
+        Assert.Single(System.Text.RegularExpressions.Regex.Matches(run.Output, "AdvertisementFace"));
     }
 }
