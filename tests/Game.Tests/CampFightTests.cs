@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using Xunit;
 
 // The PvP screen's camp fight and cross-server 5v5, played as ./run.sh does on the shipped player
@@ -9,26 +7,6 @@ static class Pvp
 {
     public const string Open = "click \"UI Root/MainFace(Clone)/Obj_right_down_go/Button_pvp_go\"\nwait 1\n"
         + "click \"UI Root/PvpFace(Clone)/Panel_Item_pn/Grid_go/ChallengeItem(Clone)";
-
-    // A copy of the replies with the text from changed to to in the file of route.
-    public static Action<string> Edit(string route, string from, string to)
-    {
-        return replies =>
-        {
-            string path = Path.Combine(replies, route + ".json");
-            string text = File.ReadAllText(path);
-            Assert.Contains(from, text);
-            File.WriteAllText(path, text.Replace(from, to));
-        };
-    }
-
-    public static void Shows(GameRun.Played run, params string[] shown)
-    {
-        foreach (string line in shown)
-            Assert.True(run.Output.Contains(line), line + " is not shown in\n" + run.Output);
-        Assert.DoesNotContain(run.Output.Split('\n'), l => l.StartsWith("error:"));
-        Assert.False(run.Log.Contains("Exception"), run.Log);
-    }
 }
 
 public class CampFightTests
@@ -44,7 +22,7 @@ public class CampFightTests
         const string fight = "\"UI Root/CampFightMyFightFace(Clone)/";
         // 13201.json: the player holds Luoyang with four entries left; 13235.json: Hawk and Reed to fight.
         // Hawk's team (10033.roleID=3201.json) falls, and the finish shows his points and the rewards (10023).
-        Pvp.Shows(GameRun.Play(Open + "show " + Main + "Obj_citys_list/Button_luoYang\"\nclick " + Main + "Button_myFight_go\"\nwait 1\n"
+        GameRun.AssertShown(GameRun.Play(Open + "show " + Main + "Obj_citys_list/Button_luoYang\"\nclick " + Main + "Button_myFight_go\"\nwait 1\n"
             + "show " + fight + "Obj_info_down/Label_enterCount\"\nshow " + fight + "Grid_enemyList_grd\"\n"
             + "click " + fight + "Grid_enemyList_grd/Grid_enemyList_grd0/Obj_modelInfo/hero2(Clone)\"\nwait 1\n"
             + "show \"UI Root/CampFightingReady(Clone)/Obj_enemy_info\"\nclick \"UI Root/CampFightingReady(Clone)/Button_star_go\"\nwait 25\n"
@@ -59,7 +37,7 @@ public class CampFightTests
     {
         // A city's teams (13205) and a team's players (13207); the camp's teams (13203); a bonus bought
         // (13213) for its gold; the points ranking (13217) and the rewards of the tables.
-        Pvp.Shows(GameRun.Play(Open + "click " + Main + "Obj_citys_list/Button_changAn\"\nwait 1\n"
+        GameRun.AssertShown(GameRun.Play(Open + "click " + Main + "Obj_citys_list/Button_changAn\"\nwait 1\n"
             + "click \"UI Root/CampFightCityInfoFace(Clone)/Grid_team_grd/CFTeamItem(Clone)[1]\"\nwait 1\n"
             + "show \"UI Root/CampFightTeamInforFace(Clone)\"\nclick \"UI Root/CampFightTeamInforFace(Clone)/Button_close_go\"\n"
             + "click \"UI Root/CampFightCityInfoFace(Clone)/Button_close_go\"\nclick " + Main + "Button_lookTeam_go\"\nwait 1\n"
@@ -80,11 +58,11 @@ public class CampFightTests
     {
         const string sign = "\"UI Root/CampFightSignCityFace(Clone)/";
         // The king signs Chang'an up for attack (13231); joining it (13227) puts the player on its list.
-        Pvp.Shows(GameRun.Play(Open + "click " + Main + "Button_signCity_go\"\nwait 1\n"
+        GameRun.AssertShown(GameRun.Play(Open + "click " + Main + "Button_signCity_go\"\nwait 1\n"
             + "click " + sign + "Grid_city_list/Button_city_yecheng\"\nclick " + sign + "Grid_sign_list/Button_selete_sign_import\"\n"
             + "click " + sign + "Button_ok_go\"\nwait 1\nshow " + sign + "Grid_sign_list\"\nclick " + sign + "Button_close_go\"\n"
             + "click " + Main + "Obj_citys_list/Button_changAn\"\nwait 1\nclick \"UI Root/CampFightJoinCityFace(Clone)/Button_ok_go\"\nwait 1\n"
-            + "show \"UI Root/CampFightJoinCityFace(Clone)\"\n", Pvp.Edit("10001", Login, "\"roleLoginTime\":1794532400")),
+            + "show \"UI Root/CampFightJoinCityFace(Clone)\"\n", Heroes.Replace("10001", Login, "\"roleLoginTime\":1794532400")),
             "Button_selete_sign_import\n    Sprite_selete", "Label_playerNum_txt label=\"Players 3/30\"", "Label_ok_txt label=\"Leave\"",
             "Label_name label=\"Tester\"");
     }
@@ -94,11 +72,11 @@ public class CampFightTests
     {
         const string pick = "\"UI Root/CampFightSeleteTeamFace(Clone)/";
         // The camp's players (13207.city=0.json): Ash, idle, is sent to Chang'an.
-        Pvp.Shows(GameRun.Play(Open + "click " + Main + "Obj_citys_list/Button_changAn\"\nwait 1\n"
+        GameRun.AssertShown(GameRun.Play(Open + "click " + Main + "Obj_citys_list/Button_changAn\"\nwait 1\n"
             + "click " + pick + "Panel_teamList_right_pn/Wrap_team_right_warp/CFSeleteTeamPlayerItem(Clone)[0]\"\n"
             + "click " + pick + "Button_joinPar_go/Button_join_go\"\nwait 1\nshow " + pick + "Panel_teamList_left_pn\"\n"
             + "show " + pick + "Obj_left_teamInfo\"\n",
-            Pvp.Edit("10001", Login, "\"roleLoginTime\":1794578400")),
+            Heroes.Replace("10001", Login, "\"roleLoginTime\":1794578400")),
             "Label_name label=\"Ash\"", "Label_personNum_txt label=\"Players 1/30\"", "Label_power_txt label=\"9000\"");
     }
 
@@ -106,7 +84,7 @@ public class CampFightTests
     public void OnADayWithoutTheCampFightTheTileSaysItIsNotOpen()
     {
         // Tuesday night: the camp fight's schedule (CampFightData.GetCampFightSysState) is closed.
-        Pvp.Shows(GameRun.Play(Open + "show \"UI Root/FloatText\"\n", Pvp.Edit("10001", Login, "\"roleLoginTime\":1794359600")),
+        GameRun.AssertShown(GameRun.Play(Open + "show \"UI Root/FloatText\"\n", Heroes.Replace("10001", Login, "\"roleLoginTime\":1794359600")),
             "FloatText label=\"The camp fight is not open now\"");
     }
 }
@@ -122,7 +100,7 @@ public class CrossArena5V5Tests
     {
         // 16601.json: team one is in group 101; the group (16605) holds Storm and Frost; Storm's team
         // (16609) falls and the fight's end (16611) opens the result.
-        Pvp.Shows(GameRun.Play(Open + "show " + Entry + "CrossArena5V5First_go\"\nclick " + Entry + "SignOrFighting_sp\"\nwait 1\n"
+        GameRun.AssertShown(GameRun.Play(Open + "show " + Entry + "CrossArena5V5First_go\"\nclick " + Entry + "SignOrFighting_sp\"\nwait 1\n"
             + "show " + Arena + "EnemyList_grd\"\nclick " + Arena + "EnemyList_grd/CrossArena5V5EnemyItem[1]/Icon_sp\"\nwait 1\n"
             + "show \"UI Root/CrossArena5V5FightingFace(Clone)/EnemyGroup\"\nclick \"UI Root/CrossArena5V5FightingFace(Clone)/CrossArenaFighting_go\"\nwait 30\n"
             + "show \"UI Root/ArenaResult_AISFace(Clone)/win_go\"\n"),
@@ -134,7 +112,7 @@ public class CrossArena5V5Tests
     public void TheRankTheHelpTheRecordAndTheSweepOpenFromTheirButtons()
     {
         // The ranking (16613), the rewards of the tables, the group's records (16615) and a sweep (16621).
-        Pvp.Shows(GameRun.Play(Open + "click " + Entry + "Rank_go\"\nwait 1\nshow \"UI Root/CrossArena5V5RankFace(Clone)/CrossRank_pn\"\n"
+        GameRun.AssertShown(GameRun.Play(Open + "click " + Entry + "Rank_go\"\nwait 1\nshow \"UI Root/CrossArena5V5RankFace(Clone)/CrossRank_pn\"\n"
             + "click \"UI Root/CrossArena5V5RankFace(Clone)/Back_go\"\nwait 1\nclick " + Entry + "Help_go\"\nwait 1\n"
             + "show \"UI Root/CrossArena5V5HelpFace(Clone)/Info_pn/InfoObj/WeekGo\"\nclick \"UI Root/CrossArena5V5HelpFace(Clone)/Button_close_go\"\n"
             + "click " + Entry + "SignOrFighting_sp\"\nwait 1\nclick " + Arena + "FightInfo_go\"\nwait 1\n"
@@ -150,9 +128,9 @@ public class CrossArena5V5Tests
     {
         const string lineUp = "\"UI Root/CrossArena5V5EmbattleFace(Clone)/";
         // 16601 in its sign-up days, the team not signed: the line-up signs it up (16603).
-        Pvp.Shows(GameRun.Play(Open + "click " + Entry + "SignOrFighting_sp\"\nwait 1\nshow " + lineUp + "OneGroup\"\n"
+        GameRun.AssertShown(GameRun.Play(Open + "click " + Entry + "SignOrFighting_sp\"\nwait 1\nshow " + lineUp + "OneGroup\"\n"
             + "click " + lineUp + "GroupSign_go\"\nwait 1\nshow \"UI Root/FloatText\"\n",
-            Pvp.Edit("16601", "\"canStart\":3,\"seasonID\":1,\"attackTimes\":5,\"teamGroupIDMap\":[{\"teamID\":1,\"groupID\":101}]",
+            Heroes.Replace("16601", "\"canStart\":3,\"seasonID\":1,\"attackTimes\":5,\"teamGroupIDMap\":[{\"teamID\":1,\"groupID\":101}]",
                 "\"canStart\":1,\"seasonID\":1,\"attackTimes\":5,\"teamGroupIDMap\":[]")),
             "OneGroupPower_txt label=\"10100\"", "FloatText label=\"Signed up\"");
     }
@@ -161,7 +139,7 @@ public class CrossArena5V5Tests
     public void WhileTheGroupsAreMatchedTheEntrySaysSigningUpIsClosed()
     {
         GameRun.Played run = GameRun.Play(Open + "click " + Entry + "SignOrFighting_sp\"\nshow \"UI Root/FloatText\"\n",
-            Pvp.Edit("16601", "\"canStart\":3", "\"canStart\":2"));
-        Pvp.Shows(run, "FloatText label=\"Signing up is closed now\"");
+            Heroes.Replace("16601", "\"canStart\":3", "\"canStart\":2"));
+        GameRun.AssertShown(run, "FloatText label=\"Signing up is closed now\"");
     }
 }

@@ -13,7 +13,7 @@ public class FightForLandsTests
     [Fact]
     public void OnTheShippedSaturdayTheOfficesAndRecordsShowAndTheFightIsNotOpen()
     {
-        Pvp.Shows(GameRun.Play(Open + "show " + Face + "Obj_model_info_go\"\nshow " + Face + "Obj_fightInfo_go\"\n" + Office
+        GameRun.AssertShown(GameRun.Play(Open + "show " + Face + "Obj_model_info_go\"\nshow " + Face + "Obj_fightInfo_go\"\n" + Office
             + "show \"UI Root/FloatText\"\nclick " + Face + "Obj_jump_enter_go/Button_record_go\"\nwait 1\nshow \"UI Root/PvpFFRecordFace(Clone)\"\n"),
             "Label_name label=\"Tester\"", "Label_tip label=\"Took the office of King of Wei\"", "Label_name label=\"Elm\"", "Label_name label=\"0/2\"", "Label_salary label=\"Salary: 3000\"",
             "Label_count_txt label=\"3/5\"", "FloatText label=\"The office fight is not open now\"");
@@ -25,9 +25,9 @@ public class FightForLandsTests
         // A copy of 10001.json: Tuesday 10:00 (the fight's hours) and the player a general of Wei. Elm's team
         // (10033.roleID=3302.json) falls; the finish (10023.customID=801.json) pays 300 salary and makes the
         // player grand commandant, so the fight screen's return shows the promotion.
-        System.Action<string> tuesday = Pvp.Edit("10001", "\"roleLoginTime\":1794694400", "\"roleLoginTime\":1794304800");
-        System.Action<string> general = Pvp.Edit("10001", "\"fightOfficeType\":1", "\"fightOfficeType\":4");
-        Pvp.Shows(GameRun.Play(Open + Office + "show \"UI Root/PvpFFOfficeInfoFace(Clone)\"\n"
+        System.Action<string> tuesday = Heroes.Replace("10001", "\"roleLoginTime\":1794694400", "\"roleLoginTime\":1794304800");
+        System.Action<string> general = Heroes.Replace("10001", "\"fightOfficeType\":1", "\"fightOfficeType\":4");
+        GameRun.AssertShown(GameRun.Play(Open + Office + "show \"UI Root/PvpFFOfficeInfoFace(Clone)\"\n"
             + "click \"UI Root/PvpFFOfficeInfoFace(Clone)/PlayerFightItem1_go/Button_fight\"\nwait 28\n"
             + "show \"UI Root/FightforFinishFace(Clone)\"\nclick \"UI Root/FightforFinishFace(Clone)/Button_back_sp\"\nwait 3\n"
             + "show \"UI Root/FFPromotionPopupFace(Clone)\"\nshow " + Face + "Obj_fightInfo_go\"\n", r => { tuesday(r); general(r); }),
