@@ -53,3 +53,24 @@ public class ActivityExchangeChoiceTests
         Assert.False(run.Log.Contains("Exception"), run.Log);
     }
 }
+
+public class OpeningFightTests
+{
+    [Fact]
+    public void ANewRoleFightsTheOpeningFightAndIsLedBackToTheMainScreensNaming()
+    {
+        // A copy of 10001.json for a new role: level 1 and no guide push, so the login enters checkpoint 3.
+        // Guide 3001 opens the fight's interactive lock; on the win screen 3002 points at Back and saves
+        // group 3, and the main screen opens the naming (guide 1).
+        Played run = Play("wait 1\nshow \"UI Root/GuideFightInteractiveFace(Clone)\"\nwait 3\nclick \"UI Root/GuideFace(Clone)/Buttonpos_go/BackBtn_sp\"\nwait 4\n"
+            + "show \"UI Root/CreateRoleFace(Clone)/ok_btn\"\n", replies =>
+        {
+            Heroes.Replace("10001", "\"lv\":30,\"exp\":500", "\"lv\":1,\"exp\":0")(replies);
+            Heroes.Replace("10001", "{\"route\":\"10054\",\"body\":{\"guideProgress\":[999999]}},", "")(replies);
+        });
+        Assert.Contains("GuideFightInteractiveFace(Clone)\n", run.Output);
+        Assert.Contains("\nok_btn\n", run.Output);
+        Assert.Contains("request 10055 {\"guideID\":3}", run.Server);
+        Assert.DoesNotContain("Exception", run.Log);
+    }
+}
