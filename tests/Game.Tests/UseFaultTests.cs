@@ -43,3 +43,14 @@ public class PlateTests
             "Label_lvAndName label=\"Lv30 [FC1FFF]Blade[-]\"", "Label_lvAndName label=\"Lv27 [00B4FF]Sage[-]\"");
     }
 }
+
+public class GodTreasureHeroTests
+{
+    [Fact]
+    public void TheGodTreasuresLookOpensItsHerosChipInfo()
+    {
+        AssertShown(Play("click " + Social.Main + "Obj_right_top2_go/Button_GodWillTreasures_go\"\nwait 1\n"
+            + "click \"UI Root/OpenGodWillTreasure(Clone)/Obj_Look_go/Obj_HotSpot_go/YuLan_btn\"\nwait 1\n"
+            + "show \"UI Root/HeroChipInfoFace(Clone)\"\n"), "Label_name_txt label=\"Monk\"");
+    }
+}
