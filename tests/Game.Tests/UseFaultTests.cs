@@ -43,3 +43,21 @@ public class PlateTests
             "Label_lvAndName label=\"Lv30 [FC1FFF]Blade[-]\"", "Label_lvAndName label=\"Lv27 [00B4FF]Sage[-]\"");
     }
 }
+
+public class LoyaltySoulRecoveryTests
+{
+    [Fact]
+    public void TheLoyaltySoulBreakdownOpensOnItsFiveSlotsAndBreaksDownThePickedSoul()
+    {
+        const string face = "\"UI Root/RecoveryFace(Clone)/Obj_Recovery_go/Obj_LoyaltyPropsRe_go/";
+        Played run = Play(Heroes.Train + "Button_LoyaltySoul_go\"\nwait 1\n"
+            + "click \"UI Root/LoyaltySoulBackPackFace(Clone)/Obj_loyaltySoul_go/Button_loyaltySoulRecovery_btn\"\nwait 1\n"
+            + "click " + face + "Obj_LoyaltyPropsReItem_go/Obj_LoyaltyPropsReItem_go0/AddBtn\"\nwait 1\n"
+            + "click \"UI Root/RecoverySelectFace(Clone)/ObjPn_Equip_go/Panel_LoyaltySoul_pn/MUI_LoyaltyPropsRe_warp/LoyaltyPropsReItem/Sprite_gouxuan\"\n"
+            + "click \"UI Root/RecoverySelectFace(Clone)/Obj_Equip_go/Button_sure_btn\"\nwait 1\n"
+            + "click " + face + "Down/Button_LoyaltyPropsRe_btn\"\nwait 1\nclick \"UI Root/PreviewFace(Clone)/Button_Sure_btn\"\nwait 4\n"
+            + "show \"UI Root/RewardsBaoXiangFace(Clone)/Reward_grd\"\n");
+        AssertShown(run, "Label_num label=\"5\"", "Label_name label=\"[FFFFFF]Soul stone[-]\"");
+        Assert.Contains("request 16913 {\"loyaltySoulID\":[\"s2\"]}", run.Server);
+    }
+}
