@@ -43,3 +43,18 @@ public class PlateTests
             "Label_lvAndName label=\"Lv30 [FC1FFF]Blade[-]\"", "Label_lvAndName label=\"Lv27 [00B4FF]Sage[-]\"");
     }
 }
+
+public class RecoveryShopTests
+{
+    [Fact]
+    public void EachRecoveryTabsShopButtonOpensItsShopWithItsGoods()
+    {
+        const string recovery = "\"UI Root/RecoveryFace(Clone)/";
+        const string open = "click " + Social.Main + "Obj_left_down_go/Button_dustbin_go\"\nwait 1\n";
+        const string shop = "click " + recovery + "ShopBtn_btn\"\nwait 1\nshow \"UI Root/ShopFace(Clone)\"\nclick \"UI Root/TileFace(Clone)/Obj_left_go/Button_back_go\"\nwait 1\n";
+        AssertShown(Play(open + shop + open + "click " + recovery + "ToggleObj_pn/Toggle_grd/Toggle_petResolve_tog\"\nwait 1\n" + shop
+            + open + "click " + recovery + "ToggleObj_pn/Toggle_grd/Toggle_GodEquip_tog\"\nwait 1\n" + shop),
+            "title_txt label=\"Exploit shop\"", "name_txt label=\"Refine stone\"", "title_txt label=\"Pet shop\"", "name_txt label=\"Wolf shard\"",
+            "title_txt label=\"God arms shop\"", "name_txt label=\"Dragon blade\"");
+    }
+}
