@@ -43,3 +43,17 @@ public class PlateTests
             "Label_lvAndName label=\"Lv30 [FC1FFF]Blade[-]\"", "Label_lvAndName label=\"Lv27 [00B4FF]Sage[-]\"");
     }
 }
+
+public class HeroDrumTabTests
+{
+    [Fact]
+    public void TheWarDrumTabOfEachHeroShowsItsQualitysLevels()
+    {
+        // Blade, Archer and Lancer are of qualities 3, 5 and 2 (heros' quatilyforshow), each a group of hero_zhangu.
+        const string tab = "wait 2\nshow \"UI Root/HeroInfoFace(Clone)/Obj_Right/Sprite_wardrum_go\"\n";
+        const string next = "click \"UI Root/HeroInfoFace(Clone)/Obj_Kuangjia/Button_right_go\"\n" + tab;
+        AssertShown(Play(Heroes.Train + "Button_DrumSystem_go\"\nwait 1\nclick \"UI Root/DrumSystemFace(Clone)/LeftPanel/heroDrumBtn_go\"\n" + tab + next + next),
+            "Blade's drum: 1 stars, level 2", "Label_Drum_curAtt_txt label=\"15\\n150\\n0\\n0\"", "attitudeInfo label=\"Attack +25\"",
+            "Lancer's drum: 1 stars, level 0", "LabelNum label=\"[FF0000FF]0/15[-]\"");
+    }
+}
