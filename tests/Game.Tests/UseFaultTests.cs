@@ -101,3 +101,19 @@ public class HeroDrumTabTests
             "Lancer's drum: 1 stars, level 0", "LabelNum label=\"[FF0000FF]0/15[-]\"");
     }
 }
+
+public class HallowsRecoveryTests
+{
+    [Fact]
+    public void TheHallowsBreakdownPreviewsItsReturnsAndBreaksDownThePickedHallow()
+    {
+        const string face = "\"UI Root/RecoveryFace(Clone)/Obj_Recovery_go/Obj_HallowsRe_go/Down/";
+        Played run = Play("click " + Social.Main + "Obj_left_down_go/Button_dustbin_go\"\nwait 1\n"
+            + "click \"UI Root/RecoveryFace(Clone)/ToggleObj_pn/Toggle_grd/Toggle_Hallows_tog\"\nwait 1\n"
+            + "click " + face + "Button_HallowsaddAuto_btn\"\nwait 1\nclick " + face + "Button_HallowsRe_btn\"\nwait 1\n"
+            + "show \"UI Root/PreviewFace(Clone)/Panel_PreviewItem_pn\"\nclick \"UI Root/PreviewFace(Clone)/Button_Sure_btn\"\nwait 4\n"
+            + "show \"UI Root/RewardsBaoXiangFace(Clone)/Reward_grd\"\n");
+        AssertShown(run, "Num label=\"250\"", "Label_name label=\"[00B4FF]Forge stone[-]\"");
+        Assert.Contains("request 16393 {\"hallowsIDs\":[\"h7\"]}", run.Server);
+    }
+}
