@@ -101,3 +101,23 @@ public class HeroDrumTabTests
             "Lancer's drum: 1 stars, level 0", "LabelNum label=\"[FF0000FF]0/15[-]\"");
     }
 }
+
+public class ArmsBookRecoveryTests
+{
+    [Fact]
+    public void TheArmsBookBreakdownBreaksDownThePickedBookForBookPages()
+    {
+        const string face = "\"UI Root/RecoveryFace(Clone)/";
+        const string tab = "click " + face + "ToggleObj_pn/Toggle_grd/Toggle_ArmsBook";
+        const string slots = face + "Obj_Recovery_go/Obj_ArsmsBookDe_go/";
+        Played run = Play("click " + Social.Main + "Obj_left_down_go/Button_dustbin_go\"\nwait 1\n" + tab + "De_tog\"\nwait 1\n"
+            + "click " + slots + "Obj_ArmsBookDeItem_go/Obj_ArmsBookDeItem_go0/AddBtn\"\nwait 1\n"
+            + "click \"UI Root/RecoverySelectFace(Clone)/ObjPn_Equip_go/Panel_ArmsBookDe_pn/MUI_ArmsBookDe_warp/ArmsBookDeItem/Obj_offse/Button_operation\"\n"
+            + "click \"UI Root/RecoverySelectFace(Clone)/Obj_Equip_go/Button_sure_btn\"\nwait 1\n"
+            + "click " + slots + "Down/Button_ArmsBookDe_btn\"\nwait 1\nshow \"UI Root/PreviewFace(Clone)/Panel_PreviewItem_pn\"\n"
+            + "click \"UI Root/PreviewFace(Clone)/Button_Sure_btn\"\nwait 4\nshow \"UI Root/RewardsBaoXiangFace(Clone)/Reward_grd\"\n"
+            + tab + "Re_tog\"\nwait 1\nshow " + face + "Obj_Recovery_go/Obj_ArmsBookRe_go\"\n");
+        AssertShown(run, "Sprite_icon sprite=\"page\"", "Label_name label=\"[FFFFFF]Book page[-]\"", "ArmsBookRe_AddBtn_btn");
+        Assert.Contains("request 17083 {\"id\":[\"b2\"]}", run.Server);
+    }
+}
