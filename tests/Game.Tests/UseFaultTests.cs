@@ -137,3 +137,15 @@ public class ArmsBookRecoveryTests
         Assert.Contains("request 17083 {\"id\":[\"b2\"]}", run.Server);
     }
 }
+
+public class UnionRankingTests
+{
+    [Fact]
+    public void TheUnionScreensRankingButtonOpensTheUnionRankingWithItsRows()
+    {
+        // The ranking opens on the union ranking (top 501) and its rows come from 10859.json, the player's union fourth.
+        AssertShown(Play("click " + Social.Main + "Obj_left_down_go/Button_union_go\"\nwait 1\n"
+            + "click \"UI Root/ShiLiJieZhuFace(Clone)/zuo_go/Btn_paiHangBang_sp\"\nwait 1\nshow \"UI Root/TopInfo(Clone)\"\n"),
+            "TitleName_txt label=\"Union ranking\"", "Ranking_txt label=\"4\"", "name label=\"Iron Wolves\"", "powerLable label=\"Leader: Tester\"");
+    }
+}
