@@ -137,3 +137,17 @@ public class ArmsBookRecoveryTests
         Assert.Contains("request 17083 {\"id\":[\"b2\"]}", run.Server);
     }
 }
+
+public class IntegralDrawTenTests
+{
+    [Fact]
+    public void TheTenDrawsShowTheirTenItemsAndThePoints()
+    {
+        const string face = "\"UI Root/IntegralCircleDrawFace(Clone)/";
+        Played run = Play("click " + Social.Main + "Obj_right_top2_go/Button_IntegralDraw_go\"\nwait 1\nclick " + face + "CenterPanel/tenBtn_go\"\nwait 6\n"
+            + "show \"UI Root/RewardsDrawFace(Clone)/Rewards_pn/Reward_grd\"\nshow " + face + "RightIntegralPanel/TotalIntegral\"\n");
+        AssertShown(run, "Label_num label=\"8000\"", "Label_name label=\"[FFFFFF]Copper[-]\"", "totalCount_txt label=\"22\"");
+        Assert.Equal(10, run.Output.Split("RewardItem(Clone)").Length - 1);
+        Assert.Contains("request 15305 {\"activityID\":215}", run.Server);
+    }
+}
