@@ -8,7 +8,8 @@
 //   {"code":0,"body":{...},"push":[{"route":"...","body":{...}}]} (every key may be left out), or
 //   with code 0 and body {} where there is no such file; DIR/R.NAME=VALUE.json, where there is one for
 //   a field NAME of the request's body holding VALUE, comes first, and DIR/R.first.json, where there is
-//   one, answers the first request on R. Then each push of the file is sent as
+//   one, answers the first request on R. The pushes of "before", where the file has them, are sent
+//   ahead of the answer; then each push of the file is sent as
 //   {"route":"...","body":{...}}. A notify (no id) gets no answer, only the pushes. A string "$NAME"
 //   in a reply or push stands for the field NAME of the request's body, as a server echoes it.
 // HTTP: GET or POST /PATH is answered with the file DIR/PATH, or, where that is no file and the
@@ -101,6 +102,12 @@ static class Program
 		}
 		JsonObject reply = File.Exists (path) ? JsonNode.Parse (File.ReadAllText (path)).AsObject () : new JsonObject ();
 		Fill (reply, msg ["body"] as JsonObject);
+		// "before": the pushes a server sends ahead of its answer, the data changes that the answer's handler reads.
+		if (reply ["before"] != null) {
+			foreach (JsonNode push in reply ["before"].AsArray ()) {
+				writer.WriteLine (push.ToJsonString ());
+			}
+		}
 		if (msg ["id"] != null) {
 			JsonObject answer = new JsonObject {
 				["id"] = msg ["id"].DeepClone (),

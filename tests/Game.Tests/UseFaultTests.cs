@@ -163,3 +163,17 @@ public class IntegralDrawTenTests
         Assert.Contains("request 15305 {\"activityID\":215}", run.Server);
     }
 }
+
+public class TeamStrengthenAllTests
+{
+    [Fact]
+    public void TheOneKeyStrengthenRaisesTheWornEquipmentAndSpendsItsCopper()
+    {
+        // 10037.json: eq1 and eq2 pushed at +26 and +24 ahead of the answer, 49000 copper spent.
+        Played run = Play("click " + Social.Main + "Obj_left_down_go/Button_team_go\"\nwait 1\n"
+            + "click \"UI Root/TeamFace(Clone)/Sprite_Bg_bottom_go/Button_strengthen_sp\"\nwait 1\n"
+            + "click \"UI Root/DialogFace(Clone)/Btn_go/OKBtn_sp\"\nwait 0.3\nshow\n");
+        AssertShown(run, "Label_level label=\"Lv26\"", "Label_level label=\"Lv24\"", "CoinsLabel_txt label=\"1000\"", "Attack up 70", "Costs 49000 copper");
+        Assert.Contains("request 10037 {\"heroID\":1}", run.Server);
+    }
+}
