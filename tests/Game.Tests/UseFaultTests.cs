@@ -163,3 +163,27 @@ public class IntegralDrawTenTests
         Assert.Contains("request 15305 {\"activityID\":215}", run.Server);
     }
 }
+
+public class PetGainTests
+{
+    const string Gain = Heroes.Train + "Button_pet_go\"\nwait 1\nclick \"UI Root/PetsFace(Clone)/Button_gain_go\"\nwait 1\n"
+        + "click \"UI Root/CardFace(Clone)/PetGainWindow(Clone)/Grid_gainList_grd/Obj_gainItem_go(Clone)[0]/SpriteImage\"\n";
+
+    [Fact]
+    public void TheForestGainShowsItsShardsAndCountsTowardTheBoxes()
+    {
+        // The forest is open (10071.json's 15606 push); its gain (15609.json) brings two wolf shards and a hawk shard.
+        Played run = Play(Gain + "wait 0.5\nshow \"UI Root/LuckyDrawRewardFace(Clone)\"\nshow \"UI Root/CardFace(Clone)/PetGainWindow(Clone)/Grid_boxList_grd\"\n");
+        AssertShown(run, "Name_txt label=\"[FFFFFF]Wolf shard[-]\"", "Num_txt label=\"2\"", "Label_term label=\"4/10\"");
+        Assert.Contains("request 15609 {\"gainType\":1,\"costType\":1}", run.Server);
+    }
+
+    [Fact]
+    public void WithoutTheCopperTheGainOffersTheExchange()
+    {
+        Played run = Play(Gain + "wait 1\nshow \"UI Root/DialogFace(Clone)/content_txt\"\n", replies => System.IO.File.WriteAllText(System.IO.Path.Combine(replies, "10001.json"),
+            System.IO.File.ReadAllText(System.IO.Path.Combine(replies, "10001.json")).Replace("\"copper\":50000", "\"copper\":500")));
+        AssertShown(run, "content_txt label=\"Not enough copper. Exchange gold for copper?\"");
+        Assert.DoesNotContain("request 15609", run.Server);
+    }
+}
