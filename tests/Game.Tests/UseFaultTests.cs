@@ -195,8 +195,7 @@ public class PetGainTests
     [Fact]
     public void WithoutTheCopperTheGainOffersTheExchange()
     {
-        Played run = Play(Gain + "wait 1\nshow \"UI Root/DialogFace(Clone)/content_txt\"\n", replies => System.IO.File.WriteAllText(System.IO.Path.Combine(replies, "10001.json"),
-            System.IO.File.ReadAllText(System.IO.Path.Combine(replies, "10001.json")).Replace("\"copper\":50000", "\"copper\":500")));
+        Played run = Play(Gain + "wait 1\nshow \"UI Root/DialogFace(Clone)/content_txt\"\n", Heroes.Replace("10001", "\"copper\":50000", "\"copper\":500"));
         AssertShown(run, "content_txt label=\"Not enough copper. Exchange gold for copper?\"");
         Assert.DoesNotContain("request 15609", run.Server);
     }
