@@ -163,3 +163,25 @@ public class IntegralDrawTenTests
         Assert.Contains("request 15305 {\"activityID\":215}", run.Server);
     }
 }
+
+public class HeroSoulTabsTests
+{
+    [Fact]
+    public void TheWarSoulAndSoulNodeTabsShowTheHerosSoulsAndLevelThemUp()
+    {
+        // Blade's soul nodes are those of his heromajor (hero_zhanhun_manage 1), Iron soul at level 1 in his 10303 reply;
+        // his war soul is at level 0 (wuhun 0 and 1), and a soul pill fills it by 30 (10309).
+        const string face = "\"UI Root/HeroInfoFace(Clone)/";
+        const string tabs = "click " + face + "Obj_Kuangjia/GridTag1_go/Button_";
+        const string node = "\"UI Root/HeroZhanhunFace(Clone)";
+        Played run = Play("click " + Social.Main + "Obj_left_down_go/Button_team_go\"\nwait 1\n"
+            + "click \"UI Root/TeamFace(Clone)/Sprite_Bg_bottom_go/Button_LoyaltySoul_sp\"\nwait 1\n" + tabs + "zhanhun_tag_sp\"\nwait 1\n"
+            + "show " + face + "Obj_Right/Sprite_zhanhun_go\"\nclick " + face + "Obj_Right/Sprite_zhanhun_go/HeroZhanhuiTog(Clone)/Panel_zhanhunList/Iron soul\"\nwait 1\n"
+            + "click " + node + "/Button_ok_go\"\nwait 2\nshow " + node + "/Obj_info\"\nclick " + node + "/Button_close_go\"\nwait 1\n"
+            + tabs + "wuhun_tag_sp\"\nwait 1\nclick " + face + "Obj_Right/Sprite_wuhun_go/Obj_wuhun_value/Button_wuhun_go\"\nwait 2\n"
+            + "show " + face + "Obj_Right/Sprite_wuhun_go\"\n");
+        AssertShown(run, "Label_att_key label=\"HP\"", "Label_name label=\"Opens at 40\"", "Label_lv_txt label=\"Lv2/3\"",
+            "Label_whValue2_txt label=\"2.50%\\n3.00%\\n1.50%\\n1.50%\"", "Label_whCount_txt label=\"30/100\"");
+        Assert.Contains("request 10471 {\"heroID\":1,\"zhanhunID\":1}", run.Server);
+    }
+}
