@@ -55,6 +55,12 @@ public class GodTreasureHeroTests
     }
 }
 
+// The recovery screen (the bag's breakdown), from the main screen.
+static class Recovery
+{
+    public const string Open = "click " + Social.Main + "Obj_left_down_go/Button_dustbin_go\"\nwait 1\n";
+}
+
 public class LoyaltySoulRecoveryTests
 {
     [Fact]
@@ -79,10 +85,9 @@ public class RecoveryShopTests
     public void EachRecoveryTabsShopButtonOpensItsShopWithItsGoods()
     {
         const string recovery = "\"UI Root/RecoveryFace(Clone)/";
-        const string open = "click " + Social.Main + "Obj_left_down_go/Button_dustbin_go\"\nwait 1\n";
         const string shop = "click " + recovery + "ShopBtn_btn\"\nwait 1\nshow \"UI Root/ShopFace(Clone)\"\nclick \"UI Root/TileFace(Clone)/Obj_left_go/Button_back_go\"\nwait 1\n";
-        AssertShown(Play(open + shop + open + "click " + recovery + "ToggleObj_pn/Toggle_grd/Toggle_petResolve_tog\"\nwait 1\n" + shop
-            + open + "click " + recovery + "ToggleObj_pn/Toggle_grd/Toggle_GodEquip_tog\"\nwait 1\n" + shop),
+        AssertShown(Play(Recovery.Open + shop + Recovery.Open + "click " + recovery + "ToggleObj_pn/Toggle_grd/Toggle_petResolve_tog\"\nwait 1\n" + shop
+            + Recovery.Open + "click " + recovery + "ToggleObj_pn/Toggle_grd/Toggle_GodEquip_tog\"\nwait 1\n" + shop),
             "title_txt label=\"Exploit shop\"", "name_txt label=\"Refine stone\"", "title_txt label=\"Pet shop\"", "name_txt label=\"Wolf shard\"",
             "title_txt label=\"God arms shop\"", "name_txt label=\"Dragon blade\"");
     }
@@ -108,7 +113,7 @@ public class HallowsRecoveryTests
     public void TheHallowsBreakdownPreviewsItsReturnsAndBreaksDownThePickedHallow()
     {
         const string face = "\"UI Root/RecoveryFace(Clone)/Obj_Recovery_go/Obj_HallowsRe_go/Down/";
-        Played run = Play("click " + Social.Main + "Obj_left_down_go/Button_dustbin_go\"\nwait 1\n"
+        Played run = Play(Recovery.Open
             + "click \"UI Root/RecoveryFace(Clone)/ToggleObj_pn/Toggle_grd/Toggle_Hallows_tog\"\nwait 1\n"
             + "click " + face + "Button_HallowsaddAuto_btn\"\nwait 1\nclick " + face + "Button_HallowsRe_btn\"\nwait 1\n"
             + "show \"UI Root/PreviewFace(Clone)/Panel_PreviewItem_pn\"\nclick \"UI Root/PreviewFace(Clone)/Button_Sure_btn\"\nwait 4\n"
@@ -126,7 +131,7 @@ public class ArmsBookRecoveryTests
         const string face = "\"UI Root/RecoveryFace(Clone)/";
         const string tab = "click " + face + "ToggleObj_pn/Toggle_grd/Toggle_ArmsBook";
         const string slots = face + "Obj_Recovery_go/Obj_ArsmsBookDe_go/";
-        Played run = Play("click " + Social.Main + "Obj_left_down_go/Button_dustbin_go\"\nwait 1\n" + tab + "De_tog\"\nwait 1\n"
+        Played run = Play(Recovery.Open + tab + "De_tog\"\nwait 1\n"
             + "click " + slots + "Obj_ArmsBookDeItem_go/Obj_ArmsBookDeItem_go0/AddBtn\"\nwait 1\n"
             + "click \"UI Root/RecoverySelectFace(Clone)/ObjPn_Equip_go/Panel_ArmsBookDe_pn/MUI_ArmsBookDe_warp/ArmsBookDeItem/Obj_offse/Button_operation\"\n"
             + "click \"UI Root/RecoverySelectFace(Clone)/Obj_Equip_go/Button_sure_btn\"\nwait 1\n"
@@ -170,7 +175,7 @@ public class TeamStrengthenAllTests
     public void TheOneKeyStrengthenRaisesTheWornEquipmentAndSpendsItsCopper()
     {
         // 10037.json: eq1 and eq2 pushed at +26 and +24 ahead of the answer, 49000 copper spent.
-        Played run = Play("click " + Social.Main + "Obj_left_down_go/Button_team_go\"\nwait 1\n"
+        Played run = Play(Gear.Team
             + "click \"UI Root/TeamFace(Clone)/Sprite_Bg_bottom_go/Button_strengthen_sp\"\nwait 1\n"
             + "click \"UI Root/DialogFace(Clone)/Btn_go/OKBtn_sp\"\nwait 0.3\nshow\n");
         AssertShown(run, "Label_level label=\"Lv26\"", "Label_level label=\"Lv24\"", "CoinsLabel_txt label=\"1000\"", "Attack up 70", "Costs 49000 copper");
@@ -211,7 +216,7 @@ public class HeroSoulTabsTests
         const string face = "\"UI Root/HeroInfoFace(Clone)/";
         const string tabs = "click " + face + "Obj_Kuangjia/GridTag1_go/Button_";
         const string node = "\"UI Root/HeroZhanhunFace(Clone)";
-        Played run = Play("click " + Social.Main + "Obj_left_down_go/Button_team_go\"\nwait 1\n"
+        Played run = Play(Gear.Team
             + "click \"UI Root/TeamFace(Clone)/Sprite_Bg_bottom_go/Button_LoyaltySoul_sp\"\nwait 1\n" + tabs + "zhanhun_tag_sp\"\nwait 1\n"
             + "show " + face + "Obj_Right/Sprite_zhanhun_go\"\nclick " + face + "Obj_Right/Sprite_zhanhun_go/HeroZhanhuiTog(Clone)/Panel_zhanhunList/Iron soul\"\nwait 1\n"
             + "click " + node + "/Button_ok_go\"\nwait 2\nshow " + node + "/Obj_info\"\nclick " + node + "/Button_close_go\"\nwait 1\n"
