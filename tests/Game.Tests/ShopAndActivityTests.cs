@@ -76,7 +76,7 @@ public class ShopAndActivityTests
         Assert.Contains("Sprite_des_lv_sp sprite=\"vip2\"", output);
         // The month cards, then the gold cards.
         Assert.Contains("Label_rmb label=\"25 yuan\"", output);
-        Assert.Contains("Label_buyed label=\"of 60 gold\"", output);
+        Assert.Contains("Label_buyed label=\"60 gold\"", output);
         Assert.Contains("Label_rmb label=\"198 yuan\"", output);
         // The platform's payment answers unpaid and the server pushes no gold.
         Assert.Contains("GoldLabel_txt label=\"420\"", output);
