@@ -91,6 +91,12 @@ public class MUIWrapContent : MonoBehaviour
 		return slot >= 0 && slot < mChildren.Count ? mChildren[slot] : null;
 	}
 
+	/// <summary>The mouse wheel over the list: a notch moves it a row, towards its start where delta is positive.</summary>
+	void OnScroll(float delta)
+	{
+		ShowFrom(firstRow - Mathf.RoundToInt(delta));
+	}
+
 	public void WrapChildPosWithRealIndex(int realIndex, UIScrollView scrollView)
 	{
 		ShowFrom(Mathf.Abs(realIndex) - 1);

@@ -12,6 +12,8 @@
 //   type PATH TEXT     sets the UIInput's value, which fires its change
 //   key NAME           presses the keyboard key (its KeyCode name, e.g. F1) for one frame
 //   mouse N            presses mouse button N (0 left, 1 right, 2 middle) for one frame
+//   scroll PATH N      the mouse wheel turned N notches over the object: its OnScroll(N), as
+//                      UICamera hands it in (positive towards the start of a list)
 //   wait SECONDS       runs frames for that much game time
 //   quit
 // PATH is the object's names from its root, joined by '/', in double quotes where it holds a space.
@@ -88,7 +90,7 @@ static class Program
 				if (root.activeSelf) Show(root.transform, 0);
 			return;
 		}
-		if (command != "show" && command != "click" && command != "type" && command != "press" && command != "release")
+		if (command != "show" && command != "click" && command != "type" && command != "press" && command != "release" && command != "scroll")
 		{
 			Console.WriteLine("error: unknown command " + command);
 			return;
@@ -115,6 +117,12 @@ static class Program
 			input.value = text;
 		}
 		else if (command == "click") UICamera.Click(go);
+		else if (command == "scroll")
+		{
+			float notches;
+			if (float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out notches)) go.SendMessage("OnScroll", notches, SendMessageOptions.DontRequireReceiver);
+			else Console.WriteLine("error: scroll PATH N");
+		}
 		else go.SendMessage("OnPress", command == "press", SendMessageOptions.DontRequireReceiver);
 		Wait(0);
 	}
