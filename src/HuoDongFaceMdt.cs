@@ -666,7 +666,9 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
 
     void OnClickSBFBBtn(GameObject go)
     {
-        ALDAREX.FaceCenter.OpenSceneFace(true, 1);
+        // The elite tab opens only as the map's own elite button opens it, once elite is open.
+        if (ALDAREX.GameDataMgr.levelData.IsEliteOpening(true))
+            ALDAREX.FaceCenter.OpenSceneFace(true, 1);
     }
 
     void OnClickSBDLBtn(GameObject go)
