@@ -20,6 +20,8 @@ public class MUIWrapContent : MonoBehaviour
 	protected List<Transform> mChildren = new List<Transform>();
 	private int firstRow;
 	private bool handed;
+	private UIScrollView scroll;
+	private float lastClipY, dragged;
 
 	protected virtual void Start()
 	{
@@ -109,6 +111,11 @@ public class MUIWrapContent : MonoBehaviour
 	/// <summary>Places the pooled rows from the given row on, kept within minIndex..maxIndex, and fills them.</summary>
 	private void ShowFrom(int row)
 	{
+		if (scroll == null && (scroll = NGUITools.FindInParents<UIScrollView>(gameObject)) != null)
+		{
+			lastClipY = scroll.panel.clipOffset.y;
+			scroll.panel.onClipMove += OnMove;
+		}
 		mChildren.Clear();
 		for (int i = 0; i < transform.childCount; i++)
 		{
@@ -127,6 +134,24 @@ public class MUIWrapContent : MonoBehaviour
 			{
 				onInitializeItem(t.gameObject, i, -r);
 			}
+		}
+	}
+
+	/// <summary>A finger dragging the list's scroll view moves the rows by as many cells as it goes.</summary>
+	void OnMove(UIPanel panel)
+	{
+		float moved = lastClipY - panel.clipOffset.y;
+		lastClipY = panel.clipOffset.y;
+		if (!scroll.isDragging)
+		{
+			return;
+		}
+		dragged += moved;
+		int rows = (int)(dragged / cellHeight);
+		if (rows != 0)
+		{
+			dragged -= rows * cellHeight;
+			ShowFrom(firstRow + rows);
 		}
 	}
 }

@@ -103,6 +103,18 @@ public class UIScrollView : MonoBehaviour
         SetDragAmount(UIWidget.PivotOffset(contentPivot).x, 1f, true);
     }
 
+    // True while a finger drags the content (Drag).
+    public bool isDragging { get; private set; }
+
+    // A finger drawn over the view by delta: the content follows it along the way it moves.
+    public void Drag(Vector2 delta)
+    {
+        isDragging = true;
+        MoveRelative(new Vector3(canMoveHorizontally ? delta.x : 0f, canMoveVertically ? delta.y : 0f, 0f));
+        isDragging = false;
+        UpdatePosition();
+    }
+
     // Scrolls by delta times scrollWheelFactor of the view towards the start of the content (up or left).
     public void Scroll(float delta)
     {

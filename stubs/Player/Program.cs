@@ -10,6 +10,8 @@
 //   press PATH         a finger held down on the object: its OnPress(true)
 //   release PATH       the finger lifted from it: its OnPress(false)
 //   type PATH TEXT     sets the UIInput's value, which fires its change
+//   drag PATH DY       a finger drawn DY pixels up (down where negative) over the list at PATH or
+//                      holding it: its scroll view moves, and the list's rows with it
 //   key NAME           presses the keyboard key (its KeyCode name, e.g. F1) for one frame
 //   mouse N            presses mouse button N (0 left, 1 right, 2 middle) for one frame
 //   wait SECONDS       runs frames for that much game time
@@ -88,7 +90,7 @@ static class Program
 				if (root.activeSelf) Show(root.transform, 0);
 			return;
 		}
-		if (command != "show" && command != "click" && command != "type" && command != "press" && command != "release")
+		if (command != "show" && command != "click" && command != "type" && command != "press" && command != "release" && command != "drag")
 		{
 			Console.WriteLine("error: unknown command " + command);
 			return;
@@ -113,6 +115,17 @@ static class Program
 				return;
 			}
 			input.value = text;
+		}
+		else if (command == "drag")
+		{
+			float dy;
+			UIScrollView list = NGUITools.FindInParents<UIScrollView>(go);
+			if (list == null || !float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out dy))
+			{
+				Console.WriteLine("error: drag PATH DY, where PATH is in a scroll view");
+				return;
+			}
+			list.Drag(new Vector2(0f, dy));
 		}
 		else if (command == "click") UICamera.Click(go);
 		else go.SendMessage("OnPress", command == "press", SendMessageOptions.DontRequireReceiver);
