@@ -36,7 +36,7 @@ public class ActivityExchangeChoiceTests
     {
         const string row = "\"UI Root/HuoDongFace(Clone)/Others_go/InfoObj/Info_pn/Info_warp/HolidayActivityTaskItem/";
         const string choice = "\"UI Root/ActivityExchangeChoiceFace(Clone)/";
-        Played run = Play("click \"UI Root/MainFace(Clone)/Obj_right_top1_go/Button_action_go\"\nwait 1\n"
+        Played run = Play("click \"UI Root/MainFace(Clone)/Obj_right_top1_go/Button_action_go\"\nwait 1\ndrag \"UI Root/HuoDongFace(Clone)/ToggleObj/Toggle_pn\" -10000\n"
             + "click \"UI Root/HuoDongFace(Clone)/ToggleObj/Toggle_pn/Toggle_warp/ActivityToggleItem[4]\"\nwait 1\n"
             + "click " + row + "privateInfo_go/Exchange_go/ExchangeIcon01_go/IconArrow01_go\"\nwait 1\nshow " + choice + "PropTipsGo\"\n"
             + "click " + choice + "PropExchange_pn/PropExchange_warp/goList0[1]\"\nwait 1\nshow " + choice + "PropTipsGo\"\nclick " + choice + "SureBtn_go\"\nwait 1\n"
