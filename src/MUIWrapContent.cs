@@ -21,6 +21,7 @@ public class MUIWrapContent : MonoBehaviour
 	private int firstRow;
 	private bool handed;
 	private UIScrollView scroll;
+	private UIPanel clip;
 	private float lastClipY, dragged;
 
 	protected virtual void Start()
@@ -111,10 +112,11 @@ public class MUIWrapContent : MonoBehaviour
 	/// <summary>Places the pooled rows from the given row on, kept within minIndex..maxIndex, and fills them.</summary>
 	private void ShowFrom(int row)
 	{
-		if (scroll == null && (scroll = NGUITools.FindInParents<UIScrollView>(gameObject)) != null)
+		if (clip == null && (scroll = NGUITools.FindInParents<UIScrollView>(gameObject)) != null && scroll.GetComponents<UIPanel>().Length > 0)
 		{
-			lastClipY = scroll.panel.clipOffset.y;
-			scroll.panel.onClipMove += OnMove;
+			clip = scroll.GetComponents<UIPanel>()[0];
+			lastClipY = clip.clipOffset.y;
+			clip.onClipMove += OnMove;
 		}
 		mChildren.Clear();
 		for (int i = 0; i < transform.childCount; i++)
