@@ -82,9 +82,9 @@ public class ActivityTabsAFundTests
     public void TheSuperFundClaimsTheLevelReachedAndTheGiftCodeIsRefusedEmptyAndRedeemed()
     {
         // The fund is held (12671: level 20 claimed); its level 30 claim is 12673.
-        Played run = Play(ActivityTabsA.Open + ActivityTabsA.Tab(-40, 8) + "show \"UI Root/HuoDongFace(Clone)/chengZhangJiJin_go/jiazhiHH_txt\"\n"
+        Played run = Play(ActivityTabsA.Open + ActivityTabsA.Tab(0, 2) + "show \"UI Root/HuoDongFace(Clone)/chengZhangJiJin_go/jiazhiHH_txt\"\n"
             + ActivityTabsA.Click("chengZhangJiJin_go/Obj_CZJJ_go/Panel_CZJJ_pn/Grid_CZJJ_go/HolidayActivityTaskItem[0]/Function_sp") + ActivityTabsA.Rewards + ActivityTabsA.Close
-            + ActivityTabsA.Tab(0, 9) + "click \"UI Root/HuoDongFace(Clone)/jihuoma_go/NameInput_btn\"\nshow \"UI Root/FloatText\"\nwait 1\n"
+            + ActivityTabsA.Tab(0, 3) + "click \"UI Root/HuoDongFace(Clone)/jihuoma_go/NameInput_btn\"\nshow \"UI Root/FloatText\"\nwait 1\n"
             + "type \"UI Root/HuoDongFace(Clone)/jihuoma_go/NameInput_ip\" GIFT2026\n" + ActivityTabsA.Click("jihuoma_go/NameInput_btn") + ActivityTabsA.Rewards);
         AssertShown(run, "jiazhiHH_txt label=\"1280\"", "Label_num label=\"500\"", "FloatText label=\"Enter a gift code\"", "Label_num label=\"100\"");
         Assert.Contains("request 12673 {\"id\":2,\"activityID\":541}", run.Server);

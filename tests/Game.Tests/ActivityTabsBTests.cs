@@ -6,7 +6,8 @@ using static GameRun;
 static class ActivityTabsB
 {
     public const string Open = "click \"UI Root/MainFace(Clone)/Obj_right_top1_go/Button_action_go\"\nwait 1\n";
-    // The activities screen opens on the month card, so its tabs from the stamina slot's on are shown.
+    // The activities screen opens on the month card: its tabs from there on are shown, the last a row down (Scroll).
+    public const string Scroll = "scroll \"UI Root/HuoDongFace(Clone)/ToggleObj/Toggle_pn/Toggle_warp\" -1\n";
     public const string Tab = "click \"UI Root/HuoDongFace(Clone)/ToggleObj/Toggle_pn/Toggle_warp/ActivityToggleItem[";
     public const string Row = "\"UI Root/HuoDongFace(Clone)/Others_go/InfoObj/Info_pn/Info_warp/HolidayActivityTaskItem[";
     public const string Rewards = "wait 2\nshow \"UI Root/RewardsBaoXiangFace(Clone)/Reward_grd\"\nclick \"UI Root/RewardsBaoXiangFace(Clone)/Ensure_go\"\n";
@@ -18,9 +19,9 @@ public class ActivityTabsBGiftTests
     public void TheDrawGiftsShowTheDrawsAndTheVipSaleItsLevelsAndAClaimAndABuyGiveTheirGifts()
     {
         string rows = "show \"UI Root/HuoDongFace(Clone)/Others_go/InfoObj/Info_pn/Info_warp\"\n";
-        Played run = Play(ActivityTabsB.Open + ActivityTabsB.Tab + "3]\"\nwait 1\n" + rows + "click " + ActivityTabsB.Row + "0]/Function_sp\"\n" + ActivityTabsB.Rewards
-            + ActivityTabsB.Tab + "4]\"\nwait 1\n" + rows + ActivityTabsB.Tab + "6]\"\nwait 1\n" + rows + "click " + ActivityTabsB.Row + "0]/Function_sp\"\n" + ActivityTabsB.Rewards
-            + "show \"UI Root/TileFace(Clone)/Obj_right_go/PlayerGold_go\"\n" + ActivityTabsB.Tab + "3]\"\nwait 1\nclick " + ActivityTabsB.Row + "1]/Function_sp\"\nwait 2\nshow \"UI Root/CardFace(Clone)\"\n");
+        Played run = Play(ActivityTabsB.Open + ActivityTabsB.Tab + "4]\"\nwait 1\n" + rows + "click " + ActivityTabsB.Row + "0]/Function_sp\"\n" + ActivityTabsB.Rewards
+            + ActivityTabsB.Tab + "5]\"\nwait 1\n" + rows + ActivityTabsB.Tab + "7]\"\nwait 1\n" + rows + "click " + ActivityTabsB.Row + "0]/Function_sp\"\n" + ActivityTabsB.Rewards
+            + "show \"UI Root/TileFace(Clone)/Obj_right_go/PlayerGold_go\"\n" + ActivityTabsB.Tab + "4]\"\nwait 1\nclick " + ActivityTabsB.Row + "1]/Function_sp\"\nwait 2\nshow \"UI Root/CardFace(Clone)\"\n");
         AssertShown(run, "progress_txt label=\"[5AFF00]12/10[-]\"", "Function_txt label=\"Go\"", "Label_name label=\"[FFFFFF]Elite token[-]\"",
             "haveFunction_sp sprite=\"yilingqutips\"", "progress_txt label=\"[5AFF00]8/20[-]\"",
             "Label_VIPLV_txt label=\"[FF0000]Needs VIP 5[-]\"", "Label_name label=\"[FFFFFF]Fine refine stone[-]\"", "GoldLabel_txt label=\"320\"", "CardFace(Clone)\n");
@@ -35,10 +36,10 @@ public class ActivityTabsBRebateTests
     public void TheRebatesShowTheTopUpsSpendingAndCoinsAndEachClaimOrExchangeGivesItsReward()
     {
         const string recharge = "\"UI Root/HuoDongFace(Clone)/Recharge_go/";
-        Played run = Play(ActivityTabsB.Open + ActivityTabsB.Tab + "7]\"\nwait 1\nclick " + ActivityTabsB.Row + "0]/Function_sp\"\n" + ActivityTabsB.Rewards
-            + "show \"UI Root/HuoDongFace(Clone)/Others_go\"\n" + ActivityTabsB.Tab + "8]\"\nwait 1\nclick " + ActivityTabsB.Row + "0]/Function_sp\"\nwait 1\n"
+        Played run = Play(ActivityTabsB.Open + ActivityTabsB.Tab + "8]\"\nwait 1\nclick " + ActivityTabsB.Row + "0]/Function_sp\"\n" + ActivityTabsB.Rewards
+            + "show \"UI Root/HuoDongFace(Clone)/Others_go\"\n" + ActivityTabsB.Tab + "9]\"\nwait 1\nclick " + ActivityTabsB.Row + "0]/Function_sp\"\nwait 1\n"
             + "click \"UI Root/EquipUsingPropFace(Clone)/Obj_using_num_wind_go/Button_using_btn\"\n" + ActivityTabsB.Rewards + "show \"UI Root/HuoDongFace(Clone)/Others_go\"\n"
-            + ActivityTabsB.Tab + "9]\"\nwait 1\nclick " + ActivityTabsB.Row + "0]/Function_sp\"\n" + ActivityTabsB.Rewards + "show \"UI Root/HuoDongFace(Clone)/Others_go\"\n"
+            + ActivityTabsB.Scroll + ActivityTabsB.Tab + "9]\"\nwait 1\nclick " + ActivityTabsB.Row + "0]/Function_sp\"\n" + ActivityTabsB.Rewards + "show \"UI Root/HuoDongFace(Clone)/Others_go\"\n"
             + ActivityTabsB.Tab + "5]\"\nwait 2\nclick " + recharge + "Obj_Recharge_go/Panel_Recharge_pn/Grid_Recharge_go/RechargeItem[0]/Btn_lingQu_sp\"\n" + ActivityTabsB.Rewards
             + "show " + recharge + "Obj_Recharge_go\"\nclick " + recharge + "Btn_Phase2Close_sp\"\nwait 1\nclick " + recharge + "JieDuan2_go/HongBao2_sp\"\n" + ActivityTabsB.Rewards);
         AssertShown(run, "num_txt label=\"[FFD800FF]300 gold[-]  Big top-up\"", "Function_txt label=\"Top up\"", "Label_name label=\"[FFFFFF]Refine stone[-]\"",

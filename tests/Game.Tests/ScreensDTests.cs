@@ -36,8 +36,8 @@ public class ActivityExchangeChoiceTests
     {
         const string row = "\"UI Root/HuoDongFace(Clone)/Others_go/InfoObj/Info_pn/Info_warp/HolidayActivityTaskItem/";
         const string choice = "\"UI Root/ActivityExchangeChoiceFace(Clone)/";
-        Played run = Play("click \"UI Root/MainFace(Clone)/Obj_right_top1_go/Button_action_go\"\nwait 1\nscroll \"UI Root/HuoDongFace(Clone)/ToggleObj/Toggle_pn/Toggle_warp\" 40\n"
-            + "click \"UI Root/HuoDongFace(Clone)/ToggleObj/Toggle_pn/Toggle_warp/ActivityToggleItem[4]\"\nwait 1\n"
+        Played run = Play("click \"UI Root/MainFace(Clone)/Obj_right_top1_go/Button_action_go\"\nwait 1\nscroll \"UI Root/HuoDongFace(Clone)/ToggleObj/Toggle_pn/Toggle_warp\" 5\n"
+            + "click \"UI Root/HuoDongFace(Clone)/ToggleObj/Toggle_pn/Toggle_warp/ActivityToggleItem[0]\"\nwait 1\n"
             + "click " + row + "privateInfo_go/Exchange_go/ExchangeIcon01_go/IconArrow01_go\"\nwait 1\nshow " + choice + "PropTipsGo\"\n"
             + "click " + choice + "PropExchange_pn/PropExchange_warp/goList0[1]\"\nwait 1\nshow " + choice + "PropTipsGo\"\nclick " + choice + "SureBtn_go\"\nwait 1\n"
             + "click " + row + "Function_sp\"\nwait 1\nshow \"UI Root/EquipUsingPropFace(Clone)/Obj_using_num_wind_go/Label_num_txt\"\n"

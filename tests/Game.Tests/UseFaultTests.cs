@@ -23,7 +23,7 @@ public class ActivityTabTests
     public void TheTabsAreTheActivitiesWithAPageAndTheOthersKeepTheirButtons()
     {
         Played run = Play("show " + Social.Main + "Obj_right_top2_go/Button_MoneyTree_go\"\n"
-            + "click " + Social.Main + "Obj_right_top1_go/Button_action_go\"\nwait 1\nscroll \"UI Root/HuoDongFace(Clone)/ToggleObj/Toggle_pn/Toggle_warp\" 40\n"
+            + "click " + Social.Main + "Obj_right_top1_go/Button_action_go\"\nwait 1\nscroll \"UI Root/HuoDongFace(Clone)/ToggleObj/Toggle_pn/Toggle_warp\" 4\n"
             + "show \"UI Root/HuoDongFace(Clone)/ToggleObj\"\n");
         AssertShown(run, "Button_MoneyTree_go\n", "font_txt label=\"Small top-up\"", "font_txt label=\"Month card\"");
         foreach (string own in new[] { "Holiday", "Money tree", "King fund", "Super gift" })
