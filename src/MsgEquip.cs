@@ -40,6 +40,7 @@ public class MsgEquip
 		JsClient.instance.AddEventListener("10009", ResEquipRefine);
 		JsClient.instance.AddEventListener("10015", ResEquipPut);
 		JsClient.instance.AddEventListener("10017", ResEquipTake);
+		JsClient.instance.AddEventListener("10081", ResEquipOneKeyTake);
 
 		JsClient.instance.AddEventListener("10011", ResBaowuStrengthen);
 		JsClient.instance.AddEventListener("10013", ResBaowuRefine);
