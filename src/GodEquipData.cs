@@ -563,14 +563,14 @@ public class GodEquipData
         // for the current tab.
         for (int i = 0; i < tabToPosList.Count - 1; i++)
         {
-            uint thisGemId = (uint)unit.gemPosItemIdDic[tabToPosList[i]];
+            int thisGemId = unit.gemPosItemIdDic[tabToPosList[i]];
             if (thisGemId <= 0)
             {
                 return false;
             }
             if (thisGemId > 0 )
             {
-                GemstoneUnit gem = (GemstoneUnit)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(thisGemId);
+                GemstoneUnit gem = (GemstoneUnit)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)thisGemId);
                 if (gem.gemCfg.level < specialGemOpenLv)
                 {
                     return false;
