@@ -59,8 +59,8 @@ public class BaoXiangItem : ItemBase
 		this.huoYueZhi = this.chapter[this.index].needActiveValue;
 		this.baoXiang_txt.text = string.Concat(this.huoYueZhi);
 		// The activity value is widened to long for the comparison with the int threshold; equal
-		// values count as unlocked.
-		this.state = (((long)(ulong)ALDAREX.GameDataMgr.shiLiData.jiBaiXingXi.activeValue >= this.huoYueZhi) ? REWARD_BOX_STATE.RBS_UNLOCK : REWARD_BOX_STATE.RBS_LOCK);
+		// values count as reached. A reached chest is RBS_LOCK, as the chest rewards screen takes it.
+		this.state = (((long)(ulong)ALDAREX.GameDataMgr.shiLiData.jiBaiXingXi.activeValue >= this.huoYueZhi) ? REWARD_BOX_STATE.RBS_LOCK : REWARD_BOX_STATE.RBS_UNLOCK);
 		this.RefreshPanel(null);
 	}
 
