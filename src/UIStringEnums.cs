@@ -3,5 +3,5 @@
 /// </summary>
 public enum UIStringEnums
 {
-	UI_SHOP_BUY_SUCCESS = 60001
+	UI_SHOP_BUY_SUCCESS = 3509
 }

@@ -193,5 +193,7 @@ namespace ZMG
 		rally_put,
 		短提示,
 		打招呼,
+		ARTIFICE_COMPLETE,
+		ARTIFICE_SUCCESS,
 	}
 }

@@ -12,8 +12,8 @@ namespace ZMG
 		public const FLOAT_TEXT_ID RichTxt = FLOAT_TEXT_ID.RichTxt;
 		private const float SHOW_TIME = 2f;
 		private static List<GameObject> shown = new List<GameObject>();
-		// The kinds that bring their own text when handed none: a star lit up.
-		private static readonly Dictionary<FLOAT_TEXT_ID, int> ownTexts = new Dictionary<FLOAT_TEXT_ID, int> { { FLOAT_TEXT_ID.STARTRAIN_ACTIVE_SUCCESSFUL, 900013 } };
+		// The kinds that bring their own text when handed none: a star lit up, a star artifice done and its step complete.
+		private static readonly Dictionary<FLOAT_TEXT_ID, int> ownTexts = new Dictionary<FLOAT_TEXT_ID, int> { { FLOAT_TEXT_ID.STARTRAIN_ACTIVE_SUCCESSFUL, 900013 }, { FLOAT_TEXT_ID.ARTIFICE_SUCCESS, 4832 }, { FLOAT_TEXT_ID.ARTIFICE_COMPLETE, 4833 } };
 
 		public static void FloatText(FLOAT_TEXT_ID id, params object[] args)
 		{

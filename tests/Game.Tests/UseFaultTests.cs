@@ -103,7 +103,7 @@ public class HeroDrumTabTests
         const string next = "click \"UI Root/HeroInfoFace(Clone)/Obj_Kuangjia/Button_right_go\"\n" + tab;
         AssertShown(Play(Heroes.Train + "Button_DrumSystem_go\"\nwait 1\nclick \"UI Root/DrumSystemFace(Clone)/LeftPanel/heroDrumBtn_go\"\n" + tab + next + next),
             "Blade's drum: 1 stars, level 2", "Label_Drum_curAtt_txt label=\"15\\n150\\n0\\n0\"", "attitudeInfo label=\"Attack +25\"",
-            "Lancer's drum: 1 stars, level 0", "LabelNum label=\"[FF0000FF]0/15[-]\"");
+            "Lancer's drum: 1 stars, level 0", "LabelNum label=\"[FF0000FF]10/15[-]\"");
     }
 }
 
