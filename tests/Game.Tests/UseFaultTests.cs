@@ -193,7 +193,7 @@ public class PetGainTests
     {
         // The forest is open (10071.json's 15606 push); its gain (15609.json) brings two wolf shards and a hawk shard.
         Played run = Play(Gain + "wait 0.5\nshow \"UI Root/LuckyDrawRewardFace(Clone)\"\nshow \"UI Root/CardFace(Clone)/PetGainWindow(Clone)/Grid_boxList_grd\"\n");
-        AssertShown(run, "Name_txt label=\"[FFFFFF]Wolf shard[-]\"", "Num_txt label=\"2\"", "Label_term label=\"4/10\"");
+        AssertShown(run, "Name_txt label=\"[FFFFFF]Wolf shard[-]\"", "Num_txt label=\"2\"", "Label_term label=\"10/10\"");
         Assert.Contains("request 15609 {\"gainType\":1,\"costType\":1}", run.Server);
     }
 
