@@ -141,20 +141,18 @@ public class Pet_Awakening_tog : TogContentItemUI.TogContentMediatorBase<Pet_Awa
             view.Label_speAtt_txt.text = JSUtil.FormatUIString(500067);//已达上限);
             return;
         }
+        view.Label_nextAtt_txt.text = EString.EFormat("{0}%\n{1}%\n{2}%\n{3}%",
+        IntToFloat(nextAwakeCfg.attack_per),
+        IntToFloat(nextAwakeCfg.hp_per),
+        IntToFloat(nextAwakeCfg.phy_def_per),
+        IntToFloat(nextAwakeCfg.mag_def_per));
         if (!isMax && nextAwakeCfg.lock_specail_att != 0)
         {
             JSCPetSpecailAttCfg attCfg = CfgMgr.Instance.GetPetSpecailAttCfg(nextAwakeCfg.lock_specail_att);
-            view.Label_nextAtt_txt.text = EString.EFormat("{0}%\n{1}%\n{2}%\n{3}%",
-            IntToFloat(nextAwakeCfg.attack_per),
-            IntToFloat(nextAwakeCfg.hp_per),
-            IntToFloat(nextAwakeCfg.phy_def_per),
-            IntToFloat(nextAwakeCfg.mag_def_per));
             view.Label_speAtt_txt.text = EString.EFormat("【{0}】", attCfg.name);
         }
         else if (!isMax && nextAwakeCfg.lock_specail_att == 0)
         {
-            // When the next level unlocks no trait, Label_nextAtt_txt keeps whatever text it had
-            // before.
             view.Label_speAtt_txt.text = JSUtil.FormatUIString(5407);//无额外属性);
         }
     }
