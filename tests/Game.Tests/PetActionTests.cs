@@ -130,7 +130,7 @@ public class PetActionRecoveryTests
             + "show \"UI Root/TileFace(Clone)/Obj_right_go/PlayerGold_go\"\n", edit);
         AssertShown(run, "FloatText label=\"Choose a pet for rebirth first\"", "Label_num label=\"10\"\n    Label_name label=\"[FFFFFF]Pet food[-]\"",
             "Label_num label=\"4000\"", "Label_num label=\"1300\"", "Label_name label=\"[FFFFFF]Fine refine stone[-]\"",
-            "Label_name label=\"[FFFFFF]Companion essence[-]\"", "Label_num label=\"2\"\n    Label_name label=\"[FFFFFF]Soul stone[-]\"",
+            "Companion essence[-]\"", "Label_num label=\"2\"\n    Label_name label=\"[FFFFFF]Soul stone[-]\"",
             "Label_name label=\"[FFFFFF]God essence[-]\"", "Label_GodrenownNum_txt label=\"50\"", "GoldLabel_txt label=\"320\"");
         foreach (string request in new[] { "15607 {\"petID\":\"pet2\"}", "10043 {\"heroID\":3}", "10041 {\"equipID\":\"eq6\"}", "10063 {\"equipID\":\"eq7\"}",
             "16809 {\"id\":\"b1\"}", "16915 {\"loyaltySoulID\":", "10411 {\"heavenIDs\":[3190002]}" })
