@@ -42,11 +42,11 @@ public class DailyChallengeTests
     {
         const string stages = "\"UI Root/DailyDekaronInfoFace(Clone)/list_pn/Grid_grd/";
         // 10020 (in 10001.json): one of VIP 3's three tries used; 10085.json: the tower at floor 2. The double exp
-        // days (activity 521) run, so the floor's four pills show as two with the double mark.
+        // days (activity 521) run: the floor's eight pills show as four with the double mark.
         Social.Shows(Challenge.Open + "[1]/dailyDekaron\"\nwait 3\nshow \"UI Root/DailyDekaronFace(Clone)/Obj_Gdown\"\n"
             + "click \"UI Root/DailyDekaronFace(Clone)/Obj_Gdown/Button_enter_go\"\nwait 2\nshow " + stages + "Grid_grd1\"\n"
             + "click " + stages + "Grid_grd2/Button_nandu\"\nwait 30\nshow \"UI Root/DailyFinishFace(Clone)/Grid_grd\"\n",
-            "Label_count_txt label=\"2/3\"", "Label_level label=\"Opens at level 40\"", "LabelNum label=\"2\"\n      Sprite_icon sprite=\"item3\"\n      Sprit_quatily\n      LabelName label=\"\"\n      Sprite_double");
+            "Label_count_txt label=\"2/3\"", "Label_level label=\"Opens at level 40\"", "LabelNum label=\"4\"\n      Sprite_icon sprite=\"item3\"\n      Sprit_quatily\n      LabelName label=\"\"\n      Sprite_double");
     }
 }
 

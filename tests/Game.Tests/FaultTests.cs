@@ -61,6 +61,7 @@ public class SlotTests
     [Fact]
     public void TheWinScreenShowsTheFinishRepliesItems()
     {
+        // 10023.json: a holiday gift and four star stones, which show as two while the double drops (activity 525) run.
         const string win = "\"UI Root/WinFace(Clone)/";
         string output = Fault.Played("click " + Fault.Main + "Obj_right_down_go/Button_level_go\"\nwait 2\n"
             + "click \"UI Root/SceneFace(Clone)/Panel_Scene_pn/Obj_move_go/Chapter 1/Bandit Camp-1001/big_sce\"\nwait 1\n"

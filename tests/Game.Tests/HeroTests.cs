@@ -148,7 +148,7 @@ public class MinggeTests
         Heroes.Shows(Heroes.Train + "Button_mingge_go\"\nwait 3\nshow \"UI Root/MingGeFace(Clone)/mingGeShuLiangZhi_txt\"\n"
             + "click \"UI Root/MingGeFace(Clone)/Obj_equip_go/Panel_equip_pn/Grid_equip_go/MingGeItem/r1\"\nwait 1\nshow \"UI Root/MingGeShuXinFace(Clone)\"\n"
             + "click \"UI Root/MingGeShuXinFace(Clone)/button_2_sp\"\nwait 1\nshow \"UI Root/FloatText\"\nshow \"UI Root/MingGeFace(Clone)/ZhongYangMianBan/mingGe_1_go/fuWen_1_sp\"\n", null,
-            "mingGeShuLiangZhi_txt label=\"2/200\"", "mingGeName_txt label=\"[00B4FF]Tiger rune[-]\"", "zhuangTai label=\"Inlay\"",
+            "mingGeShuLiangZhi_txt label=\"2/200\"", "mingGeName_txt label=\"[00B4FF]Tiger rune[-]\"", "zhuangTai label=\"Equip\"",
             "FloatText label=\"Rune inlaid\"", "shuXing label=\"[00B4FF]Tiger runeLv1[-]\"");
     }
 }
