@@ -283,7 +283,7 @@ public class MsgHallows
 		{
 			CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_SLIM_HALLOWS")
 			{
-				arg = 1018
+				arg = 1018u
 			});
 		}
 	}
