@@ -119,7 +119,8 @@ public enum FunctionType
 	// The normal campaign's checkpoints (bigType 1) as the map's markers (SceItem), the auto-advance
 	// (ScePushMapFaceMdt) and the checkpoint's info and sweep screens name them.
 	SCE = PuConquer,
-	HXQY = 107,
+	// The elite checkpoints (bigType 2) as the map's markers name them.
+	HXQY = Elite,
 	Fuben = PuConquer,
 	HunDunZhiMen = 109,
 	GVE = 110,
