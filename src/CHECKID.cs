@@ -3,5 +3,5 @@
 /// </summary>
 public enum CHECKID
 {
-	CHECKID_MYHOUSE = 1
+	CHECKID_MYHOUSE = 100
 }
