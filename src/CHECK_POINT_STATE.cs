@@ -13,7 +13,7 @@ public enum CHECK_POINT_STATE
 	CLEARANCE = Unlock,
 	FIGHTED = Unlock,
 	PASS = Unlock,
-	CPS_UNLOCK = New,
+	CPS_UNLOCK = Unlock,
 	UNOPEN = NONE,
 	FINISH = Unlock,
 	OPEN = New,
