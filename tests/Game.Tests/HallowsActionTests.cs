@@ -71,7 +71,7 @@ public class HallowsActionHaremTests
             + "show " + Info + "UpStarLv_go/Label_nowStarLv_txt\"\nshow " + Info + "UpStarLv_go/StarProp01_go/Label_upStarNum_txt\"\n"
             + "click " + Info + "UpStarLv_go/Sprite_upStar_sp\"\nshow \"UI Root/FloatText\"\n");
         AssertShown(run, "Label_lv_txt label=\"Lv4\"", "Label_nowStarLv_txt label=\"Star 3\"", "Label_upStarNum_txt label=\"[FF0000]1[-]/20\"",
-            "FloatText label=\"Not enough gold\"", "Label_TotalAtt_txt label=\"Attack +16  Physical defence +8  Magic defence +8  HP +80\"",
+            "FloatText label=\"Not enough materials\"", "Label_TotalAtt_txt label=\"Attack +16  Physical defence +8  Magic defence +8  HP +80\"",
             "FloatText label=\"Not enough seals\"", "FloatText label=\"Title opened, 1 seals spent\"",
             "Label_TotalAtt_txt label=\"Attack +0  Physical defence +0  Magic defence +0  HP +0\"",
             "Label_NowIntro_txt label=\"HP +700\"", "Label_OrdinaryNow_txt label=\"Shrugs off a blow\"", "FloatText label=\"Not enough items\"",

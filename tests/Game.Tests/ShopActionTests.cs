@@ -92,7 +92,7 @@ public class ShopActionGetwayTests
     public void AHerosAndAPetsShardsListWhereToGetThemAndAWayLeadsThere()
     {
         const string chip = "\"UI Root/HeroChipInfoFace(Clone)/";
-        const string wolf = "\"UI Root/PetsFace(Clone)/Panel_chipList_pn/Wrap_chipList_warp/PetIChiptem_go(Clone)[1]/Obj_offse/";
+        const string wolf = "\"UI Root/PetsFace(Clone)/Panel_chipList_pn/Wrap_chipList_warp/PetIChiptem_go(Clone)[2]/Obj_offse/";
         AssertShown(Play("click " + Heroes.Main + "Button_recruit_go\"\nwait 2\nclick \"UI Root/CardFace(Clone)/Obj_Card_go/Obj_CardUp_go/EliteCard_go/CardPreview_go\"\nwait 1\n"
             + "click \"UI Root/CardPriviewFace(Clone)/Panel_Card_pn/Grid_Card_go/level02_go/Level02_grd/Monk\"\nwait 1\nclick " + chip + "Toggle_GetWay_tog\"\nshow " + chip + "Obj_GetWay_go\"\n"
             + "click " + chip + "Obj_GetWay_go/Panel_GetWay_pn/GetWay_grd/GetwayItem(Clone)[0]/Button_goto_go\"\nwait 1\nshow \"UI Root/SceneInfoFace(Clone)/Label_checkPoint_name_txt\"\n"
