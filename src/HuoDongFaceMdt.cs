@@ -666,9 +666,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
 
     void OnClickSBFBBtn(GameObject go)
     {
-        // The elite tab opens only as the map's own elite button opens it, once elite is open.
-        if (ALDAREX.GameDataMgr.levelData.IsEliteOpening(true))
-            ALDAREX.FaceCenter.OpenSceneFace(true, 1);
+        ALDAREX.FaceCenter.OpenSceneFace(true, 1);
     }
 
     void OnClickSBDLBtn(GameObject go)

@@ -66,13 +66,15 @@ public class ActivityTabsAChallengeTests
 public class ActivityTabsADoubleDayTests
 {
     [Fact]
-    public void TheDoubleDropsRefuseTheShutEliteMapAndTheDoubleCopperGoesToTheCopperTrial()
+    public void TheDoubleCopperGoesToTheCopperTrialAndTheDoubleDropsToTheEliteMap()
     {
-        Played run = Play(ActivityTabsA.Top + ActivityTabsA.Tab(-12, 9) + ActivityTabsA.Click("ShuangBeiFuBen_go/sbfbBtn_go") + "show \"UI Root/FloatText\"\n"
-            + ActivityTabsA.Tab(0, 4) + "show " + "\"UI Root/HuoDongFace(Clone)/ShuangBeiDiaoLuo_go/sbdlContent_txt\"\n"
-            + ActivityTabsA.Click("ShuangBeiDiaoLuo_go/sbdlBtn_go") + "wait 1\nshow \"UI Root/DailyDekaronFace(Clone)/TextureBGcenter_tex/Label_shuoming_txt\"\n");
-        AssertShown(run, "FloatText label=\"Clear  Chapter 1 first\"", "sbdlContent_txt label=\"The copper trial gives double copper while the event runs.\"",
-            "Label_shuoming_txt label=\"Beat the guards of the copper vault for copper\"");
+        Played run = Play(ActivityTabsA.Top + ActivityTabsA.Tab(-12, 4) + "show " + "\"UI Root/HuoDongFace(Clone)/ShuangBeiDiaoLuo_go/sbdlContent_txt\"\n"
+            + ActivityTabsA.Click("ShuangBeiDiaoLuo_go/sbdlBtn_go") + "wait 1\nshow \"UI Root/DailyDekaronFace(Clone)/TextureBGcenter_tex/Label_shuoming_txt\"\n"
+            + "click \"UI Root/TileFace(Clone)/Obj_left_go/Button_back_go\"\nwait 1\n"
+            + ActivityTabsA.Tab(0, 9) + ActivityTabsA.Click("ShuangBeiFuBen_go/sbfbBtn_go")
+            + "show \"UI Root/SceneFace(Clone)/Panel_dikuang_pn/Sprite_dikuang_go/Button_jingying_go\"\n");
+        AssertShown(run, "sbdlContent_txt label=\"The copper trial gives double copper while the event runs.\"",
+            "Label_shuoming_txt label=\"Beat the guards of the copper vault for copper\"", "Button_jingying_go\n  Sprite_jingying_selete_sp");
     }
 }
 
