@@ -84,7 +84,9 @@ public enum FunctionType
 	ShiliChallenge = Function_Type_Daily,
 	Cart = 73,
 	PvpFightingForLands = 74,
-	PVP = 75,
+	// The arena's challenge (OpponentItem) sets the data of 10803 and starts its recording, then enters a
+	// checkpoint of big type Arena: the level sends 10803 and ends the recording for PVP.
+	PVP = Arena,
 	RESCUE_HERO = 76,
 	FRIEND_LOSE_HERO = FriendBoss,
 	// The same checkpoints: their entry, win and finish read them under these names.
@@ -146,7 +148,8 @@ public enum FunctionType
 	PROVING_GROUNDS = ProvingGrounds,
 	CROSS_CITY = CrossCityWar,
 	HALL_OF_FAME = HallOfFame,
-	ARENA = Arena,
+	// The level's win and its samples (LevelMgr) hold ARENA apart from PVP; no code enters a checkpoint of it.
+	ARENA = 75,
 	HAREM = Harem,
 	EXPLORELAND = ExploreLand,
 	CHECK_POINT_EVENT = PuConquer,

@@ -14,6 +14,7 @@ public class GameStart : MonoBehaviour
 		// The first scene holds the UI root, which CombatInfoMgr looks up while the managers are built.
 		Transform uiRoot = GlobalGOMgr.uiparent;
 		new JS.Src.JSFlowGameInit().Init();
+		ReplayMgr.Instance.Init();
 		ALDAREX.FaceCenter.OpenLoadingFace();
 		while (!ALDAREX.UIMgr.isOpenFace(PanelID.LoadingFace))
 		{

@@ -32,6 +32,10 @@ public class CombatEntity
     public float hurtP;
     public float hurtL;
     /// <summary>
+    /// The damage the fighter has dealt in this fight.
+    /// </summary>
+    public float hurt;
+    /// <summary>
     /// The attack nature of the fighter's table (1 physical, met by PD; else magic, met by MD).
     /// </summary>
     public int attackNature;
@@ -141,6 +145,7 @@ public class CombatEntity
         bool isHero = this is Hero;
         damage = Mathf.Min(damage, hp);
         hp -= damage;
+        atker.hurt += damage;
         rage = Mathf.Min(maxRage, rage + beHurtRage);
         ZEventCenter.DispatchEvent(new ZEvent("COMBATHURT", atker.id, atker is Hero, damage));
         ZEventCenter.DispatchEvent(new ZEvent("COMBATBEHURT", id, isHero, damage));

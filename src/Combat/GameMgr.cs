@@ -155,11 +155,16 @@ public class GameMgr : IZUpdate
 
     /// <summary>
     /// A lost fight goes to the level with GAMELOST; a won one with GAMEWIN and its stars, then the level opens its
-    /// finish panel.
+    /// finish panel. A replay's end shows both sides' damage (OpenHurtInfo), whose back button leaves the checkpoint.
     /// </summary>
     private void Over(bool isWin)
     {
         isOver = true;
+        if (ReplayMgr.Instance.IsPlayREC)
+        {
+            ZEventCenter.DispatchEvent(new ZEvent("OpenHurtInfo", isWin, true));
+            return;
+        }
         ZEventCenter.DispatchEvent(new ZEvent("BATTLE_HEROHPORMP_DATA", Standing(HeroMgr.instance.GetAllHero()),
             Standing(NpcMgr.instance.GetAllMonsters()), isWin));
         if (!isWin)

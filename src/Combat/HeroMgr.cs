@@ -16,7 +16,8 @@ public class HeroMgr
     private List<Hero> heros = new List<Hero>();
 
     /// <summary>
-    /// The player's fighting heroes, in the team's order, with the numbers the game side hands on; a cross-server
+    /// The player's fighting heroes, in the team's order, with the numbers the game side hands on (a replay's: those
+    /// of the side that recorded it); a cross-server
     /// fight (CROSS_CITY) takes the round's heroes of the player's side of its data, the proving grounds the heroes
     /// picked for the tower, with the hp they kept (a percentage; 0 before their first fight there).
     /// </summary>
@@ -24,7 +25,8 @@ public class HeroMgr
     {
         ProvingGroundsHeroDataCSObj[] picked = GameMgr.instance.functionType == FunctionType.PROVING_GROUNDS
             ? CSGameDataMgr.provingGroundData.data.heroRealInfo : null;
-        List<HeroUnitCsObj> infos = picked != null
+        List<HeroUnitCsObj> infos = ReplayMgr.Instance.IsPlayREC ? ReplayMgr.Instance.replay.mineHeros
+            : picked != null
             ? new List<HeroUnitCsObj>(System.Array.ConvertAll(picked, p => p.heroUnitCsObj))
             : GameMgr.instance.functionType == FunctionType.CROSS_CITY
             ? new List<HeroUnitCsObj>(CSGameDataMgr.arenaInterServiceData.ourPlayerData.heroGroups)

@@ -18,7 +18,7 @@ public class NpcMgr
     private List<CombatEntity> npcs = new List<CombatEntity>();
 
     /// <summary>
-    /// The monsters that the checkpoint's npcArr names; a checkpoint that names none is fought against the current
+    /// A replay's other side, as it was recorded; else the monsters that the checkpoint's npcArr names; a checkpoint that names none is fought against the current
     /// opponent: its heroes, or the monsters of a robot; a cross-server fight (CROSS_CITY) against the round's heroes
     /// of the other side of its data; the proving grounds against the tower's robots still standing, with the hp they
     /// kept (a percentage; 0 before they are first fought); a friend boss's fight (FriendBoss) against the chosen boss,
@@ -27,6 +27,12 @@ public class NpcMgr
     public void CreateNpcs(JSCCheckpointCfg checkPoint)
     {
         TotalRound = 1;
+        if (ReplayMgr.Instance.IsPlayREC)
+        {
+            foreach (HeroUnitCsObj unit in ReplayMgr.Instance.replay.enemyHeros)
+                AddHero(unit);
+            return;
+        }
         int[] monsterIds = JSUtil.GetArticle_Int(checkPoint.npcArr);
         if (monsterIds.Length == 0 && (FunctionType)checkPoint.bigType == FunctionType.PROVING_GROUNDS)
         {

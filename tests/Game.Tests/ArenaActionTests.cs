@@ -11,7 +11,7 @@ public class ArenaActionRankingTests
     {
         // TextDescription 1: the rules; 10853.json: Rose, the robots of PVProbot 90001 and 90002, Rival and the
         // player; the union ranking's Jade Hall (12255.unionID=2002.json); the fight log (the 10806 push of
-        // 10813.json) asks for Stone's replay (10817); the cross-server rank's reward (10871: 100 gold) and
+        // 10813.json; its replay: ArenaReplayTests); the cross-server rank's reward (10871: 100 gold) and
         // Duke's team (10867.roleID=2002.json).
         Played run = Play(@"click ""UI Root/MainFace(Clone)/Obj_right_down_go/Button_pvp_go""
 wait 1
@@ -35,8 +35,6 @@ wait 1
 click ""UI Root/ArenaFace(Clone)/arena_go/MyInfoBG_sp/BtnGrid/BattleInfo_sp""
 wait 1
 show ""UI Root/BattleInfoPnl(Clone)/BattleGridScrollView_pn""
-click ""UI Root/BattleInfoPnl(Clone)/BattleGridScrollView_pn/BattleGrid_go/BattleItem(Clone)/ReplayInfobtn""
-wait 2
 click ""UI Root/BattleInfoPnl(Clone)/uibg/Close_sp""
 click ""UI Root/TileFace(Clone)/Obj_left_go/Button_back_go""
 wait 1
@@ -60,7 +58,6 @@ show ""UI Root/TeamFace(Clone)/Obj_heroInfo_go/Obj_HeroShow""
             "name label=\"Bandit band\"", "powerLable label=\"Power 1500\"", "Sprite_icon sprite=\"monster20002\"", "name label=\"Brute band\"",
             "UnionName_txt label=\"Jade Hall\"", "Peopson_txt label=\"9/25\"", "Name label=\"Stone\"",
             "Label_name label=\"[FFFFFF]Gold[-]\"", "Label_num label=\"100\"", "HeroName_txt label=\"[FC1FFF]Hunter[-]\"");
-        Assert.Contains("request 10817 {\"videoID\":\"v1\"}", run.Server);
     }
 }
 
