@@ -66,3 +66,46 @@ public class GearActionGodWeaponTests
             "Gems01\n  GemsSprite_sp sprite=\"gongji\"");
     }
 }
+
+// Sage's Dragon sword (item level 4, three awakenings) at +19: its info lists the awakenings, the first lit;
+// its strengthen to +20 floats the second, which the info then shows lit.
+public class GearActionAwakenTests
+{
+    [Fact]
+    public void SagesDragonSwordShowsItsAwakeningsAndItsStrengthenLightsTheSecond()
+    {
+        const string Info = "show \"UI Root/EquipInfoFace(Clone)/Obj_rightInfo/Panel_info_pn/Obj_Awaken_go\"\n";
+        Played run = Play(Gear.Team + "click \"UI Root/TeamFace(Clone)/Panel_heroList_pn/Sprite_fight_ditu_sp/Grid_fight_grd/ID_4\"\nwait 1\n"
+            + "click \"UI Root/TeamFace(Clone)/Obj_heroInfo_go/Obj_Equipment_go/Obj_Equipment_go0\"\nwait 1\n" + Info
+            + "click \"UI Root/EquipInfoFace(Clone)/Button/Button_streng_btn\"\nwait 1\n"
+            + "click \"UI Root/EquipStrengthenFace(Clone)/Obj_rightInfo/Obj_strengthen_go/Button_one_btn\"\nwait 1\nshow \"UI Root/FloatText\"\n"
+            + "click \"UI Root/EquipStrengthenFace(Clone)/Button_Close_btn\"\nwait 1\n" + Info);
+        AssertShown(run, "Label_AwakenLevel_txt label=\"[00ff00]Lv1[-]\\n[7C6C64]Lv2[-]\\n[7C6C64]Lv3[-]\\n\"",
+            "[00ff00]Attack+30[-]\\n[EDDCBB] (strengthen Lv20)[-][7C6C64]HP+300[-]", "FloatText label=\"0 0 1 Attack+12\\n Lv2: HP+300\"",
+            "Label_AwakenLevel_txt label=\"[00ff00]Lv1[-]\\n[00ff00]Lv2[-]\\n[7C6C64]Lv3[-]\\n\"");
+    }
+}
+
+// Blade's star tab trades a universal shard for a Blade shard (10029, exchange 3001); without universal
+// shards the exchange offers 0/0 and sends nothing.
+public class GearActionExchangeTests
+{
+    const string Exchange = "click " + Heroes.Main + "Button_hero_go\"\nwait 1\nclick \"UI Root/HeroFace(Clone)/GridTag/Button_quanbu_go\"\nwait 1\n"
+        + "click \"UI Root/HeroFace(Clone)/Panel_HeroList_pn/Grid_heroList_grd/HeroItem/Obj_offse/SpriteBG\"\nwait 2\n"
+        + "click \"UI Root/HeroInfoFace(Clone)/Obj_Kuangjia/GridTag1_go/Button_shengxing_tag_sp\"\nwait 1\n"
+        + "click \"UI Root/HeroInfoFace(Clone)/Obj_Right/Sprite_shengxing_go/Obj_shengxing_operation/Button_exchange_go\"\nwait 1\n"
+        + "click \"UI Root/ExchangeFace(Clone)/Obj_to_chip_go/Button_change_go\"\nwait 3\nshow \"UI Root/ExchangeFace(Clone)/Obj_to_chip_go\"\n"
+        + "click \"UI Root/ExchangeFace(Clone)/Obj_to_chip_go/Button_close_chip_go\"\nwait 1\n"
+        + "show \"UI Root/HeroInfoFace(Clone)/Obj_Right/Sprite_shengxing_go/Obj_shengxing_operation/Sprite_shengxing_chipNum\"\n";
+
+    [Fact]
+    public void AUniversalShardBecomesABladeShardAndNoneLeftIsRefused()
+    {
+        Played run = Play(Exchange);
+        AssertShown(run, "Label_num_txt label=\"1/9\"\n  Ins_left_inicon\n    Effect_left\n      suipian_zhuanhuan1_ps\n    UI_Icon_goods(Clone)\n      LabelNum label=\"9\"",
+            "LabelNum label=\"6\"\n      Sprite_icon02 sprite=\"hero1\"", "Label_shengxing_num01_txt label=\"[FF0000]6/30[-]\"");
+        Played refused = Play(Exchange, Heroes.Replace("10071", ",{\"itemID\":2031008,\"num\":10}", ""));
+        AssertShown(refused, "Label_num_txt label=\"0/0\"", "Label_shengxing_num01_txt label=\"[FF0000]5/30[-]\"");
+        Assert.DoesNotContain("request 10029", refused.Server);
+    }
+}
