@@ -12,7 +12,7 @@ public class EquipmentTests
     [Fact]
     public void TheEquipTabListsEquipmentItsInfoOpensAndAStrengthenShowsTheNewLevel()
     {
-        const string Equip = "UI Root/EquipFace(Clone)/Obj_equip_go/Panel_equip_pn/Grid_equip_go/EquipItem/Mian_tr";
+        const string Equip = "UI Root/EquipFace(Clone)/Obj_equip_go/Panel_equip_pn/Grid_equip_go/EquipItem[1]/Mian_tr";
         const string Level = "show \"UI Root/EquipStrengthenFace(Clone)/Obj_leftInfo/OthersLeftInfo_go/Obj_attribute/Label_strengLevel_txt\"\n";
         Played run = Play(@"click ""UI Root/MainFace(Clone)/Obj_left_down_go/Button_bag_go""
 wait 1
