@@ -144,6 +144,31 @@ show ""UI Root/SceSweepFace(Clone)/Panel_sweep_pn/Grid_item_grd""
     }
 }
 
+public class ArenaActionEndlessTests
+{
+    [Fact]
+    public void TheTowersAreListedWithTheirEndlessLevelsAndTheCopperTowerIsSweptToItsLastTry()
+    {
+        // skip 2 and 3: the copper and exp towers (407, 427, cleared in 10071.json) at the levels of
+        // 10087.json; the copper sweep (10027.customID=407.json) runs its three tries (10020 pushed).
+        const string row = "\"UI Root/QuickSweepFace(Clone)/InfoObj/Info_pn/Info_warp/QuickSweepCheckItem";
+        AssertShown(Play(@"click ""UI Root/MainFace(Clone)/Obj_left_down_go/Button_sweep_go""
+wait 3
+show " + row + @"[1]""
+click " + row + @"[0]/FunctionSweep_sp""
+wait 3
+show ""UI Root/SceSweepFace(Clone)/Panel_sweep_pn/Grid_item_grd""
+click ""UI Root/SceSweepFace(Clone)/BJ_pn/Button_close_go""
+wait 2
+show " + row + @"[2]""
+click " + row + @"[2]/FunctionSweep_sp""
+show ""UI Root/FloatText""
+"),
+            "des2sweep_txt label=\"Up to God Lv2\"", "Label_tile_txt label=\"Sweep 3\"", "Label_copper label=\"3000\"",
+            "des2sweep_txt label=\"Up to God Lv3\"", "FunctionSweeptimes_txt label=\"Left: 0\"", "FloatText label=\"No sweeps left today\"");
+    }
+}
+
 public class ArenaActionMapTests
 {
     [Fact]

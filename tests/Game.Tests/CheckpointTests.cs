@@ -28,7 +28,8 @@ public class SweepTests
     [Fact]
     public void TheHardestFamousCheckpointClearedIsSweptAndListsWhatEachRunGave()
     {
-        const string item = "\"UI Root/QuickSweepFace(Clone)/InfoObj/Info_pn/Info_warp/QuickSweepCheckItem";
+        // The third row, after the copper and exp trials' towers (more runs left, skip 2 and 3).
+        const string item = "\"UI Root/QuickSweepFace(Clone)/InfoObj/Info_pn/Info_warp/QuickSweepCheckItem[2]";
         // Two of three famous runs left (10049.json); the sweep's reply (10027.json) gives two runs.
         Social.Shows("click " + Social.Main + "Obj_left_down_go/Button_sweep_go\"\nwait 3\nshow " + item + "\"\n"
             + "click " + item + "/FunctionSweep_sp\"\nwait 3\nshow \"UI Root/SceSweepFace(Clone)/Panel_sweep_pn/Grid_item_grd\"\n"
