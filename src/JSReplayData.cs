@@ -64,13 +64,14 @@ public class JSReplayData
             json = JSUtil.ZipDecompress(zipBytes);
 
             // Lines in order: replay id, checkpoint id, win flag ("true" only), our player, enemy
-            // player.
+            // player, the replay's JSON.
             string[] jsonArr = json.Split('\n');
             id = int.Parse(jsonArr[0]);
             checkPointId = int.Parse(jsonArr[1]);
             isWin = jsonArr[2] == "true";
             mine = new JSReplayPlayer(jsonArr[3]);
             enemy = new JSReplayPlayer(jsonArr[4]);
+            replayDataJson = jsonArr[5];
 
             isDataAbnormal = false;
         }

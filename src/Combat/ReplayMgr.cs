@@ -116,16 +116,15 @@ public class ReplayMgr
     }
 
     /// <summary>
-    /// A replay's text (its last line, the replay's JSON) is played: the level enters its checkpoint, whose fight
-    /// takes both sides from the replay, and shows both sides' damage at its end; leaving the checkpoint ends it.
+    /// A replay that arrived (the arena's replayData, its replay's JSON) is played: the level enters its checkpoint,
+    /// whose fight takes both sides from the replay, and shows both sides' damage at its end; leaving the
+    /// checkpoint ends it.
     /// </summary>
     private void OnReplayData(ZEvent e)
     {
-        string text = (string)e.arg;
-        if (string.IsNullOrEmpty(text))
+        if (string.IsNullOrEmpty((string)e.arg))
             return;
-        string[] lines = JSUtil.ZipDecompress(JSUtil.FromBase64String(text)).Split('\n');
-        replay = JsonConvert.DeserializeObject<Replay>(lines[5]);
+        replay = JsonConvert.DeserializeObject<Replay>(ALDAREX.GameDataMgr.arenaData.replayData.replayDataJson);
         // The fight's screens find the other side's heroes as the current opponent's.
         OtherPlayer other = new OtherPlayer();
         other.roleId = replay.enemyRoleId;
