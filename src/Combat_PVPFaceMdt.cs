@@ -124,7 +124,7 @@ public class Combat_PVPFaceMdt : MediatorBase<Combat_PVPFaceView>, IZUpdate
     public void SetData()
     {
         // A replay reads both sides from the replay data and shows the pause button. A live fight
-        // hides that button and builds the enemy side from camp-fight or current-opponent data.
+        // hides that button and builds the enemy side from camp-fight, office-robot or current-opponent data.
         if (ReplayMgr.Instance.IsPlayREC)//回放
         {
             view.PauseBtn_sp.gameObject.SetActive(true);
@@ -160,6 +160,20 @@ public class Combat_PVPFaceMdt : MediatorBase<Combat_PVPFaceView>, IZUpdate
                 else
                 {
                     CFOtherPlayer.heroList = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.GetHeroIDList();
+                }
+            }
+            else if (ALDAREX.LevelMgr.functionType == (int)FunctionType.FIGHTFOR && ALDAREX.GameDataMgr.fightforData.seletePlayer.isRealMan == 0)
+            {
+                // A robot holder of an office is not looked up (no 10033): its name and power come
+                // from the office list, its monsters from its robot row.
+                FightforPlayerData FFRobot = ALDAREX.GameDataMgr.fightforData.seletePlayer;
+                CFOtherPlayer.id = FFRobot.id;
+                CFOtherPlayer.name = FFRobot.name;
+                CFOtherPlayer.power = FFRobot.power;
+                object[] monsters = ALDAREX.GameDataMgr.fightforData.ToCsObj().monsterIdArr;
+                for (int i = 0; i < monsters.Length; i++)
+                {
+                    CFOtherPlayer.heroList.Add((int)monsters[i]);
                 }
             }
             else

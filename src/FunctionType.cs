@@ -99,7 +99,8 @@ public enum FunctionType
 	NVzhuBossFuBen = FriendBoss,
 	GongCheng = 85,
 	YingEr = 86,
-	JunTuanZhanChang = 87,
+	// The fight for the lands: the fight's data load (MHJsApi) hands its robot to the engine under this name.
+	JunTuanZhanChang = PvpFightingForLands,
 	GuoJiaZhanChang = 88,
 	GuoJiaZhanChangB = 89,
 	GuoJiaZhanChangA = 90,

@@ -19,7 +19,8 @@ public class NpcMgr
 
     /// <summary>
     /// A replay's other side, as it was recorded; else the monsters that the checkpoint's npcArr names; a checkpoint that names none is fought against the current
-    /// opponent: its heroes, or the monsters of a robot; a cross-server fight (CROSS_CITY) against the round's heroes
+    /// opponent: its heroes, or the monsters of a robot; a robot holder of the fight for the lands (FIGHTFOR) by its
+    /// robot row's monsters and level; a cross-server fight (CROSS_CITY) against the round's heroes
     /// of the other side of its data; the proving grounds against the tower's robots still standing, with the hp they
     /// kept (a percentage; 0 before they are first fought); a friend boss's fight (FriendBoss) against the chosen boss,
     /// with the hp it has left; the union dungeon's boss (ShiliChallenge) with the hp its union has left.
@@ -60,6 +61,12 @@ public class NpcMgr
         {
             ShiliBossUnitCsObj unit = CSGameDataMgr.shiliBossData.data;
             AddBoss((int)unit.monsterID, unit.maxHp, unit.hp);
+            return;
+        }
+        if (monsterIds.Length == 0 && (FunctionType)checkPoint.bigType == FunctionType.FIGHTFOR && !CSGameDataMgr.fightforData.data.isRealMan)
+        {
+            foreach (object monsterId in CSGameDataMgr.fightforData.data.monsterIdArr)
+                AddMonster(System.Convert.ToInt32(monsterId)).level = CSGameDataMgr.fightforData.data.level;
             return;
         }
         OtherPlayerCsObj other = CSGameDataMgr.playerData.data.currentOtherPlayer;

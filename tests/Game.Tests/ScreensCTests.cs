@@ -34,6 +34,20 @@ public class FightForLandsTests
             "Label_plus_txt label=\"Wei: Physical defence +7%\"", "Label_player02_txt label=\"Elm\"", "Label_salary_txt label=\"+300\"",
             "Sprite_office_sp sprite=\"taiwei-js\"", "Label_count_txt label=\"Wei\"", "Label_count_txt label=\"2/5\"");
     }
+
+    [Fact]
+    public void OnATuesdayARobotHolderOfTheGovernorsOfficeIsFoughtToTheFinish()
+    {
+        // A copy of 10001.json on a Tuesday; 13103.officeType=5.json: Iron Guard, a robot (isRealMan 0), is not looked
+        // up (no 10033): the fight screen shows its name and power from the office list, and the engine fights its
+        // ContestRobot row's monsters to the finish (10023).
+        GameRun.Played run = GameRun.Play(Open + "click " + Face + "Obj_model_info_go/FFOfficeItem(Clone)[4]/Obj_tile/Button_dekaron\"\nwait 1\n"
+            + "click \"UI Root/PvpFFOfficeInfoFace(Clone)/PlayerFightItem1_go/Button_fight\"\nwait 3\nshow \"UI Root/Combat_PVPFace(Clone)/IntoSupers_B_go\"\n"
+            + "wait 25\nshow \"UI Root/FightforFinishFace(Clone)/Obj_vs\"\n", Heroes.Replace("10001", "\"roleLoginTime\":1794694400", "\"roleLoginTime\":1794304800"));
+        GameRun.AssertShown(run, "PartyB_Name_txt label=\"Iron Guard\"", "PartyB_Zhanli_txt label=\"5000\"", "Sprite_icon sprite=\"monster20001\"",
+            "Label_player02_txt label=\"Iron Guard\"");
+        Assert.Contains("request 10023 {\"customID\":801,", run.Server);
+    }
 }
 
 public class HallOfFameRewardTests
