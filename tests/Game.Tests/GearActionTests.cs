@@ -40,6 +40,37 @@ public class GearActionStrengthenTests
     }
 }
 
+// The Tiger seal a level short of its top refine (5) and strengthen (10): the refine (10013) reaches
+// the top, which a second refine is refused; the ingots' strengthen (10011) reaches its top too.
+public class GearActionTreasureLevelTests
+{
+    [Fact]
+    public void ASealRefinesAndStrengthensToItsTopLevels()
+    {
+        const string Streng = "\"UI Root/EquipStrengthenFace(Clone)/";
+        const string Seal = "\"equipID\":\"eq6\",\"itemID\":3080001,\"strengthenLevel\":";
+        System.Action<string> edit = replies =>
+        {
+            Heroes.Replace("10071", Seal + "1,\"refineLevel\":0", "\"equipID\":\"eq8\",\"itemID\":3080001,\"strengthenLevel\":1,\"refineLevel\":0,\"refineValue\":0,"
+                + "\"state\":0,\"heroID\":0,\"strengthenValue\":0,\"usedCopper\":0,\"starLevel\":0,\"gem\":[]},{" + Seal + "9,\"refineLevel\":4")(replies);
+            Heroes.Replace("10071", "{\"itemID\":1110001,\"num\":10}", "{\"itemID\":1110001,\"num\":40}")(replies);
+            Heroes.Replace("10071", "{\"itemID\":3080111,\"num\":2}", "{\"itemID\":3080111,\"num\":2},{\"itemID\":3080131,\"num\":1}")(replies);
+            Heroes.Replace("10013", "\"strengthenLevel\":1,\"refineLevel\":1", "\"strengthenLevel\":9,\"refineLevel\":5")(replies);
+            Heroes.Replace("10011", "\"strengthenLevel\":2,\"refineLevel\":0", "\"strengthenLevel\":10,\"refineLevel\":5")(replies);
+        };
+        Played run = Play("click \"UI Root/MainFace(Clone)/Obj_left_down_go/Button_bag_go\"\nwait 1\nclick \"UI Root/EquipFace(Clone)/Toggle/Toggle_baowu_tog\"\nwait 1\n"
+            + "click \"UI Root/EquipFace(Clone)/Obj_baowu_go/Panel_baowu_pn/Grid_baowu_go/EquipItem/Mian_tr/Button_go_btn\"\nwait 1\n"
+            + "click " + Streng + "Toggle_refine_tog\"\nwait 1\nclick " + Streng + "Obj_rightInfo/Obj_baowuRefine_go/Button_bw_refine_btn\"\nwait 2\n"
+            + "show " + Streng + "Obj_rightInfo/Obj_baowuRefine_go/Label_bwRefinelevel02_txt\"\nwait 2\n"
+            + "click " + Streng + "Obj_rightInfo/Obj_baowuRefine_go/Button_bw_refine_btn\"\nshow \"UI Root/FloatText\"\n"
+            + "click " + Streng + "Toggle_strengthen_tog\"\nwait 1\nclick " + Streng + "Obj_rightInfo/Obj_baowuStreng_go/Button_bw_add_btn\"\nwait 1\n"
+            + "click " + Streng + "Obj_rightInfo/Obj_baowuStreng_go/Button_bw_streng_btn\"\nwait 2\n"
+            + "show " + Streng + "Obj_leftInfo/OthersLeftInfo_go/Obj_attribute/Label_strengLevel_txt\"\n", edit);
+        AssertShown(run, "Label_bwRefinelevel02_txt label=\"MAX\"", "FloatText label=\"The treasure is at its top level\"",
+            "Label_strengLevel_txt label=\"10/10\"");
+    }
+}
+
 public class GearActionGodWeaponTests
 {
     [Fact]
