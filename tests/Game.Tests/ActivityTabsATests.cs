@@ -37,10 +37,11 @@ public class ActivityTabsARewardListTests
         Played run = Play(ActivityTabsA.Top + ActivityTabsA.Tab(0, 1) + "show " + ActivityTabsA.Row + "[1]\"\n"
             + "click " + ActivityTabsA.Row + "[0]/Function_sp\"\n" + ActivityTabsA.Rewards + ActivityTabsA.Close
             + ActivityTabsA.Tab(0, 0) + ActivityTabsA.Click("vip_go/Obj_VIPLB_go/Panel_VIPLB_pn/Grid_VIPLB_go/VIPliBaoItem[0]/Btn_lingQu_sp")
-            + ActivityTabsA.Rewards + ActivityTabsA.Close + ActivityTabsA.Tab(0, 6) + "show " + ActivityTabsA.Row + "[2]\"\n");
+            + ActivityTabsA.Rewards + ActivityTabsA.Close + "show \"UI Root/HuoDongFace(Clone)/vip_go/Obj_VIPLB_go/Panel_VIPLB_pn/Grid_VIPLB_go/VIPliBaoItem[1]/vipLV_txt\"\n"
+            + ActivityTabsA.Tab(0, 6) + "show " + ActivityTabsA.Row + "[2]\"\n");
         AssertShown(run, "progress_txt label=\"[5AFF00]2/3[-]\"", "context_txt label=\"[DBC0AAFF]Day 3[-]  Day 3 gift\"",
             "Label_name label=\"[FFFFFF]Gold[-]\"", "Label_num label=\"5000\"", "Label_name label=\"[FFFFFF]Copper[-]\"",
-            "progress_txt label=\"[5AFF00]30/20[-]\"", "haveFunction_sp sprite=\"yilingqutips\"");
+            "progress_txt label=\"[5AFF00]30/20[-]\"", "haveFunction_sp sprite=\"yilingqutips\"", "vipLV_txt label=\"VIP 4\"");
         Assert.Contains("request 12819 {\"activityID\":506}", run.Server);
         Assert.Contains("request 12663 {\"vipLv\":3}", run.Server);
     }

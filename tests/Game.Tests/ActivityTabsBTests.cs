@@ -15,7 +15,7 @@ public class ActivityTabsBGiftTests
             + "show \"UI Root/TileFace(Clone)/Obj_right_go/PlayerGold_go\"\n" + ActivityTabsA.Tab(0, 4) + "click " + ActivityTabsA.Row + "[1]/Function_sp\"\nwait 2\nshow \"UI Root/CardFace(Clone)\"\n");
         AssertShown(run, "progress_txt label=\"[5AFF00]12/10[-]\"", "Function_txt label=\"Go\"", "Label_name label=\"[FFFFFF]Elite token[-]\"",
             "haveFunction_sp sprite=\"yilingqutips\"", "progress_txt label=\"[5AFF00]8/20[-]\"",
-            "Label_VIPLV_txt label=\"[FF0000]Needs VIP 5[-]\"", "Label_name label=\"[FFFFFF]Fine refine stone[-]\"", "GoldLabel_txt label=\"320\"", "CardFace(Clone)\n");
+            "Label_VIPLV_txt label=\"[FF0000]Needs VIP 5[-]\"", "discount_txt label=\"50% off\"", "Label_name label=\"[FFFFFF]Fine refine stone[-]\"", "GoldLabel_txt label=\"320\"", "CardFace(Clone)\n");
         Assert.Contains("request 12897 {\"activityID\":648,\"type\":3,\"times\":10}", run.Server);
         Assert.Contains("request 16465 {\"activityID\":610,\"id\":21001}", run.Server);
     }
@@ -54,7 +54,7 @@ public class ActivityTabsBHolidayTests
             + tab + "2]\"\nwait 1\nclick " + row + "0]/Function_sp\"\n" + ActivityTabsA.Rewards + ActivityTabsA.Close + "show " + face + "InfoObj/Info_pn\"\n"
             + tab + "3]\"\nwait 1\nclick " + row + "2]/Function_sp\"\nshow \"UI Root/FloatText\"\nclick " + row + "0]/Function_sp\"\nwait 1\n"
             + "click \"UI Root/EquipUsingPropFace(Clone)/Obj_using_num_wind_go/Button_using_btn\"\n" + ActivityTabsA.Rewards + ActivityTabsA.Close + "show " + row + "0]/progress_txt\"\n");
-        AssertShown(run, "Label_name label=\"[FFFFFF]Exp potion[-]\"", "context_txt label=\"Stone bundle for 60 gold[DBC0AAFF] (1/2)[-]\"", "haveFunction_sp sprite=\"yigoumaitips\"",
+        AssertShown(run, "Label_name label=\"[FFFFFF]Exp potion[-]\"", "context_txt label=\"Stone bundle for 60 gold[DBC0AAFF] (1/2)[-]\"", "haveFunction_sp sprite=\"yigoumaitips\"", "discount_txt label=\"40% off\"",
             "FloatText label=\"Not enough items\"", "Label_name label=\"[FFFFFF]Fine refine stone[-]\"", "progress_txt label=\"[5AFF00]Exchanged 1/5[-]\"");
         Assert.Contains("request 10903 {\"missionID\":10201,\"kind\":3}", run.Server);
         Assert.Contains("request 15507 {\"activityID\":603,\"sellID\":10301,\"eventID\":10301}", run.Server);
@@ -73,7 +73,7 @@ public class ActivityTabsBReturnGiftTests
         Played run = Play("click \"UI Root/MainFace(Clone)/Obj_right_top2_go/Button_ReturnGifts_go\"\nwait 2\n" + tab + "1]\"" + claim + ActivityTabsA.Rewards + ActivityTabsA.Close
             + tab + "2]\"" + claim + ActivityTabsA.Rewards + ActivityTabsA.Close + tab + "3]\"" + claim + ActivityTabsA.Rewards + ActivityTabsA.Close + "show " + face + "InfoObj/Info_pn\"\n");
         AssertShown(run, "Label_num label=\"5000\"\n    Label_name label=\"[FFFFFF]Copper[-]\"", "Label_num label=\"8000\"", "Label_name label=\"[FFFFFF]Exp potion[-]\"",
-            "context_txt label=\"Privilege pack for 100 gold[DBC0AAFF] (1/1)[-]\"");
+            "context_txt label=\"Privilege pack for 100 gold[DBC0AAFF] (1/1)[-]\"", "discount_txt label=\"60% off\"");
         foreach (string request in new[] { "16511 {\"activityID\":632,\"rewardID\":40201}", "10903 {\"missionID\":40301,\"kind\":3}", "16507 {\"activityID\":634,\"sellID\":40401,\"eventID\":40401}" })
             Assert.Contains("request " + request, run.Server);
     }

@@ -32,11 +32,12 @@ public class GearActionStrengthenTests
             + "show " + Streng + "Obj_leftInfo/OthersLeftInfo_go/Obj_attribute\"\nclick " + Streng + "Obj_rightInfo/Obj_upstars_go/Button_upstars_btn\"\n"
             + "show \"UI Root/FloatText\"\nclick " + Streng + "Toggle_refine_tog\"\nwait 1\nclick " + Streng + "Obj_rightInfo/Obj_refine_go/Button_refineone_btn\"\nwait 1\n"
             + "show " + Streng + "Obj_leftInfo/OthersLeftInfo_go/Obj_attribute/Label_strengLevel_txt\"\nclick " + Streng + "Button_Close_btn\"\nwait 1\n"
-            + "click \"UI Root/TeamFace(Clone)/Sprite_Bg_bottom_go/Button_unReloading_sp\"\nwait 2\nshow " + Slot + "0/Label_name\"\n");
+            + "click \"UI Root/TeamFace(Clone)/Sprite_Bg_bottom_go/Button_unReloading_sp\"\nwait 2\nshow " + Slot + "0/Label_name\"\n"
+            + "click \"UI Root/TeamFace(Clone)/Sprite_Bg_bottom_go/Button_unReloading_sp\"\nshow \"UI Root/FloatText\"\n");
         AssertShown(run, "RewardStr_txt label=\"Composed 1 [00B4FF]Tiger seal[-]\"", "Label_bwRefinelevel01_txt label=\"Lv1\"",
             "FloatText label=\"Not enough treasures of this kind\"", "Label_bwStreng_txt label=\"Lv2\"", "Label_name label=\"[5AFF00]Boots[-]\"",
             "Label_streng_txt label=\"Star level\"\n  Label_strengLevel_txt label=\"1/5\"", "FloatText label=\"Not enough equipment to star up\"",
-            "Label_strengLevel_txt label=\"1/50\"", "Label_name label=\"\"");
+            "Label_strengLevel_txt label=\"1/50\"", "Label_name label=\"\"", "FloatText label=\"No equipment worn\"");
     }
 }
 

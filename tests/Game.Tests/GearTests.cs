@@ -59,7 +59,8 @@ public class GemTests
             + "click " + Bag + "ComposeGemstone_btn\"\nwait 1\nclick " + Compose + Gems + "[3]\"\nclick " + Compose + "Compose_btn\"\nshow \"UI Root/FloatText\"\n"
             + "click " + Compose + Gems + "[5]\"\nclick " + Compose + "Compose_btn\"\nwait 1\nshow " + Compose + Gems + "[4]\"\n"
             + "click " + Bag + "GemstoneBag_pn/Wrap_Gemstone_go/GemstoneItem[0]\"\nwait 1\nclick \"UI Root/GemstoneInfoFace(Clone)/Function_btn\"\nwait 1\n"
-            + "show \"UI Root/EquipStrengthenFace(Clone)/Obj_leftInfo/GemstoneLeftInfo_go/GemstonePos_go/GemstonePos_go0\"\n");
-        AssertShown(run, "FloatText label=\"Not enough gems to compose\"", "LabelNum label=\"2\"", "LabelName label=\"[5AFF00]Life gem Lv1[-]\"");
+            + "show \"UI Root/EquipStrengthenFace(Clone)/Obj_leftInfo/GemstoneLeftInfo_go/GemstonePos_go/GemstonePos_go0\"\n"
+            + "click \"UI Root/EquipStrengthenFace(Clone)/Obj_leftInfo/GemstoneLeftInfo_go/GemstonePos_go/GemstonePos_go0\"\nwait 1\nshow \"UI Root/GemstoneInfoFace(Clone)/Function_btn\"\n");
+        AssertShown(run, "FloatText label=\"Not enough gems to compose\"", "LabelNum label=\"2\"", "LabelName label=\"[5AFF00]Life gem Lv1[-]\"", "Function_txt label=\"Take off\"");
     }
 }
