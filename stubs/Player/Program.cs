@@ -4,7 +4,7 @@
 // dotnet run --project stubs/Player -- [--prefs FILE] [--data DIR]
 //   FILE: the PlayerPrefs settings (JSON); DIR: persistent data. Commands, one a line:
 //   show [PATH]        the active objects under PATH (or every root), with label and input texts,
-//                      sprite names and toggle states
+//                      sprite names and tints (not white) and toggle states
 //   click PATH         a touch on the object, as UICamera hands it in: press, release, OnClick
 //                      (UIEventListener, UIButton, UIToggle); a disabled button takes none
 //   press PATH         a finger held down on the object: its OnPress(true)
@@ -195,6 +195,9 @@ static class Program
 		if (input != null) line.Append(" input=").Append(Quote(input.value));
 		UISprite sprite = Own<UISprite>(go);
 		if (sprite != null && !string.IsNullOrEmpty(sprite.spriteName)) line.Append(" sprite=").Append(Quote(sprite.spriteName));
+		// A tint, as the code dims a sprite (a star not won, a locked button) by its colour.
+		if (sprite != null && (sprite.color.r != 1f || sprite.color.g != 1f || sprite.color.b != 1f))
+			line.Append(" color=").Append(Quote(FormattableString.Invariant($"{sprite.color.r},{sprite.color.g},{sprite.color.b}")));
 		UIToggle toggle = Own<UIToggle>(go);
 		if (toggle != null) line.Append(toggle.value ? " toggle=on" : " toggle=off");
 		Console.WriteLine(line.ToString());

@@ -11,13 +11,15 @@ public class CheckpointMapTests
     public void TheMapShowsTheStarsAndAPickedCheckpointFightsToTheWinScreen()
     {
         const string chapter = "\"UI Root/SceneFace(Clone)/Panel_Scene_pn/Obj_move_go/Chapter 1/";
-        // 10071.json pushes the progress (10014): Bandit Camp 3 stars, Bandit Fort 2, Bandit Chief new.
+        // 10071.json pushes the progress (10014): Bandit Camp 3 stars, Bandit Fort 2 (starStatus 3: its third star dim), Bandit Chief new.
         Social.Shows("click " + Social.Main + "Obj_right_down_go/Button_level_go\"\nwait 2\n"
             + "show \"UI Root/SceneFace(Clone)/Panel_dikuang_pn/Obj_reward_go/Label_sumStars_txt\"\n"
-            + "show " + chapter + "Bandit Fort-1002/big_sce\"\nclick " + chapter + "Bandit Camp-1001/big_sce\"\nwait 1\n"
+            + "show " + chapter + "Bandit Fort-1002/big_sce\"\nclick " + chapter + "Bandit Fort-1002/big_sce\"\nwait 1\n"
+            + "show \"UI Root/SceneInfoFace(Clone)/Obj_Bg/Obj_stars_list\"\nclick \"UI Root/SceneInfoFace(Clone)/Button_close_go\"\nwait 1\n"
+            + "click " + chapter + "Bandit Camp-1001/big_sce\"\nwait 1\n"
             + "show \"UI Root/SceneInfoFace(Clone)\"\nclick \"UI Root/SceneInfoFace(Clone)/Button_enter_go\"\nwait 10\n"
             + "show \"UI Root/WinFace(Clone)/Obj_Reward_go/WinHeroIcon1_go\"\n",
-            "Label_sumStars_txt label=\"5/9\"", "  Sprite_star2\n  Label_name label=\"Bandit Fort\"",
+            "Label_sumStars_txt label=\"5/9\"", "  Sprite_star2\n  Label_name label=\"Bandit Fort\"", "  Obj_stars_list1\n  Obj_stars_list2 color=\"0,1,1\"\n",
             "Label_check_name_txt label=\"Chapter 1\"", "Label_checkPoint_name_txt label=\"Bandit Camp\"",
             "Label_pass_gold_txt label=\"100\"", "AddExp1_txt label=\"+10\"");
     }

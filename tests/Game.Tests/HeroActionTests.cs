@@ -18,9 +18,9 @@ public class HeroActionInfoTests
         // The drum's hero button opens Blade's drum tab: his next level wants 15 drum stones of the 10 held.
         Played run = Play(Heroes.Train + "Button_DrumSystem_go\"\nwait 1\nclick \"UI Root/DrumSystemFace(Clone)/LeftPanel/heroDrumBtn_go\"\nwait 2\n"
             + drum + "show \"UI Root/FloatText\"\nclick " + face + "Obj_Kuangjia/Button_changeTog_go\"\nwait 1\n"
-            // Blade evolves (10315) and his next evolve opens at level 40.
+            // Blade evolves (10315): the result shows his stats before and after; his next evolve opens at level 40.
             + "click " + face + "Obj_Kuangjia/GridTag1_go/Button_jinhua_tag_sp\"\nwait 1\nclick " + face + "Obj_Right/Sprite_jinhua_go/Button_jinhua_go\"\nwait 4\n"
-            + "show \"UI Root/HeroJinhuaFace(Clone)/Obj_head_go\"\nclick \"UI Root/HeroJinhuaFace(Clone)/Obj_BG/SpriteBG_sp\"\nwait 1\n"
+            + "show \"UI Root/HeroJinhuaFace(Clone)\"\nclick \"UI Root/HeroJinhuaFace(Clone)/Obj_BG/SpriteBG_sp\"\nwait 1\n"
             + "show " + face + "Obj_Right/Sprite_jinhua_go/Sprite_tile\"\n"
             // Slash: one level (10503), a held press levels it up to the points' end (10505), and the
             // next level, with no points left, offers to buy them (10501).
@@ -39,6 +39,7 @@ public class HeroActionInfoTests
             + "click " + artifice + "Button_add_go\"\nclick " + artifice + "Button_artifice_go\"\nwait 0.5\nshow \"UI Root/FloatText\"\nwait 2\n"
             + "show " + artifice + "Label_lv_txt\"\n");
         AssertShown(run, "FloatText label=\"Not enough materials\"", "Label_name02_txt label=\"[FC1FFF]Blade+1[-]\"",
+            "Obj_att_key_list0 label=\"Attack:\"", "Obj_att_beforValue_list0 label=\"210\"", "Obj_att_backValue_list0 label=\"230\"", "Obj_att_backValue_list1 label=\"2800\"",
             "Label_jinhua_tip_txt label=\"[FF0000]Opens at hero level 40[-]\"", "Label_skillnum_txt label=\"Skill points: 9 (next in",
             "content_txt label=\"Level the skill up to Lv30 for 2800 copper?\"", "Label_skillnum_txt label=\"Skill points: 0 (next in",
             "content_txt label=\"Buy 10 skill points for 20 gold?\"", "Label_skillnum_txt label=\"Skill points: 10 (next in", "GoldLabel_txt label=\"400\"",
