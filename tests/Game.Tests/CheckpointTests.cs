@@ -21,7 +21,24 @@ public class CheckpointMapTests
             + "show \"UI Root/WinFace(Clone)/Obj_Reward_go/WinHeroIcon1_go\"\n",
             "Label_sumStars_txt label=\"5/9\"", "  Sprite_star2\n  Label_name label=\"Bandit Fort\"", "  Obj_stars_list1\n  Obj_stars_list2 color=\"0,1,1\"\n",
             "Label_check_name_txt label=\"Chapter 1\"", "Label_checkPoint_name_txt label=\"Bandit Camp\"",
-            "Label_pass_gold_txt label=\"100\"", "AddExp1_txt label=\"+10\"");
+            "Label_pass_gold_txt label=\"100\"", "AddExp1_txt label=\"+10\"",
+            // Bandit Camp's two enemies and four drops: its rewardArr, then the holiday pack's and the holiday's drops.
+            "Grid_enemyZhenrong_grd1\n      UI_Icon_npc(Clone)\n        Sprite_icon sprite=\"monster20002\"",
+            "Grid_reward_grd0\n      UI_Icon_goods(Clone)\n        LabelNum label=\"\"\n        Sprite_icon sprite=\"item3\"",
+            "Grid_reward_grd3\n      UI_Icon_goods(Clone)\n        LabelNum label=\"\"\n        Sprite_icon sprite=\"copper\"");
+    }
+
+    [Fact]
+    public void AFamousGeneralsInfoShowsItsFirstClearDropAndRewards()
+    {
+        // checkpoint 3001's first clear gives five universal shards.
+        Social.Shows("click " + Social.Main + "Obj_right_down_go/Button_level_go\"\nwait 2\n"
+            + "click \"UI Root/SceneFace(Clone)/Panel_dikuang_pn/Sprite_dikuang_go/Button_mingjiangce_go\"\nwait 2\n"
+            + "click \"UI Root/SceneFace(Clone)/Panel_Scene_pn/Obj_move_go/Famous 1/Wolf King-3001/mingjiang_sce\"\nwait 2\n"
+            + "show \"UI Root/SceMingjiangceFace(Clone)\"\n",
+            "Label_shoucitongguan_txt label=\"5\"\n      Sprite_shoucitongguan_sp sprite=\"shard\"",
+            "Label_tongguan_copper_txt label=\"300\"", "Label_tongguan_exp_txt label=\"30\"",
+            "Grid_reward_grd1\n        UI_Icon_goods(Clone)\n          LabelNum label=\"\"\n          Sprite_icon sprite=\"item6\"");
     }
 }
 
