@@ -33,6 +33,19 @@ public class TaskTests
             "Label_Name_txt label=\"Three recruits\"", "Label_Name_txt label=\"Three battles\"", "Label_count_txt label=\"1/3\"",
             "Label_name label=\"[FFFFFF]Recruit token[-]\"", "Label_num label=\"2000\"", "CoinsLabel_txt label=\"52000\"");
     }
+
+    [Fact]
+    public void AChestNotReachedIsPreviewedAndOneReachedIsOpened()
+    {
+        const string boxes = "\"UI Root/TaskFace(Clone)/Obj_DailyTask_go/Obj_dailyBox/Obj_DailyBox_go/Obj_DailyBox_go";
+        // Activeness 20 previews the 60 chest; the one-key claim (10907) gives 30, and the 30 chest opens (10905).
+        Social.Shows("click " + Social.Main + "Obj_left_go/Button_task_go\"\nwait 2\nclick " + boxes + "1/obj_Box/Sprite_Box\"\nwait 1\n"
+            + "show \"UI Root/BoxRewardsFace(Clone)\"\nclick \"UI Root/BoxRewardsFace(Clone)/Button_ok_go\"\nclick \"UI Root/TaskFace(Clone)/OneKey_pn/oneKey_go\"\nwait 2\n"
+            + "click \"UI Root/RewardsBaoXiangFace(Clone)/Ensure_go\"\nwait 1\nclick " + boxes + "0/obj_Box/Sprite_Box\"\nwait 2\n"
+            + "show \"UI Root/RewardsBaoXiangFace(Clone)/Reward_grd\"\nshow " + boxes + "0\"\nshow " + boxes + "4\"\n",
+            "Label_Activeness_txt label=\"Activity: 20/60\"", "LabelNum label=\"2\"", "Label_name label=\"[FFFFFF]Stamina[-]\"",
+            "Sprite_Box sprite=\"baoxiang_dakai\"", "Lable_BoxInfo label=\"Needs 150 activity\"");
+    }
 }
 
 public class MailTests
