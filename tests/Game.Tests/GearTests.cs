@@ -7,6 +7,8 @@ using static GameRun;
 static class Gear
 {
     public const string Team = "click \"UI Root/MainFace(Clone)/Obj_left_down_go/Button_team_go\"\nwait 2\n";
+    // The compose ring's three attack gems (equip_gem levelup_cost) of its six places.
+    public const string Ring = "IconOthers_go2\n    ComposeEffect\n    UI_Icon_goods(Clone)\n      LabelNum label=\"\"\n      Sprite_icon04 sprite=\"gem1\"";
 }
 
 public class GodEquipmentTests
@@ -21,10 +23,13 @@ public class GodEquipmentTests
             + "show \"UI Root/GodEquipAwakenInfoFace(Clone)\"\nclick \"UI Root/GodEquipAwakenInfoFace(Clone)/bg_go\"\n"
             + "click " + Face + "Grid_tag_grd/Button_togItem_go[3]\"\nclick " + Face + "Obj_UpStar_go/UpStar/Button_Advanced_go\"\nwait 1\n"
             + Advance + "wait 2\nshow \"UI Root/OpenGodEquipAdvancedFace(Clone)/AttShow\"\n"
-            + "click \"UI Root/OpenGodAdvanceWindowFace(Clone)/FullMask(Clone)\"\nwait 1\n" + Advance + "show \"UI Root/FloatText\"\n");
+            + "click \"UI Root/OpenGodAdvanceWindowFace(Clone)/FullMask(Clone)\"\nwait 1\n" + Advance + "show \"UI Root/FloatText\"\n"
+            + "click " + Face + "Grid_tag_grd/Button_togItem_go[5]\"\nwait 1\nclick " + Face + "Obj_Mosaic_go/Obj_rightInfo/ComposeGems_btn\"\nwait 2\n"
+            + "click \"UI Root/OpenGodGemsSynthesisFace(Clone)/GemstoneBag/GemstoneBag_pn/Wrap_Gemstone_go/GodGemsItem[5]\"\nwait 1\n"
+            + "show \"UI Root/OpenGodGemsSynthesisFace(Clone)/IconOthers_go\"\n");
         AssertShown(run, "AwakenInfo_txt label=\"Awakened twice: attack +160\"", "Cur_Atk_txt label=\"160\"",
             "AdvancedAtt_txt label=\"30\\n15\\n15\\n300\\n\"", "Label_nowLV_txt label=\"Advance Lv1\"",
-            "FloatText label=\"The weapon needs more stars to advance\"");
+            "FloatText label=\"The weapon needs more stars to advance\"", Gear.Ring);
     }
 }
 
@@ -57,10 +62,12 @@ public class GemTests
         Played run = Play(Gear.Team + "click \"UI Root/TeamFace(Clone)/Obj_heroInfo_go/Obj_Equipment_go/Obj_Equipment_go0\"\nwait 1\n"
             + "click \"UI Root/EquipInfoFace(Clone)/Button/Button_streng_btn\"\nwait 1\nclick \"UI Root/EquipStrengthenFace(Clone)/Toggle_gemstone_tog\"\nwait 1\n"
             + "click " + Bag + "ComposeGemstone_btn\"\nwait 1\nclick " + Compose + Gems + "[3]\"\nclick " + Compose + "Compose_btn\"\nshow \"UI Root/FloatText\"\n"
-            + "click " + Compose + Gems + "[5]\"\nclick " + Compose + "Compose_btn\"\nwait 1\nshow " + Compose + Gems + "[4]\"\n"
+            + "click " + Compose + Gems + "[5]\"\nwait 1\nshow " + Compose + "IconOthers_go\"\nclick " + Compose + "Compose_btn\"\nwait 1\nshow " + Compose + Gems + "[4]\"\n"
             + "click " + Bag + "GemstoneBag_pn/Wrap_Gemstone_go/GemstoneItem[0]\"\nwait 1\nclick \"UI Root/GemstoneInfoFace(Clone)/Function_btn\"\nwait 1\n"
             + "show \"UI Root/EquipStrengthenFace(Clone)/Obj_leftInfo/GemstoneLeftInfo_go/GemstonePos_go/GemstonePos_go0\"\n"
             + "click \"UI Root/EquipStrengthenFace(Clone)/Obj_leftInfo/GemstoneLeftInfo_go/GemstonePos_go/GemstonePos_go0\"\nwait 1\nshow \"UI Root/GemstoneInfoFace(Clone)/Function_btn\"\n");
-        AssertShown(run, "FloatText label=\"Not enough gems to compose\"", "LabelNum label=\"2\"", "LabelName label=\"[5AFF00]Life gem Lv1[-]\"", "Function_txt label=\"Take off\"");
+        AssertShown(run, "FloatText label=\"Not enough gems to compose\"", "LabelNum label=\"2\"", "LabelName label=\"[5AFF00]Life gem Lv1[-]\"", "Function_txt label=\"Take off\"",
+            Gear.Ring);
+        Assert.DoesNotContain("IconOthers_go3", run.Output);
     }
 }

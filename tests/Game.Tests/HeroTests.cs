@@ -48,6 +48,23 @@ public class HeroListTests
     }
 }
 
+// Archer (S class, five stars) awakens from his star tab (10336: awaken 1): the awaken screen names the
+// bonuses of aweak 1901 and their values, and the star tab then shows them.
+public class HeroAwakenTests
+{
+    [Fact]
+    public void TheAwakenScreenAndTheStarTabShowTheAwakeningsBonuses()
+    {
+        const string tab = "\"UI Root/HeroInfoFace(Clone)/Obj_Right/Sprite_shengxing_go/Obj_shengxing_";
+        Heroes.Shows("click " + Heroes.Main + "Button_hero_go\"\nwait 1\nclick \"UI Root/HeroFace(Clone)/GridTag/Button_quanbu_go\"\nwait 1\n"
+            + "click \"UI Root/HeroFace(Clone)/Panel_HeroList_pn/Grid_heroList_grd/HeroItem[1]/Obj_offse/SpriteBG\"\nwait 2\n"
+            + "click \"UI Root/HeroInfoFace(Clone)/Obj_Kuangjia/GridTag1_go/Button_shengxing_tag_sp\"\nwait 1\nclick " + tab + "operation/Button_shengxing_go\"\nwait 2\n"
+            + "show \"UI Root/HeroAwakenFace(Clone)/UpLabelGo\"\nclick \"UI Root/HeroAwakenFace(Clone)/DownGo/Awaken_go\"\nwait 3\nshow " + tab + "skill\"\n", null,
+            "\n    AttKeyGo_go3 label=\"Magic defence\"", "\n    AttValueGo_go1 label=\"+3%\"\n    AttValueGo_go2 label=\"+1%\"",
+            "    AwakenLv_txt label=\"Awaken 1\"\n    AttKeyGo_go\n      AttKeyGo_go0 label=\"HP\"", "\n      AttValueGo_go3 label=\"+1%\"");
+    }
+}
+
 public class TeamTests
 {
     [Fact]

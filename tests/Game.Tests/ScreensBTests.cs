@@ -174,7 +174,7 @@ public class OfficeScreensTests
     public void AHeroIsPlacedAndAFinishedOfficeUnlocksWithItsSalaryMail()
     {
         // GZ 1 places Blade or Monk (16555.json); 16543.positionID=2.json: the captain's tasks done,
-        // so it unlocks (16551.json, which mails its salary).
+        // so it unlocks (16551.json, which mails its salary) for its cost, 1000 copper (GZ 2).
         const string office = "\"UI Root/OfficeSystemFace(Clone)/";
         const string content = office + "RightPanel_pn/Obj_offset_go/BasicInfo_go/Content/";
         Social.Shows(Heroes.Train + "Button_OfficeSystem_go\"\nwait 3\nclick " + content + "LevelUpStatePanel_go/OfficeCondition/LoadOfficeHeroBtn_go\"\nwait 2\n"
@@ -182,10 +182,11 @@ public class OfficeScreensTests
             + "click \"UI Root/OfficeHeroSelectFace(Clone)/Obj_battle_hero/SureSelectHeroBtn_go\"\nwait 2\n"
             + "show " + content + "LevelUpStatePanel_go/OfficeLevelUPHero_go\"\n"
             + "click " + office + "CenterPanel_go/CaoWeiCenterPanel_go/CaoWeiOfficeCellItemList_pn/ItemList/OfficeCellItem[1]/bg_go\"\nwait 2\n"
+            + "show " + content + "TaskStatePanel_go/TaskConsumList\"\n"
             + "click " + content + "TaskStatePanel_go/TaskbeginLock_go\"\nwait 0.3\nshow \"UI Root/YouJianTanChuangFace(Clone)\"\nwait 2\n"
             + "show \"UI Root/OfficeUnLockSuccessFace(Clone)\"\n",
             "HeroName label=\"Monk\"", "OfficeHeroSelect_go\n    UI_Icon_hero(Clone)", "YouJianTanChuangFace(Clone)",
-            "OfficecountryAndName_txt label=\"Wei  Wei Captain\"");
+            "OfficecountryAndName_txt label=\"Wei  Wei Captain\"", "TaskConsumEquipGroup_go0\n      icon\n        UI_Icon_goods(Clone)\n          LabelNum label=\"[FFFFFFFF]50K/1K[-]\"");
     }
 }
 

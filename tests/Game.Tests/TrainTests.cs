@@ -40,11 +40,19 @@ public class TrainTests
         WithMainScreen(() =>
         {
             string title = "OfficeSystemFace(Clone)/RightPanel_pn/Obj_offset_go/BasicInfo_go/OfficeNameTitle_txt";
+            string levelUp = "OfficeSystemFace(Clone)/RightPanel_pn/Obj_offset_go/BasicInfo_go/Content/LevelUpStatePanel_go/";
             OpenFromTrainMenu("Button_OfficeSystem_go", PanelID.OfficeSystemFace);
             Assert.True(FramesUntil(() => Label(title) == "Wei Guard Lv5"));
-            Click("OfficeSystemFace(Clone)/RightPanel_pn/Obj_offset_go/BasicInfo_go/Content/LevelUpStatePanel_go/LevelUpBtn_go");
+            // Its one cost of the four places (GZ_level_addition): copper.
+            Assert.Equal("[FFFFFFFF]50K/1K[-]", Label(levelUp + "LevelUpConsumList/LevelUpConsumEquipGroup_go/LevelUpConsumEquipGroup_go0/icon/UI_Icon_goods(Clone)/LabelNum"));
+            Assert.Null(Find(levelUp + "LevelUpConsumList/LevelUpConsumEquipGroup_go/LevelUpConsumEquipGroup_go1"));
+            Click(levelUp + "LevelUpBtn_go");
             Assert.True(FramesUntil(() => Label(title) == "Wei Guard Lv6"));
             Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.OfficeLevelUpFace)));
+            // The window's first column raises attack and HP: two arrows of its seven.
+            string arrows = "OfficeLevelUpFace(Clone)/Content/LevelUpInfo_go/OfficeAttitudeInfo/jiantouOne_go/jiantouOne_go";
+            Assert.True(FramesUntil(() => Find(arrows + "1") != null));
+            Assert.Null(Find(arrows + "2"));
         });
     }
 
@@ -78,6 +86,11 @@ public class TrainTests
             Click("LoyaltySoulInfoFace(Clone)/Grid_tag_grd/Button_togStrength_go");
             string level = "LoyaltySoulInfoFace(Clone)/Obj_Right_go/SrengthPanel_go/strength/Obj_strengthLv/Label_curStrengthLv_txt";
             Assert.Equal("Lv3", Label(level));
+            // Its copper cost, and an arrow for each of its two stats of the four places.
+            string strength = "LoyaltySoulInfoFace(Clone)/Obj_Right_go/SrengthPanel_go/strength/";
+            Assert.Equal("[FFFFFFFF]50K/400[-]", Label(strength + "Obj_operation/Obj_StrengthConsum_go/Obj_StrengthConsum_go0/propNum"));
+            Assert.NotNull(Find(strength + "Obj_att/strengthArrow_grd/strengthArrow_grd1"));
+            Assert.Null(Find(strength + "Obj_att/strengthArrow_grd/strengthArrow_grd2"));
             Click("LoyaltySoulInfoFace(Clone)/Obj_Right_go/SrengthPanel_go/strength/Obj_operation/Button_strength_go");
             Assert.True(FramesUntil(() => Label(level) == "Lv4"));
         });
