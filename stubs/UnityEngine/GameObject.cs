@@ -10,7 +10,7 @@ namespace UnityEngine
         internal bool activeFlag = true;
         internal bool inScene;
         internal bool placeholder;
-        // One of the slots that a placeholder grows (stubs' SceneManager.slots).
+        // One of the slots or named children that a placeholder grows (stubs' SceneManager.slots and named).
         internal bool slot;
         internal bool dontDestroyOnLoad;
         readonly Transform ownTransform;

@@ -118,9 +118,10 @@ namespace UnityEngine
                         for (int i = 0; i < slots; i++)
                             new GameObject(part + i, t.gameObject.inScene) { placeholder = true, slot = true }.transform.SetParent(next, false);
                     string[] names;
-                    if (SceneManagement.SceneManager.named.TryGetValue(part, out names))
+                    if (SceneManagement.SceneManager.named.TryGetValue(part, out names)
+                        || SceneManagement.SceneManager.named.TryGetValue(t.gameObject.name.Replace("(Clone)", "") + "/" + part, out names))
                         foreach (string child in names)
-                            new GameObject(child, t.gameObject.inScene) { placeholder = true }.transform.SetParent(next, false);
+                            new GameObject(child, t.gameObject.inScene) { placeholder = true, slot = true }.transform.SetParent(next, false);
                 }
                 if (next == null) return null;
                 t = next;

@@ -49,11 +49,11 @@ show """ + Slots + @"Obj_EquipReItem_go/RecoveryItem02_go""
 click """ + Slots + @"butXia_go/Button_EquipRe_btn""
 wait 1
 click ""UI Root/PreviewFace(Clone)/Button_Sure_btn""
-wait 1
-click ""UI Root/RecoveryFace(Clone)/Box_go""
-wait 1
+wait 3
+show ""UI Root/RewardsBaoXiangFace(Clone)/Reward_grd""
 " + Coins);
-        AssertShown(run, "FloatText label=\"Choose equipment to salvage\"", "Sprite_icon sprite=\"equip4\"", "CoinsLabel_txt label=\"50400\"");
+        AssertShown(run, "FloatText label=\"Choose equipment to salvage\"", "Sprite_icon sprite=\"equip4\"", "CoinsLabel_txt label=\"50400\"",
+            "Label_name label=\"[FFFFFF]Copper[-]\"");
     }
 
     [Fact]

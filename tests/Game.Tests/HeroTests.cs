@@ -100,8 +100,10 @@ public class FlyUpTests
     public void LancerFliesUpAndTheReturnedExpItemsAreShown()
     {
         Heroes.Shows(Heroes.Train + "Button_HeroFlyUp_go\"\n" + Choose + "show \"UI Root/HeroFlyUpQueRen(Clone)\"\n"
-            + "click \"UI Root/HeroFlyUpQueRen(Clone)/LevelUp_btn\"\nwait 6\nshow \"UI Root/RewardsDrawFace(Clone)\"\nshow \"UI Root/HeroFlyUpInfoFace(Clone)/NameBG_go\"\n", null,
-            "Label_name label=\"[FFFFFF]Exp potion[-]\"", "Label_name label=\"[FFFFFF]Exp pill[-]\"", "HeroName_sp sprite=\"hero6\"");
+            + "click \"UI Root/HeroFlyUpQueRen(Clone)/LevelUp_btn\"\nwait 6\nshow \"UI Root/RewardsDrawFace(Clone)\"\nshow \"UI Root/HeroFlyUpInfoFace(Clone)/NameBG_go\"\n"
+            + "show \"UI Root/HeroFlyUpInfoFace(Clone)/RightPanel_go/SkillPanel_go\"\n", null,
+            "Label_name label=\"[FFFFFF]Exp potion[-]\"", "Label_name label=\"[FFFFFF]Exp pill[-]\"", "HeroName_sp sprite=\"hero6\"",
+            "LabelNum label=\"4000\"", "Sprite_quitly sprite=\"bishakuangjia\"");
     }
 
     [Fact]
@@ -121,9 +123,9 @@ public class HandBookTests
         const string use = "click \"UI Root/HandBookFace(Clone)/bg_right_go/center_attr_go/Btn_use_go\"\nwait 1\n";
         Heroes.Shows(Heroes.Train + "Button_HandBook_go\"\nwait 3\nshow \"UI Root/HandBookFace(Clone)/bg_right_go\"\n"
             + "click " + items + "Item2\"\n" + use + "show \"UI Root/FloatText\"\nclick " + items + "Item1\"\n" + use
-            + "show \"UI Root/HandBookFace(Clone)/bg_right_go\"\n", null,
+            + "show \"UI Root/HandBookFace(Clone)/bg_right_go\"\nshow " + items + "Item2\"\n", null,
             "center_level_txt label=\"Lv1\"", "Label_shengjiExp_txt label=\"3/2\"", "FloatText label=\"This card is not collected yet\"",
-            "center_level_txt label=\"Lv2\"", "Label_shengjiExp_txt label=\"1/3\"");
+            "center_level_txt label=\"Lv2\"", "Label_shengjiExp_txt label=\"1/3\"", "icon sprite=\"hero2\" color=\"0,1,1\"");
     }
 }
 
@@ -147,9 +149,11 @@ public class MinggeTests
     {
         Heroes.Shows(Heroes.Train + "Button_mingge_go\"\nwait 3\nshow \"UI Root/MingGeFace(Clone)/mingGeShuLiangZhi_txt\"\n"
             + "click \"UI Root/MingGeFace(Clone)/Obj_equip_go/Panel_equip_pn/Grid_equip_go/MingGeItem/r1\"\nwait 1\nshow \"UI Root/MingGeShuXinFace(Clone)\"\n"
-            + "click \"UI Root/MingGeShuXinFace(Clone)/button_2_sp\"\nwait 1\nshow \"UI Root/FloatText\"\nshow \"UI Root/MingGeFace(Clone)/ZhongYangMianBan/mingGe_1_go/fuWen_1_sp\"\n", null,
+            + "click \"UI Root/MingGeShuXinFace(Clone)/button_2_sp\"\nwait 1\nshow \"UI Root/FloatText\"\nshow \"UI Root/MingGeFace(Clone)/ZhongYangMianBan/mingGe_1_go/fuWen_1_sp\"\n"
+            + "show \"UI Root/HeroActiveFateFace(Clone)/Panel_item_pn\"\n", null,
             "mingGeShuLiangZhi_txt label=\"2/200\"", "mingGeName_txt label=\"[00B4FF]Tiger rune[-]\"", "zhuangTai label=\"Equip\"",
-            "FloatText label=\"Rune inlaid\"", "shuXing label=\"[00B4FF]Tiger runeLv1[-]\"");
+            "FloatText label=\"Rune inlaid\"", "shuXing label=\"[00B4FF]Tiger runeLv1[-]\"",
+            "Grid0\n          UI_Icon_goods(Clone)");
     }
 }
 
