@@ -66,7 +66,7 @@ public class NpcMgr
         if (monsterIds.Length == 0 && (FunctionType)checkPoint.bigType == FunctionType.FIGHTFOR && !CSGameDataMgr.fightforData.data.isRealMan)
         {
             foreach (object monsterId in CSGameDataMgr.fightforData.data.monsterIdArr)
-                AddMonster(System.Convert.ToInt32(monsterId)).level = CSGameDataMgr.fightforData.data.level;
+                AddMonster(System.Convert.ToInt32(monsterId)).viewLevel = CSGameDataMgr.fightforData.data.level;
             return;
         }
         OtherPlayerCsObj other = CSGameDataMgr.playerData.data.currentOtherPlayer;
@@ -75,7 +75,11 @@ public class NpcMgr
             foreach (HeroUnitCsObj unit in CSGameDataMgr.playerData.GetMonsterUnits())
                 AddHero(unit);
             foreach (PVPRobotNPC robot in other.robotNpcs)
-                AddMonster(robot.npcId);
+            {
+                CombatEntity npc = AddMonster(robot.npcId);
+                npc.viewLevel = robot.viewLevel;
+                npc.viewGrade = robot.viewGrade;
+            }
         }
         foreach (int monsterId in monsterIds)
             AddMonster(monsterId);

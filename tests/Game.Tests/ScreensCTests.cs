@@ -36,16 +36,19 @@ public class FightForLandsTests
     }
 
     [Fact]
-    public void OnATuesdayARobotHolderOfTheGovernorsOfficeIsFoughtToTheFinish()
+    public void OnATuesdayARobotHolderOfTheGovernorsOfficeIsFoughtToTheFinishAndTheSecondAfterIt()
     {
         // A copy of 10001.json on a Tuesday; 13103.officeType=5.json: Iron Guard, a robot (isRealMan 0), is not looked
         // up (no 10033): the fight screen shows its name and power from the office list, and the engine fights its
-        // ContestRobot row's monsters to the finish (10023).
-        GameRun.Played run = GameRun.Play(Open + "click " + Face + "Obj_model_info_go/FFOfficeItem(Clone)[4]/Obj_tile/Button_dekaron\"\nwait 1\n"
-            + "click \"UI Root/PvpFFOfficeInfoFace(Clone)/PlayerFightItem1_go/Button_fight\"\nwait 3\nshow \"UI Root/Combat_PVPFace(Clone)/IntoSupers_B_go\"\n"
-            + "wait 25\nshow \"UI Root/FightforFinishFace(Clone)/Obj_vs\"\n", Heroes.Replace("10001", "\"roleLoginTime\":1794694400", "\"roleLoginTime\":1794304800"));
+        // ContestRobot row's monsters to the finish (10023); then Stone Guard's two monsters at its row's level 24.
+        const string fight = "click " + Face + "Obj_model_info_go/FFOfficeItem(Clone)[4]/Obj_tile/Button_dekaron\"\nwait 1\n"
+            + "click \"UI Root/PvpFFOfficeInfoFace(Clone)/PlayerFightItem{0}_go/Button_fight\"\nwait 3\nshow \"UI Root/Combat_PVPFace(Clone)/IntoSupers_B_go\"\n"
+            + "wait 25\nshow \"UI Root/FightforFinishFace(Clone)/Obj_vs\"\n";
+        GameRun.Played run = GameRun.Play(Open + string.Format(fight, 1) + "click \"UI Root/FightforFinishFace(Clone)/Button_back_sp\"\nwait 3\n"
+            + string.Format(fight, 2), Heroes.Replace("10001", "\"roleLoginTime\":1794694400", "\"roleLoginTime\":1794304800"));
         GameRun.AssertShown(run, "PartyB_Name_txt label=\"Iron Guard\"", "PartyB_Zhanli_txt label=\"5000\"", "Sprite_icon sprite=\"monster20001\"",
-            "Label_player02_txt label=\"Iron Guard\"");
+            "Label_player02_txt label=\"Iron Guard\"", "Label_player02_txt label=\"Stone Guard\"");
+        Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(run.Output, "Level_txt label=\"24\"").Count);
         Assert.Contains("request 10023 {\"customID\":801,", run.Server);
     }
 }
