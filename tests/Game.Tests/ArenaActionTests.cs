@@ -57,7 +57,8 @@ show ""UI Root/TeamFace(Clone)/Obj_heroInfo_go/Obj_HeroShow""
         AssertShown(run, "Info_Conent_txt label=\"Challenge a player ranked above you", "name label=\"Rose\"",
             "name label=\"Bandit band\"", "powerLable label=\"Power 1500\"", "Sprite_icon sprite=\"monster20002\"", "name label=\"Brute band\"",
             "UnionName_txt label=\"Jade Hall\"", "Peopson_txt label=\"9/25\"", "Name label=\"Stone\"",
-            "Label_name label=\"[FFFFFF]Gold[-]\"", "Label_num label=\"100\"", "HeroName_txt label=\"[FC1FFF]Hunter[-]\"");
+            "Label_name label=\"[FFFFFF]Gold[-]\"", "Label_num label=\"100\"", "HeroName_txt label=\"[FC1FFF]Hunter[-]\"",
+            "Grid_go2 sprite=\"star\"");
     }
 }
 

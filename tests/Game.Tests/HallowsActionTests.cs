@@ -68,9 +68,9 @@ public class HallowsActionHaremTests
             + "click \"UI Root/OpenHaremBeautyMain(Clone)/Sprite_Details_sp\"\nwait 2\n"
             + "click " + Info + "UpLv_go/Sprite_Patronize_sp\"\nwait 2\nshow " + Info + "UpLv_go/Label_lv_txt\"\n"
             + "click " + Info + "Button_upStar_go\"\nclick " + Info + "UpStarLv_go/Sprite_upStar_sp\"\nwait 2\n"
-            + "show " + Info + "UpStarLv_go/Label_nowStarLv_txt\"\nshow " + Info + "UpStarLv_go/StarProp01_go/Label_upStarNum_txt\"\n"
+            + "show " + Info + "UpStarLv_go/Label_nowStarLv_txt\"\nshow " + Info + "UpStarLv_go/StarProp01_go/Label_upStarNum_txt\"\nshow " + Info + "Grid_StarLv_go\"\n"
             + "click " + Info + "UpStarLv_go/Sprite_upStar_sp\"\nshow \"UI Root/FloatText\"\n");
-        AssertShown(run, "Label_lv_txt label=\"Lv4\"", "Label_nowStarLv_txt label=\"Star 3\"", "Label_upStarNum_txt label=\"[FF0000]1[-]/20\"",
+        AssertShown(run, "Label_lv_txt label=\"Lv4\"", "Label_nowStarLv_txt label=\"Star 3\"", "Grid_StarLv_go2 sprite=\"star\"", "Label_upStarNum_txt label=\"[FF0000]1[-]/20\"",
             "FloatText label=\"Not enough materials\"", "Label_TotalAtt_txt label=\"Attack +16  Physical defence +8  Magic defence +8  HP +80\"",
             "FloatText label=\"Not enough seals\"", "FloatText label=\"Title opened, 1 seals spent\"",
             "Label_TotalAtt_txt label=\"Attack +0  Physical defence +0  Magic defence +0  HP +0\"",

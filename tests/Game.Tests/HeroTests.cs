@@ -136,7 +136,8 @@ public class PetTests
             + "click \"UI Root/TeamFace(Clone)/Obj_heroInfo_go/Button_wearPet_go\"\nwait 2\nshow \"UI Root/PetSeleteWearListFace(Clone)\"\n"
             + "click \"UI Root/PetSeleteWearListFace(Clone)/Panel_list_pn/Wrap_list_warp/PetItem_go(Clone)/Obj_offse/Button_operation\"\nwait 2\n"
             + "show \"UI Root/TeamFace(Clone)/Obj_heroInfo_go/Button_wearPet_go\"\n", null,
-            "Label_name label=\"[FC1FFF]Hawk[-]\"", "Label_followHero label=\"With Blade\"", "Button_wearPet_go\n  Obj_petSlot_redPoint_go\n  UI_Icon_pet(Clone)\n    Sprite_icon sprite=\"pet2\"");
+            "Label_name label=\"[FC1FFF]Hawk[-]\"", "Label_followHero label=\"With Blade\"", "Button_wearPet_go\n  Obj_petSlot_redPoint_go\n  UI_Icon_pet(Clone)\n    Sprite_icon sprite=\"pet2\"",
+            "Grid_stars0 sprite=\"star\"");
     }
 }
 

@@ -197,6 +197,7 @@ public class MainEntryTests
             string book = "OpenArmsCourt(Clone)/Obj_ArtsBooks_go/Panel_ArtsBooks_pn/ArtsBooks_warp/ArmsBookItem";
             RowsOf("OpenArmsCourt(Clone)/Obj_ArtsBooks_go/Panel_ArtsBooks_pn/ArtsBooks_warp");
             Assert.Equal("[FC1FFF]Sword manual[-]", Label(book + "/Label_ArmsBookItemName_txt"));
+            Assert.Equal("WJPZ_z", Find(book + "/Grid_ArmsBookStar_grd/Grid_ArmsBookStar_grd1").GetComponent<UISprite>().spriteName);
             Click(book);
             Assert.Equal("Attack +100", Label("OpenArmsCourt(Clone)/Backpack_go/Panel_BackAtt_pn/BackAttTable_go/BackComAtt_go/BackComAtt_left_txt"));
             Click("OpenArmsCourt(Clone)/Backpack_go/Sprite_BackUninstall_sp");

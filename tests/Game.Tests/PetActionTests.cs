@@ -41,11 +41,12 @@ public class PetActionGrowthTests
             + "show " + PetActionSteps.Info + "Obj_Left_go\"\nshow " + PetActionSteps.Info + "Obj_Right_go/Pet_upTrain_tog(Clone)/Obj_att\"\n"
             + "click " + PetActionSteps.Info + "Panel_close_pn/Button_close_go\"\nwait 1\n"
             + "click \"UI Root/PetsFace(Clone)/Panel_petList_pn/Wrap_petList_warp/PetItem_go(Clone)[1]/Obj_offse/SpriteBG\"\nwait 2\n"
-            + "click " + PetActionSteps.Info + "Grid_tag_grd/Button_togItem_go[2]\"\nwait 1\n" + star + "wait 2\nshow \"UI Root/PetUpStarFace(Clone)/Obj_open_skill_go\"\n"
+            + "click " + PetActionSteps.Info + "Grid_tag_grd/Button_togItem_go[2]\"\nwait 1\n" + star + "wait 2\nshow \"UI Root/PetUpStarFace(Clone)/Obj_open_skill_go\"\nshow \"UI Root/PetUpStarFace(Clone)/Obj_head_go\"\n"
             + "show " + PetActionSteps.Info + "Obj_Right_go/Pet_upStar_tog(Clone)/Obj_starLv\"\n");
         AssertShown(run, "FloatText label=\"Not enough materials\"", "FloatText label=\"[5AFF00]+12[-] [5AFF00]+120[-] [5AFF00]+6[-] [5AFF00]+6[-]\"",
             "Label_name_txt label=\"[FFC600]Wolf+1[-]\"", "Label_trainLv_txt label=\"Training Lv1\"", "Label_attL_value_txt label=\"30\\n300\"",
-            "Label_skill_name_txt label=\"【Sharp eyes】\"", "Label_curLv_txt label=\"2 stars\"");
+            "Label_skill_name_txt label=\"【Sharp eyes】\"", "Label_curLv_txt label=\"2 stars\"",
+            "Grid_star_list0\n", "Grid_star_02_grd1\n");
         Assert.DoesNotContain("request 15617 {\"petID\":\"pet1\"", run.Server);
     }
 }
@@ -64,7 +65,7 @@ public class PetActionAwakeningTests
             + "show \"UI Root/OpenPetAwakeWindows(Clone)/Obj_head_go\"\n" + awaken + "training_go\"\nwait 2\n"
             + "click " + training + "Training_go/Button_add_go\"\nwait 1\nclick " + training + "Training_go/Button_artifice_go\"\nwait 2\n"
             + "show " + training + "progressBar\"\nclick " + training + "breakthrough_go/Button_breakThrough_go\"\nwait 2\nshow " + training + "\"\n");
-        AssertShown(run, "Label_name label=\"【Tiger's might】\"", "Label_Awakename label=\"【Fury】\"", "Label_Awaketerm_tip1 label=\"Awakening Lv3\"",
+        AssertShown(run, "Label_name label=\"【Tiger's might】\"", "Grid_star2 sprite=\"star\"", "Label_Awakename label=\"【Fury】\"", "Label_Awaketerm_tip1 label=\"Awakening Lv3\"",
             "Label_NowAwakenLv_txt label=\"Awakening Lv1\"", "Label_chipNum_txt label=\"10/10\"", "Label_tile_txt label=\"Training Lv2\"",
             "Label_SkillName_txt label=\"Maul\"", "Label_InjuryAdd_txt label=\"Damage +1%\"");
         Assert.Contains("request 15627 {\"petID\":\"pet3\",\"usePetIDs\":[\"pet4\"]}", run.Server);

@@ -58,6 +58,7 @@ public class TrainTests
             Assert.True(FramesUntil(() => Label(title) == "War drum: 3 stars"));
             Click("DrumSystemFace(Clone)/RightPanel/LevelStarBtn_go");
             Assert.True(FramesUntil(() => Label(title) == "War drum: 4 stars"));
+            Assert.Equal("B_dian2", Find("DrumSystemFace(Clone)/LeftPanel/StarLevelList/ForwardTenStar_go/ForwardStarLevelList_go/ForwardStarLevelList_go3").GetComponent<UISprite>().spriteName);
         });
     }
 

@@ -41,7 +41,8 @@ public class PlateTests
             + "click \"UI Root/PvpFace(Clone)/Panel_Item_pn/Grid_go/ChallengeItem(Clone)[1]/biaoche\"\nwait 2\n"
             + "click \"UI Root/BiaocheMainFace(Clone)/Texture_go/Obj_cartItem3d_go\"\nwait 1\nclick \"UI Root/BiaocheRobFace(Clone)/Button_rob_go\"\nwait 25\n"
             + "click \"UI Root/BiaocheFinishFace(Clone)/Button_close_go\"\nwait 4\nshow \"UI Root/Camera/MainUI(Clone)\"\n"),
-            "Label_lvAndName label=\"Lv30 [FC1FFF]Blade[-]\"", "Label_lvAndName label=\"Lv27 [00B4FF]Sage[-]\"");
+            "Label_lvAndName label=\"Lv30 [FC1FFF]Blade[-]\"", "Label_lvAndName label=\"Lv27 [00B4FF]Sage[-]\"",
+            "Grid_star4 sprite=\"xingji_xingxing\"");
     }
 }
 
