@@ -112,14 +112,16 @@ namespace UnityEngine
                     float z;
                     if (SceneManagement.SceneManager.depths.TryGetValue(part, out z))
                         next.localPosition = new Vector3(0f, 0f, z);
+                    // A name that other screens share is keyed by its parent's ("Parent/name").
+                    string keyed = t.gameObject.name.Replace("(Clone)", "") + "/" + part;
                     int slots;
                     if (SceneManagement.SceneManager.slots.TryGetValue(part, out slots)
-                        || SceneManagement.SceneManager.slots.TryGetValue(t.gameObject.name.Replace("(Clone)", "") + "/" + part, out slots))
+                        || SceneManagement.SceneManager.slots.TryGetValue(keyed, out slots))
                         for (int i = 0; i < slots; i++)
                             new GameObject(part + i, t.gameObject.inScene) { placeholder = true, slot = true }.transform.SetParent(next, false);
                     string[] names;
                     if (SceneManagement.SceneManager.named.TryGetValue(part, out names)
-                        || SceneManagement.SceneManager.named.TryGetValue(t.gameObject.name.Replace("(Clone)", "") + "/" + part, out names))
+                        || SceneManagement.SceneManager.named.TryGetValue(keyed, out names))
                         foreach (string child in names)
                             new GameObject(child, t.gameObject.inScene) { placeholder = true, slot = true }.transform.SetParent(next, false);
                 }
