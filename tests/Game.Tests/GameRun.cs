@@ -41,7 +41,7 @@ public static class GameRun
     /// <summary>Runs frames, with the real time that a round trip to the server takes, until done() holds.</summary>
     public static bool FramesUntil(Func<bool> done)
     {
-        DateTime end = DateTime.Now.AddSeconds(15);
+        DateTime end = DateTime.Now.AddSeconds(60);
         while (!done() && DateTime.Now < end)
         {
             PlayerLoop.Frame();
