@@ -157,6 +157,12 @@ public static class GameRun
                 Assert.NotNull(Find("LoginFace(Clone)/login_go/login_sp"));
                 play();
             }
+            catch (Xunit.Sdk.XunitException e)
+            {
+                // What the engine logged last tells why a wait ran out.
+                string log = Log.ToString();
+                throw new Xunit.Sdk.XunitException(e.Message + "\nThe engine's log, its end:\n" + log.Substring(Math.Max(0, log.Length - 6000)), e);
+            }
             finally
             {
                 EndGame();
