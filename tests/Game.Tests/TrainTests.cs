@@ -48,6 +48,8 @@ public class TrainTests
             Assert.Null(Find(levelUp + "LevelUpConsumList/LevelUpConsumEquipGroup_go/LevelUpConsumEquipGroup_go1"));
             Click(levelUp + "LevelUpBtn_go");
             Assert.True(FramesUntil(() => Label(title) == "Wei Guard Lv6"));
+            // The copper spent comes ahead of the answer, so the cost shows what is left at once.
+            Assert.Equal("[FFFFFFFF]49K/1K[-]", Label(levelUp + "LevelUpConsumList/LevelUpConsumEquipGroup_go/LevelUpConsumEquipGroup_go0/icon/UI_Icon_goods(Clone)/LabelNum"));
             Assert.True(FramesUntil(() => ALDAREX.UIMgr.isOpenFace(PanelID.OfficeLevelUpFace)));
             // The window's first column raises attack and HP: two arrows of its seven.
             string arrows = "OfficeLevelUpFace(Clone)/Content/LevelUpInfo_go/OfficeAttitudeInfo/jiantouOne_go/jiantouOne_go";
@@ -94,6 +96,7 @@ public class TrainTests
             Assert.Null(Find(strength + "Obj_att/strengthArrow_grd/strengthArrow_grd2"));
             Click("LoyaltySoulInfoFace(Clone)/Obj_Right_go/SrengthPanel_go/strength/Obj_operation/Button_strength_go");
             Assert.True(FramesUntil(() => Label(level) == "Lv4"));
+            Assert.Equal("[FFFFFFFF]49.6K/500[-]", Label(strength + "Obj_operation/Obj_StrengthConsum_go/Obj_StrengthConsum_go0/propNum"));
         });
     }
 }
