@@ -77,4 +77,19 @@ public class HallowsActionHaremTests
             "Label_NowIntro_txt label=\"HP +700\"", "Label_OrdinaryNow_txt label=\"Shrugs off a blow\"", "FloatText label=\"Not enough items\"",
             "EquipArtsBook_go1\n  ArtBookBG\n");
     }
+
+    [Fact]
+    public void ACompanionAtStarThreeRisesToFourAndShowsTheFifth()
+    {
+        const string Info = "\"UI Root/OpenHaremBaeutyInfo(Clone)/";
+        Played run = Play(Heroes.Train + "Button_Harem_go\"\nwait 2\nclick \"UI Root/OpenHaremFace(Clone)/MainButton/Sprite_Beauty_sp\"\nwait 2\n"
+            + "click \"UI Root/OpenHaremBeautyMain(Clone)/Sprite_Details_sp\"\nwait 2\nclick " + Info + "Button_upStar_go\"\n"
+            + "click " + Info + "UpStarLv_go/Sprite_upStar_sp\"\nwait 3\nshow \"UI Root/OpenHaremUpStarWindows(Clone)/Obj_head_go/Insicon02_inicon/Grid_star_02_grd\"\n"
+            + "show " + Info + "UpStarLv_go/StarUpAtt_go\"\n", replies =>
+        {
+            Heroes.Replace("16801", "\"starLv\":2,\"lv\":3,\"surplusNum\":16", "\"starLv\":3,\"lv\":3,\"surplusNum\":20")(replies);
+            Heroes.Replace("16805", "\"starLv\":3", "\"starLv\":4")(replies);
+        });
+        AssertShown(run, "Grid_star_02_grd3 sprite=\"star\"", "Label_NowStarAtt_txt label=\"40\\n20\\n20\\n200\"", "Label_NextAtt_txt label=\"50\\n25\\n25\\n250\"");
+    }
 }
