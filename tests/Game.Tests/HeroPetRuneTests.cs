@@ -46,4 +46,24 @@ public class TotemRuneTests
             "FloatText label=\"Choose runes to break down\"", "Label_num label=\"30\"",
             "Label_name label=\"[5AFF00]Totem essence[-]\"");
     }
+
+    // The fang rune at +3 levels up twice (15905 answers +4, then +5): each level shows its own attack and
+    // the next one's with its copper, and only +5 is full, with no level-up.
+    [Fact]
+    public void TheFangRuneLevelsFromThreeToFiveAndIsFullAtFive()
+    {
+        const string prop = "\"UI Root/RuneLevelUpFace(Clone)/propGo";
+        const string up = "show " + prop + "\"\nclick " + prop + "/Next_go/levelUpbtn_go\"\nwait 2\n";
+        Heroes.Shows(Heroes.Train + "Button_Totem_go\"\nwait 3\nclick \"UI Root/TotemFace(Clone)/Rune_go/Left_go/runeItem1_go\"\nwait 2\n"
+            + up + up + "show " + prop + "\"\n", replies =>
+            {
+                Heroes.Replace("15901", "{\"armoryID\":1,\"armoryLv\":2}", "{\"armoryID\":1,\"armoryLv\":3}")(replies);
+                string answer = System.IO.Path.Combine(replies, "15905.json");
+                System.IO.File.WriteAllText(System.IO.Path.Combine(replies, "15905.first.json"), System.IO.File.ReadAllText(answer).Replace("\"armoryLv\":3", "\"armoryLv\":4"));
+                Heroes.Replace("15905", "\"armoryLv\":3", "\"armoryLv\":5")(replies);
+            },
+            "Fang+3\"", "label=\"Attack:30\\n\"", "NextPro_txt label=\"Attack:40\\n\"", "levelUpMoney_txt label=\"[5AFF00]4000[-]\"",
+            "Fang+4\"", "label=\"Attack:40\\n\"\n  addPro_txt label=\"\"\n  Next_go", "NextPro_txt label=\"Attack:50\\n\"", "levelUpMoney_txt label=\"[5AFF00]5000[-]\"",
+            "Fang+5\"", "label=\"Attack:50\\n\"\n  addPro_txt label=\"\"\n  fullLv_txt");
+    }
 }
