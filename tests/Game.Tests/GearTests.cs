@@ -26,7 +26,8 @@ public class GodEquipmentTests
             + "click \"UI Root/OpenGodAdvanceWindowFace(Clone)/FullMask(Clone)\"\nwait 1\n" + Advance + "show \"UI Root/FloatText\"\n"
             + "click " + Face + "Grid_tag_grd/Button_togItem_go[5]\"\nwait 1\nclick " + Face + "Obj_Mosaic_go/Obj_rightInfo/ComposeGems_btn\"\nwait 2\n"
             + "click \"UI Root/OpenGodGemsSynthesisFace(Clone)/GemstoneBag/GemstoneBag_pn/Wrap_Gemstone_go/GodGemsItem[5]\"\nwait 1\n"
-            + "show \"UI Root/OpenGodGemsSynthesisFace(Clone)/IconOthers_go\"\n");
+            + "show \"UI Root/OpenGodGemsSynthesisFace(Clone)/IconOthers_go\"\n"
+            + "click \"UI Root/OpenGodGemsSynthesisFace(Clone)/FullMask(Clone)\"\n");
         AssertShown(run, "AwakenInfo_txt label=\"Awakened twice: attack +160\"", "Cur_Atk_txt label=\"160\"",
             "AdvancedAtt_txt label=\"30\\n15\\n15\\n300\\n\"", "Label_nowLV_txt label=\"Advance Lv1\"",
             "FloatText label=\"The weapon needs more stars to advance\"", Gear.Ring);
@@ -63,6 +64,7 @@ public class GemTests
             + "click \"UI Root/EquipInfoFace(Clone)/Button/Button_streng_btn\"\nwait 1\nclick \"UI Root/EquipStrengthenFace(Clone)/Toggle_gemstone_tog\"\nwait 1\n"
             + "click " + Bag + "ComposeGemstone_btn\"\nwait 1\nclick " + Compose + Gems + "[3]\"\nclick " + Compose + "Compose_btn\"\nshow \"UI Root/FloatText\"\n"
             + "click " + Compose + Gems + "[5]\"\nwait 1\nshow " + Compose + "IconOthers_go\"\nclick " + Compose + "Compose_btn\"\nwait 1\nshow " + Compose + Gems + "[4]\"\n"
+            + "click " + Compose + "FullMask(Clone)\"\nwait 1\n"
             + "click " + Bag + "GemstoneBag_pn/Wrap_Gemstone_go/GemstoneItem[0]\"\nwait 1\nclick \"UI Root/GemstoneInfoFace(Clone)/Function_btn\"\nwait 1\n"
             + "show \"UI Root/EquipStrengthenFace(Clone)/Obj_leftInfo/GemstoneLeftInfo_go/GemstonePos_go/GemstonePos_go0\"\n"
             + "click \"UI Root/EquipStrengthenFace(Clone)/Obj_leftInfo/GemstoneLeftInfo_go/GemstonePos_go/GemstonePos_go0\"\nwait 1\nshow \"UI Root/GemstoneInfoFace(Clone)/Function_btn\"\n");

@@ -30,7 +30,8 @@ public class FightForLandsTests
         GameRun.AssertShown(GameRun.Play(Open + Office + "show \"UI Root/PvpFFOfficeInfoFace(Clone)\"\n"
             + "click \"UI Root/PvpFFOfficeInfoFace(Clone)/PlayerFightItem1_go/Button_fight\"\nwait 28\n"
             + "show \"UI Root/FightforFinishFace(Clone)\"\nclick \"UI Root/FightforFinishFace(Clone)/Button_back_sp\"\nwait 3\n"
-            + "show \"UI Root/FFPromotionPopupFace(Clone)\"\nshow " + Face + "Obj_fightInfo_go\"\n", r => { tuesday(r); general(r); }),
+            + "show \"UI Root/FFPromotionPopupFace(Clone)\"\nclick \"UI Root/FFPromotionPopupFace(Clone)/FullMask(Clone)\"\nwait 1\n"
+            + "show " + Face + "Obj_fightInfo_go\"\n", r => { tuesday(r); general(r); }),
             "Label_plus_txt label=\"Wei: Physical defence +7%\"", "Label_player02_txt label=\"Elm\"", "Label_salary_txt label=\"+300\"",
             "Sprite_office_sp sprite=\"taiwei-js\"", "Label_count_txt label=\"Wei\"", "Label_count_txt label=\"2/5\"");
     }
