@@ -106,6 +106,8 @@ public class AchievementFaceMdt : UI.MediatorBase<AchievementFaceView>
                 itemList.Add(item);
             }
             view.Obj_Left_grd.repositionNow = false;
+            if (isHaveData)
+                UpdateData(null);
         });
 
         UIEventListener.Get(view.Info_sp.gameObject).onClick = OnHelpClick;

@@ -25,6 +25,8 @@ public class TrainTests
             Assert.True(FramesUntil(() => Label("AchievementFace(Clone)/Obj_Left_grd/AchievementItem/ProgressBar_txt") == "12/20"));
             Assert.Equal("Stage stars", Label("AchievementFace(Clone)/Obj_Left_grd/AchievementItem/Info_txt"));
             Assert.Equal(8, ALDAREX.GameDataMgr.achievementData.taskList.Count);
+            // The level block shows on the first open, before any claim.
+            Assert.Equal("230/250", Label("AchievementFace(Clone)/Obj_Down/ProgressBarBG/ProgressBar_txt"));
 
             // The reward raises the points to the next level; the level-up then shows it.
             Click("AchievementFace(Clone)/OneKeyReward_sp");
