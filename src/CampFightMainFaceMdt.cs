@@ -74,11 +74,12 @@ public partial class CampFightMainFaceMdt : UI.MediatorBase<CampFightMainUIPanel
     curTime = ZMG.TimeMgr.serverTime;
     MsgCampFight.Instance.ReqCityInfo();
 
-    // On return from the battle scene, go straight back into the player's own fight screen.
+    // On return from the battle scene, go straight back into the player's own fight screen, a
+    // frame later, once this panel is up, so that the top bar's back is the fight screen's.
     if (ALDAREX.GameDataMgr.campFightData.IsSceneExit)
     {
       ALDAREX.GameDataMgr.campFightData.IsSceneExit = false;
-      OnClickMyFightBtn(null);
+      BehaviourUtil.DelayCall(0.01f, () => OnClickMyFightBtn(null));
     }
     // Opened a frame later, after this panel is up; the id lets OnClose cancel it if the panel
     // closes first.

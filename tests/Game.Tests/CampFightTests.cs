@@ -22,11 +22,15 @@ public class CampFightTests
         const string fight = "\"UI Root/CampFightMyFightFace(Clone)/";
         // 13201.json: the player holds Luoyang with four entries left; 13235.json: Hawk and Reed to fight.
         // Hawk's team (10033.roleID=3201.json) falls, and the finish shows his points and the rewards (10023).
+        // Its back returns to my fights, whose top bar's back goes to the map and on to the main screen.
+        const string back = "click \"UI Root/TileFace(Clone)/Obj_left_go/Button_back_go\"\nwait 1\n";
         GameRun.AssertShown(GameRun.Play(Open + "show " + Main + "Obj_citys_list/Button_luoYang\"\nclick " + Main + "Button_myFight_go\"\nwait 1\n"
             + "show " + fight + "Obj_info_down/Label_enterCount\"\nshow " + fight + "Grid_enemyList_grd\"\n"
             + "click " + fight + "Grid_enemyList_grd/Grid_enemyList_grd0/Obj_modelInfo/hero2(Clone)\"\nwait 1\n"
             + "show \"UI Root/CampFightingReady(Clone)/Obj_enemy_info\"\nclick \"UI Root/CampFightingReady(Clone)/Button_star_go\"\nwait 25\n"
-            + "show \"UI Root/CampFightFinishFace(Clone)\"\n"),
+            + "show \"UI Root/CampFightFinishFace(Clone)\"\nclick \"UI Root/CampFightFinishFace(Clone)/Button_back_go\"\nwait 5\n"
+            + "show " + fight + "Obj_info_down/Label_enterCount\"\n" + back + "show " + Main + "Button_myFight_go\"\n" + back
+            + "show \"UI Root/MainFace(Clone)/Obj_right_down_go/Button_pvp_go\"\n"),
             "Label_rank label=\"1\"", "Label_enterCount_txt label=\"4/5\"", "Label_name label=\"Hawk\"", "Label_name label=\"Reed\"",
             "Label_enemy_name_txt label=\"Hawk\"", "Label_enemy_office_txt label=\"General\"",
             "Label_integral_txt label=\"Points: 34\"", "LabelNum label=\"2000\"");
@@ -117,7 +121,7 @@ public class CrossArena5V5Tests
             + "show \"UI Root/CrossArena5V5HelpFace(Clone)/Info_pn/InfoObj/WeekGo\"\nclick \"UI Root/CrossArena5V5HelpFace(Clone)/Button_close_go\"\n"
             + "click " + Entry + "SignOrFighting_sp\"\nwait 1\nclick " + Arena + "FightInfo_go\"\nwait 1\n"
             + "show \"UI Root/CrossArena5V5FightRecordFace(Clone)/GroupInfo_pn/GroupInfo_go/GroupInfo_go1\"\n"
-            + "click \"UI Root/CrossArena5V5FightRecordFace(Clone)/BGGo/bg_go\"\nclick " + Arena + "OneKeyFight_go\"\nwait 1\n"
+            + "click \"UI Root/TileFace(Clone)/Obj_left_go/Button_back_go\"\nwait 1\nclick " + Arena + "OneKeyFight_go\"\nwait 1\n"
             + "show \"UI Root/CrossArena5v5SweepFace(Clone)\"\n"),
             "Core_txt label=\"1100\"", "RewardNo label=\"First of the week\"", "RewardPropNumGo0 label=\"500\"",
             "PlayerName label=\"Storm\"", "DownStateGo2 sprite=\"tiaozhanyulange1\"", "Info_txt label=\"You beat [S2] Frost: +25 points\"");
