@@ -26,6 +26,7 @@ public class HallowsForgingMasterFaceMdt : MediatorBase<HallowsForgingMasterView
 
     public override void OnInit()
     {
+        UIEventListener.Get(view.Button_close_btn.gameObject).onClick = go => ALDAREX.FaceCenter.CloseHallowsForgingMasterFace();
         //初始化时先失活鬼容器，防止一次性预制
         view.hallowsWarp.enabled = false;
         // The grid is enabled only after six pooled items exist, so the wrap content never

@@ -92,4 +92,17 @@ public class HallowsActionHaremTests
         });
         AssertShown(run, "Grid_star_02_grd3 sprite=\"star\"", "Label_NowStarAtt_txt label=\"40\\n20\\n20\\n200\"", "Label_NextAtt_txt label=\"50\\n25\\n25\\n250\"");
     }
+
+    [Fact]
+    public void BackFromACompanionsDetailsReturnsToTheListAndOnToTheMainScreen()
+    {
+        const string Back = "click \"UI Root/TileFace(Clone)/Obj_left_go/Button_back_go\"\nwait 2\n";
+        Played run = Play(Heroes.Train + "Button_Harem_go\"\nwait 2\nclick \"UI Root/OpenHaremFace(Clone)/MainButton/Sprite_Beauty_sp\"\nwait 2\n"
+            + "click \"UI Root/OpenHaremBeautyMain(Clone)/Sprite_Details_sp\"\nwait 2\n" + Back + "show\n" + Back + Back + "show\n");
+        int last = run.Output.LastIndexOf("UI Root\n");
+        AssertShown(run, "\n  OpenHaremBeautyMain(Clone)\n");
+        Assert.DoesNotContain("OpenHaremBaeutyInfo(Clone)", run.Output.Substring(0, last));
+        Assert.Contains("\n  MainFace(Clone)\n", run.Output.Substring(last));
+        Assert.DoesNotContain("\n  OpenHarem", run.Output.Substring(last));
+    }
 }

@@ -64,7 +64,7 @@ public class HeroActionRuneTests
             + "click " + mingge + "YiJieZhuangBei_sp\"\nshow \"UI Root/FloatText\"\nclick \"UI Root/TileFace(Clone)/Obj_left_go/Button_back_go\"\nwait 1\n"
             // The prayer's preview lists its runes (gacha_look 2); one free prayer (10961) and ten (10963).
             + "click " + Heroes.Main + "Button_recruit_go\"\nwait 3\nclick \"UI Root/CardFace(Clone)/Obj_Public/Obj_PublicUp_go/Toggle/qiYuan_go/Toggle_Pray_tog\"\nwait 2\n"
-            + "click " + pray + "Obj_PrayUp_go/PrayPreview_go\"\nwait 2\nshow \"UI Root/PrayPriviewFace(Clone)\"\n"
+            + "click " + pray + "Obj_PrayUp_go/PrayPreview_go\"\nwait 2\nshow \"UI Root/PrayPriviewFace(Clone)\"\nclick \"UI Root/TileFace(Clone)/Obj_left_go/Button_back_go\"\nwait 1\n"
             + "click " + pray + "Obj_PrayUp_go/PrayOne_btn\"\nwait 7\nshow \"UI Root/CardFace(Clone)/Obj_Public/CardOneIcon_go\"\n"
             + "click " + pray + "Obj_PrayDown_go/PraySure_btn\"\nwait 1\nclick " + pray + "Obj_PrayUp_go/PrayTen_btn\"\nwait 8\n"
             + "show \"UI Root/CardFace(Clone)/Obj_Public/CardIcon_go\"\nshow \"UI Root/TileFace(Clone)/Obj_right_go/PlayerGold_go\"\n");

@@ -97,6 +97,7 @@ public class ShopActionGetwayTests
             + "click \"UI Root/CardPriviewFace(Clone)/Panel_Card_pn/Grid_Card_go/level02_go/Level02_grd/Monk\"\nwait 1\nclick " + chip + "Toggle_GetWay_tog\"\nshow " + chip + "Obj_GetWay_go\"\n"
             + "click " + chip + "Obj_GetWay_go/Panel_GetWay_pn/GetWay_grd/GetwayItem(Clone)[0]/Button_goto_go\"\nwait 1\nshow \"UI Root/SceneInfoFace(Clone)/Label_checkPoint_name_txt\"\n"
             + "click \"UI Root/SceneInfoFace(Clone)/Button_close_go\"\nclick \"UI Root/TileFace(Clone)/Obj_left_go/Button_back_go\"\nwait 1\n"
+            + "click \"UI Root/TileFace(Clone)/Obj_left_go/Button_back_go\"\nwait 1\n"
             + Heroes.Train + "Button_pet_go\"\nwait 1\nclick \"UI Root/PetsFace(Clone)/GridTag/Button_chip_go\"\nwait 1\nclick " + wolf + "SpriteBG\"\nwait 1\n"
             + "click \"UI Root/PetLookInfoFace(Clone)/Panel_close_pn/Button_getWay_go\"\nwait 1\nshow \"UI Root/PetLookInfoFace(Clone)/Obj_Right_go\"\n"
             + "click \"UI Root/PetLookInfoFace(Clone)/Panel_close_pn/Button_close_go\"\nclick " + wolf + "Button_operation\"\nwait 1\nshow \"UI Root/PropGetwayFace(Clone)\"\n"
