@@ -703,7 +703,7 @@ public class HurtRoundInfo
     /// <summary>
     /// Encodes as round_isWin_isDropout_name_power_maxHurt_details, where details is a list of hero
     /// entries separated by ','. Remove's result is discarded, so a trailing ',' stays, and Paser
-    /// skips that empty piece. A name containing '_' shifts every later field and breaks Paser.
+    /// skips that empty piece. A name may contain '_'; Paser joins the extra pieces back into the name.
     /// </summary>
     public string ToStringInfo()
     {
@@ -736,13 +736,14 @@ public class HurtRoundInfo
         round = int.Parse(strInfoArr[0]);
         isWin = int.Parse(strInfoArr[1]);
         isDropout = int.Parse(strInfoArr[2]);
-        name = strInfoArr[3];
-        power = int.Parse(strInfoArr[4]);
-        maxHurt = long.Parse(strInfoArr[5]);
+        int extra = strInfoArr.Length > 7 ? strInfoArr.Length - 7 : 0;
+        name = string.Join("_", strInfoArr, 3, extra + 1);
+        power = int.Parse(strInfoArr[4 + extra]);
+        maxHurt = long.Parse(strInfoArr[5 + extra]);
         string[] details = null;
         if (strInfoArr.Length >= 7)
         {
-            details = strInfoArr[6].Split(',');
+            details = strInfoArr[6 + extra].Split(',');
         }
         realMaxHurt = 0;
         if (details != null)
