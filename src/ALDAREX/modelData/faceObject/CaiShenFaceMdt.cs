@@ -167,9 +167,8 @@ using ZMG;
 			{
 				return;
 			}
-			// With no current config row, any gold already won today still lets the check go on;
-			// with zero gold the request stops here.
-			if (goldLotteryCfg == null && worshipData.totalGold <= 0)
+			// With no current config row the request stops here.
+			if (goldLotteryCfg == null)
 			{
 				//今日给出的金币已经用完，无法再获得金币。
 				FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR, 0, JSUtil.FormatUIString(50086));
@@ -275,7 +274,7 @@ using ZMG;
 				btn.isEnabled = false;
 				btn.state = UIButtonColor.State.Disabled;
 				view.zhaocaiEffect_go.SetActive(false);
-				// Cleared so that a click with no attempts left goes through the totalGold check
+				// Cleared so that a click with no attempts left stops at the config check
 				// in GetClickBtn.
 				goldLotteryCfg = null;
 				//剩余次数：
