@@ -105,7 +105,7 @@ public class AchievementFaceMdt : UI.MediatorBase<AchievementFaceView>
                     item.Init(data.taskList[i]);
                 itemList.Add(item);
             }
-            view.Obj_Left_grd.repositionNow = false;
+            view.Obj_Left_grd.repositionNow = true;
             if (isHaveData)
                 UpdateData(null);
         });
@@ -166,8 +166,8 @@ public class AchievementFaceMdt : UI.MediatorBase<AchievementFaceView>
         JSCAchievementCfg cfg = CfgMgr.Instance.GetAchievementCfg(data.NowLv+1);
         view.Label_Atk_txt.text = EString.EFormat("{0}",cfg.attack);
         view.Label_Hp_txt.text = EString.EFormat("{0}", cfg.life);
-        view.Label_Pd_txt.text = EString.EFormat("{0}", cfg.magic_def);
-        view.Label_Md_txt.text = EString.EFormat("{0}", cfg.phy_def);
+        view.Label_Pd_txt.text = EString.EFormat("{0}", cfg.phy_def);
+        view.Label_Md_txt.text = EString.EFormat("{0}", cfg.magic_def);
 
         view.CurLv_txt.text = EString.EFormat("Lv{0}", data.NowLv);
         // 200 is the top level; at 200 the next-level label reads Max.
@@ -181,10 +181,10 @@ public class AchievementFaceMdt : UI.MediatorBase<AchievementFaceView>
         view.ProgressBar_sp.fillAmount = 1f * data.NowExp / data.NowMax;
         view.ui_yuxi_keshengji_go.SetActive(data.NowExp >= data.NowMax);
 
-        // Reward preview uses cfg.level + 1 capped at 200, so at level 199 or above the level-200
-        // rewards are shown.
+        // Reward preview uses cfg.level (already the next level) capped at 200, so at level 199 or
+        // above the level-200 rewards are shown.
         int nextlv = cfg.level;
-        nextlv = UnityEngine.Mathf.Min(nextlv + 1, 200);
+        nextlv = UnityEngine.Mathf.Min(nextlv, 200);
         JSCAchievementBounsCfg rewardCfg = CfgMgr.Instance.GetAchievementBounsCfg(nextlv);
         icon01.SetIconType(() => {
             icon01.GoodsIcon.Initialize((uint)rewardCfg.reward1_id);
