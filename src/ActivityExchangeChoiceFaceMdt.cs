@@ -30,8 +30,8 @@ public class ActivityExchangeChoiceFaceMdt : UI.MediatorBase<ActivityExchangeCho
         GameObject propItemGO = view.mTransform.GetComponent<AssetGOList>().goList[0];
 
         UI.ItemBase.ClearItemBase(propItemDic);
-        // Six cells are recycled by the wrap content; the data count can be larger.
-        for (int i = 0; i < 6; i++)
+        // One row of seven cells is recycled by the wrap content; the data count can be larger.
+        for (int i = 0; i < 7; i++)
         {
             GameObject itemObject = NGUITools.AddChild(view.PropExchange_warp.gameObject, propItemGO);
             ActivityExchangeItem temp = new ActivityExchangeItem();
