@@ -71,9 +71,9 @@ public class ArenaFinishItem : ItemBase
         name_txt.text = playerInfo.name;
         value_txt.text = "+" + data.addScores;
 
-        // Only itemList[0] is shown; a non-null but empty list would fail when it is indexed.
-        Icons.SetActive(data.itemList != null);
-        if (data.itemList != null)
+        // Only itemList[0] is shown; a null or empty list shows no icon.
+        Icons.SetActive(data.itemList != null && data.itemList.Count > 0);
+        if (data.itemList != null && data.itemList.Count > 0)
         {
             JSCItemCfg cfg = CfgMgr.Instance.GetItemCfg((int)data.itemList[0].itemID);
             InsIcon.SetIconType(() =>

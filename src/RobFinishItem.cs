@@ -80,9 +80,9 @@ public class RobFinishItem : ItemBase
 		{
 			Label_finished_txt.text = JSUtil.FormatUIString(6031, new object[0]);
 		}
-		// Only the first element of itemList is shown; a non-null but empty list throws here.
-		Icons.SetActive(data.itemList != null);
-		if (data.itemList != null)
+		// Only the first element of itemList is shown; a null or empty list shows no icon.
+		Icons.SetActive(data.itemList != null && data.itemList.Length > 0);
+		if (data.itemList != null && data.itemList.Length > 0)
 		{
 			JSCItemCfg cfg = CfgMgr.Instance.GetItemCfg((int)data.itemList[0].itemID);
 			// The setup runs through SetIconType's callback, so it reads data when the icon
