@@ -315,6 +315,10 @@ public class ArenaInterServiceFaceMdt : MediatorBase<ArenaInterServiceFaceView>,
                 color = new Color(150 / 255f, 150 / 255f, 150 / 255f, 255 / 255f);
             }
             JSUtil.ChangeShader(go, color, false, "Custom/HanGuoJueSe", "FenneRoShader/Characters/CharactersTemplateWithNormal");
+            if (infoView.modelGo != null)
+            {
+                GameObject.Destroy(infoView.modelGo);
+            }
             infoView.modelGo = go;
 
             // Particle effects are switched off on the displayed model.
