@@ -244,6 +244,6 @@ public class ArenaInterServiceRankInfoFaceMdt : MediatorBase<ArenaInterServiceRa
 		UIScrollView component = view.SvRank_pn.GetComponent<UIScrollView>();
 		component.ResetPosition();
 		view.GridRank_warp.ResetAllItem(false);
-		JSUtil.SettingScrollView(view.GridRank_warp, view.SvRank_pn, aisRanknfoList.Count);
+		JSUtil.SettingScrollView(view.GridRank_warp, view.SvRank_pn, (aisRanknfoList != null) ? aisRanknfoList.Count : 0);
 	}
 }
