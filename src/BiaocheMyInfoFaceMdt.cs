@@ -49,9 +49,10 @@ public class BiaocheMyInfoFaceMdt : MediatorBase<BiaocheMyInfoFaceView>, IZUpdat
         {
             if (TimeMgr.serverTime - curTime >= 1d)
             {
-                curTime = TimeMgr.serverTime;
+                int passed = (int)(TimeMgr.serverTime - curTime);
+                curTime += passed;
                 // Clamped so the displayed time never goes below zero.
-                surplusTime = UnityEngine.Mathf.Max(0, surplusTime - 1);
+                surplusTime = UnityEngine.Mathf.Max(0, surplusTime - passed);
                 view.Label_time_txt.text = JSUtil.GetTime02(surplusTime);
             }
         }

@@ -56,8 +56,9 @@ public class BiaocheRobFaceMdt : MediatorBase<BiaocheRobFaceView>, IZUpdate
         {
             if (TimeMgr.serverTime - curTime >= 1d)
             {
-                curTime = TimeMgr.serverTime;
-                surplusTime = UnityEngine.Mathf.Max(0, surplusTime - 1);
+                int passed = (int)(TimeMgr.serverTime - curTime);
+                curTime += passed;
+                surplusTime = UnityEngine.Mathf.Max(0, surplusTime - passed);
                 view.Label_time_txt.text = JSUtil.GetTime02(surplusTime);
             }
         }
