@@ -284,8 +284,9 @@ public class BiaocheRobFaceMdt : MediatorBase<BiaocheRobFaceView>, IZUpdate
     {
         if (ALDAREX.GameDataMgr.biaocheData.MAX_ROBED_TIMES - (long)data.robbedTimes <= 0)
         {
-            // This only warns; it does not return, so the later checks still run.
+            // This warns and stops; the later checks do not run.
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_MSG, 0, JSUtil.FormatUIString(4946));
+            return;
         }
         if (!ALDAREX.GameDataMgr.biaocheData.IsFullRobTimes())
         {
