@@ -203,8 +203,8 @@ public class BigMapComponent
 
     public float GetDistance(int row, int column)
     {
-        // The row is used as a positive y here, while tile positions use a negative y for rows.
-        Vector3 posNow = new Vector3(column * cellWidth, row * cellHeight, 0); ;
+        // The row is used as a negative y here, matching tile positions.
+        Vector3 posNow = new Vector3(column * cellWidth, -row * cellHeight, 0); ;
         Vector3 posCenter = GetCenterVector3();
         return Vector3.Distance(posNow, posCenter);
     }
