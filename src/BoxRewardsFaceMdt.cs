@@ -187,8 +187,8 @@ public class BoxRewardsFaceMdt : UI.MediatorBase<BoxRewardsUIPanel>
         }
         else if (rewardBoxUnit.cfg.uiType == 8)
         {
-            // ResRewardBox removes only the chapter listener, so this listener stays registered
-            // after the reply.
+            // ResRewardBox removes this listener along with the chapter listener once the reply
+            // arrives.
             CEvent.ZEventCenter.AddEventListener("EV_REWARDS_BOSS_BOX", ResRewardBox);
             MsgBoss.Instance.ReqRewardsBossKillBox((uint)ALDAREX.GameDataMgr.bossData.demandKillBossNum);
         }
@@ -211,6 +211,8 @@ public class BoxRewardsFaceMdt : UI.MediatorBase<BoxRewardsUIPanel>
     {
         // Unsubscribe first so a second click or reply does not add the rewards twice.
         CEvent.ZEventCenter.RemoveEventListener("EV_CHAPTER_REWARD_BOX", ResRewardBox);
+        CEvent.ZEventCenter.RemoveEventListener("EV_REWARDS_BOSS_BOX", ResRewardBox);
+        CEvent.ZEventCenter.RemoveEventListener("EV_PET_REWARD_BOX", ResRewardBox);
         ResRewardBoxData rewardsData = (ResRewardBoxData)ev.arg;
         for (int i = 0; i < rewardsData.itemList.Count; i++)
         {
