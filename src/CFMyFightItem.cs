@@ -22,6 +22,7 @@ public class CFMyFightItem  : ItemBase
     private GameObject objEffect_diffcut;
 
    private  JSCFightforHeroStationCfg heroStationCfg;
+    private int loadSerial;
 
     /// <summary>
     /// An own slot skips the label and effect lookups, so only UpdateViewOwn may be used on it,
@@ -100,12 +101,12 @@ public class CFMyFightItem  : ItemBase
         int heroStationId = ((int)data.country - 1) * 7 + (int)data.office ;
         heroStationCfg = CfgMgr.Instance.GetFightforHeroStationCfg(heroStationId);
         int heroId = heroStationCfg.heroId;
+        int loadId = ++loadSerial;
         AssetMgr.LoadAssetAsync(
             "CombatUnit/"+ ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)heroStationCfg.heroId).ResourcesName + ".prefab",
             (ao) => {
-                // A late load is ignored if a newer refresh has switched the slot to a different
-                // hero.
-                if(heroId== heroStationCfg.heroId)
+                // A late load is ignored if a newer refresh has started or the slot is gone.
+                if(heroId== heroStationCfg.heroId && loadId == loadSerial && null != objModelInfo)
                     LoadModelFinish(ao);
             }
         );
