@@ -76,9 +76,9 @@ public class CampFightJoinCityFaceMdt: UI.MediatorBase<CampFightJoinCityUIPanel>
         CFCityUnit mCFCityUnit = ALDAREX.GameDataMgr.campFightData.GetCityUnit(city,false);
         view.Label_playerNum_txt.text = JSUtil.FormatUIString(4115, dataList.Count, mCFCityUnit.cfg.maxPersonNum);
         view.Label_power_txt.text = EString.EFormat("{0}",ALDAREX.GameDataMgr.campFightData.GetPlayerSumPower(ALDAREX.GameDataMgr.playerData.Country, city));       
-        // The button is enabled only while the city has room. The label then shows join or leave
-        // depending on membership, or the full-city text when there is no room.
-        SetJoinBtnState(dataList.Count<mCFCityUnit.cfg.maxPersonNum);
+        // The button is enabled while the city has room or the player is a member. The label then
+        // shows join or leave depending on membership, or the full-city text otherwise.
+        SetJoinBtnState(IsbyCurCity || dataList.Count<mCFCityUnit.cfg.maxPersonNum);
     }
     /// <summary> 刷新玩家信息 </summary>
     void RefreshItem(GameObject go, int wrapIndex, int realyIndex)
