@@ -180,7 +180,6 @@ public class CampFightRankingFaceMdt : MediatorBase<CampFightRankingUIPanel>
 		// The rank is zero-based, with shared ranks on ties and gaps after them. Scores 10, 10, 8,
 		// 5 give 0, 0, 2, 3. Scores 10, 8, 8, 5 give 0, 1, 1, 3.
 		int rank = 0;		// 同分才共名次
-		int deltaIdx = 0;	// 同分才共名次无名次差
 		//更新面板
 		for (int i = 0; i < thronList.Count; i++)
 		{
@@ -192,14 +191,9 @@ public class CampFightRankingFaceMdt : MediatorBase<CampFightRankingUIPanel>
 			}
 			if (thronList[i].score < thronList[i - 1].score)
 			{
-				rank++;
-				cityItemList[i].UpdateView(thronList[i], rank + deltaIdx);
+				rank = i;
 			}
-			else
-			{
-				deltaIdx++;
-				cityItemList[i].UpdateView(thronList[i], rank);
-			}
+			cityItemList[i].UpdateView(thronList[i], rank);
 		}
 		
 	}
@@ -239,7 +233,6 @@ public class CampFightRankingFaceMdt : MediatorBase<CampFightRankingUIPanel>
         // order.
         winList.Sort((CFFightWinRankingItem.WinPointData a, CFFightWinRankingItem.WinPointData b) => { return b.winPoint.CompareTo(a.winPoint); });
 		int rank = 0;		// 同分才共名次
-		int deltaIdx = 0;	// 同分才共名次无名次差
 		for (int i = 0; i < winList.Count; i++)
 		{
 			if (i == 0)
@@ -249,14 +242,9 @@ public class CampFightRankingFaceMdt : MediatorBase<CampFightRankingUIPanel>
 			}
 			if (winList[i].winPoint < winList[i - 1].winPoint)
 			{
-				rank++;
-				winList[i].rank = rank + deltaIdx;
+				rank = i;
 			}
-			else
-			{
-				deltaIdx++;
-				winList[i].rank = rank;
-			}
+			winList[i].rank = rank;
 		}
         // The list is then sorted back into country enum order, so each row always shows the same
         // country and only its rank and points change.
@@ -483,13 +471,13 @@ public class CampFightRankingFaceMdt : MediatorBase<CampFightRankingUIPanel>
 				firstWin = data.Key;
 			}
 		}
-		// Second place is the largest total strictly below the highest. A country tied with the
-		// highest is never taken as second.
+		// Second place is the largest total among the other countries. A country tied with the
+		// highest is taken as second.
 		foreach(var data in tempDic)
 		{
 			if (data.Value > tempDic[secondWin])
 			{
-				if (data.Value < tempDic[firstWin])
+				if (data.Key != firstWin)
 				{
 					secondWin = data.Key;
 				}
