@@ -142,8 +142,8 @@ public class CertificationMdt : MediatorBase<CertificationUIPanel>
     {
         pwInput.value = null;
         userInput.value = null;
-        ZEventCenter.AddEventListener("CERTIFICATION_SUCCESS", EventSuccess);
-        ZEventCenter.AddEventListener("CERTIFICATION_FAILURE", EventFailure);
+        ZEventCenter.RemoveEventListener("CERTIFICATION_SUCCESS", EventSuccess);
+        ZEventCenter.RemoveEventListener("CERTIFICATION_FAILURE", EventFailure);
     }
 
     public override void OnDestroy()
