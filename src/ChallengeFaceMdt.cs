@@ -64,6 +64,7 @@ public class ChallengeFaceMdt : MediatorBase<ChallengeFaceView>
         {
             view.Panel_Item_pn.transform.localPosition = Vector3.zero;
             view.Panel_Item_pn.clipOffset = Vector2.zero;
+            currentBar = 0;
             isFirst = false;
         }
 
