@@ -123,10 +123,10 @@ public class ChargeMallFaceMdt : MediatorBase<ChargeMallFaceView>, IZUpdate
         for (int i = 0; i < needNum; i++)
         {
             propGridList[i].mTransform.gameObject.SetActive(true);
-            // A full row gets 4; any other row gets Count % 4, so with 10 rewards the rows get 4,
-            // 4, 2. With 8 or fewer rewards the second row gets Count % 4, which is 0 when the
-            // count is exactly 4 or 8.
-            propGridList[i].ResetMallPropItemList(i, propList.Count >= (i + 1) * 4 ? 4 : propList.Count % 4, propList);
+            // A full row gets 4; any other row gets what remains, so with 10 rewards the rows get 4,
+            // 4, 2. With 8 or fewer rewards the second row gets what remains after the first four,
+            // which is 0 when the count is 4 or fewer.
+            propGridList[i].ResetMallPropItemList(i, propList.Count >= (i + 1) * 4 ? 4 : Mathf.Max(0, propList.Count - i * 4), propList);
         }
         for (int i = needNum; i < propGridList.Count; i++)
         {
