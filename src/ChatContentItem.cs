@@ -286,12 +286,12 @@ public class ChatContentItem : ItemBase
             MeContent_txt.text = JSUtil.FormatUIString(400250);
             var split = JSUtil.SplitStr(chat.chatContent, '@');
             // The config ID is the text after the first '@'.
-            int key = int.Parse(split[1]);
-            if (split.Length > 1 && CfgMgr.Instance.GetBrowCfgDic().ContainsKey(key))
+            int key = 0;
+            if (split.Length > 1 && int.TryParse(split[1], out key) && CfgMgr.Instance.GetBrowCfgDic().ContainsKey(key))
                 MyBiaoQing.spriteName = CfgMgr.Instance.GetBrowCfg(key).brow_name;
             else
                 Debug.LogError(EString.EFormat("自己发聊天异常，chat.chatType:{0},chat.sendID:{1},chat.recvID:{2},split[0]:{3},split[1]:{4}。",
-                    chat.chatType, chat.sendID, chat.recvID, split[0], split[1]));
+                    chat.chatType, chat.sendID, chat.recvID, split[0], split.Length > 1 ? split[1] : string.Empty));
         }
 
         switch (chat.chatType)
@@ -327,12 +327,12 @@ public class ChatContentItem : ItemBase
             //图片列表解析
             OtherContent_txt.text = JSUtil.FormatUIString(400250);
             var split = JSUtil.SplitStr(chat.chatContent, '@');
-            int key = int.Parse(split[1]);
-            if (split.Length > 1 && CfgMgr.Instance.GetBrowCfgDic().ContainsKey(key))
+            int key = 0;
+            if (split.Length > 1 && int.TryParse(split[1], out key) && CfgMgr.Instance.GetBrowCfgDic().ContainsKey(key))
                 OtherBiaoQing.spriteName = CfgMgr.Instance.GetBrowCfg(key).brow_name;
             else
                 Debug.LogError(EString.EFormat("他人发聊天异常，chat.chatType:{0},chat.sendID:{1},chat.recvID:{2},split[0]:{3},split[1]:{4}。",
-                    chat.chatType, chat.sendID, chat.recvID, split[0], split[1]));
+                    chat.chatType, chat.sendID, chat.recvID, split[0], split.Length > 1 ? split[1] : string.Empty));
         }
     }
 

@@ -106,16 +106,16 @@ public class chatSmallItem : ItemBase
             // The emoji id is taken as the text after the first '@' in the content.
             string[] split = JSUtil.SplitStr(unit.chatContent, new char[] { '@' });
 
-            // The id is parsed before the length check runs, so content without an '@' throws here
-            // rather than reaching the log branch.
-            int emj = int.Parse(split[1]);
-            if (split.Length > 1 && CfgMgr.Instance.GetBrowCfgDic().ContainsKey(emj))
+            // The id is parsed only after the length check, so content without a numeric id
+            // reaches the log branch.
+            int emj = 0;
+            if (split.Length > 1 && int.TryParse(split[1], out emj) && CfgMgr.Instance.GetBrowCfgDic().ContainsKey(emj))
             {
                 BiaoQing.spriteName = CfgMgr.Instance.GetBrowCfg(emj).brow_name;
             }
             else
             {
-                Debug.LogError(EString.EFormat("自己发聊天异常，chat.chatType:{0},chat.sendID:{1},chat.recvID:{2},split[0]:{3},split[1]:{4}。", unit.chatType, unit.sendID, unit.recvID, split[0], split[1]));
+                Debug.LogError(EString.EFormat("自己发聊天异常，chat.chatType:{0},chat.sendID:{1},chat.recvID:{2},split[0]:{3},split[1]:{4}。", unit.chatType, unit.sendID, unit.recvID, split[0], split.Length > 1 ? split[1] : string.Empty));
             }
         }
         else

@@ -313,15 +313,15 @@ public class LiaoTianNeiRongItem : ItemBase
             if (isbiaoQin)
             {
                 string[] split = JSUtil.SplitStr(chat.chatContent, new char[] { '@' });
-                int bqID = int.Parse(split[1]);
+                int bqID = 0;
 
-                if (split.Length > 1 && CfgMgr.Instance.GetBrowCfgDic().ContainsKey(bqID))
+                if (split.Length > 1 && int.TryParse(split[1], out bqID) && CfgMgr.Instance.GetBrowCfgDic().ContainsKey(bqID))
                 {
                     wo_biaoQin_inicon.spriteName = CfgMgr.Instance.GetBrowCfg(bqID).brow_name;
                 }
                 else
                 {
-                    Debug.LogError(EString.EFormat("自己发聊天异常，chat.chatType:{0},chat.sendID:{1},chat.recvID:{2},split[0]:{3},split[1]:{4}。", chat.chatType, chat.sendID, chat.recvID, split[0], split[1]));
+                    Debug.LogError(EString.EFormat("自己发聊天异常，chat.chatType:{0},chat.sendID:{1},chat.recvID:{2},split[0]:{3},split[1]:{4}。", chat.chatType, chat.sendID, chat.recvID, split[0], split.Length > 1 ? split[1] : string.Empty));
                 }
             }
             switch (chat.chatType)
@@ -359,14 +359,14 @@ public class LiaoTianNeiRongItem : ItemBase
             if (isbiaoQin)
             {
                 string[] split = JSUtil.SplitStr(chat.chatContent, new char[] { '@' });
-                int bqID = int.Parse(split[1]);
-                if ( split.Length > 1 && CfgMgr.Instance.GetBrowCfgDic().ContainsKey(bqID))
+                int bqID = 0;
+                if ( split.Length > 1 && int.TryParse(split[1], out bqID) && CfgMgr.Instance.GetBrowCfgDic().ContainsKey(bqID))
                 {
                     ta_biaoQin_inicon.spriteName = CfgMgr.Instance.GetBrowCfg(bqID).brow_name;
                 }
                 else
                 {
-                    Debug.LogError(EString.EFormat("他人发聊天异常，chat.chatType:{0},chat.sendID:{1},chat.recvID:{2},split[0]:{3},split[1]:{4}。", chat.chatType, chat.sendID, chat.recvID, split[0], split[1]));
+                    Debug.LogError(EString.EFormat("他人发聊天异常，chat.chatType:{0},chat.sendID:{1},chat.recvID:{2},split[0]:{3},split[1]:{4}。", chat.chatType, chat.sendID, chat.recvID, split[0], split.Length > 1 ? split[1] : string.Empty));
                 }
             }
         }

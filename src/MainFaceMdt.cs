@@ -258,11 +258,11 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
                 // Emoji messages carry the emoji id after an '@'. The id must exist in the brow
                 // config to pick a sprite; otherwise an error is logged.
                 string[] split = JSUtil.SplitStr(str, '@');
-                int id = int.Parse(split[1]);
-                if (split.Length > 1 && CfgMgr.Instance.GetBrowCfgDic().ContainsKey(id))
+                int id = 0;
+                if (split.Length > 1 && int.TryParse(split[1], out id) && CfgMgr.Instance.GetBrowCfgDic().ContainsKey(id))
                     view.qiPaoBiaoQing_sp.spriteName = CfgMgr.Instance.GetBrowCfg(id).brow_name;
 				else
-					Debug.LogError(EString.EFormat("主界面收到聊天异常，split[0]:{0},split[1]:{1}。", split[0], split[1]));
+					Debug.LogError(EString.EFormat("主界面收到聊天异常，split[0]:{0},split[1]:{1}。", split[0], split.Length > 1 ? split[1] : string.Empty));
             }
         }
         else
