@@ -87,8 +87,8 @@ public class CheapPackFaceMdt : MediatorBase<BuyCheapPackUIPanel>
     }
     private void OnClickBuyPack(int num, int type)
     {
-        // The gold check uses the single price times the count, e.g. 50 * 10 = 500, not TenIngots.
-        if (ALDAREX.GameDataMgr.playerData.Gold >= data.OneIngots * num)
+        // The gold check uses the displayed price: TenIngots for the ten-pack, the single price otherwise.
+        if (ALDAREX.GameDataMgr.playerData.Gold >= (type == 2 ? data.TenIngots : data.OneIngots * num))
         {
             if (canRefresh)
             {
