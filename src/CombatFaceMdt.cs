@@ -396,6 +396,7 @@ public class CombatFaceMdt : UI.MediatorBase<CombatFaceView>, IZUpdate
         ZEventCenter.RemoveEventListener("CREAT_NPC_HERO", AddHeroUsingSkillIcon);
         ZEventCenter.RemoveEventListener("TAIXUTIP_PLAY_END", PlayTaixuTipEnd);
         ZEventCenter.RemoveEventListener("GAMEWIN", OnGameWin);
+        ZEventCenter.RemoveEventListener("TeamSkill_RRFRESH", OnRefreshTeamSkill);
         ZEventCenter.RemoveEventListener("ROTEPOINT_GUIDE", SetRotePointGuideActive);
         curCopperNum = 0;
         heroSkillList.Clear();
