@@ -206,6 +206,8 @@ public class CombatJSMgr : IZUpdate
         // Pending delayed buffs are stopped so they cannot fire after the battle ends.
         BehaviourUtil.StopCoroutine(npcAddBuffDelay);
         BehaviourUtil.StopCoroutine(heroAddBuffDelay);
+        npcAddBuffDelay = 0;
+        heroAddBuffDelay = 0;
     }
 
     public void RemoveAISPVPBuff() {
