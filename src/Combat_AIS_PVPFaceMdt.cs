@@ -236,6 +236,14 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
             }
         }
 
+        foreach (KeyValuePair<int, ItemBase> ss in superItems_hero)
+        {
+            ss.Value.OnDestroy();
+        }
+        foreach (KeyValuePair<int, ItemBase> ss in superItems_monster)
+        {
+            ss.Value.OnDestroy();
+        }
         heroUnits.Sort(SortHeroUnit);
         superItems_hero = PartyData(heroUnits, true);
         monsterUnits.Sort(SortHeroUnit);
