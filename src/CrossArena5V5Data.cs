@@ -480,9 +480,8 @@ public class CrossArena5V5Data
                 hallowsUnit.hallowsID = hallowsRewardUnit.hallowsID;
 
                 hallowsUnit.soulJadeUnitList.Clear();
-                // Unlike the loop above, this one does not check soulJade for null, so a hallow
-                // with no soulJade array throws here.
-                for (int j = 0; j < herodata.hallowsList[i].soulJade.Length; j++)
+                // Like the loop above, this one skips a hallow with no soulJade array.
+                for (int j = 0; herodata.hallowsList[i].soulJade != null && j < herodata.hallowsList[i].soulJade.Length; j++)
                 {
                     SoulJadeUnit soulJadeUnit = new SoulJadeUnit();
                     soulJadeUnit.type = herodata.hallowsList[i].soulJade[j].type;
