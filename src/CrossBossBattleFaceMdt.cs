@@ -139,7 +139,11 @@ public class CrossBossBattleFaceMdt : UI.MediatorBase<CrossBossBattleFaceView>, 
                     float delayTime         = (float)((isLeft ? startTime + rightDelay + dropHPRightTime_bg : startTime + rightDelay) + (i * dropBoomDurtion));
                     float localPosX         = isLeft ? -(boomDistance * needShowAmount + boomStart) : boomDistance * needShowAmount + boomStart;
                     ps[i].transform.localPosition = new Vector3(localPosX, ps[i].transform.localPosition.y, 0);
-                    ps[i].Play();
+                    ParticleSystem boomPs   = ps[i];
+                    DelayCall(delayTime, delegate ()
+                    {
+                        boomPs.Play();
+                    });
                 }
             }
             else
@@ -251,24 +255,25 @@ public class CrossBossBattleFaceMdt : UI.MediatorBase<CrossBossBattleFaceView>, 
         boomRList.Clear();
         // If the health did not change, the step list stays empty, the drop times keep their old
         // values, and no explosions are placed.
-        if (data.oldSelfHp != data.newSelfHp)
-        {
-            AddBoomPsList(boomLEffList, view.leftBoomEff_ps);
-            AddBoomTime(data.oldSelfPre, data.newSelfPre, boomLList);
-            // The front bar drains one step per dropBoomDurtion, and the trailing bar gets two
-            // extra steps to catch up.
-            dropHpLeftTime = boomLList.Count * dropBoomDurtion;
-            dropHPLeftTime_bg = (boomLList.Count + 2) * dropBoomDurtion;
-            AddDelayPlayBoomEff(boomLList, boomLEffList, true);
-        }
-
         if (data.oldOtherHp != data.newOtherHp)
         {
             AddBoomPsList(boomREffList, view.rightBoomEff_ps);
             AddBoomTime(data.oldOtherPre, data.newOtherPre, boomRList);
+            // The front bar drains one step per dropBoomDurtion, and the trailing bar gets two
+            // extra steps to catch up. The right side comes first, as the left explosions wait for
+            // its trailing bar.
             dropHpRightTime = boomRList.Count * dropBoomDurtion;
             dropHPRightTime_bg = (boomRList.Count + 2) * dropBoomDurtion;
             AddDelayPlayBoomEff(boomRList, boomREffList, false);
+        }
+
+        if (data.oldSelfHp != data.newSelfHp)
+        {
+            AddBoomPsList(boomLEffList, view.leftBoomEff_ps);
+            AddBoomTime(data.oldSelfPre, data.newSelfPre, boomLList);
+            dropHpLeftTime = boomLList.Count * dropBoomDurtion;
+            dropHPLeftTime_bg = (boomLList.Count + 2) * dropBoomDurtion;
+            AddDelayPlayBoomEff(boomLList, boomLEffList, true);
         }
 
         DelayCall(startTime, delegate ()
