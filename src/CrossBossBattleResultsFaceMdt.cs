@@ -28,13 +28,16 @@ public class CrossBossBattleResultsFaceMdt : UI.MediatorBase<CrossBossBattleResu
             view.otherName_txt.text = data.plunderData.roleName;
             view.damage_txt.text = JSUtil.FormatUIString(200116,data.subOtehrHp);
         }
-        view.Win_go.SetActive(data.plunderResults);
-        view.Fail_go.SetActive(!data.plunderResults) ;
-        // Score shows only when nonzero, and the text id depends on the sign.
-        view.score_txt.gameObject.SetActive(data.plunderScore != 0);
-        view.score_txt.text = JSUtil.FormatUIString(data.plunderScore > 0 ? 200117 : 200148, data.plunderScore);
-        view.haveBossDes_txt.gameObject.SetActive(data.isPunderBelongBuff);
-        view.haveBossDes_txt.text = JSUtil.FormatUIString(200118, data.bossName);
+        if (data != null)
+        {
+            view.Win_go.SetActive(data.plunderResults);
+            view.Fail_go.SetActive(!data.plunderResults) ;
+            // Score shows only when nonzero, and the text id depends on the sign.
+            view.score_txt.gameObject.SetActive(data.plunderScore != 0);
+            view.score_txt.text = JSUtil.FormatUIString(data.plunderScore > 0 ? 200117 : 200148, data.plunderScore);
+            view.haveBossDes_txt.gameObject.SetActive(data.isPunderBelongBuff);
+            view.haveBossDes_txt.text = JSUtil.FormatUIString(200118, data.bossName);
+        }
 
         view.selfName_TwPos.ResetToBeginning();
         view.otherName_TwPos.ResetToBeginning();
