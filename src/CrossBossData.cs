@@ -715,8 +715,9 @@ public class CrossBossData
         iter = _playerRankDic.GetEnumerator();
         for (int i = 0; i < listKey.Count; i++)
         {
-            // The enumerator is not reset between ranks, so each match only looks forward from the
-            // last one; entries must already be in rank order or later ranks are missed.
+            // The enumerator is restarted for each rank, so every entry is searched whatever order
+            // it was inserted in.
+            iter = _playerRankDic.GetEnumerator();
             while (iter.MoveNext())
             {
                 if (listKey[i] == iter.Current.Value.rank)
@@ -747,6 +748,7 @@ public class CrossBossData
         iter = _sociatyRankDic.GetEnumerator();
         for (int i = 0; i < listKey.Count; i++)
         {
+            iter = _sociatyRankDic.GetEnumerator();
             while (iter.MoveNext())
             {
                 if (listKey[i] == iter.Current.Value.sociatyRank)
