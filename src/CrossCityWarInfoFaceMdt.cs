@@ -241,6 +241,7 @@ public class CrossCityWarInfoFaceMdt : UI.MediatorBase<CrossCityWarInfoFaceView>
 		// they never linger after switching to an own or empty city.
 		this.view.SurplusNum_txt.text = "";
 		this.view.BuyRobNum_go.SetActive(false);
+		this.view.Label_BeautyProbability_txt.gameObject.SetActive(false);
 		if (this.data.curCityUnit.isSelfCity)
 		{
 			this.view.FightAdjustment_go.SetActive(true);
