@@ -131,6 +131,7 @@ public class CrossCityWarRankFaceMdt : UI.MediatorBase<CrossCityWarRankFaceView>
 		this.view.RewardRank_tog.value = true;
 		this.view.GuildRank_go.SetActive(false);
 		this.view.RewardRank_go.SetActive(true);
+		this.view.RewardRank_warp.minIndex = -this.data.rewardRankList.Count + 1;
 		this.view.RewardRank_warp.ResetAllItem(false);
 		this.rewardRankSv.ResetPosition();
 	}
