@@ -465,8 +465,8 @@ public class CrossRankFaceMdt : MediatorBase<CrossRankFaceView>
         }
 
         // A second request for the same slot before the first finishes makes both callbacks
-        // instantiate, and the later one overwrites modelObjects[index], leaving the earlier
-        // object out of the cache.
+        // instantiate, and the later one destroys the earlier object before taking its place
+        // in modelObjects[index].
         aoList.Add(AssetMgr.LoadAssetAsync("CombatUnit/" + modelName + ".prefab", ao =>
         {
             GameObject obj = GameObject_Instantiate.Instantiate((GameObject)ao.GetAsset());
@@ -483,6 +483,10 @@ public class CrossRankFaceMdt : MediatorBase<CrossRankFaceView>
             obj.transform.localScale = new Vector3(size, size, size);
             obj.transform.localPosition = pos;
             obj.transform.rotation = Quaternion.Euler(rotation);
+            if (modelObjects[index] != null)
+            {
+                GameObject.Destroy(modelObjects[index]);
+            }
             modelObjects[index] = obj;
 
             Color color = new Color(150 / 255.0f, 150 / 255.0f, 150 / 255.0f, 1.0f);
