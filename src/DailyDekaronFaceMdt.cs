@@ -96,8 +96,9 @@ public class DailyDekaronFaceMdt : MediatorBase<DailyDekaronUIPanel>, IZUpdate
         view.Grid_fuben_grd.repositionNow = true;
         view.Panel_selete_pn.transform.GetComponent<UIScrollView>().ResetPosition();
 
-        // Always selects the first tab first; throws if no chapter is unlocked.
-        togItemList[0].OnClickEventToggel(null);
+        // Selects the first tab first when any chapter is unlocked.
+        if (togItemList.Count > 0)
+            togItemList[0].OnClickEventToggel(null);
 
         // A requested type wins over the last chapter and is reset so a later open falls back to
         // the stored chapter.
@@ -166,6 +167,16 @@ public class DailyDekaronFaceMdt : MediatorBase<DailyDekaronUIPanel>, IZUpdate
 
     private void UpdatePanel(ZEvent ev)
     {
+        if (curChapter == null)
+            return;
+
+        if (!ALDAREX.GameDataMgr.levelData.IsFuncOpening(curChapter.id))
+        {
+            DefaultUIShow();
+            return;
+        }
+
+        _isOpening = true;
         // Cooldown end is fixed once here; e.g. TimeCD 3600 gives a target one hour past the
         // current server time.
         _aimSerTime = TimeMgr.serverTime + curActive.TimeCD;
