@@ -15,6 +15,8 @@ public class DailyDekaronInofFaceMdt : MediatorBase<DailyDekaronInfoUIPanel>
 
     private ChapterUnit ct;
 
+    private bool _listShifted;
+
     public override void OnInit()
     {
         for (int i = 0; i < view.Grid_grd.transform.childCount; i++)
@@ -82,8 +84,8 @@ public class DailyDekaronInofFaceMdt : MediatorBase<DailyDekaronInfoUIPanel>
     }
 
     /// <summary>
-    /// 1 shifts the list left by one cell, 2 shifts it back; only when more than two stages are
-    /// passed.
+    /// 1 shifts the list left by one cell when more than two stages are passed, 2 shifts it back
+    /// only if it was shifted.
     /// </summary>
     private void SetMoveDirection(int type)
     {
@@ -91,11 +93,13 @@ public class DailyDekaronInofFaceMdt : MediatorBase<DailyDekaronInfoUIPanel>
         {
             view.list_pn.transform.localPosition += view.Grid_grd.cellWidth * Vector3.left;
             view.list_pn.clipOffset -= view.Grid_grd.cellWidth * Vector2.left;
+            _listShifted = true;
         }
-        else if (ct.passCheckLen > 2 && type == 2)
+        else if (_listShifted && type == 2)
         {
             view.list_pn.transform.localPosition -= view.Grid_grd.cellWidth * Vector3.left;
             view.list_pn.clipOffset += view.Grid_grd.cellWidth * Vector2.left;
+            _listShifted = false;
         }
     }
 
