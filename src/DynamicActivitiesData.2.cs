@@ -257,6 +257,10 @@ public class DynamicActivitiesData
                 {
                     return -1;
                 }
+                else if (cfg1.id > cfg2.id)
+                {
+                    return 1;
+                }
                 else
                 {
                     return 0;
