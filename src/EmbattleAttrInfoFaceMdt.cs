@@ -317,8 +317,8 @@ public class EmbattleAttrInfoFaceMdt : MediatorBase<EmbattleAttrInfoFaceView>, I
             {
                 JSUtil.SetNotHui(view.EmbattleIcon_sp);
                 view.LevelLable_txt.text = JSUtil.FormatUIString(142);//等级
-                // A missing node displays level 0 here, although the attribute and cost sections
-                // below still read embattleNode directly.
+                // A missing node displays level 0 here, as in the attribute and cost sections
+                // below.
                 int nLevel = (embattleNode == null ? 0 : embattleNode.nodeLevel);
                 view.Level_txt.text = JSUtil.FormatUIString("{0}/{1}", nLevel, embattleNodeCfg.addtimes);
                 view.CostLable_go.SetActive(true);
@@ -327,6 +327,7 @@ public class EmbattleAttrInfoFaceMdt : MediatorBase<EmbattleAttrInfoFaceView>, I
             }
 
             view.AttrName_txt.text = JSUtil.FormatUIString(140, JSUtil.FormatUIString(710 + curEmbattleCfg.countrytype));
+            int nodeLevel = (embattleNode == null ? 0 : embattleNode.nodeLevel);
 
             // function_type -1 means a flat value that grows each level; any other value is a
             // percentage from addprop.
@@ -336,7 +337,7 @@ public class EmbattleAttrInfoFaceMdt : MediatorBase<EmbattleAttrInfoFaceView>, I
                 int nTotalCurrentAttributeValue = 0;
                 // The current value is the sum over the levels already gained. Example: addbase
                 // 100, addacount 20, level 3 gives 100+120+140 = 360.
-                for (int i = 0; i < embattleNode.nodeLevel; i++)
+                for (int i = 0; i < nodeLevel; i++)
                 {
                     nTotalCurrentAttributeValue += embattleNodeCfg.addbase + i * embattleNodeCfg.addacount;
                 }
@@ -346,7 +347,7 @@ public class EmbattleAttrInfoFaceMdt : MediatorBase<EmbattleAttrInfoFaceView>, I
                 bool addBonus = embattleNodeCfg.addtype.Contains("damage_bonus")
                     || embattleNodeCfg.addtype.Contains("damage_reduce");
 
-                if (embattleNode.nodeLevel >= embattleNodeCfg.addtimes)
+                if (nodeLevel >= embattleNodeCfg.addtimes)
                 {
                     view.AddHp_txt.text = JSUtil.GetGreenTxt(addBonus
                         && nTotalCurrentAttributeValue > 0 ? (nTotalCurrentAttributeValue / 100).ToString() + "%" : nTotalCurrentAttributeValue.ToString());
@@ -357,7 +358,7 @@ public class EmbattleAttrInfoFaceMdt : MediatorBase<EmbattleAttrInfoFaceView>, I
                     view.AddHp_txt.text = addBonus
                         && nTotalCurrentAttributeValue > 0 ? (nTotalCurrentAttributeValue / 100).ToString() + "%" : nTotalCurrentAttributeValue.ToString();
                     //下一级属性值
-                    int nNextValue = nTotalCurrentAttributeValue + embattleNodeCfg.addbase + embattleNode.nodeLevel * embattleNodeCfg.addacount;
+                    int nNextValue = nTotalCurrentAttributeValue + embattleNodeCfg.addbase + nodeLevel * embattleNodeCfg.addacount;
                     view.toAddHp_txt.text = JSUtil.GetGreenTxt(addBonus
                         ? (nNextValue / 100).ToString() + "%" : nNextValue.ToString());
                 }
@@ -365,8 +366,8 @@ public class EmbattleAttrInfoFaceMdt : MediatorBase<EmbattleAttrInfoFaceView>, I
             else//升级增加其他属性，如暴击属性加成取百分比
             {
                 //玩家当前增加的属性值
-                int nCurrentValue = (embattleNodeCfg.addprop / 100) * embattleNode.nodeLevel;
-                if (embattleNode.nodeLevel >= embattleNodeCfg.addtimes)
+                int nCurrentValue = (embattleNodeCfg.addprop / 100) * nodeLevel;
+                if (nodeLevel >= embattleNodeCfg.addtimes)
                 {
                     view.AddHp_txt.text = JSUtil.GetGreenTxt(nCurrentValue.ToString() + "%");
                     view.toAddHp_txt.text = JSUtil.GetGreenTxt(JSUtil.FormatUIString(50039));
@@ -375,7 +376,7 @@ public class EmbattleAttrInfoFaceMdt : MediatorBase<EmbattleAttrInfoFaceView>, I
                 {
                     view.AddHp_txt.text = nCurrentValue.ToString() + "%";
                     //下一级属性值
-                    int nNextValue = (embattleNodeCfg.addprop / 100) * (embattleNode.nodeLevel + 1);
+                    int nNextValue = (embattleNodeCfg.addprop / 100) * (nodeLevel + 1);
                     view.toAddHp_txt.text = JSUtil.GetGreenTxt(nNextValue.ToString() + "%");
                 }
             }
@@ -383,7 +384,7 @@ public class EmbattleAttrInfoFaceMdt : MediatorBase<EmbattleAttrInfoFaceView>, I
             view.AddHpLable_txt.text = embattleNodeCfg.des;
 
             //升级消耗
-            int nNextLevelCostValue = (embattleNodeCfg.costbase + embattleNode.nodeLevel * embattleNodeCfg.costid_1);
+            int nNextLevelCostValue = (embattleNodeCfg.costbase + nodeLevel * embattleNodeCfg.costid_1);
             //TrigramNote只有1个
             if (nNextLevelCostValue > ALDAREX.GameDataMgr.playerData.TrigramNote)
             {
