@@ -196,7 +196,7 @@ public class EmbattleFaceMdt : MediatorBase<EmbattleFaceView>, IZUpdate
         if (ALDAREX.GameDataMgr.embattleData.CurrentNodeState == 0)
         {
             ALDAREX.GameDataMgr.embattleData.Reset();
-            for (int i = 0; i < curEmbattlePosition.embattleNodeList.Count; i++)
+            for (int i = 0; curEmbattlePosition != null && i < curEmbattlePosition.embattleNodeList.Count; i++)
             {
                 // A reset is offered only when at least one slot has a level above zero; if none
                 // does, an error text floats instead.
