@@ -122,8 +122,8 @@ public class EmbattleNodeItem : ItemBase
 
         isLock = IsUnLock();
         
-        // A missing node counts as level 0 for the "level/max" label. preloadingLevelUpNum below
-        // still reads embattleNode directly.
+        // A missing node counts as level 0, for the "level/max" label and for preloadingLevelUpNum
+        // below.
         int currLevel = embattleNode == null ? 0 : embattleNode.nodeLevel;
         if (isLock)
         {
@@ -166,7 +166,7 @@ public class EmbattleNodeItem : ItemBase
 
         m_effectObj.SetActive(currLevel >= embattleNodeCfg.addtimes ? true : false);//到达上限时有光效
         // Preview counting restarts from the real level on every refresh.
-        preloadingLevelUpNum = embattleNode.nodeLevel;
+        preloadingLevelUpNum = currLevel;
 
         TipPosJudge();
 
