@@ -188,6 +188,10 @@ public class EquipChipInfoFaceMdt : MediatorBase<EquipChipinfoFaceView>
         {
             // The callback can run after the panel has closed, when prop is null. Created objects
             // are tracked so OnClose can destroy them.
+            if (prop == null)
+            {
+                return;
+            }
             for (int i = 0; i < prop.GetwayArr.Length; i++)
             {
                 GameObject instanceObj = GameObject_Instantiate.Instantiate((GameObject)ao.GetAsset());
