@@ -337,7 +337,7 @@ public class EquipInfoFaceMdt : MediatorBase<EquipInfoFaceView>
             view.Panel_info_pn.gameObject.SetActive(false);
             view.Panel_baowuinfo_pn.gameObject.SetActive(true);
 
-            view.Label_tz_tile_txt.text =equip.config.descrip;
+            view.Label_bwtz_tile_txt.text =equip.config.descrip;
 
 
             view.Label_strengLevel_txt.text =EString.EFormat("{0}/{1}", equip.strengthenLv, EquipData.baowuStrengMaxLv);

@@ -209,6 +209,9 @@ public class EquipInfoUIPanel:UI.PanelBase
 	public GameObject Obj_bwtaozhuang_go;
 	
 	[HideInInspector]
+	public UILabel Label_bwtz_tile_txt;
+	
+	[HideInInspector]
 	public GameObject Obj_baowuAwaken_go;
 	
 	[HideInInspector]
@@ -313,7 +316,7 @@ public class EquipInfoUIPanel:UI.PanelBase
 		Label_bwrefine03_key_txt = mTransform.Find("Obj_rightInfo/Panel_baowuinfo_pn/Obj_bwrefine_go/Label_bwrefine03_key_txt").GetComponent<UILabel>();
 		Label_bwrefine03_value_txt = mTransform.Find("Obj_rightInfo/Panel_baowuinfo_pn/Obj_bwrefine_go/Label_bwrefine03_value_txt").GetComponent<UILabel>();
 		Obj_bwtaozhuang_go = mTransform.Find("Obj_rightInfo/Panel_baowuinfo_pn/Obj_bwtaozhuang_go").gameObject;
-		Label_tz_tile_txt = mTransform.Find("Obj_rightInfo/Panel_baowuinfo_pn/Obj_bwtaozhuang_go/Label_tz_tile_txt").GetComponent<UILabel>();
+		Label_bwtz_tile_txt = mTransform.Find("Obj_rightInfo/Panel_baowuinfo_pn/Obj_bwtaozhuang_go/Label_tz_tile_txt").GetComponent<UILabel>();
 		Obj_baowuAwaken_go = mTransform.Find("Obj_rightInfo/Panel_baowuinfo_pn/Obj_baowuAwaken_go").gameObject;
 		Label_baowuAwakenLevel_txt = mTransform.Find("Obj_rightInfo/Panel_baowuinfo_pn/Obj_baowuAwaken_go/Label_baowuAwakenLevel_txt").GetComponent<UILabel>();
 		Label_baowuAwaken_txt = mTransform.Find("Obj_rightInfo/Panel_baowuinfo_pn/Obj_baowuAwaken_go/Label_baowuAwaken_txt").GetComponent<UILabel>();
@@ -392,7 +395,7 @@ public class EquipInfoUIPanel:UI.PanelBase
 		Label_bwrefine03_key_txt = null;
 		Label_bwrefine03_value_txt = null;
 		Obj_bwtaozhuang_go = null;
-		Label_tz_tile_txt = null;
+		Label_bwtz_tile_txt = null;
 		Obj_baowuAwaken_go = null;
 		Label_baowuAwakenLevel_txt = null;
 		Label_baowuAwaken_txt = null;
