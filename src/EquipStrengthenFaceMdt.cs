@@ -331,6 +331,7 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
         }
         else
         {
+            view.Label_EquipAwaken_go.SetActive(true);
             view.Label_EquipAwaken_txt.text = awkenAtt;
         }
         if (_curEquipUnit.strengthenLv >= ALDAREX.GameDataMgr.playerData.Level * 2)
@@ -519,6 +520,7 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
         }
         else
         {
+            view.Label_baowuAwaken_go.SetActive(true);
             view.Label_baowuAwaken_txt.text = awkenAtt;
         }
         // For treasures, strengNeenGold is the divisor of the experience bar. The cast makes this
