@@ -39,6 +39,7 @@ public class EquipUnit : ItemUnit
                 _attUpstarsList = null;
                 _attList = null;
                 _attGemstoneList = null;
+                awakenCfgs = null;
             }
             base.id = value;
         }
@@ -483,7 +484,7 @@ public class EquipUnit : ItemUnit
             for (int i = 1,len=lvMax+1; i < len; i++)
             {
                 // Awaken rows are keyed by (id-3000000)*100 + level for levels 1..awaken_lv. The
-                // list is built once and not cleared when id changes, and rows the lookup does not
+                // list is built once per id and cleared when id changes, and rows the lookup does not
                 // find are still added.
                 JSCAwakenCfg cfg = CfgMgr.Instance.GetAwakenCfg((int)(id-3000000)*100 + i);
                 awakenCfgs.Add(cfg);
