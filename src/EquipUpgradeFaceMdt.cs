@@ -39,6 +39,9 @@ public class EquipUpgradeFaceMdt : MediatorBase<EquipUpgradeFaceView>
 	{
 		BehaviourUtil.StopCoroutine(delayID);
 		view.UpgradeEffect_go.SetActive(false);
+		ZEventCenter.RemoveEventListener("EQUIP_UPGRADE", Upgrade);
+		ZEventCenter.RemoveEventListener("PUSH_EQUIP", UpdateFace);
+		ZEventCenter.RemoveEventListener("UPDATE_EQUIP", UpdateFace);
 	}
 
 	public override void OnOpen()
@@ -47,8 +50,7 @@ public class EquipUpgradeFaceMdt : MediatorBase<EquipUpgradeFaceView>
 		// Keeps the scrolling toggle panel drawn above the base panel.
 		view.Toggle_pn.depth = view.depth + 1;
 		UpdateFace(null);
-		// Listeners are added on every open but removed only in OnDestroy, so OnClose leaves them
-		// attached.
+		// Listeners are added on every open and removed in OnClose and OnDestroy.
 		ZEventCenter.AddEventListener("EQUIP_UPGRADE", Upgrade);
 		ZEventCenter.AddEventListener("PUSH_EQUIP", UpdateFace);
 		ZEventCenter.AddEventListener("UPDATE_EQUIP", UpdateFace);
