@@ -126,7 +126,7 @@ public class EquipUsingPropFaceMdt : UI.MediatorBase<EquipUsingPropFaceView>, IZ
             // Stamina headroom is counted against 1000. Dividing by the per-item gain rounds up,
             // so a gap of 250 with 100 per item allows 3 items and the last one may overshoot the
             // cap. The result is never more than the player holds.
-            max = 1000 - (int)ALDAREX.GameDataMgr.playerData.Tili;
+            max = Mathf.Max(0, 1000 - (int)ALDAREX.GameDataMgr.playerData.Tili);
             if (max % propunit.Add_value > 0)
             {
                 max = max / propunit.Add_value + 1;
