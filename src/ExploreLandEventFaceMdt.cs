@@ -184,8 +184,10 @@ public class ExploreLandEventFaceMdt : UI.MediatorBase<ExploreLandEventUIPanel>,
 				curTime = 0;
 				// Countdowns are decremented locally once a second, seeded by ActionUpdateView on
 				// each press; they are not re-read from server time while held.
-				recoveryAllTime--;
+				recoveryAllTime = Mathf.Max(recoveryAllTime - 1, 0);
 				recoveryTime--;
+				if (recoveryTime <= 0)
+					recoveryTime = recoveryAllTime > 0 ? (int)data.curLayerInfo.actionTimeAtOne : 0;
 				view.recovery_all_time_txt.text = JSUtil.FormatUIString(600407, JSUtil.GetTime_today(recoveryAllTime));
 				view.recovery_time_txt.text = JSUtil.FormatUIString(600406, JSUtil.GetTime_today(recoveryTime));
 			}

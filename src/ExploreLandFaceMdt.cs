@@ -311,8 +311,10 @@ public class ExploreLandFaceMdt : UI.MediatorBase<ExploreLandFaceView>, IZUpdate
 		if (curTime >= 1 && isCheckActionInfo)
 		{
 			curTime = 0;
-			recoveryAllTime--;
+			recoveryAllTime = Mathf.Max(recoveryAllTime - 1, 0);
 			recoveryTime--;
+			if (recoveryTime <= 0)
+				recoveryTime = recoveryAllTime > 0 ? (int)data.curLayerInfo.actionTimeAtOne : 0;
 			view.recovery_all_time_txt.text = JSUtil.FormatUIString(600407, JSUtil.GetTime_today(recoveryAllTime));
 			view.recovery_time_txt.text = JSUtil.FormatUIString(600406, JSUtil.GetTime_today(recoveryTime));
 		}
