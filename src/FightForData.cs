@@ -255,14 +255,17 @@ public class FightForData
     }
 
     /// <summary>
-    /// Orders records oldest first. It never returns 0, so two records with equal activeTime
-    /// compare as less in both directions.
+    /// Orders records oldest first. Two records with equal activeTime compare as equal.
     /// </summary>
     private int SortByTime(FightforRecordData a, FightforRecordData b)
     {
         if (a.activeTime > b.activeTime)
         {
             return 1;
+        }
+        if (a.activeTime == b.activeTime)
+        {
+            return 0;
         }
         return -1;
     }
