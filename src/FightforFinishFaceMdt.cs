@@ -49,6 +49,7 @@ public class FightforFinishFaceMdt : MediatorBase<FightforFinishUIPanel>
             // The data area is hidden until UpdatePanel fills it, so stale values are not shown
             // while the request is pending.
             view.Obj_uiData_go.SetActive(false);
+            ZEventCenter.AddEventListener("FightWinData", SetData);
             GameMgr.instance.ReqCheckFinish();
         }
         SoundMgr.PlaySound(246);
