@@ -128,6 +128,7 @@ public class GiveAwaySSSFaceMdt: MediatorBase<GiveAwaySSSFaceView>,IZUpdate {
     public override void OnClose() {
         fbx_sprite.UnBind();
         AllUpdate.RemoveUpdate(this);
+        ZEventCenter.RemoveEventListener("ACTIVITY_GIVEAWAY_MAIN", UpdataMain);
     }
 
     public void ZUpdate() {
