@@ -108,7 +108,7 @@ public class GodEquipReItem : ItemBase
 
     public void Init(GodEquipReUnit ReUnit)
     {
-        // A zero id means an empty entry; only the tick is cleared and the display is left alone.
+        // A zero id means an empty entry; the tick and the pick are cleared and the display is left alone.
         if (ReUnit.id != 0)
         {
             ID = ReUnit.id;
@@ -133,7 +133,10 @@ public class GodEquipReItem : ItemBase
         }
         else
         {
+            ID = 0;
+            reIndex = 0;
             isCheck = false;
+            Sprite_check.gameObject.SetActive(isCheck);
         }
     }
 }
