@@ -323,9 +323,9 @@ public class GodEquipUnit
         get
         {
             int _result = 0;
-            // The loop stops at Count - 1, so the last entry of tabToPosList is never summed;
+            // Every entry of tabToPosList is summed;
             // empty slots hold -1 or 0 and are skipped.
-            for (int i = 0; i < godEquipData.tabToPosList.Count - 1; ++i)
+            for (int i = 0; i < godEquipData.tabToPosList.Count; ++i)
             {
                 if (gemPosItemIdDic[godEquipData.tabToPosList[i]] > 0)
                 {
