@@ -130,7 +130,7 @@ public class GodGemTotalMdt : MediatorBase<GodGemTotalView>
         else
         {
             view.Label_SpecialGem_txt.gameObject.SetActive(false);
-            view.Item_go.GetComponent<BoxCollider>().enabled = false;
+            view.Item_go.GetComponent<BoxCollider>().enabled = jcAttrList.Count > 12;
             view.Special_right_txt.text = string.Empty;
             view.Special_left_txt.text = string.Empty;
         }
