@@ -322,7 +322,7 @@ public class GrabInterServiceAreaFaceMdt : MediatorBase<GrabInterServiceAreaFace
             {
                 // Plots beyond the layout's position count are hidden. Seat IDs are 1-based, so
                 // unit i shows seat i + 1.
-                if (i < curPositionList.Count)
+                if (null != curPositionList && i < curPositionList.Count)
                 {
                     itemList[i].SetFaceData(ALDAREX.GameDataMgr.grabInterServiceData.GetCrossdigMineralCfgByAreaIdAndSeatId((int)gisdArea.areaID, i + 1)
                         , ALDAREX.GameDataMgr.grabInterServiceData.GetAreaUnitInfoByLocation(i + 1, areaInfo), gisdArea, curPositionList[i], curColourList[i]);
