@@ -20,7 +20,7 @@ public class GrabInterServiceRewardItem : UI.ItemBase
         base.OnAwake(viewGO);
         rank_txt = mTransform.Find("rank_txt").GetComponent<UILabel>();
         // Exactly four slots, matching reward1..reward4 of the config; a slot whose reward id is
-        // zero or less is left untouched.
+        // zero or less is hidden.
         icons = new InstanceIconItem[4]
         {
             new InstanceIconItem(mTransform.Find("Icons/Icon1"),IconType.Icon_goods),
@@ -38,6 +38,10 @@ public class GrabInterServiceRewardItem : UI.ItemBase
     {
         base.SetData(datas);
         cfg = (JSCCrossdigBonusCfg)datas[0];
+        mTransform.Find("Icons/Icon1").gameObject.SetActive(cfg.reward1_id > 0);
+        mTransform.Find("Icons/Icon2").gameObject.SetActive(cfg.reward2_id > 0);
+        mTransform.Find("Icons/Icon3").gameObject.SetActive(cfg.reward3_id > 0);
+        mTransform.Find("Icons/Icon4").gameObject.SetActive(cfg.reward4_id > 0);
         if (cfg.reward1_id > 0)
         {
             icons[0].SetIconType(() => {
