@@ -191,7 +191,7 @@ public class Guide3dFightFaceMdt : MediatorBase<Guide3dFightUIPanel>
         // rather than this panel's collider.
         ALDAREX.FaceCenter.CloseGuide3dFightFace();
         //关闭buff
-        if (ALDAREX.GuideMgr.guideVO.fight_buff_id > 0)
+        if (_open_type == 1 && ALDAREX.GuideMgr.guideVO.fight_buff_id > 0)
             _targer.buffCtrl.RemoveBuffByID(ALDAREX.GuideMgr.guideVO.fight_buff_id);
         //状态没有被破坏过，关闭指引状态
         if (!isBreak)
