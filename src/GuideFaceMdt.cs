@@ -136,7 +136,7 @@ public class GuideFaceMdt : MediatorBase<GuideFaceView>, IZUpdate
     /// </summary>
     void OnClickFullMask(GameObject go)
     {
-        UIEventListener.Get(buttonTr.gameObject).onClick -= OnClickFullMask;
+        UIEventListener.Get(buttonTr.gameObject).onClick = OnFullBox;
         buttonTr = null;
         btnParentTr = null;
         Finish();
@@ -146,6 +146,8 @@ public class GuideFaceMdt : MediatorBase<GuideFaceView>, IZUpdate
     {
         ZEventCenter.RemoveEventListener(SceneMgr.SCENE_START_LOAD, OnStartLoadScene);
         ZEventCenter.RemoveEventListener("GUIDE_NEXT", OnOpenNextGuide);
+        ZEventCenter.RemoveEventListener("GAMELOST", OnGameLose);
+        AllUpdate.RemoveUpdate(this);
         isMove = false;
         buttonTr = null;
         btnParentTr = null;
