@@ -82,6 +82,7 @@ public class GuideMgr
 		// 如果当前已开启引导，则结束它的准备
 		if (vo.cfg.delay > 0) {
 			BehaviourUtil.StopCoroutine (_delayId);
+			_delayId = 0;
 		}
 
 		guideVO = vo;
@@ -478,6 +479,11 @@ public class GuideMgr
 			}
 		}
 
+		if (_delayId != 0) {
+			BehaviourUtil.StopCoroutine (_delayId);
+			_delayId = 0;
+		}
+
 		if (SceneMgr.checkPoint.bigType > 0) {
 			ZEventCenter.DispatchEvent (new ZEvent ("GUIDE_NEXT", vo));
 		}
@@ -487,7 +493,7 @@ public class GuideMgr
 		if (vo.cfg.delay > 0) {
 			LockScreen ();
 			guideVO = vo;
-			BehaviourUtil.JSDelayCall<GuideVO> (vo.cfg.delay, OpenGuide, vo);
+			_delayId = BehaviourUtil.JSDelayCall<GuideVO> (vo.cfg.delay, OpenGuide, vo);
 		} else {
 			OpenGuide (vo);
 		}
