@@ -109,7 +109,7 @@ public class GuideTip
 
 	public void OnDestroy()
 	{
-		ZMG.SoundMgr.PlaySound (this.soundID);
+		ZMG.SoundMgr.StopSoundByID (this.soundID);
 
 		_sprite_image = null;
 		_label_file = null;
