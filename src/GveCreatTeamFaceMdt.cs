@@ -116,8 +116,11 @@ public class GveCreatTeamFaceMdt : MediatorBase<GveCreatTeamFaceView>
         view.ChapterName_txt.text = data.cfg.fuben_name;
 
         GveWeekInfo week = _data.GetWeekInfoByType(selectFBType);
-        view.rewardCount_txt.text = JSUtil.FormatUIString(200300, week.fbLeftRewardCount_Week, week.MaxRewardCount);
-        view.helpCount_txt.text = JSUtil.FormatUIString(200301, week.fbLeftHelpCount_Week, week.MaxHelpCount);
+        if (week != null)
+        {
+            view.rewardCount_txt.text = JSUtil.FormatUIString(200300, week.fbLeftRewardCount_Week, week.MaxRewardCount);
+            view.helpCount_txt.text = JSUtil.FormatUIString(200301, week.fbLeftHelpCount_Week, week.MaxHelpCount);
+        }
 
         view.Tog_warp.ResetAllItem();
         ChangePowerSuggest(null);
