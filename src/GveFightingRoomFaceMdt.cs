@@ -288,8 +288,8 @@ public class GveFightingRoomFaceMdt : MediatorBase<GveFightingRoomFaceView>, IZU
     {
         _data.ZUpdate();
 
-        // Throws if a chapter ID is set while _chapterData was never assigned by ResetView.
-        if (_data.curCustomsChapterID != 0 && _chapterData.ChapterID!=0)
+        // Skipped while a chapter ID is set but _chapterData was never assigned by ResetView.
+        if (_data.curCustomsChapterID != 0 && _chapterData != null && _chapterData.ChapterID!=0)
         {
             view.chapterTime_txt.text = JSUtil.FormatStrTime_Minutes((int)_chapterData.leftChapterTime());
         }
