@@ -144,15 +144,16 @@ public class GveReqJionTeamFaceMdt : UI.MediatorBase<GveReqJionTeamFaceView>, IZ
         //坐标排版
         for (int i = 0; i < MoveGoDic.Count; i++)
         {
-            if (i == MoveGoDic.Count - 1)
+            int offset = (i - targetIndex % MoveGoDic.Count + MoveGoDic.Count) % MoveGoDic.Count;
+            if (offset == MoveGoDic.Count - 1)
             {
-                // The last panel sits one unit left of the target and the others to its right, so
+                // The panel before the target's panel (mod 3) sits one unit left of the target and the others to its right, so
                 // a page is ready on both sides; at 0 the panels lie at 0, 1 and -1 units.
                 MoveGoDic[i].localPosition = new Vector3((targetIndex - 1) * scroll.MoveDistanceUnit, MoveGoDic[i].localPosition.y, MoveGoDic[i].localPosition.z);
             }
             else
             {
-                MoveGoDic[i].localPosition = new Vector3((targetIndex + i) * scroll.MoveDistanceUnit, MoveGoDic[i].localPosition.y, MoveGoDic[i].localPosition.z);
+                MoveGoDic[i].localPosition = new Vector3((targetIndex + offset) * scroll.MoveDistanceUnit, MoveGoDic[i].localPosition.y, MoveGoDic[i].localPosition.z);
             }
         }
     }
