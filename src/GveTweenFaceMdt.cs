@@ -120,6 +120,8 @@ public class GveTweenFaceMdt : MediatorBase<GveTweenFaceView>, IZUpdate
             BehaviourUtil.StopCoroutine(delayIDList[i]);
         }
         delayIDList.Clear();
+        // A new view's grid starts unshifted.
+        isSweepMove = false;
     }
 
     /// <summary>
@@ -189,7 +191,7 @@ public class GveTweenFaceMdt : MediatorBase<GveTweenFaceView>, IZUpdate
                     // picks remain.
                     _backTime = _data.LEFT_GETPROP_TIME;
                     ReSetBox();
-                    FreeOpenTw();
+                    if (twType == GveTwType.FreeReward) FreeOpenTw();
                 }
                 break;
             case GveTwType.MoneyReward:
@@ -271,9 +273,14 @@ public class GveTweenFaceMdt : MediatorBase<GveTweenFaceView>, IZUpdate
                 isGve = true;
                 boxList = _data.falseRewardList;
                 // Gve rewards use 4 boxes per row and sweep rewards use 3. The sweep grid is also
-                // moved 200 units right, but only the first time, because isSweepMove is never
-                // cleared.
+                // moved 200 units right while sweep rewards are shown, and moved back for Gve
+                // rewards.
                 view.rewardList_grd.GetComponent<UIGrid>().maxPerLine = 4;
+                if (isSweepMove)
+                {
+                    isSweepMove = false;
+                    view.rewardList_grd.transform.localPosition -= new Vector3(200, 0, 0);
+                }
                 break;
             case GveTwType.QuickSweep:
                 isGve = false;
