@@ -762,7 +762,7 @@ public class HaremData
         else
         {
             string str1 = (num / val).ToString();
-            string str2 = (num - num / val * val).ToString();
+            string str2 = (num - num / val * val).ToString("D8");
             str = str1 + str2;
         }
         return str;
