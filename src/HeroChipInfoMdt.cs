@@ -229,6 +229,10 @@ public class HeroChipInfoMdt : MediatorBase<HeroChipInfoView>
                 }
                 _fateList[i].Init(_curHero.WithEage[i]);
             }
+            for (int i = 0; i < _fateList.Count; i++)
+            {
+                _fateList[i].gameObject.SetActive(i < _curHero.WithEage.Length);
+            }
             view.Grid_heroFate_grd.repositionNow = true;
         });
 
