@@ -22,7 +22,8 @@ public class HeroChipInfoView : HeroChipInfoPanel
         // is null here.
         for (int i = 0; i < InsIcons.Length; i++)
             {
-            InsIcons[i].OnDestroy();
+            if (InsIcons[i] != null)
+                InsIcons[i].OnDestroy();
             }
         InsIcons = null;
         }
