@@ -183,7 +183,7 @@ public class HeroData
                 {
                     for (int i = 0; i < hideHeroheroArr.Length; i++)
                     {
-                        if (hideHeroheroArr[i] != heroUnit.id)
+                        if (hideHeroheroArr[i] == heroUnit.id)
                         {
                             ret = true;
                             break;
