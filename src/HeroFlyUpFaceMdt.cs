@@ -158,9 +158,9 @@ public class HeroFlyUpFaceMdt : MediatorBase<HeroFlyUpFaceView>
         {
             for (int i = 0; i < heroList.Count; i++)
             {
-                // States up to HERO_STATE_FULL go to the section shown second; every higher state
-                // goes to the section shown first.
-                if (heroList[i].state <= HERO_STATE.HERO_STATE_FULL)
+                // States below HERO_STATE_FULL go to the section shown second; HERO_STATE_FULL and
+                // every higher state go to the section shown first.
+                if (heroList[i].state < HERO_STATE.HERO_STATE_FULL)
                 {
                     list.Add(heroList[i]);
                 }
