@@ -31,7 +31,7 @@ public class HeroInfoSeleteAttWindow
 
     /// <summary>
     /// Rows are created only when the list outgrows the pool; extra pooled rows from a longer
-    /// earlier list are neither hidden nor cleared.
+    /// earlier list are hidden.
     /// </summary>
     public void OpenWindow(int panelDepth,List<HeroTrainAttUnit> list)
         {
@@ -49,7 +49,12 @@ public class HeroInfoSeleteAttWindow
                 itemList.Add(item);
                 }
 
+            itemList[i].gameObject.SetActive(true);
             itemList[i].UpdateView(list[i]);
+            }
+        for (int i = list.Count; i < itemList.Count; i++)
+            {
+            itemList[i].gameObject.SetActive(false);
             }
         // Asks the grid to lay rows out again after rows may have been added.
         grid.repositionNow = true;
