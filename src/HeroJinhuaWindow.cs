@@ -62,12 +62,12 @@ public class HeroJinhuaWindow : MediatorBase<HeroJinhuaWindowPanel>
 
         Insicon01_inicon.SetIconType(() =>
         {
-            // The stored quality is one higher than the evolve-level enum, so the old icon uses
-            // quality - 1; the new icon passes its quality without the shift.
-            string quality = HeroData.GetIconQuatily((HERO_EVOLVE_LEVEL)(hero.beforHeroAtt.quatily - 1));
+            // The stored quality is the evolve-level enum, as the name labels read it, so both
+            // icons pass it without a shift.
+            string quality = HeroData.GetIconQuatily((HERO_EVOLVE_LEVEL)hero.beforHeroAtt.quatily);
 
-            Insicon01_inicon.HeroIcon.Init(hero.Icon, quality, HeroData.GetIconBasemap((HERO_EVOLVE_LEVEL)(hero.beforHeroAtt.quatily - 1)));
-            Insicon01_inicon.HeroIcon.SetJinhuaLv((HERO_EVOLVE_LEVEL)(hero.beforHeroAtt.quatily-1));
+            Insicon01_inicon.HeroIcon.Init(hero.Icon, quality, HeroData.GetIconBasemap((HERO_EVOLVE_LEVEL)hero.beforHeroAtt.quatily));
+            Insicon01_inicon.HeroIcon.SetJinhuaLv((HERO_EVOLVE_LEVEL)hero.beforHeroAtt.quatily);
             Insicon01_inicon.HeroIcon.SetGrade(hero.IntelligenceTip);
         });
 
