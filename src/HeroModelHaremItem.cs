@@ -17,6 +17,7 @@ public class HeroModelHaremItem : ItemBase
   ABLoadOperation.AssetOperation aoLoad;
   bool isCache;
   bool isCanCreat;
+  string loadingName;
   public override void OnAwake(GameObject viewGO)
   {
     base.OnAwake(viewGO);
@@ -35,10 +36,11 @@ public class HeroModelHaremItem : ItemBase
 
   /// <summary>
   /// Reuses the existing model when its name matches the boss resource; otherwise destroys it and
-  /// loads the right one. isCanCreat stops a second load while one is pending.
+  /// loads the right one. isCanCreat stops a second load of the same resource while one is pending.
   /// </summary>
   private void CreateModel()
   {
+    isCache = false;
     if (heroModel != null)
     {
       // The match works only because the loaded copy is renamed to ResourcesName below.
@@ -69,15 +71,20 @@ public class HeroModelHaremItem : ItemBase
         heroModel = null;
       }
     }
-    // isCache is never reset here, so once a cached model is reused, later calls never start a
-    // load.
-    if (isCache || isCanCreat)
+    // isCache is set only when the existing model was reused in this call.
+    string resName = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)unit.modelID).ResourcesName;
+    if (isCache || (isCanCreat && loadingName == resName))
     {
       return;
     }
     else
     {
+      if (isCanCreat && aoLoad != null)
+      {
+        aoLoad.ClearOnLoad();
+      }
       isCanCreat = true;
+      loadingName = resName;
       aoLoad = AssetMgr.LoadAssetAsync(EString.EFormat("CombatUnit/{0}.prefab", ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)unit.modelID).ResourcesName), (ao2) =>
        {
          // All child objects move to the UI layer so the UI camera renders the model.
