@@ -360,6 +360,7 @@ public class HeroStarArtificeFaceMdt : UI.MediatorBase<HeroStarArtificeUIPanel>
 		}
 		else
 		{
+			OnClickRestBtn (null);
 			UpdatePanel ();
 		}
 	}
