@@ -663,9 +663,9 @@ public class HeroStarTrainData
         {
             return false;
         }
-        // At artificeStep 0 this is null and the next line would throw.
+        // At artificeStep 0 this is null, and the check below then reports false.
         HSTArtificeUnit upat = haet.GetCurArtificeUnit();
-        if (haet.heroStarLv < upat.cfg.starTrainLv)
+        if (upat == null || haet.heroStarLv < upat.cfg.starTrainLv)
         {
             return false;
         }
