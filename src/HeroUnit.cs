@@ -2549,6 +2549,7 @@ public class HeroUnit
 
         IsZhanhunUp = false;
         wearPetId = "";
+        wearPet = null;
 
         // Drum and loyalty values are reset to the same starting values as Init.
         drumStar = 1;
