@@ -63,9 +63,9 @@ public class HeroZhanhunTog : UI.ItemBase
             zhanhunItemList[m].mTransform.gameObject.SetActive(false);
         }
         int removeLineCount = lineItemList.Count - 1;
-        // Keeps only count-1 lines visible. With zero nodes the bound is -1, so every pooled line
+        // Keeps only count-1 lines visible. With zero nodes the bound is 0, so every pooled line
         // is hidden.
-        for (int m = removeLineCount; m >= (heroUt.uiZhanhunList.Count - 1); m--)
+        for (int m = removeLineCount; m >= Math.Max(heroUt.uiZhanhunList.Count - 1, 0); m--)
         {
             lineItemList[m].mTransform.gameObject.SetActive(false);
         }
@@ -92,9 +92,8 @@ public class HeroZhanhunTog : UI.ItemBase
             }
             zhanhunItemList[i].UpdateItem(ztUt, heroUt);
         }
-        // Runs over zhanhunItemList.Count rather than the node count. Cards hidden in this call
-        // still get a line here.
-        for (int j = 0; j < (zhanhunItemList.Count - 1); j++)
+        // Runs over the node count, so cards hidden in this call get no line here.
+        for (int j = 0; j < (heroUt.uiZhanhunList.Count - 1); j++)
         {
             if (j >= lineItemList.Count)
             {
