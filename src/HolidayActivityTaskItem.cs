@@ -128,14 +128,26 @@ public class HolidayActivityTaskItem : ItemBase
 
     private void IconArrow01Click(GameObject go)
     {
-        // Both arrows read the item exchange config even for YuBiExchange rows, whose arrows are
-        // shown from the yubi config in UpdateIcon.
+        // Both arrows read the config matching the row type, the same one UpdateIcon used to
+        // show them.
+        if (unit.activityType == ActitityType.YuBiExchange)
+        {
+            JSCActivityYubiExchangeCfg ycfg = CfgMgr.Instance.GetActivityYubiExchangeCfg(unit.id);
+            OpenExchangeChoice(JSUtil.GetArticle_Int(ycfg.needItemID1), 1);
+            return;
+        }
         JSCActivityItemExchangeCfg cfg = CfgMgr.Instance.GetActivityItemExchangeCfg(unit.id);
         OpenExchangeChoice(JSUtil.GetArticle_Int(cfg.needItemID1), 1);
     }
 
     private void IconArrow02Click(GameObject go)
     {
+        if (unit.activityType == ActitityType.YuBiExchange)
+        {
+            JSCActivityYubiExchangeCfg ycfg = CfgMgr.Instance.GetActivityYubiExchangeCfg(unit.id);
+            OpenExchangeChoice(JSUtil.GetArticle_Int(ycfg.needItemID2), 2);
+            return;
+        }
         JSCActivityItemExchangeCfg cfg = CfgMgr.Instance.GetActivityItemExchangeCfg(unit.id);
         OpenExchangeChoice(JSUtil.GetArticle_Int(cfg.needItemID2), 2);
     }
