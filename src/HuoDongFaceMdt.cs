@@ -94,7 +94,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
 
         // The monthly card is the default selection. When it is not running, the first activity in
         // the list takes its place, which requires the list to be non-empty.
-        if (curActivityUnit == null && data.curSeleteType == ActitityType.YK)
+        if (curActivityUnit == null && data.curSeleteType == ActitityType.YK && activityList.Count > 0)
         {
             data.curSeleteType = activityList[0].activityType;
             curActivityUnit = activityList[0];
@@ -112,9 +112,14 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
                 }
             }
         }
-        // curActivityUnit can still be null here when neither fallback matched, and this call
-        // would then throw during init.
-        tasklist = curActivityUnit.GetHaveSortTaskList();
+        // When neither fallback matched, the first activity in the list is selected; with an
+        // empty list curActivityUnit stays null and the task list starts empty.
+        if (curActivityUnit == null && activityList.Count > 0)
+        {
+            data.curSeleteType = activityList[0].activityType;
+            curActivityUnit = activityList[0];
+        }
+        tasklist = curActivityUnit != null ? curActivityUnit.GetHaveSortTaskList() : new List<ActivityTaskUnit>();
 
         InitRedPoint();
         InitOnClick();
@@ -1525,7 +1530,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
 		// item is expected to have set before this runs.
 		curActivityUnit = data.GetActivityUnit(data.curSeleteType);
 
-		if (curActivityUnit == null && data.curSeleteType == ActitityType.YK)
+		if (curActivityUnit == null && data.curSeleteType == ActitityType.YK && activityList.Count > 0)
         {
             data.curSeleteType = activityList[0].activityType;
             curActivityUnit = activityList[0];
@@ -1894,6 +1899,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
 
     void UpdateBgIcon()
     {
+        if (this.curActivityUnit == null) return;
         this.view.othersbg_sp.spriteName = this.curActivityUnit.bgIconName;
         for (int i = 0; i < this.atlasPrefabList.Count; ++ i)
         {
