@@ -432,7 +432,7 @@ public class ArenaResultFaceMdt : MediatorBase<ArenaResultFaceView>
                 view.UpHightRank_sp.gameObject.SetActive(false);
             }
 
-            float time = float.Parse(JSUtil.FormatUIString(19));
+            float time = float.Parse(JSUtil.FormatUIString(19), System.Globalization.CultureInfo.InvariantCulture);
             view.box_pn.gameObject.SetActive(true);
             view.TeamAddEXP_go.GetComponent<TweenScale>().enabled = true;
         }

@@ -25,10 +25,10 @@ public class CrossCityBeautyOutput
 			string[] array = beautyRate.Split(';');
 			foreach (string text in array)
 			{
-				num += float.Parse(text.Split(',')[1]);
+				num += float.Parse(text.Split(',')[1], System.Globalization.CultureInfo.InvariantCulture);
 				if (int.Parse(text.Split(',')[0]) == 0)
 				{
-					num2 = float.Parse(text.Split(',')[1]);
+					num2 = float.Parse(text.Split(',')[1], System.Globalization.CultureInfo.InvariantCulture);
 				}
 			}
 			// Chance of getting anything, as a percent to one decimal. For example, 0,30;1,70

@@ -161,7 +161,7 @@ public class GuideVO
                     isHero = int.Parse(cfg.param1) == 1;
                     targetId = int.Parse(cfg.param2);
                     isMoveBack = int.Parse(cfg.param3) == 1;
-                    moveTime = float.Parse(cfg.param4);
+                    moveTime = float.Parse(cfg.param4, System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case GuideFunctionType.fight_font_tip:
                     tip_id = int.Parse(cfg.param7);

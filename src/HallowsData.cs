@@ -1421,7 +1421,7 @@ public class HallowsData
         }
         // Scales the refund by the ratio in config 1300 and truncates to uint. With 1000 copper
         // and a ratio of 0.5 the preview shows 500; a result of 0 is left out of the list.
-        propUnit2.num = (uint)((float)propUnit2.num * float.Parse(CfgMgr.Instance.GetAllConfigCfg(1300).string_value));
+        propUnit2.num = (uint)((float)propUnit2.num * float.Parse(CfgMgr.Instance.GetAllConfigCfg(1300).string_value, System.Globalization.CultureInfo.InvariantCulture));
         if (propUnit2.num != 0)
         {
             list.Add(propUnit2);
@@ -1436,7 +1436,7 @@ public class HallowsData
                 reward.id = (uint)list3[l];
                 // Uses the same config 1300 ratio per item. Amounts from the box pieces and from
                 // upgrade costs that share an id are merged into one entry, not listed twice.
-                reward.num = (uint)(dictionary[list3[l]] * float.Parse(CfgMgr.Instance.GetAllConfigCfg(1300).string_value));
+                reward.num = (uint)(dictionary[list3[l]] * float.Parse(CfgMgr.Instance.GetAllConfigCfg(1300).string_value, System.Globalization.CultureInfo.InvariantCulture));
                 if (reward.num != 0)
                 {
                     PropUnit propUnit3 = list.Find((PropUnit value) => value.id == reward.id);
@@ -1607,8 +1607,8 @@ public class HallowsData
             return null;
         }
         float[] array2 = new float[2];
-        array2[0] = float.Parse(array[0]);
-        array2[1] = float.Parse(array[1]);
+        array2[0] = float.Parse(array[0], System.Globalization.CultureInfo.InvariantCulture);
+        array2[1] = float.Parse(array[1], System.Globalization.CultureInfo.InvariantCulture);
         // Both ends are corrected the same way as live values, so the range shown matches the
         // displayed stats.
         text = CalFinalByCorrect(hallowsType, SoulJadeType, array2[0]) + "~" + CalFinalByCorrect(hallowsType, SoulJadeType, array2[1]);

@@ -1,3 +1,5 @@
+using System.Globalization;
+
 /// <summary>
 /// One visual effect row. It mixes int, float, bool and string columns, and each must be in the
 /// format its parser expects.
@@ -118,10 +120,10 @@ public class JSCEffectCfg : JsCfgBase
         // bool.Parse accepts only "true" or "false", in any case and with surrounding whitespace.
         // A cell of 1 or 0 throws FormatException.
         loop = bool.Parse(_info[i++]);
-        // float.Parse uses the current culture, so the decimal separator the data expects depends
-        // on the device locale.
-        lifetime = float.Parse(_info[i++]);
-        zoom_rate = float.Parse(_info[i++]);
+        // float.Parse uses the invariant culture, so the data uses a point as decimal separator
+        // whatever the device locale.
+        lifetime = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        zoom_rate = float.Parse(_info[i++], CultureInfo.InvariantCulture);
         // The offset is kept as raw text, and any vector parsing happens where it is used.
         offset = _info[i++];
         binding = _info[i++];
@@ -130,17 +132,17 @@ public class JSCEffectCfg : JsCfgBase
         // The parabola flag is an int, unlike the other yes/no columns, so it must be written as a
         // number rather than true or false.
         isparabola = int.Parse(_info[i++]);
-        parabolaHight = float.Parse(_info[i++]);
-        showtime = float.Parse(_info[i++]);
+        parabolaHight = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        showtime = float.Parse(_info[i++], CultureInfo.InvariantCulture);
         isoffset = bool.Parse(_info[i++]);
         isline = bool.Parse(_info[i++]);
         common_attack = int.Parse(_info[i++]);
         isTrail = bool.Parse(_info[i++]);
-        trailtime = float.Parse(_info[i++]);
-        clear_delayTime = float.Parse(_info[i++]);
+        trailtime = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        clear_delayTime = float.Parse(_info[i++], CultureInfo.InvariantCulture);
         scale = bool.Parse(_info[i++]);
         sound_id = int.Parse(_info[i++]);
-        sound_delay = float.Parse(_info[i++]);
+        sound_delay = float.Parse(_info[i++], CultureInfo.InvariantCulture);
         isShowInBlack = bool.Parse(_info[i++]);
         hero_play_speed = int.Parse(_info[i++]);
         MultipleType = int.Parse(_info[i++]);

@@ -324,7 +324,7 @@ public static class JSUtil
         List<float> list = new List<float>();
         for (int i = 0; i < nums.Length; i++) {
             if (nums[i] != "") {
-                list.Add(float.Parse(nums[i]));
+                list.Add(float.Parse(nums[i], System.Globalization.CultureInfo.InvariantCulture));
             }
         }
         return list.ToArray();
@@ -781,13 +781,13 @@ public static class JSUtil
         // Two parts fill x and z and leave y at zero, which suits ground positions. Any other
         // count gives the zero vector.
         if (s != null && s.Length == 3) {
-            v3 = new Vector3(float.Parse(s[0]), float.Parse(s[1]), float.Parse(s[2]));
+            v3 = new Vector3(float.Parse(s[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(s[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(s[2], System.Globalization.CultureInfo.InvariantCulture));
         } else if (s != null && s.Length == 2) {
             // Blank parts are not removed here, unlike SplitStr, so a trailing comma changes the
             // count.
-            v3 = new Vector3(float.Parse(s[0]), 0, float.Parse(s[1]));
+            v3 = new Vector3(float.Parse(s[0], System.Globalization.CultureInfo.InvariantCulture), 0, float.Parse(s[1], System.Globalization.CultureInfo.InvariantCulture));
         } else if (s != null && s.Length == 1) {
-            v3 = new Vector3(float.Parse(s[0]), 0, 0);
+            v3 = new Vector3(float.Parse(s[0], System.Globalization.CultureInfo.InvariantCulture), 0, 0);
         }
         return v3;
     }
@@ -800,11 +800,11 @@ public static class JSUtil
             string[] s = str.Split(c);
             // Channels are read on a 0 to 255 scale. Alpha stays at the default of zero.
             if (s != null && s.Length == 3) {
-                v3 = new Color(float.Parse(s[0]) / 255f, float.Parse(s[1]) / 255f, float.Parse(s[2]) / 255f);
+                v3 = new Color(float.Parse(s[0], System.Globalization.CultureInfo.InvariantCulture) / 255f, float.Parse(s[1], System.Globalization.CultureInfo.InvariantCulture) / 255f, float.Parse(s[2], System.Globalization.CultureInfo.InvariantCulture) / 255f);
             } else if (s != null && s.Length == 2) {
-                v3 = new Color(float.Parse(s[0]) / 255f, 0, float.Parse(s[1]) / 255f);
+                v3 = new Color(float.Parse(s[0], System.Globalization.CultureInfo.InvariantCulture) / 255f, 0, float.Parse(s[1], System.Globalization.CultureInfo.InvariantCulture) / 255f);
             } else if (s != null && s.Length == 1) {
-                v3 = new Color(float.Parse(s[0]) / 255f, 0, 0);
+                v3 = new Color(float.Parse(s[0], System.Globalization.CultureInfo.InvariantCulture) / 255f, 0, 0);
             }
         }
        

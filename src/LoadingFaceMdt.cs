@@ -69,9 +69,9 @@ public class LoadingFaceMdt : MediatorBase<LoadingFaceView>
                     return;
                 }
                 string[] colorarray1 = text_asset.text.Split(new char[] { ',' });
-                view.ProgressBar_sdr.transform.Find("Biankuang").GetComponent<UISprite>().color = new Color(float.Parse(colorarray1[0]), float.Parse(colorarray1[1]), float.Parse(colorarray1[2]));
-                view.ForeGround_sp.color = new Color(float.Parse(colorarray1[0]), float.Parse(colorarray1[1]), float.Parse(colorarray1[2]));
-                view.ProgressBar_sdr.transform.Find("Backdrop").GetComponent<UISprite>().color = new Color(float.Parse(colorarray1[0]), float.Parse(colorarray1[1]), float.Parse(colorarray1[2]));
+                view.ProgressBar_sdr.transform.Find("Biankuang").GetComponent<UISprite>().color = new Color(float.Parse(colorarray1[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(colorarray1[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(colorarray1[2], System.Globalization.CultureInfo.InvariantCulture));
+                view.ForeGround_sp.color = new Color(float.Parse(colorarray1[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(colorarray1[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(colorarray1[2], System.Globalization.CultureInfo.InvariantCulture));
+                view.ProgressBar_sdr.transform.Find("Backdrop").GetComponent<UISprite>().color = new Color(float.Parse(colorarray1[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(colorarray1[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(colorarray1[2], System.Globalization.CultureInfo.InvariantCulture));
             }
             catch (Exception)
             {

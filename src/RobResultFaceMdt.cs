@@ -79,7 +79,7 @@ public class RobResultFaceMdt : UI.MediatorBase<RobResultFaceView>, IZUpdate
 
         // txt_speed is the time, in seconds, that the count-up takes to reach its target.
         // float.Parse throws if the configured text is not a number.
-        txt_speed = float.Parse(JSUtil.FormatUIString(210));
+        txt_speed = float.Parse(JSUtil.FormatUIString(210), System.Globalization.CultureInfo.InvariantCulture);
 
         // The chests stay hidden until the chest panel's scale tween finishes.
         EventDelegate.Add(view.box_pn.GetComponent<TweenScale>().onFinished, OnBoxFinish);
@@ -341,7 +341,7 @@ public class RobResultFaceMdt : UI.MediatorBase<RobResultFaceView>, IZUpdate
 
             view.player02_txt.text = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.name;
             view.player02_lose_txt.text = string.Empty;
-            float waitTime = float.Parse(JSUtil.FormatUIString(19));
+            float waitTime = float.Parse(JSUtil.FormatUIString(19), System.Globalization.CultureInfo.InvariantCulture);
             view.box_pn.gameObject.SetActive(true);
             view.TeamAddEXP_go.GetComponent<TweenScale>().enabled = true;
             TweenScale ts = view.TeamAddEXP_go.GetComponent<TweenScale>();

@@ -488,7 +488,7 @@ public class TotemFaceMdt : UI.MediatorBase<TotemFaceView> {
             {
                 view.runeObjectList[i].SetActive(true);
                 // Only the y position comes from config; each slot keeps its x from the layout.
-                view.runeObjectList[i].transform.localPosition = new Vector3(view.runeObjectList[i].transform.localPosition.x, float.Parse(runePost[i]), 0);
+                view.runeObjectList[i].transform.localPosition = new Vector3(view.runeObjectList[i].transform.localPosition.x, float.Parse(runePost[i], System.Globalization.CultureInfo.InvariantCulture), 0);
                 JSCTotemArmoryCfg cfg = CfgMgr.Instance.GetTotemArmoryCfg(curTotemItem.runeList[i].id);
                 view.runeSpList[i].spriteName = CfgMgr.Instance.GetItemCfg(cfg.relate_itemid).icon;
                 view.runeLabList[i].text = curTotemItem.runeList[i].level.ToString();

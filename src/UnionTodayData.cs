@@ -42,7 +42,7 @@ public class UnionTodayData
                 JSCCrossdigGuwuCfg cfg = CfgMgr.Instance.GetCrossdigGuwuCfg((int)_incentiveCount_Today);
                 if (cfg != null)
                 {
-                    incentivePre_Today = (int)(float.Parse(cfg.guwu_growup) * 100f);
+                    incentivePre_Today = (int)(float.Parse(cfg.guwu_growup, System.Globalization.CultureInfo.InvariantCulture) * 100f);
                 }
                 else
                 {
