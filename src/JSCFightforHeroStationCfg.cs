@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -35,8 +36,8 @@ public class JSCFightforHeroStationCfg : JsCfgBase
     public float uiTile_salary_x;
 
 	/// <summary>
-	/// The float cells are parsed with the current culture. A culture that uses a comma as the
-	/// decimal separator reads "1.5" differently or throws.
+	/// The float cells are parsed with the invariant culture, so "1.5" reads the same whatever
+	/// the device's decimal separator.
 	/// </summary>
 	public override void Init(string[] _info)
 	{
@@ -46,28 +47,28 @@ public class JSCFightforHeroStationCfg : JsCfgBase
         heroId = int.Parse(_info[pos++]);
 
         // The first transform block starts at column 3, right after the three identity columns.
-        scale = float.Parse(_info[pos++]);
-        rotate_y = float.Parse(_info[pos++]);
-        pos_x = float.Parse(_info[pos++]);
-        pos_y = float.Parse(_info[pos++]);
-        pos_z = float.Parse(_info[pos++]);
+        scale = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
+        rotate_y = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
+        pos_x = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
+        pos_y = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
+        pos_z = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
 
         // The second transform block follows directly. Swapping the two blocks in the table would
         // swap the values without raising any error.
-        cfScale = float.Parse(_info[pos++]);
-        cfRotate_y = float.Parse(_info[pos++]);
-        cfPos_x = float.Parse(_info[pos++]);
-        cfPos_y = float.Parse(_info[pos++]);
-        cfPos_z = float.Parse(_info[pos++]);
+        cfScale = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
+        cfRotate_y = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
+        cfPos_x = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
+        cfPos_y = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
+        cfPos_z = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
         animation = _info[pos++];
 
         // uiTile_dic and uiTile_len are integer columns between float columns. A decimal value
         // there makes int.Parse throw.
         uiTile_dic = int.Parse(_info[pos++]);
-        uiTile_x = float.Parse(_info[pos++]);
-        uiTile_y = float.Parse(_info[pos++]);
+        uiTile_x = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
+        uiTile_y = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
         uiTile_len = int.Parse(_info[pos++]);
-        uiTile_name_x = float.Parse(_info[pos++]);
-        uiTile_salary_x = float.Parse(_info[pos++]);
+        uiTile_name_x = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
+        uiTile_salary_x = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
 	}
 }
