@@ -37,7 +37,7 @@ public class JSCGoodsCfg : JsCfgBase
 
 	/// <summary>
 	/// Reads 31 cells. All are integers except name (column 1) and off (column 26, a float parsed
-	/// with the current culture).
+	/// with the invariant culture).
 	/// </summary>
 	public override void Init(string[] _info)
 	{
@@ -70,9 +70,9 @@ public class JSCGoodsCfg : JsCfgBase
 		costItemID_2 = int.Parse(_info[pos++]);
 		curPrice_2 = int.Parse(_info[pos++]);
 		originalPrice_2 = int.Parse(_info[pos++]);
-		// off is the only float. A culture using a comma decimal separator changes how "0.8" is
-		// read.
-		off = float.Parse(_info[pos++]);
+		// off is the only float. It is parsed with the invariant culture, so "0.8" is read the
+		// same on every device.
+		off = float.Parse(_info[pos++], System.Globalization.CultureInfo.InvariantCulture);
 		// The four is* flags are integers, so 0 and 1 are accepted, unlike bool.Parse columns
 		// elsewhere.
 		isUseVipLimit = int.Parse(_info[pos++]);
