@@ -46,10 +46,10 @@ public class JSCHeroStarTrainArtificeCfg : JsCfgBase
 		starTrainType = int.Parse( _info[pos++]); 
 		starTrainLv = int.Parse( _info[pos++]); 
 		uiIcon = _info[pos++]; 
-		// float.Parse uses the current culture, so a device locale with a comma decimal separator
-		// can reject or misread values like "1.5".
-		uiPos_x = float.Parse( _info[pos++]); 
-		uiPos_y = float.Parse( _info[pos++]); 
+		// float.Parse uses the invariant culture, so values like "1.5" read the same
+		// whatever the device locale's decimal separator is.
+		uiPos_x = float.Parse( _info[pos++], System.Globalization.CultureInfo.InvariantCulture); 
+		uiPos_y = float.Parse( _info[pos++], System.Globalization.CultureInfo.InvariantCulture); 
 		jinjieLevel = int.Parse( _info[pos++]); 
 		level = int.Parse( _info[pos++]); 
 		maxLevel = int.Parse( _info[pos++]); 
