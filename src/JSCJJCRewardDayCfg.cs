@@ -15,8 +15,8 @@ public class JSCJJCRewardDayCfg : JsCfgBase
 		id = int.Parse( _info[pos++]); 
 		ranking_star = int.Parse( _info[pos++]); 
 		ranking_end = int.Parse( _info[pos++]); 
-		// reward1 is a float here, parsed with culture-sensitive float.Parse, so the decimal
-		// separator depends on the device locale.
-		reward1 = float.Parse( _info[pos++]); 
+		// reward1 is a float here, parsed with the invariant culture, so the decimal
+		// separator does not depend on the device locale.
+		reward1 = float.Parse( _info[pos++], System.Globalization.CultureInfo.InvariantCulture); 
 	}
 }
