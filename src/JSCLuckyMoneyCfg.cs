@@ -38,7 +38,7 @@ public class JSCLuckyMoneyCfg : JsCfgBase
 	
 	
 	/// <summary>
-	/// worth is the only float and goes through culture-sensitive float.Parse; show_name is the
+	/// worth is the only float and is parsed with the invariant culture; show_name is the
 	/// final text column.
 	/// </summary>
 	public override void Init (string[] _info)
@@ -58,7 +58,7 @@ public class JSCLuckyMoneyCfg : JsCfgBase
 		giveItemNum_2 = int.Parse( _info[pos++]); 
 		giveItemID_3 = int.Parse( _info[pos++]); 
 		giveItemNum_3 = int.Parse( _info[pos++]); 
-		worth = float.Parse( _info[pos++]); 
+		worth = float.Parse( _info[pos++], System.Globalization.CultureInfo.InvariantCulture); 
 		consume_id = int.Parse( _info[pos++]);
 		consume_price = int.Parse( _info[pos++]);
 		show_name = _info[pos++];
