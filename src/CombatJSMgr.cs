@@ -169,15 +169,15 @@ public class CombatJSMgr : IZUpdate
         string[] numList = numStr.Split('_');
         buffID = int.Parse(numList[0]);
         isLoop = (numList[1] == "1");
-        startTime = float.Parse(numList[2]);
+        startTime = float.Parse(numList[2], System.Globalization.CultureInfo.InvariantCulture);
         buffTime = startTime;
         if (isLoop) {
-            interval = float.Parse(numList[3]);
+            interval = float.Parse(numList[3], System.Globalization.CultureInfo.InvariantCulture);
         }
         else {
             intervalArr = new List<float>();
             for (int i = 0; i < numList.Length - 3; i++) {
-                intervalArr.Add(float.Parse(numList[i + 3]));
+                intervalArr.Add(float.Parse(numList[i + 3], System.Globalization.CultureInfo.InvariantCulture));
             }
         }
         // Registers ZUpdate to count down the timers; RemoveAISPVPBuff unregisters it.

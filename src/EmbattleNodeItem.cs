@@ -189,14 +189,14 @@ public class EmbattleNodeItem : ItemBase
         string[] arrVector = str.Split(c);
         if (arrVector != null && arrVector.Length == 3)
         {
-            v3 = new Vector3(float.Parse(arrVector[0]), float.Parse(arrVector[1]), float.Parse(arrVector[2]));
+            v3 = new Vector3(float.Parse(arrVector[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(arrVector[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(arrVector[2], System.Globalization.CultureInfo.InvariantCulture));
         }
         else if (arrVector != null && arrVector.Length == 2)
         {
-            v3 = new Vector3(float.Parse(arrVector[0]), 0, float.Parse(arrVector[1]));
+            v3 = new Vector3(float.Parse(arrVector[0], System.Globalization.CultureInfo.InvariantCulture), 0, float.Parse(arrVector[1], System.Globalization.CultureInfo.InvariantCulture));
         }else if(arrVector != null && arrVector.Length == 1)
         {
-            v3 = new Vector3(float.Parse(arrVector[0]), 0, 0);
+            v3 = new Vector3(float.Parse(arrVector[0], System.Globalization.CultureInfo.InvariantCulture), 0, 0);
         }
         return v3;
     }

@@ -1,3 +1,4 @@
+using System.Globalization;
 
 public class JSCBossCfg : JsCfgBase
 {
@@ -37,10 +38,10 @@ public class JSCBossCfg : JsCfgBase
 		GrowthHp = int.Parse(_info[cell++]);//生命成长
 		phy_def = int.Parse(_info[cell++]);//物理防御
 		mag_def = int.Parse(_info[cell++]);//魔法防御
-		// The growth columns are floats. A value like "0.05" depends on the culture's decimal
-		// separator.
-		phydef_growup = float.Parse(_info[cell++]);//物防升级
-		magdef_growup = float.Parse(_info[cell++]);//魔防升级
+		// The growth columns are floats, parsed with the invariant culture, so a value like "0.05"
+		// reads the same in every locale.
+		phydef_growup = float.Parse(_info[cell++], CultureInfo.InvariantCulture);//物防升级
+		magdef_growup = float.Parse(_info[cell++], CultureInfo.InvariantCulture);//魔防升级
 		CheckpointId = int.Parse(_info[cell++]);//关卡ID
 		isFirst = int.Parse(_info[cell++]);//是否首杀
 		nextBossID = int.Parse(_info[cell++]);//后续BossID

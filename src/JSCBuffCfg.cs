@@ -1,3 +1,4 @@
+using System.Globalization;
 
 public class JSCBuffCfg : JsCfgBase
 {
@@ -43,7 +44,7 @@ public class JSCBuffCfg : JsCfgBase
 	{
 		int cell = 0;
 		id = int.Parse(_info[cell++]);//id
-		lasttime = float.Parse(_info[cell++]);//buff持续时间
+		lasttime = float.Parse(_info[cell++], CultureInfo.InvariantCulture);//buff持续时间
 		type = int.Parse(_info[cell++]);//状态类别
 		// bool.Parse accepts only "True" or "False", ignoring case and surrounding whitespace.
 		// "1", "0" or an empty cell throws FormatException.
@@ -67,8 +68,8 @@ public class JSCBuffCfg : JsCfgBase
 		// This is a bool column like break_skill, so it needs "True" or "False".
 		permanent = bool.Parse(_info[cell++]);//是否永久保留
 		name = _info[cell++];//中文说明
-		// The range column is a float, parsed with the current culture.
-		range = float.Parse(_info[cell++]);//作用范围
+		// The range column is a float, parsed with the invariant culture.
+		range = float.Parse(_info[cell++], CultureInfo.InvariantCulture);//作用范围
 		forcountry = int.Parse(_info[cell++]);//作用国家
 		forelement = int.Parse(_info[cell++]);//作用系别
 		forsex = int.Parse(_info[cell++]);//作用性别

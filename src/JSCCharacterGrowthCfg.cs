@@ -1,3 +1,4 @@
+using System.Globalization;
 
 public class JSCCharacterGrowthCfg : JsCfgBase
 {
@@ -10,7 +11,7 @@ public class JSCCharacterGrowthCfg : JsCfgBase
 	public float hp_growth;
 
 	/// <summary>
-	/// Seven columns. The four growth values are floats parsed with the current culture.
+	/// Seven columns. The four growth values are floats parsed with the invariant culture.
 	/// </summary>
 	public override void Init(string[] _info)
 	{
@@ -18,11 +19,11 @@ public class JSCCharacterGrowthCfg : JsCfgBase
 		id = int.Parse(_info[cell++]);//id
 		heroid = int.Parse(_info[cell++]);//角色ID
 		name = _info[cell++];//RMB战士
-		// A growth value like "1.2" reads as expected only where the decimal separator is a dot.
-		atk_growth = float.Parse(_info[cell++]);//atk_growth
-		phydef_growth = float.Parse(_info[cell++]);//phydef_growth
-		magdef_gowth = float.Parse(_info[cell++]);//magdef_gowth
-		hp_growth = float.Parse(_info[cell++]);//hp_growth
+		// A growth value like "1.2" reads the same whatever the device's decimal separator.
+		atk_growth = float.Parse(_info[cell++], CultureInfo.InvariantCulture);//atk_growth
+		phydef_growth = float.Parse(_info[cell++], CultureInfo.InvariantCulture);//phydef_growth
+		magdef_gowth = float.Parse(_info[cell++], CultureInfo.InvariantCulture);//magdef_gowth
+		hp_growth = float.Parse(_info[cell++], CultureInfo.InvariantCulture);//hp_growth
 	}
 
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 /// <summary>
 /// One stage of the level table ("checkpoint"): the stage's place, its entry rules, its rewards and
 /// its combat settings. No table or caller fixes the column order; the columns follow the order of
@@ -113,8 +114,8 @@ public class JSCCheckpointCfg : JsCfgBase
         finishType = int.Parse(_info[index++]);
         isSpeedup = int.Parse(_info[index++]);
         attack_effect = int.Parse(_info[index++]);
-        Camera_time = float.Parse(_info[index++]);
-        isCameraSlow = float.Parse(_info[index++]);
+        Camera_time = float.Parse(_info[index++], CultureInfo.InvariantCulture);
+        isCameraSlow = float.Parse(_info[index++], CultureInfo.InvariantCulture);
         IsExtryHero = bool.Parse(_info[index++]);
         isAutoCreatNpc = bool.Parse(_info[index++]);
         ifAuto = int.Parse(_info[index++]);

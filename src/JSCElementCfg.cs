@@ -1,3 +1,4 @@
+using System.Globalization;
 /// <summary>
 /// One element row holding the icon and eight float coefficients that follow it in column order.
 /// </summary>
@@ -52,15 +53,15 @@ public class JSCElementCfg : JsCfgBase
         int i = 0;
         id = int.Parse(_info[i++]);
         icon = _info[i++];
-        // float.Parse follows the current culture, so a value like 1.5 can fail or misread under a
+        // float.Parse is given the invariant culture, so a value like 1.5 reads the same under a
         // comma-decimal locale.
-        modulus1 = float.Parse(_info[i++]);
-        modulus2 = float.Parse(_info[i++]);
-        modulus3 = float.Parse(_info[i++]);
-        modulus4 = float.Parse(_info[i++]);
-        modulus5 = float.Parse(_info[i++]);
-        modulus6 = float.Parse(_info[i++]);
-        modulus7 = float.Parse(_info[i++]);
-        modulus8 = float.Parse(_info[i++]);
+        modulus1 = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        modulus2 = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        modulus3 = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        modulus4 = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        modulus5 = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        modulus6 = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        modulus7 = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        modulus8 = float.Parse(_info[i++], CultureInfo.InvariantCulture);
     }
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 /// <summary>
 /// One formation node row, covering layout and line drawing, up to three prerequisite nodes with
 /// their required levels, costs and bonus data.
@@ -149,12 +150,12 @@ public class JSCEmbattleNodeCfg : JsCfgBase
         iconpos = _info[i++];
         line = int.Parse(_info[i++]);
         linetype = _info[i++];
-        // The line angle, length and width are parsed with float.Parse in the current culture, so
-        // the decimal separator depends on locale.
-        lineangle = float.Parse(_info[i++]);
+        // The line angle, length and width are parsed with float.Parse in the invariant culture, so
+        // the decimal separator does not depend on locale.
+        lineangle = float.Parse(_info[i++], CultureInfo.InvariantCulture);
         linepos = _info[i++];
-        linelenth = float.Parse(_info[i++]);
-        linewidth = float.Parse(_info[i++]);
+        linelenth = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        linewidth = float.Parse(_info[i++], CultureInfo.InvariantCulture);
         frontzf = _info[i++];
         // The prerequisite count is stored as given. All three prerequisite and level pairs are
         // always read, so empty ones still need integers.

@@ -1,3 +1,4 @@
+using System.Globalization;
 /// <summary>
 /// One endless mode checkpoint row. The type uses 1 for normal and 2 for hard, and the row points
 /// to a stage checkpoint by id.
@@ -54,7 +55,7 @@ public class JSCEndlessCheckpointCfg : JsCfgBase
     public int type2;
     /// <summary>
     /// This reads 12 columns in order. The reward coefficient is the only float and is parsed with
-    /// the current culture.
+    /// the invariant culture.
     /// </summary>
     public override void Init(string[] _info)
     {
@@ -73,7 +74,7 @@ public class JSCEndlessCheckpointCfg : JsCfgBase
         num2 = int.Parse(_info[i++]);
         // The coefficient is described as a per-ten-thousand factor, so 100 would mean 1% under
         // that scale. It is stored unscaled.
-        reward_k = float.Parse(_info[i++]);
+        reward_k = float.Parse(_info[i++], CultureInfo.InvariantCulture);
         type2 = int.Parse(_info[i++]);
 
 

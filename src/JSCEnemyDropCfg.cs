@@ -1,3 +1,4 @@
+using System.Globalization;
 /// <summary>
 /// One damage number display row. The type uses 1 for player physical, 2 for player magic and 3 for
 /// damage taken by the enemy.
@@ -67,12 +68,12 @@ public class JSCEnemyDropCfg : JsCfgBase
         type = int.Parse(_info[i++]);
         effect3D = int.Parse(_info[i++]);
         effect2D = int.Parse(_info[i++]);
-        moveSpeed = float.Parse(_info[i++]);
-        waitTimeMove = float.Parse(_info[i++]);
-        waitTimeShow = float.Parse(_info[i++]);
+        moveSpeed = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        waitTimeMove = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        waitTimeShow = float.Parse(_info[i++], CultureInfo.InvariantCulture);
         // Zero is described as no limit on how many numbers are shown, so 0 does not mean none.
         maxShowNum = int.Parse(_info[i++]);
-        dropDistance = float.Parse(_info[i++]);
+        dropDistance = float.Parse(_info[i++], CultureInfo.InvariantCulture);
         // The HP thresholds are per-ten-thousand values, so 5000 stands for 50% HP. They are
         // stored unscaled.
         hpBossPer = int.Parse(_info[i++]);

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 using System;
 
@@ -209,9 +210,9 @@ public class JSCStatueCfg : JsCfgBase
         heros = _info[pos++];
         itemid = int.Parse(_info[pos++]);
         num = int.Parse(_info[pos++]);
-        // float.Parse follows the current culture, so under a locale that uses a comma as decimal
-        // separator a cell like 1.5 parses differently or fails.
-        scale = float.Parse(_info[pos++]);
+        // float.Parse is given the invariant culture, so a cell like 1.5 reads the same under a
+        // locale that uses a comma as decimal separator.
+        scale = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
         roomInMapID = int.Parse(_info[pos++]);
         image = _info[pos++];
         atlas = _info[pos++];
@@ -286,9 +287,9 @@ public class JSCStoryCfg : JsCfgBase
         parameter12 = int.Parse(_info[pos++]);
         // The three timing columns use float.Parse and share the culture rule described for the
         // statue scale.
-        delay_time = float.Parse(_info[pos++]);
-        lefeTime = float.Parse(_info[pos++]);
-        OnRunTime = float.Parse(_info[pos++]);
+        delay_time = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
+        lefeTime = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
+        OnRunTime = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
     }
 }
 
@@ -419,7 +420,7 @@ public class JSCSuperskillCfg : JsCfgBase
         // the caller splits them.
         skillid = _info[pos++];
         upnumber = _info[pos++];
-        endskilltime = float.Parse(_info[pos++]);
+        endskilltime = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
         endskillid = _info[pos++];
         captainendskillid = _info[pos++];
         // bool.Parse accepts only true or false text, case-insensitive and with surrounding spaces
@@ -428,16 +429,16 @@ public class JSCSuperskillCfg : JsCfgBase
         ui_effectid = _info[pos++];
         // timeA, damageA, timeB and damageB are four separate float columns read in that order,
         // time before damage for each of A and B.
-        timeA = float.Parse(_info[pos++]);
-        damageA = float.Parse(_info[pos++]);
-        timeB = float.Parse(_info[pos++]);
-        damageB = float.Parse(_info[pos++]);
+        timeA = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
+        damageA = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
+        timeB = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
+        damageB = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
         skillsection = _info[pos++];
         skillreducetime = _info[pos++];
         skillgrade = _info[pos++];
-        skillonetime = float.Parse(_info[pos++]);
-        leasttime = float.Parse(_info[pos++]);
-        hidetime = float.Parse(_info[pos++]);
+        skillonetime = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
+        leasttime = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
+        hidetime = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
         superskill_prompt = _info[pos++];
     }
 }
@@ -921,10 +922,10 @@ public class JSCTowermultipleCfg : JsCfgBase
         id = int.Parse(_info[pos++]);
         exploit = int.Parse(_info[pos++]);
         gold = int.Parse(_info[pos++]);
-        // The multipliers use float.Parse and share its culture rule.
-        multivalue_1 = float.Parse(_info[pos++]);
-        multivalue_2 = float.Parse(_info[pos++]);
-        multivalue_3 = float.Parse(_info[pos++]);
+        // The multipliers use float.Parse and share its invariant culture.
+        multivalue_1 = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
+        multivalue_2 = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
+        multivalue_3 = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
         multirate_1 = int.Parse(_info[pos++]);
         multirate_2 = int.Parse(_info[pos++]);
         multirate_3 = int.Parse(_info[pos++]);
@@ -975,8 +976,8 @@ public class JSCTowerGroupCfg : JsCfgBase
         Int32 pos = 0;
         id = int.Parse(_info[pos++]);
         icon = _info[pos++];
-        // size is a float and follows the culture rule of float.Parse.
-        size = float.Parse(_info[pos++]);
+        // size is a float, parsed with the invariant culture.
+        size = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
         Checkpoint1 = int.Parse(_info[pos++]);
         icon_1 = _info[pos++];
         multiple1 = int.Parse(_info[pos++]);

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 [CSVConfigAttribute("gve_checkpoint", "_id")]
@@ -47,10 +48,10 @@ public class JSCGVECheckpointCfg : JsCfgBase
 		pre_point_join = int.Parse(_info[pos++]);
 		scene_pos = _info[pos++];
 		point_bg = _info[pos++];
-		// point_size and boss_size are floats parsed with the current culture.
-		point_size = float.Parse(_info[pos++]);
+		// point_size and boss_size are floats parsed with the invariant culture.
+		point_size = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
 		boss_spritename = _info[pos++];
-		boss_size = float.Parse(_info[pos++]);
+		boss_size = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
 		kill_bg = _info[pos++];
 	}
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 /// <summary>
 /// One row of the siege map line layout. It describes an icon position and up to three line
 /// segments.
@@ -37,23 +38,23 @@ public class JSCGZLineCfg : JsCfgBase {
         line_show = int.Parse(_info[i++]);//4、是否显示
         line1 = int.Parse(_info[i++]);//5、直线显示
         linetype1 = _info[i++];//6、直线1连线类型
-        // float.Parse follows the current culture, so the decimal separator in the sheet must
-        // match the culture the game runs under.
-        lineangle1 = float.Parse(_info[i++]);//7、直线1角度
+        // float.Parse is given the invariant culture, so the sheet's decimal point reads the same
+        // whatever culture the game runs under.
+        lineangle1 = float.Parse(_info[i++], CultureInfo.InvariantCulture);//7、直线1角度
         linepos1 = _info[i++];//8、直线1起点坐标
-        linelenth1 = float.Parse(_info[i++]);//9、直线1长度
+        linelenth1 = float.Parse(_info[i++], CultureInfo.InvariantCulture);//9、直线1长度
         // Segments 2 and 3 repeat the same five-column layout as segment 1: display flag, type,
         // angle, start position, length.
         line2 = int.Parse(_info[i++]);//10、直线2显示
         linetype2 = _info[i++];//11、直线2连线类型
-        lineangle2 = float.Parse(_info[i++]);//12、直线2角度
+        lineangle2 = float.Parse(_info[i++], CultureInfo.InvariantCulture);//12、直线2角度
         linepos2 = _info[i++];//13、直线2起点坐标
-        linelenth2 = float.Parse(_info[i++]);//14、直线2长度
+        linelenth2 = float.Parse(_info[i++], CultureInfo.InvariantCulture);//14、直线2长度
         line3 = int.Parse(_info[i++]);//15、直线3显示
         linetype3 = _info[i++];//16、直线3连线类型
-        lineangle3 = float.Parse(_info[i++]);//17、直线3角度
+        lineangle3 = float.Parse(_info[i++], CultureInfo.InvariantCulture);//17、直线3角度
         linepos3 = _info[i++];//18、直线3起点坐标
-        linelenth3 = float.Parse(_info[i++]);//19、直线3长度
+        linelenth3 = float.Parse(_info[i++], CultureInfo.InvariantCulture);//19、直线3长度
         // country is the last column, after all three segments.
         country = int.Parse(_info[i++]);//20、国家ID
 	}

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 [CSVConfigAttribute("guide", "_id")]
@@ -79,9 +80,9 @@ public class JSCGuideCfg : JsCfgBase
 		isPauseFB = bool.Parse(_info[pos++]);
 		isCloseLock = bool.Parse(_info[pos++]);
 		postGuidId = int.Parse(_info[pos++]);
-		// delay and delayClose are floats parsed with the current culture.
-		delay = float.Parse(_info[pos++]);
-		delayClose = float.Parse(_info[pos++]);
+		// delay and delayClose are floats parsed with the invariant culture.
+		delay = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
+		delayClose = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
 		isRelActive = bool.Parse(_info[pos++]);
 		// frontGroupId is unsigned like groupId and must be a non-negative integer.
 		frontGroupId = uint.Parse(_info[pos++]);

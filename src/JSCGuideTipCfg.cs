@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 [CSVConfigAttribute("guide_tip", "_id")]
@@ -18,8 +19,8 @@ public class JSCGuideTipCfg : JsCfgBase
 	{
 		int pos = 0;
 		id = int.Parse(_info[pos++]);
-		pos_x = float.Parse(_info[pos++]);
-		pos_y = float.Parse(_info[pos++]);
+		pos_x = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
+		pos_y = float.Parse(_info[pos++], CultureInfo.InvariantCulture);
 		rot_x = int.Parse(_info[pos++]);
 		rot_y = int.Parse(_info[pos++]);
 		file = _info[pos++];

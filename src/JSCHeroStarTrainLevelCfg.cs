@@ -1,3 +1,4 @@
+using System.Globalization;
 public class JSCHeroStarTrainLevelCfg : JsCfgBase
 { 
     public int id; 
@@ -46,10 +47,10 @@ public class JSCHeroStarTrainLevelCfg : JsCfgBase
 		uiTextureName = _info[pos++]; 
 		uiEffectName1 = _info[pos++]; 
 		uiEffectName2 = _info[pos++]; 
-		// Coordinates go through culture-sensitive float.Parse, so decimal separators depend on
-		// the device locale.
-		coordinate1 = float.Parse( _info[pos++]); 
-		coordinate2 = float.Parse( _info[pos++]); 
+		// Coordinates are parsed with the invariant culture, so they do not depend on the device
+		// locale.
+		coordinate1 = float.Parse( _info[pos++], CultureInfo.InvariantCulture); 
+		coordinate2 = float.Parse( _info[pos++], CultureInfo.InvariantCulture); 
 		uiArtificeBg = _info[pos++]; 
 		uiLineName = _info[pos++]; 
 		needStarLv = int.Parse( _info[pos++]); 

@@ -1,3 +1,4 @@
+using System.Globalization;
 /// <summary>
 /// Hero base row: identity, combat stats, behaviour, display resources, sounds and upgrade links.
 /// Init reads 80 columns.
@@ -102,9 +103,8 @@ public class JSCHerosCfg : JsCfgBase {
         // Columns 10 and 11 are text, so they may be empty without failing.
         headicon = _info[i++];
         heroshow = _info[i++];
-        // halfwidth and the other float columns use float.Parse, which follows the current
-        // culture.
-        halfwidth = float.Parse(_info[i++]);//12、半身框底图
+        // halfwidth and the other float columns use float.Parse with the invariant culture.
+        halfwidth = float.Parse(_info[i++], CultureInfo.InvariantCulture);//12、半身框底图
         attack_nature = int.Parse(_info[i++]);//13、攻击属性（影响计算）
         attack = int.Parse(_info[i++]);//14、攻击
         phy_def = int.Parse(_info[i++]);//15、物理防御
@@ -136,27 +136,27 @@ public class JSCHerosCfg : JsCfgBase {
         super_element = int.Parse(_info[i++]);//40、超级编制
         // atkrange and movespeed are floats, while atktype right after them is an integer. Mixing
         // these up makes parsing throw.
-        atkrange = float.Parse(_info[i++]);//41、攻击距离
-        movespeed = float.Parse(_info[i++]);//42、移动速度
+        atkrange = float.Parse(_info[i++], CultureInfo.InvariantCulture);//41、攻击距离
+        movespeed = float.Parse(_info[i++], CultureInfo.InvariantCulture);//42、移动速度
         atktype = int.Parse(_info[i++]);//43、攻击方式
         heromajor = int.Parse(_info[i++]);//44、主要职业
-        atkeffdelaytime = float.Parse(_info[i++]);//45、攻击时效果延迟(适用于Doatkhide)
+        atkeffdelaytime = float.Parse(_info[i++], CultureInfo.InvariantCulture);//45、攻击时效果延迟(适用于Doatkhide)
         killed_skill = int.Parse(_info[i++]);//46、击杀技能
         leader_skill = int.Parse(_info[i++]);//47、统帅技能
         normal_skill = int.Parse(_info[i++]);//48、普通技能
         // skills is kept as a raw string and is not split into ids here.
         skills = _info[i++];//49、已有技能
         EffectHide = int.Parse(_info[i++]);//50、显示隐藏ATK参数
-        lucencyWait = float.Parse(_info[i++]);//51、武将渐变出现等待时间
+        lucencyWait = float.Parse(_info[i++], CultureInfo.InvariantCulture);//51、武将渐变出现等待时间
         // islucency is parsed as an integer even though its note mentions a float threshold. A
         // cell such as "0.5" would throw.
         islucency = int.Parse(_info[i++]);//52、透明度就绪值设定（<=0000.000f就绪，到达该值显示）
-        lucencytime = float.Parse(_info[i++]);//53、渐变时间
+        lucencytime = float.Parse(_info[i++], CultureInfo.InvariantCulture);//53、渐变时间
         // Both offset columns stay as raw strings.
         offsetPos = _info[i++];//54、攻击偏移
         offsetRob = _info[i++];//55、碰撞偏移
-        Shadow_size = float.Parse(_info[i++]);//56、阴影半径
-        Shadow_hover = float.Parse(_info[i++]);//57、阴影离地高度
+        Shadow_size = float.Parse(_info[i++], CultureInfo.InvariantCulture);//56、阴影半径
+        Shadow_hover = float.Parse(_info[i++], CultureInfo.InvariantCulture);//57、阴影离地高度
         AIID = _info[i++];//58、Ai 状态
         // next_ship and the two fragment counts must be integers.
         next_ship = int.Parse(_info[i++]);//59、下阵武将id
@@ -177,8 +177,8 @@ public class JSCHerosCfg : JsCfgBase {
         rgb = _info[i++];//72、武将颜色基础静态色相（0为白色整图效果）
         showrgb = _info[i++];//73、武将颜色使用静态色相（0为白色整图效果）
         // Per its note, rim holds 1 to 10. It is parsed as a float.
-        rim = float.Parse(_info[i++]);//74、武将受击发光强度（1-10）
-        findEnemyRange = float.Parse(_info[i++]);//75、武将索敌范围
+        rim = float.Parse(_info[i++], CultureInfo.InvariantCulture);//74、武将受击发光强度（1-10）
+        findEnemyRange = float.Parse(_info[i++], CultureInfo.InvariantCulture);//75、武将索敌范围
         quatilyforshow = int.Parse(_info[i++]);//76、武将品质展示（英雄召唤界面）
         effect_leader = int.Parse(_info[i++]);//77、武将统领光效
         line = int.Parse(_info[i++]);//78、士气值的兵种加成

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -22,14 +23,13 @@ public class JSCPlotATTCfg : JsCfgBase
 		int index = 0;
 		id = int.Parse(_info[index++]);
 		animation = _info[index++];
-		// float.Parse uses the current culture, so a locale with a comma decimal separator reads
-		// "1.5" differently or throws.
-		rot_y = float.Parse(_info[index++]);
+		// float.Parse is given the invariant culture, so "1.5" reads the same in every locale.
+		rot_y = float.Parse(_info[index++], CultureInfo.InvariantCulture);
 		name = _info[index++];
 		this.index = int.Parse(_info[index++]);
-		pos_x = float.Parse(_info[index++]);
-		pos_y = float.Parse(_info[index++]);
-		scale = float.Parse(_info[index++]);
+		pos_x = float.Parse(_info[index++], CultureInfo.InvariantCulture);
+		pos_y = float.Parse(_info[index++], CultureInfo.InvariantCulture);
+		scale = float.Parse(_info[index++], CultureInfo.InvariantCulture);
 		// bool.Parse takes only "True" or "False" in any case, with surrounding white space; "1"
 		// or "0" throws.
 		isHero = bool.Parse(_info[index++]);

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -15,16 +16,16 @@ public class JSCSQ12XilianCfg : JsCfgBase
 
     public override void Init(string[] _info)
     {
-		// The four prop values are parsed as floats in culture-dependent format.
+		// The four prop values are parsed as floats in the invariant culture.
 		int _index = 0;
 		
 		id = int.Parse(_info[_index++]);
 		type = int.Parse(_info[_index++]);
 		rate = int.Parse(_info[_index++]);
-		prop1 = float.Parse(_info[_index++]);
-		prop2 = float.Parse(_info[_index++]);
-		prop3 = float.Parse(_info[_index++]);
-		prop4 = float.Parse(_info[_index++]);
+		prop1 = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		prop2 = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		prop3 = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		prop4 = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
     }
 
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -47,16 +48,16 @@ public class JSCSQ3LittleSoulColorCfg : JsCfgBase
 		anticrit = int.Parse(_info[_index++]);
 		// The float half starts here, so a decimal in any earlier cell breaks int.Parse, while the
 		// later cells accept decimals.
-		attackadd = float.Parse(_info[_index++]);
-		phy_defadd = float.Parse(_info[_index++]);
-		mag_defadd = float.Parse(_info[_index++]);
-		hpadd = float.Parse(_info[_index++]);
-		hitrateadd = float.Parse(_info[_index++]);
-		dodgeadd = float.Parse(_info[_index++]);
-		destoryadd = float.Parse(_info[_index++]);
-		blockadd = float.Parse(_info[_index++]);
-		critadd = float.Parse(_info[_index++]);
-		anticritadd = float.Parse(_info[_index++]);
+		attackadd = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		phy_defadd = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		mag_defadd = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		hpadd = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		hitrateadd = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		dodgeadd = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		destoryadd = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		blockadd = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		critadd = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		anticritadd = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
     }
 
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -21,13 +22,13 @@ public class JSCSQ4LittleCritPropCfg : JsCfgBase
 		
 		id = int.Parse(_info[_index++]);
 		rate = int.Parse(_info[_index++]);
-		pinzhi1 = float.Parse(_info[_index++]);
-		pinzhi2 = float.Parse(_info[_index++]);
-		pinzhi3 = float.Parse(_info[_index++]);
-		pinzhi4 = float.Parse(_info[_index++]);
-		pinzhi5 = float.Parse(_info[_index++]);
-		pinzhi6 = float.Parse(_info[_index++]);
-		pinzhi7 = float.Parse(_info[_index++]);
+		pinzhi1 = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		pinzhi2 = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		pinzhi3 = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		pinzhi4 = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		pinzhi5 = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		pinzhi6 = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		pinzhi7 = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
     }
 
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -24,16 +25,16 @@ public class JSCSQ7CorrectKCfg : JsCfgBase
 		
 		id = int.Parse(_info[_index++]);
 		item_type = int.Parse(_info[_index++]);
-		attack = float.Parse(_info[_index++]);
-		phy_def = float.Parse(_info[_index++]);
-		mag_def = float.Parse(_info[_index++]);
-		hp = float.Parse(_info[_index++]);
-		hitrate = float.Parse(_info[_index++]);
-		dodge = float.Parse(_info[_index++]);
-		destory = float.Parse(_info[_index++]);
-		block = float.Parse(_info[_index++]);
-		crit = float.Parse(_info[_index++]);
-		anticrit = float.Parse(_info[_index++]);
+		attack = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		phy_def = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		mag_def = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		hp = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		hitrate = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		dodge = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		destory = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		block = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		crit = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		anticrit = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
     }
 
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -124,44 +125,44 @@ public class JSCSkillCfg : JsCfgBase
 		fun_type = int.Parse(_info[_index++]);
 		add_anger = int.Parse(_info[_index++]);
 		last_type = bool.Parse(_info[_index++]);
-		// float.Parse uses the current culture, so a decimal point in the sheet can fail or
-		// misread where the comma is the decimal separator.
-		lasttime = float.Parse(_info[_index++]);
-		damage_time = float.Parse(_info[_index++]);
+		// float.Parse is given the invariant culture, so a decimal point in the sheet reads the
+		// same where the comma is the decimal separator.
+		lasttime = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		damage_time = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
 		hitrate = int.Parse(_info[_index++]);
 		Hurt_times = int.Parse(_info[_index++]);
 		effectCount = int.Parse(_info[_index++]);
-		coefficient = float.Parse(_info[_index++]);
+		coefficient = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
 		hatryratio = int.Parse(_info[_index++]);
-		move_coefficient = float.Parse(_info[_index++]);
+		move_coefficient = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
 		trigger = int.Parse(_info[_index++]);
 		triggertype = int.Parse(_info[_index++]);
 		probability = int.Parse(_info[_index++]);
 		preskill = int.Parse(_info[_index++]);
 		followskill = int.Parse(_info[_index++]);
 		if_target = bool.Parse(_info[_index++]);
-		distance = float.Parse(_info[_index++]);
+		distance = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
 		isshoot = bool.Parse(_info[_index++]);
-		shootdis = float.Parse(_info[_index++]);
-		shootspeed = float.Parse(_info[_index++]);
+		shootdis = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		shootspeed = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
 		target = int.Parse(_info[_index++]);
 		target_num = int.Parse(_info[_index++]);
 		region_type = int.Parse(_info[_index++]);
-		region_radius = float.Parse(_info[_index++]);
-		region_angle = float.Parse(_info[_index++]);
-		region_length = float.Parse(_info[_index++]);
-		region_width = float.Parse(_info[_index++]);
+		region_radius = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		region_angle = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		region_length = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		region_width = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
 		// String cells are stored unparsed, so list-like columns such as actiontime keep their raw
 		// text for later splitting, and an empty cell stays an empty string.
 		action = _info[_index++];
 		endaction = _info[_index++];
 		actiontime = _info[_index++];
-		cdtime = float.Parse(_info[_index++]);
-		cdstarttime = float.Parse(_info[_index++]);
+		cdtime = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		cdstarttime = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
 		is_rand_atk = bool.Parse(_info[_index++]);
 		relate_cd_skillID = int.Parse(_info[_index++]);
 		isProgressBar = bool.Parse(_info[_index++]);
-		progressTime = float.Parse(_info[_index++]);
+		progressTime = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
 		breakskill = bool.Parse(_info[_index++]);
 		icon = _info[_index++];
 		effect_sing = _info[_index++];
@@ -177,21 +178,21 @@ public class JSCSkillCfg : JsCfgBase
 		// string, so numeric columns need an explicit value.
 		damage_separation = int.Parse(_info[_index++]);
 		effect_kick = int.Parse(_info[_index++]);
-		kick_showtime = float.Parse(_info[_index++]);
-		activetime = float.Parse(_info[_index++]);
+		kick_showtime = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		activetime = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
 		activecount = int.Parse(_info[_index++]);
 		active_spacing = _info[_index++];
 		black_effect = _info[_index++];
-		zoomintime = float.Parse(_info[_index++]);
+		zoomintime = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
 		zoominoffset = _info[_index++];
-		waittime = float.Parse(_info[_index++]);
-		zoomouttime = float.Parse(_info[_index++]);
+		waittime = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		zoomouttime = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
 		shock_event = int.Parse(_info[_index++]);
-		shock_time = float.Parse(_info[_index++]);
+		shock_time = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
 		shock_type = int.Parse(_info[_index++]);
 		shock_fps = int.Parse(_info[_index++]);
-		shock_lastingtime = float.Parse(_info[_index++]);
-		shock_strength = float.Parse(_info[_index++]);
+		shock_lastingtime = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		shock_strength = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
 		falseSkill = bool.Parse(_info[_index++]);
 		skillIdArr = _info[_index++];
 		buffid = _info[_index++];
@@ -200,19 +201,19 @@ public class JSCSkillCfg : JsCfgBase
 		bufftarget = _info[_index++];
 		buffbreak = _info[_index++];
 		move_event = int.Parse(_info[_index++]);
-		move_start_time = float.Parse(_info[_index++]);
+		move_start_time = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
 		movetype = int.Parse(_info[_index++]);
-		movetime = float.Parse(_info[_index++]);
-		movespeed = float.Parse(_info[_index++]);
+		movetime = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		movespeed = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
 		movepara = _info[_index++];
 		moveaction = _info[_index++];
-		movehight = float.Parse(_info[_index++]);
-		radiusrage = float.Parse(_info[_index++]);
+		movehight = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
+		radiusrage = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
 		sputter_id = int.Parse(_info[_index++]);
 		sputter = int.Parse(_info[_index++]);
-		sputter_radius = float.Parse(_info[_index++]);
+		sputter_radius = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
 		sputter_num = int.Parse(_info[_index++]);
-		sputter_hurt = float.Parse(_info[_index++]);
+		sputter_hurt = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
 		leader_skill_att = _info[_index++];
 		leader_skill_per = int.Parse(_info[_index++]);
 		leader_skill_value = int.Parse(_info[_index++]);

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -75,7 +76,7 @@ public class JSCSkillUpgradeCfg : JsCfgBase
 		ratio_add = int.Parse(_info[_index++]);
 		up_cd = bool.Parse(_info[_index++]);
 		des_cd = bool.Parse(_info[_index++]);
-		cd = float.Parse(_info[_index++]);
+		cd = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
 		att_add1 = _info[_index++];
 		att_add_num1 = int.Parse(_info[_index++]);
 		att_add_per1 = int.Parse(_info[_index++]);
@@ -111,9 +112,9 @@ public class JSCSkillUpgradeCfg : JsCfgBase
 		callAttributeValue2 = int.Parse(_info[_index++]);
 		// sputter_radius and sputter_hurt are floats while sputter_num is an int; swapping these
 		// columns makes the int parse fail on any decimal value.
-		sputter_radius = float.Parse(_info[_index++]);
+		sputter_radius = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
 		sputter_num = int.Parse(_info[_index++]);
-		sputter_hurt = float.Parse(_info[_index++]);
+		sputter_hurt = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
     }
 
 }

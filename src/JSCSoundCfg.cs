@@ -1,8 +1,9 @@
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
-/// Sound row; loop needs "True" or "False" text, and volume is parsed with the current culture's
-/// decimal separator.
+/// Sound row; loop needs "True" or "False" text, and volume is parsed with the invariant culture's
+/// decimal point.
 /// </summary>
 public class JSCSoundCfg : JsCfgBase
 {
@@ -24,7 +25,7 @@ public class JSCSoundCfg : JsCfgBase
 		soundtype = int.Parse(_info[_index++]);
 		playtype = int.Parse(_info[_index++]);
 		replacetype = int.Parse(_info[_index++]);
-		volume = float.Parse(_info[_index++]);
+		volume = float.Parse(_info[_index++], CultureInfo.InvariantCulture);
     }
 
 }

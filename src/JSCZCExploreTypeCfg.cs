@@ -1,3 +1,4 @@
+using System.Globalization;
 /// <summary>
 /// An event type of the land exploration: its stages, its map icon, its costs and gains and its
 /// eight drops. No table or caller fixes the column order; the columns follow the order of the
@@ -31,7 +32,7 @@ public class JSCZCExploreTypeCfg : JsCfgBase
         checkpoint_id = _info[index++];
         id_num = int.Parse(_info[index++]);
         map_icon = _info[index++];
-        power_show = float.Parse(_info[index++]);
+        power_show = float.Parse(_info[index++], CultureInfo.InvariantCulture);
         name_read = _info[index++];
         action_use = int.Parse(_info[index++]);
         explore_get = int.Parse(_info[index++]);

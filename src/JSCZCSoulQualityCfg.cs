@@ -1,3 +1,4 @@
+using System.Globalization;
 /// <summary>
 /// The material factors of one loyalty soul quality, for strengthening and for stars. No table or
 /// caller fixes the column order; the columns follow the order of the fields below.
@@ -18,13 +19,13 @@ public class JSCZCSoulQualityCfg : JsCfgBase
     {
         int index = 0;
         id = int.Parse(_info[index++]);
-        strengthen_material1 = float.Parse(_info[index++]);
-        strengthen_material2 = float.Parse(_info[index++]);
-        strengthen_material3 = float.Parse(_info[index++]);
-        strengthen_material4 = float.Parse(_info[index++]);
-        star_material1 = float.Parse(_info[index++]);
-        star_material2 = float.Parse(_info[index++]);
-        star_material3 = float.Parse(_info[index++]);
-        star_material4 = float.Parse(_info[index++]);
+        strengthen_material1 = float.Parse(_info[index++], CultureInfo.InvariantCulture);
+        strengthen_material2 = float.Parse(_info[index++], CultureInfo.InvariantCulture);
+        strengthen_material3 = float.Parse(_info[index++], CultureInfo.InvariantCulture);
+        strengthen_material4 = float.Parse(_info[index++], CultureInfo.InvariantCulture);
+        star_material1 = float.Parse(_info[index++], CultureInfo.InvariantCulture);
+        star_material2 = float.Parse(_info[index++], CultureInfo.InvariantCulture);
+        star_material3 = float.Parse(_info[index++], CultureInfo.InvariantCulture);
+        star_material4 = float.Parse(_info[index++], CultureInfo.InvariantCulture);
     }
 }

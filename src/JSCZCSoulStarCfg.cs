@@ -1,3 +1,4 @@
+using System.Globalization;
 /// <summary>
 /// One star level of a loyalty soul: the growth and the materials; materials 1 and 2 are the soul
 /// type's boxes, so they carry no id. No table or caller fixes the column order; the columns follow
@@ -23,8 +24,8 @@ public class JSCZCSoulStarCfg : JsCfgBase
     {
         int index = 0;
         id = int.Parse(_info[index++]);
-        growth = float.Parse(_info[index++]);
-        growth_total = float.Parse(_info[index++]);
+        growth = float.Parse(_info[index++], CultureInfo.InvariantCulture);
+        growth_total = float.Parse(_info[index++], CultureInfo.InvariantCulture);
         material_num1 = int.Parse(_info[index++]);
         material_total1 = int.Parse(_info[index++]);
         material_num2 = int.Parse(_info[index++]);

@@ -1,3 +1,4 @@
+using System.Globalization;
 /// <summary>
 /// One strengthen level of a loyalty soul: the growth and the four materials (id, cost, running
 /// total). No table or caller fixes the column order; the columns follow the order of the fields
@@ -25,8 +26,8 @@ public class JSCZCSoulStrengthenCfg : JsCfgBase
     {
         int index = 0;
         id = int.Parse(_info[index++]);
-        growth = float.Parse(_info[index++]);
-        growth_total = float.Parse(_info[index++]);
+        growth = float.Parse(_info[index++], CultureInfo.InvariantCulture);
+        growth_total = float.Parse(_info[index++], CultureInfo.InvariantCulture);
         material_id1 = int.Parse(_info[index++]);
         material_num1 = int.Parse(_info[index++]);
         material_total1 = int.Parse(_info[index++]);

@@ -1258,15 +1258,15 @@ public class PlayerData
             if (power > targetPower)
             {
                 // These config values are parsed with float.Parse, which throws FormatException on
-                // text it cannot read and uses the current culture's decimal separator.
+                // text it cannot read; the invariant culture reads a point as the decimal separator.
                 string str1 = CfgMgr.Instance.GetAllConfigCfg(1213).string_value;//战力碾压倍数
-                float config1 = float.Parse(str1);
+                float config1 = float.Parse(str1, System.Globalization.CultureInfo.InvariantCulture);
 
                 string str2 = CfgMgr.Instance.GetAllConfigCfg(1214).string_value;//战力碾压系数，每碾压 1 倍属性增强的幅度
-                float config2 = float.Parse(str2);
+                float config2 = float.Parse(str2, System.Globalization.CultureInfo.InvariantCulture);
 
                 string str3 = CfgMgr.Instance.GetAllConfigCfg(1215).string_value;//战力碾压最大系数
-                float config3 = float.Parse(str3);
+                float config3 = float.Parse(str3, System.Globalization.CultureInfo.InvariantCulture);
 
                 // Ratio of our power to the target's; reached only when power > targetPower, so
                 // targetPower is not zero here unless power overflowed. Example: power 30000 vs

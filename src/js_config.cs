@@ -1,3 +1,4 @@
+using System.Globalization;
 /// <summary>
 /// Each field of this record is filled from one column of a row, in declaration order. Inserting,
 /// removing or reordering a field shifts every later column.
@@ -322,10 +323,10 @@ public class JSCMoneytreeRewardCfg : JsCfgBase
         itemNum2 = int.Parse(_info[i++]);
         itemId3 = int.Parse(_info[i++]);
         itemNum3 = int.Parse(_info[i++]);
-        // The UI position columns are parsed as floats with the device's current culture, so a
-        // cell like "0.5" depends on the decimal separator in use.
-        uiPos_x = float.Parse(_info[i++]);
-        uiPos_y = float.Parse(_info[i++]);
+        // The UI position columns are parsed as floats with the invariant culture, so a cell like
+        // "0.5" does not depend on the decimal separator in use.
+        uiPos_x = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        uiPos_y = float.Parse(_info[i++], CultureInfo.InvariantCulture);
         activityId = int.Parse(_info[i++]);
     }
 }
@@ -457,12 +458,12 @@ public class JSCMonstersCfg : JsCfgBase
         sex = int.Parse(_info[i++]);
         dutytype = int.Parse(_info[i++]);
         heromajor = int.Parse(_info[i++]);
-        // float.Parse uses the current culture. On a device whose culture uses a comma decimal
-        // separator, a cell such as "1.5" fails to parse or reads differently.
-        scale = float.Parse(_info[i++]);
-        halfwidth = float.Parse(_info[i++]);
-        atkrange = float.Parse(_info[i++]);
-        movespeed = float.Parse(_info[i++]);
+        // float.Parse is given the invariant culture, so a cell such as "1.5" reads the same on a
+        // device whose culture uses a comma decimal separator.
+        scale = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        halfwidth = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        atkrange = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        movespeed = float.Parse(_info[i++], CultureInfo.InvariantCulture);
         atktype = int.Parse(_info[i++]);
         identity = int.Parse(_info[i++]);
         attack_nature = int.Parse(_info[i++]);
@@ -493,7 +494,7 @@ public class JSCMonstersCfg : JsCfgBase
         anger_growth = int.Parse(_info[i++]);
         behurtanger = int.Parse(_info[i++]);
         element = int.Parse(_info[i++]);
-        atkeffdelaytime = float.Parse(_info[i++]);
+        atkeffdelaytime = float.Parse(_info[i++], CultureInfo.InvariantCulture);
         leader_skill = int.Parse(_info[i++]);
         skills = _info[i++];
         dropId = int.Parse(_info[i++]);
@@ -502,11 +503,11 @@ public class JSCMonstersCfg : JsCfgBase
         // AIID, skills, storyID and other string columns are kept as raw text and not split here.
         // An empty cell becomes an empty string, not null.
         AIID = _info[i++];
-        atkDis = float.Parse(_info[i++]);
-        viewDis = float.Parse(_info[i++]);
-        lucencyWait = float.Parse(_info[i++]);
+        atkDis = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        viewDis = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        lucencyWait = float.Parse(_info[i++], CultureInfo.InvariantCulture);
         islucency = int.Parse(_info[i++]);
-        lucencytime = float.Parse(_info[i++]);
+        lucencytime = float.Parse(_info[i++], CultureInfo.InvariantCulture);
         atkedEff = int.Parse(_info[i++]);
         elementEffect = int.Parse(_info[i++]);
         appeareffect = int.Parse(_info[i++]);
@@ -516,30 +517,30 @@ public class JSCMonstersCfg : JsCfgBase
         skinID = int.Parse(_info[i++]);
         storyID = _info[i++];
         resume = _info[i++];
-        attack_growup = float.Parse(_info[i++]);
-        phydef_growup = float.Parse(_info[i++]);
-        magdef_growup = float.Parse(_info[i++]);
-        hp_growup = float.Parse(_info[i++]);
-        hitrate_growup = float.Parse(_info[i++]);
-        dodge_growup = float.Parse(_info[i++]);
-        destory_growup = float.Parse(_info[i++]);
-        block_growup = float.Parse(_info[i++]);
-        crit_growup = float.Parse(_info[i++]);
-        anticrit_growup = float.Parse(_info[i++]);
-        damage_bonus_growup = float.Parse(_info[i++]);
-        damage_reduce_growup = float.Parse(_info[i++]);
-        real_damage_growup = float.Parse(_info[i++]);
+        attack_growup = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        phydef_growup = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        magdef_growup = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        hp_growup = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        hitrate_growup = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        dodge_growup = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        destory_growup = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        block_growup = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        crit_growup = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        anticrit_growup = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        damage_bonus_growup = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        damage_reduce_growup = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        real_damage_growup = float.Parse(_info[i++], CultureInfo.InvariantCulture);
         offsetPos = _info[i++];
         offsetRob = _info[i++];
-        offsetScale = float.Parse(_info[i++]);
+        offsetScale = float.Parse(_info[i++], CultureInfo.InvariantCulture);
         isTrue = int.Parse(_info[i++]);
         ifattacked = int.Parse(_info[i++]);
         ifeffects = int.Parse(_info[i++]);
-        damageshowpos = float.Parse(_info[i++]);
+        damageshowpos = float.Parse(_info[i++], CultureInfo.InvariantCulture);
         rgb = _info[i++];
         showrgb = _info[i++];
-        rim = float.Parse(_info[i++]);
-        findEnemyRange = float.Parse(_info[i++]);
+        rim = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        findEnemyRange = float.Parse(_info[i++], CultureInfo.InvariantCulture);
         // bool.Parse accepts only "True" or "False" (any letter case, with surrounding spaces). A
         // cell holding "1", "0" or nothing throws FormatException.
         isInFinish = bool.Parse(_info[i++]);
@@ -803,7 +804,7 @@ public class JSCNpcAICfg : JsCfgBase
     { 
         int i = 0;
         id = int.Parse(_info[i++]);
-        cdtime = float.Parse(_info[i++]);
+        cdtime = float.Parse(_info[i++], CultureInfo.InvariantCulture);
         // cdtime is a float column while cdstarttime is an int. Writing a decimal in cdstarttime
         // makes int.Parse throw.
         count = int.Parse(_info[i++]);
@@ -991,8 +992,8 @@ public class JSCPetsCfg : JsCfgBase
         star_start_id = int.Parse(_info[i++]);
         upgrade_start_id = int.Parse(_info[i++]);
         train_level = int.Parse(_info[i++]);
-        scale = float.Parse(_info[i++]);
-        scale_team = float.Parse(_info[i++]);
+        scale = float.Parse(_info[i++], CultureInfo.InvariantCulture);
+        scale_team = float.Parse(_info[i++], CultureInfo.InvariantCulture);
         compose_chipId = int.Parse(_info[i++]);
         compose_chip_num = int.Parse(_info[i++]);
         level = int.Parse(_info[i++]);
