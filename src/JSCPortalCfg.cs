@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -19,18 +20,18 @@ public class JSCPortalCfg : JsCfgBase
 
     public override void Init(string[] _info)
 	{
-		// The four time and radius columns are floats and are read with the current culture.
+		// The four time and radius columns are floats and are read with the invariant culture.
 		int index = 0;
 		id = int.Parse(_info[index++]);
 		name = _info[index++];
 		theWay = int.Parse(_info[index++]);
-		bigTime = float.Parse(_info[index++]);
+		bigTime = float.Parse(_info[index++], CultureInfo.InvariantCulture);
 		enemyArr = _info[index++];
-		delayTime = float.Parse(_info[index++]);
+		delayTime = float.Parse(_info[index++], CultureInfo.InvariantCulture);
 		brushType = int.Parse(_info[index++]);
-		radius = float.Parse(_info[index++]);
+		radius = float.Parse(_info[index++], CultureInfo.InvariantCulture);
 		active = int.Parse(_info[index++]);
-		cdTime = float.Parse(_info[index++]);
+		cdTime = float.Parse(_info[index++], CultureInfo.InvariantCulture);
 		effectId = int.Parse(_info[index++]);
 	}
 
