@@ -1,8 +1,8 @@
 public class JSCUIEffectCfg : JsCfgBase
 {
 	/// <summary>
-	/// Reads 4 cells. lasttime uses float.Parse with the current culture, so a cell such as "1.5"
-	/// may fail or parse differently where a comma is the decimal separator.
+	/// Reads 4 cells. lasttime uses float.Parse with the invariant culture, so a cell such as "1.5"
+	/// parses the same whatever the device's decimal separator.
 	/// </summary>
 	public override void Init(string[] _info)
 	{
@@ -10,7 +10,7 @@ public class JSCUIEffectCfg : JsCfgBase
 		this.id = int.Parse(_info[num++]);
 		this.name = _info[num++];
 		this.rageres = _info[num++];
-		this.lasttime = float.Parse(_info[num++]);
+		this.lasttime = float.Parse(_info[num++], System.Globalization.CultureInfo.InvariantCulture);
 	}
 
 	public int id;
