@@ -94,9 +94,8 @@ public class JiFenRewardFaceMdt : MediatorBase<JiFenRewardFaceView>
             view.Grid_go.GetComponent<UIGrid>().repositionNow = true;
         }
 
-        // This assumes the pool size equals the config count; a larger pool would index past the
-        // end.
-        for (int i = 0; i < arenaRewardItemList.Count; i++)
+        // Only as many items as the active config list holds are bound.
+        for (int i = 0; i < arenaRewardItemList.Count && i < (isPvpInterService ? cfgs1.Count : cfgs.Count); i++)
         {
             if (isPvpInterService)
                 arenaRewardItemList[i].SetCfg(cfgs1[i]);
@@ -209,7 +208,7 @@ public class JiFenRewardFaceMdt : MediatorBase<JiFenRewardFaceView>
     {
         this.integralIdList = integralIdList;
         List<JSCCrossPvpRevardCfg> cfgs = SortIntegralCfgs(new List<JSCCrossPvpRevardCfg>());
-        for (int i = 0; i < arenaRewardItemList.Count; i++)
+        for (int i = 0; i < arenaRewardItemList.Count && i < cfgs.Count; i++)
         {
             arenaRewardItemList[i].SetCfg(cfgs[i]);
 
@@ -239,7 +238,7 @@ public class JiFenRewardFaceMdt : MediatorBase<JiFenRewardFaceView>
         }
 
         List<JSCJJCIntegralCfg> cfgs = SortIntegralCfgs(new List<JSCJJCIntegralCfg>());
-        for (int i = 0; i < arenaRewardItemList.Count; i++)
+        for (int i = 0; i < arenaRewardItemList.Count && i < cfgs.Count; i++)
         {
             arenaRewardItemList[i].SetCfg(cfgs[i]);
 
@@ -295,7 +294,8 @@ public class JiFenRewardFaceMdt : MediatorBase<JiFenRewardFaceView>
     {
         isAll = false;
         view.jifennum_txt.text = jifen.ToString();
-        for (int i = 0; i < arenaRewardItemList.Count; i++)
+        int cfgCount = isPvpInterService ? CfgMgr.Instance.GetCrossPvpRevardCfgDic().Count : CfgMgr.Instance.GetJJCIntegralCfgDic().Count;
+        for (int i = 0; i < arenaRewardItemList.Count && i < cfgCount; i++)
         {
             // Each item's claimed state is checked against the id from whichever config type is
             // active.
