@@ -352,8 +352,8 @@ namespace JS.Src
                     break;
                 case FunctionType.ARENA:
                     // For arenas, isRealMan 0 means a robot, whose units MonsterRobotAseets
-                    // already collects. seletePlayer is dereferenced without a null check here.
-                    if(ALDAREX.GameDataMgr.fightforData.seletePlayer.isRealMan==0)
+                    // already collects. Without a selected player, the opponent data decides.
+                    if(ALDAREX.GameDataMgr.fightforData.seletePlayer != null && ALDAREX.GameDataMgr.fightforData.seletePlayer.isRealMan==0)
                     {
                         isFighting = false;
                     }else
