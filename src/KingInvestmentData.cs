@@ -66,11 +66,11 @@ public class KingInvestmentData
 			}
 			inter.Dispose ();
 		}
-		// Wraps stages past the largest configured one. Example: totalstage=3, stage 4 becomes 1,
-		// but stage 6 becomes 0, which matches no entry and leaves the list unchanged. A config
+		// Wraps stages past the largest configured one into 1..totalstage. Example: totalstage=3,
+		// stage 4 becomes 1 and stage 6 becomes 3. A config
 		// with no entries gives 0 here and this divides by zero.
 		if (_stage > totalstage)
-			_stage = _stage % (uint)totalstage;
+			_stage = (_stage - 1) % (uint)totalstage + 1;
 		{
 			var inter = CfgMgr.Instance.GetActivityKingSignCfgDic ().GetEnumerator ();
 			while (inter.MoveNext ()) {
