@@ -56,7 +56,10 @@ public class KingInvestmentFaceMdt : UI.MediatorBase<KingInvestmentFaceView>
         // destroyed before the prefab finished loading.
         for (int i = 0; i < rebateItems.Length; i++)
         {
-            rebateItems[i].OnDestroy();
+            if (rebateItems[i] != null)
+            {
+                rebateItems[i].OnDestroy();
+            }
         }
 
         rebateItems = null;
@@ -72,6 +75,8 @@ public class KingInvestmentFaceMdt : UI.MediatorBase<KingInvestmentFaceView>
         rebateItems = new RebateItem[kingInvestmentData.rebateList.Length];
         AssetMgr.LoadAssetAsync("UI/KingInvestmentUI/RebateItem.prefab", (ao) =>
         {
+            if (rebateItems == null)
+                return;
             GameObject prefab = (GameObject)ao.GetAsset();
             for (int i = 0; i < rebateItems.Length; i++)
             {
@@ -104,7 +109,10 @@ public class KingInvestmentFaceMdt : UI.MediatorBase<KingInvestmentFaceView>
         // data.
         for (int i = 0; i < rebateItems.Length; i++)
         {
-            rebateItems[i].Init(kingInvestmentData.rebateList[i]);
+            if (rebateItems[i] != null)
+            {
+                rebateItems[i].Init(kingInvestmentData.rebateList[i]);
+            }
         }
     }
 
