@@ -403,18 +403,18 @@ public class KruunnuFaceMdt : UI.MediatorBase<KruunuFaceView>, IZUpdate
             // A group counts as cleared only when it has a custom ID and at least one star.
             // lockLevel ends at the highest cleared group plus one, and only that stage gets a
             // click handler.
-            if (data.customID > 0 && data.star > 0)
+            if (data != null && data.customID > 0 && data.star > 0)
             {
                 lockLevel = 1;
             }
             data = GetGroupDataByID(kruunuCfg.tower_group2);
-            if (data.customID > 0 && data.star > 0)
+            if (data != null && data.customID > 0 && data.star > 0)
             {
                 lockLevel = 2;
             }
 
             data = GetGroupDataByID(kruunuCfg.tower_group3);
-            if (data.customID > 0 && data.star > 0)
+            if (data != null && data.customID > 0 && data.star > 0)
             {
                 lockLevel = 3;
             }
@@ -462,7 +462,7 @@ public class KruunnuFaceMdt : UI.MediatorBase<KruunuFaceView>, IZUpdate
             else
             {
                 checkData = GetGroupDataByID(kruunuCfg.tower_group1);
-                if (checkData.customID <= 0)
+                if (checkData != null && checkData.customID <= 0)
                 {
                     if (kruunuData.isBuyBuff == 0 && !ALDAREX.GameDataMgr.quickSweepData.isQuickSweep)
                     {
@@ -475,7 +475,7 @@ public class KruunnuFaceMdt : UI.MediatorBase<KruunuFaceView>, IZUpdate
             // When stage 3 has been played and the chest has not been taken, the chest request is
             // sent.
             checkData = GetGroupDataByID(kruunuCfg.tower_group3);
-            if (checkData.customID > 0 && kruunuData.isBox == 0)
+            if (checkData != null && checkData.customID > 0 && kruunuData.isBox == 0)
             {
                 MsgKruunu.Instance.Req12017();
             }
@@ -563,8 +563,8 @@ public class KruunnuFaceMdt : UI.MediatorBase<KruunuFaceView>, IZUpdate
 
     private GroupData GetGroupDataByID(int groupID)
     {
-        // A null result means the server sent no entry for this group. Callers in SetData read its
-        // fields without checking.
+        // A null result means the server sent no entry for this group. Callers in SetData check
+        // for it before reading its fields.
         GroupData[] groups = kruunuData.groupDatas;
         for (int i = 0; i < groups.Length; i++)
         {
