@@ -10,8 +10,8 @@ public class KruunuRewardItem : ItemBase
     private UILabel valueLable;
 
     /// <summary>
-    /// Holds exactly two slots; SetData indexes by reward position, so a reward string with more
-    /// than two entries indexes past the end.
+    /// Holds exactly two slots; SetData fills them by reward position, so entries of a reward
+    /// string beyond the slot count are not shown.
     /// </summary>
     [SerializeField]
     private InstanceIconItem[] icons = new InstanceIconItem[2];
@@ -52,7 +52,7 @@ public class KruunuRewardItem : ItemBase
         // reward is ';'-separated "id,count" pairs, one per icon slot.
         rewardStrs = towerBoxCfg.reward.Split(';');
 
-        for(int i = 0; i < rewardStrs.Length; i++)
+        for(int i = 0; i < rewardStrs.Length && i < icons.Length; i++)
         {
             icons[i].SetIconType(i, (ii) =>
             {
