@@ -132,6 +132,7 @@ public class KruunuWinFaceMdt : MediatorBase<KruunuWinFaceView>
                 {
                     view.BaoJi_sp.spriteName = "isnullbaoji";
                 }
+                view.BaoJi_sp.gameObject.SetActive(true);
                 UpdateView(kruunuWinData.addStar);
 
             }
