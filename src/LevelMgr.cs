@@ -632,7 +632,7 @@ public class LevelMgr
 
     void OnRecZipCompress(ZEvent ev)
     {
-        ZEventCenter.AddEventListener("REC_zipCOMPRESS", OnRecZipCompress);
+        ZEventCenter.RemoveEventListener("REC_zipCOMPRESS", OnRecZipCompress);
 
         bool isRobot = false;
         if (ALDAREX.GameDataMgr.playerData.currentOtherPlayer != null && (float)ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power > (4.0f * ALDAREX.GameDataMgr.playerData.Power))
