@@ -135,7 +135,7 @@ public class LiaoTianData
 
 	private bool IsContains(ChatUnit chatUnit, List<ChatUnit> chatUnitList)
 	{
-		if (unionChatList.Contains(chatUnit))
+		if (chatUnitList.Contains(chatUnit))
 		{
 			return true;
 		}
