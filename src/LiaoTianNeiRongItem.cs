@@ -124,6 +124,7 @@ public class LiaoTianNeiRongItem : ItemBase
 
         if (isPlay == false)
         {
+            isPlay = true;
             StopYuYing();
             return;
         }
@@ -204,6 +205,8 @@ public class LiaoTianNeiRongItem : ItemBase
 	}
 	public override void OnDestroy()
     {
+        StopYuYing();
+        chcheLiaoTianNeiRongItemList.Remove(this);
         base.OnDestroy();
         ta = null;
         ta_PlayerHead_go = null;
