@@ -26,6 +26,7 @@ public class LimitTimePreData
         if (curActivityUnit != null && curActivityUnit.activityID != curActivityID)
         {
             LimitGiftCfgList.Clear();
+            JSCVipRechargeCfgList.Clear();
             curActivityID = curActivityUnit.activityID;
            Dictionary<int,JSCActivityLimitGiftCfg>.Enumerator iter = CfgMgr.Instance.GetActivityLimitGiftCfgDic().GetEnumerator();
             LimitGiftCfgList.Add(null);
