@@ -179,8 +179,9 @@ public class LoginData
             {
                 string ss = UnityEngine.PlayerPrefs.GetString(key);
                 string[] values = JSUtil.SplitStr_semicolon(ss);
-                if (values != null && values.Length >= 4)
-                    AddCacheAcc(values[0], values[1], values[2], int.Parse(values[3]), false);
+                int lastTime;
+                if (values != null && values.Length >= 4 && int.TryParse(values[values.Length - 1], out lastTime))
+                    AddCacheAcc(values[0], string.Join(";", values, 1, values.Length - 3), values[values.Length - 2], lastTime, false);
             }
         }
 
