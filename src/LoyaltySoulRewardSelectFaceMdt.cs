@@ -219,9 +219,9 @@ public class LoyaltySoulRewardSelectFaceMdt : MediatorBase<LoyaltySoulRewardSele
             selectCountry = HERO_COUNTRY.NONE;
         }
         willSelectNum = 0;
-        // The gift ID is taken from the list as it stands before UpdataView rebuilds it for the
-        // new faction. It can therefore still point at the previous faction's first gift, or be 0
-        // if that list was empty.
+        // The list is rebuilt for the new faction first, so the gift ID is that faction's first
+        // gift, or 0 if its list is empty.
+        SetLoyaltyGiftList();
         DM.loyaltySoulData.curLoyaltyGiftID = loyaltyGiftList.Count > 0 ? (int)loyaltyGiftList[0].id : 0;
         UpdataView(null);
     }
@@ -251,6 +251,7 @@ public class LoyaltySoulRewardSelectFaceMdt : MediatorBase<LoyaltySoulRewardSele
             selectCountry = HERO_COUNTRY.NONE;
         }
         willSelectNum = 0;
+        SetLoyaltyGiftList();
         DM.loyaltySoulData.curLoyaltyGiftID = loyaltyGiftList.Count > 0 ? (int)loyaltyGiftList[0].id : 0;
         UpdataView(null);
     }
@@ -279,6 +280,7 @@ public class LoyaltySoulRewardSelectFaceMdt : MediatorBase<LoyaltySoulRewardSele
             selectCountry = HERO_COUNTRY.NONE;
         }
         willSelectNum = 0;
+        SetLoyaltyGiftList();
         DM.loyaltySoulData.curLoyaltyGiftID = loyaltyGiftList.Count > 0 ? (int)loyaltyGiftList[0].id : 0;
         UpdataView(null);
     }
@@ -308,6 +310,7 @@ public class LoyaltySoulRewardSelectFaceMdt : MediatorBase<LoyaltySoulRewardSele
             selectCountry = HERO_COUNTRY.NONE;
         }
         willSelectNum = 0;
+        SetLoyaltyGiftList();
         DM.loyaltySoulData.curLoyaltyGiftID = loyaltyGiftList.Count > 0 ? (int)loyaltyGiftList[0].id : 0;
         UpdataView(null);
     }
