@@ -61,7 +61,7 @@ public class LoyaltySoulUnit
 	public bool IsGrowUP
 	{
 		// Any nonzero star or strengthen level counts as grown. Right after construction this is
-		// true, because InitData sets nonzero levels.
+		// false, because InitData sets zero levels.
 		get{ return starLevel > 0 || strengthenLevel != 0;}
 	}
 
@@ -85,8 +85,8 @@ public class LoyaltySoulUnit
 	{
 		// These starting values stand until an AnalysisLoyaltySoul overload copies the server
 		// values over them.
-		starLevel = 5;
-		strengthenLevel = 188;
+		starLevel = 0;
+		strengthenLevel = 0;
 		equipHeroID = 0;
 		// The list is created once and reused. The AnalysisLoyaltySoul overloads clear and refill
 		// it, and never replace it.
