@@ -42,7 +42,8 @@ public class LuckyDrawFaceMdt : UI.MediatorBase<LuckyDrawFaceView>
         // the panel closes before the prefab arrives.
         for (int i = 0; i < luckyCardItems.Length; i++)
         {
-            luckyCardItems[i].OnClose();
+            if (luckyCardItems[i] != null)
+                luckyCardItems[i].OnClose();
         }
         ZEventCenter.RemoveEventListener("EV_LUCKYDRAW_INFO", Resinfo);
         ZEventCenter.RemoveEventListener("EV_LUCKYDRAW_AGAIN", ResAgain);
@@ -78,7 +79,8 @@ public class LuckyDrawFaceMdt : UI.MediatorBase<LuckyDrawFaceView>
         UI.ItemBase.ClearItemBase(extraPropItemList);
         for (int i = 0; i < luckyCardItems.Length; i++)
         {
-            luckyCardItems[i].OnDestroy();
+            if (luckyCardItems[i] != null)
+                luckyCardItems[i].OnDestroy();
         }
         luckyCardItems = null;
         extraPropItemList.Clear();
@@ -100,6 +102,8 @@ public class LuckyDrawFaceMdt : UI.MediatorBase<LuckyDrawFaceView>
         AssetMgr.LoadAssetAsync("UI/LuckyDrawUI/LuckyCardItem.prefab", (ao) =>
         {
             
+            if (luckyCardItems == null)
+                return;
             GameObject go = (GameObject)ao.GetAsset();
             for (int i = 0; i < luckyCardItems.Length; i++)
             {
@@ -157,6 +161,8 @@ public class LuckyDrawFaceMdt : UI.MediatorBase<LuckyDrawFaceView>
        
         for (int i = 0; i < luckyCardItems.Length; i++)
         {
+            if (luckyCardItems[i] == null)
+                continue;
             luckyCardItems[i].Init(luckyDrawData.luckyDrawList[i]);
             luckyCardItems[i].SetShowState();
         }
