@@ -67,7 +67,7 @@ public class LuxuryCanaryData
                 }
                 // Keys are amounts in yuan formatted with float.ToString, so "600" becomes "6".
                 // ConvertMoney has to be called with the same formatting.
-                var strInt = (float.Parse(itemPrice[0]) / 100f).ToString();
+                var strInt = itemPrice[0] != "" ? (float.Parse(itemPrice[0]) / 100f).ToString() : "";
                 if (!localMoneyToCurMoneyMap.ContainsKey(strInt) && itemPrice[0]!="")
                 {
                     localMoneyToCurMoneyMap.Add(strInt, itemPrice[itemPrice.Length - 1]);
