@@ -2388,7 +2388,7 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
 
     private void OnClickBanYueQingDianBtn(GameObject go)
     {
-        ActivityUnit _actUnit = ALDAREX.GameDataMgr.activityData.GetActivityUnit(ActitityType.JNH);
+        ActivityUnit _actUnit = ALDAREX.GameDataMgr.activityData.GetActivityUnit((int)DynaActityIdType.BYQD);
         if (_actUnit != null)
         {
             ALDAREX.FaceCenter.OpenDynamicActivitiesFace(_actUnit, true);
