@@ -80,7 +80,7 @@ public class MainUIHero : UI.ItemBase {
   /// </summary>
   void CreateHeroModel(AssetOperation ao) {
     // The item may have been destroyed while the load was pending.
-    if (null==mTransform) {
+    if (null==mTransform||null==heroData) {
       return;
     }
     // Anything a previous load created is destroyed first, so overlapping loads do not stack
