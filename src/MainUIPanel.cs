@@ -162,6 +162,8 @@ public class MainUIPanel:UI.PanelBase
 	[UnityEngine.HideInInspector]
 	public UnityEngine.GameObject Button_SecretTreasure_go;
 	[UnityEngine.HideInInspector]
+	public UILabel SecretTreasure_txt;
+	[UnityEngine.HideInInspector]
 	public UnityEngine.GameObject Button_LimitLvBuying_go;
 	[UnityEngine.HideInInspector]
 	public UILabel LV_txt;
@@ -432,7 +434,7 @@ public class MainUIPanel:UI.PanelBase
 		Button_IntegralDraw_go = mTransform.Find("Obj_right_top2_go/Button_IntegralDraw_go").gameObject;
 		IntegralDraw_txt = mTransform.Find("Obj_right_top2_go/Button_IntegralDraw_go/IntegralDraw_txt").GetComponent<UILabel> ();
 		Button_SecretTreasure_go = mTransform.Find("Obj_right_top2_go/Button_SecretTreasure_go").gameObject;
-		IntegralDraw_txt = mTransform.Find("Obj_right_top2_go/Button_SecretTreasure_go/IntegralDraw_txt").GetComponent<UILabel> ();
+		SecretTreasure_txt = mTransform.Find("Obj_right_top2_go/Button_SecretTreasure_go/IntegralDraw_txt").GetComponent<UILabel> ();
 		Button_LimitLvBuying_go = mTransform.Find("Obj_right_top2_go/Button_LimitLvBuying_go").gameObject;
 		LV_txt = mTransform.Find("Obj_right_top2_go/Button_LimitLvBuying_go/LV_txt").GetComponent<UILabel> ();
 		DeTime_txt = mTransform.Find("Obj_right_top2_go/Button_LimitLvBuying_go/DeTime_txt").GetComponent<UILabel> ();
@@ -618,7 +620,7 @@ public class MainUIPanel:UI.PanelBase
 		Button_IntegralDraw_go = null;
 		IntegralDraw_txt = null;
 		Button_SecretTreasure_go = null;
-		IntegralDraw_txt = null;
+		SecretTreasure_txt = null;
 		Button_LimitLvBuying_go = null;
 		LV_txt = null;
 		DeTime_txt = null;
