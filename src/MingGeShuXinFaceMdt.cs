@@ -484,6 +484,7 @@ public class MingGeShuXinFaceMdt : MediatorBase<MingGeShuXinView>
 
 	public override void OnClose ()
 	{
+        ZEventCenter.RemoveEventListener ("EV_MINGGE_SHENGJI", shengJieChengGong);
         runeOpenType = RuneOpenType.Nomnol;
         // Clears both the mode and the selected slot, so the next open starts in normal mode.
         ALDAREX.GameDataMgr.mingGeData.dangQianXuanZhongGe = 0;
@@ -491,8 +492,8 @@ public class MingGeShuXinFaceMdt : MediatorBase<MingGeShuXinView>
 
 	public override void OnOpen ()
 	{
-		// Plays the upgrade effects when EV_MINGGE_SHENGJI fires. No listener removal is visible
-		// in this class.
+		// Plays the upgrade effects when EV_MINGGE_SHENGJI fires. The listener is removed in
+		// OnClose.
 		ZEventCenter.AddEventListener ("EV_MINGGE_SHENGJI", shengJieChengGong);
 
         if (runeOpenType == RuneOpenType.Preview)
