@@ -136,6 +136,7 @@ public class MoneytreeExchangeFaceMdt : MediatorBase<MoneytreeExchangeFaceView>
         // Earlier item instances are cleared before the asynchronous load, and every header is
         // hidden, so only groups filled by the callback become visible.
         ItemBase.ClearItemBase(itemDic);
+        itemList.Clear();
         for (int i = 0; i < ExchangeTypeGO.Length; i++)
         {
             ExchangeTypeGO[i].SetActive(false);
