@@ -240,6 +240,7 @@ public class MsgBoss
             // The boss must still be held locally, because maxHp is read from the local unit; if
             // 12506 removed it first, unit is null.
             BossUnit unit = ALDAREX.GameDataMgr.bossData.GetBossUnit(question.bossID);
+            if (unit == null) return;
 
             BossSweepUnit boss              = new BossSweepUnit();
             boss.Assin(unit.bossId, resout.exp, resout.lastHp, unit.maxHp, resout.damage);
