@@ -92,8 +92,8 @@ public class MsgGiveAwaySSS
                     }
                 }
             }
-            // items is not null-checked here, unlike exchangeItems.
-            for (int i = 0; i < msgBody.items.Length; i++)
+            // items may be null, like exchangeItems.
+            for (int i = 0; msgBody.items != null && i < msgBody.items.Length; i++)
             {
                 PropUnit unit = new PropUnit();
                 unit.id = msgBody.items[i].itemID;
