@@ -110,7 +110,7 @@ public class MsgNewHolidayPack
             ALDAREX.GameDataMgr.newHolidayPackData.currentDonate = res.currentDonate;
             // Upserts each box state by id. Boxes missing from gettedList keep their old state and
             // are not reset.
-            for (int i = 0; i < res.gettedList.Length; i++)
+            for (int i = 0; res.gettedList != null && i < res.gettedList.Length; i++)
             {
                 // boxId is a uint narrowed to int for the key. Ids above int.MaxValue would wrap
                 // to negative numbers.
