@@ -40,8 +40,8 @@ public class MsgOpenEgg
 
     public void ResOpenEggInfo(ServerMessage serMessage)
     {
-        // Unlike the other handlers, this one does not check hasMsgbody before casting the body.
-        if (serMessage.code == 0)
+        // Like the other handlers, this one checks hasMsgbody before casting the body.
+        if (serMessage.code == 0 && serMessage.hasMsgbody)
         {
             Response12926 msg = (Response12926)serMessage.msgBody;
             ALDAREX.GameDataMgr.openEggData.Assin(msg.freeTimes, msg.hammer);
