@@ -71,12 +71,12 @@ public class NationalData
             this.InitProp(en.Current.Value);
         }
         en.Dispose();
-        // Props are grouped by type in descending order. For equal types the comparer returns -1
-        // in both directions, so the order within a type is not defined.
+        // Props are grouped by type in descending order. For equal types the comparer returns 0,
+        // so the order within a type is not defined.
         this._showPropList.Sort((NationalProp a, NationalProp b) => {
             if (a.type == b.type)
             {
-                return -1;
+                return 0;
             }
             else
             {
