@@ -48,6 +48,7 @@ public class NationalPropItem : ItemBase
             mTransform.gameObject.SetActive(false);
             return;
         }
+        mTransform.gameObject.SetActive(true);
 
         // First-type props are drawn at 1.1 times size.
         mTransform.localScale = Vector3.one * (unit.type == NationalType.First ? BigScale : NormalScale);
