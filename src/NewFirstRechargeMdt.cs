@@ -61,9 +61,8 @@ public class NewFirstRechargeMdt : MediatorBase<NewFirstRechargeView>
         {
             data.nowGearPosition = (uint)data.totalRechargeList[0];
         }
-        // Assumes the current tier has at least as many units as there are item views, otherwise
-        // the index goes out of range.
-        for (int i = 0; i < newFirstRechargeTaskItemList.Count; i++)
+        // Only item views that have a unit in the current tier are refreshed.
+        for (int i = 0; i < newFirstRechargeTaskItemList.Count && i < data.unitDic[(int) data.nowGearPosition].Count; i++)
         {
             newFirstRechargeTaskItemList[i].UpdataItem(data.unitDic[(int) data.nowGearPosition][i]);
         }
@@ -83,15 +82,19 @@ public class NewFirstRechargeMdt : MediatorBase<NewFirstRechargeView>
         view.oldprice_txt.text = data.unitDic[(int) data.nowGearPosition][0].introduction;
         if (newFirstRechargeTaskItemList.Count < data.unitDic[(int)data.nowGearPosition].Count)
         {
-            // The load is async, so a second call before it completes can add a second full set of
-            // items.
+            // The load is async; the callback checks the list as it stands when it runs.
             AssetMgr.LoadAssetAsync("UI/NewFirstRechargeUI/NewFirstRechargeTaskItem.prefab", ao =>
             {
                 GameObject itemGO = (GameObject)ao.GetAsset();
-                // Builds one item for every unit of the tier, not just the shortfall, so any items
-                // already in the list are duplicated.
+                // Existing items are shown and refreshed; only the shortfall is built.
                 for (int i = 0; i < data.unitDic[(int)data.nowGearPosition].Count; i++)
                 {
+                    if (i < newFirstRechargeTaskItemList.Count)
+                    {
+                        newFirstRechargeTaskItemList[i].mTransform.gameObject.SetActive(true);
+                        newFirstRechargeTaskItemList[i].UpdataItem(data.unitDic[(int)data.nowGearPosition][i]);
+                        continue;
+                    }
                     GameObject NewFirstRechargeItem = NGUITools.AddChild(view.Grid_TaskList_grd.gameObject, itemGO);
                     NewFirstRechargeTaskItem newFirstRechargeTaskItem = new NewFirstRechargeTaskItem();
                     newFirstRechargeTaskItem.OnAwake(NewFirstRechargeItem);
@@ -103,18 +106,23 @@ public class NewFirstRechargeMdt : MediatorBase<NewFirstRechargeView>
         }
         else if (newFirstRechargeTaskItemList.Count > data.unitDic[(int)data.nowGearPosition].Count)
         {
-            // Hides the first num items, counted from the start of the list, not the trailing
-            // ones; the visible items are not refreshed here.
+            // Hides the trailing num items and refreshes the visible ones.
             int num = newFirstRechargeTaskItemList.Count - data.unitDic[(int)data.nowGearPosition].Count;
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < newFirstRechargeTaskItemList.Count; i++)
             {
-                newFirstRechargeTaskItemList[i].mTransform.gameObject.SetActive(false);
+                bool show = i < newFirstRechargeTaskItemList.Count - num;
+                newFirstRechargeTaskItemList[i].mTransform.gameObject.SetActive(show);
+                if (show)
+                {
+                    newFirstRechargeTaskItemList[i].UpdataItem(data.unitDic[(int)data.nowGearPosition][i]);
+                }
             }
         }
         else
         {
             for (int i = 0; i < newFirstRechargeTaskItemList.Count; i++)
             {
+                newFirstRechargeTaskItemList[i].mTransform.gameObject.SetActive(true);
                 newFirstRechargeTaskItemList[i].UpdataItem(data.unitDic[(int)data.nowGearPosition][i]);
             }
         }
