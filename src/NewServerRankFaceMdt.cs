@@ -68,6 +68,7 @@ public class NewServerRankFaceMdt : MediatorBase<NewServerRankFaceView>, IZUpdat
         ZEventCenter.RemoveEventListener("EV_NEWSEVERRANKLIMITTOG", LimitTog);
         lastUpdateMsgTime = 0;
         curSelectDayID = -1;
+        needAgain = false;
     }
     /// <summary>
     /// 释放资源时的逻辑
