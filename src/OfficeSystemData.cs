@@ -406,7 +406,7 @@ public class OfficeSystemData
         List<int> list = new List<int>();
         JSCGZCfg cfg = CfgMgr.Instance.GetGZCfg(officeID);
         string str = cfg.placeable_heros;
-        string[] strArray = str.Split(',');
+        string[] strArray = str.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
         if (strArray == null || strArray.Length == 0)
             return list;
         for (int i = 0; i < strArray.Length; i++)
