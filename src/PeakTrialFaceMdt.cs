@@ -280,6 +280,7 @@ public class PeakTrialFaceMdt : MediatorBase<PeakTrialFaceView>
 				modelObjs[i].transform.localScale = new Vector3(size, size, size);
 				modelObjs[i].transform.rotation = Quaternion.Euler(rotation);
 				JSUtil.ChangeShader(modelObjs[i], new Color(0.5882353f, 0.5882353f, 0.5882353f, 1f), isLock, "Custom/HanGuoJueSe", "FenneRoShader/Characters/CharactersTemplateWithNormal");
+				ClearSlot(parentObj, modelObjs[i]);
 				return;
 			}
 		}
@@ -288,6 +289,7 @@ public class PeakTrialFaceMdt : MediatorBase<PeakTrialFaceView>
 		// away before they finish.
 		Ixlarel.Asset.ABLoadOperation.AssetOperation ao = Ixlarel.Asset.AssetMgr.LoadAssetAsync("CombatUnit/" + modelName + ".prefab",(ao1) =>
 		                                                                                    {
+			ClearSlot(parentObj, null);
 			GameObject model = GameObject_Instantiate.Instantiate((GameObject)(ao1.GetAsset()));
 			Transform[] trs = model.GetComponentsInChildren<Transform>();
 			foreach (Transform tr in trs)
@@ -310,5 +312,17 @@ public class PeakTrialFaceMdt : MediatorBase<PeakTrialFaceView>
 		});
 		
 		assetOperationList.Add (ao);
+	}
+
+	private void ClearSlot(GameObject parentObj, GameObject keep)
+	{
+		for (int i = modelObjs.Count - 1; i >= 0; --i)
+		{
+			if (modelObjs[i] != keep && modelObjs[i].transform.parent == parentObj.transform)
+			{
+				UnityEngine.Object.Destroy(modelObjs[i]);
+				modelObjs.RemoveAt(i);
+			}
+		}
 	}	
 }
