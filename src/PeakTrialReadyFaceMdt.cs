@@ -380,8 +380,12 @@ public class PeakTrialReadyFaceMdt : UI.MediatorBase<PeakTrialReadyFaceView>, IZ
         // Assumes the layer returns at least 4 checkpoints, in team order; fewer would throw.
         List<JSCDFSLCheckpointCfg> idList = ALDAREX.GameDataMgr.peakTrialData.GetLayerAllIDData((int)ALDAREX.GameDataMgr.peakTrialData.peakTrialInfo.curLayerNum);
         
+        ShowEnemySlots(this.view.RightGroup01_go.transform, idList[0]);
+        ShowEnemySlots(this.view.RightGroup02_go.transform, idList[1]);
+        ShowEnemySlots(this.view.RightGroup03_go.transform, idList[2]);
+        ShowEnemySlots(this.view.RightGroup04_go.transform, idList[3]);
         #region
-        // A monster id of 0 leaves the slot untouched, so its icon from earlier stays showing.
+        // A monster id of 0 hides the slot, so no icon from earlier stays showing.
         if (idList[0].monster1 > 0)
         {
             SetIcon(enemyHeroItems[0], (int)idList[0].monster1, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[0].monster1), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[0].monster1));
@@ -537,6 +541,15 @@ public class PeakTrialReadyFaceMdt : UI.MediatorBase<PeakTrialReadyFaceView>, IZ
             }
         }
         return true;
+    }
+
+    private void ShowEnemySlots(Transform group, JSCDFSLCheckpointCfg cfg)
+    {
+        bool[] filled = { cfg.monster1 > 0, cfg.monster2 > 0, cfg.monster3 > 0, cfg.monster4 > 0 };
+        for (int i = 0; i < group.childCount && i < filled.Length; i++)
+        {
+            group.GetChild(i).gameObject.SetActive(filled[i]);
+        }
     }
 
     public void SetIcon(InstanceIconItem icon, int id, int star, int quatily)
