@@ -198,7 +198,7 @@ public class PetAdventureMainFaceMdt : MediatorBase<PetAdventureMainFaceView>, I
 	/// </summary>
 	private bool MscrollMoveLeft()
 	{
-		if (mapScroll.Index < 0 || TimeMgr.serverTime - lastMoveTime <= (double)limitTime || !data.isMsgBack)
+		if (mapScroll.Index <= 0 || TimeMgr.serverTime - lastMoveTime <= (double)limitTime || !data.isMsgBack)
 		{
 			return false;
 		}
