@@ -125,7 +125,7 @@ public class PetLogFaceMdt : MediatorBase<PetLogFaceView>, IZUpdate
         view.Adving_txt.gameObject.SetActive(isUseUpdate && advData != null);
         view.downTime_txt.gameObject.SetActive(isUseUpdate && advData != null);
         view.Adving_txt.transform.localPosition = new Vector3(view.LogTileDes_txt.transform.localPosition.x + view.LogTileDes_txt.localSize.x + 20, view.Adving_txt.transform.localPosition.y, view.Adving_txt.transform.localPosition.z);
-        view.downTime_txt.transform.localPosition = new Vector3(view.Adving_txt.transform.position.x + view.Adving_txt.localSize.x, view.downTime_txt.transform.localPosition.y, view.downTime_txt.transform.localPosition.z);
+        view.downTime_txt.transform.localPosition = new Vector3(view.Adving_txt.transform.localPosition.x + view.Adving_txt.localSize.x, view.downTime_txt.transform.localPosition.y, view.downTime_txt.transform.localPosition.z);
     }
 
     /// <summary>
@@ -196,7 +196,7 @@ public class PetLogFaceMdt : MediatorBase<PetLogFaceView>, IZUpdate
 
         if (propList.Count * view.Grid_RewardList_warp.cellHeight > view.PanelRewardInfo_pn.GetViewSize().y)
         {
-            view.Grid_RewardList_warp.ResetAllItem();
+            view.Grid_RewardList_warp.ResetAllItemDown();
             view.propScrollView.ResetPositionDown();
         }
         else
