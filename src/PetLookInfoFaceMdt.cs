@@ -142,17 +142,23 @@ public class PetLookInfoFaceMdt : MediatorBase<PetLookInfoUIPanel>
             // Blocks tab clicks until the load callback finishes, so the same toggle cannot be
             // loaded twice and added twice to the dictionary.
             isLocking = true;
+            int loadTog = curToggle;
             Ixlarel.Asset.AssetMgr.LoadAssetAsync(item.Path, (AssetOperation ao) =>
             {
+                if (contentItemDic.ContainsKey(loadTog))
+                {
+                    isLocking = false;
+                    return;
+                }
                 GameObject ItagGo = GameObject_Instantiate.Instantiate((GameObject)ao.GetAsset());
                 GameObject_Hierarchy.ChangeParent(ItagGo, view.Obj_Right_go, true);
                 ItagGo.transform.localPosition = item.Pos;
                 item.gameobject = ItagGo;
                 item.OnInit();
                 item.OpenItem(petCfg, view.panel.depth + 1);
-                // Keyed by curToggle at callback time; the lock keeps it equal to the toggle that
-                // started the load.
-                contentItemDic.Add(curToggle, item);
+                // Keyed by the toggle that started the load; a tab already added by an earlier
+                // load is kept.
+                contentItemDic.Add(loadTog, item);
                 isLocking = false;
             });
             return;
