@@ -730,7 +730,7 @@ public class PetUnit
         int exp = (int)Exp;
         for (int i = 1; i < Level; i++)
         {
-            exp += CfgMgr.Instance.GetPetUpgradeCfg(i).up_exp;
+            exp += CfgMgr.Instance.GetPetUpgradeCfg(GetUpgradeCfgId((uint)i)).up_exp;
         }
 
         //获取升级需要的材料

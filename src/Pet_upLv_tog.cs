@@ -85,7 +85,7 @@ public class Pet_upLv_tog : TogContentItemUI.TogContentMediatorBase<Pet_upLv_tog
 		// scan stops at the first level that needs more stars.
 		for(int i = 1; i <= PetsData.PET_MAX_LV; i++)
 		{
-			if(CfgMgr.Instance.GetPetUpgradeCfg(i).star_term > data.StarLv)
+			if(CfgMgr.Instance.GetPetUpgradeCfg(data.GetUpgradeCfgId((uint)i)).star_term > data.StarLv)
 				break;
 			else
 				maxLv = i;
@@ -112,7 +112,7 @@ public class Pet_upLv_tog : TogContentItemUI.TogContentMediatorBase<Pet_upLv_tog
 		// total travel covers every level crossed in one upgrade.
 		for(uint i = beforLv; i <= data.Level; i++)
 		{
-			int exp = CfgMgr.Instance.GetPetUpgradeCfg((int)i) == null ? 0 :CfgMgr.Instance.GetPetUpgradeCfg((int)i).up_exp;
+			int exp = CfgMgr.Instance.GetPetUpgradeCfg(data.GetUpgradeCfgId(i)) == null ? 0 :CfgMgr.Instance.GetPetUpgradeCfg(data.GetUpgradeCfgId(i)).up_exp;
 			totalExp += exp;
 		}
 		// Divides by 0.8 so the fill runs at a rate that covers that total in about 0.8 seconds of

@@ -540,7 +540,7 @@ public class PetsData
         // decreases as level rises.
         for (int i = 1; i <= PET_MAX_LV; i++)
         {
-            if (CfgMgr.Instance.GetPetUpgradeCfg(i).star_term > (long)ut.StarLv)
+            if (CfgMgr.Instance.GetPetUpgradeCfg(ut.GetUpgradeCfgId((uint)i)).star_term > (long)ut.StarLv)
                 break;
             sumUpLv = i;
         }
