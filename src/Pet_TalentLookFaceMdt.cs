@@ -54,6 +54,7 @@ public class Pet_TalentLookFaceMdt : MediatorBase<Pet_TalentPreview_UIPanel>
                 go.SetActive(true);
                 talentList.Add(talentItem);
             }
+            talentList[i].mTransform.gameObject.SetActive(true);
             talentList[i].UpdataTalent(PetAwakeTrainCfgList[i].level, PetAwakeTrainCfgList[i].skillID, pet);
         }
         // Rows beyond the current config count are left over from an earlier pet and are hidden.
