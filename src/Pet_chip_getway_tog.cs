@@ -63,8 +63,7 @@ public class Pet_chip_getway_tog : TogContentItemUI.TogContentMediatorBase<Pet_c
         {
             for (int i = 0; i < getway.Length; i++)
             {
-                // Items are only ever added, never updated or hidden. Rows made for an earlier pet
-                // stay as they were, and a shorter list leaves the extra rows showing.
+                // Existing rows are reused for the current pet; rows beyond its list are hidden below.
                 if (i >= itemList.Count)
                 {
                     GameObject obj = GameObject_Instantiate.Instantiate((GameObject)ao.GetAsset());
@@ -74,6 +73,15 @@ public class Pet_chip_getway_tog : TogContentItemUI.TogContentMediatorBase<Pet_c
                     item.UpdateView(getway[i]);
                     itemList.Add(item);
                 }
+                else
+                {
+                    itemList[i].UpdateView(getway[i]);
+                }
+                itemList[i].gameObject.SetActive(true);
+            }
+            for (int i = getway.Length; i < itemList.Count; i++)
+            {
+                itemList[i].gameObject.SetActive(false);
             }
             view.Grid_getWayList_grd.repositionNow = true;
             view.Panel_list_pn.transform.GetComponent<UIScrollView>().ResetPosition();
