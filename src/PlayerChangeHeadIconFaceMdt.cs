@@ -525,6 +525,7 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 
 		public void UpdateView(string key, int value)
 		{
+			mTransform.gameObject.SetActive(true);
 			attrkey.text = key + "：";
 			attrvalue.text = "+" + value.ToString();
 		}
