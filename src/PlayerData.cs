@@ -993,6 +993,10 @@ public class PlayerData
 
     public bool IsHaveBattleSlot2()
     {
+        if (Fighting == null)
+        {
+            return false;
+        }
         // An array shorter than seven slots is reported as having a free slot without looking at
         // it.
         if (Fighting.Length < 7)
