@@ -169,16 +169,19 @@ public class PlayerHeadData
         // config.
         if (_headDic.ContainsKey(id))
             _headDic[id].state = state;
+        else if (_headFrameDic.ContainsKey(id))
+            _headFrameDic[id].state = state;
         else
         {
-            // This branch does not skip existing IDs, so Dictionary.Add throws on the first ID
-            // already present; the new state is also not applied, and every type other than 1 is
-            // placed among the frames.
+            // This branch skips IDs already present and applies the new state after the rebuild;
+            // every type other than 1 is placed among the frames.
             var enumerator = CfgMgr.Instance.GetProfilePictureCfgDic().GetEnumerator();
             while (enumerator.MoveNext())
             {
                 if (enumerator.Current.Value.type == 1)
                 {
+                    if (_headDic.ContainsKey(enumerator.Current.Value.id))
+                        continue;
                     PlayerHeadUnit headUnit = new PlayerHeadUnit();
                     headUnit.id = enumerator.Current.Value.id;
                     headUnit.name = enumerator.Current.Value.name;
@@ -200,6 +203,8 @@ public class PlayerHeadData
                 }
                 else
                 {
+                    if (_headFrameDic.ContainsKey(enumerator.Current.Value.id))
+                        continue;
                     PlayerHeadUnit headUnit = new PlayerHeadUnit();
                     headUnit.id = enumerator.Current.Value.id;
                     headUnit.name = enumerator.Current.Value.name;
@@ -221,6 +226,10 @@ public class PlayerHeadData
                 }
             }
             enumerator.Dispose();
+            if (_headDic.ContainsKey(id))
+                _headDic[id].state = state;
+            else if (_headFrameDic.ContainsKey(id))
+                _headFrameDic[id].state = state;
         }
     }
 
