@@ -80,15 +80,15 @@ public class PrivateChatItem : ItemBase
         if (isbiaoqin)
         {
             string[] split = JSUtil.SplitStr(unit.chatContent, new char[] { '@' });
-            int bqID = int.Parse(split[1]);
+            int bqID;
 
-            if (split.Length > 1 && CfgMgr.Instance.GetBrowCfgDic().ContainsKey(bqID))
+            if (split.Length > 1 && int.TryParse(split[1], out bqID) && CfgMgr.Instance.GetBrowCfgDic().ContainsKey(bqID))
             {
                 OtherContent_txt.text = "【" + CfgMgr.Instance.GetBrowCfg(bqID).show_name + "】";
             }
             else
             {
-                Debug.LogError(EString.EFormat("他人发聊天异常，chat.chatType:{0},chat.sendID:{1},chat.recvID:{2},split[0]:{3},split[1]:{4}。", unit.chatType, unit.sendID, unit.recvID, split[0], split[1]));
+                Debug.LogError(EString.EFormat("他人发聊天异常，chat.chatType:{0},chat.sendID:{1},chat.recvID:{2},split[0]:{3},split[1]:{4}。", unit.chatType, unit.sendID, unit.recvID, split.Length > 0 ? split[0] : "", split.Length > 1 ? split[1] : ""));
             }
         }
     }
