@@ -107,7 +107,7 @@ public class ProvingGroundsFinishFaceMdt : MediatorBase<ProvingGroundsFinishFace
             UnityEngine.Object.Destroy(item);
         }
         items.Clear();
-        rewardList.Clear();
+        rewardList = new List<PropUnit>();
     }
 
     public override void SetData(params object[] datas)
@@ -116,8 +116,8 @@ public class ProvingGroundsFinishFaceMdt : MediatorBase<ProvingGroundsFinishFace
         {
             if (datas.Length > 0)
             {
-                // The list passed in is kept as it is, and OnClose clears it. The list given in
-                // SetData is therefore the one emptied.
+                // The list passed in is kept as it is, and OnClose drops this reference to it
+                // without emptying the list given in SetData.
                 rewardList = (List<PropUnit>)datas[0];
             }
             if (datas.Length > 1)
