@@ -163,11 +163,11 @@ public class QuickSweepData
         {
             case CheckType.DailyGood:
                 DailyActiveUnit goldunit = GetDailyDekaronTimes(FunctionType.Daily_Gold);
-                cd = (int)goldunit.TimeCD;
+                cd = goldunit != null ? (int)goldunit.TimeCD : 0;
                 break;
             case CheckType.DailyExp:
                 DailyActiveUnit expunit = GetDailyDekaronTimes(FunctionType.Daily_Exp);
-                cd = (int)expunit.TimeCD;
+                cd = expunit != null ? (int)expunit.TimeCD : 0;
                 break;
             case CheckType.DailyEquipRefine:
                 // DailyDisEquipType must be set before the Daily_Disassemble lookup, because child
@@ -887,8 +887,8 @@ public class QuickSweepData
                     break;
                 case CheckType.DailyGood:
                     DailyActiveUnit goldunit = GetDailyDekaronTimes(FunctionType.Daily_Gold, 0);
-                    list[i].times = (int)goldunit.surpCount;
-                    list[i].CD = (int)goldunit.TimeCD;
+                    list[i].times = goldunit != null ? (int)goldunit.surpCount : 0;
+                    list[i].CD = goldunit != null ? (int)goldunit.TimeCD : 0;
                     list[i].checkPointUnit = GetDailyDekaronMaxDifficult(list[i].type, 0);
                     // When the VIP level has a daily cooldown reset, a sweep covers one run at a
                     // time (type 1); otherwise it covers all remaining runs at once (type 2).
@@ -897,8 +897,8 @@ public class QuickSweepData
                     break;
                 case CheckType.DailyExp:
                     DailyActiveUnit expunit = GetDailyDekaronTimes(FunctionType.Daily_Exp, 0);
-                    list[i].times = (int)expunit.surpCount;
-                    list[i].CD = (int)expunit.TimeCD;
+                    list[i].times = expunit != null ? (int)expunit.surpCount : 0;
+                    list[i].CD = expunit != null ? (int)expunit.TimeCD : 0;
                     list[i].checkPointUnit = GetDailyDekaronMaxDifficult(list[i].type, 0);
                     list[i].sweepCount = cdReset > 0 ? 1 : list[i].times;
                     list[i].sweepType = cdReset > 0 ? 1 : 2;
