@@ -190,10 +190,10 @@ public class RaidersTurntableFaceMdt : UI.MediatorBase<RaidersTurntableFaceView>
     private void OnPlayEndClick(GameObject go)
     {
         // Skipping the animation ends the inner disc first and then the outer one, whose end step
-        // delivers the reward and schedules the follow-up; calling this while neither is spinning
-        // would still run the reward step.
+        // delivers the reward and schedules the follow-up; the outer end step only runs while the
+        // outer wheel is still spinning.
         PlayNeiEnd();
-        PlayWaiEnd();
+        if (_is_wai_play) PlayWaiEnd();
     }
 
     private void OnRefreshClick(GameObject go)
