@@ -11,6 +11,7 @@ public class RankRewardFaceMdt : MediatorBase<RankRewardFaceView>
 {
     private List<GameObject> items = new List<GameObject>();
     private object[] datas;
+    private Vector3 golbPos;
 
     public override PanelVO uiData
     {
@@ -27,14 +28,15 @@ public class RankRewardFaceMdt : MediatorBase<RankRewardFaceView>
 
     public override void OnClose()
     {
-        // SetDataView centres the gold icon for state 1; that position is not restored here, so a
-        // later state 0 open keeps it.
-        view.BackBtn_sp.transform.localPosition = Vector3.zero;
+        // SetDataView centres the gold icon for state 1; its original position is restored here so
+        // that a later state 0 open starts from it.
+        view.Icon_golb.mTransform.localPosition = golbPos;
     }
 
     public override void OnInit()
     {
         JSUtil.SetAnchor(view.BG, 228, -221, -2, 2, go, 2);
+        golbPos = view.Icon_golb.mTransform.localPosition;
     }
 
     public override void OnOpen()
