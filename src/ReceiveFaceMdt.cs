@@ -19,7 +19,7 @@ public class ReceiveFaceMdt : MediatorBase<ReceiveFaceView>
     /// </summary>
     public override void OnClose()
     {
-        for (int i = 0; i < data.canGrabList.Count; i++)
+        for (int i = 0; data.canGrabList != null && i < data.canGrabList.Count; i++)
         {
             if (data.canGrabList[i].lmUID == hongBaoId)
             {
