@@ -188,7 +188,6 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
         CEvent.ZEventCenter.AddEventListener("RECOVERY_GOD_EQUIP", new CEvent.EventFunc<ZEvent>(GodEquipReBack));
         CEvent.ZEventCenter.AddEventListener("RECOVERY_EQUIP_EQUIP", new CEvent.EventFunc<ZEvent>(EquipRebornReBack));
         CEvent.ZEventCenter.AddEventListener("EV_RECOVERY_HALLOWS_BACK", new CEvent.EventFunc<ZEvent>(HallowsReBack));
-        CEvent.ZEventCenter.AddEventListener("RECOVERY_EQUIP_EQUIP", new CEvent.EventFunc<ZEvent>(EquipRebornReBack));
         CEvent.ZEventCenter.AddEventListener("HAREM_REBORNBEAUTY", new CEvent.EventFunc<ZEvent>(BeautyRebornBack));
         CEvent.ZEventCenter.AddEventListener("EV_LOYALTYSOUL_RECOVERY", new CEvent.EventFunc<ZEvent>(LoyaltyReBack));
         CEvent.ZEventCenter.AddEventListener("EV_LOYALTYSOUL_REBRON", new CEvent.EventFunc<ZEvent>(LoyaltyReBornBack));
