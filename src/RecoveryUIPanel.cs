@@ -264,6 +264,9 @@ public class RecoveryUIPanel : UI.PanelBase {
 	public  UIButton Button_ArmsBookAddAuto_btn;
 
 	[UnityEngine.HideInInspector]
+	public  NotifyP AddAuto_ArmsBookredHint_ny;
+
+	[UnityEngine.HideInInspector]
 	public  UnityEngine.GameObject Obj_ArmsBookRe_go;
 
 	[UnityEngine.HideInInspector]
@@ -352,6 +355,9 @@ public class RecoveryUIPanel : UI.PanelBase {
 
 	[UnityEngine.HideInInspector]
 	public  UIToggle Toggle_Beauty_tog;
+
+	[UnityEngine.HideInInspector]
+	public  UILabel Label_Beauty_txt;
 
 	[UnityEngine.HideInInspector]
 	public  UIToggle Toggle_LoyaltyProps_tog;
@@ -500,7 +506,7 @@ public class RecoveryUIPanel : UI.PanelBase {
 		Obj_ArmsBookDeItem_go = mTransform.Find("Obj_Recovery_go/Obj_ArsmsBookDe_go/Obj_ArmsBookDeItem_go").gameObject;
 		Button_ArmsBookDe_btn = mTransform.Find("Obj_Recovery_go/Obj_ArsmsBookDe_go/Down/Button_ArmsBookDe_btn").GetComponent<UIButton>();
 		Button_ArmsBookAddAuto_btn = mTransform.Find("Obj_Recovery_go/Obj_ArsmsBookDe_go/Down/Button_ArmsBookAddAuto_btn").GetComponent<UIButton>();
-		AddAuto_LoyaltyPropsredHint_ny = mTransform.Find("Obj_Recovery_go/Obj_ArsmsBookDe_go/Down/Button_ArmsBookAddAuto_btn/AddAuto_LoyaltyPropsredHint_ny").GetComponent<NotifyP>();
+		AddAuto_ArmsBookredHint_ny = mTransform.Find("Obj_Recovery_go/Obj_ArsmsBookDe_go/Down/Button_ArmsBookAddAuto_btn/AddAuto_LoyaltyPropsredHint_ny").GetComponent<NotifyP>();
 		Obj_ArmsBookRe_go = mTransform.Find("Obj_Recovery_go/Obj_ArmsBookRe_go").gameObject;
 		Button_ArmsBookRe_btn = mTransform.Find("Obj_Recovery_go/Obj_ArmsBookRe_go/Button_ArmsBookRe_btn").GetComponent<UIButton>();
 		ArmsBookRe_icon_go = mTransform.Find("Obj_Recovery_go/Obj_ArmsBookRe_go/ArmsBook_RecoveryItem/ArmsBookRe_icon_go").gameObject;
@@ -539,7 +545,7 @@ public class RecoveryUIPanel : UI.PanelBase {
 		Toggle_Hallows_tog = mTransform.Find("ToggleObj_pn/Toggle_grd/Toggle_Hallows_tog").GetComponent<UIToggle>();
 		Label_Hallows_txt = mTransform.Find("ToggleObj_pn/Toggle_grd/Toggle_Hallows_tog/Label_Hallows_txt").GetComponent<UILabel>();
 		Toggle_Beauty_tog = mTransform.Find("ToggleObj_pn/Toggle_grd/Toggle_Beauty_tog").GetComponent<UIToggle>();
-		Label_Hallows_txt = mTransform.Find("ToggleObj_pn/Toggle_grd/Toggle_Beauty_tog/Label_Hallows_txt").GetComponent<UILabel>();
+		Label_Beauty_txt = mTransform.Find("ToggleObj_pn/Toggle_grd/Toggle_Beauty_tog/Label_Hallows_txt").GetComponent<UILabel>();
 		Toggle_LoyaltyProps_tog = mTransform.Find("ToggleObj_pn/Toggle_grd/Toggle_LoyaltyProps_tog").GetComponent<UIToggle>();
 		Label_LoyaltyProps_txt = mTransform.Find("ToggleObj_pn/Toggle_grd/Toggle_LoyaltyProps_tog/Label_LoyaltyProps_txt").GetComponent<UILabel>();
 		Loyalty_redHint_ny = mTransform.Find("ToggleObj_pn/Toggle_grd/Toggle_LoyaltyProps_tog/Loyalty_redHint_ny").GetComponent<NotifyP>();
@@ -648,7 +654,7 @@ public class RecoveryUIPanel : UI.PanelBase {
 		Obj_ArmsBookDeItem_go = null;
 		Button_ArmsBookDe_btn = null;
 		Button_ArmsBookAddAuto_btn = null;
-		AddAuto_LoyaltyPropsredHint_ny = null;
+		AddAuto_ArmsBookredHint_ny = null;
 		Obj_ArmsBookRe_go = null;
 		Button_ArmsBookRe_btn = null;
 		ArmsBookRe_icon_go = null;
@@ -681,7 +687,7 @@ public class RecoveryUIPanel : UI.PanelBase {
 		Toggle_Hallows_tog = null;
 		Label_Hallows_txt = null;
 		Toggle_Beauty_tog = null;
-		Label_Hallows_txt = null;
+		Label_Beauty_txt = null;
 		Toggle_LoyaltyProps_tog = null;
 		Label_LoyaltyProps_txt = null;
 		Loyalty_redHint_ny = null;
