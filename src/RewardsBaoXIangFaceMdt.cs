@@ -178,12 +178,12 @@ public class RewardsBaoXiangFaceMdt : UI.MediatorBase<RewardsBaoXiangFaceView>
         }
 
         #region 新修改
-        isShowHero = false;
         OnCloseClearLayoutData();
-        if (rewardsBoxUnit != null)
+        if (!isShowHero && rewardsBoxUnit != null)
         { 
             rewardsBoxUnit.Reset();
         }
+        isShowHero = false;
         #endregion
     }
 
@@ -238,6 +238,7 @@ public class RewardsBaoXiangFaceMdt : UI.MediatorBase<RewardsBaoXiangFaceView>
         if (showIndex >= rewardItemList.Count || showIndex == MAX_SHOW_PROP_NUM)
         {
             view.Ensure_go.SetActive(true);
+            OnPropEndSetUILayout();
             return;
         }
 

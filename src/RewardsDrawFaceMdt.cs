@@ -120,6 +120,15 @@ public class RewardsDrawFaceMdt : UI.MediatorBase<RewardsDrawFaceView>, IZUpdate
             // With no rewards nothing will be revealed, so confirm is available immediately.
             view.Ensure_go.SetActive(rewardDataList.Count == 0);
         }
+        // When every item has already been revealed, the extra buttons are shown right away.
+        if (showIndex > rewardItemList.Count - 1)
+        {
+            view.LayoutBtnList_grd.gameObject.SetActive(rewardsBoxUnit.btnNum > 0);
+            view.Button_One_go.SetActive(rewardsBoxUnit.btnNum > 0);
+            view.Button_Two_go.SetActive(rewardsBoxUnit.btnNum > 1);
+            view.Button_Three_go.SetActive(rewardsBoxUnit.btnNum > 2);
+            view.LayoutBtnList_grd.enabled = true;
+        }
         AllUpdate.AddUpdate(this);
     }
 
@@ -135,12 +144,12 @@ public class RewardsDrawFaceMdt : UI.MediatorBase<RewardsDrawFaceView>, IZUpdate
         }
 
         #region 新修改
-        isShowHero = false;
         AllUpdate.RemoveUpdate(this);
-        if (rewardsBoxUnit != null)
+        if (!isShowHero && rewardsBoxUnit != null)
         {
             rewardsBoxUnit.Reset();
         }
+        isShowHero = false;
         #endregion
     }
 
