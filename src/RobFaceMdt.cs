@@ -556,6 +556,10 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
         {
             return;
         }
+        if (exchangeCfg == null)
+        {
+            return;
+        }
         // Bulk compose is capped at 500. It is then lowered to the smallest owned count among the
         // required fragments. For example, owning 7, 3 and 12 gives 3.
         composeNum = 500;
