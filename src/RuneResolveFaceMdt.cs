@@ -292,9 +292,13 @@ public class RuneResolveFaceMdt : UI.MediatorBase<RuneResolveFaceview>
             var itemCfg = CfgMgr.Instance.GetTotemArmoryCfg(itemList[i].id);
             if (itemCfg.armoryquality == QualityLv)
             {
-                // This adds the list's own Rune_Item objects with their full num, not copies, so
+                // This adds copies of the list's Rune_Item objects with their full num, so
                 // every rune of this quality is picked.
-                choiceList.Add(itemList[i]);
+                Rune_Item rune = new Rune_Item();
+                rune.id = itemList[i].id;
+                rune.level = itemList[i].level;
+                rune.num = itemList[i].num;
+                choiceList.Add(rune);
                 choiceNum += itemList[i].num;
                 proGetNum += itemList[i].num * itemCfg.resolve_itemnum;
             }
