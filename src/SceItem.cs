@@ -66,8 +66,7 @@ public class SceItem : UI.ItemBase
 
     public void InitData(UInt32 id)
     {
-        // Skips setup when the same stage is given again, because Init_big appends stars and would
-        // otherwise add duplicates.
+        // Skips setup when the same stage is given again.
         if (checkPoint != null && checkPoint.id == id) return;
 
         this.ID = id;
@@ -97,8 +96,8 @@ public class SceItem : UI.ItemBase
     //大
     private void Init_big()
     {
-        // Appends without clearing, so calling InitData for a different big stage grows _starList
-        // past three.
+        // Clears before appending, so _starList always holds the three stars of this marker.
+        _starList.Clear();
         _starList.Add(_big_sce.transform.Find("Sprite_star1").gameObject);
         _starList.Add(_big_sce.transform.Find("Sprite_star2").gameObject);
         _starList.Add(_big_sce.transform.Find("Sprite_star3").gameObject);
@@ -133,6 +132,11 @@ public class SceItem : UI.ItemBase
 
     public void Hide()
     {
+        if (null != chaceAo)
+        {
+            chaceAo.ClearOnLoad();
+            chaceAo = null;
+        }
         this.checkPoint = null;
         this.ID = 0;
 
