@@ -77,6 +77,7 @@ public class ShiLiGongGaoXiuGaiFaceMdt : MediatorBase<ShiLiGongGaoXiuGaiFaceView
     
     public override void OnOpen()
     {
+        gongGao = "";
         switch (type)
         {
             case 1:
