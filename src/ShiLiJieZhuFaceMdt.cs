@@ -85,7 +85,6 @@ public class ShiLiJieZhuFaceMdt : MediatorBase<ShiLiJieZhuFaceView>, IZUpdate
         ZEventCenter.AddEventListener("EV_SHILI_CHENGYUAN", new EventFunc<ZEvent>(this.upDataChengYuan));
         ZEventCenter.AddEventListener("EV_SHILI_CHENGYUANGONGGAO", new EventFunc<ZEvent>(this.SetGongGao));
         ZEventCenter.AddEventListener("EV_SHILI_GETAWARD", new EventFunc<ZEvent>(this.OnGetAward));
-        ZEventCenter.AddEventListener("EV_SHILI_GETAWARD", new EventFunc<ZEvent>(this.OnGetAward));
         // _data is assigned here, not in OnInit, so every click handler depends on OnOpen having
         // run first.
         this._data = ALDAREX.GameDataMgr.shiLiData;
