@@ -205,6 +205,11 @@ public class ShopBuyFaceMdt : MediatorBase<ShopBuyFaceView>, IZUpdate
         {
             goodVipCfg = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgByLevelAndGoodId((int)ALDAREX.GameDataMgr.playerData.VipLevel, (int)info.goodID);
         }
+        else
+        {
+            goodVipCfg = null;
+            当前购买次数 = 0;
+        }
 
         // A negative leftTimes keeps the purchase count at 0. Otherwise the count already bought
         // is the VIP allowance minus what is left. Example: goods_time 10, leftTimes 7 gives
@@ -234,7 +239,7 @@ public class ShopBuyFaceMdt : MediatorBase<ShopBuyFaceView>, IZUpdate
                 // maxNum comes from currency alone.
                 if (info.leftTimes == -1)
                 {
-                    maxNum = GetMaxCount(info.config.costItemID_1, 商品1的价格);
+                    maxNum = 商品1的价格 <= 0 ? int.MaxValue : GetMaxCount(info.config.costItemID_1, 商品1的价格);
                 }
                 else
                 {
@@ -252,7 +257,7 @@ public class ShopBuyFaceMdt : MediatorBase<ShopBuyFaceView>, IZUpdate
             {
                 if (info.leftTimes == -1)
                 {
-                    maxNum = Mathf.Min(GetMaxCount(info.config.costItemID_1, 商品1的价格), GetMaxCount(info.config.costItemID_2, 商品2的价格));
+                    maxNum = Mathf.Min(商品1的价格 <= 0 ? int.MaxValue : GetMaxCount(info.config.costItemID_1, 商品1的价格), 商品2的价格 <= 0 ? int.MaxValue : GetMaxCount(info.config.costItemID_2, 商品2的价格));
                 }
                 else
                 {
