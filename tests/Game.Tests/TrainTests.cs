@@ -27,6 +27,10 @@ public class TrainTests
             Assert.Equal(8, ALDAREX.GameDataMgr.achievementData.taskList.Count);
             // The level block shows on the first open, before any claim.
             Assert.Equal("230/250", Label("AchievementFace(Clone)/Obj_Down/ProgressBarBG/ProgressBar_txt"));
+            // The preview shows the rewards of the next level (5), not of the one after it.
+            string reward = "AchievementFace(Clone)/Obj_Down/UpLvReward/UpLvIcon01_go";
+            Assert.True(FramesUntil(() => Find(reward).transform.childCount > 0));
+            Assert.Equal("5000", Label(reward + "/UI_Icon_goods(Clone)/LabelNum"));
 
             // The reward raises the points to the next level; the level-up then shows it.
             Click("AchievementFace(Clone)/OneKeyReward_sp");
