@@ -22,6 +22,7 @@ show """ + Equip + @"""
 click """ + Equip + @"/Icon/UI_Icon_equip(Clone)/Sprite_icon""
 wait 1
 show ""UI Root/EquipInfoFace(Clone)/Obj_leftInfo/Label_name_txt""
+show ""UI Root/EquipInfoFace(Clone)/Obj_rightInfo/Panel_info_pn/Obj_taozhuang_go/Label_tz_tile_txt""
 click ""UI Root/EquipInfoFace(Clone)/Button/Button_streng_btn""
 wait 1
 " + Level + @"click ""UI Root/EquipStrengthenFace(Clone)/Obj_rightInfo/Obj_strengthen_go/Button_one_btn""
@@ -29,7 +30,7 @@ wait 1
 " + Level + Coins);
         AssertShown(run, "Label_Name label=\"[5AFF00]Sword[-]\"", "Label_level label=\"Lv12\"", "Label_attribute_value label=\"120\\n\"",
             "Label_name_txt label=\"[5AFF00]Sword[-]\"", "Label_strengLevel_txt label=\"12/60\"", "Label_strengLevel_txt label=\"13/60\"",
-            "CoinsLabel_txt label=\"48800\"");
+            "CoinsLabel_txt label=\"48800\"", "Label_tz_tile_txt label=\"[31FD00]2 pieces of the set[-]");
     }
 
     [Fact]

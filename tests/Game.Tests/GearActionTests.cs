@@ -99,6 +99,21 @@ public class GearActionGodWeaponTests
     }
 }
 
+// Blade's god weapon (10303) with a special gem (level 3) in its sixth place, the last of its tab: the gem
+// master level counts it with the two gems of level 1.
+public class GearActionGodGemMasterTests
+{
+    [Fact]
+    public void TheGemMasterLevelCountsTheGemOfTheLastPlace()
+    {
+        const string God = "\"UI Root/GodEquipFace(Clone)/";
+        Played run = Play(Gear.Team + "click \"UI Root/TeamFace(Clone)/Obj_heroInfo_go/GodEquip_go/GodEquip_sp\"\nwait 1\n"
+            + "click " + God + "Grid_tag_grd/Button_togItem_go[5]\"\nwait 1\nshow " + God + "Obj_Mosaic_go/Obj_leftInfo/GemMasterLv_txt\"\n",
+            Heroes.Replace("10303", "{\"posID\":2,\"gemID\":3290201}", "{\"posID\":2,\"gemID\":3290201},{\"posID\":6,\"gemID\":3290501}"));
+        AssertShown(run, "GemMasterLv_txt label=\"Gem master Lv5\"");
+    }
+}
+
 // Sage's Dragon sword (item level 4, three awakenings) at +19: its info lists the awakenings, the first lit;
 // its strengthen to +20 floats the second, which the info then shows lit.
 public class GearActionAwakenTests
