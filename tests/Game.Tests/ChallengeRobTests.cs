@@ -42,11 +42,12 @@ public class KruunuTests
     [Fact]
     public void TheNextFloorFightsToTheWinScreenAndAResetIsFree()
     {
-        // 12001.json: floor 1 cleared with two stars; the fight's reply (12013.json) gives 2000 copper and 30 exploits.
+        // 12001.json: floor 1 cleared with two stars; the fight's reply (12013.json) gives 2000 copper and 30 exploits
+        // with a crit, whose badge shows.
         Social.Shows(Challenge.Open + "[4]/Kruunu\"\nwait 2\nshow \"UI Root/KruunuFace(Clone)\"\n"
             + "click \"UI Root/KruunuFace(Clone)/Level2_go\"\nwait 1\nshow \"UI Root/KruunnuInfo(Clone)/Data/Simple_sp\"\n"
             + "click \"UI Root/KruunnuInfo(Clone)/Data/Simple_sp/SimpleBtn_sp\"\nwait 25\nshow \"UI Root/KruunuWinFace(Clone)/Obj_GradeStar_go\"\n",
             "HightStar_txt label=\"Best stars: 5\"", "lable2_txt label=\"Floor 2\"", "ResetBtntxt_txt label=\"Free resets: 1\"",
-            "Simplepower_txt label=\"3000\"", "pingfenuieff3_go", "exploit_txt label=\"30\"", "gold_txt label=\"2000\"");
+            "Simplepower_txt label=\"3000\"", "pingfenuieff3_go", "exploit_txt label=\"30\"", "gold_txt label=\"2000\"", "BaoJi_sp sprite=\"baoji\"");
     }
 }
