@@ -49,4 +49,18 @@ show ""UI Root/CreateRoleFace(Clone)""
             Assert.NotNull(Find("LoginFace(Clone)/login_go/login_sp"));
         });
     }
+
+    [Fact]
+    public void AnAccountWhosePasswordHoldsASemicolonIsReadBackAtTheNextStart()
+    {
+        WithLoginScreen(() =>
+        {
+            Find("LoginFace(Clone)/login_go/userName/userName_txt").GetComponent<UIInput>().value = "tester1";
+            Find("LoginFace(Clone)/login_go/password/password_txt").GetComponent<UIInput>().value = "secret;123";
+            Click("LoginFace(Clone)/login_go/login_sp");
+            Assert.True(FramesUntil(() => Label("LoginFace(Clone)/Button_selete_area_btn/Label_area_txt") == "S1"));
+            // A start reads the kept accounts when it makes the login data.
+            Assert.Equal("secret;123", new LoginData()._accounList.Find(a => a.username == "tester1").password);
+        });
+    }
 }
