@@ -11,6 +11,8 @@ public  class MsgRequestManage
     /// 当前的请求数量
     /// </summary>
     private int msgCurNum;
+    //MSG_REQUEST_END has been dispatched
+    private bool isEnd;
 
     //最大请求数量
     private const int MAXNUM = 15;
@@ -96,6 +98,7 @@ public  class MsgRequestManage
         // Listening starts before the first batch is sent so that a reply raised synchronously
         // during SendRequest is not missed.
         msgCurNum = 0;
+        isEnd = false;
         ZEventCenter.AddEventListener("MSG_REQUEST_END_UNIT", RequestCallback);
         RequestNext();
         // MSG_REQUEST_START is dispatched after the first batch has gone out, not before. If every
@@ -124,9 +127,9 @@ public  class MsgRequestManage
             }
         }
         // False only after the whole list was walked with fewer than MAXNUM unfinished units, for
-        // example 40 registered and 32 finished leaves 8 sent and returns false. The caller reads
-        // this as "all done" and fires MSG_REQUEST_END, even though those last units were just
-        // sent.
+        // example 40 registered and 32 finished leaves 8 sent and returns false. The caller fires
+        // MSG_REQUEST_END on the first false, and keeps listening while msgCurNum units still
+        // await replies.
         return false;
     }
 
@@ -148,10 +151,16 @@ public  class MsgRequestManage
         // delegates may need several callbacks before that happens.
         if (msgDic[protoId].IsLifeEnd) {
             if (!RequestNext()) {
-                // The listener is removed before MSG_REQUEST_END is dispatched, so handlers of the
-                // end event that raise MSG_REQUEST_END_UNIT again do not re-enter this method.
-                ZEventCenter.RemoveEventListener("MSG_REQUEST_END_UNIT", RequestCallback);
-                ZEventCenter.DispatchEvent(new ZEvent("MSG_REQUEST_END"));
+                // The listener stays while units still await replies, so a unit with several
+                // delegates sends the rest; isEnd is set before MSG_REQUEST_END is dispatched, so
+                // the end event is raised once.
+                if (msgCurNum == 0) {
+                    ZEventCenter.RemoveEventListener("MSG_REQUEST_END_UNIT", RequestCallback);
+                }
+                if (!isEnd) {
+                    isEnd = true;
+                    ZEventCenter.DispatchEvent(new ZEvent("MSG_REQUEST_END"));
+                }
             }
         }
     }
