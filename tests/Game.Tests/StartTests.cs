@@ -39,6 +39,16 @@ show ""UI Root/CreateRoleFace(Clone)""
     }
 
     [Fact]
+    public void TheStartsRequestsOfSeveralStepsGoOnAfterTheMainScreenOpens()
+    {
+        // Units that end after the queue raised its end still send their next steps: the fourth
+        // activity type of 12895 and the second rank of 16371.
+        Played run = Play("wait 3\n");
+        Assert.Contains("request 12895 {\"activityID\":619,\"type\":4}", run.Server);
+        Assert.Contains("request 16371 {\"activityID\":306}", run.Server);
+    }
+
+    [Fact]
     public void AnEmptyAccountIsRefusedAndTheLoginFormStays()
     {
         WithLoginScreen(() =>
