@@ -80,6 +80,22 @@ public class CrossBossBattleTests
         AssertShown(run, "monsterName_txt label=\"Demon King[-]\"", "playerIntgerNum_txt label=\"Points 130\"",
             "otherName_txt label=\"Otter\"", "score_txt label=\"Points +20\"");
     }
+
+    [Fact]
+    public void ThePlayersAreListedByRankWhateverTheOrderTheyCameIn()
+    {
+        // 16309.json with the ranks of Falcon and Otter swapped: Otter comes last but ranks first.
+        Played run = Play("click " + Social.Main + "Obj_right_top1_go/Button_crossboss_go\"\nwait 6\n"
+            + "click \"UI Root/CrossBossReadyFace(Clone)/CommonUI/Button_Att_go\"\nwait 2\n"
+            + "show \"UI Root/CrossBossMainFace(Clone)/MainUI_go/MainPlayer_pn/PlayerInfoList_go\"\n",
+            replies =>
+            {
+                File.WriteAllText(Path.Combine(replies, "16301.json"), File.ReadAllText(Path.Combine(replies, "16301.json")).Replace("1794694640", "1794694405"));
+                File.WriteAllText(Path.Combine(replies, "16309.json"), File.ReadAllText(Path.Combine(replies, "16309.json"))
+                    .Replace("\"rank\":1", "\"rank\":0").Replace("\"rank\":3", "\"rank\":1").Replace("\"rank\":0", "\"rank\":3"));
+            });
+        AssertShown(run, "ItemRank_txt label=\"2\"\n        RoleName_txt label=\"Tester\"", "ItemRank_txt label=\"3\"\n        RoleName_txt label=\"Falcon\"");
+    }
 }
 
 public class CityWarRobBuyTests
