@@ -62,6 +62,16 @@ public class TimedActionTests
     }
 
     [Fact]
+    public void TheTenCheapPacksAreBoughtWithTheGoldOfTheirShownPrice()
+    {
+        // 95 gold: the ten packs' price (all_config 1321) is 90, ten single prices (1320) would be 100.
+        Played run = Play(Row + "Button_NewHolidayPack_go\"\nwait 2\nclick \"UI Root/OpenNewHolidayPackFace(Clone)/Sprite_CheapPack_sp\"\nwait 1\n"
+            + "click \"UI Root/OpenCheapPackFace(Clone)/Sprite_OpenTen_sp\"\nwait 2\n" + Rewards,
+            replies => File.WriteAllText(Path.Combine(replies, "10001.json"), File.ReadAllText(Path.Combine(replies, "10001.json")).Replace("\"gold\":420", "\"gold\":95")));
+        AssertShown(run, "Label_num label=\"10\"\n    Label_name label=\"[FFFFFF]Silver star stone[-]\"");
+    }
+
+    [Fact]
     public void TheCarnivalsSaleAndGoalAndTheCheckInsMakeUpAndClaimShowTheirReplies()
     {
         // The carnival's second day sells a recruit token (CarnivalGoods, 12707), and with its end
