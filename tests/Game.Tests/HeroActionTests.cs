@@ -39,6 +39,8 @@ public class HeroActionInfoTests
             + "click " + artifice + "Button_add_go\"\nclick " + artifice + "Button_artifice_go\"\nwait 0.5\nshow \"UI Root/FloatText\"\nwait 2\n"
             + "show " + artifice + "Label_lv_txt\"\n");
         AssertShown(run, "FloatText label=\"Not enough materials\"", "Label_name02_txt label=\"[FC1FFF]Blade+1[-]\"",
+            // The old icon shows Blade's quality before the evolve, as its label does.
+            "Label_name01_txt label=\"[FC1FFF]Blade[-]\"\n      UI_Icon_hero(Clone)\n        Sprite_icon\n        Sprite_quitly sprite=\"tubiaopinzhi_zise\"",
             "Obj_att_key_list0 label=\"Attack:\"", "Obj_att_beforValue_list0 label=\"210\"", "Obj_att_backValue_list0 label=\"230\"", "Obj_att_backValue_list1 label=\"2800\"",
             "Label_jinhua_tip_txt label=\"[FF0000]Opens at hero level 40[-]\"", "Label_skillnum_txt label=\"Skill points: 9 (next in",
             "content_txt label=\"Level the skill up to Lv30 for 2800 copper?\"", "Label_skillnum_txt label=\"Skill points: 0 (next in",
