@@ -109,4 +109,17 @@ public class ShopActionGetwayTests
             "Label_des label=\"Buy in the pet shop\"", "Label_name_txt label=\"[FFFFFF]Wolf shard[-]\"", "Label_num_txt label=\"8/20\"",
             "title_txt label=\"Pet shop\"");
     }
+
+    // The tiger's shards have no source: its look screen, opened after the wolf's, lists none of the wolf's.
+    [Fact]
+    public void TheTigersShardsAfterTheWolfsListNoneOfTheWolfsWays()
+    {
+        const string pets = "\"UI Root/PetsFace(Clone)/Panel_chipList_pn/Wrap_chipList_warp/PetIChiptem_go(Clone)[";
+        const string look = "\"UI Root/PetLookInfoFace(Clone)/Panel_close_pn/Button_";
+        Played run = Play(Heroes.Train + "Button_pet_go\"\nwait 2\nclick \"UI Root/PetsFace(Clone)/GridTag/Button_chip_go\"\nwait 1\n"
+            + "click " + pets + "2]/Obj_offse/SpriteBG\"\nwait 1\nclick " + look + "getWay_go\"\nwait 1\nclick " + look + "close_go\"\nwait 1\n"
+            + "click " + pets + "1]/Obj_offse/SpriteBG\"\nwait 1\nclick " + look + "getWay_go\"\nwait 1\nshow \"UI Root/PetLookInfoFace(Clone)/Obj_Right_go\"\n");
+        AssertShown(run, "Grid_getWayList_grd");
+        Assert.DoesNotContain("GetwayItem", run.Output);
+    }
 }
