@@ -290,6 +290,9 @@ public class EmbattleAttrInfoFaceMdt : MediatorBase<EmbattleAttrInfoFaceView>, I
         {
             view.EmbattleName_txt.text = embattleNodeCfg.name;
             view.EmbattleIcon_sp.spriteName = embattleNodeCfg.icon;
+            // A missing node counts as level 0, in the level label and in the attribute and cost
+            // sections below.
+            int nodeLevel = (embattleNode == null ? 0 : embattleNode.nodeLevel);
 
             if (isLock)
             {
@@ -317,17 +320,13 @@ public class EmbattleAttrInfoFaceMdt : MediatorBase<EmbattleAttrInfoFaceView>, I
             {
                 JSUtil.SetNotHui(view.EmbattleIcon_sp);
                 view.LevelLable_txt.text = JSUtil.FormatUIString(142);//等级
-                // A missing node displays level 0 here, as in the attribute and cost sections
-                // below.
-                int nLevel = (embattleNode == null ? 0 : embattleNode.nodeLevel);
-                view.Level_txt.text = JSUtil.FormatUIString("{0}/{1}", nLevel, embattleNodeCfg.addtimes);
+                view.Level_txt.text = JSUtil.FormatUIString("{0}/{1}", nodeLevel, embattleNodeCfg.addtimes);
                 view.CostLable_go.SetActive(true);
 
                 view.LockContext_txt.text = "";
             }
 
             view.AttrName_txt.text = JSUtil.FormatUIString(140, JSUtil.FormatUIString(710 + curEmbattleCfg.countrytype));
-            int nodeLevel = (embattleNode == null ? 0 : embattleNode.nodeLevel);
 
             // function_type -1 means a flat value that grows each level; any other value is a
             // percentage from addprop.

@@ -38,10 +38,10 @@ public class GrabInterServiceRewardItem : UI.ItemBase
     {
         base.SetData(datas);
         cfg = (JSCCrossdigBonusCfg)datas[0];
-        mTransform.Find("Icons/Icon1").gameObject.SetActive(cfg.reward1_id > 0);
-        mTransform.Find("Icons/Icon2").gameObject.SetActive(cfg.reward2_id > 0);
-        mTransform.Find("Icons/Icon3").gameObject.SetActive(cfg.reward3_id > 0);
-        mTransform.Find("Icons/Icon4").gameObject.SetActive(cfg.reward4_id > 0);
+        icons[0].gameObject.SetActive(cfg.reward1_id > 0);
+        icons[1].gameObject.SetActive(cfg.reward2_id > 0);
+        icons[2].gameObject.SetActive(cfg.reward3_id > 0);
+        icons[3].gameObject.SetActive(cfg.reward4_id > 0);
         if (cfg.reward1_id > 0)
         {
             icons[0].SetIconType(() => {

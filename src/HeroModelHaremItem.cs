@@ -85,7 +85,7 @@ public class HeroModelHaremItem : ItemBase
       }
       isCanCreat = true;
       loadingName = resName;
-      aoLoad = AssetMgr.LoadAssetAsync(EString.EFormat("CombatUnit/{0}.prefab", ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)unit.modelID).ResourcesName), (ao2) =>
+      aoLoad = AssetMgr.LoadAssetAsync(EString.EFormat("CombatUnit/{0}.prefab", resName), (ao2) =>
        {
          // All child objects move to the UI layer so the UI camera renders the model.
          GameObject bundleobj = GameObject_Instantiate.Instantiate<GameObject>((GameObject)ao2.GetAsset());

@@ -165,16 +165,12 @@ public class PlayerHeadData
     //更新头像数据
     public void UpdateData(int id, int state)
     {
-        // Known IDs only get their state changed; an unknown ID triggers a full rebuild from
+        // Known IDs only get their state changed; an unknown ID first triggers a full rebuild from
         // config.
-        if (_headDic.ContainsKey(id))
-            _headDic[id].state = state;
-        else if (_headFrameDic.ContainsKey(id))
-            _headFrameDic[id].state = state;
-        else
+        if (!_headDic.ContainsKey(id) && !_headFrameDic.ContainsKey(id))
         {
-            // This branch skips IDs already present and applies the new state after the rebuild;
-            // every type other than 1 is placed among the frames.
+            // The rebuild skips IDs already present; every type other than 1 is placed among the
+            // frames.
             var enumerator = CfgMgr.Instance.GetProfilePictureCfgDic().GetEnumerator();
             while (enumerator.MoveNext())
             {
@@ -226,11 +222,11 @@ public class PlayerHeadData
                 }
             }
             enumerator.Dispose();
-            if (_headDic.ContainsKey(id))
-                _headDic[id].state = state;
-            else if (_headFrameDic.ContainsKey(id))
-                _headFrameDic[id].state = state;
         }
+        if (_headDic.ContainsKey(id))
+            _headDic[id].state = state;
+        else if (_headFrameDic.ContainsKey(id))
+            _headFrameDic[id].state = state;
     }
 
     //获取头像数据

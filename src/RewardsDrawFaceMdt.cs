@@ -123,11 +123,7 @@ public class RewardsDrawFaceMdt : UI.MediatorBase<RewardsDrawFaceView>, IZUpdate
         // When every item has already been revealed, the extra buttons are shown right away.
         if (showIndex > rewardItemList.Count - 1)
         {
-            view.LayoutBtnList_grd.gameObject.SetActive(rewardsBoxUnit.btnNum > 0);
-            view.Button_One_go.SetActive(rewardsBoxUnit.btnNum > 0);
-            view.Button_Two_go.SetActive(rewardsBoxUnit.btnNum > 1);
-            view.Button_Three_go.SetActive(rewardsBoxUnit.btnNum > 2);
-            view.LayoutBtnList_grd.enabled = true;
+            ShowExtraButtons();
         }
         AllUpdate.AddUpdate(this);
     }
@@ -255,13 +251,21 @@ public class RewardsDrawFaceMdt : UI.MediatorBase<RewardsDrawFaceView>, IZUpdate
                 view.Ensure_go.SetActive(true);
 
                 #region 新增按钮
-                view.LayoutBtnList_grd.gameObject.SetActive(rewardsBoxUnit.btnNum > 0);
-                view.Button_One_go.SetActive(rewardsBoxUnit.btnNum > 0);
-                view.Button_Two_go.SetActive(rewardsBoxUnit.btnNum > 1);
-                view.Button_Three_go.SetActive(rewardsBoxUnit.btnNum > 2);
-                view.LayoutBtnList_grd.enabled = true;
+                ShowExtraButtons();
                 #endregion
             }
         }
+    }
+
+    /// <summary>
+    /// Shows the optional extra buttons, as many as the reward box names.
+    /// </summary>
+    private void ShowExtraButtons()
+    {
+        view.LayoutBtnList_grd.gameObject.SetActive(rewardsBoxUnit.btnNum > 0);
+        view.Button_One_go.SetActive(rewardsBoxUnit.btnNum > 0);
+        view.Button_Two_go.SetActive(rewardsBoxUnit.btnNum > 1);
+        view.Button_Three_go.SetActive(rewardsBoxUnit.btnNum > 2);
+        view.LayoutBtnList_grd.enabled = true;
     }
 }
