@@ -154,6 +154,7 @@ public class StarQuestData
     public void Reset()
     {
         nowStarPoint = 1;
+        activityID = 0;
 
         // rankInfo becomes null here, not the empty array from the constructor, so readers must
         // handle both.
