@@ -111,6 +111,9 @@ public class SuperItem : ItemBase, IZUpdate
         // Friend-mode NPC units use the NPC icon style, as regular NPCs do.
         if (entity.unitType == EntityEnum.UnitType.Npc || (ALDAREX.LevelMgr.functionType == (int)FunctionType.FriendBoss && entity.unitType == EntityEnum.UnitType.FriendsNpc))
         {
+            // A portrait that showed the other kind of unit reloads its icon.
+            if (m_Icon.CurrentIconType != IconType.Icon_npc)
+                m_Icon.Clear();
             m_Icon.UpdateIconType(IconType.Icon_npc);
             m_Icon.SetIconType(()=> {
                 m_Icon.NpcIcon.Initialize((uint)entityData.id);
@@ -124,6 +127,9 @@ public class SuperItem : ItemBase, IZUpdate
         {
             // The buff setup below runs inside the icon callback, so buffs are added only once the
             // hero icon is ready.
+            if (m_Icon.CurrentIconType != IconType.Icon_hero)
+                m_Icon.Clear();
+            m_Icon.UpdateIconType(IconType.Icon_hero);
             m_Icon.SetIconType(() =>
             {
                 m_Icon.HeroIcon.InitializeLocal((uint)entityData.id);
@@ -238,7 +244,7 @@ public class SuperItem : ItemBase, IZUpdate
     {
         if (isShow == false)
         {
-            if (null != entityData && entityData.unitType == EntityEnum.UnitType.Npc)
+            if (null != entityData && (entityData.unitType == EntityEnum.UnitType.Npc || (ALDAREX.LevelMgr.functionType == (int)FunctionType.FriendBoss && entityData.unitType == EntityEnum.UnitType.FriendsNpc)))
             {
                 m_Icon.NpcIcon.SetHui(true);
             }
@@ -256,7 +262,7 @@ public class SuperItem : ItemBase, IZUpdate
         }
         else
         {
-            if (entityData != null && entityData.unitType == EntityEnum.UnitType.Npc)
+            if (entityData != null && (entityData.unitType == EntityEnum.UnitType.Npc || (ALDAREX.LevelMgr.functionType == (int)FunctionType.FriendBoss && entityData.unitType == EntityEnum.UnitType.FriendsNpc)))
             {
                 m_Icon.NpcIcon.SetHui(false);
             }
