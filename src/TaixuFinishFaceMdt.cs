@@ -201,11 +201,11 @@ public class TaixuFinishFaceMdt : UI.MediatorBase<TaixuFinishUIPanel>
                 // the loop variable.
                 iconItem.SetIconType(i, delegate (int ii) {
                     // The icon starts at scale zero so that the scale tween grows it in.
-                    iconList[ii].GoodsIcon.mTransform.localScale = Vector3.zero;
-                    iconList[ii].GoodsIcon.Initialize(ALDAREX.LevelMgr.resFinishData.itemList[ii].id);
-                    iconList[ii].GoodsIcon.SetGoodNum(ALDAREX.LevelMgr.resFinishData.itemList[ii].num);
+                    iconItem.GoodsIcon.mTransform.localScale = Vector3.zero;
+                    iconItem.GoodsIcon.Initialize(ALDAREX.LevelMgr.resFinishData.itemList[ii].id);
+                    iconItem.GoodsIcon.SetGoodNum(ALDAREX.LevelMgr.resFinishData.itemList[ii].num);
 
-                    AddTweenAnimation(iconList[ii].GoodsIcon.mTransform.gameObject);
+                    AddTweenAnimation(iconItem.GoodsIcon.mTransform.gameObject);
 
                 });
             }
