@@ -213,6 +213,8 @@ public class TaskItem : UI.ItemBase
             Button_GoWay_Btn.gameObject.SetActive(true);
             Label_count_txt.gameObject.SetActive(true);
             Label_state_txt.text = EString.EFormat("{0}", JSUtil.FormatUIString(2104));//未完成
+            Button_GoWay_Btn.enabled = true;
+            Button_GoWay_Btn.SetState(UIButtonColor.State.Normal, true);
         }
 
         //成就任务 玩家等级
