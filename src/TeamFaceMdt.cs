@@ -1296,9 +1296,12 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		{
 			view.Panel_heroList_pn.GetComponent<UIScrollView>().ResetPosition();
 		}
-		// Always selects an icon: the remembered hero if one was found, else the first slot.
+		// Selects an icon when any exists: the remembered hero if one was found, else the first slot.
 		// OnHeroButtonClick returns early for locked slots, whose SlotState is below 0.
-		OnHeroButtonClick((null == gameObject) ? gameObject2 : gameObject);
+		if (null != gameObject2)
+		{
+			OnHeroButtonClick((null == gameObject) ? gameObject2 : gameObject);
+		}
 		if (isCross5V5)
 		{
 			view.Sprite_fight_ditu_sp.height = 1000;
