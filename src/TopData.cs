@@ -24,6 +24,7 @@ public class TopData
         this.CheckPointData = null;
         this.unionData = null;
         this.provingGroundData = null;
+        this.grabUnionData = null;
         this.crossBossUnionData = null;
         this.crossBossPersionData = null;
         this.PeakTrialData = null;
