@@ -454,8 +454,8 @@ public class TopInfoFaceMdt : MediatorBase<TopInfoFaceView> {
         view.RankLable_txt.text = JSUtil.FormatUIString(100);
         view.RankContext_txt.text = string.Empty;
         // A rank of 0 or below shows a text label in a smaller font (30 instead of 40).
-        view.Ranking_txt.text = dataObj!=null && dataObj.rank <= 0  ? JSUtil.FormatUIString(145) : dataObj.rank.ToString();
-        view.Ranking_txt.fontSize = dataObj != null && dataObj.rank <= 0 ? 30 : 40;
+        view.Ranking_txt.text = dataObj == null || dataObj.rank <= 0  ? JSUtil.FormatUIString(145) : dataObj.rank.ToString();
+        view.Ranking_txt.fontSize = dataObj == null || dataObj.rank <= 0 ? 30 : 40;
         // Each ranking selects its grid, scroll view and panel. Union and Grab share the same
         // union grid.
         switch ((TopType) topBelongId) {
@@ -532,7 +532,8 @@ public class TopInfoFaceMdt : MediatorBase<TopInfoFaceView> {
             case TopType.PeakTrial:
                 ShowPnl(view.GridPeakTrial_go);
                 view.TitleName_txt.text = JSUtil.FormatUIString(600116);
-                view.RankContext_txt.text = JSUtil.GetGreenTxt(JSUtil.FormatUIString(50177, dataObj.power));
+                if (dataObj != null)
+                    view.RankContext_txt.text = JSUtil.GetGreenTxt(JSUtil.FormatUIString(50177, dataObj.power));
                 itemGo = view.GridPeakTrials_WC;
                 scrollView = view.GridPeakTrials_SV;
                 uiPan = view.SvPeakTrial_pn;
@@ -540,7 +541,8 @@ public class TopInfoFaceMdt : MediatorBase<TopInfoFaceView> {
             case TopType.ExploreLand:
                 ShowPnl(view.GridExploreLand_go);
                 view.TitleName_txt.text = JSUtil.FormatUIString(600401);
-                view.RankContext_txt.text = JSUtil.GetGreenTxt(JSUtil.FormatUIString(50177, dataObj.power));
+                if (dataObj != null)
+                    view.RankContext_txt.text = JSUtil.GetGreenTxt(JSUtil.FormatUIString(50177, dataObj.power));
                 itemGo = view.GridExploreLands_WC;
                 scrollView = view.GridExploreLands_SV;
                 uiPan = view.SvExploreLand_pn;
