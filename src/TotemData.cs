@@ -291,6 +291,11 @@ public class TotemData
 		// This assumes fewer than 1000 levels per totem.
 		JSCTotemUpgradeCfg nextRuneCfg = CfgMgr.Instance.GetTotemUpgradeCfg(info.id * 1000 + info.level + 1);//key = 1000*id+level
 
+		//当图腾达到最大级别时不再提示
+		if (info.level == cfg.max_level)
+		{
+			return false;
+		}
 		// Every required rune that is worn must meet the next level's totemup_armorylv. A required
 		// rune that is not in m_runeList does not block the upgrade.
 		string[] needRuneIdArr = cfg.armoryid.Split(new char[] { ',' });
@@ -307,11 +312,6 @@ public class TotemData
 		}
 		if (bRuneDj == false)
 			return false;
-		//当图腾达到最大级别时不再提示
-		if (info.level == cfg.max_level)
-		{
-			return false;
-		}
 
 		//以下情况都不能升级
 		if (nextRuneCfg.itemID1 > 0 && nextRuneCfg.itemNum1 > 0
@@ -387,6 +387,11 @@ public class TotemData
 
 		string[] needRuneIdArr = cfg.armoryid.Split(new char[] { ',' });
 		bool bRuneDj = true;//default value = true
+		//当图腾达到最大级别时不再提示
+		if (totem_item.level == cfg.max_level)
+		{
+			return false;
+		}
 		// Every carried rune must reach totemup_armorylv. A totem with no runes passes this check.
 		for (int i = 0; i < totem_item.runeList.Count; i++)
 		{
@@ -397,11 +402,6 @@ public class TotemData
 		}
 		if (bRuneDj == false)
 			return false;
-		//当图腾达到最大级别时不再提示
-		if (totem_item.level == cfg.max_level)
-		{
-			return false;
-		}
 
 		//以下情况都不能升级
 		if (nextRuneCfg.itemID1 > 0 && nextRuneCfg.itemNum1 > 0
