@@ -106,6 +106,7 @@ public class TotemGrowUpFaceMdt : UI.MediatorBase<TotemGrowUpFaceView> {
         view.growUpBtn_txt.depth = view.depth + 1;
 
         AutoBtnState(false);
+        SetButtonState(view.growYp_verify_go.gameObject, true);
         view.UIEffect_success_go.SetActive(false);
 
         // The first draw passes null, which skips the success effect and reads only the stored id.
