@@ -13,13 +13,13 @@ public class SortTotemItem
         {
             var cfg_x = CfgMgr.Instance.GetTotemCfg(x.id);
                                 var cfg_y = CfgMgr.Instance.GetTotemCfg(y.id);
-                                // Equal suits return -1 both ways, so the ordering is not
-                                // consistent and List.Sort may throw or give unstable results.
+                                // Equal suits return 0, so the ordering stays
+                                // consistent for List.Sort.
                                 if (cfg_x.totemsuit > cfg_y.totemsuit)
                                 {
                                     return 1;
                                 }
-            return - 1;
+            return cfg_x.totemsuit < cfg_y.totemsuit ? -1 : 0;
         }
         // Any null makes x sort after y.
         return 1;
@@ -42,7 +42,7 @@ public class SortRuneItem
                                 {
                                     return 1;
                                 }
-            return - 1;
+            return cfg_x.armoryid < cfg_y.armoryid ? -1 : 0;
         }
         return - 1;
     }
