@@ -142,6 +142,7 @@ public class TreasureCostItem : UI.PanelBase,IZUpdate
     {
         Ins_icon_inicon.mTransform.gameObject.SetActive(true);
         ID = id;
+        unit = null;
         if (!string.IsNullOrEmpty(ID))
         {
             if (id.Contains("@"))
