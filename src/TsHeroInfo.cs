@@ -263,23 +263,23 @@ public class TsHeroInfo
                 plusAtt.mag_def -= per;
                 break;
             case "hitrate":
-                // Flat leader stats overwrite the base value instead of subtracting.
-                initAtt.hitrate = val;
+                // Flat leader stats are subtracted from the base value.
+                initAtt.hitrate -= val;
                 break;
             case "dodge":
-                initAtt.dodge = val;
+                initAtt.dodge -= val;
                 break;
             case "destory":
-                initAtt.destroy = val;
+                initAtt.destroy -= val;
                 break;
             case "block":
-                initAtt.block = val;
+                initAtt.block -= val;
                 break;
             case "crit":
-                initAtt.crit = val;
+                initAtt.crit -= val;
                 break;
             case "anticrit":
-                initAtt.anticrit = val;
+                initAtt.anticrit -= val;
                 break;
         }
     }
