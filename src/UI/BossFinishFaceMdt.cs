@@ -58,6 +58,8 @@ namespace UI
 		public override void OnOpen()
 		{
 			view.Texture_hero_fbx.Bind(UIModelDisplayType.Avatar);
+			CEvent.ZEventCenter.RemoveEventListener("FightWinData", this.SetData);
+			CEvent.ZEventCenter.AddEventListener("FightWinData", this.SetData);
 			// The flag is cleared first so a reopen does not ask for the finish check a second
 			// time.
 			if (this.IsReqCheckFinish)
