@@ -90,6 +90,7 @@ namespace UI
 				if (data.IsSign ((int)heroUnit.id))
 				{
 					ZMG.FloatTextMgr.FloatText((FLOAT_TEXT_ID)1,0,JSUtil.FormatUIString(43113));
+					isSelect = !isSelect;
 					return;
 				}
 
