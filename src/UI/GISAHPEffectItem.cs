@@ -23,6 +23,7 @@ namespace UI
         }
         public override void OnDestroy()
         {
+            BehaviourUtil.StopCoroutine(delayID);
             base.OnDestroy();
             hp_go = null;
             hp_txt = null;
