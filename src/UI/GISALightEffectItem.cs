@@ -18,6 +18,7 @@ namespace UI
         public override void OnDestroy()
         {
             base.OnDestroy();
+            BehaviourUtil.StopCoroutine(delayID);
             effect_go = null;
             isFree = true;
         }
