@@ -122,7 +122,7 @@ namespace UI
 
         public void ClosePanel(PanelVO panelVO)
         {
-            if (panelVO.isTop)
+            if (panelVO.isTop && !(panelVO.coexistID != PanelID.None && panelVO.coexistID == curOpeningID))
             {
                 isShowTop = false;
 				curOpeningID = PanelID.None;
