@@ -413,9 +413,9 @@ namespace UI
         /// <param name="key"></param>
         public void ForceDestroy(PanelID key)
         {
-            // noTween is false, so an open panel still plays its close tween; the object is
-            // destroyed when the tween end event arrives.
-            Close(key, 1, true, false);
+            // noTween is true, so an open panel skips its close tween and is closed and
+            // destroyed at once.
+            Close(key, 1, true, true);
             closeList.Remove(key);
             if (registedList.ContainsKey(key))
             {
