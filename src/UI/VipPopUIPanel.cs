@@ -69,6 +69,8 @@ namespace UI
 		public UILabel gift_des2_txt;
 		[HideInInspector]
 		public UILabel double2_txt;
+		[HideInInspector]
+		public UILabel gift2_txt;
 		/// <summary>
 		/// Every path is relative to mTransform, which is read only after base.OnAwake has run. If
 		/// a path is missing, Find returns null and the following GetComponent or .gameObject
@@ -106,9 +108,9 @@ namespace UI
 			Obj_act2_go = mTransform.Find("Obj_act2_go").gameObject;
 			daily1_down_txt = mTransform.Find("Obj_act2_go/daily1_down_txt").GetComponent<UILabel>();
 			daily2_down_txt = mTransform.Find("Obj_act2_go/daily2_down_txt").GetComponent<UILabel>();
-			// gift_txt was already bound under Obj_act1_go above. This second assignment
-			// overwrites it, so the field ends up holding the label under Obj_act2_go.
-			gift_txt = mTransform.Find("Obj_act2_go/gift_txt").GetComponent<UILabel>();
+			// gift_txt is bound under Obj_act1_go above. The label of the same name under
+			// Obj_act2_go is held in its own field, gift2_txt.
+			gift2_txt = mTransform.Find("Obj_act2_go/gift_txt").GetComponent<UILabel>();
 			allgift_txt = mTransform.Find("Obj_act2_go/allgift_txt").GetComponent<UILabel>();
 			sell_price2_txt = mTransform.Find("Obj_act2_go/sell_price2_txt").GetComponent<UILabel>();
 			Btn_use2_go = mTransform.Find("Obj_act2_go/Btn_use2_go").gameObject;
@@ -148,7 +150,7 @@ namespace UI
 			Obj_act2_go = null;
 			daily1_down_txt = null;
 			daily2_down_txt = null;
-			gift_txt = null;
+			gift2_txt = null;
 			allgift_txt = null;
 			sell_price2_txt = null;
 			Btn_use2_go = null;
