@@ -13,7 +13,7 @@ public class UI_Icon : UI.ItemBase
     protected UIWidget[] widgets;
     private int[] depths;
 
-    public virtual void OnAwake(GameObject GO)
+    public override void OnAwake(GameObject GO)
     {
         base.OnAwake(GO);
         // Inactive children are included, so widgets shown later are layered too. SetDepth assumes
