@@ -438,10 +438,10 @@ public class UI_Icon_equip : UI_Icon
         if (isOpen)
         {
             _icon.gameObject.GetComponent<BoxCollider>().enabled = true;
-            // The handler is added with +=, so each call with true stacks one more handler, and
-            // one click then opens the info face once per call. Turning it off only disables the
-            // collider; the handlers stay attached.
-            UIEventListener.Get(_icon.gameObject).onClick += (go) =>
+            // Assigning with = replaces any earlier click handler, so calling this again does not
+            // stack handlers. Turning it off only disables the collider; the handler stays
+            // attached.
+            UIEventListener.Get(_icon.gameObject).onClick = (go) =>
             {
                 ALDAREX.GameDataMgr.equipData.CurSeleteEquipId = equipItem;
                 ALDAREX.FaceCenter.OpenEquipInfoFace(true, equipItem, null, false, false, true, type);
