@@ -52,6 +52,7 @@ public class UI_Icon_hallows : UI_Icon
         // last showed a loyalty soul.
         star_level.text = "";
         _type.gameObject.SetActive(false);
+        obj_LoyaltySoulType.gameObject.SetActive(false);
     }
 
     public void Initialize(LoyaltySoulUnit obj)
@@ -62,8 +63,7 @@ public class UI_Icon_hallows : UI_Icon
         star_level.text = JSUtil.FormatUIString(400229, obj.starLevel.ToString());
         _type.gameObject.SetActive(true);
         _type.spriteName = obj.growQualityIconName;
-        // Only the loyalty-soul path turns this label on; the hallows path never turns it off, so
-        // a reused icon can keep the old type text.
+        // Only the loyalty-soul path turns this label on; the hallows path turns it off again.
         obj_LoyaltySoulType.gameObject.SetActive(true);
         this.obj_LoyaltySoulType.text = obj.loyaltySoulTypeCfg.text_icon;
     }
