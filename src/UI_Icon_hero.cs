@@ -271,9 +271,9 @@ public class UI_Icon_hero : UI_Icon
         if (isOpen)
         {
             _icon.gameObject.GetComponent<BoxCollider>().enabled = true;
-            // Uses +=, so each call with true adds another handler and one click opens the info
-            // face again per call; disabling only turns off the collider.
-            UIEventListener.Get(_icon.gameObject).onClick += (go) =>
+            // Assigning with = replaces any earlier click handler, so one click opens the info face
+            // once; disabling only turns off the collider.
+            UIEventListener.Get(_icon.gameObject).onClick = (go) =>
             {
                 // The info face reads the selected hero and tab from heroData, so both must be set
                 // before opening it.
@@ -294,8 +294,8 @@ public class UI_Icon_hero : UI_Icon
         if (isOpen)
         {
             _icon.gameObject.GetComponent<BoxCollider>().enabled = true;
-            // Also stacks with +=; type is captured when this is called, not when clicked.
-            UIEventListener.Get(_icon.gameObject).onClick += (go) =>
+            // Also assigned with =; type is captured when this is called, not when clicked.
+            UIEventListener.Get(_icon.gameObject).onClick = (go) =>
             {
                 ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = UID;
                 HeroChipInfoMdt.heroType = type;
