@@ -59,6 +59,7 @@ public class UI_Icon_player : UI_Icon, IZUpdate {
         if (string.IsNullOrEmpty(strName)) {
             JSCProfilePictureCfg cfg1 = CfgMgr.Instance.GetProfilePictureCfg(1101);//默认头像
             _icon.spriteName = cfg1.resources;
+            strName = cfg1.resources;
          
             _quatily_kuang.spriteName = "";
         }
@@ -138,10 +139,10 @@ public class UI_Icon_player : UI_Icon, IZUpdate {
                 cfgframeeffnum = Framecfg.avatarNum;
                 isaddFrame = true;
             }
-            // Init, which also hides back, effect and VIP, runs only when the frame id resolves;
-            // with no valid frame the head sprite is not applied here.
-            Init(HeadSpriteName, FrameSpriteName);
         }
+        // Init, which also hides back, effect and VIP, runs whether or not the frame id resolves;
+        // with no valid frame the default frame sprite is used.
+        Init(HeadSpriteName, FrameSpriteName);
         // Both animations share one registration; ZUpdate advances whichever flags are set.
         if (isaddFrame) {
             AllUpdate.AddUpdate(this);
