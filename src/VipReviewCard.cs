@@ -91,6 +91,7 @@ public class VipReviewCard : ItemBase {
 			return;
 		}
 
+		mTransform.gameObject.SetActive(true);
 		JSCVipRechargeCfg cfg = CfgMgr.Instance.GetVipRechargeCfg(cardId);
 		_label_rmb.text = JSUtil.ConvertFormatUIString(3511, cfg.rmb);
 
