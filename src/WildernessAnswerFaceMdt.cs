@@ -97,6 +97,8 @@ public class WildernessAnswerFaceMdt : MediatorBase<WildernessAnswerFaceView>,IZ
 
     public void CheckAnswer(int _Option)
     {
+        if (isEnd)
+            return;
         // -1 is the timeout marker sent by ZUpdate and always counts as wrong.
         if (_Option == -1)
         {
