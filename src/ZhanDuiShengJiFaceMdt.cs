@@ -268,7 +268,7 @@ public class ZhanDuiShengJiFaceMdt : UI.MediatorBase<ZhanDuiShengJiFaceView>
                 dangQianTiLi++;
             }
 
-            view.tiLiUp_txt.text = dangQianTiLi + "/" + tiLiShangXie;
+            view.tiLiShangXieUp_txt.text = dangQianTiLi + "/" + tiLiShangXie;
             if (tiLiShangXie < CfgMgr.Instance.GetLeadUpgradeCfg((int) lv).energy ||
                 dangQianTiLi < ALDAREX.GameDataMgr.playerData.Tili)
             {
@@ -294,7 +294,7 @@ public class ZhanDuiShengJiFaceMdt : UI.MediatorBase<ZhanDuiShengJiFaceView>
                 dangQianJingLi++;
             }
 
-            view.tiLiShangXieUp_txt.text = dangQianJingLi + "/" + tiLi;
+            view.tiLiUp_txt.text = dangQianJingLi + "/" + tiLi;
             if (tiLi < CfgMgr.Instance.GetLeadUpgradeCfg((int) lv).vigour ||
                 dangQianJingLi < ALDAREX.GameDataMgr.playerData.Jingli)
             {

@@ -112,7 +112,7 @@ public class TeamLevelUpTests
             + "click \"UI Root/SceneFace(Clone)/Panel_Scene_pn/Obj_move_go/Chapter 1/Bandit Chief-1003/big_sce\"\nwait 1\n"
             + "click \"UI Root/SceneInfoFace(Clone)/Button_enter_go\"\nwait 20\nclick \"UI Root/WinFace(Clone)/Obj_GradeStar_go/Sprite_click_sp\"\nwait 3\n"
             + "show \"UI Root/ZhanDuiShengJiFace(Clone)\"\n",
-            "lv_txt label=\"30\"", "lvUp_txt label=\"31\"", "tiLiUp_txt label=\"90/152\"");
+            "lv_txt label=\"30\"", "lvUp_txt label=\"31\"", "tiLiShangXieUp_txt label=\"90/152\"");
     }
 }
 
