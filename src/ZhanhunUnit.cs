@@ -125,8 +125,8 @@ public class ZhanhunUnit
 		{
 			return false;
 		}
-		// Item 1 needs strictly more than the cost, while item 2 only needs an equal amount.
-		if ((long)(ulong)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)zhanhunUpgradeCfg.item1, 0u).num <= zhanhunUpgradeCfg.item_number1)
+		// Item 1, like item 2, only needs an amount equal to the cost.
+		if ((long)(ulong)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)zhanhunUpgradeCfg.item1, 0u).num < zhanhunUpgradeCfg.item_number1)
 		{
 			return false;
 		}
