@@ -86,9 +86,9 @@ public  class EquipUpgradeUnit
     //是否可以晋阶
     public bool isCanExchange()
     {
-        // True when any one material passes, not when all do. Materials 2 and 3 count as passed
-        // when their id is 0, so a unit with no second material is always exchangeable.
-        return isHaveItem01() || isHaveItem02() || isHaveItem03();
+        // True only when every material passes. Materials 2 and 3 count as passed
+        // when their id is 0, so an unused slot never blocks the exchange.
+        return isHaveItem01() && isHaveItem02() && isHaveItem03();
     }
     //是否拥有材料1
     public bool isHaveItem01()
