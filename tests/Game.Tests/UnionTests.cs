@@ -61,3 +61,18 @@ public class UnionJoinTests
             "tiaoJie_txt label=\"Level 25 and up\"", "FloatText label=\"Enter a union name\"", "zhuangTai_txt label=\"Needs approval\"");
     }
 }
+
+public class UnionMembersTests
+{
+    [Fact]
+    public void AnotherMembersLineupOpensFromTheMemberListAndBackReturnsToIt()
+    {
+        const string members = "\"UI Root/YongYouShiLiFace(Clone)/jieMian_go/chengYuan_go/";
+        // 12189.json lists Birch, whom neither a player look-up nor the arena has loaded.
+        AssertShown(Play(Union.Open + "click " + Union.Hall + "Btn_shiLi_sp\"\nwait 2\n"
+            + "click " + members + "chengYuanLieBiao/Obj_equip_go/Panel_equip_pn/Grid_equip_go/ChengYuanItem[2]\"\nwait 1\n"
+            + "click \"UI Root/ShiLiGuanLiCaoZuoFace(Clone)/button_go/Btn_chaKan_sp\"\nwait 2\nshow \"UI Root/TeamFace(Clone)/Panel_heroList_pn\"\n"
+            + "click \"UI Root/TileFace(Clone)/Obj_left_go/Button_back_go\"\nwait 1\nshow " + members + "shiLiXinXi\"\n"),
+            "Panel_heroList_pn", "shiLiName_txt label=\"Red Banner\"");
+    }
+}
