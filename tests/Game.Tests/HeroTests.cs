@@ -208,6 +208,14 @@ public class TotemTests
             Heroes.Replace("10071", "{\"itemID\":1110001,\"num\":10}", "{\"itemID\":1110001,\"num\":2}"),
             "FloatText label=\"Not enough materials\"", "totemName_txt label=\"[00B4FF]Wolf totem+1[-]\"");
     }
+
+    [Fact]
+    public void ClosedBeforeTheReplyTheScreenOpensAgainWithItsButtonLive()
+    {
+        Played run = Play(Heroes.Train + Grow + "click \"UI Root/TotemGrowUpFace(Clone)/growUp_go/growUp_sp\"\nwait 1\n"
+            + "click \"UI Root/TotemFace(Clone)/growUpbtn_go\"\nwait 1\nclick \"UI Root/TotemGrowUpFace(Clone)/growUp_go/growYp_verify_go\"\nwait 2\n");
+        Assert.Equal(3, run.Server.Split("request 15903").Length);
+    }
 }
 
 public class OfficeCountryTests
