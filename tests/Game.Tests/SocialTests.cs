@@ -88,7 +88,9 @@ public class ChatTests
         const string chat = "\"UI Root/LiaoTianFace(Clone)/bg_go/huaDong_go/";
         Social.Shows("click \"UI Root/ChatSmallFace(Clone)/dragScroll_go\"\nwait 2\ntype " + chat + "wenzi_go/shuRuKuang_ip\" Hello everyone\n"
             + "click " + chat + "btnFaSong_btn\"\nwait 2\nshow " + chat + "Obj_equip_go\"\n",
-            "OtherContent_txt label=\"Who joins the union war tonight?\"", "OtherContent_txt label=\"Count me in.\"", "MeContent_txt label=\"Hello everyone\"");
+            "OtherContent_txt label=\"Who joins the union war tonight?\"", "OtherContent_txt label=\"Count me in.\"", "MeContent_txt label=\"Hello everyone\"",
+            // A sender with no head or frame shows the default head.
+            "OtherPlayerIcon_go\n              UI_Icon_player(Clone)\n                Sprite_icon sprite=\"head_1101\"");
     }
 }
 
