@@ -80,21 +80,26 @@ public class NewFirstRechargeMdt : MediatorBase<NewFirstRechargeView>
     private void UpdataTaskMain()
     {
         view.oldprice_txt.text = data.unitDic[(int) data.nowGearPosition][0].introduction;
-        if (newFirstRechargeTaskItemList.Count < data.unitDic[(int)data.nowGearPosition].Count)
+        List<NewFirstRechargeUnit> units = data.unitDic[(int)data.nowGearPosition];
+        // Items that have a unit in this tier are shown and refreshed; the trailing ones are hidden.
+        for (int i = 0; i < newFirstRechargeTaskItemList.Count; i++)
         {
-            // The load is async; the callback checks the list as it stands when it runs.
+            bool show = i < units.Count;
+            newFirstRechargeTaskItemList[i].mTransform.gameObject.SetActive(show);
+            if (show)
+            {
+                newFirstRechargeTaskItemList[i].UpdataItem(units[i]);
+            }
+        }
+        if (newFirstRechargeTaskItemList.Count < units.Count)
+        {
+            // The load is async; the callback builds only the shortfall of the list as it stands
+            // when it runs.
             AssetMgr.LoadAssetAsync("UI/NewFirstRechargeUI/NewFirstRechargeTaskItem.prefab", ao =>
             {
                 GameObject itemGO = (GameObject)ao.GetAsset();
-                // Existing items are shown and refreshed; only the shortfall is built.
-                for (int i = 0; i < data.unitDic[(int)data.nowGearPosition].Count; i++)
+                for (int i = newFirstRechargeTaskItemList.Count; i < data.unitDic[(int)data.nowGearPosition].Count; i++)
                 {
-                    if (i < newFirstRechargeTaskItemList.Count)
-                    {
-                        newFirstRechargeTaskItemList[i].mTransform.gameObject.SetActive(true);
-                        newFirstRechargeTaskItemList[i].UpdataItem(data.unitDic[(int)data.nowGearPosition][i]);
-                        continue;
-                    }
                     GameObject NewFirstRechargeItem = NGUITools.AddChild(view.Grid_TaskList_grd.gameObject, itemGO);
                     NewFirstRechargeTaskItem newFirstRechargeTaskItem = new NewFirstRechargeTaskItem();
                     newFirstRechargeTaskItem.OnAwake(NewFirstRechargeItem);
@@ -103,28 +108,6 @@ public class NewFirstRechargeMdt : MediatorBase<NewFirstRechargeView>
                 }
                 view.Grid_TaskList_grd.Reposition();
             });
-        }
-        else if (newFirstRechargeTaskItemList.Count > data.unitDic[(int)data.nowGearPosition].Count)
-        {
-            // Hides the trailing num items and refreshes the visible ones.
-            int num = newFirstRechargeTaskItemList.Count - data.unitDic[(int)data.nowGearPosition].Count;
-            for (int i = 0; i < newFirstRechargeTaskItemList.Count; i++)
-            {
-                bool show = i < newFirstRechargeTaskItemList.Count - num;
-                newFirstRechargeTaskItemList[i].mTransform.gameObject.SetActive(show);
-                if (show)
-                {
-                    newFirstRechargeTaskItemList[i].UpdataItem(data.unitDic[(int)data.nowGearPosition][i]);
-                }
-            }
-        }
-        else
-        {
-            for (int i = 0; i < newFirstRechargeTaskItemList.Count; i++)
-            {
-                newFirstRechargeTaskItemList[i].mTransform.gameObject.SetActive(true);
-                newFirstRechargeTaskItemList[i].UpdataItem(data.unitDic[(int)data.nowGearPosition][i]);
-            }
         }
     }
     /// <summary>
