@@ -239,7 +239,7 @@ public class ShopBuyFaceMdt : MediatorBase<ShopBuyFaceView>, IZUpdate
                 // maxNum comes from currency alone.
                 if (info.leftTimes == -1)
                 {
-                    maxNum = 商品1的价格 <= 0 ? int.MaxValue : GetMaxCount(info.config.costItemID_1, 商品1的价格);
+                    maxNum = GetMaxCount(info.config.costItemID_1, 商品1的价格);
                 }
                 else
                 {
@@ -257,12 +257,12 @@ public class ShopBuyFaceMdt : MediatorBase<ShopBuyFaceView>, IZUpdate
             {
                 if (info.leftTimes == -1)
                 {
-                    maxNum = Mathf.Min(商品1的价格 <= 0 ? int.MaxValue : GetMaxCount(info.config.costItemID_1, 商品1的价格), 商品2的价格 <= 0 ? int.MaxValue : GetMaxCount(info.config.costItemID_2, 商品2的价格));
+                    maxNum = Mathf.Min(GetMaxCount(info.config.costItemID_1, 商品1的价格), GetMaxCount(info.config.costItemID_2, 商品2的价格));
                 }
                 else
                 {
-                    // A price of 0 or less would make GetMaxCount divide by zero or go negative,
-                    // so that currency is ignored by substituting leftTimes.
+                    // A price of 0 or less sets no bound, so that currency is ignored by
+                    // substituting leftTimes.
                     maxNum = Mathf.Min(info.leftTimes,
                         Mathf.Min(商品1的价格 <= 0 ? info.leftTimes : GetMaxCount(info.config.costItemID_1, 商品1的价格),
                                         商品2的价格 <= 0 ? info.leftTimes : GetMaxCount(info.config.costItemID_2, 商品2的价格)));
@@ -658,6 +658,11 @@ public class ShopBuyFaceMdt : MediatorBase<ShopBuyFaceView>, IZUpdate
 
     int GetMaxCount(int id, int count)
     {
+        // A price of 0 or less sets no bound.
+        if (count <= 0)
+        {
+            return int.MaxValue;
+        }
         int maxCount = 0;
         uint num = ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)id);
         // The owned count is divided by the unit price and the fraction is dropped. Example: 25
