@@ -1308,7 +1308,7 @@ public partial class FaceCenter
         {
             ALDAREX.UIMgr.Register(handBookFaceMdt = new HandBookFaceMdt());
         }
-        ((MediatorBase<HandBookFaceView>)handBookFaceMdt).SetData(new object[] { type });
+        handBookFaceMdt.SetData(new object[] { type });
         // Open runs after the toggle is stored in game data and after SetData, so the view can
         // read either source when it opens.
         ALDAREX.UIMgr.Open(handBookFaceMdt.uiData);

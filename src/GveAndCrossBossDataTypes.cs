@@ -7,7 +7,7 @@ public class GvePlayerData
     /// <summary>
     /// Team position 1 is the leader; indexInTeam compares against this to set isLeaderInTeam.
     /// </summary>
-    const uint leaderIndex = (uint)1;
+    const uint leaderIndex = 1;
     public bool isLeaderInTeam { get; private set; }
     public uint roleID = 0;
     public uint roleLv;
@@ -755,12 +755,12 @@ public class GveAskTeamInfo
             _needPower = value;
             GveChapterData gc = ALDAREX.GameDataMgr.gveData.ChapterDic[willChapterID];
             needPowerDes = gc.reqLimitPowerDes[gc.reqLimitPower.IndexOf(value)];
-            isEnoughNeedPower = ((long)ALDAREX.GameDataMgr.playerData.Power >= _needPower);
+            isEnoughNeedPower = (ALDAREX.GameDataMgr.playerData.Power >= _needPower);
 			if(isEnoughNeedPower)
 			{
 				// Left at its previous value when the power is insufficient. For example, power
 				// 12000 against a need of 10000 gives 2000.
-				moreThanNeedPowerNum = (int)((long)ALDAREX.GameDataMgr.playerData.Power - (long)_needPower);
+				moreThanNeedPowerNum = (int)(ALDAREX.GameDataMgr.playerData.Power - _needPower);
 			}
         }
     }
