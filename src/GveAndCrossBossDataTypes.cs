@@ -924,10 +924,9 @@ public class CrossServiceBossInfo
     public Vector3 BossPos
     {
         get {
-            Vector3 targetModelPos = new Vector3(CfgMgr.Instance.GetBeauty7BosspositionCfg((int)postionID).x_ps, 
+            return new Vector3(CfgMgr.Instance.GetBeauty7BosspositionCfg((int)postionID).x_ps, 
                 CfgMgr.Instance.GetBeauty7BosspositionCfg((int)postionID).y_ps, 
                 -1000f);
-            return targetModelPos;
              }
     }
 

@@ -321,18 +321,15 @@ public class LuckyDrawData
             {
                 if (itr.hotItem == 1)
                 {
-                    Items indexUnit = new Items((uint)itr.itemId, (uint)itr.itemNum);
-                    specialUnit.propItems.Add(indexUnit);
+                    specialUnit.propItems.Add(new Items((uint)itr.itemId, (uint)itr.itemNum));
                 }
                 else if (itr.hotItem == 2)
                 {
-                    Items indexUnit2 = new Items((uint)itr.itemId, (uint)itr.itemNum);
-                    specialUnit2.propItems.Add(indexUnit2);
+                    specialUnit2.propItems.Add(new Items((uint)itr.itemId, (uint)itr.itemNum));
                 }
                 else if (itr.hotItem == 3)
                 {
-                    Items indexUnit3 = new Items((uint)itr.itemId, (uint)itr.itemNum);
-                    specialUnit3.propItems.Add(indexUnit3);
+                    specialUnit3.propItems.Add(new Items((uint)itr.itemId, (uint)itr.itemNum));
                 }
             }
         }
