@@ -338,16 +338,16 @@ public partial class CampFightMainFaceMdt : UI.MediatorBase<CampFightMainUIPanel
   }
 
   /// <summary>
-  /// arg is the phase, clamped to 3 so the label switch covers it; arg1 is the seconds left in that
-  /// phase.
+  /// arg is the phase, clamped to FIGHTING so the label switch covers it; arg1 is the seconds left
+  /// in that phase.
   /// </summary>
   private void ResActiveTime(ZEvent ev)
   {
     curActiveTime = ZMG.TimeMgr.serverTime;
     activeState = (uint)ev.arg;
-    if (activeState > 3)
+    if (activeState > (uint)CAMPFIGHT_OPEN_STATE.FIGHTING)
     {
-      activeState = 3;
+      activeState = (uint)CAMPFIGHT_OPEN_STATE.FIGHTING;
     }
     activeTime = (uint)ev.arg1;
   }

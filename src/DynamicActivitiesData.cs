@@ -399,7 +399,7 @@ public class DynamicActivitiesData
             for (int j = 0; j < cfgList.Count; j++)
             {
                 // Race tab rewards depend on local mission and tab state rather than on task
-                // state; other tabs need a kind 3 task in the hand-in state.
+                // state; other tabs need an activity task in the hand-in state.
                 if (tab == 4) //战魂竞速
                 {
                     if (!IsFinishMission(cfgList[j].id, cfgList[j].taskid, day) && !IsTab4State(cfgList[j]))
@@ -408,7 +408,7 @@ public class DynamicActivitiesData
                 else
                 {
                     TaskUnit tu = ALDAREX.GameDataMgr.taskData.GetTaskUnit((uint)cfgList[j].taskid);
-                    if (tu != null && tu.king == 3 && tu.state == (uint)TASK_STATE.TS_CANREWAED)
+                    if (tu != null && tu.king == (uint)TASK_KIND.TK_ACTIVITY && tu.state == (uint)TASK_STATE.TS_CANREWAED)
                         return true;
                 }
             }
