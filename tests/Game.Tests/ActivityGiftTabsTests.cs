@@ -4,15 +4,15 @@ using static GameRun;
 // The activity types of the second half of the activities' list, played as ./run.sh does
 // (GameRun.Play) on the shipped player or on a copy of its replies: one class a kind of page. The
 // activities screen opens on the month card: its tabs from there on are shown, the last a row down.
-public class ActivityTabsBGiftTests
+public class ActivityTabsGiftTests
 {
     [Fact]
     public void TheDrawGiftsShowTheDrawsAndTheVipSaleItsLevelsAndAClaimAndABuyGiveTheirGifts()
     {
         string rows = "show \"UI Root/HuoDongFace(Clone)/Others_go/InfoObj/Info_pn/Info_warp\"\n";
-        Played run = Play(ActivityTabsA.Open + ActivityTabsA.Tab(0, 4) + rows + "click " + ActivityTabsA.Row + "[0]/Function_sp\"\n" + ActivityTabsA.Rewards + ActivityTabsA.Close
-            + ActivityTabsA.Tab(0, 5) + rows + ActivityTabsA.Tab(0, 7) + rows + "click " + ActivityTabsA.Row + "[0]/Function_sp\"\n" + ActivityTabsA.Rewards + ActivityTabsA.Close
-            + "show \"UI Root/TileFace(Clone)/Obj_right_go/PlayerGold_go\"\n" + ActivityTabsA.Tab(0, 4) + "click " + ActivityTabsA.Row + "[1]/Function_sp\"\nwait 2\nshow \"UI Root/CardFace(Clone)\"\n");
+        Played run = Play(ActivityTabs.Open + ActivityTabs.Tab(0, 4) + rows + "click " + ActivityTabs.Row + "[0]/Function_sp\"\n" + ActivityTabs.Rewards + ActivityTabs.Close
+            + ActivityTabs.Tab(0, 5) + rows + ActivityTabs.Tab(0, 7) + rows + "click " + ActivityTabs.Row + "[0]/Function_sp\"\n" + ActivityTabs.Rewards + ActivityTabs.Close
+            + "show \"UI Root/TileFace(Clone)/Obj_right_go/PlayerGold_go\"\n" + ActivityTabs.Tab(0, 4) + "click " + ActivityTabs.Row + "[1]/Function_sp\"\nwait 2\nshow \"UI Root/CardFace(Clone)\"\n");
         AssertShown(run, "progress_txt label=\"[5AFF00]12/10[-]\"", "Function_txt label=\"Go\"", "Label_name label=\"[FFFFFF]Elite token[-]\"",
             "haveFunction_sp sprite=\"yilingqutips\"", "progress_txt label=\"[5AFF00]8/20[-]\"",
             "Label_VIPLV_txt label=\"[FF0000]Needs VIP 5[-]\"", "discount_txt label=\"50% off\"", "Label_name label=\"[FFFFFF]Fine refine stone[-]\"", "GoldLabel_txt label=\"320\"", "CardFace(Clone)\n");
@@ -21,18 +21,18 @@ public class ActivityTabsBGiftTests
     }
 }
 
-public class ActivityTabsBRebateTests
+public class ActivityTabsRebateTests
 {
     [Fact]
     public void TheRebatesShowTheTopUpsSpendingAndCoinsAndEachClaimOrExchangeGivesItsReward()
     {
         const string recharge = "\"UI Root/HuoDongFace(Clone)/Recharge_go/";
-        Played run = Play(ActivityTabsA.Open + ActivityTabsA.Tab(0, 8) + "click " + ActivityTabsA.Row + "[0]/Function_sp\"\n" + ActivityTabsA.Rewards + ActivityTabsA.Close
-            + "show \"UI Root/HuoDongFace(Clone)/Others_go\"\n" + ActivityTabsA.Tab(0, 9) + "click " + ActivityTabsA.Row + "[0]/Function_sp\"\nwait 1\n"
-            + "click \"UI Root/EquipUsingPropFace(Clone)/Obj_using_num_wind_go/Button_using_btn\"\n" + ActivityTabsA.Rewards + ActivityTabsA.Close + "show \"UI Root/HuoDongFace(Clone)/Others_go\"\n"
-            + ActivityTabsA.Tab(-1, 9) + "click " + ActivityTabsA.Row + "[0]/Function_sp\"\n" + ActivityTabsA.Rewards + ActivityTabsA.Close + "show \"UI Root/HuoDongFace(Clone)/Others_go\"\n"
-            + ActivityTabsA.Tab(0, 5) + "wait 1\nclick " + recharge + "Obj_Recharge_go/Panel_Recharge_pn/Grid_Recharge_go/RechargeItem[0]/Btn_lingQu_sp\"\n" + ActivityTabsA.Rewards + ActivityTabsA.Close
-            + "show " + recharge + "Obj_Recharge_go\"\nclick " + recharge + "Btn_Phase2Close_sp\"\nwait 1\nclick " + recharge + "JieDuan2_go/HongBao2_sp\"\n" + ActivityTabsA.Rewards + ActivityTabsA.Close);
+        Played run = Play(ActivityTabs.Open + ActivityTabs.Tab(0, 8) + "click " + ActivityTabs.Row + "[0]/Function_sp\"\n" + ActivityTabs.Rewards + ActivityTabs.Close
+            + "show \"UI Root/HuoDongFace(Clone)/Others_go\"\n" + ActivityTabs.Tab(0, 9) + "click " + ActivityTabs.Row + "[0]/Function_sp\"\nwait 1\n"
+            + "click \"UI Root/EquipUsingPropFace(Clone)/Obj_using_num_wind_go/Button_using_btn\"\n" + ActivityTabs.Rewards + ActivityTabs.Close + "show \"UI Root/HuoDongFace(Clone)/Others_go\"\n"
+            + ActivityTabs.Tab(-1, 9) + "click " + ActivityTabs.Row + "[0]/Function_sp\"\n" + ActivityTabs.Rewards + ActivityTabs.Close + "show \"UI Root/HuoDongFace(Clone)/Others_go\"\n"
+            + ActivityTabs.Tab(0, 5) + "wait 1\nclick " + recharge + "Obj_Recharge_go/Panel_Recharge_pn/Grid_Recharge_go/RechargeItem[0]/Btn_lingQu_sp\"\n" + ActivityTabs.Rewards + ActivityTabs.Close
+            + "show " + recharge + "Obj_Recharge_go\"\nclick " + recharge + "Btn_Phase2Close_sp\"\nwait 1\nclick " + recharge + "JieDuan2_go/HongBao2_sp\"\n" + ActivityTabs.Rewards + ActivityTabs.Close);
         AssertShown(run, "num_txt label=\"[FFD800FF]300 gold[-]  Big top-up\"", "Function_txt label=\"Top up\"", "Label_name label=\"[FFFFFF]Refine stone[-]\"",
             "progress_txt label=\"[5AFF00]Exchanged 1/5[-]\"", "Label_Common01_txt label=\"Held: 1\"", "progress_txt label=\"[5AFF00]150/500[-]\"",
             "Label_name label=\"[FFFFFF]Elite token[-]\"", "jinDu_txt label=\"[5AFF00]300/1000[-]\"", "Label_num label=\"30\"\n    Label_name label=\"[FFFFFF]Gold[-]\"");
@@ -42,7 +42,7 @@ public class ActivityTabsBRebateTests
     }
 }
 
-public class ActivityTabsBHolidayTests
+public class ActivityTabsHolidayTests
 {
     [Fact]
     public void TheHolidayTabsClaimAChallengeBuyAGiftAndExchangeWhatThePlayerHolds()
@@ -50,10 +50,10 @@ public class ActivityTabsBHolidayTests
         const string face = "\"UI Root/HolidayActivityFace(Clone)/";
         const string tab = "click " + face + "ToggleObj/Toggle_pn/Toggle_warp/HolidayActivityToggleItem[";
         const string row = face + "InfoObj/Info_pn/Info_warp/HolidayActivityTaskItem[";
-        Played run = Play("click \"UI Root/MainFace(Clone)/Obj_right_top2_go/Button_HolidayActivity_go\"\nwait 2\n" + tab + "1]\"\nwait 1\nclick " + row + "0]/Function_sp\"\n" + ActivityTabsA.Rewards + ActivityTabsA.Close
-            + tab + "2]\"\nwait 1\nclick " + row + "0]/Function_sp\"\n" + ActivityTabsA.Rewards + ActivityTabsA.Close + "show " + face + "InfoObj/Info_pn\"\n"
+        Played run = Play("click \"UI Root/MainFace(Clone)/Obj_right_top2_go/Button_HolidayActivity_go\"\nwait 2\n" + tab + "1]\"\nwait 1\nclick " + row + "0]/Function_sp\"\n" + ActivityTabs.Rewards + ActivityTabs.Close
+            + tab + "2]\"\nwait 1\nclick " + row + "0]/Function_sp\"\n" + ActivityTabs.Rewards + ActivityTabs.Close + "show " + face + "InfoObj/Info_pn\"\n"
             + tab + "3]\"\nwait 1\nclick " + row + "2]/Function_sp\"\nshow \"UI Root/FloatText\"\nclick " + row + "0]/Function_sp\"\nwait 1\n"
-            + "click \"UI Root/EquipUsingPropFace(Clone)/Obj_using_num_wind_go/Button_using_btn\"\n" + ActivityTabsA.Rewards + ActivityTabsA.Close + "show " + row + "0]/progress_txt\"\n");
+            + "click \"UI Root/EquipUsingPropFace(Clone)/Obj_using_num_wind_go/Button_using_btn\"\n" + ActivityTabs.Rewards + ActivityTabs.Close + "show " + row + "0]/progress_txt\"\n");
         AssertShown(run, "Label_name label=\"[FFFFFF]Exp potion[-]\"", "context_txt label=\"Stone bundle for 60 gold[DBC0AAFF] (1/2)[-]\"", "haveFunction_sp sprite=\"yigoumaitips\"", "discount_txt label=\"40% off\"",
             "FloatText label=\"Not enough items\"", "Label_name label=\"[FFFFFF]Fine refine stone[-]\"", "progress_txt label=\"[5AFF00]Exchanged 1/5[-]\"");
         Assert.Contains("request 10903 {\"missionID\":10201,\"kind\":3}", run.Server);
@@ -62,7 +62,7 @@ public class ActivityTabsBHolidayTests
     }
 }
 
-public class ActivityTabsBReturnGiftTests
+public class ActivityTabsReturnGiftTests
 {
     [Fact]
     public void TheReturnGiftsTabsClaimTheDaysTopUpAndAChallengeAndBuyThePrivilegePack()
@@ -70,8 +70,8 @@ public class ActivityTabsBReturnGiftTests
         const string face = "\"UI Root/OpenReturnGiftsFace(Clone)/";
         const string tab = "click " + face + "ToggleObj/Toggle_pn/Toggle_warp/HolidayActivityToggleItem[";
         const string claim = "\nwait 1\nclick " + face + "InfoObj/Info_pn/Info_warp/HolidayActivityTaskItem[0]/Function_sp\"\n";
-        Played run = Play("click \"UI Root/MainFace(Clone)/Obj_right_top2_go/Button_ReturnGifts_go\"\nwait 2\n" + tab + "1]\"" + claim + ActivityTabsA.Rewards + ActivityTabsA.Close
-            + tab + "2]\"" + claim + ActivityTabsA.Rewards + ActivityTabsA.Close + tab + "3]\"" + claim + ActivityTabsA.Rewards + ActivityTabsA.Close + "show " + face + "InfoObj/Info_pn\"\n");
+        Played run = Play("click \"UI Root/MainFace(Clone)/Obj_right_top2_go/Button_ReturnGifts_go\"\nwait 2\n" + tab + "1]\"" + claim + ActivityTabs.Rewards + ActivityTabs.Close
+            + tab + "2]\"" + claim + ActivityTabs.Rewards + ActivityTabs.Close + tab + "3]\"" + claim + ActivityTabs.Rewards + ActivityTabs.Close + "show " + face + "InfoObj/Info_pn\"\n");
         AssertShown(run, "Label_num label=\"5000\"\n    Label_name label=\"[FFFFFF]Copper[-]\"", "Label_num label=\"8000\"", "Label_name label=\"[FFFFFF]Exp potion[-]\"",
             "context_txt label=\"Privilege pack for 100 gold[DBC0AAFF] (1/1)[-]\"", "discount_txt label=\"60% off\"");
         foreach (string request in new[] { "16511 {\"activityID\":632,\"rewardID\":40201}", "10903 {\"missionID\":40301,\"kind\":3}", "16507 {\"activityID\":634,\"sellID\":40401,\"eventID\":40401}" })
@@ -79,7 +79,7 @@ public class ActivityTabsBReturnGiftTests
     }
 }
 
-public class ActivityTabsBOtherServerTests
+public class ActivityTabsOtherServerTests
 {
     [Fact]
     public void AServerRunningTheOldGodTreasureTheCrossServerSecretTreasureAndTheOldDailyGiftShowsThemOnTheSameButtons()

@@ -5,7 +5,7 @@ using static GameRun;
 // screen's activity button, played as ./run.sh does on the shipped player. Their tabs sort by rank:
 // from the top of the list (a scroll up) the reward lists, the challenges and the double days; at
 // its bottom, where the screen opens, the super fund and the gift code.
-static class ActivityTabsA
+static class ActivityTabs
 {
     const string Face = "\"UI Root/HuoDongFace(Clone)/";
     const string List = Face + "ToggleObj/Toggle_pn/Toggle_warp\"";
@@ -27,18 +27,18 @@ static class ActivityTabsA
     }
 }
 
-public class ActivityTabsARewardListTests
+public class ActivityTabsRewardListTests
 {
     [Fact]
     public void TheLoginGiftsAndTheVipGiftsClaimTheirRewardsAndTheLevelGiftsShowTheLevel()
     {
         // Login gifts: one day of three signed and today's gift to claim (12817); VIP gifts: VIP 3's
         // daily gift to claim and VIP 4's shut (12661); level gifts: level 20 claimed (12891).
-        Played run = Play(ActivityTabsA.Top + ActivityTabsA.Tab(0, 1) + "show " + ActivityTabsA.Row + "[1]\"\n"
-            + "click " + ActivityTabsA.Row + "[0]/Function_sp\"\n" + ActivityTabsA.Rewards + ActivityTabsA.Close
-            + ActivityTabsA.Tab(0, 0) + ActivityTabsA.Click("vip_go/Obj_VIPLB_go/Panel_VIPLB_pn/Grid_VIPLB_go/VIPliBaoItem[0]/Btn_lingQu_sp")
-            + ActivityTabsA.Rewards + ActivityTabsA.Close + "show \"UI Root/HuoDongFace(Clone)/vip_go/Obj_VIPLB_go/Panel_VIPLB_pn/Grid_VIPLB_go/VIPliBaoItem[1]/vipLV_txt\"\n"
-            + ActivityTabsA.Tab(0, 6) + "show " + ActivityTabsA.Row + "[2]\"\n");
+        Played run = Play(ActivityTabs.Top + ActivityTabs.Tab(0, 1) + "show " + ActivityTabs.Row + "[1]\"\n"
+            + "click " + ActivityTabs.Row + "[0]/Function_sp\"\n" + ActivityTabs.Rewards + ActivityTabs.Close
+            + ActivityTabs.Tab(0, 0) + ActivityTabs.Click("vip_go/Obj_VIPLB_go/Panel_VIPLB_pn/Grid_VIPLB_go/VIPliBaoItem[0]/Btn_lingQu_sp")
+            + ActivityTabs.Rewards + ActivityTabs.Close + "show \"UI Root/HuoDongFace(Clone)/vip_go/Obj_VIPLB_go/Panel_VIPLB_pn/Grid_VIPLB_go/VIPliBaoItem[1]/vipLV_txt\"\n"
+            + ActivityTabs.Tab(0, 6) + "show " + ActivityTabs.Row + "[2]\"\n");
         AssertShown(run, "progress_txt label=\"[5AFF00]2/3[-]\"", "context_txt label=\"[DBC0AAFF]Day 3[-]  Day 3 gift\"",
             "Label_name label=\"[FFFFFF]Gold[-]\"", "Label_num label=\"5000\"", "Label_name label=\"[FFFFFF]Copper[-]\"",
             "progress_txt label=\"[5AFF00]30/20[-]\"", "haveFunction_sp sprite=\"yilingqutips\"", "vipLV_txt label=\"VIP 4\"");
@@ -47,16 +47,16 @@ public class ActivityTabsARewardListTests
     }
 }
 
-public class ActivityTabsAChallengeTests
+public class ActivityTabsChallengeTests
 {
     [Fact]
     public void TheTimedDiscountRefusesAPackThePlayerCannotPayAndTheArenaKingClaimsItsTask()
     {
         // The elite pack costs 500 gold of the player's 420; the recruit pack (100) is bought once
         // (13903), and the arena king's ten wins are claimed (10903).
-        Played run = Play(ActivityTabsA.Top + ActivityTabsA.Tab(-10, 1) + "click " + ActivityTabsA.Row + "[2]/Function_sp\"\nshow \"UI Root/FloatText\"\nwait 1\n"
-            + "click " + ActivityTabsA.Row + "[0]/Function_sp\"\n" + ActivityTabsA.Rewards + ActivityTabsA.Close + "show " + ActivityTabsA.Row + "[2]\"\n"
-            + ActivityTabsA.Tab(0, 2) + "click " + ActivityTabsA.Row + "[0]/Function_sp\"\n" + ActivityTabsA.Rewards + "show " + ActivityTabsA.Row + "[2]\"\n");
+        Played run = Play(ActivityTabs.Top + ActivityTabs.Tab(-10, 1) + "click " + ActivityTabs.Row + "[2]/Function_sp\"\nshow \"UI Root/FloatText\"\nwait 1\n"
+            + "click " + ActivityTabs.Row + "[0]/Function_sp\"\n" + ActivityTabs.Rewards + ActivityTabs.Close + "show " + ActivityTabs.Row + "[2]\"\n"
+            + ActivityTabs.Tab(0, 2) + "click " + ActivityTabs.Row + "[0]/Function_sp\"\n" + ActivityTabs.Rewards + "show " + ActivityTabs.Row + "[2]\"\n");
         AssertShown(run, "FloatText label=\"Not enough gold\"", "Label_name label=\"[FFFFFF]Recruit token[-]\"",
             "context_txt label=\"Recruit pack[DBC0AAFF] (1/1)[-]\"", "Label_num label=\"30\"", "context_txt label=\"Win 10 arena fights\"");
         Assert.Contains("request 13903 {\"eventID\":53001,\"id\":53001,\"aID\":530,\"times\":1}", run.Server);
@@ -64,38 +64,38 @@ public class ActivityTabsAChallengeTests
     }
 }
 
-public class ActivityTabsADoubleDayTests
+public class ActivityTabsDoubleDayTests
 {
     [Fact]
     public void TheDoubleCopperGoesToTheCopperTrialAndTheDoubleDropsToTheEliteMap()
     {
-        Played run = Play(ActivityTabsA.Top + ActivityTabsA.Tab(-12, 4) + "show " + "\"UI Root/HuoDongFace(Clone)/ShuangBeiDiaoLuo_go/sbdlContent_txt\"\n"
-            + ActivityTabsA.Click("ShuangBeiDiaoLuo_go/sbdlBtn_go") + "wait 1\nshow \"UI Root/DailyDekaronFace(Clone)/TextureBGcenter_tex/Label_shuoming_txt\"\n"
+        Played run = Play(ActivityTabs.Top + ActivityTabs.Tab(-12, 4) + "show " + "\"UI Root/HuoDongFace(Clone)/ShuangBeiDiaoLuo_go/sbdlContent_txt\"\n"
+            + ActivityTabs.Click("ShuangBeiDiaoLuo_go/sbdlBtn_go") + "wait 1\nshow \"UI Root/DailyDekaronFace(Clone)/TextureBGcenter_tex/Label_shuoming_txt\"\n"
             + "click \"UI Root/TileFace(Clone)/Obj_left_go/Button_back_go\"\nwait 1\n"
-            + ActivityTabsA.Tab(0, 9) + ActivityTabsA.Click("ShuangBeiFuBen_go/sbfbBtn_go")
+            + ActivityTabs.Tab(0, 9) + ActivityTabs.Click("ShuangBeiFuBen_go/sbfbBtn_go")
             + "show \"UI Root/SceneFace(Clone)/Panel_dikuang_pn/Sprite_dikuang_go/Button_jingying_go\"\n");
         AssertShown(run, "sbdlContent_txt label=\"The copper trial gives double copper while the event runs.\"",
             "Label_shuoming_txt label=\"Beat the guards of the copper vault for copper\"", "Button_jingying_go\n  Sprite_jingying_selete_sp");
     }
 }
 
-public class ActivityTabsAFundTests
+public class ActivityTabsFundTests
 {
     [Fact]
     public void TheSuperFundClaimsTheLevelReachedAndTheGiftCodeIsRefusedEmptyAndRedeemed()
     {
         // The fund is held (12671: level 20 claimed); its level 30 claim is 12673.
-        Played run = Play(ActivityTabsA.Open + ActivityTabsA.Tab(0, 2) + "show \"UI Root/HuoDongFace(Clone)/chengZhangJiJin_go/jiazhiHH_txt\"\n"
-            + ActivityTabsA.Click("chengZhangJiJin_go/Obj_CZJJ_go/Panel_CZJJ_pn/Grid_CZJJ_go/HolidayActivityTaskItem[0]/Function_sp") + ActivityTabsA.Rewards + ActivityTabsA.Close
-            + ActivityTabsA.Tab(0, 3) + "click \"UI Root/HuoDongFace(Clone)/jihuoma_go/NameInput_btn\"\nshow \"UI Root/FloatText\"\nwait 1\n"
-            + "type \"UI Root/HuoDongFace(Clone)/jihuoma_go/NameInput_ip\" GIFT2026\n" + ActivityTabsA.Click("jihuoma_go/NameInput_btn") + ActivityTabsA.Rewards);
+        Played run = Play(ActivityTabs.Open + ActivityTabs.Tab(0, 2) + "show \"UI Root/HuoDongFace(Clone)/chengZhangJiJin_go/jiazhiHH_txt\"\n"
+            + ActivityTabs.Click("chengZhangJiJin_go/Obj_CZJJ_go/Panel_CZJJ_pn/Grid_CZJJ_go/HolidayActivityTaskItem[0]/Function_sp") + ActivityTabs.Rewards + ActivityTabs.Close
+            + ActivityTabs.Tab(0, 3) + "click \"UI Root/HuoDongFace(Clone)/jihuoma_go/NameInput_btn\"\nshow \"UI Root/FloatText\"\nwait 1\n"
+            + "type \"UI Root/HuoDongFace(Clone)/jihuoma_go/NameInput_ip\" GIFT2026\n" + ActivityTabs.Click("jihuoma_go/NameInput_btn") + ActivityTabs.Rewards);
         AssertShown(run, "jiazhiHH_txt label=\"1280\"", "Label_num label=\"500\"", "FloatText label=\"Enter a gift code\"", "Label_num label=\"100\"");
         Assert.Contains("request 12673 {\"id\":2,\"activityID\":541}", run.Server);
         Assert.Contains("request 12909 {\"activityID\":534,\"giftCode\":\"GIFT2026\"}", run.Server);
     }
 }
 
-public class ActivityTabsAOldTimedChestTests
+public class ActivityTabsOldTimedChestTests
 {
     [Fact]
     public void AServerRunningTheOldTimedChestOpensItOnTheTimedChestButton()

@@ -7,7 +7,7 @@ using static GameRun;
 // Screens and pop-ups that open from another screen's button or from a push, each played as
 // ./run.sh does (GameRun.Play) on the shipped player, or on a copy of the replies changed to the
 // state that opens them. One class a group of screens, so that they run side by side.
-static class ScreensB
+static class ButtonAndPushScreens
 {
     public const string Rob = Challenge.Open + "[1]/Rob\"\nwait 2\n";
     public const string Top2 = "click \"UI Root/MainFace(Clone)/Obj_right_top2_go/";
@@ -28,7 +28,7 @@ public class RobLogAndTruceTests
         // 11061.json: two robbers; 11063.json pushes a short truce and the gold it cost (all_config
         // 1023: 100); the long one costs 500 (1022), more than the player's gold. 11051.json lists
         // two robots, whose rob (11053) gives the piece at once.
-        Social.Shows(ScreensB.Rob + "click \"UI Root/RobFace(Clone)/Obj_BG_go/Button_log_go\"\nwait 2\nshow \"UI Root/RobLogFace(Clone)\"\n"
+        Social.Shows(ButtonAndPushScreens.Rob + "click \"UI Root/RobFace(Clone)/Obj_BG_go/Button_log_go\"\nwait 2\nshow \"UI Root/RobLogFace(Clone)\"\n"
             + "click \"UI Root/RobLogFace(Clone)/Button_close_go\"\nclick \"UI Root/RobFace(Clone)/Obj_BG_go/Button_nonWar_go\"\nwait 2\n"
             + "click \"UI Root/RobNonWarFace(Clone)/Button_buy1_go\"\nwait 1\nclick " + truce + "Button_willbuy_btn\"\nwait 1\nshow " + truce + "Label_had_txt\"\n"
             + "show \"UI Root/TileFace(Clone)/Obj_right_go/PlayerGold_go\"\nclick " + truce + "bg/Button_close_go\"\n"
@@ -62,7 +62,7 @@ public class LuckyBigDrawTests
     {
         // 14309.site=2.json fills the luck to 100 with ten big cards; 14311.json draws 8000 copper.
         const string cards = "\"UI Root/LuckyDrawFace(Clone)/Obj_LuckyCard_go/LuckyCardItem";
-        Social.Shows(ScreensB.Top2 + "Button_luckyDraw_go\"\nwait 2\nclick \"UI Root/LuckyDrawFace(Clone)/Obj_RightInfo/StartSeek_btn\"\nwait 3\n"
+        Social.Shows(ButtonAndPushScreens.Top2 + "Button_luckyDraw_go\"\nwait 2\nclick \"UI Root/LuckyDrawFace(Clone)/Obj_RightInfo/StartSeek_btn\"\nwait 3\n"
             + "click " + cards + "/BG_sp\"\nwait 3\nclick " + cards + "[1]/BG_sp\"\nwait 3\nshow \"UI Root/LuckyDrawFace(Clone)/Obj_RightInfo\"\n"
             + "click \"UI Root/LuckyBigDrawFace(Clone)/LuckyBigCard_go/LuckyCardItem[3]/BG_sp\"\nwait 3\nshow \"UI Root/TileFace(Clone)/Obj_right_go/PlayerCoins_go\"\n",
             "LuckyValue_txt label=\"Luck: [00ff00]100/100[-]\"", "CoinsLabel_txt label=\"58000\"");
@@ -76,7 +76,7 @@ public class MoneyTreeExchangeTests
     {
         // moneytree_exchange: two rows for one tree charm, one for five; the player holds three.
         const string list = "\"UI Root/MoneytreeExchangeFace(Clone)/ExchangeList_pn/ExchangeList_pn";
-        Social.Shows(ScreensB.Top2 + "Button_MoneyTree_go\"\nwait 2\nclick \"UI Root/MoneytreeFace(Clone)/Exchange_go\"\nwait 2\n"
+        Social.Shows(ButtonAndPushScreens.Top2 + "Button_MoneyTree_go\"\nwait 2\nclick \"UI Root/MoneytreeFace(Clone)/Exchange_go\"\nwait 2\n"
             + "show \"UI Root/MoneytreeExchangeFace(Clone)\"\nclick " + list + "0/Grid/MoneytreeExchangeItem/Button_go\"\nwait 1\n"
             + "click \"UI Root/ActivityExchangeFace(Clone)/BG/Button_Buy_btn\"\nwait 2\nshow \"UI Root/RewardsBaoXiangFace(Clone)\"\n"
             + "click " + list + "0/Grid/MoneytreeExchangeItem/Button_go\"\nwait 1\nshow \"UI Root/ActivityExchangeFace(Clone)/BG/tips_txt\"\n"
@@ -93,7 +93,7 @@ public class NationalScreensTests
     public void TheTasksShowTheirTitlesAndAReachedBoxIsClaimed()
     {
         // 16255.json: the 100 points box (activity_festival_new_reward 30401) claimed.
-        Social.Shows(ScreensB.Top2 + "Button_National_go\"\nwait 2\nclick \"UI Root/NationalMainFace(Clone)/UIBG/DaliyTask_go\"\nwait 2\n"
+        Social.Shows(ButtonAndPushScreens.Top2 + "Button_National_go\"\nwait 2\nclick \"UI Root/NationalMainFace(Clone)/UIBG/DaliyTask_go\"\nwait 2\n"
             + "show \"UI Root/NationalTaskFace(Clone)\"\nclick \"UI Root/NationalTaskFace(Clone)/bgWaiKuang/closeBtn_go\"\n"
             + "click \"UI Root/NationalMainFace(Clone)/boxList_go/boxItem0_go/boxSprite\"\nwait 2\nclick \"UI Root/NationalBoxFace(Clone)/OK_Btn_go\"\nwait 2\n"
             + "show \"UI Root/RewardsBaoXiangFace(Clone)/Reward_grd\"\n",
@@ -257,7 +257,7 @@ public class ChoiceChestTests
         Heroes.Shows("click \"UI Root/MainFace(Clone)/Obj_left_down_go/Button_bag_go\"\nwait 2\n"
             + "click \"UI Root/EquipFace(Clone)/Obj_prop_chip_go/Panel_prop_pn/Grid_prop_go/BagItem[9]/Button_use\"\nwait 2\n"
             + "show \"UI Root/RewardChoiceFace(Clone)\"\nclick \"UI Root/RewardChoiceFace(Clone)/Button_Sure_btn\"\nwait 2\n"
-            + "show \"UI Root/RewardsBaoXiangFace(Clone)/Reward_grd\"\n", ScreensB.Drop("10071", "{\"itemID\":1130208,\"num\":12},"),
+            + "show \"UI Root/RewardsBaoXiangFace(Clone)/Reward_grd\"\n", ButtonAndPushScreens.Drop("10071", "{\"itemID\":1130208,\"num\":12},"),
             "Label_num_txt label=\"Use how many2/2\"", "LabelNum label=\"4000\"", "Label_num label=\"10\"");
     }
 }
@@ -267,10 +267,10 @@ public class TimedActivityPopupTests
     [Fact]
     public void TheTimedChestsHelpAndTheSmallTopUpsChestShowTheirContents()
     {
-        Social.Shows(ScreensB.Top2 + "Button_xianShiBaoXiang_go\"\nwait 2\nclick \"UI Root/XianShiBaoXiangFace(Clone)/JueSeMoXing_pn/help_sp\"\nwait 1\n"
+        Social.Shows(ButtonAndPushScreens.Top2 + "Button_xianShiBaoXiang_go\"\nwait 2\nclick \"UI Root/XianShiBaoXiangFace(Clone)/JueSeMoXing_pn/help_sp\"\nwait 1\n"
             + "show \"UI Root/XianShiBaoXiangHelpInfo(Clone)\"\nclick \"UI Root/XianShiBaoXiangHelpInfo(Clone)/uibg/CloseBtn_sp\"\n"
             + "click \"UI Root/XianShiBaoXiangFace(Clone)/guanBiBtn_sp\"\nwait 1\n"
-            + ScreensB.Top2 + "Button_SmallRechange_go\"\nwait 2\nclick \"UI Root/HuoDongFace(Clone)/xiaoECHongZhi_go/baoXiang_2_sp\"\nwait 1\n"
+            + ButtonAndPushScreens.Top2 + "Button_SmallRechange_go\"\nwait 2\nclick \"UI Root/HuoDongFace(Clone)/xiaoECHongZhi_go/baoXiang_2_sp\"\nwait 1\n"
             + "show \"UI Root/JiangLiNeiRongFace(Clone)\"\n",
             "RankContent_txt label=\"Open chests for points; the points open the big chests. One chest a day is free.\"",
             "shuLiang_1_txt label=\"50\"", "shuLiang_2_txt label=\"5000\"");

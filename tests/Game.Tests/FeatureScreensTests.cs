@@ -4,7 +4,7 @@ using static GameRun;
 
 // The other screens and pop-ups (first half of group D), each group played as ./run.sh does
 // (GameRun.Play) on the shipped player, one class a group so that they run side by side.
-static class ScreensA
+static class FeatureScreens
 {
     public const string Level = "click \"UI Root/MainFace(Clone)/Obj_right_down_go/Button_level_go\"\nwait 2\n";
     public const string CrossArena = "\"UI Root/ArenaInterServiceFace(Clone)/btnParent/";
@@ -49,7 +49,7 @@ public class CheckpointScreensTests
         // Chapter 1's first chest (3 stars of the player's 5) is claimed (10025); the push map runs
         // the newest checkpoint (16293, finished by a push) and its rewards are claimed (16295); a
         // sweep of Bandit Camp (10027.customID=1001.json) meets the merchant and a boss.
-        Social.Shows(ScreensA.Level + "click " + map + @"Obj_reward_go/Obj_reward_box_go/Sce_box_item/Sprite_box""
+        Social.Shows(FeatureScreens.Level + "click " + map + @"Obj_reward_go/Obj_reward_box_go/Sce_box_item/Sprite_box""
 wait 1
 show ""UI Root/BoxRewardsFace(Clone)/Sprite_star_sp""
 click ""UI Root/BoxRewardsFace(Clone)/Button_ok_go""
@@ -143,12 +143,12 @@ public class CrossArenaScreensTests
     [Fact]
     public void TheLineUpHelpTiersFightLogAndPointsOfTheCrossServerArena()
     {
-        Social.Shows(Challenge.Open + "[2]/ArenaInterService\"\nwait 2\nclick " + ScreensA.CrossArena + @"EmbattleBtn_sp""
+        Social.Shows(Challenge.Open + "[2]/ArenaInterService\"\nwait 2\nclick " + FeatureScreens.CrossArena + @"EmbattleBtn_sp""
 wait 2
 click ""UI Root/ArenaInterServiceEmbattleFace(Clone)/battle_hero2_go/item/item2""
 click ""UI Root/TileFace(Clone)/Obj_left_go/Button_back_go""
 wait 2
-click " + ScreensA.CrossArena + @"PromotionInfoBtn_sp""
+click " + FeatureScreens.CrossArena + @"PromotionInfoBtn_sp""
 wait 1
 show ""UI Root/ArenaInterServiceHelpInfoFace(Clone)/GridScrollView_pn""
 click ""UI Root/ArenaInterServiceHelpInfoFace(Clone)/uibg/CloseBtn_sp""
@@ -156,7 +156,7 @@ click ""UI Root/ArenaInterServiceFace(Clone)/my/rankicon_sp""
 wait 1
 show ""UI Root/ArenaInterServicePromotionInfoFace(Clone)/item7""
 click ""UI Root/ArenaInterServicePromotionInfoFace(Clone)/uibg/Close_sp""
-click " + ScreensA.CrossArena + @"BattleInfo_sp""
+click " + FeatureScreens.CrossArena + @"BattleInfo_sp""
 wait 1
 click ""UI Root/ArenaInterServiceBattleInfoPnlFace(Clone)/BattleGridScrollView_pn/BattleGrid_warp/AISBattleItem/CheckInfobtn""
 wait 1

@@ -10,7 +10,7 @@ using static GameRun;
 // main action sends its request and shows the reply. The tests share one login (MainScreen), as a
 // player goes from one button to the next.
 [Collection("Game")]
-public class TimedActivityTests2 : IClassFixture<TimedActivityTests2.MainScreen>
+public class TimedActivityScreenTests : IClassFixture<TimedActivityScreenTests.MainScreen>
 {
     /// <summary>Keeps a game at the main screen (the README's session), and its server, while the class's tests run.</summary>
     public class MainScreen : IDisposable
