@@ -2,7 +2,7 @@ using System.IO;
 using Xunit;
 using static GameRun;
 
-// The other screens and pop-ups (first half of group D), each group played as ./run.sh does
+// Screens and pop-ups that open inside the features, each group played as ./run.sh does
 // (GameRun.Play) on the shipped player, one class a group so that they run side by side.
 static class FeatureScreens
 {

@@ -1,8 +1,8 @@
 using Xunit;
 
-// The screens of group D that the first and second halves left: the fight for the lands with its
-// finish and promotion, the hall of fame's reward and the advertisement pop-up, each played as
-// ./run.sh does (GameRun.Play), one class a group so that they run side by side.
+// The fight for the lands with its finish and promotion, the hall of fame's reward and the
+// advertisement pop-up, each played as ./run.sh does (GameRun.Play), one class a group so that they
+// run side by side.
 public class FightForLandsTests
 {
     const string Face = "\"UI Root/PvpFightForFace(Clone)/";

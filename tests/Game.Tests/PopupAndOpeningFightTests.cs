@@ -1,7 +1,7 @@
 using Xunit;
 using static GameRun;
 
-// Pop-ups of group D that the first round left, each from its opener, played as ./run.sh does
+// Pop-ups, each from its opener, and a new role's opening fight, played as ./run.sh does
 // (GameRun.Play) on the shipped player or on a copy of its replies. One class a screen.
 public class TeamReinInfoTests
 {

@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 using static GameRun;
 
-// The timed activities of the main screen's activity row (part 2), each from its button, with the
+// The timed activities of the main screen's activity row, each from its button, with the
 // shipped activity push and replies: the screen shows the activity's data and time left, and its
 // main action sends its request and shows the reply. The tests share one login (MainScreen), as a
 // player goes from one button to the next.
