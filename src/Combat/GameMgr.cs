@@ -298,8 +298,7 @@ public class GameMgr : IZUpdate
             case 1:
                 return HeroMgr.instance.killMonsterCount >= value;
             case 2:
-                List<CombatEntity> friendNpcs = NpcMgr.instance.GetAllFriendNpc();
-                return friendNpcs.Count > index;
+                return NpcMgr.instance.GetAllFriendNpc().Count > index;
             case 3:
                 return maxTime - time <= value;
             default:
