@@ -459,13 +459,13 @@ public class HallowsData
         // With no jades, an error is logged and the previous score and quality are kept.
         if (hallowsUnit != null && hallowsUnit.soulJadeUnitList.Count > 0)
         {
-            int num = 0;
+            int colorScore = 0;
             for (int i = 0; i < hallowsUnit.soulJadeUnitList.Count; i++)
             {
-                num += GetHallowsColorScore(hallowsUnit.soulJadeUnitList[i].color);
+                colorScore += GetHallowsColorScore(hallowsUnit.soulJadeUnitList[i].color);
             }
-            unit.hallowsColorScore = num;
-            unit.quatily = CalHallowsColor(num);
+            unit.hallowsColorScore = colorScore;
+            unit.quatily = CalHallowsColor(colorScore);
         }
         else
         {
@@ -558,16 +558,16 @@ public class HallowsData
         switch (type)
         {
             case 1u:
-                for (int k = 0; k < _JSCSQ3LittleSoulColorCfgList.Count; k++)
+                for (int colorIndex = 0; colorIndex < _JSCSQ3LittleSoulColorCfgList.Count; colorIndex++)
                 {
-                    if (k + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
+                    if (colorIndex + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
                     {
                         // Colour bands are half-open: a row covers values from its threshold up
                         // to, but not including, the next row's threshold. This only works if the
                         // rows come out of the config dictionary in ascending threshold order.
-                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[k].attack && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[k + 1].attack)
+                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[colorIndex].attack && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[colorIndex + 1].attack)
                         {
-                            soulJade.color = _JSCSQ3LittleSoulColorCfgList[k].color;
+                            soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                             break;
                         }
                     }
@@ -576,7 +576,7 @@ public class HallowsData
                         // The last row has no upper bound. It is also where the loop ends up when
                         // no earlier band matched, so any unmatched value, including one below the
                         // first threshold, takes the last row's colour.
-                        soulJade.color = _JSCSQ3LittleSoulColorCfgList[k].color;
+                        soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                     }
                 }
                 soulJade.soulJadeName = ((soulJade.IsLight ? JSUtil.FormatUIString(400101) : "") + JSUtil.FormatUIString(602) + JSUtil.FormatUIString(400078));
@@ -586,19 +586,19 @@ public class HallowsData
                 soulJade.iconSmallName = "Icon_s-gongji_" + soulJade.color;
                 break;
             case 2u:
-                for (int d = 0; d < _JSCSQ3LittleSoulColorCfgList.Count; d++)
+                for (int colorIndex = 0; colorIndex < _JSCSQ3LittleSoulColorCfgList.Count; colorIndex++)
                 {
-                    if (d + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
+                    if (colorIndex + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
                     {
-                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[d].phy_def && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[d + 1].phy_def)
+                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[colorIndex].phy_def && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[colorIndex + 1].phy_def)
                         {
-                            soulJade.color = _JSCSQ3LittleSoulColorCfgList[d].color;
+                            soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                             break;
                         }
                     }
                     else
                     {
-                        soulJade.color = _JSCSQ3LittleSoulColorCfgList[d].color;
+                        soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                     }
                 }
                 soulJade.soulJadeName = ((soulJade.IsLight ? JSUtil.FormatUIString(400101) : "") + JSUtil.FormatUIString(832) + JSUtil.FormatUIString(400078));
@@ -608,19 +608,19 @@ public class HallowsData
                 soulJade.iconSmallName = "Icon_s-wufang_" + soulJade.color;
                 break;
             case 3u:
-                for (int l = 0; l < _JSCSQ3LittleSoulColorCfgList.Count; l++)
+                for (int colorIndex = 0; colorIndex < _JSCSQ3LittleSoulColorCfgList.Count; colorIndex++)
                 {
-                    if (l + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
+                    if (colorIndex + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
                     {
-                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[l].mag_def && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[l + 1].mag_def)
+                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[colorIndex].mag_def && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[colorIndex + 1].mag_def)
                         {
-                            soulJade.color = _JSCSQ3LittleSoulColorCfgList[l].color;
+                            soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                             break;
                         }
                     }
                     else
                     {
-                        soulJade.color = _JSCSQ3LittleSoulColorCfgList[l].color;
+                        soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                     }
                 }
                 soulJade.soulJadeName = ((soulJade.IsLight ? JSUtil.FormatUIString(400101) : "") + JSUtil.FormatUIString(833) + JSUtil.FormatUIString(400078));
@@ -630,19 +630,19 @@ public class HallowsData
                 soulJade.iconSmallName = "Icon_s-fafang_" + soulJade.color;
                 break;
             case 4u:
-                for (int num = 0; num < _JSCSQ3LittleSoulColorCfgList.Count; num++)
+                for (int colorIndex = 0; colorIndex < _JSCSQ3LittleSoulColorCfgList.Count; colorIndex++)
                 {
-                    if (num + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
+                    if (colorIndex + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
                     {
-                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[num].hp && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[num + 1].hp)
+                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[colorIndex].hp && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[colorIndex + 1].hp)
                         {
-                            soulJade.color = _JSCSQ3LittleSoulColorCfgList[num].color;
+                            soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                             break;
                         }
                     }
                     else
                     {
-                        soulJade.color = _JSCSQ3LittleSoulColorCfgList[num].color;
+                        soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                     }
                 }
                 soulJade.soulJadeName = ((soulJade.IsLight ? JSUtil.FormatUIString(400101) : "") + JSUtil.FormatUIString(830) + JSUtil.FormatUIString(400078));
@@ -652,19 +652,19 @@ public class HallowsData
                 soulJade.iconSmallName = "Icon_s-shengming_" + soulJade.color;
                 break;
             case 5u:
-                for (int m = 0; m < _JSCSQ3LittleSoulColorCfgList.Count; m++)
+                for (int colorIndex = 0; colorIndex < _JSCSQ3LittleSoulColorCfgList.Count; colorIndex++)
                 {
-                    if (m + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
+                    if (colorIndex + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
                     {
-                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[m].hitrate && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[m + 1].hitrate)
+                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[colorIndex].hitrate && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[colorIndex + 1].hitrate)
                         {
-                            soulJade.color = _JSCSQ3LittleSoulColorCfgList[m].color;
+                            soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                             break;
                         }
                     }
                     else
                     {
-                        soulJade.color = _JSCSQ3LittleSoulColorCfgList[m].color;
+                        soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                     }
                 }
                 soulJade.soulJadeName = ((soulJade.IsLight ? JSUtil.FormatUIString(400101) : "") + JSUtil.FormatUIString(609) + JSUtil.FormatUIString(400078));
@@ -674,19 +674,19 @@ public class HallowsData
                 soulJade.iconSmallName = "Icon_s-mingzhong_" + soulJade.color;
                 break;
             case 6u:
-                for (int n = 0; n < _JSCSQ3LittleSoulColorCfgList.Count; n++)
+                for (int colorIndex = 0; colorIndex < _JSCSQ3LittleSoulColorCfgList.Count; colorIndex++)
                 {
-                    if (n + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
+                    if (colorIndex + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
                     {
-                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[n].dodge && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[n + 1].dodge)
+                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[colorIndex].dodge && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[colorIndex + 1].dodge)
                         {
-                            soulJade.color = _JSCSQ3LittleSoulColorCfgList[n].color;
+                            soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                             break;
                         }
                     }
                     else
                     {
-                        soulJade.color = _JSCSQ3LittleSoulColorCfgList[n].color;
+                        soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                     }
                 }
                 soulJade.soulJadeName = ((soulJade.IsLight ? JSUtil.FormatUIString(400101) : "") + JSUtil.FormatUIString(608) + JSUtil.FormatUIString(400078));
@@ -696,19 +696,19 @@ public class HallowsData
                 soulJade.iconSmallName = "Icon_s-shanbi_" + soulJade.color;
                 break;
             case 7u:
-                for (int num2 = 0; num2 < _JSCSQ3LittleSoulColorCfgList.Count; num2++)
+                for (int colorIndex = 0; colorIndex < _JSCSQ3LittleSoulColorCfgList.Count; colorIndex++)
                 {
-                    if (num2 + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
+                    if (colorIndex + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
                     {
-                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[num2].destory && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[num2 + 1].destory)
+                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[colorIndex].destory && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[colorIndex + 1].destory)
                         {
-                            soulJade.color = _JSCSQ3LittleSoulColorCfgList[num2].color;
+                            soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                             break;
                         }
                     }
                     else
                     {
-                        soulJade.color = _JSCSQ3LittleSoulColorCfgList[num2].color;
+                        soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                     }
                 }
                 soulJade.soulJadeName = ((soulJade.IsLight ? JSUtil.FormatUIString(400101) : "") + JSUtil.FormatUIString(607) + JSUtil.FormatUIString(400078));
@@ -718,19 +718,19 @@ public class HallowsData
                 soulJade.iconSmallName = "Icon_s-poji_" + soulJade.color;
                 break;
             case 8u:
-                for (int num3 = 0; num3 < _JSCSQ3LittleSoulColorCfgList.Count; num3++)
+                for (int colorIndex = 0; colorIndex < _JSCSQ3LittleSoulColorCfgList.Count; colorIndex++)
                 {
-                    if (num3 + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
+                    if (colorIndex + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
                     {
-                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[num3].block && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[num3 + 1].block)
+                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[colorIndex].block && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[colorIndex + 1].block)
                         {
-                            soulJade.color = _JSCSQ3LittleSoulColorCfgList[num3].color;
+                            soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                             break;
                         }
                     }
                     else
                     {
-                        soulJade.color = _JSCSQ3LittleSoulColorCfgList[num3].color;
+                        soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                     }
                 }
                 soulJade.soulJadeName = ((soulJade.IsLight ? JSUtil.FormatUIString(400101) : "") + JSUtil.FormatUIString(606) + JSUtil.FormatUIString(400078));
@@ -740,19 +740,19 @@ public class HallowsData
                 soulJade.iconSmallName = "Icon_s-gedang_" + soulJade.color;
                 break;
             case 9u:
-                for (int num4 = 0; num4 < _JSCSQ3LittleSoulColorCfgList.Count; num4++)
+                for (int colorIndex = 0; colorIndex < _JSCSQ3LittleSoulColorCfgList.Count; colorIndex++)
                 {
-                    if (num4 + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
+                    if (colorIndex + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
                     {
-                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[num4].crit && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[num4 + 1].crit)
+                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[colorIndex].crit && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[colorIndex + 1].crit)
                         {
-                            soulJade.color = _JSCSQ3LittleSoulColorCfgList[num4].color;
+                            soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                             break;
                         }
                     }
                     else
                     {
-                        soulJade.color = _JSCSQ3LittleSoulColorCfgList[num4].color;
+                        soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                     }
                 }
                 soulJade.soulJadeName = ((soulJade.IsLight ? JSUtil.FormatUIString(400101) : "") + JSUtil.FormatUIString(604) + JSUtil.FormatUIString(400078));
@@ -762,19 +762,19 @@ public class HallowsData
                 soulJade.iconSmallName = "Icon_s-baoji_" + soulJade.color;
                 break;
             case 10u:
-                for (int num5 = 0; num5 < _JSCSQ3LittleSoulColorCfgList.Count; num5++)
+                for (int colorIndex = 0; colorIndex < _JSCSQ3LittleSoulColorCfgList.Count; colorIndex++)
                 {
-                    if (num5 + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
+                    if (colorIndex + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
                     {
-                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[num5].anticrit && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[num5 + 1].anticrit)
+                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[colorIndex].anticrit && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[colorIndex + 1].anticrit)
                         {
-                            soulJade.color = _JSCSQ3LittleSoulColorCfgList[num5].color;
+                            soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                             break;
                         }
                     }
                     else
                     {
-                        soulJade.color = _JSCSQ3LittleSoulColorCfgList[num5].color;
+                        soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                     }
                 }
                 soulJade.soulJadeName = ((soulJade.IsLight ? JSUtil.FormatUIString(400101) : "") + JSUtil.FormatUIString(605) + JSUtil.FormatUIString(400078));
