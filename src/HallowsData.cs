@@ -945,43 +945,43 @@ public class HallowsData
                 {
                     return -1;
                 }
-                int num = -JSUtil.CompareTo((int)a.hallowsRewardUnit.largeSoulJadeLevel, (int)b.hallowsRewardUnit.largeSoulJadeLevel);
-                if (num == 0)
+                int wornJadeLevelOrder = -JSUtil.CompareTo((int)a.hallowsRewardUnit.largeSoulJadeLevel, (int)b.hallowsRewardUnit.largeSoulJadeLevel);
+                if (wornJadeLevelOrder == 0)
                 {
-                    int num2 = -JSUtil.CompareTo((int)a.hallowsRewardUnit.quatily, (int)b.hallowsRewardUnit.quatily);
-                    if (num2 == 0)
+                    int wornQualityOrder = -JSUtil.CompareTo((int)a.hallowsRewardUnit.quatily, (int)b.hallowsRewardUnit.quatily);
+                    if (wornQualityOrder == 0)
                     {
-                        int num3 = -JSUtil.CompareTo((int)a.hallowsRewardUnit.Level, (int)b.hallowsRewardUnit.Level);
-                        if (num3 == 0)
+                        int wornLevelOrder = -JSUtil.CompareTo((int)a.hallowsRewardUnit.Level, (int)b.hallowsRewardUnit.Level);
+                        if (wornLevelOrder == 0)
                         {
                             return -JSUtil.CompareTo(a.hallowsID, b.hallowsID);
                         }
-                        return num3;
+                        return wornLevelOrder;
                     }
-                    return num2;
+                    return wornQualityOrder;
                 }
-                return num;
+                return wornJadeLevelOrder;
             }
             if (b.hallowsRewardUnit.equipToHeroID != 0)
             {
                 return 1;
             }
-            int num4 = -JSUtil.CompareTo((int)a.hallowsRewardUnit.largeSoulJadeLevel, (int)b.hallowsRewardUnit.largeSoulJadeLevel);
-            if (num4 == 0)
+            int freeJadeLevelOrder = -JSUtil.CompareTo((int)a.hallowsRewardUnit.largeSoulJadeLevel, (int)b.hallowsRewardUnit.largeSoulJadeLevel);
+            if (freeJadeLevelOrder == 0)
             {
-                int num5 = -JSUtil.CompareTo((int)a.hallowsRewardUnit.quatily, (int)b.hallowsRewardUnit.quatily);
-                if (num5 == 0)
+                int freeQualityOrder = -JSUtil.CompareTo((int)a.hallowsRewardUnit.quatily, (int)b.hallowsRewardUnit.quatily);
+                if (freeQualityOrder == 0)
                 {
-                    int num6 = -JSUtil.CompareTo((int)a.hallowsRewardUnit.Level, (int)b.hallowsRewardUnit.Level);
-                    if (num6 == 0)
+                    int freeLevelOrder = -JSUtil.CompareTo((int)a.hallowsRewardUnit.Level, (int)b.hallowsRewardUnit.Level);
+                    if (freeLevelOrder == 0)
                     {
                         return -JSUtil.CompareTo(a.hallowsID, b.hallowsID);
                     }
-                    return num6;
+                    return freeLevelOrder;
                 }
-                return num5;
+                return freeQualityOrder;
             }
-            return num4;
+            return freeJadeLevelOrder;
         });
     }
 
@@ -992,42 +992,42 @@ public class HallowsData
             return;
         }
         hallowsSelectList.Clear();
-        List<HallowsUnit> list = new List<HallowsUnit>();
-        List<HallowsUnit> list2 = new List<HallowsUnit>();
+        List<HallowsUnit> unwornList = new List<HallowsUnit>();
+        List<HallowsUnit> wornList = new List<HallowsUnit>();
         for (int i = 0; i < hallowsList.Count; i++)
         {
             // Items whose state is neither 0 nor 1 are left out of both groups.
             if (hallowsList[i].hallowsRewardUnit.state == 1 && hallowsList[i].hallowsRewardUnit.EquipType == type)
             {
-                list2.Add(hallowsList[i]);
+                wornList.Add(hallowsList[i]);
             }
             else if (hallowsList[i].hallowsRewardUnit.state == 0 && hallowsList[i].hallowsRewardUnit.EquipType == type)
             {
-                list.Add(hallowsList[i]);
+                unwornList.Add(hallowsList[i]);
             }
         }
         // Each group is padded to an even length with a null entry, so the worn group always
         // starts on a fresh pair. Anything that reads hallowsSelectList must allow null entries.
-        if (list.Count % 2 != 0)
+        if (unwornList.Count % 2 != 0)
         {
-            list.Add(null);
+            unwornList.Add(null);
         }
-        if (list2.Count % 2 != 0)
+        if (wornList.Count % 2 != 0)
         {
-            list2.Add(null);
+            wornList.Add(null);
         }
         if (isShowPutHallows)
         {
-            hallowsSelectList.AddRange(list);
-            hallowsSelectList.AddRange(list2);
+            hallowsSelectList.AddRange(unwornList);
+            hallowsSelectList.AddRange(wornList);
         }
         else
         {
-            hallowsSelectList.AddRange(list);
+            hallowsSelectList.AddRange(unwornList);
         }
         // NotWearEndIndex is the padded length of the unworn group, which is where the worn group
         // starts in hallowsSelectList.
-        NotWearEndIndex = list.Count;
+        NotWearEndIndex = unwornList.Count;
     }
 
     public string OneChangeWearHallows(HALLOWS_TYPE EquipType, HeroUnit hero)
@@ -1048,17 +1048,17 @@ public class HallowsData
         // candidate that needs comparing with the worn item.
         list.Sort(delegate (HallowsUnit a, HallowsUnit b)
         {
-            int num = -JSUtil.CompareTo((int)a.hallowsRewardUnit.largeSoulJadeLevel, (int)b.hallowsRewardUnit.largeSoulJadeLevel);
-            if (num == 0)
+            int jadeLevelOrder = -JSUtil.CompareTo((int)a.hallowsRewardUnit.largeSoulJadeLevel, (int)b.hallowsRewardUnit.largeSoulJadeLevel);
+            if (jadeLevelOrder == 0)
             {
-                int num2 = -JSUtil.CompareTo((int)a.hallowsRewardUnit.quatily, (int)b.hallowsRewardUnit.quatily);
-                if (num2 == 0)
+                int qualityOrder = -JSUtil.CompareTo((int)a.hallowsRewardUnit.quatily, (int)b.hallowsRewardUnit.quatily);
+                if (qualityOrder == 0)
                 {
                     return -JSUtil.CompareTo((int)a.hallowsRewardUnit.Level, (int)b.hallowsRewardUnit.Level);
                 }
-                return num2;
+                return qualityOrder;
             }
-            return num;
+            return jadeLevelOrder;
         });
         // A missing slot and a slot with an empty id both count as nothing worn, and the best free
         // item is returned straight away.
@@ -1071,30 +1071,30 @@ public class HallowsData
         // The best free item is suggested only if it beats the worn one strictly, compared by
         // large jade level, then quality, then level. A result other than exactly 1 from
         // CompareTo, a tie included, means no change and returns null.
-        int num3 = JSUtil.CompareTo((int)list[0].hallowsRewardUnit.largeSoulJadeLevel, (int)hallowsUnit.hallowsRewardUnit.largeSoulJadeLevel);
-        if (num3 == 0)
+        int jadeLevelVsWorn = JSUtil.CompareTo((int)list[0].hallowsRewardUnit.largeSoulJadeLevel, (int)hallowsUnit.hallowsRewardUnit.largeSoulJadeLevel);
+        if (jadeLevelVsWorn == 0)
         {
-            int num4 = JSUtil.CompareTo((int)list[0].hallowsRewardUnit.quatily, (int)hallowsUnit.hallowsRewardUnit.quatily);
-            if (num4 == 0)
+            int qualityVsWorn = JSUtil.CompareTo((int)list[0].hallowsRewardUnit.quatily, (int)hallowsUnit.hallowsRewardUnit.quatily);
+            if (qualityVsWorn == 0)
             {
-                int num5 = JSUtil.CompareTo((int)list[0].hallowsRewardUnit.Level, (int)hallowsUnit.hallowsRewardUnit.Level);
-                if (num5 == 0)
+                int levelVsWorn = JSUtil.CompareTo((int)list[0].hallowsRewardUnit.Level, (int)hallowsUnit.hallowsRewardUnit.Level);
+                if (levelVsWorn == 0)
                 {
                     return null;
                 }
-                if (num5 != 1)
+                if (levelVsWorn != 1)
                 {
                     return null;
                 }
                 return list[0].hallowsID;
             }
-            if (num4 != 1)
+            if (qualityVsWorn != 1)
             {
                 return null;
             }
             return list[0].hallowsID;
         }
-        if (num3 != 1)
+        if (jadeLevelVsWorn != 1)
         {
             return null;
         }
