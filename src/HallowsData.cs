@@ -190,43 +190,43 @@ public class HallowsData
     {
         // An existing id is updated in place, keeping the same object that other holders point to.
         // Its jades are rebuilt, but it is not moved between per-type lists.
-        HallowsUnit hallowsUnit = hallowsList.Find((HallowsUnit value) => hallowsID == value.hallowsID);
-        if (hallowsUnit != null)
+        HallowsUnit existingUnit = hallowsList.Find((HallowsUnit value) => hallowsID == value.hallowsID);
+        if (existingUnit != null)
         {
-            hallowsUnit.soulJadeUnitList.Clear();
+            existingUnit.soulJadeUnitList.Clear();
             for (int i = 0; i < soulJadeList.Length; i++)
             {
                 SoulJadeUnit soulJadeUnit = new SoulJadeUnit();
                 soulJadeUnit.type = soulJadeList[i].type;
                 soulJadeUnit.initValue = (float)soulJadeList[i].initValue;
                 CalSoulJadeOtherInfo(soulJadeUnit);
-                hallowsUnit.soulJadeUnitList.Add(soulJadeUnit);
+                existingUnit.soulJadeUnitList.Add(soulJadeUnit);
             }
-            hallowsUnit.hallowsRewardUnit = hallowBaseInfo;
-            CalImageNameDes(hallowBaseInfo, hallowsUnit);
+            existingUnit.hallowsRewardUnit = hallowBaseInfo;
+            CalImageNameDes(hallowBaseInfo, existingUnit);
             return;
         }
-        HallowsUnit hallowsUnit2 = new HallowsUnit();
-        hallowsUnit2.hallowsRewardUnit = hallowBaseInfo;
-        hallowsUnit2.hallowsID = hallowsID;
-        hallowsUnit2.soulJadeUnitList.Clear();
+        HallowsUnit newUnit = new HallowsUnit();
+        newUnit.hallowsRewardUnit = hallowBaseInfo;
+        newUnit.hallowsID = hallowsID;
+        newUnit.soulJadeUnitList.Clear();
         for (int j = 0; j < soulJadeList.Length; j++)
         {
-            SoulJadeUnit soulJadeUnit2 = new SoulJadeUnit();
-            soulJadeUnit2.type = soulJadeList[j].type;
-            soulJadeUnit2.initValue = (float)soulJadeList[j].initValue;
-            CalSoulJadeOtherInfo(soulJadeUnit2);
-            hallowsUnit2.soulJadeUnitList.Add(soulJadeUnit2);
+            SoulJadeUnit soulJadeUnit = new SoulJadeUnit();
+            soulJadeUnit.type = soulJadeList[j].type;
+            soulJadeUnit.initValue = (float)soulJadeList[j].initValue;
+            CalSoulJadeOtherInfo(soulJadeUnit);
+            newUnit.soulJadeUnitList.Add(soulJadeUnit);
         }
-        CalImageNameDes(hallowBaseInfo, hallowsUnit2);
-        hallowsList.Add(hallowsUnit2);
-        if (hallowsListDic.ContainsKey((int)hallowsUnit2.hallowsRewardUnit.EquipType))
+        CalImageNameDes(hallowBaseInfo, newUnit);
+        hallowsList.Add(newUnit);
+        if (hallowsListDic.ContainsKey((int)newUnit.hallowsRewardUnit.EquipType))
         {
-            hallowsListDic[(int)hallowsUnit2.hallowsRewardUnit.EquipType].Add(hallowsUnit2);
+            hallowsListDic[(int)newUnit.hallowsRewardUnit.EquipType].Add(newUnit);
             return;
         }
-        hallowsListDic.Add((int)hallowsUnit2.hallowsRewardUnit.EquipType, new List<HallowsUnit>());
-        hallowsListDic[(int)hallowsUnit2.hallowsRewardUnit.EquipType].Add(hallowsUnit2);
+        hallowsListDic.Add((int)newUnit.hallowsRewardUnit.EquipType, new List<HallowsUnit>());
+        hallowsListDic[(int)newUnit.hallowsRewardUnit.EquipType].Add(newUnit);
     }
 
     public void RemoveHallowsUnitInList(string hallowsID)
@@ -269,7 +269,7 @@ public class HallowsData
     {
         if (isFullLevel)
         {
-            JSCSQ8HammeringCfg sQ8HammeringCfg = CfgMgr.Instance.GetSQ8HammeringCfg(0);
+            JSCSQ8HammeringCfg fullLevelHammeringCfg = CfgMgr.Instance.GetSQ8HammeringCfg(0);
             consumGoldNum = 0u;
             needStoneNum = 0;
             per_stone_rate = 0;
@@ -277,53 +277,53 @@ public class HallowsData
             {
                 new HallowsConsumUnit
                 {
-                    id = sQ8HammeringCfg.item1,
+                    id = fullLevelHammeringCfg.item1,
                     num = 0
                 },
                 new HallowsConsumUnit
                 {
-                    id = sQ8HammeringCfg.item2,
+                    id = fullLevelHammeringCfg.item2,
                     num = 0
                 },
                 new HallowsConsumUnit
                 {
-                    id = sQ8HammeringCfg.item3,
+                    id = fullLevelHammeringCfg.item3,
                     num = 0
                 },
                 new HallowsConsumUnit
                 {
-                    id = sQ8HammeringCfg.item4,
+                    id = fullLevelHammeringCfg.item4,
                     num = 0
                 }
             };
         }
-        JSCSQ8HammeringCfg sQ8HammeringCfg2 = CfgMgr.Instance.GetSQ8HammeringCfg((int)lv);
+        JSCSQ8HammeringCfg levelHammeringCfg = CfgMgr.Instance.GetSQ8HammeringCfg((int)lv);
         List<HallowsConsumUnit> result = new List<HallowsConsumUnit>
         {
             new HallowsConsumUnit
             {
-                id = sQ8HammeringCfg2.item1,
-                num = sQ8HammeringCfg2.num1
+                id = levelHammeringCfg.item1,
+                num = levelHammeringCfg.num1
             },
             new HallowsConsumUnit
             {
-                id = sQ8HammeringCfg2.item2,
-                num = sQ8HammeringCfg2.num2
+                id = levelHammeringCfg.item2,
+                num = levelHammeringCfg.num2
             },
             new HallowsConsumUnit
             {
-                id = sQ8HammeringCfg2.item3,
-                num = sQ8HammeringCfg2.num3
+                id = levelHammeringCfg.item3,
+                num = levelHammeringCfg.num3
             },
             new HallowsConsumUnit
             {
-                id = sQ8HammeringCfg2.item4,
-                num = sQ8HammeringCfg2.num4
+                id = levelHammeringCfg.item4,
+                num = levelHammeringCfg.num4
             }
         };
-        consumGoldNum = (uint)sQ8HammeringCfg2.coin;
-        needStoneNum = sQ8HammeringCfg2.protec_item_num;
-        per_stone_rate = sQ8HammeringCfg2.per_stone_rate;
+        consumGoldNum = (uint)levelHammeringCfg.coin;
+        needStoneNum = levelHammeringCfg.protec_item_num;
+        per_stone_rate = levelHammeringCfg.per_stone_rate;
         return result;
     }
 
@@ -1172,8 +1172,8 @@ public class HallowsData
     public uint[] HallowsSuit(UILabel lable1, UILabel lable2, uint curHeroID)
     {
         List<HallowsUnit> list = new List<HallowsUnit>();
-        uint num = curHeroID;
-        HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(num);
+        uint heroID = curHeroID;
+        HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
         if (heroUnit == null)
         {
             lable1.text = GetSuitValue(_JSCSQ9SuitCfg[0], 0);
@@ -1191,47 +1191,47 @@ public class HallowsData
                 list.Add(heroUnit.wearHallowsList[i]);
             }
         }
-        JSCSQ9SuitCfg jSCSQ9SuitCfg = null;
-        JSCSQ9SuitCfg jSCSQ9SuitCfg2 = null;
+        JSCSQ9SuitCfg currentSuitCfg = null;
+        JSCSQ9SuitCfg nextSuitCfg = null;
         // A set bonus needs all six slots filled. With fewer, there is no current tier (0) and
         // tier 0 is shown with zero values as the next goal.
         if (list.Count < 6)
         {
-            jSCSQ9SuitCfg = null;
-            jSCSQ9SuitCfg2 = _JSCSQ9SuitCfg[0];
-            lable1.text = GetSuitValue(jSCSQ9SuitCfg2, 0);
-            lable2.text = GetSuitValue(jSCSQ9SuitCfg2, 1);
+            currentSuitCfg = null;
+            nextSuitCfg = _JSCSQ9SuitCfg[0];
+            lable1.text = GetSuitValue(nextSuitCfg, 0);
+            lable2.text = GetSuitValue(nextSuitCfg, 1);
             return new uint[]
             {
                 0u,
                 (uint)_JSCSQ9SuitCfg[0].duanzaolv
             };
         }
-        // num2 counts the worn items that reach tier j's forging level. The first tier not met by
+        // reachedCount counts the worn items that reach tier j's forging level. The first tier not met by
         // all six decides the result: the previous tier is current and tier j is next. If every
         // tier is met, the last tier is both current and next.
-        int num2 = 0;
+        int reachedCount = 0;
         for (int j = 0; j < _JSCSQ9SuitCfg.Count; j++)
         {
             for (int k = 0; k < list.Count; k++)
             {
                 if ((long)(ulong)list[k].hallowsRewardUnit.Level >= _JSCSQ9SuitCfg[j].duanzaolv)
                 {
-                    num2++;
+                    reachedCount++;
                 }
             }
-            if (num2 == list.Count)
+            if (reachedCount == list.Count)
             {
                 if (j == _JSCSQ9SuitCfg.Count - 1)
                 {
-                    jSCSQ9SuitCfg = _JSCSQ9SuitCfg[j];
-                    jSCSQ9SuitCfg2 = null;
-                    lable1.text = GetSuitValue(jSCSQ9SuitCfg, 1);
+                    currentSuitCfg = _JSCSQ9SuitCfg[j];
+                    nextSuitCfg = null;
+                    lable1.text = GetSuitValue(currentSuitCfg, 1);
                     lable2.text = "";
                     return new uint[]
                     {
-                        (uint)jSCSQ9SuitCfg.duanzaolv,
-                        (uint)jSCSQ9SuitCfg.duanzaolv
+                        (uint)currentSuitCfg.duanzaolv,
+                        (uint)currentSuitCfg.duanzaolv
                     };
                 }
             }
@@ -1239,28 +1239,28 @@ public class HallowsData
             {
                 if (j == 0)
                 {
-                    jSCSQ9SuitCfg = null;
-                    jSCSQ9SuitCfg2 = _JSCSQ9SuitCfg[j];
-                    lable1.text = GetSuitValue(jSCSQ9SuitCfg2, 0);
-                    lable2.text = GetSuitValue(jSCSQ9SuitCfg2, 1);
+                    currentSuitCfg = null;
+                    nextSuitCfg = _JSCSQ9SuitCfg[j];
+                    lable1.text = GetSuitValue(nextSuitCfg, 0);
+                    lable2.text = GetSuitValue(nextSuitCfg, 1);
                     return new uint[]
                     {
                         0u,
-                        (uint)jSCSQ9SuitCfg2.duanzaolv
+                        (uint)nextSuitCfg.duanzaolv
                     };
                 }
-                jSCSQ9SuitCfg = _JSCSQ9SuitCfg[j - 1];
-                jSCSQ9SuitCfg2 = _JSCSQ9SuitCfg[j];
-                lable1.text = GetSuitValue(jSCSQ9SuitCfg, 1);
-                lable2.text = GetSuitValue(jSCSQ9SuitCfg2, 1);
+                currentSuitCfg = _JSCSQ9SuitCfg[j - 1];
+                nextSuitCfg = _JSCSQ9SuitCfg[j];
+                lable1.text = GetSuitValue(currentSuitCfg, 1);
+                lable2.text = GetSuitValue(nextSuitCfg, 1);
                 return new uint[]
                 {
-                    (uint)jSCSQ9SuitCfg.duanzaolv,
-                    (uint)jSCSQ9SuitCfg2.duanzaolv
+                    (uint)currentSuitCfg.duanzaolv,
+                    (uint)nextSuitCfg.duanzaolv
                 };
             }
-            // Reset before the next tier, since num2 holds the count for one tier only.
-            num2 = 0;
+            // Reset before the next tier, since reachedCount holds the count for one tier only.
+            reachedCount = 0;
         }
         return new uint[]
         {
@@ -1458,11 +1458,11 @@ public class HallowsData
     {
         // With the slot empty, any free item of that type counts; with something worn, only a
         // strictly better item counts.
-        HallowsUnit hallowsUnit = curhero.wearHallowsList[(int)type];
-        if (hallowsUnit == null)
+        HallowsUnit wornUnit = curhero.wearHallowsList[(int)type];
+        if (wornUnit == null)
         {
-            HallowsUnit hallowsUnit2 = hallowsList.Find((HallowsUnit value) => value.hallowsRewardUnit.equipToHeroID == 0 && value.hallowsRewardUnit.EquipType == type);
-            if (hallowsUnit2 != null)
+            HallowsUnit freeUnit = hallowsList.Find((HallowsUnit value) => value.hallowsRewardUnit.equipToHeroID == 0 && value.hallowsRewardUnit.EquipType == type);
+            if (freeUnit != null)
             {
                 return true;
             }
