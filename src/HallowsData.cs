@@ -1328,9 +1328,9 @@ public class HallowsData
 
     public List<PropUnit> RecoveryHallowsPreview(List<HallowsUnit> hallows)
     {
-        List<PropUnit> list = new List<PropUnit>();
-        Dictionary<int, int> dictionary = new Dictionary<int, int>();
-        Dictionary<int, int> dictionary2 = new Dictionary<int, int>();
+        List<PropUnit> previewList = new List<PropUnit>();
+        Dictionary<int, int> upgradeItemNums = new Dictionary<int, int>();
+        Dictionary<int, int> pieceNums = new Dictionary<int, int>();
         // Sorts the caller's list in place, highest level first, so hallows[0] holds the top level
         // that bounds the cost loop below.
         hallows.Sort((HallowsUnit a, HallowsUnit b) => -JSUtil.CompareTo((float)a.hallowsRewardUnit.Level, (float)b.hallowsRewardUnit.Level));
@@ -1346,112 +1346,112 @@ public class HallowsData
             if (array.Length >= 2)
             {
                 int key = int.Parse(array[0]);
-                if (dictionary2.ContainsKey(key))
+                if (pieceNums.ContainsKey(key))
                 {
-                    dictionary2[key] += int.Parse(array[1]);
+                    pieceNums[key] += int.Parse(array[1]);
                 }
                 else
                 {
-                    dictionary2[key] = int.Parse(array[1]);
+                    pieceNums[key] = int.Parse(array[1]);
                 }
             }
         }
-        List<int> list2 = new List<int>(dictionary2.Keys);
-        for (int j = 0; j < list2.Count; j++)
+        List<int> pieceIds = new List<int>(pieceNums.Keys);
+        for (int j = 0; j < pieceIds.Count; j++)
         {
-            PropUnit propUnit = new PropUnit();
-            propUnit.id = (uint)list2[j];
-            propUnit.num = (uint)dictionary2[list2[j]];
-            if (propUnit.num != 0)
+            PropUnit pieceUnit = new PropUnit();
+            pieceUnit.id = (uint)pieceIds[j];
+            pieceUnit.num = (uint)pieceNums[pieceIds[j]];
+            if (pieceUnit.num != 0)
             {
-                list.Add(propUnit);
+                previewList.Add(pieceUnit);
             }
         }
-        PropUnit propUnit2 = new PropUnit();
-        propUnit2.id = ItemData.COPPERID;
-        int num = 0;
+        PropUnit copperUnit = new PropUnit();
+        copperUnit.id = ItemData.COPPERID;
+        int itemsAboveLevel = 0;
         // Level is unsigned, so Level - 1 wraps for a level-0 item; the int cast turns that into
         // -1, and this exits with only the box pieces when the top item is at level 0.
         if ((int)(hallows[0].hallowsRewardUnit.Level - 1) < 0)
         {
-            return list;
+            return previewList;
         }
-        for (int num2 = (int)hallows[0].hallowsRewardUnit.Level - 1; num2 >= 0; num2--)
+        for (int level = (int)hallows[0].hallowsRewardUnit.Level - 1; level >= 0; level--)
         {
             for (int k = 0; k < hallows.Count; k++)
             {
-                if (hallows[k].hallowsRewardUnit.Level - 1 >= 0 && (long)(ulong)(hallows[k].hallowsRewardUnit.Level - 1) == num2)
+                if (hallows[k].hallowsRewardUnit.Level - 1 >= 0 && (long)(ulong)(hallows[k].hallowsRewardUnit.Level - 1) == level)
                 {
-                    num++;
+                    itemsAboveLevel++;
                 }
             }
-            propUnit2.num += (uint)(CfgMgr.Instance.GetSQ8HammeringCfg(num2).coin * num);
-            if (dictionary.ContainsKey(CfgMgr.Instance.GetSQ8HammeringCfg(num2).item1))
+            copperUnit.num += (uint)(CfgMgr.Instance.GetSQ8HammeringCfg(level).coin * itemsAboveLevel);
+            if (upgradeItemNums.ContainsKey(CfgMgr.Instance.GetSQ8HammeringCfg(level).item1))
             {
-                dictionary[CfgMgr.Instance.GetSQ8HammeringCfg(num2).item1] += CfgMgr.Instance.GetSQ8HammeringCfg(num2).num1 * num;
+                upgradeItemNums[CfgMgr.Instance.GetSQ8HammeringCfg(level).item1] += CfgMgr.Instance.GetSQ8HammeringCfg(level).num1 * itemsAboveLevel;
             }
             else
             {
-                dictionary[CfgMgr.Instance.GetSQ8HammeringCfg(num2).item1] = CfgMgr.Instance.GetSQ8HammeringCfg(num2).num1 * num;
+                upgradeItemNums[CfgMgr.Instance.GetSQ8HammeringCfg(level).item1] = CfgMgr.Instance.GetSQ8HammeringCfg(level).num1 * itemsAboveLevel;
             }
-            if (dictionary.ContainsKey(CfgMgr.Instance.GetSQ8HammeringCfg(num2).item2))
+            if (upgradeItemNums.ContainsKey(CfgMgr.Instance.GetSQ8HammeringCfg(level).item2))
             {
-                dictionary[CfgMgr.Instance.GetSQ8HammeringCfg(num2).item2] += CfgMgr.Instance.GetSQ8HammeringCfg(num2).num2 * num;
-            }
-            else
-            {
-                dictionary[CfgMgr.Instance.GetSQ8HammeringCfg(num2).item2] = CfgMgr.Instance.GetSQ8HammeringCfg(num2).num2 * num;
-            }
-            if (dictionary.ContainsKey(CfgMgr.Instance.GetSQ8HammeringCfg(num2).item3))
-            {
-                dictionary[CfgMgr.Instance.GetSQ8HammeringCfg(num2).item3] += CfgMgr.Instance.GetSQ8HammeringCfg(num2).num3 * num;
+                upgradeItemNums[CfgMgr.Instance.GetSQ8HammeringCfg(level).item2] += CfgMgr.Instance.GetSQ8HammeringCfg(level).num2 * itemsAboveLevel;
             }
             else
             {
-                dictionary[CfgMgr.Instance.GetSQ8HammeringCfg(num2).item3] = CfgMgr.Instance.GetSQ8HammeringCfg(num2).num3 * num;
+                upgradeItemNums[CfgMgr.Instance.GetSQ8HammeringCfg(level).item2] = CfgMgr.Instance.GetSQ8HammeringCfg(level).num2 * itemsAboveLevel;
             }
-            if (dictionary.ContainsKey(CfgMgr.Instance.GetSQ8HammeringCfg(num2).item4))
+            if (upgradeItemNums.ContainsKey(CfgMgr.Instance.GetSQ8HammeringCfg(level).item3))
             {
-                dictionary[CfgMgr.Instance.GetSQ8HammeringCfg(num2).item4] += CfgMgr.Instance.GetSQ8HammeringCfg(num2).num4 * num;
+                upgradeItemNums[CfgMgr.Instance.GetSQ8HammeringCfg(level).item3] += CfgMgr.Instance.GetSQ8HammeringCfg(level).num3 * itemsAboveLevel;
             }
             else
             {
-                dictionary[CfgMgr.Instance.GetSQ8HammeringCfg(num2).item4] = CfgMgr.Instance.GetSQ8HammeringCfg(num2).num4 * num;
+                upgradeItemNums[CfgMgr.Instance.GetSQ8HammeringCfg(level).item3] = CfgMgr.Instance.GetSQ8HammeringCfg(level).num3 * itemsAboveLevel;
+            }
+            if (upgradeItemNums.ContainsKey(CfgMgr.Instance.GetSQ8HammeringCfg(level).item4))
+            {
+                upgradeItemNums[CfgMgr.Instance.GetSQ8HammeringCfg(level).item4] += CfgMgr.Instance.GetSQ8HammeringCfg(level).num4 * itemsAboveLevel;
+            }
+            else
+            {
+                upgradeItemNums[CfgMgr.Instance.GetSQ8HammeringCfg(level).item4] = CfgMgr.Instance.GetSQ8HammeringCfg(level).num4 * itemsAboveLevel;
             }
         }
         // Scales the refund by the ratio in config 1300 and truncates to uint. With 1000 copper
         // and a ratio of 0.5 the preview shows 500; a result of 0 is left out of the list.
-        propUnit2.num = (uint)((float)propUnit2.num * float.Parse(CfgMgr.Instance.GetAllConfigCfg(1300).string_value, System.Globalization.CultureInfo.InvariantCulture));
-        if (propUnit2.num != 0)
+        copperUnit.num = (uint)((float)copperUnit.num * float.Parse(CfgMgr.Instance.GetAllConfigCfg(1300).string_value, System.Globalization.CultureInfo.InvariantCulture));
+        if (copperUnit.num != 0)
         {
-            list.Add(propUnit2);
+            previewList.Add(copperUnit);
         }
-        List<int> list3 = new List<int>(dictionary.Keys);
-        for (int l = 0; l < list3.Count; l++)
+        List<int> upgradeItemIds = new List<int>(upgradeItemNums.Keys);
+        for (int l = 0; l < upgradeItemIds.Count; l++)
         {
             // Id 0 marks an unused cost slot in the hammering row and is skipped.
-            if (list3[l] != 0)
+            if (upgradeItemIds[l] != 0)
             {
                 PropUnit reward = new PropUnit();
-                reward.id = (uint)list3[l];
+                reward.id = (uint)upgradeItemIds[l];
                 // Uses the same config 1300 ratio per item. Amounts from the box pieces and from
                 // upgrade costs that share an id are merged into one entry, not listed twice.
-                reward.num = (uint)(dictionary[list3[l]] * float.Parse(CfgMgr.Instance.GetAllConfigCfg(1300).string_value, System.Globalization.CultureInfo.InvariantCulture));
+                reward.num = (uint)(upgradeItemNums[upgradeItemIds[l]] * float.Parse(CfgMgr.Instance.GetAllConfigCfg(1300).string_value, System.Globalization.CultureInfo.InvariantCulture));
                 if (reward.num != 0)
                 {
-                    PropUnit propUnit3 = list.Find((PropUnit value) => value.id == reward.id);
-                    if (propUnit3 != null)
+                    PropUnit listedUnit = previewList.Find((PropUnit value) => value.id == reward.id);
+                    if (listedUnit != null)
                     {
-                        propUnit3.num += reward.num;
+                        listedUnit.num += reward.num;
                     }
                     else
                     {
-                        list.Add(reward);
+                        previewList.Add(reward);
                     }
                 }
             }
         }
-        return list;
+        return previewList;
     }
 
     public bool IsHaveHallowsOrBestOne(HALLOWS_TYPE type, HeroUnit curhero)
@@ -1595,23 +1595,23 @@ public class HallowsData
                 text = CfgMgr.Instance.GetAllConfigCfg(1521).string_value;
                 break;
         }
-        string[] array = text.Split(new char[1]
+        string[] rangeTexts = text.Split(new char[1]
         {
             '~'
         });
         // The range config must have the form "min~max". Otherwise an error is logged and null is
         // returned, which callers must handle.
-        if (array == null || array.Length != 2)
+        if (rangeTexts == null || rangeTexts.Length != 2)
         {
             EDebug.LogError("Allconfig有误！");
             return null;
         }
-        float[] array2 = new float[2];
-        array2[0] = float.Parse(array[0], System.Globalization.CultureInfo.InvariantCulture);
-        array2[1] = float.Parse(array[1], System.Globalization.CultureInfo.InvariantCulture);
+        float[] rangeValues = new float[2];
+        rangeValues[0] = float.Parse(rangeTexts[0], System.Globalization.CultureInfo.InvariantCulture);
+        rangeValues[1] = float.Parse(rangeTexts[1], System.Globalization.CultureInfo.InvariantCulture);
         // Both ends are corrected the same way as live values, so the range shown matches the
         // displayed stats.
-        text = CalFinalByCorrect(hallowsType, SoulJadeType, array2[0]) + "~" + CalFinalByCorrect(hallowsType, SoulJadeType, array2[1]);
+        text = CalFinalByCorrect(hallowsType, SoulJadeType, rangeValues[0]) + "~" + CalFinalByCorrect(hallowsType, SoulJadeType, rangeValues[1]);
         return text;
     }
 
@@ -1625,10 +1625,10 @@ public class HallowsData
         List<float> list = new List<float>();
         for (int i = 0; i < hallows.soulJadeUnitList.Count; i++)
         {
-            float num = CalFinalByCorrect(hallows.hallowsRewardUnit.EquipType, hallows.soulJadeUnitList[i].type, hallows.soulJadeUnitList[i].initValue);
+            float newValue = CalFinalByCorrect(hallows.hallowsRewardUnit.EquipType, hallows.soulJadeUnitList[i].type, hallows.soulJadeUnitList[i].initValue);
             centerTxt.text += EString.EFormat("[00FF00FF]{0}[-]{1}", new object[2]
             {
-                num,
+                newValue,
                 (i == hallows.soulJadeUnitList.Count - 1) ? "" : "\n"
             });
             // Old values are matched by jade type, so the cache must hold one entry for every jade
@@ -1639,16 +1639,16 @@ public class HallowsData
                 EDebug.LogError("魂玉缓存错误!");
                 return;
             }
-            float num2 = CalFinalByCorrect(GetHallowsUnit(currentHallowsID).hallowsRewardUnit.EquipType, polishAttList.type, polishAttList.initValue);
+            float oldValue = CalFinalByCorrect(GetHallowsUnit(currentHallowsID).hallowsRewardUnit.EquipType, polishAttList.type, polishAttList.initValue);
             leftTxt.text += EString.EFormat("[FFAE00FF]{0}[-]  +[FFFFFFFF]{1}[-]{2}", new object[3]
             {
                 GetNameByType(polishAttList.type),
-                num2,
+                oldValue,
                 (i == hallows.soulJadeUnitList.Count - 1) ? "" : "\n"
             });
             // A positive difference means the refine raised the stat; the sign picks the colour
             // and the arrow, and the label shows the size rounded to 1 decimal.
-            list.Add(num - num2);
+            list.Add(newValue - oldValue);
         }
         for (int j = 0; j < list.Count; j++)
         {
@@ -1742,8 +1742,8 @@ public class HallowsData
     public bool IsAllowsFixed(string hallowsID, out int needSlimStone)
     {
         // The stone stock is taken as 0 when the player has none.
-        uint num = (ALDAREX.GameDataMgr.propData.GetPropUnit(3301000u) == null) ? 0u : ALDAREX.GameDataMgr.propData.GetPropUnit(3301000u).num;
-        int num2 = 0;
+        uint ownedStones = (ALDAREX.GameDataMgr.propData.GetPropUnit(3301000u) == null) ? 0u : ALDAREX.GameDataMgr.propData.GetPropUnit(3301000u).num;
+        int neededStones = 0;
         HallowsUnit hallowsUnit = GetHallowsUnit(hallowsID);
         // Each jade in soulJadeSlimList adds a stone cost set by its colour. The base cost for the
         // item's colour score is added on top; a score with no matching row adds nothing.
@@ -1758,18 +1758,18 @@ public class HallowsData
                 needSlimStone = 0;
                 return false;
             }
-            num2 += GetSoulJadeConsumSlimStoneNum(soulJadeUnit.color);
+            neededStones += GetSoulJadeConsumSlimStoneNum(soulJadeUnit.color);
         }
         for (int j = 0; j < _JSCSQ13XilianNeedCfg.Count; j++)
         {
             if (hallowsUnit.hallowsRewardUnit.hallowsColorScore == _JSCSQ13XilianNeedCfg[j].color)
             {
-                num2 += _JSCSQ13XilianNeedCfg[j].need_xilianshi;
+                neededStones += _JSCSQ13XilianNeedCfg[j].need_xilianshi;
                 break;
             }
         }
-        needSlimStone = num2;
-        if (num2 <= num)
+        needSlimStone = neededStones;
+        if (neededStones <= ownedStones)
         {
             return true;
         }
@@ -1833,40 +1833,40 @@ public class HallowsData
     private PROP_QUATILY CalHallowsColor(int score)
     {
         string text = CfgMgr.Instance.GetAllConfigCfg(1513).string_value;
-        string[] array = text.Split(new char[1]
+        string[] thresholdTexts = text.Split(new char[1]
         {
             ','
         });
-        if (array == null || array.Length != 5)
+        if (thresholdTexts == null || thresholdTexts.Length != 5)
         {
             EDebug.LogError("圣器颜色判断表 1513数据异常");
             return PROP_QUATILY.Blue;
         }
-        int[] array2 = new int[5];
-        for (int i = 0; i < array.Length; i++)
+        int[] thresholds = new int[5];
+        for (int i = 0; i < thresholdTexts.Length; i++)
         {
-            array2[i] = int.Parse(array[i]);
+            thresholds[i] = int.Parse(thresholdTexts[i]);
         }
         // Config 1513 must hold five ascending thresholds. Example: thresholds 10,20,30,40,50 and
         // a score of 25 give Violet; 50 or more gives Colour. A malformed entry falls back to
         // Blue.
-        if (score < array2[0])
+        if (score < thresholds[0])
         {
             return PROP_QUATILY.Green;
         }
-        if (array2[0] <= score && score < array2[1])
+        if (thresholds[0] <= score && score < thresholds[1])
         {
             return PROP_QUATILY.Blue;
         }
-        if (array2[1] <= score && score < array2[2])
+        if (thresholds[1] <= score && score < thresholds[2])
         {
             return PROP_QUATILY.Violet;
         }
-        if (array2[2] <= score && score < array2[3])
+        if (thresholds[2] <= score && score < thresholds[3])
         {
             return PROP_QUATILY.Orange;
         }
-        if (array2[3] <= score && score < array2[4])
+        if (thresholds[3] <= score && score < thresholds[4])
         {
             return PROP_QUATILY.Red;
         }
