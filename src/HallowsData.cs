@@ -1169,15 +1169,15 @@ public class HallowsData
     /// Returns {current tier forging level, next tier forging level}, with 0 meaning no tier is
     /// reached yet, and fills the two labels as a side effect.
     /// </summary>
-    public uint[] HallowsSuit(UILabel lable1, UILabel lable2, uint curHeroID)
+    public uint[] HallowsSuit(UILabel currentTierLabel, UILabel nextTierLabel, uint curHeroID)
     {
         List<HallowsUnit> list = new List<HallowsUnit>();
         uint heroID = curHeroID;
         HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
         if (heroUnit == null)
         {
-            lable1.text = GetSuitValue(_JSCSQ9SuitCfg[0], 0);
-            lable2.text = GetSuitValue(_JSCSQ9SuitCfg[0], 1);
+            currentTierLabel.text = GetSuitValue(_JSCSQ9SuitCfg[0], 0);
+            nextTierLabel.text = GetSuitValue(_JSCSQ9SuitCfg[0], 1);
             return new uint[]
             {
                 0u,
@@ -1199,8 +1199,8 @@ public class HallowsData
         {
             currentSuitCfg = null;
             nextSuitCfg = _JSCSQ9SuitCfg[0];
-            lable1.text = GetSuitValue(nextSuitCfg, 0);
-            lable2.text = GetSuitValue(nextSuitCfg, 1);
+            currentTierLabel.text = GetSuitValue(nextSuitCfg, 0);
+            nextTierLabel.text = GetSuitValue(nextSuitCfg, 1);
             return new uint[]
             {
                 0u,
@@ -1226,8 +1226,8 @@ public class HallowsData
                 {
                     currentSuitCfg = _JSCSQ9SuitCfg[j];
                     nextSuitCfg = null;
-                    lable1.text = GetSuitValue(currentSuitCfg, 1);
-                    lable2.text = "";
+                    currentTierLabel.text = GetSuitValue(currentSuitCfg, 1);
+                    nextTierLabel.text = "";
                     return new uint[]
                     {
                         (uint)currentSuitCfg.duanzaolv,
@@ -1241,8 +1241,8 @@ public class HallowsData
                 {
                     currentSuitCfg = null;
                     nextSuitCfg = _JSCSQ9SuitCfg[j];
-                    lable1.text = GetSuitValue(nextSuitCfg, 0);
-                    lable2.text = GetSuitValue(nextSuitCfg, 1);
+                    currentTierLabel.text = GetSuitValue(nextSuitCfg, 0);
+                    nextTierLabel.text = GetSuitValue(nextSuitCfg, 1);
                     return new uint[]
                     {
                         0u,
@@ -1251,8 +1251,8 @@ public class HallowsData
                 }
                 currentSuitCfg = _JSCSQ9SuitCfg[j - 1];
                 nextSuitCfg = _JSCSQ9SuitCfg[j];
-                lable1.text = GetSuitValue(currentSuitCfg, 1);
-                lable2.text = GetSuitValue(nextSuitCfg, 1);
+                currentTierLabel.text = GetSuitValue(currentSuitCfg, 1);
+                nextTierLabel.text = GetSuitValue(nextSuitCfg, 1);
                 return new uint[]
                 {
                     (uint)currentSuitCfg.duanzaolv,
