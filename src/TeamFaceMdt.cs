@@ -448,14 +448,14 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		view.RES_txt.text = _curHero.mag_def.ToString();
 		HeroData.SetGrade(view.Sprite_zizhi1_sp, view.Sprite_zizhi2_sp, _curHero.IntelligenceTip);
 		// Growth uses star level plus awake level as its level input.
-		int value = Formula.ComputStarUpGrowUp(_curHero.starLevel + _curHero.heroAwakeLv, _curHero.Intelligence, _curHero.HeroUpgradeCfg.attack_add);
-		int value2 = Formula.ComputStarUpGrowUp(_curHero.starLevel + _curHero.heroAwakeLv, _curHero.Intelligence, _curHero.HeroUpgradeCfg.hp_add);
-		int value3 = Formula.ComputStarUpGrowUp(_curHero.starLevel + _curHero.heroAwakeLv, _curHero.Intelligence, _curHero.HeroUpgradeCfg.phy_def_add);
-		int value4 = Formula.ComputStarUpGrowUp(_curHero.starLevel + _curHero.heroAwakeLv, _curHero.Intelligence, _curHero.HeroUpgradeCfg.mag_def_add);
-		view.ATK_growUp_txt.text = value.ToString();
-		view.HP_growUp_txt.text = value2.ToString();
-		view.DEF_growUp_txt.text = value3.ToString();
-		view.RES_growUp_txt.text = value4.ToString();
+		int attackGrowth = Formula.ComputStarUpGrowUp(_curHero.starLevel + _curHero.heroAwakeLv, _curHero.Intelligence, _curHero.HeroUpgradeCfg.attack_add);
+		int hpGrowth = Formula.ComputStarUpGrowUp(_curHero.starLevel + _curHero.heroAwakeLv, _curHero.Intelligence, _curHero.HeroUpgradeCfg.hp_add);
+		int phyDefGrowth = Formula.ComputStarUpGrowUp(_curHero.starLevel + _curHero.heroAwakeLv, _curHero.Intelligence, _curHero.HeroUpgradeCfg.phy_def_add);
+		int magDefGrowth = Formula.ComputStarUpGrowUp(_curHero.starLevel + _curHero.heroAwakeLv, _curHero.Intelligence, _curHero.HeroUpgradeCfg.mag_def_add);
+		view.ATK_growUp_txt.text = attackGrowth.ToString();
+		view.HP_growUp_txt.text = hpGrowth.ToString();
+		view.DEF_growUp_txt.text = phyDefGrowth.ToString();
+		view.RES_growUp_txt.text = magDefGrowth.ToString();
 		view.ATK_de_txt.text = _curHero.attack.ToString();
 		view.HP_de_txt.text = _curHero.hp.ToString();
 		view.DEF_de_txt.text = _curHero.phy_def.ToString();
@@ -580,16 +580,16 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 
 	private void RefreshEquipRedPoint()
 	{
-		bool state = false;
-		bool state2 = false;
-		bool state3 = false;
-		bool state4 = false;
+		bool exchangeState = false;
+		bool strengthenState = false;
+		bool hallowsState = false;
+		bool loyaltyState = false;
 		if (_curHero == null)
 		{
-			Notify_exchangeEquip_ny.SetShowState(state);
-			Notify_onceStrengthen_ny.SetShowState(state2);
-			Notify_hallows_ny.SetShowState(state3);
-			Notify_Loyalty_ny.SetShowState(state4);
+			Notify_exchangeEquip_ny.SetShowState(exchangeState);
+			Notify_onceStrengthen_ny.SetShowState(strengthenState);
+			Notify_hallows_ny.SetShowState(hallowsState);
+			Notify_Loyalty_ny.SetShowState(loyaltyState);
 			return;
 		}
 		for (int i = 0; i < _curHero.wearEquip.Length; i++)
@@ -599,21 +599,21 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			// lineup, slots 4 and 5 only count toward the swap hint, through the ID lookup below.
 			if (_openTheway == 0 && i < 4)
 			{
-				state |= _heroWearPos[i].CanExchangeEquip();
-				state2 |= _heroWearPos[i].CanStrengthenEquip();
+				exchangeState |= _heroWearPos[i].CanExchangeEquip();
+				strengthenState |= _heroWearPos[i].CanStrengthenEquip();
 				continue;
 			}
 			string canWearTeauseID = ALDAREX.GameDataMgr.equipData.GetCanWearTeauseID((EQUIP_TYPE)i, _heroWearPos[i].EquipID);
 			bool flag = !string.IsNullOrEmpty(canWearTeauseID) && canWearTeauseID != _heroWearPos[i].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(canWearTeauseID, _heroWearPos[i].EquipID);
-			state |= flag;
+			exchangeState |= flag;
 		}
 		// The relic hint is only computed on the player's own lineup. Otherwise it stays false.
-		state3 = ((_openTheway == 0) ? ALDAREX.GameDataMgr.hallowsData.IsCanChangeOrForingHallowsOne(_curHero) : state3);
-		state4 = ALDAREX.GameDataMgr.heroData.CanLoyaltySoulUpdate(_curHero.id);
-		Notify_hallows_ny.SetShowState(_openTheway == 0 && ALDAREX.GameDataMgr.functionData.IsOpenFunction(122, isTip: false) && state3);
-		Notify_exchangeEquip_ny.SetShowState(state);
-		Notify_onceStrengthen_ny.SetShowState(state2);
-		Notify_Loyalty_ny.SetShowState(ALDAREX.GameDataMgr.functionData.IsOpenFunction(133, isTip: false) && state4);
+		hallowsState = ((_openTheway == 0) ? ALDAREX.GameDataMgr.hallowsData.IsCanChangeOrForingHallowsOne(_curHero) : hallowsState);
+		loyaltyState = ALDAREX.GameDataMgr.heroData.CanLoyaltySoulUpdate(_curHero.id);
+		Notify_hallows_ny.SetShowState(_openTheway == 0 && ALDAREX.GameDataMgr.functionData.IsOpenFunction(122, isTip: false) && hallowsState);
+		Notify_exchangeEquip_ny.SetShowState(exchangeState);
+		Notify_onceStrengthen_ny.SetShowState(strengthenState);
+		Notify_Loyalty_ny.SetShowState(ALDAREX.GameDataMgr.functionData.IsOpenFunction(133, isTip: false) && loyaltyState);
 	}
 
 	private void RefreshPetRedPoint()
