@@ -844,57 +844,57 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			return;
 		}
 		_changeEquipNum = 0;
-		string canWearEquipID = ALDAREX.GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_WEAPON, _curHero);
-		string canWearEquipID2 = ALDAREX.GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_HEAD, _curHero);
-		string canWearEquipID3 = ALDAREX.GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_CHEST, _curHero);
-		string canWearEquipID4 = ALDAREX.GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_FOOT, _curHero);
-		string canWearTeauseID = ALDAREX.GameDataMgr.equipData.GetCanWearTeauseID(EQUIP_TYPE.ET_LEFT, _heroWearPos[4].EquipID);
-		string canWearTeauseID2 = ALDAREX.GameDataMgr.equipData.GetCanWearTeauseID(EQUIP_TYPE.ET_RIGHT, _heroWearPos[5].EquipID);
+		string weaponEquipID = ALDAREX.GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_WEAPON, _curHero);
+		string headEquipID = ALDAREX.GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_HEAD, _curHero);
+		string chestEquipID = ALDAREX.GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_CHEST, _curHero);
+		string footEquipID = ALDAREX.GameDataMgr.equipData.GetCanWearEquipID(EQUIP_TYPE.ET_FOOT, _curHero);
+		string leftEquipID = ALDAREX.GameDataMgr.equipData.GetCanWearTeauseID(EQUIP_TYPE.ET_LEFT, _heroWearPos[4].EquipID);
+		string rightEquipID = ALDAREX.GameDataMgr.equipData.GetCanWearTeauseID(EQUIP_TYPE.ET_RIGHT, _heroWearPos[5].EquipID);
 		// A slot is swapped only when the suggested ID is non-empty, differs from the worn one,
 		// and is not the same item as judged by isSame.
-		bool flag = !string.IsNullOrEmpty(canWearEquipID) && canWearEquipID != _heroWearPos[0].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(canWearEquipID, _heroWearPos[0].EquipID);
-		bool flag2 = !string.IsNullOrEmpty(canWearEquipID2) && canWearEquipID2 != _heroWearPos[1].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(canWearEquipID2, _heroWearPos[1].EquipID);
-		bool flag3 = !string.IsNullOrEmpty(canWearEquipID3) && canWearEquipID3 != _heroWearPos[2].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(canWearEquipID3, _heroWearPos[2].EquipID);
-		bool flag4 = !string.IsNullOrEmpty(canWearEquipID4) && canWearEquipID4 != _heroWearPos[3].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(canWearEquipID4, _heroWearPos[3].EquipID);
-		bool flag5 = !string.IsNullOrEmpty(canWearTeauseID) && canWearTeauseID != _heroWearPos[4].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(canWearTeauseID, _heroWearPos[4].EquipID);
-		bool flag6 = !string.IsNullOrEmpty(canWearTeauseID2) && canWearTeauseID2 != _heroWearPos[5].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(canWearTeauseID2, _heroWearPos[5].EquipID);
+		bool changeWeapon = !string.IsNullOrEmpty(weaponEquipID) && weaponEquipID != _heroWearPos[0].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(weaponEquipID, _heroWearPos[0].EquipID);
+		bool changeHead = !string.IsNullOrEmpty(headEquipID) && headEquipID != _heroWearPos[1].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(headEquipID, _heroWearPos[1].EquipID);
+		bool changeChest = !string.IsNullOrEmpty(chestEquipID) && chestEquipID != _heroWearPos[2].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(chestEquipID, _heroWearPos[2].EquipID);
+		bool changeFoot = !string.IsNullOrEmpty(footEquipID) && footEquipID != _heroWearPos[3].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(footEquipID, _heroWearPos[3].EquipID);
+		bool changeLeft = !string.IsNullOrEmpty(leftEquipID) && leftEquipID != _heroWearPos[4].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(leftEquipID, _heroWearPos[4].EquipID);
+		bool changeRight = !string.IsNullOrEmpty(rightEquipID) && rightEquipID != _heroWearPos[5].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(rightEquipID, _heroWearPos[5].EquipID);
 		List<string> list = new List<string>();
-		if (flag)
+		if (changeWeapon)
 		{
 			_changeEquipNum++;
 			// changeEquip ends up holding the last swapped ID in slot order.
-			ALDAREX.GameDataMgr.equipData.changeEquip = canWearEquipID;
-			list.Add(canWearEquipID);
+			ALDAREX.GameDataMgr.equipData.changeEquip = weaponEquipID;
+			list.Add(weaponEquipID);
 		}
-		if (flag2)
+		if (changeHead)
 		{
 			_changeEquipNum++;
-			ALDAREX.GameDataMgr.equipData.changeEquip = canWearEquipID2;
-			list.Add(canWearEquipID2);
+			ALDAREX.GameDataMgr.equipData.changeEquip = headEquipID;
+			list.Add(headEquipID);
 		}
-		if (flag3)
+		if (changeChest)
 		{
 			_changeEquipNum++;
-			ALDAREX.GameDataMgr.equipData.changeEquip = canWearEquipID3;
-			list.Add(canWearEquipID3);
+			ALDAREX.GameDataMgr.equipData.changeEquip = chestEquipID;
+			list.Add(chestEquipID);
 		}
-		if (flag4)
+		if (changeFoot)
 		{
 			_changeEquipNum++;
-			ALDAREX.GameDataMgr.equipData.changeEquip = canWearEquipID4;
-			list.Add(canWearEquipID4);
+			ALDAREX.GameDataMgr.equipData.changeEquip = footEquipID;
+			list.Add(footEquipID);
 		}
-		if (flag5)
+		if (changeLeft)
 		{
 			_changeEquipNum++;
-			ALDAREX.GameDataMgr.equipData.changeEquip = canWearTeauseID;
-			list.Add(canWearTeauseID);
+			ALDAREX.GameDataMgr.equipData.changeEquip = leftEquipID;
+			list.Add(leftEquipID);
 		}
-		if (flag6)
+		if (changeRight)
 		{
 			_changeEquipNum++;
-			ALDAREX.GameDataMgr.equipData.changeEquip = canWearTeauseID2;
-			list.Add(canWearTeauseID2);
+			ALDAREX.GameDataMgr.equipData.changeEquip = rightEquipID;
+			list.Add(rightEquipID);
 		}
 		if (list.Count > 0)
 		{
@@ -907,7 +907,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 				SetButtonState(isState: true);
 			});
 		}
-		if (flag || flag2 || flag3 || flag4 || flag5 || flag6)
+		if (changeWeapon || changeHead || changeChest || changeFoot || changeLeft || changeRight)
 		{
 			CEvent.ZEventCenter.AddEventListener("EV_HERO_INFO", PushHeroWearEquip);
 			ALDAREX.GameDataMgr.equipData.CurEquipStrengMasterLv = ALDAREX.GameDataMgr.equipData.getEquipStrengMaster(_curHero.id);
@@ -933,16 +933,16 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		}
 		if (ALDAREX.GameDataMgr.hallowsData.IsHallowsViewShow)
 		{
-			List<string> list = new List<string>();
+			List<string> hallowsIDs = new List<string>();
 			for (int i = 0; i < _curHero.wearHallows.Length; i++)
 			{
 				if (!string.IsNullOrEmpty(_curHero.wearHallows[i]))
 				{
-					list.Add(_curHero.wearHallows[i]);
+					hallowsIDs.Add(_curHero.wearHallows[i]);
 				}
 			}
 			// Nothing worn means no request, only a tip.
-			if (list.Count == 0)
+			if (hallowsIDs.Count == 0)
 			{
 				FloatTextMgr.FloatText(FLOAT_TEXT_ID.FIGHT_TIP1, 0, JSUtil.FormatUIString(400109));
 				return;
@@ -955,15 +955,15 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			});
 			return;
 		}
-		List<string> list2 = new List<string>();
+		List<string> equipIDs = new List<string>();
 		for (int j = 0; j < _curHero.wearEquip.Length; j++)
 		{
 			if (!string.IsNullOrEmpty(_curHero.wearEquip[j]))
 			{
-				list2.Add(_curHero.wearEquip[j]);
+				equipIDs.Add(_curHero.wearEquip[j]);
 			}
 		}
-		if (list2.Count > 0)
+		if (equipIDs.Count > 0)
 		{
 			CEvent.ZEventCenter.AddEventListener("EV_HERO_INFO", PushHeroWearEquip);
 			ALDAREX.GameDataMgr.equipData.CurEquipStrengMasterLv = ALDAREX.GameDataMgr.equipData.getEquipStrengMaster(_curHero.id);
@@ -971,7 +971,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			ALDAREX.GameDataMgr.equipData.beforeSuitList = ALDAREX.GameDataMgr.equipData.GetCurSuitInfoList(_curHero.id);
 			ALDAREX.GameDataMgr.heroData.beforWithEageList = ALDAREX.GameDataMgr.heroData.GetFateIds(_curHero.id, 2);
 			SetButtonState(isState: false);
-			MsgEquip.Instance.ReqEquipOneKeyTake(_curHero.id, list2.ToArray());
+			MsgEquip.Instance.ReqEquipOneKeyTake(_curHero.id, equipIDs.ToArray());
 			delayID = BehaviourUtil.DelayCall(1f, delegate
 			{
 				SetButtonState(isState: true);
@@ -1507,36 +1507,36 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 
 	private void OnClickReloadingHallows()
 	{
-		string text = ALDAREX.GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_ACCESSORIES, _curHero);
-		string text2 = ALDAREX.GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_BRACERS, _curHero);
-		string text3 = ALDAREX.GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_CLOTH, _curHero);
-		string text4 = ALDAREX.GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_SHIELD, _curHero);
-		string text5 = ALDAREX.GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_SHOES, _curHero);
-		string text6 = ALDAREX.GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_WEAPON, _curHero);
+		string accessoriesID = ALDAREX.GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_ACCESSORIES, _curHero);
+		string bracersID = ALDAREX.GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_BRACERS, _curHero);
+		string clothID = ALDAREX.GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_CLOTH, _curHero);
+		string shieldID = ALDAREX.GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_SHIELD, _curHero);
+		string shoesID = ALDAREX.GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_SHOES, _curHero);
+		string weaponID = ALDAREX.GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_WEAPON, _curHero);
 		List<string> list = new List<string>();
-		if (!string.IsNullOrEmpty(text))
+		if (!string.IsNullOrEmpty(accessoriesID))
 		{
-			list.Add(text);
+			list.Add(accessoriesID);
 		}
-		if (!string.IsNullOrEmpty(text2))
+		if (!string.IsNullOrEmpty(bracersID))
 		{
-			list.Add(text2);
+			list.Add(bracersID);
 		}
-		if (!string.IsNullOrEmpty(text3))
+		if (!string.IsNullOrEmpty(clothID))
 		{
-			list.Add(text3);
+			list.Add(clothID);
 		}
-		if (!string.IsNullOrEmpty(text4))
+		if (!string.IsNullOrEmpty(shieldID))
 		{
-			list.Add(text4);
+			list.Add(shieldID);
 		}
-		if (!string.IsNullOrEmpty(text5))
+		if (!string.IsNullOrEmpty(shoesID))
 		{
-			list.Add(text5);
+			list.Add(shoesID);
 		}
-		if (!string.IsNullOrEmpty(text6))
+		if (!string.IsNullOrEmpty(weaponID))
 		{
-			list.Add(text6);
+			list.Add(weaponID);
 		}
 		if (list.Count > 0)
 		{
