@@ -1376,24 +1376,24 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 	/// </summary>
 	private int YijianqianghuaCost()
 	{
-		int num = 0;
+		int spentCopper = 0;
 		for (int i = 0; i < cacheEquipList.Count; i++)
 		{
 			if (cacheEquipList[i].lv < ALDAREX.GameDataMgr.playerData.Level * 2)
 			{
 				EquipUnit equipUnit = ALDAREX.GameDataMgr.equipData.GetEquipUnit(cacheEquipList[i].uId);
-				int num2 = equipUnit.GetEquipStrengthenCost(cacheEquipList[i].lv);
+				int strengthenCost = equipUnit.GetEquipStrengthenCost(cacheEquipList[i].lv);
 				// Checking before subtracting keeps the unsigned cacheCopper from wrapping below
 				// zero.
-				if (num2 <= cacheCopper)
+				if (strengthenCost <= cacheCopper)
 				{
-					num += num2;
-					cacheCopper -= (uint)num2;
+					spentCopper += strengthenCost;
+					cacheCopper -= (uint)strengthenCost;
 					cacheEquipList[i].lv++;
 				}
 			}
 		}
-		return num;
+		return spentCopper;
 	}
 
 	private void OnSureYijianStrengthen()
@@ -1426,32 +1426,32 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		{
 			floatMasterArr[j] = "";
 		}
-		bool flag = false;
+		bool hasEmptySlot = false;
 		for (int k = 0; k < _heroWearPos.Count - 2; k++)
 		{
-			flag |= string.IsNullOrEmpty(_heroWearPos[k].EquipID);
+			hasEmptySlot |= string.IsNullOrEmpty(_heroWearPos[k].EquipID);
 		}
-		string text = "";
-		string text2 = "";
-		if (!flag)
+		string masterAttText = "";
+		string masterLvText = "";
+		if (!hasEmptySlot)
 		{
 			ALDAREX.GameDataMgr.equipData.TeamSetEquipMaster();
 			if (ALDAREX.GameDataMgr.equipData.CurEquipStrengMasterLv < ALDAREX.GameDataMgr.equipData.getEquipStrengMaster(_curHero.id))
 			{
-				uint num = ALDAREX.GameDataMgr.equipData.getEquipStrengMaster(_curHero.id);
-				masterLv = (int)num;
-				text2 = (floatMasterArr[0] = num.ToString());
+				uint masterLevel = ALDAREX.GameDataMgr.equipData.getEquipStrengMaster(_curHero.id);
+				masterLv = (int)masterLevel;
+				masterLvText = (floatMasterArr[0] = masterLevel.ToString());
 				// Master levels are shown multiplied by 10. Example: level 3 shows as 30.
-				floatMasterArr[4] = JSUtil.FormatUIString(2040, num * 10);
+				floatMasterArr[4] = JSUtil.FormatUIString(2040, masterLevel * 10);
 				// Master attribute config keys are the master level plus 1000.
-				floatMasterArr[1] = ALDAREX.GameDataMgr.equipData.getMasterAttStringOnColor(num + 1000);
-				text = ALDAREX.GameDataMgr.equipData.getMasterAttStringInFloat(num + 1000);
-				floatMasterArr[3] = ALDAREX.GameDataMgr.equipData.GetMasterAddAttString(num + 1000);
-				// num is above the cached master level, so it is at least 1. For num 1 there is no
+				floatMasterArr[1] = ALDAREX.GameDataMgr.equipData.getMasterAttStringOnColor(masterLevel + 1000);
+				masterAttText = ALDAREX.GameDataMgr.equipData.getMasterAttStringInFloat(masterLevel + 1000);
+				floatMasterArr[3] = ALDAREX.GameDataMgr.equipData.GetMasterAddAttString(masterLevel + 1000);
+				// masterLevel is above the cached master level, so it is at least 1. For level 1 there is no
 				// previous level, so floatMasterArr[2] is empty.
-				if (num - 1 > 0)
+				if (masterLevel - 1 > 0)
 				{
-					floatMasterArr[2] = ALDAREX.GameDataMgr.equipData.getMasterAttStringOnColor(num - 1 + 1000);
+					floatMasterArr[2] = ALDAREX.GameDataMgr.equipData.getMasterAttStringOnColor(masterLevel - 1 + 1000);
 				}
 				else
 				{
@@ -1460,19 +1460,19 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			}
 			else
 			{
-				uint num2 = ALDAREX.GameDataMgr.equipData.getEquipStrengMaster(_curHero.id);
-				if (num2 != 0)
+				uint masterLevel = ALDAREX.GameDataMgr.equipData.getEquipStrengMaster(_curHero.id);
+				if (masterLevel != 0)
 				{
-					text2 = num2.ToString();
-					text = ALDAREX.GameDataMgr.equipData.getMasterAttStringInFloat(num2 + 1000);
+					masterLvText = masterLevel.ToString();
+					masterAttText = ALDAREX.GameDataMgr.equipData.getMasterAttStringInFloat(masterLevel + 1000);
 				}
 			}
 		}
-		string aDDArr = ALDAREX.GameDataMgr.equipData.GetAddAttributeArr();
+		string addAttributeText = ALDAREX.GameDataMgr.equipData.GetAddAttributeArr();
 		// Arms FloatFighting just before the tip float, which chains into the stat roll and the
 		// power float.
 		CEvent.ZEventCenter.AddEventListener("EV_TEAMFACE_YIJIANQIANGHUA", FloatFighting);
-		FloatTextMgr.FloatText(FLOAT_TEXT_ID.FIGHT_TIP5, 0, text2, text, aDDArr, addCrit, costCopper);
+		FloatTextMgr.FloatText(FLOAT_TEXT_ID.FIGHT_TIP5, 0, masterLvText, masterAttText, addAttributeText, addCrit, costCopper);
 		addCrit = "";
 		costCopper = "";
 	}
