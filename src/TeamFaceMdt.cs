@@ -1196,15 +1196,15 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		// Removes surplus icons from the end, from both the list and the dictionary, so
 		// heroItemList index i keeps matching slot i in the loop below. Icons that remain are
 		// reused instead of being rebuilt.
-		for (int num = heroItemList.Count - 1; num >= heroSlotList.Count; num--)
+		for (int iconIndex = heroItemList.Count - 1; iconIndex >= heroSlotList.Count; iconIndex--)
 		{
-			heroItemDic.Remove(heroItemList[num].mTransform.gameObject);
-			heroItemList[num].OnDestroy();
-			heroItemList.RemoveAt(num);
+			heroItemDic.Remove(heroItemList[iconIndex].mTransform.gameObject);
+			heroItemList[iconIndex].OnDestroy();
+			heroItemList.RemoveAt(iconIndex);
 		}
-		GameObject gameObject = null;
-		GameObject gameObject2 = null;
-		uint num2 = 0u;
+		GameObject rememberedIconGo = null;
+		GameObject firstIconGo = null;
+		uint selectHeroId = 0u;
 		// When returning from the hero info face, the hero that was open before leaving is
 		// reselected, not whatever CurSeleteHeroId became there. The flag is one-shot.
 		if (isBackFromHeroInfoPanel)
@@ -1212,16 +1212,16 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			isBackFromHeroInfoPanel = false;
 			if (toHeroInfoPanelCacheHeroId != ALDAREX.GameDataMgr.heroData.CurSeleteHeroId)
 			{
-				num2 = toHeroInfoPanelCacheHeroId;
+				selectHeroId = toHeroInfoPanelCacheHeroId;
 			}
 			else
 			{
-				num2 = ALDAREX.GameDataMgr.heroData.CurSeleteHeroId;
+				selectHeroId = ALDAREX.GameDataMgr.heroData.CurSeleteHeroId;
 			}
 		}
 		else
 		{
-			num2 = ALDAREX.GameDataMgr.heroData.CurSeleteHeroId;
+			selectHeroId = ALDAREX.GameDataMgr.heroData.CurSeleteHeroId;
 		}
 		for (int i = 0; i < heroSlotList.Count; i++)
 		{
@@ -1265,21 +1265,21 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			}
 			// Selection is only restored on the player's own lineup. Otherwise the first icon is
 			// selected below.
-			if (_openTheway == 0 && num2 != 0 && num2 == heroSlotList[i].heroID)
+			if (_openTheway == 0 && selectHeroId != 0 && selectHeroId == heroSlotList[i].heroID)
 			{
-				gameObject = teamUIHeroIcon.mTransform.gameObject;
+				rememberedIconGo = teamUIHeroIcon.mTransform.gameObject;
 			}
 			if (i == 0)
 			{
-				gameObject2 = teamUIHeroIcon.mTransform.gameObject;
+				firstIconGo = teamUIHeroIcon.mTransform.gameObject;
 			}
 		}
 		view.Grid_fight_grd.repositionNow = true;
 		view.Grid_rescue_grd.repositionNow = true;
 		// Entries beyond the first 12 are extra bench rows, and the bench background is sized to
 		// fit them. Example: 15 entries give 3 rows, so the height is 3 * cellHeight + 20.
-		int num3 = heroSlotList.Count - 12;
-		if (num3 <= 0)
+		int extraRows = heroSlotList.Count - 12;
+		if (extraRows <= 0)
 		{
 			view.Sprite_unFight_ditu_sp.gameObject.SetActive(value: false);
 		}
@@ -1287,20 +1287,20 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		{
 			view.Sprite_unFight_ditu_sp.gameObject.SetActive(value: true);
 			view.Grid_unFight_grd.repositionNow = true;
-			float num4 = num3 * view.Grid_unFight_grd.cellHeight + 20f;
-			view.Sprite_unFight_ditu_sp.SetDimensions(214, (int)num4);
+			float benchHeight = extraRows * view.Grid_unFight_grd.cellHeight + 20f;
+			view.Sprite_unFight_ditu_sp.SetDimensions(214, (int)benchHeight);
 		}
 		// The scroll view is reset when the first icon is selected, so the list starts at the top.
 		// Otherwise it is left where the remembered hero is.
-		if (null == gameObject || gameObject == gameObject2)
+		if (null == rememberedIconGo || rememberedIconGo == firstIconGo)
 		{
 			view.Panel_heroList_pn.GetComponent<UIScrollView>().ResetPosition();
 		}
 		// Selects an icon when any exists: the remembered hero if one was found, else the first slot.
 		// OnHeroButtonClick returns early for locked slots, whose SlotState is below 0.
-		if (null != gameObject2)
+		if (null != firstIconGo)
 		{
-			OnHeroButtonClick((null == gameObject) ? gameObject2 : gameObject);
+			OnHeroButtonClick((null == rememberedIconGo) ? firstIconGo : rememberedIconGo);
 		}
 		if (isCross5V5)
 		{
@@ -1638,40 +1638,40 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		{
 			for (int i = 0; i < ALDAREX.GameDataMgr.playerData.Fighting.Length; i++)
 			{
-				PlayerData.FightingPos fightingPos = ALDAREX.GameDataMgr.playerData.Fighting[i];
-				PlayerData.FightingPos fightingPos2 = new PlayerData.FightingPos();
-				fightingPos2.location = fightingPos.location;
-				int num = 0;
+				PlayerData.FightingPos storedPos = ALDAREX.GameDataMgr.playerData.Fighting[i];
+				PlayerData.FightingPos slotPos = new PlayerData.FightingPos();
+				slotPos.location = storedPos.location;
+				int slotState = 0;
 				// The checks run in order: open flag, then player level, then gold cost. So a slot
 				// that is closed is reported as -3 even when the level would also lock it.
-				if (CfgMgr.Instance.GetHeroEmbattleCfg((int)fightingPos.location).is_open)
+				if (CfgMgr.Instance.GetHeroEmbattleCfg((int)storedPos.location).is_open)
 				{
-					if (ALDAREX.GameDataMgr.playerData.Level >= CfgMgr.Instance.GetHeroEmbattleCfg((int)fightingPos.location).level)
+					if (ALDAREX.GameDataMgr.playerData.Level >= CfgMgr.Instance.GetHeroEmbattleCfg((int)storedPos.location).level)
 					{
-						if (CfgMgr.Instance.GetHeroEmbattleCfg((int)fightingPos.location).costGold > 0)
+						if (CfgMgr.Instance.GetHeroEmbattleCfg((int)storedPos.location).costGold > 0)
 						{
-							num = -2;
+							slotState = -2;
 						}
 						else
 						{
-							num = 0;
+							slotState = 0;
 						}
 					}
 					else
 					{
-						num = -1;
+						slotState = -1;
 					}
 				}
 				else
 				{
-					num = -3;
+					slotState = -3;
 				}
 				// Encodes each slot in heroID: a positive value is a hero, 0 is an open empty
 				// slot, -1 is locked by level, -2 is unlocked by level but still needs gold, and
 				// -3 is not open. A stored hero ID of 0 or more is kept as is; only negative
 				// stored values are replaced by the state worked out here.
-				fightingPos2.heroID = ((fightingPos.heroID >= 0) ? fightingPos.heroID : num);
-				list.Add(fightingPos2);
+				slotPos.heroID = ((storedPos.heroID >= 0) ? storedPos.heroID : slotState);
+				list.Add(slotPos);
 			}
 			// Heroes in the RESCUE state are added after the formation entries with location 0.
 			// SetHeroParent places location 0 in the unFight grid.
@@ -1680,10 +1680,10 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			{
 				if (heroList[j].state == HERO_STATE.RESCUE)
 				{
-					PlayerData.FightingPos fightingPos3 = new PlayerData.FightingPos();
-					fightingPos3.location = 0u;
-					fightingPos3.heroID = (int)heroList[j].id;
-					list.Add(fightingPos3);
+					PlayerData.FightingPos rescuePos = new PlayerData.FightingPos();
+					rescuePos.location = 0u;
+					rescuePos.heroID = (int)heroList[j].id;
+					list.Add(rescuePos);
 				}
 			}
 			break;
@@ -1695,19 +1695,19 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			{
 				for (int k = 0; k < otherPlayerData.fightingArr.Length; k++)
 				{
-					PlayerData.FightingPos fightingPos4 = new PlayerData.FightingPos();
-					fightingPos4.location = otherPlayerData.fightingArr[k].location;
+					PlayerData.FightingPos otherSlotPos = new PlayerData.FightingPos();
+					otherSlotPos.location = otherPlayerData.fightingArr[k].location;
 					// On another player's lineup every negative ID shows as not open, because
 					// their level and gold state is not available here.
 					if (otherPlayerData.fightingArr[k].heroID < 0)
 					{
-						fightingPos4.heroID = -3;
+						otherSlotPos.heroID = -3;
 					}
 					else
 					{
-						fightingPos4.heroID = otherPlayerData.fightingArr[k].heroID;
+						otherSlotPos.heroID = otherPlayerData.fightingArr[k].heroID;
 					}
-					list.Add(fightingPos4);
+					list.Add(otherSlotPos);
 				}
 			}
 			break;
