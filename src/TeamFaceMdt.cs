@@ -752,10 +752,10 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			FloatTextMgr.ClearTeamTips();
 			isFrist = false;
 		}
-		uint iD = heroItemDic[go].ID;
+		uint heroId = heroItemDic[go].ID;
 		// An empty slot opens the team selection page on the player's own lineup and does nothing
 		// for another player.
-		if (iD == 0)
+		if (heroId == 0)
 		{
 			if (_openTheway == 0)
 			{
@@ -763,7 +763,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			}
 			return;
 		}
-		if (_curHero != null && _curHero.id == iD)
+		if (_curHero != null && _curHero.id == heroId)
 		{
 			return;
 		}
@@ -771,7 +771,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		// on EV_HERO_REQ_INFO. Another player's hero is applied directly from cached data.
 		if (_openTheway == 0)
 		{
-			ALDAREX.GameDataMgr.heroData.GetHeroUnitSer(iD);
+			ALDAREX.GameDataMgr.heroData.GetHeroUnitSer(heroId);
 		}
 		else
 		{
