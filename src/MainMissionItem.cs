@@ -95,55 +95,55 @@ public class MainMissionItem : PanelBase,IZUpdate
             JSUtil.SetHui(star3_sp);
         }
 
-        text1 = "";
+        gradeText = "";
         // The config format is "type_text". For example, "1_Kill {0}" gives type 1 and the text
         // "Kill {0}". int.Parse throws if the prefix is not a number. Extra underscores are
         // dropped because the parts are joined back without them.
         grads = ALDAREX.LevelMgr.checkPointCfg.gradetext1_lose.Split('_');
-        type1 = (int.Parse(grads[0]));
-        int val1;
+        gradeType = (int.Parse(grads[0]));
+        int gradeValue;
         for (int i = 1; i < grads.Length; i++)
         {
-            text1 += grads[i];
+            gradeText += grads[i];
         }
-        val1 = 0;
-        val1 = ALDAREX.LevelMgr.checkPointCfg.gradeValue1;
-        if (type1 == 1)
+        gradeValue = 0;
+        gradeValue = ALDAREX.LevelMgr.checkPointCfg.gradeValue1;
+        if (gradeType == 1)
         {
             // A kill objective shows the kill count capped at the target. For example, with a
             // target of 10 and 12 kills, it shows 10.
-            val1 = HeroMgr.instance.killMonsterCount >= ALDAREX.LevelMgr.checkPointCfg.gradeValue1 ? ALDAREX.LevelMgr.checkPointCfg.gradeValue1 : HeroMgr.instance.killMonsterCount;
+            gradeValue = HeroMgr.instance.killMonsterCount >= ALDAREX.LevelMgr.checkPointCfg.gradeValue1 ? ALDAREX.LevelMgr.checkPointCfg.gradeValue1 : HeroMgr.instance.killMonsterCount;
         }
-        SetMainMission(MainMission1_txt, text1, type1, val1, friendNpcs.Count > 0 ? friendNpcs[0] : null);
+        SetMainMission(MainMission1_txt, gradeText, gradeType, gradeValue, friendNpcs.Count > 0 ? friendNpcs[0] : null);
 
-        text1 = "";
+        gradeText = "";
         grads = ALDAREX.LevelMgr.checkPointCfg.gradetext2_lose.Split('_');
-        type1 = (int.Parse(grads[0]));
+        gradeType = (int.Parse(grads[0]));
         for (int i = 1; i < grads.Length; i++)
         {
-            text1 += grads[i];
+            gradeText += grads[i];
         }
-        val1 = ALDAREX.LevelMgr.checkPointCfg.gradeValue2;
-        if (type1 == 1)
+        gradeValue = ALDAREX.LevelMgr.checkPointCfg.gradeValue2;
+        if (gradeType == 1)
         {
-            val1 = HeroMgr.instance.killMonsterCount >= ALDAREX.LevelMgr.checkPointCfg.gradeValue2 ? ALDAREX.LevelMgr.checkPointCfg.gradeValue2 : HeroMgr.instance.killMonsterCount;
+            gradeValue = HeroMgr.instance.killMonsterCount >= ALDAREX.LevelMgr.checkPointCfg.gradeValue2 ? ALDAREX.LevelMgr.checkPointCfg.gradeValue2 : HeroMgr.instance.killMonsterCount;
         }
         // Objective 2 reads the second friend NPC, or shows 0/0 when fewer than 2 exist.
-        SetMainMission(MainMission2_txt, text1, type1, val1, friendNpcs.Count > 1 ? friendNpcs[1] : null);
+        SetMainMission(MainMission2_txt, gradeText, gradeType, gradeValue, friendNpcs.Count > 1 ? friendNpcs[1] : null);
 
-        text1 = "";
+        gradeText = "";
         grads = ALDAREX.LevelMgr.checkPointCfg.gradetext3_lose.Split('_');
-        type1 = (int.Parse(grads[0]));
+        gradeType = (int.Parse(grads[0]));
         for (int i = 1; i < grads.Length; i++)
         {
-            text1 += grads[i];
+            gradeText += grads[i];
         }
-        val1 = ALDAREX.LevelMgr.checkPointCfg.gradeValue3;
-        if (type1 == 1)
+        gradeValue = ALDAREX.LevelMgr.checkPointCfg.gradeValue3;
+        if (gradeType == 1)
         {
-            val1 = HeroMgr.instance.killMonsterCount >= ALDAREX.LevelMgr.checkPointCfg.gradeValue3 ? ALDAREX.LevelMgr.checkPointCfg.gradeValue3 : HeroMgr.instance.killMonsterCount;
+            gradeValue = HeroMgr.instance.killMonsterCount >= ALDAREX.LevelMgr.checkPointCfg.gradeValue3 ? ALDAREX.LevelMgr.checkPointCfg.gradeValue3 : HeroMgr.instance.killMonsterCount;
         }
-        SetMainMission(MainMission3_txt, text1, type1, val1, friendNpcs.Count > 2 ? friendNpcs[2] : null);
+        SetMainMission(MainMission3_txt, gradeText, gradeType, gradeValue, friendNpcs.Count > 2 ? friendNpcs[2] : null);
     }
 
     /// <summary>
@@ -220,8 +220,8 @@ public class MainMissionItem : PanelBase,IZUpdate
         }
     }
 
-    private string text1 = "";
-    private int type1;
+    private string gradeText = "";
+    private int gradeType;
     private string[] grads;
 
     private void OnClick_Task(GameObject obj)
