@@ -71,20 +71,20 @@ public class ArenaInterServiceHurtInfoPnlFaceMdt : MediatorBase<ArenaInterServic
 	/// </summary>
 	private void SetView()
 	{
-		HurtRoundInfo hurtRoundInfo = null;
-		HurtRoundInfo hurtRoundInfo2 = null;
-		float num = 0f;
+		HurtRoundInfo lastHeroRound = null;
+		HurtRoundInfo lastMonsterRound = null;
+		float offsetY = 0f;
 		for (int i = 0; i < view.aisHurtItems.Length; i++)
 		{
-			int num2 = i + 1;
+			int round = i + 1;
 			// Starts at 4 and grows to the largest hero count of the round; each hero below 7
 			// moves the panels after it up by 100.
-			int num3 = 4;
-			HurtRoundInfo hurtRoundInfoByRound = GetHurtRoundInfoByRound(num2, heroHurtRoundInfoList);
-			if (hurtRoundInfoByRound != null)
+			int heroCount = 4;
+			HurtRoundInfo heroRound = GetHurtRoundInfoByRound(round, heroHurtRoundInfoList);
+			if (heroRound != null)
 			{
-				hurtRoundInfo = hurtRoundInfoByRound;
-				if (hurtRoundInfo.isWin == 1)
+				lastHeroRound = heroRound;
+				if (lastHeroRound.isWin == 1)
 				{
 					view.aisHurtItems[i].Win.gameObject.SetActive(true);
 					view.aisHurtItems[i].Lose.gameObject.SetActive(false);
@@ -96,21 +96,21 @@ public class ArenaInterServiceHurtInfoPnlFaceMdt : MediatorBase<ArenaInterServic
 				}
 				view.aisHurtItems[i].roundtxt.text = JSUtil.FormatUIString(50532, new object[]
 				{
-					JSUtil.GetChinasesNum(num2)
+					JSUtil.GetChinasesNum(round)
 				});
-				if (num3 < hurtRoundInfo.heroInfos.Length)
+				if (heroCount < lastHeroRound.heroInfos.Length)
 				{
-					num3 = hurtRoundInfo.heroInfos.Length;
+					heroCount = lastHeroRound.heroInfos.Length;
 				}
 				for (int j = 0; j < view.aisHurtItems[i].lefts.Length; j++)
 				{
-					if (j < hurtRoundInfo.heroInfos.Length)
+					if (j < lastHeroRound.heroInfos.Length)
 					{
-						view.aisHurtItems[i].lefts[j].SetData(hurtRoundInfo.heroInfos[j], hurtRoundInfo.realMaxHurt);
+						view.aisHurtItems[i].lefts[j].SetData(lastHeroRound.heroInfos[j], lastHeroRound.realMaxHurt);
 					}
 					else
 					{
-						view.aisHurtItems[i].lefts[j].SetData(null, hurtRoundInfo.realMaxHurt);
+						view.aisHurtItems[i].lefts[j].SetData(null, lastHeroRound.realMaxHurt);
 					}
 				}
 			}
@@ -118,26 +118,26 @@ public class ArenaInterServiceHurtInfoPnlFaceMdt : MediatorBase<ArenaInterServic
 			{
 				for (int k = 0; k < view.aisHurtItems[i].lefts.Length; k++)
 				{
-					view.aisHurtItems[i].lefts[k].SetData(null, hurtRoundInfo.realMaxHurt);
+					view.aisHurtItems[i].lefts[k].SetData(null, lastHeroRound.realMaxHurt);
 				}
 			}
-			HurtRoundInfo hurtRoundInfoByRound2 = GetHurtRoundInfoByRound(num2, monsterHurtRoundInfoList);
-			if (hurtRoundInfoByRound2 != null)
+			HurtRoundInfo monsterRound = GetHurtRoundInfoByRound(round, monsterHurtRoundInfoList);
+			if (monsterRound != null)
 			{
-				hurtRoundInfo2 = hurtRoundInfoByRound2;
-				if (num3 < hurtRoundInfo2.heroInfos.Length)
+				lastMonsterRound = monsterRound;
+				if (heroCount < lastMonsterRound.heroInfos.Length)
 				{
-					num3 = hurtRoundInfo2.heroInfos.Length;
+					heroCount = lastMonsterRound.heroInfos.Length;
 				}
 				for (int l = 0; l < view.aisHurtItems[i].rights.Length; l++)
 				{
-					if (l < hurtRoundInfo2.heroInfos.Length)
+					if (l < lastMonsterRound.heroInfos.Length)
 					{
-						view.aisHurtItems[i].rights[l].SetData(hurtRoundInfo2.heroInfos[l], hurtRoundInfo2.realMaxHurt);
+						view.aisHurtItems[i].rights[l].SetData(lastMonsterRound.heroInfos[l], lastMonsterRound.realMaxHurt);
 					}
 					else
 					{
-						view.aisHurtItems[i].rights[l].SetData(null, hurtRoundInfo2.realMaxHurt);
+						view.aisHurtItems[i].rights[l].SetData(null, lastMonsterRound.realMaxHurt);
 					}
 				}
 			}
@@ -145,13 +145,13 @@ public class ArenaInterServiceHurtInfoPnlFaceMdt : MediatorBase<ArenaInterServic
 			{
 				for (int m = 0; m < view.aisHurtItems[i].rights.Length; m++)
 				{
-					view.aisHurtItems[i].rights[m].SetData(null, hurtRoundInfo2.realMaxHurt);
+					view.aisHurtItems[i].rights[m].SetData(null, lastMonsterRound.realMaxHurt);
 				}
 			}
-			if (hurtRoundInfoByRound != null && hurtRoundInfoByRound2 != null)
+			if (heroRound != null && monsterRound != null)
 			{
 				view.aisHurtItems[i].mTransform.gameObject.SetActive(true);
-				view.aisHurtItems[i].mTransform.localPosition = new Vector3(0f, (0f - 720f) * (float)i + num, 0f);
+				view.aisHurtItems[i].mTransform.localPosition = new Vector3(0f, (0f - 720f) * (float)i + offsetY, 0f);
 			}
 			else
 			{
@@ -159,23 +159,23 @@ public class ArenaInterServiceHurtInfoPnlFaceMdt : MediatorBase<ArenaInterServic
 			}
 			// Added for every slot, hidden ones too. With 5 heroes the next panel rises by 200
 			// from its base of -720 times the slot index.
-			num += (float)(100 * (7 - num3));
+			offsetY += (float)(100 * (7 - heroCount));
 		}
 		// Names and power come from the last round found for each side.
-		view.player01_lose_txt.text = hurtRoundInfo.name;
+		view.player01_lose_txt.text = lastHeroRound.name;
 		view.player01_Power_txt.text = JSUtil.FormatUIString(50533, new object[]
 		{
-			hurtRoundInfo.power
+			lastHeroRound.power
 		});
-		view.player01_win_txt.text = hurtRoundInfo.name;
-		view.player02_lose_txt.text = hurtRoundInfo2.name;
+		view.player01_win_txt.text = lastHeroRound.name;
+		view.player02_lose_txt.text = lastMonsterRound.name;
 		view.player02_Power_txt.text = JSUtil.FormatUIString(50533, new object[]
 		{
-			hurtRoundInfo2.power
+			lastMonsterRound.power
 		});
-		view.player02_win_txt.text = hurtRoundInfo2.name;
+		view.player02_win_txt.text = lastMonsterRound.name;
 		// One isWin value from our side sets both players' texts and the win/lose sprites.
-		if (hurtRoundInfo.isWin == 1)
+		if (lastHeroRound.isWin == 1)
 		{
 			view.player01_win_txt.gameObject.SetActive(true);
 			view.player01_lose_txt.gameObject.SetActive(false);
