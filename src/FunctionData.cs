@@ -80,10 +80,10 @@ public class FunctionData
             }
             return false;
         }
-        bool flag = ALDAREX.GameDataMgr.shiLiData.unionID != 0;
-        bool flag2 = functionCfg.level <= ALDAREX.GameDataMgr.playerData.Level;
-        bool flag3 = functionCfg.unionlv <= ALDAREX.GameDataMgr.playerData.Unionlv;
-        bool flag4 = functionCfg.VipLv <= ALDAREX.GameDataMgr.playerData.VipLevel;
+        bool inUnion = ALDAREX.GameDataMgr.shiLiData.unionID != 0;
+        bool levelMet = functionCfg.level <= ALDAREX.GameDataMgr.playerData.Level;
+        bool unionLevelMet = functionCfg.unionlv <= ALDAREX.GameDataMgr.playerData.Unionlv;
+        bool vipLevelMet = functionCfg.VipLv <= ALDAREX.GameDataMgr.playerData.VipLevel;
         // A function with no level, guild level or VIP requirement is open to everyone.
         if(((functionCfg.level == 0) && (functionCfg.unionlv == 0)) && (functionCfg.VipLv == 0))
         {
@@ -93,7 +93,7 @@ public class FunctionData
         // here, so they cannot satisfy the check on their own.
         if (functionCfg.isAndOr)
         {
-            if(((functionCfg.level > 0) && flag2) || ((functionCfg.unionlv > 0) && flag3) || ((functionCfg.VipLv > 0) && flag4))
+            if(((functionCfg.level > 0) && levelMet) || ((functionCfg.unionlv > 0) && unionLevelMet) || ((functionCfg.VipLv > 0) && vipLevelMet))
             {
                 return true;
             }
@@ -139,7 +139,7 @@ public class FunctionData
         {
             // Every requirement must be met; only the first unmet one, checked in the order level,
             // guild, VIP, produces a hint.
-            if (!flag2)
+            if (!levelMet)
             {
                 if (isTip)
                 {
@@ -147,13 +147,13 @@ public class FunctionData
                 }
                 return false;
             }
-            if (!flag3)
+            if (!unionLevelMet)
             {
                 if (isTip)
                 {
                     // A player not in a guild sees a different hint from one whose guild level is
                     // too low.
-                    if (flag)
+                    if (inUnion)
                     {
                         ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.COMMON_TIP, 0, new object[] { string.IsNullOrEmpty(functionCfg.locktips) ? JSUtil.FormatUIString(0x99, new object[] { functionCfg.unionlv }) : functionCfg.locktips });
                     }
@@ -164,7 +164,7 @@ public class FunctionData
                 }
                 return false;
             }
-            if (!flag4)
+            if (!vipLevelMet)
             {
                 if (isTip)
                 {
@@ -276,13 +276,13 @@ public class FunctionData
     /// </summary>
     public bool isOpenBaoWuGoto()
     {
-        JSCFunctionCfg functionCfg = CfgMgr.Instance.GetFunctionCfg(0x2b);
-        JSCFunctionCfg cfg2 = CfgMgr.Instance.GetFunctionCfg(0x2c);
-        if((ALDAREX.GameDataMgr.playerData.Level >= functionCfg.level) && (ALDAREX.GameDataMgr.playerData.Level <= cfg2.level))
+        JSCFunctionCfg minLevelCfg = CfgMgr.Instance.GetFunctionCfg(0x2b);
+        JSCFunctionCfg maxLevelCfg = CfgMgr.Instance.GetFunctionCfg(0x2c);
+        if((ALDAREX.GameDataMgr.playerData.Level >= minLevelCfg.level) && (ALDAREX.GameDataMgr.playerData.Level <= maxLevelCfg.level))
         {
             return true;
         }
-        if (ALDAREX.GameDataMgr.playerData.Level < functionCfg.level)
+        if (ALDAREX.GameDataMgr.playerData.Level < minLevelCfg.level)
         {
             // Below the minimum level, the rob-unlock hint is reused.
             this.IsOpenRob(true);
