@@ -45,15 +45,15 @@ public class ArenaInterServiceRankInfoFaceMdt : MediatorBase<ArenaInterServiceRa
 	{
 		// Ten tab cells and six row cells are pooled once; the wrap grids recycle them, so more
 		// entries than cells still display.
-		GameObject loadedAsset = AssetMgr.GetLoadedAsset<GameObject>("UI/ArenaInterServiceUI/AISTabRankItem.prefab");
+		GameObject tabItemPrefab = AssetMgr.GetLoadedAsset<GameObject>("UI/ArenaInterServiceUI/AISTabRankItem.prefab");
 		for (int i = 0; i < 10; i++)
 		{
-			GameObject gameObject = NGUITools.AddChild(view.TabGrid_warp.gameObject, loadedAsset);
+			GameObject tabItemGo = NGUITools.AddChild(view.TabGrid_warp.gameObject, tabItemPrefab);
 			AISTabRankItem aISTabRankItem = new AISTabRankItem();
-			aISTabRankItem.OnAwake(gameObject);
-			if (!tabItemDic.ContainsKey(gameObject))
+			aISTabRankItem.OnAwake(tabItemGo);
+			if (!tabItemDic.ContainsKey(tabItemGo))
 			{
-				tabItemDic.Add(gameObject, aISTabRankItem);
+				tabItemDic.Add(tabItemGo, aISTabRankItem);
 			}
 		}
 		// maxIndex stays 0 and minIndex goes negative, so the grids count downward; callbacks take
@@ -63,15 +63,15 @@ public class ArenaInterServiceRankInfoFaceMdt : MediatorBase<ArenaInterServiceRa
 		view.TabGrid_warp.maxIndex = 0;
 		view.TabGrid_warp.enabled = true;
 		view.TabGrid_warp.cullContent = false;
-		GameObject loadedAsset2 = AssetMgr.GetLoadedAsset<GameObject>("UI/ArenaInterServiceUI/AISRankItem.prefab");
+		GameObject rankItemPrefab = AssetMgr.GetLoadedAsset<GameObject>("UI/ArenaInterServiceUI/AISRankItem.prefab");
 		for (int j = 0; j < 6; j++)
 		{
-			GameObject gameObject2 = NGUITools.AddChild(view.GridRank_warp.gameObject, loadedAsset2);
+			GameObject rankItemGo = NGUITools.AddChild(view.GridRank_warp.gameObject, rankItemPrefab);
 			AISRankItem aISRankItem = new AISRankItem();
-			aISRankItem.OnAwake(gameObject2);
-			if (!itemDic.ContainsKey(gameObject2))
+			aISRankItem.OnAwake(rankItemGo);
+			if (!itemDic.ContainsKey(rankItemGo))
 			{
-				itemDic.Add(gameObject2, aISRankItem);
+				itemDic.Add(rankItemGo, aISRankItem);
 			}
 		}
 		view.GridRank_warp.onInitializeItem = RefreshItemData;
@@ -191,15 +191,15 @@ public class ArenaInterServiceRankInfoFaceMdt : MediatorBase<ArenaInterServiceRa
 	private void OnRefreshItemData(object[] datas)
 	{
 		aisRanknfoList = (List<AISRankInfo>)datas[0];
-		uint num = (uint)datas[1];
-		uint num2 = (uint)datas[3];
-		uint num3 = (uint)datas[2];
+		uint ownTierType = (uint)datas[1];
+		uint ownRank = (uint)datas[3];
+		uint ownPower = (uint)datas[2];
 		// Example: 5 tiers give minIndex -4, so indices 0 to 4 are reachable.
 		view.TabGrid_warp.minIndex = ((allCrossPvpRankCfgList != null && allCrossPvpRankCfgList.Count > 0) ? (-(allCrossPvpRankCfgList.Count - 1)) : 0);
 		// With no tab clicked yet, the player's own tier is selected.
 		if (nextCfg == null)
 		{
-			selectCrosspvpRankCfg = ALDAREX.GameDataMgr.arenaInterServiceData.GetCrosspvpRankCfgByType((int)num);
+			selectCrosspvpRankCfg = ALDAREX.GameDataMgr.arenaInterServiceData.GetCrosspvpRankCfgByType((int)ownTierType);
 		}
 		else
 		{
@@ -209,10 +209,10 @@ public class ArenaInterServiceRankInfoFaceMdt : MediatorBase<ArenaInterServiceRa
 		view.TitleName_txt.text = JSUtil.FormatUIString(50524, selectCrosspvpRankCfg.rankname);
 		// The player's rank and power show only when the selected tier is the player's own and the
 		// rank is nonzero. Otherwise "--" is shown.
-		if ((long)num == selectCrosspvpRankCfg.type && num2 > 0)
+		if ((long)ownTierType == selectCrosspvpRankCfg.type && ownRank > 0)
 		{
-			view.Ranking_txt.text = num2.ToString();
-			view.power_txt.text = num3.ToString();
+			view.Ranking_txt.text = ownRank.ToString();
+			view.power_txt.text = ownPower.ToString();
 		}
 		else
 		{
