@@ -187,18 +187,18 @@ public class PreviewFaceMdt : MediatorBase<PreviewFaceView>
             case RecoveryData.RecoveryType.Pet_resolve:
                 {
                     List<string> curSeleteResolvePetList = ALDAREX.GameDataMgr.recoveryData.GetCurSeleteResolvePetList();
-                    bool flag = false;
+                    bool hasHighIntelPet = false;
                     // Any selected pet with cfg.intel of 3 or more triggers the confirmation
                     // dialog. GetPetUnit must return a unit for every selected id, or this throws.
                     for (int i = 0; i < curSeleteResolvePetList.Count; i++)
                     {
                         if (ALDAREX.GameDataMgr.petsData.GetPetUnit(curSeleteResolvePetList[i]).cfg.intel >= 3)
                         {
-                            flag = true;
+                            hasHighIntelPet = true;
                             break;
                         }
                     }
-                    if (flag)
+                    if (hasHighIntelPet)
                     {
                         // Only the first button has an action, OnSureResolvePet. The second button
                         // passes no callback.
@@ -231,12 +231,12 @@ public class PreviewFaceMdt : MediatorBase<PreviewFaceView>
                     List<GodEquipReUnit> curSeleteGodEquipList = ALDAREX.GameDataMgr.recoveryData.GetCurSeleteGodEquipList();
                     // The request takes the ids as an object array, built in selection order. With
                     // an empty selection, an empty array is sent.
-                    object[] array = new object[curSeleteGodEquipList.Count];
-                    for (int j = 0; j < array.Length; j++)
+                    object[] godEquipIds = new object[curSeleteGodEquipList.Count];
+                    for (int j = 0; j < godEquipIds.Length; j++)
                     {
-                        array[j] = curSeleteGodEquipList[j].id;
+                        godEquipIds[j] = curSeleteGodEquipList[j].id;
                     }
-                    MsgRecovery.Instance.ReqGodEquipRecovery(array);
+                    MsgRecovery.Instance.ReqGodEquipRecovery(godEquipIds);
                     CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("RECOVERY_WAIT", false));
                     break;
                 }
@@ -254,12 +254,12 @@ public class PreviewFaceMdt : MediatorBase<PreviewFaceView>
                     List<string> curSelectResolveHallowsList = ALDAREX.GameDataMgr.recoveryData.GetCurSelectResolveHallowsList();
                     // Copied into a fresh array so the request gets a fixed-size snapshot of the
                     // selection list.
-                    string[] array2 = new string[curSelectResolveHallowsList.Count];
-                    for (int k = 0; k < array2.Length; k++)
+                    string[] hallowIds = new string[curSelectResolveHallowsList.Count];
+                    for (int k = 0; k < hallowIds.Length; k++)
                     {
-                        array2[k] = curSelectResolveHallowsList[k];
+                        hallowIds[k] = curSelectResolveHallowsList[k];
                     }
-                    MsgRecovery.Instance.ResRecoveryHallows(array2);
+                    MsgRecovery.Instance.ResRecoveryHallows(hallowIds);
                     CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("RECOVERY_WAIT", false));
                     break;
                 }
@@ -275,12 +275,12 @@ public class PreviewFaceMdt : MediatorBase<PreviewFaceView>
                 {
                     SoundMgr.PlaySound(255);
                     List<string> curSelectResolveLoyaltyPropsList = ALDAREX.GameDataMgr.recoveryData.GetCurSelectResolveLoyaltyPropsList();
-                    string[] array3 = new string[curSelectResolveLoyaltyPropsList.Count];
-                    for (int l = 0; l < array3.Length; l++)
+                    string[] loyaltyPropIds = new string[curSelectResolveLoyaltyPropsList.Count];
+                    for (int l = 0; l < loyaltyPropIds.Length; l++)
                     {
-                        array3[l] = curSelectResolveLoyaltyPropsList[l];
+                        loyaltyPropIds[l] = curSelectResolveLoyaltyPropsList[l];
                     }
-                    MsgRecovery.Instance.ReqRecoveryLoyaltySoul(array3);
+                    MsgRecovery.Instance.ReqRecoveryLoyaltySoul(loyaltyPropIds);
                     CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("RECOVERY_WAIT", false));
                     break;
                 }
