@@ -437,23 +437,23 @@ public class ArenaInterServiceFaceMdt : MediatorBase<ArenaInterServiceFaceView>,
     private void ArenaSweepAction(string numString)
     {
         string[] nums = numString.Split(new char[] { '.' });
-        int num1 = int.Parse(nums[0]);
-        int num2 = int.Parse(nums[1]);
+        int resultIndex = int.Parse(nums[0]);
+        int slotIndex = int.Parse(nums[1]);
         Response15019.Target[] arenaArr = ALDAREX.GameDataMgr.quickSweepData.arenaSweepInfo;
-        view.servicePlayerInfoViews[num2].effect_boom_go.SetActive(true);
+        view.servicePlayerInfoViews[slotIndex].effect_boom_go.SetActive(true);
         // The win or loss sprite appears 0.2 s after the hit effect. Only an isWin value of
         // exactly 1 counts as a win.
         allDelayID.Add(BehaviourUtil.DelayCall(0.2f, () =>
         {
-            view.servicePlayerInfoViews[num2].succeed_sp.gameObject.SetActive(true);
-            JSUtil.PlayTw(view.servicePlayerInfoViews[num2].succeed_sp.GetComponent<TweenScale>());
-            if (arenaArr[num1].isWin == 1)
+            view.servicePlayerInfoViews[slotIndex].succeed_sp.gameObject.SetActive(true);
+            JSUtil.PlayTw(view.servicePlayerInfoViews[slotIndex].succeed_sp.GetComponent<TweenScale>());
+            if (arenaArr[resultIndex].isWin == 1)
             {
-                view.servicePlayerInfoViews[num2].succeed_sp.spriteName = "shengli";
+                view.servicePlayerInfoViews[slotIndex].succeed_sp.spriteName = "shengli";
             }
             else
             {
-                view.servicePlayerInfoViews[num2].succeed_sp.spriteName = "shibai";
+                view.servicePlayerInfoViews[slotIndex].succeed_sp.spriteName = "shibai";
             }
         }));
     }
