@@ -152,11 +152,11 @@ public class ArenaInterServiceFaceMdt : MediatorBase<ArenaInterServiceFaceView>,
             // stored in that slot.
             UIEventListener.Get(view.servicePlayerInfoViews[i].item_go).onClick = (go) =>
             {
-                for (int i1 = 0; i1 < view.servicePlayerInfoViews.Length; i1++)
+                for (int slot = 0; slot < view.servicePlayerInfoViews.Length; slot++)
                 {
-                    if (view.servicePlayerInfoViews[i1].item_go == go)
+                    if (view.servicePlayerInfoViews[slot].item_go == go)
                     {
-                        ALDAREX.FaceCenter.OpenArenaInterServiceFightingFace(view.servicePlayerInfoViews[i1].aisPlayerData);
+                        ALDAREX.FaceCenter.OpenArenaInterServiceFightingFace(view.servicePlayerInfoViews[slot].aisPlayerData);
                     }
                 }
             };
@@ -225,8 +225,8 @@ public class ArenaInterServiceFaceMdt : MediatorBase<ArenaInterServiceFaceView>,
     {
         // There are 5 base challenges plus purchased ones, minus those used. For example, buyTimes
         // 2 and challengeTimes 4 leave 3. A negative result is shown as 0.
-        int co = 5 + (int)ALDAREX.GameDataMgr.arenaInterServiceData.buyTimes - (int)ALDAREX.GameDataMgr.arenaInterServiceData.challengeTimes;
-        view.challcetCount_txt.text = JSUtil.FormatUIString(50504, co <= 0 ? 0 : co, 5);
+        int challengesLeft = 5 + (int)ALDAREX.GameDataMgr.arenaInterServiceData.buyTimes - (int)ALDAREX.GameDataMgr.arenaInterServiceData.challengeTimes;
+        view.challcetCount_txt.text = JSUtil.FormatUIString(50504, challengesLeft <= 0 ? 0 : challengesLeft, 5);
     }
 
 
