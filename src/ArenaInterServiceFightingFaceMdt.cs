@@ -152,28 +152,28 @@ public class ArenaInterServiceFightingFaceMdt : MediatorBase<ArenaInterServiceFi
 				// attempt is at most challengeTimes+1 sets the price, so pairs must be in
 				// ascending order. For "6:50;8:100" and challengeTimes 6, the next attempt is 7
 				// and costs 50.
-				string[] array = CfgMgr.Instance.GetAllConfigCfg(1114).string_value.Split(new char[]
+				string[] pricePairs = CfgMgr.Instance.GetAllConfigCfg(1114).string_value.Split(new char[]
 				{
 					';'
 				});
-				uint num = 0u;
-				for (int k = 0; k < array.Length; k++)
+				uint price = 0u;
+				for (int k = 0; k < pricePairs.Length; k++)
 				{
-					string[] array2 = array[k].Split(new char[]
+					string[] pair = pricePairs[k].Split(new char[]
 					{
 						':'
 					});
-					if (uint.Parse(array2[0]) <= ALDAREX.GameDataMgr.arenaInterServiceData.challengeTimes + 1u)
+					if (uint.Parse(pair[0]) <= ALDAREX.GameDataMgr.arenaInterServiceData.challengeTimes + 1u)
 					{
-						num = uint.Parse(array2[1]);
+						price = uint.Parse(pair[1]);
 					}
 				}
 				// When gold is short no dialog appears and nothing is sent.
-				if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil(num))
+				if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil(price))
 				{
 					ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(50554, new object[]
 					{
-						num
+						price
 					}), DialogType.Cancel_Sure, new Action[]
 					{
 						delegate
@@ -294,17 +294,17 @@ public class ArenaInterServiceFightingFaceMdt : MediatorBase<ArenaInterServiceFi
 	/// </summary>
 	private void SetHeroInfoView(List<AISHeroInfo> heroInfos, GroupInfo groupInfo)
 	{
-		int num = 0;
+		int teamPower = 0;
 		for (int i = 0; i < groupInfo.heroInfoViews.Length; i++)
 		{
-			int num2 = i + 1;
+			int location = i + 1;
 			groupInfo.heroInfoViews[i].Reset();
 			groupInfo.heroInfoViews[i].isNotHero = true;
-			bool flag = ALDAREX.GameDataMgr.arenaInterServiceData.IsOpenLocation(num2);
-			groupInfo.heroInfoViews[i].SetLock(!flag);
-			if (flag)
+			bool isOpen = ALDAREX.GameDataMgr.arenaInterServiceData.IsOpenLocation(location);
+			groupInfo.heroInfoViews[i].SetLock(!isOpen);
+			if (isOpen)
 			{
-				AISHeroInfo aISHeroInfoByLocation = this.GetAISHeroInfoByLocation(num2, heroInfos);
+				AISHeroInfo aISHeroInfoByLocation = this.GetAISHeroInfoByLocation(location, heroInfos);
 				if (aISHeroInfoByLocation != null)
 				{
 					groupInfo.heroInfoViews[i].SetData(aISHeroInfoByLocation);
@@ -320,10 +320,10 @@ public class ArenaInterServiceFightingFaceMdt : MediatorBase<ArenaInterServiceFi
 			}
 			if (groupInfo.heroInfoViews[i].heroInfo != null)
 			{
-				num += groupInfo.heroInfoViews[i].heroInfo.fighting.power;
+				teamPower += groupInfo.heroInfoViews[i].heroInfo.fighting.power;
 			}
 		}
-		groupInfo.power_txt.text = num.ToString();
+		groupInfo.power_txt.text = teamPower.ToString();
 	}
 
 	private AISHeroInfo GetAISHeroInfoByLocation(int location, List<AISHeroInfo> heroInfos)
