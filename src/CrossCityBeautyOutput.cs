@@ -18,23 +18,23 @@ public class CrossCityBeautyOutput
 
 	public void GetObtain()
 	{
-		float num = 0f;
-		float num2 = 0f;
+		float totalWeight = 0f;
+		float noneWeight = 0f;
 		if (!string.IsNullOrEmpty(beautyRate))
 		{
-			string[] array = beautyRate.Split(';');
-			foreach (string text in array)
+			string[] entries = beautyRate.Split(';');
+			foreach (string entry in entries)
 			{
-				num += float.Parse(text.Split(',')[1], System.Globalization.CultureInfo.InvariantCulture);
-				if (int.Parse(text.Split(',')[0]) == 0)
+				totalWeight += float.Parse(entry.Split(',')[1], System.Globalization.CultureInfo.InvariantCulture);
+				if (int.Parse(entry.Split(',')[0]) == 0)
 				{
-					num2 = float.Parse(text.Split(',')[1], System.Globalization.CultureInfo.InvariantCulture);
+					noneWeight = float.Parse(entry.Split(',')[1], System.Globalization.CultureInfo.InvariantCulture);
 				}
 			}
 			// Chance of getting anything, as a percent to one decimal. For example, 0,30;1,70
 			// gives 70. A string without id 0 gives 100.
-			float num3 = JSUtil.MathRound(100f - num2 / num * 100f, 1);
-			obtainProbability = num3;
+			float probability = JSUtil.MathRound(100f - noneWeight / totalWeight * 100f, 1);
+			obtainProbability = probability;
 		}
 		else
 		{
