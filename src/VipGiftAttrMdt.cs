@@ -28,30 +28,30 @@ public class VipGiftAttrMdt : MediatorBase<VipGiftAttrUIPanel>
 	public override void OnOpen()
 	{
 		this.view.Panel_att_pn.depth = this.view.panel.depth + 1;
-		string text = "";
-		string text2 = "";
+		string leftText = "";
+		string rightText = "";
 		// Config 200002 holds the battle_buff ID list as comma-separated integers; a non-numeric
 		// entry throws in int.Parse.
-		string[] array = CfgMgr.Instance.GetActivityDailyRightCfg(200002).battle_buff.Split(new char[]
+		string[] buffIds = CfgMgr.Instance.GetActivityDailyRightCfg(200002).battle_buff.Split(new char[]
 		{
 			','
 		});
 		// Buff IDs alternate between columns: even positions go to the left label and odd
 		// positions to the right.
-		for (int i = 0; i < array.Length; i++)
+		for (int i = 0; i < buffIds.Length; i++)
 		{
 			if (i % 2 == 0)
 			{
-				text = text + CfgMgr.Instance.GetActivityDailyRightBattleCfg(int.Parse(array[i])).remark + "\n";
+				leftText = leftText + CfgMgr.Instance.GetActivityDailyRightBattleCfg(int.Parse(buffIds[i])).remark + "\n";
 			}
 			else
 			{
-				text2 = text2 + CfgMgr.Instance.GetActivityDailyRightBattleCfg(int.Parse(array[i])).remark + "\n";
+				rightText = rightText + CfgMgr.Instance.GetActivityDailyRightBattleCfg(int.Parse(buffIds[i])).remark + "\n";
 			}
 		}
-		this.view.Label_attDesLeft_txt.text = text;
+		this.view.Label_attDesLeft_txt.text = leftText;
 		this.view.Label_attDesLeft_txt.color = Color.green;
-		this.view.Label_attDesRight_txt.text = text2;
+		this.view.Label_attDesRight_txt.text = rightText;
 		this.view.Label_attDesRight_txt.color = Color.green;
 	}
 
