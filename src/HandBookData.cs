@@ -56,10 +56,10 @@ public class HandBookData
 		// so the next call rebuilds every unit from config.
 		if (_handbookDic.Count > 0)
 			return;
-		Dictionary<int, JSCCardCfg>.Enumerator enumerator = CfgMgr.Instance.GetCardCfgDic().GetEnumerator();
-		while (enumerator.MoveNext())
+		Dictionary<int, JSCCardCfg>.Enumerator cardEnumerator = CfgMgr.Instance.GetCardCfgDic().GetEnumerator();
+		while (cardEnumerator.MoveNext())
 		{
-			var current = enumerator.Current;
+			var current = cardEnumerator.Current;
 			HandBookUnit handBookUnit = new HandBookUnit();
 			handBookUnit.id = current.Value.id;
 			handBookUnit.icon = current.Value.icon;
@@ -78,12 +78,12 @@ public class HandBookData
 			_handbookDic.Add(handBookUnit.id, handBookUnit);
 			_handbookList.Add(handBookUnit);
 		}
-		Dictionary<int, JSCCardTypeCfg>.Enumerator enumerator2 = CfgMgr.Instance.GetCardTypeCfgDic().GetEnumerator();
-		while (enumerator2.MoveNext())
+		Dictionary<int, JSCCardTypeCfg>.Enumerator cardTypeEnumerator = CfgMgr.Instance.GetCardTypeCfgDic().GetEnumerator();
+		while (cardTypeEnumerator.MoveNext())
 		{
 			// ToggleCount keeps each card type once, in the order the type config is enumerated.
-			if (!isHaveType(enumerator2.Current.Value.type))
-				ToggleCount.Add(enumerator2.Current.Value.type);
+			if (!isHaveType(cardTypeEnumerator.Current.Value.type))
+				ToggleCount.Add(cardTypeEnumerator.Current.Value.type);
 		}
 	}
 
