@@ -1048,25 +1048,25 @@ public class JSTextMgr
 
     public void Clear()
     {
-        var enumerator = this.CacheFloatTextDic.GetEnumerator();
-        while (enumerator.MoveNext())
+        var floatTextEnumerator = this.CacheFloatTextDic.GetEnumerator();
+        while (floatTextEnumerator.MoveNext())
         {
             // Destroys the units back to front before clearing the lists, and then removes the
             // panel objects.
-            for (int i = enumerator.Current.Value.Count - 1; i >= 0; i--)
+            for (int i = floatTextEnumerator.Current.Value.Count - 1; i >= 0; i--)
             {
-                enumerator.Current.Value[i].OnDestroy();
+                floatTextEnumerator.Current.Value[i].OnDestroy();
             }
-            enumerator.Current.Value.Clear();
+            floatTextEnumerator.Current.Value.Clear();
         }
         this.CacheFloatTextDic.Clear();
 
-        var enumerator2 = this.TextControlDic.GetEnumerator();
-        while (enumerator2.MoveNext())
+        var textControlEnumerator = this.TextControlDic.GetEnumerator();
+        while (textControlEnumerator.MoveNext())
         {
-            GameObject.Destroy(enumerator2.Current.Value);
+            GameObject.Destroy(textControlEnumerator.Current.Value);
         }
-        enumerator2.Dispose();
+        textControlEnumerator.Dispose();
         this.TextControlDic.Clear();
     }
 }
