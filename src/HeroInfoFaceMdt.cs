@@ -1547,8 +1547,8 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		{
 			// The radius difference is scaled by 10000 into an integer for the percent formatter.
 			// For example, 0.05 becomes 500, which is shown out of 10000.
-			int num = (int)((cfgNow.sputter_radius - cfgBefore.sputter_radius) * 10000);
-			_floatAttribute.Add(JSUtil.FormatUIString(835, JSUtil.GetPercentValue(num, 10000)));
+			int radiusGain = (int)((cfgNow.sputter_radius - cfgBefore.sputter_radius) * 10000);
+			_floatAttribute.Add(JSUtil.FormatUIString(835, JSUtil.GetPercentValue(radiusGain, 10000)));
 		}
 		if (cfgNow.sputter_num - cfgBefore.sputter_num > 0)
 		{
@@ -1556,8 +1556,8 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		}
 		if (cfgNow.sputter_hurt - cfgBefore.sputter_hurt > 0f)
 		{
-			int num2 = (int)((cfgNow.sputter_hurt - cfgBefore.sputter_hurt) * 10000);
-			_floatAttribute.Add(JSUtil.FormatUIString(837, JSUtil.GetPercentValue(num2, 10000)));
+			int sputterHurtGain = (int)((cfgNow.sputter_hurt - cfgBefore.sputter_hurt) * 10000);
+			_floatAttribute.Add(JSUtil.FormatUIString(837, JSUtil.GetPercentValue(sputterHurtGain, 10000)));
 		}
 
 		if (cfgNow.buff_per > 0)
@@ -1602,8 +1602,8 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		// minus new.
 		if (cfgNow.up_cd && cfgNow.cd - cfgBefore.cd < 0)
 		{
-			int num3 = (int)((cfgBefore.cd - cfgNow.cd) * 10000);
-			_floatAttribute.Add(JSUtil.FormatUIString(838, JSUtil.GetPercentValue(num3, 10000)));
+			int cdReduction = (int)((cfgBefore.cd - cfgNow.cd) * 10000);
+			_floatAttribute.Add(JSUtil.FormatUIString(838, JSUtil.GetPercentValue(cdReduction, 10000)));
 		}
 		if (isStartAttribute)
 		{
@@ -2767,9 +2767,9 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	{
 		JSCWuhunCfg wuhunCfg = CfgMgr.Instance.GetWuhunCfg((int)_heroList[_curIndex].soulLevel);
 		JSCWuhunCfg nowCfg = CfgMgr.Instance.GetWuhunCfg((int)_curHero.soulLevel);
-		uint num = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)wuhunCfg.item_id).num;
-		int varToNum1 = (int)((nowCfg.wuhun_maximum - _curHero.soulValue) / 10);
-		if (num < varToNum1)
+		uint ownedCount = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)wuhunCfg.item_id).num;
+		int neededCount = (int)((nowCfg.wuhun_maximum - _curHero.soulValue) / 10);
+		if (ownedCount < neededCount)
 		{
 			isWuhunAuto = false;
 			ALDAREX.GameDataMgr.getwayData.AssinGotoData(EPropGetwayType.PGT_Prop, (uint)wuhunCfg.item_id);
