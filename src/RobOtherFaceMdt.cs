@@ -68,24 +68,24 @@ public class RobOtherFaceMdt : UI.MediatorBase<RobOtherFaceView>, IZUpdate
 		{
 			for (int i = 0; i < role.Length; i++)
 			{
-				UnityEngine.GameObject gameObject = GameObject_Instantiate.Instantiate(loadedAsset);
-				GameObject_Hierarchy.ChangeParent(gameObject, view.Grid_grd.gameObject);
-				RobOtherItem robOtherItem = new RobOtherItem();
-				robOtherItem.OnAwake(gameObject);
-				robOtherItem.InitRoleData(role[i], itemId);
-				robOtherItems.Add(robOtherItem);
+				UnityEngine.GameObject roleItemGo = GameObject_Instantiate.Instantiate(loadedAsset);
+				GameObject_Hierarchy.ChangeParent(roleItemGo, view.Grid_grd.gameObject);
+				RobOtherItem roleItem = new RobOtherItem();
+				roleItem.OnAwake(roleItemGo);
+				roleItem.InitRoleData(role[i], itemId);
+				robOtherItems.Add(roleItem);
 			}
 		}
 		if (robot != null && robot.Length != 0)
 		{
 			for (int j = 0; j < robot.Length; j++)
 			{
-				UnityEngine.GameObject gameObject2 = GameObject_Instantiate.Instantiate(loadedAsset);
-				GameObject_Hierarchy.ChangeParent(gameObject2, view.Grid_grd.gameObject);
-				RobOtherItem robOtherItem2 = new RobOtherItem();
-				robOtherItem2.OnAwake(gameObject2);
-				robOtherItem2.InitRobotData(robot[j], itemId);
-				robOtherItems.Add(robOtherItem2);
+				UnityEngine.GameObject robotItemGo = GameObject_Instantiate.Instantiate(loadedAsset);
+				GameObject_Hierarchy.ChangeParent(robotItemGo, view.Grid_grd.gameObject);
+				RobOtherItem robotItem = new RobOtherItem();
+				robotItem.OnAwake(robotItemGo);
+				robotItem.InitRobotData(robot[j], itemId);
+				robOtherItems.Add(robotItem);
 			}
 		}
 		view.Grid_grd.repositionNow = true;
