@@ -70,15 +70,15 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 		{
 			// Clears any items left over from a previous load before the pool is filled again.
 			UI.ItemBase.ClearItemBase(itemDic);
-			GameObject gameObject = (GameObject)ao.GetAsset();
+			GameObject itemPrefab = (GameObject)ao.GetAsset();
 			// Creates a fixed pool of 24 items that the wrap content recycles, so the total number
 			// of units does not set how many GameObjects exist.
 			for (int i = 0; i < 24; i++)
 			{
-				GameObject gameObject2 = NGUITools.AddChild(view.HeadIcon_go, gameObject.gameObject);
+				GameObject itemGo = NGUITools.AddChild(view.HeadIcon_go, itemPrefab.gameObject);
 				PlayerHeadIconItem playerHeadIconItem = new PlayerHeadIconItem();
-				playerHeadIconItem.OnAwake(gameObject2);
-				itemDic.Add(gameObject2, playerHeadIconItem);
+				playerHeadIconItem.OnAwake(itemGo);
+				itemDic.Add(itemGo, playerHeadIconItem);
 			}
 			view.HeadIconWarp.LieShu = 4f;
 			view.HeadIconWarp.onInitializeItem = RefreshAllHeroIcon;
