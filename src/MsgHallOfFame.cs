@@ -52,28 +52,28 @@ public class MsgHallOfFame
 		}
 		else if (msg.masters.Length < hallOfFameData.masterInfos.Length)
 		{
-			HallOfFameData.MasterInfo[] masterInfos = new HallOfFameData.MasterInfo[msg.masters.Length];
+			HallOfFameData.MasterInfo[] trimmedInfos = new HallOfFameData.MasterInfo[msg.masters.Length];
 			for (int i = 0; i < msg.masters.Length; i++)
 			{
-				masterInfos[i] = hallOfFameData.masterInfos[i];
+				trimmedInfos[i] = hallOfFameData.masterInfos[i];
 			}
-			hallOfFameData.masterInfos = masterInfos;
+			hallOfFameData.masterInfos = trimmedInfos;
 		}
 		else if (msg.masters.Length > hallOfFameData.masterInfos.Length)
 		{
-			HallOfFameData.MasterInfo[] masterInfos2 = new HallOfFameData.MasterInfo[msg.masters.Length];
+			HallOfFameData.MasterInfo[] grownInfos = new HallOfFameData.MasterInfo[msg.masters.Length];
 			for (int j = 0; j < msg.masters.Length; j++)
 			{
 				if (j < hallOfFameData.masterInfos.Length)
 				{
-					masterInfos2[j] = hallOfFameData.masterInfos[j];
+					grownInfos[j] = hallOfFameData.masterInfos[j];
 				}
 				else
 				{
-					masterInfos2[j] = new HallOfFameData.MasterInfo();
+					grownInfos[j] = new HallOfFameData.MasterInfo();
 				}
 			}
-			hallOfFameData.masterInfos = masterInfos2;
+			hallOfFameData.masterInfos = grownInfos;
 		}
 		for (int k = 0; k < msg.masters.Length; k++)
 		{
@@ -203,28 +203,28 @@ public class MsgHallOfFame
 		}
 		else if (msg.masters.Length < hallOfFameData.masterInfos.Length)
 		{
-			HallOfFameData.MasterInfo[] masterInfos = new HallOfFameData.MasterInfo[msg.masters.Length];
+			HallOfFameData.MasterInfo[] trimmedInfos = new HallOfFameData.MasterInfo[msg.masters.Length];
 			for (int i = 0; i < msg.masters.Length; i++)
 			{
-				masterInfos[i] = hallOfFameData.masterInfos[i];
+				trimmedInfos[i] = hallOfFameData.masterInfos[i];
 			}
-			hallOfFameData.masterInfos = masterInfos;
+			hallOfFameData.masterInfos = trimmedInfos;
 		}
 		else if (msg.masters.Length > hallOfFameData.masterInfos.Length)
 		{
-			HallOfFameData.MasterInfo[] masterInfos2 = new HallOfFameData.MasterInfo[msg.masters.Length];
+			HallOfFameData.MasterInfo[] grownInfos = new HallOfFameData.MasterInfo[msg.masters.Length];
 			for (int j = 0; j < msg.masters.Length; j++)
 			{
 				if (j < hallOfFameData.masterInfos.Length)
 				{
-					masterInfos2[j] = hallOfFameData.masterInfos[j];
+					grownInfos[j] = hallOfFameData.masterInfos[j];
 				}
 				else
 				{
-					masterInfos2[j] = new HallOfFameData.MasterInfo();
+					grownInfos[j] = new HallOfFameData.MasterInfo();
 				}
 			}
-			hallOfFameData.masterInfos = masterInfos2;
+			hallOfFameData.masterInfos = grownInfos;
 		}
 		for (int k = 0; k < msg.masters.Length; k++)
 		{
@@ -290,8 +290,8 @@ public class MsgHallOfFame
 		if (serverMsg.code != 0)
 			return;
 		Response14403 msg = (Response14403)serverMsg.msgBody;
-		List<HallOfFameData.ItemInfo> list = new List<HallOfFameData.ItemInfo>();
-		List<HallOfFameData.ItemInfo> list2 = new List<HallOfFameData.ItemInfo>();
+		List<HallOfFameData.ItemInfo> itemInfos = new List<HallOfFameData.ItemInfo>();
+		List<HallOfFameData.ItemInfo> equipItemInfos = new List<HallOfFameData.ItemInfo>();
 		if (msg.items != null && msg.items.Length != 0)
 		{
 			for (int i = 0; i < msg.items.Length; i++)
@@ -299,7 +299,7 @@ public class MsgHallOfFame
 				HallOfFameData.ItemInfo itemInfo = new HallOfFameData.ItemInfo();
 				itemInfo.itemID = msg.items[i].itemID;
 				itemInfo.level = msg.items[i].level;
-				list.Add(itemInfo);
+				itemInfos.Add(itemInfo);
 			}
 		}
 		// The list is cleared before any rebuild, so a response with no equipItems leaves it
@@ -309,16 +309,16 @@ public class MsgHallOfFame
 		{
 			for (int j = 0; j < msg.equipItems.Length; j++)
 			{
-				HallOfFameData.ItemInfo itemInfo2 = new HallOfFameData.ItemInfo();
-				itemInfo2.itemID = msg.equipItems[j].itemID;
-				itemInfo2.level = msg.equipItems[j].level;
-				list2.Add(itemInfo2);
-				ALDAREX.GameDataMgr.playerData.fictitiousHeroData.Add(new FictitiousHeroData(itemInfo2));
+				HallOfFameData.ItemInfo equipItemInfo = new HallOfFameData.ItemInfo();
+				equipItemInfo.itemID = msg.equipItems[j].itemID;
+				equipItemInfo.level = msg.equipItems[j].level;
+				equipItemInfos.Add(equipItemInfo);
+				ALDAREX.GameDataMgr.playerData.fictitiousHeroData.Add(new FictitiousHeroData(equipItemInfo));
 			}
 		}
 		// The event carries two lists: the first is built from items, the second from equipItems.
 		// Either list may be empty but never null.
-		CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("HALLOFGAMECHALLENGE_14403", list, list2));
+		CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("HALLOFGAMECHALLENGE_14403", itemInfos, equipItemInfos));
 	}
 
 	public void Req14405()
