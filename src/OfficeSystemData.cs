@@ -347,8 +347,8 @@ public class OfficeSystemData
         string str = string.Empty;
         int numConfig = 0;
         JSCGZCfg cfg = CfgMgr.Instance.GetGZCfg(officeID);
-        string str1 = cfg.limit_unlock;
-        string[] strArray = str1.Split(',');
+        string limitUnlock = cfg.limit_unlock;
+        string[] strArray = limitUnlock.Split(',');
         if (strArray == null || strArray.Length == 0)
         {
             str = null;
@@ -822,14 +822,14 @@ public class OfficeSystemData
 
     private List<HeroUnit> GetAllowPutHeroListByOfficID(int officID)
     {
-        List<HeroUnit> list = new List<HeroUnit>();
-        List<int> list1 = GetSelectHeroList(officID);
-        for (int i = 0; i < list1.Count; i++)
+        List<HeroUnit> heroUnits = new List<HeroUnit>();
+        List<int> heroIds = GetSelectHeroList(officID);
+        for (int i = 0; i < heroIds.Count; i++)
         {
-            list.Add(ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)list1[i]));
+            heroUnits.Add(ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)heroIds[i]));
         }
 
-        return list;
+        return heroUnits;
     }
     /// <summary>
     /// These four offices show a general country-wide text instead of names. Note that the country
