@@ -297,13 +297,13 @@ public class EmbattleFaceMdt : MediatorBase<EmbattleFaceView>, IZUpdate
     private void LoadTabData()
     {
 
-        Dictionary<int, JSCEmbattleCfg> list = CfgMgr.Instance.GetEmbattleCfgDic();
+        Dictionary<int, JSCEmbattleCfg> cfgDic = CfgMgr.Instance.GetEmbattleCfgDic();
         UnityEngine.GameObject itemFab = AssetMgr.GetLoadedAsset<UnityEngine.GameObject>("UI/EmbattleUI/EmbattleItem.prefab");
         // Tabs follow the dictionary's key enumeration order.
-        List<int> list2 = new List<int>(list.Keys);
-        for (int i = 0; i < list2.Count; i++)
+        List<int> cfgIds = new List<int>(cfgDic.Keys);
+        for (int i = 0; i < cfgIds.Count; i++)
         {
-            JSCEmbattleCfg cfg = list[list2[i]];
+            JSCEmbattleCfg cfg = cfgDic[cfgIds[i]];
             GameObject itemGo = GameObject_Instantiate.Instantiate(itemFab);
             GameObject_Hierarchy.ChangeParent(itemGo, view.GridEmbattle_go, true);
             EmbattleItem item = new EmbattleItem();
