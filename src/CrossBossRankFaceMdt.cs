@@ -56,17 +56,17 @@ public class CrossBossRankFaceMdt : MediatorBase<CrossBossRankFaceView>
         // how many rows can show at once, not the ranking length.
         for (int i = 0; i < 5; i++)
         {
-            var obj = NGUITools.AddChild(view.CrossBossPersion_go, view.PersionTopItem_go);
+            var persionItemGo = NGUITools.AddChild(view.CrossBossPersion_go, view.PersionTopItem_go);
             CrossBossPersionRankItem psri = new CrossBossPersionRankItem();
-            psri.OnAwake(obj);
+            psri.OnAwake(persionItemGo);
             psri.mTransform.gameObject.SetActive(false);
-            persionItemDic.Add(obj, psri);
+            persionItemDic.Add(persionItemGo, psri);
 
-            var obj1 = NGUITools.AddChild(view.CrossBossUnion_go, view.UnionTopItem_go);
+            var unionItemGo = NGUITools.AddChild(view.CrossBossUnion_go, view.UnionTopItem_go);
             CrossBossUnionRankItem ubri = new CrossBossUnionRankItem();
-            ubri.OnAwake(obj1);
+            ubri.OnAwake(unionItemGo);
             ubri.mTransform.gameObject.SetActive(false);
-            unionItemDic.Add(obj1, ubri);
+            unionItemDic.Add(unionItemGo, ubri);
         }
 
         // maxIndex stays 0 and minIndex is set negative once data arrives, so rows run over

@@ -52,10 +52,10 @@ public class CrossCityWarRankFaceMdt : UI.MediatorBase<CrossCityWarRankFaceView>
 		// GameObject keys to its item in guildRankDic.
 		for (int i = 0; i < 8; i++)
 		{
-			GameObject gameObject = NGUITools.AddChild(this.view.GuildRank_warp.gameObject, go);
+			GameObject guildRankGo = NGUITools.AddChild(this.view.GuildRank_warp.gameObject, go);
 			CityGuildRankItem cityGuildRankItem = new CityGuildRankItem();
-			cityGuildRankItem.OnAwake(gameObject);
-			this.guildRankDic.Add(gameObject, cityGuildRankItem);
+			cityGuildRankItem.OnAwake(guildRankGo);
+			this.guildRankDic.Add(guildRankGo, cityGuildRankItem);
 		}
 		this.view.GuildRank_warp.onInitializeItem = new MUIWrapContent.OnInitializeItem(this.RefreshGuildRank);
 		// The wrap content counts rows downward from 0, so Count 20 gives indices 0 to -19.
@@ -69,10 +69,10 @@ public class CrossCityWarRankFaceMdt : UI.MediatorBase<CrossCityWarRankFaceView>
 		go = component.goList[0];
 		for (int j = 0; j < 8; j++)
 		{
-			GameObject gameObject2 = NGUITools.AddChild(this.view.RewardRank_warp.gameObject, go);
+			GameObject rewardRankGo = NGUITools.AddChild(this.view.RewardRank_warp.gameObject, go);
 			CityRewardRankItem cityRewardRankItem = new CityRewardRankItem();
-			cityRewardRankItem.OnAwake(gameObject2);
-			this.rewardRankDic.Add(gameObject2, cityRewardRankItem);
+			cityRewardRankItem.OnAwake(rewardRankGo);
+			this.rewardRankDic.Add(rewardRankGo, cityRewardRankItem);
 		}
 		this.view.RewardRank_warp.onInitializeItem = new MUIWrapContent.OnInitializeItem(this.RefreshRewardRank);
 		this.view.RewardRank_warp.minIndex = -this.data.rewardRankList.Count + 1;
