@@ -33,12 +33,12 @@ public class UnionTodayInfoFaceMdt : MediatorBase<UnionTodayInfoFaceView>
 
     public override void OnInit()
     {
-        GameObject obj2 = base.view.mTransform.GetComponent<AssetGOList>().goList[0];
+        GameObject itemPrefab = base.view.mTransform.GetComponent<AssetGOList>().goList[0];
         // Ten pooled rows are enough because the wrap content recycles them while scrolling.
         // OnDestroy releases them.
         for (int i = 0; i < 10; i++)
         {
-            GameObject go = NGUITools.AddChild(base.view.Info_warp.gameObject, obj2);
+            GameObject go = NGUITools.AddChild(base.view.Info_warp.gameObject, itemPrefab);
             UnionTodayInfoItem item = new UnionTodayInfoItem();
             item.OnAwake(go);
             this.ItemDic.Add(go, item);
@@ -129,32 +129,32 @@ public class UnionTodayInfoFaceMdt : MediatorBase<UnionTodayInfoFaceView>
         base.view.RankNum_txt.text = "-";
         if (info != null)
         {
-            string str = "";
-            string str2 = "";
+            string titleText = "";
+            string valueText = "";
             switch (_type)
             {
                 case UnionSortType.Contribution:
-                    str = JSUtil.FormatUIString(200361, new object[0]);
-                    str2 = info.contribution_Today.ToString();
+                    titleText = JSUtil.FormatUIString(200361, new object[0]);
+                    valueText = info.contribution_Today.ToString();
                     break;
 
                 case UnionSortType.Incentive:
-                    str = JSUtil.FormatUIString(200363, new object[0]);
-                    str2 = JSUtil.FormatUIString(200201, new object[] { info.incentivePre_Today });
+                    titleText = JSUtil.FormatUIString(200363, new object[0]);
+                    valueText = JSUtil.FormatUIString(200201, new object[] { info.incentivePre_Today });
                     break;
 
                 case UnionSortType.Coal:
-                    str = JSUtil.FormatUIString(200362, new object[0]);
-                    str2 = info.coalNum_Today.ToString();
+                    titleText = JSUtil.FormatUIString(200362, new object[0]);
+                    valueText = info.coalNum_Today.ToString();
                     break;
 
                 case UnionSortType.AttEnemy:
-                    str = JSUtil.FormatUIString(200364, new object[0]);
-                    str2 = info.AttEnemyCount_Today.ToString();
+                    titleText = JSUtil.FormatUIString(200364, new object[0]);
+                    valueText = info.AttEnemyCount_Today.ToString();
                     break;
             }
-            base.view.titleContri_txt.text = str + "：";
-            base.view.titleContriNum_txt.text = str2;
+            base.view.titleContri_txt.text = titleText + "：";
+            base.view.titleContriNum_txt.text = valueText;
             base.view.RankNum_txt.text = info.Rank.ToString();
         }
     }
