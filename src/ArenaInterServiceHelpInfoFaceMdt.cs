@@ -101,8 +101,8 @@ public class ArenaInterServiceHelpInfoFaceMdt : MediatorBase<ArenaInterServiceHe
 		});
 		GameObject loadedAsset = AssetMgr.GetLoadedAsset<GameObject>("UI/ArenaInterServiceUI/ArenaInterServiceHelpItem.prefab");
 		Dictionary<int, JSCCrosspvpBonusCfg> crosspvpBonusCfgDic = CfgMgr.Instance.GetCrosspvpBonusCfgDic();
-		int num = 0;
-		float num2 = 70f;
+		int row = 0;
+		float rowSpacing = 70f;
 		foreach (JSCCrosspvpBonusCfg data in crosspvpBonusCfgDic.Values)
 		{
 			GameObject go = GameObject_Instantiate.Instantiate(loadedAsset);
@@ -111,8 +111,8 @@ public class ArenaInterServiceHelpInfoFaceMdt : MediatorBase<ArenaInterServiceHe
 			arenaInterServiceHelpItem.OnAwake(go);
 			// Rows are spaced 70 units apart (row 2 sits at y = -140) before UIGrid repositions
 			// them.
-			go.transform.localPosition = new Vector3(0f, 0f - num2 * num, 0f);
-			num++;
+			go.transform.localPosition = new Vector3(0f, 0f - rowSpacing * row, 0f);
+			row++;
 			arenaInterServiceHelpItem.SetData(data);
 			this.Items.Add(arenaInterServiceHelpItem);
 		}
