@@ -65,41 +65,41 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 		{
 			// Child 3 of the recharge grid is cloned as the template for every review card, so
 			// that grid must hold at least four children in review builds.
-			GameObject gameObject = this._cardList[3].mTransform.gameObject;
+			GameObject cardTemplate = this._cardList[3].mTransform.gameObject;
 			int[] iosReviewRechargeIDS = ALDAREX.GameDataMgr.vipData.iosReviewRechargeIDS;
 			// The cards sit on an ellipse 500 wide and 210 tall in radius, which makes the ring
 			// read as a tilted carousel.
-			float num = 210f;
-			float num2 = 500f;
-			int num3 = iosReviewRechargeIDS.Length;
-			for (int k = 0; k < num3; k++)
+			float radiusY = 210f;
+			float radiusX = 500f;
+			int cardCount = iosReviewRechargeIDS.Length;
+			for (int k = 0; k < cardCount; k++)
 			{
-				GameObject gameObject2 = NGUITools.AddChild(this.view.itemWrapGO, gameObject);
+				GameObject reviewCardGO = NGUITools.AddChild(this.view.itemWrapGO, cardTemplate);
 				VipReviewCard vipReviewCard = new VipReviewCard();
-				vipReviewCard.OnAwake(gameObject2);
+				vipReviewCard.OnAwake(reviewCardGO);
 				this._reviewCardList.Add(vipReviewCard);
 				// Each slot is 360/n degrees apart, offset by -90 so slot 0 sits at the bottom;
 				// for example with 4 IDs slot 1 is at 0 degrees, giving (500, 0).
-				float num4 = (360f / (float)iosReviewRechargeIDS.Length * (float)k - 90f) * 0.017453292f;
+				float slotAngle = (360f / (float)iosReviewRechargeIDS.Length * (float)k - 90f) * 0.017453292f;
 				Vector3 zero = Vector3.zero;
-				zero.x = num2 * Mathf.Cos(num4);
-				zero.y = num * Mathf.Sin(num4);
+				zero.x = radiusX * Mathf.Cos(slotAngle);
+				zero.y = radiusY * Mathf.Sin(slotAngle);
 				this.posDic.Add(k, zero);
-				gameObject2.transform.localPosition = zero;
+				reviewCardGO.transform.localPosition = zero;
 			}
-			for (int l = 0; l < num3; l++)
+			for (int l = 0; l < cardCount; l++)
 			{
-				// Maps slot l to the card that belongs there after MoveSpacing steps; adding num3
-				// keeps the index non-negative while MoveSpacing is below num3 in size, e.g. l=0,
+				// Maps slot l to the card that belongs there after MoveSpacing steps; adding cardCount
+				// keeps the index non-negative while MoveSpacing is below cardCount in size, e.g. l=0,
 				// n=4, spacing 1 gives card 3.
-				int moveIndex = (l + num3 - this.MoveSpacing % num3) % num3;
-				this._reviewCardList[moveIndex].UpdateOnMoveMode(l, num3);
+				int moveIndex = (l + cardCount - this.MoveSpacing % cardCount) % cardCount;
+				this._reviewCardList[moveIndex].UpdateOnMoveMode(l, cardCount);
 			}
 			this.view.reviewBGTex.enabled = false;
-			string text = PathUtil.streamingDataPath + ALDAREX.GameDataMgr.reviewData.recharge_bg;
+			string bgPath = PathUtil.streamingDataPath + ALDAREX.GameDataMgr.reviewData.recharge_bg;
 			// The background texture is optional; if it fails to load the texture stays disabled
 			// and UpdatePanel falls back to the sprite background.
-			Texture2D texture2D = JSUtil.ReadTexture2D(text);
+			Texture2D texture2D = JSUtil.ReadTexture2D(bgPath);
 			if (null != texture2D)
 			{
 				this.view.reviewBGTex.mainTexture = texture2D;
@@ -113,17 +113,17 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 				// Clears any cards from an earlier load before the eight new ones are added to
 				// itemDic.
 				ItemBase.ClearItemBase<vip_card>(this.itemDic);
-				GameObject gameObject3 = (GameObject)ao.GetAsset();
+				GameObject cardPrefab = (GameObject)ao.GetAsset();
 				// Eight cards are added after the fixed grid cards, so _cardList index 10 and up
 				// lines up with AllList only when the grid has exactly ten children.
 				for (int m = 0; m < 8; m++)
 				{
-					GameObject gameObject4 = NGUITools.AddChild(this.view.VIPIcon_go, gameObject3.gameObject);
-					vip_card vip_card2 = new vip_card();
-					vip_card2.OnAwake(gameObject4);
-					this.itemDic.Add(gameObject4, vip_card2);
-					gameObject4.SetActive(false);
-					this._cardList.Add(vip_card2);
+					GameObject cardGO = NGUITools.AddChild(this.view.VIPIcon_go, cardPrefab.gameObject);
+					vip_card giftCard = new vip_card();
+					giftCard.OnAwake(cardGO);
+					this.itemDic.Add(cardGO, giftCard);
+					cardGO.SetActive(false);
+					this._cardList.Add(giftCard);
 				}
 				this.view.VIPIconWarp.LieShu = 4f;
 				this.view.VIPIconWarp.maxIndex = 0;
@@ -233,8 +233,8 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 		{
 			// Card 0's tween stands for all cards, since every card is tweened with the same
 			// duration in MoveModePos.
-			float num = Vector3.Distance(this._reviewCardList[0].twPos.to, this._reviewCardList[0].mTransform.localPosition);
-			if (num <= 0.01f)
+			float tweenDistance = Vector3.Distance(this._reviewCardList[0].twPos.to, this._reviewCardList[0].mTransform.localPosition);
+			if (tweenDistance <= 0.01f)
 			{
 				this.touching = false;
 				this.isMoveing = false;
@@ -252,12 +252,12 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 			this.endPos = Input.mousePosition;
 			// A horizontal drag of at least 10% of the screen width counts as a swipe; shorter
 			// drags are ignored.
-			float num2 = this.endPos.x - this.beginPos.x;
-			if (num2 >= this.sensitivity)
+			float dragDistance = this.endPos.x - this.beginPos.x;
+			if (dragDistance >= this.sensitivity)
 			{
 				this.MoveModePos(1);
 			}
-			if (-num2 >= this.sensitivity)
+			if (-dragDistance >= this.sensitivity)
 			{
 				this.MoveModePos(-1);
 			}
@@ -269,8 +269,8 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 		vip_card vip_card = this.itemDic[go];
 		// Converts wrap position to a list index at four cards per row; realIndex is negative when
 		// scrolling down, hence Abs.
-		int num = Mathf.Abs(realIndex * 4) + wrapIndex % 4;
-		if (num >= this.AllList.Count)
+		int listIndex = Mathf.Abs(realIndex * 4) + wrapIndex % 4;
+		if (listIndex >= this.AllList.Count)
 		{
 			go.SetActive(false);
 			return;
@@ -311,14 +311,14 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 			// hides the rest.
 			if (i < this.AllList.Count - 10)
 			{
-				GameObject gameObject = this.view.VIPIcon_go.transform.GetChild(i).gameObject;
-				gameObject.SetActive(true);
-				this.itemDic[gameObject].index = i + 10;
+				GameObject cardGO = this.view.VIPIcon_go.transform.GetChild(i).gameObject;
+				cardGO.SetActive(true);
+				this.itemDic[cardGO].index = i + 10;
 			}
 			else
 			{
-				GameObject gameObject2 = this.view.VIPIcon_go.transform.GetChild(i).gameObject;
-				gameObject2.SetActive(false);
+				GameObject cardGO = this.view.VIPIcon_go.transform.GetChild(i).gameObject;
+				cardGO.SetActive(false);
 			}
 		}
 	}
@@ -342,11 +342,11 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 		}
 		// Each card tweens from where it is now to its new ellipse slot, so an interrupted
 		// position still ends exactly on a slot.
-		for (int i = this._reviewCardList.Count, j = 0; j < i; j++)
+		for (int cardCount = this._reviewCardList.Count, j = 0; j < cardCount; j++)
 		{
-			int num = (j + i - this.MoveSpacing % i) % i;
-			this.MoveTweenPos(num, this._reviewCardList[num].mTransform.localPosition, this.posDic[j], 0f, 0.23f);
-			this._reviewCardList[num].UpdateOnMoveMode(j, i);
+			int moveIndex = (j + cardCount - this.MoveSpacing % cardCount) % cardCount;
+			this.MoveTweenPos(moveIndex, this._reviewCardList[moveIndex].mTransform.localPosition, this.posDic[j], 0f, 0.23f);
+			this._reviewCardList[moveIndex].UpdateOnMoveMode(j, cardCount);
 		}
 	}
 
@@ -402,9 +402,9 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 		VipFaceMdt vipFaceMdt2 = this;
 		// Decrementing a uint at level 0 wraps to its maximum, and GetVipLv then clamps it to
 		// VIP_MAX_LV; the left button is hidden at level 0 to avoid this.
-		uint num = this._lookVipLv - 1u;
-		vipFaceMdt2._lookVipLv = num;
-		vipFaceMdt._lookVipLv = this.GetVipLv(num);
+		uint nextLv = this._lookVipLv - 1u;
+		vipFaceMdt2._lookVipLv = nextLv;
+		vipFaceMdt._lookVipLv = this.GetVipLv(nextLv);
 		this._lookVip = ALDAREX.GameDataMgr.vipData.GetVipUnit(this._lookVipLv);
 		this.UpdataVipPanel();
 	}
@@ -413,9 +413,9 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 	{
 		VipFaceMdt vipFaceMdt = this;
 		VipFaceMdt vipFaceMdt2 = this;
-		uint num = this._lookVipLv + 1u;
-		vipFaceMdt2._lookVipLv = num;
-		vipFaceMdt._lookVipLv = this.GetVipLv(num);
+		uint nextLv = this._lookVipLv + 1u;
+		vipFaceMdt2._lookVipLv = nextLv;
+		vipFaceMdt._lookVipLv = this.GetVipLv(nextLv);
 		this._lookVip = ALDAREX.GameDataMgr.vipData.GetVipUnit(this._lookVipLv);
 		this.UpdataVipPanel();
 	}
@@ -625,23 +625,23 @@ public class VipFaceMdt : MediatorBase<VipUIView>, IZUpdate
 
 	private List<global::Items> GetVipRewards(uint vipLv)
 	{
-		List<global::Items> list = new List<global::Items>();
+		List<global::Items> rewards = new List<global::Items>();
 		VipUnit vipUnit = ALDAREX.GameDataMgr.vipData.GetVipUnit(vipLv);
 		// award is formatted as "id,num;id,num"; an empty part or one without a comma throws when
 		// parsed.
-		string[] array = vipUnit.cfg.award.Split(new char[]
+		string[] entries = vipUnit.cfg.award.Split(new char[]
 		{
 			';'
 		});
-		foreach (string text in array)
+		foreach (string entry in entries)
 		{
-			string[] array3 = text.Split(new char[]
+			string[] fields = entry.Split(new char[]
 			{
 				','
 			});
-			list.Add(new global::Items(uint.Parse(array3[0]), uint.Parse(array3[1])));
+			rewards.Add(new global::Items(uint.Parse(fields[0]), uint.Parse(fields[1])));
 		}
-		return list;
+		return rewards;
 	}
 
 	/// <summary>
