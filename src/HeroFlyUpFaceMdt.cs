@@ -146,7 +146,7 @@ public class HeroFlyUpFaceMdt : MediatorBase<HeroFlyUpFaceView>
     private void GetTrueCanFlyUpHeroList(HERO_COUNTRY country, bool isSort = true)
     {
         List<HeroUnit> heroList = ALDAREX.GameDataMgr.heroData.GetHeroList(country, true, true);
-        List<HeroUnit> list = new List<HeroUnit>();
+        List<HeroUnit> chipHeroList = new List<HeroUnit>();
         List<HeroUnit> heroAndFullChipList = new List<HeroUnit>();
         // An empty or null ascend list leaves currentHeroList null, which RefreshView turns into
         // the placeholder.
@@ -162,7 +162,7 @@ public class HeroFlyUpFaceMdt : MediatorBase<HeroFlyUpFaceView>
                 // every higher state go to the section shown first.
                 if (heroList[i].state < HERO_STATE.HERO_STATE_FULL)
                 {
-                    list.Add(heroList[i]);
+                    chipHeroList.Add(heroList[i]);
                 }
                 else
                 {
@@ -171,15 +171,15 @@ public class HeroFlyUpFaceMdt : MediatorBase<HeroFlyUpFaceView>
             }
             // A hero is kept if it is itself in canFlyHero or is the new_hero target of an entry
             // there. The loop walks backwards so RemoveAt does not shift unvisited items.
-            for (int j = list.Count - 1; j >= 0; j--)
+            for (int j = chipHeroList.Count - 1; j >= 0; j--)
             {
-                bool flag = false;
+                bool canFly = false;
                 int k = 0;
                 while (k < this.canFlyHero.Count)
                 {
-                    if (list[j].id == this.canFlyHero[k].id || CfgMgr.Instance.GetGodHeroCfg((int)this.canFlyHero[k].id).new_hero == (long)((ulong)list[j].id))
+                    if (chipHeroList[j].id == this.canFlyHero[k].id || CfgMgr.Instance.GetGodHeroCfg((int)this.canFlyHero[k].id).new_hero == (long)((ulong)chipHeroList[j].id))
                     {
-                        flag = true;
+                        canFly = true;
                         break;
                     }
                     else
@@ -187,20 +187,20 @@ public class HeroFlyUpFaceMdt : MediatorBase<HeroFlyUpFaceView>
                         k++;
                     }
                 }
-                if (!flag)
+                if (!canFly)
                 {
-                    list.RemoveAt(j);
+                    chipHeroList.RemoveAt(j);
                 }
             }
             for (int l = heroAndFullChipList.Count - 1; l >= 0; l--)
             {
-                bool flag2 = false;
+                bool canFly = false;
                 int m = 0;
                 while (m < this.canFlyHero.Count)
                 {
                     if (heroAndFullChipList[l].id == this.canFlyHero[m].id || CfgMgr.Instance.GetGodHeroCfg((int)this.canFlyHero[m].id).new_hero == (long)((ulong)heroAndFullChipList[l].id))
                     {
-                        flag2 = true;
+                        canFly = true;
                         break;
                     }
                     else
@@ -208,7 +208,7 @@ public class HeroFlyUpFaceMdt : MediatorBase<HeroFlyUpFaceView>
                         m++;
                     }
                 }
-                if (!flag2)
+                if (!canFly)
                 {
                     heroAndFullChipList.RemoveAt(l);
                 }
@@ -229,19 +229,19 @@ public class HeroFlyUpFaceMdt : MediatorBase<HeroFlyUpFaceView>
                 }
             }
             // God heroes never appear in the second section.
-            for (int n = list.Count - 1; n >= 0; n--)
+            for (int n = chipHeroList.Count - 1; n >= 0; n--)
             {
-                if (CfgMgr.Instance.GetHerosCfg((int)list[n].id).is_god == 1)
+                if (CfgMgr.Instance.GetHerosCfg((int)chipHeroList[n].id).is_god == 1)
                 {
-                    list.RemoveAt(n);
+                    chipHeroList.RemoveAt(n);
                 }
             }
             // God heroes at exactly HERO_STATE_ADVANCED are left out of the first section.
-            for (int num = heroAndFullChipList.Count - 1; num >= 0; num--)
+            for (int godIndex = heroAndFullChipList.Count - 1; godIndex >= 0; godIndex--)
             {
-                if (CfgMgr.Instance.GetHerosCfg((int)heroAndFullChipList[num].id).is_god == 1 && heroAndFullChipList[num].state == HERO_STATE.HERO_STATE_ADVANCED)
+                if (CfgMgr.Instance.GetHerosCfg((int)heroAndFullChipList[godIndex].id).is_god == 1 && heroAndFullChipList[godIndex].state == HERO_STATE.HERO_STATE_ADVANCED)
                 {
-                    heroAndFullChipList.RemoveAt(num);
+                    heroAndFullChipList.RemoveAt(godIndex);
                 }
             }
             // Sorting happens before the quality filter and padding, so the nulls always sit at
@@ -249,59 +249,59 @@ public class HeroFlyUpFaceMdt : MediatorBase<HeroFlyUpFaceView>
             if (isSort)
             {
                 heroAndFullChipList.Sort(new Comparison<HeroUnit>(HeroData.HeroSort));
-                list.Sort(new Comparison<HeroUnit>(HeroData.HeroSortChipNum));
+                chipHeroList.Sort(new Comparison<HeroUnit>(HeroData.HeroSortChipNum));
             }
             // The index only advances when nothing was removed, because RemoveAt moves the next
             // item into the current slot.
-            int num2 = 0;
-            while (num2 < heroAndFullChipList.Count)
+            int fullIndex = 0;
+            while (fullIndex < heroAndFullChipList.Count)
             {
                 // Heroes already at quality 6 or above are always kept. A lower hero whose target
                 // is quality 6+ is kept only while the player holds at least one of the target's
                 // next_ship prop.
-                if (heroAndFullChipList[num2].config.quatilyforshow >= 6)
+                if (heroAndFullChipList[fullIndex].config.quatilyforshow >= 6)
                 {
-                    num2++;
+                    fullIndex++;
                 }
                 else
                 {
-                    int new_hero = CfgMgr.Instance.GetGodHeroCfg((int)heroAndFullChipList[num2].id).new_hero;
+                    int new_hero = CfgMgr.Instance.GetGodHeroCfg((int)heroAndFullChipList[fullIndex].id).new_hero;
                     if (CfgMgr.Instance.GetHerosCfg(new_hero).quatilyforshow >= 6 && ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)CfgMgr.Instance.GetHerosCfg(new_hero).next_ship, 0U).num <= 0U)
                     {
-                        heroAndFullChipList.RemoveAt(num2);
+                        heroAndFullChipList.RemoveAt(fullIndex);
                     }
                     else
                     {
-                        num2++;
+                        fullIndex++;
                     }
                 }
             }
-            int num3 = 0;
-            while (num3 < list.Count)
+            int chipIndex = 0;
+            while (chipIndex < chipHeroList.Count)
             {
-                if (list[num3].config.quatilyforshow >= 6)
+                if (chipHeroList[chipIndex].config.quatilyforshow >= 6)
                 {
-                    num3++;
+                    chipIndex++;
                 }
                 else
                 {
-                    int new_hero2 = CfgMgr.Instance.GetGodHeroCfg((int)list[num3].id).new_hero;
-                    if (CfgMgr.Instance.GetHerosCfg(new_hero2).quatilyforshow >= 6 && ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)CfgMgr.Instance.GetHerosCfg(new_hero2).next_ship, 0U).num <= 0U)
+                    int new_hero = CfgMgr.Instance.GetGodHeroCfg((int)chipHeroList[chipIndex].id).new_hero;
+                    if (CfgMgr.Instance.GetHerosCfg(new_hero).quatilyforshow >= 6 && ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)CfgMgr.Instance.GetHerosCfg(new_hero).next_ship, 0U).num <= 0U)
                     {
-                        list.RemoveAt(num3);
+                        chipHeroList.RemoveAt(chipIndex);
                     }
                     else
                     {
-                        num3++;
+                        chipIndex++;
                     }
                 }
             }
             // Pad each section to an even length with a null so the next section always starts at
             // the left column of a new row. Null slots stay active and are handed to
             // UpdateItemShowInfo as null.
-            if (list.Count % 2 != 0)
+            if (chipHeroList.Count % 2 != 0)
             {
-                list.Add(null);
+                chipHeroList.Add(null);
             }
             if (heroAndFullChipList.Count % 2 != 0)
             {
@@ -318,7 +318,7 @@ public class HeroFlyUpFaceMdt : MediatorBase<HeroFlyUpFaceView>
             // The first section comes before the second, matching the index math in
             // HeroFlyItemRefreshEquip.
             this.currentHeroList.AddRange(heroAndFullChipList);
-            this.currentHeroList.AddRange(list);
+            this.currentHeroList.AddRange(chipHeroList);
         }
     }
 
@@ -327,11 +327,11 @@ public class HeroFlyUpFaceMdt : MediatorBase<HeroFlyUpFaceView>
         // The wrap content runs from minIndex (zero or negative) up to maxIndex 0, so realIndex is
         // 0, -1, -2… and its absolute value is the row; wrapIndex % 2 picks the column. For
         // example, realIndex -3 with wrapIndex 5 gives 3 * 2 + 1 = 7.
-        int num = Mathf.Abs(realIndex * 2) + wrapIndex % 2;
+        int listIndex = Mathf.Abs(realIndex * 2) + wrapIndex % 2;
         HeroFlyUpItem heroFlyUpItem = this.heroFlyItemDic[go];
         // Slots past the end of the list only occur on the last row or in unused pooled items.
         // They are hidden rather than filled.
-        if (num >= this.currentHeroList.Count)
+        if (listIndex >= this.currentHeroList.Count)
         {
             go.SetActive(false);
         }
@@ -341,10 +341,10 @@ public class HeroFlyUpFaceMdt : MediatorBase<HeroFlyUpFaceView>
             {
                 go.SetActive(true);
             }
-            heroFlyUpItem.UpdateItemShowInfo(this.currentHeroList[num]);
-            if (this.currentHeroList[num] != null)
+            heroFlyUpItem.UpdateItemShowInfo(this.currentHeroList[listIndex]);
+            if (this.currentHeroList[listIndex] != null)
             {
-                heroFlyUpItem.SetHeroTypeTipState(this.currentHeroList[num].state == HERO_STATE.HERO_STATE_FULL, this.firstHeroChipIndex == num);
+                heroFlyUpItem.SetHeroTypeTipState(this.currentHeroList[listIndex].state == HERO_STATE.HERO_STATE_FULL, this.firstHeroChipIndex == listIndex);
             }
         }
     }
@@ -355,14 +355,14 @@ public class HeroFlyUpFaceMdt : MediatorBase<HeroFlyUpFaceView>
         this.heroFlyItemDic.Clear();
         AssetMgr.LoadAssetAsync("UI/HeroFlyUpUI/HeroFlyUpItem.prefab", delegate (ABLoadOperation.AssetOperation ao)
         {
-            GameObject gameObject = (GameObject)ao.GetAsset();
+            GameObject itemPrefab = (GameObject)ao.GetAsset();
             for (int i = 0; i < this.HeroFlyItemNum; i++)
             {
-                GameObject gameObject2 = NGUITools.AddChild(this.view.Grid_heroList_grd.gameObject, gameObject);
-                gameObject2.GetComponent<UIDragScrollView>().scrollView = this.view.HeroListScrollView;
+                GameObject itemGO = NGUITools.AddChild(this.view.Grid_heroList_grd.gameObject, itemPrefab);
+                itemGO.GetComponent<UIDragScrollView>().scrollView = this.view.HeroListScrollView;
                 HeroFlyUpItem heroFlyUpItem = new HeroFlyUpItem();
-                heroFlyUpItem.OnAwake(gameObject2);
-                this.heroFlyItemDic.Add(gameObject2, heroFlyUpItem);
+                heroFlyUpItem.OnAwake(itemGO);
+                this.heroFlyItemDic.Add(itemGO, heroFlyUpItem);
             }
             // The list is built only after all pooled items exist, because the wrap content
             // refresh looks each GameObject up in heroFlyItemDic. IsLoadOk is set afterwards so
@@ -372,10 +372,10 @@ public class HeroFlyUpFaceMdt : MediatorBase<HeroFlyUpFaceView>
         });
     }
 
-    private void SetNilHeroList(bool flag)
+    private void SetNilHeroList(bool isEmpty)
     {
-        this.view.Grid_heroList_grd.gameObject.SetActive(!flag);
-        this.view.NilHero_go.SetActive(flag);
+        this.view.Grid_heroList_grd.gameObject.SetActive(!isEmpty);
+        this.view.NilHero_go.SetActive(isEmpty);
     }
 
     private void RegisterOnClickEvent()
