@@ -58,17 +58,17 @@ public class DrumSystemData
         heroZhanguSortList = new List<int>();
         heroZhanGuUpstarsCfgDic = new Dictionary<int, List<JSCHeroZhanguUpstarsCfg>>();
 
-        var enumerator1 = CfgMgr.Instance.GetJuntuanZhanguCfgDic().GetEnumerator();
-        while (enumerator1.MoveNext())
+        var juntuanEnumerator = CfgMgr.Instance.GetJuntuanZhanguCfgDic().GetEnumerator();
+        while (juntuanEnumerator.MoveNext())
         {
-            JSCJuntuanZhanguCfg value = enumerator1.Current.Value;
+            JSCJuntuanZhanguCfg value = juntuanEnumerator.Current.Value;
             juntuanZhanguCfgList.Add(value);
         }
 
-        var enumerator2 = CfgMgr.Instance.GetHeroZhanguBoxCfgDic().GetEnumerator();
-        while (enumerator2.MoveNext())
+        var boxEnumerator = CfgMgr.Instance.GetHeroZhanguBoxCfgDic().GetEnumerator();
+        while (boxEnumerator.MoveNext())
         {
-            JSCHeroZhanguBoxCfg value = enumerator2.Current.Value;
+            JSCHeroZhanguBoxCfg value = boxEnumerator.Current.Value;
             heroZhanguBoxCfgList.Add(value);
         }
     }
