@@ -221,23 +221,23 @@ public class RobResultFaceMdt : UI.MediatorBase<RobResultFaceView>, IZUpdate
             // The id and count are copied into locals, so the icon callback uses the values from
             // this click.
             uint itemId1 = itemListObj[0].itemID;
-            uint num1 = itemListObj[0].itemNum;
+            uint itemNum1 = itemListObj[0].itemNum;
             view.Icon1.SetIconType(delegate () {
                 view.Icon1.GoodsIcon.Initialize(itemId1);
-                view.Icon1.GoodsIcon.SetGoodNum(num1);
+                view.Icon1.GoodsIcon.SetGoodNum(itemNum1);
             });
             uint itemId2 = itemListObj[1].itemID;
-            uint num2 = itemListObj[1].itemNum;
+            uint itemNum2 = itemListObj[1].itemNum;
             view.Icon2.SetIconType(delegate () {
                 view.Icon2.GoodsIcon.Initialize(itemId2);
-                view.Icon2.GoodsIcon.SetGoodNum(num2);
+                view.Icon2.GoodsIcon.SetGoodNum(itemNum2);
             });
 
             uint itemId3 = itemListObj[2].itemID;
-            uint num3 = itemListObj[2].itemNum;
+            uint itemNum3 = itemListObj[2].itemNum;
             view.Icon3.SetIconType(delegate () {
                 view.Icon3.GoodsIcon.Initialize(itemId3);
-                view.Icon3.GoodsIcon.SetGoodNum(num3);
+                view.Icon3.GoodsIcon.SetGoodNum(itemNum3);
             });
         }
         else if (view.Icon2_go == currentBoxObj)
@@ -246,23 +246,23 @@ public class RobResultFaceMdt : UI.MediatorBase<RobResultFaceView>, IZUpdate
             view.baoxiang2_ani.Play("open");
 
             uint itemId1 = itemListObj[1].itemID;
-            uint num1 = itemListObj[1].itemNum;
+            uint itemNum1 = itemListObj[1].itemNum;
             view.Icon1.SetIconType(delegate () {
                 view.Icon1.GoodsIcon.Initialize(itemId1);
-                view.Icon1.GoodsIcon.SetGoodNum(num1);
+                view.Icon1.GoodsIcon.SetGoodNum(itemNum1);
             });
             uint itemId2 = itemListObj[0].itemID;
-            uint num2 = itemListObj[0].itemNum;
+            uint itemNum2 = itemListObj[0].itemNum;
             view.Icon2.SetIconType(delegate () {
                 view.Icon2.GoodsIcon.Initialize(itemId2);
-                view.Icon2.GoodsIcon.SetGoodNum(num2);
+                view.Icon2.GoodsIcon.SetGoodNum(itemNum2);
             });
 
             uint itemId3 = itemListObj[2].itemID;
-            uint num3 = itemListObj[2].itemNum;
+            uint itemNum3 = itemListObj[2].itemNum;
             view.Icon3.SetIconType(delegate () {
                 view.Icon3.GoodsIcon.Initialize(itemId3);
-                view.Icon3.GoodsIcon.SetGoodNum(num3);
+                view.Icon3.GoodsIcon.SetGoodNum(itemNum3);
             });
         }
         else if (view.Icon3_go == currentBoxObj)
@@ -271,23 +271,23 @@ public class RobResultFaceMdt : UI.MediatorBase<RobResultFaceView>, IZUpdate
             view.baoxiang3_ani.Play("open");
 
             uint itemId1 = itemListObj[2].itemID;
-            uint num1 = itemListObj[2].itemNum;
+            uint itemNum1 = itemListObj[2].itemNum;
             view.Icon1.SetIconType(delegate () {
                 view.Icon1.GoodsIcon.Initialize(itemId1);
-                view.Icon1.GoodsIcon.SetGoodNum(num1);
+                view.Icon1.GoodsIcon.SetGoodNum(itemNum1);
             });
             uint itemId2 = itemListObj[1].itemID;
-            uint num2 = itemListObj[1].itemNum;
+            uint itemNum2 = itemListObj[1].itemNum;
             view.Icon2.SetIconType(delegate () {
                 view.Icon2.GoodsIcon.Initialize(itemId2);
-                view.Icon2.GoodsIcon.SetGoodNum(num2);
+                view.Icon2.GoodsIcon.SetGoodNum(itemNum2);
             });
 
             uint itemId3 = itemListObj[0].itemID;
-            uint num3 = itemListObj[0].itemNum;
+            uint itemNum3 = itemListObj[0].itemNum;
             view.Icon3.SetIconType(delegate () {
                 view.Icon3.GoodsIcon.Initialize(itemId3);
-                view.Icon3.GoodsIcon.SetGoodNum(num3);
+                view.Icon3.GoodsIcon.SetGoodNum(itemNum3);
             });
         }
 
