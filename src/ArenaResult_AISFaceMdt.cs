@@ -286,29 +286,29 @@ public class ArenaResult_AISFaceMdt : UI.MediatorBase<ArenaResult_AISFaceView>
 			view.baoxiang1_ani.Play("open");
 
 			uint itemID1 = propUnitList[0].id;
-			uint num1 = propUnitList[0].num;
+			uint itemNum1 = propUnitList[0].num;
 			view.Icon1.SetIconType(() =>
 			{
 				view.Icon1.GoodsIcon.Initialize(itemID1);
-				view.Icon1.GoodsIcon.SetGoodNum(num1);
+				view.Icon1.GoodsIcon.SetGoodNum(itemNum1);
 				view.Icon1.GoodsIcon.SetName();
 			});
 
 			uint itemID2 = propUnitList[1].id;
-			uint num2 = propUnitList[1].num;
+			uint itemNum2 = propUnitList[1].num;
 			view.Icon2.SetIconType(() =>
 			{
 				view.Icon2.GoodsIcon.Initialize(itemID2);
-				view.Icon2.GoodsIcon.SetGoodNum(num2);
+				view.Icon2.GoodsIcon.SetGoodNum(itemNum2);
 				view.Icon2.GoodsIcon.SetName();
 			});
 
 			uint itemID3 = propUnitList[2].id;
-			uint num3 = propUnitList[2].num;
+			uint itemNum3 = propUnitList[2].num;
 			view.Icon3.SetIconType(() =>
 			{
 				view.Icon3.GoodsIcon.Initialize(itemID3);
-				view.Icon3.GoodsIcon.SetGoodNum(num3);
+				view.Icon3.GoodsIcon.SetGoodNum(itemNum3);
 				view.Icon3.GoodsIcon.SetName();
 			});
 		}
@@ -319,29 +319,29 @@ public class ArenaResult_AISFaceMdt : UI.MediatorBase<ArenaResult_AISFaceView>
 			view.baoxiang2_ani.Play("open");
 
 			uint itemID1 = propUnitList[1].id;
-			uint num1 = propUnitList[1].num;
+			uint itemNum1 = propUnitList[1].num;
 			view.Icon1.SetIconType(() =>
 			{
 				view.Icon1.GoodsIcon.Initialize(itemID1);
-				view.Icon1.GoodsIcon.SetGoodNum(num1);
+				view.Icon1.GoodsIcon.SetGoodNum(itemNum1);
 				view.Icon1.GoodsIcon.SetName();
 			});
 
 			uint itemID2 = propUnitList[0].id;
-			uint num2 = propUnitList[0].num;
+			uint itemNum2 = propUnitList[0].num;
 			view.Icon2.SetIconType(() =>
 			{
 				view.Icon2.GoodsIcon.Initialize(itemID2);
-				view.Icon2.GoodsIcon.SetGoodNum(num2);
+				view.Icon2.GoodsIcon.SetGoodNum(itemNum2);
 				view.Icon2.GoodsIcon.SetName();
 			});
 
 			uint itemID3 = propUnitList[2].id;
-			uint num3 = propUnitList[2].num;
+			uint itemNum3 = propUnitList[2].num;
 			view.Icon3.SetIconType(() =>
 			{
 				view.Icon3.GoodsIcon.Initialize(itemID3);
-				view.Icon3.GoodsIcon.SetGoodNum(num3);
+				view.Icon3.GoodsIcon.SetGoodNum(itemNum3);
 				view.Icon3.GoodsIcon.SetName();
 			});
 		}
@@ -352,29 +352,29 @@ public class ArenaResult_AISFaceMdt : UI.MediatorBase<ArenaResult_AISFaceView>
 			view.baoxiang3_ani.Play("open");
 
 			uint itemID1 = propUnitList[2].id;
-			uint num1 = propUnitList[2].num;
+			uint itemNum1 = propUnitList[2].num;
 			view.Icon1.SetIconType(() =>
 			{
 				view.Icon1.GoodsIcon.Initialize(itemID1);
-				view.Icon1.GoodsIcon.SetGoodNum(num1);
+				view.Icon1.GoodsIcon.SetGoodNum(itemNum1);
 				view.Icon1.GoodsIcon.SetName();
 			});
 
 			uint itemID2 = propUnitList[1].id;
-			uint num2 = propUnitList[1].num;
+			uint itemNum2 = propUnitList[1].num;
 			view.Icon2.SetIconType(() =>
 			{
 				view.Icon2.GoodsIcon.Initialize(itemID2);
-				view.Icon2.GoodsIcon.SetGoodNum(num2);
+				view.Icon2.GoodsIcon.SetGoodNum(itemNum2);
 				view.Icon2.GoodsIcon.SetName();
 			});
 
 			uint itemID3 = propUnitList[0].id;
-			uint num3 = propUnitList[0].num;
+			uint itemNum3 = propUnitList[0].num;
 			view.Icon3.SetIconType(() =>
 			{
 				view.Icon3.GoodsIcon.Initialize(itemID3);
-				view.Icon3.GoodsIcon.SetGoodNum(num3);
+				view.Icon3.GoodsIcon.SetGoodNum(itemNum3);
 				view.Icon3.GoodsIcon.SetName();
 			});
 		}
