@@ -47,9 +47,9 @@ public class HallMapData
 		this.hallMap_Dic.Clear();
 		this.roomNumInCurMap_Dic.Clear();
 		Dictionary<int, JSCStatueCfg>.Enumerator enumerator = CfgMgr.Instance.GetStatueCfgDic().GetEnumerator();
-		List<int> list = new List<int>();
-		List<int> list2 = new List<int>();
-		List<int> list3 = new List<int>();
+		List<int> mainQualities = new List<int>();
+		List<int> secondQualities = new List<int>();
+		List<int> heroIds = new List<int>();
 		while (enumerator.MoveNext())
 		{
 			// A room is created only when statue_type exceeds every type seen so far, so this
@@ -65,23 +65,23 @@ public class HallMapData
 				// only if map ids rise with room type.
 				maxMapNum = enumerator.Current.Value.roomInMapID;
 			}
-			if (!list3.Contains(enumerator.Current.Value.statue_hero_id))
+			if (!heroIds.Contains(enumerator.Current.Value.statue_hero_id))
 			{
-				list3.Add(enumerator.Current.Value.statue_hero_id);
+				heroIds.Add(enumerator.Current.Value.statue_hero_id);
 			}
-			if (!list.Contains(enumerator.Current.Value.statue_pinzhi1))
+			if (!mainQualities.Contains(enumerator.Current.Value.statue_pinzhi1))
 			{
-				list.Add(enumerator.Current.Value.statue_pinzhi1);
+				mainQualities.Add(enumerator.Current.Value.statue_pinzhi1);
 			}
-			if (!list2.Contains(enumerator.Current.Value.statue_pinzhi2))
+			if (!secondQualities.Contains(enumerator.Current.Value.statue_pinzhi2))
 			{
-				list2.Add(enumerator.Current.Value.statue_pinzhi2);
+				secondQualities.Add(enumerator.Current.Value.statue_pinzhi2);
 			}
 		}
 		enumerator.Dispose();
-		maxHeroNum = list3.Count;
-		maxMainQuality = list.Count;
-		maxSecondQuality = list2.Count;
+		maxHeroNum = heroIds.Count;
+		maxMainQuality = mainQualities.Count;
+		maxSecondQuality = secondQualities.Count;
 		// Counts rooms per map. ShowRoomData.MapId is roomInMapID - 1, so map ids 1..N land on
 		// keys 0..N-1; e.g. rooms with map ids 1,1,2 give {0:2, 1:1}.
 		for (int i = 0; i < maxMapNum; i++)
@@ -185,18 +185,18 @@ public class HallMapData
 		for (int i = 0; i < StatueList.Length; i++)
 		{
 			JSCStatueCfg statueCfg = CfgMgr.Instance.GetStatueCfg((int)StatueList[i].id);
-			int num = statueCfg.statue_type - 1;
+			int roomKey = statueCfg.statue_type - 1;
 			// Unlike the Ref methods, an unknown room is skipped; an unknown hero inside a known
 			// room still throws.
-			if (!hallMap_Dic.ContainsKey(num))
+			if (!hallMap_Dic.ContainsKey(roomKey))
 			{
 				continue;
 			}
-			for (int j = 0; j < hallMap_Dic[num].RoomHerosDic[statueCfg.statue_hero_id].Count; j++)
+			for (int j = 0; j < hallMap_Dic[roomKey].RoomHerosDic[statueCfg.statue_hero_id].Count; j++)
 			{
-				if (hallMap_Dic[num].RoomHerosDic[statueCfg.statue_hero_id][j].cfg.id == statueCfg.id)
+				if (hallMap_Dic[roomKey].RoomHerosDic[statueCfg.statue_hero_id][j].cfg.id == statueCfg.id)
 				{
-					hallMap_Dic[num].RoomHerosDic[statueCfg.statue_hero_id][j].State = (GoldenBodyState)(int)StatueList[i].state;
+					hallMap_Dic[roomKey].RoomHerosDic[statueCfg.statue_hero_id][j].State = (GoldenBodyState)(int)StatueList[i].state;
 				}
 			}
 		}
@@ -204,15 +204,15 @@ public class HallMapData
 
 	public void RefRedPointState()
 	{
-		Dictionary<int, ShowRoomData>.Enumerator enumerator = hallMap_Dic.GetEnumerator();
-		while (enumerator.MoveNext())
+		Dictionary<int, ShowRoomData>.Enumerator roomEnumerator = hallMap_Dic.GetEnumerator();
+		while (roomEnumerator.MoveNext())
 		{
-			Dictionary<int, List<GoldenBodyData>>.Enumerator enumerator2 = enumerator.Current.Value.RoomHerosDic.GetEnumerator();
-			while (enumerator2.MoveNext())
+			Dictionary<int, List<GoldenBodyData>>.Enumerator heroEnumerator = roomEnumerator.Current.Value.RoomHerosDic.GetEnumerator();
+			while (heroEnumerator.MoveNext())
 			{
-				for (int i = 0; i < enumerator2.Current.Value.Count; i++)
+				for (int i = 0; i < heroEnumerator.Current.Value.Count; i++)
 				{
-					enumerator2.Current.Value[i].UpdateRedPointState();
+					heroEnumerator.Current.Value[i].UpdateRedPointState();
 				}
 			}
 		}
@@ -265,23 +265,23 @@ public class HallMapData
 	/// </summary>
 	public GoldenBodyData GetMaxUnit(List<GoldenBodyData> HeroList)
 	{
-		int num = -1;
-		int num2 = -1;
+		int topMainQuality = -1;
+		int topSecondQuality = -1;
 		GoldenBodyData result = null;
 		for (int i = 0; i < HeroList.Count; i++)
 		{
-			if ((HeroList[i].State == GoldenBodyState.BuyOK || HeroList[i].State == GoldenBodyState.Equiping) && num < HeroList[i].cfg.statue_pinzhi1)
+			if ((HeroList[i].State == GoldenBodyState.BuyOK || HeroList[i].State == GoldenBodyState.Equiping) && topMainQuality < HeroList[i].cfg.statue_pinzhi1)
 			{
-				num = HeroList[i].cfg.statue_pinzhi1;
+				topMainQuality = HeroList[i].cfg.statue_pinzhi1;
 			}
 		}
-		if (num != -1)
+		if (topMainQuality != -1)
 		{
 			for (int j = 0; j < HeroList.Count; j++)
 			{
-				if ((HeroList[j].State == GoldenBodyState.BuyOK || HeroList[j].State == GoldenBodyState.Equiping) && num == HeroList[j].cfg.statue_pinzhi1 && num2 < HeroList[j].cfg.statue_pinzhi2)
+				if ((HeroList[j].State == GoldenBodyState.BuyOK || HeroList[j].State == GoldenBodyState.Equiping) && topMainQuality == HeroList[j].cfg.statue_pinzhi1 && topSecondQuality < HeroList[j].cfg.statue_pinzhi2)
 				{
-					num2 = HeroList[j].cfg.statue_pinzhi2;
+					topSecondQuality = HeroList[j].cfg.statue_pinzhi2;
 					result = HeroList[j];
 				}
 			}
