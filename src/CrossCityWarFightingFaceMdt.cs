@@ -225,8 +225,8 @@ public class CrossCityWarFightingFaceMdt : UI.MediatorBase<CrossCityWarFightingF
         {
             // A fight with zero remaining plus bonus attempts is blocked. Only zero is checked, so
             // a negative sum still goes through.
-            int num = data.surplusNum + data.extraRobTimes;
-            if (num == 0)
+            int attemptsLeft = data.surplusNum + data.extraRobTimes;
+            if (attemptsLeft == 0)
             {
                 ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.Warning, 0, JSUtil.FormatUIString(40945));
                 return;
@@ -264,10 +264,10 @@ public class CrossCityWarFightingFaceMdt : UI.MediatorBase<CrossCityWarFightingF
     /// <summary> 是否更新了玩家武将数据 </summary>
     private bool IsRequestInfoed(bool istps)
     {
-        List<HeroUnit> list = data.ourPlayerData.GetHeroUnits();
-        for (int i = 0; i < list.Count; ++i)
+        List<HeroUnit> heroUnits = data.ourPlayerData.GetHeroUnits();
+        for (int i = 0; i < heroUnits.Count; ++i)
         {
-            if (!list[i].IsRequestInfoed)
+            if (!heroUnits[i].IsRequestInfoed)
             {
                 if (istps)
                 {
@@ -346,29 +346,29 @@ public class CrossCityWarFightingFaceMdt : UI.MediatorBase<CrossCityWarFightingF
         {
             // Under fog only the first squad (slots 0-3) stays visible; the other two squads stay
             // hidden and show "???" for power.
-            var flag = isFog && i >= 4;
-            enemyHeroItems[i].HideIcon(flag);
+            var isHidden = isFog && i >= 4;
+            enemyHeroItems[i].HideIcon(isHidden);
         }
 
-        List<AISHeroInfo> list01 = data.enemyPlayerData.GetAISHeroInfosByTeam(0);
-        for (int i = 0; i < list01.Count; i++)
+        List<AISHeroInfo> heroes01 = data.enemyPlayerData.GetAISHeroInfosByTeam(0);
+        for (int i = 0; i < heroes01.Count; i++)
         {
-            enemyHeroItems[(int)list01[i].fighting.location - 1].UpdateItem(list01[i], false);
-            power01 += list01[i].fighting.power;
+            enemyHeroItems[(int)heroes01[i].fighting.location - 1].UpdateItem(heroes01[i], false);
+            power01 += heroes01[i].fighting.power;
         }
 
-        List<AISHeroInfo> list02 = data.enemyPlayerData.GetAISHeroInfosByTeam(1);
-        for (int i = 0; i < list02.Count; i++)
+        List<AISHeroInfo> heroes02 = data.enemyPlayerData.GetAISHeroInfosByTeam(1);
+        for (int i = 0; i < heroes02.Count; i++)
         {
-            enemyHeroItems[(int)list02[i].fighting.location + 3].UpdateItem(list02[i], isFog);
-            power02 += list02[i].fighting.power;
+            enemyHeroItems[(int)heroes02[i].fighting.location + 3].UpdateItem(heroes02[i], isFog);
+            power02 += heroes02[i].fighting.power;
         }
 
-        List<AISHeroInfo> list03 = data.enemyPlayerData.GetAISHeroInfosByTeam(2);
-        for (int i = 0; i < list03.Count; i++)
+        List<AISHeroInfo> heroes03 = data.enemyPlayerData.GetAISHeroInfosByTeam(2);
+        for (int i = 0; i < heroes03.Count; i++)
         {
-            enemyHeroItems[(int)list03[i].fighting.location + 7].UpdateItem(list03[i], isFog);
-            power03 += list03[i].fighting.power;
+            enemyHeroItems[(int)heroes03[i].fighting.location + 7].UpdateItem(heroes03[i], isFog);
+            power03 += heroes03[i].fighting.power;
         }
 
         if (data.enemyPlayerData.roleId > 0)
