@@ -66,13 +66,13 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
         AssetMgr.LoadAssetAsync("UI/MingGe/MingGeItem.prefab", delegate(Ixlarel.Asset.ABLoadOperation.AssetOperation r)
         {
             ItemBase.ClearItemBase<MingGeItem>(itemDic);
-            GameObject gameObject = (GameObject)r.GetAsset();
+            GameObject cellPrefab = (GameObject)r.GetAsset();
             // Twelve cells are pooled and recycled by the wrap content. This load is asynchronous,
             // so Equipwrap is set up only after the prefab arrives, and callers of setMingGe may
             // run before then.
             for (int i = 0; i < 12; i++)
             {
-                GameObject cell = NGUITools.AddChild(view.Equipwrap.gameObject, gameObject.gameObject);
+                GameObject cell = NGUITools.AddChild(view.Equipwrap.gameObject, cellPrefab.gameObject);
                 MingGeItem mingGeItem = new MingGeItem();
                 mingGeItem.OnAwake(cell);
                 itemDic.Add(cell, mingGeItem);
@@ -130,12 +130,12 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
         view.QiYuanRedPoint_go.SetActive(ALDAREX.GameDataMgr.cardData.PrayFreeRedHint());
 
         ALDAREX.GameDataMgr.heroData.CurSeleteHeroId = 0;
-        UIPanel component = view.mTransform.GetComponent<UIPanel>();
+        UIPanel rootPanel = view.mTransform.GetComponent<UIPanel>();
         // The child panels are stacked just above this panel's depth: hero list, then equipment,
         // then effects, so effects always draw on top.
-        view.Panel_heroList_pn.depth = component.depth + 1;
-        view.Panel_equip_pn.depth = component.depth + 2;
-        view.teXiao_pn.depth = component.depth + 3;
+        view.Panel_heroList_pn.depth = rootPanel.depth + 1;
+        view.Panel_equip_pn.depth = rootPanel.depth + 2;
+        view.teXiao_pn.depth = rootPanel.depth + 3;
         view.fenJie_ps.Stop();
 
         setMianBan();
@@ -303,114 +303,114 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
 
     private void Init()
     {
-        List<PlayerData.FightingPos> list = new List<PlayerData.FightingPos>();
+        List<PlayerData.FightingPos> positions = new List<PlayerData.FightingPos>();
         for (int i = 0; i < ALDAREX.GameDataMgr.playerData.Fighting.Length; i++)
         {
             PlayerData.FightingPos fightingPos = ALDAREX.GameDataMgr.playerData.Fighting[i];
-            PlayerData.FightingPos fightingPos2 = new PlayerData.FightingPos();
-            fightingPos2.location = fightingPos.location;
+            PlayerData.FightingPos shownPos = new PlayerData.FightingPos();
+            shownPos.location = fightingPos.location;
             // These are sentinels for a slot that has no hero. -1 means the level is too low, -2
             // means the slot costs gold, -3 means the slot is not open in the config. Init later
             // turns each one into the matching LockSlot_* call.
-            int num = 0;
+            int lockState = 0;
             if (CfgMgr.Instance.GetHeroEmbattleCfg((int)fightingPos.location).is_open)
             {
                 if (ALDAREX.GameDataMgr.playerData.Level >= CfgMgr.Instance.GetHeroEmbattleCfg((int)fightingPos.location).level)
                 {
                     if (CfgMgr.Instance.GetHeroEmbattleCfg((int)fightingPos.location).costGold > 0)
                     {
-                        num = -2;
+                        lockState = -2;
                     }
                     else
                     {
-                        num = 0;
+                        lockState = 0;
                     }
                 }
                 else
                 {
-                    num = -1;
+                    lockState = -1;
                 }
             }
             else
             {
-                num = -3;
+                lockState = -3;
             }
             // A real hero ID that is zero or above always wins over the lock state, so an occupied
             // slot is never shown as locked.
-            fightingPos2.heroID = fightingPos.heroID >= 0 ? fightingPos.heroID : num;
-            list.Add(fightingPos2);
+            shownPos.heroID = fightingPos.heroID >= 0 ? fightingPos.heroID : lockState;
+            positions.Add(shownPos);
         }
         List<HeroUnit> heroList = ALDAREX.GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.ALL, false, false);
         for (int j = 0; j < heroList.Count; j++)
         {
             if (heroList[j].state == HERO_STATE.RESCUE_TEAM)
             {
-                PlayerData.FightingPos fightingPos3 = new PlayerData.FightingPos();
+                PlayerData.FightingPos rescuePos = new PlayerData.FightingPos();
                 // Location 0 sends the icon to the unFight grid below. Locations 1–4 go to the
                 // fight grid, and anything higher goes to the rescue grid.
-                fightingPos3.location = 0u;
-                fightingPos3.heroID = (int)heroList[j].id;
-                list.Add(fightingPos3);
+                rescuePos.location = 0u;
+                rescuePos.heroID = (int)heroList[j].id;
+                positions.Add(rescuePos);
             }
         }
-        GameObject gameObject = null;
-        GameObject gameObject2 = null;
-        for (int k = 0; k < list.Count; k++)
+        GameObject selectedIcon = null;
+        GameObject firstIcon = null;
+        for (int k = 0; k < positions.Count; k++)
         {
-            PlayerData.FightingPos fightingPos4 = list[k];
-            GameObject gameObject3 = GameObject_Instantiate.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/MingGe/TeamUIHeroIcon.prefab"));
-            if (fightingPos4.location == 0u)
+            PlayerData.FightingPos iconPos = positions[k];
+            GameObject iconGO = GameObject_Instantiate.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/MingGe/TeamUIHeroIcon.prefab"));
+            if (iconPos.location == 0u)
             {
-                GameObject_Hierarchy.ChangeParent(gameObject3, view.Grid_unFight_grd.gameObject, true);
+                GameObject_Hierarchy.ChangeParent(iconGO, view.Grid_unFight_grd.gameObject, true);
             }
-            else if (fightingPos4.location <= 4u)
+            else if (iconPos.location <= 4u)
             {
-                GameObject_Hierarchy.ChangeParent(gameObject3, view.Grid_fight_grd.gameObject, true);
+                GameObject_Hierarchy.ChangeParent(iconGO, view.Grid_fight_grd.gameObject, true);
             }
             else
             {
-                GameObject_Hierarchy.ChangeParent(gameObject3, view.Grid_rescue_grd.gameObject, true);
+                GameObject_Hierarchy.ChangeParent(iconGO, view.Grid_rescue_grd.gameObject, true);
             }
-            uei.Get(gameObject3).onClick = OnHeroButtonClick;
+            uei.Get(iconGO).onClick = OnHeroButtonClick;
             TeamUIHeroIcon teamUIHeroIcon = new TeamUIHeroIcon();
-            teamUIHeroIcon.OnAwake(gameObject3);
-            teamUIHeroIcon.Init((int)fightingPos4.location, 2);
-            if (fightingPos4.heroID >= 0)
+            teamUIHeroIcon.OnAwake(iconGO);
+            teamUIHeroIcon.Init((int)iconPos.location, 2);
+            if (iconPos.heroID >= 0)
             {
                 teamUIHeroIcon.UnLockSlot();
-                if (fightingPos4.heroID > 0)
+                if (iconPos.heroID > 0)
                 {
-                    teamUIHeroIcon.UpdateView(ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)fightingPos4.heroID), true);
+                    teamUIHeroIcon.UpdateView(ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)iconPos.heroID), true);
                 }
             }
-            else if (fightingPos4.heroID == -1)
+            else if (iconPos.heroID == -1)
             {
                 teamUIHeroIcon.LockSlot_lv();
             }
-            else if (fightingPos4.heroID == -2)
+            else if (iconPos.heroID == -2)
             {
                 teamUIHeroIcon.LockSlot_gold();
             }
-            else if (fightingPos4.heroID == -3)
+            else if (iconPos.heroID == -3)
             {
                 teamUIHeroIcon.LockSlot_version();
             }
-            gameObject3.name = EString.EFormat("ID_{0}", new object[]
+            iconGO.name = EString.EFormat("ID_{0}", new object[]
             {
-                fightingPos4.heroID
+                iconPos.heroID
             });
             // The hero selected before the rebuild is restored when it is still listed; otherwise
             // the first icon is used. OnOpen clears CurSeleteHeroId before calling Init, so on
             // open the first icon is chosen.
-            if (ALDAREX.GameDataMgr.heroData.CurSeleteHeroId != 0u && (long)((ulong)ALDAREX.GameDataMgr.heroData.CurSeleteHeroId) == list[k].heroID)
+            if (ALDAREX.GameDataMgr.heroData.CurSeleteHeroId != 0u && (long)((ulong)ALDAREX.GameDataMgr.heroData.CurSeleteHeroId) == positions[k].heroID)
             {
-                gameObject = gameObject3;
+                selectedIcon = iconGO;
             }
             if (k == 0)
             {
-                gameObject2 = gameObject3;
+                firstIcon = iconGO;
             }
-            heroItemList.Add(gameObject3, teamUIHeroIcon);
+            heroItemList.Add(iconGO, teamUIHeroIcon);
         }
         view.Grid_fight_grd.repositionNow = true;
         view.Grid_rescue_grd.repositionNow = true;
@@ -419,10 +419,10 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
         // padding. For example, 3 icons with a cell height of 100 gives 320.
         float h = (float)(view.Grid_unFight_grd.transform.childCount * view.Grid_unFight_grd.cellHeight) + 20f;
         view.Sprite_unFight_ditu_sp.SetDimensions(214, (int)h);
-        OnHeroButtonClick((null == gameObject) ? gameObject2 : gameObject);
+        OnHeroButtonClick((null == selectedIcon) ? firstIcon : selectedIcon);
         // The scroll list is reset only when the first icon ends up selected, so a restored
         // selection further down keeps its scroll position.
-        if (null == gameObject || gameObject == gameObject2)
+        if (null == selectedIcon || selectedIcon == firstIcon)
         {
             view.Panel_heroList_pn.GetComponent<UIScrollView>().ResetPosition();
         }
@@ -453,10 +453,10 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
     {
         // The one-click reply carries one runeID per equipped rune. Each one is replayed through
         // the single-equip handler so that each rune gets its own fate check.
-        string[] array = (string[])ev.args;
-        for (int i = 0; i < array.Length; i++)
+        string[] runeIds = (string[])ev.args;
+        for (int i = 0; i < runeIds.Length; i++)
         {
-            ResWearMingge(new ZEvent("EV_MINGGE_ZHUANGBEI", array[i]));
+            ResWearMingge(new ZEvent("EV_MINGGE_ZHUANGBEI", runeIds[i]));
         }
     }
 
@@ -472,10 +472,10 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
 
         view.ui_mingge_fenjie_ps.Play();
         view.fenJieTuoWei_ps.Play();
-        TweenPosition component = view.UIEffect_go.GetComponent<TweenPosition>();
-        component.ResetToBeginning();
-        component.PlayForward();
-        component.SetOnFinished(delegate
+        TweenPosition effectTween = view.UIEffect_go.GetComponent<TweenPosition>();
+        effectTween.ResetToBeginning();
+        effectTween.PlayForward();
+        effectTween.SetOnFinished(delegate
         {
             view.UIEffect_go.gameObject.SetActive(false);
             view.fenJieTuoWei_ps.Stop();
@@ -523,19 +523,19 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
 
     private void RefreshEquip(GameObject go, int wrapIndex, int realIndex)
     {
-        List<RuneUnit> list = ALDAREX.GameDataMgr.mingGeData.freeRuneList;
+        List<RuneUnit> freeRunes = ALDAREX.GameDataMgr.mingGeData.freeRuneList;
         MingGeItem mingGeItem = itemDic[go];
         // There are three columns per row. realIndex is zero or negative (minIndex is negative and
         // maxIndex is 0), so Abs turns it into a row number. For example, realIndex -2 with
         // wrapIndex 7 gives 2*3 + 7%3 = 7. Cells past the end of the list are cleared, not hidden.
-        int num = Mathf.Abs(realIndex * 3) + wrapIndex % 3;
-        if (num < list.Count)
+        int runeIndex = Mathf.Abs(realIndex * 3) + wrapIndex % 3;
+        if (runeIndex < freeRunes.Count)
         {
             if (!go.activeSelf)
             {
                 go.SetActive(true);
             }
-            mingGeItem.Init(list[num]);
+            mingGeItem.Init(freeRunes[runeIndex]);
         }
         else
         {
@@ -634,7 +634,7 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
         }
         ALDAREX.GameDataMgr.mingGeData.btnTime = Time.time;
         ALDAREX.GameDataMgr.mingGeData.zhuangBeiQian.Clear();
-        List<string> list = new List<string>();
+        List<string> runeIds = new List<string>();
         // Each page covers a fixed range of the hero's flat runeList: page 1 is slots 0–3, page 2
         // is 4–8, page 3 is 9–14, page 4 is 15–20. At most that many suggested runes are sent, and
         // the old rune in each matching slot is copied into zhuangBeiQian in the same order as the
@@ -645,7 +645,7 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
             {
                 if (i < 4)
                 {
-                    list.Add(a_yiJieZhuangBei[i].runeID);
+                    runeIds.Add(a_yiJieZhuangBei[i].runeID);
                     ALDAREX.GameDataMgr.mingGeData.zhuangBeiQian.Add(_curHero.runeList[i]);
                 }
             }
@@ -656,7 +656,7 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
             {
                 if (j < 5)
                 {
-                    list.Add(a_yiJieZhuangBei[j].runeID);
+                    runeIds.Add(a_yiJieZhuangBei[j].runeID);
                     ALDAREX.GameDataMgr.mingGeData.zhuangBeiQian.Add(_curHero.runeList[j + 4]);
                 }
             }
@@ -667,7 +667,7 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
             {
                 if (k < 6)
                 {
-                    list.Add(a_yiJieZhuangBei[k].runeID);
+                    runeIds.Add(a_yiJieZhuangBei[k].runeID);
                     ALDAREX.GameDataMgr.mingGeData.zhuangBeiQian.Add(_curHero.runeList[k + 9]);
                 }
             }
@@ -678,7 +678,7 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
             {
                 if (l < 6)
                 {
-                    list.Add(a_yiJieZhuangBei[l].runeID);
+                    runeIds.Add(a_yiJieZhuangBei[l].runeID);
                     ALDAREX.GameDataMgr.mingGeData.zhuangBeiQian.Add(_curHero.runeList[l + 15]);
                 }
             }
@@ -695,7 +695,7 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
                 beforeMinggeId.Add(ALDAREX.GameDataMgr.mingGeData.runeDic[_curHero.runeList[m]].itemID);
             }
         }
-        MsgMingGe.Instance.ReqYiJieZhuangBei(list);
+        MsgMingGe.Instance.ReqYiJieZhuangBei(runeIds);
     }
 
     private void yiJieFengJieClick(GameObject go)
