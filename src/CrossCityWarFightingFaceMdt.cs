@@ -350,25 +350,25 @@ public class CrossCityWarFightingFaceMdt : UI.MediatorBase<CrossCityWarFightingF
             enemyHeroItems[i].HideIcon(isHidden);
         }
 
-        List<AISHeroInfo> heroes01 = data.enemyPlayerData.GetAISHeroInfosByTeam(0);
-        for (int i = 0; i < heroes01.Count; i++)
+        List<AISHeroInfo> enemyHerolist01 = data.enemyPlayerData.GetAISHeroInfosByTeam(0);
+        for (int i = 0; i < enemyHerolist01.Count; i++)
         {
-            enemyHeroItems[(int)heroes01[i].fighting.location - 1].UpdateItem(heroes01[i], false);
-            power01 += heroes01[i].fighting.power;
+            enemyHeroItems[(int)enemyHerolist01[i].fighting.location - 1].UpdateItem(enemyHerolist01[i], false);
+            power01 += enemyHerolist01[i].fighting.power;
         }
 
-        List<AISHeroInfo> heroes02 = data.enemyPlayerData.GetAISHeroInfosByTeam(1);
-        for (int i = 0; i < heroes02.Count; i++)
+        List<AISHeroInfo> enemyHerolist02 = data.enemyPlayerData.GetAISHeroInfosByTeam(1);
+        for (int i = 0; i < enemyHerolist02.Count; i++)
         {
-            enemyHeroItems[(int)heroes02[i].fighting.location + 3].UpdateItem(heroes02[i], isFog);
-            power02 += heroes02[i].fighting.power;
+            enemyHeroItems[(int)enemyHerolist02[i].fighting.location + 3].UpdateItem(enemyHerolist02[i], isFog);
+            power02 += enemyHerolist02[i].fighting.power;
         }
 
-        List<AISHeroInfo> heroes03 = data.enemyPlayerData.GetAISHeroInfosByTeam(2);
-        for (int i = 0; i < heroes03.Count; i++)
+        List<AISHeroInfo> enemyHerolist03 = data.enemyPlayerData.GetAISHeroInfosByTeam(2);
+        for (int i = 0; i < enemyHerolist03.Count; i++)
         {
-            enemyHeroItems[(int)heroes03[i].fighting.location + 7].UpdateItem(heroes03[i], isFog);
-            power03 += heroes03[i].fighting.power;
+            enemyHeroItems[(int)enemyHerolist03[i].fighting.location + 7].UpdateItem(enemyHerolist03[i], isFog);
+            power03 += enemyHerolist03[i].fighting.power;
         }
 
         if (data.enemyPlayerData.roleId > 0)
