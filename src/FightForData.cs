@@ -62,55 +62,55 @@ public class FightForData
     {
         // Robots take their lineup from config; real players send only their name, power and
         // office bonus.
-        FightforCsObj obj2 = new FightforCsObj {
+        FightforCsObj csObj = new FightforCsObj {
             isRealMan = this.seletePlayer.isRealMan == 1
         };
-        if (!obj2.isRealMan)
+        if (!csObj.isRealMan)
         {
             // Zero monster slots are skipped, so the array holds between zero and four ids, in
             // slot order.
-            List<int> list = new List<int>();
+            List<int> monsterIds = new List<int>();
             if (this.seletePlayer.cfg.Monster1_ID != 0)
             {
-                list.Add(this.seletePlayer.cfg.Monster1_ID);
+                monsterIds.Add(this.seletePlayer.cfg.Monster1_ID);
             }
             if (this.seletePlayer.cfg.Monster2_ID != 0)
             {
-                list.Add(this.seletePlayer.cfg.Monster2_ID);
+                monsterIds.Add(this.seletePlayer.cfg.Monster2_ID);
             }
             if (this.seletePlayer.cfg.Monster3_ID != 0)
             {
-                list.Add(this.seletePlayer.cfg.Monster3_ID);
+                monsterIds.Add(this.seletePlayer.cfg.Monster3_ID);
             }
             if (this.seletePlayer.cfg.Monster4_ID != 0)
             {
-                list.Add(this.seletePlayer.cfg.Monster4_ID);
+                monsterIds.Add(this.seletePlayer.cfg.Monster4_ID);
             }
-            obj2.monsterIdArr = new object[list.Count];
-            for (int i = 0; i < list.Count; i++)
+            csObj.monsterIdArr = new object[monsterIds.Count];
+            for (int i = 0; i < monsterIds.Count; i++)
             {
-                obj2.monsterIdArr[i] = list[i];
+                csObj.monsterIdArr[i] = monsterIds[i];
             }
-            obj2.level = this.seletePlayer.cfg.MonsterLv;
+            csObj.level = this.seletePlayer.cfg.MonsterLv;
         }
-        obj2.playerName = this.seletePlayer.name;
-        obj2.power = (int) this.seletePlayer.power;
-        // The opponent's office must already be in the office list; a missing entry makes data
-        // null, and the next line then throws.
-        FightforOfficeData data = this.GetOfficeData(this.seletePlayer.country, this.seletePlayer.office);
-        obj2.country = (int) data.country;
-        obj2.addAttributeKey = data.cfg.Property;
-        obj2.addAttributeValue = data.cfg.PropertyValue;
+        csObj.playerName = this.seletePlayer.name;
+        csObj.power = (int) this.seletePlayer.power;
+        // The opponent's office must already be in the office list; a missing entry makes
+        // opponentOffice null, and the next line then throws.
+        FightforOfficeData opponentOffice = this.GetOfficeData(this.seletePlayer.country, this.seletePlayer.office);
+        csObj.country = (int) opponentOffice.country;
+        csObj.addAttributeKey = opponentOffice.cfg.Property;
+        csObj.addAttributeValue = opponentOffice.cfg.PropertyValue;
         // The player's own bonus is optional: with no matching office entry the own* fields stay
         // at their defaults.
-        FightforOfficeData data2 = this.GetOfficeData(ALDAREX.GameDataMgr.playerData.Country, ALDAREX.GameDataMgr.playerData.Office);
-        if (data2 != null)
+        FightforOfficeData ownOffice = this.GetOfficeData(ALDAREX.GameDataMgr.playerData.Country, ALDAREX.GameDataMgr.playerData.Office);
+        if (ownOffice != null)
         {
-            obj2.ownCountry = (int) data2.country;
-            obj2.ownAddAttributeKey = data2.cfg.Property;
-            obj2.ownAddAttributeValue = data2.cfg.PropertyValue;
+            csObj.ownCountry = (int) ownOffice.country;
+            csObj.ownAddAttributeKey = ownOffice.cfg.Property;
+            csObj.ownAddAttributeValue = ownOffice.cfg.PropertyValue;
         }
-        return obj2;
+        return csObj;
     }
 
     /// <summary>
