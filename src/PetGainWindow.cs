@@ -92,11 +92,11 @@ public partial class PetGainWindow : UI.ItemBase
 		{
 			if (i >= gainItemList.Count)
 			{
-				UnityEngine.GameObject obj = GameObject_Instantiate.Instantiate(view.Obj_gainItem_go);
-				obj.SetActive(true);
-				GameObject_Hierarchy.ChangeParent(obj, view.Grid_gainList_grd.gameObject, true);
+				UnityEngine.GameObject gainItemGO = GameObject_Instantiate.Instantiate(view.Obj_gainItem_go);
+				gainItemGO.SetActive(true);
+				GameObject_Hierarchy.ChangeParent(gainItemGO, view.Grid_gainList_grd.gameObject, true);
 				UIGainItem gainItem = new UIGainItem();
-				gainItem.OnAwake(obj);
+				gainItem.OnAwake(gainItemGO);
 				gainItem.Init(gainList[i]);
 				gainItemList.Add(gainItem);
 			}
@@ -110,11 +110,11 @@ public partial class PetGainWindow : UI.ItemBase
 		{
 			if (j >= boxItemList.Count)
 			{
-				UnityEngine.GameObject obj2 = GameObject_Instantiate.Instantiate(view.Obj_boxItem_go);
-				obj2.SetActive(true);
-				GameObject_Hierarchy.ChangeParent(obj2, view.Grid_boxList_grd.gameObject, true);
+				UnityEngine.GameObject boxItemGO = GameObject_Instantiate.Instantiate(view.Obj_boxItem_go);
+				boxItemGO.SetActive(true);
+				GameObject_Hierarchy.ChangeParent(boxItemGO, view.Grid_boxList_grd.gameObject, true);
 				UIBoxItem boxItem = new UIBoxItem();
-				boxItem.OnAwake(obj2);
+				boxItem.OnAwake(boxItemGO);
 				boxItem.Init(boxList[j]);
 				boxItemList.Add(boxItem);
 			}
@@ -138,23 +138,23 @@ public partial class PetGainWindow : UI.ItemBase
 		{
 			// Slots after a pet item stay zero because the loop stops at the first type 32 item.
 			// In that case only the pet screen is shown.
-			int[] array = new int[response15609.items.Length];
-			int[] array2 = new int[response15609.items.Length];
-			int num = 0;
-			LuckyRewardIconUnit luckyRewardIconUnit = new LuckyRewardIconUnit(array, array2);
+			int[] itemIds = new int[response15609.items.Length];
+			int[] itemNums = new int[response15609.items.Length];
+			int petId = 0;
+			LuckyRewardIconUnit luckyRewardIconUnit = new LuckyRewardIconUnit(itemIds, itemNums);
 			for (int j = 0; j < response15609.items.Length; j++)
 			{
 				if (CfgMgr.Instance.GetItemCfg((int)response15609.items[j].itemID).type == 32)
 				{
-					num = CfgMgr.Instance.GetItemCfg((int)response15609.items[j].itemID).hero_id;
+					petId = CfgMgr.Instance.GetItemCfg((int)response15609.items[j].itemID).hero_id;
 					break;
 				}
-				array[j] = (int)response15609.items[j].itemID;
-				array2[j] = (int)response15609.items[j].itemNum;
+				itemIds[j] = (int)response15609.items[j].itemID;
+				itemNums[j] = (int)response15609.items[j].itemNum;
 			}
-			if (num != 0)
+			if (petId != 0)
 			{
-				ALDAREX.FaceCenter.OpenPetComposeFace(CfgMgr.Instance.GetPetsCfg(num));
+				ALDAREX.FaceCenter.OpenPetComposeFace(CfgMgr.Instance.GetPetsCfg(petId));
 			}
 			else
 			{
@@ -320,11 +320,11 @@ public partial class PetGainWindow : UI.ItemBase
 		// turns off.
 		if (isOnceGain == 1)
 		{
-			for (int num = gainItemList.Count - 1; num >= 0; num--)
+			for (int tierIndex = gainItemList.Count - 1; tierIndex >= 0; tierIndex--)
 			{
-				if (gainItemList[num].IsOpening)
+				if (gainItemList[tierIndex].IsOpening)
 				{
-					isOnceGain = (gainItemList[num].GianPet() ? 1 : 0);
+					isOnceGain = (gainItemList[tierIndex].GianPet() ? 1 : 0);
 					break;
 				}
 			}
@@ -336,11 +336,11 @@ public partial class PetGainWindow : UI.ItemBase
 		}
 		// Copper mode skips gold tiers and uses the highest open tier that costs copper. If none
 		// exists, the mode stays on but nothing is sent.
-		for (int num2 = gainItemList.Count - 1; num2 >= 0; num2--)
+		for (int tierIndex = gainItemList.Count - 1; tierIndex >= 0; tierIndex--)
 		{
-			if (gainItemList[num2].IsCostCopper && gainItemList[num2].IsOpening)
+			if (gainItemList[tierIndex].IsCostCopper && gainItemList[tierIndex].IsOpening)
 			{
-				isOnceGain = (gainItemList[num2].GianPet() ? 2 : 0);
+				isOnceGain = (gainItemList[tierIndex].GianPet() ? 2 : 0);
 				break;
 			}
 		}
@@ -359,8 +359,8 @@ public partial class PetGainWindow : UI.ItemBase
 			}
 			else if (componentsInChildren[i] is UILabel)
 			{
-				float num = (isState ? 1f : 0.5f);
-				componentsInChildren[i].color = new UnityEngine.Color(num, num, num);
+				float brightness = (isState ? 1f : 0.5f);
+				componentsInChildren[i].color = new UnityEngine.Color(brightness, brightness, brightness);
 			}
 		}
 		view.Button_onceOpen_go.GetComponent<UnityEngine.BoxCollider>().enabled = isState;
