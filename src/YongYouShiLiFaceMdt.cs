@@ -68,15 +68,15 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 				// The prefab's drag target is set just before each AddChild so that the copy made
 				// scrolls its own panel; setting it after the clone would not affect that copy.
 				sourceGob.GetComponent<UIDragScrollView>().scrollView = this.view.Panel_equip_pn.GetComponent<UIScrollView>();
-				GameObject gameObject = NGUITools.AddChild(this.view.chengYuan_Eq.gameObject, sourceGob);
+				GameObject chengYuanGO = NGUITools.AddChild(this.view.chengYuan_Eq.gameObject, sourceGob);
 				ChengYuanItem chengYuanItem = new ChengYuanItem();
-				chengYuanItem.OnAwake(gameObject);
-				this.itemDic.Add(gameObject, chengYuanItem);
+				chengYuanItem.OnAwake(chengYuanGO);
+				this.itemDic.Add(chengYuanGO, chengYuanItem);
 				sourceGob.GetComponent<UIDragScrollView>().scrollView = this.view.Panel_shengQing_pn.GetComponent<UIScrollView>();
-				GameObject gameObject2 = NGUITools.AddChild(this.view.shengQing_Eq.gameObject, sourceGob);
-				ChengYuanItem chengYuanItem2 = new ChengYuanItem();
-				chengYuanItem2.OnAwake(gameObject2);
-				this.itemDic.Add(gameObject2, chengYuanItem2);
+				GameObject shengQingGO = NGUITools.AddChild(this.view.shengQing_Eq.gameObject, sourceGob);
+				ChengYuanItem shengQingItem = new ChengYuanItem();
+				shengQingItem.OnAwake(shengQingGO);
+				this.itemDic.Add(shengQingGO, shengQingItem);
 			}
 			this.view.chengYuan_Eq.onInitializeItem = new MUIWrapContent.OnInitializeItem(this.ChengYuanRefreshEquip);
 			// Wrap contents count rows downward with negative indices, so N entries give minIndex
@@ -101,15 +101,15 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 			for (int i = 0; i < 12; i++)
 			{
 				sourceGob.GetComponent<UIDragScrollView>().scrollView = this.view.build_pn.GetComponent<UIScrollView>();
-				GameObject gameObject = NGUITools.AddChild(this.view.Build_Eq.gameObject, sourceGob);
-				ScienceItem scienceItem = new ScienceItem();
-				scienceItem.OnAwake(gameObject);
-				this.scienceDic.Add(gameObject, scienceItem);
+				GameObject buildGO = NGUITools.AddChild(this.view.Build_Eq.gameObject, sourceGob);
+				ScienceItem buildItem = new ScienceItem();
+				buildItem.OnAwake(buildGO);
+				this.scienceDic.Add(buildGO, buildItem);
 				sourceGob.GetComponent<UIDragScrollView>().scrollView = this.view.science_pn.GetComponent<UIScrollView>();
-				GameObject gameObject2 = NGUITools.AddChild(this.view.Science_Eq.gameObject, sourceGob);
-				ScienceItem scienceItem2 = new ScienceItem();
-				scienceItem2.OnAwake(gameObject2);
-				this.scienceDic.Add(gameObject2, scienceItem2);
+				GameObject scienceGO = NGUITools.AddChild(this.view.Science_Eq.gameObject, sourceGob);
+				ScienceItem scienceItem = new ScienceItem();
+				scienceItem.OnAwake(scienceGO);
+				this.scienceDic.Add(scienceGO, scienceItem);
 			}
 			this.view.Build_Eq.onInitializeItem = new MUIWrapContent.OnInitializeItem(this.BuildRefreshItem);
 			// Three cells per row: the integer division drops the remainder, so for example 8
@@ -147,17 +147,17 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 		{
 			this.view.PropUI_pn.gameObject.SetActive(false);
 		};
-		List<NotifyType> list = new List<NotifyType>();
-		list.Add(NotifyType.NT_SHILI_SHENGQINGJIARU);
+		List<NotifyType> manageNotifies = new List<NotifyType>();
+		manageNotifies.Add(NotifyType.NT_SHILI_SHENGQINGJIARU);
 		// Red-dot badges on the manage, build and research tabs, placed at the same offset on each
 		// button.
-		ALDAREX.NotifyMgr.CreatNotifyPrefabMC(this.view.Bt_guanLi_sp.gameObject, 80, list, new Vector3(80f, 54f, 0f));
-		List<NotifyType> list2 = new List<NotifyType>();
-		list2.Add(NotifyType.NT_SHILI_BUILD);
-		ALDAREX.NotifyMgr.CreatNotifyPrefabMC(this.view.Bt_jianShe_sp.gameObject, 80, list2, new Vector3(80f, 54f, 0f));
-		List<NotifyType> list3 = new List<NotifyType>();
-		list3.Add(NotifyType.NT_SHILI_SCIENCE);
-		ALDAREX.NotifyMgr.CreatNotifyPrefabMC(this.view.Bt_keJi_sp.gameObject, 80, list3, new Vector3(80f, 54f, 0f));
+		ALDAREX.NotifyMgr.CreatNotifyPrefabMC(this.view.Bt_guanLi_sp.gameObject, 80, manageNotifies, new Vector3(80f, 54f, 0f));
+		List<NotifyType> buildNotifies = new List<NotifyType>();
+		buildNotifies.Add(NotifyType.NT_SHILI_BUILD);
+		ALDAREX.NotifyMgr.CreatNotifyPrefabMC(this.view.Bt_jianShe_sp.gameObject, 80, buildNotifies, new Vector3(80f, 54f, 0f));
+		List<NotifyType> researchNotifies = new List<NotifyType>();
+		researchNotifies.Add(NotifyType.NT_SHILI_SCIENCE);
+		ALDAREX.NotifyMgr.CreatNotifyPrefabMC(this.view.Bt_keJi_sp.gameObject, 80, researchNotifies, new Vector3(80f, 54f, 0f));
 	}
 
 	public override void OnDestroy()
@@ -209,14 +209,14 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 		this.ta.duration = 0.3f;
 		this.ta.ResetToBeginning();
 		this.ta.PlayForward();
-		UIPanel component = this.view.mTransform.GetComponent<UIPanel>();
+		UIPanel rootPanel = this.view.mTransform.GetComponent<UIPanel>();
 		// Each scroll panel gets its own depth above the root panel so the lists do not share draw
 		// order.
-		this.view.Panel_equip_pn.depth = component.depth + 1;
-		this.view.Panel_shengQing_pn.depth = component.depth + 2;
-		this.view.gongGao_pn.depth = component.depth + 3;
-		this.view.build_pn.depth = component.depth + 4;
-		this.view.science_pn.depth = component.depth + 5;
+		this.view.Panel_equip_pn.depth = rootPanel.depth + 1;
+		this.view.Panel_shengQing_pn.depth = rootPanel.depth + 2;
+		this.view.gongGao_pn.depth = rootPanel.depth + 3;
+		this.view.build_pn.depth = rootPanel.depth + 4;
+		this.view.science_pn.depth = rootPanel.depth + 5;
 		MsgShiLi.Instance.ReqChenYuanXinXi();
 		ZEventCenter.AddEventListener("EV_SHILI_CHENGYUAN", new EventFunc<ZEvent>(this.UpdateChengYuan));
 		ZEventCenter.AddEventListener("EV_SHELI_SHENGQINGJIEMIAN", new EventFunc<ZEvent>(this.UpdateDongTai));
@@ -321,13 +321,13 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 
 	private void GotoProClick(GameObject go)
 	{
-		string text = ALDAREX.GameDataMgr.shiLiData.PropShow();
+		string propText = ALDAREX.GameDataMgr.shiLiData.PropShow();
 		// Null means there is nothing to show, and the popup stays closed.
-		if (text == null)
+		if (propText == null)
 		{
 			return;
 		}
-		this.view.Info_txt.text = text;
+		this.view.Info_txt.text = propText;
 		if (this.view.PropUI_pn.GetComponent<TweenAlpha>() == null)
 		{
 			this.view.PropUI_pn.AddComponent<TweenAlpha>();
@@ -350,12 +350,12 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 
 	private void ChengYuanRefreshEquip(GameObject go, int wrapIndex, int realIndex)
 	{
-		List<Response12189.UnionMemberInfo> list = ALDAREX.GameDataMgr.shiLiData.chenYuanXinXiList;
+		List<Response12189.UnionMemberInfo> members = ALDAREX.GameDataMgr.shiLiData.chenYuanXinXiList;
 		ChengYuanItem chengYuanItem = this.itemDic[go];
 		// realIndex is zero or negative (see minIndex), so its absolute value is the list
 		// position; rows past the end are hidden.
-		int num = Mathf.Abs(realIndex);
-		if (num >= list.Count)
+		int listIndex = Mathf.Abs(realIndex);
+		if (listIndex >= members.Count)
 		{
 			go.SetActive(false);
 			return;
@@ -364,15 +364,15 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 		{
 			go.SetActive(true);
 		}
-		chengYuanItem.chengYuanSetPanel(list[num]);
+		chengYuanItem.chengYuanSetPanel(members[listIndex]);
 	}
 
 	private void ShengQingRefreshEquip(GameObject go, int wrapIndex, int realIndex)
 	{
-		List<Response12203.ApplyMemberInfo> list = ALDAREX.GameDataMgr.shiLiData.shengQingLieBiao;
+		List<Response12203.ApplyMemberInfo> applicants = ALDAREX.GameDataMgr.shiLiData.shengQingLieBiao;
 		ChengYuanItem chengYuanItem = this.itemDic[go];
-		int num = Mathf.Abs(realIndex);
-		if (num >= list.Count)
+		int listIndex = Mathf.Abs(realIndex);
+		if (listIndex >= applicants.Count)
 		{
 			go.SetActive(false);
 			return;
@@ -381,17 +381,17 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 		{
 			go.SetActive(true);
 		}
-		chengYuanItem.shengQingSetPanel(list[num]);
+		chengYuanItem.shengQingSetPanel(applicants[listIndex]);
 	}
 
 	private void BuildRefreshItem(GameObject go, int wrapIndex, int realIndex)
 	{
-		List<ShiliScienceInfo> list = ALDAREX.GameDataMgr.shiLiData.buildList;
+		List<ShiliScienceInfo> buildInfos = ALDAREX.GameDataMgr.shiLiData.buildList;
 		ScienceItem scienceItem = this.scienceDic[go];
 		// Row index times three plus the column; with three columns, wrapIndex 5 on row -2 gives 6
 		// + 2 = 8.
-		int num = Mathf.Abs(realIndex * 3) + wrapIndex % 3;
-		if (num >= list.Count)
+		int listIndex = Mathf.Abs(realIndex * 3) + wrapIndex % 3;
+		if (listIndex >= buildInfos.Count)
 		{
 			go.SetActive(false);
 			return;
@@ -400,15 +400,15 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 		{
 			go.SetActive(true);
 		}
-		scienceItem.Init(list[num], 0);
+		scienceItem.Init(buildInfos[listIndex], 0);
 	}
 
 	private void ScienceRefreshItem(GameObject go, int wrapIndex, int realIndex)
 	{
-		List<ShiliScienceInfo> list = ALDAREX.GameDataMgr.shiLiData.buildList;
+		List<ShiliScienceInfo> buildInfos = ALDAREX.GameDataMgr.shiLiData.buildList;
 		ScienceItem scienceItem = this.scienceDic[go];
-		int num = Mathf.Abs(realIndex * 3) + wrapIndex % 3;
-		if (num >= list.Count)
+		int listIndex = Mathf.Abs(realIndex * 3) + wrapIndex % 3;
+		if (listIndex >= buildInfos.Count)
 		{
 			go.SetActive(false);
 			return;
@@ -417,7 +417,7 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 		{
 			go.SetActive(true);
 		}
-		scienceItem.Init(list[num], 1);
+		scienceItem.Init(buildInfos[listIndex], 1);
 	}
 
 	private void UpdateChengYuan(ZEvent go = null)
@@ -489,17 +489,17 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 	private void UpdateShiJian(ZEvent go = null)
 	{
 		this.view.dongTai_txt.text = "";
-		string text = "";
+		string newsText = "";
 		foreach (Response12251.EventInfo current in ALDAREX.GameDataMgr.shiLiData.shiJieLieBiao)
 		{
 			string eventStr = CfgMgr.Instance.GetUnionEventCfg((int)current.eventType).eventStr;
-			text = text + JSUtil.FormatUIString(eventStr, new object[]
+			newsText = newsText + JSUtil.FormatUIString(eventStr, new object[]
 			{
 				current.mainRoleName,
 				JSUtil.FormatTimeYYMMDD(current.eventTime)
 			}) + "\n";
 		}
-		this.view.dongTai_txt.text = text;
+		this.view.dongTai_txt.text = newsText;
 		// Fits the collider to the new text size so the whole news text can be dragged in its
 		// scroll view.
 		this.view.dongTai_txt.gameObject.GetComponent<BoxCollider>().size = this.view.dongTai_txt.localSize;
