@@ -284,9 +284,9 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
         wdefenseAmount = nature + (float)heroInfo.masterInfo.attrInfo.phy_def / maxRatio;
         mdefenseAmount = nature + (float)heroInfo.masterInfo.attrInfo.mag_def / maxRatio;
 
-        int item1 = 0;
-        int item2 = 0;
-        int item3 = 0;
+        int itemId1 = 0;
+        int itemId2 = 0;
+        int itemId3 = 0;
         int level1 = 0;
         int level2 = 0;
         int level3 = 0;
@@ -328,17 +328,17 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
 	            {
 	                if (heroInfo.masterInfo.cacheItemInfos.Length > 0)
 	                {
-	                    item1 = (int)heroInfo.masterInfo.cacheItemInfos[0].itemID;
+	                    itemId1 = (int)heroInfo.masterInfo.cacheItemInfos[0].itemID;
 	                    level1 = (int)heroInfo.masterInfo.cacheItemInfos[0].level;
 	                }
 	                if (heroInfo.masterInfo.cacheItemInfos.Length > 1)
 	                {
-	                    item2 = (int)heroInfo.masterInfo.cacheItemInfos[1].itemID;
+	                    itemId2 = (int)heroInfo.masterInfo.cacheItemInfos[1].itemID;
 	                    level2 = (int)heroInfo.masterInfo.cacheItemInfos[1].level;
 	                }
 	                if (heroInfo.masterInfo.cacheItemInfos.Length > 2)
 	                {
-	                    item3 = (int)heroInfo.masterInfo.cacheItemInfos[2].itemID;
+	                    itemId3 = (int)heroInfo.masterInfo.cacheItemInfos[2].itemID;
 	                    level3 = (int)heroInfo.masterInfo.cacheItemInfos[2].level;
 	                }
 	            }
@@ -402,21 +402,21 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
 	                    {
 	                        if (heroInfo.masterInfo.iteminfos.Length > 0)
 	                        {
-	                            item1 = (int)heroInfo.masterInfo.iteminfos[0].itemID;
+	                            itemId1 = (int)heroInfo.masterInfo.iteminfos[0].itemID;
 	                            level1 = (int)heroInfo.masterInfo.iteminfos[0].level;
 	                        }
 	                        if (heroInfo.masterInfo.iteminfos.Length > 1)
 	                        {
-	                            item2 = (int)heroInfo.masterInfo.iteminfos[1].itemID;
+	                            itemId2 = (int)heroInfo.masterInfo.iteminfos[1].itemID;
 	                            level2 = (int)heroInfo.masterInfo.iteminfos[1].level;
 	                        }
 	                        if (heroInfo.masterInfo.iteminfos.Length > 2)
 	                        {
 	                            level3 = (int)heroInfo.masterInfo.iteminfos[2].level;
-	                            item3 = (int)heroInfo.masterInfo.iteminfos[2].itemID;
+	                            itemId3 = (int)heroInfo.masterInfo.iteminfos[2].itemID;
 	                        }
 	                    }
-	                    SetSkillIcon(item1, item2, item3, level1, level2, level3);
+	                    SetSkillIcon(itemId1, itemId2, itemId3, level1, level2, level3);
 	                }));
 	            delayIDList.Add(BehaviourUtil.DelayCall(3.5f, () =>
 	                {
@@ -440,18 +440,18 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
 			{
 				if (heroInfo.masterInfo.iteminfos.Length > 0)
 				{
-					item1 = (int)heroInfo.masterInfo.iteminfos[0].itemID;
+					itemId1 = (int)heroInfo.masterInfo.iteminfos[0].itemID;
 					level1 = (int)heroInfo.masterInfo.iteminfos[0].level;
 				}
 				if (heroInfo.masterInfo.iteminfos.Length > 1)
 				{
 					level2 = (int)heroInfo.masterInfo.iteminfos[1].level;
-					item2 = (int)heroInfo.masterInfo.iteminfos[1].itemID;
+					itemId2 = (int)heroInfo.masterInfo.iteminfos[1].itemID;
 				}
 				if (heroInfo.masterInfo.iteminfos.Length > 2)
 				{
 					level3 = (int)heroInfo.masterInfo.iteminfos[2].level;
-					item3 = (int)heroInfo.masterInfo.iteminfos[2].itemID;
+					itemId3 = (int)heroInfo.masterInfo.iteminfos[2].itemID;
 				}
 			}
 		}
@@ -471,24 +471,24 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
         ALDAREX.GameDataMgr.hallOfFameData.CurrentEnemyPower = (uint)enemyPower;
         // Ratio of player to enemy power in ten-thousandths; equal power gives 10000. Thresholds
         // from configs 1075 and 1076 split it into hard, normal and easy.
-        float flag = (ALDAREX.GameDataMgr.playerData.Power / enemyPower) * 10000;
-        int power1 = CfgMgr.Instance.GetAllConfigCfg(1075).int_value;
-        int power2 = CfgMgr.Instance.GetAllConfigCfg(1076).int_value;
+        float powerRatio = (ALDAREX.GameDataMgr.playerData.Power / enemyPower) * 10000;
+        int hardThreshold = CfgMgr.Instance.GetAllConfigCfg(1075).int_value;
+        int normalThreshold = CfgMgr.Instance.GetAllConfigCfg(1076).int_value;
         view.power_txt.text = ((int)enemyPower).ToString();
-        EDebug.Log(EString.EFormat("flag:{0}    power:{1}\t{2}", flag, ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power, enemyPower), false);
+        EDebug.Log(EString.EFormat("flag:{0}    power:{1}\t{2}", powerRatio, ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power, enemyPower), false);
         isChallenge = true;
         view.challenge_txt.text = JSUtil.FormatUIString(253);
         UIAtlas tempAta = view.difficulty_sp.atlas;
         view.difficulty_sp.keepAspectRatio = UIWidget.AspectRatioSource.Free;
-        if (flag <= power1)
+        if (powerRatio <= hardThreshold)
         {
             view.difficulty_sp.spriteName = "kunan";
         }
-        else if (flag > power1 && flag <= power2)
+        else if (powerRatio > hardThreshold && powerRatio <= normalThreshold)
         {
             view.difficulty_sp.spriteName = "putong";
         }
-        else if (flag > power2)
+        else if (powerRatio > normalThreshold)
         {
             view.difficulty_sp.spriteName = "rongyi";
             view.challenge_txt.text = JSUtil.FormatUIString(254);
@@ -499,7 +499,7 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
         UISpriteData sprData = tempAta.GetSprite(view.difficulty_sp.spriteName);
         view.difficulty_sp.aspectRatio = (float)sprData.height / (float)sprData.width;
         view.difficulty_sp.height = (int)(208 * view.difficulty_sp.aspectRatio);
-        SetSkillIcon(item1, item2, item3, level1, level2, level3);
+        SetSkillIcon(itemId1, itemId2, itemId3, level1, level2, level3);
     }
 
     /// <summary>
@@ -520,33 +520,33 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
     /// A slot with item id 0 or less is hidden; otherwise its quality, type, icon and level are
     /// filled from the item configs.
     /// </summary>
-    private void SetSkillIcon(int item1, int item2, int item3, int level1, int level2, int level3)
+    private void SetSkillIcon(int itemId1, int itemId2, int itemId3, int level1, int level2, int level3)
     {
         JSCItemCfg tempItemCfg = null;
         JSCHallofFameItemsCfg tempHallOfFameCfg = null;
-        if (item1 > 0)
+        if (itemId1 > 0)
         {
             view.skill1_sp.gameObject.SetActive(true);
-            tempItemCfg = CfgMgr.Instance.GetItemCfg(item1);
-            tempHallOfFameCfg = CfgMgr.Instance.GetHallofFameItemsCfg(item1);
+            tempItemCfg = CfgMgr.Instance.GetItemCfg(itemId1);
+            tempHallOfFameCfg = CfgMgr.Instance.GetHallofFameItemsCfg(itemId1);
             view.quatily1_sp.spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)tempItemCfg.level);
             view.mrt1_sp.spriteName = tempHallOfFameCfg.type;
             view.skill1_sp.spriteName = tempItemCfg.icon;
-            view.skill1_sp.Data = item1;
+            view.skill1_sp.Data = itemId1;
             view.skillLv1_txt.text = JSUtil.FormatUIString(3625, level1);
         }
         else
         {
             view.skill1_sp.gameObject.SetActive(false);
         }
-        if (item2 > 0)
+        if (itemId2 > 0)
         {
             view.skill2_sp.gameObject.SetActive(true);
-            tempItemCfg = CfgMgr.Instance.GetItemCfg(item2);
-            tempHallOfFameCfg = CfgMgr.Instance.GetHallofFameItemsCfg(item2);
+            tempItemCfg = CfgMgr.Instance.GetItemCfg(itemId2);
+            tempHallOfFameCfg = CfgMgr.Instance.GetHallofFameItemsCfg(itemId2);
             view.quatily2_sp.spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)tempItemCfg.level);
             view.mrt2_sp.spriteName = tempHallOfFameCfg.type;
-            view.skill2_sp.Data = item2;
+            view.skill2_sp.Data = itemId2;
             view.skillLv2_txt.text = JSUtil.FormatUIString(3625, level2);
             view.skill2_sp.spriteName = tempItemCfg.icon;
         }
@@ -554,15 +554,15 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
         {
             view.skill2_sp.gameObject.SetActive(false);
         }
-        if (item3 > 0)
+        if (itemId3 > 0)
         {
             view.skill3_sp.gameObject.SetActive(true);
-            tempItemCfg = CfgMgr.Instance.GetItemCfg(item3);
-            tempHallOfFameCfg = CfgMgr.Instance.GetHallofFameItemsCfg(item3);
+            tempItemCfg = CfgMgr.Instance.GetItemCfg(itemId3);
+            tempHallOfFameCfg = CfgMgr.Instance.GetHallofFameItemsCfg(itemId3);
             view.quatily3_sp.spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)tempItemCfg.level);
             view.mrt3_sp.spriteName = tempHallOfFameCfg.type;
             view.skill3_sp.spriteName = tempItemCfg.icon;
-            view.skill3_sp.Data = item3;
+            view.skill3_sp.Data = itemId3;
             view.skillLv3_txt.text = JSUtil.FormatUIString(3625,level3);
         }
         else
@@ -598,10 +598,10 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
         }
         if (isAddEffect)
         {
-            bool flag1 = false;
-            bool flag2 = false;
-            bool flag3 = false;
-            bool flag4 = false;
+            bool attackDone = false;
+            bool lifeDone = false;
+            bool wdefenseDone = false;
+            bool mdefenseDone = false;
 
             // Each bar climbs at speed per second, 0.3 fill/s, so a gain of 0.15 takes about half
             // a second; overshoot is clamped to the target.
@@ -612,7 +612,7 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
             if (view.attack_sp.fillAmount >= attackAmount)
             {
                 view.attack_sp.fillAmount = attackAmount;
-                flag1 = true;
+                attackDone = true;
             }
             if (view.life_sp.fillAmount < lifeAmount)
             {
@@ -621,7 +621,7 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
             if (view.life_sp.fillAmount >= lifeAmount)
             {
                 view.life_sp.fillAmount = lifeAmount;
-                flag2 = true;
+                lifeDone = true;
             }
             if (view.Wdefense_sp.fillAmount < wdefenseAmount)
             {
@@ -630,7 +630,7 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
             if (view.Wdefense_sp.fillAmount >= wdefenseAmount)
             {
                 view.Wdefense_sp.fillAmount = wdefenseAmount;
-                flag3 = true;
+                wdefenseDone = true;
             }
             if (view.Mdefense_sp.fillAmount < mdefenseAmount)
             {
@@ -639,7 +639,7 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
             if (view.Mdefense_sp.fillAmount >= mdefenseAmount)
             {
                 view.Mdefense_sp.fillAmount = mdefenseAmount;
-                flag4 = true;
+                mdefenseDone = true;
             }
             view.AttckValue_txt.text = JSUtil.FormatUIString(50408,(int)(view.attack_sp.fillAmount * 100 * maxRatio / 10000));
             view.lifeValue_txt.text = JSUtil.FormatUIString(50408,(int)(view.life_sp.fillAmount * 100 * maxRatio / 10000));
@@ -647,7 +647,7 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
             view.MdefenseValue_txt.text = JSUtil.FormatUIString(50408,(int)(view.Mdefense_sp.fillAmount * 100 * maxRatio / 10000));
             // Once all four bars reach target the level-up data is cleared and announced, so
             // reopening the panel does not replay the animation.
-            if (flag1 && flag2 && flag3 && flag4)
+            if (attackDone && lifeDone && wdefenseDone && mdefenseDone)
             {
                 isAddEffect = false;
                 heroInfo.masterInfo.cacheItemInfos = null;
@@ -818,28 +818,28 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
         assetOperationList.Add(AssetMgr.LoadAssetAsync(EString.EFormat("CombatUnit/{0}.prefab", modelName), OnLoadComplete));
         void OnLoadComplete(AssetOperation ao)
         {
-            GameObject obj = GameObject_Instantiate.Instantiate(ao.GetAsset() as GameObject);
-            Transform[] arr = obj.GetComponentsInChildren<Transform>();
-            foreach (Transform item in arr)
+            GameObject modelObj = GameObject_Instantiate.Instantiate(ao.GetAsset() as GameObject);
+            Transform[] arr = modelObj.GetComponentsInChildren<Transform>();
+            foreach (Transform child in arr)
             {
                 // Every child goes on the UI layer so the UI camera renders the model.
-                item.gameObject.layer = LayerMask.NameToLayer("UI");
+                child.gameObject.layer = LayerMask.NameToLayer("UI");
             }
-            obj.transform.parent = parentObj.transform;
+            modelObj.transform.parent = parentObj.transform;
             // The object is named after the model, which the reuse lookup and the visibility loop
             // in OnPlayerInfo rely on.
-            obj.transform.name = modelName;
-            obj.transform.localScale = new Vector3(size, size, size);
-            obj.transform.localPosition = Vector3.zero;
-            obj.transform.rotation = Quaternion.Euler(rotation);
-            JSUtil.ChangeShader(obj, new Color(0.5882353f, 0.5882353f, 0.5882353f), isHui, "Custom/HanGuoJueSe", "FenneRoShader/Characters/CharactersTemplateWithNormal");
+            modelObj.transform.name = modelName;
+            modelObj.transform.localScale = new Vector3(size, size, size);
+            modelObj.transform.localPosition = Vector3.zero;
+            modelObj.transform.rotation = Quaternion.Euler(rotation);
+            JSUtil.ChangeShader(modelObj, new Color(0.5882353f, 0.5882353f, 0.5882353f), isHui, "Custom/HanGuoJueSe", "FenneRoShader/Characters/CharactersTemplateWithNormal");
             // Particle effects on the combat prefab are switched off for the still display.
-            ParticleSystem[] pars = obj.GetComponentsInChildren<ParticleSystem>();
+            ParticleSystem[] pars = modelObj.GetComponentsInChildren<ParticleSystem>();
             foreach (ParticleSystem par in pars)
             {
                 par.gameObject.SetActive(false);
             }
-            modelObjs.Add(obj);
+            modelObjs.Add(modelObj);
         }
     }
     #endregion
