@@ -276,19 +276,19 @@ public class FightForData
     /// </summary>
     public void OpenPromotionPopupFace()
     {
-        FightforOfficeData data = null;
-        FightforOfficeData data2 = null;
+        FightforOfficeData oldOffice = null;
+        FightforOfficeData newOffice = null;
         // LINSHI has no entry in the office list, so the lookup is skipped and the office counts
         // as none.
         if (ALDAREX.GameDataMgr.fightforData.beforeOffice != OFFICE_NAME.LINSHI)
         {
-            data = this.GetOfficeData(ALDAREX.GameDataMgr.playerData.Country, ALDAREX.GameDataMgr.fightforData.beforeOffice);
+            oldOffice = this.GetOfficeData(ALDAREX.GameDataMgr.playerData.Country, ALDAREX.GameDataMgr.fightforData.beforeOffice);
         }
         if (ALDAREX.GameDataMgr.playerData.Office != OFFICE_NAME.LINSHI)
         {
-            data2 = this.GetOfficeData(ALDAREX.GameDataMgr.playerData.Country, ALDAREX.GameDataMgr.playerData.Office);
+            newOffice = this.GetOfficeData(ALDAREX.GameDataMgr.playerData.Country, ALDAREX.GameDataMgr.playerData.Office);
         }
-        if (((data == null) && (data2 != null)) || (((data != null) && (data2 != null)) && (data2.cfg.Power > data.cfg.Power)))
+        if (((oldOffice == null) && (newOffice != null)) || (((oldOffice != null) && (newOffice != null)) && (newOffice.cfg.Power > oldOffice.cfg.Power)))
         {
             ALDAREX.FaceCenter.OpenPromotionPopupFace();
         }
