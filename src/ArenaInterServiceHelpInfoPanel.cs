@@ -34,20 +34,20 @@ public class ArenaInterServiceHelpInfoPanel : UI.PanelBase
         // Find returns null when a path is missing. The cast to Component passes that null
         // through, so the chained call then throws and OnAwake stops at the first broken path. Any
         // later fields stay unbound.
-        GridScrollView_pn = ((UnityEngine.Component)mTransform.Find("GridScrollView_pn")).GetComponent<UIPanel>();
-        Grid_go = ((UnityEngine.Component)mTransform.Find("GridScrollView_pn/Grid_go")).gameObject;
+        GridScrollView_pn = mTransform.Find("GridScrollView_pn").GetComponent<UIPanel>();
+        Grid_go = mTransform.Find("GridScrollView_pn/Grid_go").gameObject;
         // These paths go through intermediate nodes such as RankLable and jjcgz that get no field.
         // Renaming or reparenting those nodes in the prefab breaks the lookup just as renaming the
         // leaf would.
-        Rank_txt = ((UnityEngine.Component)mTransform.Find("GridScrollView_pn/Grid_go/item/RankLable/Rank_txt")).GetComponent<UILabel>();
-        arenaLv_sp = ((UnityEngine.Component)mTransform.Find("GridScrollView_pn/Grid_go/item/arenaLvLable/arenaLv_sp")).GetComponent<UISprite>();
-        hightArenaLv_sp = ((UnityEngine.Component)mTransform.Find("GridScrollView_pn/Grid_go/item/HightRank/hightArenaLv_sp")).GetComponent<UISprite>();
-        HightRank_txt = ((UnityEngine.Component)mTransform.Find("GridScrollView_pn/Grid_go/item/HightRank/HightRank_txt")).GetComponent<UILabel>();
-        service_txt = ((UnityEngine.Component)mTransform.Find("GridScrollView_pn/Grid_go/item/service_txt")).GetComponent<UILabel>();
-        Info_Conent_txt = ((UnityEngine.Component)mTransform.Find("GridScrollView_pn/Grid_go/item/jjcgz/Info_Conent_txt")).GetComponent<UILabel>();
-        helpItems_go = ((UnityEngine.Component)mTransform.Find("GridScrollView_pn/Grid_go/item/helpItems_go")).gameObject;
-        CloseBtn_sp = ((UnityEngine.Component)mTransform.Find("uibg/CloseBtn_sp")).GetComponent<UISprite>();
-        Title_txt = ((UnityEngine.Component)mTransform.Find("uibg/Title_txt")).GetComponent<UILabel>();
+        Rank_txt = mTransform.Find("GridScrollView_pn/Grid_go/item/RankLable/Rank_txt").GetComponent<UILabel>();
+        arenaLv_sp = mTransform.Find("GridScrollView_pn/Grid_go/item/arenaLvLable/arenaLv_sp").GetComponent<UISprite>();
+        hightArenaLv_sp = mTransform.Find("GridScrollView_pn/Grid_go/item/HightRank/hightArenaLv_sp").GetComponent<UISprite>();
+        HightRank_txt = mTransform.Find("GridScrollView_pn/Grid_go/item/HightRank/HightRank_txt").GetComponent<UILabel>();
+        service_txt = mTransform.Find("GridScrollView_pn/Grid_go/item/service_txt").GetComponent<UILabel>();
+        Info_Conent_txt = mTransform.Find("GridScrollView_pn/Grid_go/item/jjcgz/Info_Conent_txt").GetComponent<UILabel>();
+        helpItems_go = mTransform.Find("GridScrollView_pn/Grid_go/item/helpItems_go").gameObject;
+        CloseBtn_sp = mTransform.Find("uibg/CloseBtn_sp").GetComponent<UISprite>();
+        Title_txt = mTransform.Find("uibg/Title_txt").GetComponent<UILabel>();
     }
 
     /// <summary>

@@ -42,27 +42,27 @@ public class ArenaInterServiceHurtInfoPnlPanel : UI.PanelBase
     {
         base.OnAwake(viewGO);
 
-        bg_go = ((UnityEngine.Component)mTransform.Find("bg_go")).gameObject;
+        bg_go = mTransform.Find("bg_go").gameObject;
         // The player01 and player02 fields are parallel sets of win, lose and power labels. A
         // change to one side's paths usually needs the same change on the other.
-        player01_win_txt = ((UnityEngine.Component)mTransform.Find("playerbg/player01_win_txt")).GetComponent<UILabel>();
-        player01_lose_txt = ((UnityEngine.Component)mTransform.Find("playerbg/player01_lose_txt")).GetComponent<UILabel>();
-        player01_Power_txt = ((UnityEngine.Component)mTransform.Find("playerbg/player01_Power_txt")).GetComponent<UILabel>();
-        player02_win_txt = ((UnityEngine.Component)mTransform.Find("playerbg/player02_win_txt")).GetComponent<UILabel>();
-        player02_lose_txt = ((UnityEngine.Component)mTransform.Find("playerbg/player02_lose_txt")).GetComponent<UILabel>();
-        player02_Power_txt = ((UnityEngine.Component)mTransform.Find("playerbg/player02_Power_txt")).GetComponent<UILabel>();
+        player01_win_txt = mTransform.Find("playerbg/player01_win_txt").GetComponent<UILabel>();
+        player01_lose_txt = mTransform.Find("playerbg/player01_lose_txt").GetComponent<UILabel>();
+        player01_Power_txt = mTransform.Find("playerbg/player01_Power_txt").GetComponent<UILabel>();
+        player02_win_txt = mTransform.Find("playerbg/player02_win_txt").GetComponent<UILabel>();
+        player02_lose_txt = mTransform.Find("playerbg/player02_lose_txt").GetComponent<UILabel>();
+        player02_Power_txt = mTransform.Find("playerbg/player02_Power_txt").GetComponent<UILabel>();
         // Win_sp, Lose_sp and VS_sp are siblings of the player labels under playerbg, not children
         // of either player.
-        Win_sp = ((UnityEngine.Component)mTransform.Find("playerbg/Win_sp")).GetComponent<UISprite>();
-        Lose_sp = ((UnityEngine.Component)mTransform.Find("playerbg/Lose_sp")).GetComponent<UISprite>();
-        VS_sp = ((UnityEngine.Component)mTransform.Find("playerbg/VS_sp")).GetComponent<UISprite>();
-        ScrollView_pn = ((UnityEngine.Component)mTransform.Find("ScrollView_pn")).GetComponent<UIPanel>();
-        Grid_grd = ((UnityEngine.Component)mTransform.Find("ScrollView_pn/Grid_grd")).GetComponent<UIGrid>();
+        Win_sp = mTransform.Find("playerbg/Win_sp").GetComponent<UISprite>();
+        Lose_sp = mTransform.Find("playerbg/Lose_sp").GetComponent<UISprite>();
+        VS_sp = mTransform.Find("playerbg/VS_sp").GetComponent<UISprite>();
+        ScrollView_pn = mTransform.Find("ScrollView_pn").GetComponent<UIPanel>();
+        Grid_grd = mTransform.Find("ScrollView_pn/Grid_grd").GetComponent<UIGrid>();
         // Item1_go to Item3_go sit inside a single Item child of the grid. They bind to that one
         // instance, and later clones made from it are not tracked here.
-        Item1_go = ((UnityEngine.Component)mTransform.Find("ScrollView_pn/Grid_grd/Item/Item1_go")).gameObject;
-        Item2_go = ((UnityEngine.Component)mTransform.Find("ScrollView_pn/Grid_grd/Item/Item2_go")).gameObject;
-        Item3_go = ((UnityEngine.Component)mTransform.Find("ScrollView_pn/Grid_grd/Item/Item3_go")).gameObject;
+        Item1_go = mTransform.Find("ScrollView_pn/Grid_grd/Item/Item1_go").gameObject;
+        Item2_go = mTransform.Find("ScrollView_pn/Grid_grd/Item/Item2_go").gameObject;
+        Item3_go = mTransform.Find("ScrollView_pn/Grid_grd/Item/Item3_go").gameObject;
     }
 
     /// <summary>

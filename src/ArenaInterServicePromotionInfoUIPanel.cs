@@ -62,33 +62,33 @@ public class ArenaInterServicePromotionInfoUIPanel : UI.PanelBase
     {
         base.OnAwake(viewGO);
 
-        Close_sp = ((UnityEngine.Component)mTransform.Find("uibg/Close_sp")).GetComponent<UISprite>();
-        Title_txt = ((UnityEngine.Component)mTransform.Find("uibg/Title_txt")).GetComponent<UILabel>();
+        Close_sp = mTransform.Find("uibg/Close_sp").GetComponent<UISprite>();
+        Title_txt = mTransform.Find("uibg/Title_txt").GetComponent<UILabel>();
         // Each effect object lives under the slot's bg child, one level deeper than its labels. A
         // prefab edit that moves the effect out of bg breaks only this lookup.
-        Effect1_go = ((UnityEngine.Component)mTransform.Find("item1/bg/Effect1_go")).gameObject;
-        name1_txt = ((UnityEngine.Component)mTransform.Find("item1/name1_txt")).GetComponent<UILabel>();
-        content1_txt = ((UnityEngine.Component)mTransform.Find("item1/content1_txt")).GetComponent<UILabel>();
-        Effect2_go = ((UnityEngine.Component)mTransform.Find("item2/bg/Effect2_go")).gameObject;
-        name2_txt = ((UnityEngine.Component)mTransform.Find("item2/name2_txt")).GetComponent<UILabel>();
-        content2_txt = ((UnityEngine.Component)mTransform.Find("item2/content2_txt")).GetComponent<UILabel>();
-        Effect3_go = ((UnityEngine.Component)mTransform.Find("item3/bg/Effect3_go")).gameObject;
-        name3_txt = ((UnityEngine.Component)mTransform.Find("item3/name3_txt")).GetComponent<UILabel>();
-        content3_txt = ((UnityEngine.Component)mTransform.Find("item3/content3_txt")).GetComponent<UILabel>();
-        Effect4_go = ((UnityEngine.Component)mTransform.Find("item4/bg/Effect4_go")).gameObject;
-        name4_txt = ((UnityEngine.Component)mTransform.Find("item4/name4_txt")).GetComponent<UILabel>();
-        content4_txt = ((UnityEngine.Component)mTransform.Find("item4/content4_txt")).GetComponent<UILabel>();
-        Effect5_go = ((UnityEngine.Component)mTransform.Find("item5/bg/Effect5_go")).gameObject;
-        name5_txt = ((UnityEngine.Component)mTransform.Find("item5/name5_txt")).GetComponent<UILabel>();
-        content5_txt = ((UnityEngine.Component)mTransform.Find("item5/content5_txt")).GetComponent<UILabel>();
-        Effect6_go = ((UnityEngine.Component)mTransform.Find("item6/bg/Effect6_go")).gameObject;
-        name6_txt = ((UnityEngine.Component)mTransform.Find("item6/name6_txt")).GetComponent<UILabel>();
-        content6_txt = ((UnityEngine.Component)mTransform.Find("item6/content6_txt")).GetComponent<UILabel>();
-        Effect7_go = ((UnityEngine.Component)mTransform.Find("item7/bg/Effect7_go")).gameObject;
-        name7_txt = ((UnityEngine.Component)mTransform.Find("item7/name7_txt")).GetComponent<UILabel>();
-        content7_txt = ((UnityEngine.Component)mTransform.Find("item7/content7_txt")).GetComponent<UILabel>();
+        Effect1_go = mTransform.Find("item1/bg/Effect1_go").gameObject;
+        name1_txt = mTransform.Find("item1/name1_txt").GetComponent<UILabel>();
+        content1_txt = mTransform.Find("item1/content1_txt").GetComponent<UILabel>();
+        Effect2_go = mTransform.Find("item2/bg/Effect2_go").gameObject;
+        name2_txt = mTransform.Find("item2/name2_txt").GetComponent<UILabel>();
+        content2_txt = mTransform.Find("item2/content2_txt").GetComponent<UILabel>();
+        Effect3_go = mTransform.Find("item3/bg/Effect3_go").gameObject;
+        name3_txt = mTransform.Find("item3/name3_txt").GetComponent<UILabel>();
+        content3_txt = mTransform.Find("item3/content3_txt").GetComponent<UILabel>();
+        Effect4_go = mTransform.Find("item4/bg/Effect4_go").gameObject;
+        name4_txt = mTransform.Find("item4/name4_txt").GetComponent<UILabel>();
+        content4_txt = mTransform.Find("item4/content4_txt").GetComponent<UILabel>();
+        Effect5_go = mTransform.Find("item5/bg/Effect5_go").gameObject;
+        name5_txt = mTransform.Find("item5/name5_txt").GetComponent<UILabel>();
+        content5_txt = mTransform.Find("item5/content5_txt").GetComponent<UILabel>();
+        Effect6_go = mTransform.Find("item6/bg/Effect6_go").gameObject;
+        name6_txt = mTransform.Find("item6/name6_txt").GetComponent<UILabel>();
+        content6_txt = mTransform.Find("item6/content6_txt").GetComponent<UILabel>();
+        Effect7_go = mTransform.Find("item7/bg/Effect7_go").gameObject;
+        name7_txt = mTransform.Find("item7/name7_txt").GetComponent<UILabel>();
+        content7_txt = mTransform.Find("item7/content7_txt").GetComponent<UILabel>();
         // content_txt is a direct child of the panel root, apart from the per-slot content labels.
-        content_txt = ((UnityEngine.Component)mTransform.Find("content_txt")).GetComponent<UILabel>();
+        content_txt = mTransform.Find("content_txt").GetComponent<UILabel>();
     }
 
     /// <summary>

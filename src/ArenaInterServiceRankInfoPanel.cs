@@ -37,25 +37,25 @@ public class ArenaInterServiceRankInfoPanel : UI.PanelBase
     {
         base.OnAwake(viewGO);
 
-        BGKuang_pn = ((UnityEngine.Component)mTransform.Find("BGKuang_pn")).GetComponent<UIPanel>();
-        TitleName_txt = ((UnityEngine.Component)mTransform.Find("TitleBG/TitleName_txt")).GetComponent<UILabel>();
-        Ranking_go = ((UnityEngine.Component)mTransform.Find("TitleBG/Ranking_go")).gameObject;
+        BGKuang_pn = mTransform.Find("BGKuang_pn").GetComponent<UIPanel>();
+        TitleName_txt = mTransform.Find("TitleBG/TitleName_txt").GetComponent<UILabel>();
+        Ranking_go = mTransform.Find("TitleBG/Ranking_go").gameObject;
         // The label, ranking and power fields sit under Ranking_go, so hiding that object hides
         // all three at once.
-        RankLable_txt = ((UnityEngine.Component)mTransform.Find("TitleBG/Ranking_go/RankLable_txt")).GetComponent<UILabel>();
-        Ranking_txt = ((UnityEngine.Component)mTransform.Find("TitleBG/Ranking_go/Ranking_txt")).GetComponent<UILabel>();
-        power_txt = ((UnityEngine.Component)mTransform.Find("TitleBG/Ranking_go/power/power_txt")).GetComponent<UILabel>();
-        TabScrollView_pn = ((UnityEngine.Component)mTransform.Find("TabScrollView_pn")).GetComponent<UIPanel>();
+        RankLable_txt = mTransform.Find("TitleBG/Ranking_go/RankLable_txt").GetComponent<UILabel>();
+        Ranking_txt = mTransform.Find("TitleBG/Ranking_go/Ranking_txt").GetComponent<UILabel>();
+        power_txt = mTransform.Find("TitleBG/Ranking_go/power/power_txt").GetComponent<UILabel>();
+        TabScrollView_pn = mTransform.Find("TabScrollView_pn").GetComponent<UIPanel>();
         // TabGrid_warp and GridRank_warp have to be the MUIWrapContent component on those nodes.
         // GetComponent returns null if that component is absent, and the error surfaces only at
         // first use.
-        TabGrid_warp = ((UnityEngine.Component)mTransform.Find("TabScrollView_pn/TabGrid_warp")).GetComponent<MUIWrapContent>();
-        ArenaInterService_go = ((UnityEngine.Component)mTransform.Find("ArenaInterService_go")).gameObject;
-        SvRank_pn = ((UnityEngine.Component)mTransform.Find("ArenaInterService_go/SvRank_pn")).GetComponent<UIPanel>();
-        GridRank_warp = ((UnityEngine.Component)mTransform.Find("ArenaInterService_go/SvRank_pn/GridRank_warp")).GetComponent<MUIWrapContent>();
+        TabGrid_warp = mTransform.Find("TabScrollView_pn/TabGrid_warp").GetComponent<MUIWrapContent>();
+        ArenaInterService_go = mTransform.Find("ArenaInterService_go").gameObject;
+        SvRank_pn = mTransform.Find("ArenaInterService_go/SvRank_pn").GetComponent<UIPanel>();
+        GridRank_warp = mTransform.Find("ArenaInterService_go/SvRank_pn/GridRank_warp").GetComponent<MUIWrapContent>();
         // NOData_txt hangs off the root, not off ArenaInterService_go, so it is shown or hidden
         // apart from the rank list.
-        NOData_txt = ((UnityEngine.Component)mTransform.Find("NOData_txt")).GetComponent<UILabel>();
+        NOData_txt = mTransform.Find("NOData_txt").GetComponent<UILabel>();
     }
 
     /// <summary>

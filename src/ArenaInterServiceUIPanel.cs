@@ -141,85 +141,85 @@ public class ArenaInterServiceUIPanel : UI.PanelBase
     {
         base.OnAwake(viewGO);
 
-        myitem_go = ((UnityEngine.Component)mTransform.Find("myitem_go")).gameObject;
+        myitem_go = mTransform.Find("myitem_go").gameObject;
         // The player card has the same layout as the featured cards: icon, rank, model with a glow
         // effect, server, name, power and score. It has no succeed sprite and no ui_effect node.
-        icon_sp = ((UnityEngine.Component)mTransform.Find("myitem_go/icon_sp")).GetComponent<UISprite>();
-        rank_txt = ((UnityEngine.Component)mTransform.Find("myitem_go/rank_txt")).GetComponent<UILabel>();
-        mModel_go = ((UnityEngine.Component)mTransform.Find("myitem_go/mModel_go")).gameObject;
+        icon_sp = mTransform.Find("myitem_go/icon_sp").GetComponent<UISprite>();
+        rank_txt = mTransform.Find("myitem_go/rank_txt").GetComponent<UILabel>();
+        mModel_go = mTransform.Find("myitem_go/mModel_go").gameObject;
         // Each glow effect is a child of its model object, so hiding the model hides the glow too.
-        EffectGuang_go = ((UnityEngine.Component)mTransform.Find("myitem_go/mModel_go/EffectGuang_go")).gameObject;
-        serverName_txt = ((UnityEngine.Component)mTransform.Find("myitem_go/serverName_txt")).GetComponent<UILabel>();
-        name_txt = ((UnityEngine.Component)mTransform.Find("myitem_go/name_txt")).GetComponent<UILabel>();
+        EffectGuang_go = mTransform.Find("myitem_go/mModel_go/EffectGuang_go").gameObject;
+        serverName_txt = mTransform.Find("myitem_go/serverName_txt").GetComponent<UILabel>();
+        name_txt = mTransform.Find("myitem_go/name_txt").GetComponent<UILabel>();
         // Power and score labels sit under intermediate power and score nodes. Those wrapper names
         // also have to stay stable in the prefab.
-        power_txt = ((UnityEngine.Component)mTransform.Find("myitem_go/power/power_txt")).GetComponent<UILabel>();
-        score_txt = ((UnityEngine.Component)mTransform.Find("myitem_go/score/score_txt")).GetComponent<UILabel>();
+        power_txt = mTransform.Find("myitem_go/power/power_txt").GetComponent<UILabel>();
+        score_txt = mTransform.Find("myitem_go/score/score_txt").GetComponent<UILabel>();
         // The summary fields come from a sibling root named my, which has no field of its own.
-        rankicon_sp = ((UnityEngine.Component)mTransform.Find("my/rankicon_sp")).GetComponent<UISprite>();
-        myscore_txt = ((UnityEngine.Component)mTransform.Find("my/myscore_txt")).GetComponent<UILabel>();
-        myrank_txt = ((UnityEngine.Component)mTransform.Find("my/myrank_txt")).GetComponent<UILabel>();
+        rankicon_sp = mTransform.Find("my/rankicon_sp").GetComponent<UISprite>();
+        myscore_txt = mTransform.Find("my/myscore_txt").GetComponent<UILabel>();
+        myrank_txt = mTransform.Find("my/myrank_txt").GetComponent<UILabel>();
         // Icon1 to Icon3 are bound as plain UIWidget. Each count label is that icon's child, so
         // moving the icon moves its count with it.
-        Icon1_inicon = ((UnityEngine.Component)mTransform.Find("my/Icon1_inicon")).GetComponent<UIWidget>();
-        iconnum1_txt = ((UnityEngine.Component)mTransform.Find("my/Icon1_inicon/iconnum1_txt")).GetComponent<UILabel>();
-        Icon2_inicon = ((UnityEngine.Component)mTransform.Find("my/Icon2_inicon")).GetComponent<UIWidget>();
-        iconnum2_txt = ((UnityEngine.Component)mTransform.Find("my/Icon2_inicon/iconnum2_txt")).GetComponent<UILabel>();
-        Icon3_inicon = ((UnityEngine.Component)mTransform.Find("my/Icon3_inicon")).GetComponent<UIWidget>();
-        iconnum3_txt = ((UnityEngine.Component)mTransform.Find("my/Icon3_inicon/iconnum3_txt")).GetComponent<UILabel>();
-        challcetCount_txt = ((UnityEngine.Component)mTransform.Find("my/challcetCount_txt")).GetComponent<UILabel>();
-        time_txt = ((UnityEngine.Component)mTransform.Find("my/time_txt")).GetComponent<UILabel>();
+        Icon1_inicon = mTransform.Find("my/Icon1_inicon").GetComponent<UIWidget>();
+        iconnum1_txt = mTransform.Find("my/Icon1_inicon/iconnum1_txt").GetComponent<UILabel>();
+        Icon2_inicon = mTransform.Find("my/Icon2_inicon").GetComponent<UIWidget>();
+        iconnum2_txt = mTransform.Find("my/Icon2_inicon/iconnum2_txt").GetComponent<UILabel>();
+        Icon3_inicon = mTransform.Find("my/Icon3_inicon").GetComponent<UIWidget>();
+        iconnum3_txt = mTransform.Find("my/Icon3_inicon/iconnum3_txt").GetComponent<UILabel>();
+        challcetCount_txt = mTransform.Find("my/challcetCount_txt").GetComponent<UILabel>();
+        time_txt = mTransform.Find("my/time_txt").GetComponent<UILabel>();
         // Each featured card repeats the same field set with its index in the names. Within each
         // card the declaration order varies, so match the fields by name, not by position.
-        item2_go = ((UnityEngine.Component)mTransform.Find("item2_go")).gameObject;
-        icon2_sp = ((UnityEngine.Component)mTransform.Find("item2_go/icon2_sp")).GetComponent<UISprite>();
-        rank2_txt = ((UnityEngine.Component)mTransform.Find("item2_go/rank2_txt")).GetComponent<UILabel>();
-        mModel2_go = ((UnityEngine.Component)mTransform.Find("item2_go/mModel2_go")).gameObject;
-        EffectGuang2_go = ((UnityEngine.Component)mTransform.Find("item2_go/mModel2_go/EffectGuang2_go")).gameObject;
-        score2_txt = ((UnityEngine.Component)mTransform.Find("item2_go/score/score2_txt")).GetComponent<UILabel>();
-        name2_txt = ((UnityEngine.Component)mTransform.Find("item2_go/name2_txt")).GetComponent<UILabel>();
-        power2_txt = ((UnityEngine.Component)mTransform.Find("item2_go/power/power2_txt")).GetComponent<UILabel>();
-        serverName2_txt = ((UnityEngine.Component)mTransform.Find("item2_go/serverName2_txt")).GetComponent<UILabel>();
+        item2_go = mTransform.Find("item2_go").gameObject;
+        icon2_sp = mTransform.Find("item2_go/icon2_sp").GetComponent<UISprite>();
+        rank2_txt = mTransform.Find("item2_go/rank2_txt").GetComponent<UILabel>();
+        mModel2_go = mTransform.Find("item2_go/mModel2_go").gameObject;
+        EffectGuang2_go = mTransform.Find("item2_go/mModel2_go/EffectGuang2_go").gameObject;
+        score2_txt = mTransform.Find("item2_go/score/score2_txt").GetComponent<UILabel>();
+        name2_txt = mTransform.Find("item2_go/name2_txt").GetComponent<UILabel>();
+        power2_txt = mTransform.Find("item2_go/power/power2_txt").GetComponent<UILabel>();
+        serverName2_txt = mTransform.Find("item2_go/serverName2_txt").GetComponent<UILabel>();
         // The card effects sit under each card's ui_effect child, separate from the glow under the
         // model.
-        ui_kuafujingjichang2_go = ((UnityEngine.Component)mTransform.Find("item2_go/ui_effect/ui_kuafujingjichang2_go")).gameObject;
-        succeed2_sp = ((UnityEngine.Component)mTransform.Find("item2_go/succeed2_sp")).GetComponent<UISprite>();
-        item3_go = ((UnityEngine.Component)mTransform.Find("item3_go")).gameObject;
-        icon3_sp = ((UnityEngine.Component)mTransform.Find("item3_go/icon3_sp")).GetComponent<UISprite>();
-        rank3_txt = ((UnityEngine.Component)mTransform.Find("item3_go/rank3_txt")).GetComponent<UILabel>();
-        mModel3_go = ((UnityEngine.Component)mTransform.Find("item3_go/mModel3_go")).gameObject;
-        EffectGuang3_go = ((UnityEngine.Component)mTransform.Find("item3_go/mModel3_go/EffectGuang3_go")).gameObject;
-        serverName3_txt = ((UnityEngine.Component)mTransform.Find("item3_go/serverName3_txt")).GetComponent<UILabel>();
-        power3_txt = ((UnityEngine.Component)mTransform.Find("item3_go/power/power3_txt")).GetComponent<UILabel>();
-        name3_txt = ((UnityEngine.Component)mTransform.Find("item3_go/name3_txt")).GetComponent<UILabel>();
-        score3_txt = ((UnityEngine.Component)mTransform.Find("item3_go/score/score3_txt")).GetComponent<UILabel>();
-        ui_kuafujingjichang3_go = ((UnityEngine.Component)mTransform.Find("item3_go/ui_effect/ui_kuafujingjichang3_go")).gameObject;
-        succeed3_sp = ((UnityEngine.Component)mTransform.Find("item3_go/succeed3_sp")).GetComponent<UISprite>();
-        item1_go = ((UnityEngine.Component)mTransform.Find("item1_go")).gameObject;
-        icon1_sp = ((UnityEngine.Component)mTransform.Find("item1_go/icon1_sp")).GetComponent<UISprite>();
-        rank1_txt = ((UnityEngine.Component)mTransform.Find("item1_go/rank1_txt")).GetComponent<UILabel>();
-        mModel1_go = ((UnityEngine.Component)mTransform.Find("item1_go/mModel1_go")).gameObject;
-        EffectGuang1_go = ((UnityEngine.Component)mTransform.Find("item1_go/mModel1_go/EffectGuang1_go")).gameObject;
-        score1_txt = ((UnityEngine.Component)mTransform.Find("item1_go/score/score1_txt")).GetComponent<UILabel>();
-        name1_txt = ((UnityEngine.Component)mTransform.Find("item1_go/name1_txt")).GetComponent<UILabel>();
-        power1_txt = ((UnityEngine.Component)mTransform.Find("item1_go/power/power1_txt")).GetComponent<UILabel>();
-        serverName1_txt = ((UnityEngine.Component)mTransform.Find("item1_go/serverName1_txt")).GetComponent<UILabel>();
-        ui_kuafujingjichang1_go = ((UnityEngine.Component)mTransform.Find("item1_go/ui_effect/ui_kuafujingjichang1_go")).gameObject;
-        succeed1_sp = ((UnityEngine.Component)mTransform.Find("item1_go/succeed1_sp")).GetComponent<UISprite>();
+        ui_kuafujingjichang2_go = mTransform.Find("item2_go/ui_effect/ui_kuafujingjichang2_go").gameObject;
+        succeed2_sp = mTransform.Find("item2_go/succeed2_sp").GetComponent<UISprite>();
+        item3_go = mTransform.Find("item3_go").gameObject;
+        icon3_sp = mTransform.Find("item3_go/icon3_sp").GetComponent<UISprite>();
+        rank3_txt = mTransform.Find("item3_go/rank3_txt").GetComponent<UILabel>();
+        mModel3_go = mTransform.Find("item3_go/mModel3_go").gameObject;
+        EffectGuang3_go = mTransform.Find("item3_go/mModel3_go/EffectGuang3_go").gameObject;
+        serverName3_txt = mTransform.Find("item3_go/serverName3_txt").GetComponent<UILabel>();
+        power3_txt = mTransform.Find("item3_go/power/power3_txt").GetComponent<UILabel>();
+        name3_txt = mTransform.Find("item3_go/name3_txt").GetComponent<UILabel>();
+        score3_txt = mTransform.Find("item3_go/score/score3_txt").GetComponent<UILabel>();
+        ui_kuafujingjichang3_go = mTransform.Find("item3_go/ui_effect/ui_kuafujingjichang3_go").gameObject;
+        succeed3_sp = mTransform.Find("item3_go/succeed3_sp").GetComponent<UISprite>();
+        item1_go = mTransform.Find("item1_go").gameObject;
+        icon1_sp = mTransform.Find("item1_go/icon1_sp").GetComponent<UISprite>();
+        rank1_txt = mTransform.Find("item1_go/rank1_txt").GetComponent<UILabel>();
+        mModel1_go = mTransform.Find("item1_go/mModel1_go").gameObject;
+        EffectGuang1_go = mTransform.Find("item1_go/mModel1_go/EffectGuang1_go").gameObject;
+        score1_txt = mTransform.Find("item1_go/score/score1_txt").GetComponent<UILabel>();
+        name1_txt = mTransform.Find("item1_go/name1_txt").GetComponent<UILabel>();
+        power1_txt = mTransform.Find("item1_go/power/power1_txt").GetComponent<UILabel>();
+        serverName1_txt = mTransform.Find("item1_go/serverName1_txt").GetComponent<UILabel>();
+        ui_kuafujingjichang1_go = mTransform.Find("item1_go/ui_effect/ui_kuafujingjichang1_go").gameObject;
+        succeed1_sp = mTransform.Find("item1_go/succeed1_sp").GetComponent<UISprite>();
         // The change and quick sweep labels are children of their buttons and move or hide with
         // them.
-        ChangeBtn_sp = ((UnityEngine.Component)mTransform.Find("ChangeBtn_sp")).GetComponent<UISprite>();
-        change_txt = ((UnityEngine.Component)mTransform.Find("ChangeBtn_sp/change_txt")).GetComponent<UILabel>();
-        shopBtn_sp = ((UnityEngine.Component)mTransform.Find("shopBtn_sp")).GetComponent<UISprite>();
-        EmbattleBtn_sp = ((UnityEngine.Component)mTransform.Find("EmbattleBtn_sp")).GetComponent<UISprite>();
-        PromotionInfoBtn_sp = ((UnityEngine.Component)mTransform.Find("PromotionInfoBtn_sp")).GetComponent<UISprite>();
-        TopBtn_sp = ((UnityEngine.Component)mTransform.Find("TopBtn_sp")).GetComponent<UISprite>();
-        BattleInfo_sp = ((UnityEngine.Component)mTransform.Find("BattleInfo_sp")).GetComponent<UISprite>();
-        ScoreInfo_sp = ((UnityEngine.Component)mTransform.Find("ScoreInfo_sp")).GetComponent<UISprite>();
-        QuickSweepBtn_sp = ((UnityEngine.Component)mTransform.Find("QuickSweepBtn_sp")).GetComponent<UISprite>();
-        QuickSweep_txt = ((UnityEngine.Component)mTransform.Find("QuickSweepBtn_sp/QuickSweep_txt")).GetComponent<UILabel>();
+        ChangeBtn_sp = mTransform.Find("ChangeBtn_sp").GetComponent<UISprite>();
+        change_txt = mTransform.Find("ChangeBtn_sp/change_txt").GetComponent<UILabel>();
+        shopBtn_sp = mTransform.Find("shopBtn_sp").GetComponent<UISprite>();
+        EmbattleBtn_sp = mTransform.Find("EmbattleBtn_sp").GetComponent<UISprite>();
+        PromotionInfoBtn_sp = mTransform.Find("PromotionInfoBtn_sp").GetComponent<UISprite>();
+        TopBtn_sp = mTransform.Find("TopBtn_sp").GetComponent<UISprite>();
+        BattleInfo_sp = mTransform.Find("BattleInfo_sp").GetComponent<UISprite>();
+        ScoreInfo_sp = mTransform.Find("ScoreInfo_sp").GetComponent<UISprite>();
+        QuickSweepBtn_sp = mTransform.Find("QuickSweepBtn_sp").GetComponent<UISprite>();
+        QuickSweep_txt = mTransform.Find("QuickSweepBtn_sp/QuickSweep_txt").GetComponent<UILabel>();
         // addTimes_go is bound only as a GameObject; no component is looked up on it.
-        addTimes_go = ((UnityEngine.Component)mTransform.Find("addTimes_go")).gameObject;
+        addTimes_go = mTransform.Find("addTimes_go").gameObject;
     }
 
     /// <summary>

@@ -94,37 +94,37 @@ public class GoldBodyBuyUIPanel : UI.PanelBase
         // Paths are relative to mTransform and must match the prefab exactly. If a node is
         // missing, Find returns null and the chained call throws, which aborts the rest of the
         // binding.
-        this.Panel_GoldBody_pn = mTransform.Find("Panel_GoldBody_pn").GetComponent<UIPanel>() as UIPanel;
+        this.Panel_GoldBody_pn = mTransform.Find("Panel_GoldBody_pn").GetComponent<UIPanel>();
         this.liQuan_go = mTransform.Find("Panel_GoldBody_pn/Obj_BG_ditu/liQuan_go").gameObject;
-        this.liQuanLabel_txt = mTransform.Find("Panel_GoldBody_pn/Obj_BG_ditu/liQuan_go/liQuanLabel_txt").GetComponent<UILabel>() as UILabel;
+        this.liQuanLabel_txt = mTransform.Find("Panel_GoldBody_pn/Obj_BG_ditu/liQuan_go/liQuanLabel_txt").GetComponent<UILabel>();
         this.addliQuan_go = mTransform.Find("Panel_GoldBody_pn/Obj_BG_ditu/liQuan_go/addliQuan_go").gameObject;
-        this.PanelZuoCeInfo_pn = mTransform.Find("Panel_GoldBody_pn/ZuoCeInfo/PanelZuoCeInfo_pn").GetComponent<UIPanel>() as UIPanel;
-        this.YeQian_grd = mTransform.Find("Panel_GoldBody_pn/ZuoCeInfo/PanelZuoCeInfo_pn/YeQian_grd").GetComponent<UIGrid>() as UIGrid;
-        this.PanelYouCeInfo_pn = mTransform.Find("Panel_GoldBody_pn/YouCeInfo/PanelYouCeInfo_pn").GetComponent<UIPanel>() as UIPanel;
-        this.Buy_grd = mTransform.Find("Panel_GoldBody_pn/YouCeInfo/PanelYouCeInfo_pn/Buy_grd").GetComponent<UIGrid>() as UIGrid;
+        this.PanelZuoCeInfo_pn = mTransform.Find("Panel_GoldBody_pn/ZuoCeInfo/PanelZuoCeInfo_pn").GetComponent<UIPanel>();
+        this.YeQian_grd = mTransform.Find("Panel_GoldBody_pn/ZuoCeInfo/PanelZuoCeInfo_pn/YeQian_grd").GetComponent<UIGrid>();
+        this.PanelYouCeInfo_pn = mTransform.Find("Panel_GoldBody_pn/YouCeInfo/PanelYouCeInfo_pn").GetComponent<UIPanel>();
+        this.Buy_grd = mTransform.Find("Panel_GoldBody_pn/YouCeInfo/PanelYouCeInfo_pn/Buy_grd").GetComponent<UIGrid>();
         // This node sits directly under Panel_GoldBody_pn, outside YeQian_grd, so repositioning
         // that grid does not arrange it.
         this.YeQianPre_go = mTransform.Find("Panel_GoldBody_pn/YeQianPre_go").gameObject;
-        this.YeQianBg_sp = mTransform.Find("Panel_GoldBody_pn/YeQianPre_go/YeQianBg_sp").GetComponent<UISprite>() as UISprite;
-        this.YeQianName_txt = mTransform.Find("Panel_GoldBody_pn/YeQianPre_go/YeQianName_txt").GetComponent<UILabel>() as UILabel;
+        this.YeQianBg_sp = mTransform.Find("Panel_GoldBody_pn/YeQianPre_go/YeQianBg_sp").GetComponent<UISprite>();
+        this.YeQianName_txt = mTransform.Find("Panel_GoldBody_pn/YeQianPre_go/YeQianName_txt").GetComponent<UILabel>();
         this.NotifyPoint_go = mTransform.Find("Panel_GoldBody_pn/YeQianPre_go/NotifyPoint_go").gameObject;
         // This node also sits outside Buy_grd, so that grid's layout does not include it.
         this.BuyPre_go = mTransform.Find("Panel_GoldBody_pn/BuyPre_go").gameObject;
-        this.buyBg_sp = mTransform.Find("Panel_GoldBody_pn/BuyPre_go/buyBg_sp").GetComponent<UISprite>() as UISprite;
-        this.heroIcon_sp = mTransform.Find("Panel_GoldBody_pn/BuyPre_go/heroIcon_sp").GetComponent<UISprite>() as UISprite;
+        this.buyBg_sp = mTransform.Find("Panel_GoldBody_pn/BuyPre_go/buyBg_sp").GetComponent<UISprite>();
+        this.heroIcon_sp = mTransform.Find("Panel_GoldBody_pn/BuyPre_go/heroIcon_sp").GetComponent<UISprite>();
         this.heroGaiTou_go = mTransform.Find("Panel_GoldBody_pn/BuyPre_go/heroGaiTou_go").gameObject;
-        this.PanelInfo_pn = mTransform.Find("Panel_GoldBody_pn/BuyPre_go/infoBg/PanelInfo_pn").GetComponent<UIPanel>() as UIPanel;
-        this.att_txt = mTransform.Find("Panel_GoldBody_pn/BuyPre_go/infoBg/PanelInfo_pn/att_txt").GetComponent<UILabel>() as UILabel;
-        this.def_txt = mTransform.Find("Panel_GoldBody_pn/BuyPre_go/infoBg/PanelInfo_pn/def_txt").GetComponent<UILabel>() as UILabel;
-        this.hp_txt = mTransform.Find("Panel_GoldBody_pn/BuyPre_go/infoBg/PanelInfo_pn/hp_txt").GetComponent<UILabel>() as UILabel;
-        this.msgdef_txt = mTransform.Find("Panel_GoldBody_pn/BuyPre_go/infoBg/PanelInfo_pn/msgdef_txt").GetComponent<UILabel>() as UILabel;
+        this.PanelInfo_pn = mTransform.Find("Panel_GoldBody_pn/BuyPre_go/infoBg/PanelInfo_pn").GetComponent<UIPanel>();
+        this.att_txt = mTransform.Find("Panel_GoldBody_pn/BuyPre_go/infoBg/PanelInfo_pn/att_txt").GetComponent<UILabel>();
+        this.def_txt = mTransform.Find("Panel_GoldBody_pn/BuyPre_go/infoBg/PanelInfo_pn/def_txt").GetComponent<UILabel>();
+        this.hp_txt = mTransform.Find("Panel_GoldBody_pn/BuyPre_go/infoBg/PanelInfo_pn/hp_txt").GetComponent<UILabel>();
+        this.msgdef_txt = mTransform.Find("Panel_GoldBody_pn/BuyPre_go/infoBg/PanelInfo_pn/msgdef_txt").GetComponent<UILabel>();
         this.moneyIcon_go = mTransform.Find("Panel_GoldBody_pn/BuyPre_go/moneyIcon_go").gameObject;
         // The label is reached through moneyIcon_go's path, so renaming or moving that node breaks
         // this lookup too.
-        this.noneyNum_txt = mTransform.Find("Panel_GoldBody_pn/BuyPre_go/moneyIcon_go/noneyNum_txt").GetComponent<UILabel>() as UILabel;
+        this.noneyNum_txt = mTransform.Find("Panel_GoldBody_pn/BuyPre_go/moneyIcon_go/noneyNum_txt").GetComponent<UILabel>();
         this.useing_go = mTransform.Find("Panel_GoldBody_pn/BuyPre_go/useing_go").gameObject;
         this.BuyBtn_go = mTransform.Find("Panel_GoldBody_pn/BuyPre_go/BuyBtn_go").gameObject;
-        this.buyBtn_txt = mTransform.Find("Panel_GoldBody_pn/BuyPre_go/BuyBtn_go/buyBtn_txt").GetComponent<UILabel>() as UILabel;
+        this.buyBtn_txt = mTransform.Find("Panel_GoldBody_pn/BuyPre_go/BuyBtn_go/buyBtn_txt").GetComponent<UILabel>();
     }
     
     /// <summary>

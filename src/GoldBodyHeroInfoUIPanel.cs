@@ -178,77 +178,77 @@ public class GoldBodyHeroInfoUIPanel : UI.PanelBase
         base.OnAwake(viewGO);
         // Find returns null for a missing node and the chained GetComponent then throws. One stale
         // path stops the binding of every field after it.
-        this.Panel_GoldBody_pn = mTransform.Find("Panel_GoldBody_pn").GetComponent<UIPanel>() as UIPanel;
-        this.heroName_txt = mTransform.Find("Panel_GoldBody_pn/Tile/heroName_txt").GetComponent<UILabel>() as UILabel;
-        this.des_txt = mTransform.Find("Panel_GoldBody_pn/Tile/des_txt").GetComponent<UILabel>() as UILabel;
+        this.Panel_GoldBody_pn = mTransform.Find("Panel_GoldBody_pn").GetComponent<UIPanel>();
+        this.heroName_txt = mTransform.Find("Panel_GoldBody_pn/Tile/heroName_txt").GetComponent<UILabel>();
+        this.des_txt = mTransform.Find("Panel_GoldBody_pn/Tile/des_txt").GetComponent<UILabel>();
         this.icon_go = mTransform.Find("Panel_GoldBody_pn/Obj_BG_ditu/infoBGOne/icon_go").gameObject;
-        this.lv_sp = mTransform.Find("Panel_GoldBody_pn/Obj_BG_ditu/infoBGOne/lv_sp").GetComponent<UISprite>() as UISprite;
+        this.lv_sp = mTransform.Find("Panel_GoldBody_pn/Obj_BG_ditu/infoBGOne/lv_sp").GetComponent<UISprite>();
         this.CloseBtn_go = mTransform.Find("Panel_GoldBody_pn/CloseBtn_go").gameObject;
         this.ChangeHeroBtn_go = mTransform.Find("Panel_GoldBody_pn/ChangeHeroBtn_go").gameObject;
-        this.Label_txt = mTransform.Find("Panel_GoldBody_pn/ChangeHeroBtn_go/Label_txt").GetComponent<UILabel>() as UILabel;
-        this.PanelInfoOne_pn = mTransform.Find("Panel_GoldBody_pn/PanelInfoOne_pn").GetComponent<UIPanel>() as UIPanel;
+        this.Label_txt = mTransform.Find("Panel_GoldBody_pn/ChangeHeroBtn_go/Label_txt").GetComponent<UILabel>();
+        this.PanelInfoOne_pn = mTransform.Find("Panel_GoldBody_pn/PanelInfoOne_pn").GetComponent<UIPanel>();
         // Each stat has a value label and a paired Pre label under PanelInfoOne_pn. Both halves of
         // a pair must exist, or the binding stops at the missing one.
-        this.att_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoOne_pn/att_txt").GetComponent<UILabel>() as UILabel;
-        this.attPre_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoOne_pn/attPre_txt").GetComponent<UILabel>() as UILabel;
-        this.def_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoOne_pn/def_txt").GetComponent<UILabel>() as UILabel;
-        this.defPre_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoOne_pn/defPre_txt").GetComponent<UILabel>() as UILabel;
-        this.hp_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoOne_pn/hp_txt").GetComponent<UILabel>() as UILabel;
-        this.hpPre_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoOne_pn/hpPre_txt").GetComponent<UILabel>() as UILabel;
-        this.PanelInfoTwo_pn = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn").GetComponent<UIPanel>() as UIPanel;
+        this.att_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoOne_pn/att_txt").GetComponent<UILabel>();
+        this.attPre_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoOne_pn/attPre_txt").GetComponent<UILabel>();
+        this.def_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoOne_pn/def_txt").GetComponent<UILabel>();
+        this.defPre_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoOne_pn/defPre_txt").GetComponent<UILabel>();
+        this.hp_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoOne_pn/hp_txt").GetComponent<UILabel>();
+        this.hpPre_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoOne_pn/hpPre_txt").GetComponent<UILabel>();
+        this.PanelInfoTwo_pn = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn").GetComponent<UIPanel>();
         // YeQian_grd holds six description blocks as direct children. Because UIGrid arranges its
         // direct children, the blocks are laid out as units.
-        this.YeQian_grd = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd").GetComponent<UIGrid>() as UIGrid;
+        this.YeQian_grd = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd").GetComponent<UIGrid>();
         // Each block is a Des label with five child labels: Content, StartTouMing, StartFuGai,
         // EndTouMing and EndFuGai. The children are looked up beneath the Des label, so they move
         // with it when the grid repositions.
-        this.JiangXingDes_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JiangXingDes_txt").GetComponent<UILabel>() as UILabel;
-        this.JiangXingContent_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JiangXingDes_txt/JiangXingContent_txt").GetComponent<UILabel>() as UILabel;
-        this.JiangXingStartTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JiangXingDes_txt/JiangXingStartTouMing_txt").GetComponent<UILabel>() as UILabel;
-        this.JiangXingStartFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JiangXingDes_txt/JiangXingStartFuGai_txt").GetComponent<UILabel>() as UILabel;
-        this.JiangXingEndTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JiangXingDes_txt/JiangXingEndTouMing_txt").GetComponent<UILabel>() as UILabel;
-        this.JiangXingEndFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JiangXingDes_txt/JiangXingEndFuGai_txt").GetComponent<UILabel>() as UILabel;
+        this.JiangXingDes_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JiangXingDes_txt").GetComponent<UILabel>();
+        this.JiangXingContent_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JiangXingDes_txt/JiangXingContent_txt").GetComponent<UILabel>();
+        this.JiangXingStartTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JiangXingDes_txt/JiangXingStartTouMing_txt").GetComponent<UILabel>();
+        this.JiangXingStartFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JiangXingDes_txt/JiangXingStartFuGai_txt").GetComponent<UILabel>();
+        this.JiangXingEndTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JiangXingDes_txt/JiangXingEndTouMing_txt").GetComponent<UILabel>();
+        this.JiangXingEndFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JiangXingDes_txt/JiangXingEndFuGai_txt").GetComponent<UILabel>();
         // This block's parent is WuJiangPinZhiDes_txt, while its child labels are named with the
         // shorter WuJiang prefix. The path must keep both spellings exactly as they appear.
-        this.WuJiangPinZhiDes_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuJiangPinZhiDes_txt").GetComponent<UILabel>() as UILabel;
-        this.WuJiangContent_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuJiangPinZhiDes_txt/WuJiangContent_txt").GetComponent<UILabel>() as UILabel;
-        this.WuJiangStartTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuJiangPinZhiDes_txt/WuJiangStartTouMing_txt").GetComponent<UILabel>() as UILabel;
-        this.WuJiangStartFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuJiangPinZhiDes_txt/WuJiangStartFuGai_txt").GetComponent<UILabel>() as UILabel;
-        this.WuJiangEndTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuJiangPinZhiDes_txt/WuJiangEndTouMing_txt").GetComponent<UILabel>() as UILabel;
-        this.WuJiangEndFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuJiangPinZhiDes_txt/WuJiangEndFuGai_txt").GetComponent<UILabel>() as UILabel;
+        this.WuJiangPinZhiDes_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuJiangPinZhiDes_txt").GetComponent<UILabel>();
+        this.WuJiangContent_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuJiangPinZhiDes_txt/WuJiangContent_txt").GetComponent<UILabel>();
+        this.WuJiangStartTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuJiangPinZhiDes_txt/WuJiangStartTouMing_txt").GetComponent<UILabel>();
+        this.WuJiangStartFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuJiangPinZhiDes_txt/WuJiangStartFuGai_txt").GetComponent<UILabel>();
+        this.WuJiangEndTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuJiangPinZhiDes_txt/WuJiangEndTouMing_txt").GetComponent<UILabel>();
+        this.WuJiangEndFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuJiangPinZhiDes_txt/WuJiangEndFuGai_txt").GetComponent<UILabel>();
         // The parent here is ShenBingJueXingDes_txt, but the children use the ShenBing prefix. Any
         // path change must keep both names as written.
-        this.ShenBingJueXingDes_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/ShenBingJueXingDes_txt").GetComponent<UILabel>() as UILabel;
-        this.ShenBingContent_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/ShenBingJueXingDes_txt/ShenBingContent_txt").GetComponent<UILabel>() as UILabel;
-        this.ShenBingStartTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/ShenBingJueXingDes_txt/ShenBingStartTouMing_txt").GetComponent<UILabel>() as UILabel;
-        this.ShenBingStartFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/ShenBingJueXingDes_txt/ShenBingStartFuGai_txt").GetComponent<UILabel>() as UILabel;
-        this.ShenBingEndTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/ShenBingJueXingDes_txt/ShenBingEndTouMing_txt").GetComponent<UILabel>() as UILabel;
-        this.ShenBingEndFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/ShenBingJueXingDes_txt/ShenBingEndFuGai_txt").GetComponent<UILabel>() as UILabel;
+        this.ShenBingJueXingDes_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/ShenBingJueXingDes_txt").GetComponent<UILabel>();
+        this.ShenBingContent_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/ShenBingJueXingDes_txt/ShenBingContent_txt").GetComponent<UILabel>();
+        this.ShenBingStartTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/ShenBingJueXingDes_txt/ShenBingStartTouMing_txt").GetComponent<UILabel>();
+        this.ShenBingStartFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/ShenBingJueXingDes_txt/ShenBingStartFuGai_txt").GetComponent<UILabel>();
+        this.ShenBingEndTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/ShenBingJueXingDes_txt/ShenBingEndTouMing_txt").GetComponent<UILabel>();
+        this.ShenBingEndFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/ShenBingJueXingDes_txt/ShenBingEndFuGai_txt").GetComponent<UILabel>();
         // The parent here is WuHunLvDes_txt, but the children use the WuHun prefix. Any path
         // change must keep both names as written.
-        this.WuHunLvDes_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuHunLvDes_txt").GetComponent<UILabel>() as UILabel;
-        this.WuHunContent_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuHunLvDes_txt/WuHunContent_txt").GetComponent<UILabel>() as UILabel;
-        this.WuHunStartTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuHunLvDes_txt/WuHunStartTouMing_txt").GetComponent<UILabel>() as UILabel;
-        this.WuHunStartFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuHunLvDes_txt/WuHunStartFuGai_txt").GetComponent<UILabel>() as UILabel;
-        this.WuHunEndTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuHunLvDes_txt/WuHunEndTouMing_txt").GetComponent<UILabel>() as UILabel;
-        this.WuHunEndFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuHunLvDes_txt/WuHunEndFuGai_txt").GetComponent<UILabel>() as UILabel;
+        this.WuHunLvDes_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuHunLvDes_txt").GetComponent<UILabel>();
+        this.WuHunContent_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuHunLvDes_txt/WuHunContent_txt").GetComponent<UILabel>();
+        this.WuHunStartTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuHunLvDes_txt/WuHunStartTouMing_txt").GetComponent<UILabel>();
+        this.WuHunStartFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuHunLvDes_txt/WuHunStartFuGai_txt").GetComponent<UILabel>();
+        this.WuHunEndTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuHunLvDes_txt/WuHunEndTouMing_txt").GetComponent<UILabel>();
+        this.WuHunEndFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/WuHunLvDes_txt/WuHunEndFuGai_txt").GetComponent<UILabel>();
         // This block and the JinShen block below use the same name for the parent stem and the
         // child prefix.
-        this.YuanFenDes_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/YuanFenDes_txt").GetComponent<UILabel>() as UILabel;
-        this.YuanFenContent_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/YuanFenDes_txt/YuanFenContent_txt").GetComponent<UILabel>() as UILabel;
-        this.YuanFenStartTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/YuanFenDes_txt/YuanFenStartTouMing_txt").GetComponent<UILabel>() as UILabel;
-        this.YuanFenStartFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/YuanFenDes_txt/YuanFenStartFuGai_txt").GetComponent<UILabel>() as UILabel;
-        this.YuanFenEndTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/YuanFenDes_txt/YuanFenEndTouMing_txt").GetComponent<UILabel>() as UILabel;
-        this.YuanFenEndFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/YuanFenDes_txt/YuanFenEndFuGai_txt").GetComponent<UILabel>() as UILabel;
-        this.JinShenDes_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JinShenDes_txt").GetComponent<UILabel>() as UILabel;
-        this.JinShenContent_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JinShenDes_txt/JinShenContent_txt").GetComponent<UILabel>() as UILabel;
-        this.JinShenStartTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JinShenDes_txt/JinShenStartTouMing_txt").GetComponent<UILabel>() as UILabel;
-        this.JinShenStartFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JinShenDes_txt/JinShenStartFuGai_txt").GetComponent<UILabel>() as UILabel;
-        this.JinShenEndTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JinShenDes_txt/JinShenEndTouMing_txt").GetComponent<UILabel>() as UILabel;
-        this.JinShenEndFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JinShenDes_txt/JinShenEndFuGai_txt").GetComponent<UILabel>() as UILabel;
+        this.YuanFenDes_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/YuanFenDes_txt").GetComponent<UILabel>();
+        this.YuanFenContent_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/YuanFenDes_txt/YuanFenContent_txt").GetComponent<UILabel>();
+        this.YuanFenStartTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/YuanFenDes_txt/YuanFenStartTouMing_txt").GetComponent<UILabel>();
+        this.YuanFenStartFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/YuanFenDes_txt/YuanFenStartFuGai_txt").GetComponent<UILabel>();
+        this.YuanFenEndTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/YuanFenDes_txt/YuanFenEndTouMing_txt").GetComponent<UILabel>();
+        this.YuanFenEndFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/YuanFenDes_txt/YuanFenEndFuGai_txt").GetComponent<UILabel>();
+        this.JinShenDes_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JinShenDes_txt").GetComponent<UILabel>();
+        this.JinShenContent_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JinShenDes_txt/JinShenContent_txt").GetComponent<UILabel>();
+        this.JinShenStartTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JinShenDes_txt/JinShenStartTouMing_txt").GetComponent<UILabel>();
+        this.JinShenStartFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JinShenDes_txt/JinShenStartFuGai_txt").GetComponent<UILabel>();
+        this.JinShenEndTouMing_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JinShenDes_txt/JinShenEndTouMing_txt").GetComponent<UILabel>();
+        this.JinShenEndFuGai_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/YeQian_grd/JinShenDes_txt/JinShenEndFuGai_txt").GetComponent<UILabel>();
         // contentDes_txt is a direct child of PanelInfoTwo_pn, not of YeQian_grd, so the grid's
         // layout does not move it.
-        this.contentDes_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/contentDes_txt").GetComponent<UILabel>() as UILabel;
+        this.contentDes_txt = mTransform.Find("Panel_GoldBody_pn/PanelInfoTwo_pn/contentDes_txt").GetComponent<UILabel>();
     }
     
     /// <summary>

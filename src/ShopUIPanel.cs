@@ -93,54 +93,54 @@ using UI;
             base.OnAwake(viewGO);
             // The casts only restate the GetComponent type; a node missing the component yields
             // null rather than a cast failure.
-            BG_pn = (UIPanel)mTransform.Find("BG_pn").GetComponent<UIPanel>();
-            Exploit_go = (GameObject)mTransform.Find("BG_pn/Exploit_go").gameObject;
-            Select_pn = (UIPanel)mTransform.Find("BG_pn/Exploit_go/Select_pn").GetComponent<UIPanel>();
-            item3_sp = (UISprite)mTransform.Find("BG_pn/Exploit_go/Select_pn/item3_sp").GetComponent<UISprite>();
-            item4_sp = (UISprite)mTransform.Find("BG_pn/Exploit_go/Select_pn/item4_sp").GetComponent<UISprite>();
-            item5_sp = (UISprite)mTransform.Find("BG_pn/Exploit_go/Select_pn/item5_sp").GetComponent<UISprite>();
-            item6_sp = (UISprite)mTransform.Find("BG_pn/Exploit_go/Select_pn/item6_sp").GetComponent<UISprite>();
-            iconPit_go = (GameObject)mTransform.Find("BG_pn/Exploit_go/Select_pn/iconPit_go").gameObject;
+            BG_pn = mTransform.Find("BG_pn").GetComponent<UIPanel>();
+            Exploit_go = mTransform.Find("BG_pn/Exploit_go").gameObject;
+            Select_pn = mTransform.Find("BG_pn/Exploit_go/Select_pn").GetComponent<UIPanel>();
+            item3_sp = mTransform.Find("BG_pn/Exploit_go/Select_pn/item3_sp").GetComponent<UISprite>();
+            item4_sp = mTransform.Find("BG_pn/Exploit_go/Select_pn/item4_sp").GetComponent<UISprite>();
+            item5_sp = mTransform.Find("BG_pn/Exploit_go/Select_pn/item5_sp").GetComponent<UISprite>();
+            item6_sp = mTransform.Find("BG_pn/Exploit_go/Select_pn/item6_sp").GetComponent<UISprite>();
+            iconPit_go = mTransform.Find("BG_pn/Exploit_go/Select_pn/iconPit_go").gameObject;
             // The exploit, other and loyalty tabs share one layout: a root, an Obj_ container, a
             // clipping panel and a wrap grid, then a time label and currency sprites with their
             // count labels as children. Keep the three in step when editing the prefab.
-            Obj_exploit_go = (GameObject)mTransform.Find("BG_pn/Exploit_go/Obj_exploit_go").gameObject;
-            Panel_exploit_pn = (UIPanel)mTransform.Find("BG_pn/Exploit_go/Obj_exploit_go/Panel_exploit_pn").GetComponent<UIPanel>();
-            wrap_exploit_grd = (UIGrid)mTransform.Find("BG_pn/Exploit_go/Obj_exploit_go/Panel_exploit_pn/wrap_exploit_grd").GetComponent<UIGrid>();
-            Exploit_Time_txt = (UILabel)mTransform.Find("BG_pn/Exploit_go/Exploit_Time_txt").GetComponent<UILabel>();
-            moneyIcon1_sp = (UISprite)mTransform.Find("BG_pn/Exploit_go/moneyIcon1_sp").GetComponent<UISprite>();
+            Obj_exploit_go = mTransform.Find("BG_pn/Exploit_go/Obj_exploit_go").gameObject;
+            Panel_exploit_pn = mTransform.Find("BG_pn/Exploit_go/Obj_exploit_go/Panel_exploit_pn").GetComponent<UIPanel>();
+            wrap_exploit_grd = mTransform.Find("BG_pn/Exploit_go/Obj_exploit_go/Panel_exploit_pn/wrap_exploit_grd").GetComponent<UIGrid>();
+            Exploit_Time_txt = mTransform.Find("BG_pn/Exploit_go/Exploit_Time_txt").GetComponent<UILabel>();
+            moneyIcon1_sp = mTransform.Find("BG_pn/Exploit_go/moneyIcon1_sp").GetComponent<UISprite>();
             // Each currency label is a child of its icon sprite, so moving the icon node changes
             // this path too.
-            zuan1_txt = (UILabel)mTransform.Find("BG_pn/Exploit_go/moneyIcon1_sp/zuan1_txt").GetComponent<UILabel>();
-            moneyIcon2_sp = (UISprite)mTransform.Find("BG_pn/Exploit_go/moneyIcon2_sp").GetComponent<UISprite>();
-            zuan2_txt = (UILabel)mTransform.Find("BG_pn/Exploit_go/moneyIcon2_sp/zuan2_txt").GetComponent<UILabel>();
-            Other_go = (GameObject)mTransform.Find("BG_pn/Other_go").gameObject;
-            refresh_btn_go = (GameObject)mTransform.Find("BG_pn/Other_go/refresh_btn_go").gameObject;
-            Obj_other_go = (GameObject)mTransform.Find("BG_pn/Other_go/Obj_other_go").gameObject;
-            Panel_other_pn = (UIPanel)mTransform.Find("BG_pn/Other_go/Obj_other_go/Panel_other_pn").GetComponent<UIPanel>();
-            wrap_other_grd = (UIGrid)mTransform.Find("BG_pn/Other_go/Obj_other_go/Panel_other_pn/wrap_other_grd").GetComponent<UIGrid>();
-            Other_Time_txt = (UILabel)mTransform.Find("BG_pn/Other_go/Other_Time_txt").GetComponent<UILabel>();
-            Other_bg_pn = (UIPanel)mTransform.Find("BG_pn/Other_go/Other_bg_pn").GetComponent<UIPanel>();
-            moneyIcon_sp = (UISprite)mTransform.Find("BG_pn/Other_go/moneyIcon_sp").GetComponent<UISprite>();
-            zuan_txt = (UILabel)mTransform.Find("BG_pn/Other_go/moneyIcon_sp/zuan_txt").GetComponent<UILabel>();
-            Loyalty_go = (GameObject)mTransform.Find("BG_pn/Loyalty_go").gameObject;
-            Obj_Loyalty_go = (GameObject)mTransform.Find("BG_pn/Loyalty_go/Obj_Loyalty_go").gameObject;
-            Panel_Loyalty_pn = (UIPanel)mTransform.Find("BG_pn/Loyalty_go/Obj_Loyalty_go/Panel_Loyalty_pn").GetComponent<UIPanel>();
-            wrap_Loyalty_grd = (UIGrid)mTransform.Find("BG_pn/Loyalty_go/Obj_Loyalty_go/Panel_Loyalty_pn/wrap_Loyalty_grd").GetComponent<UIGrid>();
-            Loyalty_Time_txt = (UILabel)mTransform.Find("BG_pn/Loyalty_go/Loyalty_Time_txt").GetComponent<UILabel>();
-            LoyaltymoneyOne_sp = (UISprite)mTransform.Find("BG_pn/Loyalty_go/LoyaltymoneyOne_sp").GetComponent<UISprite>();
-            LoyaltyMoneyOneNum_txt = (UILabel)mTransform.Find("BG_pn/Loyalty_go/LoyaltymoneyOne_sp/LoyaltyMoneyOneNum_txt").GetComponent<UILabel>();
-            LoyaltymoneyTwo_sp = (UISprite)mTransform.Find("BG_pn/Loyalty_go/LoyaltymoneyTwo_sp").GetComponent<UISprite>();
-            LoyaltyMoneyTwoNum_txt = (UILabel)mTransform.Find("BG_pn/Loyalty_go/LoyaltymoneyTwo_sp/LoyaltyMoneyTwoNum_txt").GetComponent<UILabel>();
+            zuan1_txt = mTransform.Find("BG_pn/Exploit_go/moneyIcon1_sp/zuan1_txt").GetComponent<UILabel>();
+            moneyIcon2_sp = mTransform.Find("BG_pn/Exploit_go/moneyIcon2_sp").GetComponent<UISprite>();
+            zuan2_txt = mTransform.Find("BG_pn/Exploit_go/moneyIcon2_sp/zuan2_txt").GetComponent<UILabel>();
+            Other_go = mTransform.Find("BG_pn/Other_go").gameObject;
+            refresh_btn_go = mTransform.Find("BG_pn/Other_go/refresh_btn_go").gameObject;
+            Obj_other_go = mTransform.Find("BG_pn/Other_go/Obj_other_go").gameObject;
+            Panel_other_pn = mTransform.Find("BG_pn/Other_go/Obj_other_go/Panel_other_pn").GetComponent<UIPanel>();
+            wrap_other_grd = mTransform.Find("BG_pn/Other_go/Obj_other_go/Panel_other_pn/wrap_other_grd").GetComponent<UIGrid>();
+            Other_Time_txt = mTransform.Find("BG_pn/Other_go/Other_Time_txt").GetComponent<UILabel>();
+            Other_bg_pn = mTransform.Find("BG_pn/Other_go/Other_bg_pn").GetComponent<UIPanel>();
+            moneyIcon_sp = mTransform.Find("BG_pn/Other_go/moneyIcon_sp").GetComponent<UISprite>();
+            zuan_txt = mTransform.Find("BG_pn/Other_go/moneyIcon_sp/zuan_txt").GetComponent<UILabel>();
+            Loyalty_go = mTransform.Find("BG_pn/Loyalty_go").gameObject;
+            Obj_Loyalty_go = mTransform.Find("BG_pn/Loyalty_go/Obj_Loyalty_go").gameObject;
+            Panel_Loyalty_pn = mTransform.Find("BG_pn/Loyalty_go/Obj_Loyalty_go/Panel_Loyalty_pn").GetComponent<UIPanel>();
+            wrap_Loyalty_grd = mTransform.Find("BG_pn/Loyalty_go/Obj_Loyalty_go/Panel_Loyalty_pn/wrap_Loyalty_grd").GetComponent<UIGrid>();
+            Loyalty_Time_txt = mTransform.Find("BG_pn/Loyalty_go/Loyalty_Time_txt").GetComponent<UILabel>();
+            LoyaltymoneyOne_sp = mTransform.Find("BG_pn/Loyalty_go/LoyaltymoneyOne_sp").GetComponent<UISprite>();
+            LoyaltyMoneyOneNum_txt = mTransform.Find("BG_pn/Loyalty_go/LoyaltymoneyOne_sp/LoyaltyMoneyOneNum_txt").GetComponent<UILabel>();
+            LoyaltymoneyTwo_sp = mTransform.Find("BG_pn/Loyalty_go/LoyaltymoneyTwo_sp").GetComponent<UISprite>();
+            LoyaltyMoneyTwoNum_txt = mTransform.Find("BG_pn/Loyalty_go/LoyaltymoneyTwo_sp/LoyaltyMoneyTwoNum_txt").GetComponent<UILabel>();
             // Mystery_sp, ScrollView_pn and GridItem_grd sit under ScrollView, outside BG_pn, so
             // they are found even if the BG_pn subtree is restructured.
-            Mystery_sp = (UISprite)mTransform.Find("ScrollView/Mystery_sp").GetComponent<UISprite>();
-            mystery_txt = (UILabel)mTransform.Find("ScrollView/Mystery_sp/mystery_txt").GetComponent<UILabel>();
-            ScrollView_pn = (UIPanel)mTransform.Find("ScrollView/ScrollView_pn").GetComponent<UIPanel>();
-            GridItem_grd = (UIGrid)mTransform.Find("ScrollView/ScrollView_pn/GridItem_grd").GetComponent<UIGrid>();
+            Mystery_sp = mTransform.Find("ScrollView/Mystery_sp").GetComponent<UISprite>();
+            mystery_txt = mTransform.Find("ScrollView/Mystery_sp/mystery_txt").GetComponent<UILabel>();
+            ScrollView_pn = mTransform.Find("ScrollView/ScrollView_pn").GetComponent<UIPanel>();
+            GridItem_grd = mTransform.Find("ScrollView/ScrollView_pn/GridItem_grd").GetComponent<UIGrid>();
             // title_txt lives under bg, a different node from BG_pn; Transform.Find is
             // case-sensitive, so the two are not interchangeable.
-            title_txt = (UILabel)mTransform.Find("bg/title_txt").GetComponent<UILabel>();
+            title_txt = mTransform.Find("bg/title_txt").GetComponent<UILabel>();
         }
         /// <summary>
         /// Clears every binding after base teardown so nothing keeps references to widgets of a

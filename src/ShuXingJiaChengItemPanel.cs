@@ -15,8 +15,8 @@ using UI;
         public override void OnAwake(GameObject viewGO)
         {
             base.OnAwake(viewGO);
-            shuXingName_txt = (UILabel)mTransform.Find("shuXingName_txt").GetComponent<UILabel>();
-            shuXingZhi_txt = (UILabel)mTransform.Find("shuXingZhi_txt").GetComponent<UILabel>();
+            shuXingName_txt = mTransform.Find("shuXingName_txt").GetComponent<UILabel>();
+            shuXingZhi_txt = mTransform.Find("shuXingZhi_txt").GetComponent<UILabel>();
         }
         public override void OnDestroy()
         {

@@ -25,16 +25,16 @@ using UI;
         {
             base.OnAwake(viewGO);
             // The close sprite and title hang under uibg, while the scroll view sits at the root.
-            CloseBtn_sp = (UISprite)mTransform.Find("uibg/CloseBtn_sp").GetComponent<UISprite>();
-            Title_txt = (UILabel)mTransform.Find("uibg/Title_txt").GetComponent<UILabel>();
-            ItemScrollView_pn = (UIPanel)mTransform.Find("ItemScrollView_pn").GetComponent<UIPanel>();
+            CloseBtn_sp = mTransform.Find("uibg/CloseBtn_sp").GetComponent<UISprite>();
+            Title_txt = mTransform.Find("uibg/Title_txt").GetComponent<UILabel>();
+            ItemScrollView_pn = mTransform.Find("ItemScrollView_pn").GetComponent<UIPanel>();
             // GridEmbattle_go is bound as a GameObject, not a grid component, so layout is left to
             // whatever is attached in the prefab.
-            GridEmbattle_go = (GameObject)mTransform.Find("ItemScrollView_pn/GridEmbattle_go").gameObject;
-            Item_go = (GameObject)mTransform.Find("ItemScrollView_pn/GridEmbattle_go/Item_go").gameObject;
-            content_left_txt = (UILabel)mTransform.Find("ItemScrollView_pn/GridEmbattle_go/Item_go/content_left_txt").GetComponent<UILabel>();
-            content_right_txt = (UILabel)mTransform.Find("ItemScrollView_pn/GridEmbattle_go/Item_go/content_right_txt").GetComponent<UILabel>();
-            content_center_txt = (UILabel)mTransform.Find("ItemScrollView_pn/GridEmbattle_go/Item_go/content_center_txt").GetComponent<UILabel>();
+            GridEmbattle_go = mTransform.Find("ItemScrollView_pn/GridEmbattle_go").gameObject;
+            Item_go = mTransform.Find("ItemScrollView_pn/GridEmbattle_go/Item_go").gameObject;
+            content_left_txt = mTransform.Find("ItemScrollView_pn/GridEmbattle_go/Item_go/content_left_txt").GetComponent<UILabel>();
+            content_right_txt = mTransform.Find("ItemScrollView_pn/GridEmbattle_go/Item_go/content_right_txt").GetComponent<UILabel>();
+            content_center_txt = mTransform.Find("ItemScrollView_pn/GridEmbattle_go/Item_go/content_center_txt").GetComponent<UILabel>();
         }
         public override void OnDestroy()
         {

@@ -22,17 +22,17 @@ using UI;
         public override void OnAwake(GameObject viewGO)
         {
             base.OnAwake(viewGO);
-            Button_close_go = (GameObject)mTransform.Find("Button_close_go").gameObject;
+            Button_close_go = mTransform.Find("Button_close_go").gameObject;
             // Icon_inicon is bound as a plain UIWidget, so only widget members are reachable
             // through it.
-            Icon_inicon = (UIWidget)mTransform.Find("Icon_inicon").GetComponent<UIWidget>();
-            Label_name_txt = (UILabel)mTransform.Find("Label_name_txt").GetComponent<UILabel>();
+            Icon_inicon = mTransform.Find("Icon_inicon").GetComponent<UIWidget>();
+            Label_name_txt = mTransform.Find("Label_name_txt").GetComponent<UILabel>();
             // The description label sits inside Info_pn under Obj_describe, a clipped panel; the
             // other labels are at the root.
-            Info_pn = (UIPanel)mTransform.Find("Obj_describe/Info_pn").GetComponent<UIPanel>();
-            Label_des_txt = (UILabel)mTransform.Find("Obj_describe/Info_pn/Label_des_txt").GetComponent<UILabel>();
-            Label_type_txt = (UILabel)mTransform.Find("Label_type_txt").GetComponent<UILabel>();
-            Label_level_txt = (UILabel)mTransform.Find("Label_level_txt").GetComponent<UILabel>();
+            Info_pn = mTransform.Find("Obj_describe/Info_pn").GetComponent<UIPanel>();
+            Label_des_txt = mTransform.Find("Obj_describe/Info_pn/Label_des_txt").GetComponent<UILabel>();
+            Label_type_txt = mTransform.Find("Label_type_txt").GetComponent<UILabel>();
+            Label_level_txt = mTransform.Find("Label_level_txt").GetComponent<UILabel>();
         }
         public override void OnDestroy()
         {

@@ -11,8 +11,8 @@ using UI;
         public override void OnAwake(GameObject viewGO)
         {
             base.OnAwake(viewGO);
-            soulJadeName_txt = (UILabel)mTransform.Find("Info/soulJadeName_txt").GetComponent<UILabel>();
-            soulJadeInfo_txt = (UILabel)mTransform.Find("Info/soulJadeInfo_txt").GetComponent<UILabel>();
+            soulJadeName_txt = mTransform.Find("Info/soulJadeName_txt").GetComponent<UILabel>();
+            soulJadeInfo_txt = mTransform.Find("Info/soulJadeInfo_txt").GetComponent<UILabel>();
         }
         public override void OnDestroy()
         {

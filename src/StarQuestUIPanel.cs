@@ -87,61 +87,61 @@ using UI;
         {
             base.OnAwake(viewGO);
             // ActivityBG_go lives under BG, which is not kept, only used as a path segment.
-            ActivityBG_go = (GameObject)mTransform.Find("BG/ActivityBG_go").gameObject;
-            Label_Integral_txt = (UILabel)mTransform.Find("Label_Integral_txt").GetComponent<UILabel>();
-            Label_time_txt = (UILabel)mTransform.Find("Label_time_txt").GetComponent<UILabel>();
-            Sprite_Clearance_sp = (UISprite)mTransform.Find("Sprite_Clearance_sp").GetComponent<UISprite>();
-            Sprite_Introduction_sp = (UISprite)mTransform.Find("Sprite_Introduction_sp").GetComponent<UISprite>();
-            Board_go = (GameObject)mTransform.Find("Board_go").gameObject;
-            Panel_Board_pn = (UIPanel)mTransform.Find("Board_go/Panel_Board_pn").GetComponent<UIPanel>();
+            ActivityBG_go = mTransform.Find("BG/ActivityBG_go").gameObject;
+            Label_Integral_txt = mTransform.Find("Label_Integral_txt").GetComponent<UILabel>();
+            Label_time_txt = mTransform.Find("Label_time_txt").GetComponent<UILabel>();
+            Sprite_Clearance_sp = mTransform.Find("Sprite_Clearance_sp").GetComponent<UISprite>();
+            Sprite_Introduction_sp = mTransform.Find("Sprite_Introduction_sp").GetComponent<UISprite>();
+            Board_go = mTransform.Find("Board_go").gameObject;
+            Panel_Board_pn = mTransform.Find("Board_go/Panel_Board_pn").GetComponent<UIPanel>();
             // The five board sprites must stay direct children of Obj_Board_go; renumbering them
             // breaks the Find calls below.
-            Obj_Board_go = (GameObject)mTransform.Find("Board_go/Panel_Board_pn/Obj_Board_go").gameObject;
-            Sprite_Board01_sp = (UISprite)mTransform.Find("Board_go/Panel_Board_pn/Obj_Board_go/Sprite_Board01_sp").GetComponent<UISprite>();
-            Sprite_Board02_sp = (UISprite)mTransform.Find("Board_go/Panel_Board_pn/Obj_Board_go/Sprite_Board02_sp").GetComponent<UISprite>();
-            Sprite_Board03_sp = (UISprite)mTransform.Find("Board_go/Panel_Board_pn/Obj_Board_go/Sprite_Board03_sp").GetComponent<UISprite>();
-            Sprite_Board04_sp = (UISprite)mTransform.Find("Board_go/Panel_Board_pn/Obj_Board_go/Sprite_Board04_sp").GetComponent<UISprite>();
-            Sprite_Board05_sp = (UISprite)mTransform.Find("Board_go/Panel_Board_pn/Obj_Board_go/Sprite_Board05_sp").GetComponent<UISprite>();
+            Obj_Board_go = mTransform.Find("Board_go/Panel_Board_pn/Obj_Board_go").gameObject;
+            Sprite_Board01_sp = mTransform.Find("Board_go/Panel_Board_pn/Obj_Board_go/Sprite_Board01_sp").GetComponent<UISprite>();
+            Sprite_Board02_sp = mTransform.Find("Board_go/Panel_Board_pn/Obj_Board_go/Sprite_Board02_sp").GetComponent<UISprite>();
+            Sprite_Board03_sp = mTransform.Find("Board_go/Panel_Board_pn/Obj_Board_go/Sprite_Board03_sp").GetComponent<UISprite>();
+            Sprite_Board04_sp = mTransform.Find("Board_go/Panel_Board_pn/Obj_Board_go/Sprite_Board04_sp").GetComponent<UISprite>();
+            Sprite_Board05_sp = mTransform.Find("Board_go/Panel_Board_pn/Obj_Board_go/Sprite_Board05_sp").GetComponent<UISprite>();
             // The star name and clearance marker are siblings of Obj_Board_go inside the board
             // panel, not children of it.
-            Label_BoardStarName_txt = (UILabel)mTransform.Find("Board_go/Panel_Board_pn/Label_BoardStarName_txt").GetComponent<UILabel>();
-            Clearance_success_go = (GameObject)mTransform.Find("Board_go/Panel_Board_pn/Clearance_success_go").gameObject;
+            Label_BoardStarName_txt = mTransform.Find("Board_go/Panel_Board_pn/Label_BoardStarName_txt").GetComponent<UILabel>();
+            Clearance_success_go = mTransform.Find("Board_go/Panel_Board_pn/Clearance_success_go").gameObject;
             // The page indicator and navigation buttons sit under Board_go outside Panel_Board_pn,
             // so they are not clipped by that panel.
-            choicePage_go = (GameObject)mTransform.Find("Board_go/choicePage_go").gameObject;
-            Button_MScroll_go = (GameObject)mTransform.Find("Board_go/Button_MScroll_go").gameObject;
-            Button_left_go = (GameObject)mTransform.Find("Board_go/Button_left_go").gameObject;
-            Button_right_go = (GameObject)mTransform.Find("Board_go/Button_right_go").gameObject;
-            Panel_PrizePool_pn = (UIPanel)mTransform.Find("PrizePool/Panel_PrizePool_pn").GetComponent<UIPanel>();
+            choicePage_go = mTransform.Find("Board_go/choicePage_go").gameObject;
+            Button_MScroll_go = mTransform.Find("Board_go/Button_MScroll_go").gameObject;
+            Button_left_go = mTransform.Find("Board_go/Button_left_go").gameObject;
+            Button_right_go = mTransform.Find("Board_go/Button_right_go").gameObject;
+            Panel_PrizePool_pn = mTransform.Find("PrizePool/Panel_PrizePool_pn").GetComponent<UIPanel>();
             // The prize pool, reward and rank lists use MUIWrapContent rather than UIGrid; the
             // node must carry that exact component type or the field is null.
-            Grid_PrizePool_warp = (MUIWrapContent)mTransform.Find("PrizePool/Panel_PrizePool_pn/Grid_PrizePool_warp").GetComponent<MUIWrapContent>();
+            Grid_PrizePool_warp = mTransform.Find("PrizePool/Panel_PrizePool_pn/Grid_PrizePool_warp").GetComponent<MUIWrapContent>();
             // One and ten draw sprites and their cost items are grouped under Lottery; the cost
             // sprite and count label pairs share ItemOne and ItemTen parents.
-            Sprite_One_sp = (UISprite)mTransform.Find("PrizePool/Lottery/Sprite_One_sp").GetComponent<UISprite>();
-            Sprite_Ten_sp = (UISprite)mTransform.Find("PrizePool/Lottery/Sprite_Ten_sp").GetComponent<UISprite>();
-            Sprite_ItemOneSp_sp = (UISprite)mTransform.Find("PrizePool/Lottery/ItemOne/Sprite_ItemOneSp_sp").GetComponent<UISprite>();
-            Label_ItemOneNum_txt = (UILabel)mTransform.Find("PrizePool/Lottery/ItemOne/Label_ItemOneNum_txt").GetComponent<UILabel>();
-            Sprite_ItemTenSp_sp = (UISprite)mTransform.Find("PrizePool/Lottery/ItemTen/Sprite_ItemTenSp_sp").GetComponent<UISprite>();
-            Label_ItemTenNum_txt = (UILabel)mTransform.Find("PrizePool/Lottery/ItemTen/Label_ItemTenNum_txt").GetComponent<UILabel>();
-            Label_Free_txt = (UILabel)mTransform.Find("PrizePool/Lottery/Label_Free_txt").GetComponent<UILabel>();
+            Sprite_One_sp = mTransform.Find("PrizePool/Lottery/Sprite_One_sp").GetComponent<UISprite>();
+            Sprite_Ten_sp = mTransform.Find("PrizePool/Lottery/Sprite_Ten_sp").GetComponent<UISprite>();
+            Sprite_ItemOneSp_sp = mTransform.Find("PrizePool/Lottery/ItemOne/Sprite_ItemOneSp_sp").GetComponent<UISprite>();
+            Label_ItemOneNum_txt = mTransform.Find("PrizePool/Lottery/ItemOne/Label_ItemOneNum_txt").GetComponent<UILabel>();
+            Sprite_ItemTenSp_sp = mTransform.Find("PrizePool/Lottery/ItemTen/Sprite_ItemTenSp_sp").GetComponent<UISprite>();
+            Label_ItemTenNum_txt = mTransform.Find("PrizePool/Lottery/ItemTen/Label_ItemTenNum_txt").GetComponent<UILabel>();
+            Label_Free_txt = mTransform.Find("PrizePool/Lottery/Label_Free_txt").GetComponent<UILabel>();
             // The recharge info label is under PrizePool directly, not under Lottery.
-            Label_RechargeInfor_txt = (UILabel)mTransform.Find("PrizePool/Label_RechargeInfor_txt").GetComponent<UILabel>();
-            Right_go = (GameObject)mTransform.Find("Right_go").gameObject;
+            Label_RechargeInfor_txt = mTransform.Find("PrizePool/Label_RechargeInfor_txt").GetComponent<UILabel>();
+            Right_go = mTransform.Find("Right_go").gameObject;
             // The open sprite sits outside RankAndReward_go, so it remains reachable whether or
             // not that group is shown.
-            Sprite_OpenWindow_sp = (UISprite)mTransform.Find("Right_go/Sprite_OpenWindow_sp").GetComponent<UISprite>();
-            RankAndReward_go = (GameObject)mTransform.Find("Right_go/RankAndReward_go").gameObject;
+            Sprite_OpenWindow_sp = mTransform.Find("Right_go/Sprite_OpenWindow_sp").GetComponent<UISprite>();
+            RankAndReward_go = mTransform.Find("Right_go/RankAndReward_go").gameObject;
             // Reward and Rank are intermediate nodes not stored in fields; both names are part of
             // the paths below.
-            Panel_reward_pn = (UIPanel)mTransform.Find("Right_go/RankAndReward_go/Reward/Panel_reward_pn").GetComponent<UIPanel>();
-            Grid_Reward_warp = (MUIWrapContent)mTransform.Find("Right_go/RankAndReward_go/Reward/Panel_reward_pn/Grid_Reward_warp").GetComponent<MUIWrapContent>();
-            Panel_Rank_pn = (UIPanel)mTransform.Find("Right_go/RankAndReward_go/Rank/Panel_Rank_pn").GetComponent<UIPanel>();
-            Grid_Rank_warp = (MUIWrapContent)mTransform.Find("Right_go/RankAndReward_go/Rank/Panel_Rank_pn/Grid_Rank_warp").GetComponent<MUIWrapContent>();
-            Label_Refresh_txt = (UILabel)mTransform.Find("Right_go/RankAndReward_go/Rank/Label_Refresh_txt").GetComponent<UILabel>();
-            MyRanking_txt = (UILabel)mTransform.Find("Right_go/RankAndReward_go/Rank/MyRanking_txt").GetComponent<UILabel>();
+            Panel_reward_pn = mTransform.Find("Right_go/RankAndReward_go/Reward/Panel_reward_pn").GetComponent<UIPanel>();
+            Grid_Reward_warp = mTransform.Find("Right_go/RankAndReward_go/Reward/Panel_reward_pn/Grid_Reward_warp").GetComponent<MUIWrapContent>();
+            Panel_Rank_pn = mTransform.Find("Right_go/RankAndReward_go/Rank/Panel_Rank_pn").GetComponent<UIPanel>();
+            Grid_Rank_warp = mTransform.Find("Right_go/RankAndReward_go/Rank/Panel_Rank_pn/Grid_Rank_warp").GetComponent<MUIWrapContent>();
+            Label_Refresh_txt = mTransform.Find("Right_go/RankAndReward_go/Rank/Label_Refresh_txt").GetComponent<UILabel>();
+            MyRanking_txt = mTransform.Find("Right_go/RankAndReward_go/Rank/MyRanking_txt").GetComponent<UILabel>();
             // The close sprite belongs to RankAndReward_go, beside the Reward and Rank groups.
-            Sprite_Close_sp = (UISprite)mTransform.Find("Right_go/RankAndReward_go/Sprite_Close_sp").GetComponent<UISprite>();
+            Sprite_Close_sp = mTransform.Find("Right_go/RankAndReward_go/Sprite_Close_sp").GetComponent<UISprite>();
         }
         /// <summary>
         /// Release order mirrors OnAwake; every bound field must be nulled here.

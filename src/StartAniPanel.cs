@@ -13,10 +13,10 @@ using UI;
         public override void OnAwake(GameObject viewGO)
         {
             base.OnAwake(viewGO);
-            mask_sp = (UISprite)mTransform.Find("mask_sp").GetComponent<UISprite>();
+            mask_sp = mTransform.Find("mask_sp").GetComponent<UISprite>();
             // jump_btn is bound as a UIButton, so the node must carry that component.
-            jump_btn = (UIButton)mTransform.Find("jump_btn").GetComponent<UIButton>();
-            infotxt_go = (GameObject)mTransform.Find("infotxt_go").gameObject;
+            jump_btn = mTransform.Find("jump_btn").GetComponent<UIButton>();
+            infotxt_go = mTransform.Find("infotxt_go").gameObject;
         }
         public override void OnDestroy()
         {

@@ -16,11 +16,11 @@ using UI;
         public override void OnAwake(GameObject viewGO)
         {
             base.OnAwake(viewGO);
-            Tile_txt = (UILabel)mTransform.Find("Tile_txt").GetComponent<UILabel>();
-            Button_close_go = (GameObject)mTransform.Find("Button_close_go").gameObject;
-            Content_pn = (UIPanel)mTransform.Find("Content_pn").GetComponent<UIPanel>();
+            Tile_txt = mTransform.Find("Tile_txt").GetComponent<UILabel>();
+            Button_close_go = mTransform.Find("Button_close_go").gameObject;
+            Content_pn = mTransform.Find("Content_pn").GetComponent<UIPanel>();
             // The notice body sits inside Content_pn so long text is clipped by that panel.
-            ContentDes_txt = (UILabel)mTransform.Find("Content_pn/ContentDes_txt").GetComponent<UILabel>();
+            ContentDes_txt = mTransform.Find("Content_pn/ContentDes_txt").GetComponent<UILabel>();
         }
         public override void OnDestroy()
         {

@@ -46,14 +46,14 @@ public class WinFaceView : WinUIPanel, IZUpdate
         // Speeds are amounts per second over a 1 s window. With roleExp 300 the counter runs at
         // 300/s and fills in one second. The coin speed adds reqFinishData.copper, but ZUpdate
         // clamps the counter at addCopper.
-        _exp_speed = (float)ALDAREX.LevelMgr.resFinishData.roleExp / _exp_time;
-        _cop_speed = (float)(ALDAREX.LevelMgr.resFinishData.addCopper + ALDAREX.LevelMgr.reqFinishData.copper) / _cop_time;
+        _exp_speed = ALDAREX.LevelMgr.resFinishData.roleExp / _exp_time;
+        _cop_speed = (ALDAREX.LevelMgr.resFinishData.addCopper + ALDAREX.LevelMgr.reqFinishData.copper) / _cop_time;
 
         // The bar starts from the level and exp stored before the battle, then animates up from
         // there.
-        _player_exp = (float)ALDAREX.GameDataMgr.winData.playerExp;
+        _player_exp = ALDAREX.GameDataMgr.winData.playerExp;
         _player_level = ALDAREX.GameDataMgr.winData.playerLv;
-        _sum_exp = (float)ALDAREX.LevelMgr.resFinishData.roleExp;
+        _sum_exp = ALDAREX.LevelMgr.resFinishData.roleExp;
 
         _rewardList = new List<InstanceIconItem>(); ;
 
@@ -293,15 +293,15 @@ public class WinFaceView : WinUIPanel, IZUpdate
         _copper += Time.deltaTime * _cop_speed;
 
         // Both counters clamp at the server totals so they stop exactly on the final value.
-        if (_exp >= (float)ALDAREX.LevelMgr.resFinishData.roleExp)
+        if (_exp >= ALDAREX.LevelMgr.resFinishData.roleExp)
         {
-            _exp = (float)ALDAREX.LevelMgr.resFinishData.roleExp;
+            _exp = ALDAREX.LevelMgr.resFinishData.roleExp;
         }
         EXPLabel_txt.text = EString.EFormat("{0}", (int)_exp);
 
         if (_copper >= ALDAREX.LevelMgr.resFinishData.addCopper)
         {
-            _copper = (float)ALDAREX.LevelMgr.resFinishData.addCopper;
+            _copper = ALDAREX.LevelMgr.resFinishData.addCopper;
         }
         CoinsLabel_txt.text = EString.EFormat("{0}", (int)_copper);
         // At level 100 or above, the level label is frozen and the bar is shown empty.
@@ -329,7 +329,7 @@ public class WinFaceView : WinUIPanel, IZUpdate
         {
             // Once the gained exp is used up, the display snaps to the real level and exp.
             _player_level = ALDAREX.GameDataMgr.playerData.Level;
-            _player_exp = (float)ALDAREX.GameDataMgr.playerData.Exp;
+            _player_exp = ALDAREX.GameDataMgr.playerData.Exp;
         }
 
         LvLabel_txt.text = EString.EFormat("lv.{0}", _player_level);
