@@ -93,7 +93,7 @@ public class AISBattleItem : ItemBase
 			Name.text = aisRecord.name;
 			FightingNum.text = aisRecord.power.ToString();
 			// The time zone offset is added before formatting. The sum is cast to uint.
-			TimerLable.text = JSUtil.FormatUIString(50534, JSUtil.FormatTimeYYMMDD((uint)((long)aisRecord.time + JSUtil.GetTimeZoneOffset())));
+			TimerLable.text = JSUtil.FormatUIString(50534, JSUtil.FormatTimeYYMMDD((uint)(aisRecord.time + JSUtil.GetTimeZoneOffset())));
 			// Only isWin == 1 counts as a win. Any other value shows the loss visuals.
 			if (aisRecord.isWin == 1)
 			{

@@ -440,7 +440,7 @@ public class AISPlayerData
             for (int j = 0; j < tempList.Count; j++)
             {
                 // Matches either the same object or the same unit id.
-                if ((object)tempList[j].heroUnit == (object)heroUnit || tempList[j].heroUnit.id == heroUnit.id)
+                if (tempList[j].heroUnit == heroUnit || tempList[j].heroUnit.id == heroUnit.id)
                 {
                     return true;
                 }

@@ -104,7 +104,7 @@ public class AISRankItem : TopItem
 			}
 			// The player's own row needs both role ID and server ID to match, because role IDs can
 			// repeat across servers. The highlight is shown and the row's click is cleared.
-			if (roleId == (long)ALDAREX.GameDataMgr.playerData.ID && rankInfo.serverID == ALDAREX.GameDataMgr.loginData.CurrentServerUnit.server_id)
+			if (roleId == ALDAREX.GameDataMgr.playerData.ID && rankInfo.serverID == ALDAREX.GameDataMgr.loginData.CurrentServerUnit.server_id)
 			{
 				mysp.gameObject.SetActive(true);
 				UIEventListener.Get(mTransform.gameObject).onClick = null;

@@ -215,7 +215,7 @@ public class ActivityTaskUnit
         propNumArr[2]               = 0;
         propNumArr[3]               = 0;
         // Weekly exchange cap. UpdateExpenseRank treats progress reaching it as sold out.
-        maxNum                      = (int)(cfg.weekLimitNum);
+        maxNum                      = cfg.weekLimitNum;
         paramater1                  = cfg.needItemID;
         paramater2                  = cfg.needItemNum;
         // paramater3 repeats the reward count alongside the cost item (paramater1) and cost amount
@@ -242,7 +242,7 @@ public class ActivityTaskUnit
         propNumArr[3]               = 0;
         // The required player level is both the goal and the text argument. UpdateGrowthFund
         // compares the player level against it.
-        maxNum                      = (int)cfg.needlv;
+        maxNum                      = cfg.needlv;
         context01                   = JSUtil.FormatUIString(60158, cfg.needlv);
     }
 
@@ -263,7 +263,7 @@ public class ActivityTaskUnit
         propNumArr[3] = 0;
         // Goal is the required level, but UpdateSuperGrowthFund checks claimed rewards by id, not
         // by this level.
-        maxNum = (int)cfg.needlv;
+        maxNum = cfg.needlv;
         context01 = JSUtil.FormatUIString(60158, cfg.needlv);
     }
 
@@ -284,7 +284,7 @@ public class ActivityTaskUnit
         propNumArr[3]               = cfg.Item4_Num;
         // Number of sign-in days needed for this reward. UpdateSevenSign compares the sign-in
         // count against it.
-        maxNum                      = (int)cfg.date;
+        maxNum                      = cfg.date;
         context01                   = EString.EFormat("{1}  {0}", cfg.show_text, JSUtil.GetTaupeBrownTxt(JSUtil.FormatUIString(60204,cfg.date)));
 
     }
@@ -308,7 +308,7 @@ public class ActivityTaskUnit
         paramater1 = cfg.SingleRecharge;
 
         // Number of times this rebate can be earned. UpdateRebate prints progress against it.
-        maxNum = (int)cfg.times;
+        maxNum = cfg.times;
 
         context01 = JSUtil.GetTaupeBrownTxt(JSUtil.FormatUIString(60214));
         context02 = EString.EFormat("{1}  {0}", cfg.show_text, JSUtil.GetShitYellowColorTxt(JSUtil.FormatUIString(3525, paramater1)));
@@ -380,7 +380,7 @@ public class ActivityTaskUnit
                                                     JSUtil.GetYellowE1Txt(JSUtil.FormatUIString(50101, cfg.gacha_number)) +
                                                     JSUtil.GetTaupeBrownTxt(JSUtil.FormatUIString(60215))));
         // Number of gacha pulls required.
-        maxNum                  = (int)cfg.gacha_number;
+        maxNum                  = cfg.gacha_number;
         paramater1              = cfg.gacha_type;
 
         // Each gacha type jumps to its own screen. A type not matched here keeps jumpID at 0.
@@ -422,7 +422,7 @@ public class ActivityTaskUnit
                                                    (JSUtil.GetTaupeBrownTxt(JSUtil.FormatUIString(50106)) +
                                                    JSUtil.GetYellowE1Txt(JSUtil.FormatUIString(50107, cfg.level)) +
                                                    JSUtil.GetTaupeBrownTxt(JSUtil.FormatUIString(50100))));
-        maxNum = (int)cfg.level;
+        maxNum = cfg.level;
     }
 
     //初始化累计消费数据
@@ -444,7 +444,7 @@ public class ActivityTaskUnit
                                                    JSUtil.GetTaupeBrownTxt(JSUtil.FormatUIString(50139)) +
                                                    JSUtil.GetYellowE1Txt(cfg.TotalExpense.ToString()) +
                                                    JSUtil.GetTaupeBrownTxt(JSUtil.FormatUIString(18))));
-        maxNum = (int)cfg.TotalExpense;
+        maxNum = cfg.TotalExpense;
     }
 
     /// <summary>
@@ -466,7 +466,7 @@ public class ActivityTaskUnit
 
         // The gold threshold appears both in the text and as the goal.
         context01 = JSUtil.GetTaupeBrownTxt(JSUtil.FormatUIString(50132)) + " " + JSUtil.GetShitYellowColorTxt(JSUtil.FormatUIString(50130, cfg.need_goldNum));
-        maxNum                  = (int)cfg.need_goldNum;
+        maxNum                  = cfg.need_goldNum;
     }
 
     /// <summary>
@@ -514,7 +514,7 @@ public class ActivityTaskUnit
         // The day text uses the task id as the day number.
         context01               = JSUtil.GetTaupeBrownTxt(JSUtil.FormatUIString(60204,id));
         context02               = cfg.show_text;
-        maxNum                  = (int)cfg.date;
+        maxNum                  = cfg.date;
     }
 
     /// <summary>
@@ -597,7 +597,7 @@ public class ActivityTaskUnit
         propNumArr[3]           = cfg.needItemNum_3;
 
         context01               = JSUtil.GetTaupeBrownTxt(JSUtil.FormatUIString(40846));
-        maxNum                  = (int)cfg.exchangeTimes;
+        maxNum                  = cfg.exchangeTimes;
     }
 
     /// <summary>
@@ -626,9 +626,9 @@ public class ActivityTaskUnit
         propNumArr[3]           = cfg.itemNum4;
         propNumArr[4]           = cfg.itemNum5;
 
-        maxNum                  = (int)cfg.times;
+        maxNum                  = cfg.times;
         // Configuration stores the discount in thousandths. For example, 850 becomes 0.85.
-        discount                = (float)cfg.discount / 1000.0f;
+        discount                = cfg.discount / 1000.0f;
     }
 
     /// <summary>
@@ -659,7 +659,7 @@ public class ActivityTaskUnit
         propNumArr[3]           = 0;
 
         context01               = JSUtil.GetTaupeBrownTxt(JSUtil.FormatUIString(40846));
-        maxNum                  = (int)cfg.exchangeTimes;
+        maxNum                  = cfg.exchangeTimes;
     }
 
     //初始化每日充值参数
@@ -1059,9 +1059,9 @@ public class ActivityTaskUnit
         // with 3 claimed, id 4 can be claimed, ids 1 to 3 are done and id 5 onward are unfinished.
         if (ALDAREX.GameDataMgr.activityData.nationalWelfareGetState == 1)
         {
-            if ((long)ALDAREX.GameDataMgr.activityData.nationalWelfareGetNum < id - 1)
+            if (ALDAREX.GameDataMgr.activityData.nationalWelfareGetNum < id - 1)
                 buttonState = ActivityButtonState.unfinished;
-            else if ((long)ALDAREX.GameDataMgr.activityData.nationalWelfareGetNum == id - 1)
+            else if (ALDAREX.GameDataMgr.activityData.nationalWelfareGetNum == id - 1)
                 buttonState = ActivityButtonState.isCanReward;
             else
                 buttonState = ActivityButtonState.beenReward;
@@ -1070,7 +1070,7 @@ public class ActivityTaskUnit
         {
             // With any other state, ids up to the claimed count are done and the rest are
             // unfinished.
-            if ((long)ALDAREX.GameDataMgr.activityData.nationalWelfareGetNum < id)
+            if (ALDAREX.GameDataMgr.activityData.nationalWelfareGetNum < id)
                 buttonState = ActivityButtonState.unfinished;
             else
                 buttonState = ActivityButtonState.beenReward;

@@ -873,7 +873,7 @@ public class ActivityUnit
 				{
 					taskList[i].UpdateData(false);
 					// Only a task that is both claimable and shown lights the dot.
-					if ((int)taskList[i].buttonState == (int)ActivityButtonState.beenCanGet && taskList[i].IsShow)
+					if (taskList[i].buttonState == (int)ActivityButtonState.beenCanGet && taskList[i].IsShow)
 					{
 						return true;
 					}
@@ -907,7 +907,7 @@ public class ActivityUnit
 					taskList[k].UpdateData(false);
 					// The && binds tighter than ||. The second condition alone returns true on the
 					// first loop pass, whatever the task's state, provided the list is not empty.
-					if ((int)taskList[k].buttonState == (int)ActivityButtonState.beenCanGet 
+					if (taskList[k].buttonState == (int)ActivityButtonState.beenCanGet 
 					    && ALDAREX.GameDataMgr.activityData.stageOneIsOpen == 1
 					    || (ALDAREX.GameDataMgr.activityData.stageTwoIsOpen == 1&& ALDAREX.GameDataMgr.activityData.isReceived == 0 
 					    && ALDAREX.GameDataMgr.activityData.dailyLuckyMoney > 0))

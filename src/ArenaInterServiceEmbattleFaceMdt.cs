@@ -144,7 +144,7 @@ public class ArenaInterServiceEmbattleFaceMdt : MediatorBase<ArenaInterServiceEm
                 {
                     if (!this.view.battleViews[i].heroItems[j].isNull)
                     {
-                        return new Vector2((float)(i + 1), (float)(j + 1));
+                        return new Vector2(i + 1, j + 1);
                     }
                 }
             }

@@ -177,7 +177,7 @@ public class ArenaInterServiceFaceMdt : MediatorBase<ArenaInterServiceFaceView>,
     }
     private void OnOpenArenaInterServiceRankInfoFace(ZEvent ev)
     {
-        ALDAREX.FaceCenter.OpenArenaInterServiceRankInfoFace((object[])ev.args);
+        ALDAREX.FaceCenter.OpenArenaInterServiceRankInfoFace(ev.args);
     }
     public void ZUpdate()
     {
@@ -359,7 +359,7 @@ public class ArenaInterServiceFaceMdt : MediatorBase<ArenaInterServiceFaceView>,
         }
         // If no pair matches, g stays 0 and the gold check runs with a cost of 0.
         uint g = 0;
-        string[] all_balance_gold = CfgMgr.Instance.GetAllConfigCfg((int)1114).string_value.Split(new char[] { ';' });
+        string[] all_balance_gold = CfgMgr.Instance.GetAllConfigCfg(1114).string_value.Split(new char[] { ';' });
         foreach (string s in all_balance_gold)
         {
             string[] number_cost = s.Split(new char[] { ':' });

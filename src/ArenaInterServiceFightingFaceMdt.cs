@@ -334,7 +334,7 @@ public class ArenaInterServiceFightingFaceMdt : MediatorBase<ArenaInterServiceFi
 			{
 				// fighting.location is widened to compare with the int location; no match gives
 				// null.
-				if ((long)((ulong)heroInfos[i].fighting.location) == (long)location)
+				if ((long)((ulong)heroInfos[i].fighting.location) == location)
 				{
 					return heroInfos[i];
 				}

@@ -151,7 +151,7 @@ public class ArenaInterServiceHurtInfoPnlFaceMdt : MediatorBase<ArenaInterServic
 			if (heroRound != null && monsterRound != null)
 			{
 				view.aisHurtItems[i].mTransform.gameObject.SetActive(true);
-				view.aisHurtItems[i].mTransform.localPosition = new Vector3(0f, (0f - 720f) * (float)i + offsetY, 0f);
+				view.aisHurtItems[i].mTransform.localPosition = new Vector3(0f, (0f - 720f) * i + offsetY, 0f);
 			}
 			else
 			{
@@ -159,7 +159,7 @@ public class ArenaInterServiceHurtInfoPnlFaceMdt : MediatorBase<ArenaInterServic
 			}
 			// Added for every slot, hidden ones too. With 5 heroes the next panel rises by 200
 			// from its base of -720 times the slot index.
-			offsetY += (float)(100 * (7 - heroCount));
+			offsetY += 100 * (7 - heroCount);
 		}
 		// Names and power come from the last round found for each side.
 		view.player01_lose_txt.text = lastHeroRound.name;

@@ -42,7 +42,7 @@ public class ArenaInterServicePromotionInfoFaceMdt : MediatorBase<ArenaInterServ
 			{
 				this.view.names[i].text = list[i].rankname;
 				// The highlight shows only on the row whose type equals the player's arena level.
-				this.view.effects[i].SetActive((long)ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.arenaLv == (long)list[i].type);
+				this.view.effects[i].SetActive(ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.arenaLv == list[i].type);
 				int num = 0;
 				if (ALDAREX.GameDataMgr.arenaInterServiceData.lvUpDes.ContainsKey((uint)list[i].type))
 				{

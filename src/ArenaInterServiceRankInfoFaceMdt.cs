@@ -103,7 +103,7 @@ public class ArenaInterServiceRankInfoFaceMdt : MediatorBase<ArenaInterServiceRa
 				}
 				// Reference equality marks the selected tab, so the selection must be the same
 				// config object that sits in the list.
-				aISTabRankItem.SetData(allCrossPvpRankCfgList[num], (object)allCrossPvpRankCfgList[num] == (object)selectCrosspvpRankCfg);
+				aISTabRankItem.SetData(allCrossPvpRankCfgList[num], allCrossPvpRankCfgList[num] == selectCrosspvpRankCfg);
 			}
 		}
 	}
@@ -181,7 +181,7 @@ public class ArenaInterServiceRankInfoFaceMdt : MediatorBase<ArenaInterServiceRa
 
 	private void OnRefreshItemData(ZEvent ev)
 	{
-		OnRefreshItemData((object[])ev.args);
+		OnRefreshItemData(ev.args);
 	}
 
 	/// <summary>
@@ -209,7 +209,7 @@ public class ArenaInterServiceRankInfoFaceMdt : MediatorBase<ArenaInterServiceRa
 		view.TitleName_txt.text = JSUtil.FormatUIString(50524, selectCrosspvpRankCfg.rankname);
 		// The player's rank and power show only when the selected tier is the player's own and the
 		// rank is nonzero. Otherwise "--" is shown.
-		if ((long)ownTierType == selectCrosspvpRankCfg.type && ownRank > 0)
+		if (ownTierType == selectCrosspvpRankCfg.type && ownRank > 0)
 		{
 			view.Ranking_txt.text = ownRank.ToString();
 			view.power_txt.text = ownPower.ToString();

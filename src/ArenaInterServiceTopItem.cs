@@ -102,7 +102,7 @@ public class ArenaInterServiceTopItem : TopItem {
 
             // The player's own row is highlighted and its click handler is removed; a recycled row
             // would otherwise keep the previous player's handler.
-            if (roleId == (long)ALDAREX.GameDataMgr.playerData.ID) {
+            if (roleId == ALDAREX.GameDataMgr.playerData.ID) {
                 mysp.gameObject.SetActive(true);
                 UIEventListener.Get(mTransform.gameObject).onClick = null;
             }
@@ -112,7 +112,7 @@ public class ArenaInterServiceTopItem : TopItem {
                 // last.
                 UIEventListener.Get(mTransform.gameObject).onClick = delegate(GameObject go) {
                     ALDAREX.GameDataMgr.wanJiaXinXiData.sendID = roleId;
-                    ALDAREX.GameDataMgr.wanJiaXinXiData.sendName = ((object)dicData.name).ToString();
+                    ALDAREX.GameDataMgr.wanJiaXinXiData.sendName = dicData.name.ToString();
                     ALDAREX.FaceCenter.OpenWanJiaXinXi(roleId, dicData.name.ToString());
                 };
             }

@@ -122,7 +122,7 @@ public class ArenaTopItem : TopItem
             }
             // The player's own row is highlighted and its click handler is cleared, so a reused
             // row never keeps a handler from an earlier entry.
-            if (roleId == (long) ALDAREX.GameDataMgr.playerData.ID)
+            if (roleId == ALDAREX.GameDataMgr.playerData.ID)
             {
                 mysp.gameObject.SetActive(true);
                 UIEventListener.Get(mTransform.gameObject).onClick = null;

@@ -168,7 +168,7 @@ public class ArmsCourtTrainMdt : UI.MediatorBase<ArmsCourtTrainView>
         // The next level's config id is the exp config id times 1000 plus level + 1, e.g. 12,
         // level 4 gives 12005. At max level the current config stands in, so the slots still have
         // data.
-        JSCDepositaryExpCfg nextCfg = unit.IsMaxLevel ? nowCfg : CfgMgr.Instance.GetDepositaryExpCfg((int)(unit.depositaryExpCfgID * 1000 + (long)unit.ArmsBooklv + 1));
+        JSCDepositaryExpCfg nextCfg = unit.IsMaxLevel ? nowCfg : CfgMgr.Instance.GetDepositaryExpCfg((int)(unit.depositaryExpCfgID * 1000 + unit.ArmsBooklv + 1));
         isLvPropFull01 = ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)nextCfg.lvMaterial1, nextCfg.lvMaterialNum1);
         isLvPropFull02 = ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)nextCfg.lvMaterial2, nextCfg.lvMaterialNum2);
         isLvPropFull03 = ALDAREX.GameDataMgr.propData.IshavePropByNum((uint)nextCfg.lvMaterial3, nextCfg.lvMaterialNum3);
@@ -194,7 +194,7 @@ public class ArmsCourtTrainMdt : UI.MediatorBase<ArmsCourtTrainView>
         JSCDepositaryTypeCfg nowCfg = CfgMgr.Instance.GetDepositaryTypeCfg(unit.DepositaryTypeCfgID);
         // The next star's config id is the type config id times 100 plus star + 1, e.g. 7 at star
         // 2 gives 703.
-        JSCDepositaryTypeCfg nextCfg = unit.IsMaxAdvance ? nowCfg : CfgMgr.Instance.GetDepositaryTypeCfg((int)(unit.depositaryTypeCfgID * 100 + (long)unit.ArmsBookStar + 1));
+        JSCDepositaryTypeCfg nextCfg = unit.IsMaxAdvance ? nowCfg : CfgMgr.Instance.GetDepositaryTypeCfg((int)(unit.depositaryTypeCfgID * 100 + unit.ArmsBookStar + 1));
         // The first advance material is counted as spare copies of the same book, not taken from
         // the prop store.
         int canAdvaceNum = data.ReturnCanAdvaceArms(unit.ItemID, unit.ID).Count;
@@ -379,7 +379,7 @@ public class ArmsCourtTrainMdt : UI.MediatorBase<ArmsCourtTrainView>
                 ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TIPS, 0, JSUtil.FormatUIString(40721));
                 return;
             }
-            MsgArmsCourt.Instance.ReqArmsBookUpgrade(unit.ID, (uint)(unit.ArmsBooklv + 1));
+            MsgArmsCourt.Instance.ReqArmsBookUpgrade(unit.ID, unit.ArmsBooklv + 1);
         }
 
         if (toggle == NowToggle.advance)
@@ -394,7 +394,7 @@ public class ArmsCourtTrainMdt : UI.MediatorBase<ArmsCourtTrainView>
                 ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.TIPS, 0, JSUtil.FormatUIString(40721));
                 return;
             }
-            JSCDepositaryTypeCfg nextCfg = CfgMgr.Instance.GetDepositaryTypeCfg((int)(unit.depositaryTypeCfgID * 100 + (long)unit.ArmsBookStar + 1));
+            JSCDepositaryTypeCfg nextCfg = CfgMgr.Instance.GetDepositaryTypeCfg((int)(unit.depositaryTypeCfgID * 100 + unit.ArmsBookStar + 1));
             // Sends no more spare copies than the config asks for: 5 held and 3 needed sends the
             // first 3.
             List<string> unitIDList = data.ReturnCanAdvaceArms(unit.ItemID, unit.ID);

@@ -68,14 +68,14 @@ public class BiaocheData : IZUpdate
         IsCrossServer = 0;
         startTime_KuaFu = 0;
         CfgMgr mgr = CfgMgr.Instance;
-        MAX_WITHSCREEN_NUM = (int)mgr.GetAllConfigCfg(1070).int_value;
-        UPDATE_LOOP_CD = (int)mgr.GetAllConfigCfg(1069).int_value;
-        UPDATE_TIME_CD = (int)mgr.GetAllConfigCfg(1066).int_value;
-        MAX_ROBED_TIMES = (int)mgr.GetAllConfigCfg(1067).int_value;
+        MAX_WITHSCREEN_NUM = mgr.GetAllConfigCfg(1070).int_value;
+        UPDATE_LOOP_CD = mgr.GetAllConfigCfg(1069).int_value;
+        UPDATE_TIME_CD = mgr.GetAllConfigCfg(1066).int_value;
+        MAX_ROBED_TIMES = mgr.GetAllConfigCfg(1067).int_value;
 
-        MAX_PROP_TYPE_NUM = (int)mgr.GetAllConfigCfg(1041).int_value;
-        FREE_ESCORT_TIMES = (int)mgr.GetAllConfigCfg(1042).int_value;
-        FREE_ROB_TIMES = (int)mgr.GetAllConfigCfg(1040).int_value;
+        MAX_PROP_TYPE_NUM = mgr.GetAllConfigCfg(1041).int_value;
+        FREE_ESCORT_TIMES = mgr.GetAllConfigCfg(1042).int_value;
+        FREE_ROB_TIMES = mgr.GetAllConfigCfg(1040).int_value;
 
         BUY_ESCORT_TIMES_COST = JSUtil.GetArticle_Int(mgr.GetAllConfigCfg(1043).string_value);
         BUY_ROB_TIMES_COST = JSUtil.GetArticle_Int(mgr.GetAllConfigCfg(1044).string_value);

@@ -282,7 +282,7 @@ public class BiaocheRobFaceMdt : MediatorBase<BiaocheRobFaceView>, IZUpdate
     /// </summary>
     private void OnClickRobBtn(UnityEngine.GameObject go)
     {
-        if (ALDAREX.GameDataMgr.biaocheData.MAX_ROBED_TIMES - (long)data.robbedTimes <= 0)
+        if (ALDAREX.GameDataMgr.biaocheData.MAX_ROBED_TIMES - data.robbedTimes <= 0)
         {
             // This warns and stops; the later checks do not run.
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_MSG, 0, JSUtil.FormatUIString(4946));

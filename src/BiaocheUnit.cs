@@ -65,7 +65,7 @@ public class BiaocheUnit
         // large values.
         get
         {
-            return (uint)Mathf.Max(0f, (float)((long)_timing - (int)(TimeMgr.serverTime - birthTime)));
+            return (uint)Mathf.Max(0f, _timing - (int)(TimeMgr.serverTime - birthTime));
         }
         protected set
         {

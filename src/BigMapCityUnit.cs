@@ -74,18 +74,18 @@ public class BigMapCityUnit
 			{
 				return 0;
 			}
-			if (!(ZMG.TimeMgr.serverTime >= (double)robTime))
+			if (!(ZMG.TimeMgr.serverTime >= robTime))
 			{
 				return 0;
 			}
-			return (int)(ZMG.TimeMgr.serverTime - (double)robTime);
+			return (int)(ZMG.TimeMgr.serverTime - robTime);
 		}
 	}
 
 	/// <summary>
 	/// 43200 seconds is 12 hours, so 6 hours held gives 0.5.
 	/// </summary>
-	public float occupyTimePer => (float)occupyTime * 1f / 43200f;
+	public float occupyTimePer => occupyTime * 1f / 43200f;
 
 	public string occupyTimeStr => JSUtil.FormatStrTime(occupyTime);
 
@@ -104,11 +104,11 @@ public class BigMapCityUnit
 	/// Half the income, plus income times the buff add for type 3, plus the fixed extra. For
 	/// example, 20, 0.1 and 5 give 10 + 2 + 5 = 17.
 	/// </summary>
-	public int LootEarnings => (int)((float)ProsperityIncome / 2f + (float)ProsperityIncome * GetBuffAdd() + (float)LootExtraEarnings);
+	public int LootEarnings => (int)(ProsperityIncome / 2f + ProsperityIncome * GetBuffAdd() + LootExtraEarnings);
 
 	public int FlowersNowInCome => occupyTime / 3600 * flowerOutputHours;
 
-	public int FlowersSnatchIncome => (int)((float)FlowersNowInCome / 2f + (float)FlowersNowInCome * GetBuffAdd());
+	public int FlowersSnatchIncome => (int)(FlowersNowInCome / 2f + FlowersNowInCome * GetBuffAdd());
 
 	/// <summary>
 	/// Only extendType 0 to 2 has a cost; any other value gives 0 and the message 40947.

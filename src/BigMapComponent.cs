@@ -120,8 +120,8 @@ public class BigMapComponent
         // Half the span covered by the pool. A tile farther than this from the view center, after
         // adding offset, wraps by a whole pool size.
         Vector3 center = GetCenterVector3();
-        float halfWidth = (float)cellWidth * (float)scenceMaxColunm * 0.5f;
-        float halfHeight = (float)cellHeight * (float)scenceMaxRow * 0.5f;
+        float halfWidth = cellWidth * (float)scenceMaxColunm * 0.5f;
+        float halfHeight = cellHeight * (float)scenceMaxRow * 0.5f;
 
         int length = mChildren.Count;
         for (int i = 0; i < length; i++)

@@ -120,7 +120,7 @@ public class BossData
     {
         // Both the death push and the reward event route to the same tip handler, which exits
         // early while a tip is already open.
-        MAX_REWARD_COUNT = (int)CfgMgr.Instance.GetAllConfigCfg(1001).int_value;
+        MAX_REWARD_COUNT = CfgMgr.Instance.GetAllConfigCfg(1001).int_value;
         CEvent.ZEventCenter.AddEventListener("EV_BOSS_PUSH_DIE", FloatBossDeathTip);
         //EV_BOSS_RECEIVE_REWARD
         CEvent.ZEventCenter.AddEventListener("EV_BOSS_RECEIVE_REWARD", FloatBossDeathTip);

@@ -303,7 +303,7 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
         // Wrap content counts rows downwards with negative indices, so a list of n rows spans
         // realIndex 0 to -(n-1). For example, 7 buddies give minIndex -6. CeilToInt of an int
         // count leaves it unchanged.
-        view.MUI_BuddyList_warp.minIndex = -(Mathf.CeilToInt((float)num) - 1);
+        view.MUI_BuddyList_warp.minIndex = -(Mathf.CeilToInt(num) - 1);
 
         if (ALDAREX.GameDataMgr.buddyData.blackIndex == -1)
         {
@@ -319,7 +319,7 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
     {
         list = ALDAREX.GameDataMgr.buddyData.GetRecommendList();
         int num = list.Count;
-        view.MUI_Recommend_warp.minIndex = -(Mathf.CeilToInt((float)num) - 1);
+        view.MUI_Recommend_warp.minIndex = -(Mathf.CeilToInt(num) - 1);
         // When blackIndex equals the new count and there are more than three rows, the list is
         // rebuilt and nudged by 0.3. Any other non -1 value rebuilds the rows in place.
         if (ALDAREX.GameDataMgr.buddyData.blackIndex == -1)
@@ -343,7 +343,7 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
         list = ALDAREX.GameDataMgr.buddyData.GetBlackList();
         int num = list.Count;
         view.BlackNum_txt.text = EString.EFormat("{0}/{1}", num, ALDAREX.GameDataMgr.buddyData.GetBlackLimit());
-        view.MUI_BlackList_warp.minIndex = -(Mathf.CeilToInt((float)num) - 1);
+        view.MUI_BlackList_warp.minIndex = -(Mathf.CeilToInt(num) - 1);
 
         if (ALDAREX.GameDataMgr.buddyData.blackIndex == -1)
         {
@@ -367,7 +367,7 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
     {
         list = ALDAREX.GameDataMgr.buddyData.GetWaitingList();
         int num = list.Count;
-        view.MUI_WaitingList_warp.minIndex = -(Mathf.CeilToInt((float)num) - 1);
+        view.MUI_WaitingList_warp.minIndex = -(Mathf.CeilToInt(num) - 1);
         if (ALDAREX.GameDataMgr.buddyData.blackIndex == -1)
         {
             view.MUI_WaitingList_warp.ResetAllItem(false);

@@ -136,7 +136,7 @@ public class CFMyFightItem  : ItemBase
         // Particle systems bundled with the model are switched off for this display.
         foreach (var p in particles)
         {
-            (p as ParticleSystem).gameObject.SetActive(false);
+            p.gameObject.SetActive(false);
         }
         
     }

@@ -576,7 +576,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
 		// This is the number of free common draws left: the config value minus the free draws
 		// used. Example: config 5 and 2 used gives 3, shown as "3/5". At 0 or below, the button
 		// falls back to tokens.
-		int commonTime = (int)(CfgMgr.Instance.GetAllConfigCfg(38).int_value - (long)ALDAREX.GameDataMgr.cardData.commonFree);
+		int commonTime = (int)(CfgMgr.Instance.GetAllConfigCfg(38).int_value - ALDAREX.GameDataMgr.cardData.commonFree);
         int timeTen = CfgMgr.Instance.GetAllConfigCfg(38).int_value;
 
 		if (commonTime > 0) 
@@ -666,7 +666,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
         view.PrayInfo_txt.text = JSUtil.FormatUIString(60021,10 - ALDAREX.GameDataMgr.cardData.prayInvevit);
 		// These are the free prayers left: the config 16 value minus the prayers used. When none
 		// remain, the one-prayer cost from config 18 is shown.
-		int prayTime = (int)(CfgMgr.Instance.GetAllConfigCfg(16).int_value - (long)ALDAREX.GameDataMgr.cardData.prayGetTimes);
+		int prayTime = (int)(CfgMgr.Instance.GetAllConfigCfg(16).int_value - ALDAREX.GameDataMgr.cardData.prayGetTimes);
 		int prayTime0 = CfgMgr.Instance.GetAllConfigCfg(16).int_value;
 		isPrayUpdateTime = false;
 		if (prayTime > 0) 
@@ -978,7 +978,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
             // Gold is requested only if `IsGoldFulfil` passes. If it fails, no request is sent.
             if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)CfgMgr.Instance.GetAllConfigCfg(41).int_value))
             {
-                MsgCard.Instance.ReqOneCard((uint)ItemData.GOLD, 1);
+                MsgCard.Instance.ReqOneCard(ItemData.GOLD, 1);
             }
         }
     }
@@ -996,7 +996,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
         {
             if (ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)CfgMgr.Instance.GetAllConfigCfg(45).int_value))
             {
-                MsgCard.Instance.ReqTenCard((uint)ItemData.GOLD);
+                MsgCard.Instance.ReqTenCard(ItemData.GOLD);
             }
         }
     }
@@ -1333,7 +1333,7 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
 	{
         // Argument 0 requests a free prayer and 1 a paid one. The paid request is sent only after
         // the gold check.
-        if (CfgMgr.Instance.GetAllConfigCfg(16).int_value - (long)ALDAREX.GameDataMgr.cardData.prayGetTimes > 0)
+        if (CfgMgr.Instance.GetAllConfigCfg(16).int_value - ALDAREX.GameDataMgr.cardData.prayGetTimes > 0)
 		{
 			MsgMingGe.Instance.ReqqiFuYiCi (0);
 		} else 

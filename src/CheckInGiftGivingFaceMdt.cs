@@ -88,8 +88,8 @@ public class CheckInGiftGivingFaceMdt : MediatorBase<CheckInGiftGivingView>, IZU
         AllUpdate.AddUpdate(this);
         ZEventCenter.AddEventListener("EV_CHECKINMAIN_UPDATE", UpdataMain);
         MsgCheckInGiftGiving.Instance.ReqMainInterfaceData(data.activityID);
-        view.Panel_DayCheckIn_pn.depth = (int)view.depth + 1;
-        view.Panel_GrandCheckIn_pn.depth = (int)view.depth + 1;
+        view.Panel_DayCheckIn_pn.depth = view.depth + 1;
+        view.Panel_GrandCheckIn_pn.depth = view.depth + 1;
     }
     /// <summary>
     /// The wrap content passes zero or negative real indexes, one a row of five, and wrapIndex % 5

@@ -109,7 +109,7 @@ public class CheckPointTopItem : TopItem
             vip.gameObject.SetActive(false);
             // On the player's own row the highlight is shown and the click is cleared, so a
             // recycled row never opens a profile.
-            if (roleId == (long)ALDAREX.GameDataMgr.playerData.ID)
+            if (roleId == ALDAREX.GameDataMgr.playerData.ID)
             {
                 mysp.gameObject.SetActive(true);
                 UIEventListener.Get(mTransform.gameObject).onClick = null;

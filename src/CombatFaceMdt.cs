@@ -584,7 +584,7 @@ public class CombatFaceMdt : UI.MediatorBase<CombatFaceView>, IZUpdate
     /// </summary>
     private void ShowAutoSkillButton()
     {
-        GameObject go = GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/CombatUI/AutoSkillBtnItem.prefab")) as GameObject;
+        GameObject go = GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/CombatUI/AutoSkillBtnItem.prefab"));
         GameObject_Hierarchy.ChangeParent(go, view.mTransform.gameObject);
         go.transform.localPosition = new Vector3(887f, 96, 0f);
         // The anchor keeps the button 73 units left of the right edge at y 96, whatever the screen
@@ -600,7 +600,7 @@ public class CombatFaceMdt : UI.MediatorBase<CombatFaceView>, IZUpdate
     /// </summary>
     private void ShowAutoButton()
     {
-        GameObject go = GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/CombatUI/AutoBtnItem.prefab")) as GameObject;
+        GameObject go = GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/CombatUI/AutoBtnItem.prefab"));
         go.name = "AutoBtn_sp";
         GameObject_Hierarchy.ChangeParent(go, view.mTransform.gameObject);
         go.transform.localPosition = new Vector3(887f, 222f, 0f);
@@ -638,7 +638,7 @@ public class CombatFaceMdt : UI.MediatorBase<CombatFaceView>, IZUpdate
     {
         Hero tempHero = (Hero)ev.arg;
         int tempHeroSkillListCount = heroSkillList.Count;
-        GameObject tempSkillItem = GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/CombatUI/CombatSkillItem.prefab")) as GameObject;
+        GameObject tempSkillItem = GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/CombatUI/CombatSkillItem.prefab"));
         // The new item is parented to the slot whose index equals the current count. Skills_go
         // needs at least as many children as heroes, or GetChild throws.
         GameObject_Hierarchy.ChangeParent(tempSkillItem, view.Skills_go.transform.GetChild(tempHeroSkillListCount).gameObject);
@@ -690,7 +690,7 @@ public class CombatFaceMdt : UI.MediatorBase<CombatFaceView>, IZUpdate
 
         GameObject obj = AssetMgr.GetLoadedAsset<GameObject>(EString.EFormat("UI/CombatUI/{0}.prefab", "BiaocheUI"));
 
-        GameObject _obj = NGUITools.AddChild(view.Biaoche_go, obj) as GameObject;
+        GameObject _obj = NGUITools.AddChild(view.Biaoche_go, obj);
         item = new UIBiaocheIcon();
         item.OnAwake(_obj);
         item.Init(_biaoche);
@@ -758,7 +758,7 @@ public class CombatFaceMdt : UI.MediatorBase<CombatFaceView>, IZUpdate
     private void LoadFriendHeadIcon(ZEvent ev)
     {
         GameObject obj = AssetMgr.GetLoadedAsset<GameObject>("UI/CombatUI/FriendNpcUI.prefab");
-        GameObject _obj = NGUITools.AddChild(view.FriendNpc_go, obj) as GameObject;
+        GameObject _obj = NGUITools.AddChild(view.FriendNpc_go, obj);
         friendNpcItem = new UIFriendNpcIcon();
         friendNpcItem.OnAwake(_obj);
         friendNpcItem.Init((CombatEntity)ev.arg);
@@ -786,7 +786,7 @@ public class CombatFaceMdt : UI.MediatorBase<CombatFaceView>, IZUpdate
     /// </summary>
     private void LoadRotePointTip()
     {
-        rotePointTarge = GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/CombatUI/RotePointTip.prefab")) as GameObject;
+        rotePointTarge = GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/CombatUI/RotePointTip.prefab"));
         GameObject_Hierarchy.ChangeParent(rotePointTarge, view.mTransform.gameObject);
         rotePointTarge.SetActive(false);
         ZEventCenter.AddEventListener("ROTEPOINT_GUIDE", SetRotePointGuideActive);
@@ -1689,7 +1689,7 @@ public class CombatFaceMdt : UI.MediatorBase<CombatFaceView>, IZUpdate
     {
         Boss _boss = (Boss)ev.arg;
 
-        GameObject _obj = GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/CombatUI/WorldBossHeadItem.prefab")) as GameObject;
+        GameObject _obj = GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/CombatUI/WorldBossHeadItem.prefab"));
         GameObject_Hierarchy.ChangeParent(_obj, view.mTransform.gameObject);
         JSUtil.AddUIAnchorByPixel(_obj, UIAnchor.Side.Left, new Vector2(415, 420), go, 0);
         worldBossHeadItem = new WorldBossHeadItem();
@@ -1747,7 +1747,7 @@ public class CombatFaceMdt : UI.MediatorBase<CombatFaceView>, IZUpdate
         view.endmask_go.SetActive(true);
         if (showStartOrEndItem == null)
         {
-            GameObject _obj = GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/CombatUI/ShowStartOrEndItem.prefab")) as GameObject;
+            GameObject _obj = GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/CombatUI/ShowStartOrEndItem.prefab"));
             GameObject_Hierarchy.ChangeParent(_obj, view.mTransform.gameObject);
             showStartOrEndItem = new ShowStartOrEndItem();
             showStartOrEndItem.OnAwake(_obj);
@@ -1776,7 +1776,7 @@ public class CombatFaceMdt : UI.MediatorBase<CombatFaceView>, IZUpdate
     /// </summary>
     private void ShowMainMission()
     {
-        GameObject _obj = GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/CombatUI/MainMissionItem.prefab")) as GameObject;
+        GameObject _obj = GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/CombatUI/MainMissionItem.prefab"));
         mainMissionItem = new MainMissionItem();
         GameObject_Hierarchy.ChangeParent(_obj, view.mTransform.gameObject);
         JSUtil.AddUIAnchorByPixel(_obj, UIAnchor.Side.Left, new Vector2(960, 0f), go, 0);

@@ -469,7 +469,7 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
             // A win counts as cheating only when the enemy's total power is more than four times
             // ours. For example, ours 1000 and enemy 4001 is flagged, while enemy 4000 is not. A
             // loss is never flagged. Both sums are uint and wrap on overflow.
-            isCheat = (float)npcPower > 4f * (float)hPower;
+            isCheat = npcPower > 4f * hPower;
         }
         else
         {
@@ -638,7 +638,7 @@ public class Combat_AIS_PVPFaceMdt : MediatorBase<Combat_AIS_PVPFaceView>, IZUpd
 
     private void OnArenaResult(ZEvent ev)
     {
-        ALDAREX.FaceCenter.OpenArenaResult_AISFace((object[])ev.args);
+        ALDAREX.FaceCenter.OpenArenaResult_AISFace(ev.args);
     }
 
     public void ZUpdate()

@@ -35,7 +35,7 @@ public class Combat_pauseFaceMdt : MediatorBase<CombatPauseUIPanel>
         // pause panel is shown.
         GameMgr.instance.IsTimeLock = false;
 
-        SetGameQuatilyToggle((int)ALDAREX.GameDataMgr.playerData.gameQuatilly);
+        SetGameQuatilyToggle(ALDAREX.GameDataMgr.playerData.gameQuatilly);
     }
     public override void OnClose()
     {

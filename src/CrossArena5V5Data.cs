@@ -409,7 +409,7 @@ public class CrossArena5V5Data
     }
     int HeroSort(AISHeroInfo a, AISHeroInfo b)
     {
-        return JSUtil.CompareTo((float)a.fighting.location, (float)b.fighting.location);
+        return JSUtil.CompareTo(a.fighting.location, b.fighting.location);
     }
 
 

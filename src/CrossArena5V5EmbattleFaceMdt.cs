@@ -211,7 +211,7 @@ public class CrossArena5V5EmbattleFaceMdt : MediatorBase<CrossArena5V5EmbattleFa
         int value = JSUtil.CompareTo(bMark, aMark);
         if (value == 0)
         {
-            value = JSUtil.CompareTo((float)b.power, (float)a.power);
+            value = JSUtil.CompareTo(b.power, a.power);
         }
         return value;
     }

@@ -194,7 +194,7 @@ public class CrossArena5V5RankFaceMdt:MediatorBase<CrossArena5V5RankFaceView> {
 		view.ToggleWorldRank_tog.Set (data.curRankType == 3);
 		// The wrap content grows toward negative indices, so for N entries minIndex is -(N-1).
 		// RefreshRankList maps the index back with Abs.
-		view.CrossRank_warp.minIndex = - (Mathf.CeilToInt ((float)data.rankArr.Length) - 1);
+		view.CrossRank_warp.minIndex = - (Mathf.CeilToInt (data.rankArr.Length) - 1);
 		if (e == null) {
 			view.CrossRank_warp.ResetAllItem (true);
 		} else {

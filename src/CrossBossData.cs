@@ -281,7 +281,7 @@ public class CrossBossData
             {
                 // Max HP is boss_alive over bosshp_hp in the config; with 3600 and 1 that gives
                 // 3600 (float division, then truncated).
-                bossMaxHP = (int)((float)item.Value.boss_alive / (float)item.Value.bosshp_hp);
+                bossMaxHP = (int)(item.Value.boss_alive / (float)item.Value.bosshp_hp);
                 bossSingleHPLength = item.Value.bosshp_pre;
                 bossName = item.Value.boss_name;
             }
@@ -1241,7 +1241,7 @@ public class CrossBossData
         fillAmountList.Add(0f);
         fillAmountList.Add(realyHpAmount);
         fillTimeList.Clear();
-        fillTimeList.Add((float)bossSingleHPLength * realyHpAmount);
+        fillTimeList.Add(bossSingleHPLength * realyHpAmount);
         fillAmountList.Add(0f);
         dropCount = (int)(Random.Range(0.9f, 1.1f) * dropCount);
         // The loop needs that many distinct values from maxVal-1 choices; without this cap it
@@ -1261,7 +1261,7 @@ public class CrossBossData
                 fillAmountList.Add(val / (float)maxPre);
                 // Time grows with the part of the bar already lost: with 0.6 start, point 0.2 and
                 // single bar length 1000, the time is (0.6-0.2)*1000 = 400.
-                fillTimeList.Add((realyHpAmount - val / (float)maxPre) * (float)bossSingleHPLength);
+                fillTimeList.Add((realyHpAmount - val / (float)maxPre) * bossSingleHPLength);
             }
         }
         // After sorting, fill amounts run from high to low and times from low to high, so entry k
@@ -1324,12 +1324,12 @@ public class CrossBossData
     public float oldSelfPre
     {
         // The max is power plus the assist's max health; with no self data the divisor becomes 1.
-        get { return (float)oldSelfHp / (float)(selfData == null ? 1 : selfData.rolePower + selfData.helpMaxHp); }
+        get { return oldSelfHp / (float)(selfData == null ? 1 : selfData.rolePower + selfData.helpMaxHp); }
     }
     
     public float newSelfPre
     {
-        get { return (float)newSelfHp / (float)(selfData == null ? 1 : selfData.rolePower + selfData.helpMaxHp); }
+        get { return newSelfHp / (float)(selfData == null ? 1 : selfData.rolePower + selfData.helpMaxHp); }
     }
     
     public float oldOtherPre
@@ -1338,7 +1338,7 @@ public class CrossBossData
         {
             // plunderData is never null here, but a zero power and zero assist max gives a
             // division by zero.
-            return (float)oldOtherHp / (float)(plunderData.rolePower + plunderData.helpMaxHp);
+            return oldOtherHp / (float)(plunderData.rolePower + plunderData.helpMaxHp);
         }
     }
 
@@ -1346,7 +1346,7 @@ public class CrossBossData
     {
         get
         {
-            return (float)newOtherHp / (float)(plunderData.rolePower + plunderData.helpMaxHp);
+            return newOtherHp / (float)(plunderData.rolePower + plunderData.helpMaxHp);
         }
     }
 

@@ -243,7 +243,7 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
         // Flags mark threshold fractions of boss_alive along the HP bar, which runs from x=383
         // (start) to x=-442 (end), 825 units long. Example: part_1=300, boss_alive=1200 gives
         // 0.25, so x = 383 - 0.25*825 = 176.75.
-        float part1Value = (float)bossFlagCfg.part_1 / (float)bossFlagCfg.boss_alive;
+        float part1Value = bossFlagCfg.part_1 / (float)bossFlagCfg.boss_alive;
         float flag1PosX = flagStartPosX - part1Value * (flagStartPosX - flagEndPosX);
         // The ier_ values are divided by 10000 before formatting, so the config keeps them in
         // ten-thousandths; 1500 shows as 0.15.
@@ -251,7 +251,7 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
         view.flag1_Tf.localPosition = new Vector3(flag1PosX, view.flag1_Tf.localPosition.y, view.flag1_Tf.localPosition.z);
 
         // The second flag sits at the cumulative threshold part_1 + part_2, not at part_2 alone.
-        float part2Value = (float)(bossFlagCfg.part_1 + bossFlagCfg.part_2) / (float)bossFlagCfg.boss_alive;
+        float part2Value = (bossFlagCfg.part_1 + bossFlagCfg.part_2) / (float)bossFlagCfg.boss_alive;
         float flag2PosX = flagStartPosX - part2Value * (flagStartPosX - flagEndPosX);
         view.flag2Tips_txt.text = JSUtil.FormatUIString(200368, (float)bossFlagCfg.ier_3 / 10000);
         view.flag2_Tf.localPosition = new Vector3(flag2PosX, view.flag2_Tf.localPosition.y, view.flag2_Tf.localPosition.z);
@@ -856,7 +856,7 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
                     randomCount = 0;
 
                     HurtBossInfo hurtBossInfo = data.hurtBossQueue.Dequeue();
-                    ALDAREX.JSTextMgr.SetText(TEXT_ID.Text_CrossBossDropHP, Vector3.zero, (int)view.depth + 3, RandomDirectionType(),
+                    ALDAREX.JSTextMgr.SetText(TEXT_ID.Text_CrossBossDropHP, Vector3.zero, view.depth + 3, RandomDirectionType(),
                         (int)hurtBossInfo.harmNum, hurtBossInfo.roleName, hurtBossInfo.unionName, hurtBossInfo.isOneSocation, true);
                 }
             }
@@ -943,7 +943,7 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
         }
         UpdateView(null);
         //tips
-        ALDAREX.JSTextMgr.SetText(TEXT_ID.Text_CrossBossDropHP, Vector3.zero, (int)view.depth + 3, RandomDirectionType(),
+        ALDAREX.JSTextMgr.SetText(TEXT_ID.Text_CrossBossDropHP, Vector3.zero, view.depth + 3, RandomDirectionType(),
                         harmNum, ALDAREX.GameDataMgr.playerData.Name, ALDAREX.GameDataMgr.playerData.UnionName, true, false);
 
         BossShake();

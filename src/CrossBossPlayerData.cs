@@ -168,7 +168,7 @@ public class CrossBossPlayerData
 			float num = 0f;
 			for (int i = 1; i <= _inspireCount; i++)
 			{
-				num += (float)CfgMgr.Instance.GetCrossBossGuwuCfg(i).guwu_up;
+				num += CfgMgr.Instance.GetCrossBossGuwuCfg(i).guwu_up;
 			}
 			InspirePre = num / 100f;
 		}
@@ -184,12 +184,12 @@ public class CrossBossPlayerData
 	/// </summary>
 	public float SelfHpFillAmount()
 	{
-		return (float)RoleLeftHP / (float)(rolePower + helpMaxHp);
+		return RoleLeftHP / (float)(rolePower + helpMaxHp);
 	}
 
 	public float HelpHpFillAmount()
 	{
-		return (float)(RoleLeftHP + HelpLeftHp) / (float)(rolePower + helpMaxHp);
+		return (RoleLeftHP + HelpLeftHp) / (float)(rolePower + helpMaxHp);
 	}
 
 	/// <summary>

@@ -50,7 +50,7 @@ public class CrossBossPropItem : ItemBase
     Color firstColorBottom = new Color(1, (float)23/255, 0);
     Color secendColorTop = new Color((float)250/255, (float)241/255, (float)127/255);
     Color secendColorBottom = new Color((float)252/255, (float)174/255, (float)5/255);
-    Color threeColorTop = new Color((float)246/255, (float)1, (float)157/255);
+    Color threeColorTop = new Color((float)246/255, 1, (float)157/255);
     Color threeColorBottom = new Color((float)108/255, (float)225/255, (float)22/255);
     Color otherColorTop = new Color(1, 1, 1);
     Color otherColorBottom = new Color((float)240/255, (float)167/255, (float)32/255);

@@ -393,7 +393,7 @@ public class CrossCityWarData : IZUpdate
 
     private int HeroSort(HeroUnit a, HeroUnit b)
     {
-        return JSUtil.CompareTo((float)b.power, (float)a.power);
+        return JSUtil.CompareTo(b.power, a.power);
     }
 
     public bool HeroIsDefend(uint heroID)
@@ -598,7 +598,7 @@ public class CrossCityWarData : IZUpdate
                 {
                     for (int j = 0; j < heros[i].secretBookList.Length; j++)
                     {
-                        var armsBookUnit = new ArmsBookUnit((uint)heros[i].secretBookList[j].excelID);
+                        var armsBookUnit = new ArmsBookUnit(heros[i].secretBookList[j].excelID);
                         armsBookUnit.Assin(heros[i].secretBookList[j]);
                         tempAIHeroInfo.heroUnit.armsBookList[(int)heros[i].secretBookList[j].position - 1] = armsBookUnit;
                     }

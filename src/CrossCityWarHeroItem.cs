@@ -40,8 +40,8 @@ public class CrossCityWarHeroItem : UI.ItemBase
 		InsIcon = new InstanceIconItem(HeroIconGo, IconType.Icon_hero);
 		// Half the on-screen size of the icon, including both scales, used as the hit box in
 		// WithinTheItem.
-		width = (float)herosp.width * herosp.transform.localScale.x * mTransform.transform.localScale.x * 0.5f;
-		height = (float)herosp.height * herosp.transform.localScale.y * mTransform.transform.localScale.y * 0.5f;
+		width = herosp.width * herosp.transform.localScale.x * mTransform.transform.localScale.x * 0.5f;
+		height = herosp.height * herosp.transform.localScale.y * mTransform.transform.localScale.y * 0.5f;
 		// The prefab depth is saved so ResetPosition can restore it after a drag raises it to 100.
 		depth = herosp.depth;
 		UIEventListener.Get(HeroIconGo).onPress = OnIconClick;

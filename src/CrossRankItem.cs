@@ -119,7 +119,7 @@ public class CrossRankItem : ItemBase
         // recycled row updated again before then shows the newer player.
         icon.SetIconType(() =>
         {
-            icon.PlayerIcon.InitHeadOrFrame((uint)rankUnit.head, (uint)rankUnit.headFrame);
+            icon.PlayerIcon.InitHeadOrFrame(rankUnit.head, rankUnit.headFrame);
         });
 
         PlayerName_txt.text = EString.EFormat("Lv{0} {1}", rankUnit.lv, rankUnit.name);

@@ -170,7 +170,7 @@ public class DigTreasureData
             // Casting to float makes the ids compare through the float overload; very large ids
             // could lose precision.
             temList.Sort((DigBoxUnit a, DigBoxUnit b)
-             => { return JSUtil.CompareTo((float)a.boxID, (float)b.boxID); });
+             => { return JSUtil.CompareTo(a.boxID, b.boxID); });
         }
         return temList;
     }

@@ -97,7 +97,7 @@ public class DrumSystemData
             }
             // Assumes seven quality groups of equal size, so 700 rows give a full level of 100.
             // Uneven groups would make this wrong per quality.
-            HeroDrumFullLevel = (uint)HeroDrumLength / 7;
+            HeroDrumFullLevel = HeroDrumLength / 7;
         }
 
         if (heroZhanGuUpstarsCfgDic.Count == 0)
@@ -119,7 +119,7 @@ public class DrumSystemData
                 HeroDrumLength++;
             }
             // Same rule with six groups: 60 star rows give a full star of 10.
-            HeroDrumStarFullLevel = (uint)HeroDrumLength / 6;
+            HeroDrumStarFullLevel = HeroDrumLength / 6;
         }
     }
 

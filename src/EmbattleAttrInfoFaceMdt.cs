@@ -178,7 +178,7 @@ public class EmbattleAttrInfoFaceMdt : MediatorBase<EmbattleAttrInfoFaceView>, I
         object[] objs = null;
         if (z.args != null)
         {
-            objs = z.args as object[];
+            objs = z.args;
             if (objs.Length > 0)
             {
                 embattleID = (int)objs[0];

@@ -157,7 +157,7 @@ public class EmbattleFaceMdt : MediatorBase<EmbattleFaceView>, IZUpdate
         object[] objs = null;
         if (z.args != null)
         {
-            objs = z.args as object[];
+            objs = z.args;
             if (objs.Length > 0)
             {
                 // The effect plays only when the formation position reports IsLock; the instance

@@ -40,8 +40,8 @@ public class EmbattleHeroHaveGoItem : UI.ItemBase
 		herosp = HeroIconGo.GetComponent<UIWidget>();
 		depth = herosp.depth;
 		// Half-size hit box in the slot's space, as in the fighting slot.
-		width = (float)herosp.width * herosp.transform.localScale.x * mTransform.transform.localScale.x * 0.5f;
-		height = (float)herosp.height * herosp.transform.localScale.y * mTransform.transform.localScale.y * 0.5f;
+		width = herosp.width * herosp.transform.localScale.x * mTransform.transform.localScale.x * 0.5f;
+		height = herosp.height * herosp.transform.localScale.y * mTransform.transform.localScale.y * 0.5f;
 		UIEventListener.Get(HeroIconGo).onClick = OnIconClick;
 		UIEventListener.Get(HeroIconGo).onPress = OnIconPress;
 		heroPosInfo = new ChangeHeroLocation();

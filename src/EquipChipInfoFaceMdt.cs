@@ -113,7 +113,7 @@ public class EquipChipInfoFaceMdt : MediatorBase<EquipChipinfoFaceView>
         {
             propEquipCfg = itemCfg;        
             view.Obj_ChipBar_go.SetActive(false);
-            view.Label_name_txt.text = ALDAREX.GameDataMgr.propData.GetNameStr(propEquipCfg.name, (int)propEquipCfg.quality);
+            view.Label_name_txt.text = ALDAREX.GameDataMgr.propData.GetNameStr(propEquipCfg.name, propEquipCfg.quality);
         }
         else
         {

@@ -2615,7 +2615,7 @@ public class EquipData
         }
         else
         {
-            TreasureStrengAddBar = (float)(treasureCost + unit.strengthenCurExp) / (float)unit.strengNeenGold;
+            TreasureStrengAddBar = (treasureCost + unit.strengthenCurExp) / (float)unit.strengNeenGold;
         }
         while (treasureCost >= cost)
         {

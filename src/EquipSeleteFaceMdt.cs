@@ -80,7 +80,7 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
             // The grid shows two items per row and scrolls with negative real indices, so minIndex
             // is minus (rows - 1). Example: 7 items give CeilToInt(3.5) = 4 rows, minIndex = -3; 0
             // items give rows 0 and minIndex = 1, above maxIndex 0.
-            view.Equipwrap.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.equipData.GetEquipPutList(isHidWearEquip).Count * 0.5f) - 1);
+            view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.equipData.GetEquipPutList(isHidWearEquip).Count * 0.5f) - 1);
             view.Equipwrap.ResetAllItem(false);
             view.Equip_sv.ResetPosition();
         }
@@ -93,7 +93,7 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
             // The hallows list is sorted before its length is read, because minIndex below is
             // computed from hallowsSelectList as left by this call.
             ALDAREX.GameDataMgr.hallowsData.HallowsSelectSort(ALDAREX.GameDataMgr.hallowsData.currentSelectHallowsType, true);
-            view.Hallowswarp.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.hallowsData.hallowsSelectList.Count * 0.5f) - 1);
+            view.Hallowswarp.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.hallowsData.hallowsSelectList.Count * 0.5f) - 1);
             view.Hallowswarp.ResetAllItem(false);
             view.Hallows_sv.ResetPosition();
         }
@@ -106,7 +106,7 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
             // Sorts for the hero currently selected, so the list and the row count below match
             // that hero.
             ALDAREX.GameDataMgr.loyaltySoulData.LoyaltySoulSelectSort(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId, true);
-            view.Loyaltywarp.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.loyaltySoulData.loyaltySoulSelectList.Count * 0.5f) - 1);
+            view.Loyaltywarp.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.loyaltySoulData.loyaltySoulSelectList.Count * 0.5f) - 1);
             view.Loyaltywarp.ResetAllItem(false);
             view.Loyalty_sv.ResetPosition();
             // The tip panel shows only when the spirit list is empty.
@@ -120,7 +120,7 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
             view.Obj_loyalty_go.SetActive(false);
             // Row count comes from the same GetEatableList call that RefreshTreasure uses, so both
             // agree on the item count.
-            view.Treasurewrap.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.equipData.GetEatableList(ALDAREX.GameDataMgr.equipData.CurSeleteEquipId, false).Count * 0.5f) - 1);
+            view.Treasurewrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.equipData.GetEatableList(ALDAREX.GameDataMgr.equipData.CurSeleteEquipId, false).Count * 0.5f) - 1);
             view.Treasurewrap.ResetAllItem(false);
             view.Treasure_sv.ResetPosition();
         }
@@ -305,7 +305,7 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
             int count = ALDAREX.GameDataMgr.equipData.GetEquipPutList(isHidWearEquip).Count;
             // The row count is read after the flag flips, so it matches the list RefreshEuip will
             // read.
-            view.Equipwrap.minIndex = -(Mathf.CeilToInt((float)count * 0.5f) - 1);
+            view.Equipwrap.minIndex = -(Mathf.CeilToInt(count * 0.5f) - 1);
             view.Equipwrap.ResetAllItem(false);
             view.Equip_sv.ResetPosition();
         };
@@ -320,7 +320,7 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
             // them.
             ALDAREX.GameDataMgr.hallowsData.HallowsSelectSort(ALDAREX.GameDataMgr.hallowsData.currentSelectHallowsType, !isHideWearHallows);
             int count = ALDAREX.GameDataMgr.hallowsData.hallowsSelectList.Count;
-            view.Hallowswarp.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.hallowsData.hallowsSelectList.Count * 0.5f) - 1);
+            view.Hallowswarp.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.hallowsData.hallowsSelectList.Count * 0.5f) - 1);
             view.Hallowswarp.ResetAllItem(false);
             view.Hallows_sv.ResetPosition();
         };
@@ -334,7 +334,7 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
             // Same inverted flag as for hallows; the list is rebuilt for the current hero.
             ALDAREX.GameDataMgr.loyaltySoulData.LoyaltySoulSelectSort(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId, !isHideWearLoyaltySoul);
             int count = ALDAREX.GameDataMgr.loyaltySoulData.loyaltySoulSelectList.Count;
-            view.Loyaltywarp.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.loyaltySoulData.loyaltySoulSelectList.Count * 0.5f) - 1);
+            view.Loyaltywarp.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.loyaltySoulData.loyaltySoulSelectList.Count * 0.5f) - 1);
             view.Loyaltywarp.ResetAllItem(false);
             view.Loyalty_sv.ResetPosition();
         };

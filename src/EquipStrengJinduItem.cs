@@ -78,7 +78,7 @@ public class EquipStrengJinduItem : UI.ItemBase
                 // Equipment strengthen needs 10 levels per master level. For example, master 3
                 // gives a target of 30, so level 25 reads 25/30.
                 _lab_jindu.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.equipData.GetEquipUnit(ID).strengthenLv, curMaster * 10);
-                _slider_jindu.value = (float)ALDAREX.GameDataMgr.equipData.GetEquipUnit(ID).strengthenLv / (float)(curMaster * 10);
+                _slider_jindu.value = ALDAREX.GameDataMgr.equipData.GetEquipUnit(ID).strengthenLv / (float)(curMaster * 10);
                 break;
             case EquipStrengMasterMdt.StrengMasterToggle.equip_refine:
                 curMaster = Mathf.Min((int)ALDAREX.GameDataMgr.equipData.getEquipRefineMaster(equip.heroId) + 1, ALDAREX.GameDataMgr.equipData.masterMaxLv_EquipRefine);

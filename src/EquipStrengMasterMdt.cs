@@ -478,7 +478,7 @@ public class EquipStrengMasterMdt : UI.MediatorBase<EquipStrengMasterUIPanel>
         {
             // At level 0 there is no current row, so only masterID + 1 is read and the current
             // column is blanked.
-            NextMasterArr = ALDAREX.GameDataMgr.equipData.getMasterAtt((int)masterID + 1);
+            NextMasterArr = ALDAREX.GameDataMgr.equipData.getMasterAtt(masterID + 1);
             view.Label_streng_front_txt.text = "";
             view.Label_streng_front_value_txt.text = "";
             for (int i = 0; i < NextMasterArr.Count; i++)
@@ -489,14 +489,14 @@ public class EquipStrengMasterMdt : UI.MediatorBase<EquipStrengMasterUIPanel>
         }
         else if (lv > 0 && lv < maxLv)
         {
-            MasterArr = ALDAREX.GameDataMgr.equipData.getMasterAtt((int)masterID);
+            MasterArr = ALDAREX.GameDataMgr.equipData.getMasterAtt(masterID);
             for (int i = 0; i < MasterArr.Count; i++)
             {
                 view.Label_attribute_front_txt.text += EString.EFormat("{0}\n", JSUtil.GetAttributeName(MasterArr[i].key));
                 view.Label_attribute_front_value_txt.text += EString.EFormat("+{0}\n", MasterArr[i].value);
             }
 
-            NextMasterArr = ALDAREX.GameDataMgr.equipData.getMasterAtt((int)masterID + 1);
+            NextMasterArr = ALDAREX.GameDataMgr.equipData.getMasterAtt(masterID + 1);
             for (int i = 0; i < NextMasterArr.Count; i++)
             {
                 view.Label_attribute_back_txt.text += EString.EFormat("{0}\n", JSUtil.GetAttributeName(NextMasterArr[i].key));
@@ -508,7 +508,7 @@ public class EquipStrengMasterMdt : UI.MediatorBase<EquipStrengMasterUIPanel>
         else
         {
             // At max level there is no next row, so the next column is blanked instead.
-            MasterArr = ALDAREX.GameDataMgr.equipData.getMasterAtt((int)masterID);
+            MasterArr = ALDAREX.GameDataMgr.equipData.getMasterAtt(masterID);
             view.Label_streng_back_txt.text = "";
             view.Label_streng_back_value_txt.text = "";
             for (int i = 0; i < MasterArr.Count; i++)

@@ -383,7 +383,7 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
         view.Label_refine03_txt.text = addValue;
 
         view.Label_refineExp_txt.text = string.Format("{0}/{1}", _curEquipUnit.refineCurExp, _curEquipUnit.refineUpExp);
-        view.foreGround_sp.fillAmount = ((float)_curEquipUnit.refineCurExp) / ((float)_curEquipUnit.refineUpExp);
+        view.foreGround_sp.fillAmount = _curEquipUnit.refineCurExp / ((float)_curEquipUnit.refineUpExp);
         // The thumb is hidden when no refine experience is stored.
         view.Obj_thumb_go.SetActive(_curEquipUnit.refineCurExp != 0);
         view.Label_streng_txt.text = string.Format("{0}", JSUtil.FormatUIString(2016));

@@ -113,9 +113,9 @@ public class ExploreLandEventFaceMdt : UI.MediatorBase<ExploreLandEventUIPanel>,
 		int nextActionTime = actionalreadyTime % data.curLayerInfo.actionTimeAtOne;
 
 		// At or above max stamina no point is pending, so the next-point countdown is zero.
-		recoveryTime = data.curLayerInfo.MaxAction - data.curLayerInfo.curAction <= 0 ? 0 : data.curLayerInfo.actionTimeAtOne - (int)nextActionTime;
+		recoveryTime = data.curLayerInfo.MaxAction - data.curLayerInfo.curAction <= 0 ? 0 : data.curLayerInfo.actionTimeAtOne - nextActionTime;
 		// Clamped to zero so a full or over-full bar never shows a negative total.
-		recoveryAllTime = Mathf.Max((data.curLayerInfo.MaxAction - data.curLayerInfo.curAction) * (int)data.curLayerInfo.actionTimeAtOne - (int)nextActionTime, 0);
+		recoveryAllTime = Mathf.Max((data.curLayerInfo.MaxAction - data.curLayerInfo.curAction) * data.curLayerInfo.actionTimeAtOne - nextActionTime, 0);
 		view.buy_count_txt.text = JSUtil.FormatUIString(600405, data.curLayerInfo.todayActionBuyTimes, data.GetDailyBugTimes());
 		// Per-point recovery time is shown in whole minutes; integer division drops leftover
 		// seconds.
@@ -187,7 +187,7 @@ public class ExploreLandEventFaceMdt : UI.MediatorBase<ExploreLandEventUIPanel>,
 				recoveryAllTime = Mathf.Max(recoveryAllTime - 1, 0);
 				recoveryTime--;
 				if (recoveryTime <= 0)
-					recoveryTime = recoveryAllTime > 0 ? (int)data.curLayerInfo.actionTimeAtOne : 0;
+					recoveryTime = recoveryAllTime > 0 ? data.curLayerInfo.actionTimeAtOne : 0;
 				view.recovery_all_time_txt.text = JSUtil.FormatUIString(600407, JSUtil.GetTime_today(recoveryAllTime));
 				view.recovery_time_txt.text = JSUtil.FormatUIString(600406, JSUtil.GetTime_today(recoveryTime));
 			}
