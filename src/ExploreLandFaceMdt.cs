@@ -186,7 +186,7 @@ public class ExploreLandFaceMdt : UI.MediatorBase<ExploreLandFaceView>, IZUpdate
 		view.ExploreBoss_txt.text =  JSUtil.FormatUIString(600402);
 		// Bar is hidden when there is no progress; NeedExplore of zero makes the ratio NaN or
 		// infinite.
-		view.slider_go.SetActive((float)data.curLayerInfo.curExplore / (float)data.curLayerInfo.NeedExplore > 0); 
+		view.slider_go.SetActive(data.curLayerInfo.curExplore / (float)data.curLayerInfo.NeedExplore > 0); 
 		view.slider_go.GetComponent<UISlider>().value = (float)data.curLayerInfo.curExplore / data.curLayerInfo.NeedExplore;
 		view.Explore_txt.text = JSUtil.FormatUIString(600403, data.curLayerInfo.curExplore, data.curLayerInfo.NeedExplore);
 		PlayExploreTween(true);
@@ -272,8 +272,8 @@ public class ExploreLandFaceMdt : UI.MediatorBase<ExploreLandFaceView>, IZUpdate
 		// Same recovery arithmetic as the event screen; actionTimeAtOne must be non-zero.
 		int nextActionTime = actionalreadyTime % data.curLayerInfo.actionTimeAtOne;
 
-		recoveryTime = data.curLayerInfo.MaxAction - data.curLayerInfo.curAction <= 0 ? 0 : data.curLayerInfo.actionTimeAtOne - (int)nextActionTime;
-		recoveryAllTime = Mathf.Max((data.curLayerInfo.MaxAction - data.curLayerInfo.curAction) * (int)data.curLayerInfo.actionTimeAtOne - (int)nextActionTime, 0);
+		recoveryTime = data.curLayerInfo.MaxAction - data.curLayerInfo.curAction <= 0 ? 0 : data.curLayerInfo.actionTimeAtOne - nextActionTime;
+		recoveryAllTime = Mathf.Max((data.curLayerInfo.MaxAction - data.curLayerInfo.curAction) * data.curLayerInfo.actionTimeAtOne - nextActionTime, 0);
 		view.buy_count_txt.text = JSUtil.FormatUIString(600405, data.curLayerInfo.todayActionBuyTimes, data.GetDailyBugTimes());
 		view.recovery_cd_txt.text = JSUtil.FormatUIString(600408, data.curLayerInfo.actionTimeAtOne/60);
 	}
@@ -314,7 +314,7 @@ public class ExploreLandFaceMdt : UI.MediatorBase<ExploreLandFaceView>, IZUpdate
 			recoveryAllTime = Mathf.Max(recoveryAllTime - 1, 0);
 			recoveryTime--;
 			if (recoveryTime <= 0)
-				recoveryTime = recoveryAllTime > 0 ? (int)data.curLayerInfo.actionTimeAtOne : 0;
+				recoveryTime = recoveryAllTime > 0 ? data.curLayerInfo.actionTimeAtOne : 0;
 			view.recovery_all_time_txt.text = JSUtil.FormatUIString(600407, JSUtil.GetTime_today(recoveryAllTime));
 			view.recovery_time_txt.text = JSUtil.FormatUIString(600406, JSUtil.GetTime_today(recoveryTime));
 		}

@@ -311,7 +311,7 @@ public class ExploreLandInfoFaceMdt : MediatorBase<ExploreLandInfoUIPanel>, IZUp
 			recoveryAllTime = Mathf.Max(recoveryAllTime - 1, 0);
 			recoveryTime--;
 			if (recoveryTime <= 0)
-				recoveryTime = recoveryAllTime > 0 ? (int)data.curLayerInfo.actionTimeAtOne : 0;
+				recoveryTime = recoveryAllTime > 0 ? data.curLayerInfo.actionTimeAtOne : 0;
 			view.recovery_all_time_txt.text = JSUtil.FormatUIString(600407, JSUtil.GetTime_today(recoveryAllTime));
 			view.recovery_time_txt.text = JSUtil.FormatUIString(600406, JSUtil.GetTime_today(recoveryTime));
         }

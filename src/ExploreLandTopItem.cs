@@ -121,7 +121,7 @@ public class ExploreLandTopItem : TopItem
             vip.gameObject.SetActive(false);
             // The player's own row gets the highlight and no click, so a reused row never keeps
             // the previous handler.
-            if (roleId == (long)ALDAREX.GameDataMgr.playerData.ID)
+            if (roleId == ALDAREX.GameDataMgr.playerData.ID)
             {
                 mysp.gameObject.SetActive(true);
                 UIEventListener.Get(mTransform.gameObject).onClick = null;

@@ -53,7 +53,7 @@ public class FightForData
     public COUNTRY CurSeleteCountry { get; set; }
 
     public FightforPlayerData seletePlayer;
-    public uint Rest_count = ((uint) 0);
+    public uint Rest_count = 0;
 
     /// <summary>
     /// Builds the battle setup for seletePlayer, which must be set before this is called.
@@ -499,16 +499,16 @@ public class FightForData
             case COUNTRY.WEI:
                 // The division is integer division before the cast, so the rounding has no effect:
                 // 250 gives 2, not 3.
-                return JSUtil.FormatUIString(0xef1, new object[] { JSUtil.GetAttributeName(config.Property), UnityEngine.Mathf.RoundToInt((float) (config.PropertyValue / 100)) });
+                return JSUtil.FormatUIString(0xef1, new object[] { JSUtil.GetAttributeName(config.Property), UnityEngine.Mathf.RoundToInt(config.PropertyValue / 100) });
 
             case COUNTRY.SHU:
-                return JSUtil.FormatUIString(0xef2, new object[] { JSUtil.GetAttributeName(config.Property), UnityEngine.Mathf.RoundToInt((float) (config.PropertyValue / 100)) });
+                return JSUtil.FormatUIString(0xef2, new object[] { JSUtil.GetAttributeName(config.Property), UnityEngine.Mathf.RoundToInt(config.PropertyValue / 100) });
 
             case COUNTRY.WU:
-                return JSUtil.FormatUIString(0xef3, new object[] { JSUtil.GetAttributeName(config.Property), UnityEngine.Mathf.RoundToInt((float) (config.PropertyValue / 100)) });
+                return JSUtil.FormatUIString(0xef3, new object[] { JSUtil.GetAttributeName(config.Property), UnityEngine.Mathf.RoundToInt(config.PropertyValue / 100) });
 
             case COUNTRY.QUN:
-                return JSUtil.FormatUIString(0xef4, new object[] { JSUtil.GetAttributeName(config.Property), UnityEngine.Mathf.RoundToInt((float) (config.PropertyValue / 100)) });
+                return JSUtil.FormatUIString(0xef4, new object[] { JSUtil.GetAttributeName(config.Property), UnityEngine.Mathf.RoundToInt(config.PropertyValue / 100) });
         }
         return str;
     }

@@ -74,7 +74,7 @@ public class FightforFinishFaceMdt : MediatorBase<FightforFinishUIPanel>
 
     void UpdatePanel()
     {
-        view.Label_level_txt.text = JSUtil.FormatUIString((uint)3601, (object)ALDAREX.GameDataMgr.playerData.Level);
+        view.Label_level_txt.text = JSUtil.FormatUIString((uint)3601, ALDAREX.GameDataMgr.playerData.Level);
 
         // Guards against dividing by zero when no experience is needed for the next level.
         if (ALDAREX.GameDataMgr.playerData.UpExp == 0)

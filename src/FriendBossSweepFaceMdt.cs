@@ -188,7 +188,7 @@ public class FriendBossSweepFaceMdt : MediatorBase<FriendBossSweepUIPanel>
 			labelCount.text = JSUtil.FormatUIString(3639, count);
 			labelExp.text = data.rewardExp.ToString();
 			// maxHp must not be zero for the percentage.
-			labelHp.text = JSUtil.GetPercent((float)data.surpHp / (float)data.maxHp, 1);
+			labelHp.text = JSUtil.GetPercent(data.surpHp / (float)data.maxHp, 1);
 			labelHurt.text = data.hurt.ToString();
 			objKillSign.SetActive(data.surpHp == 0);
 		}

@@ -144,12 +144,12 @@ public class GISAUnit : UI.ItemBase
         mineralDesCfg = CfgMgr.Instance.GetCrossdigMineraldesCfg((int)areaUnit.unitID);
         // Each point of buff adds 10% to the configured output, truncated. For example, output_se
         // 200 with buff 3 gives (int)(200 * 1.3) = 260.
-        OreNum_txt.text = JSUtil.FormatUIString(50632, (int)(mineralDesCfg.output_se * (1f + (float)areaUnit.buff * 0.1f)));
+        OreNum_txt.text = JSUtil.FormatUIString(50632, (int)(mineralDesCfg.output_se * (1f + areaUnit.buff * 0.1f)));
 
         hpbg_go.gameObject.SetActive(true);
         // hp is read as a percentage, so 75 fills the bar to 0.75. At half health or more the bar
         // is green, below half it is red.
-        float amount = (float)areaUnit.hp / 100f;
+        float amount = areaUnit.hp / 100f;
         switch (areaUnit.status)
         {
             case 1:

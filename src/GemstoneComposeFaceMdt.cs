@@ -230,7 +230,7 @@ public class GemstoneComposeFaceMdt : MediatorBase<GemstoneComposeFaceView>, IZU
 					othersIcon[i].SetIconType(j,delegate(int ii) {
 						if(ii == 0 && extraID > 0){
 							uint id = (uint)extraID;
-							othersIcon[ii].GoodsIcon.Initialize((uint)id);
+							othersIcon[ii].GoodsIcon.Initialize(id);
 							othersIcon[ii].GoodsIcon.SetName();
 							othersIcon[ii].GoodsIcon.SetColor(extraNum >= unit.gemCfg.extra_items_count);
 							

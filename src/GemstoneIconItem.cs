@@ -69,8 +69,8 @@ public class GemstoneIconItem : ItemBase
         id = _curEquipUnit.gemstoneArray[pos - 1];
         // Sockets are spaced evenly and clockwise on a radius-270 circle starting at the top: with
         // 4 sockets, pos 1 sits at (0, 270) and pos 2 at (270, 0).
-        float x = 270 * Mathf.Cos((-(float)(pos - 1) / (float)_curEquipUnit.gemstoneArray.Length * 2 * Mathf.PI) + Mathf.PI / 2);
-        float y = 270 * Mathf.Sin((-(float)(pos - 1) / (float)_curEquipUnit.gemstoneArray.Length * 2 * Mathf.PI) + Mathf.PI / 2);
+        float x = 270 * Mathf.Cos((-(float)(pos - 1) / _curEquipUnit.gemstoneArray.Length * 2 * Mathf.PI) + Mathf.PI / 2);
+        float y = 270 * Mathf.Sin((-(float)(pos - 1) / _curEquipUnit.gemstoneArray.Length * 2 * Mathf.PI) + Mathf.PI / 2);
         mTransform.localPosition = new Vector3(x, y, 0f);
 
         if (id > 0)

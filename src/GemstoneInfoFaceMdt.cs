@@ -34,7 +34,7 @@ public class GemstoneInfoFaceMdt : MediatorBase<GemstoneInfoFaceView> {
 		gemstoneUnit = (GemstoneUnit)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(id);
 		
 		InsIcon_inicon.SetIconType(delegate() {
-			InsIcon_inicon.GoodsIcon.Initialize((uint)id);
+			InsIcon_inicon.GoodsIcon.Initialize(id);
 		});
 		view.Info_txt.text = gemstoneUnit.GetGamstoneAttStr();
 		// A non-zero curPropNum overrides the owned count shown in the label.

@@ -39,11 +39,11 @@ public class GiveAwaySSSData
             while (enumerator.MoveNext())
             {
                 KeyValuePair<int, JSCRebateTotalCfg> current = enumerator.Current;
-                if (current.Value.activityID == ((long) this.activityID))
+                if (current.Value.activityID == activityID)
                 {
                     GiveAwayUnit item = new GiveAwayUnit();
                     current = enumerator.Current;
-                    item.totalRecharge = (int) current.Value.TotalRecharge;
+                    item.totalRecharge = current.Value.TotalRecharge;
                     current = enumerator.Current;
                     item.itemId[0] = current.Value.itemID1;
                     current = enumerator.Current;

@@ -333,11 +333,11 @@ public class GodEquipData
         while(dics.MoveNext())
         {
             GodGemsUnit unit = new GodGemsUnit();
-            unit.cfgID = (int)dics.Current.Value.id;
+            unit.cfgID = dics.Current.Value.id;
             unit.gemsTab = dics.Current.Value.number;
-            unit.gemsType = (int)dics.Current.Value.equip_gem_type;
-            unit.openStarLV = (int)dics.Current.Value.limit_star_level;
-            unit.gemsPos= (int)dics.Current.Value.position;
+            unit.gemsType = dics.Current.Value.equip_gem_type;
+            unit.openStarLV = dics.Current.Value.limit_star_level;
+            unit.gemsPos= dics.Current.Value.position;
             GodGemsUnitList.Add(unit);
         }
         dics.Dispose();
@@ -668,7 +668,7 @@ public class GodEquipData
     public int SortLevel(Items items01, Items items02)
     {
         // The arguments are swapped, so the sort is by id in descending order.
-        int CompareTo = JSUtil.CompareTo((float)items02.id, (float)items01.id);
+        int CompareTo = JSUtil.CompareTo(items02.id, items01.id);
         return CompareTo;
     }
 

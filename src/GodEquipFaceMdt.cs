@@ -277,9 +277,9 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
         }
 
         view.InfoRefineAttLeft_txt.text += EString.EFormat("[BAA278FF]{0}[-]  [00ff00]{1}[-]%", attStr[10],
-            (float)godEquipUnit.refineAttList[10].refineAttValue * 0.01f);
+            godEquipUnit.refineAttList[10].refineAttValue * 0.01f);
         view.InfoRefineAttRight_txt.text += EString.EFormat("[BAA278FF]{0}[-]  [00ff00]{1}[-]%", attStr[11],
-            (float)godEquipUnit.refineAttList[11].refineAttValue * 0.01f);
+            godEquipUnit.refineAttList[11].refineAttValue * 0.01f);
 
         int nowRefineAttValue = 0;
         for (int i = 0; i < godEquipUnit.refineAttList.Count; i++)
@@ -289,7 +289,7 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
 
         // Fill ratio of the summed refine values against the overall cap. A refineAttAllMax of 0
         // would give a non-finite fill.
-        view.InfoRefineBG_sp.fillAmount = (float)nowRefineAttValue / (float)godEquipUnit.refineAttAllMax;
+        view.InfoRefineBG_sp.fillAmount = nowRefineAttValue / (float)godEquipUnit.refineAttAllMax;
 
         if (godEquipUnit.quatily >= 7)
         {
@@ -410,7 +410,7 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
         view.AwakenAttInfo_pn.clipOffset = Vector2.zero;
         // Each line is 64 units tall. Awaken level 5 below the maximum gives 3 lines, which is y =
         // 192.
-        view.AwakenAttInfo_txt.transform.localPosition = new Vector3(60, 64 * (int)lineNum);
+        view.AwakenAttInfo_txt.transform.localPosition = new Vector3(60, 64 * lineNum);
     }
 
     private void UpdateRefinePanel()
@@ -460,7 +460,7 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
             SetButtonNormal(view.RefineOne_btn, true);
         }
 
-        view.Refine_sp.fillAmount = (float)godEquipUnit.refineAttCurMax / (float)godEquipUnit.refineAttAllMax;
+        view.Refine_sp.fillAmount = godEquipUnit.refineAttCurMax / (float)godEquipUnit.refineAttAllMax;
     }
 
     private void UpdateUpStarPanel()
@@ -960,7 +960,7 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
             if (strengPropList[i].propUnit.num != 0)
             {
                 needExp += 1f * strengPropList[i].propUnit.Add_value * strengPropList[i].propUnit.num;
-                if (needExp >= godEquipUnit.needStrengExp - (uint) godEquipUnit.curStrengExp)
+                if (needExp >= godEquipUnit.needStrengExp - godEquipUnit.curStrengExp)
                 {
                     return true;
                 }

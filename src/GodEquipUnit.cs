@@ -441,10 +441,10 @@ public class GodEquipUnit
         //升星条件
         upStarProp[0] = id;
         upStarPropnum[0] = nowStarCfg.weapon_num;
-        upStarProp[1] = nowStarCfg.item1 !=0 ? (int)nowStarCfg.item1 : 0;
-        upStarPropnum[1] = nowStarCfg.item_num1 !=0 ? (int)nowStarCfg.item_num1 : 0;
-        upStarProp[2] = nowStarCfg.item2 !=0  ? (int)nowStarCfg.item2 : 0;
-        upStarPropnum[2] = nowStarCfg.item_num2 !=0 ? (int)nowStarCfg.item_num2 : 0;
+        upStarProp[1] = nowStarCfg.item1 !=0 ? nowStarCfg.item1 : 0;
+        upStarPropnum[1] = nowStarCfg.item_num1 !=0 ? nowStarCfg.item_num1 : 0;
+        upStarProp[2] = nowStarCfg.item2 !=0  ? nowStarCfg.item2 : 0;
+        upStarPropnum[2] = nowStarCfg.item_num2 !=0 ? nowStarCfg.item_num2 : 0;
 
         //具体属性(这是增加的百分比)
         upStarCurAtt[0] = nowStarCfg.attack_per / 100.0f;
@@ -489,10 +489,10 @@ public class GodEquipUnit
 
         }
 
-        advancedProp[0] = nowTrainCfg.itemID1 !=0 ? (int)nowTrainCfg.itemID1 : 0;
-        advancedPropnum[0] = nowTrainCfg.itemNum1 !=0 ? (int)nowTrainCfg.itemNum1 : 0;
-        advancedProp[1] = nowTrainCfg.itemID2 != 0 ?  (int)nowTrainCfg.itemID2 : 0;
-        advancedPropnum[1] = nowTrainCfg.itemNum2 != 0 ? (int)nowTrainCfg.itemNum2 : 0;
+        advancedProp[0] = nowTrainCfg.itemID1 !=0 ? nowTrainCfg.itemID1 : 0;
+        advancedPropnum[0] = nowTrainCfg.itemNum1 !=0 ? nowTrainCfg.itemNum1 : 0;
+        advancedProp[1] = nowTrainCfg.itemID2 != 0 ? nowTrainCfg.itemID2 : 0;
+        advancedPropnum[1] = nowTrainCfg.itemNum2 != 0 ? nowTrainCfg.itemNum2 : 0;
 
 
         needStrengExp = strengthCurCfg.need_exp;
@@ -699,7 +699,7 @@ public class GodEquipUnit
             if (number == 0) continue;
             // Each material's exp per unit times owned count, widened to long before casting back;
             // the exp still missing is needStrengExp minus curStrengExp.
-            alreadyStrong += (uint)(ALDAREX.GameDataMgr.godEquipData.strengthNeedPropNum[i] * (long)number);
+            alreadyStrong += (uint)(ALDAREX.GameDataMgr.godEquipData.strengthNeedPropNum[i] * number);
             if (alreadyStrong >= (needStrengExp - curStrengExp))
                 return true;
         }

@@ -100,7 +100,7 @@ public class GoldBodyMainFaceMdt : MediatorBase<GoldBodyMainFaceView>
             GameObject_Hierarchy.ChangeParent(mapObj, view.Obj_move_go, true);
             mapObj.SetActive(true);
 
-            ((UISprite)mapObj.transform.Find("Map0_sp").GetComponent<UISprite>()).width = (int)scroll.MoveDistanceUnit;
+            mapObj.transform.Find("Map0_sp").GetComponent<UISprite>().width = (int)scroll.MoveDistanceUnit;
             mapObj.transform.Find("Map0_sp/goldDes_txt").GetComponent<UILabel>().text = JSUtil.FormatUIString(200040);
             UIEventListener.Get(mapObj.transform.Find("Map0_sp/Infor_go").gameObject).onClick = OnClick_HelpInfoBtn;
 

@@ -165,7 +165,7 @@ public class GoldBodySureFaceMdt : MediatorBase<GoldBodySureFaceView>
                         return;
                     }
                 }
-                else if (unit.cfg.itemid == (long)ItemData.COPPERID)
+                else if (unit.cfg.itemid == ItemData.COPPERID)
                 {
                     // Copper is cast to int before comparing, so a balance beyond int range would
                     // wrap.

@@ -79,7 +79,7 @@ public class GrabInterServiceAreaRankFaceMdt : UI.MediatorBase<GrabInterServiceR
     };
 
     // The request carries the current location, so the list returned is for that area.
-    MsgGrabInterService.Instance.Req15119((uint)ALDAREX.GameDataMgr.grabInterServiceData.curLoation);
+    MsgGrabInterService.Instance.Req15119(ALDAREX.GameDataMgr.grabInterServiceData.curLoation);
   }
   private void OnData(ZEvent ev)
   {

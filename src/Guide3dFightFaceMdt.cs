@@ -60,11 +60,11 @@ public class Guide3dFightFaceMdt : MediatorBase<Guide3dFightUIPanel>
     public override void OnInit()
     {
         UIEventListener.Get(view.Obj_click_go).onClick = OnFightClick;
-        GameObject guid_tip_go = (GameObject)GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/GuideUI/GuideTip.prefab"));
+        GameObject guid_tip_go = GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/GuideUI/GuideTip.prefab"));
         GameObject_Hierarchy.ChangeParent(guid_tip_go, view.mTransform.gameObject, true);
         _guide_tip = new GuideTip();
         _guide_tip.OnAwake(guid_tip_go);
-        GameObject tip_box_go = (GameObject)GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/GuideUI/GuideTipBox.prefab"));
+        GameObject tip_box_go = GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/GuideUI/GuideTipBox.prefab"));
         GameObject_Hierarchy.ChangeParent(tip_box_go, view.mTransform.gameObject, true);
         _tip_box = new GuideTipBoxItem();
         _tip_box.OnAwake(tip_box_go);
@@ -74,7 +74,7 @@ public class Guide3dFightFaceMdt : MediatorBase<Guide3dFightUIPanel>
     {
         ZEventCenter.AddEventListener("GAMELOST",OnGameLose);
         // The prefab must already be loaded; GetLoadedAsset does not load it here.
-        _obj_show = (GameObject)GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>(EString.EFormat(path, _show_name)));
+        _obj_show = GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>(EString.EFormat(path, _show_name)));
         switch (_open_type)
         {
             case 1:

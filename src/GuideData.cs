@@ -413,7 +413,7 @@ public class GuideData
 		}
         if (vo.cfg.frontGroupId > 0)
         {
-            if (this.IsActivedGuideGroup((uint)vo.cfg.frontGroupId) == false)
+            if (this.IsActivedGuideGroup(vo.cfg.frontGroupId) == false)
             {
                 return false;
             }

@@ -102,13 +102,13 @@ public class GuideFaceMdt : MediatorBase<GuideFaceView>, IZUpdate
         ZEventCenter.AddEventListener(SceneMgr.SCENE_START_LOAD, OnStartLoadScene);
         ZEventCenter.AddEventListener("GUIDE_NEXT", OnOpenNextGuide);
 
-        GameObject guidTipBox = (GameObject)GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/GuideUI/GuideTipBox.prefab"));
+        GameObject guidTipBox = GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/GuideUI/GuideTipBox.prefab"));
         GameObject_Hierarchy.ChangeParent(guidTipBox, view.mTransform.gameObject, true);
         _guide_tip_box = new GuideTipBoxItem();
         _guide_tip_box.OnAwake(guidTipBox);
         tp = view.effect_shou_go.GetComponent<TweenPosition>();
 
-        GameObject guid_tip_go = (GameObject)GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/GuideUI/GuideTip.prefab"));
+        GameObject guid_tip_go = GameObject.Instantiate(AssetMgr.GetLoadedAsset<GameObject>("UI/GuideUI/GuideTip.prefab"));
         GameObject_Hierarchy.ChangeParent(guid_tip_go, view.mTransform.gameObject, true);
         _guide_tip = new GuideTip();
         _guide_tip.OnAwake(guid_tip_go);

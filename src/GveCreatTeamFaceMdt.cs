@@ -28,7 +28,7 @@ public class GveCreatTeamFaceMdt : MediatorBase<GveCreatTeamFaceView>
     {
         selectFBType = 1;
         selectTogType = 1;
-        _data = (GveData)(ALDAREX.GameDataMgr.gveData);
+        _data = ALDAREX.GameDataMgr.gveData;
         view.Tog_warp.LieShu = 1;
         view.Tog_warp.maxIndex = 0;
         // The wrap content counts real indices downward from 0, so minIndex is the negative item
@@ -39,7 +39,7 @@ public class GveCreatTeamFaceMdt : MediatorBase<GveCreatTeamFaceView>
         view.Tog_warp.OnStart();
 
         GameObject go = view.mTransform.GetComponent<AssetGOList>().goList[0];
-        GameObject goPowerItem = (GameObject)NGUITools.AddChild(view.mTransform.gameObject, go);
+        GameObject goPowerItem = NGUITools.AddChild(view.mTransform.gameObject, go);
         powerItem.OnAwake(goPowerItem);
         // The power item is a child of this screen but is driven through its root mediator calls,
         // so its transform is cleared again in OnDestroy.

@@ -2239,7 +2239,7 @@ public class GveData
                     MsgGve.Instance.ReqChangeReadyState(1);
                     break;
                 case GveLineState.Ready:
-                    MsgGve.Instance.ReqChangeReadyState((uint)(0));
+                    MsgGve.Instance.ReqChangeReadyState(0);
                     break;
             }
         }

@@ -41,7 +41,7 @@ public class GveEntranceFaceMdt : MediatorBase<GveEntranceFaceView>, IZUpdate
     }
     public override void OnOpen()
     {
-        _data = (GveData)(ALDAREX.GameDataMgr.gveData);
+        _data = ALDAREX.GameDataMgr.gveData;
         _data.isInGveUI = true;
         JSUtil.SetAnchor(view.mTransform.Find("BG").GetComponent<UIWidget>(), 540, -540, -2, -2, go);
         ZEventCenter.AddEventListener("EV_GVHAVECHATCONTENT", ResetChatPoint);

@@ -40,13 +40,13 @@ public class GveFightingRoomFaceMdt : MediatorBase<GveFightingRoomFaceView>, IZU
     public override void OnInit()
     {
         isOpen = false;
-        _data = (GveData)(ALDAREX.GameDataMgr.gveData);
+        _data = ALDAREX.GameDataMgr.gveData;
 
         // One player item is made per team slot up front; slots beyond the current team are hidden
         // by ResetPlayerItem.
         for (int i = 0; i < _data.MaxTeamPlayer; i++)
         {
-            GameObject go = (GameObject)NGUITools.AddChild(view.InfoWarp_warp.gameObject, view.GvePlayerItem_go);
+            GameObject go = NGUITools.AddChild(view.InfoWarp_warp.gameObject, view.GvePlayerItem_go);
             GveTeamPlayerItem th = new GveTeamPlayerItem();
             th.OnAwake(go);
             th.index = i + 1;
@@ -124,7 +124,7 @@ public class GveFightingRoomFaceMdt : MediatorBase<GveFightingRoomFaceView>, IZU
             {
                 for (int i = itemIndex; i < _sceneDic.Count; i++)
                 {
-                    GameObject go = (GameObject)NGUITools.AddChild(view.AllScene_go.gameObject, view.GveSceneItem_go);
+                    GameObject go = NGUITools.AddChild(view.AllScene_go.gameObject, view.GveSceneItem_go);
                     GveSceneItem th = new GveSceneItem();
                     th.OnAwake(go);
                     _sceneItemList.Add(th);

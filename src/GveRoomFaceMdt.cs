@@ -58,7 +58,7 @@ public class GveRoomFaceMdt : MediatorBase<GveRoomFaceView>,IZUpdate {
 
         // Creates exactly MaxTeamPlayer rows; cullContent is off, so each row stays alive and is
         // reused rather than recreated.
-        for (int i = 0; i < (int)_data.MaxTeamPlayer; i++) {
+        for (int i = 0; i < _data.MaxTeamPlayer; i++) {
             GameObject go = NGUITools.AddChild(view.InfoWarp_warp.gameObject, view.GvePlayerItem_go);
             GveTeamPlayerItem item = new GveTeamPlayerItem();
             item.OnAwake(go);
@@ -236,7 +236,7 @@ public class GveRoomFaceMdt : MediatorBase<GveRoomFaceView>,IZUpdate {
 
         // Resetting minIndex on each team change makes the list redraw all MaxTeamPlayer slots;
         // slots past playerList are drawn empty.
-        view.InfoWarp_warp.minIndex = -((int)_data.MaxTeamPlayer);
+        view.InfoWarp_warp.minIndex = -_data.MaxTeamPlayer;
         view.InfoWarp_warp.ResetAllItem(false);
     }
 

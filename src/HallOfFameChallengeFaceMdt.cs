@@ -279,10 +279,10 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
         // addbase 200, level 3, maxRatio 10000 gives nature (1000 + 400) / 10000 = 0.14 before
         // per-stat attributes are added.
         float nature = (tempHofNatureCfg.base_nature + tempHofNatureCfg.levelup_addbase * (level - 1)) / maxRatio;
-        attackAmount = nature + (float)heroInfo.masterInfo.attrInfo.attack / maxRatio;
-        lifeAmount = nature + (float)heroInfo.masterInfo.attrInfo.hp / maxRatio;
-        wdefenseAmount = nature + (float)heroInfo.masterInfo.attrInfo.phy_def / maxRatio;
-        mdefenseAmount = nature + (float)heroInfo.masterInfo.attrInfo.mag_def / maxRatio;
+        attackAmount = nature + heroInfo.masterInfo.attrInfo.attack / maxRatio;
+        lifeAmount = nature + heroInfo.masterInfo.attrInfo.hp / maxRatio;
+        wdefenseAmount = nature + heroInfo.masterInfo.attrInfo.phy_def / maxRatio;
+        mdefenseAmount = nature + heroInfo.masterInfo.attrInfo.mag_def / maxRatio;
 
         int itemId1 = 0;
         int itemId2 = 0;
@@ -497,7 +497,7 @@ public class HallOfFameChallengeFaceMdt : UI.MediatorBase<HallOfFameChallengeFac
         // Height follows the sprite's own aspect at a fixed width of 208, so the three difficulty
         // sprites may differ in shape.
         UISpriteData sprData = tempAta.GetSprite(view.difficulty_sp.spriteName);
-        view.difficulty_sp.aspectRatio = (float)sprData.height / (float)sprData.width;
+        view.difficulty_sp.aspectRatio = sprData.height / (float)sprData.width;
         view.difficulty_sp.height = (int)(208 * view.difficulty_sp.aspectRatio);
         SetSkillIcon(itemId1, itemId2, itemId3, level1, level2, level3);
     }

@@ -198,7 +198,7 @@ public class HallowsData
             {
                 SoulJadeUnit soulJadeUnit = new SoulJadeUnit();
                 soulJadeUnit.type = soulJadeList[i].type;
-                soulJadeUnit.initValue = (float)soulJadeList[i].initValue;
+                soulJadeUnit.initValue = soulJadeList[i].initValue;
                 CalSoulJadeOtherInfo(soulJadeUnit);
                 existingUnit.soulJadeUnitList.Add(soulJadeUnit);
             }
@@ -214,7 +214,7 @@ public class HallowsData
         {
             SoulJadeUnit soulJadeUnit = new SoulJadeUnit();
             soulJadeUnit.type = soulJadeList[j].type;
-            soulJadeUnit.initValue = (float)soulJadeList[j].initValue;
+            soulJadeUnit.initValue = soulJadeList[j].initValue;
             CalSoulJadeOtherInfo(soulJadeUnit);
             newUnit.soulJadeUnitList.Add(soulJadeUnit);
         }
@@ -353,7 +353,7 @@ public class HallowsData
             {
                 SoulJadeUnit soulJadeUnit = new SoulJadeUnit();
                 soulJadeUnit.type = hallowsList[i].soulJade[j].type;
-                soulJadeUnit.initValue = (float)hallowsList[i].soulJade[j].initValue;
+                soulJadeUnit.initValue = hallowsList[i].soulJade[j].initValue;
                 CalSoulJadeOtherInfo(soulJadeUnit);
                 hallowsUnit.soulJadeUnitList.Add(soulJadeUnit);
             }
@@ -565,7 +565,7 @@ public class HallowsData
                         // Colour bands are half-open: a row covers values from its threshold up
                         // to, but not including, the next row's threshold. This only works if the
                         // rows come out of the config dictionary in ascending threshold order.
-                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[colorIndex].attack && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[colorIndex + 1].attack)
+                        if (soulJade.initValue >= _JSCSQ3LittleSoulColorCfgList[colorIndex].attack && soulJade.initValue < _JSCSQ3LittleSoulColorCfgList[colorIndex + 1].attack)
                         {
                             soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                             break;
@@ -590,7 +590,7 @@ public class HallowsData
                 {
                     if (colorIndex + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
                     {
-                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[colorIndex].phy_def && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[colorIndex + 1].phy_def)
+                        if (soulJade.initValue >= _JSCSQ3LittleSoulColorCfgList[colorIndex].phy_def && soulJade.initValue < _JSCSQ3LittleSoulColorCfgList[colorIndex + 1].phy_def)
                         {
                             soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                             break;
@@ -612,7 +612,7 @@ public class HallowsData
                 {
                     if (colorIndex + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
                     {
-                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[colorIndex].mag_def && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[colorIndex + 1].mag_def)
+                        if (soulJade.initValue >= _JSCSQ3LittleSoulColorCfgList[colorIndex].mag_def && soulJade.initValue < _JSCSQ3LittleSoulColorCfgList[colorIndex + 1].mag_def)
                         {
                             soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                             break;
@@ -634,7 +634,7 @@ public class HallowsData
                 {
                     if (colorIndex + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
                     {
-                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[colorIndex].hp && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[colorIndex + 1].hp)
+                        if (soulJade.initValue >= _JSCSQ3LittleSoulColorCfgList[colorIndex].hp && soulJade.initValue < _JSCSQ3LittleSoulColorCfgList[colorIndex + 1].hp)
                         {
                             soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                             break;
@@ -656,7 +656,7 @@ public class HallowsData
                 {
                     if (colorIndex + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
                     {
-                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[colorIndex].hitrate && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[colorIndex + 1].hitrate)
+                        if (soulJade.initValue >= _JSCSQ3LittleSoulColorCfgList[colorIndex].hitrate && soulJade.initValue < _JSCSQ3LittleSoulColorCfgList[colorIndex + 1].hitrate)
                         {
                             soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                             break;
@@ -678,7 +678,7 @@ public class HallowsData
                 {
                     if (colorIndex + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
                     {
-                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[colorIndex].dodge && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[colorIndex + 1].dodge)
+                        if (soulJade.initValue >= _JSCSQ3LittleSoulColorCfgList[colorIndex].dodge && soulJade.initValue < _JSCSQ3LittleSoulColorCfgList[colorIndex + 1].dodge)
                         {
                             soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                             break;
@@ -700,7 +700,7 @@ public class HallowsData
                 {
                     if (colorIndex + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
                     {
-                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[colorIndex].destory && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[colorIndex + 1].destory)
+                        if (soulJade.initValue >= _JSCSQ3LittleSoulColorCfgList[colorIndex].destory && soulJade.initValue < _JSCSQ3LittleSoulColorCfgList[colorIndex + 1].destory)
                         {
                             soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                             break;
@@ -722,7 +722,7 @@ public class HallowsData
                 {
                     if (colorIndex + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
                     {
-                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[colorIndex].block && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[colorIndex + 1].block)
+                        if (soulJade.initValue >= _JSCSQ3LittleSoulColorCfgList[colorIndex].block && soulJade.initValue < _JSCSQ3LittleSoulColorCfgList[colorIndex + 1].block)
                         {
                             soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                             break;
@@ -744,7 +744,7 @@ public class HallowsData
                 {
                     if (colorIndex + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
                     {
-                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[colorIndex].crit && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[colorIndex + 1].crit)
+                        if (soulJade.initValue >= _JSCSQ3LittleSoulColorCfgList[colorIndex].crit && soulJade.initValue < _JSCSQ3LittleSoulColorCfgList[colorIndex + 1].crit)
                         {
                             soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                             break;
@@ -766,7 +766,7 @@ public class HallowsData
                 {
                     if (colorIndex + 1 <= _JSCSQ3LittleSoulColorCfgList.Count - 1)
                     {
-                        if (soulJade.initValue >= (float)_JSCSQ3LittleSoulColorCfgList[colorIndex].anticrit && soulJade.initValue < (float)_JSCSQ3LittleSoulColorCfgList[colorIndex + 1].anticrit)
+                        if (soulJade.initValue >= _JSCSQ3LittleSoulColorCfgList[colorIndex].anticrit && soulJade.initValue < _JSCSQ3LittleSoulColorCfgList[colorIndex + 1].anticrit)
                         {
                             soulJade.color = _JSCSQ3LittleSoulColorCfgList[colorIndex].color;
                             break;
@@ -1333,7 +1333,7 @@ public class HallowsData
         Dictionary<int, int> pieceNums = new Dictionary<int, int>();
         // Sorts the caller's list in place, highest level first, so hallows[0] holds the top level
         // that bounds the cost loop below.
-        hallows.Sort((HallowsUnit a, HallowsUnit b) => -JSUtil.CompareTo((float)a.hallowsRewardUnit.Level, (float)b.hallowsRewardUnit.Level));
+        hallows.Sort((HallowsUnit a, HallowsUnit b) => -JSUtil.CompareTo(a.hallowsRewardUnit.Level, b.hallowsRewardUnit.Level));
         for (int i = 0; i < hallows.Count; i++)
         {
             // SQ_box_pieces is read as "itemId,count"; entries with fewer than two fields add
@@ -1421,7 +1421,7 @@ public class HallowsData
         }
         // Scales the refund by the ratio in config 1300 and truncates to uint. With 1000 copper
         // and a ratio of 0.5 the preview shows 500; a result of 0 is left out of the list.
-        copperUnit.num = (uint)((float)copperUnit.num * float.Parse(CfgMgr.Instance.GetAllConfigCfg(1300).string_value, System.Globalization.CultureInfo.InvariantCulture));
+        copperUnit.num = (uint)(copperUnit.num * float.Parse(CfgMgr.Instance.GetAllConfigCfg(1300).string_value, System.Globalization.CultureInfo.InvariantCulture));
         if (copperUnit.num != 0)
         {
             previewList.Add(copperUnit);

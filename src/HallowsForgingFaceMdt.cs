@@ -614,10 +614,10 @@ public class HallowsForgingFaceMdt : MediatorBase<HallowsForgingFaceView>
         // (4550+1000)/100 = 55.
         int successRare = IsFullLevel ? 10000 : CfgMgr.Instance.GetSQ8HammeringCfg((int)currentHallowsUnit.hallowsRewardUnit.Level).success_rate;
         view.successRate_txt.gameObject.SetActive(successRare != 10000);
-        view.successRate_txt.text = JSUtil.FormatUIString(400079, successRare / 100, (successRare + hallowsData.per_stone_rate * (int)useStoneNum) / 100);
+        view.successRate_txt.text = JSUtil.FormatUIString(400079, successRare / 100, (successRare + hallowsData.per_stone_rate * useStoneNum) / 100);
         // curSuccessRate uses the same integer percentage. HallowsForging compares it with exactly
         // 100 to decide whether to show the risk confirmation.
-        curSuccessRate = (successRare + hallowsData.per_stone_rate * (int)useStoneNum) / 100;
+        curSuccessRate = (successRare + hallowsData.per_stone_rate * useStoneNum) / 100;
 
         JSCSQ8HammeringCfg cfg = CfgMgr.Instance.GetSQ8HammeringCfg((int)currentHallowsUnit.hallowsRewardUnit.Level);
 

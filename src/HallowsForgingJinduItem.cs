@@ -50,7 +50,7 @@ public class HallowsForgingJinduItem : ItemBase
         Label_jindu_txt.text = EString.EFormat("{0}/{1}", unit.hallowsRewardUnit.Level, curSuitLevel);
         // A suit level of 0 would divide by zero, so it shows as empty. Level 3 toward 6 gives
         // 0.5; levels above the target give more than 1.
-        Slider_jindu.value = curSuitLevel == 0 ? 0 : (float)unit.hallowsRewardUnit.Level / (float)curSuitLevel * 1.0f;
+        Slider_jindu.value = curSuitLevel == 0 ? 0 : unit.hallowsRewardUnit.Level / (float)curSuitLevel * 1.0f;
     }
 
     public override void OnDestroy()

@@ -41,7 +41,7 @@ public class HallowsForgingMasterFaceMdt : MediatorBase<HallowsForgingMasterView
             {
                 GameObject go = NGUITools.AddChild(view.hallowsWarp.gameObject, asset.gameObject);
                 HallowsForgingJinduItem tempItem = new HallowsForgingJinduItem();
-                tempItem.OnAwake((GameObject)go);
+                tempItem.OnAwake(go);
                 hallowsForgingDic.Add(go, tempItem);
             }
             // RefreshHallows maps the pooled GameObject back to its item through
@@ -67,7 +67,7 @@ public class HallowsForgingMasterFaceMdt : MediatorBase<HallowsForgingMasterView
         curSuitLevel = suitLevelArray[0];
         nextSuitLevel = suitLevelArray[1];
         //根据目前装备的神器，计算最小的索引
-        view.hallowsWarp.minIndex = -(Mathf.CeilToInt((float)GetHeroWearHallowsNum() * 0.5f) - 1);
+        view.hallowsWarp.minIndex = -(Mathf.CeilToInt(GetHeroWearHallowsNum() * 0.5f) - 1);
         // GetHeroWearHallowsNum refills curHeroHallowsList just above, so the items reset here
         // read the fresh list.
         view.hallowsWarp.ResetAllItem(false);

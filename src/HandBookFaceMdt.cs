@@ -422,8 +422,8 @@ public class HandBookFaceMdt : UI.MediatorBase<HandBookFaceView>, IZUpdate
         if (beforeneednum != 0 & iseff == true)
         {
             AllUpdate.AddUpdate(this);
-            beforefill = ((float)beforenum / (float)beforeneednum);
-            nowfill = ((float)havenum / (float)neednum);
+            beforefill = (beforenum / (float)beforeneednum);
+            nowfill = (havenum / (float)neednum);
             activenum = beforenum;
             iseff = false;
             isPlayAnm = true;
@@ -516,7 +516,7 @@ public class HandBookFaceMdt : UI.MediatorBase<HandBookFaceView>, IZUpdate
             float count = ((beforefill - nowfill) / 10);
             activenum -= count;
             view.Label_shengjiExp_txt.text = activenum + "/" + neednum;
-            view.Slider_hero_exp_sdr.value = activenum / (float)neednum;
+            view.Slider_hero_exp_sdr.value = activenum / neednum;
             ZupCount += 1;
             if (ZupCount >= 10)
             {

@@ -157,7 +157,7 @@ public partial class HaremBeautyInfoMdt : MediatorBase<HaremBeautyInfoView>, IZU
         // level 5 to 6 reads key 30006.
         if (unit.Lv < 120)
         {
-            cfg_NowLv = CfgMgr.Instance.GetBeauty2LvupCfg((int)unit.BeautyQuality * 10000 + (int)unit.Lv + 1);
+            cfg_NowLv = CfgMgr.Instance.GetBeauty2LvupCfg(unit.BeautyQuality * 10000 + (int)unit.Lv + 1);
             PropUnit unit_prop = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)cfg_NowLv.item_id);
             needProp = cfg_NowLv.jingyuan_need - (int)unit.patronizeExp;
 
@@ -170,7 +170,7 @@ public partial class HaremBeautyInfoMdt : MediatorBase<HaremBeautyInfoView>, IZU
         {
             // At the cap there is no next level, so the current level's row is used only for its
             // item icon.
-            cfg_NowLv = CfgMgr.Instance.GetBeauty2LvupCfg((int)unit.BeautyQuality * 10000 + (int)unit.Lv);
+            cfg_NowLv = CfgMgr.Instance.GetBeauty2LvupCfg(unit.BeautyQuality * 10000 + (int)unit.Lv);
             needProp = -1;
             view.Label_upLvNum_txt.text = "Max";
         }
@@ -195,11 +195,11 @@ public partial class HaremBeautyInfoMdt : MediatorBase<HaremBeautyInfoView>, IZU
         // 4 to 5 reads key 3005.
         if (unit.star < 21)
         {
-            nextStarCfg = CfgMgr.Instance.GetBeauty8StarupCfg((int)unit.BeautyQuality * 1000 + unit.star + 1);
+            nextStarCfg = CfgMgr.Instance.GetBeauty8StarupCfg(unit.BeautyQuality * 1000 + unit.star + 1);
         }
         else
         {
-            nextStarCfg = CfgMgr.Instance.GetBeauty8StarupCfg((int)unit.BeautyQuality * 1000 + unit.star);
+            nextStarCfg = CfgMgr.Instance.GetBeauty8StarupCfg(unit.BeautyQuality * 1000 + unit.star);
         }
 
         view.Label_StarStory_txt.text = unit.cfg.des;
@@ -416,7 +416,7 @@ public partial class HaremBeautyInfoMdt : MediatorBase<HaremBeautyInfoView>, IZU
         int needTotal = 0;
         for (int i = (int)_beforHeroLv; i <= unit.Lv; i++)
         {
-            needTotal += CfgMgr.Instance.GetBeauty2LvupCfg((int)unit.BeautyQuality * 10000 + i).jingyuan_need;
+            needTotal += CfgMgr.Instance.GetBeauty2LvupCfg(unit.BeautyQuality * 10000 + i).jingyuan_need;
         }
         _upgradeSpeed = needTotal / 0.8f;
         _isPlayUpLv = true;
@@ -425,7 +425,7 @@ public partial class HaremBeautyInfoMdt : MediatorBase<HaremBeautyInfoView>, IZU
 
     private void PlayUpgradeExpAnimation()
     {
-        int need = CfgMgr.Instance.GetBeauty2LvupCfg((int)unit.BeautyQuality * 10000 + (int)unit.Lv + 1).jingyuan_need;
+        int need = CfgMgr.Instance.GetBeauty2LvupCfg(unit.BeautyQuality * 10000 + (int)unit.Lv + 1).jingyuan_need;
 
         if (_beforHeroLv < unit.Lv)
         {

@@ -23,8 +23,8 @@ public class HaremBossIconItem : ItemBase
   {
     base.OnAwake(viewGO);
 
-    BossIcon_go = (GameObject)mTransform.Find("BossIcon_go").gameObject;
-    Label_time_txt = (UILabel)mTransform.Find("Label_time_txt").GetComponent<UILabel>();
+    BossIcon_go = mTransform.Find("BossIcon_go").gameObject;
+    Label_time_txt = mTransform.Find("Label_time_txt").GetComponent<UILabel>();
 
     icon = new InstanceIconItem(BossIcon_go.gameObject, IconType.Icon_hero);
 

@@ -105,7 +105,7 @@ public class HaremBossWinFaceMdt : MediatorBase<HaremBossWinUIPanel>
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_MSG, (int)SIMPLE_ERROR.NONE, JSUtil.FormatUIString((uint)3013));
             return;
         }
-        if ((double)data.nowBossUnit.endTime - TimeMgr.serverTime <= 0)
+        if (data.nowBossUnit.endTime - TimeMgr.serverTime <= 0)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_MSG, (int)SIMPLE_ERROR.NONE, JSUtil.FormatUIString((uint)500182));
             return;

@@ -547,10 +547,10 @@ public class HaremData
                     num = JSUtil.CompareTo(a.BeautyQuality, b.BeautyQuality);
                     if (num == 0)
                     {
-                        num = JSUtil.CompareTo((float)a.Lv, (float)b.Lv);
+                        num = JSUtil.CompareTo(a.Lv, b.Lv);
                         if (num == 0)
                         {
-                            num = JSUtil.CompareTo((float)a.TableId, (float)b.TableId);
+                            num = JSUtil.CompareTo(a.TableId, b.TableId);
                         }
                     }
                 }

@@ -23,11 +23,11 @@ public class HaremRankItem : ItemBase
     base.OnAwake(viewGO);
     this.data = ALDAREX.GameDataMgr.crossCityWarData;
 
-    this.FirstName_txt = (UILabel)mTransform.Find("FirstName_txt").GetComponent<UILabel>();
-    this.FirstHurt_txt = (UILabel)mTransform.Find("FirstHurt_txt").GetComponent<UILabel>();
-    this.FstRank_go = (GameObject)mTransform.Find("Obj_FSTRank_go").gameObject;
-    this.Rank_txt = (UILabel)mTransform.Find("Obj_FSTRank_go/Rank_txt").GetComponent<UILabel>();
-    this.FristRank_sp = (UISprite)mTransform.Find("Obj_FSTRank_go/FristRank_sp").GetComponent<UISprite>();
+    this.FirstName_txt = mTransform.Find("FirstName_txt").GetComponent<UILabel>();
+    this.FirstHurt_txt = mTransform.Find("FirstHurt_txt").GetComponent<UILabel>();
+    this.FstRank_go = mTransform.Find("Obj_FSTRank_go").gameObject;
+    this.Rank_txt = mTransform.Find("Obj_FSTRank_go/Rank_txt").GetComponent<UILabel>();
+    this.FristRank_sp = mTransform.Find("Obj_FSTRank_go/FristRank_sp").GetComponent<UISprite>();
   }
 
 

@@ -23,10 +23,10 @@ public class HaremSnatchRewardItem : ItemBase
   {
     base.OnAwake(viewGO);
 
-    Ordinary_txt = (UILabel)mTransform.Find("Ordinary_txt").GetComponent<UILabel>();
-    RewardIcon01_go = (GameObject)mTransform.Find("RewardIcon01_go").gameObject;
-    RewardIcon02_go = (GameObject)mTransform.Find("RewardIcon02_go").gameObject;
-    RewardIcon03_go = (GameObject)mTransform.Find("RewardIcon03_go").gameObject;
+    Ordinary_txt = mTransform.Find("Ordinary_txt").GetComponent<UILabel>();
+    RewardIcon01_go = mTransform.Find("RewardIcon01_go").gameObject;
+    RewardIcon02_go = mTransform.Find("RewardIcon02_go").gameObject;
+    RewardIcon03_go = mTransform.Find("RewardIcon03_go").gameObject;
 
     iconProp01 = new InstanceIconItem(RewardIcon01_go, IconType.Icon_goods);
     iconProp02 = new InstanceIconItem(RewardIcon02_go, IconType.Icon_goods);

@@ -643,11 +643,11 @@ public class HeroData
         }
         if (ret == 0)
         {
-            ret = JSUtil.CompareTo((float)b.power, (float)a.power);
+            ret = JSUtil.CompareTo(b.power, a.power);
         }
         if (ret == 0)
         {
-            ret = JSUtil.CompareTo((float)b.id, (float)a.id);
+            ret = JSUtil.CompareTo(b.id, a.id);
         }
         return ret;
     }
@@ -658,14 +658,14 @@ public class HeroData
         // go by IntelligenceTip ascending, then id descending.
         uint numA = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)b.NextPiece).num;
         uint numB = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)a.NextPiece).num;
-        int ret = JSUtil.CompareTo((float)numA, (float)numB);
+        int ret = JSUtil.CompareTo(numA, numB);
         if (ret == 0)
         {
-            ret = JSUtil.CompareTo((int)a.IntelligenceTip, (int)b.IntelligenceTip);
+            ret = JSUtil.CompareTo(a.IntelligenceTip, b.IntelligenceTip);
         }
         if (ret == 0)
         {
-            ret = JSUtil.CompareTo((float)b.id, (float)a.id);
+            ret = JSUtil.CompareTo(b.id, a.id);
         }
         return ret;
     }
@@ -692,7 +692,7 @@ public class HeroData
         }
         if (ret == 0)
         {
-            ret = JSUtil.CompareTo((int)b.IntelligenceTip, (int)a.IntelligenceTip);
+            ret = JSUtil.CompareTo(b.IntelligenceTip, a.IntelligenceTip);
             if (ret == 0)
             {
                 ret = JSUtil.CompareTo((int)a.id, (int)b.id);

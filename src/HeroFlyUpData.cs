@@ -412,8 +412,8 @@ public class HeroFlyUpData
             {
 
                 PropUnit itemPropUnit = new PropUnit();
-                itemPropUnit.id = (uint)hallowsUpLvList[i].id;
-                itemPropUnit.num = (uint)hallowsUpLvList[i].num;
+                itemPropUnit.id = hallowsUpLvList[i].id;
+                itemPropUnit.num = hallowsUpLvList[i].num;
                 // Zero-count items are skipped here; other sections rely on the final cleanup loop
                 // instead.
                 if (itemPropUnit.num > 0)

@@ -297,7 +297,7 @@ using UnityEngine;
   
       PropUnit prop = ALDAREX.GameDataMgr.propData.GetPropUnit((uint)heroCfg.need_itemid);
       // A missing prop counts as 0 owned fragments.
-      uint num = (uint)(prop == null ? 0 : prop.num);
+      uint num = prop == null ? 0 : prop.num;
       int tipLevel = 0;
       // Colour level 6 when fewer than item_num are owned, otherwise 2; e.g. 30 of 50 shows
       // "30/50" in level 6.
@@ -354,16 +354,16 @@ using UnityEngine;
       {
         // Each stat is floor(4 * (intelligence - 12) * add); with intelligence 15 and attack_add
         // 2.5 this gives 30. Intelligence below 12 yields negative values.
-        ValueStr = Mathf.FloorToInt((float)(4 * (CfgMgr.Instance.GetHerosCfg((int)hero.id).intelligence - 12) * hero.GetHeroUpgraeCfg(1).attack_add)) + "\n"
-          + Mathf.FloorToInt((float)(4 * (CfgMgr.Instance.GetHerosCfg((int)hero.id).intelligence - 12) * hero.GetHeroUpgraeCfg(1).hp_add)) + "\n"
-                + Mathf.FloorToInt((float)(4 * (CfgMgr.Instance.GetHerosCfg((int)hero.id).intelligence - 12) * hero.GetHeroUpgraeCfg(1).phy_def_add)) + "\n"
-                + Mathf.FloorToInt((float)(4 * (CfgMgr.Instance.GetHerosCfg((int)hero.id).intelligence - 12) * hero.GetHeroUpgraeCfg(1).mag_def_add));
+        ValueStr = Mathf.FloorToInt(4 * (CfgMgr.Instance.GetHerosCfg((int)hero.id).intelligence - 12) * hero.GetHeroUpgraeCfg(1).attack_add) + "\n"
+          + Mathf.FloorToInt(4 * (CfgMgr.Instance.GetHerosCfg((int)hero.id).intelligence - 12) * hero.GetHeroUpgraeCfg(1).hp_add) + "\n"
+                + Mathf.FloorToInt(4 * (CfgMgr.Instance.GetHerosCfg((int)hero.id).intelligence - 12) * hero.GetHeroUpgraeCfg(1).phy_def_add) + "\n"
+                + Mathf.FloorToInt(4 * (CfgMgr.Instance.GetHerosCfg((int)hero.id).intelligence - 12) * hero.GetHeroUpgraeCfg(1).mag_def_add);
       }else
       {
-        ValueStr = Mathf.FloorToInt((float)(4 * (CfgMgr.Instance.GetHerosCfg((int)hero.id).intelligence - 12) * hero.HeroUpgradeCfg.attack_add)) + "\n"
-        + Mathf.FloorToInt((float)(4 * (CfgMgr.Instance.GetHerosCfg((int)hero.id).intelligence - 12) * hero.HeroUpgradeCfg.hp_add)) + "\n"
-              + Mathf.FloorToInt((float)(4 * (CfgMgr.Instance.GetHerosCfg((int)hero.id).intelligence - 12) * hero.HeroUpgradeCfg.phy_def_add)) + "\n"
-              + Mathf.FloorToInt((float)(4 * (CfgMgr.Instance.GetHerosCfg((int)hero.id).intelligence - 12) * hero.HeroUpgradeCfg.mag_def_add));
+        ValueStr = Mathf.FloorToInt(4 * (CfgMgr.Instance.GetHerosCfg((int)hero.id).intelligence - 12) * hero.HeroUpgradeCfg.attack_add) + "\n"
+        + Mathf.FloorToInt(4 * (CfgMgr.Instance.GetHerosCfg((int)hero.id).intelligence - 12) * hero.HeroUpgradeCfg.hp_add) + "\n"
+              + Mathf.FloorToInt(4 * (CfgMgr.Instance.GetHerosCfg((int)hero.id).intelligence - 12) * hero.HeroUpgradeCfg.phy_def_add) + "\n"
+              + Mathf.FloorToInt(4 * (CfgMgr.Instance.GetHerosCfg((int)hero.id).intelligence - 12) * hero.HeroUpgradeCfg.mag_def_add);
       }
       return ValueStr;
     }

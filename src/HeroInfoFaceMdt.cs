@@ -724,7 +724,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 			view.Label_jinhua_hero_name_txt.text = _curHero.GetQutilyName((int)_curHero.quatily + 1);
 
 			JSCHeroEvolveCfg cfg = _curHero.HeroEvolveCfg;
-			if ((long)_curHero.lv >= cfg.openLevel)
+			if (_curHero.lv >= cfg.openLevel)
 			{
 				view.Label_jinhua_tip_txt.text = "";
 			}

@@ -71,7 +71,7 @@ public class HeroJinhuaWindow : MediatorBase<HeroJinhuaWindowPanel>
             Insicon01_inicon.HeroIcon.SetGrade(hero.IntelligenceTip);
         });
 
-        view.Label_name01_txt.text = hero.GetQutilyName((int)(hero.beforHeroAtt.quatily));
+        view.Label_name01_txt.text = hero.GetQutilyName(hero.beforHeroAtt.quatily);
 
         Insicon02_inicon.SetIconType(() =>
         {
@@ -81,7 +81,7 @@ public class HeroJinhuaWindow : MediatorBase<HeroJinhuaWindowPanel>
         });
 
 
-        view.Label_name02_txt.text = hero.GetQutilyName((int)(hero.curHeroAtt.quatily));
+        view.Label_name02_txt.text = hero.GetQutilyName(hero.curHeroAtt.quatily);
 
         // Text 891 holds one key per line; keys needs at least as many lines as there are key
         // labels, or the loop runs past the end of the array.

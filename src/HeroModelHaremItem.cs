@@ -22,7 +22,7 @@ public class HeroModelHaremItem : ItemBase
   {
     base.OnAwake(viewGO);
 
-    BoxOnClick_go = (GameObject)mTransform.Find("BoxOnClick_go").gameObject;
+    BoxOnClick_go = mTransform.Find("BoxOnClick_go").gameObject;
   }
 
 

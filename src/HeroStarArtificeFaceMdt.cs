@@ -426,7 +426,7 @@ public class HeroStarArtificeFaceMdt : UI.MediatorBase<HeroStarArtificeUIPanel>
 		view.Label_lv_txt.text = JSUtil.FormatUIString (4803,artificeUt.cfg.jinjieLevel,artificeUt.cfg.level);
 		// The node can only be upgraded once the hero star level reaches its starTrainLv.
 		// Otherwise the requirement text is shown.
-		bool isShow = (long)hstUnit.heroStarLv >= artificeUt.cfg.starTrainLv;
+		bool isShow = hstUnit.heroStarLv >= artificeUt.cfg.starTrainLv;
 		view.Label_openTerm_txt.text = isShow ? "" : JSUtil.FormatUIString (4822,artificeUt.cfg.starTrainLv);
 		List<HSTAtt> attList = hstUnit.GetArtificeAttPlusList (true);
 		string strLeft = "";
@@ -488,8 +488,8 @@ public class HeroStarArtificeFaceMdt : UI.MediatorBase<HeroStarArtificeUIPanel>
 			}
 			else
 			{
-				isActive = artificeList [i].cfg.level < (long)hstUnit.artificeLv;
-				isSelete = artificeList [i].cfg.level == (long)hstUnit.artificeLv;
+				isActive = artificeList [i].cfg.level < hstUnit.artificeLv;
+				isSelete = artificeList [i].cfg.level == hstUnit.artificeLv;
 			}
 
 			artificeItemList [i].UpdateView (artificeList [i], isActive,isSelete);
@@ -505,7 +505,7 @@ public class HeroStarArtificeFaceMdt : UI.MediatorBase<HeroStarArtificeUIPanel>
 				itm.OnAwake (go);
 				lineList.Add (itm);
 			}
-			bool isActive = artificeList [i].cfg.level < (long)hstUnit.artificeLv;
+			bool isActive = artificeList [i].cfg.level < hstUnit.artificeLv;
 			lineList [i].UpdateView (artificeItemList [i].mTransform, artificeItemList [i + 1].mTransform, levelUt.cfg.uiLineName,isActive);
 		}
 		isUpgradeShowEnd = true;
@@ -552,11 +552,11 @@ public class HeroStarArtificeFaceMdt : UI.MediatorBase<HeroStarArtificeUIPanel>
 		view.Label_chipNum_txt.text = EString.EFormat ("{0}/{1}", hstUnit.artificeChipNum + (uint)curAddChipNum, artificeUt.cfg.upChipNum);
 		// The solid bar shows confirmed fragments only. The estimate bar also counts staged ones,
 		// so it runs ahead of the solid bar.
-		view.Sprite_chipNum_sp.fillAmount = 1.0f * (float)hstUnit.artificeChipNum / (float)artificeUt.cfg.upChipNum;
-		view.Sprite_chipNumEst_sp.fillAmount = 1.0f * (long)(hstUnit.artificeChipNum + (uint)curAddChipNum) / (float)artificeUt.cfg.upChipNum;
+		view.Sprite_chipNum_sp.fillAmount = 1.0f * hstUnit.artificeChipNum / artificeUt.cfg.upChipNum;
+		view.Sprite_chipNumEst_sp.fillAmount = 1.0f * (hstUnit.artificeChipNum + (uint)curAddChipNum) / artificeUt.cfg.upChipNum;
 		// Confirm is allowed when something is staged, or when confirmed fragments already cover
 		// the cost.
-		SetBtnState (view.Button_artifice_go, curAddChipNum > 0 || ((long)hstUnit.artificeChipNum >= (long)artificeUt.cfg.upChipNum));
+		SetBtnState (view.Button_artifice_go, curAddChipNum > 0 || (hstUnit.artificeChipNum >= artificeUt.cfg.upChipNum));
 		SetBtnState (view.Button_add_go, true);
 		SetBtnState (view.Button_reste_go, true);
 	}
@@ -620,7 +620,7 @@ public class HeroStarArtificeFaceMdt : UI.MediatorBase<HeroStarArtificeUIPanel>
 		// in UpdatePanel.
 		if (!isUpgradeShowEnd)
 			return;
-		if ((long)hstUnit.heroStarLv < artificeUt.cfg.starTrainLv)
+		if (hstUnit.heroStarLv < artificeUt.cfg.starTrainLv)
 		{
 			ZMG.FloatTextMgr.FloatText ((FLOAT_TEXT_ID)TextID.TEXT_BASE_MSG, JSUtil.FormatUIString(4831));
 			return;

@@ -2694,8 +2694,8 @@ public class HeroUnit
             // Both values are scaled by a factor in ten-thousandths. For example, damage_bonus 800
             // with hero_damage_bonus 5000 gives 800 × 0.5 = 400, and the cast to uint drops
             // fractions.
-            csobj.damage_bonus = ( uint )( ( float )csobj.damage_bonus * ( cof.hero_damage_bonus / 10000.0f ) );		// 伤害加成
-            csobj.damage_reduce = ( uint )( ( float )csobj.damage_reduce * ( cof.hero_damage_reduce / 10000.0f ) );	// 伤害减免
+            csobj.damage_bonus = ( uint )(csobj.damage_bonus * ( cof.hero_damage_bonus / 10000.0f ) );		// 伤害加成
+            csobj.damage_reduce = ( uint )(csobj.damage_reduce * ( cof.hero_damage_reduce / 10000.0f ) );	// 伤害减免
         }
 
         //专属对战

@@ -2106,7 +2106,7 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
     void TaskRewardBack(ZEvent e)
     {
         uint taskId = ALDAREX.GameDataMgr.taskData.taskRwardId;
-        List<PropUnit> propUnits = (List<PropUnit>)ALDAREX.GameDataMgr.taskData.GetRewardList(taskId);
+        List<PropUnit> propUnits = ALDAREX.GameDataMgr.taskData.GetRewardList(taskId);
         // The reward list is cleared first so the popup shows only this task's rewards.
         ALDAREX.GameDataMgr.propData.ClearRewardsList();
         for (int i = 0; i < propUnits.Count; i++)

@@ -31,7 +31,7 @@ public class IntegralBoxRewardMdt : MediatorBase<IntegralBoxRewardView>
 		state = (int)datas[0];
 		boxId = (int)datas[1];
 		activityId = (int)datas[2];
-	    this.boxCfg = CfgMgr.Instance.GetIntegralTreasureRewardCfg((int)this.boxId);
+	    this.boxCfg = CfgMgr.Instance.GetIntegralTreasureRewardCfg(boxId);
 	}
 
 	public override void OnDestroy()

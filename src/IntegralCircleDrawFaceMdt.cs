@@ -205,7 +205,7 @@ public class IntegralCircleDrawFaceMdt : MediatorBase<IntegralCircleDrawFaceView
     {
         view.TitleLabel_txt.text = JSUtil.FormatUIString(400068, data.onceAddValue);
         // Costs the player cannot afford are shown in red using NGUI colour markup.
-        if ((long)ALDAREX.GameDataMgr.playerData.Gold >= data.oneCost)
+        if (ALDAREX.GameDataMgr.playerData.Gold >= data.oneCost)
         {
             view.onceMoney_txt.text = data.oneCost.ToString();
         }
@@ -213,7 +213,7 @@ public class IntegralCircleDrawFaceMdt : MediatorBase<IntegralCircleDrawFaceView
         {
             view.onceMoney_txt.text = "[ff0000]" + data.oneCost + "[-]";
         }
-        if ((long)ALDAREX.GameDataMgr.playerData.Gold >= data.tenCost)
+        if (ALDAREX.GameDataMgr.playerData.Gold >= data.tenCost)
         {
             view.tenMoney_txt.text = data.tenCost.ToString();
         }
@@ -300,7 +300,7 @@ public class IntegralCircleDrawFaceMdt : MediatorBase<IntegralCircleDrawFaceView
     private void OnOneTimeClick(GameObject go)
     {
         // A single spin is allowed for free while free spins remain, even without enough gold.
-        if ((long)ALDAREX.GameDataMgr.playerData.Gold >= data.oneCost || data.freeTimes > 0)
+        if (ALDAREX.GameDataMgr.playerData.Gold >= data.oneCost || data.freeTimes > 0)
         {
             MsgIntegralCircleDraw.Instance.ReqIntegralDrawOnce();
         }
@@ -313,7 +313,7 @@ public class IntegralCircleDrawFaceMdt : MediatorBase<IntegralCircleDrawFaceView
     private void OnTenTimeClick(GameObject go)
     {
         // The ten-spin has no free path; it always needs the gold.
-        if ((long)ALDAREX.GameDataMgr.playerData.Gold >= data.tenCost)
+        if (ALDAREX.GameDataMgr.playerData.Gold >= data.tenCost)
         {
             MsgIntegralCircleDraw.Instance.ReqIntegralDrawTen();
         }

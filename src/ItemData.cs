@@ -245,7 +245,7 @@ public  class EquipUpgradeData
             return false;
             
         }
-        if (!ALDAREX.GameDataMgr.propData.IsHavePropOrMoney((int)unit.needItemID03, unit.needItemNum03))
+        if (!ALDAREX.GameDataMgr.propData.IsHavePropOrMoney(unit.needItemID03, unit.needItemNum03))
         {
             if (isTips)
                 ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.MSG_SHOW, 0, JSUtil.FormatUIString(40892));

@@ -111,7 +111,7 @@ public class JNHMuBiaoJiangLiFaceMdt : MediatorBase<JNHMuBiaoJiangLiFaceView>, I
         if (ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.goalPoint / 10 < CfgMgr.Instance.GetCarnivalAllRewardCfgDic().Count)
         {
             view.xiaDangKeLin_txt.text =CfgMgr.Instance.GetCarnivalAllRewardCfg((int)ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.goalPoint/10+1).itemnum.ToString();
-            view.xuDaDao_txt.text = ((float)CfgMgr.Instance.GetCarnivalAllRewardCfg((int)ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.goalPoint / 10 + 1).needgoalpoint / (float)CfgMgr.Instance.GetCarnivalAllRewardCfg(1).allgoalpoint * 100) + "%";
+            view.xuDaDao_txt.text = (CfgMgr.Instance.GetCarnivalAllRewardCfg((int)ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.goalPoint / 10 + 1).needgoalpoint / (float)CfgMgr.Instance.GetCarnivalAllRewardCfg(1).allgoalpoint * 100) + "%";
         }
         else
         {
