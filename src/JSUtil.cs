@@ -152,11 +152,11 @@ public static class JSUtil
             return "00:00:00";
         }
         // Hours are not capped at 24, so 90000 seconds gives "25:00:00".
-        retTime += ((int)(iTime / 3600)).ToString().PadLeft(2, '0') + ":";
+        retTime += (iTime / 3600).ToString().PadLeft(2, '0') + ":";
         iTime %= 3600;
-        retTime += ((int)(iTime / 60)).ToString().PadLeft(2, '0') + ":";
+        retTime += (iTime / 60).ToString().PadLeft(2, '0') + ":";
         iTime %= 60;
-        retTime += ((int)iTime).ToString().PadLeft(2, '0');
+        retTime += iTime.ToString().PadLeft(2, '0');
         return retTime;
     }
 
@@ -180,11 +180,11 @@ public static class JSUtil
             retTime += FormatUIString(4309, iTime / 3600 / 24);
             iTime %= 3600 * 24;
         }
-        retTime += ((int)(iTime / 3600)).ToString().PadLeft(2, '0') + ":";
+        retTime += (iTime / 3600).ToString().PadLeft(2, '0') + ":";
         iTime %= 3600;
-        retTime += ((int)(iTime / 60)).ToString().PadLeft(2, '0') + ":";
+        retTime += (iTime / 60).ToString().PadLeft(2, '0') + ":";
         iTime %= 60;
-        retTime += ((int)iTime).ToString().PadLeft(2, '0');
+        retTime += iTime.ToString().PadLeft(2, '0');
         return retTime;
     }
 
@@ -200,9 +200,9 @@ public static class JSUtil
         if (iTime <= 0) {
             return "00:00";
         }
-        retTime += ((int)(iTime / 60)).ToString().PadLeft(2, '0') +":";
+        retTime += (iTime / 60).ToString().PadLeft(2, '0') +":";
         iTime %= 60;
-        retTime += ((int)iTime).ToString().PadLeft(2, '0');
+        retTime += iTime.ToString().PadLeft(2, '0');
         return retTime;
     }
 

@@ -79,7 +79,7 @@ public class KaiFuJiaNianHuaFaceMdt : MediatorBase<KaiFuJiaNianHuaFaceView>, IZU
                 ball.OnAwake(g);
                 itemDic.Add(g, ball);
             }
-            view.Equipwrap.onInitializeItem = (MUIWrapContent.OnInitializeItem)RefreshEquip;
+            view.Equipwrap.onInitializeItem = RefreshEquip;
             // The wrap content counts downward, so with 6 tasks minIndex becomes -5 and indices
             // 0..-5 cover the list; RefreshEquip takes Abs(realIndex) back to 0..5.
             view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].YeQianJiHe[YeQianID].Count) -1);

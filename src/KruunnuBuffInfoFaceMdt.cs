@@ -92,7 +92,7 @@ public class KruunnuBuffInfoFaceMdt : UI.MediatorBase<KruunuBuffInfoFaceView>
         {
             IsSystemSelect = true;
             // The first argument is 0 for the line process and 1 otherwise.
-            MsgKruunu.Instance.Req12031(IsLineProcess ? (uint)0 : (uint)1, PlaybuffIds.ToArray());
+            MsgKruunu.Instance.Req12031(IsLineProcess ? 0 : (uint)1, PlaybuffIds.ToArray());
         };
         UIEventListener.Get(view.Close_sp.gameObject).onClick = OnBtn_Close;
 
@@ -133,7 +133,7 @@ public class KruunnuBuffInfoFaceMdt : UI.MediatorBase<KruunuBuffInfoFaceView>
             while (enumerator.MoveNext())
             {
                 JSCTowerbuffCfg item = CfgMgr.Instance.GetTowerbuffCfg((int)enumerator.Current.Key);
-                if (minStar > item.cost) { minStar = (int)item.cost; }
+                if (minStar > item.cost) { minStar = item.cost; }
             }
             // If the stars could still buy something, the player is asked to confirm before
             // leaving; confirming sends the same request as closing directly.

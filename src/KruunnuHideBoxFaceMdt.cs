@@ -86,7 +86,7 @@ public class KruunnuHideBoxFaceMdt : MediatorBase<KruunuHideBoxFaceView>
         // UpdateView runs after every increment.
         if (CfgMgr.Instance.GetTowerCostCfg(count).tower_box > 0)
         {
-            if (costCfg.tower_box <= (long)ALDAREX.GameDataMgr.playerData.Gold)
+            if (costCfg.tower_box <= ALDAREX.GameDataMgr.playerData.Gold)
             {
                 view.Box_go.SetActive(true);
                 view.openbox_go.SetActive(false);

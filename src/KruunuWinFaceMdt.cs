@@ -85,7 +85,7 @@ public class KruunuWinFaceMdt : MediatorBase<KruunuWinFaceView>
         UIEventListener.Get(view.BackBtn_sp.gameObject).onClick = OnBackButtonClick;
         ZEventCenter.AddEventListener("FightWinData", SetData);
 
-        _heroId = (int)HeroMgr.instance.captain.id;
+        _heroId = HeroMgr.instance.captain.id;
         view.BaoJi_sp.gameObject.SetActive(false);
         view.pingfenuieff1_go.SetActive(false);
         view.pingfenuieff2_go.SetActive(false);

@@ -635,7 +635,7 @@ public class LevelMgr
         ZEventCenter.RemoveEventListener("REC_zipCOMPRESS", OnRecZipCompress);
 
         bool isRobot = false;
-        if (ALDAREX.GameDataMgr.playerData.currentOtherPlayer != null && (float)ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power > (4.0f * ALDAREX.GameDataMgr.playerData.Power))
+        if (ALDAREX.GameDataMgr.playerData.currentOtherPlayer != null && ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power > (4.0f * ALDAREX.GameDataMgr.playerData.Power))
         {
             isRobot = true;
         }
@@ -959,7 +959,7 @@ public class LevelMgr
                 break;
             case FinishPanelType.BIAOCHE: //商队
                 bool isOverMultiple = false;
-                if (ALDAREX.GameDataMgr.playerData.currentOtherPlayer != null && (float)(ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power / ALDAREX.GameDataMgr.playerData.Power) > 4.0f)
+                if (ALDAREX.GameDataMgr.playerData.currentOtherPlayer != null && ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power / ALDAREX.GameDataMgr.playerData.Power > 4.0f)
                     isOverMultiple = true;
                 ALDAREX.FaceCenter.OpenBiaocheFinishFace(isOverMultiple ? 2 : 1);
                 break;
@@ -1502,11 +1502,11 @@ public class LevelMgr
                 if (ALDAREX.GameDataMgr.haremData.comeInFighting == 1)  //圣域
                     return;
 
-                MsgLevel.Instance.ReqChapterEnter(_will_enter_id, _will_boss_id, _will_count, _will_office, _will_office_id, _will_campfight_enemy_id, _will_campfight_difficulty, 0, _will_cartId, (uint)(ALDAREX.GameDataMgr.hallOfFameData.currentFightMasterInfo != null ? ALDAREX.GameDataMgr.hallOfFameData.currentFightMasterInfo.grade : 0));
+                MsgLevel.Instance.ReqChapterEnter(_will_enter_id, _will_boss_id, _will_count, _will_office, _will_office_id, _will_campfight_enemy_id, _will_campfight_difficulty, 0, _will_cartId, ALDAREX.GameDataMgr.hallOfFameData.currentFightMasterInfo != null ? ALDAREX.GameDataMgr.hallOfFameData.currentFightMasterInfo.grade : 0);
                 break;
 
             default:    // 除了竞技场和抢劫，其余所有
-                MsgLevel.Instance.ReqChapterEnter(_will_enter_id, _will_boss_id, _will_count, _will_office, _will_office_id, _will_campfight_enemy_id, _will_campfight_difficulty, 0, _will_cartId, (uint)(ALDAREX.GameDataMgr.hallOfFameData.currentFightMasterInfo != null ? ALDAREX.GameDataMgr.hallOfFameData.currentFightMasterInfo.grade : 0));
+                MsgLevel.Instance.ReqChapterEnter(_will_enter_id, _will_boss_id, _will_count, _will_office, _will_office_id, _will_campfight_enemy_id, _will_campfight_difficulty, 0, _will_cartId, ALDAREX.GameDataMgr.hallOfFameData.currentFightMasterInfo != null ? ALDAREX.GameDataMgr.hallOfFameData.currentFightMasterInfo.grade : 0);
                 break;
         }
     }

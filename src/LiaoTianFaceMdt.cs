@@ -1105,7 +1105,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
         }
         // Gold is checked only when the free count is used up and the channel is not limited. Both
         // world and cross-server chat read lastFreeNum here, not crossLastFreeNum.
-        if (chatData.lastFreeNum <= 0 && !chatData.IsChatLimit(chatType) && (long)ALDAREX.GameDataMgr.playerData.Gold < cfg.speak_use)
+        if (chatData.lastFreeNum <= 0 && !chatData.IsChatLimit(chatType) && ALDAREX.GameDataMgr.playerData.Gold < cfg.speak_use)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.None, 0, JSUtil.FormatUIString(3222));
             return false;
@@ -1446,7 +1446,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
         chatData.IsChatWithPlayer = true;
         // The picked row's player becomes the private target before the private tab is rebuilt.
         ALDAREX.GameDataMgr.liaoTianData.sendID = (int)privateChatDic[go].unit.sendID;
-        ALDAREX.GameDataMgr.liaoTianData.sendName = (string)privateChatDic[go].unit.sendName;
+        ALDAREX.GameDataMgr.liaoTianData.sendName = privateChatDic[go].unit.sendName;
         OnClickTog(null);
     }
 

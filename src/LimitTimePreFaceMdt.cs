@@ -75,7 +75,7 @@ public class LimitTimePreFaceMdt : MediatorBase<LimitTimePreFaceView>, IZUpdate
         MsgLimitGift.Instance.ReqLimitGiftState((uint)curActivityID);
         // UpdateFace runs below before the async prefab load has finished, so at that point only
         // the null slot is in itemList.
-        ZEventCenter.AddEventListener((string)PanelEventID.EV_HUODONGGUANLI_UPDATA, UpdateFace);
+        ZEventCenter.AddEventListener(PanelEventID.EV_HUODONGGUANLI_UPDATA, UpdateFace);
 
         AllUpdate.AddUpdate(this);
         UpdateFace(null);
@@ -85,7 +85,7 @@ public class LimitTimePreFaceMdt : MediatorBase<LimitTimePreFaceView>, IZUpdate
     {
         curActivityID = 0;
         AllUpdate.RemoveUpdate(this);
-        ZEventCenter.RemoveEventListener((string)PanelEventID.EV_HUODONGGUANLI_UPDATA, UpdateFace);
+        ZEventCenter.RemoveEventListener(PanelEventID.EV_HUODONGGUANLI_UPDATA, UpdateFace);
     }
 
     public override void OnDestroy()
@@ -136,11 +136,11 @@ public class LimitTimePreFaceMdt : MediatorBase<LimitTimePreFaceView>, IZUpdate
         }
         createPropItem();
         //按钮
-        SetButtonState((LimitState)data.StateDic[data.rank]);
+        SetButtonState(data.StateDic[data.rank]);
 
         //价格显示
-        view.oldprice_txt.text = JSUtil.ConvertFormatUIString(60271, (float)(data.LimitGiftCfgList[data.rank].basic_price / 100f));
-        view.curprice_txt.text = JSUtil.ConvertFormatUIString(60272, (float)(data.LimitGiftCfgList[data.rank].price / 100f));
+        view.oldprice_txt.text = JSUtil.ConvertFormatUIString(60271, data.LimitGiftCfgList[data.rank].basic_price / 100f);
+        view.curprice_txt.text = JSUtil.ConvertFormatUIString(60272, data.LimitGiftCfgList[data.rank].price / 100f);
         view.activityDes_txt.text = JSUtil.FormatUIString(60273, data.LimitGiftCfgList[data.rank].Des);
     }
 
@@ -199,7 +199,7 @@ public class LimitTimePreFaceMdt : MediatorBase<LimitTimePreFaceView>, IZUpdate
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.COMMON_1, JSUtil.FormatUIString(500499));
             return;
         }
-        if ((LimitState)data.StateDic[data.rank] != LimitState.DontBuy)
+        if (data.StateDic[data.rank] != LimitState.DontBuy)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.COMMON_1, JSUtil.FormatUIString(200176));
             return;

@@ -47,7 +47,7 @@ public class LoadingFaceMdt : MediatorBase<LoadingFaceView>
 
         view.Texture_BG_tex.mainTexture = bgAsset.GetRandomTexture();
 
-        ZEventCenter.AddEventListener((string)(SceneMgr.SCENE_START_LOAD), OnStartLoadScene);
+        ZEventCenter.AddEventListener(SceneMgr.SCENE_START_LOAD, OnStartLoadScene);
 
         //获取提示
         foreach (KeyValuePair<int, JSCLoadingTipsCfg> _kv in CfgMgr.Instance.GetLoadingTipsCfgDic())
@@ -85,7 +85,7 @@ public class LoadingFaceMdt : MediatorBase<LoadingFaceView>
     private void OnStartLoadScene(ZEvent ev)
     {
         // Removes itself so the patch check runs once per panel instance.
-        ZEventCenter.RemoveEventListener((string)SceneMgr.SCENE_START_LOAD, OnStartLoadScene);
+        ZEventCenter.RemoveEventListener(SceneMgr.SCENE_START_LOAD, OnStartLoadScene);
 
         // After 0.5 seconds, if there is still no loadingBGGO set, one background patch named by
         // VersionMgr is added to the current set.
@@ -108,8 +108,8 @@ public class LoadingFaceMdt : MediatorBase<LoadingFaceView>
 
     public override void OnOpen()
     {
-        ZEventCenter.AddEventListener((string)SceneMgr.PROGRESS_UPDATE, OnProgressUpdate);
-        ZEventCenter.AddEventListener((string)SceneMgr.SCENE_LOAD_OK, OnLoadOK);
+        ZEventCenter.AddEventListener(SceneMgr.PROGRESS_UPDATE, OnProgressUpdate);
+        ZEventCenter.AddEventListener(SceneMgr.SCENE_LOAD_OK, OnLoadOK);
         view.ProgressBar_sdr.value = 0;
         view.ForeGround_sp.fillAmount = 0;
         Percent.text = "0%";
@@ -135,8 +135,8 @@ public class LoadingFaceMdt : MediatorBase<LoadingFaceView>
 
     public override void OnClose()
     {
-        ZEventCenter.RemoveEventListener((string)SceneMgr.PROGRESS_UPDATE, OnProgressUpdate);
-        ZEventCenter.RemoveEventListener((string)SceneMgr.SCENE_LOAD_OK, OnLoadOK);
+        ZEventCenter.RemoveEventListener(SceneMgr.PROGRESS_UPDATE, OnProgressUpdate);
+        ZEventCenter.RemoveEventListener(SceneMgr.SCENE_LOAD_OK, OnLoadOK);
         // Picks the next background now, so it is ready before the next open.
         view.Texture_BG_tex.mainTexture = bgAsset.GetRandomTexture();
     }

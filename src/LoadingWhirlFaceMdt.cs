@@ -70,7 +70,7 @@ public class LoadingWhirlFaceMdt : MediatorBase<LoadingWhirlUIPanel>, IZUpdate
         }
         if (recontionTime > 0 && recontionTime <= Time.realtimeSinceStartup)
         {
-            ZEventCenter.DispatchEvent(new ZEvent((string)PanelEventID.NETWORK_DISCONNECTED));
+            ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.NETWORK_DISCONNECTED));
             // Rearms the timeout, so the event fires again every timeOutValue seconds until the
             // panel closes.
             recontionTime = Time.realtimeSinceStartup + timeOutValue;

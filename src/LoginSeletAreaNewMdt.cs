@@ -327,7 +327,7 @@ public class LoginSeletAreaNewMdt : MediatorBase<SeleteAreaNewUIPanel>
     {
         // Arguments are swapped to sort by server_id descending, so the newest servers appear
         // first.
-        return JSUtil.CompareTo((float)b.server_id, (float)a.server_id);
+        return JSUtil.CompareTo(b.server_id, a.server_id);
     }
     void SetStateGoShow(int itemNum)
     {

@@ -75,7 +75,7 @@ public class LoyaltySoulConsumItem : ItemBase
             consumIcon.GoodsIcon.SetColor(isAllow);
         }
         );
-        string numstr = EString.EFormat("{0}/{1}", JSUtil.NumToString_wan((uint)ALDAREX.GameDataMgr.propData.GetPropUnitCount(propUnit.id), 1), JSUtil.NumToString_wan((uint)propUnit.num, 1));
+        string numstr = EString.EFormat("{0}/{1}", JSUtil.NumToString_wan(ALDAREX.GameDataMgr.propData.GetPropUnitCount(propUnit.id), 1), JSUtil.NumToString_wan(propUnit.num, 1));
 
         // NGUI colour tags draw the count white when it is enough and red when it is short.
         numstr = isAllow ? "[FFFFFFFF]" + numstr + "[-]" : "[FF0000FF]" + numstr + "[-]";

@@ -420,7 +420,7 @@ public class LoyaltySoulData
 
         // Expects at least three gift configs for the hero's country up to level config 1637,
         // ordered cheapest to most valuable. Index 0 is treated as A, 1 as B and 2 as C.
-        List<JSCZCLoyalGiftCfg> loyaltyGiftArr = GetLoyaltyGiftCfgByCountry((int)hero.Country, (int)CfgMgr.Instance.GetAllConfigCfg(1637).int_value);
+        List<JSCZCLoyalGiftCfg> loyaltyGiftArr = GetLoyaltyGiftCfgByCountry((int)hero.Country, CfgMgr.Instance.GetAllConfigCfg(1637).int_value);
         int A = GetGiftEXP(hero.Country, (uint)loyaltyGiftArr[0].item_id, 1);
         int B = GetGiftEXP(hero.Country, (uint)loyaltyGiftArr[1].item_id, 1);
         int C = GetGiftEXP(hero.Country, (uint)loyaltyGiftArr[2].item_id, 1);

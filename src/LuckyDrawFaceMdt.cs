@@ -391,7 +391,7 @@ public class LuckyDrawFaceMdt : UI.MediatorBase<LuckyDrawFaceView>
         }
         // A luckyMaxValue of zero makes this division produce NaN or infinity instead of a fill
         // between 0 and 1.
-        view.luckyPoint_sp.fillAmount = (float)curLuckyPoint / (float)luckyDrawData.luckyMaxValue;
+        view.luckyPoint_sp.fillAmount = curLuckyPoint / (float)luckyDrawData.luckyMaxValue;
         view.luckyPointfull_go.SetActive(curLuckyPoint >= luckyDrawData.luckyMaxValue);
         view.luckyPoint_go.SetActive(curLuckyPoint < luckyDrawData.luckyMaxValue);
         

@@ -84,7 +84,7 @@ public class MainBubbleTip : UI.ItemBase, IZUpdate
 
         JSCGuideTipCfg cfg = CfgMgr.Instance.GetGuideTipCfg(id);
         labelFile.text = cfg.file;
-        mTransform.localPosition = new Vector3((float)cfg.pos_x, (float)cfg.pos_y, 0);
+        mTransform.localPosition = new Vector3(cfg.pos_x, cfg.pos_y, 0);
         spriteBg.transform.localRotation = Quaternion.Euler(new Vector3(cfg.rot_x, cfg.rot_y, 0));
         labelFile.transform.localRotation = Quaternion.Euler(new Vector3(cfg.rot_x, cfg.rot_y, 0));
         curTime = Time.time;

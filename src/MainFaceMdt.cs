@@ -1804,7 +1804,7 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
     {
         // The rewards are read before the achievement unit is deleted, because the list is looked
         // up by its id.
-        uint id = (uint)ALDAREX.GameDataMgr.taskData.taskRwardId;
+        uint id = ALDAREX.GameDataMgr.taskData.taskRwardId;
         List<PropUnit> propReward = ALDAREX.GameDataMgr.taskData.GetRewardList(id);
         ALDAREX.GameDataMgr.taskData.DeleteArchieveUnit(id);
         for (int i = 0; i < propReward.Count; i++)
@@ -2549,7 +2549,7 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
 
     private void OnOpenArenaInterServiceRankInfoFace(ZEvent ev)
     {
-        ALDAREX.FaceCenter.OpenArenaInterServiceRankInfoFace((object[])ev.args);
+        ALDAREX.FaceCenter.OpenArenaInterServiceRankInfoFace(ev.args);
         ZEventCenter.RemoveEventListener("PVP_ARENAINTERSERVICE_15015", OnOpenArenaInterServiceRankInfoFace);
     }
 
@@ -2796,7 +2796,7 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
 
     private void OnClickHandBookBtn(GameObject go)
     {
-        ALDAREX.FaceCenter.OpenHandBook((HandBookToggle)0);
+        ALDAREX.FaceCenter.OpenHandBook(0);
     }
 
     private void OnClickOfficeBtn(GameObject go)

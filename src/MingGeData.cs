@@ -262,7 +262,7 @@ public class MingGeData
                     ret = JSUtil.CompareTo(b.cfg.sort, a.cfg.sort);
                     if (ret == 0)
                     {
-                        ret = JSUtil.CompareTo((float)b.level, (float)a.level);
+                        ret = JSUtil.CompareTo(b.level, a.level);
                     }
                 }
             }

@@ -83,7 +83,7 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
             // Ceil(10*0.33) = 4 rows, so minIndex is -3. The factor 0.33 is slightly under 1/3,
             // and for large counts it can give one row too few (for example, 100 runes gives
             // Ceil(33) = 33 rather than 34). The same formula appears again in setMingGe.
-            view.Equipwrap.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.mingGeData.freeRuneList.Count * 0.33f) - 1);
+            view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.mingGeData.freeRuneList.Count * 0.33f) - 1);
             view.Equipwrap.LieShu = 3f;
             view.Equipwrap.maxIndex = 0;
             view.Equipwrap.enabled = true;
@@ -545,7 +545,7 @@ public class MingGeFaceMdt : MediatorBase<MingGeFaceView>
 
     public void setMingGe(ZEvent ev = null)
     {
-        view.Equipwrap.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.mingGeData.freeRuneList.Count * 0.33f) - 1);
+        view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.mingGeData.freeRuneList.Count * 0.33f) - 1);
         view.Equipwrap.ResetAllItemAndResetPositions();
         view.MingGeBeiBao_sv.ResetPosition();
     }

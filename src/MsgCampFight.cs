@@ -348,7 +348,7 @@ public class MsgCampFight
         // here before anything is sent.
         reqBody.roleList = new object[roleArr.Length];
         for (int i = 0; i < roleArr.Length; i++) {
-            reqBody.roleList[i] = (object)roleArr[i];
+            reqBody.roleList[i] = roleArr[i];
         }
        
         JsClient.instance.Request("13209", reqBody);
@@ -392,7 +392,7 @@ public class MsgCampFight
             {
                 CFPlayerUnit playerUnit = ALDAREX.GameDataMgr.campFightData.GetPlayerUnit(resBody.enemyList[i].roleID, true);
                 playerUnit.Assin(resBody.enemyList[i]);
-                roleIdObjList[i] = (object)resBody.enemyList[i].roleID;
+                roleIdObjList[i] = resBody.enemyList[i].roleID;
             }
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_CAMPFIGHT_CHANGE_ENEMY", roleIdObjList));
@@ -422,7 +422,7 @@ public class MsgCampFight
             for (int i = 0; i < resBody.enemyList.Length; i++) {
                 CFPlayerUnit playerUnit = ALDAREX.GameDataMgr.campFightData.GetPlayerUnit(resBody.enemyList[i].roleID, true);
                 playerUnit.Assin(resBody.enemyList[i]);
-                roleIdObjList[i] = (object)resBody.enemyList[i].roleID;
+                roleIdObjList[i] = resBody.enemyList[i].roleID;
             }
 
             ZEventCenter.DispatchEvent(new ZEvent("EV_CAMPFIGHT_CHANGE_ENEMY", roleIdObjList));

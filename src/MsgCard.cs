@@ -190,7 +190,7 @@ public class MsgCard
             ALDAREX.GameDataMgr.cardData.curSouBoxLucky = (int)resBody.times;
             ALDAREX.GameDataMgr.cardData.curSouBoxSSSLucky = (int)resBody.SSS_lucky;
             // dot equal to 1 sets isFrist; any other value clears it.
-            ALDAREX.GameDataMgr.cardData.isFrist = resBody.dot == (uint)1;
+            ALDAREX.GameDataMgr.cardData.isFrist = resBody.dot == 1;
             // The hero list is cached before rewards are shown so the UI can compare the state
             // before and after the draw.
             ALDAREX.GameDataMgr.heroData.CacheBeforHeroList();
@@ -233,7 +233,7 @@ public class MsgCard
             // Unlike ResSoulBox, hasMsgbody is not checked here before the fields are read.
             ALDAREX.GameDataMgr.cardData.curSouBoxLucky = (int)resBody.times;
             ALDAREX.GameDataMgr.cardData.curSouBoxSSSLucky = (int)resBody.SSS_lucky;
-            ALDAREX.GameDataMgr.cardData.isFrist = resBody.dot == (uint)1;
+            ALDAREX.GameDataMgr.cardData.isFrist = resBody.dot == 1;
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_SOUL_BOX"));
         }
     }

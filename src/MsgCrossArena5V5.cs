@@ -198,7 +198,7 @@ public class MsgCrossArena5V5
     // 从16605更改 经过排序
     private int EnemyListSort(CrossArena5V5EnemyUnit a, CrossArena5V5EnemyUnit b)
     {
-        int result = JSUtil.CompareTo((float)b.scoreLong, (float)a.scoreLong);
+        int result = JSUtil.CompareTo(b.scoreLong, a.scoreLong);
         if (result == 0)
         {
             result = JSUtil.CompareToByDic(a.mixID, b.mixID);

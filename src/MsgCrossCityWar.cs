@@ -819,7 +819,7 @@ public class MsgCrossCityWar
 			ALDAREX.GameDataMgr.levelData.ExitToPanelID = PanelID.CrossCityWarFace;     //进入关卡退出之后所打开的面板
 			// nowBossUnit must already be set, because the level to enter comes from it, not from
 			// this reply.
-			ALDAREX.GameDataMgr.levelData.EnterCheckPoint((int)haremData.nowBossUnit.levelID, FunctionFightType.FFT_HamemBoss);
+			ALDAREX.GameDataMgr.levelData.EnterCheckPoint(haremData.nowBossUnit.levelID, FunctionFightType.FFT_HamemBoss);
 		}
 	}
 

@@ -103,10 +103,10 @@ public class MsgHallOfFame
 				// The server value is widened to long before being multiplied by the grade's
 				// levelup_Randadd, then narrowed to uint. For example, added.attack 120 with a
 				// factor of 3 stores 360.
-				hallOfFameData.masterInfos[k].attrInfo.attack = (uint)((long)msg.masters[k].added.attack * jSCHallofFameNatureCfg.levelup_Randadd);
-				hallOfFameData.masterInfos[k].attrInfo.hp = (uint)((long)msg.masters[k].added.hp * jSCHallofFameNatureCfg.levelup_Randadd);
-				hallOfFameData.masterInfos[k].attrInfo.mag_def = (uint)((long)msg.masters[k].added.mag_def * jSCHallofFameNatureCfg.levelup_Randadd);
-				hallOfFameData.masterInfos[k].attrInfo.phy_def = (uint)((long)msg.masters[k].added.phy_def * jSCHallofFameNatureCfg.levelup_Randadd);
+				hallOfFameData.masterInfos[k].attrInfo.attack = (uint)(msg.masters[k].added.attack * jSCHallofFameNatureCfg.levelup_Randadd);
+				hallOfFameData.masterInfos[k].attrInfo.hp = (uint)(msg.masters[k].added.hp * jSCHallofFameNatureCfg.levelup_Randadd);
+				hallOfFameData.masterInfos[k].attrInfo.mag_def = (uint)(msg.masters[k].added.mag_def * jSCHallofFameNatureCfg.levelup_Randadd);
+				hallOfFameData.masterInfos[k].attrInfo.phy_def = (uint)(msg.masters[k].added.phy_def * jSCHallofFameNatureCfg.levelup_Randadd);
 			}
 			// With no items in the message, the master keeps whatever iteminfos it had from an
 			// earlier message.
@@ -159,10 +159,10 @@ public class MsgHallOfFame
 				{
 					ALDAREX.GameDataMgr.hallOfFameData.masterInfos[i].upLevelAttrInfo = new HallOfFameData.AttrInfo();
 				}
-				ALDAREX.GameDataMgr.hallOfFameData.masterInfos[i].upLevelAttrInfo.attack = (uint)((long)msg.added.attack * jSCHallofFameNatureCfg.levelup_Randadd);
-				ALDAREX.GameDataMgr.hallOfFameData.masterInfos[i].upLevelAttrInfo.hp = (uint)((long)msg.added.hp * jSCHallofFameNatureCfg.levelup_Randadd);
-				ALDAREX.GameDataMgr.hallOfFameData.masterInfos[i].upLevelAttrInfo.mag_def = (uint)((long)msg.added.mag_def * jSCHallofFameNatureCfg.levelup_Randadd);
-				ALDAREX.GameDataMgr.hallOfFameData.masterInfos[i].upLevelAttrInfo.phy_def = (uint)((long)msg.added.phy_def * jSCHallofFameNatureCfg.levelup_Randadd);
+				ALDAREX.GameDataMgr.hallOfFameData.masterInfos[i].upLevelAttrInfo.attack = (uint)(msg.added.attack * jSCHallofFameNatureCfg.levelup_Randadd);
+				ALDAREX.GameDataMgr.hallOfFameData.masterInfos[i].upLevelAttrInfo.hp = (uint)(msg.added.hp * jSCHallofFameNatureCfg.levelup_Randadd);
+				ALDAREX.GameDataMgr.hallOfFameData.masterInfos[i].upLevelAttrInfo.mag_def = (uint)(msg.added.mag_def * jSCHallofFameNatureCfg.levelup_Randadd);
+				ALDAREX.GameDataMgr.hallOfFameData.masterInfos[i].upLevelAttrInfo.phy_def = (uint)(msg.added.phy_def * jSCHallofFameNatureCfg.levelup_Randadd);
 				// This copies the array reference, not its elements, so cacheItemInfos and
 				// iteminfos point to the same ItemInfo objects until iteminfos is replaced.
 				ALDAREX.GameDataMgr.hallOfFameData.masterInfos[i].cacheItemInfos = ALDAREX.GameDataMgr.hallOfFameData.masterInfos[i].iteminfos;
@@ -252,10 +252,10 @@ public class MsgHallOfFame
 				}
 				// Same scaling as the push: the server value times the grade's levelup_Randadd
 				// factor, computed in long and stored as uint.
-				hallOfFameData.masterInfos[k].attrInfo.attack = (uint)((long)msg.masters[k].added.attack * jSCHallofFameNatureCfg.levelup_Randadd);
-				hallOfFameData.masterInfos[k].attrInfo.hp = (uint)((long)msg.masters[k].added.hp * jSCHallofFameNatureCfg.levelup_Randadd);
-				hallOfFameData.masterInfos[k].attrInfo.mag_def = (uint)((long)msg.masters[k].added.mag_def * jSCHallofFameNatureCfg.levelup_Randadd);
-				hallOfFameData.masterInfos[k].attrInfo.phy_def = (uint)((long)msg.masters[k].added.phy_def * jSCHallofFameNatureCfg.levelup_Randadd);
+				hallOfFameData.masterInfos[k].attrInfo.attack = (uint)(msg.masters[k].added.attack * jSCHallofFameNatureCfg.levelup_Randadd);
+				hallOfFameData.masterInfos[k].attrInfo.hp = (uint)(msg.masters[k].added.hp * jSCHallofFameNatureCfg.levelup_Randadd);
+				hallOfFameData.masterInfos[k].attrInfo.mag_def = (uint)(msg.masters[k].added.mag_def * jSCHallofFameNatureCfg.levelup_Randadd);
+				hallOfFameData.masterInfos[k].attrInfo.phy_def = (uint)(msg.masters[k].added.phy_def * jSCHallofFameNatureCfg.levelup_Randadd);
 			}
 
             

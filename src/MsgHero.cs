@@ -693,7 +693,7 @@ public class MsgHero
                 ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].heroID = (int)arr[i].heroID;
                 // Here the lineup array takes its position from the position field, while
                 // heroUnit.location below uses the location field of the same entry.
-                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].location = (uint)arr[i].position;
+                ALDAREX.GameDataMgr.playerData.currentOtherPlayer.fightingArr[i].location = arr[i].position;
             }
 
             //将灵信息
@@ -708,7 +708,7 @@ public class MsgHero
                 {
                     if (arr[i].heroID == ID)
                     {
-                        heroUnit.location = (uint)arr[i].location;
+                        heroUnit.location = arr[i].location;
                     }
                 }
                 // No skill list is parsed for this source.
@@ -2139,7 +2139,7 @@ public class MsgHero
                     SoulJadeUnit soulJadeUnit = new SoulJadeUnit()
                     {
                         type = jarr[i].soulJade[j].type,
-                        initValue = (float)jarr[i].soulJade[j].initValue
+                        initValue = jarr[i].soulJade[j].initValue
                     };
                     // Derived jade fields are computed before the unit is added, so the list never
                     // holds a half-filled jade.
@@ -2197,7 +2197,7 @@ public class MsgHero
                     SoulJadeUnit soulJadeUnit = new SoulJadeUnit()
                     {
                         type = jarr[i].soulJade[j].type,
-                        initValue = (float)jarr[i].soulJade[j].initValue
+                        initValue = jarr[i].soulJade[j].initValue
                     };
                     ALDAREX.GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJadeUnit);
                     hallowsUnit.soulJadeUnitList.Add(soulJadeUnit);
@@ -2247,7 +2247,7 @@ public class MsgHero
                     SoulJadeUnit soulJadeUnit = new SoulJadeUnit()
                     {
                         type = jarr[i].soulJade[j].type,
-                        initValue = (float)jarr[i].soulJade[j].initValue
+                        initValue = jarr[i].soulJade[j].initValue
                     };
                     ALDAREX.GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJadeUnit);
                     hallowsUnit.soulJadeUnitList.Add(soulJadeUnit);
@@ -2297,7 +2297,7 @@ public class MsgHero
                     SoulJadeUnit soulJadeUnit = new SoulJadeUnit()
                     {
                         type = jarr[i].soulJade[j].type,
-                        initValue = (float)jarr[i].soulJade[j].initValue
+                        initValue = jarr[i].soulJade[j].initValue
                     };
                     ALDAREX.GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJadeUnit);
                     hallowsUnit.soulJadeUnitList.Add(soulJadeUnit);
@@ -2350,7 +2350,7 @@ public class MsgHero
                     SoulJadeUnit soulJadeUnit = new SoulJadeUnit()
                     {
                         type = jarr[i].soulJade[j].type,
-                        initValue = (float)jarr[i].soulJade[j].initValue
+                        initValue = jarr[i].soulJade[j].initValue
                     };
                     ALDAREX.GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJadeUnit);
                     hallowsUnit.soulJadeUnitList.Add(soulJadeUnit);

@@ -150,7 +150,7 @@ public class MsgLevel
             if (serverMsg.hasMsgbody)
             {
                 Response10021 responseMsg = (Response10021)serverMsg.msgBody;
-                ALDAREX.GameDataMgr.shiliFubenData._curBoss.causeHurt = (long)0;
+                ALDAREX.GameDataMgr.shiliFubenData._curBoss.causeHurt = 0;
                 ALDAREX.GameDataMgr.shiliFubenData._curBoss.bossHp = ALDAREX.GameDataMgr.haremData.StringToLong(responseMsg.unionBossHp);
                 CallJSApi.CallJsFun("LoadJsObjToCsShiliBoss");
             }
@@ -291,7 +291,7 @@ public class MsgLevel
         }
 
         // 判断是否作弊，规则为 对方战力 / 我方战力 > 4倍
-        if (isWin && (float)(ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power / ALDAREX.GameDataMgr.playerData.Power) > 4f)
+        if (isWin && ALDAREX.GameDataMgr.playerData.currentOtherPlayer.power / ALDAREX.GameDataMgr.playerData.Power > 4f)
         {
             ALDAREX.GameDataMgr.arenaData.isWinAndCheat = true;
         }

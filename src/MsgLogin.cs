@@ -414,7 +414,7 @@ public partial class MsgLogin {
         // below sees the current server clock. The offset is applied negated.
         TimeMgr.SetServerTime(push.roleLoginTime);
         JSUtil.SetTimeZoneOffset(-push.timezoneOffset);
-		TimeMgr.SetServerStarTime((double)push.serverStartTime); 
+		TimeMgr.SetServerStarTime(push.serverStartTime); 
         uint orgLv = push.lv;
         bool isUpPlayer = false;
         // The previous level and Jingli are captured before they are overwritten, so level-up
@@ -528,7 +528,7 @@ public partial class MsgLogin {
         }
         ALDAREX.GameDataMgr.playerData.Fighting = arr_fight.ToArray();
 
-        ALDAREX.GameDataMgr.robData.SetOverTime((uint)push.snatchProtect);
+        ALDAREX.GameDataMgr.robData.SetOverTime(push.snatchProtect);
         ALDAREX.GameDataMgr.playerData.TotemEssence = push.totemEssence;
         // Union build levels are only applied when the player belongs to a union (UnionID > 0).
         if (ALDAREX.GameDataMgr.playerData.UnionID > 0)
@@ -645,8 +645,8 @@ public partial class MsgLogin {
 
         switch (msg.key)
         {
-            case "uid": ALDAREX.GameDataMgr.playerData.ID = (uint)msg.value; break;
-            case "copper": ALDAREX.GameDataMgr.playerData.Copper = (uint)msg.value; break;
+            case "uid": ALDAREX.GameDataMgr.playerData.ID = msg.value; break;
+            case "copper": ALDAREX.GameDataMgr.playerData.Copper = msg.value; break;
             case "trigramNote": ALDAREX.GameDataMgr.playerData.TrigramNote = msg.value; break;
             case "snatchProtect":
                 int timeout = (int)msg.value;
@@ -656,7 +656,7 @@ public partial class MsgLogin {
             case "gold":
                 // A drop in gold counts as spending. The accumulated-spend activity is refreshed
                 // only when such an activity exists (id not 0).
-                if (ALDAREX.GameDataMgr.playerData.Gold > (uint)msg.value)
+                if (ALDAREX.GameDataMgr.playerData.Gold > msg.value)
                 {
                     int acID = (int)ALDAREX.GameDataMgr.activityData.GetActivityIDByType(ActitityType.LJXF_NEW);
                     if (acID != 0)
@@ -664,7 +664,7 @@ public partial class MsgLogin {
                         MsgActivity.Instance.ReqLJXFData12903(acID);
                     }
                 }
-                ALDAREX.GameDataMgr.playerData.Gold = (uint)msg.value;
+                ALDAREX.GameDataMgr.playerData.Gold = msg.value;
                 break;
             case "creditGoldNum":
                 // The bool flags the first top-up, meaning CreditGoldNum was 0 before this
@@ -674,15 +674,15 @@ public partial class MsgLogin {
                     CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("PRO_VIP_000001", ALDAREX.GameDataMgr.playerData.CreditGoldNum == 0));//更新VIP信息                    
                 }
                 ALDAREX.GameDataMgr.playerData.isAddVipProp = msg.ByVipItem != 0;
-                ALDAREX.GameDataMgr.playerData.CreditGoldNum = (uint)msg.value;
+                ALDAREX.GameDataMgr.playerData.CreditGoldNum = msg.value;
                 break;
-            case "energy": ALDAREX.GameDataMgr.playerData.Tili = (uint)msg.value; break;
-            case "vigour": ALDAREX.GameDataMgr.playerData.Jingli = (uint)msg.value; break;
+            case "energy": ALDAREX.GameDataMgr.playerData.Tili = msg.value; break;
+            case "vigour": ALDAREX.GameDataMgr.playerData.Jingli = msg.value; break;
             case "lv":
                 bool isUpPlayer = false;
                 // Despite its name, orgLv holds the new level from the push. Unlike the full push,
                 // this path raises level-up even when the stored Level is 0.
-                uint orgLv = (uint)msg.value;
+                uint orgLv = msg.value;
                 ALDAREX.GameDataMgr.playerData.LastLv = ALDAREX.GameDataMgr.playerData.Level;
                 ALDAREX.GameDataMgr.playerData.LastJingLi = ALDAREX.GameDataMgr.playerData.Jingli;
                 if (orgLv > ALDAREX.GameDataMgr.playerData.Level)
@@ -691,7 +691,7 @@ public partial class MsgLogin {
                 }
                 // Level is stored before UndateLevelUp so the ROLEUPGRADE event carries the new
                 // level.
-                ALDAREX.GameDataMgr.playerData.Level = (uint)msg.value;
+                ALDAREX.GameDataMgr.playerData.Level = msg.value;
                 if (isUpPlayer)
                 {
                     UndateLevelUp();
@@ -706,7 +706,7 @@ public partial class MsgLogin {
                 }
                 ALDAREX.GameDataMgr.exploreLandData.ChangeMaxAction((int)msg.value);
                 break;
-            case "feat": ALDAREX.GameDataMgr.playerData.Feat = (uint)msg.value; break;
+            case "feat": ALDAREX.GameDataMgr.playerData.Feat = msg.value; break;
             case "power":
                 int oldPower = (int)ALDAREX.GameDataMgr.playerData.Power;
                 int newPower = (int)msg.value;
@@ -723,15 +723,15 @@ public partial class MsgLogin {
                     FloatTextMgr.FloatText((FLOAT_TEXT_ID)25, -390, (int)ALDAREX.GameDataMgr.playerData.Power, (int)msg.value);
                 }
 
-                ALDAREX.GameDataMgr.playerData.Power = (uint)msg.value;
+                ALDAREX.GameDataMgr.playerData.Power = msg.value;
                 break;
-            case "skillPoint": ALDAREX.GameDataMgr.playerData.SkillPoint = (uint)msg.value; break;
-            case "activeness": ALDAREX.GameDataMgr.playerData.Activeness = (uint)msg.value; break;
-            case "unionID": ALDAREX.GameDataMgr.playerData.UnionID = (uint)msg.value; break;
-            case "contribute": ALDAREX.GameDataMgr.playerData.Contribute = (uint)msg.value; break;
-            case "contributeCoin": ALDAREX.GameDataMgr.shiLiData.scienceContributeValue = (uint)msg.value; break;
-            case "receiveFriendGift": ALDAREX.GameDataMgr.playerData.receiveFriendGift = (uint)msg.value; break;
-            case "arenaHonor": ALDAREX.GameDataMgr.playerData.Honor = (uint)msg.value; break;
+            case "skillPoint": ALDAREX.GameDataMgr.playerData.SkillPoint = msg.value; break;
+            case "activeness": ALDAREX.GameDataMgr.playerData.Activeness = msg.value; break;
+            case "unionID": ALDAREX.GameDataMgr.playerData.UnionID = msg.value; break;
+            case "contribute": ALDAREX.GameDataMgr.playerData.Contribute = msg.value; break;
+            case "contributeCoin": ALDAREX.GameDataMgr.shiLiData.scienceContributeValue = msg.value; break;
+            case "receiveFriendGift": ALDAREX.GameDataMgr.playerData.receiveFriendGift = msg.value; break;
+            case "arenaHonor": ALDAREX.GameDataMgr.playerData.Honor = msg.value; break;
             case "vipLv":
                 uint vipLevBefore = ALDAREX.GameDataMgr.playerData.VipLevel;
                 if (msg.value != vipLevBefore)
@@ -739,10 +739,10 @@ public partial class MsgLogin {
                     CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_QIANDAO_UPDATAVIP"));
                     CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_VIP_UPDARA"));
                 }
-                ALDAREX.GameDataMgr.playerData.VipLevel = (uint)msg.value;
+                ALDAREX.GameDataMgr.playerData.VipLevel = msg.value;
                 CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("EV_VIP_SETVIPLV"));
                 break;
-            case "fightSalary": ALDAREX.GameDataMgr.playerData.Salary = (uint)msg.value; break;
+            case "fightSalary": ALDAREX.GameDataMgr.playerData.Salary = msg.value; break;
             case "fightNation": ALDAREX.GameDataMgr.playerData.Country = (COUNTRY)(int)msg.value; break;
             case "fightOfficeType":
                 ALDAREX.GameDataMgr.playerData.Office = (OFFICE_NAME)(int)msg.value;
@@ -750,8 +750,8 @@ public partial class MsgLogin {
                 // back from playerData.
                 ZEventCenter.DispatchEvent(new ZEvent("TLOG_HONOR", ((int)ALDAREX.GameDataMgr.playerData.Office).ToString(), FightForData.GetOfficeName(ALDAREX.GameDataMgr.playerData.Country, ALDAREX.GameDataMgr.playerData.Office)));
                 break;
-            case "petElites": ALDAREX.GameDataMgr.playerData.PetResolve = (uint)msg.value; break;
-            case "heavenElites": ALDAREX.GameDataMgr.playerData.HeavenElites = (uint)msg.value; break;
+            case "petElites": ALDAREX.GameDataMgr.playerData.PetResolve = msg.value; break;
+            case "heavenElites": ALDAREX.GameDataMgr.playerData.HeavenElites = msg.value; break;
             case "dailyChatCount":
                 {
                     if (ALDAREX.GameDataMgr.liaoTianData.lastFreeNum != (int)msg.value)
@@ -770,11 +770,11 @@ public partial class MsgLogin {
                     }
                     break;
                 }
-            case "totemEssence": ALDAREX.GameDataMgr.playerData.TotemEssence = (uint)msg.value; break;
-            case "prosperity": ALDAREX.GameDataMgr.playerData.Prosperity = (uint)msg.value; break;
-            case "iconSystemPieces": ALDAREX.GameDataMgr.playerData.HeaddEbris = (uint)msg.value; break;
-            case "headFrame": ALDAREX.GameDataMgr.playerData.Frame = (uint)msg.value; break;
-            case "head": ALDAREX.GameDataMgr.playerData.Head = (uint)msg.value; break;
+            case "totemEssence": ALDAREX.GameDataMgr.playerData.TotemEssence = msg.value; break;
+            case "prosperity": ALDAREX.GameDataMgr.playerData.Prosperity = msg.value; break;
+            case "iconSystemPieces": ALDAREX.GameDataMgr.playerData.HeaddEbris = msg.value; break;
+            case "headFrame": ALDAREX.GameDataMgr.playerData.Frame = msg.value; break;
+            case "head": ALDAREX.GameDataMgr.playerData.Head = msg.value; break;
             // Unknown keys are only logged. EV_PLAYER_INFO below still fires with that key.
             default: EDebug.Log(EString.EFormat("客户端还未接入{0}字段", msg.value)); break;
         }

@@ -337,7 +337,7 @@ using System.Collections.Generic;
                                     var soulJade = new SoulJadeUnit()
                                     {
                                         type = hallowsInfo[j].soulJade[k].type,
-                                        initValue = (float)hallowsInfo[j].soulJade[k].initValue
+                                        initValue = hallowsInfo[j].soulJade[k].initValue
                                     };
                                     ALDAREX.GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJade);
                                     hallowsUnit.soulJadeUnitList.Add(soulJade);

@@ -46,7 +46,7 @@ public class MsgSecretTreasure
         {
             Response15951 args = (Response15951)serverMsg.msgBody;
             ALDAREX.GameDataMgr.secretTreasureData.curLucky = (int)args.luckyValue;
-            ALDAREX.GameDataMgr.secretTreasureData.myRank = (int)args.myRank;
+            ALDAREX.GameDataMgr.secretTreasureData.myRank = args.myRank;
             ALDAREX.GameDataMgr.secretTreasureData.curCorde = (int)args.integral;
             // Any non-zero free-draw count counts as one free draw. ReqOne sends this cached flag
             // back to the server.

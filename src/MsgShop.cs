@@ -88,7 +88,7 @@ public class MsgShop
                     }
                     else
                     {
-                        EDebug.LogError(EString.EFormat("MsgShop：商城道具{0}信息缺失。请检查客户端item表中ID：{0} 的道具配置是否完整!", (int)good.config.shopItemID));
+                        EDebug.LogError(EString.EFormat("MsgShop：商城道具{0}信息缺失。请检查客户端item表中ID：{0} 的道具配置是否完整!", good.config.shopItemID));
                     }
                 }
                 else
@@ -206,7 +206,7 @@ public class MsgShop
                     }
                     else
                     {
-                        EDebug.LogError(EString.EFormat("MsgShop：商城道具{0}信息缺失。请检查客户端item表中ID：{0} 的道具配置是否完整!", (int)good.config.shopItemID));
+                        EDebug.LogError(EString.EFormat("MsgShop：商城道具{0}信息缺失。请检查客户端item表中ID：{0} 的道具配置是否完整!", good.config.shopItemID));
                     }
                 }
                 else
@@ -345,8 +345,8 @@ public class MsgShop
         for (int i = 0; i < reqList.Length; i++)
         {
             Request12069.ItemList item = new Request12069.ItemList();
-            item.itemID = (uint)list[i].id;
-            item.itemNum = (uint)list[i].num;
+            item.itemID = list[i].id;
+            item.itemNum = list[i].num;
             reqList[i] = item;
         }
         req.itemList = reqList;

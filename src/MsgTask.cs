@@ -208,7 +208,7 @@ public class MsgTask
         if (!isTaskRes) return;
         isTaskRes = false;
         Request10903 requestMsg = new Request10903();
-        requestMsg.missionID = (uint)missionID;
+        requestMsg.missionID = missionID;
         requestMsg.kind = kind;
         JsClient.instance.Request("10903", requestMsg);
     }

@@ -357,34 +357,34 @@ public class MsgTop
                     if(cfg.robot1_id > 0)
                     {
 						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[0] = new TopData.FightingPower.Fighting();
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[0].heroID = (int)cfg.robot1_id;
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[0].location = (uint)1;
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[0].evolveLevel = (int)cfg.robot1_evolve;
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[0].star = (int)cfg.robot1_star;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[0].heroID = cfg.robot1_id;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[0].location = 1;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[0].evolveLevel = cfg.robot1_evolve;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[0].star = cfg.robot1_star;
                     }
                     if (cfg.robot2_id > 0)
                     {
 						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[1] = new TopData.FightingPower.Fighting();
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[1].heroID = (int)cfg.robot2_id;
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[1].location = (uint)1;
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[1].evolveLevel = (int)cfg.robot2_evolve;
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[1].star = (int)cfg.robot2_star;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[1].heroID = cfg.robot2_id;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[1].location = 1;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[1].evolveLevel = cfg.robot2_evolve;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[1].star = cfg.robot2_star;
                     }
                     if (cfg.robot3_id > 0)
                     {
 						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[2] = new TopData.FightingPower.Fighting();
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[2].heroID = (int)cfg.robot3_id;
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[2].location = (uint)1;
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[2].evolveLevel = (int)cfg.robot3_evolve;
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[2].star = (int)cfg.robot3_star;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[2].heroID = cfg.robot3_id;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[2].location = 1;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[2].evolveLevel = cfg.robot3_evolve;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[2].star = cfg.robot3_star;
                     }
                     if (cfg.robot4_id > 0)
                     {
 						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[3] = new TopData.FightingPower.Fighting();
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[3].heroID = (int)cfg.robot4_id;
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[3].location = (uint)1;
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[3].evolveLevel = (int)cfg.robot4_evolve;
-						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[3].star = (int)cfg.robot4_star;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[3].heroID = cfg.robot4_id;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[3].location = 1;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[3].evolveLevel = cfg.robot4_evolve;
+						ALDAREX.GameDataMgr.topData.arenaPVPData.rankList[i].fightingList[3].star = cfg.robot4_star;
                     }
 
                 }

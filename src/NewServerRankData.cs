@@ -106,7 +106,7 @@ public class NewServerRankData
 		foreach (var item in togDic)
 			togList.Add(item.Value);
 		togList.Sort((NewServerRankTogInfo a,NewServerRankTogInfo b) => {
-			return JSUtil.CompareTo((float)a.dayID, (float)b.dayID); 
+			return JSUtil.CompareTo(a.dayID, b.dayID); 
 		});
 		return togList;
 	}

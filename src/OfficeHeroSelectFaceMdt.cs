@@ -279,12 +279,12 @@ public class OfficeHeroSelectFaceMdt : MediatorBase<OfficeHeroSelectView>
         GetHeroList();
         // CeilToInt of an int count is the count itself, so minIndex is -(count-1); with 5 heroes
         // the indices run 0 to -4.
-        view.HaveWrap_warp.minIndex = -(Mathf.CeilToInt((float)haveHeroList.Count) - 1);
+        view.HaveWrap_warp.minIndex = -(Mathf.CeilToInt(haveHeroList.Count) - 1);
         view.HaveWrap_warp.enabled = true;
         view.HaveWrap_warp.cullContent = false;
         view.HaveWrap_warp.ResetAllItemAndResetPositions();
         view.HaveHeroScrollView.ResetPosition();
-        view.NoHaveWrap_warp.minIndex = -(Mathf.CeilToInt((float)noHaveHeroList.Count) - 1);
+        view.NoHaveWrap_warp.minIndex = -(Mathf.CeilToInt(noHaveHeroList.Count) - 1);
         view.NoHaveWrap_warp.enabled = true;
         view.NoHaveWrap_warp.cullContent = false;
         view.NoHaveWrap_warp.ResetAllItemAndResetPositions();
@@ -316,7 +316,7 @@ public class OfficeHeroSelectFaceMdt : MediatorBase<OfficeHeroSelectView>
         tempHaveHeroList.Sort(delegate(HeroUnit a, HeroUnit b)
         {
             // Negating the comparison sorts owned heroes from highest to lowest power.
-            return -JSUtil.CompareTo((float)a.power, (float)b.power);
+            return -JSUtil.CompareTo(a.power, b.power);
         });
         haveHeroList = tempHaveHeroList;
         noHaveHeroList = tempNoHaveHeroList;

@@ -198,7 +198,7 @@ public class OfficeSystemData
             {
                 position = GetItemPosition(cfg.linepos1),
                 localRotation = new Vector3(0, 0, cfg.lineangle1),
-                Length = (float)cfg.linelenth1,
+                Length = cfg.linelenth1,
             });
             if (cfg.line2 == 1)
             {
@@ -206,7 +206,7 @@ public class OfficeSystemData
                 {
                     position = GetItemPosition(cfg.linepos2),
                     localRotation = new Vector3(0, 0, cfg.lineangle2),
-                    Length = (float)cfg.linelenth2,
+                    Length = cfg.linelenth2,
                 });
 
                 if (cfg.line3 == 1)
@@ -215,7 +215,7 @@ public class OfficeSystemData
                     {
                         position = GetItemPosition(cfg.linepos3),
                         localRotation = new Vector3(0, 0, cfg.lineangle3),
-                        Length = (float)cfg.linelenth3,
+                        Length = cfg.linelenth3,
                     });
                 }
             }

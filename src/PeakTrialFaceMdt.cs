@@ -170,11 +170,11 @@ public class PeakTrialFaceMdt : MediatorBase<PeakTrialFaceView>
 		for(int i=0;i< fightingViewItemList.Count; i++)
 		{		
 			//已通关的（积分）
-			if((long)data.peakTrialInfo.curLayerID > fightingViewItemList[i].chapterCfg.id)
+			if(data.peakTrialInfo.curLayerID > fightingViewItemList[i].chapterCfg.id)
 			{
 				fightingViewItemList[i].state=1;				
 			}
-			else if((long)data.peakTrialInfo.curLayerID == fightingViewItemList[i].chapterCfg.id)
+			else if(data.peakTrialInfo.curLayerID == fightingViewItemList[i].chapterCfg.id)
 			{				
 				//被挑战的
 				fightingViewItemList[i].state=2;
@@ -187,7 +187,7 @@ public class PeakTrialFaceMdt : MediatorBase<PeakTrialFaceView>
 			}			
 			
 			//通关所有的显示状态为通关阶段
-			if((long)data.peakTrialInfo.curLayerNum == data.PTMainViewUnitList.Count && data.customInfo[3].state == 1)
+			if(data.peakTrialInfo.curLayerNum == data.PTMainViewUnitList.Count && data.customInfo[3].state == 1)
 			{
 				fightingViewItemList[i].state=1;
 			}					

@@ -225,7 +225,7 @@ public class PeakTrialReadyFaceMdt : UI.MediatorBase<PeakTrialReadyFaceView>, IZ
         {
             // GetTeamList is 0-based while curNeedTeam is 1-based. A team smaller than the stage's
             // monster_num gets a dialog: option 1 opens manual formation, option 2 goes on anyway.
-            if (data.GetTeamList((int)data.peakTrialInfo.curNeedTeam - 1).Count < CfgMgr.Instance.GetDFSLCheckpointCfg((int)data.peakTrialInfo.curcustomID).monster_num)
+            if (data.GetTeamList(data.peakTrialInfo.curNeedTeam - 1).Count < CfgMgr.Instance.GetDFSLCheckpointCfg((int)data.peakTrialInfo.curcustomID).monster_num)
             {
                 var hinttxt = JSUtil.FormatUIString(3902);
                 System.Action[] action =
@@ -388,70 +388,70 @@ public class PeakTrialReadyFaceMdt : UI.MediatorBase<PeakTrialReadyFaceView>, IZ
         // A monster id of 0 hides the slot, so no icon from earlier stays showing.
         if (idList[0].monster1 > 0)
         {
-            SetIcon(enemyHeroItems[0], (int)idList[0].monster1, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[0].monster1), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[0].monster1));
+            SetIcon(enemyHeroItems[0], idList[0].monster1, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[0].monster1), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[0].monster1));
         }
         if (idList[0].monster2 > 0)
         {
-            SetIcon(enemyHeroItems[1], (int)idList[0].monster2, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[0].monster2), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[0].monster2));
+            SetIcon(enemyHeroItems[1], idList[0].monster2, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[0].monster2), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[0].monster2));
         }
         if (idList[0].monster3 > 0)
         {
-            SetIcon(enemyHeroItems[2], (int)idList[0].monster3, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[0].monster3), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[0].monster3));
+            SetIcon(enemyHeroItems[2], idList[0].monster3, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[0].monster3), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[0].monster3));
         }
         if (idList[0].monster4 > 0)
         {
-            SetIcon(enemyHeroItems[3], (int)idList[0].monster4, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[0].monster4), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[0].monster4));
+            SetIcon(enemyHeroItems[3], idList[0].monster4, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[0].monster4), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[0].monster4));
         }
 
         if (idList[1].monster1 > 0)
         {
-            SetIcon(enemyHeroItems[4], (int)idList[1].monster1, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[1].monster1), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[1].monster1));
+            SetIcon(enemyHeroItems[4], idList[1].monster1, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[1].monster1), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[1].monster1));
         }
         if (idList[1].monster2 > 0)
         {
-            SetIcon(enemyHeroItems[5], (int)idList[1].monster2, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[1].monster2), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[1].monster2));
+            SetIcon(enemyHeroItems[5], idList[1].monster2, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[1].monster2), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[1].monster2));
         }
         if (idList[1].monster3 > 0)
         {
-            SetIcon(enemyHeroItems[6], (int)idList[1].monster3, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[1].monster3), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[1].monster3));
+            SetIcon(enemyHeroItems[6], idList[1].monster3, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[1].monster3), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[1].monster3));
         }
         if (idList[1].monster4 > 0)
         {
-            SetIcon(enemyHeroItems[7], (int)idList[1].monster4, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[1].monster4), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[1].monster4));
+            SetIcon(enemyHeroItems[7], idList[1].monster4, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[1].monster4), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[1].monster4));
         }
 
         if (idList[2].monster1 > 0)
         {
-            SetIcon(enemyHeroItems[8], (int)idList[2].monster1, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[2].monster1), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[2].monster1));
+            SetIcon(enemyHeroItems[8], idList[2].monster1, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[2].monster1), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[2].monster1));
         }
         if (idList[2].monster2 > 0)
         {
-            SetIcon(enemyHeroItems[9], (int)idList[2].monster2, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[2].monster2), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[2].monster2));
+            SetIcon(enemyHeroItems[9], idList[2].monster2, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[2].monster2), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[2].monster2));
         }
         if (idList[2].monster3 > 0)
         {
-            SetIcon(enemyHeroItems[10], (int)idList[2].monster3, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[2].monster3), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[2].monster3));
+            SetIcon(enemyHeroItems[10], idList[2].monster3, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[2].monster3), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[2].monster3));
         }
         if (idList[2].monster4 > 0)
         {
-            SetIcon(enemyHeroItems[11], (int)idList[2].monster4, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[2].monster4), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[2].monster4));
+            SetIcon(enemyHeroItems[11], idList[2].monster4, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[2].monster4), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[2].monster4));
         }
 
         if (idList[3].monster1 > 0)
         {
-            SetIcon(enemyHeroItems[12], (int)idList[3].monster1, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[3].monster1), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[3].monster1));
+            SetIcon(enemyHeroItems[12], idList[3].monster1, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[3].monster1), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[3].monster1));
         }
         if (idList[3].monster2 > 0)
         {
-            SetIcon(enemyHeroItems[13], (int)idList[3].monster2, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[3].monster2), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[3].monster2));
+            SetIcon(enemyHeroItems[13], idList[3].monster2, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[3].monster2), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[3].monster2));
         }
         if (idList[3].monster3 > 0)
         {
-            SetIcon(enemyHeroItems[14], (int)idList[3].monster3, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[3].monster3), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[3].monster3));
+            SetIcon(enemyHeroItems[14], idList[3].monster3, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[3].monster3), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[3].monster3));
         }
         if (idList[3].monster4 > 0)
         {
-            SetIcon(enemyHeroItems[15], (int)idList[3].monster4, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[3].monster4), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[3].monster4));
+            SetIcon(enemyHeroItems[15], idList[3].monster4, ALDAREX.GameDataMgr.peakTrialData.GetMonsterStar(idList[3].monster4), ALDAREX.GameDataMgr.peakTrialData.GetMonsterQuatily(idList[3].monster4));
         }
         #endregion
         this.view.RightGroup01Power_txt.text = ALDAREX.GameDataMgr.peakTrialData.GetIDForPower(idList[0].id).ToString();

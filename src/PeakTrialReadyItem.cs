@@ -42,8 +42,8 @@ public class PeakTrialReadyItem : ItemBase
 		InsIcon = new InstanceIconItem(HeroIconGo, IconType.Icon_hero);
 		// These are half-extents in local space, used by WithinTheItem as a centred box; a
 		// 100-wide sprite at scale 1 gives 50.
-		width = (float)herosp.width * herosp.transform.localScale.x * base.mTransform.transform.localScale.x / 2f;
-		height = (float)herosp.height * herosp.transform.localScale.y * base.mTransform.transform.localScale.y / 2f;
+		width = herosp.width * herosp.transform.localScale.x * base.mTransform.transform.localScale.x / 2f;
+		height = herosp.height * herosp.transform.localScale.y * base.mTransform.transform.localScale.y / 2f;
 		// This is the resting depth that ResetPosition brings the icon back to after a drag.
 		depth = herosp.depth;
 		UIEventListener.Get(HeroIconGo).onPress = OnIconClick;
@@ -206,7 +206,7 @@ public class PeakTrialReadyItem : ItemBase
 		// The point must be in world space; it is converted to this item's local space before the
 		// box test.
 		mousePos = mTransform.InverseTransformPoint(mousePos);
-		if (Mathf.Abs(mousePos.x) < (float)width && Mathf.Abs(mousePos.y) < (float)height)
+		if (Mathf.Abs(mousePos.x) < width && Mathf.Abs(mousePos.y) < height)
 		{
 			return true;
 		}

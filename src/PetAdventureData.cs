@@ -46,7 +46,7 @@ public class PetAdventureData
         while (dic.MoveNext())
         {
             // Builds a preview list holding each reward item id once, with count zero.
-            if (previewPropList.Find(pu => (long)pu.id == dic.Current.Value.itemid) == null)
+            if (previewPropList.Find(pu => pu.id == dic.Current.Value.itemid) == null)
             {
                 previewPropList.Add(new PropUnit() { id = (uint)dic.Current.Value.itemid, num = 0 });
             }

@@ -48,7 +48,7 @@ public class PetAdventureMainFaceMdt : MediatorBase<PetAdventureMainFaceView>, I
 	/// A swipe must cover at least a tenth of the screen width; on a 1080-wide screen that is 108
 	/// pixels.
 	/// </summary>
-	private float sensitivity = (float)Screen.width * 0.1f;
+	private float sensitivity = Screen.width * 0.1f;
 
 	private const int limitPosX = 700;
 
@@ -140,7 +140,7 @@ public class PetAdventureMainFaceMdt : MediatorBase<PetAdventureMainFaceView>, I
 		mapScroll.SetTargePosition(targetIndex, true);
 		for (int j = 0; j < MoveGoDic.Count; j++)
 		{
-			MoveGoDic[j].mTransform.localPosition = new Vector3((float)j * mapScroll.MoveDistanceUnit, MoveGoDic[j].mTransform.localPosition.y, MoveGoDic[j].mTransform.localPosition.z);
+			MoveGoDic[j].mTransform.localPosition = new Vector3(j * mapScroll.MoveDistanceUnit, MoveGoDic[j].mTransform.localPosition.y, MoveGoDic[j].mTransform.localPosition.z);
 		}
 	}
 
@@ -198,7 +198,7 @@ public class PetAdventureMainFaceMdt : MediatorBase<PetAdventureMainFaceView>, I
 	/// </summary>
 	private bool MscrollMoveLeft()
 	{
-		if (mapScroll.Index <= 0 || TimeMgr.serverTime - lastMoveTime <= (double)limitTime || !data.isMsgBack)
+		if (mapScroll.Index <= 0 || TimeMgr.serverTime - lastMoveTime <= limitTime || !data.isMsgBack)
 		{
 			return false;
 		}
@@ -209,7 +209,7 @@ public class PetAdventureMainFaceMdt : MediatorBase<PetAdventureMainFaceView>, I
 	private bool MscrollMoveRight()
 	{
 		// Stops at the last page, since the index is zero-based against MaxMapDataNum.
-		if (mapScroll.Index + 1 >= data.MaxMapDataNum || TimeMgr.serverTime - lastMoveTime <= (double)limitTime || !data.isMsgBack)
+		if (mapScroll.Index + 1 >= data.MaxMapDataNum || TimeMgr.serverTime - lastMoveTime <= limitTime || !data.isMsgBack)
 		{
 			return false;
 		}

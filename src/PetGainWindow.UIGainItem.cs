@@ -78,9 +78,9 @@ public partial class PetGainWindow : UI.ItemBase
 			}
 		}
 
-		public bool IsCostCopper => data.cost_item == (long)ItemData.COPPERID;
+		public bool IsCostCopper => data.cost_item == ItemData.COPPERID;
 
-		public bool IsCostGold => data.cost_item == (long)ItemData.GOLD;
+		public bool IsCostGold => data.cost_item == ItemData.GOLD;
 
 		/// <summary>
 		/// Returns true once a draw request is dispatched. Returns false when the tier is closed or

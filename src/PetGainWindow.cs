@@ -180,7 +180,7 @@ public partial class PetGainWindow : UI.ItemBase
 		// a nonzero par.
 		uint gainCount = ALDAREX.GameDataMgr.petsData.GetGainCount((uint)boxItemList[boxItemList.Count - 1].data.lock_term);
 		int par = boxItemList[boxItemList.Count - 1].data.par;
-		view.Sprite_forground_sp.fillAmount = 1f * (float)gainCount / (float)par;
+		view.Sprite_forground_sp.fillAmount = 1f * gainCount / par;
 	}
 
 	private void ResOpenGainType(CEvent.ZEvent ev)

@@ -60,7 +60,7 @@ public class PetLookInfoFaceMdt : MediatorBase<PetLookInfoUIPanel>
         view.Panel_close_pn.depth= view.panel.depth + 4;
         // Cleared before LoadContentItem, which sets it again while a tab asset loads.
         isLocking = false;
-        UIModelDisplayMgr.Instance.AttachObject(UIModelDisplayType.Texture1, (int)petCfg.id, LoadModelFinish);
+        UIModelDisplayMgr.Instance.AttachObject(UIModelDisplayType.Texture1, petCfg.id, LoadModelFinish);
         LoadContentItem();
         UpdatePanel(null);
         UpdateTogSeleteState();
@@ -118,11 +118,11 @@ public class PetLookInfoFaceMdt : MediatorBase<PetLookInfoUIPanel>
         {
             return;
         }
-        UIModelDisplayMgr.Instance.SetTransform(offsetPos, offsetRat, UIModelDisplayType.Texture1, (int)petCfg.id, petCfg.scale);
-        UIModelDisplayMgr.Instance.PlayAniamtion(UIModelDisplayType.Texture1, (int)petCfg.id, AnimationRunner.AniType.PetShow);
+        UIModelDisplayMgr.Instance.SetTransform(offsetPos, offsetRat, UIModelDisplayType.Texture1, petCfg.id, petCfg.scale);
+        UIModelDisplayMgr.Instance.PlayAniamtion(UIModelDisplayType.Texture1, petCfg.id, AnimationRunner.AniType.PetShow);
 
         SpinWithMouse spin = view.Texture_pet_fbx.transform.GetComponent<SpinWithMouse>();
-        UIModelDisplayMgr.Instance.RelationSpin(spin, UIModelDisplayType.Texture1, (int)petCfg.id);
+        UIModelDisplayMgr.Instance.RelationSpin(spin, UIModelDisplayType.Texture1, petCfg.id);
     }
 
     void LoadContentItem()
@@ -197,7 +197,7 @@ public class PetLookInfoFaceMdt : MediatorBase<PetLookInfoUIPanel>
 
     void OnClickFbxBtn(GameObject go)
     {
-        UIModelDisplayMgr.Instance.PlayAniamtion(UIModelDisplayType.Texture1, (int)petCfg.id, AnimationRunner.AniType.PetShow);
+        UIModelDisplayMgr.Instance.PlayAniamtion(UIModelDisplayType.Texture1, petCfg.id, AnimationRunner.AniType.PetShow);
     }
     #endregion
 }

@@ -52,7 +52,7 @@ public class PetSeleteWearListFaceMdt : MediatorBase<PetSeleteWearListView>
             int result = JSUtil.CompareTo((int)b.PetState, (int)a.PetState);
             if (0 == result)
             {
-                result = JSUtil.CompareTo((float)b.Power, (float)a.Power);
+                result = JSUtil.CompareTo(b.Power, a.Power);
             }
             if (0 == result)
             {
@@ -302,7 +302,7 @@ public class PetSeleteWearListFaceMdt : MediatorBase<PetSeleteWearListView>
         {
             ZEventCenter.RemoveEventListener(PanelEventID.EV_PLAYER_INFO, ResPlayerInfo);
             // Only a rise in power is shown. The subtraction is done in long.
-            if ((long)ALDAREX.GameDataMgr.playerData.Power - beforPower > 0)
+            if (ALDAREX.GameDataMgr.playerData.Power - beforPower > 0)
             {
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.POWER, -390, beforPower, (int)ALDAREX.GameDataMgr.playerData.Power);
             }

@@ -756,7 +756,7 @@ public class PetUnit
         }
 
         //获取升星需要的材料
-        for (int i = (int)cfg.star_lv; i < StarLv; i++)
+        for (int i = cfg.star_lv; i < StarLv; i++)
         {
             int id = GetStarUpCfgId((uint)i);
             JSCPetUpStarCfg cfg = CfgMgr.Instance.GetPetUpStarCfg(id);

@@ -113,7 +113,7 @@ public class PetUpStarWindow : MediatorBase<PetUpStarWindowPanel>
         }
         List<int> Before_att_value_intlist = new List<int>();
         // The config is looked up for the previous star level, so StarLv must be at least 1 here.
-        JSCPetUpStarCfg starCfg_before = CfgMgr.Instance.GetPetUpStarCfg(petUt.GetStarUpCfgId((uint)(petUt.StarLv - 1)));
+        JSCPetUpStarCfg starCfg_before = CfgMgr.Instance.GetPetUpStarCfg(petUt.GetStarUpCfgId(petUt.StarLv - 1));
         Before_att_value_intlist.Add(starCfg_before.attack);
         Before_att_value_intlist.Add(starCfg_before.hp);
         Before_att_value_intlist.Add(starCfg_before.def_phy);
@@ -124,7 +124,7 @@ public class PetUpStarWindow : MediatorBase<PetUpStarWindowPanel>
             label.text = Before_att_value_intlist[i].ToString();
         }
         List<int> Back_att_value_intlist = new List<int>();
-        JSCPetUpStarCfg starCfg_back = CfgMgr.Instance.GetPetUpStarCfg(petUt.GetStarUpCfgId((uint)(petUt.StarLv)));
+        JSCPetUpStarCfg starCfg_back = CfgMgr.Instance.GetPetUpStarCfg(petUt.GetStarUpCfgId(petUt.StarLv));
         Back_att_value_intlist.Add(starCfg_back.attack);
         Back_att_value_intlist.Add(starCfg_back.hp);
         Back_att_value_intlist.Add(starCfg_back.def_phy);

@@ -249,7 +249,7 @@ public class PetUpgrowFaceMdt : MediatorBase<PetUpgrowView>
     {
         ZEventCenter.RemoveEventListener(PanelEventID.EV_PLAYER_INFO, ResPlayerInfo);
         // A negative change, as an unload may cause, shows nothing.
-        if ((long)ALDAREX.GameDataMgr.playerData.Power - beforPower > 0)
+        if (ALDAREX.GameDataMgr.playerData.Power - beforPower > 0)
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.POWER, -390, beforPower, (int)ALDAREX.GameDataMgr.playerData.Power);
         }

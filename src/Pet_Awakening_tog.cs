@@ -82,7 +82,7 @@ public class Pet_Awakening_tog : TogContentItemUI.TogContentMediatorBase<Pet_Awa
         }
         else
         {
-            awakeCfg = CfgMgr.Instance.GetPetAwakeCfg(petData.GetAwekeningCfgId((uint)(petUnit.awakeLv + 1), petUnit.cfg.intel));
+            awakeCfg = CfgMgr.Instance.GetPetAwakeCfg(petData.GetAwekeningCfgId(petUnit.awakeLv + 1, petUnit.cfg.intel));
         }
 
         view.Sprite_redPoint_sp.gameObject.SetActive(petData.CanTrainingPet(petUnit) || petData.CanBreakRoundPet(petUnit));

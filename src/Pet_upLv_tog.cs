@@ -143,7 +143,7 @@ public class Pet_upLv_tog : TogContentItemUI.TogContentMediatorBase<Pet_upLv_tog
 	{
 		// The cap comes from the level currently being animated, not the pet's real level, so each
 		// crossed level fills against its own cap.
-		int maxExp = CfgMgr.Instance.GetPetUpgradeCfg((int)data.GetUpgradeCfgId(beforLv)).up_exp;
+		int maxExp = CfgMgr.Instance.GetPetUpgradeCfg(data.GetUpgradeCfgId(beforLv)).up_exp;
 		if(beforLv < data.Level)
 		{
 			beforExp += upgradeSpeed * Time.deltaTime;
@@ -188,7 +188,7 @@ public class Pet_upLv_tog : TogContentItemUI.TogContentMediatorBase<Pet_upLv_tog
 			view.Sprite_exp_sp.fillAmount = 1f * exp / upExp;
 
 			// The stat preview reads the next level's config, which only exists below PET_MAX_LV.
-			JSCPetUpgradeCfg nextCfg = CfgMgr.Instance.GetPetUpgradeCfg((int)data.GetUpgradeCfgId(lv + 1));
+			JSCPetUpgradeCfg nextCfg = CfgMgr.Instance.GetPetUpgradeCfg(data.GetUpgradeCfgId(lv + 1));
 			view.Label_valueR_txt.text = EString.EFormat("{0}\n{1}\n{2}\n{3}", nextCfg.attack, nextCfg.hp, nextCfg.def_phy, nextCfg.def_mag);
 		}
 		else
@@ -199,7 +199,7 @@ public class Pet_upLv_tog : TogContentItemUI.TogContentMediatorBase<Pet_upLv_tog
 			view.Label_valueR_txt.text = EString.EFormat("{0}\n{1}\n{2}\n{3}", maxTxt, maxTxt, maxTxt, maxTxt);
 		}
 
-		JSCPetUpgradeCfg curCfg = CfgMgr.Instance.GetPetUpgradeCfg((int)data.GetUpgradeCfgId(lv));
+		JSCPetUpgradeCfg curCfg = CfgMgr.Instance.GetPetUpgradeCfg(data.GetUpgradeCfgId(lv));
 		view.Label_valueL_txt.text = EString.EFormat("{0}\n{1}\n{2}\n{3}", curCfg.attack, curCfg.hp, curCfg.def_phy, curCfg.def_mag);
 	}
 

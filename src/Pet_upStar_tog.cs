@@ -73,13 +73,13 @@ public class Pet_upStar_tog : TogContentItemUI.TogContentMediatorBase<Pet_upStar
 			JSUtil.FormatUIString(5413));
 		view.Label_att_key_txt.text = descTxt;
 
-		JSCPetUpStarCfg curStarCfg = CfgMgr.Instance.GetPetUpStarCfg((int)data.GetStarUpCfgId(data.StarLv));
+		JSCPetUpStarCfg curStarCfg = CfgMgr.Instance.GetPetUpStarCfg(data.GetStarUpCfgId(data.StarLv));
 		view.Label_curAtt_txt.text = EString.EFormat("{0}\n{1}\n{2}\n{3}", curStarCfg.attack, curStarCfg.hp, curStarCfg.def_phy, curStarCfg.def_mag);
 		if(!isMaxStar)
 		{
 			view.Label_nextLv_txt.text = JSUtil.FormatUIString(5442, data.StarLv + 1);
 
-			JSCPetUpStarCfg nextStarCfg = CfgMgr.Instance.GetPetUpStarCfg((int)data.GetStarUpCfgId(data.StarLv + 1));
+			JSCPetUpStarCfg nextStarCfg = CfgMgr.Instance.GetPetUpStarCfg(data.GetStarUpCfgId(data.StarLv + 1));
 			view.Label_nextAtt_txt.text = EString.EFormat("{0}\n{1}\n{2}\n{3}", nextStarCfg.attack, nextStarCfg.hp, nextStarCfg.def_phy, nextStarCfg.def_mag);
 			// Zero means the next star unlocks no special attribute.
 			if(nextStarCfg.lock_specail_att != 0)
@@ -114,7 +114,7 @@ public class Pet_upStar_tog : TogContentItemUI.TogContentMediatorBase<Pet_upStar
 		// replaced with "Max".
 		bool isMaxStar = data.StarLv >= PetsData.PET_MAX_STAR_LV;
 
-		JSCPetUpStarCfg starCfg = CfgMgr.Instance.GetPetUpStarCfg((int)data.GetStarUpCfgId(data.StarLv));
+		JSCPetUpStarCfg starCfg = CfgMgr.Instance.GetPetUpStarCfg(data.GetStarUpCfgId(data.StarLv));
 
 		PropUnit matData01 = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)starCfg.cost_item1);
 		// The second icon shows the pet's own prop, while the count beside it is of spare material
@@ -180,7 +180,7 @@ public class Pet_upStar_tog : TogContentItemUI.TogContentMediatorBase<Pet_upStar
 			FloatTextMgr.FloatText((FLOAT_TEXT_ID)1, 0, JSUtil.FormatUIString(5443));
 			return;
 		}
-		JSCPetUpStarCfg starCfg = CfgMgr.Instance.GetPetUpStarCfg((int)data.GetStarUpCfgId(data.StarLv));
+		JSCPetUpStarCfg starCfg = CfgMgr.Instance.GetPetUpStarCfg(data.GetStarUpCfgId(data.StarLv));
 		var petUtList = ALDAREX.GameDataMgr.petsData.GetPetMaterialList(starCfg.cost_item2, data.UiId);
 		// Sends exactly cost_num2 materials; any spare pets after that count are left out of the
 		// request.

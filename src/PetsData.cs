@@ -540,7 +540,7 @@ public class PetsData
         // decreases as level rises.
         for (int i = 1; i <= PET_MAX_LV; i++)
         {
-            if (CfgMgr.Instance.GetPetUpgradeCfg(ut.GetUpgradeCfgId((uint)i)).star_term > (long)ut.StarLv)
+            if (CfgMgr.Instance.GetPetUpgradeCfg(ut.GetUpgradeCfgId((uint)i)).star_term > ut.StarLv)
                 break;
             sumUpLv = i;
         }
@@ -574,7 +574,7 @@ public class PetsData
     /// <param name="ut"></param>
     public bool CanStarupPet(PetUnit ut)
     {
-        if ((long)ut.StarLv >= PET_MAX_STAR_LV) {
+        if (ut.StarLv >= PET_MAX_STAR_LV) {
             return false;
         }
         int starUpCfgId = ut.GetStarUpCfgId(ut.StarLv);

@@ -89,7 +89,7 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 			// Rows hold four items each, so the row count is ceil(count / 4); with 10 units that
 			// is 3 rows and minIndex -2. The index is negative because the wrap content scrolls
 			// downward. An empty list gives minIndex 1.
-			view.HeadIconWarp.minIndex = -(Mathf.CeilToInt((float)list.Count * 0.25f) - 1);
+			view.HeadIconWarp.minIndex = -(Mathf.CeilToInt(list.Count * 0.25f) - 1);
 			view.HeadIconWarp.ResetAllItem(false);
 			view.HeadIcon_sv.ResetPosition();
 		});
@@ -244,7 +244,7 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 		UpdateFace(null);
 		data.curHeadUnit = data.GetHeadOrFrame((int)ALDAREX.GameDataMgr.playerData.Head);
 		ChangeToggleCur();
-		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt((float)list.Count * 0.25f) - 1);
+		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt(list.Count * 0.25f) - 1);
 		view.HeadIconWarp.ResetAllItem(true);
 	}
 
@@ -259,7 +259,7 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 		UpdateFace(null);
 		data.curHeadUnit = data.GetHeadOrFrame((int)ALDAREX.GameDataMgr.playerData.Frame);
 		ChangeToggleCur();
-		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt((float)list.Count * 0.25f) - 1);
+		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt(list.Count * 0.25f) - 1);
 		view.HeadIconWarp.ResetAllItem(true);
 	}
 
@@ -310,7 +310,7 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 			break;
 		}
 		view.usebtnshop_txt.text = ALDAREX.GameDataMgr.propData.GetPropUnitCount(ItemData.HEADDEBRIS).ToString();
-		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt((float)list.Count * 0.25f) - 1);
+		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt(list.Count * 0.25f) - 1);
 		view.HeadIconWarp.ResetAllItem(false);
 		view.HeadIcon_sv.ResetPosition();
 	}
@@ -321,7 +321,7 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 		{
 			ControlElseGo(list[0]);
 		}
-		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt((float)list.Count * 0.25f) - 1);
+		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt(list.Count * 0.25f) - 1);
 		view.HeadIconWarp.ResetAllItem(true);
 	}
 
@@ -359,7 +359,7 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 		// Server events can change which unit is in use or unlocked, so the current list is sorted
 		// again and the grid rebound.
 		list.Sort(ALDAREX.GameDataMgr.playerheadData.PlayerHeadSort);
-		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt((float)list.Count * 0.25f) - 1);
+		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt(list.Count * 0.25f) - 1);
 		view.HeadIconWarp.ResetAllItem(true);
 		ChangeToggleCur();
 	}
@@ -403,7 +403,7 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 		JSCShoppingCfg shoppingCfg = CfgMgr.Instance.GetShoppingCfg(14);
 		// The exchange shop uses shop id 14 and opens only at or above its configured level. Below
 		// that level a float text shows the shop name and required level.
-		if ((long)ALDAREX.GameDataMgr.playerData.Level < shoppingCfg.openLevel)
+		if (ALDAREX.GameDataMgr.playerData.Level < shoppingCfg.openLevel)
 		{
 			ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.DEFAULT, 0, JSUtil.FormatUIString(600305, shoppingCfg.name, shoppingCfg.openLevel));
 		}

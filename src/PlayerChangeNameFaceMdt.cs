@@ -130,7 +130,7 @@ public class PlayerChangeNameFaceMdt : UI.MediatorBase<PlayerChangeNameFaceView>
 	{
 		// At 2 or more renames the cost label is shown in place of the info label. This matches
 		// the gold check in OnOKClick.
-		if ((double)ALDAREX.GameDataMgr.playerData.roleNameTimes >= 2.0)
+		if (ALDAREX.GameDataMgr.playerData.roleNameTimes >= 2.0)
 		{
 			view.Label_Cost_txt.gameObject.SetActive(true);
 			view.Label_Info_txt.gameObject.SetActive(false);

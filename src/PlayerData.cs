@@ -1275,7 +1275,7 @@ public class PlayerData
                 // Ratio of our power to the target's; reached only when power > targetPower, so
                 // targetPower is not zero here unless power overflowed. Example: power 30000 vs
                 // target 10000 gives 3.0.
-                float ratio = (float)power * 1.0f / (float)targetPower;
+                float ratio = power * 1.0f / targetPower;
                 if (ratio > config1)
                 {
                     // Stat multiplier is ratio times the per-multiple factor, capped by the max

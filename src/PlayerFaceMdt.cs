@@ -79,7 +79,7 @@ using UnityEngine;
 			{
 				// Fill is Exp divided by UpExp, e.g. 300 of 1200 gives 0.25; the 1f factor keeps
 				// the division in float.
-				view.Sprite_exp_sp.fillAmount = 1f * (float)ALDAREX.GameDataMgr.playerData.Exp / ALDAREX.GameDataMgr.playerData.UpExp;
+				view.Sprite_exp_sp.fillAmount = 1f * ALDAREX.GameDataMgr.playerData.Exp / ALDAREX.GameDataMgr.playerData.UpExp;
 				view.Label_exp_txt.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.playerData.Exp, ALDAREX.GameDataMgr.playerData.UpExp);
 			}
 			view.Label_vip_txt.text = ALDAREX.GameDataMgr.vipData.GetVipUnit(ALDAREX.GameDataMgr.playerData.VipLevel).cfg.vip_name;

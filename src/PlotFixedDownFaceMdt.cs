@@ -233,7 +233,7 @@ public class PlotFixedDownFaceMdt : MediatorBase<PlotUI_fixed_downPanel>
         }
         else
         {
-           JSCMonstersCfg monstersCfg = CfgMgr.Instance.GetMonstersCfg(modelID) as  JSCMonstersCfg;
+           JSCMonstersCfg monstersCfg = CfgMgr.Instance.GetMonstersCfg(modelID);
             if (monstersCfg == null)
             {
                 EDebug.Log(EString.EFormat("monster表中找不到ID：{0}的武将。", modelID));

@@ -485,7 +485,7 @@ namespace JS.Src
                     {
                         if (trialHeroIdList[i].heroID > 0)
                         {
-                            HeroAssets(list, (uint)trialHeroIdList[i].heroID);
+                            HeroAssets(list, trialHeroIdList[i].heroID);
                         }
                     }
                     break;
