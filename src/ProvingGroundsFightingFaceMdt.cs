@@ -97,7 +97,7 @@ public class ProvingGroundsFightingFaceMdt : MediatorBase<ProvingGroundsFighting
     void ResetData()
     {
         chapterId = (int)ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.chapterID;
-        chapterCfg = CfgMgr.Instance.GetChapterCfg((int)chapterId);
+        chapterCfg = CfgMgr.Instance.GetChapterCfg(chapterId);
         trialRoboCfg = CfgMgr.Instance.GetTrialrobotCfg((int)ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.customID);//试炼机关配置
         chapterCfgList = GetChapterCfgList();
 
@@ -317,7 +317,7 @@ public class ProvingGroundsFightingFaceMdt : MediatorBase<ProvingGroundsFighting
                     // The realIndex range runs from -(Count-1) to 0, one slot per entry. For
                     // example, 12 entries give minIndex -11. CeilToInt of a whole-number float
                     // leaves the count unchanged.
-                    wrapContent.minIndex = -(Mathf.CeilToInt((float)fightingViewItemList.Count) - 1);
+                    wrapContent.minIndex = -(Mathf.CeilToInt(fightingViewItemList.Count) - 1);
                     wrapContent.LieShu = 1;
                     wrapContent.maxIndex = 0;
                     wrapContent.enabled = true;

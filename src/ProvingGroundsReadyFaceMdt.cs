@@ -429,8 +429,8 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
                     view.heroSelects[i].gameObject.SetActive(false);
                 }
 
-                view.heroMps[i].fillAmount = phRealInfo.state == 1 ? 0 : (float)phRealInfo.angerPre / 100f;
-                view.heroHps[i].fillAmount = phRealInfo.state == 1 ? 0 : (float)phRealInfo.hpPre / 100f;
+                view.heroMps[i].fillAmount = phRealInfo.state == 1 ? 0 : phRealInfo.angerPre / 100f;
+                view.heroHps[i].fillAmount = phRealInfo.state == 1 ? 0 : phRealInfo.hpPre / 100f;
 
 
 
@@ -552,8 +552,8 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
                 {
                     if (monsterInfo.state == 0)
                     {
-                        view.monsterMps[0].fillAmount = (float)monsterInfo.angerPer / 100f;
-                        view.monsterHps[0].fillAmount = (float)monsterInfo.hpPer / 100f;
+                        view.monsterMps[0].fillAmount = monsterInfo.angerPer / 100f;
+                        view.monsterHps[0].fillAmount = monsterInfo.hpPer / 100f;
                     }
                     else
                     {
@@ -577,7 +577,7 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
 
                     // Config energy is a percentage. For example, nuqi 50 fills the bar halfway
                     // (0.5).
-                    view.monsterMps[0].fillAmount = (float)trialrobotCfg.robot1_nuqi / 100f;
+                    view.monsterMps[0].fillAmount = trialrobotCfg.robot1_nuqi / 100f;
                     view.monsterHps[0].fillAmount = 1;
 
                     HideMask(true, view.monsterIcons[0], view.monsterHps[0], view.monsterMps[0], view.monsterbgs[0], false);
@@ -610,8 +610,8 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
                 {
                     if (monsterInfo.state == 0)
                     {
-                        view.monsterMps[1].fillAmount = (float)monsterInfo.angerPer / 100f;
-                        view.monsterHps[1].fillAmount = (float)monsterInfo.hpPer / 100f;
+                        view.monsterMps[1].fillAmount = monsterInfo.angerPer / 100f;
+                        view.monsterHps[1].fillAmount = monsterInfo.hpPer / 100f;
                     }
                     else
                     {
@@ -629,7 +629,7 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
                     monsterInfo.state = 0;
                     ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic.Add(trialrobotCfg.robot2_id, monsterInfo);
 
-                    view.monsterMps[1].fillAmount = (float)trialrobotCfg.robot2_nuqi / 100f;
+                    view.monsterMps[1].fillAmount = trialrobotCfg.robot2_nuqi / 100f;
                     view.monsterHps[1].fillAmount = 1;
 
                     HideMask(true, view.monsterIcons[1], view.monsterHps[1], view.monsterMps[1], view.monsterbgs[1], false);
@@ -662,8 +662,8 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
                 {
                     if (monsterInfo.state == 0)
                     {
-                        view.monsterMps[2].fillAmount = (float)monsterInfo.angerPer / 100f;
-                        view.monsterHps[2].fillAmount = (float)monsterInfo.hpPer / 100f;
+                        view.monsterMps[2].fillAmount = monsterInfo.angerPer / 100f;
+                        view.monsterHps[2].fillAmount = monsterInfo.hpPer / 100f;
                     }
                     else
                     {
@@ -681,7 +681,7 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
                     monsterInfo.state = 0;
                     ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic.Add(trialrobotCfg.robot3_id, monsterInfo);
 
-                    view.monsterMps[2].fillAmount = (float)trialrobotCfg.robot3_nuqi / 100f;
+                    view.monsterMps[2].fillAmount = trialrobotCfg.robot3_nuqi / 100f;
                     view.monsterHps[2].fillAmount = 1;
 
                     HideMask(true, view.monsterIcons[2], view.monsterHps[2], view.monsterMps[2], view.monsterbgs[2], false);
@@ -714,8 +714,8 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
                 {
                     if (monsterInfo.state == 0)
                     {
-                        view.monsterMps[3].fillAmount = (float)monsterInfo.angerPer / 100f;
-                        view.monsterHps[3].fillAmount = (float)monsterInfo.hpPer / 100f;
+                        view.monsterMps[3].fillAmount = monsterInfo.angerPer / 100f;
+                        view.monsterHps[3].fillAmount = monsterInfo.hpPer / 100f;
                     }
                     else
                     {
@@ -733,7 +733,7 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
                     monsterInfo.state = 0;
                     ALDAREX.GameDataMgr.provingGroundsData.provingGroundMonsterDic.Add(trialrobotCfg.robot4_id, monsterInfo);
 
-                    view.monsterMps[3].fillAmount = (float)trialrobotCfg.robot4_nuqi / 100f;
+                    view.monsterMps[3].fillAmount = trialrobotCfg.robot4_nuqi / 100f;
                     view.monsterHps[3].fillAmount = 1;
 
                     HideMask(true, view.monsterIcons[3], view.monsterHps[3], view.monsterMps[3], view.monsterbgs[3], false);

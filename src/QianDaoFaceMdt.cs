@@ -146,7 +146,7 @@ public class QianDaoFaceMdt : MediatorBase<QianDaoFaceView>
 		view.leiJiQianDao_txt.text = ALDAREX.GameDataMgr.qianDaoData.totalSignDays+"/"+signTotal.count;
 		// The claim button stays disabled, collider included, until totalSignDays reaches the
 		// threshold.
-		if((uint)ALDAREX.GameDataMgr.qianDaoData.totalSignDays < signTotal.count)
+		if(ALDAREX.GameDataMgr.qianDaoData.totalSignDays < signTotal.count)
 		{
 			view.Btn_lingQu_sp.GetComponent<UIButton>().state=UIButtonColor.State.Disabled;
 			view.Btn_lingQu_sp.GetComponent<BoxCollider>().enabled = false;

@@ -524,7 +524,7 @@ public class QuickSweepCheckItem : UI.ItemBase
     // 宠物挂机
     private void UpdatePetAdventure()
     {
-        List<PropUnit> propList = ALDAREX.GameDataMgr.petAdventureData.GetPetRewardProp((int)unit.petSceneId);
+        List<PropUnit> propList = ALDAREX.GameDataMgr.petAdventureData.GetPetRewardProp(unit.petSceneId);
         cloneIcon(propList.Count);
 
         for (int i = 0; i < propList.Count; i++)
@@ -1024,7 +1024,7 @@ public class QuickSweepCheckItem : UI.ItemBase
         // 如果有宠物打宝挂机
         if (isPetTimeAct)
         {
-            PetAdvRewardData advPetData = ALDAREX.GameDataMgr.petAdventureData.GetAdvPetInMap((int)unit.petSceneId);
+            PetAdvRewardData advPetData = ALDAREX.GameDataMgr.petAdventureData.GetAdvPetInMap(unit.petSceneId);
             // While the pet is still out, the remaining seconds are shown and the reward preview
             // is refreshed once each time the next update time from the data is reached.
             if (TimeMgr.serverTime < advPetData.stopTime)
@@ -1035,7 +1035,7 @@ public class QuickSweepCheckItem : UI.ItemBase
                 // shouldUpdateTime starts at 0, so the first frame always refreshes the preview.
                 if (TimeMgr.serverTime >= shouldUpdateTime)
                 {
-                    shouldUpdateTime = ALDAREX.GameDataMgr.petAdventureData.NextUpdateTime((int)unit.petSceneId);
+                    shouldUpdateTime = ALDAREX.GameDataMgr.petAdventureData.NextUpdateTime(unit.petSceneId);
                     UpdatePetAdventure();
                 }
             }
@@ -1045,7 +1045,7 @@ public class QuickSweepCheckItem : UI.ItemBase
                 // sent so the list can rebuild this entry.
                 isPetTimeAct = false;
                 CD_txt.gameObject.SetActive(false);
-                ALDAREX.GameDataMgr.petAdventureData.CompleteAdvPet((int)unit.petSceneId);
+                ALDAREX.GameDataMgr.petAdventureData.CompleteAdvPet(unit.petSceneId);
                 CEvent.ZEventCenter.DispatchEvent(new ZEvent("QS_PET_FINISH_UPDATE"));
             }
         }

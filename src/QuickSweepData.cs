@@ -523,7 +523,7 @@ public class QuickSweepData
         // remaining count.
         if (resetCount < vipCfg.tower_charge)
         {
-            times = (int)vipCfg.tower_charge - (int)resetCount;
+            times = vipCfg.tower_charge - (int)resetCount;
         }
         if (times < 1)
         {
@@ -847,7 +847,7 @@ public class QuickSweepData
                 MsgQuickSweep.Instance.ReqEndlessSweep();
                 MsgKruunu.Instance.Req12001();
                 MsgProvingGrounds.Instance.Req14031(true);
-                MsgHallOfFame.Instance.Req14401((byte)0); //名人堂
+                MsgHallOfFame.Instance.Req14401(0); //名人堂
                 break;
             case QuickSweepType.Task:
                 MsgMingGe.Instance.ReqqiFu();

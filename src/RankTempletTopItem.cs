@@ -176,8 +176,8 @@ public class PowerTopItem : TopItem
                         icons[i].SetIconType(i, (int ii) =>
                         {
                             icons[ii].HeroIcon.InitializeLocal((uint)fightingList[ii].heroID);
-                            icons[ii].HeroIcon.SetQuatily((int)fightingList[ii].evolveLevel);
-                            icons[ii].HeroIcon.SetActiveStars((int)fightingList[ii].star, (int)fightingList[ii].heroAwakenLv);
+                            icons[ii].HeroIcon.SetQuatily(fightingList[ii].evolveLevel);
+                            icons[ii].HeroIcon.SetActiveStars(fightingList[ii].star, fightingList[ii].heroAwakenLv);
 
                         });
                     }
@@ -346,8 +346,8 @@ public class LevelTopItem : TopItem
                         icons[i].SetIconType(i, (int ii) =>
                         {
                             icons[ii].HeroIcon.InitializeLocal((uint)fightingList[ii].heroID);
-                            icons[ii].HeroIcon.SetQuatily((int)fightingList[ii].evolveLevel);
-                            icons[ii].HeroIcon.SetActiveStars((int)fightingList[ii].star, (int)fightingList[ii].heroAwakenLv);
+                            icons[ii].HeroIcon.SetQuatily(fightingList[ii].evolveLevel);
+                            icons[ii].HeroIcon.SetActiveStars(fightingList[ii].star, fightingList[ii].heroAwakenLv);
                         });
                     }
                 }
@@ -624,8 +624,8 @@ public class ProvingGroundsTopItem : TopItem
                         icons[i].SetIconType(i, (int ii) =>
                         {
                             icons[ii].HeroIcon.InitializeLocal((uint)fightingList[ii].heroID);
-                            icons[ii].HeroIcon.SetQuatily((int)fightingList[ii].evolveLevel);
-                            icons[ii].HeroIcon.SetActiveStars((int)fightingList[ii].star, (int)fightingList[ii].heroAwakenLv);
+                            icons[ii].HeroIcon.SetQuatily(fightingList[ii].evolveLevel);
+                            icons[ii].HeroIcon.SetActiveStars(fightingList[ii].star, fightingList[ii].heroAwakenLv);
 
                         });
                     }
@@ -796,9 +796,9 @@ public class PeakTrialTopItem : TopItem
                         icons[i].SetIconType(i, (int ii) =>
                         {
                             icons[ii].HeroIcon.InitializeLocal((uint)fightingList[ii].heroID);
-                            icons[ii].HeroIcon.SetQuatily((int)fightingList[ii].evolveLevel);
+                            icons[ii].HeroIcon.SetQuatily(fightingList[ii].evolveLevel);
 
-                            icons[ii].HeroIcon.SetActiveStars((int)fightingList[ii].star, (int)fightingList[ii].heroAwakenLv);
+                            icons[ii].HeroIcon.SetActiveStars(fightingList[ii].star, fightingList[ii].heroAwakenLv);
 
                         });
                     }

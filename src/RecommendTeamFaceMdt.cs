@@ -474,7 +474,7 @@ public class RecommendTeamFaceMdt : MediatorBase<RecommendTeamFaceView>
         // change can load the same model twice.
         assetOperationList.Add(Ixlarel.Asset.AssetMgr.LoadAssetAsync(EString.EFormat("CombatUnit/{0}.prefab", modelName), (Ixlarel.Asset.ABLoadOperation.AssetOperation ao) =>
         {
-            GameObject obj = (GameObject)GameObject.Instantiate((ao.GetAsset() as GameObject));
+            GameObject obj = GameObject.Instantiate((ao.GetAsset() as GameObject));
             //设置层级
             foreach (var transform in obj.GetComponentsInChildren<Transform>())
             {

@@ -39,7 +39,7 @@ public class RecordItem : ItemBase
 		_label_name.text = data.name;
 		_label_fight.text = EString.EFormat("{0}", data.power);
 		_label_vipLv.text = JSUtil.FormatUIString(3841, data.vipLv);
-		_label_time.text = JSUtil.FormatStrTime((long)data.activeTime);
+		_label_time.text = JSUtil.FormatStrTime(data.activeTime);
 		// The tip text is filled only when officeChange == 1; otherwise it is cleared, since rows
 		// are reused.
 		if(data.officeChange == 1){

@@ -1381,7 +1381,7 @@ public class RecoveryData
         result = JSUtil.CompareTo((int)a.quatily, (int)b.quatily);
         if (result == 0)
         {
-            result = JSUtil.CompareTo(a.id, (uint)b.id);
+            result = JSUtil.CompareTo(a.id, b.id);
         }
         return result;
     }
@@ -1394,7 +1394,7 @@ public class RecoveryData
         List<EquipUnit> unitAll = this.GetEquipList();
         // The length is min(count, 5) and may be below 5, unlike the fixed 5-slot selection
         // arrays.
-        int num = UnityEngine.Mathf.Min(unitAll.Count, (int)5);
+        int num = UnityEngine.Mathf.Min(unitAll.Count, 5);
         string[] equipIds = new string[num];
         for (int i = 0; i < equipIds.Length; i++)
         {
@@ -1409,7 +1409,7 @@ public class RecoveryData
     public GodEquipReUnit[] GetAllGetGodEquipList()
     {
         List<GodEquipReUnit> unitAll = ALDAREX.GameDataMgr.propData.GetGodEquipSptList();
-        int num = UnityEngine.Mathf.Min(unitAll.Count, (int)5);
+        int num = UnityEngine.Mathf.Min(unitAll.Count, 5);
         // Always 5 slots, with the rest filled by empty units so id checks work.
         GodEquipReUnit[] Ids = new GodEquipReUnit[5];
         for (int i = 0; i < Ids.Length; i++)
@@ -1454,7 +1454,7 @@ public class RecoveryData
     public string[] GetAllGetResolvePetList()
     {
         List<PetUnit> unitAll = ALDAREX.GameDataMgr.petsData.GetPetList_resolve();
-        int num = UnityEngine.Mathf.Min(unitAll.Count, (int)5);
+        int num = UnityEngine.Mathf.Min(unitAll.Count, 5);
         string[] ids = new string[num];
         for (int i = 0; i < ids.Length; i++)
         {

@@ -1095,26 +1095,26 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
         isCanCLick = false;
         setButtonBoxState(isCanCLick);
         view.ui_huishou_xuanwo_dianji_ps.Play();
-        ((UITweener)view.EquipReItemTR).ResetToBeginning();
-        ((UITweener)view.EquipReItemTR).PlayForward();
+        view.EquipReItemTR.ResetToBeginning();
+        view.EquipReItemTR.PlayForward();
         for (int i = 0; i < view.ItemPos.Length;i++ )
         {
             if (string.IsNullOrEmpty(view.recoveryItem[i].ID))
             {
-                ((UnityEngine.Component)view.ItemPos[i]).gameObject.SetActive(false);
+                view.ItemPos[i].gameObject.SetActive(false);
                 continue;
             }
             else
             {
-                ((UITweener)view.ItemPos[i]).PlayForward();
-                ((UITweener)view.ItemScale[i]).PlayForward();
+                view.ItemPos[i].PlayForward();
+                view.ItemScale[i].PlayForward();
                 // Only the first filled slot schedules PalyEffect. Its delay + duration is when
                 // its fly-in ends; for example, delay 0.2 and duration 0.5 call PalyEffect after
                 // 0.7 s. If every slot is empty, nothing is scheduled and input stays locked until
                 // the box is clicked.
                 if (!isfirst)
                 {
-                    delayID = BehaviourUtil.DelayCall(((UITweener)view.ItemPos[i]).delay + ((UITweener)view.ItemPos[i]).duration, PalyEffect);
+                    delayID = BehaviourUtil.DelayCall(view.ItemPos[i].delay + view.ItemPos[i].duration, PalyEffect);
                     isfirst = true;
                 }
             }
@@ -1127,24 +1127,24 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
         isCanCLick = false;
         setButtonBoxState(isCanCLick);
         view.ui_huishou_xuanwo_dianji_ps.Play();
-        ((UITweener)view.GodEquipReItemTR).ResetToBeginning();
-        ((UITweener)view.GodEquipReItemTR).PlayForward();
+        view.GodEquipReItemTR.ResetToBeginning();
+        view.GodEquipReItemTR.PlayForward();
         for (int i = 0; i < view.GodEquipItemPos.Length; i++)
         {
             // God-equip slots use ID 0 for empty, where the other multi-slot modes use an empty
             // string.
             if (view.recoveryGodEquipItem[i].ID==0)
             {
-                ((UnityEngine.Component)view.GodEquipItemPos[i]).gameObject.SetActive(false);
+                view.GodEquipItemPos[i].gameObject.SetActive(false);
                 continue;
             }
             else
             {
-                ((UITweener)view.GodEquipItemPos[i]).PlayForward();
-                ((UITweener)view.GodEquipItemScale[i]).PlayForward();
+                view.GodEquipItemPos[i].PlayForward();
+                view.GodEquipItemScale[i].PlayForward();
                 if (!isfirst)
                 {
-                    delayID = BehaviourUtil.DelayCall(((UITweener)view.GodEquipItemPos[i]).delay + ((UITweener)view.GodEquipItemPos[i]).duration, PalyEffect);
+                    delayID = BehaviourUtil.DelayCall(view.GodEquipItemPos[i].delay + view.GodEquipItemPos[i].duration, PalyEffect);
                     isfirst = true;
                 }
             }
@@ -1210,42 +1210,42 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
             case RecoveryData.RecoveryType.Equip:
                 for (int i = 0; i < view.ItemPos.Length; i++)
                 {
-                    ((UnityEngine.Component)view.ItemPos[i]).gameObject.SetActive(false);
+                    view.ItemPos[i].gameObject.SetActive(false);
                 }
                 data.CurSeleteEquipListClear();
                 break;
             case RecoveryData.RecoveryType.Pet_resolve:
                 for (int i = 0; i < view.PetResolveItemPos.Length; i++)
                 {
-                    ((UnityEngine.Component)view.PetResolveItemPos[i]).gameObject.SetActive(false);
+                    view.PetResolveItemPos[i].gameObject.SetActive(false);
                 }
                 data.CurSeleteResolveListClear();
                 break;
             case RecoveryData.RecoveryType.GodEquip:
                 for (int i = 0; i < view.GodEquipItemScale.Length; i++)
                 {
-                    ((UnityEngine.Component)view.GodEquipItemScale[i]).gameObject.SetActive(false);
+                    view.GodEquipItemScale[i].gameObject.SetActive(false);
                 }
                 data.CurSeleteGodEquipListClear();
                 break;
             case RecoveryData.RecoveryType.Hallows:
                 for (int i = 0; i < view.HallowsReItemScale.Length; i++)
                 {
-                    ((UnityEngine.Component)view.HallowsReItemScale[i]).gameObject.SetActive(false);
+                    view.HallowsReItemScale[i].gameObject.SetActive(false);
                 }
                 data.CurSelectHallowsListClear();
                 break;
             case RecoveryData.RecoveryType.LoyaltyProps:
                 for (int i = 0; i < view.loyaltyPropsReItemScale.Length; i++)
                 {
-                    ((UnityEngine.Component)view.loyaltyPropsReItemScale[i]).gameObject.SetActive(false);
+                    view.loyaltyPropsReItemScale[i].gameObject.SetActive(false);
                 }
                 data.CurSelectLoyaltyPropsListClear();
                 break;
             case RecoveryData.RecoveryType.ArmsBookDe:
                 for (int i = 0; i < view.armsBookDeScale.Length; i++)
                 {
-                    ((UnityEngine.Component)view.armsBookDeScale[i]).gameObject.SetActive(false);
+                    view.armsBookDeScale[i].gameObject.SetActive(false);
                 }
                 data.CurSelectArmsBooksListClear();
                 break;
@@ -1270,75 +1270,75 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
 
                 for (int i = 0; i < view.ItemPos.Length; i++)
                 {
-                    ((UnityEngine.Component)view.ItemPos[i]).gameObject.SetActive(true);
-                    ((UITweener)view.ItemPos[i]).ResetToBeginning();
-                    ((UITweener)view.ItemScale[i]).ResetToBeginning();
-                    ((UITweener)view.ItemPos[i]).enabled = false;
-                    ((UITweener)view.ItemScale[i]).enabled = false;
+                    view.ItemPos[i].gameObject.SetActive(true);
+                    view.ItemPos[i].ResetToBeginning();
+                    view.ItemScale[i].ResetToBeginning();
+                    view.ItemPos[i].enabled = false;
+                    view.ItemScale[i].enabled = false;
 
                 }
-                ((UITweener)view.EquipReItemTR).ResetToBeginning();
-                ((UITweener)view.EquipReItemTR).enabled = false;
+                view.EquipReItemTR.ResetToBeginning();
+                view.EquipReItemTR.enabled = false;
                 break;
             case RecoveryData.RecoveryType.Pet_resolve:
                 for (int i = 0; i < view.PetResolveItemPos.Length; i++)
                 {
-                    ((UnityEngine.Component)view.PetResolveItemPos[i]).gameObject.SetActive(true);
-                    ((UITweener)view.PetResolveItemPos[i]).ResetToBeginning();
-                    ((UITweener)view.PetResolveItemScale[i]).ResetToBeginning();
-                    ((UITweener)view.PetResolveItemPos[i]).enabled = false;
-                    ((UITweener)view.PetResolveItemScale[i]).enabled = false;
+                    view.PetResolveItemPos[i].gameObject.SetActive(true);
+                    view.PetResolveItemPos[i].ResetToBeginning();
+                    view.PetResolveItemScale[i].ResetToBeginning();
+                    view.PetResolveItemPos[i].enabled = false;
+                    view.PetResolveItemScale[i].enabled = false;
                 }
-                ((UITweener)view.PetResolveItemTR).ResetToBeginning();
-                ((UITweener)view.PetResolveItemTR).enabled = false;
+                view.PetResolveItemTR.ResetToBeginning();
+                view.PetResolveItemTR.enabled = false;
                 break;
             case RecoveryData.RecoveryType.GodEquip:
                 for (int i = 0; i < view.GodEquipItemPos.Length; i++)
                 {
-                    ((UnityEngine.Component)view.GodEquipItemPos[i]).gameObject.SetActive(true);
-                    ((UITweener)view.GodEquipItemPos[i]).ResetToBeginning();
-                    ((UITweener)view.GodEquipItemScale[i]).ResetToBeginning();
-                    ((UITweener)view.GodEquipItemPos[i]).enabled = false;
-                    ((UITweener)view.GodEquipItemScale[i]).enabled = false;
+                    view.GodEquipItemPos[i].gameObject.SetActive(true);
+                    view.GodEquipItemPos[i].ResetToBeginning();
+                    view.GodEquipItemScale[i].ResetToBeginning();
+                    view.GodEquipItemPos[i].enabled = false;
+                    view.GodEquipItemScale[i].enabled = false;
                 }
-                ((UITweener)view.GodEquipReItemTR).ResetToBeginning();
-                ((UITweener)view.GodEquipReItemTR).enabled = false;
+                view.GodEquipReItemTR.ResetToBeginning();
+                view.GodEquipReItemTR.enabled = false;
                 break;
             case RecoveryData.RecoveryType.Hallows:
                 for (int i = 0; i < view.HallowsReItemPos.Length; i++)
                 {
-                    ((UnityEngine.Component)view.HallowsReItemPos[i]).gameObject.SetActive(true);
-                    ((UITweener)view.HallowsReItemPos[i]).ResetToBeginning();
-                    ((UITweener)view.HallowsReItemScale[i]).ResetToBeginning();
-                    ((UITweener)view.HallowsReItemPos[i]).enabled = false;
-                    ((UITweener)view.HallowsReItemScale[i]).enabled = false;
+                    view.HallowsReItemPos[i].gameObject.SetActive(true);
+                    view.HallowsReItemPos[i].ResetToBeginning();
+                    view.HallowsReItemScale[i].ResetToBeginning();
+                    view.HallowsReItemPos[i].enabled = false;
+                    view.HallowsReItemScale[i].enabled = false;
                 }
-                ((UITweener)view.HallowsReItemTR).ResetToBeginning();
-                ((UITweener)view.HallowsReItemTR).enabled = false;
+                view.HallowsReItemTR.ResetToBeginning();
+                view.HallowsReItemTR.enabled = false;
                 break;
             case RecoveryData.RecoveryType.LoyaltyProps:
                 for (int i = 0; i < view.loyaltyPropsReItemPos.Length; i++)
                 {
-                    ((UnityEngine.Component)view.loyaltyPropsReItemPos[i]).gameObject.SetActive(true);
-                    ((UITweener)view.loyaltyPropsReItemPos[i]).ResetToBeginning();
-                    ((UITweener)view.loyaltyPropsReItemScale[i]).ResetToBeginning();
-                    ((UITweener)view.loyaltyPropsReItemPos[i]).enabled = false;
-                    ((UITweener)view.loyaltyPropsReItemScale[i]).enabled = false;
+                    view.loyaltyPropsReItemPos[i].gameObject.SetActive(true);
+                    view.loyaltyPropsReItemPos[i].ResetToBeginning();
+                    view.loyaltyPropsReItemScale[i].ResetToBeginning();
+                    view.loyaltyPropsReItemPos[i].enabled = false;
+                    view.loyaltyPropsReItemScale[i].enabled = false;
                 }
-                ((UITweener)view.loyaltyPropsReItemTR).ResetToBeginning();
-                ((UITweener)view.loyaltyPropsReItemTR).enabled = false;
+                view.loyaltyPropsReItemTR.ResetToBeginning();
+                view.loyaltyPropsReItemTR.enabled = false;
                 break;
             case RecoveryData.RecoveryType.ArmsBookDe:
                 for (int i = 0; i < view.armsBookDeItemPos.Length; i++)
                 {
-                    ((UnityEngine.Component)view.armsBookDeItemPos[i]).gameObject.SetActive(true);
-                    ((UITweener)view.armsBookDeItemPos[i]).ResetToBeginning();
-                    ((UITweener)view.armsBookDeScale[i]).ResetToBeginning();
-                    ((UITweener)view.armsBookDeItemPos[i]).enabled = false;
-                    ((UITweener)view.armsBookDeScale[i]).enabled = false;
+                    view.armsBookDeItemPos[i].gameObject.SetActive(true);
+                    view.armsBookDeItemPos[i].ResetToBeginning();
+                    view.armsBookDeScale[i].ResetToBeginning();
+                    view.armsBookDeItemPos[i].enabled = false;
+                    view.armsBookDeScale[i].enabled = false;
                 }
-                ((UITweener)view.armsBookDeItemTR).ResetToBeginning();
-                ((UITweener)view.armsBookDeItemTR).enabled = false;
+                view.armsBookDeItemTR.ResetToBeginning();
+                view.armsBookDeItemTR.enabled = false;
                 break;
         }
     }
@@ -1350,22 +1350,22 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
         isCanCLick = false;
         setButtonBoxState(isCanCLick);
         view.ui_huishou_xuanwo_dianji_ps.Play();
-        ((UITweener)view.PetResolveItemTR).ResetToBeginning();
-        ((UITweener)view.PetResolveItemTR).PlayForward();
+        view.PetResolveItemTR.ResetToBeginning();
+        view.PetResolveItemTR.PlayForward();
         for (int i = 0; i < view.PetResolveItemPos.Length; i++)
         {
             if (string.IsNullOrEmpty(view.petResolveItemList[i].ID))
             {
-                ((UnityEngine.Component)view.PetResolveItemPos[i]).gameObject.SetActive(false);
+                view.PetResolveItemPos[i].gameObject.SetActive(false);
                 continue;
             }
             else
             {
-                ((UITweener)view.PetResolveItemPos[i]).PlayForward();
-                ((UITweener)view.PetResolveItemScale[i]).PlayForward();
+                view.PetResolveItemPos[i].PlayForward();
+                view.PetResolveItemScale[i].PlayForward();
                 if (!isfirst)
                 {
-                    delayID = BehaviourUtil.DelayCall(((UITweener)view.PetResolveItemPos[i]).delay + ((UITweener)view.PetResolveItemPos[i]).duration, PalyEffect);                    
+                    delayID = BehaviourUtil.DelayCall(view.PetResolveItemPos[i].delay + view.PetResolveItemPos[i].duration, PalyEffect);                    
                     isfirst = true;
                 }
             }
@@ -1378,22 +1378,22 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
         isCanCLick = false;
         setButtonBoxState(isCanCLick);
         view.ui_huishou_xuanwo_dianji_ps.Play();
-        ((UITweener)view.HallowsReItemTR).ResetToBeginning();
-        ((UITweener)view.HallowsReItemTR).PlayForward();
+        view.HallowsReItemTR.ResetToBeginning();
+        view.HallowsReItemTR.PlayForward();
         for (int i = 0; i < view.HallowsReItemPos.Length; i++)
         {
             if (string.IsNullOrEmpty(view.hallowsReItemList[i].ID))
             {
-                ((UnityEngine.Component)view.HallowsReItemPos[i]).gameObject.SetActive(false);
+                view.HallowsReItemPos[i].gameObject.SetActive(false);
                 continue;
             }
             else
             {
-                ((UITweener)view.HallowsReItemPos[i]).PlayForward();
-                ((UITweener)view.HallowsReItemScale[i]).PlayForward();
+                view.HallowsReItemPos[i].PlayForward();
+                view.HallowsReItemScale[i].PlayForward();
                 if (!isfirst)
                 {
-                    delayID = BehaviourUtil.DelayCall(((UITweener)view.HallowsReItemPos[i]).delay + ((UITweener)view.HallowsReItemPos[i]).duration, PalyEffect);                   
+                    delayID = BehaviourUtil.DelayCall(view.HallowsReItemPos[i].delay + view.HallowsReItemPos[i].duration, PalyEffect);                   
                     isfirst = true;
                 }
             }
@@ -1407,22 +1407,22 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
         isCanCLick = false;
         setButtonBoxState(isCanCLick);
         view.ui_huishou_xuanwo_dianji_ps.Play();
-        ((UITweener)view.loyaltyPropsReItemTR).ResetToBeginning();
-        ((UITweener)view.loyaltyPropsReItemTR).PlayForward();
+        view.loyaltyPropsReItemTR.ResetToBeginning();
+        view.loyaltyPropsReItemTR.PlayForward();
         for (int i = 0; i < view.loyaltyPropsReItemPos.Length; i++)
         {
             if (string.IsNullOrEmpty(view.loyaltyPropsReItemList[i].ID))
             {
-                ((UnityEngine.Component)view.loyaltyPropsReItemPos[i]).gameObject.SetActive(false);
+                view.loyaltyPropsReItemPos[i].gameObject.SetActive(false);
                 continue;
             }
             else
             {
-                ((UITweener)view.loyaltyPropsReItemPos[i]).PlayForward();
-                ((UITweener)view.loyaltyPropsReItemScale[i]).PlayForward();
+                view.loyaltyPropsReItemPos[i].PlayForward();
+                view.loyaltyPropsReItemScale[i].PlayForward();
                 if (!isfirst)
                 {
-                    delayID = BehaviourUtil.DelayCall(((UITweener)view.loyaltyPropsReItemPos[i]).delay + ((UITweener)view.loyaltyPropsReItemPos[i]).duration, PalyEffect);                    
+                    delayID = BehaviourUtil.DelayCall(view.loyaltyPropsReItemPos[i].delay + view.loyaltyPropsReItemPos[i].duration, PalyEffect);                    
                     isfirst = true;
                 }
             }
@@ -1521,21 +1521,21 @@ public class RecoveryFaceMdt : UI.MediatorBase<RecoveryFaceView>
         isCanCLick = false;
         setButtonBoxState(isCanCLick);
         this.view.ui_huishou_xuanwo_dianji_ps.Play();
-        ((UITweener)this.view.armsBookDeItemTR).ResetToBeginning();
-        ((UITweener)this.view.armsBookDeItemTR).PlayForward();
+        view.armsBookDeItemTR.ResetToBeginning();
+        view.armsBookDeItemTR.PlayForward();
         for (int i = 0; i < this.view.armsBookDeItemPos.Length; i++)
         {
             if (string.IsNullOrEmpty(this.view.recoveryArmsBooksItemList[i].ID))
             {
-                ((UnityEngine.Component)this.view.armsBookDeItemPos[i]).gameObject.SetActive(false);
+                this.view.armsBookDeItemPos[i].gameObject.SetActive(false);
             }
             else
             {
-                ((UITweener)this.view.armsBookDeItemPos[i]).PlayForward();
-                ((UITweener)this.view.armsBookDeScale[i]).PlayForward();
+                this.view.armsBookDeItemPos[i].PlayForward();
+                this.view.armsBookDeScale[i].PlayForward();
                 if (!isfirst)
                 {
-                    this.delayID = BehaviourUtil.DelayCall(((UITweener)this.view.armsBookDeItemPos[i]).delay + ((UITweener)this.view.armsBookDeItemPos[i]).duration, new System.Action(this.PalyEffect));
+                    this.delayID = BehaviourUtil.DelayCall(this.view.armsBookDeItemPos[i].delay + this.view.armsBookDeItemPos[i].duration, new System.Action(this.PalyEffect));
                     isfirst = true;
                 }
             }

@@ -286,10 +286,10 @@ public class RedEnvelopesFaceMdt : MediatorBase<RedEnvelopesFaceView>
     //排序方式——是否已抢->发送时间
     public int Sort(GrabRedEnvelopesPersonalUnit redData1, GrabRedEnvelopesPersonalUnit redData2)
     {
-        int result = (JSUtil.CompareTo((float)redData1.isRobbed, (float)redData2.isRobbed));
+        int result = (JSUtil.CompareTo(redData1.isRobbed, redData2.isRobbed));
         if (result == 0)
         {
-            result = (JSUtil.CompareTo((float)redData1.sendTime, (float)redData2.sendTime));
+            result = (JSUtil.CompareTo(redData1.sendTime, redData2.sendTime));
         }
         return result;
     }
@@ -297,7 +297,7 @@ public class RedEnvelopesFaceMdt : MediatorBase<RedEnvelopesFaceView>
     //排序方式——状态->发送时间
     public int OutSort(OutRedEnvelopesPersonalUnit outRedData1, OutRedEnvelopesPersonalUnit outRedData2)
     {
-        int result = (JSUtil.CompareTo((float)outRedData1.sentState, (float)outRedData2.sentState));
+        int result = (JSUtil.CompareTo(outRedData1.sentState, outRedData2.sentState));
         if (result == 0)
         {
             result = (JSUtil.CompareTo(outRedData1.Time(), outRedData2.Time()));

@@ -112,7 +112,7 @@ public class RewardsDrawFaceMdt : UI.MediatorBase<RewardsDrawFaceView>, IZUpdate
             view.Rewards_pn.GetComponent<UIScrollView>().ResetPosition();
             // Resets the scroll panel, clipping and grid origin so that revealed items start at
             // the top-left cell.
-            view.Rewards_pn.transform.localPosition = new Vector3(0, (float)114, 0);
+            view.Rewards_pn.transform.localPosition = new Vector3(0, 114, 0);
             view.Rewards_pn.clipOffset = new Vector2(0, 0);
             view.Reward_grd.transform.localPosition = new Vector3(-600, 8, 0);
             view.Reward_grd.repositionNow = true;

@@ -149,7 +149,7 @@ public class RobData
             JSCItemCfg itemCfgByType = CfgMgr.Instance.GetItemCfg((int) itemCfgsByType[i].id);
             if (itemCfgByType.type == (int) BagItemType.BAOWUCHIP)
             {
-                itemCfgByType = CfgMgr.Instance.GetItemCfg((int) itemCfgByType.equip_id);
+                itemCfgByType = CfgMgr.Instance.GetItemCfg(itemCfgByType.equip_id);
             }
 
             bool isBaoWu = itemCfgByType.item_type == (int) JSConstData.Prop.BAOWU ||

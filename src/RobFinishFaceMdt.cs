@@ -267,7 +267,7 @@ public class RobFinishFaceMdt : UI.MediatorBase<RobFinishFaceView>
 		// e.g. five rows move it 73 + 2 cell heights above point.
 		if (robFinishItems.Count > 2)
 		{
-			view.Grid_grd.transform.localPosition = new Vector3(point.x, point.y + 73f + (float)(robFinishItems.Count - 3) * view.Grid_grd.cellHeight, point.z);
+			view.Grid_grd.transform.localPosition = new Vector3(point.x, point.y + 73f + (robFinishItems.Count - 3) * view.Grid_grd.cellHeight, point.z);
 		}
 		view.Grid_grd.repositionNow = true;
 		JSUtil.SettingScrollView(view.Grid_grd, view.Other_list_pn, robFinishItems.Count);

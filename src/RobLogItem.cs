@@ -42,6 +42,6 @@ public class RobLogItem : ItemBase
 			JSUtil.GetRedTxt(data.robberName)
 		});
 		// The time is a numeric timestamp cast to long for formatting.
-		itemtimes.text = JSUtil.FormatStrTime((long)data.time);
+		itemtimes.text = JSUtil.FormatStrTime(data.time);
 	}
 }

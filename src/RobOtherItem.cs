@@ -221,7 +221,7 @@ public class RobOtherItem : ItemBase
 			return;
 		}
 		// Besides the 2-energy check, energy must also reach the value of config entry 30.
-		if ((long)ALDAREX.GameDataMgr.playerData.Jingli < CfgMgr.Instance.GetAllConfigCfg(30).int_value)
+		if (ALDAREX.GameDataMgr.playerData.Jingli < CfgMgr.Instance.GetAllConfigCfg(30).int_value)
 		{
 			FloatTextMgr.FloatText(FLOAT_TEXT_ID.ERROR_DATA_COMMON_ERROR, 0, new object[]
 			{

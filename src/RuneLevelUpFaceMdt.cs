@@ -212,7 +212,7 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
     private void TotemRefreshEquip(GameObject go, int wrapIndex, int realIndex)
     {
         List<Totem_Item> listTotem = ALDAREX.GameDataMgr.totemData.m_TotemList;
-        TotemItem slot = (TotemItem)totemDic[go];
+        TotemItem slot = totemDic[go];
         // Indices at or beyond the totem count hide the pooled slot instead of binding it.
         realIndex = System.Math.Abs(realIndex);
         if (realIndex >= listTotem.Count)
@@ -597,7 +597,7 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
                             if (itemId[ii].id == ItemData.COPPERID)
                             {
                                 if (itemId[ii].num
-                                        > (long)ALDAREX.GameDataMgr.playerData.Copper)
+                                        > ALDAREX.GameDataMgr.playerData.Copper)
                                 {
                                     if (canLevelBtn)
                                     {
@@ -824,7 +824,7 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
                     if (itemId[i].id == ItemData.COPPERID)
                     {
                         if (itemId[i].num
-                            > (long)ALDAREX.GameDataMgr.playerData.Copper)
+                            > ALDAREX.GameDataMgr.playerData.Copper)
                         {
                             ZMG.FloatTextMgr.FloatText((FLOAT_TEXT_ID)1, 0, JSUtil.FormatUIString(300084));
                             return;

@@ -48,7 +48,7 @@ public class SceAimBoxUI : UI.MediatorBase<SceAimBoxUIPanel>, IZUpdate
             spriteTip.transform.localPosition = JSUtil.GetVector3(data.uiTile_pos);
             // Progress is read from the chapter's checkpoint counts; a chapter with zero
             // checkpoints would make the fill divide by zero.
-            ChapterUnit chapter = ALDAREX.GameDataMgr.levelData.GetChapterUnit(data.checkpoint_id) as ChapterUnit;
+            ChapterUnit chapter = ALDAREX.GameDataMgr.levelData.GetChapterUnit(data.checkpoint_id);
             int _openCheckpoint = chapter.passCheckLen;
             int _totalCheckpoint = chapter.checkLen;
             // Example: 3 of 8 checkpoints passed gives a fill of 0.375 and the label "3/8".

@@ -106,8 +106,8 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
 
         // Sub-panels are drawn one and two layers above this panel, so they keep their order
         // whatever depth the panel opens at.
-        view.Panel_Scene_pn.depth = (int)view.panel.depth + 1;
-        view.Panel_dikuang_pn.depth = (int)view.panel.depth + 2;
+        view.Panel_Scene_pn.depth = view.panel.depth + 1;
+        view.Panel_dikuang_pn.depth = view.panel.depth + 2;
 
         // Each listener added here is removed in OnClose with the same handler. The two lists must
         // stay in step, or handlers will pile up across opens.
@@ -342,7 +342,7 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
         }
 
 
-        view.Button_push_aim_go.SetActive((long)ALDAREX.GameDataMgr.playerData.Level >= CfgMgr.Instance.GetFunctionCfg(118).level && _cur_chapter_type == FunctionType.CBT_normal);
+        view.Button_push_aim_go.SetActive(ALDAREX.GameDataMgr.playerData.Level >= CfgMgr.Instance.GetFunctionCfg(118).level && _cur_chapter_type == FunctionType.CBT_normal);
         view.Sprite_PushAimNotify_sp.gameObject.SetActive(ALDAREX.GameDataMgr.levelData.RedPushMap());
 
 	    // The auto-advance countdown only ticks while curPushMapState is 2. Any other value keeps
@@ -389,7 +389,7 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
         if (view.Button_right_go.activeSelf)
         {
             int id = ALDAREX.GameDataMgr.levelData.GetChapterUnit((FunctionType)_curChapter.cfg.type, _curChapter.cfg.index + 1).id;
-            view.Sprite_rightNotify_sp.gameObject.SetActive(ALDAREX.GameDataMgr.boxRewardData.IsHaveUnReceiveBox_chapter((int)id));
+            view.Sprite_rightNotify_sp.gameObject.SetActive(ALDAREX.GameDataMgr.boxRewardData.IsHaveUnReceiveBox_chapter(id));
         }
         else
         {
@@ -553,7 +553,7 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
     public bool setNotifyAimState(int id)
     {
         JSCChapterRewardCfg rewardCfg = ALDAREX.GameDataMgr.levelData.GetChapterRewardCfgByChapterId(id);
-        ChapterUnit rowData = ALDAREX.GameDataMgr.levelData.GetChapterUnit((int)rewardCfg.checkpoint_id);
+        ChapterUnit rowData = ALDAREX.GameDataMgr.levelData.GetChapterUnit(rewardCfg.checkpoint_id);
         RewardBoxUnit rBoxUnit = ALDAREX.GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)rewardCfg.reward);
         int passCheckLen = rowData.passCheckLen;
         int checkLen = rowData.checkLen;
@@ -752,7 +752,7 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
         // and 1 means rewards are waiting to be collected.
         if (ALDAREX.GameDataMgr.levelData.curPushMapState == 0)
         {
-            if ((long)ALDAREX.GameDataMgr.playerData.VipLevel >= CfgMgr.Instance.GetFunctionCfg(118).VipLv)
+            if (ALDAREX.GameDataMgr.playerData.VipLevel >= CfgMgr.Instance.GetFunctionCfg(118).VipLv)
             {
                 if (checkId >= MIN_MAP_ID)
                 {
@@ -900,8 +900,8 @@ public class SceneFaceMdt : MediatorBase<SceneUIPanel>, IZUpdate
         // 5,000 power ends the scan.
         for (int i = 0; i < checkpointList.Count;i++)
         {
-            if (i > 0 && (checkpointList[i].power * 2) > (long)ALDAREX.GameDataMgr.playerData.Power
-                && (checkpointList[i - 1].power * 2) <= (long)ALDAREX.GameDataMgr.playerData.Power)
+            if (i > 0 && (checkpointList[i].power * 2) > ALDAREX.GameDataMgr.playerData.Power
+                && (checkpointList[i - 1].power * 2) <= ALDAREX.GameDataMgr.playerData.Power)
             {
 
                 levelid = checkpointList[i].id;

@@ -161,7 +161,7 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
                 {
                     // Holiday drop icons never show the double marker, even while double rewards
                     // are open for this stage type.
-                    bool isDouble = ALDAREX.GameDataMgr.levelData.IsOpenDoubleRewards((FunctionType)_curCheck.cfg.bigType) && (long)((UI_Icon_goods)icon).UID != ALDAREX.GameDataMgr.activityData.GetHolidayActivityDropProp() && (long)((UI_Icon_goods)icon).UID != ALDAREX.GameDataMgr.newHolidayPackData.DropitemID;
+                    bool isDouble = ALDAREX.GameDataMgr.levelData.IsOpenDoubleRewards((FunctionType)_curCheck.cfg.bigType) && ((UI_Icon_goods)icon).UID != ALDAREX.GameDataMgr.activityData.GetHolidayActivityDropProp() && ((UI_Icon_goods)icon).UID != ALDAREX.GameDataMgr.newHolidayPackData.DropitemID;
                     UI_Icon_goods icon_goods = icon as UI_Icon_goods;
                     icon_goods.SetTipsFace(true);
                     icon_goods.SetDoubleActive(isDouble);
@@ -184,7 +184,7 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
             }
             else
             {
-                state = ((uint) _curCheck.starStatus & 1 << i) == 0 ? false : true;
+                state = (_curCheck.starStatus & 1 << i) == 0 ? false : true;
             }
 
             // A lit star uses the sprite's full colour; an unlit one has red zeroed, which tints
@@ -309,7 +309,7 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
 				}
 				// Elite runs are limited by remaining entries, at most 3. With 0 entries left the
 				// request is 0, which the count check is expected to stop.
-				num = (int)Mathf.Min((float)_curCheck.surpEnterCount, 3);
+				num = (int)Mathf.Min(_curCheck.surpEnterCount, 3);
 				if (!ALDAREX.LevelMgr.CanEnterCP_Elite_count(_curCheck, num))
 				{
 					return;
@@ -362,7 +362,7 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
                  {
                      // A CLOSE checkpoint shows the full maxSweepCount as remaining rather than
                      // its stored count.
-                     int surpCount = (_curCheck.state == CHECK_POINT_STATE.CLOSE ? (int)_curCheck.cfg.maxSweepCount : (int)_curCheck.surpEnterCount);
+                     int surpCount = (_curCheck.state == CHECK_POINT_STATE.CLOSE ? _curCheck.cfg.maxSweepCount : (int)_curCheck.surpEnterCount);
                      view.Label_surp_count_txt.text = EString.EFormat("{0}/{1}", surpCount, _curCheck.cfg.maxSweepCount);
                      // The buy-entries button appears only when no entries remain.
                      view.Button_add_enterCount_go.SetActive(_curCheck.surpEnterCount == 0 ? true : false);
@@ -395,7 +395,7 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
             string vip = "";
             // Finds the lowest VIP level above the current one that allows sweep. If none exists,
             // vip stays empty in the message.
-            for (int i = (int)unit.cfg.vip_level + 1; i <= ALDAREX.GameDataMgr.vipData.VIP_MAX_LV; i++)
+            for (int i = unit.cfg.vip_level + 1; i <= ALDAREX.GameDataMgr.vipData.VIP_MAX_LV; i++)
             {
 				VipUnit lvUnit = ALDAREX.GameDataMgr.vipData.GetVipUnit((uint)i);
                 if (lvUnit.cfg.sweep)

@@ -129,9 +129,9 @@ public class SceneLevel : UI.ItemBase
             if (check.cfg.boxID != 0)
             {
                 SceBoxData boxData = new SceBoxData();
-                boxData.id = (int)check.cfg.boxID;
+                boxData.id = check.cfg.boxID;
                 boxData.pos = JSUtil.GetVector3(check.cfg.treasure_pos);
-                boxData.checkId = (int) check.cfg.id;
+                boxData.checkId = check.cfg.id;
                 boxDatas.Add(boxData);
             }
         }

@@ -404,7 +404,7 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
             case FunctionType.Elite:
                 if (_sweepCount != 1)
                 {
-                    num = (int)Mathf.Min((float)_curCheck.surpEnterCount, 3);
+                    num = (int)Mathf.Min(_curCheck.surpEnterCount, 3);
                 }
                 if (!ALDAREX.LevelMgr.CanEnterCP_Elite_count(_curCheck, num))
                 {

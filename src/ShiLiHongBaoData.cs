@@ -129,7 +129,7 @@ public class ShiLiHongBaoData
     /// </summary>
     private int hongBaoPaiHangListSort(HongBaoPaiHang a, HongBaoPaiHang b)
     {
-        return JSUtil.CompareTo((float)b.value1, (float)a.value1);
+        return JSUtil.CompareTo(b.value1, a.value1);
     }
 
     /// <summary>

@@ -67,7 +67,7 @@ public class ShiLiRuHuiQuanXianFaceMdt : MediatorBase<ShiLiRuHuiQuanXianFaceView
         this.levelList.Add(JSUtil.FormatUIString(60038, new object[0]));
         // Entry 0 is the no-limit label. After it come levels from the function-11 unlock level up
         // to MaxLevel, e.g. unlock 20 and max 80 give indices 1 to 61.
-        for (int i = (int) CfgMgr.Instance.GetFunctionCfg(11).level; i <= ALDAREX.GameDataMgr.playerData.MaxLevel; i++)
+        for (int i = CfgMgr.Instance.GetFunctionCfg(11).level; i <= ALDAREX.GameDataMgr.playerData.MaxLevel; i++)
         {
             this.levelList.Add(i + "");
         }

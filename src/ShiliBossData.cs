@@ -30,7 +30,7 @@ public class ShiliBossUnit
     /// </summary>
     public float bossHpPer
     {
-        get { return (float) bossHp / (float) bossMaxHp; }
+        get { return bossHp / (float) bossMaxHp; }
     }
 
     public string bossHpPerStr
@@ -40,7 +40,7 @@ public class ShiliBossUnit
 
     public float PKbossHpPer
     {
-        get { return (float) pkUnionHp / (float) bossMaxHp; }
+        get { return pkUnionHp / (float) bossMaxHp; }
     }
 
     public string PKbossHpPerStr

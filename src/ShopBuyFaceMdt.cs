@@ -474,12 +474,12 @@ public class ShopBuyFaceMdt : MediatorBase<ShopBuyFaceView>, IZUpdate
         {
             view.Type1_txt.text = JSUtil.GetGreenTxt(JSUtil.FormatUIString(200078));
         }
-        view.moneyType1_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)info.config.costItemID_1).largeIcon;
+        view.moneyType1_sp.spriteName = CfgMgr.Instance.GetItemCfg(info.config.costItemID_1).largeIcon;
         view.Type2_txt.gameObject.SetActive(info.config.costNum > 1);
         view.moneyType2_sp.gameObject.SetActive(info.config.costNum > 1);
         if (info.config.costNum > 1)
         {
-            view.moneyType2_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)info.config.costItemID_2).largeIcon;
+            view.moneyType2_sp.spriteName = CfgMgr.Instance.GetItemCfg(info.config.costItemID_2).largeIcon;
             view.Type2_txt.text = isEnough(info.config.costItemID_2, money_c2, propNum02) ? money_c2.ToString() : JSUtil.GetRedTxt(money_c2.ToString());
         }
     }
@@ -651,7 +651,7 @@ public class ShopBuyFaceMdt : MediatorBase<ShopBuyFaceView>, IZUpdate
         }
         else
         {
-            MsgShop.Instance.ReqShopItemBuy((uint)shopData.groupID, info.goodID, (uint)willbuyNum);
+            MsgShop.Instance.ReqShopItemBuy(shopData.groupID, info.goodID, (uint)willbuyNum);
         }
         ALDAREX.FaceCenter.CloseBuyShopFace();
     }

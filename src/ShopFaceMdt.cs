@@ -513,7 +513,7 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
                 view.zuan1_txt.text = JSUtil.FormatIntToString(ALDAREX.GameDataMgr.playerData.Feat);
                 view.zuan2_txt.text = JSUtil.FormatIntToString(num);
                 view.moneyIcon1_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)ItemData.EXPLOIT).largeIcon;
-                view.moneyIcon2_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)cfg.costItemID_2).largeIcon;
+                view.moneyIcon2_sp.spriteName = CfgMgr.Instance.GetItemCfg(cfg.costItemID_2).largeIcon;
                 break;
             case ShoppingType.ShengWang_shop:
                 view.zuan_txt.text = JSUtil.FormatIntToString(ALDAREX.GameDataMgr.playerData.Honor);
@@ -521,7 +521,7 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
                 break;
             case ShoppingType.MingGe_shop:
                 view.zuan_txt.text = JSUtil.FormatIntToString(num);
-                view.moneyIcon_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)cfg.costItemID_1).largeIcon;
+                view.moneyIcon_sp.spriteName = CfgMgr.Instance.GetItemCfg(cfg.costItemID_1).largeIcon;
                 break;
             case ShoppingType.ShenMi_shop:
                 view.zuan_txt.text = JSUtil.FormatIntToString(ALDAREX.GameDataMgr.playerData.Gold);
@@ -573,7 +573,7 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
                 view.LoyaltyMoneyOneNum_txt.text = JSUtil.FormatIntToString(ALDAREX.GameDataMgr.playerData.Gold);
                 view.LoyaltyMoneyTwoNum_txt.text = JSUtil.FormatIntToString(num);
                 view.LoyaltymoneyOne_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)ItemData.GOLD).largeIcon;
-                view.LoyaltymoneyTwo_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)cfg.costItemID_2).largeIcon;
+                view.LoyaltymoneyTwo_sp.spriteName = CfgMgr.Instance.GetItemCfg(cfg.costItemID_2).largeIcon;
                 break;
         }
     }

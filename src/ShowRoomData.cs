@@ -142,13 +142,13 @@ public class ShowRoomData
 				RoomHerosDic[statueCfg.statue_hero_id][j].WuHun = (int)StatueList[i].wuhun;
 				RoomHerosDic[statueCfg.statue_hero_id][j].YuanFen = (int)StatueList[i].yuanfen;
 				RoomHerosDic[statueCfg.statue_hero_id][j].StatueNum = (int)StatueList[i].statueNum;
-				RoomHerosDic[statueCfg.statue_hero_id][j].Star_Per = (float)(int)StatueList[i].star_per / num;
-				RoomHerosDic[statueCfg.statue_hero_id][j].HeroQuality_Pre = (float)(int)StatueList[i].pinzhi_per / num;
-				RoomHerosDic[statueCfg.statue_hero_id][j].Soul_Per = (float)(int)StatueList[i].soul_per / num;
-				RoomHerosDic[statueCfg.statue_hero_id][j].WuHun_Pre = (float)(int)StatueList[i].wuhun_per / num;
-				RoomHerosDic[statueCfg.statue_hero_id][j].YuanFen_Pre = (float)(int)StatueList[i].yuanfen_per / num;
-				RoomHerosDic[statueCfg.statue_hero_id][j].StatueNum_Per = (float)(int)StatueList[i].statueNum_per / num;
-				RoomHerosDic[statueCfg.statue_hero_id][j].All_Pre = (float)(int)StatueList[i].all_per / num;
+				RoomHerosDic[statueCfg.statue_hero_id][j].Star_Per = (int)StatueList[i].star_per / num;
+				RoomHerosDic[statueCfg.statue_hero_id][j].HeroQuality_Pre = (int)StatueList[i].pinzhi_per / num;
+				RoomHerosDic[statueCfg.statue_hero_id][j].Soul_Per = (int)StatueList[i].soul_per / num;
+				RoomHerosDic[statueCfg.statue_hero_id][j].WuHun_Pre = (int)StatueList[i].wuhun_per / num;
+				RoomHerosDic[statueCfg.statue_hero_id][j].YuanFen_Pre = (int)StatueList[i].yuanfen_per / num;
+				RoomHerosDic[statueCfg.statue_hero_id][j].StatueNum_Per = (int)StatueList[i].statueNum_per / num;
+				RoomHerosDic[statueCfg.statue_hero_id][j].All_Pre = (int)StatueList[i].all_per / num;
 				RoomShowHerosDic[statueCfg.statue_hero_id] = RoomHerosDic[statueCfg.statue_hero_id][j];
 				// Applies the server's buy state for every statue of this hero after the stats are
 				// stored.

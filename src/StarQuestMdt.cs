@@ -135,7 +135,7 @@ public class StarQuestMdt : MediatorBase<StarQuestView>,IZUpdate
             view.grid_PrizePool_warp.maxIndex = 0;
             // Grid indices run from 0 down to a negative value, one per row of 5. For example, 12
             // props give ceil(12 * 0.2) = 3 rows, so minIndex is -2. With 0 props minIndex is +1.
-            view.grid_PrizePool_warp.minIndex = -(Mathf.CeilToInt((float)(starQuestProps.Count) * 0.2f) - 1);
+            view.grid_PrizePool_warp.minIndex = -(Mathf.CeilToInt(starQuestProps.Count * 0.2f) - 1);
             view.grid_PrizePool_warp.enabled = true;
             view.grid_PrizePool_warp.cullContent = false;
             view.grid_PrizePool_warp.ResetAllItem();
@@ -318,7 +318,7 @@ public class StarQuestMdt : MediatorBase<StarQuestView>,IZUpdate
         // The last argument is the integer division rechargeNum / superGiveNeedNum, multiplied
         // after the division. For example, 250 / 100 * 3 = 6. It fails with a division by zero if
         // superGiveNeedNum is 0.
-        view.Label_RechargeInfor_txt.text = JSUtil.FormatUIString(500268, data.superGiveNeedNum, data.fixedSuperGivePropNum, data.rechargeNum, (long)data.rechargeNum / data.superGiveNeedNum * data.fixedSuperGivePropNum);
+        view.Label_RechargeInfor_txt.text = JSUtil.FormatUIString(500268, data.superGiveNeedNum, data.fixedSuperGivePropNum, data.rechargeNum, data.rechargeNum / data.superGiveNeedNum * data.fixedSuperGivePropNum);
 
         view.Label_Free_txt.text = data.isFree == 0 ? JSUtil.FormatUIString(60275) : JSUtil.FormatUIString(50066);
 
@@ -337,7 +337,7 @@ public class StarQuestMdt : MediatorBase<StarQuestView>,IZUpdate
 
         // The minIndex is recomputed here because the prop count can change with the selected star
         // point.
-        view.grid_PrizePool_warp.minIndex = -(Mathf.CeilToInt((float)(starQuestProps.Count) * 0.2f) - 1);
+        view.grid_PrizePool_warp.minIndex = -(Mathf.CeilToInt(starQuestProps.Count * 0.2f) - 1);
         view.grid_PrizePool_warp.ResetAllItem();
         view.panel_PrizePool_sv.ResetPosition();
         UppdataRnakFace();
@@ -442,8 +442,8 @@ public class StarQuestMdt : MediatorBase<StarQuestView>,IZUpdate
     {
         // Lottery buttons are greyed out and lose their collider unless the viewed star point is
         // the current one.
-        go.GetComponent<UISprite>().color = (nowStarPointBefor == (long)data.nowStarPoint ? Color.white : Color.black);
-        go.GetComponent<BoxCollider>().enabled = (nowStarPointBefor == (long)data.nowStarPoint ? true : false);
+        go.GetComponent<UISprite>().color = (nowStarPointBefor == data.nowStarPoint ? Color.white : Color.black);
+        go.GetComponent<BoxCollider>().enabled = (nowStarPointBefor == data.nowStarPoint ? true : false);
     }
 
 
@@ -521,7 +521,7 @@ public class StarQuestMdt : MediatorBase<StarQuestView>,IZUpdate
         }
         // A ten-draw is refused when fewer than 10 points remain before the max on a board other
         // than 5. A ten-draw ignores the free draw and always needs items.
-        if ((data.ReturnMaxIntegral(nowStarPointBefor) - (long)data.nowIntegral) < 10 && data.starQuestsDic[(int)data.nowStarPoint].board != 5)
+        if ((data.ReturnMaxIntegral(nowStarPointBefor) - data.nowIntegral) < 10 && data.starQuestsDic[(int)data.nowStarPoint].board != 5)
         {
 
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.打招呼, 0, JSUtil.FormatUIString(500271));

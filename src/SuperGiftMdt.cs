@@ -207,7 +207,7 @@ public class SuperGiftMdt : UI.MediatorBase<SuperGiftUIPanel>{
 		// Five pack buttons are built once; Refresh hides any beyond giftList.Count.
 		for (int i = 0; i < 5; i++)
 		{
-			GameObject listItemObj = (GameObject)GameObject.Instantiate(tempGo1);
+			GameObject listItemObj = GameObject.Instantiate(tempGo1);
 			
 			GameObject_Hierarchy.ChangeParent(listItemObj, view.Grid_list_grd.gameObject, true);
 			
@@ -237,7 +237,7 @@ public class SuperGiftMdt : UI.MediatorBase<SuperGiftUIPanel>{
 		// Six reward icons, laid out left to right by rewarditemWidth from the icons_go origin.
 		for (int i = 0; i < 6; i++)
 		{
-			GameObject listItemObj = (GameObject)GameObject.Instantiate(tempGo1);
+			GameObject listItemObj = GameObject.Instantiate(tempGo1);
 			
 			SuperGiftRewardItem item = new SuperGiftRewardItem();
 			item.OnAwake(listItemObj);

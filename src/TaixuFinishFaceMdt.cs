@@ -102,7 +102,7 @@ public class TaixuFinishFaceMdt : UI.MediatorBase<TaixuFinishUIPanel>
                 if (cfg.win_buff != 0)
                 {
                     view.GveBuff_go.SetActive(true);
-                    JSCBuffCfg buffCfg = CfgMgr.Instance.GetBuffCfg((int)cfg.win_buff);
+                    JSCBuffCfg buffCfg = CfgMgr.Instance.GetBuffCfg(cfg.win_buff);
                     view.buffName_txt.text = cfg.buff_name;
                     view.buffTime_txt.text = JSUtil.FormatUIString(58005, cfg.buff_time);
                     // buff_checkpoint is a string, and int.Parse throws if it is not a number.

@@ -305,7 +305,7 @@ public class TaskUnit
             {
                 // An achievement with mtype 1 counts as a single step, so its target is 1 rather
                 // than paramater1.
-                if ((int)archieveConfig.mtype != 1)
+                if (archieveConfig.mtype != 1)
                 {
                     return (uint)archieveConfig.paramater1;
                 }
@@ -474,19 +474,19 @@ public class TaskUnit
         {
             if (taskKind == TASK_KIND.TK_ARCHIEVE)
             {
-                return (int)archieveConfig.mtype;
+                return archieveConfig.mtype;
             }
             else if (taskKind == TASK_KIND.TK_DAILY)
             {
-                return (int)dailyTaskConfig.mtype;
+                return dailyTaskConfig.mtype;
             }
             else if (taskKind == TASK_KIND.TK_ACTIVITY)
             {
-                return (int)activityTaskConfig.mtype;
+                return activityTaskConfig.mtype;
             }
             else if (taskKind == TASK_KIND.TK_OFFICE)
             {
-                return (int)gzTasklistCfg.type;
+                return gzTasklistCfg.type;
             }
             return 0;
         }
@@ -900,7 +900,7 @@ public class TaskData
         {
             // Ids are compared as float, so ids above 2^24 can compare equal when they are
             // distinct.
-            reg = JSUtil.CompareTo((float)a.id, (float)b.id);
+            reg = JSUtil.CompareTo(a.id, b.id);
         }
         return reg;
     }
@@ -949,7 +949,7 @@ public class TaskData
         }
         if (reg == 0)
         {
-            reg = JSUtil.CompareTo((float)a.id, (float)b.id);
+            reg = JSUtil.CompareTo(a.id, b.id);
         }
         return reg;
     }

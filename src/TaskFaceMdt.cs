@@ -336,7 +336,7 @@ public class TaskFaceMdt : MediatorBase<TaskFaceView>
         }
         // The slider is updated on every item refresh; if total is 0 the division is by zero.
         activeness = (int)(ALDAREX.GameDataMgr.playerData.Activeness);
-        slider.value = ((float)activeness / (float)total);
+        slider.value = (activeness / (float)total);
     }
 
     public void TaskRewardBack(CEvent.ZEvent e) {

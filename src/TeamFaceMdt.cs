@@ -468,9 +468,9 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		view.Parry_txt.text = _curHero.block.ToString();
 		// crit_hurt, damage_bonus and damage_reduce are stored in hundredths of a percent.
 		// Example: 1500 shows as 15%.
-		view.crit_hurt_txt.text = EString.EFormat("{0}%", (float)_curHero.crit_hurt / 100f);
-		view.DamagesAdd_txt.text = EString.EFormat("{0}%", (float)_curHero.damage_bonus / 100f);
-		view.Damagesreduce_txt.text = EString.EFormat("{0}%", (float)_curHero.damage_reduce / 100f);
+		view.crit_hurt_txt.text = EString.EFormat("{0}%", _curHero.crit_hurt / 100f);
+		view.DamagesAdd_txt.text = EString.EFormat("{0}%", _curHero.damage_bonus / 100f);
+		view.Damagesreduce_txt.text = EString.EFormat("{0}%", _curHero.damage_reduce / 100f);
 		view.DamagesReal_txt.text = EString.EFormat("{0}", _curHero.real_damage);
 		view.firm_txt.text = _curHero.firm.ToString();
 		view.pure_txt.text = _curHero.pure.ToString();

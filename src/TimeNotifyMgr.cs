@@ -28,7 +28,7 @@ public class TimeNotifyMgr
 			int sec = JSDateUtil.GetSecond(serverTime);
 			// The first check aligns the timer to the next full hour, e.g. at 12:40:30 the delay
 			// is (20*60-30)*1000 = 1170000 ms.
-			timeVo.SetDelay((double)(((60 - min) * 60 - sec) * 1000));
+			timeVo.SetDelay(((60 - min) * 60 - sec) * 1000);
 			NotifyEvent(curTime_Hour);
 		}else if(curTime_Hour != hour)
 		{

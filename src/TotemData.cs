@@ -326,7 +326,7 @@ public class TotemData
 		}
 		// itemID3 is compared against the copper id. If slot 3 holds any other item, it never
 		// blocks the upgrade.
-		if (nextRuneCfg.itemID3 == (uint)ItemData.COPPERID && ALDAREX.GameDataMgr.playerData.Copper < nextRuneCfg.itemNum3)
+		if (nextRuneCfg.itemID3 == ItemData.COPPERID && ALDAREX.GameDataMgr.playerData.Copper < nextRuneCfg.itemNum3)
 		{	//铜钱不足
 			return false;
 		}
@@ -363,7 +363,7 @@ public class TotemData
 		}
 
 		//以下情况都不能升级
-		if (nextCfg.itemID1 == (uint)ItemData.COPPERID && ALDAREX.GameDataMgr.playerData.Copper < nextCfg.itemNum1)
+		if (nextCfg.itemID1 == ItemData.COPPERID && ALDAREX.GameDataMgr.playerData.Copper < nextCfg.itemNum1)
 		{	//铜钱不足
 			return false;
 		}
@@ -414,7 +414,7 @@ public class TotemData
 		{	//素材不足
 			return false;
 		}
-		if (nextRuneCfg.itemID3 == (uint)ItemData.COPPERID && ALDAREX.GameDataMgr.playerData.Copper < nextRuneCfg.itemNum3)
+		if (nextRuneCfg.itemID3 == ItemData.COPPERID && ALDAREX.GameDataMgr.playerData.Copper < nextRuneCfg.itemNum3)
 		{	//铜钱不足
 			return false;
 		}

@@ -188,18 +188,18 @@ public class TotemGrowUpFaceMdt : UI.MediatorBase<TotemGrowUpFaceView> {
             }
         }
         //判断物品数量是否充足
-        if (cfg.itemID1 > 0 && cfg.itemNum1 > 0 && (long)ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)cfg.itemID1) < cfg.itemNum1)
+        if (cfg.itemID1 > 0 && cfg.itemNum1 > 0 && ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)cfg.itemID1) < cfg.itemNum1)
         {
             ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.OTHER, 0, JSUtil.FormatUIString(300083));
             return;
         }
-        if (cfg.itemID2 > 0 && cfg.itemNum2 > 0 && (long)ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)cfg.itemID2) < cfg.itemNum2)
+        if (cfg.itemID2 > 0 && cfg.itemNum2 > 0 && ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)cfg.itemID2) < cfg.itemNum2)
         {
             ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.OTHER, 0, JSUtil.FormatUIString(300083));
             return;
         }
         //判断金钱是否充足
-        if (cfg.itemID3 == ItemData.COPPERID && (long)ALDAREX.GameDataMgr.playerData.Copper < cfg.itemNum3)
+        if (cfg.itemID3 == ItemData.COPPERID && ALDAREX.GameDataMgr.playerData.Copper < cfg.itemNum3)
         {
             ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.OTHER, 0, JSUtil.FormatUIString(300084));
             return;
@@ -302,7 +302,7 @@ public class TotemGrowUpFaceMdt : UI.MediatorBase<TotemGrowUpFaceView> {
             {
                 growUpList[0].GoodsIcon.Initialize((uint)cfg.itemID1);
                 string txt1 = "";
-                if ((long)ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)cfg.itemID1) >= cfg.itemNum1)
+                if (ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)cfg.itemID1) >= cfg.itemNum1)
                 {
                     txt1 = cfg.itemNum1.ToString();
                 }
@@ -327,7 +327,7 @@ public class TotemGrowUpFaceMdt : UI.MediatorBase<TotemGrowUpFaceView> {
                 growUpList[1].GoodsIcon.Initialize((uint)cfg.itemID2);
                 string txt2 = "";
                 growUpList[1].GoodsIcon.Initialize((uint)cfg.itemID2);
-                if ((long)ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)cfg.itemID2) >= cfg.itemNum2)
+                if (ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)cfg.itemID2) >= cfg.itemNum2)
                 {
                     txt2 = cfg.itemNum2.ToString();
                 }
@@ -349,7 +349,7 @@ public class TotemGrowUpFaceMdt : UI.MediatorBase<TotemGrowUpFaceView> {
         // When slot 3 is not coins, moneyNeed_txt keeps its earlier text.
         if (cfg.itemID3 == ItemData.COPPERID)
         {
-            if ((long)ALDAREX.GameDataMgr.playerData.Copper >= cfg.itemNum3)
+            if (ALDAREX.GameDataMgr.playerData.Copper >= cfg.itemNum3)
             {
                 view.moneyNeed_txt.text = cfg.itemNum3.ToString();
             }

@@ -77,7 +77,7 @@ public class TreasureItem : UI.ItemBase
                     string[] sArr = null;
                     // An existing stack for this prop grows by one and the equipment id is
                     // appended, e.g. "@7|1|12" becomes "@7|2|12,15".
-                    if (ALDAREX.GameDataMgr.equipData.isEatableContainsPropID((uint)unit.id, st, ref sArr))
+                    if (ALDAREX.GameDataMgr.equipData.isEatableContainsPropID(unit.id, st, ref sArr))
                     {
                         st = EString.EFormat("{0}|{1}|{2}", sArr[0], int.Parse(sArr[1]) + 1, sArr[2] + "," + num);
                         ALDAREX.GameDataMgr.equipData.CurEatableTreasure[i]=st;
@@ -169,7 +169,7 @@ public class TreasureItem : UI.ItemBase
                     string st = ALDAREX.GameDataMgr.equipData.CurEatableTreasure[i];
                     string[] sArr = null;
 
-                    if (ALDAREX.GameDataMgr.equipData.isEatableContainsPropID((uint)unit.id, st, ref sArr))
+                    if (ALDAREX.GameDataMgr.equipData.isEatableContainsPropID(unit.id, st, ref sArr))
                     {
                         string[] s = sArr[2].Split(',');
                         foreach (string sE in s)

@@ -141,7 +141,7 @@ public class UITileTipWindow : UI.ItemBase, IZUpdate
                     recoveryTime = data.UpVigour - data.Tili <= 0 ? 0 : ALDAREX.GameDataMgr.playerData.VigourRecoveryCD - deltaFG;
                     // Integer division floors the missing-point count before it is multiplied, and
                     // Max keeps the result at or above zero.
-                    recoveryAllTime = (int)Mathf.Max((float)((data.UpVigour - data.Tili) / data.VigourRecoveryNum * data.VigourRecoveryCD - deltaFG), 0);//取整时不足需分函数
+                    recoveryAllTime = (int)Mathf.Max((data.UpVigour - data.Tili) / data.VigourRecoveryNum * data.VigourRecoveryCD - deltaFG, 0);//取整时不足需分函数
 
                     label_buy_count.text = JSUtil.FormatUIString(4301, new object[] { data.VigourBuyCount, num });
                     // The recovery interval is stored in seconds and shown in minutes.
@@ -157,7 +157,7 @@ public class UITileTipWindow : UI.ItemBase, IZUpdate
                     int deltaTime = (int)(TimeMgr.serverTime - ALDAREX.GameDataMgr.playerData.LastEnergyTime);
                     int deltaFG = deltaTime % ALDAREX.GameDataMgr.playerData.EnergyRecoveryCD;//已经进行的分钟恢复
                     recoveryTime = data.UpEnergy - data.Jingli <= 0 ? 0 : ALDAREX.GameDataMgr.playerData.EnergyRecoveryCD - deltaFG;
-                    recoveryAllTime = (int)Mathf.Max((float)((data.UpEnergy - data.Jingli) / data.EnergyRecoveryNum * data.EnergyRecoveryCD - deltaFG), 0);//取整时不足需分函数
+                    recoveryAllTime = (int)Mathf.Max((data.UpEnergy - data.Jingli) / data.EnergyRecoveryNum * data.EnergyRecoveryCD - deltaFG, 0);//取整时不足需分函数
 
                     label_buy_count.text = JSUtil.FormatUIString(4305, new object[] { data.EnergyBuyCount, num });
                     Label_recovery_cd.text = JSUtil.FormatUIString(4308, new object[] { data.EnergyRecoveryCD / 60 });

@@ -106,7 +106,7 @@ public class UI_Icon_hero : UI_Icon
         base.Initialize((uint)hero.heroID);
         // A missing config entry makes cfg null and the next line throws; only InitializeLocal
         // checks for it.
-        JSCHerosCfg cfg = CfgMgr.Instance.GetHerosCfg((int)(hero.heroID));
+        JSCHerosCfg cfg = CfgMgr.Instance.GetHerosCfg(hero.heroID);
 
         Init(cfg.largeIcon, HeroData.GetIconQuatily((HERO_EVOLVE_LEVEL)hero.evolveLevel), HeroData.GetIconBasemap((HERO_EVOLVE_LEVEL)hero.evolveLevel));
         SetGrade(cfg.intelligence);

@@ -162,7 +162,7 @@ public class WinFaceMdt : UI.MediatorBase<WinFaceView>, IZUpdate
             view.Mission3_txt.text = ALDAREX.LevelMgr.checkPointCfg.gradetext3_lose;
             if (!GameMgr.instance.missionTwo)
             {
-                ((UIWidget)view.Mission2_txt).color = new Color(88f / 255f, 81f / 255f, 76f / 255f);
+            view.Mission2_txt.color = new Color(88f / 255f, 81f / 255f, 76f / 255f);
                 view.Star2_sp.spriteName = "huisexingxing";
             }
             else
@@ -171,7 +171,7 @@ public class WinFaceMdt : UI.MediatorBase<WinFaceView>, IZUpdate
             }
             if (!GameMgr.instance.missionThree)
             {
-                ((UIWidget)view.Mission3_txt).color = new Color(88f / 255f, 81f / 255f, 76f / 255f);
+            view.Mission3_txt.color = new Color(88f / 255f, 81f / 255f, 76f / 255f);
                 view.Star3_sp.spriteName = "huisexingxing";
             }
             else

@@ -51,7 +51,7 @@ public class WinHeroItem : UI.ItemBase, IZUpdate
     public void Init(EDataType id, EDataType addExp)
     {
         this.ID = id;
-        _add_exp = (float)addExp;
+        _add_exp = addExp;
 
         //加载并显示图标
         _icon.SetIconType(()=>{

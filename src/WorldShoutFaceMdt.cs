@@ -67,7 +67,7 @@ public class WorldShoutFaceMdt : UI.MediatorBase<WorldShoutFaceView>
     {
         // The count turns red when the player holds fewer of the prop than the configured cost,
         // e.g. 0/1 shows red and 3/1 shows white.
-        if ((long)ALDAREX.GameDataMgr.propData.GetPropUnitCount(1280001) < CfgMgr.Instance.GetAllConfigCfg(1555).int_value)
+        if (ALDAREX.GameDataMgr.propData.GetPropUnitCount(1280001) < CfgMgr.Instance.GetAllConfigCfg(1555).int_value)
         {
             view.propNum_txt.color = Color.red;
         }

@@ -722,13 +722,13 @@ public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, 
         // An id of 0 or less hides the slot instead of drawing an empty icon.
         if (id > 0)
         {
-            icon.SetIconType((Action)(() =>
+            icon.SetIconType(() =>
             {
                 icon.GoodsIcon.Initialize((uint)id);
                 icon.GoodsIcon.SetGoodNum(JSUtil.NumToString((uint)num, 2));
                 icon.GoodsIcon.SetGoodSize(28);
                 icon.GoodsIcon.SetTipsFace(true);
-            }));
+            });
         }
         else
         {

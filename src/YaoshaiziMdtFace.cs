@@ -382,7 +382,7 @@ public class YaoshaiziMdtFace : MediatorBase<YaoshaiziUIPanel>
         // count-1 tier and any beyond 100 reuse tier 100.
         int count = Mathf.Clamp((int)roll.costChangeNum + 1, 1, 100);
         var cfgGoods = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgListByGoodIdAndCount(CHANGE_ROLL_ID, count);
-       return (int)cfgGoods.curPrice_1;
+       return cfgGoods.curPrice_1;
     }
 
     //修改按键状态//-----全部通用

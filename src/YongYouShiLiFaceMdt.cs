@@ -81,13 +81,13 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 			this.view.chengYuan_Eq.onInitializeItem = new MUIWrapContent.OnInitializeItem(this.ChengYuanRefreshEquip);
 			// Wrap contents count rows downward with negative indices, so N entries give minIndex
 			// -(N-1); for example 7 members give -6..0. With an empty list the range is 1..0.
-			this.view.chengYuan_Eq.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.shiLiData.chenYuanXinXiList.Count) - 1);
+			this.view.chengYuan_Eq.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.shiLiData.chenYuanXinXiList.Count) - 1);
 			this.view.chengYuan_Eq.LieShu = 1f;
 			this.view.chengYuan_Eq.maxIndex = 0;
 			this.view.chengYuan_Eq.enabled = true;
 			this.view.chengYuan_Eq.cullContent = false;
 			this.view.shengQing_Eq.onInitializeItem = new MUIWrapContent.OnInitializeItem(this.ShengQingRefreshEquip);
-			this.view.shengQing_Eq.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.shiLiData.shengQingLieBiao.Count) - 1);
+			this.view.shengQing_Eq.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.shiLiData.shengQingLieBiao.Count) - 1);
 			this.view.shengQing_Eq.LieShu = 1f;
 			this.view.shengQing_Eq.maxIndex = 0;
 			this.view.shengQing_Eq.enabled = true;
@@ -114,14 +114,14 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 			this.view.Build_Eq.onInitializeItem = new MUIWrapContent.OnInitializeItem(this.BuildRefreshItem);
 			// Three cells per row: the integer division drops the remainder, so for example 8
 			// entries give 8/3 = 2 and minIndex -1, two rows.
-			this.view.Build_Eq.minIndex = -(Mathf.CeilToInt((float)(ALDAREX.GameDataMgr.shiLiData.buildList.Count / 3)) - 1);
+			this.view.Build_Eq.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.shiLiData.buildList.Count / 3) - 1);
 			this.view.Build_Eq.LieShu = 3f;
 			this.view.Build_Eq.maxIndex = 0;
 			this.view.Build_Eq.enabled = true;
 			this.view.Build_Eq.cullContent = false;
 			this.view.Science_Eq.onInitializeItem = new MUIWrapContent.OnInitializeItem(this.ScienceRefreshItem);
 			// The research grid is also driven by buildList, both here and in ScienceRefreshItem.
-			this.view.Science_Eq.minIndex = -(Mathf.CeilToInt((float)(ALDAREX.GameDataMgr.shiLiData.buildList.Count / 3)) - 1);
+			this.view.Science_Eq.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.shiLiData.buildList.Count / 3) - 1);
 			this.view.Science_Eq.LieShu = 3f;
 			this.view.Science_Eq.maxIndex = 0;
 			this.view.Science_Eq.enabled = true;
@@ -434,7 +434,7 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 		this.view.paiMing_txt.text = string.Concat(ALDAREX.GameDataMgr.shiLiData.unionRank);
 		// Fraction of experience toward the next level, for example 300 of 1200 fills a quarter of
 		// the bar.
-		this.view.Sprite_py_hp_sp.fillAmount = 1f * (float)ALDAREX.GameDataMgr.shiLiData.unionExp / CfgMgr.Instance.GetUnionUpgradeCfg((int)ALDAREX.GameDataMgr.shiLiData.unionLv).nextExp;
+		this.view.Sprite_py_hp_sp.fillAmount = 1f * ALDAREX.GameDataMgr.shiLiData.unionExp / CfgMgr.Instance.GetUnionUpgradeCfg((int)ALDAREX.GameDataMgr.shiLiData.unionLv).nextExp;
 		this.view.Label_pyLifeValue_txt.text = string.Concat(new object[]
 		{
 			ALDAREX.GameDataMgr.shiLiData.unionExp,
@@ -445,7 +445,7 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 		this.view.totalScienceNum_txt.text = ALDAREX.GameDataMgr.shiLiData.scienceContributeValue.ToString();
 		this.view.totalBuildNum_txt.text = ALDAREX.GameDataMgr.shiLiData.unionContributeValue.ToString();
 		// One entry per row, so the range is -(count-1)..0, matching the setup in OnInit.
-		this.view.chengYuan_Eq.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.shiLiData.chenYuanXinXiList.Count) - 1);
+		this.view.chengYuan_Eq.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.shiLiData.chenYuanXinXiList.Count) - 1);
 		this.view.chengYuan_Eq.ResetAllItemAndResetPositions();
 		this.view.chengYuan_sv.ResetPosition();
 		// Only indices above 0 scroll; index 0 is already at the top after the reset, and -1 means
@@ -508,7 +508,7 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 
 	private void UpdateDongTai(ZEvent go = null)
 	{
-		this.view.shengQing_Eq.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.shiLiData.shengQingLieBiao.Count) - 1);
+		this.view.shengQing_Eq.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.shiLiData.shengQingLieBiao.Count) - 1);
 		this.view.shengQing_Eq.ResetAllItemAndResetPositions();
 		this.view.shengQing_sv.ResetPosition();
 	}
@@ -518,7 +518,7 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 		this.view.totalBuildNum_txt.text = ALDAREX.GameDataMgr.shiLiData.unionContributeValue.ToString();
 		// Unlike OnInit, this range does not divide by three, so it covers more rows than there
 		// are filled rows; rows past the end are hidden by BuildRefreshItem.
-		this.view.Build_Eq.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.shiLiData.buildList.Count) - 1);
+		this.view.Build_Eq.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.shiLiData.buildList.Count) - 1);
 		this.view.Build_Eq.ResetAllItemAndResetPositions();
 		this.view.Build_sv.ResetPosition();
 	}
@@ -526,7 +526,7 @@ public class YongYouShiLiFaceMdt : MediatorBase<YongYouShiLiFaceView>
 	public void UpdateScience(ZEvent go = null)
 	{
 		this.view.totalScienceNum_txt.text = ALDAREX.GameDataMgr.shiLiData.scienceContributeValue.ToString();
-		this.view.Science_Eq.minIndex = -(Mathf.CeilToInt((float)ALDAREX.GameDataMgr.shiLiData.buildList.Count) - 1);
+		this.view.Science_Eq.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.shiLiData.buildList.Count) - 1);
 		this.view.Science_Eq.ResetAllItemAndResetPositions();
 		this.view.Science_sv.ResetPosition();
 	}

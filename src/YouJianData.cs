@@ -43,10 +43,10 @@ public class YouJianData
     {
         // Values are cast to float, so timestamps that differ only in low digits can compare as
         // equal and keep no fixed order.
-        int flag = JSUtil.CompareTo((float)a.state, (float)b.state);
+        int flag = JSUtil.CompareTo(a.state, b.state);
         if (flag == 0)
         {
-            flag = JSUtil.CompareTo((float)b.sendTime, (float)a.sendTime);
+            flag = JSUtil.CompareTo(b.sendTime, a.sendTime);
         }
         return flag;
     }

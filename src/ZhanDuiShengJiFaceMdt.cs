@@ -155,13 +155,13 @@ public class ZhanDuiShengJiFaceMdt : UI.MediatorBase<ZhanDuiShengJiFaceView>
         view.BT_tiLi_txt.text = JSUtil.FormatUIString(60029);
         view.BT_tiLiShangXie_txt.text = JSUtil.FormatUIString(60028);
         view.BT_lvShangXie_txt.text = JSUtil.FormatUIString(60030);
-        tiLiShangXie = (int) CfgMgr.Instance.GetLeadUpgradeCfg((int) lastLv).energy;
+        tiLiShangXie = CfgMgr.Instance.GetLeadUpgradeCfg((int)lastLv).energy;
         // The stamina shown at the start is the current stamina minus what this level-up granted,
         // e.g. 120 - 20 = 100.
         dangQianTiLi = (int) ALDAREX.GameDataMgr.playerData.Tili -
-                       (int) CfgMgr.Instance.GetLeadUpgradeCfg((int) lastLv).energy_add;
-        dangQianJingLi = (uint) ALDAREX.GameDataMgr.playerData.LastJingLi;
-        tiLi = (int) CfgMgr.Instance.GetLeadUpgradeCfg((int) lastLv).vigour;
+                        CfgMgr.Instance.GetLeadUpgradeCfg((int)lastLv).energy_add;
+        dangQianJingLi = ALDAREX.GameDataMgr.playerData.LastJingLi;
+        tiLi = CfgMgr.Instance.GetLeadUpgradeCfg((int)lastLv).vigour;
         lvShangXie = (int) lastLv;
         view.tiLiShangXie_txt.text = dangQianTiLi + "/" + tiLiShangXie;
         view.tiLiUp_txt.text = dangQianJingLi + "/" + tiLi;
@@ -180,7 +180,7 @@ public class ZhanDuiShengJiFaceMdt : UI.MediatorBase<ZhanDuiShengJiFaceView>
             if (CfgMgr.Instance.GetLeadUpgradeCfg(i).function_name != "")
             {
                 var str = CfgMgr.Instance.GetLeadUpgradeCfg(i).function_name.Split(',');
-                if (i == (long) lv)
+                if (i == lv)
                 {
                     var str2 = "Function to unlock:";
                     for (var a = 0; a < str.Length; a++)

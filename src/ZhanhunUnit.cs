@@ -55,12 +55,12 @@ public class ZhanhunUnit
 	public JSCHeroZhanhunUpgradeCfg GetZhanhunUpgradeCfg()
 	{
 		// Level 0 reads row begin, so the row for level lv holds the cost of the next upgrade.
-		return CfgMgr.Instance.GetHeroZhanhunUpgradeCfg((int)((long)cfg.begin + (long)(ulong)lv));
+		return CfgMgr.Instance.GetHeroZhanhunUpgradeCfg((int)(cfg.begin + (long)(ulong)lv));
 	}
 
 	public JSCHeroZhanhunUpgradeCfg GetNextZhanhunUpgradeCfg()
 	{
-		return CfgMgr.Instance.GetHeroZhanhunUpgradeCfg((int)((long)cfg.begin + (long)(ulong)lv + 1L));
+		return CfgMgr.Instance.GetHeroZhanhunUpgradeCfg((int)(cfg.begin + (long)(ulong)lv + 1L));
 	}
 
 	public bool IsAttPer
@@ -86,7 +86,7 @@ public class ZhanhunUnit
 	{
 		uint iD = (uint)GetZhanhunUpgradeCfg().item1;
 		uint num = 0u;
-		for (int i = 0; (long)i < (long)(ulong)lv; i++)
+		for (int i = 0; i < (long)(ulong)lv; i++)
 		{
 			JSCHeroZhanhunUpgradeCfg jSCHeroZhanhunUpgradeCfg = CfgMgr.Instance.GetHeroZhanhunUpgradeCfg(cfg.begin + i);
 			num += (uint)jSCHeroZhanhunUpgradeCfg.item_number1;
@@ -98,7 +98,7 @@ public class ZhanhunUnit
 	{
 		uint iD = (uint)GetZhanhunUpgradeCfg().item2;
 		uint num = 0u;
-		for (int i = 0; (long)i < (long)(ulong)lv; i++)
+		for (int i = 0; i < (long)(ulong)lv; i++)
 		{
 			JSCHeroZhanhunUpgradeCfg jSCHeroZhanhunUpgradeCfg = CfgMgr.Instance.GetHeroZhanhunUpgradeCfg(cfg.begin + i);
 			num += (uint)jSCHeroZhanhunUpgradeCfg.item_number2;

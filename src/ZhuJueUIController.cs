@@ -5,6 +5,6 @@ public class ZhuJueUIController
 {
     public enum STATE
     {
-        MBX_PEIYANG = (int)FUNCTION_OPEN_ID.FOID_PEIYANG,
+        MBX_PEIYANG = FUNCTION_OPEN_ID.FOID_PEIYANG,
     }
 }

@@ -126,8 +126,8 @@ public class _hero_skill_item : ItemBase, IZUpdate
                 _label_name.text = EString.EFormat("{0} Lv{1}", Skill.cfg.name, Skill.level);
                 _label_name.applyGradient = false;
                 _label_name.color = new Color((float)(49) / 255, (float)(245) / 255, (float)(2) / 255);
-                _label_name.transform.localPosition = new Vector3((float)-191, (float)15, (float)0);
-                _label_type.transform.localPosition = new Vector3((float)-191, (float)50, (float)0);
+                _label_name.transform.localPosition = new Vector3(-191, 15, 0);
+                _label_type.transform.localPosition = new Vector3(-191, 50, 0);
                 UpdateCostCopper();
                 break;
             case SKILL_TYPE.TYPE_BEILV:
@@ -171,7 +171,7 @@ public class _hero_skill_item : ItemBase, IZUpdate
         // backgrounds tinted.
         bool enable = Skill.state == 1;
         _sprite_bj.color = new Color((float)(enable ? 1 : 0),(float)1,(float)1);
-        _sprite_bj2.color = new Color((float)(enable ? 1 : 0), (float)1, (float)1);
+        _sprite_bj2.color = new Color(enable ? 1 : 0, 1, 1);
         _sprite_bj.spriteName = Skill.cfg.type == (int)SKILL_TYPE.TYPE_BEILV ? "jnxxkbg02" : "jnxxkbg01";
         _sprite_bj2.spriteName = Skill.cfg.type == (int)SKILL_TYPE.TYPE_BEILV ? "jnxxkbg02" : "jnxxkbg01";
         _button.enabled = enable;
@@ -262,7 +262,7 @@ public class _hero_skill_item : ItemBase, IZUpdate
         // Stores the level before the request so the result can be compared after the server
         // replies.
         ALDAREX.GameDataMgr.vipData.SkillLvBefore = Skill.level;
-        MsgHero.Instance.ReqLearnSkill((uint)ALDAREX.GameDataMgr.heroData.CurSeleteHeroId, Skill.id);
+        MsgHero.Instance.ReqLearnSkill(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId, Skill.id);
     }
 
     /// <summary>
@@ -291,16 +291,16 @@ public class _hero_skill_item : ItemBase, IZUpdate
     {
         _sprite_button_add.color = new Color((float)(active ? 1 : 0),(float)1, (float)1);
         var btnComp = _sprite_button_add.transform.GetComponent<UIButton>();
-        btnComp.defaultColor = new Color((float)(active ? 1 : 0), (float)1, (float)1);
-        btnComp.hover = new Color((float)(active ? 1 : 0), (float)1, (float)1);
-        btnComp.pressed = new Color((float)(active ? 1 : 0), (float)1, (float)1);
-        btnComp.disabledColor = new Color((float)(active ? 1 : 0), (float)1, (float)1);
+        btnComp.defaultColor = new Color(active ? 1 : 0, 1, 1);
+        btnComp.hover = new Color(active ? 1 : 0, 1, 1);
+        btnComp.pressed = new Color(active ? 1 : 0, 1, 1);
+        btnComp.disabledColor = new Color(active ? 1 : 0, 1, 1);
     }
 
     private void ReqLearnSkillAll()
     {
         ALDAREX.GameDataMgr.vipData.SkillLvBefore = Skill.level;
-        MsgHero.Instance.ReqLearnSkillAll((uint)ALDAREX.GameDataMgr.heroData.CurSeleteHeroId, Skill.id);
+        MsgHero.Instance.ReqLearnSkillAll(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId, Skill.id);
     }
 
     /// <summary>

@@ -84,7 +84,7 @@ namespace UI
 		{
 			view.Label_level_txt.text = JSUtil.FormatUIString(3601, ALDAREX.GameDataMgr.playerData.Level);
 			// Fills the experience bar as current over needed; for example 300 of 1200 gives 0.25.
-			view.Sprite_exp_sp.fillAmount = 1f * (float)(ALDAREX.GameDataMgr.playerData.Exp) /
+			view.Sprite_exp_sp.fillAmount = 1f * ALDAREX.GameDataMgr.playerData.Exp /
 				ALDAREX.GameDataMgr.playerData.UpExp;
 			view.Label_add_exp_txt.text = JSUtil.FormatUIString(3602, ALDAREX.LevelMgr.resFinishData.roleExp);
 
@@ -99,7 +99,7 @@ namespace UI
 			else if (type == (int)FunctionFightType.FFT_shili)
 			{
 				view.Label_hurt_txt.text = EString.EFormat("{0}", ALDAREX.GameDataMgr.haremData.LongToString(ALDAREX.GameDataMgr.shiliFubenData._curBoss.causeHurt));
-				var percent = ((float)ALDAREX.GameDataMgr.shiliFubenData._curBoss.causeHurt / (float)ALDAREX.GameDataMgr.shiliFubenData._curBoss.bossMaxHp) * 100;
+				var percent = (ALDAREX.GameDataMgr.shiliFubenData._curBoss.causeHurt / (float)ALDAREX.GameDataMgr.shiliFubenData._curBoss.bossMaxHp) * 100;
 				view.Label_preHurt_txt.text = EString.EFormat("({0}%)", JSUtil.MathRound(percent, 2));
 			}
 

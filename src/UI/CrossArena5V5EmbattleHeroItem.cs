@@ -135,7 +135,7 @@ namespace UI
 			});
 
 			HeroName_txt .text = heroUnit.name;
-			Element_sp.spriteName = HeroData.GetHeroElement ((HERO_ELEMENT)heroUnit.HeroElement);
+			Element_sp.spriteName = HeroData.GetHeroElement (heroUnit.HeroElement);
 			// Selection is read from the shared data, not kept per card, so recycled cards show
 			// the current state.
 			isSelect = ALDAREX.GameDataMgr.crossArena5V5Data.IsFighting ((int)heroUnit.id);

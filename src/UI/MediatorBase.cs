@@ -173,7 +173,7 @@ namespace UI
 
 		protected override void OnLoad(GameObject goAsset)
 		{
-			go = (GameObject)UnityEngine.Object.Instantiate (goAsset);
+			go = UnityEngine.Object.Instantiate(goAsset);
 			view.mTransform.parent = ZMG.GlobalGOMgr.uiparent;
 			view.mTransform.localPosition = Vector3.zero;
 			view.mTransform.localScale = Vector3.one;

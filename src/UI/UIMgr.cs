@@ -165,7 +165,7 @@ namespace UI
                     mediator.OnGuideReset();
                     // These types point to list items or 3D objects that a fixed path cannot
                     // reach, so the panel resolves the button from the type, item id and path.
-                    trans = mediator.GetGuideBtnTr((int)vo.forceClickBtnType, vo.forceClickItemsID, vo.forceClickBtnPath);
+                    trans = mediator.GetGuideBtnTr(vo.forceClickBtnType, vo.forceClickItemsID, vo.forceClickBtnPath);
                     break;
                 case ForceClickBtnType.BackClick:
                     // Reads TileFace straight from the dictionary, so it throws if that panel was
@@ -595,7 +595,7 @@ namespace UI
 
                 if (openSuccess)
                 {
-                    ZEventCenter.DispatchEvent(new ZEvent(OPENED_NEW, (object)mdt.uiData));//分发界面打开成功事件
+                    ZEventCenter.DispatchEvent(new ZEvent(OPENED_NEW, mdt.uiData));//分发界面打开成功事件
                 }
 
                 isCanOpenGuide = false;
@@ -619,12 +619,12 @@ namespace UI
                             }
                             else
                             {
-                                ZEventCenter.DispatchEvent(new ZEvent("OPEN_PANEL", (object)(int)key));//分发打开面板事件
+                                ZEventCenter.DispatchEvent(new ZEvent("OPEN_PANEL", (int)key));//分发打开面板事件
                             }
                         }
                         else
                         {
-                            ZEventCenter.DispatchEvent(new ZEvent("OPEN_PANEL", (object)(int)key));//分发打开面板事件
+                            ZEventCenter.DispatchEvent(new ZEvent("OPEN_PANEL", (int)key));//分发打开面板事件
                         }
                     }                    
                 }
@@ -765,11 +765,11 @@ namespace UI
 
             openList.Remove(key);
 
-            ZEventCenter.DispatchEvent(new ZEvent(CLOSE_PANEL, (object)mdt.uiData)); //分发面板已关闭的事件
+            ZEventCenter.DispatchEvent(new ZEvent(CLOSE_PANEL, mdt.uiData)); //分发面板已关闭的事件
 
             if (mdt.uiData.id != PanelID.None)
             {
-                ZEventCenter.DispatchEvent(new ZEvent("GUIDE_ON_CLOSE_PANEL", (object)(int)mdt.uiData.id));
+                ZEventCenter.DispatchEvent(new ZEvent("GUIDE_ON_CLOSE_PANEL", (int)mdt.uiData.id));
             }
         }
 
