@@ -6,17 +6,17 @@ public class JSCTurntableCfg : JsCfgBase
 	/// </summary>
 	public override void Init(string[] _info)
 	{
-		int num = 0;
-		this.id = int.Parse(_info[num++]);
-		this.type = int.Parse(_info[num++]);
-		this.itemID = int.Parse(_info[num++]);
-		this.itemNum = int.Parse(_info[num++]);
+		int index = 0;
+		this.id = int.Parse(_info[index++]);
+		this.type = int.Parse(_info[index++]);
+		this.itemID = int.Parse(_info[index++]);
+		this.itemNum = int.Parse(_info[index++]);
 		// weight and goldWeight are separate integer columns read one after the other. Swapping
 		// them in the table would swap the two values with no error.
-		this.weight = int.Parse(_info[num++]);
-		this.goldWeight = int.Parse(_info[num++]);
-		this.broadcast = int.Parse(_info[num++]);
-		this.activityID = int.Parse(_info[num++]);
+		this.weight = int.Parse(_info[index++]);
+		this.goldWeight = int.Parse(_info[index++]);
+		this.broadcast = int.Parse(_info[index++]);
+		this.activityID = int.Parse(_info[index++]);
 	}
 
 	public int id;

@@ -6,29 +6,29 @@ public class JSCUIinfoCfg : JsCfgBase
 	/// </summary>
 	public override void Init(string[] _info)
 	{
-		int num = 0;
-		this.id = int.Parse(_info[num++]);
-		this.asset = _info[num++];
-		this.tileName = _info[num++];
-		this.returnName = _info[num++];
-		this.type = int.Parse(_info[num++]);
+		int index = 0;
+		this.id = int.Parse(_info[index++]);
+		this.asset = _info[index++];
+		this.tileName = _info[index++];
+		this.returnName = _info[index++];
+		this.type = int.Parse(_info[index++]);
 		// bool.Parse accepts only "True" or "False", in any letter case and with surrounding
 		// spaces. A "0" or "1" cell throws FormatException.
-		this.destroy = bool.Parse(_info[num++]);
-		this.reID = int.Parse(_info[num++]);
-		this.isRedisplay = bool.Parse(_info[num++]);
-		this.destroyUnload = bool.Parse(_info[num++]);
-		this.layerID = int.Parse(_info[num++]);
+		this.destroy = bool.Parse(_info[index++]);
+		this.reID = int.Parse(_info[index++]);
+		this.isRedisplay = bool.Parse(_info[index++]);
+		this.destroyUnload = bool.Parse(_info[index++]);
+		this.layerID = int.Parse(_info[index++]);
 		// isTop is read before topLv, and islock, isclickclose and isTween are read in that order.
 		// All bool columns need the true/false text form.
-		this.isTop = bool.Parse(_info[num++]);
-		this.topLv = int.Parse(_info[num++]);
-		this.coexistID = int.Parse(_info[num++]);
-		this.islock = bool.Parse(_info[num++]);
-		this.isclickclose = bool.Parse(_info[num++]);
-		this.isTween = bool.Parse(_info[num++]);
-		this.alphaBG = int.Parse(_info[num++]);
-		this.animationType = int.Parse(_info[num++]);
+		this.isTop = bool.Parse(_info[index++]);
+		this.topLv = int.Parse(_info[index++]);
+		this.coexistID = int.Parse(_info[index++]);
+		this.islock = bool.Parse(_info[index++]);
+		this.isclickclose = bool.Parse(_info[index++]);
+		this.isTween = bool.Parse(_info[index++]);
+		this.alphaBG = int.Parse(_info[index++]);
+		this.animationType = int.Parse(_info[index++]);
 	}
 
 	public int id;

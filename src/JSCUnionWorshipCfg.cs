@@ -5,14 +5,14 @@ public class JSCUnionWorshipCfg : JsCfgBase
 	/// </summary>
 	public override void Init(string[] _info)
 	{
-		int num = 0;
-		this.id = int.Parse(_info[num++]);
-		this.type = int.Parse(_info[num++]);
-		this.costItemID = int.Parse(_info[num++]);
-		this.costItemNum = int.Parse(_info[num++]);
-		this.addAttribute = int.Parse(_info[num++]);
-		this.addExp = int.Parse(_info[num++]);
-		this.addActive = int.Parse(_info[num++]);
+		int index = 0;
+		this.id = int.Parse(_info[index++]);
+		this.type = int.Parse(_info[index++]);
+		this.costItemID = int.Parse(_info[index++]);
+		this.costItemNum = int.Parse(_info[index++]);
+		this.addAttribute = int.Parse(_info[index++]);
+		this.addExp = int.Parse(_info[index++]);
+		this.addActive = int.Parse(_info[index++]);
 	}
 
 	public int id;
