@@ -139,13 +139,13 @@ public class CrossBossPersionTopItem : TopItem
     /// </summary>
     private int AddBuffPre(int inspireCount)
     {
-        int num = 0;
+        int guwuUpSum = 0;
         for(int i= 1;i <= inspireCount; i++)
         {
             JSCCrossBossGuwuCfg cfg = CfgMgr.Instance.GetCrossBossGuwuCfg(i);
-            num += cfg.guwu_up;
+            guwuUpSum += cfg.guwu_up;
         }
-        return (int)(num / 100.0f);
+        return (int)(guwuUpSum / 100.0f);
     }
 
     /// <summary>

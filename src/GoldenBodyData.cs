@@ -70,20 +70,20 @@ public class GoldenBodyData
 		{
 			return;
 		}
-		bool flag = false;
+		bool canAfford = false;
 		switch (cfg.itemid)
 		{
 		case 4000002:
-			flag = ALDAREX.GameDataMgr.playerData.Copper >= cfg.num;
+			canAfford = ALDAREX.GameDataMgr.playerData.Copper >= cfg.num;
 			break;
 		case 4000026:
-			flag = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(4000026u, 0u).num >= cfg.num;
+			canAfford = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(4000026u, 0u).num >= cfg.num;
 			break;
 		default:
 			EDebug.LogError(EString.EFormat("暂无ID：{0}的货币", cfg.itemid));
 			break;
 		}
-		if (flag)
+		if (canAfford)
 		{
 			// Alerts when the hero shows nothing yet or this statue has higher att than the
 			// equipped one.

@@ -76,7 +76,7 @@ public class KillerInfo
 		set
 		{
 			_killNum = value;
-			int num = 0;
+			int textId = 0;
 			switch (Type)
 			{
 			case 16u:
@@ -86,7 +86,7 @@ public class KillerInfo
 					{
 						continue;
 					}
-					num = item.Value.info;
+					textId = item.Value.info;
 					killSpriteName = (item.Value.killed_min + 1000).ToString();
 					soundID = item.Value.killed_min + 104902;
 					switch (KillNum)
@@ -106,9 +106,9 @@ public class KillerInfo
 					}
 					break;
 				}
-				tipConnet = JSUtil.FormatUIString(num, killerName, shutDownName);
+				tipConnet = JSUtil.FormatUIString(textId, killerName, shutDownName);
 				// A zero id means no config range covered this streak, so an error is logged.
-				if (num == 0)
+				if (textId == 0)
 				{
 					EDebug.LogError(EString.EFormat("{0}连杀文本未配置!", _killNum), false);
 				}
