@@ -82,9 +82,9 @@ public class CrossBossWarPaperFaceMdt : MediatorBase<CrossBossWarPaperFaceView>
     {
 	    // Entry count taken back from minIndex: minIndex -2 gives 3, and 1 gives 0 so every row is
 	    // hidden.
-	    int num = 1 - view.ItemList_warp.minIndex;
+	    int reportCount = 1 - view.ItemList_warp.minIndex;
 	    int index = Mathf.Abs(realIndex);
-	    if (index >= num)
+	    if (index >= reportCount)
 	    {
 		    go.SetActive(false);
 		    return;

@@ -63,8 +63,8 @@ public class PropGetwayFaceMdt : MediatorBase<PropGetwayUIPanel>
                 if (propUnit.Type == PROP_TYPE.PT_HANDBOOK)
                 {
                     // Handbook items count collected entries instead of the prop's own count.
-                    int num = ALDAREX.GameDataMgr.handBookData.GetIDHandBookNum((int)propUnit.id);
-                    UpdatePanel(propUnit.Name, (uint)num, propUnit.GetwayArr);
+                    int handBookNum = ALDAREX.GameDataMgr.handBookData.GetIDHandBookNum((int)propUnit.id);
+                    UpdatePanel(propUnit.Name, (uint)handBookNum, propUnit.GetwayArr);
                 }
                 else
                     UpdatePanel(propUnit.Name, propUnit.num, propUnit.GetwayArr);
@@ -92,16 +92,16 @@ public class PropGetwayFaceMdt : MediatorBase<PropGetwayUIPanel>
         view.Label_num_txt.text = ALDAREX.GameDataMgr.playerData.GetCountByItemId(propUnit.id).ToString();
     }
 
-    void UpdatePanel(string name, uint num, int[] getway)
+    void UpdatePanel(string name, uint ownedCount, int[] getway)
     {
         // With no sources, only the unlock tip is shown.
         view.Label_unLockTip_txt.gameObject.SetActive(getway.Length == 0);
         // A positive demand shows progress toward it, for example "3/10"; otherwise only the owned
         // count is shown.
         if(ALDAREX.GameDataMgr.getwayData.demandeNum>0)
-            view.Label_num_txt.text = EString.EFormat("{0}/{1}", num, ALDAREX.GameDataMgr.getwayData.demandeNum);
+            view.Label_num_txt.text = EString.EFormat("{0}/{1}", ownedCount, ALDAREX.GameDataMgr.getwayData.demandeNum);
         else
-            view.Label_num_txt.text = num.ToString();
+            view.Label_num_txt.text = ownedCount.ToString();
 
         for (int i = 0; i < getway.Length; i++)
         {

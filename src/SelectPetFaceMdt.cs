@@ -80,16 +80,16 @@ public class SelectPetFaceMdt : MediatorBase<SelectPetFaceView>
     {
         // Row index times two plus column; e.g. row -1 with itemIndex 3 gives pet 3. Slots past
         // the list are hidden.
-        int num = (Mathf.Abs(realIndex * 2)) + (itemIndex % 2);
+        int petIndex = (Mathf.Abs(realIndex * 2)) + (itemIndex % 2);
 
-        if (num >= petList.Count)
+        if (petIndex >= petList.Count)
         {
             go.SetActive(false);
         }
         else
         {
             go.SetActive(true);
-            petItemList[itemIndex].UpdateItem(petList[num]);
+            petItemList[itemIndex].UpdateItem(petList[petIndex]);
         }
     }
 
