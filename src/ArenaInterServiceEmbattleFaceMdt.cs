@@ -32,15 +32,15 @@ public class ArenaInterServiceEmbattleFaceMdt : MediatorBase<ArenaInterServiceEm
         get
         {
             // Closing is blocked with a tip until the player data reports placed heroes.
-            bool flag = ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.IsLocationHero();
-            if (!flag)
+            bool hasPlacedHero = ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.IsLocationHero();
+            if (!hasPlacedHero)
             {
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.Tips, 0, new object[]
                 {
                     JSUtil.FormatUIString(50556, new object[0])
                 });
             }
-            return flag;
+            return hasPlacedHero;
         }
     }
 
@@ -158,7 +158,7 @@ public class ArenaInterServiceEmbattleFaceMdt : MediatorBase<ArenaInterServiceEm
         {
             // Team power is the sum of the power of filled slots; slot 1's hero supplies the
             // leader skill.
-            uint num = 0u;
+            uint teamPower = 0u;
             HeroUnit heroUnit = null;
             for (int j = 0; j < this.view.battleViews[i].heroItems.Length; j++)
             {
@@ -170,11 +170,11 @@ public class ArenaInterServiceEmbattleFaceMdt : MediatorBase<ArenaInterServiceEm
                 }
                 if (heroByTeamAndLocation != null)
                 {
-                    num += heroByTeamAndLocation.power;
+                    teamPower += heroByTeamAndLocation.power;
                 }
                 this.view.battleViews[i].heroItems[j].SetData(heroByTeamAndLocation, j + 1);
             }
-            this.view.battleViews[i].power_txt.text = num.ToString();
+            this.view.battleViews[i].power_txt.text = teamPower.ToString();
             // When the leader has no skill the previous text stays; it is cleared only when slot 1
             // is empty.
             if (heroUnit != null)
@@ -204,34 +204,34 @@ public class ArenaInterServiceEmbattleFaceMdt : MediatorBase<ArenaInterServiceEm
 
     private void RefreshUIGrid()
     {
-        int num = this.heroDatalist.Count;
+        int newItemCount = this.heroDatalist.Count;
         // The pool only grows: e.g. 30 heroes with 20 items adds 10, while a shorter list hides
         // the spare items.
         if (this.heroDatalist.Count > this.heroItemDic.Count)
         {
-            num = this.heroDatalist.Count - this.heroItemDic.Count;
-            for (int i = 0; i < num; i++)
+            newItemCount = this.heroDatalist.Count - this.heroItemDic.Count;
+            for (int i = 0; i < newItemCount; i++)
             {
-                GameObject gameObject = NGUITools.AddChild(this.view.Wrap_grd.gameObject, this.view.HeroItem_go);
-                HeroWarpItem value = new HeroWarpItem();
-                value.OnAwake(gameObject);
-                if (!this.heroItemDic.ContainsKey(gameObject))
+                GameObject itemGo = NGUITools.AddChild(this.view.Wrap_grd.gameObject, this.view.HeroItem_go);
+                HeroWarpItem warpItem = new HeroWarpItem();
+                warpItem.OnAwake(itemGo);
+                if (!this.heroItemDic.ContainsKey(itemGo))
                 {
-                    this.heroItemDic.Add(gameObject, value);
+                    this.heroItemDic.Add(itemGo, warpItem);
                 }
             }
         }
         // Items are paired with heroes in the dictionary's enumeration order.
-        List<HeroWarpItem> list = new List<HeroWarpItem>(this.heroItemDic.Values);
-        for (int j = 0; j < list.Count; j++)
+        List<HeroWarpItem> itemList = new List<HeroWarpItem>(this.heroItemDic.Values);
+        for (int j = 0; j < itemList.Count; j++)
         {
             if (j < this.heroDatalist.Count)
             {
-                list[j].SetData(this.heroDatalist[j]);
+                itemList[j].SetData(this.heroDatalist[j]);
             }
             else
             {
-                list[j].Hide();
+                itemList[j].Hide();
             }
         }
         // Asks the grid to reposition, so shown and hidden items are laid out again.

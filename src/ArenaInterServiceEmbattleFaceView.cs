@@ -20,17 +20,17 @@ public class ArenaInterServiceEmbattleFaceView : ArenaInterServiceEmbattleUIPane
 	/// </summary>
 	public BattleHeroGroupView.HeroItem GetHeroItemByBtn(GameObject go)
 	{
-		int num = 0;
-		while (num < battleViews.Length)
+		int groupIndex = 0;
+		while (groupIndex < battleViews.Length)
 		{
-			for (int i = 0; i < battleViews[num].heroItems.Length; i++)
+			for (int i = 0; i < battleViews[groupIndex].heroItems.Length; i++)
 			{
-				if (battleViews[num].heroItems[i].itemObj == go)
+				if (battleViews[groupIndex].heroItems[i].itemObj == go)
 				{
-					return battleViews[num].heroItems[i];
+					return battleViews[groupIndex].heroItems[i];
 				}
 			}
-			num++;
+			groupIndex++;
 		}
 		return null;
 	}
