@@ -52,15 +52,15 @@ public class ExchangeUIFaceMdt : MediatorBase<ExchangeUIPanel>
             JSCExchangeCfg mExchangeCfg = CfgMgr.Instance.GetExchangeCfg(ALDAREX.GameDataMgr.exchangeData.ExchangeID);
 
             PropUnit itemCfg = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)mExchangeCfg.needItemID_1);
-            int data = 0;
+            int maxNum = 0;
             if (ALDAREX.GameDataMgr.exchangeData.MaxPropNum == -1)
-                data = (int)itemCfg.num;
+                maxNum = (int)itemCfg.num;
             else
             {
-                data = (int)Mathf.Min(ALDAREX.GameDataMgr.exchangeData.MaxPropNum, itemCfg.num);
-                data = Mathf.Max(data, 0);
+                maxNum = (int)Mathf.Min(ALDAREX.GameDataMgr.exchangeData.MaxPropNum, itemCfg.num);
+                maxNum = Mathf.Max(maxNum, 0);
             }
-            return data;
+            return maxNum;
         }
     }
     //摘要：
@@ -368,8 +368,8 @@ public class ExchangeUIFaceMdt : MediatorBase<ExchangeUIPanel>
 
         CEvent.ZEventCenter.AddEventListener("EV_SHOP_EXCHANGE_COPPER", ResExchangeCopper);
         // One request buys at most 10 times; e.g. 23 remaining sends 10.
-        uint num = (uint)Mathf.Clamp(_surp_times, 1, 10);
-        MsgShop.Instance.ReqShopExchangeCopper((uint)ALDAREX.GameDataMgr.exchangeData.ExchangeID, num);
+        uint exchangeTimes = (uint)Mathf.Clamp(_surp_times, 1, 10);
+        MsgShop.Instance.ReqShopExchangeCopper((uint)ALDAREX.GameDataMgr.exchangeData.ExchangeID, exchangeTimes);
         ZMG.SoundMgr.PlaySound(237);
     }
 

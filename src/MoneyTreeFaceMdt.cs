@@ -221,7 +221,7 @@ public class MoneyTreeFaceMdt : MediatorBase<MoneytreeUIPanel>, IZUpdate
                 boxItemList.Add(boxItem);
             }
         }
-        int num = 0;
+        int prevNeedNum = 0;
         for (int i = 0; i < boxItemList.Count; i++)
         {
             if (i < data.moneyTreeBoxList.Length)
@@ -230,11 +230,11 @@ public class MoneyTreeFaceMdt : MediatorBase<MoneytreeUIPanel>, IZUpdate
                 // Stars the first chest whose threshold is still above the running total, assuming
                 // thresholds rise with the list order. Example: thresholds 10 and 30 with a total
                 // of 15 star the second chest.
-                if (num <= data.meneyTreeTotalNum && data.meneyTreeTotalNum < boxItemList[i].cfg.needItemNum)
+                if (prevNeedNum <= data.meneyTreeTotalNum && data.meneyTreeTotalNum < boxItemList[i].cfg.needItemNum)
                 {
                     boxItemList[i].SetStar();
                 }
-                num = boxItemList[i].cfg.needItemNum;
+                prevNeedNum = boxItemList[i].cfg.needItemNum;
             }
             else
             {

@@ -165,16 +165,16 @@ public class UnionTodayInfoFaceMdt : MediatorBase<UnionTodayInfoFaceView>
     /// </summary>
     private void SetView(UnionSortType _type, bool isOnlyData = true)
     {
-        bool flag = true;
+        bool isPositiveSorting = true;
         foreach (KeyValuePair<UnionSortType, UnionClickTogData> pair in base.view.TogDataDic)
         {
             pair.Value.bg.color = (pair.Key == _type) ? Color.white : this.HideColor;
             if (pair.Key == _type)
             {
-                flag = base.view.TogDataDic[_type].isPositiveSorting;
+                isPositiveSorting = base.view.TogDataDic[_type].isPositiveSorting;
             }
         }
-        this.todayInfoList = this._data.GetTodayInfoSortList(_type, flag);
+        this.todayInfoList = this._data.GetTodayInfoSortList(_type, isPositiveSorting);
         this.SetTitlebyType(_type, this.todayInfoList.Find(p => p.isMe));
         if (!isOnlyData)
         {
