@@ -10,7 +10,7 @@ public class ArenaFinishFaceMdt : MediatorBase<ArenaFinishFaceView>
     private List<ItemBase> arenaFinishItems = new List<ItemBase>();
     private Vector3 point = Vector3.zero;
 
-    private int num;
+    private int roundNum;
     private UInt32 roleId;
     private UInt32 energy;
     private OtherPlayer playerInfo;
@@ -35,21 +35,21 @@ public class ArenaFinishFaceMdt : MediatorBase<ArenaFinishFaceView>
     }
 
     /// <summary>
-    /// Each PVP_ARENA_FINISH event adds one round row; num numbers the rounds from 1.
+    /// Each PVP_ARENA_FINISH event adds one round row; roundNum numbers the rounds from 1.
     /// </summary>
     private void RefreshShow(ZEvent ev)
     {
         FinishData data = (FinishData) ev.arg;
         if (data != null)
         {
-            num++;
+            roundNum++;
             GameObject arenaFinishItemObj =
                 AssetMgr.GetLoadedAsset<GameObject>("UI/ArenaUI/ArenaFinishItem.prefab");
             GameObject equipItem = GameObject_Instantiate.Instantiate(arenaFinishItemObj);
             GameObject_Hierarchy.ChangeParent(equipItem, view.Grid_grd.gameObject, true);
             ArenaFinishItem item = new ArenaFinishItem();
             item.OnAwake(equipItem);
-            item.InitData(data, num, playerInfo);
+            item.InitData(data, roundNum, playerInfo);
             arenaFinishItems.Add(item);
             view.Grid_grd.repositionNow = true;
         }
@@ -131,7 +131,7 @@ public class ArenaFinishFaceMdt : MediatorBase<ArenaFinishFaceView>
         view.Other_list_pn.depth = view.depth + 1;
         // The grid's base position; RefreshShow offsets from it once there are more than two rows.
         point = new Vector3(-17f, 174f, 0);
-        num = 0;
+        roundNum = 0;
         ItemBase.ClearItemBase(arenaFinishItems);
         IsBtnView(false);
         ZEventCenter.AddEventListener("PVP_ARENA_FINISH", RefreshShow);
