@@ -70,12 +70,12 @@ public class LoyaltySoulRewardSelectFaceMdt : MediatorBase<LoyaltySoulRewardSele
         AssetMgr.LoadAssetAsync("UI/LoyaltySoulUI/LoyaltyGiftSelectItem.prefab", (Ixlarel.Asset.ABLoadOperation.AssetOperation ao) =>
         {
             ItemBase.ClearItemBase(LoyaltyGiftSelectItemDic);
-            GameObject obj = (GameObject)ao.GetAsset();
+            GameObject itemPrefab = (GameObject)ao.GetAsset();
             // Ten pooled items are reused by the wrap content for any number of gifts. The count
             // has to cover the rows visible at once, two per row.
             for (int i = 0; i < 10; i++)
             {
-                GameObject item = NGUITools.AddChild(view.MUI_LoyaltySoulItem_warp.gameObject, obj.gameObject);
+                GameObject item = NGUITools.AddChild(view.MUI_LoyaltySoulItem_warp.gameObject, itemPrefab.gameObject);
                 LoyaltyGiftSelectItem itemUI = new LoyaltyGiftSelectItem();
                 itemUI.OnAwake(item);
                 LoyaltyGiftSelectItemDic.Add(item, itemUI);

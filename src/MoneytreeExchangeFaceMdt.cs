@@ -121,9 +121,9 @@ public class MoneytreeExchangeFaceMdt : MediatorBase<MoneytreeExchangeFaceView>
             }
             else
             {
-                List<int> list = new List<int>();
-                list.Add(cfg.id);
-                exchangeDic.Add(key, list);
+                List<int> cfgIdList = new List<int>();
+                cfgIdList.Add(cfg.id);
+                exchangeDic.Add(key, cfgIdList);
             }
         }
         InitItem();
@@ -147,13 +147,13 @@ public class MoneytreeExchangeFaceMdt : MediatorBase<MoneytreeExchangeFaceView>
             // k tracks the header slot for each group in dictionary enumeration order, so the
             // display order follows that order rather than sorted keys.
             int k = 0;
-            GameObject obj = (GameObject)ao.GetAsset();
+            GameObject itemPrefab = (GameObject)ao.GetAsset();
             foreach (var item in exchangeDic)
             {
                 ExchangeTypeGO[k].SetActive(true);
                 for (int i = 0; i < item.Value.Count; i++)
                 {
-                    GameObject go = NGUITools.AddChild(ExchangeTypeGrid[k].gameObject, obj);
+                    GameObject go = NGUITools.AddChild(ExchangeTypeGrid[k].gameObject, itemPrefab);
                     MoneytreeExchangeItem unit = new MoneytreeExchangeItem();
                     unit.OnAwake(go);
                     unit.Init(item.Value[i]);

@@ -55,10 +55,10 @@ public class ZhanLiBiPinFaceMdt : UI.MediatorBase<ZhanLiBiPinFaceView>, IZUpdate
             {
                 go.GetComponent<UIDragScrollView>().scrollView =
                     view.Panel_HDPM_pn.GetComponent<UIScrollView>();
-                GameObject obj = NGUITools.AddChild(view.Equipwrap.gameObject, go.gameObject);
+                GameObject itemGo = NGUITools.AddChild(view.Equipwrap.gameObject, go.gameObject);
                 var item = new HuoDongPaiMingItem();
-                item.OnAwake(obj);
-                PaiMingItemDic.Add(obj, item);
+                item.OnAwake(itemGo);
+                PaiMingItemDic.Add(itemGo, item);
             }
 
             //容器的初始化
@@ -79,10 +79,10 @@ public class ZhanLiBiPinFaceMdt : UI.MediatorBase<ZhanLiBiPinFaceView>, IZUpdate
             {
                 go.GetComponent<UIDragScrollView>().scrollView =
                     view.Panel_HDJL_pn.GetComponent<UIScrollView>();
-                GameObject obj = NGUITools.AddChild(view.PHJLEquipwrap.gameObject, go.gameObject);
+                GameObject itemGo = NGUITools.AddChild(view.PHJLEquipwrap.gameObject, go.gameObject);
                 var item = new HuoDongJiangLiItem();
-                item.OnAwake(obj);
-                PaiHangJiangLiItemDic.Add(obj, item);
+                item.OnAwake(itemGo);
+                PaiHangJiangLiItemDic.Add(itemGo, item);
             }
 
             //容器的初始化
@@ -101,10 +101,10 @@ public class ZhanLiBiPinFaceMdt : UI.MediatorBase<ZhanLiBiPinFaceView>, IZUpdate
             {
                 go.GetComponent<UIDragScrollView>().scrollView =
                     view.Panel_ZLJL_pn.GetComponent<UIScrollView>();
-                GameObject obj = NGUITools.AddChild(view.DDJLEquipwrap.gameObject, go.gameObject);
+                GameObject itemGo = NGUITools.AddChild(view.DDJLEquipwrap.gameObject, go.gameObject);
                 var item = new ZhanLiJiangLiItem();
-                item.OnAwake(obj);
-                ZhanLiJiangLiItemDic.Add(obj, item);
+                item.OnAwake(itemGo);
+                ZhanLiJiangLiItemDic.Add(itemGo, item);
             }
 
             //容器的初始化
