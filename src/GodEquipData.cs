@@ -400,12 +400,12 @@ public class GodEquipData
     /// <returns></returns>
     public List<EquipAtt> GetGemstoneAtt(GodEquipUnit unit, int tab)
     {
-        List<EquipAtt> enumerator = new List<EquipAtt>();
+        List<EquipAtt> gemAttList = new List<EquipAtt>();
         Dictionary<string, EquipAtt> attDic = new Dictionary<string, EquipAtt>();
         List<int> gemIDList = GetNowTabGemList(unit,tab);
         if (gemIDList.Count <= 0)
         {
-            return enumerator;
+            return gemAttList;
         }
         for (int i = 0; i<gemIDList.Count;i++)
         {
@@ -432,9 +432,9 @@ public class GodEquipData
         Dictionary<string, EquipAtt>.Enumerator vars = attDic.GetEnumerator();
         while (vars.MoveNext())
         {
-            enumerator.Add(vars.Current.Value);
+            gemAttList.Add(vars.Current.Value);
         }
-        return enumerator;
+        return gemAttList;
     }
 
     /// <summary>

@@ -198,7 +198,7 @@ public  class EquipUpgradeData
     //通过表ID获得装备数量
     public int GetEquipNum(int id,bool isbaowu)
     {
-        int num = 0;
+        int equipCount = 0;
         List<EquipUnit> unitList =null;
         if(isbaowu)
         {
@@ -213,9 +213,9 @@ public  class EquipUpgradeData
         for (int i = 0; i < unitList.Count; i++)
         {
             if (unitList[i].isInit() && unitList[i].id == id)
-                num++;
+                equipCount++;
         }
-        return num;
+        return equipCount;
 
     }
     #endregion
