@@ -740,19 +740,19 @@ public class PetUnit
             var prop = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(id, 0);
             // Both operands are int, so the division already truncates before FloorToInt. An
             // add_value of 0 would throw.
-            int num = Mathf.FloorToInt(exp / prop.config.add_value);
-            if (num > 0)
+            int propCount = Mathf.FloorToInt(exp / prop.config.add_value);
+            if (propCount > 0)
             {
                 if (itemDic.ContainsKey(id) == true)
                 {
-                    itemDic[id].AddNum((uint)num);
+                    itemDic[id].AddNum((uint)propCount);
                 }
                 else
                 {
-                    itemDic.Add(id, new Items(id, (uint)num));
+                    itemDic.Add(id, new Items(id, (uint)propCount));
                 }
             }
-            exp -= num * prop.config.add_value;
+            exp -= propCount * prop.config.add_value;
         }
 
         //获取升星需要的材料
@@ -761,28 +761,28 @@ public class PetUnit
             int id = GetStarUpCfgId((uint)i);
             JSCPetUpStarCfg cfg = CfgMgr.Instance.GetPetUpStarCfg(id);
             uint itemId = (uint)cfg.cost_item1;
-            uint num = (uint)cfg.cost_num1;
+            uint costNum = (uint)cfg.cost_num1;
 
             if (itemDic.ContainsKey(itemId) == true)
             {
-                itemDic[itemId].AddNum(num);
+                itemDic[itemId].AddNum(costNum);
             }
             else
             {
-                itemDic.Add(itemId, new Items(itemId, num));
+                itemDic.Add(itemId, new Items(itemId, costNum));
             }
 
             //碎片需求
             JSCPetsCfg cfgp = CfgMgr.Instance.GetPetsCfg(cfg.cost_item2);
             itemId = (uint)cfgp.compose_chipId;
-            num = (uint)(cfg.cost_num2 * cfgp.compose_chip_num);
+            costNum = (uint)(cfg.cost_num2 * cfgp.compose_chip_num);
             if (itemDic.ContainsKey(itemId) == true)
             {
-                itemDic[itemId].AddNum(num);
+                itemDic[itemId].AddNum(costNum);
             }
             else
             {
-                itemDic.Add(itemId, new Items(itemId, num));
+                itemDic.Add(itemId, new Items(itemId, costNum));
             }
         }
 
@@ -807,26 +807,26 @@ public class PetUnit
             int id = ALDAREX.GameDataMgr.petsData.GetAwekeningCfgId((uint)i, this.cfg.intel);
             JSCPetAwakeCfg cfg = CfgMgr.Instance.GetPetAwakeCfg(id);
             uint itemId = (uint)cfg.itemID;
-            uint num = (uint)cfg.itemNum;
+            uint costNum = (uint)cfg.itemNum;
             if (itemDic.ContainsKey(itemId) == true)
             {
-                itemDic[itemId].AddNum(num);
+                itemDic[itemId].AddNum(costNum);
             }
             else
             {
-                itemDic.Add(itemId, new Items(itemId, num));
+                itemDic.Add(itemId, new Items(itemId, costNum));
             }
             //碎片需求
             JSCPetsCfg cfgp = CfgMgr.Instance.GetPetsCfg(ItemId);
             itemId = (uint)cfgp.compose_chipId;
-            num = (uint)(cfg.petsNum * cfgp.compose_chip_num);
+            costNum = (uint)(cfg.petsNum * cfgp.compose_chip_num);
             if (itemDic.ContainsKey(itemId) == true)
             {
-                itemDic[itemId].AddNum(num);
+                itemDic[itemId].AddNum(costNum);
             }
             else
             {
-                itemDic.Add(itemId, new Items(itemId, num));
+                itemDic.Add(itemId, new Items(itemId, costNum));
             }
         }
 

@@ -391,7 +391,7 @@ public class Pet_TrainingFaceMdt : MediatorBase<Pet_Training_UIPanel>
         petUIDList.Clear();
         for (int i = 0; i < propList.Count; i++)
         {
-            int num = 0;
+            int petCount = 0;
             uint propExpAdd =  (uint)data.PetAddExp(propList[i].PetIntel(propList[i].itemid));
             if (propList[i].num >0)
             {
@@ -412,12 +412,12 @@ public class Pet_TrainingFaceMdt : MediatorBase<Pet_Training_UIPanel>
                 }
                 else
                 {
-                    // num counts pets one by one until propExpAdd * num reaches needNum. Each
+                    // petCount counts pets one by one until propExpAdd * petCount reaches needNum. Each
                     // counted pet is also moved from petUnitList into petUIDList so it cannot be
                     // picked twice.
-                    while (propExpAdd * num < needNum)
+                    while (propExpAdd * petCount < needNum)
                     {
-                        num += 1;
+                        petCount += 1;
                         PetUnit petunit = petUnitList.Find((value) => { return propList[i].petID == value.ItemId; });
                         if(petunit != null)
                         {
@@ -425,9 +425,9 @@ public class Pet_TrainingFaceMdt : MediatorBase<Pet_Training_UIPanel>
                             petUnitList.Remove(petunit);
                         }
                     }
-                    propList[i].UsingProp((uint)num);
+                    propList[i].UsingProp((uint)petCount);
                     isHaveAddPet = true;
-                    nowPreviewExperience += num * (int)propExpAdd;
+                    nowPreviewExperience += petCount * (int)propExpAdd;
                     break; 
                 }
             }
@@ -447,7 +447,7 @@ public class Pet_TrainingFaceMdt : MediatorBase<Pet_Training_UIPanel>
         // Each click on a material adds exactly one pet. Nothing is added once the preview has
         // reached the requirement.
         int _needNum = (needMaxExperience - nowPreviewExperience);
-        int num=0;
+        int addExp=0;
         if (_needNum <= 0)
         {
             ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.ADD_SUCCESS, 0, JSUtil.FormatUIString(4821));
@@ -461,7 +461,7 @@ public class Pet_TrainingFaceMdt : MediatorBase<Pet_Training_UIPanel>
         {
             if (ITEMID == propList[i].itemid)
             {
-                num = data.PetAddExp(propList[i].PetIntel(propList[i].itemid));
+                addExp = data.PetAddExp(propList[i].PetIntel(propList[i].itemid));
                 propList[i].UsingProp(1);
                 propItemList[i].UpdateView(propList[i]);
                 this.isHaveAddPet = true;
@@ -473,7 +473,7 @@ public class Pet_TrainingFaceMdt : MediatorBase<Pet_Training_UIPanel>
         PetUnit petunit = petUnitList.Find((value) => { return petID == value.ItemId; });
         petUIDList.Add(petunit.UiId);
         petUnitList.Remove(petunit);
-        nowPreviewExperience += num;
+        nowPreviewExperience += addExp;
         RefreshUpdata();
     }
 
@@ -543,8 +543,8 @@ public class Pet_TrainingFaceMdt : MediatorBase<Pet_Training_UIPanel>
                            MsgPet.Instance.ReqTraining(petUnit.UiId, petUIDList);
                         })
                     };
-            string text = JSUtil.FormatUIString(500052);
-            ALDAREX.FaceCenter.OpenDialogFace(text, DialogType.Cancel_Sure, _btnFuncs, _btnTitles);
+            string confirmText = JSUtil.FormatUIString(500052);
+            ALDAREX.FaceCenter.OpenDialogFace(confirmText, DialogType.Cancel_Sure, _btnFuncs, _btnTitles);
         }
         else
         {
