@@ -112,20 +112,20 @@ public class QuickSweepData
     }
     public CheckPointUnit GetDailyDekaronMaxDifficult(CheckType type, int childtype = 0)
     {
-        List<CheckPointUnit> list = new List<CheckPointUnit>();
+        List<CheckPointUnit> finishedList = new List<CheckPointUnit>();
         int[] ids = GetTaiXuOrDailyCheckID(type);
         for (int i = 0; i < ids.Length; i++)
         {
             CheckPointUnit unit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)ids[i]);
             if (unit.state == CHECK_POINT_STATE.FINISH && unit.cfg.child_type == childtype)
             {
-                list.Add(unit);
+                finishedList.Add(unit);
             }
         }
         // Ids are sorted ascending and the last one is taken, so the highest finished id counts as
         // the highest difficulty. Returns null when nothing is finished.
-        list.Sort(delegate (CheckPointUnit a, CheckPointUnit b) { return a.id.CompareTo(b.id); });
-        CheckPointUnit maxunit = list.Count > 0 ? list[list.Count - 1] : null;
+        finishedList.Sort(delegate (CheckPointUnit a, CheckPointUnit b) { return a.id.CompareTo(b.id); });
+        CheckPointUnit maxunit = finishedList.Count > 0 ? finishedList[finishedList.Count - 1] : null;
         return maxunit;
     }
 
@@ -142,18 +142,18 @@ public class QuickSweepData
     /// <returns></returns>
     public CheckPointUnit GetTaiXuMaxDifficulty()
     {
-        List<CheckPointUnit> list = new List<CheckPointUnit>();
+        List<CheckPointUnit> finishedList = new List<CheckPointUnit>();
         int[] ids = GetTaiXuOrDailyCheckID(CheckType.TaiXu);
         for (int i = 0; i < ids.Length; i++)
         {
             CheckPointUnit unit = ALDAREX.GameDataMgr.levelData.GetCheckPointUnit((uint)ids[i]);
             if (unit.state == CHECK_POINT_STATE.FINISH)
             {
-                list.Add(unit);
+                finishedList.Add(unit);
             }
         }
-        list.Sort(delegate (CheckPointUnit a, CheckPointUnit b) { return a.id.CompareTo(b.id); });
-        CheckPointUnit maxunit = list.Count > 0 ? list[list.Count - 1] : null;
+        finishedList.Sort(delegate (CheckPointUnit a, CheckPointUnit b) { return a.id.CompareTo(b.id); });
+        CheckPointUnit maxunit = finishedList.Count > 0 ? finishedList[finishedList.Count - 1] : null;
         return maxunit;
     }
     public int GetCheckCD(CheckType type)
@@ -198,8 +198,8 @@ public class QuickSweepData
     }
     public int[] GetTaiXuOrDailyCheckID(CheckType type)
     {
-        string str = CfgMgr.Instance.GetSkipCfg((int)type).checkpointid;
-        int[] ids = JSUtil.GetArticle_Int(str);
+        string idText = CfgMgr.Instance.GetSkipCfg((int)type).checkpointid;
+        int[] ids = JSUtil.GetArticle_Int(idText);
         return ids;
     }
     #endregion
@@ -369,7 +369,7 @@ public class QuickSweepData
     }
     public string GetProvingGrounpsCostText()
     {
-        string str = "";
+        string costText = "";
         int goodsId = 10009;
         int totalTimes = GetBuyProvingGrounpsTimes();
         uint battletimes = ALDAREX.GameDataMgr.provingGroundsData.provingGroundsInfo.battleTimes;
@@ -386,49 +386,49 @@ public class QuickSweepData
             {
                 if (battletimes > 0)
                 {
-                    str = JSUtil.FormatUIString(7033);
+                    costText = JSUtil.FormatUIString(7033);
                 }
                 else
                 {
                     if (shopTimes < totalTimes)
                     {
-                        str = JSUtil.FormatUIString(600464, cfg.curPrice_1);
+                        costText = JSUtil.FormatUIString(600464, cfg.curPrice_1);
                     }
                     else
                     {
-                        str = JSUtil.FormatUIString(600504);
+                        costText = JSUtil.FormatUIString(600504);
                     }
                 }
             }
             else
             {
-                str = JSUtil.FormatUIString(7033);
+                costText = JSUtil.FormatUIString(7033);
             }
         }
         else
         {
             if (battletimes > 0)
             {
-                str = JSUtil.FormatUIString(7033);
+                costText = JSUtil.FormatUIString(7033);
             }
             else
             {
                 if (shopTimes < totalTimes)
                 {
-                    str = JSUtil.FormatUIString(600464, cfg.curPrice_1);
+                    costText = JSUtil.FormatUIString(600464, cfg.curPrice_1);
                 }
                 else
                 {
-                    str = JSUtil.FormatUIString(600504);
+                    costText = JSUtil.FormatUIString(600504);
                 }
             }
         }
-        return str;
+        return costText;
     }
     public List<PropUnit> ProvingGrounpsSweepAward()
     {
         ProvingGroundsData data = ALDAREX.GameDataMgr.provingGroundsData;
-        List<ProvingGroundsSweepInfo.ItemInfo> list;
+        List<ProvingGroundsSweepInfo.ItemInfo> itemInfoList;
         // Merges items with the same id across all sweep rounds so each id appears once with the
         // summed count. Entries without an itemList are skipped.
         Dictionary<uint, ProvingGroundsSweepInfo.ItemInfo> dic = new Dictionary<uint, ProvingGroundsSweepInfo.ItemInfo>();
@@ -458,13 +458,13 @@ public class QuickSweepData
                 }
             }
         }
-        list = new List<ProvingGroundsSweepInfo.ItemInfo>(dic.Values);
+        itemInfoList = new List<ProvingGroundsSweepInfo.ItemInfo>(dic.Values);
         List<PropUnit> pUnitList = new List<PropUnit>();
-        for (int i = 0; i < list.Count; i++)
+        for (int i = 0; i < itemInfoList.Count; i++)
         {
             PropUnit pUnit = new PropUnit();
-            pUnit.id = list[i].itemID;
-            pUnit.num = list[i].itemNum;
+            pUnit.id = itemInfoList[i].itemID;
+            pUnit.num = itemInfoList[i].itemNum;
             pUnitList.Add(pUnit);
         }
         return pUnitList;
@@ -558,23 +558,23 @@ public class QuickSweepData
     }
     public string GetKruunuCostText()
     {
-        string text = "";
+        string costText = "";
         uint resetCount = ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.resetCount;
         JSCVipCfg vipCfg = ALDAREX.GameDataMgr.vipData.GetVipUnit(ALDAREX.GameDataMgr.playerData.VipLevel).cfg;
         JSCTowerCostCfg costCfg = CfgMgr.Instance.GetTowerCostCfg((int)(resetCount - vipCfg.tower_free) + 1);
         if (resetCount < vipCfg.tower_free)
         {
-            text = JSUtil.FormatUIString(50001, vipCfg.tower_free - resetCount);
+            costText = JSUtil.FormatUIString(50001, vipCfg.tower_free - resetCount);
         }
         else if (resetCount >= vipCfg.tower_charge)
         {
-            text = JSUtil.FormatUIString(600504);
+            costText = JSUtil.FormatUIString(600504);
         }
         else
         {
-            text = JSUtil.FormatUIString(600464, costCfg.tower_reset);
+            costText = JSUtil.FormatUIString(600464, costCfg.tower_reset);
         }
-        return text;
+        return costText;
     }
     public int GetKruunuMaxLayer(uint mapid, Response12001.GroupData[] data)
     {
@@ -780,17 +780,17 @@ public class QuickSweepData
         }
         return aNum;
     }
-    private List<QuickSweepCheckUnit> GetNeedCheckList(List<QuickSweepCheckUnit> list, List<QuickSweepCheckUnit> newlist)
+    private List<QuickSweepCheckUnit> GetNeedCheckList(List<QuickSweepCheckUnit> checkList, List<QuickSweepCheckUnit> newlist)
     {
-        for (int i = 0; i < list.Count; i++)
+        for (int i = 0; i < checkList.Count; i++)
         {
-            CheckType type = list[i].type;
+            CheckType type = checkList[i].type;
             switch (type)
             {
                 case CheckType.JiBai:  //工会祭拜
                     if (ALDAREX.GameDataMgr.playerData.UnionID > 0)
                     {
-                        newlist.Add(list[i]);
+                        newlist.Add(checkList[i]);
                     }
                     break;
                 case CheckType.WangZheTouZi:
@@ -798,14 +798,14 @@ public class QuickSweepData
                     {
                         break;
                     }
-                    newlist.Add(list[i]);
+                    newlist.Add(checkList[i]);
                     break;
                 case CheckType.DailyBaoRefine:  //梦境炼华
                     if (ALDAREX.GameDataMgr.playerData.Level < CfgMgr.Instance.GetFunctionCfg(49).level)
                     {
                         break;
                     }
-                    newlist.Add(list[i]);
+                    newlist.Add(checkList[i]);
                     break;
                 case CheckType.MingJiangCe:  //名将册关卡判断
                     if (!ALDAREX.GameDataMgr.levelData.IsMingjiangceOpening(false))
@@ -822,12 +822,12 @@ public class QuickSweepData
                         }
                         else
                         {
-                            newlist.Add(list[i]);
+                            newlist.Add(checkList[i]);
                         }
                     }
                     break;
                 default:
-                    newlist.Add(list[i]);
+                    newlist.Add(checkList[i]);
                     break;
             }
         }
@@ -872,88 +872,88 @@ public class QuickSweepData
     }
     public void AddCheckResData()
     {
-        List<QuickSweepCheckUnit> list = GetSweepCheckList((int)curSelType);
+        List<QuickSweepCheckUnit> checkList = GetSweepCheckList((int)curSelType);
         int cdReset = ALDAREX.GameDataMgr.vipData.GetVipUnit(ALDAREX.GameDataMgr.playerData.VipLevel).cfg.dailyInstanceCdTime;
-        for (int i = 0; i < list.Count; i++)
+        for (int i = 0; i < checkList.Count; i++)
         {
-            CheckType type = list[i].type;
+            CheckType type = checkList[i].type;
             switch (type)
             {
                 case CheckType.TaiXu:
-                    list[i].times = GetTaiXuTimes();
-                    list[i].checkPointUnit = GetTaiXuMaxDifficulty();
-                    list[i].sweepCount = list[i].times;
-                    list[i].sweepType = 2;
+                    checkList[i].times = GetTaiXuTimes();
+                    checkList[i].checkPointUnit = GetTaiXuMaxDifficulty();
+                    checkList[i].sweepCount = checkList[i].times;
+                    checkList[i].sweepType = 2;
                     break;
                 case CheckType.DailyGood:
                     DailyActiveUnit goldunit = GetDailyDekaronTimes(FunctionType.Daily_Gold, 0);
-                    list[i].times = goldunit != null ? (int)goldunit.surpCount : 0;
-                    list[i].CD = goldunit != null ? (int)goldunit.TimeCD : 0;
-                    list[i].checkPointUnit = GetDailyDekaronMaxDifficult(list[i].type, 0);
+                    checkList[i].times = goldunit != null ? (int)goldunit.surpCount : 0;
+                    checkList[i].CD = goldunit != null ? (int)goldunit.TimeCD : 0;
+                    checkList[i].checkPointUnit = GetDailyDekaronMaxDifficult(checkList[i].type, 0);
                     // When the VIP level has a daily cooldown reset, a sweep covers one run at a
                     // time (type 1); otherwise it covers all remaining runs at once (type 2).
-                    list[i].sweepCount = cdReset > 0 ? 1 : list[i].times;
-                    list[i].sweepType = cdReset > 0 ? 1 : 2;
+                    checkList[i].sweepCount = cdReset > 0 ? 1 : checkList[i].times;
+                    checkList[i].sweepType = cdReset > 0 ? 1 : 2;
                     break;
                 case CheckType.DailyExp:
                     DailyActiveUnit expunit = GetDailyDekaronTimes(FunctionType.Daily_Exp, 0);
-                    list[i].times = expunit != null ? (int)expunit.surpCount : 0;
-                    list[i].CD = expunit != null ? (int)expunit.TimeCD : 0;
-                    list[i].checkPointUnit = GetDailyDekaronMaxDifficult(list[i].type, 0);
-                    list[i].sweepCount = cdReset > 0 ? 1 : list[i].times;
-                    list[i].sweepType = cdReset > 0 ? 1 : 2;
+                    checkList[i].times = expunit != null ? (int)expunit.surpCount : 0;
+                    checkList[i].CD = expunit != null ? (int)expunit.TimeCD : 0;
+                    checkList[i].checkPointUnit = GetDailyDekaronMaxDifficult(checkList[i].type, 0);
+                    checkList[i].sweepCount = cdReset > 0 ? 1 : checkList[i].times;
+                    checkList[i].sweepType = cdReset > 0 ? 1 : 2;
                     break;
                 case CheckType.DailyEquipRefine:
                     ALDAREX.GameDataMgr.levelData.DailyDisEquipType = 0;
                     DailyActiveUnit equipunit = GetDailyDekaronTimes(FunctionType.Daily_Disassemble, 0);
-                    list[i].times = equipunit != null ? (int)equipunit.surpCount : 0;
-                    list[i].CD = equipunit != null ? (int)equipunit.TimeCD : 0;
-                    list[i].checkPointUnit = GetDailyDekaronMaxDifficult(list[i].type, 0);
-                    list[i].sweepCount = cdReset > 0 ? 1 : list[i].times;
-                    list[i].sweepType = cdReset > 0 ? 1 : 2;
+                    checkList[i].times = equipunit != null ? (int)equipunit.surpCount : 0;
+                    checkList[i].CD = equipunit != null ? (int)equipunit.TimeCD : 0;
+                    checkList[i].checkPointUnit = GetDailyDekaronMaxDifficult(checkList[i].type, 0);
+                    checkList[i].sweepCount = cdReset > 0 ? 1 : checkList[i].times;
+                    checkList[i].sweepType = cdReset > 0 ? 1 : 2;
                     break;
                 case CheckType.DailyBaoRefine:
                     DailyActiveUnit refineunit = GetDailyDekaronTimes(FunctionType.Daily_Illusion, 0);
-                    list[i].times = refineunit != null ? (int)refineunit.surpCount : 0;
-                    list[i].CD = refineunit != null ? (int)refineunit.TimeCD : 0;
-                    list[i].checkPointUnit = GetDailyDekaronMaxDifficult(list[i].type, 0);
-                    list[i].sweepCount = cdReset > 0 ? 1 : list[i].times;
-                    list[i].sweepType = cdReset > 0 ? 1 : 2;
+                    checkList[i].times = refineunit != null ? (int)refineunit.surpCount : 0;
+                    checkList[i].CD = refineunit != null ? (int)refineunit.TimeCD : 0;
+                    checkList[i].checkPointUnit = GetDailyDekaronMaxDifficult(checkList[i].type, 0);
+                    checkList[i].sweepCount = cdReset > 0 ? 1 : checkList[i].times;
+                    checkList[i].sweepType = cdReset > 0 ? 1 : 2;
                     break;
                 case CheckType.DailyBaoExp:
                     DailyActiveUnit expIllusionunit = GetDailyDekaronTimes(FunctionType.Daily_IllusionExp, 0);
-                    list[i].times = expIllusionunit != null ? (int)expIllusionunit.surpCount : 0;
-                    list[i].CD = expIllusionunit != null ? (int)expIllusionunit.TimeCD : 0;
-                    list[i].checkPointUnit = GetDailyDekaronMaxDifficult(list[i].type, 0);
-                    list[i].sweepCount = cdReset > 0 ? 1 : list[i].times;
-                    list[i].sweepType = cdReset > 0 ? 1 : 2;
+                    checkList[i].times = expIllusionunit != null ? (int)expIllusionunit.surpCount : 0;
+                    checkList[i].CD = expIllusionunit != null ? (int)expIllusionunit.TimeCD : 0;
+                    checkList[i].checkPointUnit = GetDailyDekaronMaxDifficult(checkList[i].type, 0);
+                    checkList[i].sweepCount = cdReset > 0 ? 1 : checkList[i].times;
+                    checkList[i].sweepType = cdReset > 0 ? 1 : 2;
                     break;
                 case CheckType.DailyHammer:
                     ALDAREX.GameDataMgr.levelData.DailyDisEquipType = 1;
                     DailyActiveUnit hammerunit = GetDailyDekaronTimes(FunctionType.Daily_Disassemble, 1);
-                    list[i].times = hammerunit != null ? (int)hammerunit.surpCount : 0;
-                    list[i].CD = hammerunit != null ? (int)hammerunit.TimeCD : 0;
-                    list[i].checkPointUnit = GetDailyDekaronMaxDifficult(list[i].type, 1);
-                    list[i].sweepCount = cdReset > 0 ? 1 : list[i].times;
-                    list[i].sweepType = cdReset > 0 ? 1 : 2;
+                    checkList[i].times = hammerunit != null ? (int)hammerunit.surpCount : 0;
+                    checkList[i].CD = hammerunit != null ? (int)hammerunit.TimeCD : 0;
+                    checkList[i].checkPointUnit = GetDailyDekaronMaxDifficult(checkList[i].type, 1);
+                    checkList[i].sweepCount = cdReset > 0 ? 1 : checkList[i].times;
+                    checkList[i].sweepType = cdReset > 0 ? 1 : 2;
                     break;
                 case CheckType.GVE: //英雄会
-                    list[i].times = GetGveTimes();
+                    checkList[i].times = GetGveTimes();
                     break;
                 case CheckType.ProvingGrounps: //证道山海
-                    list[i].times = GetProvingGrounpsTimes();
+                    checkList[i].times = GetProvingGrounpsTimes();
                     break;
                 case CheckType.Kruunu: //破阵
-                    list[i].times = GetKruunuTimes();
+                    checkList[i].times = GetKruunuTimes();
                     break;
                 case CheckType.MingRenTang: //名人堂
-                    list[i].times = GetCurHallOfFameBossData() == null ? 0 : 1;
+                    checkList[i].times = GetCurHallOfFameBossData() == null ? 0 : 1;
                     break;
                 case CheckType.MingJiangCe:
-                    list[i].times = GetMingJiangCeTimes();
-                    list[i].checkPointUnit = GetMingJiangMaxDifficult();
-                    list[i].sweepCount = list[i].times;
-                    list[i].sweepType = 2;
+                    checkList[i].times = GetMingJiangCeTimes();
+                    checkList[i].checkPointUnit = GetMingJiangMaxDifficult();
+                    checkList[i].sweepCount = checkList[i].times;
+                    checkList[i].sweepType = 2;
                     break;
 
                 case CheckType.vipLiBao:
@@ -961,15 +961,15 @@ public class QuickSweepData
                     // Takes the second VIP gift once the first has state 1, and otherwise the
                     // first. Throws if the list is empty.
                     VipItem viptit = (vipList.Count > 1 && vipList[0].zhuangTai == 1) ? vipList[1] : vipList[0];
-                    list[i].awardState = viptit.zhuangTai == 0 ? 1 : 0;
+                    checkList[i].awardState = viptit.zhuangTai == 0 ? 1 : 0;
                     break;
                 case CheckType.DengLuAward:
                     ActivityUnit detunit = ALDAREX.GameDataMgr.activityData.GetActivityUnit(ActitityType.DLJL);
                     int lingqv = detunit.paramater1;
-                    list[i].awardState = lingqv;
+                    checkList[i].awardState = lingqv;
                     break;
                 case CheckType.WangZheTouZi:
-                    list[i].awardState = (ALDAREX.GameDataMgr.kingInvestmentData.inDay && !ALDAREX.GameDataMgr.kingInvestmentData.reward) ? 1 : 0;
+                    checkList[i].awardState = (ALDAREX.GameDataMgr.kingInvestmentData.inDay && !ALDAREX.GameDataMgr.kingInvestmentData.reward) ? 1 : 0;
                     break;
                 case CheckType.QianDao:
                     List<JSCSignDailyCfg> dayList = ALDAREX.GameDataMgr.qianDaoData.jiHe;
@@ -1000,7 +1000,7 @@ public class QuickSweepData
                             state = 0;
                             break;
                     }
-                    list[i].awardState = state;
+                    checkList[i].awardState = state;
                     break;
                 case CheckType.ChongWuTanSuo1:  //宠物探险
                     // Only four scenes are mapped to check types, so more maps than four are
@@ -1009,27 +1009,27 @@ public class QuickSweepData
                     {
                         EDebug.LogError("QuickSweepData  此处宠物探险类型需要添加");
                     }
-                    list[i].petSceneId = 1;
-                    list[i].petState = SetPetState(list[i].petSceneId);
+                    checkList[i].petSceneId = 1;
+                    checkList[i].petState = SetPetState(checkList[i].petSceneId);
                     break;
                 case CheckType.ChongWuTanSuo2:  //宠物探险
-                    list[i].petSceneId = 2;
-                    list[i].petState = SetPetState(list[i].petSceneId);
+                    checkList[i].petSceneId = 2;
+                    checkList[i].petState = SetPetState(checkList[i].petSceneId);
                     break;
                 case CheckType.ChongWuTanSuo3:  //宠物探险
-                    list[i].petSceneId = 3;
-                    list[i].petState = SetPetState(list[i].petSceneId);
+                    checkList[i].petSceneId = 3;
+                    checkList[i].petState = SetPetState(checkList[i].petSceneId);
                     break;
                 case CheckType.ChongWuTanSuo4:  //宠物探险
-                    list[i].petSceneId = 4;
-                    list[i].petState = SetPetState(list[i].petSceneId);
+                    checkList[i].petSceneId = 4;
+                    checkList[i].petState = SetPetState(checkList[i].petSceneId);
                     break;
             }
         }
     }
     public string GetDesOnID(int id)
     {
-        string str = "";
+        string desText = "";
         switch (id)
         {
             case 401:
@@ -1038,7 +1038,7 @@ public class QuickSweepData
             case 441:
             case 447:
             case 501:
-                str = JSUtil.FormatUIString(600477) + JSUtil.FormatUIString(600466);
+                desText = JSUtil.FormatUIString(600477) + JSUtil.FormatUIString(600466);
                 break;
             case 1:
             case 402:
@@ -1047,7 +1047,7 @@ public class QuickSweepData
             case 442:
             case 448:
             case 502:
-                str = JSUtil.FormatUIString(600477) + JSUtil.FormatUIString(600467);
+                desText = JSUtil.FormatUIString(600477) + JSUtil.FormatUIString(600467);
                 break;
             case 3:
             case 403:
@@ -1056,7 +1056,7 @@ public class QuickSweepData
             case 443:
             case 449:
             case 503:
-                str = JSUtil.FormatUIString(600477) + JSUtil.FormatUIString(600468);
+                desText = JSUtil.FormatUIString(600477) + JSUtil.FormatUIString(600468);
                 break;
             case 4:
             case 404:
@@ -1065,7 +1065,7 @@ public class QuickSweepData
             case 444:
             case 450:
             case 504:
-                str = JSUtil.FormatUIString(600477) + JSUtil.FormatUIString(600469);
+                desText = JSUtil.FormatUIString(600477) + JSUtil.FormatUIString(600469);
                 break;
             case 5:
             case 405:
@@ -1074,7 +1074,7 @@ public class QuickSweepData
             case 445:
             case 451:
             case 505:
-                str = JSUtil.FormatUIString(600477) + JSUtil.FormatUIString(600470);
+                desText = JSUtil.FormatUIString(600477) + JSUtil.FormatUIString(600470);
                 break;
             case 406:
             case 426:
@@ -1082,7 +1082,7 @@ public class QuickSweepData
             case 446:
             case 452:
             case 506:
-                str = JSUtil.FormatUIString(600477) + JSUtil.FormatUIString(600471);
+                desText = JSUtil.FormatUIString(600477) + JSUtil.FormatUIString(600471);
                 break;
             case 407:
             case 427:
@@ -1090,43 +1090,43 @@ public class QuickSweepData
             case 453:
             case 454:
             case 507:
-                str = JSUtil.FormatUIString(600477) + JSUtil.FormatUIString(600472, GetShenZhiLv(id));
+                desText = JSUtil.FormatUIString(600477) + JSUtil.FormatUIString(600472, GetShenZhiLv(id));
                 break;
             case 2:
-                str = JSUtil.FormatUIString(600477) + JSUtil.FormatUIString(600473);
+                desText = JSUtil.FormatUIString(600477) + JSUtil.FormatUIString(600473);
                 break;
             case 201:
-                str = JSUtil.FormatUIString(600474, JSUtil.FormatUIString(600466));
+                desText = JSUtil.FormatUIString(600474, JSUtil.FormatUIString(600466));
                 break;
             case 202:
-                str = JSUtil.FormatUIString(600474, JSUtil.FormatUIString(600467));
+                desText = JSUtil.FormatUIString(600474, JSUtil.FormatUIString(600467));
                 break;
             case 203:
-                str = JSUtil.FormatUIString(600474, JSUtil.FormatUIString(600468));
+                desText = JSUtil.FormatUIString(600474, JSUtil.FormatUIString(600468));
                 break;
             case 204:
-                str = JSUtil.FormatUIString(600475, JSUtil.FormatUIString(600466));
+                desText = JSUtil.FormatUIString(600475, JSUtil.FormatUIString(600466));
                 break;
             case 205:
-                str = JSUtil.FormatUIString(600475, JSUtil.FormatUIString(600467));
+                desText = JSUtil.FormatUIString(600475, JSUtil.FormatUIString(600467));
                 break;
             case 206:
-                str = JSUtil.FormatUIString(600475, JSUtil.FormatUIString(600468));
+                desText = JSUtil.FormatUIString(600475, JSUtil.FormatUIString(600468));
                 break;
             case 207:
-                str = JSUtil.FormatUIString(600476, JSUtil.FormatUIString(600466));
+                desText = JSUtil.FormatUIString(600476, JSUtil.FormatUIString(600466));
                 break;
             case 208:
-                str = JSUtil.FormatUIString(600476, JSUtil.FormatUIString(600467));
+                desText = JSUtil.FormatUIString(600476, JSUtil.FormatUIString(600467));
                 break;
             case 209:
-                str = JSUtil.FormatUIString(600476, JSUtil.FormatUIString(600468));
+                desText = JSUtil.FormatUIString(600476, JSUtil.FormatUIString(600468));
                 break;
             default:
-                str = JSUtil.FormatUIString(600478);
+                desText = JSUtil.FormatUIString(600478);
                 break;
         }
-        return str;
+        return desText;
     }
     private int GetShenZhiLv(int id)
     {
