@@ -305,13 +305,13 @@ public static class JSUtil
     /// <returns></returns>
     public static string[] GetArticle_String(string str) {
         string[] strs = SplitStr(str, ',');
-        List<string> list = new List<string>();
+        List<string> nonEmpty = new List<string>();
         for (int i = 0; i < strs.Length; i++) {
             if (strs[i] != "") {
-                list.Add(strs[i]);
+                nonEmpty.Add(strs[i]);
             }
         }
-        return list.ToArray();
+        return nonEmpty.ToArray();
     }
 
     /// <summary>
@@ -321,13 +321,13 @@ public static class JSUtil
     /// <returns></returns>
     public static float[] GetArticle_Float(string str) {
         string[] nums = SplitStr(str, ',');
-        List<float> list = new List<float>();
+        List<float> values = new List<float>();
         for (int i = 0; i < nums.Length; i++) {
             if (nums[i] != "") {
-                list.Add(float.Parse(nums[i], System.Globalization.CultureInfo.InvariantCulture));
+                values.Add(float.Parse(nums[i], System.Globalization.CultureInfo.InvariantCulture));
             }
         }
-        return list.ToArray();
+        return values.ToArray();
     }
 
     /// <summary>
@@ -435,10 +435,10 @@ public static class JSUtil
     /// <returns></returns>
     public static string FormatDoubleToLongToString(double num) {
         string numStr = num.ToString();
-        string[] str = numStr.Split('.');
+        string[] parts = numStr.Split('.');
         // Only the integer part before the decimal point is kept; the fraction is dropped before
         // any scaling.
-        long l = StringToLong(str[0]);
+        long l = StringToLong(parts[0]);
         if (l >= 100000000) {
             // The division here is integer division on long, so the fraction is lost before
             // rounding, e.g. 250000000 gives 2, not 2.5.
@@ -532,10 +532,10 @@ public static class JSUtil
         int h = hour / 3600;
         int m = (hour % 3600) / 60;
         int s = hour % 60;
-        string h1 = h > 9 ? h.ToString() : "0" + h;
+        string hourText = h > 9 ? h.ToString() : "0" + h;
         string second = s > 9 ? s.ToString() : "0" + s;
         string minute = m > 9 ? m.ToString() : "0" + m;
-        return FormatUIString(48, d, h1, minute, second);
+        return FormatUIString(48, d, hourText, minute, second);
     }
 
     /// <summary>
@@ -777,39 +777,39 @@ public static class JSUtil
     //Vector3带","号的格式转化
     public static Vector3 FormatVector3ByStr(string str, char c = ',') {
         Vector3 v3 = new Vector3();
-        string[] s = str.Split(c);
+        string[] parts = str.Split(c);
         // Two parts fill x and z and leave y at zero, which suits ground positions. Any other
         // count gives the zero vector.
-        if (s != null && s.Length == 3) {
-            v3 = new Vector3(float.Parse(s[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(s[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(s[2], System.Globalization.CultureInfo.InvariantCulture));
-        } else if (s != null && s.Length == 2) {
+        if (parts != null && parts.Length == 3) {
+            v3 = new Vector3(float.Parse(parts[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(parts[2], System.Globalization.CultureInfo.InvariantCulture));
+        } else if (parts != null && parts.Length == 2) {
             // Blank parts are not removed here, unlike SplitStr, so a trailing comma changes the
             // count.
-            v3 = new Vector3(float.Parse(s[0], System.Globalization.CultureInfo.InvariantCulture), 0, float.Parse(s[1], System.Globalization.CultureInfo.InvariantCulture));
-        } else if (s != null && s.Length == 1) {
-            v3 = new Vector3(float.Parse(s[0], System.Globalization.CultureInfo.InvariantCulture), 0, 0);
+            v3 = new Vector3(float.Parse(parts[0], System.Globalization.CultureInfo.InvariantCulture), 0, float.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture));
+        } else if (parts != null && parts.Length == 1) {
+            v3 = new Vector3(float.Parse(parts[0], System.Globalization.CultureInfo.InvariantCulture), 0, 0);
         }
         return v3;
     }
 
     //Color带","号的格式转化
     public static Color FormatColorByStr(string str, char c = ',') {
-        Color v3 = new Color();
+        Color color = new Color();
 
         if (!string.IsNullOrEmpty(str)) {
-            string[] s = str.Split(c);
+            string[] channels = str.Split(c);
             // Channels are read on a 0 to 255 scale. Alpha stays at the default of zero.
-            if (s != null && s.Length == 3) {
-                v3 = new Color(float.Parse(s[0], System.Globalization.CultureInfo.InvariantCulture) / 255f, float.Parse(s[1], System.Globalization.CultureInfo.InvariantCulture) / 255f, float.Parse(s[2], System.Globalization.CultureInfo.InvariantCulture) / 255f);
-            } else if (s != null && s.Length == 2) {
-                v3 = new Color(float.Parse(s[0], System.Globalization.CultureInfo.InvariantCulture) / 255f, 0, float.Parse(s[1], System.Globalization.CultureInfo.InvariantCulture) / 255f);
-            } else if (s != null && s.Length == 1) {
-                v3 = new Color(float.Parse(s[0], System.Globalization.CultureInfo.InvariantCulture) / 255f, 0, 0);
+            if (channels != null && channels.Length == 3) {
+                color = new Color(float.Parse(channels[0], System.Globalization.CultureInfo.InvariantCulture) / 255f, float.Parse(channels[1], System.Globalization.CultureInfo.InvariantCulture) / 255f, float.Parse(channels[2], System.Globalization.CultureInfo.InvariantCulture) / 255f);
+            } else if (channels != null && channels.Length == 2) {
+                color = new Color(float.Parse(channels[0], System.Globalization.CultureInfo.InvariantCulture) / 255f, 0, float.Parse(channels[1], System.Globalization.CultureInfo.InvariantCulture) / 255f);
+            } else if (channels != null && channels.Length == 1) {
+                color = new Color(float.Parse(channels[0], System.Globalization.CultureInfo.InvariantCulture) / 255f, 0, 0);
             }
         }
        
 
-        return v3;
+        return color;
     }
 
     //时间格式化
@@ -857,7 +857,7 @@ public static class JSUtil
     public static string GetChinasesNum(uint inputNum) {
 
         if (inputNum == 0) return "zero";
-        string str = inputNum.ToString();
+        string digits = inputNum.ToString();
         string returnStr = "";
 
         //把字符串从右至左每4位分成一组 
@@ -865,24 +865,24 @@ public static class JSUtil
         int splitNum = 0;
         // The leftmost group takes the remainder digits, e.g. a seven-digit number splits into
         // groups of 3 and 4.
-        int remainder = str.Length % 4;
-        if (remainder > 0) splitNum = str.Length / 4 + 1;
-        else splitNum = str.Length / 4;
+        int remainder = digits.Length % 4;
+        if (remainder > 0) splitNum = digits.Length / 4 + 1;
+        else splitNum = digits.Length / 4;
 
         for (int i = splitNum; i > 0; i--) {
             int length = 4;
             if (i == splitNum && remainder != 0) length = remainder;
 
-            string tempStr = str.Substring(index, length);
+            string tempStr = digits.Substring(index, length);
             for (int j = 0; j < tempStr.Length; j++) {
-                int num = int.Parse(tempStr.Substring(j, 1));
-                if (num == 0) {
+                int digit = int.Parse(tempStr.Substring(j, 1));
+                if (digit == 0) {
                     //后面位数不为"0"，当前位数为"0"，需补汉字"零"，否则丢弃 
-                    if (j < tempStr.Length - 1 && int.Parse(tempStr.Substring(j + 1, 1)) > 0 && !returnStr.EndsWith(arrayNum[num])) returnStr += arrayNum[num];
+                    if (j < tempStr.Length - 1 && int.Parse(tempStr.Substring(j + 1, 1)) > 0 && !returnStr.EndsWith(arrayNum[digit])) returnStr += arrayNum[digit];
                 } else {
                     //当前数字为"1"，并且在该4位组的十位上，则不用"one" 
-                    if (!((num == 1) & (returnStr.EndsWith(arrayNum[0]) | returnStr.Length == 0) && j == tempStr.Length - 2))
-                        returnStr += arrayNum[num];
+                    if (!((digit == 1) & (returnStr.EndsWith(arrayNum[0]) | returnStr.Length == 0) && j == tempStr.Length - 2))
+                        returnStr += arrayNum[digit];
 
                     returnStr += arrayDigit[tempStr.Length - j - 1];
                 }
@@ -1176,26 +1176,26 @@ public static class JSUtil
     /// <param name="type">0表示取两位小数点</param>
     /// <returns></returns>
     public static string NumToString_wan(uint num, int type) {
-        string str = "";
+        string numText = "";
         // Values from 999 up are divided by a thousand and formatted through key 1.
         if (num < 999) {
-            str = num.ToString();
+            numText = num.ToString();
         } else {
             // MathRound truncates to type decimal places, e.g. 12345 with type 1 gives 12.3.
-            str = FormatUIString(1, MathRound(num / 1000.0f, type));
+            numText = FormatUIString(1, MathRound(num / 1000.0f, type));
         }
-        return str;
+        return numText;
     }
     //万数字显示
     public static string NumToString_wan(uint num) {
-        string str = "";
+        string numText = "";
         if (num < 999) {
-            str = num.ToString();
+            numText = num.ToString();
         } else {
             // This overload passes the raw quotient with all its decimals, e.g. 1500 gives 1.5.
-            str = FormatUIString(1, num / 1000.0f);
+            numText = FormatUIString(1, num / 1000.0f);
         }
-        return str;
+        return numText;
     }
     /// <summary>
     /// 万亿数字转字符串
@@ -1203,42 +1203,42 @@ public static class JSUtil
     /// <param name="num">数值</param>
     /// <returns></returns>
     public static string NumToString(uint num, int type = 1) {
-        string str = "";
+        string numText = "";
         // Values under 99999 are shown in full with no unit.
         if (num < 99999) {
-            str = EString.EFormat("{0}", num);
+            numText = EString.EFormat("{0}", num);
         } else if (num < 999999) {
-            str = EString.EFormat("{0}", num);
+            numText = EString.EFormat("{0}", num);
             // The thousands form is used only when type is 2; otherwise numbers up to 999999 stay
             // in full.
             if (type == 2)
-                str = EString.EFormat("{0}{1}", num / 1000, FormatUIString(40109));
+                numText = EString.EFormat("{0}{1}", num / 1000, FormatUIString(40109));
         } else if (num < 99999999) {
             if (((num % 1000000) / 100000) != 0) {
                 // Shows millions with one decimal, e.g. 2500000 gives "2.5" followed by the text
                 // for key 40108.
-                str = EString.EFormat("{0}{1}", GetPercentValue((int)num, 1000000, 1), FormatUIString(40108));
+                numText = EString.EFormat("{0}{1}", GetPercentValue((int)num, 1000000, 1), FormatUIString(40108));
             } else {
-                str = EString.EFormat("{0}{1}", num / 1000000, FormatUIString(40108));
+                numText = EString.EFormat("{0}{1}", num / 1000000, FormatUIString(40108));
             }
 
         } else if (num < 999999999) {
             if (((num % 100000000) / 1000000) != 0) {
-                str = EString.EFormat("{0}{1}", GetPercentValue((int)num, 1000000, 2), FormatUIString(40108));
+                numText = EString.EFormat("{0}{1}", GetPercentValue((int)num, 1000000, 2), FormatUIString(40108));
             } else {
-                str = EString.EFormat("{0}{1}", num / 1000000, FormatUIString(40108));
+                numText = EString.EFormat("{0}{1}", num / 1000000, FormatUIString(40108));
             }
         } else {
             // Builds the decimal by hand from the hundred-thousands digit, e.g. 1234567890 gives
             // "1234.5" followed by the text for key 40108.
             if (((num % 100000000) / 10000000) != 0) {
-                str = EString.EFormat("{0}.{1}{2}", num / 1000000, (num % 1000000) / 100000, FormatUIString(40108));
+                numText = EString.EFormat("{0}.{1}{2}", num / 1000000, (num % 1000000) / 100000, FormatUIString(40108));
             } else {
-                str = EString.EFormat("{0}{1}", num / 1000000, FormatUIString(40108));
+                numText = EString.EFormat("{0}{1}", num / 1000000, FormatUIString(40108));
             }
 
         }
-        return str;
+        return numText;
     }
 
     public static void SetNotHui(this UISprite sprite) {
@@ -1729,9 +1729,9 @@ public static class JSUtil
         // when missing.
         if (pkgvs == "-1") {
             pkgvs = "0";
-            TextAsset text = Ixlarel.Asset.AssetMgr.LoadResource<TextAsset>("pkgvs");
-            if (text != null) {
-                pkgvs = text.text;
+            TextAsset pkgvsAsset = Ixlarel.Asset.AssetMgr.LoadResource<TextAsset>("pkgvs");
+            if (pkgvsAsset != null) {
+                pkgvs = pkgvsAsset.text;
             }
         }
         // Android always reports "1", overriding the loaded value on every call.
@@ -1757,10 +1757,10 @@ public static class JSUtil
             uiObj.updateAnchors = UIRect.AnchorUpdate.OnUpdate;
             // The name is swapped in only while SetAnchor runs and restored right after, so
             // anything reading it has to do so during that call.
-            string tmp = go.name;
+            string savedName = go.name;
             go.name = "anchor|type|" + type;
             uiObj.SetAnchor(go, leftAbsolute, botAbsolute, rightAbsolute, topAbsolute);
-            go.name = tmp;
+            go.name = savedName;
         }
     }
 
