@@ -892,17 +892,17 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
                     sp.atlas = loginAtlas;
                 for (int i = 0; i < view.login_go.transform.childCount; i++)
                 {
-                    UISprite temp = view.login_go.transform.GetChild(i).GetComponent<UISprite>();
-                    if (temp != null && loginAtlas.GetSprite(temp.spriteName) != null)
-                        temp.atlas = loginAtlas;
+                    UISprite childSprite = view.login_go.transform.GetChild(i).GetComponent<UISprite>();
+                    if (childSprite != null && loginAtlas.GetSprite(childSprite.spriteName) != null)
+                        childSprite.atlas = loginAtlas;
                 }
                 if (ALDAREX.JSSDKMgr.isOpenBindPhone)
                 {
                     for (int i = 0; i < view.AccountInfor_go.transform.childCount; i++)
                     {
-                        UISprite temp = view.AccountInfor_go.transform.GetChild(i).GetComponent<UISprite>();
-                        if (temp != null && loginAtlas.GetSprite(temp.spriteName) != null)
-                            temp.atlas = loginAtlas;
+                        UISprite childSprite = view.AccountInfor_go.transform.GetChild(i).GetComponent<UISprite>();
+                        if (childSprite != null && loginAtlas.GetSprite(childSprite.spriteName) != null)
+                            childSprite.atlas = loginAtlas;
                     }
                 }
 
