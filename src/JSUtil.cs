@@ -1258,20 +1258,20 @@ public static class JSUtil
     /// <returns>true表示可以拖动</returns>
     public static bool SettingScrollView(UIGrid grid, UIPanel panel, float count) {
         UIDragScrollView[] scrollViews = grid.GetComponentsInChildren<UIDragScrollView>();
-        bool b = true;
+        bool canDrag = true;
         // Dragging is enabled only when the cells overflow the panel, e.g. 8 cells of 70 exceed a
         // 500 view. Other arrangements keep dragging on.
         if (grid.arrangement == UIGrid.Arrangement.Horizontal) {
-            b = grid.cellWidth * count > panel.GetViewSize().x; // 假设size为500，当总共有8个的时候，起做用
+            canDrag = grid.cellWidth * count > panel.GetViewSize().x; // 假设size为500，当总共有8个的时候，起做用
         } else if (grid.arrangement == UIGrid.Arrangement.Vertical) {
-            b = grid.cellHeight * count > panel.GetViewSize().y; // 假设size为500，当总共有8个的时候，起做用
+            canDrag = grid.cellHeight * count > panel.GetViewSize().y; // 假设size为500，当总共有8个的时候，起做用
         }
 
         for (int i = 0; i < scrollViews.Length; i++) {
-            scrollViews[i].enabled = b;
+            scrollViews[i].enabled = canDrag;
         }
 
-        return b;
+        return canDrag;
     }
 
     /// <summary>
@@ -1583,19 +1583,19 @@ public static class JSUtil
     /// <param name="num">保留几位小数</param>
     /// <returns></returns>
     public static double MathRoundingOff(float value, int num) {
-        bool b = false;
+        bool roundUp = false;
         // Looks at the digit one place past the kept precision to decide the round-up, e.g. 1.235
         // with num 2 reads digit 5 and returns 1.24.
         double pow = Mathf.Pow(10, num + 1);
         double per = (int)(value * pow);
         if (per % 10 >= 5) {
-            b = true;
+            roundUp = true;
         }
         pow = Mathf.Pow(10, num);
         per = (int)(value * pow);
         // Adds one unit in the last kept place when rounding up. Float input can make the checked
         // digit one less than it looks.
-        double per2 = b ? per / pow + 1 / pow : per / pow;
+        double per2 = roundUp ? per / pow + 1 / pow : per / pow;
         return per2;
     }
 
@@ -1674,10 +1674,10 @@ public static class JSUtil
         if (null != collider) {
             collider.enabled = isEnable;
         }
-        UISprite s = btnGo.GetComponent<UISprite>();
-        if (null != s) {
+        UISprite sprite = btnGo.GetComponent<UISprite>();
+        if (null != sprite) {
             // A disabled button has its red channel set to zero rather than greyed.
-            s.color = new Color(isEnable ? 1 : 0, 1f, 1f);
+            sprite.color = new Color(isEnable ? 1 : 0, 1f, 1f);
         }
     }
 
