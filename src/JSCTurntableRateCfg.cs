@@ -6,12 +6,12 @@ public class JSCTurntableRateCfg : JsCfgBase
 	/// </summary>
 	public override void Init(string[] _info)
 	{
-		int num = 0;
-		this.id = int.Parse(_info[num++]);
-		this.rewardType = int.Parse(_info[num++]);
-		this.weight = int.Parse(_info[num++]);
-		this.itemNum = int.Parse(_info[num++]);
-		this.activityID = int.Parse(_info[num++]);
+		int index = 0;
+		this.id = int.Parse(_info[index++]);
+		this.rewardType = int.Parse(_info[index++]);
+		this.weight = int.Parse(_info[index++]);
+		this.itemNum = int.Parse(_info[index++]);
+		this.activityID = int.Parse(_info[index++]);
 	}
 
 	public int id;

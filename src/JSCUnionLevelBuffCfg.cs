@@ -5,10 +5,10 @@ public class JSCUnionLevelBuffCfg : JsCfgBase
 	/// </summary>
 	public override void Init(string[] _info)
 	{
-		int num = 0;
-		this.id = int.Parse(_info[num++]);
-		this.buffid = int.Parse(_info[num++]);
-		this.showtext = _info[num++];
+		int index = 0;
+		this.id = int.Parse(_info[index++]);
+		this.buffid = int.Parse(_info[index++]);
+		this.showtext = _info[index++];
 	}
 
 	public int id;
