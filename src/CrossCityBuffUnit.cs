@@ -49,8 +49,8 @@ public class CrossCityBuffUnit
 		{
 			result = EString.EFormat(cfg.tips, cfg.value / 100);
 			// Remaining seconds, clamped to 0 once expired.
-			int num = (lastTime - ZMG.TimeMgr.serverTime > 0.0) ? (lastTime - (int)ZMG.TimeMgr.serverTime) : 0;
-			result = result + "\n" + JSUtil.FormatUIString(42071, JSUtil.FormatStrTime(num));
+			int remainingSeconds = (lastTime - ZMG.TimeMgr.serverTime > 0.0) ? (lastTime - (int)ZMG.TimeMgr.serverTime) : 0;
+			result = result + "\n" + JSUtil.FormatUIString(42071, JSUtil.FormatStrTime(remainingSeconds));
 			break;
 		}
 		case 2:

@@ -109,11 +109,11 @@ public class GveReqJionTeamFaceMdt : UI.MediatorBase<GveReqJionTeamFaceView>, IZ
         {
             for (int j = 0; j < maxTeamInfoNum; j++)
             {
-                GameObject obj = NGUITools.AddChild(MoveGoDic[i].gameObject, view.JoinItem_go);
+                GameObject joinItemGo = NGUITools.AddChild(MoveGoDic[i].gameObject, view.JoinItem_go);
                 WillReqItem tmpItem = new WillReqItem();
-                tmpItem.OnAwake(obj);
+                tmpItem.OnAwake(joinItemGo);
                 tmpItem.index = index;
-                WillReqItemDic.Add(obj, tmpItem);
+                WillReqItemDic.Add(joinItemGo, tmpItem);
                 index++;
             }
         }

@@ -22,15 +22,15 @@ public class LiaoTianBiaoQingFaceMdt : MediatorBase<LiaoTianBiaoQingView>
             // Clears any existing items first, because the load callback fills itemDic with the
             // same keys again.
             ItemBase.ClearItemBase(itemDic);
-            GameObject obj = (GameObject)ao.GetAsset();
+            GameObject itemPrefab = (GameObject)ao.GetAsset();
             // Thirty-six pooled cells, six rows of six, are recycled while scrolling.
             for (int i = 0; i < 36; i++)
             {
-                GameObject go = NGUITools.AddChild(view.Equipwrap.gameObject, obj.gameObject);
+                GameObject go = NGUITools.AddChild(view.Equipwrap.gameObject, itemPrefab.gameObject);
                 BiaoQingItem item = new BiaoQingItem();
                 item.OnAwake(go);
                 itemDic.Add(go, item);
-                obj.gameObject.SetActive(false);
+                itemPrefab.gameObject.SetActive(false);
             }
             view.Equipwrap.onInitializeItem = RefreshEquip;
             // Number of rows rounded up: 40 emoticons give 7 rows, so minIndex is -6.

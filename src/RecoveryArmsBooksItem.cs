@@ -68,8 +68,8 @@ public class RecoveryArmsBooksItem : PanelBase
         else 
         {
             // Nothing can be broken down, so a tip is shown and the selection screen stays closed.
-            string text = JSUtil.FormatUIString(500249);
-            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.Tip_Text, 0, text);
+            string tipText = JSUtil.FormatUIString(500249);
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.Tip_Text, 0, tipText);
         }
     }
 

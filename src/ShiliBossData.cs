@@ -48,10 +48,10 @@ public class ShiliBossUnit
         get { return GetPerStr(pkUnionHp); }
     }
 
-    public string GetPerStr(float hp, int num = 2)
+    public string GetPerStr(float hp, int digits = 2)
     {
         float perNum = hp / bossMaxHp;
-        return JSUtil.GetPercent(perNum, num);
+        return JSUtil.GetPercent(perNum, digits);
     }
 
     public ShiliBossUnit()

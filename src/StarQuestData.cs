@@ -144,12 +144,12 @@ public class StarQuestData
     /// </summary>
     public static int Sort_StarQuestProp(StarQuestProp a, StarQuestProp b)
     {
-        int num = JSUtil.CompareTo((int)b.prizeClass, (int)a.prizeClass);
-        if (num == 0)
+        int order = JSUtil.CompareTo((int)b.prizeClass, (int)a.prizeClass);
+        if (order == 0)
         {
-            num = JSUtil.CompareTo(a.cfgID, b.cfgID);
+            order = JSUtil.CompareTo(a.cfgID, b.cfgID);
         }
-        return num;
+        return order;
     }
     public void Reset()
     {

@@ -67,9 +67,9 @@ public class YiJieFengJieFaceMdt : MediatorBase<YiJieFengJieFaceView>
 	{
 		// The button's GameObject name must have the form "x_N", and the quality becomes N+1. A
 		// name with no '_' or a non-number part throws.
-		int num = int.Parse (go.gameObject.name.Split ('_') [1]);
-		Debug.Log ("+++++++++++++++++++++++++++++++" + num);
-		pingZhi = num + 1;
+		int buttonIndex = int.Parse (go.gameObject.name.Split ('_') [1]);
+		Debug.Log ("+++++++++++++++++++++++++++++++" + buttonIndex);
+		pingZhi = buttonIndex + 1;
 		updatePanel ();
 	}
 
