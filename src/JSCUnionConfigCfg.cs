@@ -6,28 +6,28 @@ public class JSCUnionConfigCfg : JsCfgBase
 	/// </summary>
 	public override void Init(string[] _info)
 	{
-		int num = 0;
-		this.id = int.Parse(_info[num++]);
-		this.creatCostItem = int.Parse(_info[num++]);
-		this.createCostGold = int.Parse(_info[num++]);
+		int index = 0;
+		this.id = int.Parse(_info[index++]);
+		this.creatCostItem = int.Parse(_info[index++]);
+		this.createCostGold = int.Parse(_info[index++]);
 		// banners and announcement are kept as raw text between the cost columns and maxLv.
-		this.banners = _info[num++];
-		this.announcement = _info[num++];
-		this.maxLv = int.Parse(_info[num++]);
+		this.banners = _info[index++];
+		this.announcement = _info[index++];
+		this.maxLv = int.Parse(_info[index++]);
 		// boxNum is read as a separate cell. All five box pairs are still parsed whatever its
 		// value, so unused pairs must still hold numbers.
-		this.boxNum = int.Parse(_info[num++]);
-		this.boxID_1 = int.Parse(_info[num++]);
-		this.needActiveValue_1 = int.Parse(_info[num++]);
-		this.boxID_2 = int.Parse(_info[num++]);
-		this.needActiveValue_2 = int.Parse(_info[num++]);
-		this.boxID_3 = int.Parse(_info[num++]);
-		this.needActiveValue_3 = int.Parse(_info[num++]);
-		this.boxID_4 = int.Parse(_info[num++]);
-		this.needActiveValue_4 = int.Parse(_info[num++]);
-		this.boxID_5 = int.Parse(_info[num++]);
-		this.needActiveValue_5 = int.Parse(_info[num++]);
-		this.ActiveValue_MAX = int.Parse(_info[num++]);
+		this.boxNum = int.Parse(_info[index++]);
+		this.boxID_1 = int.Parse(_info[index++]);
+		this.needActiveValue_1 = int.Parse(_info[index++]);
+		this.boxID_2 = int.Parse(_info[index++]);
+		this.needActiveValue_2 = int.Parse(_info[index++]);
+		this.boxID_3 = int.Parse(_info[index++]);
+		this.needActiveValue_3 = int.Parse(_info[index++]);
+		this.boxID_4 = int.Parse(_info[index++]);
+		this.needActiveValue_4 = int.Parse(_info[index++]);
+		this.boxID_5 = int.Parse(_info[index++]);
+		this.needActiveValue_5 = int.Parse(_info[index++]);
+		this.ActiveValue_MAX = int.Parse(_info[index++]);
 	}
 
 	public int id;
