@@ -206,22 +206,22 @@ public class BigMapCityUnit
 	/// </summary>
 	public HeroMapUnit[] GetHeroMapArr()
 	{
-		HeroMapUnit[] array = new HeroMapUnit[heroMapArr.Length];
+		HeroMapUnit[] heroUnits = new HeroMapUnit[heroMapArr.Length];
 		for (int i = 0; i < heroMapArr.Length; i++)
 		{
-			array[i] = new HeroMapUnit();
-			array[i].heroID = heroMapArr[i].heroID;
-			array[i].name = heroMapArr[i].name;
-			array[i].power = heroMapArr[i].power;
-			array[i].lv = heroMapArr[i].lv;
-			array[i].starLevel = heroMapArr[i].starLevel;
-			array[i].evolveLevel = heroMapArr[i].evolveLevel;
-			array[i].awakeLv = heroMapArr[i].awakeLv;
-			array[i].belongCity = heroMapArr[i].belongCity;
-			array[i].location = heroMapArr[i].location;
-			array[i].godStarLv = heroMapArr[i].godStarLv;
+			heroUnits[i] = new HeroMapUnit();
+			heroUnits[i].heroID = heroMapArr[i].heroID;
+			heroUnits[i].name = heroMapArr[i].name;
+			heroUnits[i].power = heroMapArr[i].power;
+			heroUnits[i].lv = heroMapArr[i].lv;
+			heroUnits[i].starLevel = heroMapArr[i].starLevel;
+			heroUnits[i].evolveLevel = heroMapArr[i].evolveLevel;
+			heroUnits[i].awakeLv = heroMapArr[i].awakeLv;
+			heroUnits[i].belongCity = heroMapArr[i].belongCity;
+			heroUnits[i].location = heroMapArr[i].location;
+			heroUnits[i].godStarLv = heroMapArr[i].godStarLv;
 		}
-		return array;
+		return heroUnits;
 	}
 
 	public string GetOccupyTimeInfo()

@@ -97,13 +97,13 @@ public class CommonPreviewItem : ItemBase
         {
             // The icon prefab must be the first entry of the AssetGOList on this row.
             GameObject asset = this.mTransform.GetComponent<AssetGOList>().goList[0];
-            int num = unit.propItems.Count - iconList.Count;
-            for (int i = 0; i < num; i++)
+            int missingCount = unit.propItems.Count - iconList.Count;
+            for (int i = 0; i < missingCount; i++)
             {
-                GameObject rootGO2 = NGUITools.AddChild(Level_grd.gameObject, asset);
-                InstanceIconItem item2 =
-                    new InstanceIconItem(rootGO2, IconType.Icon_goods);
-                iconList.Add(item2);
+                GameObject iconGo = NGUITools.AddChild(Level_grd.gameObject, asset);
+                InstanceIconItem iconItem =
+                    new InstanceIconItem(iconGo, IconType.Icon_goods);
+                iconList.Add(iconItem);
             }
         }
 

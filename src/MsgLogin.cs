@@ -504,10 +504,10 @@ public partial class MsgLogin {
 
         for (int i = 0; i < fightings.Length; i++)
         {
-            PlayerData.FightingPos obj = new PlayerData.FightingPos();
-            obj.location = fightings[i].location;
-            obj.heroID = fightings[i].heroID;
-            arr_fight.Add(obj);
+            PlayerData.FightingPos fightingPos = new PlayerData.FightingPos();
+            fightingPos.location = fightings[i].location;
+            fightingPos.heroID = fightings[i].heroID;
+            arr_fight.Add(fightingPos);
         }
 
 		// The formation list is ordered by location ascending. Equal locations compare as 0, so

@@ -8,7 +8,7 @@ using ZMG;
 /// </summary>
 public class RobBuyNonWarFaceMdt : MediatorBase<RobBuyNonWarFaceView>
 {
-    private int num;
+    private int ownedCount;
 
     private int nonWar;
 
@@ -105,12 +105,12 @@ public class RobBuyNonWarFaceMdt : MediatorBase<RobBuyNonWarFaceView>
 
     private void SetView()
     {
-        num = 0;
+        ownedCount = 0;
         view.Button_willbuy_sp.spriteName = curItemCfg.icon;
         PropUnit unitCfg = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)curItemCfg.id, 0u);
         // The owned count decides whether the use button is enabled: 0 shows it in red and
         // disables use.
-        num = (int)unitCfg.num;
+        ownedCount = (int)unitCfg.num;
         if (nonWar == 1)
         {
             // Click handlers are rebound on every refresh so they follow the current nonWar mode.
@@ -120,18 +120,18 @@ public class RobBuyNonWarFaceMdt : MediatorBase<RobBuyNonWarFaceView>
         {
             UIEventListener.Get(view.Button_willbuy_btn.gameObject).onClick = BuyBigNonWar;
         }
-        if (num > 0)
+        if (ownedCount > 0)
         {
             view.Button_useNonWar_btn.isEnabled = true;
             view.Button_useNonWar_btn.SetState(UIButtonColor.State.Normal, true);
-            view.Label_had_txt.text = JSUtil.FormatUIString(6040, JSUtil.GetWhiteTxt(num.ToString()));
+            view.Label_had_txt.text = JSUtil.FormatUIString(6040, JSUtil.GetWhiteTxt(ownedCount.ToString()));
             UIEventListener.Get(view.Button_useNonWar_btn.gameObject).onClick = UseNonWar;
         }
         else
         {
             view.Button_useNonWar_btn.SetState(UIButtonColor.State.Disabled, true);
             view.Button_useNonWar_btn.isEnabled = false;
-            view.Label_had_txt.text = JSUtil.FormatUIString(6040, JSUtil.GetRedTxt(num.ToString()));
+            view.Label_had_txt.text = JSUtil.FormatUIString(6040, JSUtil.GetRedTxt(ownedCount.ToString()));
         }
     }
 

@@ -100,11 +100,11 @@ public class ReplayMgr
         if (isRecording)
         {
             replay.isWin = isWin;
-            string text = string.Join("\n", "0", replay.checkPointId.ToString(), isWin ? "true" : "false",
+            string replayText = string.Join("\n", "0", replay.checkPointId.ToString(), isWin ? "true" : "false",
                 Side(replay.mineRoleId, replay.mineName, replay.minePower, mineFighters),
                 Side(replay.enemyRoleId, replay.enemyName, replay.enemyPower, enemyFighters),
                 JsonConvert.SerializeObject(replay));
-            curJson = JSUtil.ToBase64String(JSUtil.ZipCompress(text));
+            curJson = JSUtil.ToBase64String(JSUtil.ZipCompress(replayText));
         }
         isRecording = false;
         ZEventCenter.DispatchEvent(new ZEvent("REC_zipCOMPRESS"));
