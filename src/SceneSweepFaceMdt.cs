@@ -226,8 +226,8 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
             // Each extra drop is multiplied by the number of runs. For example, a count of 2 over
             // 10 runs gives 20. swipedropcount is expected to have at least as many entries as
             // swipedrop.
-            uint num = (uint)(swipednums[i] * ALDAREX.GameDataMgr.levelData.SweepDataList.Count);
-            Sce_sweep_reward reward = CreatSweepReward((uint)swipedrops[i], num, view.Grid_grd.gameObject, false);
+            uint rewardCount = (uint)(swipednums[i] * ALDAREX.GameDataMgr.levelData.SweepDataList.Count);
+            Sce_sweep_reward reward = CreatSweepReward((uint)swipedrops[i], rewardCount, view.Grid_grd.gameObject, false);
             _sweep_reward_list.Add(reward);
         }
         view.Grid_grd.repositionNow = true;
@@ -353,8 +353,8 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
 
         view.Sprite_tip_ditu_sp.gameObject.SetActive(true);
         PropUnit pu = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(aimPropID);
-        string str = EString.EFormat("{0}:{1}/{2}", pu.Name, pu.num, aimPropNum);
-        view.Label_tip_txt.text = pu.num >= aimPropNum ? JSUtil.GetGreenTxt(str) : JSUtil.GetRedTxt(str);
+        string tipText = EString.EFormat("{0}:{1}/{2}", pu.Name, pu.num, aimPropNum);
+        view.Label_tip_txt.text = pu.num >= aimPropNum ? JSUtil.GetGreenTxt(tipText) : JSUtil.GetRedTxt(tipText);
 
     }
     #endregion
@@ -380,7 +380,7 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
 
     private void OnSweepAgain(GameObject go)
     {
-        int num = 1;
+        int sweepTimes = 1;
         int sweepType = 1;
         // Any count other than 1 repeats as a multi sweep (type 2), with run counts recomputed by
         // the same limits as the info screen.
@@ -394,9 +394,9 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
             case FunctionType.Fuben:
                 if (_sweepCount != 1)
                 {
-                    num = (int)Mathf.Clamp((ALDAREX.GameDataMgr.playerData.Tili / _curCheck.cfg.action), 1, 10);
+                    sweepTimes = (int)Mathf.Clamp((ALDAREX.GameDataMgr.playerData.Tili / _curCheck.cfg.action), 1, 10);
                 }
-                if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck, num))
+                if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck, sweepTimes))
                 {
                     return;
                 }
@@ -404,23 +404,23 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
             case FunctionType.Elite:
                 if (_sweepCount != 1)
                 {
-                    num = (int)Mathf.Min(_curCheck.surpEnterCount, 3);
+                    sweepTimes = (int)Mathf.Min(_curCheck.surpEnterCount, 3);
                 }
-                if (!ALDAREX.LevelMgr.CanEnterCP_Elite_count(_curCheck, num))
+                if (!ALDAREX.LevelMgr.CanEnterCP_Elite_count(_curCheck, sweepTimes))
                 {
                     return;
                 }
-                if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck, num))
+                if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck, sweepTimes))
                 {
                     return;
                 }
                 break;
             case FunctionType.DaTaixu:
-                if (!ALDAREX.LevelMgr.CanEnterCP_bigCount(_curCheck, num))
+                if (!ALDAREX.LevelMgr.CanEnterCP_bigCount(_curCheck, sweepTimes))
                 {
                     return;
                 }
-                if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck, num))
+                if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck, sweepTimes))
                 {
                     return;
                 }
@@ -447,7 +447,7 @@ public class SceneSweepFaceMdt : MediatorBase<SceSweepUIPanel>,IZUpdate
 		}
 
         ZEventCenter.AddEventListener(PanelEventID.EV_CHAPTER_SWEEP, ResSweep);
-        MsgLevel.Instance.ReqChapterSweep(ALDAREX.GameDataMgr.levelData.curMapID, (uint)num, (uint)sweepType);
+        MsgLevel.Instance.ReqChapterSweep(ALDAREX.GameDataMgr.levelData.curMapID, (uint)sweepTimes, (uint)sweepType);
     }
     #endregion
 }
