@@ -214,12 +214,12 @@ public class BiaocheData : IZUpdate
             nowlist.AddRange(other);
             nowlist.AddRange(unions);
         }
-        List<BiaocheUnit> list=new List<BiaocheUnit>();
+        List<BiaocheUnit> shownCarts=new List<BiaocheUnit>();
         for (int i = 0; i < cur; i++)
         {
-            list.Add(nowlist[i]);
+            shownCarts.Add(nowlist[i]);
         }
-        return list;
+        return shownCarts;
     }
 
     /// <summary>
@@ -391,8 +391,8 @@ public class BiaocheData : IZUpdate
         // is only sent if the player has enough gold.
         int buyTimes = (int)ALDAREX.GameDataMgr.biaocheData.BuyConveyTimes;
         int costGold = ALDAREX.GameDataMgr.biaocheData.BUY_ESCORT_TIMES_COST[buyTimes];
-        bool flag= ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)costGold);
-        if (!flag)
+        bool isGoldEnough= ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)costGold);
+        if (!isGoldEnough)
         {
             return;
         }
@@ -403,8 +403,8 @@ public class BiaocheData : IZUpdate
     {
         int buyTimes = (int)ALDAREX.GameDataMgr.biaocheData.BuyRobTimes;
         int costGold = ALDAREX.GameDataMgr.biaocheData.BUY_ROB_TIMES_COST[buyTimes];
-        bool flag=ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)costGold);
-        if (!flag)
+        bool isGoldEnough=ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)costGold);
+        if (!isGoldEnough)
         {
             return;
         }
