@@ -270,9 +270,9 @@ public class HeroViewInfo
              bool defeat = masterInfo == null ? false : masterInfo.defeat == 1;
              JSUtil.ChangeShader(mModel, color, defeat, "Custom/HanGuoJueSe", "FenneRoShader/Characters/CharactersTemplateWithNormal");
              // Particle effects are turned off for the carousel copy.
-             foreach (var item1 in go.GetComponentsInChildren<ParticleSystem>())
+             foreach (var particle in go.GetComponentsInChildren<ParticleSystem>())
              {
-                 item1.gameObject.SetActive(false);
+                 particle.gameObject.SetActive(false);
              }
          });
     }

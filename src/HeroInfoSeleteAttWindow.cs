@@ -33,26 +33,26 @@ public class HeroInfoSeleteAttWindow
     /// Rows are created only when the list outgrows the pool; extra pooled rows from a longer
     /// earlier list are hidden.
     /// </summary>
-    public void OpenWindow(int panelDepth,List<HeroTrainAttUnit> list)
+    public void OpenWindow(int panelDepth,List<HeroTrainAttUnit> attUnits)
         {
         panel.depth = panelDepth;
         gameobject.SetActive(true);
-        for (int i = 0; i < list.Count; i++)
+        for (int i = 0; i < attUnits.Count; i++)
             {
             if (i >= itemList.Count)
                 {
-                GameObject obj = GameObject_Instantiate.Instantiate(objItem);
-                GameObject_Hierarchy.ChangeParent(obj, grid.gameObject, true);
-                obj.SetActive(true);
+                GameObject itemGo = GameObject_Instantiate.Instantiate(objItem);
+                GameObject_Hierarchy.ChangeParent(itemGo, grid.gameObject, true);
+                itemGo.SetActive(true);
                 UIItem item = new UIItem();
-                item.OnAwake(obj);
+                item.OnAwake(itemGo);
                 itemList.Add(item);
                 }
 
             itemList[i].gameObject.SetActive(true);
-            itemList[i].UpdateView(list[i]);
+            itemList[i].UpdateView(attUnits[i]);
             }
-        for (int i = list.Count; i < itemList.Count; i++)
+        for (int i = attUnits.Count; i < itemList.Count; i++)
             {
             itemList[i].gameObject.SetActive(false);
             }
@@ -119,11 +119,11 @@ public class HeroInfoSeleteAttWindow
                 {
                 if (i >= itemList.Count)
                     {
-                    GameObject obj = GameObject_Instantiate.Instantiate(attItem);
-                    GameObject_Hierarchy.ChangeParent(obj, grid.gameObject, true);
-                    obj.SetActive(true);
+                    GameObject itemGo = GameObject_Instantiate.Instantiate(attItem);
+                    GameObject_Hierarchy.ChangeParent(itemGo, grid.gameObject, true);
+                    itemGo.SetActive(true);
                     UIAttItem item = new UIAttItem();
-                    item.OnAwake(obj);
+                    item.OnAwake(itemGo);
                     itemList.Add(item);
                     }
                 }

@@ -312,7 +312,7 @@ public class ProvingGroundsFightingFaceMdt : MediatorBase<ProvingGroundsFighting
             {
                 AssetMgr.LoadAssetAsync("UI/ProvingGroundsUI/FightingItem.prefab", (ao) =>
                 {
-                    GameObject obj = (GameObject)ao.GetAsset();
+                    GameObject itemPrefab = (GameObject)ao.GetAsset();
                     wrapContent.onInitializeItem = RefreshData;
                     // The realIndex range runs from -(Count-1) to 0, one slot per entry. For
                     // example, 12 entries give minIndex -11. CeilToInt of a whole-number float
@@ -327,7 +327,7 @@ public class ProvingGroundsFightingFaceMdt : MediatorBase<ProvingGroundsFighting
                     // building, so it is built once per open.
                     for (int i = 0; i < 7; i++)
                     {
-                        GameObject newObj = NGUITools.AddChild(view.Grid_Others_go, obj.gameObject);
+                        GameObject newObj = NGUITools.AddChild(view.Grid_Others_go, itemPrefab.gameObject);
                         FightingItem newItem = new FightingItem();
                         newItem.OnAwake(newObj);
                         fightingItemDic.Add(newObj, newItem);
