@@ -66,20 +66,20 @@ public class MsgHallows
 		if (serverMsg.code == 0 && serverMsg.hasMsgbody)
 		{
 			Response16383 response = (Response16383)serverMsg.msgBody;
-			List<HallowsRewardUnit> list = ALDAREX.GameDataMgr.hallowsData.AddBoxHallowsRewardUnitList(response.hallowsList);
+			List<HallowsRewardUnit> rewardUnits = ALDAREX.GameDataMgr.hallowsData.AddBoxHallowsRewardUnitList(response.hallowsList);
 			ALDAREX.GameDataMgr.propData.ClearRewardsList();
 			// Adds one fixed-id prop per artifact received, so the reward panel shows as many
 			// entries as artifacts. For example, 3 artifacts give 3 entries with num 1.
-			for (int i = 0; i < list.Count; i++)
+			for (int i = 0; i < rewardUnits.Count; i++)
 			{
 				PropUnit propUnit = new PropUnit();
 				propUnit.num = 1u;
 				propUnit.id = 3271000u;
 				ALDAREX.GameDataMgr.propData.AddRewardsList(propUnit);
 			}
-			for (int j = 0; j < list.Count; j++)
+			for (int j = 0; j < rewardUnits.Count; j++)
 			{
-				ALDAREX.GameDataMgr.propData.AddRewardHallowsList(list[j]);
+				ALDAREX.GameDataMgr.propData.AddRewardHallowsList(rewardUnits[j]);
 			}
 			// Both reward lists must be filled before the face opens so it reads complete data.
 			ALDAREX.FaceCenter.AutoOpenRewardsFace();
@@ -309,7 +309,7 @@ public class MsgHallows
 			};
 			// Builds a new list before clearing the old one, so isChange can still compare each
 			// jade with the previous one at the same index.
-			List<SoulJadeUnit> list = new List<SoulJadeUnit>();
+			List<SoulJadeUnit> soulJades = new List<SoulJadeUnit>();
 			for (int i = 0; i < msg.soulJade.Length; i++)
 			{
 				SoulJadeUnit soulJadeUnit = new SoulJadeUnit();
@@ -324,10 +324,10 @@ public class MsgHallows
 				// old list is non-empty, it must be at least as long as the reply's list.
 				soulJadeUnit.isChange = ((hallowsUnit.soulJadeUnitList.Count > 0) ? (msg.soulJade[i].lv != hallowsUnit.soulJadeUnitList[i].soulJadeLevel || ((msg.soulJade[i].isCrit == 0) ? false : true) != hallowsUnit.soulJadeUnitList[i].IsLight) : false);
 				ALDAREX.GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJadeUnit);
-				list.Add(soulJadeUnit);
+				soulJades.Add(soulJadeUnit);
 			}
 			hallowsUnit.soulJadeUnitList.Clear();
-			hallowsUnit.soulJadeUnitList.AddRange(list);
+			hallowsUnit.soulJadeUnitList.AddRange(soulJades);
 			hallowsUnit.attributesList.Clear();
 			for (int j = 0; j < msg.attributes.Length; j++)
 			{
@@ -365,7 +365,7 @@ public class MsgHallows
 				level = msg.largeCrit.lv,
 				rate = msg.largeCrit.rate
 			};
-			List<SoulJadeUnit> list = new List<SoulJadeUnit>();
+			List<SoulJadeUnit> soulJades = new List<SoulJadeUnit>();
 			for (int i = 0; i < msg.soulJade.Length; i++)
 			{
 				SoulJadeUnit soulJadeUnit = new SoulJadeUnit();
@@ -377,10 +377,10 @@ public class MsgHallows
 				soulJadeUnit.initValue = JSUtil.MathRound(msg.soulJade[i].initValue);
 				soulJadeUnit.isChange = ((hallowsUnit.soulJadeUnitList.Count > 0) ? (msg.soulJade[i].lv != hallowsUnit.soulJadeUnitList[i].soulJadeLevel || ((msg.soulJade[i].isCrit == 0) ? false : true) != hallowsUnit.soulJadeUnitList[i].IsLight) : false);
 				ALDAREX.GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJadeUnit);
-				list.Add(soulJadeUnit);
+				soulJades.Add(soulJadeUnit);
 			}
 			hallowsUnit.soulJadeUnitList.Clear();
-			hallowsUnit.soulJadeUnitList.AddRange(list);
+			hallowsUnit.soulJadeUnitList.AddRange(soulJades);
 			hallowsUnit.attributesList.Clear();
 			for (int j = 0; j < msg.attributes.Length; j++)
 			{
@@ -417,7 +417,7 @@ public class MsgHallows
 				level = msg.largeCrit.lv,
 				rate = msg.largeCrit.rate
 			};
-			List<SoulJadeUnit> list = new List<SoulJadeUnit>();
+			List<SoulJadeUnit> soulJades = new List<SoulJadeUnit>();
 			for (int i = 0; i < msg.soulJade.Length; i++)
 			{
 				SoulJadeUnit soulJadeUnit = new SoulJadeUnit();
@@ -429,10 +429,10 @@ public class MsgHallows
 				soulJadeUnit.initValue = JSUtil.MathRound(msg.soulJade[i].initValue);
 				soulJadeUnit.isChange = ((hallowsUnit.soulJadeUnitList.Count > 0) ? (msg.soulJade[i].lv != hallowsUnit.soulJadeUnitList[i].soulJadeLevel || ((msg.soulJade[i].isCrit == 0) ? false : true) != hallowsUnit.soulJadeUnitList[i].IsLight) : false);
 				ALDAREX.GameDataMgr.hallowsData.CalSoulJadeOtherInfo(soulJadeUnit);
-				list.Add(soulJadeUnit);
+				soulJades.Add(soulJadeUnit);
 			}
 			hallowsUnit.soulJadeUnitList.Clear();
-			hallowsUnit.soulJadeUnitList.AddRange(list);
+			hallowsUnit.soulJadeUnitList.AddRange(soulJades);
 			hallowsUnit.attributesList.Clear();
 			for (int j = 0; j < msg.attributes.Length; j++)
 			{
