@@ -139,34 +139,34 @@ public class ShopItem : ItemBase
         {
 
             JSCExchangeCfg exchangeCfg = ALDAREX.GameDataMgr.robData.GetExchangeCfg(itemCfg.equip_id);
-            int num = 0;
+            int needItemNum = 0;
 
             if (data.config.shopItemID == exchangeCfg.needItemID_1)
             {
-                num = exchangeCfg.needItemNum_1;
+                needItemNum = exchangeCfg.needItemNum_1;
             }
             else if (data.config.shopItemID == exchangeCfg.needItemID_2)
             {
-                num = exchangeCfg.needItemNum_2;
+                needItemNum = exchangeCfg.needItemNum_2;
             }
             else if (data.config.shopItemID == exchangeCfg.needItemID_3)
             {
-                num = exchangeCfg.needItemNum_3;
+                needItemNum = exchangeCfg.needItemNum_3;
             }
             else if (data.config.shopItemID == exchangeCfg.needItemID_4)
             {
-                num = exchangeCfg.needItemNum_4;
+                needItemNum = exchangeCfg.needItemNum_4;
             }
             else if (data.config.shopItemID == exchangeCfg.needItemID_5)
             {
-                num = exchangeCfg.needItemNum_5;
+                needItemNum = exchangeCfg.needItemNum_5;
             }
             else if (data.config.shopItemID == exchangeCfg.needItemID_6)
             {
-                num = exchangeCfg.needItemNum_6;
+                needItemNum = exchangeCfg.needItemNum_6;
             }
             
-           num_txt.text = JSUtil.FormatUIString(7005, (punit != null) ? punit.num : 0, num);
+           num_txt.text = JSUtil.FormatUIString(7005, (punit != null) ? punit.num : 0, needItemNum);
 
         }
 
