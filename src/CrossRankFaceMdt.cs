@@ -438,15 +438,15 @@ public class CrossRankFaceMdt : MediatorBase<CrossRankFaceView>
             if (modelObjects[index].name == modelName)
             {
                 hasModel = true;
-                GameObject obj = modelObjects[index];
-                obj.SetActive(true);
-                obj.transform.parent = parentObj.transform;
-                obj.transform.localScale = new Vector3(size, size, size);
-                obj.transform.localPosition = pos;
-                obj.transform.rotation = Quaternion.Euler(rotation);
+                GameObject model = modelObjects[index];
+                model.SetActive(true);
+                model.transform.parent = parentObj.transform;
+                model.transform.localScale = new Vector3(size, size, size);
+                model.transform.localPosition = pos;
+                model.transform.rotation = Quaternion.Euler(rotation);
 
                 Color color = new Color(150 / 255.0f, 150 / 255.0f, 150 / 255.0f, 1.0f);
-                JSUtil.ChangeShader(obj, color, false, "Custom/HanGuoJueSe", "FenneRoShader/Characters/CharactersTemplateWithNormal");
+                JSUtil.ChangeShader(model, color, false, "Custom/HanGuoJueSe", "FenneRoShader/Characters/CharactersTemplateWithNormal");
 
                 modelObjects[index].SetActive(true);
             }
@@ -469,34 +469,34 @@ public class CrossRankFaceMdt : MediatorBase<CrossRankFaceView>
         // in modelObjects[index].
         aoList.Add(AssetMgr.LoadAssetAsync("CombatUnit/" + modelName + ".prefab", ao =>
         {
-            GameObject obj = GameObject_Instantiate.Instantiate((GameObject)ao.GetAsset());
+            GameObject model = GameObject_Instantiate.Instantiate((GameObject)ao.GetAsset());
 
-            Transform[] arr = obj.GetComponentsInChildren<Transform>();
-            for (int transIndex = 0; transIndex < arr.Length; transIndex++)
+            Transform[] childTransforms = model.GetComponentsInChildren<Transform>();
+            for (int transIndex = 0; transIndex < childTransforms.Length; transIndex++)
             {
                 // Every child moves to the UI layer so the model is rendered by the UI camera.
-                arr[transIndex].gameObject.layer = LayerMask.NameToLayer("UI");
+                childTransforms[transIndex].gameObject.layer = LayerMask.NameToLayer("UI");
             }
-            obj.transform.parent = parentObj.transform;
+            model.transform.parent = parentObj.transform;
             // The name must equal modelName for the reuse check in CreateModel to match later.
-            obj.name = modelName;
-            obj.transform.localScale = new Vector3(size, size, size);
-            obj.transform.localPosition = pos;
-            obj.transform.rotation = Quaternion.Euler(rotation);
+            model.name = modelName;
+            model.transform.localScale = new Vector3(size, size, size);
+            model.transform.localPosition = pos;
+            model.transform.rotation = Quaternion.Euler(rotation);
             if (modelObjects[index] != null)
             {
                 GameObject.Destroy(modelObjects[index]);
             }
-            modelObjects[index] = obj;
+            modelObjects[index] = model;
 
             Color color = new Color(150 / 255.0f, 150 / 255.0f, 150 / 255.0f, 1.0f);
-            JSUtil.ChangeShader(obj, color, false, "Custom/HanGuoJueSe", "FenneRoShader/Characters/CharactersTemplateWithNormal");
+            JSUtil.ChangeShader(model, color, false, "Custom/HanGuoJueSe", "FenneRoShader/Characters/CharactersTemplateWithNormal");
 
             // Particle effects on the prefab are switched off for display in this screen.
-            ParticleSystem[] arr2 = obj.GetComponentsInChildren<ParticleSystem>();
-            for (int particleIndex = 0; particleIndex < arr2.Length; particleIndex++)
+            ParticleSystem[] particles = model.GetComponentsInChildren<ParticleSystem>();
+            for (int particleIndex = 0; particleIndex < particles.Length; particleIndex++)
             {
-                arr2[particleIndex].gameObject.SetActive(false);
+                particles[particleIndex].gameObject.SetActive(false);
             }
 
             if (modelObjects[index] != null)
