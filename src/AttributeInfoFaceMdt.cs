@@ -50,7 +50,7 @@ public class AttributeInfoFaceMdt : MediatorBase<AttributeInfoFaceView>
 	private void SetAttributeStr(EmbattleAttributeInfo eaInfo, bool isFunction_type)
 	{
 		//显示的位置为奇数在左偶数在右
-		int num = 0;
+		int lineCount = 0;
 		//是否是百分比
 		int calical_value = 1;
 		string unit_str = "";
@@ -65,7 +65,7 @@ public class AttributeInfoFaceMdt : MediatorBase<AttributeInfoFaceView>
 		// these blocks, not in node order.
 		if (eaInfo.all_attr.pro > 0)
 		{
-			string str = JSUtil.GetAttributeName("all_att");
+			string attName = JSUtil.GetAttributeName("all_att");
 			// When a function node supplied the id, its configured name replaces the generic
 			// attribute name.
 			if (eaInfo.all_attr.id != 0)
@@ -73,196 +73,196 @@ public class AttributeInfoFaceMdt : MediatorBase<AttributeInfoFaceView>
 				JSCEmbattleNodeCfg embattleNodeCfg = CfgMgr.Instance.GetEmbattleNodeCfg((int)(eaInfo.all_attr.id));
 				if (embattleNodeCfg != null)
 				{
-					str = embattleNodeCfg.name;
+					attName = embattleNodeCfg.name;
 				}
 			}
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
 				// The division is unsigned integer division, so the fraction is dropped. For
 				// example, 250 shows as 2% when calical_value is 100, and as 250 when it is 1.
-				view.content_left_txt.text += str + ":" + JSUtil.GetColorTxt(((eaInfo.all_attr.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
+				view.content_left_txt.text += attName + ":" + JSUtil.GetColorTxt(((eaInfo.all_attr.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
 			else//右
 			{
-				view.content_right_txt.text += str + ":" + JSUtil.GetColorTxt(((eaInfo.all_attr.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
+				view.content_right_txt.text += attName + ":" + JSUtil.GetColorTxt(((eaInfo.all_attr.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
-			num++;
+			lineCount++;
 		}
 		if (eaInfo.hp_all.pro > 0)
 		{
-			string str = JSUtil.GetAttributeName("hp");
+			string attName = JSUtil.GetAttributeName("hp");
 			if (eaInfo.hp_all.id != 0)
 			{
 				JSCEmbattleNodeCfg embattleNodeCfg = CfgMgr.Instance.GetEmbattleNodeCfg((int)(eaInfo.hp_all.id));
 				if (embattleNodeCfg != null)
 				{
-					str = embattleNodeCfg.name;
+					attName = embattleNodeCfg.name;
 				}
 			}
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
-				view.content_left_txt.text += str + ":"  + JSUtil.GetColorTxt(((eaInfo.hp_all.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
+				view.content_left_txt.text += attName + ":"  + JSUtil.GetColorTxt(((eaInfo.hp_all.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
 			else//右
 			{
-				view.content_right_txt.text += str + ":" + JSUtil.GetColorTxt(((eaInfo.hp_all.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
+				view.content_right_txt.text += attName + ":" + JSUtil.GetColorTxt(((eaInfo.hp_all.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
-			num++;
+			lineCount++;
 		}
 		if (eaInfo.attack_all.pro > 0)
 		{
-			string str= JSUtil.GetAttributeName("attack");
+			string attName= JSUtil.GetAttributeName("attack");
 			if (eaInfo.attack_all.id != 0)
 			{
 				JSCEmbattleNodeCfg embattleNodeCfg = CfgMgr.Instance.GetEmbattleNodeCfg((int)(eaInfo.attack_all.id));
 				if (embattleNodeCfg != null)
 				{
-					str = embattleNodeCfg.name;
+					attName = embattleNodeCfg.name;
 				}
 			}
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
-				view.content_left_txt.text += str + ":"  + JSUtil.GetColorTxt(((eaInfo.attack_all.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
+				view.content_left_txt.text += attName + ":"  + JSUtil.GetColorTxt(((eaInfo.attack_all.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
 			else//右
 			{
-				view.content_right_txt.text += str + ":" + JSUtil.GetColorTxt(((eaInfo.attack_all.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
+				view.content_right_txt.text += attName + ":" + JSUtil.GetColorTxt(((eaInfo.attack_all.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
-			num++;
+			lineCount++;
 		}
 		if (eaInfo.phy_def_all.pro > 0)
 		{
-			string str = JSUtil.GetAttributeName("phy_def");
+			string attName = JSUtil.GetAttributeName("phy_def");
 			if (eaInfo.phy_def_all.id != 0)
 			{
 				JSCEmbattleNodeCfg embattleNodeCfg = CfgMgr.Instance.GetEmbattleNodeCfg((int)(eaInfo.phy_def_all.id));
 				if (embattleNodeCfg != null)
 				{
-					str = embattleNodeCfg.name;
+					attName = embattleNodeCfg.name;
 				}
 			}
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
-				view.content_left_txt.text += str +":"  + JSUtil.GetColorTxt(((eaInfo.phy_def_all.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
+				view.content_left_txt.text += attName +":"  + JSUtil.GetColorTxt(((eaInfo.phy_def_all.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
 			else//右
 			{
-				view.content_right_txt.text += str + ":" + JSUtil.GetColorTxt(((eaInfo.phy_def_all.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
+				view.content_right_txt.text += attName + ":" + JSUtil.GetColorTxt(((eaInfo.phy_def_all.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
-			num++;
+			lineCount++;
 		}
 		if (eaInfo.mag_def_all.pro > 0)
 		{
-			string str = JSUtil.GetAttributeName("mag_def");
+			string attName = JSUtil.GetAttributeName("mag_def");
 			if (eaInfo.mag_def_all.id != 0)
 			{
 				JSCEmbattleNodeCfg embattleNodeCfg = CfgMgr.Instance.GetEmbattleNodeCfg((int)(eaInfo.mag_def_all.id));
 				if (embattleNodeCfg != null)
 				{
-					str = embattleNodeCfg.name;
+					attName = embattleNodeCfg.name;
 				}
 			}
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
-				view.content_left_txt.text += str +":"  + JSUtil.GetColorTxt(((eaInfo.mag_def_all.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
+				view.content_left_txt.text += attName +":"  + JSUtil.GetColorTxt(((eaInfo.mag_def_all.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
 			else//右
 			{
-				view.content_right_txt.text += str + ":" + JSUtil.GetColorTxt(((eaInfo.mag_def_all.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
+				view.content_right_txt.text += attName + ":" + JSUtil.GetColorTxt(((eaInfo.mag_def_all.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
-			num++;
+			lineCount++;
 		}
 		if (eaInfo.hp_def.pro > 0)   
 		{
 			// hp_def and hp_all use the same generic label. They can only be told apart when a
 			// node id supplies a name.
-			string str = JSUtil.GetAttributeName("hp");
+			string attName = JSUtil.GetAttributeName("hp");
 			if (eaInfo.hp_def.id != 0)
 			{
 				JSCEmbattleNodeCfg embattleNodeCfg = CfgMgr.Instance.GetEmbattleNodeCfg((int)(eaInfo.hp_def.id));
 				if (embattleNodeCfg != null)
 				{
-					str = embattleNodeCfg.name;
+					attName = embattleNodeCfg.name;
 				}
 			}
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
-				view.content_left_txt.text += str +":"  + JSUtil.GetColorTxt(((eaInfo.hp_def.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
+				view.content_left_txt.text += attName +":"  + JSUtil.GetColorTxt(((eaInfo.hp_def.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
 			else//右
 			{
-				view.content_right_txt.text += str + ":" + JSUtil.GetColorTxt(((eaInfo.hp_def.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
+				view.content_right_txt.text += attName + ":" + JSUtil.GetColorTxt(((eaInfo.hp_def.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
-			num++;
+			lineCount++;
 		}
 		if (eaInfo.attack_def.pro > 0)
 		{
-			string str = JSUtil.GetAttributeName("attack");
+			string attName = JSUtil.GetAttributeName("attack");
 			if (eaInfo.attack_def.id != 0)
 			{
 				JSCEmbattleNodeCfg embattleNodeCfg = CfgMgr.Instance.GetEmbattleNodeCfg((int)(eaInfo.attack_def.id));
 				if (embattleNodeCfg != null)
 				{
-					str = embattleNodeCfg.name;
+					attName = embattleNodeCfg.name;
 				}
 			}
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
-				view.content_left_txt.text += str +":"  + JSUtil.GetColorTxt(((eaInfo.attack_def.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
+				view.content_left_txt.text += attName +":"  + JSUtil.GetColorTxt(((eaInfo.attack_def.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
 			else//右
 			{
-				view.content_right_txt.text += str + ":" + JSUtil.GetColorTxt(((eaInfo.attack_def.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
+				view.content_right_txt.text += attName + ":" + JSUtil.GetColorTxt(((eaInfo.attack_def.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
-			num++;
+			lineCount++;
 		}
 		if (eaInfo.phy_def_def.pro > 0)
 		{
-			string str = JSUtil.GetAttributeName("phy_def");
+			string attName = JSUtil.GetAttributeName("phy_def");
 			if (eaInfo.phy_def_def.id != 0)
 			{
 				JSCEmbattleNodeCfg embattleNodeCfg = CfgMgr.Instance.GetEmbattleNodeCfg((int)(eaInfo.phy_def_def.id));
 				if (embattleNodeCfg != null)
 				{
-					str = embattleNodeCfg.name;
+					attName = embattleNodeCfg.name;
 				}
 			}
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
-				view.content_left_txt.text += str +":"  + JSUtil.GetColorTxt(((eaInfo.phy_def_def.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
+				view.content_left_txt.text += attName +":"  + JSUtil.GetColorTxt(((eaInfo.phy_def_def.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
 			else//右
 			{
-				view.content_right_txt.text += str + ":" + JSUtil.GetColorTxt(((eaInfo.phy_def_def.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
+				view.content_right_txt.text += attName + ":" + JSUtil.GetColorTxt(((eaInfo.phy_def_def.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
-			num++;
+			lineCount++;
 		}
 		if (eaInfo.mag_def_def.pro > 0)
 		{
-			string str = JSUtil.GetAttributeName("mag_def");
+			string attName = JSUtil.GetAttributeName("mag_def");
 			if (eaInfo.mag_def_def.id != 0)
 			{
 				JSCEmbattleNodeCfg embattleNodeCfg = CfgMgr.Instance.GetEmbattleNodeCfg((int)(eaInfo.mag_def_def.id));
 				if (embattleNodeCfg != null)
 				{
-					str = embattleNodeCfg.name;
+					attName = embattleNodeCfg.name;
 				}
 			}
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
-				view.content_left_txt.text += str +":"  + JSUtil.GetColorTxt(((eaInfo.mag_def_def.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
+				view.content_left_txt.text += attName +":"  + JSUtil.GetColorTxt(((eaInfo.mag_def_def.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
 			else//右
 			{
-				view.content_right_txt.text += str + ":" + JSUtil.GetColorTxt(((eaInfo.mag_def_def.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
+				view.content_right_txt.text += attName + ":" + JSUtil.GetColorTxt(((eaInfo.mag_def_def.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
-			num++;
+			lineCount++;
 		}
 		// The rows from here to damage_reduce always use the generic attribute name, even when an
 		// id is stored.
 		if (eaInfo.crit_per.pro > 0)
 		{
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
 				view.content_left_txt.text += JSUtil.GetAttributeName("crit") +":"  + JSUtil.GetColorTxt(((eaInfo.crit_per.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
@@ -270,11 +270,11 @@ public class AttributeInfoFaceMdt : MediatorBase<AttributeInfoFaceView>
 			{
 				view.content_right_txt.text += JSUtil.GetAttributeName("crit") + ":" + JSUtil.GetColorTxt(((eaInfo.crit_per.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
-			num++;
+			lineCount++;
 		}
 		if (eaInfo.anticrit_per.pro > 0)
 		{
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
 				view.content_left_txt.text += JSUtil.GetAttributeName("anticrit") +":"  + JSUtil.GetColorTxt(((eaInfo.anticrit_per.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
@@ -282,11 +282,11 @@ public class AttributeInfoFaceMdt : MediatorBase<AttributeInfoFaceView>
 			{
 				view.content_right_txt.text += JSUtil.GetAttributeName("anticrit") + ":" + JSUtil.GetColorTxt(((eaInfo.anticrit_per.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
-			num++;
+			lineCount++;
 		}
 		if (eaInfo.block_per.pro > 0)
 		{
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
 				view.content_left_txt.text += JSUtil.GetAttributeName("block_per") +":"  + JSUtil.GetColorTxt(((eaInfo.block_per.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
@@ -294,11 +294,11 @@ public class AttributeInfoFaceMdt : MediatorBase<AttributeInfoFaceView>
 			{
 				view.content_right_txt.text += JSUtil.GetAttributeName("block_per") + ":" + JSUtil.GetColorTxt(((eaInfo.block_per.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
-			num++;
+			lineCount++;
 		}
 		if (eaInfo.destory_per.pro > 0)
 		{
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
 				view.content_left_txt.text += JSUtil.GetAttributeName("destory") +":"  + JSUtil.GetColorTxt(((eaInfo.destory_per.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
@@ -306,11 +306,11 @@ public class AttributeInfoFaceMdt : MediatorBase<AttributeInfoFaceView>
 			{
 				view.content_right_txt.text += JSUtil.GetAttributeName("destory") + ":" + JSUtil.GetColorTxt(((eaInfo.destory_per.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
-			num++;
+			lineCount++;
 		}
 		if (eaInfo.dodge_per.pro > 0)
 		{
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
 				view.content_left_txt.text += JSUtil.GetAttributeName("dodge") +":"  + JSUtil.GetColorTxt(((eaInfo.dodge_per.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
@@ -318,11 +318,11 @@ public class AttributeInfoFaceMdt : MediatorBase<AttributeInfoFaceView>
 			{
 				view.content_right_txt.text += JSUtil.GetAttributeName("dodge") + ":" + JSUtil.GetColorTxt(((eaInfo.dodge_per.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
-			num++;
+			lineCount++;
 		}
 		if (eaInfo.hitrate_per.pro > 0)
 		{
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
 				view.content_left_txt.text += JSUtil.GetAttributeName("hitrate") +":"  + JSUtil.GetColorTxt(((eaInfo.hitrate_per.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
@@ -330,11 +330,11 @@ public class AttributeInfoFaceMdt : MediatorBase<AttributeInfoFaceView>
 			{
 				view.content_right_txt.text += JSUtil.GetAttributeName("hitrate") + ":" + JSUtil.GetColorTxt(((eaInfo.hitrate_per.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
-			num++;
+			lineCount++;
 		}
 		if (eaInfo.fury.pro > 0)
 		{
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
 				view.content_left_txt.text += JSUtil.GetAttributeName("fury") +":"  + JSUtil.GetColorTxt(((eaInfo.fury.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
@@ -342,11 +342,11 @@ public class AttributeInfoFaceMdt : MediatorBase<AttributeInfoFaceView>
 			{
 				view.content_right_txt.text += JSUtil.GetAttributeName("fury") + ":" + JSUtil.GetColorTxt(((eaInfo.fury.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
-			num++;
+			lineCount++;
 		}
 		if (eaInfo.addHp.pro > 0)
 		{
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
 				view.content_left_txt.text += JSUtil.GetAttributeName("addHp") +":"  + JSUtil.GetColorTxt(((eaInfo.addHp.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
@@ -354,11 +354,11 @@ public class AttributeInfoFaceMdt : MediatorBase<AttributeInfoFaceView>
 			{
 				view.content_right_txt.text += JSUtil.GetAttributeName("addHp") + ":" + JSUtil.GetColorTxt(((eaInfo.addHp.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
-			num++;
+			lineCount++;
 		}
 		if (eaInfo.addTreat.pro > 0)
 		{
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
 				view.content_left_txt.text += JSUtil.GetAttributeName("addTreat") +":"  + JSUtil.GetColorTxt(((eaInfo.addTreat.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
@@ -366,11 +366,11 @@ public class AttributeInfoFaceMdt : MediatorBase<AttributeInfoFaceView>
 			{
 				view.content_right_txt.text += JSUtil.GetAttributeName("addTreat") + ":" + JSUtil.GetColorTxt(((eaInfo.addTreat.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
-			num++;
+			lineCount++;
 		}
 		if (eaInfo.hurtTreat.pro > 0)
 		{
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
 				view.content_left_txt.text += JSUtil.GetAttributeName("hurtTreat") +":"  + JSUtil.GetColorTxt(((eaInfo.hurtTreat.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
@@ -378,11 +378,11 @@ public class AttributeInfoFaceMdt : MediatorBase<AttributeInfoFaceView>
 			{
 				view.content_right_txt.text += JSUtil.GetAttributeName("hurtTreat") + ":" + JSUtil.GetColorTxt(((eaInfo.hurtTreat.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
-			num++;
+			lineCount++;
 		}
 		if (eaInfo.real_damage.pro > 0)
 		{
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
 				view.content_left_txt.text += JSUtil.GetAttributeName("real_damage") +":"  + JSUtil.GetColorTxt(((eaInfo.real_damage.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
@@ -390,11 +390,11 @@ public class AttributeInfoFaceMdt : MediatorBase<AttributeInfoFaceView>
 			{
 				view.content_right_txt.text += JSUtil.GetAttributeName("real_damage") + ":" + JSUtil.GetColorTxt(((eaInfo.real_damage.pro / (uint)(1 * calical_value))).ToString(), JSUtil.s_ColorWhite)+unit_str+"\n";
 			}
-			num++;
+			lineCount++;
 		}
 		if (eaInfo.damage_bonus.pro > 0)
 		{
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
 				// damage_bonus is always treated as a percentage scaled by 100, whether or not any
 				// node is a function node. It is rounded to one decimal, so 1234 shows as 12.3%.
@@ -404,11 +404,11 @@ public class AttributeInfoFaceMdt : MediatorBase<AttributeInfoFaceView>
 			{
 				view.content_right_txt.text += JSUtil.GetAttributeName("damage_bonus") + ":" + JSUtil.GetColorTxt((Math.Round(eaInfo.damage_bonus.pro / 100f,1)).ToString(), JSUtil.s_ColorWhite)+"%\n";
 			}
-			num++;
+			lineCount++;
 		}
 		if (eaInfo.damage_reduce.pro > 0)
 		{
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
 				view.content_left_txt.text += JSUtil.GetAttributeName("damage_reduce") +":"  + JSUtil.GetColorTxt((Math.Round(eaInfo.damage_reduce.pro / 100f,1)).ToString(), JSUtil.s_ColorWhite)+"%\n";
 			}
@@ -416,32 +416,32 @@ public class AttributeInfoFaceMdt : MediatorBase<AttributeInfoFaceView>
 			{
 				view.content_right_txt.text += JSUtil.GetAttributeName("damage_reduce") + ":" + JSUtil.GetColorTxt((Math.Round(eaInfo.damage_reduce.pro / 100f,1)).ToString(), JSUtil.s_ColorWhite)+"%\n";
 			}
-			num++;
+			lineCount++;
 		}
 		// Each buff entry gets its own row. Buffs are never merged, even when two entries share an
 		// id.
 		for (int i = 0; i < eaInfo.buff.Count; i++)
 		{
-			string str = "";
+			string attName = "";
 			if (eaInfo.buff[i].id != 0)
 			{
 				JSCEmbattleNodeCfg embattleNodeCfg = CfgMgr.Instance.GetEmbattleNodeCfg((int)(eaInfo.buff[i].id));
 				if (embattleNodeCfg != null)
 				{
-					str = embattleNodeCfg.name;
+					attName = embattleNodeCfg.name;
 				}
 			}
-			if (num % 2 == 0)//为左
+			if (lineCount % 2 == 0)//为左
 			{
 				// Buff values are divided as floats and are not rounded, so 125 shows as 1.25%. An
 				// entry whose id is 0, or has no node config, shows an empty label.
-				view.content_left_txt.text += str +":"  + JSUtil.GetColorTxt(((eaInfo.buff[i].pro / 100.0f)).ToString(), JSUtil.s_ColorWhite)+"%\n";
+				view.content_left_txt.text += attName +":"  + JSUtil.GetColorTxt(((eaInfo.buff[i].pro / 100.0f)).ToString(), JSUtil.s_ColorWhite)+"%\n";
 			}
 			else//右
 			{
-				view.content_right_txt.text += str + ":" + JSUtil.GetColorTxt(((eaInfo.buff[i].pro / 100.0f)).ToString(), JSUtil.s_ColorWhite)+"%\n";
+				view.content_right_txt.text += attName + ":" + JSUtil.GetColorTxt(((eaInfo.buff[i].pro / 100.0f)).ToString(), JSUtil.s_ColorWhite)+"%\n";
 			}
-			num++;
+			lineCount++;
 		}
 	}
     /// <summary>
@@ -553,7 +553,7 @@ public class AttributeInfoFaceMdt : MediatorBase<AttributeInfoFaceView>
     /// overwritten, so the last call's id is the one kept, even when it is 0. An unknown typeStr is
     /// ignored. An att_defense of 2 selects the _def slot, and any other value selects _all.
     /// </summary>
-    private void ParseTypeForNum(string typeStr, ref EmbattleAttributeInfo info, uint num, uint id = 0, uint att_defense = 0 )
+    private void ParseTypeForNum(string typeStr, ref EmbattleAttributeInfo info, uint value, uint id = 0, uint att_defense = 0 )
     {
         switch (typeStr)
         {
@@ -563,111 +563,111 @@ public class AttributeInfoFaceMdt : MediatorBase<AttributeInfoFaceView>
                 if (att_defense == 2)//攻防类设置 1共有（默认）2防御 3攻击
                 {
                     info.attack_def.id = id;
-                    info.attack_def.pro += num;
+                    info.attack_def.pro += value;
                 }
                 else
                 {
                     info.attack_all.id = id;
-                    info.attack_all.pro += num;
+                    info.attack_all.pro += value;
                 }
                 break;
             case "hp":// "生"
                 if (att_defense == 2)
                 {
                     info.hp_def.id = id;
-                    info.hp_def.pro += num;
+                    info.hp_def.pro += value;
                 }
                 else
                 {
                     info.hp_all.id = id;
-                    info.hp_all.pro += num;
+                    info.hp_all.pro += value;
                 }
                 break;
             case "phy_def":// "物防"
                 if (att_defense == 2)
                 {
                     info.phy_def_def.id = id;
-                    info.phy_def_def.pro += num;
+                    info.phy_def_def.pro += value;
                 }
                 else
                 {
                     info.phy_def_all.id = id;
-                    info.phy_def_all.pro += num;
+                    info.phy_def_all.pro += value;
                 }
                 break;
             case "mag_def":// "魔防"
                 if (att_defense == 2)
                 {
                     info.mag_def_def.id = id;
-                    info.mag_def_def.pro += num;
+                    info.mag_def_def.pro += value;
                 }
                 else
                 {
                     info.mag_def_all.id = id;
-                    info.mag_def_all.pro += num;
+                    info.mag_def_all.pro += value;
                 }
                 break;
             case "all_att":// "全能力"
                 info.all_attr.id = id;
-                info.all_attr.pro += num;
+                info.all_attr.pro += value;
                 break;
             case "addHp":// "addHp"
                 info.addHp.id = id;
-                info.addHp.pro += num;
+                info.addHp.pro += value;
                 break;
             case "addTreat":// "addTreat"
                 info.addTreat.id = id;
-                info.addTreat.pro += num;
+                info.addTreat.pro += value;
                 break;
             case "real_damage":// "真本伤"
                 info.real_damage.id = id;
-                info.real_damage.pro += num;
+                info.real_damage.pro += value;
                 break;
             case "destory":// "破击值"
                 info.destory_per.id = id;
-                info.destory_per.pro += num;
+                info.destory_per.pro += value;
                 break;
             case "block":// "格挡值"
                 info.block_per.id = id;
-                info.block_per.pro += num;
+                info.block_per.pro += value;
                 break;
             case "dodge":// "闪避值"
                 info.dodge_per.id = id;
-                info.dodge_per.pro += num;
+                info.dodge_per.pro += value;
                 break;
             case "hitrate":// "命中值"
                 info.hitrate_per.id = id;
-                info.hitrate_per.pro += num;
+                info.hitrate_per.pro += value;
                 break;
             case "crit":// "暴击值"
                 info.crit_per.id = id;
-                info.crit_per.pro += num;
+                info.crit_per.pro += value;
                 break;
             case "anticrit":// "化击值"
                 info.anticrit_per.id = id;
-                info.anticrit_per.pro += num;
+                info.anticrit_per.pro += value;
                 break;
             case "hurtTreat":// "治疗增强"
                 info.hurtTreat.id = id;
-                info.hurtTreat.pro += num;
+                info.hurtTreat.pro += value;
                 break;
             case "fury":// "怒气"
                 info.fury.id = id;
-                info.fury.pro += num;
+                info.fury.pro += value;
                 break;
             case "damage_bonus":// "去重加成"
                 info.damage_bonus.id = id;
-                info.damage_bonus.pro += num;
+                info.damage_bonus.pro += value;
                 break;
             case "damage_reduce":// "去重减免"
                 info.damage_reduce.id = id;
-                info.damage_reduce.pro += num;
+                info.damage_reduce.pro += value;
                 break;
             case "buff":// "buff 特色"
                 // A buff adds a new list entry on each call instead of adding to a total.
                 EmbattleAttributePro temp = new EmbattleAttributePro();
                 temp.id = id;
-                temp.pro = num;
+                temp.pro = value;
                 info.buff.Add(temp);
                 break;
             // Types not listed here add nothing and produce no row.
