@@ -549,7 +549,7 @@ public class AttributeInfoFaceMdt : MediatorBase<AttributeInfoFaceView>
         view.GridEmbattle_go.GetComponent<UIGrid>().repositionNow = true;
     }
     /// <summary>
-    /// This adds num into the slot named by typeStr. Totals build up across calls, while id is
+    /// This adds value into the slot named by typeStr. Totals build up across calls, while id is
     /// overwritten, so the last call's id is the one kept, even when it is 0. An unknown typeStr is
     /// ignored. An att_defense of 2 selects the _def slot, and any other value selects _all.
     /// </summary>
