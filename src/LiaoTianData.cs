@@ -192,14 +192,14 @@ public class LiaoTianData
 		return systemNoticeList;
 	}
 
-	public string GetPassWord(int num)
+	public string GetPassWord(int length)
 	{
-		string text = "";
-		for (int i = 0; i < num; i++)
+		string masked = "";
+		for (int i = 0; i < length; i++)
 		{
-			text += "*";
+			masked += "*";
 		}
-		return text;
+		return masked;
 	}
 
 	public void AddSystemNoticeUnit(uint chatType, uint NoticeType, string[] ParamsArray, int NoticeTime, uint NoticeID, string content = "")
@@ -635,17 +635,17 @@ public class LiaoTianData
 
 	public List<ChatUnit> GetPrivateWithPlayer(int sendID)
 	{
-		List<ChatUnit> list = new List<ChatUnit>();
+		List<ChatUnit> chatsWithPlayer = new List<ChatUnit>();
 		for (int i = 0; i < privateChatList.Count; i++)
 		{
 			// Both sides are widened to long, so a uint id is never compared through a negative
 			// int.
 			if ((long)(ulong)privateChatList[i].sendID == sendID || (long)(ulong)privateChatList[i].recvID == sendID)
 			{
-				list.Add(privateChatList[i]);
+				chatsWithPlayer.Add(privateChatList[i]);
 			}
 		}
-		return list;
+		return chatsWithPlayer;
 	}
 
 	public string GetJumpChatContent(uint chatShareType, string param)
@@ -659,7 +659,7 @@ public class LiaoTianData
 			EDebug.LogWarning(EString.EFormat("在chatShare表中未找到【{0}】对应的ID", chatShareType));
 			return null;
 		}
-		string text = chatShareCfg.des;
+		string content = chatShareCfg.des;
 		// Fields are separated by "$@&". parts[0] holds the share id, as SendShare parses it, so
 		// placeholders start at parts[1]. A param with too few fields throws
 		// IndexOutOfRangeException below.
@@ -674,63 +674,63 @@ public class LiaoTianData
 			// inserted.
 			if (parts[4] == "0")
 			{
-				text = chatShareCfg.des_different;
-				text = text.Replace("horsename_mine", parts[1]);
-				text = text.Replace("playername", parts[2]);
-				text = text.Replace("lost", parts[3]);
+				content = chatShareCfg.des_different;
+				content = content.Replace("horsename_mine", parts[1]);
+				content = content.Replace("playername", parts[2]);
+				content = content.Replace("lost", parts[3]);
 			}
 			else
 			{
-				text = text.Replace("horsename_mine", parts[1]);
-				text = text.Replace("playername", parts[2]);
-				text = text.Replace("lost", parts[3]);
+				content = content.Replace("horsename_mine", parts[1]);
+				content = content.Replace("playername", parts[2]);
+				content = content.Replace("lost", parts[3]);
 				// The link payload is 402, parts[4] and parts[5], joined with the same "$@&"
 				// separator.
-				text = text.Replace("roleID", EString.EFormat("{0}$@&{1}$@&{2}", 402, parts[4], parts[5]));
+				content = content.Replace("roleID", EString.EFormat("{0}$@&{1}$@&{2}", 402, parts[4], parts[5]));
 			}
 			break;
 		case ChatJumpType.CrossCity:
-			text = text.Replace("cityname", parts[1]);
-			text = text.Replace("time1", parts[2]);
-			text = text.Replace("time2", parts[3]);
-			text = text.Replace("time3", parts[4]);
-			text = text.Replace("playername", parts[5]);
-			text = text.Replace("lostprosperity", parts[6]);
-			text = text.Replace("cityID", parts[7]);
+			content = content.Replace("cityname", parts[1]);
+			content = content.Replace("time1", parts[2]);
+			content = content.Replace("time2", parts[3]);
+			content = content.Replace("time3", parts[4]);
+			content = content.Replace("playername", parts[5]);
+			content = content.Replace("lostprosperity", parts[6]);
+			content = content.Replace("cityID", parts[7]);
 			break;
 		case ChatJumpType.CrossBoss:
-			text = text.Replace("propID", parts[1]);
+			content = content.Replace("propID", parts[1]);
 			break;
 		case ChatJumpType.UnionWar:
-			text = text.Replace("propID", parts[1]);
+			content = content.Replace("propID", parts[1]);
 			break;
 		case ChatJumpType.OpenYaBiao:
-			text = text.Replace("propID", parts[1]);
+			content = content.Replace("propID", parts[1]);
 			break;
 		case ChatJumpType.VideoWorld:
-			text = text.Replace("playername_mine", parts[1]);
-			text = text.Replace("playername_enemy", parts[2]);
+			content = content.Replace("playername_mine", parts[1]);
+			content = content.Replace("playername_enemy", parts[2]);
 			break;
 		case ChatJumpType.GVERecruitWorld:
-			text = text.Replace("chapter", parts[1]);
-			text = text.Replace("playername", parts[2]);
-			text = text.Replace("level", parts[3]);
-			text = text.Replace("need", parts[4]);
+			content = content.Replace("chapter", parts[1]);
+			content = content.Replace("playername", parts[2]);
+			content = content.Replace("level", parts[3]);
+			content = content.Replace("need", parts[4]);
 			break;
 		case ChatJumpType.GVERecruitUnion:
-			text = text.Replace("chapter", parts[1]);
-			text = text.Replace("playername", parts[2]);
-			text = text.Replace("level", parts[3]);
-			text = text.Replace("need", parts[4]);
+			content = content.Replace("chapter", parts[1]);
+			content = content.Replace("playername", parts[2]);
+			content = content.Replace("level", parts[3]);
+			content = content.Replace("need", parts[4]);
 			break;
 		case ChatJumpType.GVERecruitCross:
-			text = text.Replace("chapter", parts[1]);
-			text = text.Replace("playername", parts[2]);
-			text = text.Replace("level", parts[3]);
-			text = text.Replace("need", parts[4]);
+			content = content.Replace("chapter", parts[1]);
+			content = content.Replace("playername", parts[2]);
+			content = content.Replace("level", parts[3]);
+			content = content.Replace("need", parts[4]);
 			break;
 		}
-		return text;
+		return content;
 	}
 
 	public void DeleteBlackPlayerInList(ZEvent ev)
@@ -941,46 +941,46 @@ public class LiaoTianData
 
 	public bool IsSameChatBySelf(ChatUnit unit)
 	{
-		List<ChatUnit> list = null;
+		List<ChatUnit> channelChats = null;
 		switch (unit.chatType)
 		{
 		case ChatType.World:
 		case ChatType.GveWorldInvate:
-			list = worldChatList;
+			channelChats = worldChatList;
 			break;
 		case ChatType.privateChat:
-			list = privateChatList;
+			channelChats = privateChatList;
 			break;
 		case ChatType.Union:
 		case ChatType.GveUnionInvate:
-			list = unionChatList;
+			channelChats = unionChatList;
 			break;
 		case ChatType.Video:
-			list = worldChatList;
+			channelChats = worldChatList;
 			break;
 		case ChatType.CampChat:
-			list = campFightList;
+			channelChats = campFightList;
 			break;
 		case ChatType.CrossChat:
 		case ChatType.GveCrossInvate:
-			list = crossChatList;
+			channelChats = crossChatList;
 			break;
 		case ChatType.GveTeam:
-			list = gveChatList;
+			channelChats = gveChatList;
 			break;
 		default:
 			EDebug.LogError("玩家不可发送该聊天类型：" + unit.chatType);
 			return false;
 		}
-		if (list == null)
+		if (channelChats == null)
 		{
 			return false;
 		}
-		for (int i = 0; i < list.Count; i++)
+		for (int i = 0; i < channelChats.Count; i++)
 		{
 			// A message counts as the same when sender, text and timestamp all match. The type is
 			// not compared inside the chosen list.
-			if (list[i].sendID == unit.sendID && list[i].chatContent == unit.chatContent && list[i].chatTime == unit.chatTime)
+			if (channelChats[i].sendID == unit.sendID && channelChats[i].chatContent == unit.chatContent && channelChats[i].chatTime == unit.chatTime)
 			{
 				return true;
 			}
