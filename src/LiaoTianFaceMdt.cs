@@ -97,7 +97,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
     private UIScrollView systemNoticeSv;//系统通知内容ScrollView
     private UISprite dangQianXuanZhong;//当前选中
     private uint svDelayID;
-    private JSMUIWrapContent component;
+    private JSMUIWrapContent chatComponent;
 
     private UIScrollView chatSystemSv;
     private JSMUIWrapContent systemComponent;
@@ -105,7 +105,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
     private UIScrollView chatPrivateSV;
     private MUIWrapContent chatPrivateWarp;
     //各种变量
-    private string str = "";
+    private string inputText = "";
     private List<ItemBase> opponentXiTongItems = new List<ItemBase>();
 
     private Dictionary<GameObject, ChatContentItem> chatContentDic = new Dictionary<GameObject, ChatContentItem>();
@@ -204,10 +204,10 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
         chatSv = view.Panel_equip_pn.GetComponent<UIScrollView>();
 
         List<ChatUnit> curChatList = chatData.GetChatList(ChatType.World);
-        component = new JSMUIWrapContent();
-        component.cellHeight = 160;
-        component.cellWidth = (int)view.Panel_equip_pn.GetViewSize().x;
-        component.onInitializeItem = ChatContentUpdataItem;
+        chatComponent = new JSMUIWrapContent();
+        chatComponent.cellHeight = 160;
+        chatComponent.cellWidth = (int)view.Panel_equip_pn.GetViewSize().x;
+        chatComponent.onInitializeItem = ChatContentUpdataItem;
         chatData.heightLable = view.ChatHeight_txt;
         AssetMgr.LoadAssetAsync("UI/LiaoTianUI/ChatContentItem.prefab", (AssetOperation ao) =>
         {
@@ -216,21 +216,21 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
             // the list are hidden in ChatContentUpdataItem.
             for (int i = 0; i < 8; i++)
             {
-                var obj = NGUITools.AddChild(view.Grid_equip_go, original);
+                var rowGo = NGUITools.AddChild(view.Grid_equip_go, original);
                 var item = new ChatContentItem();
-                item.OnAwake(obj);
+                item.OnAwake(rowGo);
                 item.dsv_me.scrollView = chatSv;
                 item.dsv_other.scrollView = chatSv;
-                chatContentDic.Add(obj, item);
+                chatContentDic.Add(rowGo, item);
             }
-            component.OnAwake(view.Grid_equip_go, chatSv, chatData.chatHeightList);
-            component.LieShu = 1;
+            chatComponent.OnAwake(view.Grid_equip_go, chatSv, chatData.chatHeightList);
+            chatComponent.LieShu = 1;
             // The wrap content uses negative indices: item 0 is at index 0 and the last of n items
             // is at -(n-1). The item callbacks therefore take Mathf.Abs(realIndex). With an empty
             // list this gives a minIndex of 1, above maxIndex.
-            component.minIndex = -(curChatList.Count - 1);
-            component.maxIndex = 0;
-            component.cullContent = false;
+            chatComponent.minIndex = -(curChatList.Count - 1);
+            chatComponent.maxIndex = 0;
+            chatComponent.cullContent = false;
             // Each of the two async prefab loads sets its own flag. Whichever finishes second does
             // the first SetMainView, because the view needs both pools.
             isLoadOK = true;
@@ -250,11 +250,11 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
         // they are ready before the other two pools.
         for (int i = 0; i < 14; i++)
         {
-            GameObject obj = NGUITools.AddChild(view.Grid_XiTong_go, view.chatSystemItem_go);
-            obj.SetActive(true);
+            GameObject rowGo = NGUITools.AddChild(view.Grid_XiTong_go, view.chatSystemItem_go);
+            rowGo.SetActive(true);
             ChatSystemItem item = new ChatSystemItem();
-            item.OnAwake(obj);
-            chatSystemDic.Add(obj, item);
+            item.OnAwake(rowGo);
+            chatSystemDic.Add(rowGo, item);
         }
         systemComponent.OnAwake(view.Grid_XiTong_go, chatSystemSv, chatData.chatSystemHeightList);
         systemComponent.LieShu = 1;
@@ -267,12 +267,12 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
             var original = (GameObject)ao.GetAsset();
             for (int i = 0; i < 7; i++)
             {
-                var obj = NGUITools.AddChild(view.Grid_private_go, original);
+                var rowGo = NGUITools.AddChild(view.Grid_private_go, original);
                 var item = new PrivateChatItem();
-                item.OnAwake(obj);
-                privateChatDic.Add(obj, item);
-                UIEventListener.Get(obj).onClick = OnClickPrivatePlayerItem;
-                obj.GetComponent<UIDragScrollView>().scrollView = chatPrivateSV;
+                item.OnAwake(rowGo);
+                privateChatDic.Add(rowGo, item);
+                UIEventListener.Get(rowGo).onClick = OnClickPrivatePlayerItem;
+                rowGo.GetComponent<UIDragScrollView>().scrollView = chatPrivateSV;
             }
             chatPrivateWarp.LieShu = 1;
             chatPrivateWarp.onInitializeItem = RefreshPrivateChat;
@@ -384,7 +384,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
         chatPrivateSV = null;
         chatPrivateWarp = null;
         dangQianXuanZhong = null;
-        component = null;
+        chatComponent = null;
         systemComponent = null;
         isLoadOK = false;
         isPrivateLoadOK = false;
@@ -638,7 +638,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
         // rows from chatData.chatHeightList.
         chatData.GetCurChatHeightList();
         List<ChatUnit> curChatList = chatData.uiTogType == ChatType.privateChat ? chatData.GetPrivateWithPlayer(chatData.sendID) : chatData.GetChatList(chatData.uiTogType);
-        component.minIndex = -(curChatList.Count - 1);
+        chatComponent.minIndex = -(curChatList.Count - 1);
         // Any pending delayed reset is cancelled before a new one is scheduled, so two resets
         // cannot run in the wrong order.
         BehaviourUtil.StopCoroutine(svDelayID);
@@ -650,19 +650,19 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
             {
                 svDelayID = BehaviourUtil.DelayCall(0.1f, () =>
                 {
-                    component.ResetAllItem();
+                    chatComponent.ResetAllItem();
                     chatSv.ResetPosition();
                 });
             }
             else
             {
-                component.ResetAllItemDown();
+                chatComponent.ResetAllItemDown();
                 chatSv.ResetPositionDown();
             }
         }
         else
         {
-            component.ResetAllItem();
+            chatComponent.ResetAllItem();
             chatSv.ResetPosition();
         }
         isFrist = false;
@@ -957,28 +957,28 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
 
     private void SendMsg(int type, string onlyId = "", int audioTime = 0, string SeqID = "")
     {
-        if (string.IsNullOrEmpty(str))
+        if (string.IsNullOrEmpty(inputText))
         {
             //请输入内容后发送！
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.None, 0, JSUtil.FormatUIString(60013));
             return;
         }
-        string st = str;
+        string st = inputText;
         // Input whose CRC32 equals this fixed value is rejected and cleared before any space
         // stripping or channel check.
         if (Util.GetCrc32(st) == "aa0e215e")
         {
-            str = "";
+            inputText = "";
             view.shuRuKuang_ip.value = "";
             view.siLiaoShuRu_ip.value = "";
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.None, 0, "Sending illegal content", "1018");
             return;
         }
-        // Spaces are removed only to test for blank input. The unstripped str is what gets sent.
+        // Spaces are removed only to test for blank input. The unstripped inputText is what gets sent.
         st = st.Replace(" ", "");
         if (string.IsNullOrEmpty(st))
         {
-            str = "";
+            inputText = "";
             view.shuRuKuang_ip.value = "";
             view.siLiaoShuRu_ip.value = "";
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.None, 0, JSUtil.FormatUIString(60013));
@@ -1002,7 +1002,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
             // BuildAudioMsg once the upload result arrives.
             if (type == 0)
             {
-                MsgLiaoTian.Instance.ReqWorldChat(str, 0);
+                MsgLiaoTian.Instance.ReqWorldChat(inputText, 0);
             }
             PushChatMsg();
         }
@@ -1020,7 +1020,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
             siLiaoCD = siLiaoCDValue;
             if (type == 0)
             {
-                MsgLiaoTian.Instance.ReqPrivateChat((uint)chatData.sendID, str, 0);
+                MsgLiaoTian.Instance.ReqPrivateChat((uint)chatData.sendID, inputText, 0);
             }
         }
         else if (chatData.uiTogType == ChatType.Union)
@@ -1037,7 +1037,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
             bangPaiCD = bangPaiCDValue;
             if (type == 0)
             {
-                MsgLiaoTian.Instance.ReqUnionChat(str, 0);
+                MsgLiaoTian.Instance.ReqUnionChat(inputText, 0);
             }
             PushChatMsg();
         }
@@ -1051,7 +1051,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
             campFightCD = campFightCDValue;
             if (type == 0)
             {
-                MsgLiaoTian.Instance.ReqCampChat(str, 0);
+                MsgLiaoTian.Instance.ReqCampChat(inputText, 0);
             }
             PushChatMsg();
         }
@@ -1069,7 +1069,7 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
             kuaFuCD = kuaFuCDValue;
             if (type == 0)
             {
-                MsgLiaoTian.Instance.ReqCrossChat(str, 0);
+                MsgLiaoTian.Instance.ReqCrossChat(inputText, 0);
             }
             PushChatMsg();
         }
@@ -1081,13 +1081,13 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
             gveCD = gveCDValue;
             if (type == 0)
             {
-                MsgLiaoTian.Instance.ReqGveChat(str, 0);
+                MsgLiaoTian.Instance.ReqGveChat(inputText, 0);
             }
             PushChatMsg();
         }
         // The shared buffer and both input fields are cleared only when a channel branch ran to
         // the end. An early return keeps the typed text.
-        str = "";
+        inputText = "";
         view.shuRuKuang_ip.value = "";
         view.siLiaoShuRu_ip.value = "";
         SetButton();
@@ -1125,11 +1125,11 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
 
     private void Change()
     {
-        str = view.shuRuKuang_ip.value;
+        inputText = view.shuRuKuang_ip.value;
     }
     private void PrivateChatChange()
     {
-        str = view.siLiaoShuRu_ip.value;
+        inputText = view.siLiaoShuRu_ip.value;
     }
 
     public void OnClickCloseFace(GameObject go)
@@ -1577,10 +1577,10 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
             case ChatType.GveTeam:
                 break;
         }
-        // SendMsg refuses an empty str, so the voice placeholder text is put in first. SendMsg is
+        // SendMsg refuses an empty inputText, so the voice placeholder text is put in first. SendMsg is
         // then called with type 1, which only starts the cooldown and refreshes the view. The
         // actual voice request is sent later from BuildAudioMsg.
-        str = JSUtil.FormatUIString(58002);
+        inputText = JSUtil.FormatUIString(58002);
         if (isSend)
         {
             SendMsg(1, onlyId, yyTimeLong);
