@@ -125,7 +125,7 @@ public class HeroData
         // The hidden-hero rule is reset and re-read on every call, so an activity that has ended
         // no longer hides anyone.
         SetHideHeroData();
-        List<HeroUnit> list = new List<HeroUnit>();
+        List<HeroUnit> heroes = new List<HeroUnit>();
         for (int i = 0; i < _heroList.Count; i++)
         {
             // Heroes whose unAdd is 0 are left out of every list built here.
@@ -147,10 +147,10 @@ public class HeroData
             }
             if (country == HERO_COUNTRY.HC_ALL || country == _heroList[i].Country)
             {
-                list.Add(_heroList[i]);
+                heroes.Add(_heroList[i]);
             }
         }
-        return list;
+        return heroes;
     }
 
     private void SetHideHeroData()
@@ -160,11 +160,11 @@ public class HeroData
         if (ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.HideHero))
         {
             string des = ALDAREX.GameDataMgr.activityData.GetActivityUnit(ActitityType.HideHero).cfg.Des;
-            string[] str = des.Split(';');
+            string[] desParts = des.Split(';');
             // The activity description is read as "intelligence;list". int.Parse throws if the
             // first part is not a number, and a missing second part throws on the index.
-            hideHeroIntelligence = int.Parse(str[0]);
-            hideHeroheroArr = JSUtil.GetArticle_Int(str[1]);
+            hideHeroIntelligence = int.Parse(desParts[0]);
+            hideHeroheroArr = JSUtil.GetArticle_Int(desParts[1]);
         }
     }
 
@@ -197,7 +197,7 @@ public class HeroData
 
     public List<HeroUnit> GetHeroAndChipList(HERO_COUNTRY country)
     {
-        List<HeroUnit> list = new List<HeroUnit>();
+        List<HeroUnit> heroes = new List<HeroUnit>();
         for (int i = 0; i < _heroList.Count; i++)
         {
             if (_heroList[i].unAdd == 0 || _heroList[i].state == HERO_STATE.HS_UNHAVE)
@@ -207,32 +207,32 @@ public class HeroData
             switch (country)
             {
                 case HERO_COUNTRY.HC_ALL:
-                    list.Add(_heroList[i]);
+                    heroes.Add(_heroList[i]);
                     break;
                 case HERO_COUNTRY.HC_BEIWEI:
                     if (_heroList[i].Country == HERO_COUNTRY.HC_BEIWEI)
-                        list.Add(_heroList[i]);
+                        heroes.Add(_heroList[i]);
                     break;
                 case HERO_COUNTRY.HC_BEISHU:
                     if (_heroList[i].Country == HERO_COUNTRY.HC_BEISHU)
-                        list.Add(_heroList[i]);
+                        heroes.Add(_heroList[i]);
                     break;
                 case HERO_COUNTRY.HC_BEIWU:
                     if (_heroList[i].Country == HERO_COUNTRY.HC_BEIWU)
-                        list.Add(_heroList[i]);
+                        heroes.Add(_heroList[i]);
                     break;
                 case HERO_COUNTRY.HC_QUN:
                     if (_heroList[i].Country == HERO_COUNTRY.HC_QUN)
-                        list.Add(_heroList[i]);
+                        heroes.Add(_heroList[i]);
                     break;
             }
         }
-        return list;
+        return heroes;
     }
 
     public List<HeroUnit> GetUnChipList(HERO_COUNTRY country)
     {
-        List<HeroUnit> list = new List<HeroUnit>();
+        List<HeroUnit> heroes = new List<HeroUnit>();
         for (int i = 0; i < _heroList.Count; i++)
         {
             if (_heroList[i].unAdd == 0 || _heroList[i].state != HERO_STATE.HS_UNHAVE)
@@ -242,28 +242,28 @@ public class HeroData
             switch (country)
             {
                 case HERO_COUNTRY.HC_ALL:
-                    list.Add(_heroList[i]);
+                    heroes.Add(_heroList[i]);
                     break;
                 case HERO_COUNTRY.HC_BEIWEI:
                     if (_heroList[i].Country == HERO_COUNTRY.HC_BEIWEI)
-                        list.Add(_heroList[i]);
+                        heroes.Add(_heroList[i]);
                     break;
                 case HERO_COUNTRY.HC_BEISHU:
                     if (_heroList[i].Country == HERO_COUNTRY.HC_BEISHU)
-                        list.Add(_heroList[i]);
+                        heroes.Add(_heroList[i]);
                     break;
                 case HERO_COUNTRY.HC_BEIWU:
                     if (_heroList[i].Country == HERO_COUNTRY.HC_BEIWU)
-                        list.Add(_heroList[i]);
+                        heroes.Add(_heroList[i]);
                     break;
                 case HERO_COUNTRY.HC_QUN:
                     if (_heroList[i].Country == HERO_COUNTRY.HC_QUN)
-                        list.Add(_heroList[i]);
+                        heroes.Add(_heroList[i]);
                     break;
             }
         }
-        list.Sort(HeroSortChipNum);
-        return list;
+        heroes.Sort(HeroSortChipNum);
+        return heroes;
     }
 
     /// <summary>
@@ -273,7 +273,7 @@ public class HeroData
     /// <returns></returns>
     public List<HeroUnit> GetHeroAndChipAndUnChipList(HERO_COUNTRY country = HERO_COUNTRY.HC_ALL)
     {
-        List<HeroUnit> list = new List<HeroUnit>();
+        List<HeroUnit> heroes = new List<HeroUnit>();
         for (int i = 0; i < _heroList.Count; i++)
         {
             if (_heroList[i].unAdd == 0)
@@ -290,21 +290,21 @@ public class HeroData
             }
             if (country == HERO_COUNTRY.HC_ALL)
             {
-                list.Add(_heroList[i]);
+                heroes.Add(_heroList[i]);
             }
             else
             {
                 if (_heroList[i].Country == country)
-                    list.Add(_heroList[i]);
+                    heroes.Add(_heroList[i]);
             }
         }
-        return list;
+        return heroes;
     }
 
 
     public List<HeroUnit> GetHeroListFighting()
     {
-        List<HeroUnit> list = new List<HeroUnit>();
+        List<HeroUnit> fightingHeroes = new List<HeroUnit>();
 
         // 计算要遍历的武将数量：
         // 默认情况是4个武将，但如果CombatJSMgr.isFifthHero为true，
@@ -325,12 +325,12 @@ public class HeroData
                 HeroUnit itor = _heroDic[(uint)ALDAREX.GameDataMgr.playerData.Fighting[i].heroID];
                 move++;
                 // 将找到的英雄对象加入待返回的列表中
-                list.Add(itor);
+                fightingHeroes.Add(itor);
             }
         }
 
         // 返回战斗中武将列表
-        return list;
+        return fightingHeroes;
     }
 
     /// <summary>
@@ -339,7 +339,7 @@ public class HeroData
     /// <returns></returns>
     public List<HeroUnit> GetHeroListFightingZhu()
     {
-        List<HeroUnit> list = new List<HeroUnit>();
+        List<HeroUnit> fightingHeroes = new List<HeroUnit>();
 
         // Only the first 4 slots are read here, so Fighting must hold at least 4 entries and any
         // fifth hero is left out.
@@ -348,11 +348,11 @@ public class HeroData
             if (ALDAREX.GameDataMgr.playerData.Fighting[i].heroID > 0)
             {
                 HeroUnit itor = _heroDic[(uint)ALDAREX.GameDataMgr.playerData.Fighting[i].heroID];
-                list.Add(itor);
+                fightingHeroes.Add(itor);
             }
         }
 
-        return list;
+        return fightingHeroes;
     }
 
     /// <summary>
@@ -435,10 +435,10 @@ public class HeroData
 
     public int GetHeroUnitIndex(uint id)
     {
-        List<HeroUnit> list = GetHeroList();
-        for (int i = 0; i < list.Count; i++)
+        List<HeroUnit> heroes = GetHeroList();
+        for (int i = 0; i < heroes.Count; i++)
         {
-            if (id == list[i].id)
+            if (id == heroes[i].id)
             {
                 return i;
             }
@@ -707,7 +707,7 @@ public class HeroData
     /// <returns></returns>
     public uint GetInterStars(int inter)
     {
-        uint num = 0;
+        uint starTotal = 0;
         for (int i = 0; i < _heroList.Count; i++)
         {
             if (_heroList[i].state != HERO_STATE.HS_UNHAVE && _heroList[i].state != HERO_STATE.HS_CHIP)
@@ -715,16 +715,16 @@ public class HeroData
                 if (_heroList[i].IntelligenceTip == inter)
                 {
                     // Awaken levels count toward the star total along with stars.
-                    num += (_heroList[i].starLevel + _heroList[i].heroAwakeLv);
+                    starTotal += (_heroList[i].starLevel + _heroList[i].heroAwakeLv);
                 }
             }
         }
-        return num;
+        return starTotal;
     }
 
     public uint GetInterMaxStars(int inter)
     {
-        uint num = 0;
+        uint maxStarTotal = 0;
         for (int i = 0; i < _heroList.Count; i++)
         {
             // The maximum counts every addable hero, owned or not, at HERO_MAX_STAR each.
@@ -732,11 +732,11 @@ public class HeroData
             {
                 if (_heroList[i].IntelligenceTip == inter)
                 {
-                    num += (uint)HERO_MAX_STAR;
+                    maxStarTotal += (uint)HERO_MAX_STAR;
                 }
             }
         }
-        return num;
+        return maxStarTotal;
     }
 
     public float GetInterStarAddAttribute(int inter, uint stars)
@@ -776,7 +776,7 @@ public class HeroData
         // This is a weighted power estimate of the given deltas. Each rate stat adds value /
         // (value + 4000) scaled by its percent bonus in ten-thousandths. Only the sign of the sum
         // is used.
-        float num = attack * 0.5f
+        float powerGain = attack * 0.5f
             + phy_def * 1.5f
             + mag_def * 1.5f
             + hp * 0.1f
@@ -789,7 +789,7 @@ public class HeroData
             + hp * ho.damage_reflect / 10000 * 0.5f
             + (ho.damage_bonus / 10000) * attack * 0.5f
             + (ho.damage_reduce / 10000) * hp * 0.1f;
-        return num > 0.0f ? true : false;
+        return powerGain > 0.0f ? true : false;
     }
 
     /// <summary>
@@ -1150,16 +1150,16 @@ public class HeroData
         // A hero can never level past the player's own level.
         bool ret = unit.lv < ALDAREX.GameDataMgr.playerData.Level;
         //是否有经验
-        uint num = 0;
+        uint heldExp = 0;
         for (int i = 0; i < SHENGJI_PROP_ARR.Length; i++)
         {
             PropUnit itor = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(SHENGJI_PROP_ARR[i]);
             // Total exp is the sum of stone count times each stone's add_value. For example, 3
             // stones worth 100 and 2 worth 500 give 1300.
-            num += itor.num * (uint)itor.config.add_value;
+            heldExp += itor.num * (uint)itor.config.add_value;
         }
         // Held exp must cover the exp of the hero's current level entry.
-        ret &= num >= unit.GetHeroUpgraeCfg((int)unit.lv).exp;
+        ret &= heldExp >= unit.GetHeroUpgraeCfg((int)unit.lv).exp;
         return ret;
     }
 
@@ -1393,15 +1393,15 @@ public class HeroData
         {
             return false;
         }
-        List<ZhanhunUnit> list = unit.GetZhanhunList();
+        List<ZhanhunUnit> zhanhunList = unit.GetZhanhunList();
         // With no soul entries, the answer falls back to the hero's IsZhanhunUp flag.
-        if (list.Count <= 0)
+        if (zhanhunList.Count <= 0)
         {
             return unit.IsZhanhunUp;
         }
-        for (int i = 0; i < list.Count; i++)
+        for (int i = 0; i < zhanhunList.Count; i++)
         {
-            if (list[i].CanUpgrade())
+            if (zhanhunList[i].CanUpgrade())
             {
                 return true;
             }
