@@ -219,13 +219,13 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
             return;
         if (ALDAREX.GameDataMgr.liaoTianData.chatQiPao != ChatType.System)
         {
-            string str = ALDAREX.GameDataMgr.liaoTianData.qiPaoContent;
-            bool isbiaoqing = str.Contains("！*y^(%￥&*&%￥#@") || str.Contains("！*Y^(%￥&*&%￥#@");
+            string bubbleContent = ALDAREX.GameDataMgr.liaoTianData.qiPaoContent;
+            bool isbiaoqing = bubbleContent.Contains("！*y^(%￥&*&%￥#@") || bubbleContent.Contains("！*Y^(%￥&*&%￥#@");
             int TXT_ID = 0;
             // Text over 20 characters is cut to its first 19 and gets "..." from the next line. A
             // 25-character message shows 19 characters plus "...". Emoji messages show no text.
-            string chatcontent = isbiaoqing ? "" : str.Length > 20 ? str.Substring(0, 19) : str;
-            string chatcontent1 = isbiaoqing ? "" : str.Length > 20 ? "..." : "";
+            string chatcontent = isbiaoqing ? "" : bubbleContent.Length > 20 ? bubbleContent.Substring(0, 19) : bubbleContent;
+            string chatcontent1 = isbiaoqing ? "" : bubbleContent.Length > 20 ? "..." : "";
             switch (ALDAREX.GameDataMgr.liaoTianData.chatQiPao)
             {
                 case ChatType.World:
@@ -257,7 +257,7 @@ public class MainFaceMdt : MediatorBase<MainFaceView>, IZUpdate
             {
                 // Emoji messages carry the emoji id after an '@'. The id must exist in the brow
                 // config to pick a sprite; otherwise an error is logged.
-                string[] split = JSUtil.SplitStr(str, '@');
+                string[] split = JSUtil.SplitStr(bubbleContent, '@');
                 int id = 0;
                 if (split.Length > 1 && int.TryParse(split[1], out id) && CfgMgr.Instance.GetBrowCfgDic().ContainsKey(id))
                     view.qiPaoBiaoQing_sp.spriteName = CfgMgr.Instance.GetBrowCfg(id).brow_name;
