@@ -105,19 +105,19 @@ public class ProvingGroundsFightingFaceMdt : MediatorBase<ProvingGroundsFighting
     }
     List<JSCChapterCfg> GetChapterCfgList()
     {
-        List<JSCChapterCfg> cList = new List<JSCChapterCfg>(CfgMgr.Instance.GetChapterCfgDic().Values);
-        List<JSCChapterCfg> cList2 = new List<JSCChapterCfg>();
-        for (int i = 0; i < cList.Count; i++)
+        List<JSCChapterCfg> allChapters = new List<JSCChapterCfg>(CfgMgr.Instance.GetChapterCfgDic().Values);
+        List<JSCChapterCfg> towerChapters = new List<JSCChapterCfg>();
+        for (int i = 0; i < allChapters.Count; i++)
         {
             // Only chapter configs of type 20 belong to this tower. Other chapter types are left
             // out of the list.
-            if (cList[i].type == 20)
+            if (allChapters[i].type == 20)
             {
-                cList2.Add(cList[i]);
+                towerChapters.Add(allChapters[i]);
             }
         }
 
-        return cList2;
+        return towerChapters;
     }
     private void UpdateProvingGroundInfo(ZEvent ev)
     {
