@@ -260,13 +260,13 @@ public class GveReqJionTeamFaceMdt : UI.MediatorBase<GveReqJionTeamFaceView>, IZ
     private void SetArrowsColor()
     {
         // At either end the arrow is darkened and its collider turned off so it can't be clicked.
-        bool isTrue = UpdateMapID <= 0;
-        view.Button_left_go.GetComponent<UISprite>().color = isTrue ? Color.black : Color.white;
-        view.Button_left_go.GetComponent<BoxCollider>().enabled = !isTrue;
+        bool isAtFirst = UpdateMapID <= 0;
+        view.Button_left_go.GetComponent<UISprite>().color = isAtFirst ? Color.black : Color.white;
+        view.Button_left_go.GetComponent<BoxCollider>().enabled = !isAtFirst;
 
-        bool isTrue2 = UpdateMapID >= scroll.Size - 1;
-        view.Button_right_go.GetComponent<UISprite>().color = isTrue2 ? Color.black : Color.white;
-        view.Button_right_go.GetComponent<BoxCollider>().enabled = !isTrue2;
+        bool isAtLast = UpdateMapID >= scroll.Size - 1;
+        view.Button_right_go.GetComponent<UISprite>().color = isAtLast ? Color.black : Color.white;
+        view.Button_right_go.GetComponent<BoxCollider>().enabled = !isAtLast;
     }
 
     public void ResetItem(GameObject go, int wrapIndex, int realIndex)
