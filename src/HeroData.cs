@@ -1428,11 +1428,11 @@ public class HeroData
             return false;
         }
         HeroUnit unit = GetHeroUnit(id);
-        bool res1 = false;
-        bool res2 = false;
-        res1 = ALDAREX.GameDataMgr.loyaltySoulData.IsAllowOneKeyWearLoyaltySoul(unit.id, false);
-        res2 = ALDAREX.GameDataMgr.loyaltySoulData.IsAllowRewardLoyaltySoul(unit.id, true, false);//装备忠魂不是一键装备 不处理
-        return res1 || res2;
+        bool canOneKeyWear = false;
+        bool canTakeReward = false;
+        canOneKeyWear = ALDAREX.GameDataMgr.loyaltySoulData.IsAllowOneKeyWearLoyaltySoul(unit.id, false);
+        canTakeReward = ALDAREX.GameDataMgr.loyaltySoulData.IsAllowRewardLoyaltySoul(unit.id, true, false);//装备忠魂不是一键装备 不处理
+        return canOneKeyWear || canTakeReward;
     }
     //<-----------静态成员函数-------------->
     static public string GetHeroCountry(HERO_COUNTRY country)
