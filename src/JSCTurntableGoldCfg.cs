@@ -5,12 +5,12 @@ public class JSCTurntableGoldCfg : JsCfgBase
 	/// </summary>
 	public override void Init(string[] _info)
 	{
-		int num = 0;
-		this.id = int.Parse(_info[num++]);
-		this.itemID = int.Parse(_info[num++]);
-		this.itemNum = int.Parse(_info[num++]);
-		this.weight = int.Parse(_info[num++]);
-		this.activityID = int.Parse(_info[num++]);
+		int cell = 0;
+		this.id = int.Parse(_info[cell++]);
+		this.itemID = int.Parse(_info[cell++]);
+		this.itemNum = int.Parse(_info[cell++]);
+		this.weight = int.Parse(_info[cell++]);
+		this.activityID = int.Parse(_info[cell++]);
 	}
 
 	public int id;

@@ -5,9 +5,9 @@ public class JSCUnionFlagCfg : JsCfgBase
 	/// </summary>
 	public override void Init(string[] _info)
 	{
-		int num = 0;
-		this.id = int.Parse(_info[num++]);
-		this.flag = _info[num++];
+		int cell = 0;
+		this.id = int.Parse(_info[cell++]);
+		this.flag = _info[cell++];
 	}
 
 	public int id;

@@ -5,22 +5,22 @@ public class JSCUnionLevelLootCfg : JsCfgBase
 	/// </summary>
 	public override void Init(string[] _info)
 	{
-		int num = 0;
-		this.id = int.Parse(_info[num++]);
-		this.bossID = int.Parse(_info[num++]);
-		this.type = int.Parse(_info[num++]);
-		this.itemID_1 = int.Parse(_info[num++]);
-		this.itemNum_1 = int.Parse(_info[num++]);
-		this.itemID_2 = int.Parse(_info[num++]);
-		this.itemNum_2 = int.Parse(_info[num++]);
-		this.itemID_3 = int.Parse(_info[num++]);
-		this.itemNum_3 = int.Parse(_info[num++]);
-		this.itemID_4 = int.Parse(_info[num++]);
-		this.itemNum_4 = int.Parse(_info[num++]);
+		int cell = 0;
+		this.id = int.Parse(_info[cell++]);
+		this.bossID = int.Parse(_info[cell++]);
+		this.type = int.Parse(_info[cell++]);
+		this.itemID_1 = int.Parse(_info[cell++]);
+		this.itemNum_1 = int.Parse(_info[cell++]);
+		this.itemID_2 = int.Parse(_info[cell++]);
+		this.itemNum_2 = int.Parse(_info[cell++]);
+		this.itemID_3 = int.Parse(_info[cell++]);
+		this.itemNum_3 = int.Parse(_info[cell++]);
+		this.itemID_4 = int.Parse(_info[cell++]);
+		this.itemNum_4 = int.Parse(_info[cell++]);
 		// rankmin and rankmax are read as the last two cells, at indices 11 and 12. Nothing here
 		// checks that rankmin is no greater than rankmax.
-		this.rankmin = int.Parse(_info[num++]);
-		this.rankmax = int.Parse(_info[num++]);
+		this.rankmin = int.Parse(_info[cell++]);
+		this.rankmax = int.Parse(_info[cell++]);
 	}
 
 	public int id;

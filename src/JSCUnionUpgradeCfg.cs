@@ -5,28 +5,28 @@ public class JSCUnionUpgradeCfg : JsCfgBase
 	/// </summary>
 	public override void Init(string[] _info)
 	{
-		int num = 0;
-		this.id = int.Parse(_info[num++]);
-		this.level = int.Parse(_info[num++]);
-		this.maxMember = int.Parse(_info[num++]);
-		this.nextExp = int.Parse(_info[num++]);
-		this.elderNum = int.Parse(_info[num++]);
+		int cell = 0;
+		this.id = int.Parse(_info[cell++]);
+		this.level = int.Parse(_info[cell++]);
+		this.maxMember = int.Parse(_info[cell++]);
+		this.nextExp = int.Parse(_info[cell++]);
+		this.elderNum = int.Parse(_info[cell++]);
 		// The isOpen columns are stored as ints, not bools, so cells here use numbers rather than
 		// true/false text.
-		this.isOpenLuckyMoney = int.Parse(_info[num++]);
-		this.copperLuckyID = int.Parse(_info[num++]);
-		this.goldLuckyID = int.Parse(_info[num++]);
-		this.soulLuckyID = int.Parse(_info[num++]);
-		this.isOpenworship = int.Parse(_info[num++]);
-		this.isOpenGuanyu = int.Parse(_info[num++]);
-		this.isOpenUnionBoss = int.Parse(_info[num++]);
-		this.bossChallengeTimes = int.Parse(_info[num++]);
+		this.isOpenLuckyMoney = int.Parse(_info[cell++]);
+		this.copperLuckyID = int.Parse(_info[cell++]);
+		this.goldLuckyID = int.Parse(_info[cell++]);
+		this.soulLuckyID = int.Parse(_info[cell++]);
+		this.isOpenworship = int.Parse(_info[cell++]);
+		this.isOpenGuanyu = int.Parse(_info[cell++]);
+		this.isOpenUnionBoss = int.Parse(_info[cell++]);
+		this.bossChallengeTimes = int.Parse(_info[cell++]);
 		// lastExp is read near the end, after bossChallengeTimes, not next to nextExp. Column
 		// order must follow this sequence.
-		this.lastExp = int.Parse(_info[num++]);
-		this.masterboxID = int.Parse(_info[num++]);
-		this.elderboxID = int.Parse(_info[num++]);
-		this.restart_times = int.Parse(_info[num++]);
+		this.lastExp = int.Parse(_info[cell++]);
+		this.masterboxID = int.Parse(_info[cell++]);
+		this.elderboxID = int.Parse(_info[cell++]);
+		this.restart_times = int.Parse(_info[cell++]);
 	}
 
 	public int id;
