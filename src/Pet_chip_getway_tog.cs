@@ -66,10 +66,10 @@ public class Pet_chip_getway_tog : TogContentItemUI.TogContentMediatorBase<Pet_c
                 // Existing rows are reused for the current pet; rows beyond its list are hidden below.
                 if (i >= itemList.Count)
                 {
-                    GameObject obj = GameObject_Instantiate.Instantiate((GameObject)ao.GetAsset());
-                    GameObject_Hierarchy.ChangeParent(obj, view.Grid_getWayList_grd.gameObject);
+                    GameObject rowObject = GameObject_Instantiate.Instantiate((GameObject)ao.GetAsset());
+                    GameObject_Hierarchy.ChangeParent(rowObject, view.Grid_getWayList_grd.gameObject);
                     GetwayItem item = new GetwayItem();
-                    item.OnAwake(obj);
+                    item.OnAwake(rowObject);
                     item.UpdateView(getway[i]);
                     itemList.Add(item);
                 }

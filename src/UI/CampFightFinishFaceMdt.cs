@@ -99,15 +99,15 @@ namespace UI
 		/// </summary>
 		private void LoadIcon(UI_Icon icon)
 		{
-			uint num = 0;
+			uint amount = 0;
 			for (int i = 0; i < ALDAREX.LevelMgr.resFinishData.itemList.Count; i++)
 			{
 				if (ALDAREX.LevelMgr.resFinishData.itemList[i].id == icon.UID)
 				{
-					num = ALDAREX.LevelMgr.resFinishData.itemList[i].num;
+					amount = ALDAREX.LevelMgr.resFinishData.itemList[i].num;
 				}
 			}
-			((UI_Icon_goods)icon).SetGoodNum(num);
+			((UI_Icon_goods)icon).SetGoodNum(amount);
 			ZMG.SoundMgr.PlaySound(248);
 		}
 
