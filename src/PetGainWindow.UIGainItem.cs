@@ -57,8 +57,8 @@ public partial class PetGainWindow : UI.ItemBase
 		public void UpdateItem(int newOpenId)
 		{
 			IsOpening = ALDAREX.GameDataMgr.petsData.IsOpenGainType((uint)data.id);
-			float num = (IsOpening ? 1f : 0.5f);
-			spriteImage.color = new Color(num, num, num);
+			float shade = (IsOpening ? 1f : 0.5f);
+			spriteImage.color = new Color(shade, shade, shade);
 			btnBoxCollider.enabled = IsOpening;
 			// The default tier never shows the open effect.
 			objEffect.SetActive(data.id != ALDAREX.GameDataMgr.petsData.DefaultOpenGainType && IsOpening);
@@ -92,7 +92,7 @@ public partial class PetGainWindow : UI.ItemBase
 			{
 				return false;
 			}
-			int num = 0;
+			int costType = 0;
 			if (IsCostGold)
 			{
 				if (!ALDAREX.GameDataMgr.playerData.IsGoldFulfil((uint)data.cost_num))
@@ -101,7 +101,7 @@ public partial class PetGainWindow : UI.ItemBase
 				}
 				// The resource type sent is 2 for gold and 1 for copper. A tier costing anything
 				// else sends 0 and skips the balance check.
-				num = 2;
+				costType = 2;
 			}
 			else if (IsCostCopper)
 			{
@@ -109,9 +109,9 @@ public partial class PetGainWindow : UI.ItemBase
 				{
 					return false;
 				}
-				num = 1;
+				costType = 1;
 			}
-			CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("GAIN_CLICK_EVENT", (uint)data.id, (uint)num));
+			CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("GAIN_CLICK_EVENT", (uint)data.id, (uint)costType));
 			return true;
 		}
 

@@ -117,9 +117,9 @@ public class Pet_chip_infor_tog : TogContentItemUI.TogContentMediatorBase<Pet_ch
             JSCPetSpecailAttCfg petSApeCfg = CfgMgr.Instance.GetPetSpecailAttCfg(specailAttArr[i]);
             if (i >= speAttItemList.Count)
             {
-                GameObject obj = NGUITools.AddChild(view.Grid_speAtt_grd.gameObject, view.Obj_speAtt_item_go);
+                GameObject rowObject = NGUITools.AddChild(view.Grid_speAtt_grd.gameObject, view.Obj_speAtt_item_go);
                 UISpeAttItem petSA_itemdUI = new UISpeAttItem();
-                petSA_itemdUI.OnAwake(obj);
+                petSA_itemdUI.OnAwake(rowObject);
                 speAttItemList.Add(petSA_itemdUI);
             }
             speAttItemList[i].mTransform.gameObject.SetActive(true);
@@ -170,9 +170,9 @@ public class Pet_chip_infor_tog : TogContentItemUI.TogContentMediatorBase<Pet_ch
             JSCPetSpecailAttCfg petSApeCfg = CfgMgr.Instance.GetPetSpecailAttCfg(ALDAREX.GameDataMgr.petsData.awakeningList[i]);
             if (i >= awakeningItemList.Count)
             {
-                GameObject obj = NGUITools.AddChild(view.Grid_awaken_grd.gameObject, view.Obj_awakeAtt_item_go);
+                GameObject rowObject = NGUITools.AddChild(view.Grid_awaken_grd.gameObject, view.Obj_awakeAtt_item_go);
                 UIAwakenItem petSA_itemdUI = new UIAwakenItem();
-                petSA_itemdUI.OnAwake(obj);
+                petSA_itemdUI.OnAwake(rowObject);
                 awakeningItemList.Add(petSA_itemdUI);
             }
             awakeningItemList[i].mTransform.gameObject.SetActive(true);
