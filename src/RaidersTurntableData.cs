@@ -129,7 +129,7 @@ public class RaidersTurntableData
     }
     public void AddNotice()
     {
-        string num = "";
+        string countText = "";
         string name = "";
         string giftCard = "";
         // Reads the reward ids in pairs and adds one notice after each odd index. Item id 4000001
@@ -145,13 +145,13 @@ public class RaidersTurntableData
                 }
                 else
                 {
-                    num = EString.EFormat("{0}", curRewardUnit.nums[i]);
+                    countText = EString.EFormat("{0}", curRewardUnit.nums[i]);
                     name = EString.EFormat("{0}", CfgMgr.Instance.GetItemCfg(curRewardUnit.ids[i]).name);
                 }
             }
             if (i % 2 == 1)
             {
-                AddNotice(JSUtil.FormatUIString(40831, num, name, giftCard));
+                AddNotice(JSUtil.FormatUIString(40831, countText, name, giftCard));
             }
         }
     }
