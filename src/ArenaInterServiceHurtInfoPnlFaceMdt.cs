@@ -16,8 +16,8 @@ public class ArenaInterServiceHurtInfoPnlFaceMdt : MediatorBase<ArenaInterServic
 
 	public override void OnInit()
 	{
-		UIWidget component = view.mTransform.Find("bg_go/BG").GetComponent<UIWidget>();
-		JSUtil.SetAnchor(component, 538, -632, -2, 2, base.go, 2);
+		UIWidget bgWidget = view.mTransform.Find("bg_go/BG").GetComponent<UIWidget>();
+		JSUtil.SetAnchor(bgWidget, 538, -632, -2, 2, base.go, 2);
 	}
 
 	public override void OnDestroy()

@@ -207,11 +207,11 @@ public class CrossBossRankFaceMdt : MediatorBase<CrossBossRankFaceView>
     public void ResetPersionItem(GameObject go, int wrapIndex, int realIndex)
     {
         // The entry count is recovered from minIndex, e.g. minIndex -12 gives 12 entries.
-        var num = -view.persionWrap.minIndex;
+        var entryCount = -view.persionWrap.minIndex;
         var item = persionItemDic[go];
         var ind = Mathf.Abs(realIndex);
         // Rows past the last entry are hidden, so a short list never indexes past rankList.
-        if (ind >= num)
+        if (ind >= entryCount)
         {
             go.SetActive(false);
             return;
@@ -225,11 +225,11 @@ public class CrossBossRankFaceMdt : MediatorBase<CrossBossRankFaceView>
 
     public void ResetUnionItem(GameObject go, int wrapIndex, int realIndex)
     {
-        var num = -view.unionWrap.minIndex;
+        var entryCount = -view.unionWrap.minIndex;
         var item = unionItemDic[go];
         var ind = Mathf.Abs(realIndex);
 
-        if (ind >= num)
+        if (ind >= entryCount)
         {
             go.SetActive(false);
             return;
