@@ -18,7 +18,7 @@ public class HurtInfoFaceMdt : MediatorBase<HurtInfoFaceView>
 	/// Data source selector set by SetData: 0 is the live fight, 1 an arena replay, 2 the
 	/// cross-server arena. OnClose resets it to 0.
 	/// </summary>
-	private int flag = 0;
+	private int fightSource = 0;
 
 	private bool isViewBackBtn = false;
 
@@ -39,7 +39,7 @@ public class HurtInfoFaceMdt : MediatorBase<HurtInfoFaceView>
 	{
 		// Item objects are destroyed on close, so each OnOpen rebuilds both columns from scratch.
 		ClearItems();
-		flag = 0;
+		fightSource = 0;
 	}
 
 	public override void OnInit()
@@ -72,7 +72,7 @@ public class HurtInfoFaceMdt : MediatorBase<HurtInfoFaceView>
 	public override int needPanelNum { get { return 3; } }
 
 	/// <summary>
-	/// Arguments are positional and optional: win, show-back-button, flag. Missing trailing values
+	/// Arguments are positional and optional: win, show-back-button, fightSource. Missing trailing values
 	/// keep whatever the previous call left.
 	/// </summary>
 	public override void SetData(params object[] datas)
@@ -89,7 +89,7 @@ public class HurtInfoFaceMdt : MediatorBase<HurtInfoFaceView>
 			}
 			if (datas.Length > 2)
 			{
-				flag = (int)datas[2];
+				fightSource = (int)datas[2];
 			}
 		}
 	}
@@ -111,7 +111,7 @@ public class HurtInfoFaceMdt : MediatorBase<HurtInfoFaceView>
         List<HeroUnit> Player1UnitList = new List<HeroUnit>();
 		List<HeroUnit> Player2UnitList = new List<HeroUnit>();
 
-        switch (flag) 
+        switch (fightSource) 
 		{
 		case 0:
 			player1Name = ALDAREX.GameDataMgr.playerData.Name;
