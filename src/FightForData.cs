@@ -493,7 +493,7 @@ public class FightForData
     public static string GetOfficePlusDes(COUNTRY ct, OFFICE_NAME office)
     {
         JSCContestCfg config = CfgMgr.Instance.GetContestCfg(GetContestId(office));
-        string str = "";
+        string description = "";
         switch (ct)
         {
             case COUNTRY.WEI:
@@ -510,6 +510,6 @@ public class FightForData
             case COUNTRY.QUN:
                 return JSUtil.FormatUIString(0xef4, new object[] { JSUtil.GetAttributeName(config.Property), UnityEngine.Mathf.RoundToInt(config.PropertyValue / 100) });
         }
-        return str;
+        return description;
     }
 }

@@ -156,7 +156,7 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
         // numbered N+1, N+2... in list order. Example: 3 picked, 2 not picked gives 1,2,3 then
         // 4,5.
         ALDAREX.GameDataMgr.provingGroundsData.ResetLocation();
-        int num = 0;
+        int benchedCount = 0;
         for (int i = 0; i < heroSelectDataList.Count; i++)
         {
             heroSelectDataList[i].isSelect = false;
@@ -165,8 +165,8 @@ public class ProvingGroundsReadyFaceMdt : MediatorBase<ProvingGroundsReadyFaceVi
             // marks it as benched here.
             if (index < 0)
             {
-                num++;
-                heroSelectDataList[i].loc = (uint)(heroItemGos.Count + num);
+                benchedCount++;
+                heroSelectDataList[i].loc = (uint)(heroItemGos.Count + benchedCount);
                 // Indexing the dictionary throws if heroId has no entry, so every hero in
                 // heroSelectDataList must still exist in provingGroundsHeroUnitDic when this runs.
                 ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[heroSelectDataList[i].heroId].IsFightState = false;
