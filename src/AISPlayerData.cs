@@ -81,16 +81,16 @@ public class AISPlayerData
     /// </summary>
     public Fighting[] GetAllFightings()
     {
-        List<Fighting> list = new List<Fighting>();
+        List<Fighting> fightings = new List<Fighting>();
         for (int i = 0; i < heroGroups.Length; i++)
         {
             List<AISHeroInfo> tempList = new List<AISHeroInfo>(heroGroups[i].Values);
             for (int j = 0; j < tempList.Count; j++)
             {
-                list.Add(tempList[j].fighting);
+                fightings.Add(tempList[j].fighting);
             }
         }
-        return list.ToArray();
+        return fightings.ToArray();
     }
 
     /// <summary>
@@ -99,7 +99,7 @@ public class AISPlayerData
     /// </summary>
     public Fighting[] GetAllFightingsClone()
     {
-        List<Fighting> list = new List<Fighting>();
+        List<Fighting> fightings = new List<Fighting>();
         for (int i = 0; i < heroGroups.Length; i++)
         {
             List<AISHeroInfo> tempList = new List<AISHeroInfo>(heroGroups[i].Values);
@@ -115,10 +115,10 @@ public class AISPlayerData
                 fd.team = tempList[j].fighting.team;
                 fd.power = tempList[j].fighting.power;
                 fd.godStarLv = tempList[j].fighting.godStarLv;
-                list.Add(fd);
+                fightings.Add(fd);
             }
         }
-        return list.ToArray();
+        return fightings.ToArray();
     }
 
     public void HeroGroupsClear()
@@ -154,16 +154,16 @@ public class AISPlayerData
     /// </summary>
     public bool IsAllLocationHero()
     {
-        int num = 0;
+        int filledTeamCount = 0;
         for (int team = 0; team < 3; team++)
         {
             AISHeroInfo[] tempList = GetAISHeroInfoArrByTeam(team);
             if (tempList[0] != null && tempList[0].heroId > 0)
             {
-                num += 1;
+                filledTeamCount += 1;
             }
         }
-        return num == 3;
+        return filledTeamCount == 3;
     }
 
     /// <summary>
@@ -372,16 +372,16 @@ public class AISPlayerData
 
     public List<HeroUnit> GetHeroUnits()
     {
-        List<HeroUnit> list = new List<HeroUnit>();
+        List<HeroUnit> heroUnits = new List<HeroUnit>();
         for (int i = 0; i < heroGroups.Length; i++)
         {
             List<AISHeroInfo> tempList = new List<AISHeroInfo>(heroGroups[i].Values);
             for (int j = 0; j < tempList.Count; j++)
             {
-                list.Add(tempList[j].heroUnit);
+                heroUnits.Add(tempList[j].heroUnit);
             }
         }
-        return list;
+        return heroUnits;
     }
 
     /// <summary>
@@ -392,8 +392,8 @@ public class AISPlayerData
     {
         if (heroGroups.Length > team)
         {
-            List<AISHeroInfo> list = new List<AISHeroInfo>(heroGroups[team].Values);
-            return list;
+            List<AISHeroInfo> teamInfos = new List<AISHeroInfo>(heroGroups[team].Values);
+            return teamInfos;
         }
         return null;
     }
@@ -407,10 +407,10 @@ public class AISPlayerData
         AISHeroInfo[] arr = new AISHeroInfo[4];
         if (heroGroups.Length > team)
         {
-            List<AISHeroInfo> list = new List<AISHeroInfo>(heroGroups[team].Values);
-            for (int i = 0; i < list.Count; i++)
+            List<AISHeroInfo> teamInfos = new List<AISHeroInfo>(heroGroups[team].Values);
+            for (int i = 0; i < teamInfos.Count; i++)
             {
-                arr[(int)(list[i].fighting.location - 1)] = list[i];
+                arr[(int)(teamInfos[i].fighting.location - 1)] = teamInfos[i];
             }
         }
         return arr;
@@ -477,15 +477,15 @@ public class AISPlayerData
 
     private List<AISHeroInfo> GetAISHeroInfosByAlive(List<AISHeroInfo> allInfos)
     {
-        List<AISHeroInfo> list = new List<AISHeroInfo>();
+        List<AISHeroInfo> aliveInfos = new List<AISHeroInfo>();
         for (int i = 0; i < allInfos.Count; i++)
         {
             if (!allInfos[i].isDeath)
             {
-                list.Add(allInfos[i]);
+                aliveInfos.Add(allInfos[i]);
             }
         }
-        return list;
+        return aliveInfos;
     }
 
     /// <summary>
@@ -516,17 +516,17 @@ public class AISPlayerData
     /// </summary>
     private AISHeroInfo[] GetAISHeroInfosByRound()
     {
-        List<AISHeroInfo> list = new List<AISHeroInfo>();
+        List<AISHeroInfo> roundInfos = new List<AISHeroInfo>();
         for (int i = 0; i < heroGroups.Length; i++)
         {
             List<AISHeroInfo> tempList = GetAISHeroInfosByAlive(new List<AISHeroInfo>(heroGroups[i].Values));
             if (tempList.Count > 0)
             {
-                list = tempList;
+                roundInfos = tempList;
                 break;
             }
         }
-        return list.ToArray();
+        return roundInfos.ToArray();
     }
 
     /// <summary>
@@ -535,7 +535,7 @@ public class AISPlayerData
     /// </summary>
     public HeroUnitCsObj[] GetAISHeroInfosByRoundToCsObj()
     {
-        List<HeroUnitCsObj> list = new List<HeroUnitCsObj>();
+        List<HeroUnitCsObj> lineupObjs = new List<HeroUnitCsObj>();
         AISHeroInfo[] heroInfos = GetAISHeroInfosByRound();
         if (heroInfos != null && heroInfos.Length > 0)
         {
@@ -548,10 +548,10 @@ public class AISPlayerData
                 HeroUnitCsObj heroUnitCsObj = heroInfos[i].heroUnit.ToCSObj();
                 heroUnitCsObj.lineup = HERO_LINEUP.ENOEMY;
                 heroUnitCsObj.location = heroInfos[i].fighting.location;
-                list.Add(heroUnitCsObj);
+                lineupObjs.Add(heroUnitCsObj);
             }
         }
-        return list.ToArray();
+        return lineupObjs.ToArray();
     }
 
     public AISPlayerDataCsObj ToCSObj()
