@@ -688,11 +688,11 @@ public class CombatFaceMdt : UI.MediatorBase<CombatFaceView>, IZUpdate
         if (null == _biaoche)
             return;
 
-        GameObject obj = AssetMgr.GetLoadedAsset<GameObject>(EString.EFormat("UI/CombatUI/{0}.prefab", "BiaocheUI"));
+        GameObject iconPrefab = AssetMgr.GetLoadedAsset<GameObject>(EString.EFormat("UI/CombatUI/{0}.prefab", "BiaocheUI"));
 
-        GameObject _obj = NGUITools.AddChild(view.Biaoche_go, obj);
+        GameObject iconObject = NGUITools.AddChild(view.Biaoche_go, iconPrefab);
         item = new UIBiaocheIcon();
-        item.OnAwake(_obj);
+        item.OnAwake(iconObject);
         item.Init(_biaoche);
     }
 
@@ -757,10 +757,10 @@ public class CombatFaceMdt : UI.MediatorBase<CombatFaceView>, IZUpdate
     /// </summary>
     private void LoadFriendHeadIcon(ZEvent ev)
     {
-        GameObject obj = AssetMgr.GetLoadedAsset<GameObject>("UI/CombatUI/FriendNpcUI.prefab");
-        GameObject _obj = NGUITools.AddChild(view.FriendNpc_go, obj);
+        GameObject iconPrefab = AssetMgr.GetLoadedAsset<GameObject>("UI/CombatUI/FriendNpcUI.prefab");
+        GameObject iconObject = NGUITools.AddChild(view.FriendNpc_go, iconPrefab);
         friendNpcItem = new UIFriendNpcIcon();
-        friendNpcItem.OnAwake(_obj);
+        friendNpcItem.OnAwake(iconObject);
         friendNpcItem.Init((CombatEntity)ev.arg);
     }
 
@@ -1154,19 +1154,19 @@ public class CombatFaceMdt : UI.MediatorBase<CombatFaceView>, IZUpdate
         //显示回合字样
         if (view.Sprite_npc_boshu_sp.gameObject.activeSelf)
         {
-            int num = 0;
+            int totalRounds = 0;
             if (ALDAREX.LevelMgr.functionType == (int)FunctionType.Function_Type_Hunt)
             {
-                num = 5;
+                totalRounds = 5;
             }
             else
             {
-                num = NpcMgr.instance.TotalRound;
+                totalRounds = NpcMgr.instance.TotalRound;
             }
             // The displayed wave is 1-based and clamped to the total. Hunt stages always show 5 as
             // the total.
-            int curN = Mathf.Clamp(NpcMgr.instance.curRound + 1, 1, num);
-            view.Label_npc_boshu_txt.text = JSUtil.FormatUIString(405, curN, num);
+            int curN = Mathf.Clamp(NpcMgr.instance.curRound + 1, 1, totalRounds);
+            view.Label_npc_boshu_txt.text = JSUtil.FormatUIString(405, curN, totalRounds);
         }
 
         //收费关卡显示回合数 
@@ -1580,7 +1580,7 @@ public class CombatFaceMdt : UI.MediatorBase<CombatFaceView>, IZUpdate
             {
                 // In daily endless fights the coin amount is scaled by the drop coefficient before
                 // being added.
-                float num = ALDAREX.GameDataMgr.levelData.IsDailyEndlessFight() ? ALDAREX.GameDataMgr.levelData.DailyEndlessDropCoefficient * (float)datas[3] : (float)datas[3];
+                float coinAmount = ALDAREX.GameDataMgr.levelData.IsDailyEndlessFight() ? ALDAREX.GameDataMgr.levelData.DailyEndlessDropCoefficient * (float)datas[3] : (float)datas[3];
                 GameObject go = view.Gold_sp.gameObject;
 
                 //滚动数字变化
@@ -1589,9 +1589,9 @@ public class CombatFaceMdt : UI.MediatorBase<CombatFaceView>, IZUpdate
                     rollNumber = view.GoldNum_txt.gameObject.AddComponent<RollNumber>();
                 // The roll runs from the old total to the new one. Both values are truncated to
                 // int, so fractional coins only appear in curCopperNum.
-                rollNumber.MoveTo(2f, (int)curCopperNum, (int)(num + curCopperNum));
+                rollNumber.MoveTo(2f, (int)curCopperNum, (int)(coinAmount + curCopperNum));
                 //停留1秒后数字定格
-                JSUtil.DelaySetRollNum(2f, rollNumber, view.GoldNum_txt, ((int)(num + curCopperNum)).ToString());
+                JSUtil.DelaySetRollNum(2f, rollNumber, view.GoldNum_txt, ((int)(coinAmount + curCopperNum)).ToString());
 
                 //数字逐渐变大变小
                 TweenScale[] tweens = view.GoldNum_txt.GetComponents<TweenScale>();
@@ -1615,7 +1615,7 @@ public class CombatFaceMdt : UI.MediatorBase<CombatFaceView>, IZUpdate
                 tweens[1].to = Vector3.one;
 
                 // The total is updated only after the roll and tween have read the old value.
-                curCopperNum += num;
+                curCopperNum += coinAmount;
 
                 // Coins are reported on finish only outside the daily, fire, exchange, labor and
                 // Taixu modes.
