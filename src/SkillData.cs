@@ -35,21 +35,21 @@ public class SkillData
 	/// </summary>
 	public JSCSkillUpgradeCfg GetUpgradeCfg(int level = 0)
 	{
-		int num = level;
-		if (num == 0)
+		int upgradeLevel = level;
+		if (upgradeLevel == 0)
 		{
-			num = (int)this.level;
+			upgradeLevel = (int)this.level;
 		}
 		int index = 0;
 		// Levels are 1-based from upgrade_begin, so level 3 with upgrade_begin 200 reads row 202.
-		index = ((num != 0) ? (cfg.upgrade_begin + num - 1) : cfg.upgrade_begin);
+		index = ((upgradeLevel != 0) ? (cfg.upgrade_begin + upgradeLevel - 1) : cfg.upgrade_begin);
 		JSCSkillUpgradeCfg jSCSkillUpgradeCfg = CfgMgr.Instance.GetSkillUpgradeCfg(index);
 		if (jSCSkillUpgradeCfg != null)
 		{
 			return jSCSkillUpgradeCfg;
 		}
 		// A missing row is logged and null is returned, so callers must handle null.
-		EDebug.LogError(EString.EFormat("在ID{0}--{1}找不到ID{2}、Level{3}的技能升级信息", cfg.upgrade_begin, cfg.upgrade_end, id, num), false);
+		EDebug.LogError(EString.EFormat("在ID{0}--{1}找不到ID{2}、Level{3}的技能升级信息", cfg.upgrade_begin, cfg.upgrade_end, id, upgradeLevel), false);
 		return null;
 	}
 
@@ -88,84 +88,84 @@ public class SkillData
 		JSCSkillUpgradeCfg jSCSkillUpgradeCfg = GetUpgradeCfg((int)level);
 		// Awakening bonuses are added to each base value, but only when the base value is nonzero.
 		JSCSkillUpgradeCfg awakenUpSkillCfg = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroId).GetAwakenUpSkillCfg((int)id);
-		List<string> list = new List<string>();
+		List<string> placeholderValues = new List<string>();
 		if (jSCSkillUpgradeCfg.damage_add_text != 0)
 		{
-			list.Add(JSUtil.GetPercentValue(jSCSkillUpgradeCfg.damage_add_text + awakenUpSkillCfg.damage_add_text, 100, 2));
+			placeholderValues.Add(JSUtil.GetPercentValue(jSCSkillUpgradeCfg.damage_add_text + awakenUpSkillCfg.damage_add_text, 100, 2));
 		}
 		if (jSCSkillUpgradeCfg.damage_add_text1 != 0)
 		{
-			list.Add((jSCSkillUpgradeCfg.damage_add_text1 + awakenUpSkillCfg.damage_add_text1).ToString());
+			placeholderValues.Add((jSCSkillUpgradeCfg.damage_add_text1 + awakenUpSkillCfg.damage_add_text1).ToString());
 		}
 		if (jSCSkillUpgradeCfg.des_ratio && jSCSkillUpgradeCfg.ratio_add != 0)
 		{
-			list.Add((jSCSkillUpgradeCfg.ratio_add + awakenUpSkillCfg.ratio_add).ToString());
+			placeholderValues.Add((jSCSkillUpgradeCfg.ratio_add + awakenUpSkillCfg.ratio_add).ToString());
 		}
 		// Cooldown is shown as it is, with no awakening bonus added.
 		if (jSCSkillUpgradeCfg.des_cd && jSCSkillUpgradeCfg.cd != 0f)
 		{
-			list.Add(jSCSkillUpgradeCfg.cd.ToString());
+			placeholderValues.Add(jSCSkillUpgradeCfg.cd.ToString());
 		}
 		// Attribute slots 1 to 4 take the next placeholder indexes, and only when they are
 		// non-empty.
 		string attValue = GetAttValue(1, jSCSkillUpgradeCfg);
 		if (!string.IsNullOrEmpty(attValue))
 		{
-			list.Add(attValue);
+			placeholderValues.Add(attValue);
 		}
 		string attValue2 = GetAttValue(2, jSCSkillUpgradeCfg);
 		if (!string.IsNullOrEmpty(attValue2))
 		{
-			list.Add(attValue2);
+			placeholderValues.Add(attValue2);
 		}
 		string attValue3 = GetAttValue(3, jSCSkillUpgradeCfg);
 		if (!string.IsNullOrEmpty(attValue3))
 		{
-			list.Add(attValue3);
+			placeholderValues.Add(attValue3);
 		}
 		string attValue4 = GetAttValue(4, jSCSkillUpgradeCfg);
 		if (!string.IsNullOrEmpty(attValue4))
 		{
-			list.Add(attValue4);
+			placeholderValues.Add(attValue4);
 		}
 		if (jSCSkillUpgradeCfg.buff_per != 0)
 		{
-			list.Add(JSUtil.GetPercentValue(jSCSkillUpgradeCfg.buff_per + awakenUpSkillCfg.buff_per, 100, 2));
+			placeholderValues.Add(JSUtil.GetPercentValue(jSCSkillUpgradeCfg.buff_per + awakenUpSkillCfg.buff_per, 100, 2));
 		}
 		if (jSCSkillUpgradeCfg.buff_value != 0)
 		{
-			list.Add((jSCSkillUpgradeCfg.buff_value + awakenUpSkillCfg.buff_value).ToString());
+			placeholderValues.Add((jSCSkillUpgradeCfg.buff_value + awakenUpSkillCfg.buff_value).ToString());
 		}
 		if (jSCSkillUpgradeCfg.buff_per1 != 0)
 		{
-			list.Add(JSUtil.GetPercentValue(jSCSkillUpgradeCfg.buff_per1 + awakenUpSkillCfg.buff_per1, 100, 2));
+			placeholderValues.Add(JSUtil.GetPercentValue(jSCSkillUpgradeCfg.buff_per1 + awakenUpSkillCfg.buff_per1, 100, 2));
 		}
 		if (jSCSkillUpgradeCfg.buff_value1 != 0)
 		{
-			list.Add((jSCSkillUpgradeCfg.buff_value1 + awakenUpSkillCfg.buff_value1).ToString());
+			placeholderValues.Add((jSCSkillUpgradeCfg.buff_value1 + awakenUpSkillCfg.buff_value1).ToString());
 		}
 		if (jSCSkillUpgradeCfg.buff_per2 != 0)
 		{
-			list.Add(JSUtil.GetPercentValue(jSCSkillUpgradeCfg.buff_per2 + awakenUpSkillCfg.buff_per2, 100, 2));
+			placeholderValues.Add(JSUtil.GetPercentValue(jSCSkillUpgradeCfg.buff_per2 + awakenUpSkillCfg.buff_per2, 100, 2));
 		}
 		if (jSCSkillUpgradeCfg.buff_value2 != 0)
 		{
-			list.Add((jSCSkillUpgradeCfg.buff_value2 + awakenUpSkillCfg.buff_value2).ToString());
+			placeholderValues.Add((jSCSkillUpgradeCfg.buff_value2 + awakenUpSkillCfg.buff_value2).ToString());
 		}
-		string text = cfg.SkillDes;
+		string description = cfg.SkillDes;
 		try
 		{
-			// Placeholders beyond list.Count are left as they are in the text.
-			for (int i = 0; i < list.Count; i++)
+			// Placeholders beyond placeholderValues.Count are left as they are in the description.
+			for (int i = 0; i < placeholderValues.Count; i++)
 			{
-				text = text.Replace("{" + i + "}", EString.EFormat("{0}", list[i]));
+				description = description.Replace("{" + i + "}", EString.EFormat("{0}", placeholderValues[i]));
 			}
 		}
 		catch (System.Exception)
 		{
 			EDebug.LogWarning(EString.EFormat("技能描述预留与技能升级表属性数据不匹配，技能ID：{0}", cfg.id), false);
 		}
-		return text;
+		return description;
 	}
 
 	/// <summary>
@@ -173,7 +173,7 @@ public class SkillData
 	/// </summary>
 	public string GetAttValue(int attKey, JSCSkillUpgradeCfg upCfg)
 	{
-		string text = "";
+		string attValue = "";
 		switch (attKey)
 		{
 		case 1:
@@ -183,17 +183,17 @@ public class SkillData
 				// percentages.
 				if (upCfg.att_add1 == "damage_bonus" || upCfg.att_add1 == "damage_reduce")
 				{
-					text = JSUtil.GetPercentValue(upCfg.att_add_num1, 100, 2);
+					attValue = JSUtil.GetPercentValue(upCfg.att_add_num1, 100, 2);
 				}
 				else
 				{
-					text = upCfg.att_add_num1.ToString();
+					attValue = upCfg.att_add_num1.ToString();
 				}
 			}
 			// A nonzero percent amount replaces the flat value set just above.
 			if (upCfg.att_add_per1 != 0)
 			{
-				text = JSUtil.GetPercentValue(upCfg.att_add_per1, 100, 2);
+				attValue = JSUtil.GetPercentValue(upCfg.att_add_per1, 100, 2);
 			}
 			break;
 		case 2:
@@ -201,16 +201,16 @@ public class SkillData
 			{
 				if (upCfg.att_add2 == "damage_bonus" || upCfg.att_add2 == "damage_reduce")
 				{
-					text = JSUtil.GetPercentValue(upCfg.att_add_num2, 100, 2);
+					attValue = JSUtil.GetPercentValue(upCfg.att_add_num2, 100, 2);
 				}
 				else
 				{
-					text = upCfg.att_add_num2.ToString();
+					attValue = upCfg.att_add_num2.ToString();
 				}
 			}
 			if (upCfg.att_add_per2 != 0)
 			{
-				text = JSUtil.GetPercentValue(upCfg.att_add_per2, 100, 2);
+				attValue = JSUtil.GetPercentValue(upCfg.att_add_per2, 100, 2);
 			}
 			break;
 		case 3:
@@ -218,16 +218,16 @@ public class SkillData
 			{
 				if (upCfg.att_add3 == "damage_bonus" || upCfg.att_add3 == "damage_reduce")
 				{
-					text = JSUtil.GetPercentValue(upCfg.att_add_num3, 100, 2);
+					attValue = JSUtil.GetPercentValue(upCfg.att_add_num3, 100, 2);
 				}
 				else
 				{
-					text = upCfg.att_add_num3.ToString();
+					attValue = upCfg.att_add_num3.ToString();
 				}
 			}
 			if (upCfg.att_add_per3 != 0)
 			{
-				text = JSUtil.GetPercentValue(upCfg.att_add_per3, 100, 2);
+				attValue = JSUtil.GetPercentValue(upCfg.att_add_per3, 100, 2);
 			}
 			break;
 		case 4:
@@ -235,19 +235,19 @@ public class SkillData
 			{
 				if (upCfg.att_add4 == "damage_bonus" || upCfg.att_add4 == "damage_reduce")
 				{
-					text = JSUtil.GetPercentValue(upCfg.att_add_num4, 100, 2);
+					attValue = JSUtil.GetPercentValue(upCfg.att_add_num4, 100, 2);
 				}
 				else
 				{
-					text = upCfg.att_add_num4.ToString();
+					attValue = upCfg.att_add_num4.ToString();
 				}
 			}
 			if (upCfg.att_add_per4 != 0)
 			{
-				text = JSUtil.GetPercentValue(upCfg.att_add_per4, 100, 2);
+				attValue = JSUtil.GetPercentValue(upCfg.att_add_per4, 100, 2);
 			}
 			break;
 		}
-		return text;
+		return attValue;
 	}
 }
