@@ -176,10 +176,10 @@ public class HaremData
         string[] strConfig = JSUtil.SplitStr_semicolon(CfgMgr.Instance.GetAllConfigCfg(1623).string_value);
         foreach(string item in strConfig)
         {
-            string[] str = JSUtil.SplitStr_commn(item);
-            if(!moneyDic.ContainsKey(int.Parse(str[0])))
+            string[] pricePair = JSUtil.SplitStr_commn(item);
+            if(!moneyDic.ContainsKey(int.Parse(pricePair[0])))
             {
-                moneyDic.Add(int.Parse(str[0]), int.Parse(str[1]));
+                moneyDic.Add(int.Parse(pricePair[0]), int.Parse(pricePair[1]));
             }
         }
     }
@@ -526,37 +526,37 @@ public class HaremData
 #region Sort
     public int Sort(HaremTitleUnit a, HaremTitleUnit b)
     {
-        int num = JSUtil.CompareTo(a.Id, b.Id);
-        return num;
+        int order = JSUtil.CompareTo(a.Id, b.Id);
+        return order;
     }
 
     //排序  1.拥有的美人 2.星级 3.品质 4.等级
     public static int Sort_batTogood(HaremBeautyAttUnit a, HaremBeautyAttUnit b)
     {
-        int num = 0;
+        int order = 0;
         int isHaveB = a.IsHave ? (1) : 0;
         int isHaveA = b.IsHave ? (1) : 0;
-        if (num == 0)
+        if (order == 0)
         {
-            num = JSUtil.CompareTo(isHaveA, isHaveB);
-            if (num == 0)
+            order = JSUtil.CompareTo(isHaveA, isHaveB);
+            if (order == 0)
             {
-                num = JSUtil.CompareTo((int)a.StarLv, (int)b.StarLv);
-                if (num == 0)
+                order = JSUtil.CompareTo((int)a.StarLv, (int)b.StarLv);
+                if (order == 0)
                 {
-                    num = JSUtil.CompareTo(a.BeautyQuality, b.BeautyQuality);
-                    if (num == 0)
+                    order = JSUtil.CompareTo(a.BeautyQuality, b.BeautyQuality);
+                    if (order == 0)
                     {
-                        num = JSUtil.CompareTo(a.Lv, b.Lv);
-                        if (num == 0)
+                        order = JSUtil.CompareTo(a.Lv, b.Lv);
+                        if (order == 0)
                         {
-                            num = JSUtil.CompareTo(a.TableId, b.TableId);
+                            order = JSUtil.CompareTo(a.TableId, b.TableId);
                         }
                     }
                 }
             }
         }
-        return num;
+        return order;
     }
 #endregion Sort
 
@@ -698,30 +698,30 @@ public class HaremData
     /// </summary>
     public string NumToString(long num)
     {
-        string str = "";
+        string formatted = "";
         if (num < 9999999)
         {
             if (num % 1000000 / 10000 != 0)
             {
-                str = EString.EFormat("{0}{1}", JSUtil.GetPercentValue((int)num, 1000000, 2), JSUtil.FormatUIString(40108));
+                formatted = EString.EFormat("{0}{1}", JSUtil.GetPercentValue((int)num, 1000000, 2), JSUtil.FormatUIString(40108));
             }
             else
             {
-                str = EString.EFormat("{0}{1}", num / 1000000, JSUtil.FormatUIString(40108));
+                formatted = EString.EFormat("{0}{1}", num / 1000000, JSUtil.FormatUIString(40108));
             }
         }
         else
         {
             if (num % 1000000 / 100000 != 0)
             {
-                str = EString.EFormat("{0}.{1}{2}", num / 1000000, num % 1000000 / 100000, JSUtil.FormatUIString(40108));
+                formatted = EString.EFormat("{0}.{1}{2}", num / 1000000, num % 1000000 / 100000, JSUtil.FormatUIString(40108));
             }
             else
             {
-                str = EString.EFormat("{0}{1}", num / 1000000, JSUtil.FormatUIString(40108));
+                formatted = EString.EFormat("{0}{1}", num / 1000000, JSUtil.FormatUIString(40108));
             }
         }
-        return str;
+        return formatted;
     }
 
     /// <summary>
@@ -734,8 +734,8 @@ public class HaremData
         long val = 0;
         if (str.Length < 9)
         {
-            int num = int.Parse(str);
-            val = num;
+            int parsed = int.Parse(str);
+            val = parsed;
         }
         else
         {
@@ -751,21 +751,21 @@ public class HaremData
     /// </summary>
     public string LongToString(long num)
     {
-        string str = null;
+        string formatted = null;
         int val = 100000000;
         // Values up to BOSSMAXHP print as is. Larger values print the count of 100,000,000
         // followed by the remainder.
         if (num <= HaremData.BOSSMAXHP)
         {
-            str = num.ToString();
+            formatted = num.ToString();
         }
         else
         {
-            string str1 = (num / val).ToString();
-            string str2 = (num - num / val * val).ToString("D8");
-            str = str1 + str2;
+            string highPart = (num / val).ToString();
+            string lowPart = (num - num / val * val).ToString("D8");
+            formatted = highPart + lowPart;
         }
-        return str;
+        return formatted;
     }
 
     public ShiliBossUnitCsObj ToCsObj()
