@@ -1471,10 +1471,10 @@ public class CardFaceMdt : MediatorBase<CardFaceView>, IZUpdate
                 isLockingView = true;
                 Ixlarel.Asset.AssetMgr.LoadAssetAsync("UI/PetsUI/PetGain/PetGainWindow.prefab", (ao) =>
                 {
-                    GameObject obj = GameObject_Instantiate.Instantiate((GameObject)ao.GetAsset());
-                    GameObject_Hierarchy.ChangeParent(obj, view.mTransform.gameObject);
+                    GameObject windowObject = GameObject_Instantiate.Instantiate((GameObject)ao.GetAsset());
+                    GameObject_Hierarchy.ChangeParent(windowObject, view.mTransform.gameObject);
                     petGainView = new PetGainWindow();
-                    petGainView.OnAwake(obj);
+                    petGainView.OnAwake(windowObject);
                     petGainView.OpenWindow(view.panel.depth + 1);
                     isLockingView = false;
                 });
