@@ -617,15 +617,15 @@ public class TaskData
     /// <returns></returns>
     public List<TaskUnit> GetTaskList(TASK_KIND type)
     {
-        List<TaskUnit> list = new List<TaskUnit>();
+        List<TaskUnit> kindTasks = new List<TaskUnit>();
         for (int i = 0; i < _taskList.Count; i++)
         {
             if (_taskList[i].king == (uint)type)
             {
-                list.Add(_taskList[i]);
+                kindTasks.Add(_taskList[i]);
             }
         }
-        return list;
+        return kindTasks;
     }
     /// <summary>
     /// 获得成就任务列表并排序
@@ -633,7 +633,7 @@ public class TaskData
     /// <returns></returns>
     public List<TaskUnit> GetTaskArchieveList()
     {
-        List<TaskUnit> list = new List<TaskUnit>();
+        List<TaskUnit> achievementTasks = new List<TaskUnit>();
         for (int i = 0; i < _taskList.Count; i++)
         {
             // startLevel returns 0 whenever the achievement config lookup is null, so such tasks
@@ -643,11 +643,11 @@ public class TaskData
                 // States 0 and 3 are excluded, as are achievements above the player's level. The
                 // red hint and the main-screen text therefore ignore them too.
                 if (_taskList[i].state != 3 && _taskList[i].state != 0)
-                    list.Add(_taskList[i]);
+                    achievementTasks.Add(_taskList[i]);
             }
         }
-        list.Sort(new System.Comparison<TaskUnit>(TaskSort_Archieve));
-        return list;
+        achievementTasks.Sort(new System.Comparison<TaskUnit>(TaskSort_Archieve));
+        return achievementTasks;
     }
     /// <summary>
     /// 获得日常任务列表并排序
@@ -655,36 +655,36 @@ public class TaskData
     /// <returns></returns>
     public List<TaskUnit> GetTaskDailyList()
     {
-        List<TaskUnit> list = new List<TaskUnit>();
+        List<TaskUnit> dailyTasks = new List<TaskUnit>();
         for (int i = 0; i < _taskList.Count; i++)
         {
             if (_taskList[i].king == (uint)TASK_KIND.TK_DAILY)
             {
                 if (_taskList[i].state != 3 && _taskList[i].state != 0)
-                    list.Add(_taskList[i]);
+                    dailyTasks.Add(_taskList[i]);
             }
         }
-        list.Sort(new System.Comparison<TaskUnit>(TaskSort_Daily));
-        return list;
+        dailyTasks.Sort(new System.Comparison<TaskUnit>(TaskSort_Daily));
+        return dailyTasks;
     }
 
     public object[] GetFinishTask(int kind)
     {
-        List<TaskUnit> list = new List<TaskUnit>();
+        List<TaskUnit> claimableTasks = new List<TaskUnit>();
         for (int i = 0; i < _taskList.Count; i++)
         {
             if ((int)_taskList[i].king == kind)
             {
                 if (_taskList[i].state == (uint)TASK_STATE.TS_CANREWAED)
-                    list.Add(_taskList[i]);
+                    claimableTasks.Add(_taskList[i]);
             }
         }
 
         // Ids are boxed into object[] for the caller. The array is empty when no task of that kind
         // can be claimed.
-        object[] ids = new object[list.Count];
-        for (int i = 0; i < list.Count; i++)
-            ids[i] = list[i].id;
+        object[] ids = new object[claimableTasks.Count];
+        for (int i = 0; i < claimableTasks.Count; i++)
+            ids[i] = claimableTasks[i].id;
 
         return ids;
     }
@@ -694,7 +694,7 @@ public class TaskData
     /// <returns></returns>
     public List<TaskUnit> GetTaskActivityList()
     {
-        List<TaskUnit> list = new List<TaskUnit>();
+        List<TaskUnit> activityTasks = new List<TaskUnit>();
         for (int i = 0; i < _taskList.Count; i++)
         {
             if (_taskList[i].king == (uint)TASK_KIND.TK_ACTIVITY)
@@ -702,24 +702,24 @@ public class TaskData
                 // State 0 is excluded, but state 3 is kept here, unlike the achievement and daily
                 // lists.
                 if (_taskList[i].state != 0)
-                    list.Add(_taskList[i]);
+                    activityTasks.Add(_taskList[i]);
             }
         }
-        return list;
+        return activityTasks;
     }
 
     public List<TaskUnit> GetGodWillTaskList()
     {
-        List<TaskUnit> list = new List<TaskUnit>();
+        List<TaskUnit> godWillTasks = new List<TaskUnit>();
         for (int i = 0; i < _taskList.Count; i++)
         {
             if (_taskList[i].king == (uint)TASK_KIND.TK_GODWILLTASK)
             {
                 if (_taskList[i].state != 0)
-                    list.Add(_taskList[i]);
+                    godWillTasks.Add(_taskList[i]);
             }
         }
-        return list;
+        return godWillTasks;
     }
     /// <summary>
     /// 按照活动类型获取、排序集年华（包括国标活动）任务列表
