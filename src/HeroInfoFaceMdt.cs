@@ -846,8 +846,8 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		int maxChipNum = _curHero.GetStarCostChipNum();
 		if (max && (maxAwaken || !_curHero.isHaveAwaken()))
 		{
-			string text = EString.EFormat("{0}/{1}", varChipNum.ToString(), JSUtil.FormatUIString(926));
-			view.Label_shengxing_num01_txt.text = JSUtil.GetGreenTxt(text);
+			string chipText = EString.EFormat("{0}/{1}", varChipNum.ToString(), JSUtil.FormatUIString(926));
+			view.Label_shengxing_num01_txt.text = JSUtil.GetGreenTxt(chipText);
 			view.Sprite_shengxing_chipNum_sp.fillAmount = 1;
 		}
 		else
@@ -856,8 +856,8 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 			{
 				maxChipNum = _curHero.GetHeroAwakenCfg((int)_curHero.heroAwakeLv + 1).chip_number;
 			}
-			string text = EString.EFormat("{0}/{1}", varChipNum.ToString(), maxChipNum.ToString());
-			view.Label_shengxing_num01_txt.text = varChipNum >= maxChipNum ? JSUtil.GetGreenTxt(text) : JSUtil.GetRedTxt(text);
+			string chipText = EString.EFormat("{0}/{1}", varChipNum.ToString(), maxChipNum.ToString());
+			view.Label_shengxing_num01_txt.text = varChipNum >= maxChipNum ? JSUtil.GetGreenTxt(chipText) : JSUtil.GetRedTxt(chipText);
 			// The fill amount is clamped so extra chips do not overfill the bar.
 			view.Sprite_shengxing_chipNum_sp.fillAmount = Mathf.Clamp((float)varChipNum / maxChipNum, 0, 1);
 		}
@@ -927,10 +927,10 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		{
 			if (i >= _fateList.Count)
 			{
-				GameObject obj = GameObject_Instantiate.Instantiate(Ixlarel.Asset.AssetMgr.GetLoadedAsset<GameObject>("UI/Hero/HeroInfo/HeroFate.prefab"));
-				GameObject_Hierarchy.ChangeParent(obj, view.Grid_heroFate_grd.gameObject, true);
+				GameObject fateObject = GameObject_Instantiate.Instantiate(Ixlarel.Asset.AssetMgr.GetLoadedAsset<GameObject>("UI/Hero/HeroInfo/HeroFate.prefab"));
+				GameObject_Hierarchy.ChangeParent(fateObject, view.Grid_heroFate_grd.gameObject, true);
 				HeroFateItem item = new HeroFateItem();
-				item.OnAwake(obj);
+				item.OnAwake(fateObject);
 				_fateList.Add(item);
 			}
 			_fateList[i].Init(_curHero.WithEage[i]);
@@ -1033,8 +1033,8 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 			view.Label_whtip_txt.text = JSUtil.FormatUIString(816);
 		}
 
-		uint num = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)curCfg.item_id).num;
-		view.Label_whSum_txt.text = num.ToString();
+		uint ownedCount = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)curCfg.item_id).num;
+		view.Label_whSum_txt.text = ownedCount.ToString();
 		if (max)
 		{
 			view.Label_whtip_txt.text = "";
@@ -1050,7 +1050,7 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 			view.Slider_wuhun_sdr.value = 1f * _curHero.soulValue / curCfg.wuhun_maximum;
 
 			view.Label_whCost_txt.transform.parent.gameObject.SetActive(true);
-			view.Label_whCost_txt.text = (num >= curCfg.item_use) ? JSUtil.GetGreenTxt(curCfg.item_use.ToString()) : JSUtil.GetRedTxt(curCfg.item_use.ToString());
+			view.Label_whCost_txt.text = (ownedCount >= curCfg.item_use) ? JSUtil.GetGreenTxt(curCfg.item_use.ToString()) : JSUtil.GetRedTxt(curCfg.item_use.ToString());
 		}
 
 		view.Label_wuhun_button_txt.text = max ? JSUtil.FormatUIString(808) : "";
@@ -1113,10 +1113,10 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 			if (heroZhanhunTog == null)
 			{
 				heroZhanhunTog = new HeroZhanhunTog();
-				GameObject obj = GameObject_Instantiate.Instantiate((GameObject)op.GetAsset());
-				GameObject_Hierarchy.ChangeParent(obj, view.Sprite_zhanhun_go, true);
-				obj.transform.localPosition = new Vector3(486, 5.1f, 0);
-				heroZhanhunTog.OnAwake(obj);
+				GameObject zhanhunObject = GameObject_Instantiate.Instantiate((GameObject)op.GetAsset());
+				GameObject_Hierarchy.ChangeParent(zhanhunObject, view.Sprite_zhanhun_go, true);
+				zhanhunObject.transform.localPosition = new Vector3(486, 5.1f, 0);
+				heroZhanhunTog.OnAwake(zhanhunObject);
 			}
 			heroZhanhunTog.UpdateItem(_curHero, view.panel.depth + 1);
 		});
@@ -1162,11 +1162,11 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	/// The effect is turned off first so that turning it on again restarts it, even if it is still
 	/// showing from the last level-up.
 	/// </summary>
-	void PlayDrumLevelUp(bool flag)
+	void PlayDrumLevelUp(bool playBurst)
 	{
 		view.UI_shenjiang_feisheng_boom_go.transform.position = ALDAREX.GameDataMgr.drumSystemData.lightPos;
 		view.UI_shenjiang_feisheng_boom_go.SetActive(false);
-		if (flag)
+		if (playBurst)
 		{
 			view.UI_shenjiang_feisheng_boom_go.SetActive(true);
 		}
@@ -1186,11 +1186,11 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 	void RefreshLoyaltySoulTag()
 	{
 		// The wear list must hold at least 4 entries, one for each slot item.
-		LoyaltySoulUnit[] list = _curHero.wearLoyaltySoulList;
-		loyaltyPositionOne_inicon.UpdataView(list[0], 0);
-		loyaltyPositionTwo_inicon.UpdataView(list[1], 1);
-		loyaltyPositionThree_inicon.UpdataView(list[2], 2);
-		loyaltyPositionFour_inicon.UpdataView(list[3], 3);
+		LoyaltySoulUnit[] wornSouls = _curHero.wearLoyaltySoulList;
+		loyaltyPositionOne_inicon.UpdataView(wornSouls[0], 0);
+		loyaltyPositionTwo_inicon.UpdataView(wornSouls[1], 1);
+		loyaltyPositionThree_inicon.UpdataView(wornSouls[2], 2);
+		loyaltyPositionFour_inicon.UpdataView(wornSouls[3], 3);
 
 		UpdataLoyaltySoulExpView();
 
@@ -1658,9 +1658,9 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		delayOpenPanelList.Add(BehaviourUtil.JSDelayCall(2f, UnLockScreen));
 		Ixlarel.Asset.AssetMgr.LoadAssetAsync("Effect/ui_jinhua_shifang.prefab", ao =>
 		{
-			GameObject obj = GameObject_Instantiate.Instantiate((GameObject)ao.GetAsset());
-			GameObject_Hierarchy.ChangeParent(obj, view.Button_jinhua_go, true);
-			UnityEngine.Object.Destroy(obj, 2.2f);
+			GameObject effectObject = GameObject_Instantiate.Instantiate((GameObject)ao.GetAsset());
+			GameObject_Hierarchy.ChangeParent(effectObject, view.Button_jinhua_go, true);
+			UnityEngine.Object.Destroy(effectObject, 2.2f);
 		});
 		BehaviourUtil.DelayCall(1.3f, view.ui_renwu_shengji_ps.Play);
 	}
@@ -1885,18 +1885,18 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		items.Sort((a, b) => { return a.ToggleValue.CompareTo(b.ToggleValue); });
 		for (int i = 0; i < items.Count; i++)
 		{
-			GameObject obj = items[i].mTransform.gameObject;
+			GameObject toggleObject = items[i].mTransform.gameObject;
 			// Toggles sort by enum value, so the first SHOW_TOGGLE_LEN (6) entries are jinhua,
 			// shengxing, shengji, jineng, xiangqing and peiyang. When the current tab's value is
 			// below hpt_wuhun (10), that first page shows; otherwise the second page (wuhun and
 			// up) shows. Only function-open toggles are shown on either page.
 			if (_indexTogger < HeroInfoPanelToggle.hpt_wuhun)
 			{
-				obj.SetActive(i < SHOW_TOGGLE_LEN && _toggleDic[obj].IsFunctionActive);
+				toggleObject.SetActive(i < SHOW_TOGGLE_LEN && _toggleDic[toggleObject].IsFunctionActive);
 			}
 			else
 			{
-				obj.SetActive(i >= SHOW_TOGGLE_LEN && _toggleDic[obj].IsFunctionActive);
+				toggleObject.SetActive(i >= SHOW_TOGGLE_LEN && _toggleDic[toggleObject].IsFunctionActive);
 			}
 		}
 		// The page-switch button only appears when more than SHOW_TOGGLE_LEN toggles are open.
@@ -1905,10 +1905,10 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		view.GridTag1_go.transform.GetComponent<UIGrid>().repositionNow = true;
 	}
 
-	void ChangeToggleSortTrainAndDrum(List<MToggleItem> list)
+	void ChangeToggleSortTrainAndDrum(List<MToggleItem> toggles)
 	{
-		MToggleItem peiyangToggle = list.Find(x => x.ToggleValue == (int)HeroInfoPanelToggle.hpt_peiyang);
-		MToggleItem drumToggle = list.Find(x => x.ToggleValue == (int)HeroInfoPanelToggle.hpt_wardrum);
+		MToggleItem peiyangToggle = toggles.Find(x => x.ToggleValue == (int)HeroInfoPanelToggle.hpt_peiyang);
+		MToggleItem drumToggle = toggles.Find(x => x.ToggleValue == (int)HeroInfoPanelToggle.hpt_wardrum);
 		if (peiyangToggle == null || drumToggle == null)
 		{
 			return;
@@ -1919,9 +1919,9 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 			{
 				return;
 			}
-			int index = list.IndexOf(drumToggle);
-			list[list.IndexOf(peiyangToggle)] = drumToggle;
-			list[index] = peiyangToggle;
+			int index = toggles.IndexOf(drumToggle);
+			toggles[toggles.IndexOf(peiyangToggle)] = drumToggle;
+			toggles[index] = peiyangToggle;
 		}
 	}
 
@@ -2754,8 +2754,8 @@ public class HeroInfoFaceMdt : UI.MediatorBase<HeroInfoUIPanel>, IZUpdate
 		JSCWuhunCfg nowCfg = CfgMgr.Instance.GetWuhunCfg((int)_curHero.soulLevel);
 		// The one-key cost is the soul value still missing divided by 10 and truncated. For
 		// example, a max of 100 and a value of 37 give 63 / 10 = 6.
-		int num = (int)((nowCfg.wuhun_maximum - _curHero.soulValue) / 10);
-		ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(43090, num), DialogType.Cancel_Sure,
+		int oneKeyCost = (int)((nowCfg.wuhun_maximum - _curHero.soulValue) / 10);
+		ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(43090, oneKeyCost), DialogType.Cancel_Sure,
 			() => { WuhunShengjiOneKey(); });
 	}
 
