@@ -63,22 +63,22 @@ public class GoldX5Data
 
     private void InitPropShowList()
     {
-        JSCActivityFivetimesGoldCfg jSCActivityFivetimesGoldCfg = null;
+        JSCActivityFivetimesGoldCfg referenceCfg = null;
         Dictionary<int, JSCActivityFivetimesGoldCfg>.Enumerator enumerator = CfgMgr.Instance.GetActivityFivetimesGoldCfgDic().GetEnumerator();
         while (enumerator.MoveNext())
         {
             // The first row is the reference; every later row must give the same five items and
             // amounts or it is logged and skipped.
-            if (jSCActivityFivetimesGoldCfg == null)
+            if (referenceCfg == null)
             {
-                jSCActivityFivetimesGoldCfg = enumerator.Current.Value;
+                referenceCfg = enumerator.Current.Value;
             }
-            if (enumerator.Current.Value.itemID1 != jSCActivityFivetimesGoldCfg.itemID1 || enumerator.Current.Value.itemID2 != jSCActivityFivetimesGoldCfg.itemID2 || enumerator.Current.Value.itemID3 != jSCActivityFivetimesGoldCfg.itemID3 || enumerator.Current.Value.itemID4 != jSCActivityFivetimesGoldCfg.itemID4 || enumerator.Current.Value.itemID5 != jSCActivityFivetimesGoldCfg.itemID5 || enumerator.Current.Value.itemNum1 != jSCActivityFivetimesGoldCfg.itemNum1 || enumerator.Current.Value.itemNum2 != jSCActivityFivetimesGoldCfg.itemNum2 || enumerator.Current.Value.itemNum3 != jSCActivityFivetimesGoldCfg.itemNum3 || enumerator.Current.Value.itemNum4 != jSCActivityFivetimesGoldCfg.itemNum4 || enumerator.Current.Value.itemNum5 != jSCActivityFivetimesGoldCfg.itemNum5)
+            if (enumerator.Current.Value.itemID1 != referenceCfg.itemID1 || enumerator.Current.Value.itemID2 != referenceCfg.itemID2 || enumerator.Current.Value.itemID3 != referenceCfg.itemID3 || enumerator.Current.Value.itemID4 != referenceCfg.itemID4 || enumerator.Current.Value.itemID5 != referenceCfg.itemID5 || enumerator.Current.Value.itemNum1 != referenceCfg.itemNum1 || enumerator.Current.Value.itemNum2 != referenceCfg.itemNum2 || enumerator.Current.Value.itemNum3 != referenceCfg.itemNum3 || enumerator.Current.Value.itemNum4 != referenceCfg.itemNum4 || enumerator.Current.Value.itemNum5 != referenceCfg.itemNum5)
             {
-                EDebug.LogError(EString.EFormat("检测到activity_fivetimes_gold表中ID：{0}档位与ID:{1}档位 发放的道具ID与数量并不一致", enumerator.Current.Value.id, jSCActivityFivetimesGoldCfg.id));
+                EDebug.LogError(EString.EFormat("检测到activity_fivetimes_gold表中ID：{0}档位与ID:{1}档位 发放的道具ID与数量并不一致", enumerator.Current.Value.id, referenceCfg.id));
                 continue;
             }
-            jSCActivityFivetimesGoldCfg = enumerator.Current.Value;
+            referenceCfg = enumerator.Current.Value;
         }
         enumerator.Dispose();
         propList.Clear();
@@ -86,11 +86,11 @@ public class GoldX5Data
         {
             // Entries with a non-positive id or count are dropped by AddPropToList, so the list
             // may hold fewer than five.
-            AddPropToList(jSCActivityFivetimesGoldCfg.itemID1, jSCActivityFivetimesGoldCfg.itemNum1);
-            AddPropToList(jSCActivityFivetimesGoldCfg.itemID2, jSCActivityFivetimesGoldCfg.itemNum2);
-            AddPropToList(jSCActivityFivetimesGoldCfg.itemID3, jSCActivityFivetimesGoldCfg.itemNum3);
-            AddPropToList(jSCActivityFivetimesGoldCfg.itemID4, jSCActivityFivetimesGoldCfg.itemNum4);
-            AddPropToList(jSCActivityFivetimesGoldCfg.itemID5, jSCActivityFivetimesGoldCfg.itemNum5);
+            AddPropToList(referenceCfg.itemID1, referenceCfg.itemNum1);
+            AddPropToList(referenceCfg.itemID2, referenceCfg.itemNum2);
+            AddPropToList(referenceCfg.itemID3, referenceCfg.itemNum3);
+            AddPropToList(referenceCfg.itemID4, referenceCfg.itemNum4);
+            AddPropToList(referenceCfg.itemID5, referenceCfg.itemNum5);
         }
     }
 

@@ -43,10 +43,10 @@ public class SkillData
 		int index = 0;
 		// Levels are 1-based from upgrade_begin, so level 3 with upgrade_begin 200 reads row 202.
 		index = ((upgradeLevel != 0) ? (cfg.upgrade_begin + upgradeLevel - 1) : cfg.upgrade_begin);
-		JSCSkillUpgradeCfg jSCSkillUpgradeCfg = CfgMgr.Instance.GetSkillUpgradeCfg(index);
-		if (jSCSkillUpgradeCfg != null)
+		JSCSkillUpgradeCfg upgradeCfg = CfgMgr.Instance.GetSkillUpgradeCfg(index);
+		if (upgradeCfg != null)
 		{
-			return jSCSkillUpgradeCfg;
+			return upgradeCfg;
 		}
 		// A missing row is logged and null is returned, so callers must handle null.
 		EDebug.LogError(EString.EFormat("在ID{0}--{1}找不到ID{2}、Level{3}的技能升级信息", cfg.upgrade_begin, cfg.upgrade_end, id, upgradeLevel), false);
@@ -85,72 +85,72 @@ public class SkillData
 		}
 		// Level 0 is shown as level 1 so an unlearned skill still gets a description.
 		level = ((level != 0) ? level : 1u);
-		JSCSkillUpgradeCfg jSCSkillUpgradeCfg = GetUpgradeCfg((int)level);
+		JSCSkillUpgradeCfg upgradeCfg = GetUpgradeCfg((int)level);
 		// Awakening bonuses are added to each base value, but only when the base value is nonzero.
 		JSCSkillUpgradeCfg awakenUpSkillCfg = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroId).GetAwakenUpSkillCfg((int)id);
 		List<string> placeholderValues = new List<string>();
-		if (jSCSkillUpgradeCfg.damage_add_text != 0)
+		if (upgradeCfg.damage_add_text != 0)
 		{
-			placeholderValues.Add(JSUtil.GetPercentValue(jSCSkillUpgradeCfg.damage_add_text + awakenUpSkillCfg.damage_add_text, 100, 2));
+			placeholderValues.Add(JSUtil.GetPercentValue(upgradeCfg.damage_add_text + awakenUpSkillCfg.damage_add_text, 100, 2));
 		}
-		if (jSCSkillUpgradeCfg.damage_add_text1 != 0)
+		if (upgradeCfg.damage_add_text1 != 0)
 		{
-			placeholderValues.Add((jSCSkillUpgradeCfg.damage_add_text1 + awakenUpSkillCfg.damage_add_text1).ToString());
+			placeholderValues.Add((upgradeCfg.damage_add_text1 + awakenUpSkillCfg.damage_add_text1).ToString());
 		}
-		if (jSCSkillUpgradeCfg.des_ratio && jSCSkillUpgradeCfg.ratio_add != 0)
+		if (upgradeCfg.des_ratio && upgradeCfg.ratio_add != 0)
 		{
-			placeholderValues.Add((jSCSkillUpgradeCfg.ratio_add + awakenUpSkillCfg.ratio_add).ToString());
+			placeholderValues.Add((upgradeCfg.ratio_add + awakenUpSkillCfg.ratio_add).ToString());
 		}
 		// Cooldown is shown as it is, with no awakening bonus added.
-		if (jSCSkillUpgradeCfg.des_cd && jSCSkillUpgradeCfg.cd != 0f)
+		if (upgradeCfg.des_cd && upgradeCfg.cd != 0f)
 		{
-			placeholderValues.Add(jSCSkillUpgradeCfg.cd.ToString());
+			placeholderValues.Add(upgradeCfg.cd.ToString());
 		}
 		// Attribute slots 1 to 4 take the next placeholder indexes, and only when they are
 		// non-empty.
-		string attValue = GetAttValue(1, jSCSkillUpgradeCfg);
+		string attValue = GetAttValue(1, upgradeCfg);
 		if (!string.IsNullOrEmpty(attValue))
 		{
 			placeholderValues.Add(attValue);
 		}
-		string attValue2 = GetAttValue(2, jSCSkillUpgradeCfg);
+		string attValue2 = GetAttValue(2, upgradeCfg);
 		if (!string.IsNullOrEmpty(attValue2))
 		{
 			placeholderValues.Add(attValue2);
 		}
-		string attValue3 = GetAttValue(3, jSCSkillUpgradeCfg);
+		string attValue3 = GetAttValue(3, upgradeCfg);
 		if (!string.IsNullOrEmpty(attValue3))
 		{
 			placeholderValues.Add(attValue3);
 		}
-		string attValue4 = GetAttValue(4, jSCSkillUpgradeCfg);
+		string attValue4 = GetAttValue(4, upgradeCfg);
 		if (!string.IsNullOrEmpty(attValue4))
 		{
 			placeholderValues.Add(attValue4);
 		}
-		if (jSCSkillUpgradeCfg.buff_per != 0)
+		if (upgradeCfg.buff_per != 0)
 		{
-			placeholderValues.Add(JSUtil.GetPercentValue(jSCSkillUpgradeCfg.buff_per + awakenUpSkillCfg.buff_per, 100, 2));
+			placeholderValues.Add(JSUtil.GetPercentValue(upgradeCfg.buff_per + awakenUpSkillCfg.buff_per, 100, 2));
 		}
-		if (jSCSkillUpgradeCfg.buff_value != 0)
+		if (upgradeCfg.buff_value != 0)
 		{
-			placeholderValues.Add((jSCSkillUpgradeCfg.buff_value + awakenUpSkillCfg.buff_value).ToString());
+			placeholderValues.Add((upgradeCfg.buff_value + awakenUpSkillCfg.buff_value).ToString());
 		}
-		if (jSCSkillUpgradeCfg.buff_per1 != 0)
+		if (upgradeCfg.buff_per1 != 0)
 		{
-			placeholderValues.Add(JSUtil.GetPercentValue(jSCSkillUpgradeCfg.buff_per1 + awakenUpSkillCfg.buff_per1, 100, 2));
+			placeholderValues.Add(JSUtil.GetPercentValue(upgradeCfg.buff_per1 + awakenUpSkillCfg.buff_per1, 100, 2));
 		}
-		if (jSCSkillUpgradeCfg.buff_value1 != 0)
+		if (upgradeCfg.buff_value1 != 0)
 		{
-			placeholderValues.Add((jSCSkillUpgradeCfg.buff_value1 + awakenUpSkillCfg.buff_value1).ToString());
+			placeholderValues.Add((upgradeCfg.buff_value1 + awakenUpSkillCfg.buff_value1).ToString());
 		}
-		if (jSCSkillUpgradeCfg.buff_per2 != 0)
+		if (upgradeCfg.buff_per2 != 0)
 		{
-			placeholderValues.Add(JSUtil.GetPercentValue(jSCSkillUpgradeCfg.buff_per2 + awakenUpSkillCfg.buff_per2, 100, 2));
+			placeholderValues.Add(JSUtil.GetPercentValue(upgradeCfg.buff_per2 + awakenUpSkillCfg.buff_per2, 100, 2));
 		}
-		if (jSCSkillUpgradeCfg.buff_value2 != 0)
+		if (upgradeCfg.buff_value2 != 0)
 		{
-			placeholderValues.Add((jSCSkillUpgradeCfg.buff_value2 + awakenUpSkillCfg.buff_value2).ToString());
+			placeholderValues.Add((upgradeCfg.buff_value2 + awakenUpSkillCfg.buff_value2).ToString());
 		}
 		string description = cfg.SkillDes;
 		try
