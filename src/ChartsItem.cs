@@ -48,8 +48,8 @@ public class ChartsItem : PanelBase
 		if (unit.ranking < 4u)
 		{
 			this.ranking_sp.gameObject.SetActive(true);
-			string text = "pm_";
-			this.ranking_sp.spriteName = text + unit.ranking;
+			string spritePrefix = "pm_";
+			this.ranking_sp.spriteName = spritePrefix + unit.ranking;
 		}
 		else
 		{

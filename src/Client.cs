@@ -109,14 +109,14 @@ public class Client : IZUpdate
 	/// </summary>
 	private void Receive (string line)
 	{
-		JObject obj = JObject.Parse (line);
-		JToken body = obj ["body"];
+		JObject message = JObject.Parse (line);
+		JToken body = message ["body"];
 		string bodyText = body == null || body.Type == JTokenType.Null ? "{}" : body.ToString (Formatting.None);
-		if (obj ["id"] != null) {
-			uint code = obj ["code"] == null ? 0 : (uint)obj ["code"];
-			callBack ((uint)obj ["id"], code, bodyText);
+		if (message ["id"] != null) {
+			uint code = message ["code"] == null ? 0 : (uint)message ["code"];
+			callBack ((uint)message ["id"], code, bodyText);
 		} else {
-			onEvent ((string)obj ["route"], bodyText);
+			onEvent ((string)message ["route"], bodyText);
 		}
 	}
 

@@ -6,11 +6,11 @@ public class JSCUIEffectCfg : JsCfgBase
 	/// </summary>
 	public override void Init(string[] _info)
 	{
-		int num = 0;
-		this.id = int.Parse(_info[num++]);
-		this.name = _info[num++];
-		this.rageres = _info[num++];
-		this.lasttime = float.Parse(_info[num++], System.Globalization.CultureInfo.InvariantCulture);
+		int pos = 0;
+		this.id = int.Parse(_info[pos++]);
+		this.name = _info[pos++];
+		this.rageres = _info[pos++];
+		this.lasttime = float.Parse(_info[pos++], System.Globalization.CultureInfo.InvariantCulture);
 	}
 
 	public int id;

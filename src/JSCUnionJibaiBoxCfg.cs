@@ -5,10 +5,10 @@ public class JSCUnionJibaiBoxCfg : JsCfgBase
 	/// </summary>
 	public override void Init(string[] _info)
 	{
-		int num = 0;
-		this.id = int.Parse(_info[num++]);
-		this.boxID = int.Parse(_info[num++]);
-		this.needActiveValue = int.Parse(_info[num++]);
+		int pos = 0;
+		this.id = int.Parse(_info[pos++]);
+		this.boxID = int.Parse(_info[pos++]);
+		this.needActiveValue = int.Parse(_info[pos++]);
 	}
 
 	public int id;

@@ -49,9 +49,9 @@ public class MsgGameHelper
         if (serMessage.code == 0)
         {
             var msgBody = (Response14071)serMessage.msgBody;
-            uint num = msgBody.likedNum;
+            uint likedNum = msgBody.likedNum;
             uint state = msgBody.likedState;
-            ZEventCenter.DispatchEvent(new ZEvent("EV_GAMEHELPER_INFO", num, state));
+            ZEventCenter.DispatchEvent(new ZEvent("EV_GAMEHELPER_INFO", likedNum, state));
         }
     }
 }

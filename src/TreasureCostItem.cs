@@ -81,8 +81,8 @@ public class TreasureCostItem : UI.PanelBase,IZUpdate
                     if (idList[i] == this.ID)
                     {
                         string[] sArr = ID.Split('|');
-                        int num = int.Parse(sArr[1]) - 1;
-                        if (num <= 0)
+                        int remainingCount = int.Parse(sArr[1]) - 1;
+                        if (remainingCount <= 0)
                         {
                             // The last unit is gone, so repeated removal stops before the entry
                             // leaves the list.
@@ -103,7 +103,7 @@ public class TreasureCostItem : UI.PanelBase,IZUpdate
                                     equipIdStr += ",";
                                 }
                             }
-                            string st = EString.EFormat("{0}|{1}|{2}", sArr[0], num, equipIdStr);                        
+                            string st = EString.EFormat("{0}|{1}|{2}", sArr[0], remainingCount, equipIdStr);                        
                             ALDAREX.GameDataMgr.equipData.CurEatableTreasure[i] = st;
                             // The loop ends after the edit; in the removal branch the list shrinks
                             // and the loop keeps going.

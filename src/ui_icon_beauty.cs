@@ -102,8 +102,8 @@ public class UI_Icon_beauty : UI_Icon
         _grid_stars.gameObject.SetActive(true);
         for (int i = 0; i < _grid_stars.transform.childCount; i++)
         {
-            GameObject obj = _grid_stars.transform.GetChild(i).gameObject;
-            obj.SetActive(star > i);
+            GameObject starObject = _grid_stars.transform.GetChild(i).gameObject;
+            starObject.SetActive(star > i);
         }
         _grid_stars.repositionNow = true;
     }
