@@ -46,8 +46,8 @@ public class CrossCityWarRankFaceMdt : UI.MediatorBase<CrossCityWarRankFaceView>
 		UIEventListener.Get(this.view.RewardRank_tog.gameObject).onClick = new Action<GameObject>(this.OnRewardRankToggle);
 		UI.ItemBase.ClearItemBase<CityGuildRankItem>(this.guildRankDic);
 		UI.ItemBase.ClearItemBase<CityRewardRankItem>(this.rewardRankDic);
-		AssetGOList component = this.view.mTransform.GetComponent<AssetGOList>();
-		GameObject go = component.goList[1];
+		AssetGOList itemPrefabs = this.view.mTransform.GetComponent<AssetGOList>();
+		GameObject go = itemPrefabs.goList[1];
 		// Only 8 rows are created. The wrap content recycles them as the list scrolls, and each
 		// GameObject keys to its item in guildRankDic.
 		for (int i = 0; i < 8; i++)
@@ -66,7 +66,7 @@ public class CrossCityWarRankFaceMdt : UI.MediatorBase<CrossCityWarRankFaceView>
 		this.view.GuildRank_warp.enabled = true;
 		this.view.GuildRank_warp.cullContent = false;
 		UIEventListener.Get(this.view.GuildRank_tog.gameObject).onClick = new Action<GameObject>(this.OnGuildRankToggle);
-		go = component.goList[0];
+		go = itemPrefabs.goList[0];
 		for (int j = 0; j < 8; j++)
 		{
 			GameObject rewardRankGo = NGUITools.AddChild(this.view.RewardRank_warp.gameObject, go);
@@ -144,9 +144,9 @@ public class CrossCityWarRankFaceMdt : UI.MediatorBase<CrossCityWarRankFaceView>
 	public void RefreshGuildRank(GameObject go, int wrapIndex, int realIndex)
 	{
 		CityGuildRankItem cityGuildRankItem = this.guildRankDic[go];
-		int num = Mathf.Abs(realIndex);
+		int rowIndex = Mathf.Abs(realIndex);
 		// Recycled rows past the end of the list are hidden rather than filled.
-		if (num >= this.data.unionRankList.Count)
+		if (rowIndex >= this.data.unionRankList.Count)
 		{
 			go.SetActive(false);
 			return;
@@ -156,14 +156,14 @@ public class CrossCityWarRankFaceMdt : UI.MediatorBase<CrossCityWarRankFaceView>
 		{
 			go.SetActive(true);
 		}
-		cityGuildRankItem.UpdateItem(this.data.unionRankList[num]);
+		cityGuildRankItem.UpdateItem(this.data.unionRankList[rowIndex]);
 	}
 
 	public void RefreshRewardRank(GameObject go, int wrapIndex, int realIndex)
 	{
 		CityRewardRankItem cityRewardRankItem = this.rewardRankDic[go];
-		int num = Mathf.Abs(realIndex);
-		if (num >= this.data.rewardRankList.Count)
+		int rowIndex = Mathf.Abs(realIndex);
+		if (rowIndex >= this.data.rewardRankList.Count)
 		{
 			go.SetActive(false);
 			return;
@@ -172,7 +172,7 @@ public class CrossCityWarRankFaceMdt : UI.MediatorBase<CrossCityWarRankFaceView>
 		{
 			go.SetActive(true);
 		}
-		cityRewardRankItem.UpdateItem(this.data.rewardRankList[num]);
+		cityRewardRankItem.UpdateItem(this.data.rewardRankList[rowIndex]);
 	}
 
 	private UIScrollView guildRankSv;

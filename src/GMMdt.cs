@@ -39,15 +39,15 @@ public class GMMdt:MediatorBase<GmUIPanel> {
 	}
 
 	void OnOkClickHander(GameObject go){
-		string text = view.input_txt.text;
+		string commandText = view.input_txt.text;
 		// The placeholder text is never sent as a command.
-		if (text.Length >0  && text !="在此输入") {
-			if (text.StartsWith ("CD ") || text.StartsWith ("cd ") || text.StartsWith ("Cd ")) {
-				ClientDebug(text);
+		if (commandText.Length >0  && commandText !="在此输入") {
+			if (commandText.StartsWith ("CD ") || commandText.StartsWith ("cd ") || commandText.StartsWith ("Cd ")) {
+				ClientDebug(commandText);
 			} else {				
-				MsgMisc.Instance.ReqGM (text);
+				MsgMisc.Instance.ReqGM (commandText);
 			}
-			AddLog (text);
+			AddLog (commandText);
 			// The input is cleared after logging, so the text is read first.
 			input.value = string.Empty;
 		}
@@ -57,7 +57,7 @@ public class GMMdt:MediatorBase<GmUIPanel> {
 	void ClientDebug(string gmStr){
 		// Split on single spaces; a double space yields an empty token and shifts the arguments.
 		string[] strArr = gmStr.Split (' ');
-		string b = "";
+		string errorText = "";
 		if (strArr.Length >= 2) {
 			switch(strArr[1])
 			{
@@ -122,13 +122,13 @@ public class GMMdt:MediatorBase<GmUIPanel> {
 					PlayerPrefs.SetInt("campfightState", ALDAREX.GameDataMgr.campFightData.cfState);
 					break;		
 				default:
-					b = "没有该指令";
+					errorText = "没有该指令";
 					break;
 			}
 		}
-		if (!string.IsNullOrEmpty(b))
+		if (!string.IsNullOrEmpty(errorText))
 		{
-			EDebug.Log(EString.EFormat("使用 {1} 指令失败，请检查\n{0}", b, gmStr));
+			EDebug.Log(EString.EFormat("使用 {1} 指令失败，请检查\n{0}", errorText, gmStr));
 		}
 	}
 
@@ -178,10 +178,10 @@ public class GMMdt:MediatorBase<GmUIPanel> {
 	}
 	void ShowLog()
 	{
-		string str = string.Empty;
+		string logText = string.Empty;
 		for (int i = 0; i < outs.Count; i++){
-			str += outs[i] + "\n";
+			logText += outs[i] + "\n";
 		}
-		view.info_txt.text = str;
+		view.info_txt.text = logText;
 	}
 }

@@ -310,8 +310,8 @@ public class PeakTrialReadyFaceMdt : UI.MediatorBase<PeakTrialReadyFaceView>, IZ
                 MsgPeakTrial.Instance.ReqGiveUp();
             }
         };
-        var text = new string[] { JSUtil.FormatUIString(600114), JSUtil.FormatUIString(600115) };
-        ALDAREX.FaceCenter.OpenDialogFace(hintStr, DialogType.None, action, text, false, true);
+        var buttonTexts = new string[] { JSUtil.FormatUIString(600114), JSUtil.FormatUIString(600115) };
+        ALDAREX.FaceCenter.OpenDialogFace(hintStr, DialogType.None, action, buttonTexts, false, true);
     }
 
     private void UpdateFace(ZEvent ev)
