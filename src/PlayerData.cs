@@ -770,8 +770,8 @@ public class PlayerData
     /// </summary>
     public void GetGuideData()
     {
-        string str= UnityEngine.PlayerPrefs.HasKey(guideGroup + ID.ToString()) ? UnityEngine.PlayerPrefs.GetString(guideGroup + ID.ToString()) : "";
-        uint[] groupArr = JSUtil.GetArticle_Uint(str);
+        string savedGroups= UnityEngine.PlayerPrefs.HasKey(guideGroup + ID.ToString()) ? UnityEngine.PlayerPrefs.GetString(guideGroup + ID.ToString()) : "";
+        uint[] groupArr = JSUtil.GetArticle_Uint(savedGroups);
         ALDAREX.GameDataMgr.guideData.localGuideGroup.Clear();
         for (int i = 0; i < groupArr.Length; i++)
         {
@@ -1263,26 +1263,26 @@ public class PlayerData
             {
                 // These config values are parsed with float.Parse, which throws FormatException on
                 // text it cannot read; the invariant culture reads a point as the decimal separator.
-                string str1 = CfgMgr.Instance.GetAllConfigCfg(1213).string_value;//战力碾压倍数
-                float config1 = float.Parse(str1, System.Globalization.CultureInfo.InvariantCulture);
+                string thresholdText = CfgMgr.Instance.GetAllConfigCfg(1213).string_value;//战力碾压倍数
+                float ratioThreshold = float.Parse(thresholdText, System.Globalization.CultureInfo.InvariantCulture);
 
-                string str2 = CfgMgr.Instance.GetAllConfigCfg(1214).string_value;//战力碾压系数，每碾压 1 倍属性增强的幅度
-                float config2 = float.Parse(str2, System.Globalization.CultureInfo.InvariantCulture);
+                string factorText = CfgMgr.Instance.GetAllConfigCfg(1214).string_value;//战力碾压系数，每碾压 1 倍属性增强的幅度
+                float factorPerRatio = float.Parse(factorText, System.Globalization.CultureInfo.InvariantCulture);
 
-                string str3 = CfgMgr.Instance.GetAllConfigCfg(1215).string_value;//战力碾压最大系数
-                float config3 = float.Parse(str3, System.Globalization.CultureInfo.InvariantCulture);
+                string maxFactorText = CfgMgr.Instance.GetAllConfigCfg(1215).string_value;//战力碾压最大系数
+                float maxFactor = float.Parse(maxFactorText, System.Globalization.CultureInfo.InvariantCulture);
 
                 // Ratio of our power to the target's; reached only when power > targetPower, so
                 // targetPower is not zero here unless power overflowed. Example: power 30000 vs
                 // target 10000 gives 3.0.
                 float ratio = power * 1.0f / targetPower;
-                if (ratio > config1)
+                if (ratio > ratioThreshold)
                 {
                     // Stat multiplier is ratio times the per-multiple factor, capped by the max
                     // factor. Example: ratio 3.0, factor 0.1, cap 0.25 gives min(0.3, 0.25) =
                     // 0.25, so each stat below becomes a quarter of its value, not a boost, unless
                     // the configured factors keep coe above 1.
-                    float coe = Mathf.Min(ratio * config2, config3);
+                    float coe = Mathf.Min(ratio * factorPerRatio, maxFactor);
                     EDebug.Log(EString.EFormat("{0},战力碾压增加系数---{1}", isSelf ? "自己" : "敌人", coe));
 
                     for (int i = 0; i < heroInfoList.Length; i++)
