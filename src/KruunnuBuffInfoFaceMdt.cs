@@ -222,26 +222,26 @@ public class KruunnuBuffInfoFaceMdt : UI.MediatorBase<KruunuBuffInfoFaceView>
         view.num_txt.text = IsLineProcess ? string.Empty : JSUtil.FormatUIString(50528, ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.sweepBuffTimes);
     }
 
-    public void OnBtn_Item(GameObject obj)
+    public void OnBtn_Item(GameObject buffGo)
     {
         // Only buffs whose cost fits within the current stars can be bought.
-        if (buffIds[obj.name] <= ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.star)
+        if (buffIds[buffGo.name] <= ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.star)
         {
-            uint buffId = uint.Parse(obj.name);
+            uint buffId = uint.Parse(buffGo.name);
             if (!PlaybuffIds.Contains(buffId))
             {
                 PlaybuffIds.Add(buffId);
 
                 // Stars are deducted locally right away so the label and later checks reflect the
                 // pick before the server replies.
-                ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.star -= (uint)buffIds[obj.name];
+                ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.star -= (uint)buffIds[buffGo.name];
 
                 view.CurrentCountStar_txt.text = JSUtil.FormatUIString(50008, ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.star);
                 view.num_txt.text = IsLineProcess ? string.Empty : JSUtil.FormatUIString(50528, ALDAREX.GameDataMgr.kruunuData.kruunuAttrInfo.sweepBuffTimes);
 
                 if (itemBuffDic.ContainsKey(buffId))
                 {
-                    obj.transform.Find("state1_sp").localScale = Vector3.one;
+                    buffGo.transform.Find("state1_sp").localScale = Vector3.one;
                     // Removing the bought buff keeps it out of the cheapest-buff check on close.
                     itemBuffDic.Remove(buffId);
                 }

@@ -208,7 +208,7 @@ public class ShiLiData
     /// </summary>
     public string PropShow()
     {
-        string str = "";
+        string bonusText = "";
 
         for (int i = 0; i < buildList.Count; i++)
         {
@@ -216,16 +216,16 @@ public class ShiLiData
             {
                 // Each line shows a building with science level above 0. If no such building
                 // exists, a fixed UI text is shown instead.
-                str += buildList[i].cfg.des_1 + JSUtil.GetAttributeName(buildList[i].cfg.value_type) + "+" + buildList[i].ScienceAddPre + "%\n";
+                bonusText += buildList[i].cfg.des_1 + JSUtil.GetAttributeName(buildList[i].cfg.value_type) + "+" + buildList[i].ScienceAddPre + "%\n";
             }
         }
 
-        if(string.IsNullOrEmpty(str))
+        if(string.IsNullOrEmpty(bonusText))
         {
             return JSUtil.FormatUIString(60010);
         }
         
-        return str;
+        return bonusText;
     }
 
     /// <summary>
@@ -465,8 +465,8 @@ public class ShiLiData
         try
         {
             string[] changeName = CfgMgr.Instance.GetAllConfigCfg(1207).string_value.Split(';');
-            int num = ChangeNameNum >= changeName.Length - 1 ? changeName.Length - 1 : ChangeNameNum;
-            unionGold = uint.Parse(changeName[num].Split(',')[1]);
+            int priceIndex = ChangeNameNum >= changeName.Length - 1 ? changeName.Length - 1 : ChangeNameNum;
+            unionGold = uint.Parse(changeName[priceIndex].Split(',')[1]);
         }
         catch (System.Exception ex)
         {
