@@ -304,14 +304,14 @@ public class GveRoomFaceMdt : MediatorBase<GveRoomFaceView>,IZUpdate {
 
         // The cooldown is checked again here because the buttons stay clickable once open.
         if (canSend == true && TimeMgr.serverTime - _data.lastSendRadioTime >= _data.WORLDRADIO_LIMITTIME) {
-            string str = _data.PackMyRadioTeamData();
-            if (string.IsNullOrEmpty(str) == false) {
+            string teamMessage = _data.PackMyRadioTeamData();
+            if (string.IsNullOrEmpty(teamMessage) == false) {
                 if (go == view.World_go) {
-                    MsgLiaoTian.Instance.ReqWorldChat(str, 0, "", 0, "");
+                    MsgLiaoTian.Instance.ReqWorldChat(teamMessage, 0, "", 0, "");
                 } else if (go == view.Union_go) {
-                    MsgLiaoTian.Instance.ReqUnionChat(str, 0, "", 0, "");
+                    MsgLiaoTian.Instance.ReqUnionChat(teamMessage, 0, "", 0, "");
                 } else if (go == view.CrossWorld_go) {
-                    MsgLiaoTian.Instance.ReqCrossChat(str, 0, "", 0, "");
+                    MsgLiaoTian.Instance.ReqCrossChat(teamMessage, 0, "", 0, "");
                 }
 
                 // The cooldown restarts only when a non-empty packed message was sent.

@@ -403,11 +403,11 @@ public class NewServerRankFaceMdt : MediatorBase<NewServerRankFaceView>, IZUpdat
     /// </summary>
     public void ResetTogItem(GameObject go, int wrapIndex, int realIndex)
     {
-        int num = -view.Toggle_warp.minIndex;
+        int rowCount = -view.Toggle_warp.minIndex;
         // realIndex is zero or negative going down the list, so its absolute value is the data
         // index.
         int index = Mathf.Abs(realIndex);
-        if (index >= num)//超出数据长度了
+        if (index >= rowCount)//超出数据长度了
         {
             go.SetActive(false);
         }
@@ -425,9 +425,9 @@ public class NewServerRankFaceMdt : MediatorBase<NewServerRankFaceView>, IZUpdat
     /// </summary>
     public void ResetRankItem(GameObject go, int wrapIndex, int realIndex)
     {
-        int num = -view.Rank_warp.minIndex;
+        int rowCount = -view.Rank_warp.minIndex;
         int index = Mathf.Abs(realIndex);
-        if (index >= num)//超出数据长度了
+        if (index >= rowCount)//超出数据长度了
         {
             go.SetActive(false);
         }
