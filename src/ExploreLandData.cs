@@ -251,10 +251,10 @@ public class ExploreLandData
             ALDAREX.GameDataMgr.propData.ClearRewardsList();
             for (int i = 0; i < itemList.Length; i++)
             {
-                PropUnit item2 = new PropUnit();
-                item2.id = itemList[i].itemID;
-                item2.num = itemList[i].itemNum;
-                ALDAREX.GameDataMgr.propData.AddRewardsList(item2);
+                PropUnit rewardProp = new PropUnit();
+                rewardProp.id = itemList[i].itemID;
+                rewardProp.num = itemList[i].itemNum;
+                ALDAREX.GameDataMgr.propData.AddRewardsList(rewardProp);
             }
             ALDAREX.FaceCenter.OpenRewardsFace();
         }
@@ -421,43 +421,43 @@ public class ExploreLandData
 
     public int[] GetItemArr(int type)
     {
-        ExploreEventUnit event2 = this.EventTypeDic[type];
-        List<int> list = new List<int>();
+        ExploreEventUnit exploreEvent = this.EventTypeDic[type];
+        List<int> dropIds = new List<int>();
         // A drop is listed only when both the layer flag and the event's drop id are positive, in
         // slot order 1 to 8.
-        if ((this.curLayerInfo.cfg.drop_if1 > 0) && (event2.cfg.drop1 > 0))
+        if ((this.curLayerInfo.cfg.drop_if1 > 0) && (exploreEvent.cfg.drop1 > 0))
         {
-            list.Add(event2.cfg.drop1);
+            dropIds.Add(exploreEvent.cfg.drop1);
         }
-        if ((this.curLayerInfo.cfg.drop_if2 > 0) && (event2.cfg.drop2 > 0))
+        if ((this.curLayerInfo.cfg.drop_if2 > 0) && (exploreEvent.cfg.drop2 > 0))
         {
-            list.Add(event2.cfg.drop2);
+            dropIds.Add(exploreEvent.cfg.drop2);
         }
-        if ((this.curLayerInfo.cfg.drop_if3 > 0) && (event2.cfg.drop3 > 0))
+        if ((this.curLayerInfo.cfg.drop_if3 > 0) && (exploreEvent.cfg.drop3 > 0))
         {
-            list.Add(event2.cfg.drop3);
+            dropIds.Add(exploreEvent.cfg.drop3);
         }
-        if ((this.curLayerInfo.cfg.drop_if4 > 0) && (event2.cfg.drop4 > 0))
+        if ((this.curLayerInfo.cfg.drop_if4 > 0) && (exploreEvent.cfg.drop4 > 0))
         {
-            list.Add(event2.cfg.drop4);
+            dropIds.Add(exploreEvent.cfg.drop4);
         }
-        if ((this.curLayerInfo.cfg.drop_if5 > 0) && (event2.cfg.drop5 > 0))
+        if ((this.curLayerInfo.cfg.drop_if5 > 0) && (exploreEvent.cfg.drop5 > 0))
         {
-            list.Add(event2.cfg.drop5);
+            dropIds.Add(exploreEvent.cfg.drop5);
         }
-        if ((this.curLayerInfo.cfg.drop_if6 > 0) && (event2.cfg.drop6 > 0))
+        if ((this.curLayerInfo.cfg.drop_if6 > 0) && (exploreEvent.cfg.drop6 > 0))
         {
-            list.Add(event2.cfg.drop6);
+            dropIds.Add(exploreEvent.cfg.drop6);
         }
-        if ((this.curLayerInfo.cfg.drop_if7 > 0) && (event2.cfg.drop7 > 0))
+        if ((this.curLayerInfo.cfg.drop_if7 > 0) && (exploreEvent.cfg.drop7 > 0))
         {
-            list.Add(event2.cfg.drop7);
+            dropIds.Add(exploreEvent.cfg.drop7);
         }
-        if ((this.curLayerInfo.cfg.drop_if8 > 0) && (event2.cfg.drop8 > 0))
+        if ((this.curLayerInfo.cfg.drop_if8 > 0) && (exploreEvent.cfg.drop8 > 0))
         {
-            list.Add(event2.cfg.drop8);
+            dropIds.Add(exploreEvent.cfg.drop8);
         }
-        return list.ToArray();
+        return dropIds.ToArray();
     }
 
     public int GetDailyBugTimes()

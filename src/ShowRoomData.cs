@@ -109,7 +109,7 @@ public class ShowRoomData
 	public void RefShowInfoData(Response15803.StatueList[] StatueList)
 	{
 		// Server sends percentages as integers scaled by 100, e.g. star_per 1250 becomes 12.5.
-		float num = 100f;
+		float percentScale = 100f;
 		if (StatueList == null)
 		{
 			return;
@@ -142,13 +142,13 @@ public class ShowRoomData
 				RoomHerosDic[statueCfg.statue_hero_id][j].WuHun = (int)StatueList[i].wuhun;
 				RoomHerosDic[statueCfg.statue_hero_id][j].YuanFen = (int)StatueList[i].yuanfen;
 				RoomHerosDic[statueCfg.statue_hero_id][j].StatueNum = (int)StatueList[i].statueNum;
-				RoomHerosDic[statueCfg.statue_hero_id][j].Star_Per = (int)StatueList[i].star_per / num;
-				RoomHerosDic[statueCfg.statue_hero_id][j].HeroQuality_Pre = (int)StatueList[i].pinzhi_per / num;
-				RoomHerosDic[statueCfg.statue_hero_id][j].Soul_Per = (int)StatueList[i].soul_per / num;
-				RoomHerosDic[statueCfg.statue_hero_id][j].WuHun_Pre = (int)StatueList[i].wuhun_per / num;
-				RoomHerosDic[statueCfg.statue_hero_id][j].YuanFen_Pre = (int)StatueList[i].yuanfen_per / num;
-				RoomHerosDic[statueCfg.statue_hero_id][j].StatueNum_Per = (int)StatueList[i].statueNum_per / num;
-				RoomHerosDic[statueCfg.statue_hero_id][j].All_Pre = (int)StatueList[i].all_per / num;
+				RoomHerosDic[statueCfg.statue_hero_id][j].Star_Per = (int)StatueList[i].star_per / percentScale;
+				RoomHerosDic[statueCfg.statue_hero_id][j].HeroQuality_Pre = (int)StatueList[i].pinzhi_per / percentScale;
+				RoomHerosDic[statueCfg.statue_hero_id][j].Soul_Per = (int)StatueList[i].soul_per / percentScale;
+				RoomHerosDic[statueCfg.statue_hero_id][j].WuHun_Pre = (int)StatueList[i].wuhun_per / percentScale;
+				RoomHerosDic[statueCfg.statue_hero_id][j].YuanFen_Pre = (int)StatueList[i].yuanfen_per / percentScale;
+				RoomHerosDic[statueCfg.statue_hero_id][j].StatueNum_Per = (int)StatueList[i].statueNum_per / percentScale;
+				RoomHerosDic[statueCfg.statue_hero_id][j].All_Pre = (int)StatueList[i].all_per / percentScale;
 				RoomShowHerosDic[statueCfg.statue_hero_id] = RoomHerosDic[statueCfg.statue_hero_id][j];
 				// Applies the server's buy state for every statue of this hero after the stats are
 				// stored.
@@ -197,11 +197,11 @@ public class ShowRoomData
 
 	public bool isHeroHaveRedPoint(int heroID)
 	{
-		List<GoldenBodyData> list = RoomHerosDic[heroID];
-		for (int i = 0; i < list.Count; i++)
+		List<GoldenBodyData> goldenBodies = RoomHerosDic[heroID];
+		for (int i = 0; i < goldenBodies.Count; i++)
 		{
 			// A statue alerts only while its flag is set and the player has not clicked it.
-			if (list[i].isHaveRedPoint && !list[i].isOnClickRedPoint)
+			if (goldenBodies[i].isHaveRedPoint && !goldenBodies[i].isOnClickRedPoint)
 			{
 				return true;
 			}
