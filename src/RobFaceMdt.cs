@@ -148,12 +148,12 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
         itemCfgs = ALDAREX.GameDataMgr.robData.GetRobItems();
         // Order: item_type 6 first, then higher level first, then higher id first. For example,
         // levels 5, 3 come before level 2, and with levels tied, id 900 comes before 800.
-        itemCfgs.Sort(delegate(JSCItemCfg item1, JSCItemCfg item2)
+        itemCfgs.Sort(delegate(JSCItemCfg left, JSCItemCfg right)
         {
             int result = 0;
-            if (item1.item_type == 6)
+            if (left.item_type == 6)
             {
-                if (item2.item_type == 6)
+                if (right.item_type == 6)
                 {
                     result = 0;
                 }
@@ -164,29 +164,29 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
             }
             else
             {
-                if (item2.item_type == 6)
+                if (right.item_type == 6)
                 {
                     result = 1;
                 }
             }
             if (result == 0)
             {
-                if (item1.level > item2.level)
+                if (left.level > right.level)
                 {
                     result = -1;
                 }
-                else if (item1.level < item2.level)
+                else if (left.level < right.level)
                 {
                     result = 1;
                 }
             }
             if (result == 0)
             {
-                if (item1.id > item2.id)
+                if (left.id > right.id)
                 {
                     result = -1;
                 }
-                else if (item1.id < item2.id)
+                else if (left.id < right.id)
                 {
                     result = 1;
                 }
@@ -237,10 +237,10 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
             // rows.
             for (int i = 0, len = (itemCfgs.Count - robBaoWuItems.Count); i < len; i++)
             {
-                GameObject obj = GameObject_Instantiate.Instantiate(prefab) as GameObject;
-                GameObject_Hierarchy.ChangeParent(obj, view.GridItem_grd.gameObject, true);
+                GameObject itemGo = GameObject_Instantiate.Instantiate(prefab) as GameObject;
+                GameObject_Hierarchy.ChangeParent(itemGo, view.GridItem_grd.gameObject, true);
                 RobBaoWuItem item = new RobBaoWuItem();
-                item.OnAwake(obj);
+                item.OnAwake(itemGo);
                 robBaoWuItems.Add(item);
             }
             for (int i = 0; i < robBaoWuItems.Count; i++)
@@ -337,11 +337,11 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
         {
             return find;
         }
-        int num = exchangeCfg.needNum;
+        int fragmentCount = exchangeCfg.needNum;
 
         // Only layouts for 3 to 6 fragments exist. Any other needNum keeps the previous debris
         // arrays, which may be shorter than the loop below.
-        switch (num)
+        switch (fragmentCount)
         {
             case (3):
                 view.debris6_parent.SetActive(false);
@@ -479,29 +479,29 @@ public class RobFaceMdt : MediatorBase<RobFaceView>, IZUpdate
     /// The slot number is read from the object name after the first underscore and is 1-based. For
     /// example, "debris_3" maps to needItemID_3.
     /// </summary>
-    public void OnClickDebris(GameObject obj)
+    public void OnClickDebris(GameObject debrisGo)
     {
-        string[] strs = obj.name.Split('_');
-        int num = int.Parse(strs[1]);
+        string[] strs = debrisGo.name.Split('_');
+        int debrisIndex = int.Parse(strs[1]);
         JSCExchangeCfg cfg = ALDAREX.GameDataMgr.robData.GetExchangeCfg(currItemCfg.id);
         int id = cfg.needItemID_1;
-        if (num == 2)
+        if (debrisIndex == 2)
         {
             id = cfg.needItemID_2;
         }
-        else if (num == 3)
+        else if (debrisIndex == 3)
         {
             id = cfg.needItemID_3;
         }
-        else if (num == 4)
+        else if (debrisIndex == 4)
         {
             id = cfg.needItemID_4;
         }
-        else if (num == 5)
+        else if (debrisIndex == 5)
         {
             id = cfg.needItemID_5;
         }
-        else if (num == 6)
+        else if (debrisIndex == 6)
         {
             id = cfg.needItemID_6;
         }
