@@ -135,13 +135,13 @@ public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, 
         extraItemDic = new Dictionary<GameObject, WuShengTreasureExtraAwardItem>();
 
         //排名奖励列表
-        GameObject obj = view.mTransform.GetComponent<AssetGOList>().goList[0];//模板
+        GameObject template = view.mTransform.GetComponent<AssetGOList>().goList[0];//模板
         UI.ItemBase.ClearItemBase<WuShengTreasureAwardItem>(rewardItemDic);
         // Only six pooled rows are created; the wrap content recycles them as the list scrolls,
         // and rows past the data are hidden in RefreshRankReward.
         for (int i = 0; i < 6; i++)
         {
-            GameObject newObj = NGUITools.AddChild(view.RankAward_warp.gameObject, obj);
+            GameObject newObj = NGUITools.AddChild(view.RankAward_warp.gameObject, template);
             WuShengTreasureAwardItem item = new WuShengTreasureAwardItem();
             item.OnAwake(newObj);
             rewardItemDic.Add(newObj, item);
@@ -156,11 +156,11 @@ public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, 
         view.RankAward_warp.cullContent = false;
 
         //奖励列表
-        obj = view.mTransform.GetComponent<AssetGOList>().goList[1];//模板
+        template = view.mTransform.GetComponent<AssetGOList>().goList[1];//模板
         UI.ItemBase.ClearItemBase<WuShengTreasureExtraAwardItem>(extraItemDic);
         for (int i = 0; i < 3; i++)
         {
-            GameObject newObj = NGUITools.AddChild(view.ExtraAward_warp.gameObject, obj);
+            GameObject newObj = NGUITools.AddChild(view.ExtraAward_warp.gameObject, template);
             WuShengTreasureExtraAwardItem item = new WuShengTreasureExtraAwardItem();
             item.OnAwake(newObj);
             extraItemDic.Add(newObj, item);
@@ -173,11 +173,11 @@ public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, 
         view.ExtraAward_warp.cullContent = false;
 
         //排名信息列表
-        obj = view.mTransform.GetComponent<AssetGOList>().goList[2];//模板
+        template = view.mTransform.GetComponent<AssetGOList>().goList[2];//模板
         UI.ItemBase.ClearItemBase<WuShengTreasureRankInfoItem>(rankInfoDic);
         for (int i = 0; i < 8; i++)
         {
-            GameObject newObj = NGUITools.AddChild(view.RankInfo_warp.gameObject, obj);
+            GameObject newObj = NGUITools.AddChild(view.RankInfo_warp.gameObject, template);
             WuShengTreasureRankInfoItem item = new WuShengTreasureRankInfoItem();
             item.OnAwake(newObj);
             rankInfoDic.Add(newObj, item);
@@ -325,7 +325,7 @@ public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, 
 
     private string GetNotesStr()
     {
-        string str = "";
+        string notesText = "";
         if (data.recordList != null)
         {
             for (int i = 0; i < data.recordList.Length; i++)
@@ -333,11 +333,11 @@ public class WuShengTreasureFaceMdt : UI.MediatorBase<WuShengTreasureFaceView>, 
                 PropUnit unit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(data.recordList[i].itemID, 0);
                 // createTime is shifted by the local time zone offset before formatting as a date.
                 string timeStr = JSUtil.FormatTimeYYMMDD((uint)(data.recordList[i].createTime + JSUtil.GetTimeZoneOffset()));
-                str += JSUtil.FormatUIString(43167, new object[] { unit.TxtColor, unit.config.name, data.recordList[i].itemNum, timeStr }) + "\n";
+                notesText += JSUtil.FormatUIString(43167, new object[] { unit.TxtColor, unit.config.name, data.recordList[i].itemNum, timeStr }) + "\n";
             }
         }
 
-        return str;
+        return notesText;
     }
 
     //开始翻牌
