@@ -10,7 +10,7 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 	private UIToggle _curToggle;
 	private PlayerHeadData data;
 
-	private List<PlayerHeadUnit> list;
+	private List<PlayerHeadUnit> headUnits;
 
 	private string cfgeff;
 
@@ -56,7 +56,7 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 		UI.ItemBase.ClearItemBase(attItemList);
 		_curToggle = null;
 		itemDic.Clear();
-		list.Clear();
+		headUnits.Clear();
 		attItemList.Clear();
 	}
 
@@ -85,11 +85,11 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 			view.HeadIconWarp.maxIndex = 0;
 			((Behaviour)view.HeadIconWarp).enabled = true;
 			view.HeadIconWarp.cullContent = false;
-			list = data.GetHeadAllList();
+			headUnits = data.GetHeadAllList();
 			// Rows hold four items each, so the row count is ceil(count / 4); with 10 units that
 			// is 3 rows and minIndex -2. The index is negative because the wrap content scrolls
 			// downward. An empty list gives minIndex 1.
-			view.HeadIconWarp.minIndex = -(Mathf.CeilToInt(list.Count * 0.25f) - 1);
+			view.HeadIconWarp.minIndex = -(Mathf.CeilToInt(headUnits.Count * 0.25f) - 1);
 			view.HeadIconWarp.ResetAllItem(false);
 			view.HeadIcon_sv.ResetPosition();
 		});
@@ -244,7 +244,7 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 		UpdateFace(null);
 		data.curHeadUnit = data.GetHeadOrFrame((int)ALDAREX.GameDataMgr.playerData.Head);
 		ChangeToggleCur();
-		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt(list.Count * 0.25f) - 1);
+		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt(headUnits.Count * 0.25f) - 1);
 		view.HeadIconWarp.ResetAllItem(true);
 	}
 
@@ -259,7 +259,7 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 		UpdateFace(null);
 		data.curHeadUnit = data.GetHeadOrFrame((int)ALDAREX.GameDataMgr.playerData.Frame);
 		ChangeToggleCur();
-		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt(list.Count * 0.25f) - 1);
+		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt(headUnits.Count * 0.25f) - 1);
 		view.HeadIconWarp.ResetAllItem(true);
 	}
 
@@ -270,58 +270,58 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 		{
 		case HeadToggle.AllHead:
 			_curToggle = view.Toggle_All_tog;
-			list = ALDAREX.GameDataMgr.playerheadData.GetHeadAllList();
+			headUnits = ALDAREX.GameDataMgr.playerheadData.GetHeadAllList();
 			break;
 		case HeadToggle.WuHead:
 			_curToggle = view.Toggle_Wu_tog;
-			list = ALDAREX.GameDataMgr.playerheadData.GetHeadList(1);
+			headUnits = ALDAREX.GameDataMgr.playerheadData.GetHeadList(1);
 			break;
 		case HeadToggle.HuoHead:
 			_curToggle = view.Toggle_Huo_tog;
-			list = ALDAREX.GameDataMgr.playerheadData.GetHeadList(2);
+			headUnits = ALDAREX.GameDataMgr.playerheadData.GetHeadList(2);
 			break;
 		case HeadToggle.CheHead:
 			_curToggle = view.Toggle_Cheng_tog;
-			list = ALDAREX.GameDataMgr.playerheadData.GetHeadList(3);
+			headUnits = ALDAREX.GameDataMgr.playerheadData.GetHeadList(3);
 			break;
 		case HeadToggle.AllHeadFrame:
 			_curToggle = view.Toggle_All2_tog;
-			list = ALDAREX.GameDataMgr.playerheadData.GetHeadFrameAllList();
+			headUnits = ALDAREX.GameDataMgr.playerheadData.GetHeadFrameAllList();
 			break;
 		case HeadToggle.VIPFrame:
 			_curToggle = view.Toggle_Vip2_tog;
-			list = ALDAREX.GameDataMgr.playerheadData.GetHeadFrameList(4);
+			headUnits = ALDAREX.GameDataMgr.playerheadData.GetHeadFrameList(4);
 			break;
 		case HeadToggle.WuFrame:
 			_curToggle = view.Toggle_Wu2_tog;
-			list = ALDAREX.GameDataMgr.playerheadData.GetHeadFrameList(1);
+			headUnits = ALDAREX.GameDataMgr.playerheadData.GetHeadFrameList(1);
 			break;
 		case HeadToggle.HuoFrame:
 			_curToggle = view.Toggle_Huo2_tog;
-			list = ALDAREX.GameDataMgr.playerheadData.GetHeadFrameList(2);
+			headUnits = ALDAREX.GameDataMgr.playerheadData.GetHeadFrameList(2);
 			break;
 		case HeadToggle.ShiFrame:
 			_curToggle = view.Toggle_Shi2_tog;
-			list = ALDAREX.GameDataMgr.playerheadData.GetHeadFrameList(5);
+			headUnits = ALDAREX.GameDataMgr.playerheadData.GetHeadFrameList(5);
 			break;
 		case HeadToggle.KuaFrame:
 			_curToggle = view.Toggle_Kua2_tog;
-			list = ALDAREX.GameDataMgr.playerheadData.GetHeadFrameList(6);
+			headUnits = ALDAREX.GameDataMgr.playerheadData.GetHeadFrameList(6);
 			break;
 		}
 		view.usebtnshop_txt.text = ALDAREX.GameDataMgr.propData.GetPropUnitCount(ItemData.HEADDEBRIS).ToString();
-		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt(list.Count * 0.25f) - 1);
+		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt(headUnits.Count * 0.25f) - 1);
 		view.HeadIconWarp.ResetAllItem(false);
 		view.HeadIcon_sv.ResetPosition();
 	}
 
 	private void ActOne()
 	{
-		if (list.Count > 0)
+		if (headUnits.Count > 0)
 		{
-			ControlElseGo(list[0]);
+			ControlElseGo(headUnits[0]);
 		}
-		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt(list.Count * 0.25f) - 1);
+		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt(headUnits.Count * 0.25f) - 1);
 		view.HeadIconWarp.ResetAllItem(true);
 	}
 
@@ -358,8 +358,8 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 	{
 		// Server events can change which unit is in use or unlocked, so the current list is sorted
 		// again and the grid rebound.
-		list.Sort(ALDAREX.GameDataMgr.playerheadData.PlayerHeadSort);
-		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt(list.Count * 0.25f) - 1);
+		headUnits.Sort(ALDAREX.GameDataMgr.playerheadData.PlayerHeadSort);
+		view.HeadIconWarp.minIndex = -(Mathf.CeilToInt(headUnits.Count * 0.25f) - 1);
 		view.HeadIconWarp.ResetAllItem(true);
 		ChangeToggleCur();
 	}
@@ -370,10 +370,10 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 		// Maps a row and column to a list position. Row realIndex is 0 or negative, so its
 		// absolute value times 4 gives the row start, and wrapIndex % 4 picks the column. For
 		// example, realIndex -2 with wrapIndex 5 gives 8 + 1 = 9.
-		int num = Mathf.Abs(realIndex * 4) + wrapIndex % 4;
+		int headIndex = Mathf.Abs(realIndex * 4) + wrapIndex % 4;
 		// The last row may be partly filled, and pooled items past the end of the list are hidden
 		// instead of bound.
-		if (num >= list.Count)
+		if (headIndex >= headUnits.Count)
 		{
 			go.SetActive(false);
 			return;
@@ -382,7 +382,7 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 		{
 			go.SetActive(true);
 		}
-		playerHeadIconItem.Init(list[num]);
+		playerHeadIconItem.Init(headUnits[headIndex]);
 	}
 
 	private void HeadControl(GameObject go)
@@ -429,12 +429,12 @@ public class PlayerChangeHeadIconFaceMdt : MediatorBase<PlayerChangeHeadIconFace
 			// reused when another unit has more attributes.
 			if (attItemList.Count < attributeList.Count)
 			{
-				int num = attributeList.Count - attItemList.Count;
-				for (int i = 0; i < num; i++)
+				int missingCount = attributeList.Count - attItemList.Count;
+				for (int i = 0; i < missingCount; i++)
 				{
-					GameObject gameObject = NGUITools.AddChild(view.Grid_attList_grd.gameObject, view.Obj_attItem_go);
+					GameObject attItemGo = NGUITools.AddChild(view.Grid_attList_grd.gameObject, view.Obj_attItem_go);
 					HSTAttItem hSTAttItem = new HSTAttItem();
-					hSTAttItem.OnAwake(gameObject);
+					hSTAttItem.OnAwake(attItemGo);
 					attItemList.Add(hSTAttItem);
 				}
 			}
