@@ -371,14 +371,14 @@ public class HeroStarArtificeFaceMdt : UI.MediatorBase<HeroStarArtificeUIPanel>
 		// and the rest take the fresh count, which also discards any staged amount.
 		for (int i = propList.Count - 1; i >= 0; i--)
 		{
-			uint num = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg (propList [i].id).num;
-			if(num <= 0)
+			uint ownedCount = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg (propList [i].id).num;
+			if(ownedCount <= 0)
 			{
 				propList.RemoveAt (i);
 			}
 			else
 			{
-				propList [i].UpdateNum(num);
+				propList [i].UpdateNum(ownedCount);
 			}
 		}
 		// Trims surplus item views so propItemList[i] matches propList[i]. Other handlers index
@@ -514,10 +514,10 @@ public class HeroStarArtificeFaceMdt : UI.MediatorBase<HeroStarArtificeUIPanel>
 	private void AddProp(ZEvent ev)
 	{
 		// Remaining need = cost - (confirmed + staged). The math is unsigned, so if staged ever
-		// passes the cost the value wraps rather than going negative. num <= 0 therefore only
+		// passes the cost the value wraps rather than going negative. remainingNeed <= 0 therefore only
 		// catches exactly zero.
-		uint num = (uint)artificeUt.cfg.upChipNum - (hstUnit.artificeChipNum + (uint)curAddChipNum);
-		if (num <= 0)
+		uint remainingNeed = (uint)artificeUt.cfg.upChipNum - (hstUnit.artificeChipNum + (uint)curAddChipNum);
+		if (remainingNeed <= 0)
 		{
 			ZMG.FloatTextMgr.FloatText ((FLOAT_TEXT_ID)TextID.TEXT_BASE_MSG, JSUtil.FormatUIString(4821));
 			return;
