@@ -193,32 +193,32 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
 
     private void InitObject()
     {
-        GodEquipStrengItem item = new GodEquipStrengItem();
-        item.OnAwake(view.StrengthProp01_go.gameObject);
-        strengPropList.Add(item);
-        GodEquipStrengItem item2 = new GodEquipStrengItem();
-        item2.OnAwake(view.StrengthProp02_go.gameObject);
-        strengPropList.Add(item2);
-        GodEquipStrengItem item3 = new GodEquipStrengItem();
-        item3.OnAwake(view.StrengthProp03_go.gameObject);
-        strengPropList.Add(item3);
-        GodEquipStrengItem item4 = new GodEquipStrengItem();
-        item4.OnAwake(view.StrengthProp04_go.gameObject);
-        strengPropList.Add(item4);
+        GodEquipStrengItem strengItem1 = new GodEquipStrengItem();
+        strengItem1.OnAwake(view.StrengthProp01_go.gameObject);
+        strengPropList.Add(strengItem1);
+        GodEquipStrengItem strengItem2 = new GodEquipStrengItem();
+        strengItem2.OnAwake(view.StrengthProp02_go.gameObject);
+        strengPropList.Add(strengItem2);
+        GodEquipStrengItem strengItem3 = new GodEquipStrengItem();
+        strengItem3.OnAwake(view.StrengthProp03_go.gameObject);
+        strengPropList.Add(strengItem3);
+        GodEquipStrengItem strengItem4 = new GodEquipStrengItem();
+        strengItem4.OnAwake(view.StrengthProp04_go.gameObject);
+        strengPropList.Add(strengItem4);
 
-        GodEquipStrengItem item5 = new GodEquipStrengItem();
-        item5.OnAwake(view.AwakenProp01_go.gameObject);
-        awakenPropList.Add(item5);
-        GodEquipStrengItem item6 = new GodEquipStrengItem();
-        item6.OnAwake(view.AwakenProp02_go.gameObject);
-        awakenPropList.Add(item6);
+        GodEquipStrengItem awakenItem1 = new GodEquipStrengItem();
+        awakenItem1.OnAwake(view.AwakenProp01_go.gameObject);
+        awakenPropList.Add(awakenItem1);
+        GodEquipStrengItem awakenItem2 = new GodEquipStrengItem();
+        awakenItem2.OnAwake(view.AwakenProp02_go.gameObject);
+        awakenPropList.Add(awakenItem2);
 
         // The refine panel must have at least 12 children, one per refine attribute.
         for (int i = 0; i < 12; i++)
         {
-            GodEquipRefineItem item7 = new GodEquipRefineItem();
-            item7.OnAwake(view.RefineAtt_pn.transform.GetChild(i).gameObject);
-            refineItemList.Add(item7);
+            GodEquipRefineItem refineItem = new GodEquipRefineItem();
+            refineItem.OnAwake(view.RefineAtt_pn.transform.GetChild(i).gameObject);
+            refineItemList.Add(refineItem);
         }
 
         
@@ -1240,7 +1240,7 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
 
     private void RefreshGemstone(GameObject go, int wrapIndex, int realIndex)
     {
-        var list = ALDAREX.GameDataMgr.propData.GetGodGemstList();
+        var gems = ALDAREX.GameDataMgr.propData.GetGodGemstList();
         var item = godGemsItemDic[go];
 
         // Maps the wrap cell to a flat index in the gem bag. Each wrap row holds 3 cells and
@@ -1249,7 +1249,7 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
         int index = Mathf.Abs(realIndex*3) + wrapIndex%3;
         // Cells are shown up to the next full row past the gem count, with at least 3 rows (9
         // cells). With 7 gems this gives (2+1)*3 = 9 cells, so slots 7 and 8 are shown empty.
-        int count = Mathf.Max((list.Count/3 + 1)*3, 9);
+        int count = Mathf.Max((gems.Count/3 + 1)*3, 9);
         if (index >= count)
         {
             go.SetActive(false);
@@ -1264,9 +1264,9 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
             }
         }
         
-        if (index < list.Count)
+        if (index < gems.Count)
         {
-            item.Init((int) list[index].id);
+            item.Init((int) gems[index].id);
         }
         else
         {
