@@ -345,9 +345,9 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
             for (int i = 0; i < 3; i++)
             {
                 GameObject g = NGUITools.AddChild(this.view.RechargeWrap.gameObject, go.gameObject);
-                RechargeItem component = new RechargeItem();
-                component.OnAwake(g);
-                activityRechargeItemDic.Add(g, component);
+                RechargeItem rechargeItem = new RechargeItem();
+                rechargeItem.OnAwake(g);
+                activityRechargeItemDic.Add(g, rechargeItem);
             }
 
             view.RechargeWrap.onInitializeItem = RechargeRefreshFirstEquip;
@@ -370,9 +370,9 @@ public class HuoDongFaceMdt : MediatorBase<HuoDongFaceView>, IZUpdate
             {
                 go.GetComponent<UIDragScrollView>().scrollView = view.ExpenseWeek_sv;
                 GameObject g = NGUITools.AddChild(this.view.ExpenseWeek_Equipwrap.gameObject, go.gameObject);
-                ExpenseItem component = new ExpenseItem();
-                component.OnAwake(g);
-                ExpenseWeekDic.Add(g, component);
+                ExpenseItem expenseItem = new ExpenseItem();
+                expenseItem.OnAwake(g);
+                ExpenseWeekDic.Add(g, expenseItem);
             }
 
             view.ExpenseWeek_Equipwrap.onInitializeItem = ExpenseWeekRefreshEquip;
