@@ -733,7 +733,7 @@ public class HeroFlyUpData
     public bool IsSkillLevelOk(HeroUnit hero, out string info)
     {
 		JSCGodHeroCfg godHeroCfg = CfgMgr.Instance.GetGodHeroCfg((int)hero.id);
-		int num = 0;
+		int metCount = 0;
 		int needNum = 0;
 
 		//技能等级
@@ -744,16 +744,16 @@ public class HeroFlyUpData
 				needNum++;
 				if (hero.skillList[n].level >= godHeroCfg.need_skilllv)
 				{
-					num += 1;
+					metCount += 1;
 				}
 			}
 		}
-		if (num < needNum)
+		if (metCount < needNum)
         {
-            info = JSUtil.FormatUIString(400015, new object[] { hero.name, num, needNum });
+            info = JSUtil.FormatUIString(400015, new object[] { hero.name, metCount, needNum });
             return false;
         }
-		info = JSUtil.FormatUIString(400016, new object[] { hero.name, num,needNum });
+		info = JSUtil.FormatUIString(400016, new object[] { hero.name, metCount,needNum });
         return true;
 
     }
@@ -808,7 +808,7 @@ public class HeroFlyUpData
     public  string SkillLevelCondition(HeroUnit hero)
     {
 		JSCGodHeroCfg godHeroCfg = CfgMgr.Instance.GetGodHeroCfg((int)hero.id);
-		int num = 0;
+		int metCount = 0;
 		int needNum = 0;
 		for (int n = 0; n < hero.skillList.Count; n++)
 		{
@@ -817,14 +817,14 @@ public class HeroFlyUpData
 				needNum++;
 				if (hero.skillList[n].level >= godHeroCfg.need_skilllv)
 				{
-					num += 1;
+					metCount += 1;
 				}
 			}
 		}
 		// Shown as met/total over skills of types 0, 1 and 5. For example, "2/3" means one such
 		// skill is still below need_skilllv.
-		if (num < needNum)
-			return num + "/" + needNum;
+		if (metCount < needNum)
+			return metCount + "/" + needNum;
 		return null; 
 
     }

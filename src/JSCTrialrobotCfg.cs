@@ -10,59 +10,59 @@ public class JSCTrialrobotCfg : JsCfgBase
 	/// </summary>
 	public override void Init(string[] _info)
 	{
-		int num = 0;
+		int cell = 0;
 		// int.Parse throws FormatException on an empty or non-numeric cell, so every integer
 		// column needs a value in every row, even an unused one.
-		this.id = int.Parse(_info[num++]);
+		this.id = int.Parse(_info[cell++]);
 		// Text cells are stored as given, with no trimming or splitting. An empty cell stays an
 		// empty string.
-		this.name = _info[num++];
-		this.team_power = int.Parse(_info[num++]);
-		this.enemy_name = _info[num++];
-		this.checkpoint_icon = _info[num++];
-		this.icon = _info[num++];
-		this.icon_size = int.Parse(_info[num++]);
+		this.name = _info[cell++];
+		this.team_power = int.Parse(_info[cell++]);
+		this.enemy_name = _info[cell++];
+		this.checkpoint_icon = _info[cell++];
+		this.icon = _info[cell++];
+		this.icon_size = int.Parse(_info[cell++]);
 		// The two offset columns are kept as raw strings. Any parsing into positions happens
 		// wherever they are used.
-		this.offsetPos = _info[num++];
-		this.offsetRob = _info[num++];
-		this.unit_number = int.Parse(_info[num++]);
-		this.drop_show = _info[num++];
+		this.offsetPos = _info[cell++];
+		this.offsetRob = _info[cell++];
+		this.unit_number = int.Parse(_info[cell++]);
+		this.drop_show = _info[cell++];
 		// Each robot takes a block of seven cells: id, lv, nuqi, intelligence, intelligence_show,
 		// star, evolve. Robot 1 starts at index 11, and each following block starts 7 cells later:
 		// 18, 25 and 32.
-		this.robot1_id = int.Parse(_info[num++]);
-		this.robot1_lv = int.Parse(_info[num++]);
-		this.robot1_nuqi = int.Parse(_info[num++]);
-		this.robot1_intelligence = int.Parse(_info[num++]);
-		this.robot1_intelligence_show = int.Parse(_info[num++]);
-		this.robot1_star = int.Parse(_info[num++]);
-		this.robot1_evolve = int.Parse(_info[num++]);
-		this.robot2_id = int.Parse(_info[num++]);
-		this.robot2_lv = int.Parse(_info[num++]);
-		this.robot2_nuqi = int.Parse(_info[num++]);
-		this.robot2_intelligence = int.Parse(_info[num++]);
-		this.robot2_intelligence_show = int.Parse(_info[num++]);
-		this.robot2_star = int.Parse(_info[num++]);
-		this.robot2_evolve = int.Parse(_info[num++]);
-		this.robot3_id = int.Parse(_info[num++]);
-		this.robot3_lv = int.Parse(_info[num++]);
-		this.robot3_nuqi = int.Parse(_info[num++]);
-		this.robot3_intelligence = int.Parse(_info[num++]);
-		this.robot3_intelligence_show = int.Parse(_info[num++]);
-		this.robot3_star = int.Parse(_info[num++]);
-		this.robot3_evolve = int.Parse(_info[num++]);
-		this.robot4_id = int.Parse(_info[num++]);
-		this.robot4_lv = int.Parse(_info[num++]);
-		this.robot4_nuqi = int.Parse(_info[num++]);
-		this.robot4_intelligence = int.Parse(_info[num++]);
-		this.robot4_intelligence_show = int.Parse(_info[num++]);
-		this.robot4_star = int.Parse(_info[num++]);
-		this.robot4_evolve = int.Parse(_info[num++]);
+		this.robot1_id = int.Parse(_info[cell++]);
+		this.robot1_lv = int.Parse(_info[cell++]);
+		this.robot1_nuqi = int.Parse(_info[cell++]);
+		this.robot1_intelligence = int.Parse(_info[cell++]);
+		this.robot1_intelligence_show = int.Parse(_info[cell++]);
+		this.robot1_star = int.Parse(_info[cell++]);
+		this.robot1_evolve = int.Parse(_info[cell++]);
+		this.robot2_id = int.Parse(_info[cell++]);
+		this.robot2_lv = int.Parse(_info[cell++]);
+		this.robot2_nuqi = int.Parse(_info[cell++]);
+		this.robot2_intelligence = int.Parse(_info[cell++]);
+		this.robot2_intelligence_show = int.Parse(_info[cell++]);
+		this.robot2_star = int.Parse(_info[cell++]);
+		this.robot2_evolve = int.Parse(_info[cell++]);
+		this.robot3_id = int.Parse(_info[cell++]);
+		this.robot3_lv = int.Parse(_info[cell++]);
+		this.robot3_nuqi = int.Parse(_info[cell++]);
+		this.robot3_intelligence = int.Parse(_info[cell++]);
+		this.robot3_intelligence_show = int.Parse(_info[cell++]);
+		this.robot3_star = int.Parse(_info[cell++]);
+		this.robot3_evolve = int.Parse(_info[cell++]);
+		this.robot4_id = int.Parse(_info[cell++]);
+		this.robot4_lv = int.Parse(_info[cell++]);
+		this.robot4_nuqi = int.Parse(_info[cell++]);
+		this.robot4_intelligence = int.Parse(_info[cell++]);
+		this.robot4_intelligence_show = int.Parse(_info[cell++]);
+		this.robot4_star = int.Parse(_info[cell++]);
+		this.robot4_evolve = int.Parse(_info[cell++]);
 		// The bubble cells follow the fourth robot block, at indices 39 and 40. Inserting a robot
 		// column shifts both of them.
-		this.bubblePos = _info[num++];
-		this.bubble_text = _info[num++];
+		this.bubblePos = _info[cell++];
+		this.bubble_text = _info[cell++];
 	}
 
 	public int id;

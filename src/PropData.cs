@@ -631,16 +631,16 @@ public class PropData
     /// </summary>
     public int Propsort(PropUnit a, PropUnit b)
     {
-        int num = JSUtil.CompareTo(a.sort, b.sort);
-        if (num == 0)
+        int result = JSUtil.CompareTo(a.sort, b.sort);
+        if (result == 0)
         {
-            num = JSUtil.CompareTo((int)a.Quatily, (int)b.Quatily);
-            if (num == 0)
+            result = JSUtil.CompareTo((int)a.Quatily, (int)b.Quatily);
+            if (result == 0)
             {
-                num = JSUtil.CompareTo(a.id, b.id);
+                result = JSUtil.CompareTo(a.id, b.id);
             }
         }
-        return num;
+        return result;
     }
     /// <summary>
     /// Chips that have reached the amount their exchange needs come first; within the same
@@ -650,8 +650,8 @@ public class PropData
     /// </summary>
     private int chipSort(PropUnit a, PropUnit b)
     {
-        int num = 0;
-        if (num == 0)
+        int result = 0;
+        if (result == 0)
         {
             int equipNum = CfgMgr.Instance.GetExchangeCfg(a.config.exchangeID).needItemNum_1;
             int godEquipNum = CfgMgr.Instance.GetExchangeCfg(b.config.exchangeID).needItemNum_1;
@@ -659,40 +659,40 @@ public class PropData
             {
                 if (b.num >= godEquipNum)
                 {
-                    num = 0;
+                    result = 0;
                 }
                 else
                 {
-                    num = -1;
+                    result = -1;
                 }
             }
             else
             {
                 if (b.num >= godEquipNum)
                 {
-                    num = 1;
+                    result = 1;
                 }
             }
 
-            if (num == 0)
+            if (result == 0)
             {
-                num = JSUtil.CompareTo((int)b.Type, (int)a.Type);
-                if (num == 0)
+                result = JSUtil.CompareTo((int)b.Type, (int)a.Type);
+                if (result == 0)
                 {
-                    num = JSUtil.CompareTo((int)b.Quatily, (int)a.Quatily);
-                    if (num == 0)
+                    result = JSUtil.CompareTo((int)b.Quatily, (int)a.Quatily);
+                    if (result == 0)
                     {
-                        num = JSUtil.CompareTo(b.num, a.num);
-                        if (num == 0)
+                        result = JSUtil.CompareTo(b.num, a.num);
+                        if (result == 0)
                         {
-                            num = JSUtil.CompareTo(a.id, b.id);
+                            result = JSUtil.CompareTo(a.id, b.id);
                         }
                     }
                 }
             }
 
         }
-        return num;
+        return result;
     }
     /// <summary>
     /// The ready-to-exchange ordering applies only when both sides are god-equip chips; any other
@@ -700,16 +700,16 @@ public class PropData
     /// </summary>
     private int GodEquipSort(PropUnit a, PropUnit b)
     {
-        int num = 0;
+        int result = 0;
         if (a.Type != PROP_TYPE.PT_GODEQUIP_CHIP || b.Type != PROP_TYPE.PT_GODEQUIP_CHIP)
         {
-            num = JSUtil.CompareTo((int)b.Type, (int)a.Type);
-            if (num == 0)
+            result = JSUtil.CompareTo((int)b.Type, (int)a.Type);
+            if (result == 0)
             {
-                num = JSUtil.CompareTo((int)b.Quatily, (int)a.Quatily);
-                if (num == 0)
+                result = JSUtil.CompareTo((int)b.Quatily, (int)a.Quatily);
+                if (result == 0)
                 {
-                    num = JSUtil.CompareTo(a.id, b.id);
+                    result = JSUtil.CompareTo(a.id, b.id);
                 }
             }
         }
@@ -721,86 +721,86 @@ public class PropData
             {
                 if (b.num >= godEquipNum)
                 {
-                    num = 0;
+                    result = 0;
                 }
                 else
                 {
-                    num = -1;
+                    result = -1;
                 }
             }
             else
             {
                 if (b.num >= godEquipNum)
                 {
-                    num = 1;
+                    result = 1;
                 }
             }
-            if (num == 0)
+            if (result == 0)
             {
-                num = JSUtil.CompareTo((int)b.Quatily, (int)a.Quatily);
-                if (num == 0)
+                result = JSUtil.CompareTo((int)b.Quatily, (int)a.Quatily);
+                if (result == 0)
                 {
-                    num = JSUtil.CompareTo(b.num, a.num);
-                    if (num == 0)
+                    result = JSUtil.CompareTo(b.num, a.num);
+                    if (result == 0)
                     {
-                        num = JSUtil.CompareTo(a.id, b.id);
+                        result = JSUtil.CompareTo(a.id, b.id);
                     }
                 }
             }
         }
-        return num;
+        return result;
     }
     private int GodEquipReSort(PropUnit a, PropUnit b)
     {
-        int num = JSUtil.CompareTo((int)a.Quatily, (int)b.Quatily);
-        if (num == 0)
+        int result = JSUtil.CompareTo((int)a.Quatily, (int)b.Quatily);
+        if (result == 0)
         {
-            num = JSUtil.CompareTo(b.id, a.id);
+            result = JSUtil.CompareTo(b.id, a.id);
         }
-        return num;
+        return result;
     }
     private int GamstoneSort(PropUnit a, PropUnit b)
     {
-        int num = JSUtil.CompareTo(b.sort, a.sort);
-        if (num == 0)
+        int result = JSUtil.CompareTo(b.sort, a.sort);
+        if (result == 0)
         {
-            num = JSUtil.CompareTo(b.id, a.id);
+            result = JSUtil.CompareTo(b.id, a.id);
         }
-        return num;
+        return result;
     }
 
     private int TotemRuneSort(PropUnit a, PropUnit b)
     {
-        int num = JSUtil.CompareTo((int)a.Quatily, (int)b.Quatily);
-        if (num == 0)
+        int result = JSUtil.CompareTo((int)a.Quatily, (int)b.Quatily);
+        if (result == 0)
         {
-            num = JSUtil.CompareTo(b.id, a.id);
+            result = JSUtil.CompareTo(b.id, a.id);
         }
-        return num;
+        return result;
     }
 
     private int GodGamsSort(PropUnit a, PropUnit b)
     {
-        int num = JSUtil.CompareTo(b.sort, a.sort);
-        if (num == 0)
+        int result = JSUtil.CompareTo(b.sort, a.sort);
+        if (result == 0)
         {
-            num = JSUtil.CompareTo(b.id, a.id);
+            result = JSUtil.CompareTo(b.id, a.id);
         }
-        return num;
+        return result;
     }
 
     private int LoyaltyRewardSort(PropUnit a, PropUnit b)
     {
-        int num = JSUtil.CompareTo(b.sort, a.sort);
-        if (num == 0)
+        int result = JSUtil.CompareTo(b.sort, a.sort);
+        if (result == 0)
         {
-            num = JSUtil.CompareTo((int)a.Quatily, (int)b.Quatily);
-            if (num == 0)
+            result = JSUtil.CompareTo((int)a.Quatily, (int)b.Quatily);
+            if (result == 0)
             {
-                num = JSUtil.CompareTo(b.id, a.id);
+                result = JSUtil.CompareTo(b.id, a.id);
             }
         }
-        return num;
+        return result;
     }
 
 
@@ -951,10 +951,10 @@ public class PropData
         }
         else
         {
-            var val = ALDAREX.GameDataMgr.propData.GetPropUnit((uint)id);
-            if (val != null)
+            var prop = ALDAREX.GameDataMgr.propData.GetPropUnit((uint)id);
+            if (prop != null)
             {
-                optionCount = (int)((float)val.num / count);
+                optionCount = (int)((float)prop.num / count);
             }
         }
         return optionCount;
@@ -1020,8 +1020,8 @@ public class PropData
             return ALDAREX.GameDataMgr.playerData.TotemEssence >= money;
         }
         // Anything not a currency must be an owned bag item with enough count.
-        var val = GetPropUnit((uint)id);
-        return val != null && val.num >= money;
+        var prop = GetPropUnit((uint)id);
+        return prop != null && prop.num >= money;
     }
     /// <summary>
     /// 获取拥有的道具数量

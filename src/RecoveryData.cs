@@ -498,36 +498,36 @@ public class RecoveryData
                                 break;
                         }
                     }
-                    int item4 = 0;
-                    int item3 = 0;
-                    int item2 = 0;
+                    int stoneCount4 = 0;
+                    int stoneCount3 = 0;
+                    int stoneCount2 = 0;
                     PropUnit itemProp4 = new PropUnit();
                     itemProp4.id = 3180007;
                     // Stone counts are worked out in order 4, 3, 2. Each later pool first takes
-                    // away what the earlier stones already cover, using 9 per item4 from att2, and
-                    // 51 per item3 plus 78 per item4 from att.
-                    item4 = UnityEngine.Mathf.CeilToInt(att3 / 4);
+                    // away what the earlier stones already cover, using 9 per stoneCount4 from att2, and
+                    // 51 per stoneCount3 plus 78 per stoneCount4 from att.
+                    stoneCount4 = UnityEngine.Mathf.CeilToInt(att3 / 4);
                     PropUnit itemProp3 = new PropUnit();
                     itemProp3.id = 3180006;
-                    item3 = UnityEngine.Mathf.CeilToInt((att2 - item4 * 9) / 9);
+                    stoneCount3 = UnityEngine.Mathf.CeilToInt((att2 - stoneCount4 * 9) / 9);
                     PropUnit itemProp2 = new PropUnit();
                     itemProp2.id = 3180005;
-                    item2 = UnityEngine.Mathf.CeilToInt((att - item3 * 51 - item4 * 78) / 48);
+                    stoneCount2 = UnityEngine.Mathf.CeilToInt((att - stoneCount3 * 51 - stoneCount4 * 78) / 48);
                     // A stone count can be zero or negative after the takeaway, so only positive
                     // counts are added.
-                    if (item4 > 0)
+                    if (stoneCount4 > 0)
                     {
-                        itemProp4.num = (uint)item4;
+                        itemProp4.num = (uint)stoneCount4;
                         list.Add(itemProp4);
                     }
-                    if (item3 > 0)
+                    if (stoneCount3 > 0)
                     {
-                        itemProp3.num = (uint)item3;
+                        itemProp3.num = (uint)stoneCount3;
                         list.Add(itemProp3);
                     }
-                    if (item2 > 0)
+                    if (stoneCount2 > 0)
                     {
-                        itemProp2.num = (uint)item2;
+                        itemProp2.num = (uint)stoneCount2;
                         list.Add(itemProp2);
                     }
                 }
@@ -846,7 +846,7 @@ public class RecoveryData
     public List<PropUnit> GetPreviewPetResolveList()
     {
         List<PropUnit> list = new List<PropUnit>();
-        int num = 0;
+        int resolveCount = 0;
         for (int i = 0; i < CurSeleteResolvePetList.Length; i++)
         {
             if (!string.IsNullOrEmpty(CurSeleteResolvePetList[i]))
@@ -854,12 +854,12 @@ public class RecoveryData
                 PetUnit unit = ALDAREX.GameDataMgr.petsData.GetPetUnit(CurSeleteResolvePetList[i]);
                 // Each selected pet adds its pet_resolve value to one PET_RESOLVE_ITEM_ID entry,
                 // which is always added, even with a count of zero.
-                num += unit.cfg.pet_resolve;
+                resolveCount += unit.cfg.pet_resolve;
             }
         }
         PropUnit item = new PropUnit();
         item.id = PetsData.PET_RESOLVE_ITEM_ID;
-        item.num = (uint)num;
+        item.num = (uint)resolveCount;
         list.Add(item);
         return list;
     }
@@ -1394,8 +1394,8 @@ public class RecoveryData
         List<EquipUnit> unitAll = this.GetEquipList();
         // The length is min(count, 5) and may be below 5, unlike the fixed 5-slot selection
         // arrays.
-        int num = UnityEngine.Mathf.Min(unitAll.Count, 5);
-        string[] equipIds = new string[num];
+        int count = UnityEngine.Mathf.Min(unitAll.Count, 5);
+        string[] equipIds = new string[count];
         for (int i = 0; i < equipIds.Length; i++)
         {
             equipIds[i] = unitAll[i].equipId;
@@ -1409,7 +1409,7 @@ public class RecoveryData
     public GodEquipReUnit[] GetAllGetGodEquipList()
     {
         List<GodEquipReUnit> unitAll = ALDAREX.GameDataMgr.propData.GetGodEquipSptList();
-        int num = UnityEngine.Mathf.Min(unitAll.Count, 5);
+        int count = UnityEngine.Mathf.Min(unitAll.Count, 5);
         // Always 5 slots, with the rest filled by empty units so id checks work.
         GodEquipReUnit[] Ids = new GodEquipReUnit[5];
         for (int i = 0; i < Ids.Length; i++)
@@ -1432,7 +1432,7 @@ public class RecoveryData
     public GodEquipReUnit[] GetAllGetAutoGodEquipList()
     {
         List<GodEquipReUnit> unitAll = ALDAREX.GameDataMgr.propData.GetGodEquipSptAutoList();
-        int num = UnityEngine.Mathf.Min(unitAll.Count, 5);
+        int count = UnityEngine.Mathf.Min(unitAll.Count, 5);
         GodEquipReUnit[] Ids = new GodEquipReUnit[5];
         for (int i = 0; i < Ids.Length; i++)
         {
@@ -1454,8 +1454,8 @@ public class RecoveryData
     public string[] GetAllGetResolvePetList()
     {
         List<PetUnit> unitAll = ALDAREX.GameDataMgr.petsData.GetPetList_resolve();
-        int num = UnityEngine.Mathf.Min(unitAll.Count, 5);
-        string[] ids = new string[num];
+        int count = UnityEngine.Mathf.Min(unitAll.Count, 5);
+        string[] ids = new string[count];
         for (int i = 0; i < ids.Length; i++)
         {
             ids[i] = unitAll[i].UiId;
