@@ -664,10 +664,10 @@ public class ShopBuyFaceMdt : MediatorBase<ShopBuyFaceView>, IZUpdate
             return int.MaxValue;
         }
         int maxCount = 0;
-        uint num = ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)id);
+        uint ownedCount = ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)id);
         // The owned count is divided by the unit price and the fraction is dropped. Example: 25
         // owned at price 10 gives 2.
-        maxCount = (int)((float)num / count);
+        maxCount = (int)((float)ownedCount / count);
         return maxCount;
     }
 

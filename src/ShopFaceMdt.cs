@@ -89,14 +89,14 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
     public void SetTab(int tab, bool isReq = true) {
         currId = tab;
         IsStery = false;
-        List<JSCShoppingCfg> shoppingCfgs1 = new List<JSCShoppingCfg>(CfgMgr.Instance.GetShoppingCfgDic().Values);
+        List<JSCShoppingCfg> allShopCfgs = new List<JSCShoppingCfg>(CfgMgr.Instance.GetShoppingCfgDic().Values);
         List<JSCShoppingCfg> shoppingCfgs = new List<JSCShoppingCfg>();
-        for (int i = 0; i < shoppingCfgs1.Count; i++) {
-            ShoppingType type = ((ShoppingType)shoppingCfgs1[i].id);
+        for (int i = 0; i < allShopCfgs.Count; i++) {
+            ShoppingType type = ((ShoppingType)allShopCfgs[i].id);
             // openType 1 shops are always candidates, except the skipped YinChang shop and an
             // expired mystery shop. openType 2 shops appear only when their activity is running.
             // Any other openType gets no tab.
-            if (shoppingCfgs1[i].openType == 1) {
+            if (allShopCfgs[i].openType == 1) {
                 if (type == ShoppingType.YinChang_shop) {
                     continue;
                 } else if (type == ShoppingType.ShenMi_shop) {
@@ -110,10 +110,10 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
                         IsStery = true;
                     }
                 }
-                shoppingCfgs.Add(shoppingCfgs1[i]);
-            } else if (shoppingCfgs1[i].openType == 2) {
+                shoppingCfgs.Add(allShopCfgs[i]);
+            } else if (allShopCfgs[i].openType == 2) {
                 if (type == ShoppingType.HeFu_shop && ALDAREX.GameDataMgr.activityData.isHaveActivity(ActitityType.GrabInServerShopping)) {
-                    shoppingCfgs.Add(shoppingCfgs1[i]);
+                    shoppingCfgs.Add(allShopCfgs[i]);
                 } else
                     continue;
             }
@@ -233,8 +233,8 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
     /// <summary>
     /// 按钮 切换商店栏
     /// </summary>
-    /// <param name="obj"></param>
-    private void OnBtn_Tab(GameObject obj) {
+    /// <param name="tab"></param>
+    private void OnBtn_Tab(GameObject tab) {
         // Tab switches are throttled to one per second. A click within the window shows a message
         // and does nothing.
         if (!CanRefresh) {
@@ -245,7 +245,7 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
         BehaviourUtil.DelayCall(1, () => {
             CanRefresh = true;
         });
-        UISprite item = obj.GetComponent<UISprite>();
+        UISprite item = tab.GetComponent<UISprite>();
         JSCShoppingCfg coinShopAttribute = (JSCShoppingCfg)item.Data;
 
         // The click still uses up the one-second window even when the shop is closed or is already
@@ -500,9 +500,9 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
         if (propUnit == null) {
             propUnit = ALDAREX.GameDataMgr.propData.GetPropUnit((uint)cfg.costItemID_2);
         }
-        uint num = 0;
+        uint balance = 0;
         if (propUnit != null) {
-            num = propUnit.num;
+            balance = propUnit.num;
         }
         switch ((ShoppingType)currShopCfg.type) {
             case ShoppingType.DaoJu_shop:
@@ -511,7 +511,7 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
                 break;
             case ShoppingType.GongXun_shop:
                 view.zuan1_txt.text = JSUtil.FormatIntToString(ALDAREX.GameDataMgr.playerData.Feat);
-                view.zuan2_txt.text = JSUtil.FormatIntToString(num);
+                view.zuan2_txt.text = JSUtil.FormatIntToString(balance);
                 view.moneyIcon1_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)ItemData.EXPLOIT).largeIcon;
                 view.moneyIcon2_sp.spriteName = CfgMgr.Instance.GetItemCfg(cfg.costItemID_2).largeIcon;
                 break;
@@ -520,7 +520,7 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
                 view.moneyIcon_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)ItemData.HONOR).largeIcon;
                 break;
             case ShoppingType.MingGe_shop:
-                view.zuan_txt.text = JSUtil.FormatIntToString(num);
+                view.zuan_txt.text = JSUtil.FormatIntToString(balance);
                 view.moneyIcon_sp.spriteName = CfgMgr.Instance.GetItemCfg(cfg.costItemID_1).largeIcon;
                 break;
             case ShoppingType.ShenMi_shop:
@@ -571,7 +571,7 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
                 break;
             case ShoppingType.Loyalty_shop:
                 view.LoyaltyMoneyOneNum_txt.text = JSUtil.FormatIntToString(ALDAREX.GameDataMgr.playerData.Gold);
-                view.LoyaltyMoneyTwoNum_txt.text = JSUtil.FormatIntToString(num);
+                view.LoyaltyMoneyTwoNum_txt.text = JSUtil.FormatIntToString(balance);
                 view.LoyaltymoneyOne_sp.spriteName = CfgMgr.Instance.GetItemCfg((int)ItemData.GOLD).largeIcon;
                 view.LoyaltymoneyTwo_sp.spriteName = CfgMgr.Instance.GetItemCfg(cfg.costItemID_2).largeIcon;
                 break;
@@ -592,8 +592,8 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
         ItemBase.ClearItemBase(shopItems);
         // Each ShopItem prefab holds two goods, so the row count is the goods count divided by 2,
         // rounded up. For example, 5 goods give 3 rows, and the last row's second slot gets null.
-        int num = goodInfo.Count % 2 == 0 ? goodInfo.Count / 2 : goodInfo.Count / 2 + 1;
-        for (int i = 0; i < num; i++) {
+        int rowCount = goodInfo.Count % 2 == 0 ? goodInfo.Count / 2 : goodInfo.Count / 2 + 1;
+        for (int i = 0; i < rowCount; i++) {
             GameObject item = GameObject_Instantiate.Instantiate(itemObj);
             GameObject_Hierarchy.ChangeParent(item, grid.gameObject, true);
             ShopItems shopItem = new ShopItems();
@@ -621,7 +621,7 @@ public class ShopFaceMdt : MediatorBase<ShopFaceView>, IZUpdate {
             grid.repositionNow = true;
         }
 
-        JSUtil.SettingScrollView(grid, panel, num);
+        JSUtil.SettingScrollView(grid, panel, rowCount);
     }
     private void SetScrollViewLevelData(int goodTab, bool IsRefresh = false, GameObject go = null) {
         if (go != null) {
