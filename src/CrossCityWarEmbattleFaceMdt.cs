@@ -46,12 +46,12 @@ public class CrossCityWarEmbattleFaceMdt : MediatorBase<CrossCityWarEmbattleFace
     {
         get
         {
-            bool flag = data.ourPlayerData.IsAllLocationHero();
+            bool allPlaced = data.ourPlayerData.IsAllLocationHero();
             var isChanged = false;
-            if (!flag)
+            if (!allPlaced)
             {
                 ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.POP_LEVEL, 0, JSUtil.FormatUIString(40992));
-                return flag;
+                return allPlaced;
             }
             // 判断战队是否有变更
             if (data.curCityUnit.isSelfCity)
@@ -75,7 +75,7 @@ public class CrossCityWarEmbattleFaceMdt : MediatorBase<CrossCityWarEmbattleFace
                 MsgCrossCityWar.Instance.ReqCrossCityWarAdjust(data.curCityUnit.cityID);
             }
 
-            return flag;
+            return allPlaced;
         }
     }
 
@@ -148,9 +148,9 @@ public class CrossCityWarEmbattleFaceMdt : MediatorBase<CrossCityWarEmbattleFace
 
             Action<GameObject>
                 deth =
-                    delegate(GameObject obj)
+                    delegate(GameObject icon)
                     {
-                        SetNullLocation(obj);
+                        SetNullLocation(icon);
                     };
 
             // The new handler is combined ahead of any existing onClick, so the empty slot is
@@ -363,9 +363,9 @@ public class CrossCityWarEmbattleFaceMdt : MediatorBase<CrossCityWarEmbattleFace
     /// </summary>
     private void UpdateHeroGoItem()
     {
-        int p1 = 0;
-        int p2 = 0;
-        int p3 = 0;
+        int team1Power = 0;
+        int team2Power = 0;
+        int team3Power = 0;
         ourHerolist01 = data.ourPlayerData.GetAISHeroInfoArrByTeam(0);
         ourHerolist02 = data.ourPlayerData.GetAISHeroInfoArrByTeam(1);
         ourHerolist03 = data.ourPlayerData.GetAISHeroInfoArrByTeam(2);
@@ -376,7 +376,7 @@ public class CrossCityWarEmbattleFaceMdt : MediatorBase<CrossCityWarEmbattleFace
                 heroItems[i].UpdateItem(ourHerolist01[i]);
                 if (ourHerolist01[i] != null)
                 {
-                    p1 += ourHerolist01[i].fighting.power;
+                    team1Power += ourHerolist01[i].fighting.power;
                 }
             }
             else if (i < 8)
@@ -384,7 +384,7 @@ public class CrossCityWarEmbattleFaceMdt : MediatorBase<CrossCityWarEmbattleFace
                 heroItems[i].UpdateItem(ourHerolist02[i - 4]);
                 if (ourHerolist02[i - 4] != null)
                 {
-                    p2 += ourHerolist02[i - 4].fighting.power;
+                    team2Power += ourHerolist02[i - 4].fighting.power;
                 }
             }
             else
@@ -392,13 +392,13 @@ public class CrossCityWarEmbattleFaceMdt : MediatorBase<CrossCityWarEmbattleFace
                 heroItems[i].UpdateItem(ourHerolist03[i - 8]);
                 if (ourHerolist03[i - 8] != null)
                 {
-                    p3 += ourHerolist03[i - 8].fighting.power;
+                    team3Power += ourHerolist03[i - 8].fighting.power;
                 }
             }
         }
-        view.HeroGroup01Power_txt.text = p1.ToString();
-        view.HeroGroup02Power_txt.text = p2.ToString();
-        view.HeroGroup03Power_txt.text = p3.ToString();
+        view.HeroGroup01Power_txt.text = team1Power.ToString();
+        view.HeroGroup02Power_txt.text = team2Power.ToString();
+        view.HeroGroup03Power_txt.text = team3Power.ToString();
     }
 
     public void UpdateHeroItem(bool isResetPosition)

@@ -62,8 +62,8 @@ public class CrossCityWarInfoFaceMdt : UI.MediatorBase<CrossCityWarInfoFaceView>
 		// items, and the odd last value is ignored.
 		int[] article_Int = JSUtil.GetArticle_Int(earnStr);
 		// Integer division means an empty or single-value string adds no items.
-		int num = article_Int.Length / 2;
-		for (int i = 0; i < num; i++)
+		int pairCount = article_Int.Length / 2;
+		for (int i = 0; i < pairCount; i++)
 		{
 			Items items = new Items((uint)article_Int[i * 2], (uint)article_Int[i * 2 + 1]);
 			ALDAREX.GameDataMgr.commonData.curBoxReward.propItems.Add(items);
