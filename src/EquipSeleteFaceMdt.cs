@@ -217,15 +217,15 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
             // Clears cells left from an earlier load before adding new ones, since
             // equipItemDic.Add throws on a duplicate key.
             UI.ItemBase.ClearItemBase(equipItemDic);
-            GameObject item = (GameObject)ao.GetAsset();
+            GameObject prefab = (GameObject)ao.GetAsset();
             // Ten pooled cells are recycled for any list length; each refresh callback looks up
             // its cell object in the dictionary.
             for (int i = 0; i < 10; ++i)
             {
-                GameObject obj = NGUITools.AddChild(view.Equipwrap.gameObject, item.gameObject);
+                GameObject cell = NGUITools.AddChild(view.Equipwrap.gameObject, prefab.gameObject);
                 EquipItem eqItem = new EquipItem();
-                eqItem.OnAwake(obj);
-                equipItemDic.Add(obj, eqItem);
+                eqItem.OnAwake(cell);
+                equipItemDic.Add(cell, eqItem);
             }
             view.Equipwrap.onInitializeItem = RefreshEuip;
             // Index 0 is the top row; rows run toward minIndex, which OnOpen and the hide toggles
@@ -240,13 +240,13 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
         AssetMgr.LoadAssetAsync("UI/EquipUI/TreasueItem.prefab", (ao) =>
         {
             UI.ItemBase.ClearItemBase(treasureItemDic);
-            GameObject item = (GameObject)ao.GetAsset();
+            GameObject prefab = (GameObject)ao.GetAsset();
             for (int i = 0; i < 10; ++i)
             {
-                GameObject obj = NGUITools.AddChild(view.Treasurewrap.gameObject, item.gameObject);
+                GameObject cell = NGUITools.AddChild(view.Treasurewrap.gameObject, prefab.gameObject);
                 TreasureItem treasure = new TreasureItem();
-                treasure.OnAwake(obj);
-                treasureItemDic.Add(obj, treasure);
+                treasure.OnAwake(cell);
+                treasureItemDic.Add(cell, treasure);
             }
             view.Treasurewrap.onInitializeItem = RefreshTreasure;
             view.Treasurewrap.maxIndex = 0;
@@ -258,16 +258,16 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
         AssetMgr.LoadAssetAsync("UI/EquipUI/HallowsEquipItem.prefab", (ao) =>
         {
             UI.ItemBase.ClearItemBase(hallowsItemDic);
-            GameObject item = (GameObject)ao.GetAsset();
+            GameObject prefab = (GameObject)ao.GetAsset();
             // Sorts hallows before cells exist so hallowsSelectList is filled when the grid first
             // draws.
             ALDAREX.GameDataMgr.hallowsData.HallowsSelectSort(ALDAREX.GameDataMgr.hallowsData.currentSelectHallowsType, true);
             for (int i = 0; i < 10; ++i)
             {
-                GameObject obj = NGUITools.AddChild(view.Hallowswarp.gameObject, item.gameObject);
+                GameObject cell = NGUITools.AddChild(view.Hallowswarp.gameObject, prefab.gameObject);
                 HallowsItem hallows = new HallowsItem();
-                hallows.OnAwake(obj);
-                hallowsItemDic.Add(obj, hallows);
+                hallows.OnAwake(cell);
+                hallowsItemDic.Add(cell, hallows);
             }
             view.Hallowswarp.onInitializeItem = RefreshHallows;
             view.Hallowswarp.maxIndex = 0;
@@ -279,13 +279,13 @@ public class EquipSeleteFaceMdt : UI.MediatorBase<EquipSeleteFaceView>
         AssetMgr.LoadAssetAsync("UI/LoyaltySoulUI/LoyaltySoulEquipItem.prefab", (ao) =>
         {
             UI.ItemBase.ClearItemBase(loyaltyItemDic);
-            GameObject item = (GameObject)ao.GetAsset();
+            GameObject prefab = (GameObject)ao.GetAsset();
             for (int i = 0; i < 10; ++i)
             {
-                GameObject obj = NGUITools.AddChild(view.Loyaltywarp.gameObject, item.gameObject);
+                GameObject cell = NGUITools.AddChild(view.Loyaltywarp.gameObject, prefab.gameObject);
                 LoyaltySoulEquipItem loyaltySoul = new LoyaltySoulEquipItem();
-                loyaltySoul.OnAwake(obj);
-                loyaltyItemDic.Add(obj, loyaltySoul);
+                loyaltySoul.OnAwake(cell);
+                loyaltyItemDic.Add(cell, loyaltySoul);
             }
             view.Loyaltywarp.onInitializeItem = RefreshLoyalty;
             view.Loyaltywarp.maxIndex = 0;

@@ -106,8 +106,8 @@ public class EquipUsingPropFaceMdt : UI.MediatorBase<EquipUsingPropFaceView>, IZ
         {
             // In the discount mode the name also shows the stack size from curPropNum, for example
             // "name*10".
-            string str = propunit.config.name + "*" + JSUtil.NumToString((uint)ALDAREX.GameDataMgr.propData.curPropNum, 1);
-            JSUtil.SetNameStr(view.Label_name_txt, str, propunit.Quatily);
+            string nameWithCount = propunit.config.name + "*" + JSUtil.NumToString((uint)ALDAREX.GameDataMgr.propData.curPropNum, 1);
+            JSUtil.SetNameStr(view.Label_name_txt, nameWithCount, propunit.Quatily);
         }
         else
         {
@@ -262,27 +262,27 @@ public class EquipUsingPropFaceMdt : UI.MediatorBase<EquipUsingPropFaceView>, IZ
                 }
                 // usingPropID and usingPropNum record which resource went up and by how much, for
                 // example 3 items at 100 each means 300 stamina. Other types clear the id to 0.
-                int num = CurSeleteNum;
+                int usedCount = CurSeleteNum;
                 if (propunit.Type == PROP_TYPE.PT_TILI)
                 {
                     ALDAREX.GameDataMgr.propData.usingPropID = ItemData.POWER;
-                    ALDAREX.GameDataMgr.propData.usingPropNum = num * propunit.Add_value;
+                    ALDAREX.GameDataMgr.propData.usingPropNum = usedCount * propunit.Add_value;
                 }
                 else if (propunit.Type == PROP_TYPE.PT_JINGLI)
                 {
                     ALDAREX.GameDataMgr.propData.usingPropID = ItemData.ENERGY;
-                    ALDAREX.GameDataMgr.propData.usingPropNum = num * propunit.Add_value;
+                    ALDAREX.GameDataMgr.propData.usingPropNum = usedCount * propunit.Add_value;
                 }
                 else if (propunit.Type == PROP_TYPE.PT_JINBI)
                 {
                     ALDAREX.GameDataMgr.propData.usingPropID = ItemData.COPPERID;
-                    ALDAREX.GameDataMgr.propData.usingPropNum = num * propunit.Add_value;
+                    ALDAREX.GameDataMgr.propData.usingPropNum = usedCount * propunit.Add_value;
                     SoundMgr.PlaySound(237);
                 }
                 else if (propunit.Type == PROP_TYPE.PT_YUANBAO)
                 {
                     ALDAREX.GameDataMgr.propData.usingPropID = ItemData.GOLD;
-                    ALDAREX.GameDataMgr.propData.usingPropNum = num * propunit.Add_value;
+                    ALDAREX.GameDataMgr.propData.usingPropNum = usedCount * propunit.Add_value;
                 }
                 else 
                     ALDAREX.GameDataMgr.propData.usingPropID = 0;

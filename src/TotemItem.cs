@@ -65,7 +65,7 @@ public class TotemItem : ItemBase
     /// <summary>
     /// Count chosen for breakdown, kept from 0 up to rune_item.num by the add and minus handlers.
     /// </summary>
-    private int num;
+    private int chosenCount;
 
 
     public override void OnAwake(GameObject viewGO)
@@ -199,7 +199,7 @@ public class TotemItem : ItemBase
                 this.num_txt.text = string.Format("+{0}", totem_item.level);
                 break;
             case OpenType.Resolve:
-                num = 0;
+                chosenCount = 0;
                 rune_item = m_rune;
                 JSCTotemArmoryCfg armoryCfg = CfgMgr.Instance.GetTotemArmoryCfg(rune_item.id);
                 JSCItemCfg itemCfg = CfgMgr.Instance.GetItemCfg(armoryCfg.relate_itemid);
@@ -337,11 +337,11 @@ public class TotemItem : ItemBase
         {
             return;
         }
-        // Uses != not <, so num must never pass rune_item.num.
-        if (num != rune_item.num)
+        // Uses != not <, so chosenCount must never pass rune_item.num.
+        if (chosenCount != rune_item.num)
         {
             ALDAREX.FaceCenter.runeResolveMdt.UpdatechoiceNum(this, 1);
-            num++;
+            chosenCount++;
         }
         else
         {
@@ -354,7 +354,7 @@ public class TotemItem : ItemBase
     {
         if (quality == 0)
         {
-            num = 0;
+            chosenCount = 0;
         }
         else if (quality > 0 && quality <= 5)
         {
@@ -362,7 +362,7 @@ public class TotemItem : ItemBase
             if (armoryCfg.armoryquality == quality)
             {
                 // Only runes of the exact quality are filled; others keep their current count.
-                num = rune_item.num;
+                chosenCount = rune_item.num;
             }
         }
         UpdateResolveShow();
@@ -378,22 +378,22 @@ public class TotemItem : ItemBase
         {
             return;
         }
-        if (num == 0)
+        if (chosenCount == 0)
         {
             ALDAREX.FaceCenter.runeResolveMdt.UpdatechoiceNum(this, 0);
         }
         else
         {
             ALDAREX.FaceCenter.runeResolveMdt.UpdatechoiceNum(this, -1);
-            num--;
+            chosenCount--;
         }
         UpdateResolveShow();
     }
 
     private void UpdateResolveShow()
     {
-        this.choiceNum_txt.text = string.Format("{0}/{1}", num, rune_item.num);
-        if(num<=0)
+        this.choiceNum_txt.text = string.Format("{0}/{1}", chosenCount, rune_item.num);
+        if(chosenCount<=0)
         {
             choice_go.SetActive(false);
         }
