@@ -650,13 +650,13 @@ public class KruunnuFaceMdt : UI.MediatorBase<KruunuFaceView>, IZUpdate
                 // example, value1 150 bought 3 times gives 450, which adds 4 to the attribute,
                 // because integer division by 100 drops the remainder. Fixed bonuses add
                 // fixed_value1 × buffCount unchanged.
-                int value3 = attrDic[cfg.buff1].isPer ? cfg.value1 * (int)selectData.buffCount : cfg.fixed_value1 * (int)selectData.buffCount;
+                int bonus = attrDic[cfg.buff1].isPer ? cfg.value1 * (int)selectData.buffCount : cfg.fixed_value1 * (int)selectData.buffCount;
                 // Whether a key is a percent bonus is fixed by the first buff that adds it. A
                 // later buff sharing that key is summed the same way even if its own value1 is
                 // zero.
-                attrDic[cfg.buff1].value += attrDic[cfg.buff1].isPer ? value3 / 100 : value3;
+                attrDic[cfg.buff1].value += attrDic[cfg.buff1].isPer ? bonus / 100 : bonus;
 
-                attrStr1 += JSUtil.GetBrownTxt(JSUtil.GetAttributeName(cfg.buff1)) + " " + (attrDic[cfg.buff1].isPer ? JSUtil.GetGreenTxt("+" + value3 / 100 + "%    ") : JSUtil.GetGreenTxt("+" + value3 + "    "));
+                attrStr1 += JSUtil.GetBrownTxt(JSUtil.GetAttributeName(cfg.buff1)) + " " + (attrDic[cfg.buff1].isPer ? JSUtil.GetGreenTxt("+" + bonus / 100 + "%    ") : JSUtil.GetGreenTxt("+" + bonus + "    "));
             }
 
             if (!string.IsNullOrEmpty(cfg.buff2))
@@ -679,10 +679,10 @@ public class KruunnuFaceMdt : UI.MediatorBase<KruunuFaceView>, IZUpdate
                         break;
                     }
                 }
-                int value3 = attrDic[cfg.buff2].isPer ? cfg.value2 * (int)selectData2.buffCount : cfg.fixed_value2 * (int)selectData2.buffCount;
-                attrDic[cfg.buff2].value += attrDic[cfg.buff2].isPer ? value3 / 100 : value3;
+                int bonus = attrDic[cfg.buff2].isPer ? cfg.value2 * (int)selectData2.buffCount : cfg.fixed_value2 * (int)selectData2.buffCount;
+                attrDic[cfg.buff2].value += attrDic[cfg.buff2].isPer ? bonus / 100 : bonus;
 
-                attrStr1 += JSUtil.GetBrownTxt(JSUtil.GetAttributeName(cfg.buff2)) + " " + (attrDic[cfg.buff2].isPer ? JSUtil.GetGreenTxt("+" + value3 / 100 + "%    ") : JSUtil.GetGreenTxt("+" + value3 + "    "));
+                attrStr1 += JSUtil.GetBrownTxt(JSUtil.GetAttributeName(cfg.buff2)) + " " + (attrDic[cfg.buff2].isPer ? JSUtil.GetGreenTxt("+" + bonus / 100 + "%    ") : JSUtil.GetGreenTxt("+" + bonus + "    "));
             }
         }
 

@@ -86,10 +86,10 @@ public class OfficeHeroSelectFaceMdt : MediatorBase<OfficeHeroSelectView>
                 // Each item is rotated -90 degrees on Z, which suggests rotated scroll content, so
                 // keep this in step with the wrap setup.
                 go.transform.localEulerAngles = new Vector3(go.transform.localEulerAngles.x, go.transform.localEulerAngles.y, -90);
-                OfficeHeroSelectItem temp = new OfficeHeroSelectItem();
-                temp.OnAwake(go);
-                haveHeroItemDic.Add(go, temp);
-                haveHeroItemList.Add(temp);
+                OfficeHeroSelectItem item = new OfficeHeroSelectItem();
+                item.OnAwake(go);
+                haveHeroItemDic.Add(go, item);
+                haveHeroItemList.Add(item);
                 // Only owned heroes get click handlers; unowned ones are display only.
                 UIEventListener.Get(go).onClick = OnClickSeleteHeroBtn;
             }
@@ -97,9 +97,9 @@ public class OfficeHeroSelectFaceMdt : MediatorBase<OfficeHeroSelectView>
             {
                 GameObject go = NGUITools.AddChild(view.NoHaveWrap_warp.gameObject, prefab);
                 go.transform.localEulerAngles = new Vector3(go.transform.localEulerAngles.x, go.transform.localEulerAngles.y, -90);
-                OfficeHeroSelectItem temp = new OfficeHeroSelectItem();
-                temp.OnAwake(go);
-                noHaveHeroItemDic.Add(go, temp);
+                OfficeHeroSelectItem item = new OfficeHeroSelectItem();
+                item.OnAwake(go);
+                noHaveHeroItemDic.Add(go, item);
             }
             IsLoadOK = true;
             RefreshUpView();
@@ -112,9 +112,9 @@ public class OfficeHeroSelectFaceMdt : MediatorBase<OfficeHeroSelectView>
     /// </summary>
     private void HaveHeroItemRefreshEquip(GameObject go, int wrapIndex, int realIndex)
     {
-        int num = Mathf.Abs(realIndex);
+        int heroIndex = Mathf.Abs(realIndex);
         OfficeHeroSelectItem temp = haveHeroItemDic[go];
-        if (num >= haveHeroList.Count)
+        if (heroIndex >= haveHeroList.Count)
         {
             go.SetActive(false);
         }
@@ -124,7 +124,7 @@ public class OfficeHeroSelectFaceMdt : MediatorBase<OfficeHeroSelectView>
             {
                 go.SetActive(true);
             }
-            haveHeroItemDic[go].UpdateView(haveHeroList[num]);
+            haveHeroItemDic[go].UpdateView(haveHeroList[heroIndex]);
         }
 
         // The highlight is looked up again after every recycle, because the pooled item holding
@@ -140,9 +140,9 @@ public class OfficeHeroSelectFaceMdt : MediatorBase<OfficeHeroSelectView>
     /// </summary>
     private void NoHaveHeroItemRefreshEquip(GameObject go, int wrapIndex, int realIndex)
     {
-        int num = Mathf.Abs(realIndex);
+        int heroIndex = Mathf.Abs(realIndex);
         OfficeHeroSelectItem temp = noHaveHeroItemDic[go];
-        if (num >= noHaveHeroList.Count)
+        if (heroIndex >= noHaveHeroList.Count)
         {
             go.SetActive(false);
         }
@@ -152,7 +152,7 @@ public class OfficeHeroSelectFaceMdt : MediatorBase<OfficeHeroSelectView>
             {
                 go.SetActive(true);
             }
-            noHaveHeroItemDic[go].UpdateView(noHaveHeroList[num]);
+            noHaveHeroItemDic[go].UpdateView(noHaveHeroList[heroIndex]);
         }
     }
     private OfficeHeroSelectItem getHeroSelectItem(int heroID)
@@ -223,21 +223,21 @@ public class OfficeHeroSelectFaceMdt : MediatorBase<OfficeHeroSelectView>
         //官职需求文本
         view.OfficeNeedCondition_txt.text = mGZCfg.demand_Des;
         //官职属性文本描述
-        int temp = 0;
+        int bonus = 0;
         OfficeCellUnit unit = ALDAREX.GameDataMgr.officeSystemData.GetOfficeCellUnit(officeSystemData.curTogType, officeSystemData.curOfficeID);
         if (unit.heroID != 0)
         {
             HeroUnit thisHeroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)unit.heroID);
             // The bonus uses the hero currently in office, not the hero being picked; loyalty
             // gz_add plus placed_hero_per.
-            temp = CfgMgr.Instance.GetZCLoyalLevelCfg((int)thisHeroUnit.loyaltyLevel).gz_add + mGZCfg.placed_hero_per;
+            bonus = CfgMgr.Instance.GetZCLoyalLevelCfg((int)thisHeroUnit.loyaltyLevel).gz_add + mGZCfg.placed_hero_per;
         }
         else
         {
-            temp = mGZCfg.placed_hero_per;
+            bonus = mGZCfg.placed_hero_per;
         }
-        // Integer division: with temp 250 the shown value is 2.
-        view.OfficeAttributeShuoMing_txt.text = JSUtil.FormatUIString(400202,temp/100);
+        // Integer division: with bonus 250 the shown value is 2.
+        view.OfficeAttributeShuoMing_txt.text = JSUtil.FormatUIString(400202,bonus/100);
         //英雄加成属性文本描述
         view.OfficeAttributeShuoMingTwo_txt.text = JSUtil.FormatUIString(400156);
         //允许放置名将文本描述

@@ -38,8 +38,8 @@ public class RobOtherFaceMdt : UI.MediatorBase<RobOtherFaceView>, IZUpdate
 		// the reply arrives.
 		view.Other_list_pn.clipOffset = UnityEngine.Vector2.zero;
 		view.Other_list_pn.transform.localPosition = UnityEngine.Vector3.zero;
-		UIScrollView component = view.Other_list_pn.GetComponent<UIScrollView>();
-		component.ResetPosition();
+		UIScrollView scrollView = view.Other_list_pn.GetComponent<UIScrollView>();
+		scrollView.ResetPosition();
 		view.Grid_grd.gameObject.SetActive(value: false);
 		MsgRob.Instance.ReqRobOtherList((uint)itemId);
 		cdTime = 0f;
@@ -133,7 +133,7 @@ public class RobOtherFaceMdt : UI.MediatorBase<RobOtherFaceView>, IZUpdate
 		// e.arg is the level type and e.arg1 the opponent's roleId; a nonzero level type removes
 		// that opponent's row.
 		uint lvType = (uint)e.arg;
-		uint num = (uint)e.arg1;
+		uint roleId = (uint)e.arg1;
 		ALDAREX.LevelMgr.EnterCheckPointPVP(lvType);
 		if (lvType != 0)
 		{
@@ -141,7 +141,7 @@ public class RobOtherFaceMdt : UI.MediatorBase<RobOtherFaceView>, IZUpdate
 			RobOtherItem robOtherItem = null;
 			for (int i = 0; i < robOtherItems.Count; i++)
 			{
-				if (((RobOtherItem)robOtherItems[i]).roleId == num)
+				if (((RobOtherItem)robOtherItems[i]).roleId == roleId)
 				{
 					robOtherItem = (RobOtherItem)robOtherItems[i];
 				}

@@ -131,7 +131,7 @@ public class UITileTipWindow : UI.ItemBase, IZUpdate
                     int goodsId = 285;
                     // Goods 285 is the stamina purchase and 286 the energy one, matching the
                     // requests in Show.
-                    int num = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgByLevelAndGoodId((int)data.VipLevel, goodsId).goods_time;
+                    int buyLimit = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgByLevelAndGoodId((int)data.VipLevel, goodsId).goods_time;
 
                     int deltaTime = (int)(TimeMgr.serverTime - ALDAREX.GameDataMgr.playerData.LastVigourTime);
                     // Seconds since the last recovery tick, modulo the interval, give progress
@@ -143,7 +143,7 @@ public class UITileTipWindow : UI.ItemBase, IZUpdate
                     // Max keeps the result at or above zero.
                     recoveryAllTime = (int)Mathf.Max((data.UpVigour - data.Tili) / data.VigourRecoveryNum * data.VigourRecoveryCD - deltaFG, 0);//取整时不足需分函数
 
-                    label_buy_count.text = JSUtil.FormatUIString(4301, new object[] { data.VigourBuyCount, num });
+                    label_buy_count.text = JSUtil.FormatUIString(4301, new object[] { data.VigourBuyCount, buyLimit });
                     // The recovery interval is stored in seconds and shown in minutes.
                     Label_recovery_cd.text = JSUtil.FormatUIString(4304, new object[] { data.VigourRecoveryCD / 60 });
                 }
@@ -152,14 +152,14 @@ public class UITileTipWindow : UI.ItemBase, IZUpdate
                 {
                     curOpenType = OpenType.energy;
                     int goodsId = 286;
-                    int num = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgByLevelAndGoodId((int)data.VipLevel, goodsId).goods_time;
+                    int buyLimit = ALDAREX.GameDataMgr.shopData.GetGoodsVipCfgByLevelAndGoodId((int)data.VipLevel, goodsId).goods_time;
 
                     int deltaTime = (int)(TimeMgr.serverTime - ALDAREX.GameDataMgr.playerData.LastEnergyTime);
                     int deltaFG = deltaTime % ALDAREX.GameDataMgr.playerData.EnergyRecoveryCD;//已经进行的分钟恢复
                     recoveryTime = data.UpEnergy - data.Jingli <= 0 ? 0 : ALDAREX.GameDataMgr.playerData.EnergyRecoveryCD - deltaFG;
                     recoveryAllTime = (int)Mathf.Max((data.UpEnergy - data.Jingli) / data.EnergyRecoveryNum * data.EnergyRecoveryCD - deltaFG, 0);//取整时不足需分函数
 
-                    label_buy_count.text = JSUtil.FormatUIString(4305, new object[] { data.EnergyBuyCount, num });
+                    label_buy_count.text = JSUtil.FormatUIString(4305, new object[] { data.EnergyBuyCount, buyLimit });
                     Label_recovery_cd.text = JSUtil.FormatUIString(4308, new object[] { data.EnergyRecoveryCD / 60 });
                 }
                 break;
