@@ -43,14 +43,14 @@ public class ArenaInterServicePromotionInfoFaceMdt : MediatorBase<ArenaInterServ
 				this.view.names[i].text = list[i].rankname;
 				// The highlight shows only on the row whose type equals the player's arena level.
 				this.view.effects[i].SetActive(ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.arenaLv == list[i].type);
-				int num = 0;
+				int rank = 0;
 				if (ALDAREX.GameDataMgr.arenaInterServiceData.lvUpDes.ContainsKey((uint)list[i].type))
 				{
-					num = ALDAREX.GameDataMgr.arenaInterServiceData.lvUpDes[(uint)list[i].type];
+					rank = ALDAREX.GameDataMgr.arenaInterServiceData.lvUpDes[(uint)list[i].type];
 				}
 				this.view.contents[i].text = JSUtil.FormatUIString(list[i].content, new object[]
 				{
-					(num == 0) ? "?" : num.ToString()
+					(rank == 0) ? "?" : rank.ToString()
 				});
 			}
 		}

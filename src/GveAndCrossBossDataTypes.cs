@@ -212,11 +212,11 @@ public class GveSceneData
                     List<int> beforeCfgList = sdic[sceneID].beforLimitSceneIDList;
                     if (beforeCfgList != null && beforeCfgList.Count > 0)
                     {
-                        for (int num = 0; num < beforeCfgList.Count; num++)
+                        for (int i = 0; i < beforeCfgList.Count; i++)
                         {
-                            if (sdic.ContainsKey(beforeCfgList[num]))
+                            if (sdic.ContainsKey(beforeCfgList[i]))
                             {
-                                if (!sdic[beforeCfgList[num]].isPassed)
+                                if (!sdic[beforeCfgList[i]].isPassed)
                                 {
                                     return false;
                                 }
@@ -254,11 +254,11 @@ public class GveSceneData
             List<int> beforeCfgList = sdic[sceneID].beforLimitSceneIDList;
             if (beforeCfgList != null && beforeCfgList.Count > 0)
             {
-                for (int num = 0; num < beforeCfgList.Count; num++)
+                for (int i = 0; i < beforeCfgList.Count; i++)
                 {
-                    if (sdic.ContainsKey(beforeCfgList[num]))
+                    if (sdic.ContainsKey(beforeCfgList[i]))
                     {
-                        if (sdic[beforeCfgList[num]].isPassed)
+                        if (sdic[beforeCfgList[i]].isPassed)
                         {
                             count += 1;
                         }
@@ -266,7 +266,7 @@ public class GveSceneData
                     else
                     {
                         EDebug.LogError(EString.EFormat("GVE_checkpoint配置错误:关卡id:{0}的前置关卡数据：{1}不存在第{2}章节内！",
-                            sceneID, beforeCfgList[num], cfg.chapter_id));
+                            sceneID, beforeCfgList[i], cfg.chapter_id));
                     }
                 }
             }

@@ -56,7 +56,7 @@ public class LoyaltyGiftSelectItem : ItemBase
     {
         this.propUnit = propUnit;
         JSCItemCfg unit = CfgMgr.Instance.GetItemCfg((int)propUnit.id);
-        int num = 0;
+        int shownCount = 0;
         InsIcon.SetIconType(() =>
         {
             InsIcon.GoodsIcon.Initialize((uint)unit.id);
@@ -64,15 +64,15 @@ public class LoyaltyGiftSelectItem : ItemBase
             // spent. Example: 10 owned and 3 to spend show 7.
             if (ALDAREX.GameDataMgr.loyaltySoulData.curLoyaltyGiftID == this.propUnit.id)
             {
-                num = (int)ALDAREX.GameDataMgr.propData.GetPropUnitCount(this.propUnit.id) - willSelectNum;
+                shownCount = (int)ALDAREX.GameDataMgr.propData.GetPropUnitCount(this.propUnit.id) - willSelectNum;
             }
             else
             {
-                num = (int)ALDAREX.GameDataMgr.propData.GetPropUnitCount(this.propUnit.id);
+                shownCount = (int)ALDAREX.GameDataMgr.propData.GetPropUnitCount(this.propUnit.id);
             }
-            // If willSelectNum is more than the owned count, num is negative and the uint cast
+            // If willSelectNum is more than the owned count, shownCount is negative and the uint cast
             // wraps it to a very large number.
-            InsIcon.GoodsIcon.SetGoodNum((uint)num);
+            InsIcon.GoodsIcon.SetGoodNum((uint)shownCount);
         });
         JSUtil.SetNameStr(LabName, unit.name, unit.level);
         Label_Info.text = unit.descrip;

@@ -500,19 +500,19 @@ public class MsgPet
     {
         if (serMessage.code == 0)
         {
-            uint num = 0;
+            uint resolveCount = 0;
             Request15605 req = (Request15605)serMessage.self;
             for (int i = 0; i < req.petIDs.Length; i++)
             {
                 // The reward must be read from the pet config before RemovePet, or the unit lookup
                 // would fail; the total is the sum of pet_resolve over all pets, e.g. 20 + 30
                 // gives 50.
-                num += (uint)ALDAREX.GameDataMgr.petsData.GetPetUnit(req.petIDs[i]).cfg.pet_resolve;
+                resolveCount += (uint)ALDAREX.GameDataMgr.petsData.GetPetUnit(req.petIDs[i]).cfg.pet_resolve;
                 ALDAREX.GameDataMgr.petsData.RemovePet(req.petIDs[i]);
             }
             PropUnit reward = new PropUnit();
             reward.id = PetsData.PET_RESOLVE_ITEM_ID;
-            reward.num = num;
+            reward.num = resolveCount;
             // The recovery reward list holds only the latest result, so earlier rewards are
             // cleared first.
             ALDAREX.GameDataMgr.recoveryData.RewardList.Clear();

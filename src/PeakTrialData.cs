@@ -225,24 +225,24 @@ public class PeakTrialData : IZUpdate
     {
         // Flat slot indexes map four per team: 0-3 team 1, 4-7 team 2, 8-11 team 3, 12-15 team 4.
         // Indexes of 16 or more give false.
-        bool bo = false;
+        bool isFinished = false;
         if (index < 4)
         {
-            bo = IsFinishCheck(1);
+            isFinished = IsFinishCheck(1);
         }
         else if (index >= 4 && index < 8)
         {
-            bo = IsFinishCheck(2);
+            isFinished = IsFinishCheck(2);
         }
         else if (index >= 8 && index < 12)
         {
-            bo = IsFinishCheck(3);
+            isFinished = IsFinishCheck(3);
         }
         else if (index >= 12 && index < 16)
         {
-            bo = IsFinishCheck(4);
+            isFinished = IsFinishCheck(4);
         }
-        return bo;
+        return isFinished;
     }
 
     /// <summary>

@@ -13,13 +13,13 @@ public class ReviewData
     /// </summary>
     public ReviewData()
     {
-        var text = AssetMgr.LoadResource<UnityEngine.TextAsset>("aconfig");
+        var configAsset = AssetMgr.LoadResource<UnityEngine.TextAsset>("aconfig");
 
-        enable = text != null;
+        enable = configAsset != null;
 
         if (enable)
         {
-            var text_content = text.text;
+            var text_content = configAsset.text;
             var data = JSON.parse<AConfig>(text_content);
 
             this.recharge_bg = data.recharge_bg;

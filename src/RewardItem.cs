@@ -77,20 +77,20 @@ public class RewardItem : UI.ItemBase
 
         InsIcon.SetIconType(() =>
         {
-            uint num = 0;
+            uint shownCount = 0;
             InsIcon.GoodsIcon.Initialize(ID);
             // A hero the player already owned is shown as chips; the count is multiplied by the
             // hero's PieceChange, e.g. 2 heroes with PieceChange 30 show 60.
             if (propUnit.Type == PROP_TYPE.PT_HERO && ALDAREX.GameDataMgr.heroData.IsBeforHaveHero((uint)propUnit.HeroId))
             {
                 InsIcon.GoodsIcon.SetChipActive(true);
-                num = unit.num * (uint)ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)unit.HeroId).PieceChange;
+                shownCount = unit.num * (uint)ALDAREX.GameDataMgr.heroData.GetHeroUnit((uint)unit.HeroId).PieceChange;
             }
             else
             {
-                num = unit.num;
+                shownCount = unit.num;
             }
-            Label_num.text = EString.EFormat("{0}", JSUtil.NumToString(num, 2));
+            Label_num.text = EString.EFormat("{0}", JSUtil.NumToString(shownCount, 2));
             // Both frames are reset first because cells are reused; only EffectIndex 1 or 2 turns
             // one back on.
             effectRedIcon.SetActive(false);

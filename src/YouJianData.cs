@@ -43,12 +43,12 @@ public class YouJianData
     {
         // Values are cast to float, so timestamps that differ only in low digits can compare as
         // equal and keep no fixed order.
-        int flag = JSUtil.CompareTo(a.state, b.state);
-        if (flag == 0)
+        int result = JSUtil.CompareTo(a.state, b.state);
+        if (result == 0)
         {
-            flag = JSUtil.CompareTo(b.sendTime, a.sendTime);
+            result = JSUtil.CompareTo(b.sendTime, a.sendTime);
         }
-        return flag;
+        return result;
     }
     /// <summary>
     /// Recounts from scratch, so it must be called again after the mail list or any state changes.
