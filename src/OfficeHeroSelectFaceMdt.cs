@@ -113,7 +113,7 @@ public class OfficeHeroSelectFaceMdt : MediatorBase<OfficeHeroSelectView>
     private void HaveHeroItemRefreshEquip(GameObject go, int wrapIndex, int realIndex)
     {
         int heroIndex = Mathf.Abs(realIndex);
-        OfficeHeroSelectItem temp = haveHeroItemDic[go];
+        OfficeHeroSelectItem item = haveHeroItemDic[go];
         if (heroIndex >= haveHeroList.Count)
         {
             go.SetActive(false);
@@ -141,7 +141,7 @@ public class OfficeHeroSelectFaceMdt : MediatorBase<OfficeHeroSelectView>
     private void NoHaveHeroItemRefreshEquip(GameObject go, int wrapIndex, int realIndex)
     {
         int heroIndex = Mathf.Abs(realIndex);
-        OfficeHeroSelectItem temp = noHaveHeroItemDic[go];
+        OfficeHeroSelectItem item = noHaveHeroItemDic[go];
         if (heroIndex >= noHaveHeroList.Count)
         {
             go.SetActive(false);
