@@ -20,17 +20,17 @@ public class CrossBossWarPaper
 	/// </summary>
 	public string GetWarPaperTxt()
 	{
-		int num = 0;
+		int textKey = 0;
 		Dictionary<int, JSCCrossBossTextCfg>.Enumerator enumerator = CfgMgr.Instance.GetCrossBossTextCfgDic().GetEnumerator();
 		while (enumerator.MoveNext())
 		{
 			if (enumerator.Current.Value.text_type == type)
 			{
-				num = int.Parse(enumerator.Current.Value.text_info);
+				textKey = int.Parse(enumerator.Current.Value.text_info);
 				break;
 			}
 		}
 		enumerator.Dispose();
-		return JSUtil.FormatUIString(num, sociatyName, roleName, score);
+		return JSUtil.FormatUIString(textKey, sociatyName, roleName, score);
 	}
 }

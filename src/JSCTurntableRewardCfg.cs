@@ -6,19 +6,19 @@ public class JSCTurntableRewardCfg : JsCfgBase
 	/// </summary>
 	public override void Init(string[] _info)
 	{
-		int num = 0;
-		this.id = int.Parse(_info[num++]);
+		int index = 0;
+		this.id = int.Parse(_info[index++]);
 		// needPoint and rewardNum are read before the item pairs. Every pair column must hold a
 		// number, even for an unused slot.
-		this.needPoint = int.Parse(_info[num++]);
-		this.rewardNum = int.Parse(_info[num++]);
-		this.itemId1 = int.Parse(_info[num++]);
-		this.itemNum1 = int.Parse(_info[num++]);
-		this.itemId2 = int.Parse(_info[num++]);
-		this.itemNum2 = int.Parse(_info[num++]);
-		this.itemId3 = int.Parse(_info[num++]);
-		this.itemNum3 = int.Parse(_info[num++]);
-		this.activityId = int.Parse(_info[num++]);
+		this.needPoint = int.Parse(_info[index++]);
+		this.rewardNum = int.Parse(_info[index++]);
+		this.itemId1 = int.Parse(_info[index++]);
+		this.itemNum1 = int.Parse(_info[index++]);
+		this.itemId2 = int.Parse(_info[index++]);
+		this.itemNum2 = int.Parse(_info[index++]);
+		this.itemId3 = int.Parse(_info[index++]);
+		this.itemNum3 = int.Parse(_info[index++]);
+		this.activityId = int.Parse(_info[index++]);
 	}
 
 	public int id;

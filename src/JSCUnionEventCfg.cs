@@ -5,10 +5,10 @@ public class JSCUnionEventCfg : JsCfgBase
 	/// </summary>
 	public override void Init(string[] _info)
 	{
-		int num = 0;
-		this.id = int.Parse(_info[num++]);
-		this.type = int.Parse(_info[num++]);
-		this.eventStr = _info[num++];
+		int index = 0;
+		this.id = int.Parse(_info[index++]);
+		this.type = int.Parse(_info[index++]);
+		this.eventStr = _info[index++];
 	}
 
 	public int id;

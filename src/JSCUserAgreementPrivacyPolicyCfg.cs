@@ -5,10 +5,10 @@ public class JSCUserAgreementPrivacyPolicyCfg : JsCfgBase
 	/// </summary>
 	public override void Init(string[] _info)
 	{
-		int num = 0;
-		this.id = int.Parse(_info[num++]);
-		this.ua = _info[num++];
-		this.pp = _info[num++];
+		int index = 0;
+		this.id = int.Parse(_info[index++]);
+		this.ua = _info[index++];
+		this.pp = _info[index++];
 	}
 
 	public int id;
