@@ -69,7 +69,7 @@ public class CardItem : ItemBase
     public void Init(uint id,uint _num)
     {
         uint itemID = id;
-        uint num = _num;
+        uint count = _num;
 
         InsIcon.mTransform.gameObject.SetActive(true);
         NameBG.gameObject.SetActive(true);
@@ -84,13 +84,13 @@ public class CardItem : ItemBase
             if (ALDAREX.GameDataMgr.cardData.beforeHeroList.Contains(hero))
             {
                 itemID = (uint)hero.config.next_ship;
-                num = (uint)hero.config.piece_change;
+                count = (uint)hero.config.piece_change;
                 prop = CfgMgr.Instance.GetItemCfg((int)itemID);
             }   
         }
 
         JSUtil.SetNameStr(labName, prop.name, prop.level);
-        labNum.text = EString.EFormat("{0}", num);
+        labNum.text = EString.EFormat("{0}", count);
         // The icon is set up inside the callback, so it captures the replaced itemID and prop
         // rather than the ids passed in.
         InsIcon.SetIconType(delegate()

@@ -61,9 +61,9 @@ public class KruunuRewardItem : ItemBase
                 {
                     string[] linshi = rewardStrs[ii].Split(',');
                     int kind = int.Parse(linshi[0]);
-                    int num = int.Parse(linshi[1]);
+                    int count = int.Parse(linshi[1]);
                     icons[ii].GoodsIcon.Initialize((uint)kind);
-                    icons[ii].GoodsIcon.SetGoodNum((uint)num);
+                    icons[ii].GoodsIcon.SetGoodNum((uint)count);
                     icons[ii].GoodsIcon.SetTipsFace(true);
                     icons[ii].GoodsIcon.SetDepth(icons[ii].mTransform.GetComponent<UIWidget>().depth);
                 }

@@ -70,7 +70,7 @@ public class TreasureItem : UI.ItemBase
             if (ALDAREX.GameDataMgr.equipData.isPropIDInTreList(unit.id.ToString()))
             {
                 //炼制的时候特殊处理
-                int num = Int32.Parse(unit.equipId);
+                int equipmentId = Int32.Parse(unit.equipId);
                 for (int i = 0; i < ALDAREX.GameDataMgr.equipData.CurEatableTreasure.Count; i++)
                 {
                     string st = ALDAREX.GameDataMgr.equipData.CurEatableTreasure[i];
@@ -79,7 +79,7 @@ public class TreasureItem : UI.ItemBase
                     // appended, e.g. "@7|1|12" becomes "@7|2|12,15".
                     if (ALDAREX.GameDataMgr.equipData.isEatableContainsPropID(unit.id, st, ref sArr))
                     {
-                        st = EString.EFormat("{0}|{1}|{2}", sArr[0], int.Parse(sArr[1]) + 1, sArr[2] + "," + num);
+                        st = EString.EFormat("{0}|{1}|{2}", sArr[0], int.Parse(sArr[1]) + 1, sArr[2] + "," + equipmentId);
                         ALDAREX.GameDataMgr.equipData.CurEatableTreasure[i]=st;
                         isCheck = true;
                         Sprite_check.gameObject.SetActive(isCheck);
@@ -91,7 +91,7 @@ public class TreasureItem : UI.ItemBase
                 // any size still counts as one.
                 if (ALDAREX.GameDataMgr.equipData.CurEatableTreasure.Count < 4)
                 {
-                    string eatStr = EString.EFormat("@{0}|{1}|{2}", unit.id, 1, num);
+                    string eatStr = EString.EFormat("@{0}|{1}|{2}", unit.id, 1, equipmentId);
                     isCheck = true;
                     ALDAREX.GameDataMgr.equipData.CurEatableTreasure.Add(eatStr);
                 }
@@ -118,7 +118,7 @@ public class TreasureItem : UI.ItemBase
             if (ALDAREX.GameDataMgr.equipData.isPropIDInTreList(unit.id.ToString()))
             {
                 //炼制的时候特殊处理
-                int num = Int32.Parse(unit.equipId);
+                int equipmentId = Int32.Parse(unit.equipId);
                 // RemovePropNum is called for every index, so this equipment's share is taken out
                 // of each matching stack.
                 for (int i = 0; i < ALDAREX.GameDataMgr.equipData.CurEatableTreasure.Count; i++)
