@@ -78,8 +78,8 @@ public class HandBookTextem : ItemBase
     private int GetID(int id, int toggle)
     {
         int index = 0;
-        int num = ALDAREX.GameDataMgr.handBookData.GetTextMaxNum(1);
-        index =toggle*num-num+id ;
+        int rowsPerTab = ALDAREX.GameDataMgr.handBookData.GetTextMaxNum(1);
+        index =toggle*rowsPerTab-rowsPerTab+id ;
         return index;
     }
 

@@ -84,26 +84,26 @@ public class ZhanhunUnit
 	/// </summary>
 	public Items GetCostProp1Num()
 	{
-		uint iD = (uint)GetZhanhunUpgradeCfg().item1;
-		uint num = 0u;
+		uint itemId = (uint)GetZhanhunUpgradeCfg().item1;
+		uint costCount = 0u;
 		for (int i = 0; i < (long)(ulong)lv; i++)
 		{
 			JSCHeroZhanhunUpgradeCfg jSCHeroZhanhunUpgradeCfg = CfgMgr.Instance.GetHeroZhanhunUpgradeCfg(cfg.begin + i);
-			num += (uint)jSCHeroZhanhunUpgradeCfg.item_number1;
+			costCount += (uint)jSCHeroZhanhunUpgradeCfg.item_number1;
 		}
-		return new Items(iD, num);
+		return new Items(itemId, costCount);
 	}
 
 	public Items GetCostProp2Num()
 	{
-		uint iD = (uint)GetZhanhunUpgradeCfg().item2;
-		uint num = 0u;
+		uint itemId = (uint)GetZhanhunUpgradeCfg().item2;
+		uint costCount = 0u;
 		for (int i = 0; i < (long)(ulong)lv; i++)
 		{
 			JSCHeroZhanhunUpgradeCfg jSCHeroZhanhunUpgradeCfg = CfgMgr.Instance.GetHeroZhanhunUpgradeCfg(cfg.begin + i);
-			num += (uint)jSCHeroZhanhunUpgradeCfg.item_number2;
+			costCount += (uint)jSCHeroZhanhunUpgradeCfg.item_number2;
 		}
-		return new Items(iD, num);
+		return new Items(itemId, costCount);
 	}
 
 	/// <summary>
