@@ -51,20 +51,20 @@ public class ArenaInterServiceBattleInfoPnlFaceMdt : MediatorBase<ArenaInterServ
         AISBattleItem aisbattleItem = this.itemDic[go];
         // realIndex is non-positive here, so its absolute value is the record index; e.g.
         // realIndex -3 shows record 3.
-        int num = Mathf.Abs(realIndex);
+        int recordIndex = Mathf.Abs(realIndex);
         // A row past the last record is hidden; while no list has arrived rows are left untouched.
-        if (this.aisRecordList != null && num >= this.aisRecordList.Count)
+        if (this.aisRecordList != null && recordIndex >= this.aisRecordList.Count)
         {
             go.SetActive(false);
             return;
         }
-        if (this.aisRecordList != null && num < this.aisRecordList.Count)
+        if (this.aisRecordList != null && recordIndex < this.aisRecordList.Count)
         {
             if (!go.activeSelf)
             {
                 go.SetActive(true);
             }
-            AISRecord record = this.aisRecordList[num];
+            AISRecord record = this.aisRecordList[recordIndex];
             aisbattleItem.SetData(new object[]
             {
                 record

@@ -72,7 +72,7 @@ public class ArenaInterServiceHelpInfoFaceMdt : MediatorBase<ArenaInterServiceHe
 		{
 			ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.higthRank
 		});
-		string text = string.Empty;
+		string serverListText = string.Empty;
 		if (ALDAREX.GameDataMgr.arenaInterServiceData.matchingServiceIds != null && ALDAREX.GameDataMgr.arenaInterServiceData.matchingServiceIds.Length > 0)
 		{
 			for (int i = 0; i < ALDAREX.GameDataMgr.arenaInterServiceData.matchingServiceIds.Length; i++)
@@ -81,14 +81,14 @@ public class ArenaInterServiceHelpInfoFaceMdt : MediatorBase<ArenaInterServiceHe
 				// string.
 				if (ALDAREX.GameDataMgr.arenaInterServiceData.ourPlayerData.serviceId == ALDAREX.GameDataMgr.arenaInterServiceData.matchingServiceIds[i])
 				{
-					text += JSUtil.GetGreenTxt(JSUtil.FormatUIString("[S{0}]", new object[]
+					serverListText += JSUtil.GetGreenTxt(JSUtil.FormatUIString("[S{0}]", new object[]
 					{
 						ALDAREX.GameDataMgr.arenaInterServiceData.matchingServiceIds[i]
 					}));
 				}
 				else
 				{
-					text += JSUtil.GetShitYellowColorTxt(JSUtil.FormatUIString("[S{0}]", new object[]
+					serverListText += JSUtil.GetShitYellowColorTxt(JSUtil.FormatUIString("[S{0}]", new object[]
 					{
 						ALDAREX.GameDataMgr.arenaInterServiceData.matchingServiceIds[i]
 					}));
@@ -97,7 +97,7 @@ public class ArenaInterServiceHelpInfoFaceMdt : MediatorBase<ArenaInterServiceHe
 		}
 		this.view.service_txt.text = JSUtil.FormatUIString(50542, new object[]
 		{
-			text
+			serverListText
 		});
 		GameObject loadedAsset = AssetMgr.GetLoadedAsset<GameObject>("UI/ArenaInterServiceUI/ArenaInterServiceHelpItem.prefab");
 		Dictionary<int, JSCCrosspvpBonusCfg> crosspvpBonusCfgDic = CfgMgr.Instance.GetCrosspvpBonusCfgDic();
