@@ -92,16 +92,16 @@ public class HandBookData
 	/// </summary>
 	public int GetTextMaxNum(int index= 1)
 	{
-		int num = 0;
+		int rowCount = 0;
 		Dictionary<int, JSCCardTypeCfg>.Enumerator enumerator = CfgMgr.Instance.GetCardTypeCfgDic().GetEnumerator();
 		while (enumerator.MoveNext())
 		{
 			if (enumerator.Current.Value.type == index)
 			{
-				num++;
+				rowCount++;
 			}
 		}
-		return num;
+		return rowCount;
 	}
 
 	private bool isHaveType(int type)
@@ -228,19 +228,19 @@ public class HandBookData
 	
 	public int GetMaxLv_pinzhi(int pinzhi)
 	{
-		int num = 0;
+		int rowCount = 0;
 		Dictionary<int, JSCCardLvupCfg>.Enumerator enumerator = CfgMgr.Instance.GetCardLvupCfgDic().GetEnumerator();
 		while (enumerator.MoveNext())
 		{
 			 if (enumerator.Current.Value.pinzhi == pinzhi)
 			 {
-				 num++;
+				 rowCount++;
 			 }
 		}
 
 		// Returns the row count minus one: 6 level rows for a pinzhi give 5. If no row matches, it
 		// returns -1.
-		return num-1;
+		return rowCount-1;
 	}
 
 	/// <summary>

@@ -44,25 +44,25 @@ public class PvpFaceMdt :  MediatorBase<PvpUIPanel>, IZUpdate
 				101};
 		}
 
-		int num = 2;
+		int pageSize = 2;
 		// maxBar becomes the page count, rounded up; the 8-entry table gives 4, the 2-entry review
 		// table gives 1.
-		int mod = maxBar = table.Count % num == 0 ? table.Count / num : table.Count / num + 1;
+		int mod = maxBar = table.Count % pageSize == 0 ? table.Count / pageSize : table.Count / pageSize + 1;
 	
 		List<List<int>> rangeGroup = new List<List<int>>();
 		for(int i = 0 ; i < mod ; i++)
 		{
 			if(i != mod - 1)
 			{
-				rangeGroup.Add(GetRange(table, i * num, num));
+				rangeGroup.Add(GetRange(table, i * pageSize, pageSize));
 			}
-			else if(table.Count % num == 0)//刚好尾端匹配
+			else if(table.Count % pageSize == 0)//刚好尾端匹配
 			{
-				rangeGroup.Add(GetRange(table, i * num, num));
+				rangeGroup.Add(GetRange(table, i * pageSize, pageSize));
 			}
 			else
 			{
-				rangeGroup.Add(GetRange(table, i * num,  table.Count - i * num));
+				rangeGroup.Add(GetRange(table, i * pageSize,  table.Count - i * pageSize));
 			}
 		}
 
