@@ -90,12 +90,12 @@ public class ArenaInterServiceRankInfoFaceMdt : MediatorBase<ArenaInterServiceRa
 		if (tabItemDic.ContainsKey(go))
 		{
 			AISTabRankItem aISTabRankItem = tabItemDic[go];
-			int num = Mathf.Abs(realIndex);
-			if (allCrossPvpRankCfgList != null && num >= allCrossPvpRankCfgList.Count)
+			int rankIndex = Mathf.Abs(realIndex);
+			if (allCrossPvpRankCfgList != null && rankIndex >= allCrossPvpRankCfgList.Count)
 			{
 				go.SetActive(false);
 			}
-			else if (allCrossPvpRankCfgList != null && num < allCrossPvpRankCfgList.Count)
+			else if (allCrossPvpRankCfgList != null && rankIndex < allCrossPvpRankCfgList.Count)
 			{
 				if (!go.activeSelf)
 				{
@@ -103,7 +103,7 @@ public class ArenaInterServiceRankInfoFaceMdt : MediatorBase<ArenaInterServiceRa
 				}
 				// Reference equality marks the selected tab, so the selection must be the same
 				// config object that sits in the list.
-				aISTabRankItem.SetData(allCrossPvpRankCfgList[num], allCrossPvpRankCfgList[num] == selectCrosspvpRankCfg);
+				aISTabRankItem.SetData(allCrossPvpRankCfgList[rankIndex], allCrossPvpRankCfgList[rankIndex] == selectCrosspvpRankCfg);
 			}
 		}
 	}
@@ -116,18 +116,18 @@ public class ArenaInterServiceRankInfoFaceMdt : MediatorBase<ArenaInterServiceRa
 		if (itemDic.ContainsKey(go))
 		{
 			AISRankItem aISRankItem = itemDic[go];
-			int num = Mathf.Abs(realIndex);
-			if (aisRanknfoList != null && num >= aisRanknfoList.Count)
+			int rankIndex = Mathf.Abs(realIndex);
+			if (aisRanknfoList != null && rankIndex >= aisRanknfoList.Count)
 			{
 				go.SetActive(false);
 			}
-			else if (aisRanknfoList != null && num < aisRanknfoList.Count)
+			else if (aisRanknfoList != null && rankIndex < aisRanknfoList.Count)
 			{
 				if (!go.activeSelf)
 				{
 					go.SetActive(true);
 				}
-				aISRankItem.SetData(aisRanknfoList[num]);
+				aISRankItem.SetData(aisRanknfoList[rankIndex]);
 			}
 		}
 	}
@@ -241,8 +241,8 @@ public class ArenaInterServiceRankInfoFaceMdt : MediatorBase<ArenaInterServiceRa
 		// The clip and position are reset before ResetAllItem so a new tier starts at the top.
 		view.SvRank_pn.clipOffset = Vector2.zero;
 		view.SvRank_pn.transform.localPosition = Vector3.zero;
-		UIScrollView component = view.SvRank_pn.GetComponent<UIScrollView>();
-		component.ResetPosition();
+		UIScrollView scrollView = view.SvRank_pn.GetComponent<UIScrollView>();
+		scrollView.ResetPosition();
 		view.GridRank_warp.ResetAllItem(false);
 		JSUtil.SettingScrollView(view.GridRank_warp, view.SvRank_pn, (aisRanknfoList != null) ? aisRanknfoList.Count : 0);
 	}

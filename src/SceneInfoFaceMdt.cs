@@ -235,7 +235,7 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
 	void OnSweepOne(GameObject go)
 	{
 		sweepCount = 1;
-		int num = 1;
+		int sweepTimes = 1;
 		// Stage types other than Fuben and Elite skip every check and send the request directly.
 		switch ((FunctionType)_curCheck.cfg.bigType)
 		{
@@ -244,7 +244,7 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
 				{
 					return;
 				}
-				if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck, num))
+				if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck, sweepTimes))
 				{
 					return;
 				}
@@ -254,11 +254,11 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
 				{
 					return;
 				}
-				if (!ALDAREX.LevelMgr.CanEnterCP_Elite_count(_curCheck, num))
+				if (!ALDAREX.LevelMgr.CanEnterCP_Elite_count(_curCheck, sweepTimes))
 				{
 					return;
 				}
-				if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck, num))
+				if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck, sweepTimes))
 				{
 					return;
 				}
@@ -269,13 +269,13 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
 		// handled once.
 		ZEventCenter.AddEventListener(PanelEventID.EV_CHAPTER_SWEEP, ResSweep);
 		// The final argument is 1 for a single sweep and 2 for a multi sweep.
-		MsgLevel.Instance.ReqChapterSweep(ALDAREX.GameDataMgr.levelData.curMapID, (uint)num, 1);
+		MsgLevel.Instance.ReqChapterSweep(ALDAREX.GameDataMgr.levelData.curMapID, (uint)sweepTimes, 1);
 	}
 
 	// 扫荡十次
 	void OnSweepTen(GameObject go)
 	{
-		int num = 1;
+		int sweepTimes = 1;
 		switch ((FunctionType)_curCheck.cfg.bigType)
 		{
 			case FunctionType.Fuben:
@@ -290,8 +290,8 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
 				// Runs are limited by stamina, between 1 and 10. For example, 35 Tili at 6 action
 				// each gives 5 runs, and 3 Tili still requests 1 run, which the action check then
 				// refuses.
-				num = (int)Mathf.Clamp((ALDAREX.GameDataMgr.playerData.Tili / _curCheck.cfg.action), 1, 10);
-				if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck, num))
+				sweepTimes = (int)Mathf.Clamp((ALDAREX.GameDataMgr.playerData.Tili / _curCheck.cfg.action), 1, 10);
+				if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck, sweepTimes))
 				{
 					return;
 				}
@@ -309,12 +309,12 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
 				}
 				// Elite runs are limited by remaining entries, at most 3. With 0 entries left the
 				// request is 0, which the count check is expected to stop.
-				num = (int)Mathf.Min(_curCheck.surpEnterCount, 3);
-				if (!ALDAREX.LevelMgr.CanEnterCP_Elite_count(_curCheck, num))
+				sweepTimes = (int)Mathf.Min(_curCheck.surpEnterCount, 3);
+				if (!ALDAREX.LevelMgr.CanEnterCP_Elite_count(_curCheck, sweepTimes))
 				{
 					return;
 				}
-				if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck, num))
+				if (!ALDAREX.LevelMgr.CanEnterCP_action(_curCheck, sweepTimes))
 				{
 					return;
 				}
@@ -323,7 +323,7 @@ public class SceneInfoFaceMdt : MediatorBase<SceneInfoUIPanel>
 		}
 
 		ZEventCenter.AddEventListener(PanelEventID.EV_CHAPTER_SWEEP, ResSweep);
-		MsgLevel.Instance.ReqChapterSweep(ALDAREX.GameDataMgr.levelData.curMapID, (uint)num, 2);
+		MsgLevel.Instance.ReqChapterSweep(ALDAREX.GameDataMgr.levelData.curMapID, (uint)sweepTimes, 2);
 	}
 
     void OnOpenBuzhenPanel(GameObject go)
