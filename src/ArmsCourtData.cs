@@ -324,16 +324,16 @@ public class ArmsCourtData
         return result;
     }
 
-    public void isHaveDicPropId(Dictionary<uint, uint> keyValues, uint id,uint num)
+    public void isHaveDicPropId(Dictionary<uint, uint> keyValues, uint id,uint count)
     {
         if (keyValues.ContainsKey(id))
         {
             // Counts are uint and add without a check, so a total past uint.MaxValue wraps around.
-            keyValues[id] += num;
+            keyValues[id] += count;
         }
         else
         {
-            keyValues.Add(id, num);
+            keyValues.Add(id, count);
         }
     }
 
@@ -375,8 +375,8 @@ public class ArmsCourtData
         // Auto-selection takes at most 5 books; with isLimitQuality, quality 4 or higher among
         // those 5 leaves its slot empty rather than reaching further down the list, so fewer than
         // 5 may come back.
-        int num = Mathf.Min(armsBooks.Count, 5);
-        string[] armsBookIDList = new string[num];
+        int pickCount = Mathf.Min(armsBooks.Count, 5);
+        string[] armsBookIDList = new string[pickCount];
         for (int i = 0; i < armsBookIDList.Length; i++)
         {
 			if(isLimitQuality)

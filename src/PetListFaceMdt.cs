@@ -191,12 +191,12 @@ public class PetListFaceMdt : MediatorBase<PetListView>
             item.OnAwake(itemPrefab);
             petItemList.Add(item);
 
-            GameObject itemPrefab2 = GameObject_Instantiate.Instantiate(view.PetIChiptem_go);
-            itemPrefab2.SetActive(true);
-            GameObject_Hierarchy.ChangeParent(itemPrefab2, view.Wrap_chipList_warp.gameObject);
-            PetChipItem item2 = new PetChipItem();
-            item2.OnAwake(itemPrefab2);
-            chipItemList.Add(item2);
+            GameObject chipPrefab = GameObject_Instantiate.Instantiate(view.PetIChiptem_go);
+            chipPrefab.SetActive(true);
+            GameObject_Hierarchy.ChangeParent(chipPrefab, view.Wrap_chipList_warp.gameObject);
+            PetChipItem chipItem = new PetChipItem();
+            chipItem.OnAwake(chipPrefab);
+            chipItemList.Add(chipItem);
         }
     }
 
