@@ -40,10 +40,10 @@ public class PreviewFaceMdt : MediatorBase<PreviewFaceView>
 
     public override void OnOpen()
     {
-        UIPanel component = this.view.mTransform.GetComponent<UIPanel>();
+        UIPanel screenPanel = this.view.mTransform.GetComponent<UIPanel>();
         // The preview list is its own clipped UIPanel, so it is kept one depth above this screen's
         // panel to draw over the background.
-        this.view.Panel_PreviewItem_pn.depth = component.depth + 1;
+        this.view.Panel_PreviewItem_pn.depth = screenPanel.depth + 1;
         // Both optional rows start hidden on every open because the view is reused; the switch
         // below only turns on the ones a kind needs.
         this.view.Label_downInfo_txt.gameObject.SetActive(false);
@@ -358,12 +358,12 @@ public class PreviewFaceMdt : MediatorBase<PreviewFaceView>
         // zeroed to keep the content and the clip region aligned.
         this.view.Panel_PreviewItem_pn.clipOffset = Vector2.zero;
         this.view.Panel_PreviewItem_pn.transform.localPosition = Vector3.zero;
-        SpringPanel component = this.view.Panel_PreviewItem_pn.GetComponent<SpringPanel>();
-        if (component != null)
+        SpringPanel springPanel = this.view.Panel_PreviewItem_pn.GetComponent<SpringPanel>();
+        if (springPanel != null)
         {
             // A running spring would otherwise keep pulling the panel back toward its old scroll
             // target after the reset.
-            component.target = Vector3.zero;
+            springPanel.target = Vector3.zero;
         }
     }
 
