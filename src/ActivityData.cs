@@ -81,8 +81,8 @@ public class ActivityData
         UnityEngine.Object temp = Resources.Load("sdk_switch");
         if (temp != null)
         {
-            TextAsset text = (TextAsset)temp;
-            isHK = text.text.Contains("isHKis");
+            TextAsset switchAsset = (TextAsset)temp;
+            isHK = switchAsset.text.Contains("isHKis");
         }
         superGiftData = new SuperGiftData();
         activityList = new List<ActivityUnit>();
@@ -719,10 +719,10 @@ public class ActivityData
     /// <summary>
     /// 添加摇钱树走马灯
     /// </summary>
-    /// <param name="str"></param>
-    public void AddMoneyTreeNotices(string str)
+    /// <param name="notice"></param>
+    public void AddMoneyTreeNotices(string notice)
     {
-        moneyTreeNotice.Add(str);
+        moneyTreeNotice.Add(notice);
         // Keeps at most 30 notices; the oldest is dropped first.
         if (moneyTreeNotice.Count > 30)
         {
