@@ -929,22 +929,22 @@ public class GveData
     /// Field 0 is the marker key, so reading starts at index 1. A string without the key returns an
     /// empty object, and a short or non-numeric field throws.
     /// </summary>
-    public GveAnalysisTeam AnalysisRadioTeamData(string str)
+    public GveAnalysisTeam AnalysisRadioTeamData(string radioText)
     {
         GveAnalysisTeam teamInfo = new GveAnalysisTeam();
-        if (str.Contains(GveData.TEANUBVITATION_KEY))
+        if (radioText.Contains(GveData.TEANUBVITATION_KEY))
         {
             int index = 1;
-            string[] temp_1 = JSUtil.SplitStr_semicolon(str);
-            teamInfo.TeamUid = temp_1[index++];
-            teamInfo.LeaderName = temp_1[index++];
-            teamInfo.ChapterID = int.Parse(temp_1[index++]);
-            teamInfo.ChapterName = temp_1[index++];
-            teamInfo.FbType = int.Parse(temp_1[index++]);
-            teamInfo.DifType = int.Parse(temp_1[index++]);
-            teamInfo.DifTypeDes = temp_1[index++];
-            teamInfo.LimitReqPower = int.Parse(temp_1[index++]);
-            teamInfo.LimitReqPowerDes = temp_1[index++];
+            string[] fields = JSUtil.SplitStr_semicolon(radioText);
+            teamInfo.TeamUid = fields[index++];
+            teamInfo.LeaderName = fields[index++];
+            teamInfo.ChapterID = int.Parse(fields[index++]);
+            teamInfo.ChapterName = fields[index++];
+            teamInfo.FbType = int.Parse(fields[index++]);
+            teamInfo.DifType = int.Parse(fields[index++]);
+            teamInfo.DifTypeDes = fields[index++];
+            teamInfo.LimitReqPower = int.Parse(fields[index++]);
+            teamInfo.LimitReqPowerDes = fields[index++];
         }
         return teamInfo;
     }
@@ -1044,13 +1044,13 @@ public class GveData
     /// </summary>
     public List<BuddyUnit> GetOnLineBuddy(int minPower = 0)
     {
-        List<BuddyUnit> array = ALDAREX.GameDataMgr.buddyData.GetBuddyList();
+        List<BuddyUnit> buddies = ALDAREX.GameDataMgr.buddyData.GetBuddyList();
         List<BuddyUnit> dest = new List<BuddyUnit>();
-        for (int i = 0; i < array.Count; i++)
+        for (int i = 0; i < buddies.Count; i++)
         {
-            if (array[i].relationType == 1 && array[i].online == 1 && array[i].Lv >= MINGVEOPENLV)
+            if (buddies[i].relationType == 1 && buddies[i].online == 1 && buddies[i].Lv >= MINGVEOPENLV)
             {
-                dest.Add(array[i]);
+                dest.Add(buddies[i]);
             }
         }
         return dest;
@@ -2267,16 +2267,16 @@ public class GveData
         }
         if (tempList.Count > 0)
         {
-            string str = "";
+            string roleNames = "";
             for (int i = 0; i < tempList.Count; i++)
             {
-                str += tempList[i].roleName;
+                roleNames += tempList[i].roleName;
                 if (i < tempList.Count - 1)
                 {
-                    str += "、";
+                    roleNames += "、";
                 }
             }
-            FloatTextMgr.FloatText(FLOAT_TEXT_ID.common_text_id, 0, JSUtil.FormatUIString(200256, str));
+            FloatTextMgr.FloatText(FLOAT_TEXT_ID.common_text_id, 0, JSUtil.FormatUIString(200256, roleNames));
         }
         else
         {
