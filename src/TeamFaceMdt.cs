@@ -100,8 +100,8 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		}
 		for (int k = 0; k < view.YuanFen_go.transform.childCount; k++)
 		{
-			UILabel component = view.YuanFen_go.transform.GetChild(k).GetComponent<UILabel>();
-			labFateList.Add(component);
+			UILabel fateLabel = view.YuanFen_go.transform.GetChild(k).GetComponent<UILabel>();
+			labFateList.Add(fateLabel);
 		}
 		ALDAREX.GameDataMgr.godEquipData.InitGemType();
 	}
@@ -561,21 +561,21 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 			view.Sprite_hero_tip_sp.gameObject.SetActive(value: false);
 			return;
 		}
-		string text = "";
+		string tipSpriteName = "";
 		if (ALDAREX.GameDataMgr.heroData.CanShengxingHero(_curHero.id))
 		{
-			text = "keshengxing";
+			tipSpriteName = "keshengxing";
 		}
 		else if (ALDAREX.GameDataMgr.heroData.CanJinhuaHero(_curHero.id))
 		{
-			text = "kejinhua";
+			tipSpriteName = "kejinhua";
 		}
 		else if (ALDAREX.GameDataMgr.heroData.CanShengjiHero(_curHero.id))
 		{
-			text = "keshengji";
+			tipSpriteName = "keshengji";
 		}
-		view.Sprite_hero_tip_sp.spriteName = text;
-		view.Sprite_hero_tip_sp.gameObject.SetActive(_openTheway == 0 && !string.IsNullOrEmpty(text));
+		view.Sprite_hero_tip_sp.spriteName = tipSpriteName;
+		view.Sprite_hero_tip_sp.gameObject.SetActive(_openTheway == 0 && !string.IsNullOrEmpty(tipSpriteName));
 	}
 
 	private void RefreshEquipRedPoint()
@@ -604,8 +604,8 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 				continue;
 			}
 			string canWearTeauseID = ALDAREX.GameDataMgr.equipData.GetCanWearTeauseID((EQUIP_TYPE)i, _heroWearPos[i].EquipID);
-			bool flag = !string.IsNullOrEmpty(canWearTeauseID) && canWearTeauseID != _heroWearPos[i].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(canWearTeauseID, _heroWearPos[i].EquipID);
-			exchangeState |= flag;
+			bool canExchange = !string.IsNullOrEmpty(canWearTeauseID) && canWearTeauseID != _heroWearPos[i].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(canWearTeauseID, _heroWearPos[i].EquipID);
+			exchangeState |= canExchange;
 		}
 		// The relic hint is only computed on the player's own lineup. Otherwise it stays false.
 		hallowsState = ((_openTheway == 0) ? ALDAREX.GameDataMgr.hallowsData.IsCanChangeOrForingHallowsOne(_curHero) : hallowsState);
@@ -644,17 +644,17 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 					}
 					else
 					{
-						UI_Icon_pet obj = (UI_Icon_pet)icon;
-						obj.AssinUid(PetUt.UiId);
-						obj.SetActiveLevel(PetUt.Level.ToString());
-						obj.SetActiveStars((int)PetUt.StarLv);
+						UI_Icon_pet petIcon = (UI_Icon_pet)icon;
+						petIcon.AssinUid(PetUt.UiId);
+						petIcon.SetActiveLevel(PetUt.Level.ToString());
+						petIcon.SetActiveStars((int)PetUt.StarLv);
 						if (PetUt.awakeLv > 0 && _openTheway == 0)
 						{
-							obj.SetAwakeLevel(PetUt.awakeLv.ToString(), 2);
+							petIcon.SetAwakeLevel(PetUt.awakeLv.ToString(), 2);
 						}
 						else
 						{
-							obj.CloseAwakeLevel();
+							petIcon.CloseAwakeLevel();
 						}
 					}
 				});
@@ -782,7 +782,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 
 	private void OnStrengthenButtonClick(GameObject go)
 	{
-		bool flag = false;
+		bool anyBelowCap = false;
 		// Covers only the first Count-2 slots, the four main gear slots; the last two are the
 		// ET_LEFT and ET_RIGHT items. The button is worthwhile if any worn piece is below the cap
 		// of Level*2.
@@ -790,10 +790,10 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		{
 			if (!string.IsNullOrEmpty(_heroWearPos[i].EquipID) && _heroWearPos[i].EquipUt != null && _heroWearPos[i].EquipUt.strengthenLv < ALDAREX.GameDataMgr.playerData.Level * 2)
 			{
-				flag = true;
+				anyBelowCap = true;
 			}
 		}
-		if (!flag)
+		if (!anyBelowCap)
 		{
 			FloatTextMgr.FloatText(FLOAT_TEXT_ID.FIGHT_TIP1, 0, JSUtil.FormatUIString(332));
 			return;
@@ -810,7 +810,7 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 				cacheEquipList.Add(new cacheEquipData(_heroWearPos[j].EquipUt.equipId, _heroWearPos[j].EquipUt.strengthenLv));
 			}
 		}
-		int num = 0;
+		int totalCost = 0;
 		// Runs the simulated pass Level*2 times, the most levels any piece can still gain. Because
 		// cacheCopper and the cached levels carry over between passes, the total is what the
 		// server-side upgrade would spend. Example: at level 10 there are up to 20 passes. With
@@ -818,16 +818,16 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		// for the piece costing 100, since only 50 is left.
 		for (int k = 0; k < ALDAREX.GameDataMgr.playerData.Level * 2; k++)
 		{
-			num += YijianqianghuaCost();
+			totalCost += YijianqianghuaCost();
 		}
 		// A total of zero means no piece can be afforded even once.
-		if (num <= 0)
+		if (totalCost <= 0)
 		{
 			FloatTextMgr.FloatText(FLOAT_TEXT_ID.FIGHT_TIP1, 0, JSUtil.FormatUIString(333));
 		}
 		else
 		{
-			ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(328, JSUtil.GetGreenTxt(num.ToString())), DialogType.Cancel_Sure, new Action[] { OnSureYijianStrengthen });
+			ALDAREX.FaceCenter.OpenDialogFace(JSUtil.FormatUIString(328, JSUtil.GetGreenTxt(totalCost.ToString())), DialogType.Cancel_Sure, new Action[] { OnSureYijianStrengthen });
 		}
 	}
 
@@ -858,48 +858,48 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		bool changeFoot = !string.IsNullOrEmpty(footEquipID) && footEquipID != _heroWearPos[3].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(footEquipID, _heroWearPos[3].EquipID);
 		bool changeLeft = !string.IsNullOrEmpty(leftEquipID) && leftEquipID != _heroWearPos[4].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(leftEquipID, _heroWearPos[4].EquipID);
 		bool changeRight = !string.IsNullOrEmpty(rightEquipID) && rightEquipID != _heroWearPos[5].EquipID && !ALDAREX.GameDataMgr.equipData.isSame(rightEquipID, _heroWearPos[5].EquipID);
-		List<string> list = new List<string>();
+		List<string> equipIDs = new List<string>();
 		if (changeWeapon)
 		{
 			_changeEquipNum++;
 			// changeEquip ends up holding the last swapped ID in slot order.
 			ALDAREX.GameDataMgr.equipData.changeEquip = weaponEquipID;
-			list.Add(weaponEquipID);
+			equipIDs.Add(weaponEquipID);
 		}
 		if (changeHead)
 		{
 			_changeEquipNum++;
 			ALDAREX.GameDataMgr.equipData.changeEquip = headEquipID;
-			list.Add(headEquipID);
+			equipIDs.Add(headEquipID);
 		}
 		if (changeChest)
 		{
 			_changeEquipNum++;
 			ALDAREX.GameDataMgr.equipData.changeEquip = chestEquipID;
-			list.Add(chestEquipID);
+			equipIDs.Add(chestEquipID);
 		}
 		if (changeFoot)
 		{
 			_changeEquipNum++;
 			ALDAREX.GameDataMgr.equipData.changeEquip = footEquipID;
-			list.Add(footEquipID);
+			equipIDs.Add(footEquipID);
 		}
 		if (changeLeft)
 		{
 			_changeEquipNum++;
 			ALDAREX.GameDataMgr.equipData.changeEquip = leftEquipID;
-			list.Add(leftEquipID);
+			equipIDs.Add(leftEquipID);
 		}
 		if (changeRight)
 		{
 			_changeEquipNum++;
 			ALDAREX.GameDataMgr.equipData.changeEquip = rightEquipID;
-			list.Add(rightEquipID);
+			equipIDs.Add(rightEquipID);
 		}
-		if (list.Count > 0)
+		if (equipIDs.Count > 0)
 		{
 			SetButtonState(isState: false);
-			MsgEquip.Instance.ReqEquipPut(_curHero.id, list.ToArray());
+			MsgEquip.Instance.ReqEquipPut(_curHero.id, equipIDs.ToArray());
 			// The buttons are disabled for one second after the request to stop repeated sends.
 			// Storing delayID lets OnClose cancel the pending re-enable.
 			delayID = BehaviourUtil.DelayCall(1f, delegate
@@ -1166,12 +1166,12 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		// Fight locations run from 1 to 4, or from 1 to 5 in cross 5v5. Location 0 goes to the
 		// unFight grid and any higher location goes to the rescue grid. Example: with 4 fight
 		// slots, location 5 lands in the rescue grid.
-		int num = isCross5V5 ? 5 : 4;
+		int fightSlotCount = isCross5V5 ? 5 : 4;
 		if (fp.location == 0)
 		{
 			GameObject_Hierarchy.ChangeParent(go, view.Grid_unFight_grd.gameObject);
 		}
-		else if (fp.location <= (uint)num)
+		else if (fp.location <= (uint)fightSlotCount)
 		{
 			GameObject_Hierarchy.ChangeParent(go, view.Grid_fight_grd.gameObject);
 		}
@@ -1513,35 +1513,35 @@ public class TeamFaceMdt : MediatorBase<TeamFaceView>, IZUpdate
 		string shieldID = ALDAREX.GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_SHIELD, _curHero);
 		string shoesID = ALDAREX.GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_SHOES, _curHero);
 		string weaponID = ALDAREX.GameDataMgr.hallowsData.OneChangeWearHallows(HALLOWS_TYPE.HT_WEAPON, _curHero);
-		List<string> list = new List<string>();
+		List<string> hallowsIDs = new List<string>();
 		if (!string.IsNullOrEmpty(accessoriesID))
 		{
-			list.Add(accessoriesID);
+			hallowsIDs.Add(accessoriesID);
 		}
 		if (!string.IsNullOrEmpty(bracersID))
 		{
-			list.Add(bracersID);
+			hallowsIDs.Add(bracersID);
 		}
 		if (!string.IsNullOrEmpty(clothID))
 		{
-			list.Add(clothID);
+			hallowsIDs.Add(clothID);
 		}
 		if (!string.IsNullOrEmpty(shieldID))
 		{
-			list.Add(shieldID);
+			hallowsIDs.Add(shieldID);
 		}
 		if (!string.IsNullOrEmpty(shoesID))
 		{
-			list.Add(shoesID);
+			hallowsIDs.Add(shoesID);
 		}
 		if (!string.IsNullOrEmpty(weaponID))
 		{
-			list.Add(weaponID);
+			hallowsIDs.Add(weaponID);
 		}
-		if (list.Count > 0)
+		if (hallowsIDs.Count > 0)
 		{
 			SetButtonState(isState: false);
-			MsgHallows.Instance.ReqPutHallows(list.ToArray(), _curHero.id);
+			MsgHallows.Instance.ReqPutHallows(hallowsIDs.ToArray(), _curHero.id);
 			delayID = BehaviourUtil.DelayCall(1f, delegate
 			{
 				SetButtonState(isState: true);
