@@ -219,16 +219,16 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
     }
     void RefreshGemstone(GameObject go, int wrapIndex, int realIndex)
     {
-        List<PropUnit> list = ALDAREX.GameDataMgr.propData.GetGemstoneList(_curEquipUnit.gemstoneLimitType);
+        List<PropUnit> gemstones = ALDAREX.GameDataMgr.propData.GetGemstoneList(_curEquipUnit.gemstoneLimitType);
         GemstoneItem item = gemstoneItemDic[go];
         // The grid has three cells per row and realIndex runs 0, -1, -2… downward, so row r,
         // column c maps to cell |r|*3 + c. Example: realIndex -2 with wrapIndex 4 gives 6 + 1 = 7.
-        int num = Mathf.Abs(realIndex * 3) + wrapIndex % 3;
+        int cellIndex = Mathf.Abs(realIndex * 3) + wrapIndex % 3;
         // The cells shown are the gem count rounded up to the next full row plus one more row,
         // never fewer than 9. Example: 7 gems give (2+1)*3 = 9, 10 gems give 12, and 9 gems give
         // 12, which adds a whole empty row.
-        int count = Mathf.Max((list.Count / 3 + 1) * 3, 9);
-        if (num >= count)
+        int count = Mathf.Max((gemstones.Count / 3 + 1) * 3, 9);
+        if (cellIndex >= count)
         {
             go.SetActive(false);
             return;
@@ -238,8 +238,8 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
             go.SetActive(true);
         }
         // Cells past the gem list but still inside the grid are drawn as empty slots with Init(0).
-        if (num < list.Count)
-            item.Init((int)list[num].id);
+        if (cellIndex < gemstones.Count)
+            item.Init((int)gemstones[cellIndex].id);
         else
             item.Init(0);
 
@@ -1177,10 +1177,10 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
                 // candidates add min(3, 5) = 3.
                 data.CurEatableTreasure.Clear();
                 data.AddProp2AutoList(data.CurEatableTreasure);
-                // If prop entries already take four or more slots, num is zero or negative and no
+                // If prop entries already take four or more slots, addCount is zero or negative and no
                 // treasure is added.
-                int num = Mathf.Min(4 - data.CurEatableTreasure.Count, autoUnits.Count);
-                for (int i = 0; i < num; i++)
+                int addCount = Mathf.Min(4 - data.CurEatableTreasure.Count, autoUnits.Count);
+                for (int i = 0; i < addCount; i++)
                 {
                     data.CurEatableTreasure.Add(autoUnits[i].equipId);
                 }
