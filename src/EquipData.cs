@@ -1963,12 +1963,12 @@ public class EquipData
     }
 
     //格式化套装属性
-    public string getSuitAttStrBySuitID(int SuitId,int num,int beforNum)
+    public string getSuitAttStrBySuitID(int SuitId,int wornCount,int beforNum)
     {
         List<EquipAtt> list = getSuitAtt(SuitId);
         string str = "";
-        int end = num - 1;
-        if (num == 4)
+        int end = wornCount - 1;
+        if (wornCount == 4)
         {
             end = 4;
         }
@@ -2006,13 +2006,13 @@ public class EquipData
         List<EquipAtt> list = getSuitAtt(unit.SuitId);
         string str = "";
         HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(unit.heroId);
-        int num = getSuitNum(equipID);
+        int wornCount = getSuitNum(equipID);
         
         for (int i = 0; i < list.Count; i++)
         {
-            // A tier is active when num − 2 ≥ i, so 2 pieces light tier 0, 3 pieces light tier 1,
+            // A tier is active when wornCount − 2 ≥ i, so 2 pieces light tier 0, 3 pieces light tier 1,
             // and 4 pieces light all four.
-            if (num == 4 || num - 2 >= i)
+            if (wornCount == 4 || wornCount - 2 >= i)
             {
                 str += EString.EFormat("[31FD00]{0}+{1}\n[-]", list[i].key, list[i].value);
             }
@@ -2037,9 +2037,9 @@ public class EquipData
     //读带状态的套装文字
     public string getSuitAttStrTile(string equipID)
     {
-        int num = getSuitNum(equipID);
+        int wornCount = getSuitNum(equipID);
         string str = "";
-        if (num >= 2)
+        if (wornCount >= 2)
         {
             str += EString.EFormat("[31FD00]{0}[-]\n", JSUtil.FormatUIString(2062));
         }
@@ -2047,7 +2047,7 @@ public class EquipData
         {
             str += EString.EFormat("[7C6C64]{0}[-]\n", JSUtil.FormatUIString(2062));
         }
-        if (num >= 3)
+        if (wornCount >= 3)
         {
             str += EString.EFormat("[31FD00]{0}[-]\n", JSUtil.FormatUIString(2064));
         }
@@ -2055,7 +2055,7 @@ public class EquipData
         {
             str += EString.EFormat("[7C6C64]{0}[-]\n", JSUtil.FormatUIString(2064));
         }
-        if (num == 4)
+        if (wornCount == 4)
         {
             str += EString.EFormat("[31FD00]{0}[-]\n", JSUtil.FormatUIString(2065));
         }
@@ -2076,15 +2076,15 @@ public class EquipData
         }
         List<EquipAtt> life = getSuitAtt(unit.SuitId);
         HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(unit.heroId);
-        int num = 0;
+        int wornCount = 0;
         for (int i = 0; i < 4; i++)
         {
             if (!string.IsNullOrEmpty(hero.wearEquip[i]) && (int)GetEquipUnit(hero.wearEquip[i]).id == unit.SuitArr[i])
             {
-                num++;
+                wornCount++;
             }
         }
-        return num;
+        return wornCount;
     }
 
     //get当前部位是否有效
@@ -2117,8 +2117,8 @@ public class EquipData
         {
             if (!string.IsNullOrEmpty(hero.wearEquip[i]))
             {
-                int num = getSuitNum(hero.wearEquip[i]);
-                if (num >= 2)
+                int wornCount = getSuitNum(hero.wearEquip[i]);
+                if (wornCount >= 2)
                 {
                     int curSuitId = GetEquipUnit(hero.wearEquip[i]).SuitId;
                     if (curSuitId != suitID)
@@ -2135,7 +2135,7 @@ public class EquipData
                         {
                             SuitInfo info = new SuitInfo();                     
                             info.suitID = curSuitId;
-                            info.suitNum = num;
+                            info.suitNum = wornCount;
                             suitID = curSuitId;
                             life.Add(info);
                         }
@@ -2470,10 +2470,10 @@ public class EquipData
             if (prop.num > 0)
             {
                 int kk = 0;
-                string str =null;
+                string picIds =null;
                 for (int j = 0; j < prop.num; j++)
                 {
-                    str += picId;
+                    picIds += picId;
                     kk++;
                     if (kk >= MAXADDNUM)
                     {
@@ -2481,11 +2481,11 @@ public class EquipData
                     }
                     if (j < prop.num - 1)
                     {
-                        str += ",";
+                        picIds += ",";
                     }
                     picId++;
                 }
-                EatableList.Add(EString.EFormat("@{0}|{1}|{2}", prop.id, kk, str));
+                EatableList.Add(EString.EFormat("@{0}|{1}|{2}", prop.id, kk, picIds));
             }
         }
     }
@@ -3324,36 +3324,36 @@ public class EquipData
         {
             if (life[i].level != 0)
             {
-                string str = "";
-                string str1 = "";
+                string levelText = "";
+                string attrText = "";
 
                 if (!string.IsNullOrEmpty(life[i].show_add_type))
                 {
                     if (life[i].show_add_Per != 0)
                     {
-                        str1 = EString.EFormat("{0}+{1}%", JSUtil.GetAttributeName(life[i].show_add_type), life[i].show_add_Per * 0.01f);
+                        attrText = EString.EFormat("{0}+{1}%", JSUtil.GetAttributeName(life[i].show_add_type), life[i].show_add_Per * 0.01f);
                     }
                     else if (perList.Contains(life[i].show_add_type))
                     {
-                        str1 += EString.EFormat("{0}+{1}%", JSUtil.GetAttributeName(life[i].show_add_type), life[i].show_add_Nom * 0.01f);
+                        attrText += EString.EFormat("{0}+{1}%", JSUtil.GetAttributeName(life[i].show_add_type), life[i].show_add_Nom * 0.01f);
                     }
                     else
                     {
-                        str1 += EString.EFormat("{0}+{1}", JSUtil.GetAttributeName(life[i].show_add_type), life[i].show_add_Nom);
+                        attrText += EString.EFormat("{0}+{1}", JSUtil.GetAttributeName(life[i].show_add_type), life[i].show_add_Nom);
                     }
                 }
                 if (life[i].level <= curLev)
                 {
-                    str = EString.EFormat("[00ff00]{0}[-]\n", JSUtil.FormatUIString(40640, life[i].level));
-                    str1 = EString.EFormat("[00ff00]{0}[-]\n", str1);
+                    levelText = EString.EFormat("[00ff00]{0}[-]\n", JSUtil.FormatUIString(40640, life[i].level));
+                    attrText = EString.EFormat("[00ff00]{0}[-]\n", attrText);
                 }
                 else
                 {
-                    str = EString.EFormat("[7C6C64]{0}[-]\n", JSUtil.FormatUIString(40640, life[i].level));//激活等级
-                    str1 = EString.EFormat("[EDDCBB]{0}[-][7C6C64]{1}[-]\n", JSUtil.FormatUIString(40641, life[i].strengthenLevel), str1);//属性加成
+                    levelText = EString.EFormat("[7C6C64]{0}[-]\n", JSUtil.FormatUIString(40640, life[i].level));//激活等级
+                    attrText = EString.EFormat("[EDDCBB]{0}[-][7C6C64]{1}[-]\n", JSUtil.FormatUIString(40641, life[i].strengthenLevel), attrText);//属性加成
                 }
-                lif[0] += str;
-                lif[1] += str1;
+                lif[0] += levelText;
+                lif[1] += attrText;
             }
         }
        
