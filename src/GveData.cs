@@ -302,25 +302,25 @@ public class GveData
             string typeName = item.Value.chapter_name;
             if (!TypeDic.ContainsKey(fbType))
             {
-                Dictionary<string, List<GveChapterData>> temp_1 = new Dictionary<string, List<GveChapterData>>();
-                TypeDic.Add(fbType, temp_1);
+                Dictionary<string, List<GveChapterData>> nameGroups = new Dictionary<string, List<GveChapterData>>();
+                TypeDic.Add(fbType, nameGroups);
             }
             if (!TypeDic[fbType].ContainsKey(typeName))
             {
-                List<GveChapterData> temp_2 = new List<GveChapterData>();
-                TypeDic[fbType].Add(typeName, temp_2);
+                List<GveChapterData> chapters = new List<GveChapterData>();
+                TypeDic[fbType].Add(typeName, chapters);
             }
-            GveChapterData temp_3 = new GveChapterData();
-            temp_3.endChapterAtType = endChapterAtType;
-            temp_3.ChapterID = item.Value.id;
-            TypeDic[fbType][typeName].Add(temp_3);
-            if (!ChapterDic.ContainsKey(temp_3.ChapterID))
+            GveChapterData chapterData = new GveChapterData();
+            chapterData.endChapterAtType = endChapterAtType;
+            chapterData.ChapterID = item.Value.id;
+            TypeDic[fbType][typeName].Add(chapterData);
+            if (!ChapterDic.ContainsKey(chapterData.ChapterID))
             {
-                ChapterDic.Add(temp_3.ChapterID, temp_3);
+                ChapterDic.Add(chapterData.ChapterID, chapterData);
             }
             else
             {
-                EDebug.LogError(EString.EFormat("GVE_chapter表:id:{0}配置重复!", temp_3.ChapterID));
+                EDebug.LogError(EString.EFormat("GVE_chapter表:id:{0}配置重复!", chapterData.ChapterID));
             }
 
         }
@@ -335,11 +335,11 @@ public class GveData
     /// </summary>
     private void TypeDicSort()
     {
-        foreach (var item_2 in TypeDic)
+        foreach (var typeGroup in TypeDic)
         {
-            foreach (var item_3 in item_2.Value)
+            foreach (var nameGroup in typeGroup.Value)
             {
-                item_3.Value.Sort(delegate(GveChapterData a, GveChapterData b)
+                nameGroup.Value.Sort(delegate(GveChapterData a, GveChapterData b)
                     {
                         return a.cfg.difficult_type - b.cfg.difficult_type;
                     });
@@ -451,8 +451,8 @@ public class GveData
             BuffIDList.Add(newBuffList[i].buffID);
             if (!BuffDic.ContainsKey(newBuffList[i].effectCustomID))
             {
-                Dictionary<uint, GveBuffInfo> temp_1 = new Dictionary<uint, GveBuffInfo>();
-                BuffDic.Add(newBuffList[i].effectCustomID, temp_1);
+                Dictionary<uint, GveBuffInfo> sceneBuffs = new Dictionary<uint, GveBuffInfo>();
+                BuffDic.Add(newBuffList[i].effectCustomID, sceneBuffs);
             }
             if (!BuffDic[newBuffList[i].effectCustomID].ContainsKey(newBuffList[i].buffID))
             {
@@ -1168,16 +1168,16 @@ public class GveData
         {
             for (int i = 0; i < playerIDs.Length; i++)
             {
-                GveChellengerInfo temp_1 = new GveChellengerInfo();
-                temp_1.chellengeRoleID = playerIDs[i];
-                GvePlayerData tempPlay = playerList.Find(p => temp_1.chellengeRoleID == p.roleID);
+                GveChellengerInfo challenger = new GveChellengerInfo();
+                challenger.chellengeRoleID = playerIDs[i];
+                GvePlayerData tempPlay = playerList.Find(p => challenger.chellengeRoleID == p.roleID);
                 if (tempPlay != null)
                 {
-                    temp_1.chellengeRoleName = tempPlay.roleName;
-                    temp_1.power = tempPlay.rolePower;
-                    temp_1.headID = tempPlay.headID;
-                    temp_1.headFrameID = tempPlay.headFrameID;
-                    sceneDataTemp.AddChellengingPlayer(temp_1);
+                    challenger.chellengeRoleName = tempPlay.roleName;
+                    challenger.power = tempPlay.rolePower;
+                    challenger.headID = tempPlay.headID;
+                    challenger.headFrameID = tempPlay.headFrameID;
+                    sceneDataTemp.AddChellengingPlayer(challenger);
                 }
             }
         }
@@ -1223,27 +1223,27 @@ public class GveData
         }
         for (int i = 0; i < t; i++)
         {
-            GveChellengerInfo temp_1 = new GveChellengerInfo();
-            temp_1.chellengeRoleID = roleID;
-            temp_1.chellengeRoleName = roleName;
-            temp_1.power = power;
-            temp_1.headID = head;
-            temp_1.headFrameID = headFrame;
+            GveChellengerInfo winner = new GveChellengerInfo();
+            winner.chellengeRoleID = roleID;
+            winner.chellengeRoleName = roleName;
+            winner.power = power;
+            winner.headID = head;
+            winner.headFrameID = headFrame;
 
-            sceneDataTemp.AddWinnerPlayer(temp_1);
+            sceneDataTemp.AddWinnerPlayer(winner);
         }
     }
 
     public void AnalysisBuffData(uint buffID, uint buffCD, uint currentTime, uint startTime, uint effectCustomID)
     {
-        GveBuffInfo temp_1 = new GveBuffInfo();
-        temp_1.buffID = buffID;
-        temp_1.buffCD = buffCD;
-        temp_1.currentTime = currentTime;
-        temp_1.startTime = startTime;
-        temp_1.effectCustomID = effectCustomID;
+        GveBuffInfo buffInfo = new GveBuffInfo();
+        buffInfo.buffID = buffID;
+        buffInfo.buffCD = buffCD;
+        buffInfo.currentTime = currentTime;
+        buffInfo.startTime = startTime;
+        buffInfo.effectCustomID = effectCustomID;
 
-        _list.Add(temp_1);
+        _list.Add(buffInfo);
     }
 
     /// <summary>
@@ -1388,24 +1388,24 @@ public class GveData
                 {
                     for (int i = 0; i < cachePlayerList.Count; i++)
                     {
-                        GvePlayerData temp_2 = playerList.Find(p => p.roleID == cachePlayerList[i].roleID);
-                        if (temp_2 != null)
+                        GvePlayerData currentPlayer = playerList.Find(p => p.roleID == cachePlayerList[i].roleID);
+                        if (currentPlayer != null)
                         {
-                            if (cachePlayerList[i].serverLineState != temp_2.serverLineState)
+                            if (cachePlayerList[i].serverLineState != currentPlayer.serverLineState)
                             {
-                                if (cachePlayerList[i].serverLineState == GveLineState.OffLine && temp_2.serverLineState != GveLineState.OffLine)
+                                if (cachePlayerList[i].serverLineState == GveLineState.OffLine && currentPlayer.serverLineState != GveLineState.OffLine)
                                 {
                                     cacheTips.Enqueue(JSUtil.FormatUIString(200234, cachePlayerList[i].roleName));
                                 }
-                                if (cachePlayerList[i].serverLineState == GveLineState.OnLine && temp_2.serverLineState == GveLineState.OffLine)
+                                if (cachePlayerList[i].serverLineState == GveLineState.OnLine && currentPlayer.serverLineState == GveLineState.OffLine)
                                 {
                                     cacheTips.Enqueue(JSUtil.FormatUIString(200235, cachePlayerList[i].roleName));
                                 }
-                                if (cachePlayerList[i].serverLineState == GveLineState.OnLine && temp_2.serverLineState == GveLineState.Ready)
+                                if (cachePlayerList[i].serverLineState == GveLineState.OnLine && currentPlayer.serverLineState == GveLineState.Ready)
                                 {
                                     cacheTips.Enqueue(JSUtil.FormatUIString(200236, cachePlayerList[i].roleName));
                                 }
-                                if (cachePlayerList[i].serverLineState == GveLineState.Ready && temp_2.serverLineState == GveLineState.OnLine)
+                                if (cachePlayerList[i].serverLineState == GveLineState.Ready && currentPlayer.serverLineState == GveLineState.OnLine)
                                 {
                                     cacheTips.Enqueue(JSUtil.FormatUIString(200326, cachePlayerList[i].roleName));
                                 }
