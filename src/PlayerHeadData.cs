@@ -435,10 +435,10 @@ public class PlayerHeadData
         // PlayerHeadShow are counted.
         List<HeadAtt> all = new List<HeadAtt>();
         Dictionary<string, HeadAtt> dic = new Dictionary<string, HeadAtt>();
-        List<PlayerHeadUnit> temp = GetHeadAllList();
-        for (int i = 0; i < temp.Count; i++)
+        List<PlayerHeadUnit> heads = GetHeadAllList();
+        for (int i = 0; i < heads.Count; i++)
         {
-            PlayerHeadUnit unit = temp[i];
+            PlayerHeadUnit unit = heads[i];
             if (unit.state == 0 || unit.state == 1)
             {
                 // The values are copied into new HeadAtt objects because att is the reused
@@ -457,10 +457,10 @@ public class PlayerHeadData
                 }
             }
         }
-        List<PlayerHeadUnit> temp2 = GetHeadFrameAllList();
-        for (int i = 0; i < temp2.Count; i++)
+        List<PlayerHeadUnit> frames = GetHeadFrameAllList();
+        for (int i = 0; i < frames.Count; i++)
         {
-            PlayerHeadUnit unit = temp2[i];
+            PlayerHeadUnit unit = frames[i];
             if (unit.state == 0 || unit.state == 1)
             {
                 List<HeadAtt> att = GetAttributeList(unit.id);
