@@ -732,7 +732,7 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
                 // config to get activate_star.
                 uint skillId = 2000 + refineMasterLv;
                 JSCSuitCfg cfg = CfgMgr.Instance.GetSuitCfg((int)skillId);
-                string attr2 = data.getMasterAttString(skillId);
+                string masterAttr = data.getMasterAttString(skillId);
                 floatMasterArr[0] = refineMasterLv.ToString();
                 floatMasterArr[1] = data.getMasterAttStringOnColor(skillId);
                 if (refineMasterLv > 1)
@@ -742,7 +742,7 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
                 floatMasterArr[3] = data.GetMasterAddAttString(skillId);
                 floatMasterArr[4] = JSUtil.FormatUIString(2041, cfg.activate_star);
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.EQUIP_REFINE, 0, 1,
-                _curEquipUnit.refineLv, attr, floatMasterArr[4], attr2, (int)refineMasterLv
+                _curEquipUnit.refineLv, attr, floatMasterArr[4], masterAttr, (int)refineMasterLv
                 , floatMasterArr[1], floatMasterArr[2], floatMasterArr[3], 2092);
             }
             else
@@ -830,7 +830,7 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
                 uint refineMasterLv = data.getTreasureRefineMaster(_curEquipUnit.heroId);
                 // Treasure refine master skills are 4000 + level.
                 uint skillId = 4000 + refineMasterLv;
-                string attr2 = data.getMasterAttString(skillId);
+                string masterAttr = data.getMasterAttString(skillId);
                 floatMasterArr[0] = refineMasterLv.ToString();
                 floatMasterArr[1] = data.getMasterAttStringOnColor(skillId);
                 if (refineMasterLv > 1)
@@ -840,7 +840,7 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
                 floatMasterArr[3] = data.GetMasterAddAttString(skillId);
                 floatMasterArr[4] = JSUtil.FormatUIString(2043, refineMasterLv);
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.EQUIP_REFINE, 0, 1,
-                    _curEquipUnit.refineLv, attr, floatMasterArr[4], attr2, (int)refineMasterLv
+                    _curEquipUnit.refineLv, attr, floatMasterArr[4], masterAttr, (int)refineMasterLv
                     , floatMasterArr[1], floatMasterArr[2], floatMasterArr[3], 2094);
             }
             else
