@@ -49,11 +49,11 @@ public class ArenaInterServiceRankInfoFaceMdt : MediatorBase<ArenaInterServiceRa
 		for (int i = 0; i < 10; i++)
 		{
 			GameObject tabItemGo = NGUITools.AddChild(view.TabGrid_warp.gameObject, tabItemPrefab);
-			AISTabRankItem aISTabRankItem = new AISTabRankItem();
-			aISTabRankItem.OnAwake(tabItemGo);
+			AISTabRankItem tabItem = new AISTabRankItem();
+			tabItem.OnAwake(tabItemGo);
 			if (!tabItemDic.ContainsKey(tabItemGo))
 			{
-				tabItemDic.Add(tabItemGo, aISTabRankItem);
+				tabItemDic.Add(tabItemGo, tabItem);
 			}
 		}
 		// maxIndex stays 0 and minIndex goes negative, so the grids count downward; callbacks take
@@ -67,11 +67,11 @@ public class ArenaInterServiceRankInfoFaceMdt : MediatorBase<ArenaInterServiceRa
 		for (int j = 0; j < 6; j++)
 		{
 			GameObject rankItemGo = NGUITools.AddChild(view.GridRank_warp.gameObject, rankItemPrefab);
-			AISRankItem aISRankItem = new AISRankItem();
-			aISRankItem.OnAwake(rankItemGo);
+			AISRankItem rankItem = new AISRankItem();
+			rankItem.OnAwake(rankItemGo);
 			if (!itemDic.ContainsKey(rankItemGo))
 			{
-				itemDic.Add(rankItemGo, aISRankItem);
+				itemDic.Add(rankItemGo, rankItem);
 			}
 		}
 		view.GridRank_warp.onInitializeItem = RefreshItemData;
@@ -89,7 +89,7 @@ public class ArenaInterServiceRankInfoFaceMdt : MediatorBase<ArenaInterServiceRa
 	{
 		if (tabItemDic.ContainsKey(go))
 		{
-			AISTabRankItem aISTabRankItem = tabItemDic[go];
+			AISTabRankItem tabItem = tabItemDic[go];
 			int rankIndex = Mathf.Abs(realIndex);
 			if (allCrossPvpRankCfgList != null && rankIndex >= allCrossPvpRankCfgList.Count)
 			{
@@ -103,7 +103,7 @@ public class ArenaInterServiceRankInfoFaceMdt : MediatorBase<ArenaInterServiceRa
 				}
 				// Reference equality marks the selected tab, so the selection must be the same
 				// config object that sits in the list.
-				aISTabRankItem.SetData(allCrossPvpRankCfgList[rankIndex], allCrossPvpRankCfgList[rankIndex] == selectCrosspvpRankCfg);
+				tabItem.SetData(allCrossPvpRankCfgList[rankIndex], allCrossPvpRankCfgList[rankIndex] == selectCrosspvpRankCfg);
 			}
 		}
 	}
@@ -115,7 +115,7 @@ public class ArenaInterServiceRankInfoFaceMdt : MediatorBase<ArenaInterServiceRa
 	{
 		if (itemDic.ContainsKey(go))
 		{
-			AISRankItem aISRankItem = itemDic[go];
+			AISRankItem rankItem = itemDic[go];
 			int rankIndex = Mathf.Abs(realIndex);
 			if (aisRanknfoList != null && rankIndex >= aisRanknfoList.Count)
 			{
@@ -127,7 +127,7 @@ public class ArenaInterServiceRankInfoFaceMdt : MediatorBase<ArenaInterServiceRa
 				{
 					go.SetActive(true);
 				}
-				aISRankItem.SetData(aisRanknfoList[rankIndex]);
+				rankItem.SetData(aisRanknfoList[rankIndex]);
 			}
 		}
 	}

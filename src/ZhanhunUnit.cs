@@ -69,8 +69,8 @@ public class ZhanhunUnit
 		{
 			// Reads the row at the top level, begin + level_limit, to decide whether the value is
 			// a percentage.
-			JSCHeroZhanhunUpgradeCfg jSCHeroZhanhunUpgradeCfg = CfgMgr.Instance.GetHeroZhanhunUpgradeCfg(cfg.begin + cfg.level_limit);
-			if (jSCHeroZhanhunUpgradeCfg.value_number_per != 0)
+			JSCHeroZhanhunUpgradeCfg topLevelRow = CfgMgr.Instance.GetHeroZhanhunUpgradeCfg(cfg.begin + cfg.level_limit);
+			if (topLevelRow.value_number_per != 0)
 			{
 				return true;
 			}
@@ -88,8 +88,8 @@ public class ZhanhunUnit
 		uint costCount = 0u;
 		for (int i = 0; i < (long)(ulong)lv; i++)
 		{
-			JSCHeroZhanhunUpgradeCfg jSCHeroZhanhunUpgradeCfg = CfgMgr.Instance.GetHeroZhanhunUpgradeCfg(cfg.begin + i);
-			costCount += (uint)jSCHeroZhanhunUpgradeCfg.item_number1;
+			JSCHeroZhanhunUpgradeCfg levelRow = CfgMgr.Instance.GetHeroZhanhunUpgradeCfg(cfg.begin + i);
+			costCount += (uint)levelRow.item_number1;
 		}
 		return new Items(itemId, costCount);
 	}
@@ -100,8 +100,8 @@ public class ZhanhunUnit
 		uint costCount = 0u;
 		for (int i = 0; i < (long)(ulong)lv; i++)
 		{
-			JSCHeroZhanhunUpgradeCfg jSCHeroZhanhunUpgradeCfg = CfgMgr.Instance.GetHeroZhanhunUpgradeCfg(cfg.begin + i);
-			costCount += (uint)jSCHeroZhanhunUpgradeCfg.item_number2;
+			JSCHeroZhanhunUpgradeCfg levelRow = CfgMgr.Instance.GetHeroZhanhunUpgradeCfg(cfg.begin + i);
+			costCount += (uint)levelRow.item_number2;
 		}
 		return new Items(itemId, costCount);
 	}
