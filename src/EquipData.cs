@@ -572,7 +572,7 @@ public class EquipData
     /// <returns></returns>
     public List<EquipPutUnit> GetEquipPutList(bool isHidWearEquip)
     {
-        List<EquipPutUnit> life = new List<EquipPutUnit>();
+        List<EquipPutUnit> putUnits = new List<EquipPutUnit>();
         List<EquipUnit> enablelife = ALDAREX.GameDataMgr.equipData.GetEnablePutList();
         List<EquipUnit> havelife = ALDAREX.GameDataMgr.equipData.GetHavePutList(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         if (enablelife.Count == 0)
@@ -587,11 +587,11 @@ public class EquipData
                 recommend.isDownHavePut = !isHidWearEquip;
             }
             recommend.equipID="";
-            life.Add(recommend);
+            putUnits.Add(recommend);
 
             EquipPutUnit temDownArrow = new EquipPutUnit();
             temDownArrow.isHide = true;
-            life.Add(temDownArrow);
+            putUnits.Add(temDownArrow);
         }
         
         if (enablelife.Count != 0 || havelife.Count != 0)
@@ -614,7 +614,7 @@ public class EquipData
                 unit.moveTimes = 1;
                 unit.isDownHavePut = i == downEnableIndex;
                 unit.isUpNoPut = i == 0;
-                life.Add(unit);
+                putUnits.Add(unit);
             }
 
             if (enablelife.Count % 2 == 1)
@@ -623,7 +623,7 @@ public class EquipData
                 unit.id = 0;
                 unit.isHide = true;
                 unit.moveTimes = 1;
-                life.Add(unit);
+                putUnits.Add(unit);
             }
 
             if (!isHidWearEquip)
@@ -635,11 +635,11 @@ public class EquipData
                     unit.id = 0;
                     unit.moveTimes = 2;
                     unit.isUpHavePut = i == 0;
-                    life.Add(unit);
+                    putUnits.Add(unit);
                 }
             }
         }
-        return life;
+        return putUnits;
     }
 
     /// <summary>
@@ -891,13 +891,13 @@ public class EquipData
             JSCHeroWithEageCfg curCfg = CfgMgr.Instance.GetHeroWithEageCfg((int)hero.WithEage[i]);
             if (curCfg.type == 2)
             {
-                int[] life = JSUtil.GetArticle_Int(curCfg.relationIds);
-                for (int j = 0; j < life.Length; j++)
+                int[] relatedIds = JSUtil.GetArticle_Int(curCfg.relationIds);
+                for (int j = 0; j < relatedIds.Length; j++)
                 {
-                    JSCItemCfg itemCfg = CfgMgr.Instance.GetItemCfg(life[j]);
+                    JSCItemCfg itemCfg = CfgMgr.Instance.GetItemCfg(relatedIds[j]);
                     if (itemCfg.item_type == (int)type)
                     {
-                        eageLife.Add((uint)life[j]);
+                        eageLife.Add((uint)relatedIds[j]);
                     }
                 }
             }
@@ -1000,12 +1000,12 @@ public class EquipData
     /// <returns></returns>
     public List<EquipAtt> GetAtt(EquipUnit unit)
     {
-        List<EquipAtt> life = new List<EquipAtt>();
+        List<EquipAtt> atts = new List<EquipAtt>();
         // item_type 6 has no base attributes here, so an empty list is returned.
         if (unit.config.item_type == 6)
         {
             //魔工具
-            return life;
+            return atts;
         }
         if (!string.IsNullOrEmpty(unit.config.att_type_1))
         {
@@ -1022,7 +1022,7 @@ public class EquipData
                 att.value = EString.EFormat("{0}", unit.config.att_fix_1 + unit.strengthenLv * unit.config.value_up);
                 att.fValue = unit.config.att_fix_1 + unit.strengthenLv * unit.config.value_up;
             }
-            life.Add(att);
+            atts.Add(att);
         }
 
         if (!string.IsNullOrEmpty(unit.config.att_type_2))
@@ -1031,7 +1031,7 @@ public class EquipData
             att.key = JSUtil.GetAttributeName(unit.config.att_type_2);
             att.value = EString.EFormat("{0}", unit.config.att_fix_2);
             att.fValue = unit.config.att_fix_2;
-            life.Add(att);
+            atts.Add(att);
         }
 
         if (!string.IsNullOrEmpty(unit.config.att_type_3))
@@ -1040,9 +1040,9 @@ public class EquipData
             att.key = JSUtil.GetAttributeName(unit.config.att_type_3);
             att.value = EString.EFormat("{0}", unit.config.att_fix_3);
             att.fValue = unit.config.att_fix_3;
-            life.Add(att);
+            atts.Add(att);
         }
-        return life;
+        return atts;
     }
     /// <summary>
     /// 获得强化属性
@@ -1051,12 +1051,12 @@ public class EquipData
     /// <returns></returns>
     public List<EquipAtt> GetStrengAtt(EquipUnit unit)
     {
-        List<EquipAtt> life = new List<EquipAtt>();
+        List<EquipAtt> atts = new List<EquipAtt>();
 
         if (unit.config.item_type == 6)
         {
             //魔工具
-            return life;
+            return atts;
         }
 
         if (unit.Type == PROP_TYPE.PT_EQUIP)
@@ -1068,7 +1068,7 @@ public class EquipData
                 att.value = EString.EFormat("{0}", unit.config.att_fix_1 + unit.strengthenLv * unit.config.value_up);
                 att.fValue = unit.config.att_fix_1 + unit.strengthenLv * unit.config.value_up;
                 att.addValue = EString.EFormat("{0}", unit.config.value_up);
-                life.Add(att);
+                atts.Add(att);
             }
 
             if (!string.IsNullOrEmpty(unit.config.attribute2))
@@ -1078,7 +1078,7 @@ public class EquipData
                 att.value = EString.EFormat("{0}", unit.config.att_fix_2 + unit.strengthenLv * unit.config.value_up2);
                 att.fValue = unit.config.att_fix_2 + unit.strengthenLv * unit.config.value_up2;
                 att.addValue = EString.EFormat("{0}", unit.config.value_up2);
-                life.Add(att);
+                atts.Add(att);
             }
         }
         else if (unit.Type == PROP_TYPE.PT_BAOWU)
@@ -1112,14 +1112,14 @@ public class EquipData
                 unit.treasureStrengCfg.value_up_1 + unit.config.att_fix_1,
                 unit.treasureStrengCfg.attribute_percent_1,
                 value_1);
-            life.Add(att);
+            atts.Add(att);
             att = new EquipAtt(unit.treasureStrengCfg.attribute_2,
                  unit.treasureStrengCfg.value_up_2 + unit.config.att_fix_2,
                  unit.treasureStrengCfg.attribute_percent_2,
                  value_2);
-            life.Add(att);
+            atts.Add(att);
         }
-        return life;
+        return atts;
     }
 
     /// <summary>
@@ -1129,11 +1129,11 @@ public class EquipData
     /// <returns></returns>
     public List<EquipAtt> GetRefineAtt(EquipUnit unit)
     {
-        List<EquipAtt> life = new List<EquipAtt>();
+        List<EquipAtt> atts = new List<EquipAtt>();
         if (unit.config.item_type == 6)
         {
             //魔工具
-            return life;
+            return atts;
         }
 
         if (unit.Type == PROP_TYPE.PT_EQUIP)
@@ -1197,12 +1197,12 @@ public class EquipData
             EquipAtt att = new EquipAtt(unit.refineCfg.attribute_1,
                 unit.refineCfg.value_1,
                 unit.refineCfg.per_1, value_1, isValue1, beforValue1);
-            life.Add(att);
+            atts.Add(att);
             EquipAtt att2 = new EquipAtt(unit.refineCfg.attribute_2,
                unit.refineCfg.value_2,
                unit.refineCfg.per_2,
                value_2, isValue2,beforvalue2);
-            life.Add(att2);
+            atts.Add(att2);
         }
         else if (unit.Type == PROP_TYPE.PT_BAOWU)
         {
@@ -1265,14 +1265,14 @@ public class EquipData
             EquipAtt att = new EquipAtt(unit.treasureRefineCfg.attribute_1,
                 unit.treasureRefineCfg.value_1,
                 unit.treasureRefineCfg.per_1, value_1, isValue1, beforValue1);
-            life.Add(att);
+            atts.Add(att);
             EquipAtt att2 = new EquipAtt(unit.treasureRefineCfg.attribute_2,
                unit.treasureRefineCfg.value_2,
                unit.treasureRefineCfg.per_2,
                value_2, isValue2, beforvalue2);
-            life.Add(att2);
+            atts.Add(att2);
         }
-        return life;
+        return atts;
     }
 
     /// <summary>
@@ -1282,7 +1282,7 @@ public class EquipData
     /// <returns></returns>
     public List<EquipAtt> GetUpstarsAtt(EquipUnit unit)
     {
-        List<EquipAtt> life = new List<EquipAtt>();
+        List<EquipAtt> atts = new List<EquipAtt>();
         int value_1 = 0;
         int value_2 = 0;
         int value_3 = 0;
@@ -1326,7 +1326,7 @@ public class EquipData
             EquipAtt att = new EquipAtt(unit.equipStarsCfg.attribute_1,
                 unit.equipStarsCfg.value_1,
                 unit.equipStarsCfg.per_1, value_1, isValue1);
-            life.Add(att);
+            atts.Add(att);
         }
         if (!string.IsNullOrEmpty(unit.equipStarsCfg.attribute_2) && unit.equipStarsCfg.attribute_Num >= 2)
         {
@@ -1334,7 +1334,7 @@ public class EquipData
                unit.equipStarsCfg.value_2,
                unit.equipStarsCfg.per_2,
                value_2, isValue2);
-            life.Add(att2);
+            atts.Add(att2);
         }
         if (!string.IsNullOrEmpty(unit.equipStarsCfg.attribute_3) && unit.equipStarsCfg.attribute_Num >= 3)
         {
@@ -1342,10 +1342,10 @@ public class EquipData
             unit.equipStarsCfg.value_3,
             unit.equipStarsCfg.per_3,
             value_3, isValue3);
-            life.Add(att3);
+            atts.Add(att3);
         }
 
-        return life;
+        return atts;
     }
 
     /// <summary>
@@ -1359,10 +1359,10 @@ public class EquipData
         // first gem's EquipAtt object is stored and then changed in place by later gems of the
         // same key.
         Dictionary<string, EquipAtt> diclif = new Dictionary<string, EquipAtt>();
-        List<EquipAtt>  life = new List<EquipAtt>();
+        List<EquipAtt>  atts = new List<EquipAtt>();
         if (unit.gemstoneArray == null)
         {
-            return life;
+            return atts;
         }
         for (int i = 0; i < unit.gemstoneArray.Length; i++)
         {
@@ -1388,9 +1388,9 @@ public class EquipData
         Dictionary<string, EquipAtt>.Enumerator ts = diclif.GetEnumerator();
         while(ts.MoveNext())
         {
-            life.Add(ts.Current.Value);
+            atts.Add(ts.Current.Value);
         }
-        return life;
+        return atts;
     }
     #endregion
 
@@ -1656,25 +1656,25 @@ public class EquipData
     /// <returns></returns>
     public string GetMasterAddAttString(uint masterID)
     {
-        List<EquipAtt> life = new List<EquipAtt>();
-        life = getMasterAtt((int)masterID);
+        List<EquipAtt> atts = new List<EquipAtt>();
+        atts = getMasterAtt((int)masterID);
         string str = "";
-        for (int i = 0; i < life.Count; i++)
+        for (int i = 0; i < atts.Count; i++)
         {
-            str += EString.EFormat("{0},", life[i].addValue);
+            str += EString.EFormat("{0},", atts[i].addValue);
         }
         return str;
     }
     public string getMasterAttStringInFloat(uint masterID)
     {
-        List<EquipAtt> life = new List<EquipAtt>();
-        life = getMasterAtt((int)masterID);
+        List<EquipAtt> atts = new List<EquipAtt>();
+        atts = getMasterAtt((int)masterID);
         string str = "";
         for (int i = 0; i < 4; i++)
         {
-            if (i < life.Count)
+            if (i < atts.Count)
             {
-                str += EString.EFormat("{0}\t{1},", JSUtil.GetAttributeName(life[i].key), life[i].value);
+                str += EString.EFormat("{0}\t{1},", JSUtil.GetAttributeName(atts[i].key), atts[i].value);
             }
             else
             {
@@ -1687,24 +1687,24 @@ public class EquipData
     // 技能tip上显示属性格式化
     public string getMasterAttStringOnColor(uint masterID)
     {
-        List<EquipAtt> life = new List<EquipAtt>();
-        life = getMasterAtt((int)masterID);
+        List<EquipAtt> atts = new List<EquipAtt>();
+        atts = getMasterAtt((int)masterID);
         string str = "";
-        for (int i = 0; i < life.Count; i++)
+        for (int i = 0; i < atts.Count; i++)
         {
-            str += EString.EFormat("[F5C32FFF]{0}[-]    {1},", JSUtil.GetAttributeName(life[i].key), life[i].value);
+            str += EString.EFormat("[F5C32FFF]{0}[-]    {1},", JSUtil.GetAttributeName(atts[i].key), atts[i].value);
         }
         return str;
     }
 
     public string getMasterAttString(uint masterID)
     {
-        List<EquipAtt> life = new List<EquipAtt>();
-        life = getMasterAtt((int)masterID);
+        List<EquipAtt> atts = new List<EquipAtt>();
+        atts = getMasterAtt((int)masterID);
         string str = "";
-        for (int i = 0; i < life.Count; i++)
+        for (int i = 0; i < atts.Count; i++)
         {
-            str += EString.EFormat("{0}\t{1}\n", JSUtil.GetAttributeName(life[i].key), life[i].value);          
+            str += EString.EFormat("{0}\t{1}\n", JSUtil.GetAttributeName(atts[i].key), atts[i].value);          
         }
         return str;
     }
@@ -1723,7 +1723,7 @@ public class EquipData
         {
             beforCfg = suitCfg;
         }
-        List<EquipAtt> life = new List<EquipAtt>();
+        List<EquipAtt> atts = new List<EquipAtt>();
         if (!string.IsNullOrEmpty(suitCfg.addattitude_1))
         {
             EquipAtt att = new EquipAtt();
@@ -1746,7 +1746,7 @@ public class EquipData
                 att.value = EString.EFormat("{0}%", suitCfg.valuePer_1 / 100f);
                 att.addValue = EString.EFormat("{0}%", masterID % 1000 == 1 ? suitCfg.valuePer_1  / 100f : suitCfg.valuePer_1  / 100f - beforCfg.valuePer_1 /100f);
             }
-            life.Add(att);
+            atts.Add(att);
         }
         if (!string.IsNullOrEmpty(suitCfg.addattitude_2))
         {
@@ -1770,7 +1770,7 @@ public class EquipData
                 att.value = EString.EFormat("{0}%", suitCfg.valuePer_2 / 100f);
                 att.addValue = EString.EFormat("{0}%", masterID % 1000 == 1 ? suitCfg.valuePer_2 / 100f : suitCfg.valuePer_2 / 100f - beforCfg.valuePer_2 / 100f);
             }
-            life.Add(att);
+            atts.Add(att);
         }
         if (!string.IsNullOrEmpty(suitCfg.addattitude_3))
         {
@@ -1794,7 +1794,7 @@ public class EquipData
                 att.value = EString.EFormat("{0}%", suitCfg.valuePer_3 / 100f);
                 att.addValue = EString.EFormat("{0}%", masterID % 1000 == 1 ? suitCfg.valuePer_3 / 100f : suitCfg.valuePer_3 / 100f - beforCfg.valuePer_3 / 100f);
             }
-            life.Add(att);
+            atts.Add(att);
         }
         if (!string.IsNullOrEmpty(suitCfg.addattitude_4))
         {
@@ -1818,9 +1818,9 @@ public class EquipData
                 att.value = EString.EFormat("{0}%", suitCfg.valuePer_4 / 100f);
                 att.addValue = EString.EFormat("{0}%", masterID % 1000 == 1 ? suitCfg.valuePer_4 / 100f : suitCfg.valuePer_4 / 100f - beforCfg.valuePer_4 / 100f);
             }
-            life.Add(att);
+            atts.Add(att);
         }
-        return life;
+        return atts;
     }
 
     public List<string> perList;
@@ -1987,11 +1987,11 @@ public class EquipData
     //格式化套装属性
     public string getSuitAttStr(EquipUnit unit)
     {
-        List<EquipAtt> life = getSuitAtt(unit.SuitId);
+        List<EquipAtt> suitAtts = getSuitAtt(unit.SuitId);
         string str = "";
-        for (int i = 0; i < life.Count; i++)
+        for (int i = 0; i < suitAtts.Count; i++)
         {
-            str += EString.EFormat("{0}+{1}\n", life[i].key, life[i].value);
+            str += EString.EFormat("{0}+{1}\n", suitAtts[i].key, suitAtts[i].value);
         }
         return str;
     }
@@ -2074,7 +2074,7 @@ public class EquipData
         {
             return 0;
         }
-        List<EquipAtt> life = getSuitAtt(unit.SuitId);
+        List<EquipAtt> suitAtts = getSuitAtt(unit.SuitId);
         HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(unit.heroId);
         int wornCount = 0;
         for (int i = 0; i < 4; i++)
@@ -2106,11 +2106,11 @@ public class EquipData
     //获得装备对应的英雄的套装信息
     public List<SuitInfo> GetCurSuitInfoList(uint heroID)
     {
-        List<SuitInfo> life = new List<SuitInfo>();
+        List<SuitInfo> suitInfos = new List<SuitInfo>();
         HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
         if(hero == null)
         {
-            return life;
+            return suitInfos;
         }
         int suitID = 0;
         for (int i = 0; i < 4; i++)
@@ -2124,9 +2124,9 @@ public class EquipData
                     if (curSuitId != suitID)
                     {
                         bool isActive = false;
-                        for (int j = 0;j < life.Count; j++)
+                        for (int j = 0;j < suitInfos.Count; j++)
                         {
-                            if (curSuitId == life[j].suitID)
+                            if (curSuitId == suitInfos[j].suitID)
                             {
                                 isActive = true;
                             }
@@ -2137,14 +2137,14 @@ public class EquipData
                             info.suitID = curSuitId;
                             info.suitNum = wornCount;
                             suitID = curSuitId;
-                            life.Add(info);
+                            suitInfos.Add(info);
                         }
                     }
                 }
             }
         }
-        life.Sort(SuitSort);
-        return life;
+        suitInfos.Sort(SuitSort);
+        return suitInfos;
     }
 
     private int SuitSort(SuitInfo a, SuitInfo b)
@@ -2160,20 +2160,20 @@ public class EquipData
     /// </summary>
     public string[] GetSuitAttByHeroID(uint heroID)
     {
-        string[] life = new string[4];
-        for (int i = 0; i < life.Length; i++)
+        string[] suitTexts = new string[4];
+        for (int i = 0; i < suitTexts.Length; i++)
         {
-            life[i] = "";
+            suitTexts[i] = "";
         }
         HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
         if (hero == null)
         {
-           return life;
+           return suitTexts;
         }
         List<SuitInfo> curSuitLife = GetCurSuitInfoList(heroID);
         if (curSuitLife.Count < 1)
 {
-            return life;
+            return suitTexts;
         }
         if (curSuitLife.Count >= 1)
         {
@@ -2187,8 +2187,8 @@ public class EquipData
             }
            if (!isBeforActive)
            {
-               life[0] = CfgMgr.Instance.GetEquipSuitCfg(curSuitLife[0].suitID).suitName + JSUtil.FormatUIString(40622, curSuitLife[0].suitNum);
-               life[1] = getSuitAttStrBySuitID(curSuitLife[0].suitID, curSuitLife[0].suitNum,0);
+               suitTexts[0] = CfgMgr.Instance.GetEquipSuitCfg(curSuitLife[0].suitID).suitName + JSUtil.FormatUIString(40622, curSuitLife[0].suitNum);
+               suitTexts[1] = getSuitAttStrBySuitID(curSuitLife[0].suitID, curSuitLife[0].suitNum,0);
            }
         }
         if (curSuitLife.Count == 2)
@@ -2204,11 +2204,11 @@ public class EquipData
             }
             if(!isBeforActive)
             {
-                life[2] = CfgMgr.Instance.GetEquipSuitCfg(curSuitLife[1].suitID).suitName + JSUtil.FormatUIString(40622, curSuitLife[1].suitNum);
-                life[3] = getSuitAttStrBySuitID(curSuitLife[1].suitID, curSuitLife[1].suitNum, 0);
+                suitTexts[2] = CfgMgr.Instance.GetEquipSuitCfg(curSuitLife[1].suitID).suitName + JSUtil.FormatUIString(40622, curSuitLife[1].suitNum);
+                suitTexts[3] = getSuitAttStrBySuitID(curSuitLife[1].suitID, curSuitLife[1].suitNum, 0);
             }
         }
-        return life;
+        return suitTexts;
     }
 
     /// <summary>
@@ -2270,10 +2270,10 @@ public class EquipData
     /// <returns></returns>
     public int GetTreasureCost(string equipID, uint costEquipID)
     {
-        EquipUnit life = GetEquipUnit(equipID);
+        EquipUnit targetUnit = GetEquipUnit(equipID);
         int ab = 0;
-        int[] itemArr = JSUtil.GetArticle_Int(life.treasureStrengCfg.costitem_1);
-        int[] valeuArr = JSUtil.GetArticle_Int(life.treasureStrengCfg.costitemValue_1);
+        int[] itemArr = JSUtil.GetArticle_Int(targetUnit.treasureStrengCfg.costitem_1);
+        int[] valeuArr = JSUtil.GetArticle_Int(targetUnit.treasureStrengCfg.costitemValue_1);
         if (itemArr.Length != valeuArr.Length)
         {
             EDebug.Log("id:{0}的宝物表里costitem_1和costitemValue_1不匹配", false);
@@ -2297,9 +2297,9 @@ public class EquipData
     /// <returns></returns>
     public List<EquipUnit> GetEatableList(string equipID,bool isAuto=false)
     {
-        List<EquipUnit> life = new List<EquipUnit>();
+        List<EquipUnit> eatables = new List<EquipUnit>();
         if (!isAuto)
-            AddProp2CanEatableList(life);
+            AddProp2CanEatableList(eatables);
         for (int i = 0; i < _equipList.Count; i++)
         {
             if (_equipList[i].Type == PROP_TYPE.PT_BAOWU && _equipList[i].strengthenLv == 1 && _equipList[i].strengthenCurExp == 0 && _equipList[i].heroId == 0 && _equipList[i].refineLv == 0)
@@ -2312,17 +2312,17 @@ public class EquipData
                 {
                     if (a == _equipList[i].id)
                     {
-                        life.Add(_equipList[i]);
+                        eatables.Add(_equipList[i]);
                         break;
                     }
                 }
             }
         }
-        if (life.Count > 1)
+        if (eatables.Count > 1)
         {
-            life.Sort(TreasureSort);
+            eatables.Sort(TreasureSort);
         }
-        return life;
+        return eatables;
     }
 
     /// <summary>
@@ -2332,19 +2332,19 @@ public class EquipData
     public List<EquipUnit> GetAutoList(string equipID)
     {
         List<EquipUnit> autolist = new List<EquipUnit>();
-        List<EquipUnit> life = GetEatableList(equipID,true);
-        for (int i = 0; i < life.Count; i++)
+        List<EquipUnit> eatables = GetEatableList(equipID,true);
+        for (int i = 0; i < eatables.Count; i++)
         {
-            if (life[i].config.item_type == 6)
+            if (eatables[i].config.item_type == 6)
             {
-                autolist.Add(life[i]);
+                autolist.Add(eatables[i]);
             }
-            else if (life[i].config.level <= 3)
+            else if (eatables[i].config.level <= 3)
             {
-                autolist.Add(life[i]);
-            }else if(life[i].config.level == 4 && ALDAREX.GameDataMgr.playerData.Level >= 40)
+                autolist.Add(eatables[i]);
+            }else if(eatables[i].config.level == 4 && ALDAREX.GameDataMgr.playerData.Level >= 40)
             {
-                autolist.Add(life[i]);
+                autolist.Add(eatables[i]);
             }
         }
 
@@ -2376,8 +2376,8 @@ public class EquipData
                 string[] aa= CurEatableTreasure[i].Split('|');
                 if (isPropIDInTreList(aa[0].Replace("@", "")))
                 {
-                    string life = aa[0].Replace("@","");
-                    ab += GetTreasureCost(CurSeleteEquipId, uint.Parse(life)) * int.Parse(aa[1]);
+                    string propId = aa[0].Replace("@","");
+                    ab += GetTreasureCost(CurSeleteEquipId, uint.Parse(propId)) * int.Parse(aa[1]);
                 }
             }
         }
@@ -2537,9 +2537,9 @@ public class EquipData
     /// </summary>
     public void RemovePropNum(int index, EquipUnit unit)
     {
-        string life = ALDAREX.GameDataMgr.equipData.CurEatableTreasure[index];
+        string entry = ALDAREX.GameDataMgr.equipData.CurEatableTreasure[index];
         string[] splitIDArr = null;
-        if (isEatableContainsPropID(unit.id, life, ref splitIDArr))
+        if (isEatableContainsPropID(unit.id, entry, ref splitIDArr))
         {
             string[] id3 = splitIDArr[2].Split(',');
             string ids = null;
@@ -2552,11 +2552,11 @@ public class EquipData
                         ids += ",";
                 }
             }
-            life = EString.EFormat("{0}|{1}|{2}", splitIDArr[0], int.Parse(splitIDArr[1]) - 1, ids);
-            ALDAREX.GameDataMgr.equipData.CurEatableTreasure[index] = life;
+            entry = EString.EFormat("{0}|{1}|{2}", splitIDArr[0], int.Parse(splitIDArr[1]) - 1, ids);
+            ALDAREX.GameDataMgr.equipData.CurEatableTreasure[index] = entry;
             if (int.Parse(splitIDArr[1]) - 1 <= 0)
             {
-                ALDAREX.GameDataMgr.equipData.CurEatableTreasure.Remove(life);
+                ALDAREX.GameDataMgr.equipData.CurEatableTreasure.Remove(entry);
             }
         }
     }
@@ -2581,7 +2581,7 @@ public class EquipData
 
     public List<string> GetIDListOnRefine(string equipID)
     {
-        List<string> life = new List<string>();
+        List<string> ids = new List<string>();
         int count = 0;
         EquipUnit unit = GetEquipUnit(equipID);
         for (int i = 0; i < _equipList.Count; i++)
@@ -2590,10 +2590,10 @@ public class EquipData
             if (_equipList[i].id == unit.id && _equipList[i].equipId != equipID && _equipList[i].heroId == 0 && _equipList[i].refineLv == 0 && _equipList[i].strengthenLv == 1 && count < unit.treasureRefineCfg.cost_2)
             {
                 count++;
-                life.Add(_equipList[i].equipId);
+                ids.Add(_equipList[i].equipId);
             }
         }
-        return life;
+        return ids;
     }
     #endregion
 
@@ -2660,17 +2660,17 @@ public class EquipData
     /// </summary>
     public string[] GetEquipUpstarsCost(EquipUnit unit)
     {
-        List<string> life = new List<string>();
+        List<string> costs = new List<string>();
         for (int i = 0; i < _equipList.Count; i++)
         {
             if (_equipList[i].id == unit.id && _equipList[i].equipId != unit.equipId && _equipList[i].heroId == 0 && _equipList[i].strengthenLv == 1 && _equipList[i].refineLv == 0 && _equipList[i].starsLv == 0)
             {
-                life.Add(_equipList[i].equipId);
-                if (life.Count == unit.equipStarsCfg.costthis)
+                costs.Add(_equipList[i].equipId);
+                if (costs.Count == unit.equipStarsCfg.costthis)
                 break;
             }
         }
-        return life.ToArray();
+        return costs.ToArray();
     }
 
     //升星回收
@@ -3032,16 +3032,16 @@ public class EquipData
     /// <param name="heroID"></param>
     public List<EquipUnit> GetHeroEquipList(uint heroID)
     {
-        List<EquipUnit> lif = new List<EquipUnit>();
+        List<EquipUnit> equips = new List<EquipUnit>();
         HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
         for (int i = 0; i < heroUnit.wearEquipList.Length; i++)
         {
             if (heroUnit.wearEquipList[i] != null && !string.IsNullOrEmpty(heroUnit.wearEquipList[i].equipId))
             {
-                lif.Add(heroUnit.wearEquipList[i]);
+                equips.Add(heroUnit.wearEquipList[i]);
             }
         }
-        return lif;
+        return equips;
     }
 
     /// <summary>
@@ -3050,16 +3050,16 @@ public class EquipData
     /// <param name="heroID"></param>
     public List<EquipUnit> GetHeroMasterEquipList(uint heroID)
     {
-        List<EquipUnit> lif = new List<EquipUnit>();
+        List<EquipUnit> equips = new List<EquipUnit>();
         HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
         for (int i = 0; i < heroUnit.wearEquipList.Length; i++)
         {
             if (heroUnit.wearEquipList[i] != null && !string.IsNullOrEmpty(heroUnit.wearEquipList[i].equipId) && heroUnit.wearEquipList[i].Type == PROP_TYPE.PT_EQUIP)
             {
-                lif.Add(heroUnit.wearEquipList[i]);
+                equips.Add(heroUnit.wearEquipList[i]);
             }
         }
-        return lif;
+        return equips;
     }
     /// <summary>
     /// 获得英雄宝物大师列表
@@ -3068,16 +3068,16 @@ public class EquipData
     /// <returns></returns>
     public List<EquipUnit> GetHeroMasterTreasureList(uint heroID)
     {
-        List<EquipUnit> lif = new List<EquipUnit>();
+        List<EquipUnit> equips = new List<EquipUnit>();
         HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
         for (int i = 0; i < heroUnit.wearEquipList.Length; i++)
         {
             if (heroUnit.wearEquipList[i] != null && !string.IsNullOrEmpty(heroUnit.wearEquipList[i].equipId) && heroUnit.wearEquipList[i].Type == PROP_TYPE.PT_BAOWU)
             {
-                lif.Add(heroUnit.wearEquipList[i]);
+                equips.Add(heroUnit.wearEquipList[i]);
             }
         }
-        return lif;
+        return equips;
     }
 
     //获得下一个装备的ID
@@ -3121,10 +3121,10 @@ public class EquipData
     /// </summary>
     public int GetCurNextIndex(string equipID)
     {
-        List<EquipUnit> life = NextList;
-        for (int i = 0; i < life.Count; i++)
+        List<EquipUnit> nextEquips = NextList;
+        for (int i = 0; i < nextEquips.Count; i++)
         {
-            if (equipID == life[i].equipId)
+            if (equipID == nextEquips[i].equipId)
             {
                 return i;
             }
@@ -3312,52 +3312,52 @@ public class EquipData
     /// <returns></returns>
     public string[] GetAwakenAtt(EquipUnit unit)
     {
-        string[] lif = new string[2] { "", "" };
+        string[] texts = new string[2] { "", "" };
         if (unit.config.level < 4)
         {
-            return lif;
+            return texts;
         }
 
-        List<JSCAwakenCfg> life = unit.GetAwakenCfgs();
+        List<JSCAwakenCfg> awakenCfgs = unit.GetAwakenCfgs();
         int curLev = unit.GetAwakenLevel();
-        for (int i = 0; i < life.Count; i++)
+        for (int i = 0; i < awakenCfgs.Count; i++)
         {
-            if (life[i].level != 0)
+            if (awakenCfgs[i].level != 0)
             {
                 string levelText = "";
                 string attrText = "";
 
-                if (!string.IsNullOrEmpty(life[i].show_add_type))
+                if (!string.IsNullOrEmpty(awakenCfgs[i].show_add_type))
                 {
-                    if (life[i].show_add_Per != 0)
+                    if (awakenCfgs[i].show_add_Per != 0)
                     {
-                        attrText = EString.EFormat("{0}+{1}%", JSUtil.GetAttributeName(life[i].show_add_type), life[i].show_add_Per * 0.01f);
+                        attrText = EString.EFormat("{0}+{1}%", JSUtil.GetAttributeName(awakenCfgs[i].show_add_type), awakenCfgs[i].show_add_Per * 0.01f);
                     }
-                    else if (perList.Contains(life[i].show_add_type))
+                    else if (perList.Contains(awakenCfgs[i].show_add_type))
                     {
-                        attrText += EString.EFormat("{0}+{1}%", JSUtil.GetAttributeName(life[i].show_add_type), life[i].show_add_Nom * 0.01f);
+                        attrText += EString.EFormat("{0}+{1}%", JSUtil.GetAttributeName(awakenCfgs[i].show_add_type), awakenCfgs[i].show_add_Nom * 0.01f);
                     }
                     else
                     {
-                        attrText += EString.EFormat("{0}+{1}", JSUtil.GetAttributeName(life[i].show_add_type), life[i].show_add_Nom);
+                        attrText += EString.EFormat("{0}+{1}", JSUtil.GetAttributeName(awakenCfgs[i].show_add_type), awakenCfgs[i].show_add_Nom);
                     }
                 }
-                if (life[i].level <= curLev)
+                if (awakenCfgs[i].level <= curLev)
                 {
-                    levelText = EString.EFormat("[00ff00]{0}[-]\n", JSUtil.FormatUIString(40640, life[i].level));
+                    levelText = EString.EFormat("[00ff00]{0}[-]\n", JSUtil.FormatUIString(40640, awakenCfgs[i].level));
                     attrText = EString.EFormat("[00ff00]{0}[-]\n", attrText);
                 }
                 else
                 {
-                    levelText = EString.EFormat("[7C6C64]{0}[-]\n", JSUtil.FormatUIString(40640, life[i].level));//激活等级
-                    attrText = EString.EFormat("[EDDCBB]{0}[-][7C6C64]{1}[-]\n", JSUtil.FormatUIString(40641, life[i].strengthenLevel), attrText);//属性加成
+                    levelText = EString.EFormat("[7C6C64]{0}[-]\n", JSUtil.FormatUIString(40640, awakenCfgs[i].level));//激活等级
+                    attrText = EString.EFormat("[EDDCBB]{0}[-][7C6C64]{1}[-]\n", JSUtil.FormatUIString(40641, awakenCfgs[i].strengthenLevel), attrText);//属性加成
                 }
-                lif[0] += levelText;
-                lif[1] += attrText;
+                texts[0] += levelText;
+                texts[1] += attrText;
             }
         }
        
-        return lif;
+        return texts;
     }
 
     /// <summary>
@@ -3367,41 +3367,41 @@ public class EquipData
     /// <returns></returns>
     public string GetCurAwakenAtt(EquipUnit unit)
     {
-        string lif = "";
+        string attText = "";
         if (unit.config.level < 4)
         {
-            return lif;
+            return attText;
         }
 
-        List<JSCAwakenCfg> life = unit.GetAwakenCfgs();
+        List<JSCAwakenCfg> awakenCfgs = unit.GetAwakenCfgs();
         int curLev = unit.GetAwakenLevel();
-        for (int i = 0; i < life.Count; i++)
+        for (int i = 0; i < awakenCfgs.Count; i++)
         {
-            if (life[i].level == curLev)
+            if (awakenCfgs[i].level == curLev)
             {
                 string str = "";
-                if (!string.IsNullOrEmpty(life[i].show_add_type))
+                if (!string.IsNullOrEmpty(awakenCfgs[i].show_add_type))
                 {
-                    str = JSUtil.FormatUIString(40640, life[i].level);//激活等级
-                    if (life[i].show_add_Per != 0)
+                    str = JSUtil.FormatUIString(40640, awakenCfgs[i].level);//激活等级
+                    if (awakenCfgs[i].show_add_Per != 0)
                     {
-                        str += EString.EFormat(": {0}+{1}%", JSUtil.GetAttributeName(life[i].show_add_type), life[i].show_add_Per * 0.01f);
+                        str += EString.EFormat(": {0}+{1}%", JSUtil.GetAttributeName(awakenCfgs[i].show_add_type), awakenCfgs[i].show_add_Per * 0.01f);
                     }
-                    else if (perList.Contains(life[i].show_add_type))
+                    else if (perList.Contains(awakenCfgs[i].show_add_type))
                     {
-                        str += EString.EFormat(": {0}+{1}%", JSUtil.GetAttributeName(life[i].show_add_type), life[i].show_add_Nom * 0.01f);
+                        str += EString.EFormat(": {0}+{1}%", JSUtil.GetAttributeName(awakenCfgs[i].show_add_type), awakenCfgs[i].show_add_Nom * 0.01f);
                     }
                     else
                     {
-                        str += EString.EFormat(": {0}+{1}", JSUtil.GetAttributeName(life[i].show_add_type), life[i].show_add_Nom);
+                        str += EString.EFormat(": {0}+{1}", JSUtil.GetAttributeName(awakenCfgs[i].show_add_type), awakenCfgs[i].show_add_Nom);
                     }
                 }
-                lif += str;
+                attText += str;
                 break;
             }
         }
 
-        return lif;
+        return attText;
     }
 
     /// <summary>
@@ -3411,13 +3411,13 @@ public class EquipData
     /// <returns></returns>
     public string GetNextAwakenAtt(EquipUnit unit)
     {
-        string lif = "";
+        string attText = "";
         if (unit.config.level < 4)
         {
-            return lif;
+            return attText;
         }
 
-        List<JSCAwakenCfg> life = unit.GetAwakenCfgs();
+        List<JSCAwakenCfg> awakenCfgs = unit.GetAwakenCfgs();
         int curLev = unit.GetAwakenLevel();
         // Steps to the next awakening level unless already at awaken_lv. At the cap the current
         // level is shown again.
@@ -3426,34 +3426,34 @@ public class EquipData
             curLev++;
         }
 
-        for (int i = 0; i < life.Count; i++)
+        for (int i = 0; i < awakenCfgs.Count; i++)
         {
-            if (life[i].level == curLev)
+            if (awakenCfgs[i].level == curLev)
             {
                 string str = "";
-                if (!string.IsNullOrEmpty(life[i].show_add_type))
+                if (!string.IsNullOrEmpty(awakenCfgs[i].show_add_type))
                 {
-                    if (life[i].show_add_Per != 0)
+                    if (awakenCfgs[i].show_add_Per != 0)
                     {
-                        str += EString.EFormat("{0}+{1}%", JSUtil.GetAttributeName(life[i].show_add_type), life[i].show_add_Per * 0.01f);
+                        str += EString.EFormat("{0}+{1}%", JSUtil.GetAttributeName(awakenCfgs[i].show_add_type), awakenCfgs[i].show_add_Per * 0.01f);
                     }
-                    else if (perList.Contains(life[i].show_add_type))
+                    else if (perList.Contains(awakenCfgs[i].show_add_type))
                     {
-                        str += EString.EFormat("{0}+{1}%", JSUtil.GetAttributeName(life[i].show_add_type), life[i].show_add_Nom * 0.01f);
+                        str += EString.EFormat("{0}+{1}%", JSUtil.GetAttributeName(awakenCfgs[i].show_add_type), awakenCfgs[i].show_add_Nom * 0.01f);
                     }
                     else
                     {
-                        str += EString.EFormat("{0}+{1}", JSUtil.GetAttributeName(life[i].show_add_type), life[i].show_add_Nom);
+                        str += EString.EFormat("{0}+{1}", JSUtil.GetAttributeName(awakenCfgs[i].show_add_type), awakenCfgs[i].show_add_Nom);
                     }
-                    str = EString.EFormat("[{0}]{1}{2}", JSUtil.FormatUIString(40640, life[i].level), str, JSUtil.FormatUIString(40641, life[i].strengthenLevel));
+                    str = EString.EFormat("[{0}]{1}{2}", JSUtil.FormatUIString(40640, awakenCfgs[i].level), str, JSUtil.FormatUIString(40641, awakenCfgs[i].strengthenLevel));
                 }
 
-                lif += str;
+                attText += str;
                 break;
             }
         }
 
-        return lif;
+        return attText;
     }
 
     #region 宝石
@@ -3479,12 +3479,12 @@ public class EquipData
     /// <returns></returns>
     public string GetGemMasterAtt(EquipUnit curEquip, int lv)
     {
-        string life = "";
+        string attText = "";
 
         if (lv == 0 || !isHaveGemMaster((int)curEquip.id,false))
         {
-            life = JSUtil.FormatUIString(33);
-            return life;
+            attText = JSUtil.FormatUIString(33);
+            return attText;
         }
         JSCEquipGemBaseCfg cfg = CfgMgr.Instance.GetEquipGemBaseCfg((int)curEquip.id);
         int id = cfg.suit_type * 1000 + lv;
@@ -3505,8 +3505,8 @@ public class EquipData
                 att = new EquipAtt(cur.addattitude_4, cur.addvalue_4, cur.valuePer_4, 0, false, 0);
                 break;
         }
-        life = att.key + "+" +att.value;
-        return life;
+        attText = att.key + "+" +att.value;
+        return attText;
     }
     public static int equipGemMaxlv = 10;
     #endregion
@@ -3526,15 +3526,15 @@ public class EquipData
 
     public List<EquipUnit> GetEquipListByIteamID(uint id)
     {
-        List<EquipUnit> life = new List<EquipUnit>();
+        List<EquipUnit> equips = new List<EquipUnit>();
         for (int i = 0; i < _equipList.Count; i++)
         {
             if (_equipList[i].id == id)
             {
-                life.Add(_equipList[i]);
+                equips.Add(_equipList[i]);
             }
         }
-        return life;
+        return equips;
     }
 
     /// <summary>
@@ -3542,12 +3542,12 @@ public class EquipData
     /// </summary>
     public EquipUnit GetEquipByIteamID(uint id)
     {
-        List<EquipUnit> life = GetEquipListByIteamID(id);
-        for (int i = 0; i < life.Count; i++)
+        List<EquipUnit> equips = GetEquipListByIteamID(id);
+        for (int i = 0; i < equips.Count; i++)
         {
-            if (life[i].strengthenLv == 1 && life[i].refineLv == 0)
+            if (equips[i].strengthenLv == 1 && equips[i].refineLv == 0)
             {
-                return life[i];
+                return equips[i];
             }
         }
         return null;
