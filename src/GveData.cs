@@ -390,33 +390,33 @@ public class GveData
         {
             uint cacheEffctCustomID = newBuffList[i].effectCustomID;
             uint chcheBuffID = newBuffList[i].buffID;
-            GveBuffInfo temp = newBuffList[i];
+            GveBuffInfo newBuff = newBuffList[i];
             if (BuffDic.ContainsKey(cacheEffctCustomID) && BuffDic[cacheEffctCustomID].ContainsKey(chcheBuffID))
             {
-                if (!BuffDic[cacheEffctCustomID][chcheBuffID].isActive && temp.isActive)
+                if (!BuffDic[cacheEffctCustomID][chcheBuffID].isActive && newBuff.isActive)
                 {
-                    temp.isNew = true;
+                    newBuff.isNew = true;
                 }
                 else
                 {
-                    temp.isNew = false;
+                    newBuff.isNew = false;
                 }
             }
             else
             {
-                temp.isNew = true;
+                newBuff.isNew = true;
             }
             // Only buffs bound to the scene being fought now (the first entry of
             // chellgeSceneIDList) and currently active are pushed into combat; buffs for other
             // scenes stay in BuffDic only.
-            if (isInGveFighting && chellgeSceneIDList.Count > 0 && cacheEffctCustomID == chellgeSceneIDList[0] && temp.isActive)
+            if (isInGveFighting && chellgeSceneIDList.Count > 0 && cacheEffctCustomID == chellgeSceneIDList[0] && newBuff.isActive)
             {
                 if (battleBuffIDList.Contains(chcheBuffID))
                 {
                     // A buff that is already applied in battle is re-applied only when the
                     // server's remaining time grew by at least one second, which is taken as a
                     // refresh; for example 8.0 to 12.5 re-applies, 8.0 to 8.6 does not.
-                    if ((temp.leftBuffTime - BuffDic[temp.effectCustomID][chcheBuffID].leftBuffTime) >= 1f)
+                    if ((newBuff.leftBuffTime - BuffDic[newBuff.effectCustomID][chcheBuffID].leftBuffTime) >= 1f)
                     {
                         ALDAREX.CombatJSMgr.AddBuffByID((int)chcheBuffID);
                     }
@@ -508,30 +508,30 @@ public class GveData
         {
             uiData = vo;
             bool canAdd = true;
-            UI.IMediator temp = null;
+            UI.IMediator mediator = null;
             switch (vo.id)
             {
                 case PanelID.GveCreatTeamFace:
-                    temp = ALDAREX.FaceCenter.gveCreatTeamFaceMdt;
+                    mediator = ALDAREX.FaceCenter.gveCreatTeamFaceMdt;
                     break;
                 case PanelID.GveReqJionTeamFace:
-                    temp = ALDAREX.FaceCenter.gveReqJionTeamFaceMdt;
+                    mediator = ALDAREX.FaceCenter.gveReqJionTeamFaceMdt;
                     break;
                 case PanelID.GveRoomFace:
-                    temp = ALDAREX.FaceCenter.gveRoomFaceMdt;
+                    mediator = ALDAREX.FaceCenter.gveRoomFaceMdt;
                     break;
                 case PanelID.GveFightingRoomFace:
-                    temp = ALDAREX.FaceCenter.gveFightingRoomFaceMdt;
+                    mediator = ALDAREX.FaceCenter.gveFightingRoomFaceMdt;
                     break;
                 case PanelID.GveTweenFace:
-                    temp = ALDAREX.FaceCenter.gveTweenFaceMdt;
+                    mediator = ALDAREX.FaceCenter.gveTweenFaceMdt;
                     break;
                 default:
                     canAdd = false;
                     break;
             }
-            // temp is set for every case where canAdd stays true.
-            if (canAdd && temp.openType == UI.IMediator.OpenType.open)
+            // mediator is set for every case where canAdd stays true.
+            if (canAdd && mediator.openType == UI.IMediator.OpenType.open)
             {
                 reList.Add(vo.id);
             }
@@ -1077,11 +1077,11 @@ public class GveData
     {
         lastOffLineTime = relativeTime(serverTime, offlineTime);
         // 距离上次离线时间,上线时发送。
-        double temp = TimeMgr.serverTime - lastOffLineTime;
-        EDebug.LogWarning("距离上次离线/断线时长：" + temp);
-        if (lastOffLineTime != 0 && temp > 1.0f && temp < OFFLINEQUIT_LIMITTIME)
+        double sinceOffline = TimeMgr.serverTime - lastOffLineTime;
+        EDebug.LogWarning("距离上次离线/断线时长：" + sinceOffline);
+        if (lastOffLineTime != 0 && sinceOffline > 1.0f && sinceOffline < OFFLINEQUIT_LIMITTIME)
         {
-            if (temp < RELINE_LIMITTIME)
+            if (sinceOffline < RELINE_LIMITTIME)
             {
                 MsgGve.Instance.ReqReLine(1u, 0);
                 FloatTextMgr.FloatText(FLOAT_TEXT_ID.common_text_id, 0, JSUtil.FormatUIString(200286));
@@ -1445,8 +1445,8 @@ public class GveData
                 {
                     for (int i = 0; i < playerList.Count; i++)
                     {
-                        GvePlayerData temp = cachePlayerList.Find(p => p.roleID == playerList[i].roleID);
-                        if (temp == null)
+                        GvePlayerData cachedPlayer = cachePlayerList.Find(p => p.roleID == playerList[i].roleID);
+                        if (cachedPlayer == null)
                         {
                             cacheTips.Enqueue(JSUtil.FormatUIString(200240, playerList[i].roleName));
                         }
@@ -1956,14 +1956,14 @@ public class GveData
     {
         _propList.Clear();
         alreadyMoneyRewardNum++;
-        GveRewardBox temp = falseRewardList.Find(p => p.boxID == falseID);
+        GveRewardBox rewardBox = falseRewardList.Find(p => p.boxID == falseID);
         if(!isGve)
         {
-            temp = ALDAREX.GameDataMgr.quickSweepData.falseRewardList.Find(p => p.boxID == falseID);
+            rewardBox = ALDAREX.GameDataMgr.quickSweepData.falseRewardList.Find(p => p.boxID == falseID);
         }
-        if (temp != null)
+        if (rewardBox != null)
         {
-            temp.isAlreadyGet = true;
+            rewardBox.isAlreadyGet = true;
         }
 
         for (int i = 0; i < itemList.Length; i++)
