@@ -183,18 +183,18 @@ public class ArmsCourtData
     //大破引：读取可升级秘籍列表
     public List<string> ReturnCanAdvaceArms(int itemID,string ownId)
     {
-        var temp = new List<string>();
+        var candidateIds = new List<string>();
         for (int i = 0; i < armsBooksList.Count; i++)
         {
             // Only unequipped, undeveloped copies of the same ItemID, other than the book being
             // advanced, may be used.
             if(armsBooksList[i].ItemID == itemID && ownId != armsBooksList[i].ID && armsBooksList[i].EquipHeroId == 0 && armsBooksList[i].IsDevelop == false)
             {
-                temp.Add(armsBooksList[i].ID);
+                candidateIds.Add(armsBooksList[i].ID);
             }
         }
 
-        return temp;
+        return candidateIds;
     }
 
     public List<ArmsBookUnit> ReturnCanRebornArms()
@@ -290,7 +290,7 @@ public class ArmsCourtData
     public List<PropUnit> ReturnDeProp(string[] curSelectArmsBookDeIDList)
     {
         ArmsBookUnit armsBook = null;
-        var temp = new List<PropUnit>();
+        var rebornProps = new List<PropUnit>();
         var dicInfo = new Dictionary<uint, uint>();
         for (int i = 0; i < curSelectArmsBookDeIDList.Length; i++)
         {
@@ -298,10 +298,10 @@ public class ArmsCourtData
             if (!string.IsNullOrEmpty(curSelectArmsBookDeIDList[i]))
             {
                 armsBook = armsBooksDic[curSelectArmsBookDeIDList[i]];
-                temp = ReturnReBornProp(curSelectArmsBookDeIDList[i]);
-                for (int j = 0; j < temp.Count; j++)
+                rebornProps = ReturnReBornProp(curSelectArmsBookDeIDList[i]);
+                for (int j = 0; j < rebornProps.Count; j++)
                 {
-                    isHaveDicPropId(dicInfo, temp[j].id, temp[j].num);
+                    isHaveDicPropId(dicInfo, rebornProps[j].id, rebornProps[j].num);
                 }
                 
                 // Besides the reset materials, each salvaged book adds its RecoveryReturnProp;
@@ -396,15 +396,15 @@ public class ArmsCourtData
 			}
         }
 
-        List<string> temp = new List<string>();
+        List<string> pickedIds = new List<string>();
         for (int i = 0; i < armsBookIDList.Length; i++)
         {
             if (!string.IsNullOrEmpty(armsBookIDList[i]))
             {
-                temp.Add(armsBookIDList[i]);
+                pickedIds.Add(armsBookIDList[i]);
             }
         }
-        return temp.ToArray();
+        return pickedIds.ToArray();
     }
 
     //是否任意装备秘籍
