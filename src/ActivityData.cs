@@ -78,10 +78,10 @@ public class ActivityData
     {
         // isHK stays false when the sdk_switch resource is missing. The asset must be a TextAsset
         // or the cast throws.
-        UnityEngine.Object temp = Resources.Load("sdk_switch");
-        if (temp != null)
+        UnityEngine.Object switchResource = Resources.Load("sdk_switch");
+        if (switchResource != null)
         {
-            TextAsset switchAsset = (TextAsset)temp;
+            TextAsset switchAsset = (TextAsset)switchResource;
             isHK = switchAsset.text.Contains("isHKis");
         }
         superGiftData = new SuperGiftData();

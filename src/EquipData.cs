@@ -1370,17 +1370,17 @@ public class EquipData
             {
                 GemstoneUnit gu = (GemstoneUnit)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)unit.gemstoneArray[i], 0);
 
-                List<EquipAtt> tempalifz = gu.GetGamstoneAtt();
-                for (int j = 0; j < tempalifz.Count; j++)
+                List<EquipAtt> gemAtts = gu.GetGamstoneAtt();
+                for (int j = 0; j < gemAtts.Count; j++)
                 {
-                    if (diclif.ContainsKey(tempalifz[j].key))
+                    if (diclif.ContainsKey(gemAtts[j].key))
                     {
-                        diclif[tempalifz[j].key].fValue += tempalifz[j].fValue;
-                        diclif[tempalifz[j].key].value = diclif[tempalifz[j].key].fValue.ToString();
+                        diclif[gemAtts[j].key].fValue += gemAtts[j].fValue;
+                        diclif[gemAtts[j].key].value = diclif[gemAtts[j].key].fValue.ToString();
                     }
                     else
                     {
-                        diclif.Add(tempalifz[j].key, tempalifz[j]);
+                        diclif.Add(gemAtts[j].key, gemAtts[j]);
                     }
                 }
             }

@@ -1108,15 +1108,15 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
 
     void OnClickGemstoneInfoFaceCompose(GameObject go)
     {
-        var tmpLst = _curEquipUnit.attGemstoneList;
+        var gemstoneAtts = _curEquipUnit.attGemstoneList;
         var lst = new List<RuneAddAttribute>();
-        for (int i = 0; i < tmpLst.Count; i++)
+        for (int i = 0; i < gemstoneAtts.Count; i++)
         {
             RuneAddAttribute rt = new RuneAddAttribute();
-            rt.key = tmpLst[i].en_key;
+            rt.key = gemstoneAtts[i].en_key;
             // The cast truncates toward zero, so 12.7 becomes 12.
-            rt.value = (int)tmpLst[i].fValue;
-            rt.isPer = tmpLst[i].isPer;
+            rt.value = (int)gemstoneAtts[i].fValue;
+            rt.isPer = gemstoneAtts[i].isPer;
             lst.Add(rt);
         }
 

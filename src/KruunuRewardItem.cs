@@ -59,9 +59,9 @@ public class KruunuRewardItem : ItemBase
                 // A malformed pair is logged with the box id instead of breaking the whole list.
                 try
                 {
-                    string[] linshi = rewardStrs[ii].Split(',');
-                    int kind = int.Parse(linshi[0]);
-                    int count = int.Parse(linshi[1]);
+                    string[] rewardPair = rewardStrs[ii].Split(',');
+                    int kind = int.Parse(rewardPair[0]);
+                    int count = int.Parse(rewardPair[1]);
                     icons[ii].GoodsIcon.Initialize((uint)kind);
                     icons[ii].GoodsIcon.SetGoodNum((uint)count);
                     icons[ii].GoodsIcon.SetTipsFace(true);

@@ -68,13 +68,13 @@ public class PvpFaceMdt :  MediatorBase<PvpUIPanel>, IZUpdate
 
 		GameObject go = Ixlarel.Asset.AssetMgr.GetLoadedAsset<GameObject>(ChallengeItem.NAME);
 		ChallengeItem item = null;
-		GameObject tempo = null;
+		GameObject itemGo = null;
 		for (int i = 0; i < mod; i++) 
 		{
-			tempo = GameObject_Instantiate.Instantiate(go);
-			tempo.ChangeParent(view.Grid_go.gameObject, true);
+			itemGo = GameObject_Instantiate.Instantiate(go);
+			itemGo.ChangeParent(view.Grid_go.gameObject, true);
 			item = new ChallengeItem();
-			item.OnAwake(tempo);
+			item.OnAwake(itemGo);
 			item.SetData(rangeGroup[i]);
 			challengeItems.Add(item);
 		}
