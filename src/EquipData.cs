@@ -885,7 +885,7 @@ public class EquipData
             });
         #region 获得缘装的道具ID
 
-        List<uint> eageLife = new List<uint>();
+        List<uint> fateItemIds = new List<uint>();
         for (int i = 0; i < hero.WithEage.Length; i++)
         {
             JSCHeroWithEageCfg curCfg = CfgMgr.Instance.GetHeroWithEageCfg((int)hero.WithEage[i]);
@@ -897,7 +897,7 @@ public class EquipData
                     JSCItemCfg itemCfg = CfgMgr.Instance.GetItemCfg(relatedIds[j]);
                     if (itemCfg.item_type == (int)type)
                     {
-                        eageLife.Add((uint)relatedIds[j]);
+                        fateItemIds.Add((uint)relatedIds[j]);
                     }
                 }
             }
@@ -905,9 +905,9 @@ public class EquipData
         #endregion
         for (int i = 0; i < uList.Count; i++)
         {
-            for (int j = 0; j < eageLife.Count; j++)
+            for (int j = 0; j < fateItemIds.Count; j++)
             {
-                if (uList[i].id == eageLife[j])
+                if (uList[i].id == fateItemIds[j])
                 {
                     wearID = uList[i].equipId;
                     return wearID;
@@ -925,14 +925,14 @@ public class EquipData
     // 获取当前可替换装备
     public string GetCanWearTeauseID(EQUIP_TYPE type, string equipID)
     {
-        EQUIP_TYPE tmp = ALDAREX.GameDataMgr.equipData.CurSeleteEquipType;
+        EQUIP_TYPE savedType = ALDAREX.GameDataMgr.equipData.CurSeleteEquipType;
         ALDAREX.GameDataMgr.equipData.CurSeleteEquipType = type;
         List<EquipPutUnit> temList = ALDAREX.GameDataMgr.equipData.GetEquipPutList(true);
 
         // Only the first picker cell is compared. It can be the recommended placeholder whose
         // equipID is an empty string, and in that case CompareTeause returns null.
         string res = ALDAREX.GameDataMgr.equipData.CompareTeause(equipID, (temList == null || temList.Count < 1) ? null : temList[0].equipID);
-        ALDAREX.GameDataMgr.equipData.CurSeleteEquipType = tmp;
+        ALDAREX.GameDataMgr.equipData.CurSeleteEquipType = savedType;
 
         return res;
     }
@@ -1358,7 +1358,7 @@ public class EquipData
         // Adds up socketed gem attributes by key, so two gems of the same stat give one entry. The
         // first gem's EquipAtt object is stored and then changed in place by later gems of the
         // same key.
-        Dictionary<string, EquipAtt> diclif = new Dictionary<string, EquipAtt>();
+        Dictionary<string, EquipAtt> attsByKey = new Dictionary<string, EquipAtt>();
         List<EquipAtt>  atts = new List<EquipAtt>();
         if (unit.gemstoneArray == null)
         {
@@ -1368,27 +1368,27 @@ public class EquipData
         {
             if (unit.gemstoneArray[i] > 0)
             {
-                GemstoneUnit gu = (GemstoneUnit)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)unit.gemstoneArray[i], 0);
+                GemstoneUnit gem = (GemstoneUnit)ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)unit.gemstoneArray[i], 0);
 
-                List<EquipAtt> gemAtts = gu.GetGamstoneAtt();
+                List<EquipAtt> gemAtts = gem.GetGamstoneAtt();
                 for (int j = 0; j < gemAtts.Count; j++)
                 {
-                    if (diclif.ContainsKey(gemAtts[j].key))
+                    if (attsByKey.ContainsKey(gemAtts[j].key))
                     {
-                        diclif[gemAtts[j].key].fValue += gemAtts[j].fValue;
-                        diclif[gemAtts[j].key].value = diclif[gemAtts[j].key].fValue.ToString();
+                        attsByKey[gemAtts[j].key].fValue += gemAtts[j].fValue;
+                        attsByKey[gemAtts[j].key].value = attsByKey[gemAtts[j].key].fValue.ToString();
                     }
                     else
                     {
-                        diclif.Add(gemAtts[j].key, gemAtts[j]);
+                        attsByKey.Add(gemAtts[j].key, gemAtts[j]);
                     }
                 }
             }
         }
-        Dictionary<string, EquipAtt>.Enumerator ts = diclif.GetEnumerator();
-        while(ts.MoveNext())
+        Dictionary<string, EquipAtt>.Enumerator enumerator = attsByKey.GetEnumerator();
+        while(enumerator.MoveNext())
         {
-            atts.Add(ts.Current.Value);
+            atts.Add(enumerator.Current.Value);
         }
         return atts;
     }
@@ -2271,7 +2271,7 @@ public class EquipData
     public int GetTreasureCost(string equipID, uint costEquipID)
     {
         EquipUnit targetUnit = GetEquipUnit(equipID);
-        int ab = 0;
+        int treasureCost = 0;
         int[] itemArr = JSUtil.GetArticle_Int(targetUnit.treasureStrengCfg.costitem_1);
         int[] valeuArr = JSUtil.GetArticle_Int(targetUnit.treasureStrengCfg.costitemValue_1);
         if (itemArr.Length != valeuArr.Length)
@@ -2283,11 +2283,11 @@ public class EquipData
         {
             if (itemArr[i] == costEquipID)
             {
-                ab = valeuArr[i];
+                treasureCost = valeuArr[i];
                 break;
             }
         }
-        return ab;
+        return treasureCost;
     }
 
     /// <summary>
@@ -2359,30 +2359,30 @@ public class EquipData
     
     public int GetTreasureAddEXP()
     {
-        int ab = 0;
+        int totalExp = 0;
         if (CurEatableTreasure.Count == 0)
         {
-            return ab;
+            return totalExp;
         }
         for (int i = 0; i < CurEatableTreasure.Count; i++)
         {
-            EquipUnit uni = GetEquipUnit(CurEatableTreasure[i]);
-            if (uni != null)
+            EquipUnit eatUnit = GetEquipUnit(CurEatableTreasure[i]);
+            if (eatUnit != null)
             {
-                ab += GetTreasureCost(CurSeleteEquipId, uni.id);
+                totalExp += GetTreasureCost(CurSeleteEquipId, eatUnit.id);
             }
             else
             {
-                string[] aa= CurEatableTreasure[i].Split('|');
-                if (isPropIDInTreList(aa[0].Replace("@", "")))
+                string[] entryParts= CurEatableTreasure[i].Split('|');
+                if (isPropIDInTreList(entryParts[0].Replace("@", "")))
                 {
-                    string propId = aa[0].Replace("@","");
-                    ab += GetTreasureCost(CurSeleteEquipId, uint.Parse(propId)) * int.Parse(aa[1]);
+                    string propId = entryParts[0].Replace("@","");
+                    totalExp += GetTreasureCost(CurSeleteEquipId, uint.Parse(propId)) * int.Parse(entryParts[1]);
                 }
             }
         }
 
-        return ab;
+        return totalExp;
     }
 
     /// <summary>
@@ -2439,11 +2439,11 @@ public class EquipData
         // across all props so every synthetic equipId is unique, for example "0".."4" for the
         // first prop and "5".. for the next.
         int picId = 0;
-        uint[] arr = ALDAREX.GameDataMgr.propData.TreasureArr;
-        for (int i = 0; i < arr.Length; i++)
+        uint[] treasureIds = ALDAREX.GameDataMgr.propData.TreasureArr;
+        for (int i = 0; i < treasureIds.Length; i++)
         {
-            PropUnit prop = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(arr[i], 0);
-            int kk = 0;
+            PropUnit prop = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(treasureIds[i], 0);
+            int stackCount = 0;
             for (int j = 0; j < prop.num; j++)
             {
                 EquipUnit unit = new EquipUnit();
@@ -2451,8 +2451,8 @@ public class EquipData
                 unit.equipId = picId.ToString();
                 EatableList.Add(unit);
                 picId++;
-                kk++;
-                if (kk >= MAXADDNUM)
+                stackCount++;
+                if (stackCount >= MAXADDNUM)
                 {
                     break;
                 }
@@ -2463,19 +2463,19 @@ public class EquipData
     public void AddProp2AutoList(List<string> EatableList)
     {
         int picId = 0;
-        uint[] arr = ALDAREX.GameDataMgr.propData.TreasureArr;
-        for (int i = 0; i < arr.Length; i++)
+        uint[] treasureIds = ALDAREX.GameDataMgr.propData.TreasureArr;
+        for (int i = 0; i < treasureIds.Length; i++)
         {
-            PropUnit prop = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(arr[i], 0);
+            PropUnit prop = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(treasureIds[i], 0);
             if (prop.num > 0)
             {
-                int kk = 0;
+                int stackCount = 0;
                 string picIds =null;
                 for (int j = 0; j < prop.num; j++)
                 {
                     picIds += picId;
-                    kk++;
-                    if (kk >= MAXADDNUM)
+                    stackCount++;
+                    if (stackCount >= MAXADDNUM)
                     {
                         break;
                     }
@@ -2485,17 +2485,17 @@ public class EquipData
                     }
                     picId++;
                 }
-                EatableList.Add(EString.EFormat("@{0}|{1}|{2}", prop.id, kk, picIds));
+                EatableList.Add(EString.EFormat("@{0}|{1}|{2}", prop.id, stackCount, picIds));
             }
         }
     }
 
     public bool isHaveTreProp()
     {
-        uint[] arr = ALDAREX.GameDataMgr.propData.TreasureArr;
-        for (int i = 0; i < arr.Length; i++)
+        uint[] treasureIds = ALDAREX.GameDataMgr.propData.TreasureArr;
+        for (int i = 0; i < treasureIds.Length; i++)
         {
-            PropUnit prop = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(arr[i], 0);
+            PropUnit prop = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(treasureIds[i], 0);
             if (prop.num > 0)
             {
                 return true;
@@ -2507,10 +2507,10 @@ public class EquipData
 
     public bool isPropIDInTreList(string propID)
     {
-        uint[] arr = ALDAREX.GameDataMgr.propData.TreasureArr;
-        for (int i = 0; i < arr.Length; i++)
+        uint[] treasureIds = ALDAREX.GameDataMgr.propData.TreasureArr;
+        for (int i = 0; i < treasureIds.Length; i++)
         {
-            if (arr[i].ToString() == propID)
+            if (treasureIds[i].ToString() == propID)
             {
                 return true;
             }
@@ -2541,14 +2541,14 @@ public class EquipData
         string[] splitIDArr = null;
         if (isEatableContainsPropID(unit.id, entry, ref splitIDArr))
         {
-            string[] id3 = splitIDArr[2].Split(',');
+            string[] stackIds = splitIDArr[2].Split(',');
             string ids = null;
-            for (int i = 0; i < id3.Length; i++)
+            for (int i = 0; i < stackIds.Length; i++)
             {
-                if (id3[i] != unit.equipId&&!string.IsNullOrEmpty(id3[i]))
+                if (stackIds[i] != unit.equipId&&!string.IsNullOrEmpty(stackIds[i]))
                 {
-                    ids += id3[i];
-                    if (i < id3.Length - 1)
+                    ids += stackIds[i];
+                    if (i < stackIds.Length - 1)
                         ids += ",";
                 }
             }
@@ -2783,14 +2783,14 @@ public class EquipData
         costID[2] = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)curUnit.refineCfg.costitem_3, 0);
         costID[3] = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)curUnit.refineCfg.costitem_4, 0);
 
-        int ab = 0;
+        int addedExp = 0;
 
-        ab += (int)costID[0].num * curUnit.refineCfg.costitemValue_1;
-        ab += (int)costID[1].num * curUnit.refineCfg.costitemValue_2;
-        ab += (int)costID[2].num * curUnit.refineCfg.costitemValue_3;
-        ab += (int)costID[3].num * curUnit.refineCfg.costitemValue_4;
+        addedExp += (int)costID[0].num * curUnit.refineCfg.costitemValue_1;
+        addedExp += (int)costID[1].num * curUnit.refineCfg.costitemValue_2;
+        addedExp += (int)costID[2].num * curUnit.refineCfg.costitemValue_3;
+        addedExp += (int)costID[3].num * curUnit.refineCfg.costitemValue_4;
         
-        if (ab + curUnit.refineCurExp > curUnit.refineUpExp)
+        if (addedExp + curUnit.refineCurExp > curUnit.refineUpExp)
         {
             return true;
         }
@@ -2963,7 +2963,7 @@ public class EquipData
             return false;
         }
 
-        int ab = 0;
+        int treasureExp = 0;
         if (curEquip.strengthenLv >= baowuStrengMaxLv)
         {
             return false;
@@ -2971,12 +2971,12 @@ public class EquipData
         // Only items of type key 6 are counted as fodder, and even worn ones are included. The sum
         // is compared with the exp still needed.
         if (!_equipTypeDic.ContainsKey(6)) return false;
-        List<EquipUnit> templist = _equipTypeDic[6];
-        for (int i = 0; i < templist.Count; i++)
+        List<EquipUnit> treasures = _equipTypeDic[6];
+        for (int i = 0; i < treasures.Count; i++)
         {
-            ab += GetTreasureCost(equipID, templist[i].id);
+            treasureExp += GetTreasureCost(equipID, treasures[i].id);
         }
-        if (ab + curEquip.strengthenCurExp >= curEquip.strengNeenGold)
+        if (treasureExp + curEquip.strengthenCurExp >= curEquip.strengNeenGold)
         {
             return true;
         }
