@@ -433,19 +433,19 @@ public class EquipData
     /// <returns></returns>
     public List<EquipUnit> GetEnablePutList()
     {
-        List<EquipUnit> temList = new List<EquipUnit>();
+        List<EquipUnit> freeEquips = new List<EquipUnit>();
         for (int i = 0; i < _equipList.Count; i++)
         {
             if (CurSeleteEquipType == _equipList[i].EquipType && _equipList[i].heroId == 0)
             {
-                temList.Add(_equipList[i]);
+                freeEquips.Add(_equipList[i]);
             }
         }
-        if (temList.Count > 1)
+        if (freeEquips.Count > 1)
         {
-            temList.Sort(EquipItemSort);
+            freeEquips.Sort(EquipItemSort);
         }
-        return temList;
+        return freeEquips;
     }
 
     /// <summary>
@@ -482,19 +482,19 @@ public class EquipData
     /// <returns></returns>
     public List<EquipUnit> GetHavePutList(uint heroID)
     {
-        List<EquipUnit> temList = new List<EquipUnit>();
+        List<EquipUnit> wornByOthers = new List<EquipUnit>();
         for (int i = 0; i < _equipList.Count; i++)
         {
             if (CurSeleteEquipType == _equipList[i].EquipType && _equipList[i].heroId != 0 && _equipList[i].heroId != heroID)
             {
-                temList.Add(_equipList[i]);
+                wornByOthers.Add(_equipList[i]);
             }
         }
-        if (temList.Count > 1)
+        if (wornByOthers.Count > 1)
         {
-            temList.Sort(EquipHavePutSort);
+            wornByOthers.Sort(EquipHavePutSort);
         }
-        return temList;
+        return wornByOthers;
     }
 
     /// <summary>
@@ -523,11 +523,11 @@ public class EquipData
     public bool IsHaveExchangeEquip(string id, EQUIP_TYPE type, uint heroID)
     {
         if (!_equipTypeDic.ContainsKey((int)type)) return false;
-        List<EquipUnit> temList = _equipTypeDic[(int)type];
+        List<EquipUnit> typeEquips = _equipTypeDic[(int)type];
         bool lastIsEage = IsEage(id, heroID);
-        for (int i = 0; i < temList.Count; i++)
+        for (int i = 0; i < typeEquips.Count; i++)
         {
-            if (temList[i].state == 0)
+            if (typeEquips[i].state == 0)
             {
                 if (string.IsNullOrEmpty(id))
                 {
@@ -535,13 +535,13 @@ public class EquipData
                 }
                 else
                 {
-                    bool curIsEage = IsEage(temList[i].equipId, heroID);
+                    bool curIsEage = IsEage(typeEquips[i].equipId, heroID);
                     if(lastIsEage)
                     {
                         // 如果之前有缘装，那么当前如果有缘装并且品质高可替換
                         if (curIsEage)
                         {
-                            if ((int)temList[i].Quatily > (int)GetEquipUnit(id).Quatily)
+                            if ((int)typeEquips[i].Quatily > (int)GetEquipUnit(id).Quatily)
                             {
                                 return true;
                             }
@@ -550,12 +550,12 @@ public class EquipData
                     else
                     {
                         // 查看当前装备是否有缘装
-                        if (IsEage(temList[i].equipId, heroID))
+                        if (IsEage(typeEquips[i].equipId, heroID))
                         {
                             return true;
                         }
                         // 当前装备没有缘装，比较品质
-                        if ((int)temList[i].Quatily > (int)GetEquipUnit(id).Quatily)
+                        if ((int)typeEquips[i].Quatily > (int)GetEquipUnit(id).Quatily)
                         {
                             return true;
                         }
@@ -733,17 +733,17 @@ public class EquipData
     /// <returns></returns>
     public List<EquipUnit> GetEquipList()
     {
-        List<EquipUnit> temList = new List<EquipUnit>();
+        List<EquipUnit> equipUnits = new List<EquipUnit>();
         for (int i = 0; i < _equipList.Count; i++)
         {
             if (_equipList[i].Type == PROP_TYPE.PT_EQUIP)
-                temList.Add(_equipList[i]);
+                equipUnits.Add(_equipList[i]);
         }
-        if (temList.Count > 1)
+        if (equipUnits.Count > 1)
         {
-            temList.Sort(EquipItemSort);
+            equipUnits.Sort(EquipItemSort);
         }
-        return temList;
+        return equipUnits;
     }
     /// <summary>
     /// 获得宝物列表
@@ -751,21 +751,21 @@ public class EquipData
     /// <returns></returns>
     public List<EquipUnit> GetBaowuList()
     {
-        List<EquipUnit> temList = new List<EquipUnit>();
+        List<EquipUnit> treasureUnits = new List<EquipUnit>();
         for (int i = 0; i < _equipList.Count; i++)
         {
             // item_type 6 is left out of the treasure bag list. GetAtt and the related getters
             // return no attributes for that type.
             if (_equipList[i].Type == PROP_TYPE.PT_BAOWU && _equipList[i].config.item_type != 6)
             {
-                temList.Add(_equipList[i]);
+                treasureUnits.Add(_equipList[i]);
             }
         }
-        if (temList.Count > 1)
+        if (treasureUnits.Count > 1)
         {
-            temList.Sort(EquipItemSort);
+            treasureUnits.Sort(EquipItemSort);
         }
-        return temList;
+        return treasureUnits;
 
     }
 
@@ -927,11 +927,11 @@ public class EquipData
     {
         EQUIP_TYPE savedType = ALDAREX.GameDataMgr.equipData.CurSeleteEquipType;
         ALDAREX.GameDataMgr.equipData.CurSeleteEquipType = type;
-        List<EquipPutUnit> temList = ALDAREX.GameDataMgr.equipData.GetEquipPutList(true);
+        List<EquipPutUnit> putUnits = ALDAREX.GameDataMgr.equipData.GetEquipPutList(true);
 
         // Only the first picker cell is compared. It can be the recommended placeholder whose
         // equipID is an empty string, and in that case CompareTeause returns null.
-        string res = ALDAREX.GameDataMgr.equipData.CompareTeause(equipID, (temList == null || temList.Count < 1) ? null : temList[0].equipID);
+        string res = ALDAREX.GameDataMgr.equipData.CompareTeause(equipID, (putUnits == null || putUnits.Count < 1) ? null : putUnits[0].equipID);
         ALDAREX.GameDataMgr.equipData.CurSeleteEquipType = savedType;
 
         return res;
@@ -963,9 +963,9 @@ public class EquipData
             }
             else
             {
-                List<EquipUnit> temList = new List<EquipUnit>();
-                temList.Add(unit);
-                _equipTypeDic.Add((int)unit.EquipType, temList);
+                List<EquipUnit> typeEquips = new List<EquipUnit>();
+                typeEquips.Add(unit);
+                _equipTypeDic.Add((int)unit.EquipType, typeEquips);
             }
         }
     }
