@@ -1109,18 +1109,18 @@ public class EquipStrengthenFaceMdt : UI.MediatorBase<EquipStrengthernFaceView>,
     void OnClickGemstoneInfoFaceCompose(GameObject go)
     {
         var gemstoneAtts = _curEquipUnit.attGemstoneList;
-        var lst = new List<RuneAddAttribute>();
+        var shownAtts = new List<RuneAddAttribute>();
         for (int i = 0; i < gemstoneAtts.Count; i++)
         {
-            RuneAddAttribute rt = new RuneAddAttribute();
-            rt.key = gemstoneAtts[i].en_key;
+            RuneAddAttribute shownAtt = new RuneAddAttribute();
+            shownAtt.key = gemstoneAtts[i].en_key;
             // The cast truncates toward zero, so 12.7 becomes 12.
-            rt.value = (int)gemstoneAtts[i].fValue;
-            rt.isPer = gemstoneAtts[i].isPer;
-            lst.Add(rt);
+            shownAtt.value = (int)gemstoneAtts[i].fValue;
+            shownAtt.isPer = gemstoneAtts[i].isPer;
+            shownAtts.Add(shownAtt);
         }
 
-        ALDAREX.FaceCenter.OpenShuXingJiaCheng(lst);
+        ALDAREX.FaceCenter.OpenShuXingJiaCheng(shownAtts);
     }
     void OnClickGemstoneInfo(GameObject go)
     {
