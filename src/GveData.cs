@@ -1170,13 +1170,13 @@ public class GveData
             {
                 GveChellengerInfo challenger = new GveChellengerInfo();
                 challenger.chellengeRoleID = playerIDs[i];
-                GvePlayerData tempPlay = playerList.Find(p => challenger.chellengeRoleID == p.roleID);
-                if (tempPlay != null)
+                GvePlayerData teamPlayer = playerList.Find(p => challenger.chellengeRoleID == p.roleID);
+                if (teamPlayer != null)
                 {
-                    challenger.chellengeRoleName = tempPlay.roleName;
-                    challenger.power = tempPlay.rolePower;
-                    challenger.headID = tempPlay.headID;
-                    challenger.headFrameID = tempPlay.headFrameID;
+                    challenger.chellengeRoleName = teamPlayer.roleName;
+                    challenger.power = teamPlayer.rolePower;
+                    challenger.headID = teamPlayer.headID;
+                    challenger.headFrameID = teamPlayer.headFrameID;
                     sceneDataTemp.AddChellengingPlayer(challenger);
                 }
             }
@@ -2257,21 +2257,21 @@ public class GveData
             return;
         }
 
-        List<GvePlayerData> tempList = new List<GvePlayerData>();
+        List<GvePlayerData> notReadyPlayers = new List<GvePlayerData>();
         for (int i = 0; i < playerList.Count; i++)
         {
             if (playerList[i].serverLineState != GveLineState.Ready && !playerList[i].isLeaderInTeam)
             {
-                tempList.Add(playerList[i]);
+                notReadyPlayers.Add(playerList[i]);
             }
         }
-        if (tempList.Count > 0)
+        if (notReadyPlayers.Count > 0)
         {
             string roleNames = "";
-            for (int i = 0; i < tempList.Count; i++)
+            for (int i = 0; i < notReadyPlayers.Count; i++)
             {
-                roleNames += tempList[i].roleName;
-                if (i < tempList.Count - 1)
+                roleNames += notReadyPlayers[i].roleName;
+                if (i < notReadyPlayers.Count - 1)
                 {
                     roleNames += "、";
                 }
