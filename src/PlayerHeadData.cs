@@ -434,7 +434,7 @@ public class PlayerHeadData
         // avatars giving atk+10 and atk+5 produce a single atk 15. Only avatars that pass
         // PlayerHeadShow are counted.
         List<HeadAtt> all = new List<HeadAtt>();
-        Dictionary<string, HeadAtt> dic = new Dictionary<string, HeadAtt>();
+        Dictionary<string, HeadAtt> attsByKey = new Dictionary<string, HeadAtt>();
         List<PlayerHeadUnit> heads = GetHeadAllList();
         for (int i = 0; i < heads.Count; i++)
         {
@@ -446,13 +446,13 @@ public class PlayerHeadData
                 List<HeadAtt> att = GetAttributeList(unit.id);
                 for (int j = 0; j < att.Count; j++)
                 {
-                    if (dic.ContainsKey(att[j].key))
-                        dic[att[j].key].AddAttribute(att[j].value);
+                    if (attsByKey.ContainsKey(att[j].key))
+                        attsByKey[att[j].key].AddAttribute(att[j].value);
                     else
                     {
-                        HeadAtt p = new HeadAtt(att[j].key, att[j].value);
-                        all.Add(p);
-                        dic.Add(att[j].key, p);
+                        HeadAtt headAtt = new HeadAtt(att[j].key, att[j].value);
+                        all.Add(headAtt);
+                        attsByKey.Add(att[j].key, headAtt);
                     }
                 }
             }
@@ -466,13 +466,13 @@ public class PlayerHeadData
                 List<HeadAtt> att = GetAttributeList(unit.id);
                 for (int j = 0; j < att.Count; j++)
                 {
-                    if (dic.ContainsKey(att[j].key))
-                        dic[att[j].key].AddAttribute(att[j].value);
+                    if (attsByKey.ContainsKey(att[j].key))
+                        attsByKey[att[j].key].AddAttribute(att[j].value);
                     else
                     {
-                        HeadAtt p = new HeadAtt(att[j].key, att[j].value);
-                        all.Add(p);
-                        dic.Add(att[j].key, p);
+                        HeadAtt headAtt = new HeadAtt(att[j].key, att[j].value);
+                        all.Add(headAtt);
+                        attsByKey.Add(att[j].key, headAtt);
                     }
                 }
             }
