@@ -73,14 +73,14 @@ public class TreasureItem : UI.ItemBase
                 int equipmentId = Int32.Parse(unit.equipId);
                 for (int i = 0; i < ALDAREX.GameDataMgr.equipData.CurEatableTreasure.Count; i++)
                 {
-                    string st = ALDAREX.GameDataMgr.equipData.CurEatableTreasure[i];
-                    string[] sArr = null;
+                    string stackEntry = ALDAREX.GameDataMgr.equipData.CurEatableTreasure[i];
+                    string[] stackParts = null;
                     // An existing stack for this prop grows by one and the equipment id is
                     // appended, e.g. "@7|1|12" becomes "@7|2|12,15".
-                    if (ALDAREX.GameDataMgr.equipData.isEatableContainsPropID(unit.id, st, ref sArr))
+                    if (ALDAREX.GameDataMgr.equipData.isEatableContainsPropID(unit.id, stackEntry, ref stackParts))
                     {
-                        st = EString.EFormat("{0}|{1}|{2}", sArr[0], int.Parse(sArr[1]) + 1, sArr[2] + "," + equipmentId);
-                        ALDAREX.GameDataMgr.equipData.CurEatableTreasure[i]=st;
+                        stackEntry = EString.EFormat("{0}|{1}|{2}", stackParts[0], int.Parse(stackParts[1]) + 1, stackParts[2] + "," + equipmentId);
+                        ALDAREX.GameDataMgr.equipData.CurEatableTreasure[i]=stackEntry;
                         isCheck = true;
                         Sprite_check.gameObject.SetActive(isCheck);
                         ALDAREX.FaceCenter.equipSeleteFaceMdt.RefreshExp();
@@ -166,15 +166,15 @@ public class TreasureItem : UI.ItemBase
                 isCheck = false;
                 for (int i = 0; i < ALDAREX.GameDataMgr.equipData.CurEatableTreasure.Count; i++)
                 {
-                    string st = ALDAREX.GameDataMgr.equipData.CurEatableTreasure[i];
-                    string[] sArr = null;
+                    string stackEntry = ALDAREX.GameDataMgr.equipData.CurEatableTreasure[i];
+                    string[] stackParts = null;
 
-                    if (ALDAREX.GameDataMgr.equipData.isEatableContainsPropID(unit.id, st, ref sArr))
+                    if (ALDAREX.GameDataMgr.equipData.isEatableContainsPropID(unit.id, stackEntry, ref stackParts))
                     {
-                        string[] s = sArr[2].Split(',');
-                        foreach (string sE in s)
+                        string[] stackEquipIds = stackParts[2].Split(',');
+                        foreach (string stackEquipId in stackEquipIds)
                         {
-                            if (sE == unit.equipId)
+                            if (stackEquipId == unit.equipId)
                             {
                                 isCheck = true;
                                 break;
