@@ -180,58 +180,58 @@ public class DrumSystemData
     {
         List<string> resultList = new List<string>();
         JSCJuntuanZhanguCfg cfg = CfgMgr.Instance.GetJuntuanZhanguCfg(level);
-        // tempStr carries over between attributes: if an attribute has neither per nor num, the
+        // attrText carries over between attributes: if an attribute has neither per nor num, the
         // previous attribute's text is added again. When both are set, num wins because it is
         // written last.
-        string tempStr = string.Empty ;
+        string attrText = string.Empty ;
         if (cfg.per1 != 0)
         {
             // per values are in hundredths, so 1500 is shown as 15.
-            tempStr = JSUtil.FormatUIString(400187, cfg.per1 / 100f, JSUtil.GetAttributeName(cfg.prop1));
+            attrText = JSUtil.FormatUIString(400187, cfg.per1 / 100f, JSUtil.GetAttributeName(cfg.prop1));
         }
         if (cfg.num1 != 0)
         {
-            tempStr = JSUtil.FormatUIString(400188,cfg.num1, JSUtil.GetAttributeName(cfg.prop1));
+            attrText = JSUtil.FormatUIString(400188,cfg.num1, JSUtil.GetAttributeName(cfg.prop1));
         }
         if (cfg.prop_num >= 1)
         {
-            resultList.Add(tempStr);
+            resultList.Add(attrText);
         }
         if (cfg.per2 != 0)
         {
-            tempStr = JSUtil.FormatUIString(400187, cfg.per2 / 100f, JSUtil.GetAttributeName(cfg.prop2));
+            attrText = JSUtil.FormatUIString(400187, cfg.per2 / 100f, JSUtil.GetAttributeName(cfg.prop2));
         }
         if (cfg.num2 != 0)
         {
-            tempStr = JSUtil.FormatUIString(400188, cfg.num2, JSUtil.GetAttributeName(cfg.prop2));
+            attrText = JSUtil.FormatUIString(400188, cfg.num2, JSUtil.GetAttributeName(cfg.prop2));
         }
         if (cfg.prop_num >= 2)
         {
-            resultList.Add(tempStr);
+            resultList.Add(attrText);
         }
         if (cfg.per3 != 0)
         {
-            tempStr = JSUtil.FormatUIString(400187, cfg.per3 / 100f, JSUtil.GetAttributeName(cfg.prop3));
+            attrText = JSUtil.FormatUIString(400187, cfg.per3 / 100f, JSUtil.GetAttributeName(cfg.prop3));
         }
         if (cfg.num3 != 0)
         {
-            tempStr = JSUtil.FormatUIString(400188, cfg.num3, JSUtil.GetAttributeName(cfg.prop3));
+            attrText = JSUtil.FormatUIString(400188, cfg.num3, JSUtil.GetAttributeName(cfg.prop3));
         }
         if (cfg.prop_num >= 3)
         {
-            resultList.Add(tempStr);
+            resultList.Add(attrText);
         }
         if (cfg.per4 != 0)
         {
-            tempStr = JSUtil.FormatUIString(400187, cfg.per4 / 100f, JSUtil.GetAttributeName(cfg.prop4));
+            attrText = JSUtil.FormatUIString(400187, cfg.per4 / 100f, JSUtil.GetAttributeName(cfg.prop4));
         }
         if (cfg.num4 != 0)
         {
-            tempStr = JSUtil.FormatUIString(400188, cfg.num4, JSUtil.GetAttributeName(cfg.prop4));
+            attrText = JSUtil.FormatUIString(400188, cfg.num4, JSUtil.GetAttributeName(cfg.prop4));
         }
         if (cfg.prop_num >= 4)
         {
-            resultList.Add(tempStr);
+            resultList.Add(attrText);
         }
 
         return resultList;
