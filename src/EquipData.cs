@@ -283,43 +283,43 @@ public class EquipData
     /// <returns></returns>
     public string GetAddAttribute()
     {
-        string str = "";
+        string deltaText = "";
         HeroUnit heroCur = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         // Captures the power before the change so the float can show before and after values.
         beforPower = (uint)heroCur.beforHeroAtt.power;
         if (heroCur.attack - heroCur.beforHeroAtt.attack != 0)
         {
             //攻击力     			
-            str += JSUtil.AddAttribute("attack", (int)(heroCur.attack - heroCur.beforHeroAtt.attack)) + "\n";
+            deltaText += JSUtil.AddAttribute("attack", (int)(heroCur.attack - heroCur.beforHeroAtt.attack)) + "\n";
         }
         if (heroCur.phy_def - heroCur.beforHeroAtt.phy_def != 0)
         {
             //物理防御     			
-            str += JSUtil.AddAttribute("phy_def", (int)(heroCur.phy_def - heroCur.beforHeroAtt.phy_def)) + "\n";
+            deltaText += JSUtil.AddAttribute("phy_def", (int)(heroCur.phy_def - heroCur.beforHeroAtt.phy_def)) + "\n";
         }
         if (heroCur.mag_def - heroCur.beforHeroAtt.mag_def != 0)
         {
             //法术防御     			
-            str += JSUtil.AddAttribute("mag_def", (int)(heroCur.mag_def - heroCur.beforHeroAtt.mag_def)) + "\n";
+            deltaText += JSUtil.AddAttribute("mag_def", (int)(heroCur.mag_def - heroCur.beforHeroAtt.mag_def)) + "\n";
         }
         if (heroCur.hp - heroCur.beforHeroAtt.hp != 0)
         {
             //生命		
-            str += JSUtil.AddAttribute("hp", (int)(heroCur.hp - heroCur.beforHeroAtt.hp)) + "\n";
+            deltaText += JSUtil.AddAttribute("hp", (int)(heroCur.hp - heroCur.beforHeroAtt.hp)) + "\n";
         }
 
         if (heroCur.damage_bonus - heroCur.beforHeroAtt.damage_bonus != 0)
         {
             //加成伤害     			
-            str += JSUtil.AddAttribute("damage_bonus", (int)(heroCur.damage_bonus - heroCur.beforHeroAtt.damage_bonus), true) + "\n";
+            deltaText += JSUtil.AddAttribute("damage_bonus", (int)(heroCur.damage_bonus - heroCur.beforHeroAtt.damage_bonus), true) + "\n";
         }
         if (heroCur.damage_reduce - heroCur.beforHeroAtt.damage_reduce != 0)
         {
             //减免百分比     			
-            str += JSUtil.AddAttribute("damage_reduce", (int)(heroCur.damage_reduce - heroCur.beforHeroAtt.damage_reduce), true);
+            deltaText += JSUtil.AddAttribute("damage_reduce", (int)(heroCur.damage_reduce - heroCur.beforHeroAtt.damage_reduce), true);
         }
         
-        return str;
+        return deltaText;
     }
 
     /// <summary>
@@ -328,68 +328,68 @@ public class EquipData
     /// </summary>
     public string GetAddAttributeArr()
     {
-        string str = "";
+        string deltaText = "";
         HeroUnit heroCur = ALDAREX.GameDataMgr.heroData.GetHeroUnit(ALDAREX.GameDataMgr.heroData.CurSeleteHeroId);
         if (heroCur.attack - heroCur.beforHeroAtt.attack != 0)
         {
             //攻击力     			
-            str += JSUtil.AddAttribute("attack", (int)(heroCur.attack - heroCur.beforHeroAtt.attack)) + ",";
+            deltaText += JSUtil.AddAttribute("attack", (int)(heroCur.attack - heroCur.beforHeroAtt.attack)) + ",";
         }
         else
         {
-            str += ",";
+            deltaText += ",";
         }
 
         if (heroCur.phy_def - heroCur.beforHeroAtt.phy_def != 0)
         {
             //物理防御     			
-            str += JSUtil.AddAttribute("phy_def", (int)(heroCur.phy_def - heroCur.beforHeroAtt.phy_def)) + ",";
+            deltaText += JSUtil.AddAttribute("phy_def", (int)(heroCur.phy_def - heroCur.beforHeroAtt.phy_def)) + ",";
         }
         else
         {
-            str += ",";
+            deltaText += ",";
         }
 
         if (heroCur.mag_def - heroCur.beforHeroAtt.mag_def != 0)
         {
             //法术防御     			
-            str += JSUtil.AddAttribute("mag_def", (int)(heroCur.mag_def - heroCur.beforHeroAtt.mag_def)) + ",";
+            deltaText += JSUtil.AddAttribute("mag_def", (int)(heroCur.mag_def - heroCur.beforHeroAtt.mag_def)) + ",";
         }
         else
         {
-            str += ",";
+            deltaText += ",";
         }
 
         if (heroCur.hp - heroCur.beforHeroAtt.hp != 0)
         {
             //生命		
-            str += JSUtil.AddAttribute("hp", (int)(heroCur.hp - heroCur.beforHeroAtt.hp)) + ",";
+            deltaText += JSUtil.AddAttribute("hp", (int)(heroCur.hp - heroCur.beforHeroAtt.hp)) + ",";
         }
         else
         {
-            str += ",";
+            deltaText += ",";
         }
 
         if (heroCur.damage_bonus - heroCur.beforHeroAtt.damage_bonus != 0)
         {
             //加成伤害     			
-            str += JSUtil.AddAttribute("damage_bonus", (int)(heroCur.damage_bonus - heroCur.beforHeroAtt.damage_bonus), true) + ",";
+            deltaText += JSUtil.AddAttribute("damage_bonus", (int)(heroCur.damage_bonus - heroCur.beforHeroAtt.damage_bonus), true) + ",";
         }
         else
         {
-            str += ",";
+            deltaText += ",";
         }
 
         if (heroCur.damage_reduce - heroCur.beforHeroAtt.damage_reduce != 0)
         {
             //减免百分比     			
-            str += JSUtil.AddAttribute("damage_reduce", (int)(heroCur.damage_reduce - heroCur.beforHeroAtt.damage_reduce), true) + ",";
+            deltaText += JSUtil.AddAttribute("damage_reduce", (int)(heroCur.damage_reduce - heroCur.beforHeroAtt.damage_reduce), true) + ",";
         }
         else
         {
-            str += ",";
+            deltaText += ",";
         }
-        return str;
+        return deltaText;
     }
 
     /// <summary>
@@ -1658,30 +1658,30 @@ public class EquipData
     {
         List<EquipAtt> atts = new List<EquipAtt>();
         atts = getMasterAtt((int)masterID);
-        string str = "";
+        string masterText = "";
         for (int i = 0; i < atts.Count; i++)
         {
-            str += EString.EFormat("{0},", atts[i].addValue);
+            masterText += EString.EFormat("{0},", atts[i].addValue);
         }
-        return str;
+        return masterText;
     }
     public string getMasterAttStringInFloat(uint masterID)
     {
         List<EquipAtt> atts = new List<EquipAtt>();
         atts = getMasterAtt((int)masterID);
-        string str = "";
+        string masterText = "";
         for (int i = 0; i < 4; i++)
         {
             if (i < atts.Count)
             {
-                str += EString.EFormat("{0}\t{1},", JSUtil.GetAttributeName(atts[i].key), atts[i].value);
+                masterText += EString.EFormat("{0}\t{1},", JSUtil.GetAttributeName(atts[i].key), atts[i].value);
             }
             else
             {
-                str += ",";
+                masterText += ",";
             }
         }
-        return str;
+        return masterText;
     }
 
     // 技能tip上显示属性格式化
@@ -1689,24 +1689,24 @@ public class EquipData
     {
         List<EquipAtt> atts = new List<EquipAtt>();
         atts = getMasterAtt((int)masterID);
-        string str = "";
+        string masterText = "";
         for (int i = 0; i < atts.Count; i++)
         {
-            str += EString.EFormat("[F5C32FFF]{0}[-]    {1},", JSUtil.GetAttributeName(atts[i].key), atts[i].value);
+            masterText += EString.EFormat("[F5C32FFF]{0}[-]    {1},", JSUtil.GetAttributeName(atts[i].key), atts[i].value);
         }
-        return str;
+        return masterText;
     }
 
     public string getMasterAttString(uint masterID)
     {
         List<EquipAtt> atts = new List<EquipAtt>();
         atts = getMasterAtt((int)masterID);
-        string str = "";
+        string masterText = "";
         for (int i = 0; i < atts.Count; i++)
         {
-            str += EString.EFormat("{0}\t{1}\n", JSUtil.GetAttributeName(atts[i].key), atts[i].value);          
+            masterText += EString.EFormat("{0}\t{1}\n", JSUtil.GetAttributeName(atts[i].key), atts[i].value);          
         }
-        return str;
+        return masterText;
     }
     /// <summary>
     /// Builds up to four master bonus entries. value is the total at this master level. addValue is
@@ -1833,35 +1833,35 @@ public class EquipData
     public string getStrengStr(string equiptID, int addlv)
     {
         EquipUnit unit = GetEquipUnit(equiptID);
-        string str = "";
+        string strengthText = "";
         if (unit.Type == PROP_TYPE.PT_EQUIP)
         {
             for (int i = 0; i < unit.attStrengList.Count; i++)
             {
-                str += EString.EFormat("{0}+{1}\n", unit.attStrengList[i].key, i == 0 ? unit.config.value_up * addlv : unit.config.value_up2 * addlv);
+                strengthText += EString.EFormat("{0}+{1}\n", unit.attStrengList[i].key, i == 0 ? unit.config.value_up * addlv : unit.config.value_up2 * addlv);
             }
         }
         else if (unit.Type == PROP_TYPE.PT_BAOWU)
         {
             if (!unit.attStrengList[0].isPer)
             {
-                str += EString.EFormat("{0}+{1}\n", unit.attStrengList[0].key, unit.attStrengList[0].faddValue * addlv);
+                strengthText += EString.EFormat("{0}+{1}\n", unit.attStrengList[0].key, unit.attStrengList[0].faddValue * addlv);
             }
             else
             {
-                str += EString.EFormat("{0}+{1}%\n", unit.attStrengList[0].key, unit.attStrengList[0].faddValue * addlv);
+                strengthText += EString.EFormat("{0}+{1}%\n", unit.attStrengList[0].key, unit.attStrengList[0].faddValue * addlv);
             }
 
             if (!unit.attStrengList[1].isPer)
             {
-                str += EString.EFormat("{0}+{1}\n", unit.attStrengList[1].key, unit.attStrengList[1].faddValue * addlv);
+                strengthText += EString.EFormat("{0}+{1}\n", unit.attStrengList[1].key, unit.attStrengList[1].faddValue * addlv);
             }
             else
             {
-                str += EString.EFormat("{0}+{1}%\n", unit.attStrengList[1].key, unit.attStrengList[1].faddValue * addlv);
+                strengthText += EString.EFormat("{0}+{1}%\n", unit.attStrengList[1].key, unit.attStrengList[1].faddValue * addlv);
             }
         }
-        return str;
+        return strengthText;
     }
     #endregion
 
@@ -1954,19 +1954,19 @@ public class EquipData
     public string getSuitAttStrBySuitID(int SuitId)
     {
         List<EquipAtt> list = getSuitAtt(SuitId);
-        string str = "";
+        string suitText = "";
         for (int i = 0; i < list.Count; i++)
         {
-            str += EString.EFormat("{0}+{1}\n", list[i].key, list[i].value);
+            suitText += EString.EFormat("{0}+{1}\n", list[i].key, list[i].value);
         }
-        return str;
+        return suitText;
     }
 
     //格式化套装属性
     public string getSuitAttStrBySuitID(int SuitId,int wornCount,int beforNum)
     {
         List<EquipAtt> list = getSuitAtt(SuitId);
-        string str = "";
+        string suitText = "";
         int end = wornCount - 1;
         if (wornCount == 4)
         {
@@ -1979,21 +1979,21 @@ public class EquipData
         }
         for (int i = begin; i < end; i++)
         {
-            str += EString.EFormat("{0}+{1},", list[i].key, list[i].value);
+            suitText += EString.EFormat("{0}+{1},", list[i].key, list[i].value);
         }
-        return str;
+        return suitText;
     }
 
     //格式化套装属性
     public string getSuitAttStr(EquipUnit unit)
     {
         List<EquipAtt> suitAtts = getSuitAtt(unit.SuitId);
-        string str = "";
+        string suitText = "";
         for (int i = 0; i < suitAtts.Count; i++)
         {
-            str += EString.EFormat("{0}+{1}\n", suitAtts[i].key, suitAtts[i].value);
+            suitText += EString.EFormat("{0}+{1}\n", suitAtts[i].key, suitAtts[i].value);
         }
-        return str;
+        return suitText;
     }
     //读带状态的套装
     public string getSuitAttStrAndActive(string equipID)
@@ -2004,7 +2004,7 @@ public class EquipData
             return EString.EFormat("[7C6C64FF]{0}[-]", getSuitAttStr(unit));
         }
         List<EquipAtt> list = getSuitAtt(unit.SuitId);
-        string str = "";
+        string suitText = "";
         HeroUnit hero = ALDAREX.GameDataMgr.heroData.GetHeroUnit(unit.heroId);
         int wornCount = getSuitNum(equipID);
         
@@ -2014,56 +2014,56 @@ public class EquipData
             // and 4 pieces light all four.
             if (wornCount == 4 || wornCount - 2 >= i)
             {
-                str += EString.EFormat("[31FD00]{0}+{1}\n[-]", list[i].key, list[i].value);
+                suitText += EString.EFormat("[31FD00]{0}+{1}\n[-]", list[i].key, list[i].value);
             }
             else
             {
-                str += EString.EFormat("[7C6C64FF]{0}+{1}\n[-]", list[i].key, list[i].value);  
+                suitText += EString.EFormat("[7C6C64FF]{0}+{1}\n[-]", list[i].key, list[i].value);  
             }
         }
-        return str;
+        return suitText;
     }
 
     //读取未装备时的套装tips
     public string getSuitAttStrTileAndNo()
     {
-        string str = "";
-        str += EString.EFormat("{0}\n", JSUtil.FormatUIString(2062));
-        str += EString.EFormat("{0}\n", JSUtil.FormatUIString(2064));
-        str += EString.EFormat("{0}\n", JSUtil.FormatUIString(2065));
-        return str;
+        string tierText = "";
+        tierText += EString.EFormat("{0}\n", JSUtil.FormatUIString(2062));
+        tierText += EString.EFormat("{0}\n", JSUtil.FormatUIString(2064));
+        tierText += EString.EFormat("{0}\n", JSUtil.FormatUIString(2065));
+        return tierText;
     }
 
     //读带状态的套装文字
     public string getSuitAttStrTile(string equipID)
     {
         int wornCount = getSuitNum(equipID);
-        string str = "";
+        string tierText = "";
         if (wornCount >= 2)
         {
-            str += EString.EFormat("[31FD00]{0}[-]\n", JSUtil.FormatUIString(2062));
+            tierText += EString.EFormat("[31FD00]{0}[-]\n", JSUtil.FormatUIString(2062));
         }
         else
         {
-            str += EString.EFormat("[7C6C64]{0}[-]\n", JSUtil.FormatUIString(2062));
+            tierText += EString.EFormat("[7C6C64]{0}[-]\n", JSUtil.FormatUIString(2062));
         }
         if (wornCount >= 3)
         {
-            str += EString.EFormat("[31FD00]{0}[-]\n", JSUtil.FormatUIString(2064));
+            tierText += EString.EFormat("[31FD00]{0}[-]\n", JSUtil.FormatUIString(2064));
         }
         else
         {
-            str += EString.EFormat("[7C6C64]{0}[-]\n", JSUtil.FormatUIString(2064));
+            tierText += EString.EFormat("[7C6C64]{0}[-]\n", JSUtil.FormatUIString(2064));
         }
         if (wornCount == 4)
         {
-            str += EString.EFormat("[31FD00]{0}[-]\n", JSUtil.FormatUIString(2065));
+            tierText += EString.EFormat("[31FD00]{0}[-]\n", JSUtil.FormatUIString(2065));
         }
         else
         {
-            str += EString.EFormat("[7C6C64]{0}[-]\n", JSUtil.FormatUIString(2065));
+            tierText += EString.EFormat("[7C6C64]{0}[-]\n", JSUtil.FormatUIString(2065));
         }
-        return str;
+        return tierText;
     }
 
     //get当前的套装数量
@@ -3379,24 +3379,24 @@ public class EquipData
         {
             if (awakenCfgs[i].level == curLev)
             {
-                string str = "";
+                string lineText = "";
                 if (!string.IsNullOrEmpty(awakenCfgs[i].show_add_type))
                 {
-                    str = JSUtil.FormatUIString(40640, awakenCfgs[i].level);//激活等级
+                    lineText = JSUtil.FormatUIString(40640, awakenCfgs[i].level);//激活等级
                     if (awakenCfgs[i].show_add_Per != 0)
                     {
-                        str += EString.EFormat(": {0}+{1}%", JSUtil.GetAttributeName(awakenCfgs[i].show_add_type), awakenCfgs[i].show_add_Per * 0.01f);
+                        lineText += EString.EFormat(": {0}+{1}%", JSUtil.GetAttributeName(awakenCfgs[i].show_add_type), awakenCfgs[i].show_add_Per * 0.01f);
                     }
                     else if (perList.Contains(awakenCfgs[i].show_add_type))
                     {
-                        str += EString.EFormat(": {0}+{1}%", JSUtil.GetAttributeName(awakenCfgs[i].show_add_type), awakenCfgs[i].show_add_Nom * 0.01f);
+                        lineText += EString.EFormat(": {0}+{1}%", JSUtil.GetAttributeName(awakenCfgs[i].show_add_type), awakenCfgs[i].show_add_Nom * 0.01f);
                     }
                     else
                     {
-                        str += EString.EFormat(": {0}+{1}", JSUtil.GetAttributeName(awakenCfgs[i].show_add_type), awakenCfgs[i].show_add_Nom);
+                        lineText += EString.EFormat(": {0}+{1}", JSUtil.GetAttributeName(awakenCfgs[i].show_add_type), awakenCfgs[i].show_add_Nom);
                     }
                 }
-                attText += str;
+                attText += lineText;
                 break;
             }
         }
@@ -3430,25 +3430,25 @@ public class EquipData
         {
             if (awakenCfgs[i].level == curLev)
             {
-                string str = "";
+                string lineText = "";
                 if (!string.IsNullOrEmpty(awakenCfgs[i].show_add_type))
                 {
                     if (awakenCfgs[i].show_add_Per != 0)
                     {
-                        str += EString.EFormat("{0}+{1}%", JSUtil.GetAttributeName(awakenCfgs[i].show_add_type), awakenCfgs[i].show_add_Per * 0.01f);
+                        lineText += EString.EFormat("{0}+{1}%", JSUtil.GetAttributeName(awakenCfgs[i].show_add_type), awakenCfgs[i].show_add_Per * 0.01f);
                     }
                     else if (perList.Contains(awakenCfgs[i].show_add_type))
                     {
-                        str += EString.EFormat("{0}+{1}%", JSUtil.GetAttributeName(awakenCfgs[i].show_add_type), awakenCfgs[i].show_add_Nom * 0.01f);
+                        lineText += EString.EFormat("{0}+{1}%", JSUtil.GetAttributeName(awakenCfgs[i].show_add_type), awakenCfgs[i].show_add_Nom * 0.01f);
                     }
                     else
                     {
-                        str += EString.EFormat("{0}+{1}", JSUtil.GetAttributeName(awakenCfgs[i].show_add_type), awakenCfgs[i].show_add_Nom);
+                        lineText += EString.EFormat("{0}+{1}", JSUtil.GetAttributeName(awakenCfgs[i].show_add_type), awakenCfgs[i].show_add_Nom);
                     }
-                    str = EString.EFormat("[{0}]{1}{2}", JSUtil.FormatUIString(40640, awakenCfgs[i].level), str, JSUtil.FormatUIString(40641, awakenCfgs[i].strengthenLevel));
+                    lineText = EString.EFormat("[{0}]{1}{2}", JSUtil.FormatUIString(40640, awakenCfgs[i].level), lineText, JSUtil.FormatUIString(40641, awakenCfgs[i].strengthenLevel));
                 }
 
-                attText += str;
+                attText += lineText;
                 break;
             }
         }
