@@ -393,19 +393,19 @@ public class HallowsData
         {
             return 0u;
         }
-        List<uint> list = new List<uint>();
+        List<uint> jadeTypes = new List<uint>();
         for (int i = 0; i < soulJadeList.Length; i++)
         {
-            list.Add(soulJadeList[i].type);
+            jadeTypes.Add(soulJadeList[i].type);
         }
         // Type codes: 1 when the jades include both type 1 and type 4, 2 when they include
         // neither, 3 when they include only one of the two. A null array gives 0, while an empty
         // array gives 2.
-        if (list.Contains(1u) && list.Contains(4u))
+        if (jadeTypes.Contains(1u) && jadeTypes.Contains(4u))
         {
             return 1u;
         }
-        if (!list.Contains(1u) && !list.Contains(4u))
+        if (!jadeTypes.Contains(1u) && !jadeTypes.Contains(4u))
         {
             return 2u;
         }
@@ -418,16 +418,16 @@ public class HallowsData
         {
             return 0u;
         }
-        List<uint> list = new List<uint>();
+        List<uint> jadeTypes = new List<uint>();
         for (int i = 0; i < soulJadeList.Length; i++)
         {
-            list.Add(soulJadeList[i].type);
+            jadeTypes.Add(soulJadeList[i].type);
         }
-        if (list.Contains(1u) && list.Contains(4u))
+        if (jadeTypes.Contains(1u) && jadeTypes.Contains(4u))
         {
             return 1u;
         }
-        if (!list.Contains(1u) && !list.Contains(4u))
+        if (!jadeTypes.Contains(1u) && !jadeTypes.Contains(4u))
         {
             return 2u;
         }
@@ -522,29 +522,29 @@ public class HallowsData
 
     private string MakeIconName(string baseName, PROP_QUATILY type)
     {
-        string text = baseName;
+        string iconName = baseName;
         switch (type)
         {
             case PROP_QUATILY.Green:
-                text += "";
+                iconName += "";
                 break;
             case PROP_QUATILY.Blue:
-                text += "";
+                iconName += "";
                 break;
             case PROP_QUATILY.Violet:
-                text += "";
+                iconName += "";
                 break;
             case PROP_QUATILY.Orange:
-                text += "";
+                iconName += "";
                 break;
             case PROP_QUATILY.Red:
-                text += "";
+                iconName += "";
                 break;
             case PROP_QUATILY.Colour:
-                text += "";
+                iconName += "";
                 break;
         }
-        return text;
+        return iconName;
     }
 
     /// <summary>
@@ -827,52 +827,52 @@ public class HallowsData
 
     public string GetEquipAttritudeValue(HallowsUnit unit)
     {
-        string text = string.Empty;
+        string attributeText = string.Empty;
         for (int i = 0; i < unit.attributesList.Count; i++)
         {
             // A "|" is put after the second line, splitting the text into two parts for the
             // caller.
-            text = text + GetNameByType(unit.attributesList[i].type) + ":    [08FF00FF]" + unit.attributesList[i].value + "[-]\n";
+            attributeText = attributeText + GetNameByType(unit.attributesList[i].type) + ":    [08FF00FF]" + unit.attributesList[i].value + "[-]\n";
             if (i == 1)
             {
-                text += "|";
+                attributeText += "|";
             }
         }
-        return text;
+        return attributeText;
     }
 
     public string GetEquipAttritudeValue(Response16387.SuccessData.Attributes[] attributesList, bool NeedName = false)
     {
-        string text = string.Empty;
+        string attributeText = string.Empty;
         for (int i = 0; i < attributesList.Length; i++)
         {
             if (NeedName)
             {
-                text = text + GetNameByType(attributesList[i].type) + "\n";
+                attributeText = attributeText + GetNameByType(attributesList[i].type) + "\n";
             }
             else
             {
-                text = text + attributesList[i].value + "\n";
+                attributeText = attributeText + attributesList[i].value + "\n";
             }
         }
-        return text;
+        return attributeText;
     }
 
     public string GetEquipAttritudeValue(HallowsUnit.Attributes[] attributesList, bool NeedName = false)
     {
-        string text = string.Empty;
+        string attributeText = string.Empty;
         for (int i = 0; i < attributesList.Length; i++)
         {
             if (NeedName)
             {
-                text = text + GetNameByType(attributesList[i].type) + "\n";
+                attributeText = attributeText + GetNameByType(attributesList[i].type) + "\n";
             }
             else
             {
-                text = text + attributesList[i].value + "\n";
+                attributeText = attributeText + attributesList[i].value + "\n";
             }
         }
-        return text;
+        return attributeText;
     }
 
     public bool IsAllowForing(HallowsUnit unit)
@@ -1032,21 +1032,21 @@ public class HallowsData
 
     public string OneChangeWearHallows(HALLOWS_TYPE EquipType, HeroUnit hero)
     {
-        List<HallowsUnit> list = new List<HallowsUnit>();
+        List<HallowsUnit> freeOfType = new List<HallowsUnit>();
         for (int i = 0; i < hallowsList.Count; i++)
         {
             if (hallowsList[i].hallowsRewardUnit.EquipType == EquipType && hallowsList[i].hallowsRewardUnit.equipToHeroID == 0)
             {
-                list.Add(hallowsList[i]);
+                freeOfType.Add(hallowsList[i]);
             }
         }
-        if (list.Count == 0)
+        if (freeOfType.Count == 0)
         {
             return null;
         }
-        // Sorts strongest first by the same three keys used below, so list[0] is the only
+        // Sorts strongest first by the same three keys used below, so freeOfType[0] is the only
         // candidate that needs comparing with the worn item.
-        list.Sort(delegate (HallowsUnit a, HallowsUnit b)
+        freeOfType.Sort(delegate (HallowsUnit a, HallowsUnit b)
         {
             int jadeLevelOrder = -JSUtil.CompareTo((int)a.hallowsRewardUnit.largeSoulJadeLevel, (int)b.hallowsRewardUnit.largeSoulJadeLevel);
             if (jadeLevelOrder == 0)
@@ -1062,22 +1062,22 @@ public class HallowsData
         });
         // A missing slot and a slot with an empty id both count as nothing worn, and the best free
         // item is returned straight away.
-        string text = (hero.wearHallowsList[(int)EquipType] == null) ? "" : hero.wearHallowsList[(int)EquipType].hallowsID;
-        if (string.IsNullOrEmpty(text))
+        string wornID = (hero.wearHallowsList[(int)EquipType] == null) ? "" : hero.wearHallowsList[(int)EquipType].hallowsID;
+        if (string.IsNullOrEmpty(wornID))
         {
-            return list[0].hallowsID;
+            return freeOfType[0].hallowsID;
         }
-        HallowsUnit hallowsUnit = GetHallowsUnit(text);
+        HallowsUnit hallowsUnit = GetHallowsUnit(wornID);
         // The best free item is suggested only if it beats the worn one strictly, compared by
         // large jade level, then quality, then level. A result other than exactly 1 from
         // CompareTo, a tie included, means no change and returns null.
-        int jadeLevelVsWorn = JSUtil.CompareTo((int)list[0].hallowsRewardUnit.largeSoulJadeLevel, (int)hallowsUnit.hallowsRewardUnit.largeSoulJadeLevel);
+        int jadeLevelVsWorn = JSUtil.CompareTo((int)freeOfType[0].hallowsRewardUnit.largeSoulJadeLevel, (int)hallowsUnit.hallowsRewardUnit.largeSoulJadeLevel);
         if (jadeLevelVsWorn == 0)
         {
-            int qualityVsWorn = JSUtil.CompareTo((int)list[0].hallowsRewardUnit.quatily, (int)hallowsUnit.hallowsRewardUnit.quatily);
+            int qualityVsWorn = JSUtil.CompareTo((int)freeOfType[0].hallowsRewardUnit.quatily, (int)hallowsUnit.hallowsRewardUnit.quatily);
             if (qualityVsWorn == 0)
             {
-                int levelVsWorn = JSUtil.CompareTo((int)list[0].hallowsRewardUnit.Level, (int)hallowsUnit.hallowsRewardUnit.Level);
+                int levelVsWorn = JSUtil.CompareTo((int)freeOfType[0].hallowsRewardUnit.Level, (int)hallowsUnit.hallowsRewardUnit.Level);
                 if (levelVsWorn == 0)
                 {
                     return null;
@@ -1086,35 +1086,35 @@ public class HallowsData
                 {
                     return null;
                 }
-                return list[0].hallowsID;
+                return freeOfType[0].hallowsID;
             }
             if (qualityVsWorn != 1)
             {
                 return null;
             }
-            return list[0].hallowsID;
+            return freeOfType[0].hallowsID;
         }
         if (jadeLevelVsWorn != 1)
         {
             return null;
         }
-        return list[0].hallowsID;
+        return freeOfType[0].hallowsID;
     }
 
     public List<HallowsUnit> GetHallowsRecoveryList()
     {
-        List<HallowsUnit> list = new List<HallowsUnit>();
+        List<HallowsUnit> freeList = new List<HallowsUnit>();
         for (int i = 0; i < hallowsList.Count; i++)
         {
             if (hallowsList[i].hallowsRewardUnit.equipToHeroID == 0)
             {
-                list.Add(hallowsList[i]);
+                freeList.Add(hallowsList[i]);
             }
         }
         // The reversal puts the weakest free items first, given that hallowsList was last sorted
         // strongest first.
-        list.Reverse();
-        return list;
+        freeList.Reverse();
+        return freeList;
     }
 
     public string[] GetAllHallowsRecoveryList(bool IsLimite = false)
@@ -1122,32 +1122,32 @@ public class HallowsData
         List<HallowsUnit> hallowsRecoveryList = GetHallowsRecoveryList();
         // Takes at most 5 candidates. In limited mode, items above Violet are dropped from those 5
         // rather than replaced, so fewer may come back.
-        int num = Mathf.Min(hallowsRecoveryList.Count, 5);
-        string[] array = new string[num];
-        for (int i = 0; i < array.Length; i++)
+        int candidateCount = Mathf.Min(hallowsRecoveryList.Count, 5);
+        string[] candidateIDs = new string[candidateCount];
+        for (int i = 0; i < candidateIDs.Length; i++)
         {
             if (!IsLimite)
             {
-                array[i] = hallowsRecoveryList[i].hallowsID;
+                candidateIDs[i] = hallowsRecoveryList[i].hallowsID;
             }
             else if (hallowsRecoveryList[i].hallowsRewardUnit.quatily > PROP_QUATILY.Violet)
             {
-                array[i] = null;
+                candidateIDs[i] = null;
             }
             else
             {
-                array[i] = hallowsRecoveryList[i].hallowsID;
+                candidateIDs[i] = hallowsRecoveryList[i].hallowsID;
             }
         }
-        List<string> list = new List<string>();
-        for (int j = 0; j < array.Length; j++)
+        List<string> recoveryIDs = new List<string>();
+        for (int j = 0; j < candidateIDs.Length; j++)
         {
-            if (!string.IsNullOrEmpty(array[j]))
+            if (!string.IsNullOrEmpty(candidateIDs[j]))
             {
-                list.Add(array[j]);
+                recoveryIDs.Add(candidateIDs[j]);
             }
         }
-        return list.ToArray();
+        return recoveryIDs.ToArray();
     }
 
     public bool IsHaveHighQualityHallows()
@@ -1171,7 +1171,7 @@ public class HallowsData
     /// </summary>
     public uint[] HallowsSuit(UILabel currentTierLabel, UILabel nextTierLabel, uint curHeroID)
     {
-        List<HallowsUnit> list = new List<HallowsUnit>();
+        List<HallowsUnit> wornList = new List<HallowsUnit>();
         uint heroID = curHeroID;
         HeroUnit heroUnit = ALDAREX.GameDataMgr.heroData.GetHeroUnit(heroID);
         if (heroUnit == null)
@@ -1188,14 +1188,14 @@ public class HallowsData
         {
             if (heroUnit.wearHallowsList[i] != null)
             {
-                list.Add(heroUnit.wearHallowsList[i]);
+                wornList.Add(heroUnit.wearHallowsList[i]);
             }
         }
         JSCSQ9SuitCfg currentSuitCfg = null;
         JSCSQ9SuitCfg nextSuitCfg = null;
         // A set bonus needs all six slots filled. With fewer, there is no current tier (0) and
         // tier 0 is shown with zero values as the next goal.
-        if (list.Count < 6)
+        if (wornList.Count < 6)
         {
             currentSuitCfg = null;
             nextSuitCfg = _JSCSQ9SuitCfg[0];
@@ -1213,14 +1213,14 @@ public class HallowsData
         int reachedCount = 0;
         for (int j = 0; j < _JSCSQ9SuitCfg.Count; j++)
         {
-            for (int k = 0; k < list.Count; k++)
+            for (int k = 0; k < wornList.Count; k++)
             {
-                if ((long)(ulong)list[k].hallowsRewardUnit.Level >= _JSCSQ9SuitCfg[j].duanzaolv)
+                if ((long)(ulong)wornList[k].hallowsRewardUnit.Level >= _JSCSQ9SuitCfg[j].duanzaolv)
                 {
                     reachedCount++;
                 }
             }
-            if (reachedCount == list.Count)
+            if (reachedCount == wornList.Count)
             {
                 if (j == _JSCSQ9SuitCfg.Count - 1)
                 {
@@ -1271,13 +1271,13 @@ public class HallowsData
 
     private string GetSuitValue(JSCSQ9SuitCfg cfg, int setvalue)
     {
-        string text = string.Empty;
-        List<string> list;
+        string suitText = string.Empty;
+        List<string> pairs;
         if (setvalue == 0)
         {
             // setvalue 0 shows every attribute with the value 0, used for a tier that is not
             // reached yet.
-            list = new List<string>
+            pairs = new List<string>
         {
             cfg.prop_name1 + "-" + setvalue,
             cfg.prop_name2 + "-" + setvalue,
@@ -1287,7 +1287,7 @@ public class HallowsData
         }
         else
         {
-            list = new List<string>
+            pairs = new List<string>
         {
             cfg.prop_name1 + "-" + cfg.shuzhi1,
             cfg.prop_name2 + "-" + cfg.shuzhi2,
@@ -1296,34 +1296,34 @@ public class HallowsData
         };
         }
         // Trims the four name/value pairs down to cfg.num, dropping from the end.
-        while (list.Count != cfg.num)
+        while (pairs.Count != cfg.num)
         {
-            if (list.Count > 0)
+            if (pairs.Count > 0)
             {
-                list.RemoveAt(list.Count - 1);
+                pairs.RemoveAt(pairs.Count - 1);
             }
         }
-        for (int i = 0; i < list.Count; i++)
+        for (int i = 0; i < pairs.Count; i++)
         {
-            string[] array = list[i].Split(new char[1]
+            string[] pairParts = pairs[i].Split(new char[1]
             {
             '-'
             });
             // Pairs are split on '-', so a name or value that contains another '-' splits into
             // more than two parts and that line is dropped.
-            if (array.Length == 2)
+            if (pairParts.Length == 2)
             {
-                if (i == list.Count - 1)
+                if (i == pairs.Count - 1)
                 {
-                    text = text + JSUtil.GetAttributeName(array[0]) + ":    " + array[1];
+                    suitText = suitText + JSUtil.GetAttributeName(pairParts[0]) + ":    " + pairParts[1];
                 }
                 else
                 {
-                    text = text + JSUtil.GetAttributeName(array[0]) + ":    " + array[1] + "\n";
+                    suitText = suitText + JSUtil.GetAttributeName(pairParts[0]) + ":    " + pairParts[1] + "\n";
                 }
             }
         }
-        return text;
+        return suitText;
     }
 
     public List<PropUnit> RecoveryHallowsPreview(List<HallowsUnit> hallows)
@@ -1339,20 +1339,20 @@ public class HallowsData
             // SQ_box_pieces is read as "itemId,count"; entries with fewer than two fields add
             // nothing, and counts for the same id from several boxes are summed.
             string sQ_box_pieces = CfgMgr.Instance.GetItemCfg((int)hallows[i].hallowsRewardUnit.boxID).SQ_box_pieces;
-            string[] array = sQ_box_pieces.Split(new char[1]
+            string[] pieceFields = sQ_box_pieces.Split(new char[1]
             {
             ','
             });
-            if (array.Length >= 2)
+            if (pieceFields.Length >= 2)
             {
-                int key = int.Parse(array[0]);
+                int key = int.Parse(pieceFields[0]);
                 if (pieceNums.ContainsKey(key))
                 {
-                    pieceNums[key] += int.Parse(array[1]);
+                    pieceNums[key] += int.Parse(pieceFields[1]);
                 }
                 else
                 {
-                    pieceNums[key] = int.Parse(array[1]);
+                    pieceNums[key] = int.Parse(pieceFields[1]);
                 }
             }
         }
@@ -1468,8 +1468,8 @@ public class HallowsData
             }
             return false;
         }
-        string text = OneChangeWearHallows(type, curhero);
-        return !string.IsNullOrEmpty(text);
+        string bestID = OneChangeWearHallows(type, curhero);
+        return !string.IsNullOrEmpty(bestID);
     }
 
     public bool IsCanChangeOrForingHallowsAll()
@@ -1500,9 +1500,9 @@ public class HallowsData
         {
             if (!string.IsNullOrEmpty(hero.wearHallows[i]))
             {
-                bool flag = false;
-                flag = IsAllowForing(GetHallowsUnit(hero.wearHallows[i]));
-                if (flag)
+                bool canForge = false;
+                canForge = IsAllowForing(GetHallowsUnit(hero.wearHallows[i]));
+                if (canForge)
                 {
                     return true;
                 }
@@ -1561,41 +1561,41 @@ public class HallowsData
 
     public string GetSlimRangeValueByType(HALLOWS_TYPE hallowsType, uint SoulJadeType)
     {
-        string text = string.Empty;
+        string rangeText = string.Empty;
         switch (SoulJadeType)
         {
             case 1u:
-                text = CfgMgr.Instance.GetAllConfigCfg(1515).string_value;
+                rangeText = CfgMgr.Instance.GetAllConfigCfg(1515).string_value;
                 break;
             case 2u:
-                text = CfgMgr.Instance.GetAllConfigCfg(1516).string_value;
+                rangeText = CfgMgr.Instance.GetAllConfigCfg(1516).string_value;
                 break;
             case 3u:
-                text = CfgMgr.Instance.GetAllConfigCfg(1535).string_value;
+                rangeText = CfgMgr.Instance.GetAllConfigCfg(1535).string_value;
                 break;
             case 4u:
-                text = CfgMgr.Instance.GetAllConfigCfg(1517).string_value;
+                rangeText = CfgMgr.Instance.GetAllConfigCfg(1517).string_value;
                 break;
             case 5u:
-                text = CfgMgr.Instance.GetAllConfigCfg(1522).string_value;
+                rangeText = CfgMgr.Instance.GetAllConfigCfg(1522).string_value;
                 break;
             case 6u:
-                text = CfgMgr.Instance.GetAllConfigCfg(1523).string_value;
+                rangeText = CfgMgr.Instance.GetAllConfigCfg(1523).string_value;
                 break;
             case 7u:
-                text = CfgMgr.Instance.GetAllConfigCfg(1518).string_value;
+                rangeText = CfgMgr.Instance.GetAllConfigCfg(1518).string_value;
                 break;
             case 8u:
-                text = CfgMgr.Instance.GetAllConfigCfg(1519).string_value;
+                rangeText = CfgMgr.Instance.GetAllConfigCfg(1519).string_value;
                 break;
             case 9u:
-                text = CfgMgr.Instance.GetAllConfigCfg(1520).string_value;
+                rangeText = CfgMgr.Instance.GetAllConfigCfg(1520).string_value;
                 break;
             case 10u:
-                text = CfgMgr.Instance.GetAllConfigCfg(1521).string_value;
+                rangeText = CfgMgr.Instance.GetAllConfigCfg(1521).string_value;
                 break;
         }
-        string[] rangeTexts = text.Split(new char[1]
+        string[] rangeTexts = rangeText.Split(new char[1]
         {
             '~'
         });
@@ -1611,8 +1611,8 @@ public class HallowsData
         rangeValues[1] = float.Parse(rangeTexts[1], System.Globalization.CultureInfo.InvariantCulture);
         // Both ends are corrected the same way as live values, so the range shown matches the
         // displayed stats.
-        text = CalFinalByCorrect(hallowsType, SoulJadeType, rangeValues[0]) + "~" + CalFinalByCorrect(hallowsType, SoulJadeType, rangeValues[1]);
-        return text;
+        rangeText = CalFinalByCorrect(hallowsType, SoulJadeType, rangeValues[0]) + "~" + CalFinalByCorrect(hallowsType, SoulJadeType, rangeValues[1]);
+        return rangeText;
     }
 
     public void SetHallowSlimValueChangeStr(UILabel leftTxt, UILabel centerTxt, UILabel rightTxt, List<UISprite> spList)
@@ -1622,7 +1622,7 @@ public class HallowsData
         centerTxt.text = "";
         rightTxt.text = "";
         HallowsUnit hallows = GetHallowsUnit(currentHallowsID);
-        List<float> list = new List<float>();
+        List<float> valueChanges = new List<float>();
         for (int i = 0; i < hallows.soulJadeUnitList.Count; i++)
         {
             float newValue = CalFinalByCorrect(hallows.hallowsRewardUnit.EquipType, hallows.soulJadeUnitList[i].type, hallows.soulJadeUnitList[i].initValue);
@@ -1648,22 +1648,22 @@ public class HallowsData
             });
             // A positive difference means the refine raised the stat; the sign picks the colour
             // and the arrow, and the label shows the size rounded to 1 decimal.
-            list.Add(newValue - oldValue);
+            valueChanges.Add(newValue - oldValue);
         }
-        for (int j = 0; j < list.Count; j++)
+        for (int j = 0; j < valueChanges.Count; j++)
         {
-            float value = list[j];
+            float value = valueChanges[j];
             if (value < 0f)
             {
                 value = (0f - value);
             }
             value = JSUtil.MathRound(value, 1);
-            if (list[j] >= 0f)
+            if (valueChanges[j] >= 0f)
             {
                 rightTxt.text += EString.EFormat("[00FF00FF]{0}[-]{1}", new object[2]
                 {
                     value,
-                    (j == list.Count - 1) ? "" : "\n"
+                    (j == valueChanges.Count - 1) ? "" : "\n"
                 });
             }
             else
@@ -1671,11 +1671,11 @@ public class HallowsData
                 rightTxt.text += EString.EFormat("[FF0000FF]{0}[-]{1}", new object[2]
                 {
                     value,
-                    (j == list.Count - 1) ? "" : "\n"
+                    (j == valueChanges.Count - 1) ? "" : "\n"
                 });
             }
             // spList needs at least one sprite per jade.
-            spList[j].spriteName = GetAllowSpriteName(list[j]);
+            spList[j].spriteName = GetAllowSpriteName(valueChanges[j]);
         }
     }
 
@@ -1832,8 +1832,8 @@ public class HallowsData
 
     private PROP_QUATILY CalHallowsColor(int score)
     {
-        string text = CfgMgr.Instance.GetAllConfigCfg(1513).string_value;
-        string[] thresholdTexts = text.Split(new char[1]
+        string thresholdConfig = CfgMgr.Instance.GetAllConfigCfg(1513).string_value;
+        string[] thresholdTexts = thresholdConfig.Split(new char[1]
         {
             ','
         });
@@ -1904,20 +1904,20 @@ public class HallowsData
     public int NeedYuanBaoNum()
     {
         int result = 0;
-        string text = CfgMgr.Instance.GetAllConfigCfg(1537).string_value;
-        string[] array = text.Split(new char[1]
+        string costConfig = CfgMgr.Instance.GetAllConfigCfg(1537).string_value;
+        string[] costEntries = costConfig.Split(new char[1]
         {
             ';'
         });
         // Config 1537 is read as three "x,cost" entries separated by ';'. The entry at index
         // (selected jade count - 1) is used, so only 1 to 3 selected jades are expected; none
         // selected costs 0.
-        if (array == null || array.Length != 3 || soulJadeSlimList.Count == 0)
+        if (costEntries == null || costEntries.Length != 3 || soulJadeSlimList.Count == 0)
         {
             return 0;
         }
         // Example: with two jades selected, the second entry "x,cost" supplies its cost.
-        result = int.Parse(array[soulJadeSlimList.Count - 1].Split(new char[1]
+        result = int.Parse(costEntries[soulJadeSlimList.Count - 1].Split(new char[1]
         {
             ','
         })[1]);
