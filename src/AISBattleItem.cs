@@ -113,25 +113,25 @@ public class AISBattleItem : ItemBase
 			{
 				icon.PlayerIcon.InitHeadOrFrame(aisRecord.head, aisRecord.headFrame);
 			});
-			string text = "";
+			string roundsText = "";
 			if (aisRecord.ourhurtRoundInfoList != null && aisRecord.ourhurtRoundInfoList.Count > 0)
 			{
 				for (int i = 0; i < aisRecord.ourhurtRoundInfoList.Count; i++)
 				{
-					bool flag = aisRecord.ourhurtRoundInfoList[i].isWin == 1;
+					bool roundWon = aisRecord.ourhurtRoundInfoList[i].isWin == 1;
 					// A dropped-out round gets its own text and no win or loss. Each round's text
 					// is appended in list order.
 					if (aisRecord.ourhurtRoundInfoList[i].isDropout == 1)
 					{
-						text += JSUtil.FormatUIString(50553, JSUtil.GetChinasesNum(aisRecord.ourhurtRoundInfoList[i].round));
+						roundsText += JSUtil.FormatUIString(50553, JSUtil.GetChinasesNum(aisRecord.ourhurtRoundInfoList[i].round));
 					}
 					else
 					{
-						text += JSUtil.FormatUIString(50535, JSUtil.GetChinasesNum(aisRecord.ourhurtRoundInfoList[i].round), flag ? JSUtil.FormatUIString(50536) : JSUtil.FormatUIString(50537));
+						roundsText += JSUtil.FormatUIString(50535, JSUtil.GetChinasesNum(aisRecord.ourhurtRoundInfoList[i].round), roundWon ? JSUtil.FormatUIString(50536) : JSUtil.FormatUIString(50537));
 					}
 				}
 			}
-			content.text = text;
+			content.text = roundsText;
 		}
 	}
 }

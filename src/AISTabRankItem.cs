@@ -51,7 +51,7 @@ public class AISTabRankItem : TopItem
 	public override void SetData(params object[] datas)
 	{
 		crosspvpRankCfg = (JSCCrosspvpRankCfg)datas[0];
-		bool flag = (bool)datas[1];
+		bool isSelected = (bool)datas[1];
 		if (crosspvpRankCfg != null)
 		{
 			cHoldLable.text = crosspvpRankCfg.rankname;
@@ -60,7 +60,7 @@ public class AISTabRankItem : TopItem
 		// Normal state by default. The selected flag swaps in the highlighted sprite.
 		cHold.gameObject.SetActive(true);
 		cHoldSelect.gameObject.SetActive(false);
-		if (flag)
+		if (isSelected)
 		{
 			cHold.gameObject.SetActive(false);
 			cHoldSelect.gameObject.SetActive(true);
