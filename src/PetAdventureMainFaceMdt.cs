@@ -267,21 +267,21 @@ public class PetAdventureMainFaceMdt : MediatorBase<PetAdventureMainFaceView>, I
 		view.Grid_RewardList_warp.ResetAllItem(false);
 		view.CanGetPropList_pn.clipOffset = Vector2.zero;
 		view.CanGetPropList_pn.transform.localPosition = Vector3.zero;
-		SpringPanel component = view.CanGetPropList_pn.GetComponent<SpringPanel>();
-		if (component != null)
+		SpringPanel springPanel = view.CanGetPropList_pn.GetComponent<SpringPanel>();
+		if (springPanel != null)
 		{
-			component.target = Vector3.zero;
+			springPanel.target = Vector3.zero;
 		}
 	}
 
 	public void RefreshPropItem(GameObject go, int wrapIndex, int realIndex)
 	{
-		// b equals the list count; with 5 props minIndex is -4 and b is 5, so any absolute index
+		// itemCount equals the list count; with 5 props minIndex is -4 and itemCount is 5, so any absolute index
 		// of 5 or more is hidden.
-		int b = 1 - view.Grid_RewardList_warp.minIndex;
+		int itemCount = 1 - view.Grid_RewardList_warp.minIndex;
 		InstanceIconItem propIcon = view.propItemDic[go];
 		int absIndex = Mathf.Abs(realIndex);
-		if (absIndex >= b)
+		if (absIndex >= itemCount)
 		{
 			go.SetActive(value: false);
 			return;
@@ -319,14 +319,14 @@ public class PetAdventureMainFaceMdt : MediatorBase<PetAdventureMainFaceView>, I
 		{
 			touchState = TouchState.NoTouch;
 			endPos = Input.mousePosition;
-			float num = endPos.x - beginPos.x;
+			float swipeX = endPos.x - beginPos.x;
 			// Swiping right goes to the previous page and swiping left goes to the next. Movement
 			// shorter than the sensitivity is ignored.
-			if (num >= sensitivity)
+			if (swipeX >= sensitivity)
 			{
 				OnClick_LeftBtn(null);
 			}
-			if (0f - num >= sensitivity)
+			if (0f - swipeX >= sensitivity)
 			{
 				OnClick_RightBtn(null);
 			}

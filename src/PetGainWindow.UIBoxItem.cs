@@ -30,15 +30,15 @@ public partial class PetGainWindow : UI.ItemBase
 
 		public void UpdateItem()
 		{
-			int num = (int)ALDAREX.GameDataMgr.petsData.GetGainCount((uint)data.lock_term);
-			string text = "";
+			int gainCount = (int)ALDAREX.GameDataMgr.petsData.GetGainCount((uint)data.lock_term);
+			string boxSprite = "";
 			RewardBoxUnit rewardBoxUnit = ALDAREX.GameDataMgr.boxRewardData.GetRewardBoxUnit((uint)data.box_id);
 			// A count of zero or less means the chest is unclaimed. The lock effect shows only
 			// when it is unclaimed and the draw count has reached par.
 			if (rewardBoxUnit.count <= 0)
 			{
-				text = "dabaoxiang001";
-				if (num >= data.par)
+				boxSprite = "dabaoxiang001";
+				if (gainCount >= data.par)
 				{
 					effect_lock.SetActive(true);
 				}
@@ -49,13 +49,13 @@ public partial class PetGainWindow : UI.ItemBase
 			}
 			else
 			{
-				text = "dabaoxiang001kai";
+				boxSprite = "dabaoxiang001kai";
 				effect_lock.SetActive(false);
 			}
-			spriteBox.spriteName = text;
+			spriteBox.spriteName = boxSprite;
 			// Shows the progress as count/par, for example "12/30". The count is not capped at
 			// par.
-			labelNum.text = EString.EFormat("{0}/{1}", num, data.par);
+			labelNum.text = EString.EFormat("{0}/{1}", gainCount, data.par);
 		}
 
 		private void OnClickBtn(GameObject go)
