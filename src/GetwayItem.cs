@@ -75,22 +75,22 @@ public class GetwayItem : ItemBase
 
     void OnClickGotoBtn(GameObject go)
     {
-        uint num = 0;
+        uint aimNum = 0;
         uint id = 0;
         // For the POWER id, the goal stays the one already held by faceGotoData instead of this
         // panel's request.
         if(ALDAREX.GameDataMgr.getwayData.id== ItemData.POWER)
         {
              id = ALDAREX.GameDataMgr.faceGotoData.GetAimPropID();
-            num = ALDAREX.GameDataMgr.faceGotoData.GetAimPropNum();
+            aimNum = ALDAREX.GameDataMgr.faceGotoData.GetAimPropNum();
         }
         else
         {
             id = ALDAREX.GameDataMgr.getwayData.id;
-            num =ALDAREX.GameDataMgr.getwayData.demandeNum;
+            aimNum =ALDAREX.GameDataMgr.getwayData.demandeNum;
         }
        
-        ALDAREX.GameDataMgr.faceGotoData.AssinAimPropData(id, num);
+        ALDAREX.GameDataMgr.faceGotoData.AssinAimPropData(id, aimNum);
         ALDAREX.GameDataMgr.faceGotoData.FaceGoto(cfg.id,"");
     }
 }

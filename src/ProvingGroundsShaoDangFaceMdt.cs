@@ -176,22 +176,22 @@ public class ProvingGroundsShaoDangFaceMdt : MediatorBase<ProvingGroundsShaoDang
     {
         Dictionary<uint, ProvingGroundsSweepInfo.ItemInfo> dic = new Dictionary<uint, ProvingGroundsSweepInfo.ItemInfo>();
         uint itemId = 0;
-        uint num = 0;
+        uint itemNum = 0;
         for (int i = 0; i < data.provingGroundsSweepArr.Length; i++)
         {
             if (data.provingGroundsSweepArr[i].itemList == null || data.provingGroundsSweepArr[i].itemList.Length == 0) continue;
             for (int j = 0; j < data.provingGroundsSweepArr[i].itemList.Length; j++)
             {
                 itemId = data.provingGroundsSweepArr[i].itemList[j].itemID;
-                num = data.provingGroundsSweepArr[i].itemList[j].itemNum;
+                itemNum = data.provingGroundsSweepArr[i].itemList[j].itemNum;
                 if (dic.ContainsKey(itemId))
                 {
-                    dic[itemId].itemNum += num;
+                    dic[itemId].itemNum += itemNum;
                     continue;
                 }
                 var itemInfo = new ProvingGroundsSweepInfo.ItemInfo();
                 itemInfo.itemID = itemId;
-                itemInfo.itemNum = num;
+                itemInfo.itemNum = itemNum;
                 dic.Add(itemId, itemInfo);
             }
         }

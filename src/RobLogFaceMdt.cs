@@ -47,9 +47,9 @@ public class RobLogFaceMdt : UI.MediatorBase<RobLogFaceView>
 		UI.ItemBase.ClearItemBase(robLogItems);
 		RobData.Log log = null;
 		// Bubble sort by time, oldest first, done in place on the shared robData array.
-		for (int num = robData.logList.Length; num > 0; num--)
+		for (int unsortedCount = robData.logList.Length; unsortedCount > 0; unsortedCount--)
 		{
-			for (int i = 0; i < num - 1; i++)
+			for (int i = 0; i < unsortedCount - 1; i++)
 			{
 				if (robData.logList[i].time > robData.logList[i + 1].time)
 				{
