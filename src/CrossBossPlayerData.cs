@@ -165,12 +165,12 @@ public class CrossBossPlayerData
 		set
 		{
 			_inspireCount = value;
-			float num = 0f;
+			float inspireTotal = 0f;
 			for (int i = 1; i <= _inspireCount; i++)
 			{
-				num += CfgMgr.Instance.GetCrossBossGuwuCfg(i).guwu_up;
+				inspireTotal += CfgMgr.Instance.GetCrossBossGuwuCfg(i).guwu_up;
 			}
-			InspirePre = num / 100f;
+			InspirePre = inspireTotal / 100f;
 		}
 	}
 

@@ -297,11 +297,11 @@ using UnityEngine;
   
       PropUnit prop = ALDAREX.GameDataMgr.propData.GetPropUnit((uint)heroCfg.need_itemid);
       // A missing prop counts as 0 owned fragments.
-      uint num = prop == null ? 0 : prop.num;
+      uint ownedCount = prop == null ? 0 : prop.num;
       int tipLevel = 0;
       // Colour level 6 when fewer than item_num are owned, otherwise 2; e.g. 30 of 50 shows
       // "30/50" in level 6.
-      if (num < heroCfg.item_num)
+      if (ownedCount < heroCfg.item_num)
       {
         tipLevel = 6;
       }
@@ -309,7 +309,7 @@ using UnityEngine;
       {
         tipLevel = 2 ;
       }
-      view.SuiPianValue_txt.text = JSUtil.GetColorTxt(EString.EFormat("{0}/{1}", num, heroCfg.item_num),tipLevel);
+      view.SuiPianValue_txt.text = JSUtil.GetColorTxt(EString.EFormat("{0}/{1}", ownedCount, heroCfg.item_num),tipLevel);
     }
 
     private void HeroFlySkillItemRefreshEquip(GameObject go ,int wrapIndex,int realIndex)

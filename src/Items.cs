@@ -182,29 +182,29 @@ public class PropUnit : ItemUnit
     /// <returns></returns>
     public uint GetEquipComposeNeedChipNum()
     {
-        int num = 0;
+        int needChipNum = 0;
         JSCExchangeCfg exchangeCfg = CfgMgr.Instance.GetExchangeCfg(ExchangeId);
         // When the item is one of the four required materials, its own count is returned;
         // otherwise needNum is used. A missing exchange config throws.
         if (id == exchangeCfg.needItemID_1)
         {
-            num = exchangeCfg.needItemNum_1;
+            needChipNum = exchangeCfg.needItemNum_1;
         }
         else if (id == exchangeCfg.needItemID_2)
         {
-            num = exchangeCfg.needItemNum_2;
+            needChipNum = exchangeCfg.needItemNum_2;
         }
         else if (id == exchangeCfg.needItemID_3)
         {
-            num = exchangeCfg.needItemNum_3;
+            needChipNum = exchangeCfg.needItemNum_3;
         }
         else if (id == exchangeCfg.needItemID_4)
         {
-            num = exchangeCfg.needItemNum_4;
+            needChipNum = exchangeCfg.needItemNum_4;
         }
-        else { num = exchangeCfg.needNum; }
+        else { needChipNum = exchangeCfg.needNum; }
 
-        return (uint)num;
+        return (uint)needChipNum;
     }
     #endregion
 }

@@ -134,7 +134,7 @@ public class MingGeData
     {
         // This works over freeRuneList as it was last built by GetFreeRuneList, so call that
         // first. It also resets resolveRunePropNum and fills it again as a side effect.
-        int num = 0; resolveRunePropNum = 0;
+        int resolveRuneCount = 0; resolveRunePropNum = 0;
         for (int i = 0; i < freeRuneList.Count; i++)
         {
             if (freeRuneList[i].state == 0)
@@ -145,11 +145,11 @@ public class MingGeData
                 if (freeRuneList[i].cfg.level <= quality)
                 {
                     resolveRunePropNum += upCfg.totalItemNum;
-                    num++;
+                    resolveRuneCount++;
                 }
             }
         }
-        return num;
+        return resolveRuneCount;
     }
     /// <summary>
     /// 通过道具ID及level得到铭文的强化信息
