@@ -6,24 +6,24 @@ public class JSCUnionPrivilegeCfg : JsCfgBase
 	/// </summary>
 	public override void Init(string[] _info)
 	{
-		int num = 0;
-		this.id = int.Parse(_info[num++]);
-		this.name = _info[num++];
+		int index = 0;
+		this.id = int.Parse(_info[index++]);
+		this.name = _info[index++];
 		// The permission flags are plain ints parsed in a fixed order from changeAnnouncement to
 		// changeName. Reordering the table columns would silently reassign permissions.
-		this.position = int.Parse(_info[num++]);
-		this.changeAnnouncement = int.Parse(_info[num++]);
-		this.agreeApply = int.Parse(_info[num++]);
-		this.refuseApply = int.Parse(_info[num++]);
-		this.applySettings = int.Parse(_info[num++]);
-		this.kickMember = int.Parse(_info[num++]);
-		this.upElder = int.Parse(_info[num++]);
-		this.removeElder = int.Parse(_info[num++]);
-		this.assignmentMaster = int.Parse(_info[num++]);
-		this.boxID = int.Parse(_info[num++]);
-		this.Set_quanxian = int.Parse(_info[num++]);
-		this.mail_limit = int.Parse(_info[num++]);
-		this.changeName = int.Parse(_info[num++]);
+		this.position = int.Parse(_info[index++]);
+		this.changeAnnouncement = int.Parse(_info[index++]);
+		this.agreeApply = int.Parse(_info[index++]);
+		this.refuseApply = int.Parse(_info[index++]);
+		this.applySettings = int.Parse(_info[index++]);
+		this.kickMember = int.Parse(_info[index++]);
+		this.upElder = int.Parse(_info[index++]);
+		this.removeElder = int.Parse(_info[index++]);
+		this.assignmentMaster = int.Parse(_info[index++]);
+		this.boxID = int.Parse(_info[index++]);
+		this.Set_quanxian = int.Parse(_info[index++]);
+		this.mail_limit = int.Parse(_info[index++]);
+		this.changeName = int.Parse(_info[index++]);
 	}
 
 	public int id;

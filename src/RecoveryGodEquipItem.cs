@@ -72,8 +72,8 @@ public class RecoveryGodEquipItem : PanelBase
         else
         {
             //无装备提示
-            string text = JSUtil.FormatUIString(40104);
-            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.Tip_Text, 0, text);
+            string tip = JSUtil.FormatUIString(40104);
+            ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.Tip_Text, 0, tip);
         }
     }
 

@@ -90,8 +90,8 @@ public class RecoveryHallowsItem : ItemBase
                 tempState = !tempState;
                 UpdateSeleteState(false);
                 //提示圣器已拥有
-                string text = JSUtil.FormatUIString(40100);
-                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.Tip_Text, 0, text);
+                string tip = JSUtil.FormatUIString(40100);
+                ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.Tip_Text, 0, tip);
                 return;
             }
 

@@ -50,8 +50,8 @@ public class SubAssetMdt : MediatorBase<SubLoadAssetPanel> , IZUpdate {
 	}
 
 	public void ZUpdate(){
-		string text = SubAssetMgr.ProgressString;
-		view.whirl_txt.text = text;
+		string progress = SubAssetMgr.ProgressString;
+		view.whirl_txt.text = progress;
 	}
 
 }
