@@ -445,17 +445,17 @@ public class RecommendTeamFaceMdt : MediatorBase<RecommendTeamFaceView>
                 if (modelObjects[i].name == modelName)
                 {
                     isCreate = true;
-                    GameObject obj = modelObjects[i];
-                    obj.SetActive(true);
-                    obj.transform.parent = parentObj.transform;
-                    obj.transform.localScale = new Vector3(size, size, size);
-                    obj.transform.localPosition = pos;
-                    obj.transform.rotation = Quaternion.Euler(rotation);
+                    GameObject model = modelObjects[i];
+                    model.SetActive(true);
+                    model.transform.parent = parentObj.transform;
+                    model.transform.localScale = new Vector3(size, size, size);
+                    model.transform.localPosition = pos;
+                    model.transform.rotation = Quaternion.Euler(rotation);
                     // The darker tint is the default; isLock, passed as whether the player owns
                     // the hero, selects the lighter one.
                     Color color = new Color(60 / 255f, 60 / 255f, 60 / 255f, 1);
                     if (isLock) color = new Color(150 / 255f, 150 / 255f, 150 / 255f, 1);
-                    JSUtil.ChangeShader(obj, color, false, "Custom/HanGuoJueSe", "FenneRoShader/Characters/CharactersTemplateWithNormal");
+                    JSUtil.ChangeShader(model, color, false, "Custom/HanGuoJueSe", "FenneRoShader/Characters/CharactersTemplateWithNormal");
                 }
                 modelObjects[i].SetActive(showModelNameList.Contains(modelObjects[i].name));
             }
@@ -474,28 +474,28 @@ public class RecommendTeamFaceMdt : MediatorBase<RecommendTeamFaceView>
         // change can load the same model twice.
         assetOperationList.Add(Ixlarel.Asset.AssetMgr.LoadAssetAsync(EString.EFormat("CombatUnit/{0}.prefab", modelName), (Ixlarel.Asset.ABLoadOperation.AssetOperation ao) =>
         {
-            GameObject obj = GameObject.Instantiate((ao.GetAsset() as GameObject));
+            GameObject model = GameObject.Instantiate((ao.GetAsset() as GameObject));
             //设置层级
-            foreach (var transform in obj.GetComponentsInChildren<Transform>())
+            foreach (var transform in model.GetComponentsInChildren<Transform>())
             {
                 // Every child goes on the UI layer so the UI camera renders the model.
                 transform.gameObject.layer = LayerMask.NameToLayer("UI");
             }
 
-            obj.transform.parent = parentObj.transform;
+            model.transform.parent = parentObj.transform;
             // The name is set to modelName because reuse looks models up by object name.
-            obj.name = modelName;
-            obj.transform.localScale = new Vector3(size, size, size);
-            obj.transform.localPosition = pos;
-            obj.transform.rotation = Quaternion.Euler(rotation);
+            model.name = modelName;
+            model.transform.localScale = new Vector3(size, size, size);
+            model.transform.localPosition = pos;
+            model.transform.rotation = Quaternion.Euler(rotation);
 
-            modelObjects.Add(obj);
+            modelObjects.Add(model);
 
             Color color = new Color(60 / 255f, 60 / 255f, 60 / 255f, 1);
             if (isLock) color = new Color(150 / 255f, 150 / 255f, 150 / 255f, 1);
-            JSUtil.ChangeShader(obj, color, false, "Custom/HanGuoJueSe", "FenneRoShader/Characters/CharactersTemplateWithNormal");
+            JSUtil.ChangeShader(model, color, false, "Custom/HanGuoJueSe", "FenneRoShader/Characters/CharactersTemplateWithNormal");
 
-            foreach (ParticleSystem par in obj.GetComponentsInChildren<ParticleSystem>())
+            foreach (ParticleSystem par in model.GetComponentsInChildren<ParticleSystem>())
             {
                 // Particle effects on the model are turned off on this screen.
                 par.gameObject.SetActive(false);
