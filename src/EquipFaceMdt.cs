@@ -282,10 +282,10 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
             // can call onInitializeItem, which looks each cell up by its GameObject.
             for (int i = 0; i < 10; i++)
             {
-                GameObject obj = NGUITools.AddChild(view.Equipwrap.gameObject, prefab.gameObject);
+                GameObject cell = NGUITools.AddChild(view.Equipwrap.gameObject, prefab.gameObject);
                 EquipItem item = new EquipItem();
-                item.OnAwake(obj);
-                equipItemDic.Add(obj, item);
+                item.OnAwake(cell);
+                equipItemDic.Add(cell, item);
             }
             view.Equipwrap.onInitializeItem = RefreshEquip;
             view.Equipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.equipData.GetEquipList().Count * 0.5f) - 1);
@@ -300,10 +300,10 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
             //右侧的按钮--宝物
             for (int i = 0; i < 10; i++)
             {
-                GameObject obj = NGUITools.AddChild(view.Baowuwrap.gameObject, prefab.gameObject);
+                GameObject cell = NGUITools.AddChild(view.Baowuwrap.gameObject, prefab.gameObject);
                 EquipItem item = new EquipItem();
-                item.OnAwake(obj);
-                equipItemDic.Add(obj, item);
+                item.OnAwake(cell);
+                equipItemDic.Add(cell, item);
             }
             view.Baowuwrap.onInitializeItem = RefreshBaowu;
             view.Baowuwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.equipData.GetBaowuList().Count * 0.5f) - 1);
@@ -320,10 +320,10 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
             GameObject prefab = (GameObject)ao.GetAsset();
             for (int i = 0; i < 10; i++)
             {
-                GameObject obj = NGUITools.AddChild(view.Chipwrap.gameObject, prefab.gameObject);
+                GameObject cell = NGUITools.AddChild(view.Chipwrap.gameObject, prefab.gameObject);
                 EquipChipItem item = new EquipChipItem();
-                item.OnAwake(obj);
-                equipChipItemDic.Add(obj, item);
+                item.OnAwake(cell);
+                equipChipItemDic.Add(cell, item);
             }
             view.Chipwrap.onInitializeItem = RefreshChip;
             view.Chipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetEquipChipList().Count * 0.5f) - 1);
@@ -340,10 +340,10 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
             GameObject prefab = (GameObject)ao.GetAsset();
             for (int i = 0; i < 10; i++)
             {
-                GameObject obj = NGUITools.AddChild(view.Propwrap.gameObject, prefab);
+                GameObject cell = NGUITools.AddChild(view.Propwrap.gameObject, prefab);
                 BagItem item = new BagItem();
-                item.OnAwake(obj);
-                bagItemDic.Add(obj, item);
+                item.OnAwake(cell);
+                bagItemDic.Add(cell, item);
             }
             view.Propwrap.onInitializeItem = RefreshProp_Item;
             view.Propwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetPropItemList().Count * 0.5f) - 1);
@@ -360,10 +360,10 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
             GameObject prefab = (GameObject)ao.GetAsset();
             for (int i = 0; i < 10; i++)
             {
-                GameObject obj = NGUITools.AddChild(view.Shipinwrap.gameObject, prefab.gameObject);
+                GameObject cell = NGUITools.AddChild(view.Shipinwrap.gameObject, prefab.gameObject);
                 OrnamentItem item = new OrnamentItem();
-                item.OnAwake(obj);
-                ornamentItemDic.Add(obj, item);
+                item.OnAwake(cell);
+                ornamentItemDic.Add(cell, item);
             }
             view.Shipinwrap.onInitializeItem = RefreshOrnament;
             view.Shipinwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetGemstoneList().Count * 0.5f) - 1);
@@ -381,10 +381,10 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
             GameObject prefab = (GameObject)ao.GetAsset();
             for (int i = 0; i < 10; i++)
             {
-                GameObject obj = NGUITools.AddChild(view.Godequipwrap.gameObject, prefab.gameObject);
+                GameObject cell = NGUITools.AddChild(view.Godequipwrap.gameObject, prefab.gameObject);
                 GodEquipItem item = new GodEquipItem();
-                item.OnAwake(obj);
-                godEquipItemDic.Add(obj, item);
+                item.OnAwake(cell);
+                godEquipItemDic.Add(cell, item);
             }
             view.Godequipwrap.onInitializeItem = RefreshGodequip;
             view.Godequipwrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.propData.GetGodEquipList().Count * 0.5f) - 1);
@@ -404,10 +404,10 @@ public class EquipFaceMdt : MediatorBase<EquipFaceView> {
             {
                 // Unlike the other grids, hallows cells are parented to Grid_hallowsequip_go,
                 // while the callback and bounds are set on Hallowswrap.
-                GameObject obj = NGUITools.AddChild(view.Grid_hallowsequip_go.gameObject, prefab.gameObject);
+                GameObject cell = NGUITools.AddChild(view.Grid_hallowsequip_go.gameObject, prefab.gameObject);
                 HallowsItem item = new HallowsItem();
-                item.OnAwake(obj);
-                hallowsItemDic.Add(obj, item);
+                item.OnAwake(cell);
+                hallowsItemDic.Add(cell, item);
             }
             view.Hallowswrap.onInitializeItem = RefreshHallowsequip;
             view.Hallowswrap.minIndex = -(Mathf.CeilToInt(ALDAREX.GameDataMgr.hallowsData.GetHallowsList().Count * 0.5f) - 1);

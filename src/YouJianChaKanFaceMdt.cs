@@ -197,9 +197,9 @@ public class YouJianChaKanFaceMdt : MediatorBase<YouJianChaKanFaceView>, IZUpdat
             {
                 for (int i = iconList.Count, j = 0; j < mail.itemList.Count - i; j++)
                 {
-                    GameObject obj = NGUITools.AddChild(view.wrapContent.gameObject, itemObj);
-                    obj.SetActive(true);
-                    InstanceIconItem icon = new InstanceIconItem(obj.transform.Find("JiangLi_inicon"), IconType.Icon_goods);
+                    GameObject cell = NGUITools.AddChild(view.wrapContent.gameObject, itemObj);
+                    cell.SetActive(true);
+                    InstanceIconItem icon = new InstanceIconItem(cell.transform.Find("JiangLi_inicon"), IconType.Icon_goods);
                     icon.mTransform.gameObject.SetActive(false);
                     iconList.Add(icon);
                 }
