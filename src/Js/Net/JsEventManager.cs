@@ -184,13 +184,13 @@ namespace Js.Net
 				return;
 			}
 
-			EventCacheObj obj = pool.PopObj();
-			obj.msg = msg;
-			obj.fun = eventMap[route];
-			obj.id = route;
+			EventCacheObj cacheObj = pool.PopObj();
+			cacheObj.msg = msg;
+			cacheObj.fun = eventMap[route];
+			cacheObj.id = route;
 			EventCacheObj.AddMsgCount(route);
 
-			callBackList.Add(obj);
+			callBackList.Add(cacheObj);
 
 			
 		}
