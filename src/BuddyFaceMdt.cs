@@ -67,7 +67,7 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
     /// This holds the list of whichever tab was updated last. The row refresh callbacks all index
     /// into it, so it must be reloaded before a tab's wrap content is reset.
     /// </summary>
-    private List<BuddyUnit> list;
+    private List<BuddyUnit> shownList;
     #endregion
 
     #region  方法
@@ -291,19 +291,19 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
     }
     public void UpdateBuddyPanel()
     {
-        list = ALDAREX.GameDataMgr.buddyData.GetBuddyList();
-        int num = list.Count;
+        shownList = ALDAREX.GameDataMgr.buddyData.GetBuddyList();
+        int rowCount = shownList.Count;
         view.BuddyListInfo_txt.gameObject.SetActive(false);
-        if (num == 0)
+        if (rowCount == 0)
         {
             view.BuddyListInfo_txt.gameObject.SetActive(true);
         }
-        view.BuddyNum_txt.text = EString.EFormat("{0}/{1}", num, ALDAREX.GameDataMgr.buddyData.GetBuddyLimit());
+        view.BuddyNum_txt.text = EString.EFormat("{0}/{1}", rowCount, ALDAREX.GameDataMgr.buddyData.GetBuddyLimit());
         view.Energy_txt.text = EString.EFormat("{0}/{1}", ALDAREX.GameDataMgr.buddyData.GetAway(), ALDAREX.GameDataMgr.buddyData.GetAwayLimit());
         // Wrap content counts rows downwards with negative indices, so a list of n rows spans
         // realIndex 0 to -(n-1). For example, 7 buddies give minIndex -6. CeilToInt of an int
         // count leaves it unchanged.
-        view.MUI_BuddyList_warp.minIndex = -(Mathf.CeilToInt(num) - 1);
+        view.MUI_BuddyList_warp.minIndex = -(Mathf.CeilToInt(rowCount) - 1);
 
         if (ALDAREX.GameDataMgr.buddyData.blackIndex == -1)
         {
@@ -317,9 +317,9 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
     }
     public void UpdateRecommendPanel()
     {
-        list = ALDAREX.GameDataMgr.buddyData.GetRecommendList();
-        int num = list.Count;
-        view.MUI_Recommend_warp.minIndex = -(Mathf.CeilToInt(num) - 1);
+        shownList = ALDAREX.GameDataMgr.buddyData.GetRecommendList();
+        int rowCount = shownList.Count;
+        view.MUI_Recommend_warp.minIndex = -(Mathf.CeilToInt(rowCount) - 1);
         // When blackIndex equals the new count and there are more than three rows, the list is
         // rebuilt and nudged by 0.3. Any other non -1 value rebuilds the rows in place.
         if (ALDAREX.GameDataMgr.buddyData.blackIndex == -1)
@@ -327,7 +327,7 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
             view.MUI_Recommend_warp.ResetAllItem(false);
             view.Recommend_sv.ResetPosition();
         }
-        else if (ALDAREX.GameDataMgr.buddyData.blackIndex == num && num > 3)
+        else if (ALDAREX.GameDataMgr.buddyData.blackIndex == rowCount && rowCount > 3)
         {
             view.MUI_Recommend_warp.ResetAllItem(false);
             view.Recommend_sv.Scroll(0.3f);
@@ -340,17 +340,17 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
     }
     public void UpdateBlackPanel()
     {
-        list = ALDAREX.GameDataMgr.buddyData.GetBlackList();
-        int num = list.Count;
-        view.BlackNum_txt.text = EString.EFormat("{0}/{1}", num, ALDAREX.GameDataMgr.buddyData.GetBlackLimit());
-        view.MUI_BlackList_warp.minIndex = -(Mathf.CeilToInt(num) - 1);
+        shownList = ALDAREX.GameDataMgr.buddyData.GetBlackList();
+        int rowCount = shownList.Count;
+        view.BlackNum_txt.text = EString.EFormat("{0}/{1}", rowCount, ALDAREX.GameDataMgr.buddyData.GetBlackLimit());
+        view.MUI_BlackList_warp.minIndex = -(Mathf.CeilToInt(rowCount) - 1);
 
         if (ALDAREX.GameDataMgr.buddyData.blackIndex == -1)
         {
             view.MUI_BlackList_warp.ResetAllItem(false);
             view.BlackList_sv.ResetPosition();
         }
-        else if (ALDAREX.GameDataMgr.buddyData.blackIndex == num && num > 3)
+        else if (ALDAREX.GameDataMgr.buddyData.blackIndex == rowCount && rowCount > 3)
         {
             view.MUI_BlackList_warp.ResetAllItem(false);
             view.BlackList_sv.Scroll(0.3f);
@@ -365,15 +365,15 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
     }
     public void UpdateWaitingPanel()
     {
-        list = ALDAREX.GameDataMgr.buddyData.GetWaitingList();
-        int num = list.Count;
-        view.MUI_WaitingList_warp.minIndex = -(Mathf.CeilToInt(num) - 1);
+        shownList = ALDAREX.GameDataMgr.buddyData.GetWaitingList();
+        int rowCount = shownList.Count;
+        view.MUI_WaitingList_warp.minIndex = -(Mathf.CeilToInt(rowCount) - 1);
         if (ALDAREX.GameDataMgr.buddyData.blackIndex == -1)
         {
             view.MUI_WaitingList_warp.ResetAllItem(false);
             view.WaitingList_sv.ResetPosition();
         }
-        else if (ALDAREX.GameDataMgr.buddyData.blackIndex == num && num > 3)
+        else if (ALDAREX.GameDataMgr.buddyData.blackIndex == rowCount && rowCount > 3)
         {
             view.MUI_WaitingList_warp.ResetAllItem(false);
             view.WaitingList_sv.Scroll(0.3f);
@@ -390,10 +390,10 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
     private void RefreshBuddyList(GameObject go, int wrapIndex, int realIndex)
     {
         var com = buddyDic[go];
-        // realIndex is zero or negative here, so Abs turns it into a position in list. Pooled rows
+        // realIndex is zero or negative here, so Abs turns it into a position in shownList. Pooled rows
         // past the end are hidden instead of being bound.
         int index = Mathf.Abs(realIndex);
-        if (index >= list.Count)
+        if (index >= shownList.Count)
         {
             go.SetActive(false);
             return;
@@ -405,13 +405,13 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
                 go.SetActive(true);
             }
         }
-        com.Init(list[index].id, FaceToggle);
+        com.Init(shownList[index].id, FaceToggle);
     }
     private void RefreshRecommendList(GameObject go, int wrapIndex, int realIndex)
     {
         var com = recommendDic[go];
         int index = Mathf.Abs(realIndex);
-        if (index >= list.Count)
+        if (index >= shownList.Count)
         {
             go.SetActive(false);
             return;
@@ -423,14 +423,14 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
                 go.SetActive(true);
             }
         }
-        com.Init(list[index].id, FaceToggle);
+        com.Init(shownList[index].id, FaceToggle);
 
     }
     private void RefreshBlackList(GameObject go, int wrapIndex, int realIndex)
     {
         var com = blackDic[go];
         int index = Mathf.Abs(realIndex);
-        if (index >= list.Count)
+        if (index >= shownList.Count)
         {
             go.SetActive(false);
             return;
@@ -442,13 +442,13 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
                 go.SetActive(true);
             }
         }
-        com.Init(list[index].id, FaceToggle);
+        com.Init(shownList[index].id, FaceToggle);
     }
     private void RefreshWaitingList(GameObject go, int wrapIndex, int realIndex)
     {
         var com = waitingDic[go];
         int index = Mathf.Abs(realIndex);
-        if (index >= list.Count)
+        if (index >= shownList.Count)
         {
             go.SetActive(false);
             return;
@@ -460,7 +460,7 @@ public class BuddyFaceMdt : UI.MediatorBase<BuddyFaceView>,IZUpdate
                 go.SetActive(true);
             }
         }
-        com.Init(list[index].id, FaceToggle);
+        com.Init(shownList[index].id, FaceToggle);
     }
     #endregion
 
