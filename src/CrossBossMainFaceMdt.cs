@@ -211,9 +211,9 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
             // Boss model particle effects are hidden by turning off their GameObjects, so only the
             // mesh and the attack animation show in the UI.
             ParticleSystem[] system = model.GetComponentsInChildren<ParticleSystem>();
-            foreach (ParticleSystem obj in system)
+            foreach (ParticleSystem particle in system)
             {
-                obj.gameObject.SetActive(false);
+                particle.gameObject.SetActive(false);
             }
 
             view.monsterAttribut_sp.spriteName = HeroData.GetHeroElement((HERO_ELEMENT)modeCfg.element);

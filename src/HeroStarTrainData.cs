@@ -672,12 +672,12 @@ public class HeroStarTrainData
 
         uint chipNum = 0;
         /// 转化为碎片数量
-        List<HeroUnit> list = ALDAREX.GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.HERO_NULL, true, false);
-        for (int i = 0; i < list.Count; i++)
+        List<HeroUnit> heroes = ALDAREX.GameDataMgr.heroData.GetHeroList(HERO_COUNTRY.HERO_NULL, true, false);
+        for (int i = 0; i < heroes.Count; i++)
         {
-            if (list[i].IntelligenceTip == haet.cfg.chipQuatily)
+            if (heroes[i].IntelligenceTip == haet.cfg.chipQuatily)
             {
-                PropUnit propUnit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)list[i].NextPiece);
+                PropUnit propUnit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg((uint)heroes[i].NextPiece);
                 // Only positive counts are added, because num is unsigned. The count adds to the
                 // chips already held in artificeChipNum.
                 if (propUnit.num > 0)
@@ -841,10 +841,10 @@ public class IntegralCircleDrawData {
         int count = 0;
         // Counts the configured boxes for the current activity, which is independent of
         // IntegralBoxList.
-        List<JSCIntegralTreasureRewardCfg> list = new List<JSCIntegralTreasureRewardCfg>(dic.Values);
-        for (int i = 0; i < list.Count; i++)
+        List<JSCIntegralTreasureRewardCfg> boxCfgs = new List<JSCIntegralTreasureRewardCfg>(dic.Values);
+        for (int i = 0; i < boxCfgs.Count; i++)
         {
-            if (list[i].activityId == activityID) count++;
+            if (boxCfgs[i].activityId == activityID) count++;
         }
         return count;
     }

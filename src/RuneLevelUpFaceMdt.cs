@@ -506,12 +506,12 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
         }
 
         List<ItemValue> itemId = new List<ItemValue>();
-        ItemValue item1 = new ItemValue(upGradeCfg.itemID1, upGradeCfg.itemNum1);
-        ItemValue item2 = new ItemValue(upGradeCfg.itemID2, upGradeCfg.itemNum2);
-        ItemValue item3 = new ItemValue(upGradeCfg.itemID3, upGradeCfg.itemNum3);
-        itemId.Add(item1);
-        itemId.Add(item2);
-        itemId.Add(item3);
+        ItemValue cost1 = new ItemValue(upGradeCfg.itemID1, upGradeCfg.itemNum1);
+        ItemValue cost2 = new ItemValue(upGradeCfg.itemID2, upGradeCfg.itemNum2);
+        ItemValue cost3 = new ItemValue(upGradeCfg.itemID3, upGradeCfg.itemNum3);
+        itemId.Add(cost1);
+        itemId.Add(cost2);
+        itemId.Add(cost3);
 
         // Both the equal branch above and this test cover the maximum. Equal returns early, so
         // this branch only runs when the configured level is above max_level. It then shows the
@@ -553,20 +553,20 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
                         {
                             levelUpItem[ii].mTransform.gameObject.SetActive(true);
                             levelUpItem[ii].GoodsIcon.Initialize((uint)itemId[ii].id);
-                            string str = "";
+                            string countText = "";
                             if (ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)itemId[ii].id)
                                         >= (uint)itemId[ii].num)
                             {
-                                str = string.Format("{0}/{1}", ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)itemId[ii].id), (uint)itemId[ii].num);
+                                countText = string.Format("{0}/{1}", ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)itemId[ii].id), (uint)itemId[ii].num);
                             }
                             else
                             {
-                                str = JSUtil.GetRedTxt(string.Format("{0}/{1}", ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)itemId[ii].id),
+                                countText = JSUtil.GetRedTxt(string.Format("{0}/{1}", ALDAREX.GameDataMgr.propData.GetPropUnitCount((uint)itemId[ii].id),
                                     (uint)itemId[ii].num));
                             }
 
                             levelUpItem[ii].GoodsIcon.SetGoodNum("");
-                            view.levelUpItemLabList[ii].text = str;
+                            view.levelUpItemLabList[ii].text = countText;
 
                             levelUpItem[ii].mTransform.name = itemId[ii].id.ToString();
                             levelUpItem[ii].GoodsIcon.SetTipsFace(true);
@@ -796,12 +796,12 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
         JSCTotemArmoryCfg armoryConfig = CfgMgr.Instance.GetTotemArmoryCfg(upGradeCfg.armoryid);
 
         List<ItemValue> itemId = new List<ItemValue>();
-        ItemValue item1 = new ItemValue(upGradeCfg.itemID1, upGradeCfg.itemNum1);
-        ItemValue item2 = new ItemValue(upGradeCfg.itemID2, upGradeCfg.itemNum2);
-        ItemValue item3 = new ItemValue(upGradeCfg.itemID3, upGradeCfg.itemNum3);
-        itemId.Add(item1);
-        itemId.Add(item2);
-        itemId.Add(item3);
+        ItemValue cost1 = new ItemValue(upGradeCfg.itemID1, upGradeCfg.itemNum1);
+        ItemValue cost2 = new ItemValue(upGradeCfg.itemID2, upGradeCfg.itemNum2);
+        ItemValue cost3 = new ItemValue(upGradeCfg.itemID3, upGradeCfg.itemNum3);
+        itemId.Add(cost1);
+        itemId.Add(cost2);
+        itemId.Add(cost3);
 
         // This repeats the display checks at click time, because counts may change while the face
         // stays open. Copper is compared as long so that the cost and the player's copper share
