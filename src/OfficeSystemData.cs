@@ -145,13 +145,13 @@ public class OfficeSystemData
     /// </summary>
     public OfficeCellUnit GetOfficeCellUnit(int country,int officeID)
     {
-        List<OfficeCellUnit> list = null;
+        List<OfficeCellUnit> offices = null;
         if(!OfficeCellUnitDic.ContainsKey(country))
             return null;
-        list = OfficeCellUnitDic[country];
-        if (list == null)
+        offices = OfficeCellUnitDic[country];
+        if (offices == null)
             return null;
-        OfficeCellUnit unit = list.Find((OfficeCellUnit value) => { return value.officeID == officeID; });
+        OfficeCellUnit unit = offices.Find((OfficeCellUnit value) => { return value.officeID == officeID; });
         return unit;
     }
     /// <summary>
@@ -173,15 +173,15 @@ public class OfficeSystemData
     }
     public List<JSCGZLineCfg> GetCountryOfficeTreeCfg(int type)
     {
-        List<JSCGZLineCfg> list = new List<JSCGZLineCfg>();
+        List<JSCGZLineCfg> lineCfgs = new List<JSCGZLineCfg>();
         for (int i = 0; i < _JSCGZLineCfg.Count; i++)
         {
             if (_JSCGZLineCfg[i].country == type)
             {
-                list.Add(_JSCGZLineCfg[i]);
+                lineCfgs.Add(_JSCGZLineCfg[i]);
             }
         }
-        return list;
+        return lineCfgs;
     }
 
     /// <summary>
@@ -189,12 +189,12 @@ public class OfficeSystemData
     /// </summary>
     public List<OfficeLineUnit> GetOfficeLineUnitListByCfg(JSCGZLineCfg cfg)
     {
-        List<OfficeLineUnit> list = new List<OfficeLineUnit>();
+        List<OfficeLineUnit> lines = new List<OfficeLineUnit>();
         if (cfg.line_show == 0)
-            return list;
+            return lines;
         if (cfg.line1 == 1)
         {
-            list.Add(new OfficeLineUnit
+            lines.Add(new OfficeLineUnit
             {
                 position = GetItemPosition(cfg.linepos1),
                 localRotation = new Vector3(0, 0, cfg.lineangle1),
@@ -202,7 +202,7 @@ public class OfficeSystemData
             });
             if (cfg.line2 == 1)
             {
-                list.Add(new OfficeLineUnit
+                lines.Add(new OfficeLineUnit
                 {
                     position = GetItemPosition(cfg.linepos2),
                     localRotation = new Vector3(0, 0, cfg.lineangle2),
@@ -211,7 +211,7 @@ public class OfficeSystemData
 
                 if (cfg.line3 == 1)
                 {
-                    list.Add(new OfficeLineUnit
+                    lines.Add(new OfficeLineUnit
                     {
                         position = GetItemPosition(cfg.linepos3),
                         localRotation = new Vector3(0, 0, cfg.lineangle3),
@@ -220,7 +220,7 @@ public class OfficeSystemData
                 }
             }
         }
-        return list;
+        return lines;
     }
 
     /// <summary>
@@ -298,8 +298,8 @@ public class OfficeSystemData
             EDebug.LogError("官职ID不对应");
             return null;
         }
-        string str = cfg.material_unlock;
-        string[] strPropList = str.Split(',');
+        string materialUnlock = cfg.material_unlock;
+        string[] strPropList = materialUnlock.Split(',');
         for (int i = 0; i < strPropList.Length; i++)
         {
             string[] tempStr = strPropList[i].Split(':');
@@ -316,7 +316,7 @@ public class OfficeSystemData
         List<PropUnit> propUnitList = new List<PropUnit>();
         // Throws if officeID has no entry, and unit is null if the office is not in its country
         // list.
-        List<JSCGZLevelAdditionCfg> list = LevelAdditionDic[officeID];
+        List<JSCGZLevelAdditionCfg> bands = LevelAdditionDic[officeID];
         OfficeCellUnit unit = GetOfficeCellUnit(GetCountryEnumByOfficeID(officeID), officeID);
         // A full-level office costs nothing and returns an empty list, which IsAllowLevelUp would
         // read as affordable; that method checks full level first.
@@ -324,7 +324,7 @@ public class OfficeSystemData
             return propUnitList;
         // Finds the band that holds the next level, since the cost paid is for going from the
         // current level to level + 1.
-        JSCGZLevelAdditionCfg cfg = list.Find((JSCGZLevelAdditionCfg value) => { return (unit.level + 1) >= value.level_start && (unit.level + 1) <= value.level_end; });
+        JSCGZLevelAdditionCfg cfg = bands.Find((JSCGZLevelAdditionCfg value) => { return (unit.level + 1) >= value.level_start && (unit.level + 1) <= value.level_end; });
         if (cfg == null)
             return propUnitList;
         if (cfg.Item_ID1 != 0)
@@ -344,14 +344,14 @@ public class OfficeSystemData
     /// </summary>
     public string GetOfficeUnLockCondition(int officeID)
     {
-        string str = string.Empty;
+        string officeNames = string.Empty;
         int numConfig = 0;
         JSCGZCfg cfg = CfgMgr.Instance.GetGZCfg(officeID);
         string limitUnlock = cfg.limit_unlock;
         string[] strArray = limitUnlock.Split(',');
         if (strArray == null || strArray.Length == 0)
         {
-            str = null;
+            officeNames = null;
         }
         else
         {
@@ -362,12 +362,12 @@ public class OfficeSystemData
                 // office-name part is dropped.
                 if (id == 0)
                 {
-                    str = null;
+                    officeNames = null;
                     break;
                 }
-                str += CfgMgr.Instance.GetGZCfg(id).name;
+                officeNames += CfgMgr.Instance.GetGZCfg(id).name;
                 if (i != strArray.Length - 1)
-                    str += "、";
+                    officeNames += "、";
             }
         }
         bool isForwardUnLock = false;
@@ -376,45 +376,45 @@ public class OfficeSystemData
         isForwardUnLock = IsForwardUnLock(GetCountryEnumByOfficeID(officeID), officeID);
         isHeroNumAllow = IsHeroNumAllow(GetCountryEnumByOfficeID(officeID), officeID);
         numConfig = cfg.limit_count;
-        if (numConfig == 0 && str == null)
+        if (numConfig == 0 && officeNames == null)
         {
             return null;
         }
-        else if (numConfig == 0 && str != null)
+        else if (numConfig == 0 && officeNames != null)
         {
             if (!isForwardUnLock)
-                return "[FF0000FF]" + JSUtil.FormatUIString(400134, str) + "[-]";
+                return "[FF0000FF]" + JSUtil.FormatUIString(400134, officeNames) + "[-]";
             else
-                return "[00FF00FF]" + JSUtil.FormatUIString(400134, str) + "[-]";
+                return "[00FF00FF]" + JSUtil.FormatUIString(400134, officeNames) + "[-]";
         }
-        else if (numConfig != 0 && str == null)
+        else if (numConfig != 0 && officeNames == null)
         {
             if (!isHeroNumAllow)
                 return "[FF0000FF]" + JSUtil.FormatUIString(400140, GetCountryName(cfg.country), numConfig) + "[-]";
             else
                 return "[00FF00FF]" + JSUtil.FormatUIString(400140, GetCountryName(cfg.country), numConfig) + "[-]";
         }
-        else if (numConfig != 0 && str != null)
+        else if (numConfig != 0 && officeNames != null)
         {
-            return (isForwardUnLock ? "[00FF00FF]" + JSUtil.FormatUIString(400134, str) + "[-]" : "[FF0000FF]" + JSUtil.FormatUIString(400134, str) + "[-]") + "\n"
+            return (isForwardUnLock ? "[00FF00FF]" + JSUtil.FormatUIString(400134, officeNames) + "[-]" : "[FF0000FF]" + JSUtil.FormatUIString(400134, officeNames) + "[-]") + "\n"
             + (isHeroNumAllow ? "[00FF00FF]" + JSUtil.FormatUIString(400140, GetCountryName(cfg.country), numConfig) + "[-]" : "[FF0000FF]" + JSUtil.FormatUIString(400140, GetCountryName(cfg.country), numConfig) + "[-]");
         }
         return null;
     }
     public List<int> GetSelectHeroList(int officeID)
     {
-        List<int> list = new List<int>();
+        List<int> heroIDs = new List<int>();
         JSCGZCfg cfg = CfgMgr.Instance.GetGZCfg(officeID);
-        string str = cfg.placeable_heros;
-        string[] strArray = str.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+        string placeableHeros = cfg.placeable_heros;
+        string[] strArray = placeableHeros.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
         if (strArray == null || strArray.Length == 0)
-            return list;
+            return heroIDs;
         for (int i = 0; i < strArray.Length; i++)
         {
             int heroID = int.Parse(strArray[i]);
-            list.Add(heroID);
+            heroIDs.Add(heroID);
         }
-        return list;
+        return heroIDs;
     }
     /// <summary>
     /// Checks only offices in the same country as officeID; a hero id of 0 means the office is
@@ -515,7 +515,7 @@ public class OfficeSystemData
         int level = unit.level;
         int level_1 = unit.level + 1;
         int attNum = 0;
-        int num = 0;
+        int lineCount = 0;
         oneText.text = "";
         twoText.text = "";
         threeText.text = "";
@@ -539,7 +539,7 @@ public class OfficeSystemData
         // is at full level.
         string[] attTemp = oneText.text.Split('\n');
         if (attTemp != null)
-            num = attTemp.Length;
+            lineCount = attTemp.Length;
         // Below full level, the third label shows the next level's values. At full level it shows
         // one "max" line for each line in the first label, so the columns line up.
         if (unit.level != OfficeSystemData.OFFICE_FULL_LEVEL)
@@ -557,10 +557,10 @@ public class OfficeSystemData
         }
         else
         {
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < lineCount; i++)
             {
                 threeText.text += JSUtil.FormatUIString(400159);
-                if (i != num - 1)
+                if (i != lineCount - 1)
                     threeText.text += "\n";
             }
         }
@@ -646,36 +646,36 @@ public class OfficeSystemData
     /// </summary>
     private int CalAttitudeValue(int officeID,int level, int value, string attitude)
     {
-        List<JSCGZLevelAdditionCfg> list = LevelAdditionDic[officeID];//该officeID存在数据；
+        List<JSCGZLevelAdditionCfg> bands = LevelAdditionDic[officeID];//该officeID存在数据；
         int index = 0;
-        JSCGZLevelAdditionCfg count = null;
-        // If bands overlap, the last matching band wins, because the loop keeps overwriting count
+        JSCGZLevelAdditionCfg currentBand = null;
+        // If bands overlap, the last matching band wins, because the loop keeps overwriting currentBand
         // and index.
-        for (int j = 0; j < list.Count; j++)
+        for (int j = 0; j < bands.Count; j++)
         {
-            if (level >= list[j].level_start && level <= list[j].level_end)
+            if (level >= bands[j].level_start && level <= bands[j].level_end)
             {
-                count = list[j];//当前等级所在等级范围的数据
+                currentBand = bands[j];//当前等级所在等级范围的数据
                 index = j;
             }
         }
         // A level outside every band (for example level 0) gets only the base value from the
         // office config, with no level bonus.
-        if (count == null)
+        if (currentBand == null)
             return value;
-        for (int i = 0; i < list.Count; i++)
+        for (int i = 0; i < bands.Count; i++)
         {
             if (i < index)
             {
                 // Levels below the current band add their whole band width times the band's
                 // per-level value; e.g. band 1-10 at 5 per level adds 50.
-                value += ((list[i].level_end - list[i].level_start + 1) * AttitudeCorrespond(list[i], attitude));
+                value += ((bands[i].level_end - bands[i].level_start + 1) * AttitudeCorrespond(bands[i], attitude));
             }
             else if (i == index)
             {
                 // The band holding the level adds only the levels reached in it; at level 14 with
                 // band 11-20 at 3 per level, this adds (14-11+1)*3 = 12.
-                value += ((level - list[i].level_start + 1) * AttitudeCorrespond(list[i], attitude));
+                value += ((level - bands[i].level_start + 1) * AttitudeCorrespond(bands[i], attitude));
             }
         }
         return value;
@@ -838,8 +838,8 @@ public class OfficeSystemData
     /// </summary>
     public string GetAllowPutHeroNameList(int officeID, int activeNum = 6)//如果大于6个，显示6个
     {
-        string str = string.Empty;
-        List<HeroUnit> list = GetAllowPutHeroListByOfficID(officeID);
+        string heroNames = string.Empty;
+        List<HeroUnit> allowedHeroes = GetAllowPutHeroListByOfficID(officeID);
         switch (officeID)
         {
             case (int)OFFICE_ID.WEI_LE1:
@@ -850,25 +850,25 @@ public class OfficeSystemData
             default:
                 break;
         }
-        if (list.Count > activeNum)
+        if (allowedHeroes.Count > activeNum)
         {
             for (int i = 0; i < activeNum; i++)
             {
-                str += list[i].name;
+                heroNames += allowedHeroes[i].name;
                 if (i < activeNum - 1)
-                    str += "、";
+                    heroNames += "、";
             }
         }
         else
         {
-            for (int i = 0; i < list.Count; i++)
+            for (int i = 0; i < allowedHeroes.Count; i++)
             {
-                str += list[i].name;
-                if (i < list.Count - 1)
-                    str += "、";
+                heroNames += allowedHeroes[i].name;
+                if (i < allowedHeroes.Count - 1)
+                    heroNames += "、";
             }
         }
-        return str;
+        return heroNames;
     }
     /// <summary>
     /// Only one office may be mid-unlock across the four countries: while one is CURRENT_LOCK,
@@ -899,8 +899,8 @@ public class OfficeSystemData
     {
         bool isForwardUnLock = true;
         JSCGZCfg cfg = CfgMgr.Instance.GetGZCfg(officeID);
-        string str = cfg.limit_unlock;
-        string[] strArray = str.Split(',');
+        string limitUnlock = cfg.limit_unlock;
+        string[] strArray = limitUnlock.Split(',');
         if (strArray == null || strArray.Length < 1)
         {
             EDebug.LogError("官职配置表出错！");
@@ -983,20 +983,20 @@ public class OfficeSystemData
     public bool IsHeroHaveOffice(uint heroID)
     {
         OfficeCellUnit unit = null;
-        List<OfficeCellUnit> list = OfficeCellUnitDic[(int)HERO_COUNTRY.WEI_COUNTRY];
-        unit = list.Find((OfficeCellUnit value) => { return value.heroID == heroID; });
+        List<OfficeCellUnit> countryOffices = OfficeCellUnitDic[(int)HERO_COUNTRY.WEI_COUNTRY];
+        unit = countryOffices.Find((OfficeCellUnit value) => { return value.heroID == heroID; });
         if (unit != null)
             return true;
-        list = OfficeCellUnitDic[(int)HERO_COUNTRY.SHU_COUNTRY];
-        unit = list.Find((OfficeCellUnit value) => { return value.heroID == heroID; });
+        countryOffices = OfficeCellUnitDic[(int)HERO_COUNTRY.SHU_COUNTRY];
+        unit = countryOffices.Find((OfficeCellUnit value) => { return value.heroID == heroID; });
         if (unit != null)
             return true;
-        list = OfficeCellUnitDic[(int)HERO_COUNTRY.WU_COUNTRY];
-        unit = list.Find((OfficeCellUnit value) => { return value.heroID == heroID; });
+        countryOffices = OfficeCellUnitDic[(int)HERO_COUNTRY.WU_COUNTRY];
+        unit = countryOffices.Find((OfficeCellUnit value) => { return value.heroID == heroID; });
         if (unit != null)
             return true;
-        list = OfficeCellUnitDic[(int)HERO_COUNTRY.QUN_COUNTRY];
-        unit = list.Find((OfficeCellUnit value) => { return value.heroID == heroID; });
+        countryOffices = OfficeCellUnitDic[(int)HERO_COUNTRY.QUN_COUNTRY];
+        unit = countryOffices.Find((OfficeCellUnit value) => { return value.heroID == heroID; });
         if (unit != null)
             return true;
         return false;
