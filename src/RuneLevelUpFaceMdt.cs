@@ -394,33 +394,33 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
             });
 
         //属性
-        string tt1 = "";
+        string propertyText = "";
         // Type 1–4 values are flat and 5–12 are stored in hundredths of a percent, so 250 shows as
         // 2.5%. Other types add nothing. The split points differ per property, so each range
         // matches its own name table.
         if (upGradeCfg.property1_type > 0 && upGradeCfg.property1_type < 5)
         {
-            tt1 = tt1 + JSUtil.FormatUIString(JSUtil.GetAttributeName(GetAttibute1Name(upGradeCfg.property1_type)) + ":"
+            propertyText = propertyText + JSUtil.FormatUIString(JSUtil.GetAttributeName(GetAttibute1Name(upGradeCfg.property1_type)) + ":"
                 + upGradeCfg.property1_value + "\n");
         }
         else if (upGradeCfg.property1_type > 4 && upGradeCfg.property1_type < 13)
         {
-            tt1 = tt1 + JSUtil.FormatUIString(JSUtil.GetAttributeName(GetAttibute1Name(upGradeCfg.property1_type)) + ":"
+            propertyText = propertyText + JSUtil.FormatUIString(JSUtil.GetAttributeName(GetAttibute1Name(upGradeCfg.property1_type)) + ":"
                 + (upGradeCfg.property1_value / 100d) + "%" + "\n");
         }
 
         if (upGradeCfg.property2_type > 0 && upGradeCfg.property2_type < 9)
         {
-            tt1 = tt1 + JSUtil.FormatUIString(JSUtil.GetAttributeName(GetAttibute2Name(upGradeCfg.property2_type))
+            propertyText = propertyText + JSUtil.FormatUIString(JSUtil.GetAttributeName(GetAttibute2Name(upGradeCfg.property2_type))
                 + ":" + upGradeCfg.property2_value);
         }
         else if (upGradeCfg.property2_type > 8 && upGradeCfg.property2_type < 13)
         {
-            tt1 = tt1 + JSUtil.FormatUIString(JSUtil.GetAttributeName(GetAttibute2Name(upGradeCfg.property2_type))
+            propertyText = propertyText + JSUtil.FormatUIString(JSUtil.GetAttributeName(GetAttibute2Name(upGradeCfg.property2_type))
                 + ":" + (upGradeCfg.property2_value / 100d) + "%");
         }
 
-        view.propExplain_txt.text = tt1;
+        view.propExplain_txt.text = propertyText;
 
         //加成
 
@@ -447,40 +447,40 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
             // level after the upgrade. It is only read when max_level is above the pending level,
             // so that row is expected to exist.
             JSCTotemArmoryUpgradeCfg nextLevelGradeCfg = CfgMgr.Instance.GetTotemArmoryUpgradeCfg(Rune.id * 1000 + Rune.level + 2);
-            string tt2 = "";
+            string nextPropertyText = "";
             if (nextLevelGradeCfg.property1_type > 0 && nextLevelGradeCfg.property1_type < 5)
             {
-                tt2 = tt2 + JSUtil.FormatUIString(JSUtil.GetAttributeName(GetAttibute1Name(nextLevelGradeCfg.property1_type))
+                nextPropertyText = nextPropertyText + JSUtil.FormatUIString(JSUtil.GetAttributeName(GetAttibute1Name(nextLevelGradeCfg.property1_type))
                         + ":" + nextLevelGradeCfg.property1_value + "\n");
             }
             else if (nextLevelGradeCfg.property1_type > 4 && nextLevelGradeCfg.property1_type < 13)
             {
-                tt2 = tt2 + JSUtil.FormatUIString(JSUtil.GetAttributeName(GetAttibute1Name(nextLevelGradeCfg.property1_type))
+                nextPropertyText = nextPropertyText + JSUtil.FormatUIString(JSUtil.GetAttributeName(GetAttibute1Name(nextLevelGradeCfg.property1_type))
                         + ":" + (nextLevelGradeCfg.property1_value / 100d) + "%" + "\n");
             }
 
             if (nextLevelGradeCfg.property2_type > 0 && nextLevelGradeCfg.property2_type < 9)
             {
-                tt2 = tt2 + JSUtil.FormatUIString(JSUtil.GetAttributeName(GetAttibute2Name(nextLevelGradeCfg.property2_type))
+                nextPropertyText = nextPropertyText + JSUtil.FormatUIString(JSUtil.GetAttributeName(GetAttibute2Name(nextLevelGradeCfg.property2_type))
                     + ":" + nextLevelGradeCfg.property2_value + "\n");
             }
             else if (nextLevelGradeCfg.property2_type > 8 && nextLevelGradeCfg.property2_type < 13)
             {
-                tt2 = tt2 + JSUtil.FormatUIString(JSUtil.GetAttributeName(GetAttibute2Name(nextLevelGradeCfg.property2_type))
+                nextPropertyText = nextPropertyText + JSUtil.FormatUIString(JSUtil.GetAttributeName(GetAttibute2Name(nextLevelGradeCfg.property2_type))
                     + ":" + (nextLevelGradeCfg.property2_value / 100d) + "%" + "\n");
             }
 
             if (nextLevelGradeCfg.property3_type > 0 && nextLevelGradeCfg.property3_type < 6)
             {
-                tt2 = tt2 + JSUtil.FormatUIString(300050, JSUtil.GetTypeHeroStr(nextLevelGradeCfg.property3_target),
+                nextPropertyText = nextPropertyText + JSUtil.FormatUIString(300050, JSUtil.GetTypeHeroStr(nextLevelGradeCfg.property3_target),
                    JSUtil.GetAttributeName(GetAttibute3Name(nextLevelGradeCfg.property3_type)), nextLevelGradeCfg.property3_value);
             }
             else if (nextLevelGradeCfg.property3_type > 5 && nextLevelGradeCfg.property3_type < 13)
             {
-                tt2 = tt2 + JSUtil.FormatUIString(300050, JSUtil.GetTypeHeroStr(nextLevelGradeCfg.property3_target),
+                nextPropertyText = nextPropertyText + JSUtil.FormatUIString(300050, JSUtil.GetTypeHeroStr(nextLevelGradeCfg.property3_target),
                         JSUtil.GetAttributeName(GetAttibute3Name(nextLevelGradeCfg.property3_type)), (nextLevelGradeCfg.property3_value / 100d) + "%");
             }
-            view.NextPro_txt.text = tt2;
+            view.NextPro_txt.text = nextPropertyText;
             view.fullLv_txt.gameObject.SetActive(false);
             view.Next_go.SetActive(true);
         }
