@@ -409,46 +409,46 @@ public class MingGeData
         // Builds the union of keys from the before and after maps, treating a missing side as 0,
         // and lists only the attributes whose value changed. For example, before {atk:10} and
         // after {atk:15, hp:3} gives +5 atk and +3 hp.
-        List<string> ls = new List<string>();
+        List<string> changes = new List<string>();
         Dictionary<string, int> newDic = new Dictionary<string, int>();
-        var en = beforeAttDic.GetEnumerator();
-        var en1 = curAttDic.GetEnumerator();
-        while (en.MoveNext())
+        var beforeEnumerator = beforeAttDic.GetEnumerator();
+        var currentEnumerator = curAttDic.GetEnumerator();
+        while (beforeEnumerator.MoveNext())
         {
-            if (!newDic.ContainsKey(en.Current.Key))
+            if (!newDic.ContainsKey(beforeEnumerator.Current.Key))
             {
-                newDic.Add(en.Current.Key, 0);
+                newDic.Add(beforeEnumerator.Current.Key, 0);
             }
         }
-        en.Dispose();
-        while (en1.MoveNext())
+        beforeEnumerator.Dispose();
+        while (currentEnumerator.MoveNext())
         {
-            if (!newDic.ContainsKey(en1.Current.Key))
+            if (!newDic.ContainsKey(currentEnumerator.Current.Key))
             {
-                newDic.Add(en1.Current.Key, 0);
+                newDic.Add(currentEnumerator.Current.Key, 0);
             }
         }
-        en1.Dispose();
-        var en2 = newDic.GetEnumerator();
-        while (en2.MoveNext())
+        currentEnumerator.Dispose();
+        var keyEnumerator = newDic.GetEnumerator();
+        while (keyEnumerator.MoveNext())
         {
             int beforeValue = 0;
             int curValue = 0;
-            if (beforeAttDic.ContainsKey(en2.Current.Key))
+            if (beforeAttDic.ContainsKey(keyEnumerator.Current.Key))
             {
-                beforeValue = beforeAttDic[en2.Current.Key];
+                beforeValue = beforeAttDic[keyEnumerator.Current.Key];
             }
-            if (curAttDic.ContainsKey(en2.Current.Key))
+            if (curAttDic.ContainsKey(keyEnumerator.Current.Key))
             {
-                curValue = curAttDic[en2.Current.Key];
+                curValue = curAttDic[keyEnumerator.Current.Key];
             }
             if (curValue - beforeValue != 0)
             {
-                ls.Add(JSUtil.AddAttribute(en2.Current.Key, curValue - beforeValue));
+                changes.Add(JSUtil.AddAttribute(keyEnumerator.Current.Key, curValue - beforeValue));
             }
         }
-        en2.Dispose();
-        return ls;
+        keyEnumerator.Dispose();
+        return changes;
     }
     /// <summary>
     /// 设置铭文的属性
