@@ -261,11 +261,11 @@ using UnityEngine;
       skills.Clear();
       for (int i = 0; i < hero.skillList.Count; i++)
       {
-        SkillData temp = hero.skillList[i];
+        SkillData skill = hero.skillList[i];
         // Only skill types 0, 1 and 5 are listed.
-        if (temp.cfg.type == 0 || temp.cfg.type == 1 || temp.cfg.type == 5)
+        if (skill.cfg.type == 0 || skill.cfg.type == 1 || skill.cfg.type == 5)
         {
-          skills.Add(temp.cfg);
+          skills.Add(skill.cfg);
         }
       }
       view.SkillWarp_warp.onInitializeItem = HeroFlySkillItemRefreshEquip;
