@@ -236,26 +236,26 @@ public class OfficeSystemData
     }
     public string GetBaseSpriteName(int difficultLevel)//难度的底框
     {
-        string temp = string.Empty;
+        string spriteName = string.Empty;
         switch (difficultLevel)
         {
             case (int)Office_Difficult_Type.ONE:
-                temp = "qianghuajuan2";
+                spriteName = "qianghuajuan2";
                 break;
             case (int)Office_Difficult_Type.TWO:
-                temp = "qianghuajuan3";
+                spriteName = "qianghuajuan3";
                 break;
             case (int)Office_Difficult_Type.THREE:
-                temp = "qianghuajuan4";
+                spriteName = "qianghuajuan4";
                 break;
             case (int)Office_Difficult_Type.FOUR:
-                temp = "qianghuajuan5";
+                spriteName = "qianghuajuan5";
                 break;
             default:
                 break;
         }
 
-        return temp;
+        return spriteName;
     }
     public string GetCountryName(int country)
     {
@@ -422,10 +422,10 @@ public class OfficeSystemData
     /// </summary>
     public bool IsWearByOtherOffice(int officeID, uint heroID)
     {
-        List<OfficeCellUnit> temp = OfficeCellUnitDic[GetCountryEnumByOfficeID(officeID)];
-        for (int i = 0; i < temp.Count; i++)
+        List<OfficeCellUnit> countryOffices = OfficeCellUnitDic[GetCountryEnumByOfficeID(officeID)];
+        for (int i = 0; i < countryOffices.Count; i++)
         {
-            if (temp[i].heroID != 0 && temp[i].officeID != officeID && temp[i].heroID == heroID)
+            if (countryOffices[i].heroID != 0 && countryOffices[i].officeID != officeID && countryOffices[i].heroID == heroID)
                 return true;
         }
         return false;
