@@ -39,7 +39,7 @@ public class CardPreviewItem : ItemBase
     public void UpdateView(uint heroID)
     {
         hero = new HeroUnit(heroID);
-        hero.quatily = (HERO_EVOLVE_LEVEL)1;
+        hero.quatily = HERO_EVOLVE_LEVEL.HEROQUATILY_1;
         hero.lv = 1;
         hero.starLevel = (uint)hero.config.star_level;
         UpdateView(hero);
