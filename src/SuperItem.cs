@@ -108,8 +108,7 @@ public class SuperItem : ItemBase, IZUpdate
         m_flash.enabled = true;
         m_flash.gameObject.SetActive(false);
         isHuiMask = false;
-        // Friend-mode NPC units use the NPC icon style, as regular NPCs do.
-        if (entity.unitType == EntityEnum.UnitType.Npc || (ALDAREX.LevelMgr.functionType == (int)FunctionType.FriendBoss && entity.unitType == EntityEnum.UnitType.FriendsNpc))
+        if (UsesNpcIcon(entity))
         {
             // A portrait that showed the other kind of unit reloads its icon.
             if (m_Icon.CurrentIconType != IconType.Icon_npc)
@@ -238,13 +237,21 @@ public class SuperItem : ItemBase, IZUpdate
     }
 
     /// <summary>
+    /// Friend-mode NPC units in a friend boss fight use the NPC icon style, as regular NPCs do.
+    /// </summary>
+    bool UsesNpcIcon(CombatEntity unit)
+    {
+        return unit.unitType == EntityEnum.UnitType.Npc || (ALDAREX.LevelMgr.functionType == (int)FunctionType.FriendBoss && unit.unitType == EntityEnum.UnitType.FriendsNpc);
+    }
+
+    /// <summary>
     /// 隐藏正罩
     /// </summary>
     public void HideMask(bool isShow = false)
     {
         if (isShow == false)
         {
-            if (null != entityData && (entityData.unitType == EntityEnum.UnitType.Npc || (ALDAREX.LevelMgr.functionType == (int)FunctionType.FriendBoss && entityData.unitType == EntityEnum.UnitType.FriendsNpc)))
+            if (null != entityData && UsesNpcIcon(entityData))
             {
                 m_Icon.NpcIcon.SetHui(true);
             }
@@ -262,7 +269,7 @@ public class SuperItem : ItemBase, IZUpdate
         }
         else
         {
-            if (entityData != null && (entityData.unitType == EntityEnum.UnitType.Npc || (ALDAREX.LevelMgr.functionType == (int)FunctionType.FriendBoss && entityData.unitType == EntityEnum.UnitType.FriendsNpc)))
+            if (entityData != null && UsesNpcIcon(entityData))
             {
                 m_Icon.NpcIcon.SetHui(false);
             }
