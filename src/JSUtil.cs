@@ -607,7 +607,7 @@ public static class JSUtil
     public static uint GetCurStartServiceWeek() {
         DayOfWeek week = JSDateUtil.GetDayOfWeek(ZMG.TimeMgr.serverStartTime);
         int h = JSDateUtil.GetHour(ZMG.TimeMgr.serverStartTime);
-        int m = JSDateUtil.GetHour(ZMG.TimeMgr.serverStartTime);
+        int m = JSDateUtil.GetMinute(ZMG.TimeMgr.serverStartTime);
         int s = JSDateUtil.GetSecond(ZMG.TimeMgr.serverStartTime);
         // Steps back to the start of the week that contains the server start time, taking Monday
         // as day one. Sunday is enum value 0, so it lands six days later rather than earlier.
