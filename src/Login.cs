@@ -692,7 +692,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
             {
                 System.DateTime beijingTime = new System.DateTime(1970, 1, 1);
 
-                beijingTime = beijingTime.AddMilliseconds(int.Parse(www.text) + 28800000d);
+                beijingTime = beijingTime.AddMilliseconds(long.Parse(www.text) + 28800000d);
                 try
                 {
                     string[] strArray = ALDAREX.GameDataMgr.loginData.CurrentServerUnit.startTime.Split('-');
