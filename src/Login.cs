@@ -1195,7 +1195,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
             return isPass;
         }
         
-        if (verification != uint.Parse(verificationInput.value))
+        if (verification == 0 || verification != uint.Parse(verificationInput.value))
         {
             FloatTextMgr.FloatText(FLOAT_TEXT_ID.YELLOW, "验证码错误");
             return false;
