@@ -696,11 +696,7 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
                 try
                 {
                     string[] strArray = ALDAREX.GameDataMgr.loginData.CurrentServerUnit.startTime.Split('-');
-                    if (beijingTime.Year >= int.Parse(strArray[0])
-                        && beijingTime.Month >= int.Parse(strArray[1])
-                        && beijingTime.Day >= int.Parse(strArray[2])
-                        && beijingTime.Hour >= int.Parse(strArray[3])
-                        && beijingTime.Minute >= int.Parse(strArray[4]))
+                    if (beijingTime >= new System.DateTime(int.Parse(strArray[0]), int.Parse(strArray[1]), int.Parse(strArray[2]), int.Parse(strArray[3]), int.Parse(strArray[4]), 0))
                     {
                         EnterGame(null);
                     }
