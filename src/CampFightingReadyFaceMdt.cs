@@ -381,8 +381,8 @@ public class CampFightingReadyFaceMdt: UI.MediatorBase<CampFightingReadyUIPanel>
                     enemyHeroList.Add(null);
                 }
             }  
+            RefreshHeroTeamContrast();
         }
-        RefreshHeroTeamContrast();
     }
     //布阵结果返回
     void ResSetTeam(CEvent.ZEvent ev)

@@ -37,6 +37,17 @@ public class CampFightTests
     }
 
     [Fact]
+    public void AnOpponentWhoseTeamComesBackEmptyStillOpensTheReadyScreen()
+    {
+        // Hawk's team (10033) answers with no body: the ready screen names him and draws no rows.
+        GameRun.AssertShown(GameRun.Play(Open + "click " + Main + "Button_myFight_go\"\nwait 1\n"
+            + "click \"UI Root/CampFightMyFightFace(Clone)/Grid_enemyList_grd/Grid_enemyList_grd0/Obj_modelInfo/hero2(Clone)\"\nwait 1\n"
+            + "show \"UI Root/CampFightingReady(Clone)/Obj_enemy_info\"\n",
+            replies => System.IO.File.WriteAllText(System.IO.Path.Combine(replies, "10033.roleID=3201.json"), "{\"code\":0}")),
+            "Label_enemy_name_txt label=\"Hawk\"");
+    }
+
+    [Fact]
     public void TheCitysTeamsTheCampsTeamsTheBonusesTheRanksAndTheRewardsOpenFromTheMap()
     {
         // A city's teams (13205) and a team's players (13207); the camp's teams (13203); a bonus bought
