@@ -100,11 +100,10 @@ using UnityEngine;
                 labelSalary.text = JSUtil.FormatUIString(3824, fod.cfg.Salary);
             }
 
-            //设置位置
-            labelName.transform.localPosition = new Vector3(labelOffice.transform.position.x + labelOffice.localSize.x + 2, labelName.transform.localPosition.y, labelName.transform.localPosition.z);
-            spnSalary.spriteName = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(ItemData.SALARY).config.largeIcon;
-
             labelOffice.text = FightForData.GetOfficeName(countryType, officeIndex);
+            //设置位置
+            labelName.transform.localPosition = new Vector3(labelOffice.localSize.x + 2, labelName.transform.localPosition.y, labelName.transform.localPosition.z);
+            spnSalary.spriteName = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(ItemData.SALARY).config.largeIcon;
 
             //销毁以存在的模型
             if (null != heroModel)
