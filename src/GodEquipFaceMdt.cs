@@ -845,7 +845,7 @@ public class GodEquipFaceMdt : MediatorBase<GodEquipFaceView>, IZUpdate
         {
             if (godEquipUnit.refineAttList[i].refineAddValue != 10000)
             {
-                refineItemList[i].playEffect(godEquipUnit.refineAttList[i].refineAddValue >= 0);
+                refineItemList[godEquipUnit.refineAttList[i].index].playEffect(godEquipUnit.refineAttList[i].refineAddValue >= 0);
                 godEquipUnit.refineAttList[i].refineAddValue = 10000;
             }
         }
