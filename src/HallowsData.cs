@@ -1538,10 +1538,10 @@ public class HallowsData
                 result = JSUtil.MathRound(currentValue * jSCSQ7CorrectKCfg.hp, 0);
                 break;
             case 5u:
-                result = JSUtil.MathRound(currentValue * jSCSQ7CorrectKCfg.crit, digits);
+                result = JSUtil.MathRound(currentValue * jSCSQ7CorrectKCfg.hitrate, digits);
                 break;
             case 6u:
-                result = JSUtil.MathRound(currentValue * jSCSQ7CorrectKCfg.anticrit, digits);
+                result = JSUtil.MathRound(currentValue * jSCSQ7CorrectKCfg.dodge, digits);
                 break;
             case 7u:
                 result = JSUtil.MathRound(currentValue * jSCSQ7CorrectKCfg.destory, digits);
@@ -1550,10 +1550,10 @@ public class HallowsData
                 result = JSUtil.MathRound(currentValue * jSCSQ7CorrectKCfg.block, digits);
                 break;
             case 9u:
-                result = JSUtil.MathRound(currentValue * jSCSQ7CorrectKCfg.hitrate, digits);
+                result = JSUtil.MathRound(currentValue * jSCSQ7CorrectKCfg.crit, digits);
                 break;
             case 10u:
-                result = JSUtil.MathRound(currentValue * jSCSQ7CorrectKCfg.dodge, digits);
+                result = JSUtil.MathRound(currentValue * jSCSQ7CorrectKCfg.anticrit, digits);
                 break;
         }
         return result;
