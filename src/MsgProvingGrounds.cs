@@ -411,7 +411,7 @@ using System.Collections.Generic;
                         var monsterInfo = new ProvingGroundsMonsterInfo();
                         monsterInfo.hpPer = res.monsterList[i].hp;
                         monsterInfo.monsterID = res.monsterList[i].monsterID;
-                        monsterInfo.angerPer = res.monsterList[i].hp;
+                        monsterInfo.angerPer = res.monsterList[i].anger;
                         // State 0 means the monster is alive (hp above 0). State 1 means it is
                         // dead.
                         monsterInfo.state = (uint)(res.monsterList[i].hp > 0 ? 0 : 1);

@@ -65,3 +65,26 @@ public class ProvingGroundsTests
             "PartyB_Name_txt label=\"Iron Hall guards\"", "exploit_icon_txt label=\"20\"");
     }
 }
+
+// In this process (GameRun.WithMainScreen): a bar's fill is not among what the player's show prints.
+[Collection("Game")]
+public class ProvingGroundsMonsterTests
+{
+    [Fact]
+    public void AMonstersKeptAngerFillsItsEnergyBar()
+    {
+        const string ready = "ProvingGroundsReadyFace(Clone)/bg/monsters/MonsterItem1_go/monsterHPbg1_sp/Monstermp1_sp";
+        // 14037.json changed: the guard (monster 20002) kept 70 of its hp and 20 of its anger.
+        WithMainScreen(() =>
+        {
+            Click("MainFace(Clone)/Obj_right_down_go/Button_challenge_go");
+            Assert.True(FramesUntil(() => Find("ChallengeFace(Clone)/Grid_go") != null && Find("ChallengeFace(Clone)/Grid_go").transform.childCount > 3));
+            UICamera.Click(Find("ChallengeFace(Clone)/Grid_go").transform.GetChild(3).Find("ProvingGrounps").gameObject);
+            // The ready button opens its screen once the run's heroes (14035) are in.
+            Assert.True(FramesUntil(() => ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.Count > 0));
+            Click("ProvingGroundsFightingFace(Clone)/data/bg/Read_sp");
+            Assert.True(FramesUntil(() => Find(ready) != null && Find(ready).GetComponent<UISprite>().fillAmount == 20 / 100f));
+        }, replies => File.WriteAllText(Path.Combine(replies, "14037.json"), File.ReadAllText(Path.Combine(replies, "14037.json"))
+            .Replace("\"monsterList\":[]", "\"monsterList\":[{\"monsterID\":20002,\"hp\":70,\"anger\":20}]")));
+    }
+}
