@@ -305,6 +305,7 @@ public class MsgArena
                 battleLogList.Add(battleLog);
             }
         }
+        ALDAREX.GameDataMgr.arenaData.battleLogList = battleLogList;
         // Listeners are notified without a payload and read any data from their own source.
         ZEventCenter.DispatchEvent(new ZEvent(PanelEventID.PVP_ARENA_BATTLE_INFO.ToString()));
     }

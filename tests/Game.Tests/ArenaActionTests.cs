@@ -1,3 +1,4 @@
+using System.IO;
 using Xunit;
 using static GameRun;
 
@@ -59,6 +60,19 @@ show ""UI Root/TeamFace(Clone)/Obj_heroInfo_go/Obj_HeroShow""
             "UnionName_txt label=\"Jade Hall\"", "Peopson_txt label=\"9/25\"", "Name label=\"Stone\"",
             "Label_name label=\"[FFFFFF]Gold[-]\"", "Label_num label=\"100\"", "HeroName_txt label=\"[FC1FFF]Hunter[-]\"",
             "Grid_go2 sprite=\"star\"");
+    }
+}
+
+public class ArenaActionBattleLogTests
+{
+    [Fact]
+    public void TheFightLogShowsTheRecordsOfTheReplyWithoutAPush()
+    {
+        // 10813.json without its 10806 push: the reply's own records, Stone and Rose.
+        Played run = Play(Pvp.Open + "/Arena\"\nwait 2\nclick \"UI Root/ArenaFace(Clone)/arena_go/MyInfoBG_sp/BtnGrid/BattleInfo_sp\"\nwait 1\n"
+            + "show \"UI Root/BattleInfoPnl(Clone)/BattleGridScrollView_pn\"\n",
+            replies => File.WriteAllText(Path.Combine(replies, "10813.json"), File.ReadAllText(Path.Combine(replies, "10813.json")).Split(",\"push\"")[0] + "}"));
+        AssertShown(run, "Name label=\"Stone\"", "Name label=\"Rose\"");
     }
 }
 
