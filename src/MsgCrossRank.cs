@@ -70,7 +70,7 @@ public class MsgCrossRank
             // The shared rewards list is cleared first so the rewards screen shows only this
             // reply's items.
             ALDAREX.GameDataMgr.propData.ClearRewardsList();
-            for (int i = 0; i < _msgBody.itemList.Length; i++)
+            for (int i = 0; _msgBody.itemList != null && i < _msgBody.itemList.Length; i++)
             {
                 PropUnit _prop = new PropUnit();
                 _prop.id = _msgBody.itemList[i].itemID;
@@ -102,7 +102,7 @@ public class MsgCrossRank
             Response10871 _msgBody = (Response10871)serverMsg.msgBody;
 
             ALDAREX.GameDataMgr.propData.ClearRewardsList();
-            for (int i = 0; i < _msgBody.itemList.Length; i++)
+            for (int i = 0; _msgBody.itemList != null && i < _msgBody.itemList.Length; i++)
             {
                 PropUnit _prop = new PropUnit();
                 _prop.id = _msgBody.itemList[i].itemID;

@@ -76,6 +76,23 @@ public class ArenaActionBattleLogTests
     }
 }
 
+public class ArenaActionCrossRankWorshipTests
+{
+    [Fact]
+    public void AWorshipWhoseReplyHoldsNoItemsOpensTheRewardsAndAsksTheRankAgain()
+    {
+        const string face = "\"UI Root/CrossRankFace(Clone)/";
+        // 10869.json without its item list.
+        Played run = Play("click \"UI Root/MainFace(Clone)/Obj_left_go/Button_more_go\"\nwait 1\n"
+            + "click \"UI Root/MainFace(Clone)/Panel_zhedang_pn/Sprite_more_sp/Grid_more_grd/Button_CrossRank_go\"\nwait 2\nclick " + face + "ObjPublic/InfoOrBack_go\"\nwait 1\n"
+            + "click " + face + "CrossRankAll_go/CrossRankList_pn/CrossRankList_warp/CrossRankItem[1]/BG_sp\"\nclick " + face + "ObjPublic/Worship_sp\"\nwait 2\n"
+            + "show \"UI Root/RewardsBaoXiangFace(Clone)/Ensure_go\"\n",
+            replies => File.WriteAllText(Path.Combine(replies, "10869.json"), "{\"code\":0,\"body\":{\"worshipTimes\":2}}"));
+        AssertShown(run, "Ensure_go");
+        Assert.Contains("request 10865 ", run.Server.Substring(run.Server.IndexOf("request 10869 ")));
+    }
+}
+
 public class ArenaActionTaskMailTests
 {
     [Fact]
