@@ -97,8 +97,7 @@ public class FunctionData
             {
                 return true;
             }
-            // Without isTip, a failure here falls through to the final return true, so the
-            // function reports itself as open.
+            // Failing every one locks the function; the hint shows only with isTip.
             if (isTip)
             {
                 string format = string.Empty;
@@ -132,8 +131,8 @@ public class FunctionData
                     format = functionCfg.locktips;
                 }
                 ZMG.FloatTextMgr.FloatText(FLOAT_TEXT_ID.COMMON_TIP, 0, new object[] { format });
-                return false;
             }
+            return false;
         }
         else
         {
