@@ -263,7 +263,11 @@ public class KaiFuJiaNianHuaFaceMdt : MediatorBase<KaiFuJiaNianHuaFaceView>, IZU
         view.JiaNianHua_sv.ResetPosition();
 
         // shopToggle is a 1-based tab number, so it is compared with YeQianID + 1; the shop view
-        // and the task list are shown in place of each other.
+        // and the task list are shown in place of each other, the shop filled for this day.
+        if (ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].shopToggle == YeQianID + 1)
+        {
+            UpateShop();
+        }
         view.Obj_equip_go.SetActive(ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].shopToggle != YeQianID + 1);
         view.Obj_Shop_go.SetActive(ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].shopToggle == YeQianID + 1);
 
