@@ -369,14 +369,8 @@ public class KaiFuJiaNianHuaFaceMdt : MediatorBase<KaiFuJiaNianHuaFaceView>, IZU
     private void yeQianClick(GameObject go)
     {
         YeQianID = int.Parse(go.gameObject.name.Split('_')[1]) - 1;
-        if (ALDAREX.GameDataMgr.kaiFuJiaNianHuaData.huoDongShuJuList[huoDongID].shopToggle == YeQianID + 1)
-        {
-            // The shop is filled before the common refresh, which then switches the shop view on.
-            UpateShop();
-            upDataScrollView(null);
-        } else {
-            upDataScrollView(null);
-        }
+        // The common refresh fills the shop when this tab is the shop and switches its view on.
+        upDataScrollView(null);
     }
 
     private void OnBuyClick(GameObject go)
