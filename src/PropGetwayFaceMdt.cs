@@ -48,6 +48,8 @@ public class PropGetwayFaceMdt : MediatorBase<PropGetwayUIPanel>
         // propUnit is looked up before the equip branch can replace a zero id, so in that case it
         // uses the id 0.
         PropUnit propUnit = ALDAREX.GameDataMgr.propData.GetPropUnitInCfg(ALDAREX.GameDataMgr.getwayData.id);
+        // The panel is kept after close, so the count title that equipment hid is shown again.
+        view.Label_num_tile_txt.gameObject.SetActive(true);
 
         switch (ALDAREX.GameDataMgr.getwayData.type)
         {

@@ -122,4 +122,17 @@ public class ShopActionGetwayTests
         AssertShown(run, "Grid_getWayList_grd");
         Assert.DoesNotContain("GetwayItem", run.Output);
     }
+
+    // The sources of an armour, which show no count, then the wolf's shards: their count shows again.
+    [Fact]
+    public void TheWolfsShardsAfterAnArmoursSourcesShowTheirCount()
+    {
+        Played run = Play(Gear.Team + "click \"UI Root/TeamFace(Clone)/Obj_heroInfo_go/Obj_Equipment_go/Obj_Equipment_go2\"\nwait 1\n"
+            + "click \"UI Root/EquipSeleteFace(Clone)/Obj_equip_go/Panel_equip_pn/Grid_equip_go/EquipItem/Mian_tr/Button_wear_btn\"\nwait 1\n"
+            + "click \"UI Root/PropGetwayFace(Clone)/Button_close_go\"\nwait 1\nclick \"UI Root/TileFace(Clone)/Obj_left_go/Button_back_go\"\nwait 1\n"
+            + Heroes.Train + "Button_pet_go\"\nwait 1\nclick \"UI Root/PetsFace(Clone)/GridTag/Button_chip_go\"\nwait 1\n"
+            + "click \"UI Root/PetsFace(Clone)/Panel_chipList_pn/Wrap_chipList_warp/PetIChiptem_go(Clone)[2]/Obj_offse/Button_operation\"\nwait 1\n"
+            + "show \"UI Root/PropGetwayFace(Clone)/Label_num_tile_txt\"\n");
+        AssertShown(run, "Label_num_txt label=\"8/20\"");
+    }
 }
