@@ -384,8 +384,8 @@ public class UI_Icon_goods : UI_Icon
         if (istrue)
         {
             // The frame shows only for level 4 and above; for example, level 3 hides it and level
-            // 5 shows it.
-            if (cfg.level >= 4)
+            // 5 shows it. An icon with no item config (a soul, reward box or beauty) shows none.
+            if (cfg != null && cfg.level >= 4)
             {
                 _liuguangFrame.gameObject.SetActive(true);
             }
