@@ -204,9 +204,11 @@ public class UI_Icon_goods : UI_Icon
         SetSuiPain(true);
         SetLiuGuang(true);
         SetDoubleActive(false, false);
-        // Each Initialize variant resets the fragment marker, the frame, the double markers and
-        // _liuguang, so a reused icon carries nothing over from its previous item.
+        // Each Initialize variant resets the fragment marker, the frame, the double markers,
+        // _liuguang and the soul type label, so a reused icon carries nothing over from its
+        // previous item.
         _liuguang.gameObject.SetActive(false);
+        obj_LoyaltySoulType.gameObject.SetActive(false);
 
 		if (IsHeadFrame)
 		{
@@ -241,6 +243,7 @@ public class UI_Icon_goods : UI_Icon
         SetLiuGuang(false);
         SetDoubleActive(false, false);
         _liuguang.gameObject.SetActive(false);
+        obj_LoyaltySoulType.gameObject.SetActive(false);
 
     }
 
@@ -348,6 +351,7 @@ public class UI_Icon_goods : UI_Icon
         SetLiuGuang(false);
         SetDoubleActive(false, false);
         _liuguang.gameObject.SetActive(false);
+        obj_LoyaltySoulType.gameObject.SetActive(false);
     }
     #endregion
 
