@@ -82,9 +82,7 @@ public class UI_Icon_hallows : UI_Icon
     public void SetStarLevel(uint lv, bool IsHide = false)
     {
         star_level.text = lv.ToString();
-        // Unlike SetLevel, the flag here is used as given: passing true shows the star label and
-        // false hides it.
-        star_level.gameObject.SetActive(IsHide);
+        star_level.gameObject.SetActive(!IsHide);
     }
 
     /// <summary>
