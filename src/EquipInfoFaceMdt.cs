@@ -89,8 +89,12 @@ public class EquipInfoFaceMdt : MediatorBase<EquipInfoFaceView>
         ZEventCenter.RemoveEventListener("EQUIPNEXTCLOSE", UpdatePanel);
         equip = null;
         // ishave goes back to true, so a later open with no data shows an owned equip by default.
+        // The button flags go off, so a later open that passes fewer of them shows none of them.
         ishave = true;
         isHaveEff = false;
+        isHavePutBtn = false;
+        isHaveStreng = false;
+        isNext = false;
         // The callback is cleared before the next open so it runs once per SetData, and OnDestroy
         // cannot run it a second time.
         if (closeCall != null) { closeCall(); closeCall = null; }
