@@ -60,9 +60,9 @@ public class MsgArena
             finishData.addHonor = msg.addHonor;
             finishData.addScores = msg.addScores;
             finishData.itemList = new List<FinishData.Item>();
-            // Assumes itemList is present on success; each item is copied into the finish data
-            // sent with the event.
-            for (int i = 0; i < msg.itemList.Length; i++)
+            // Each item, where the reply has any, is copied into the finish data sent with the
+            // event.
+            for (int i = 0; msg.itemList != null && i < msg.itemList.Length; i++)
             {
                 FinishData.Item item = new FinishData.Item();
                 item.itemID = msg.itemList[i].itemID;

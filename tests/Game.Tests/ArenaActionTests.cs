@@ -76,6 +76,19 @@ public class ArenaActionBattleLogTests
     }
 }
 
+public class ArenaActionQuickFightTests
+{
+    [Fact]
+    public void AQuickChallengeWhoseReplyHoldsNoItemListShowsItsResult()
+    {
+        // 10819.json without its item list.
+        Played run = Play(Pvp.Open + "/Arena\"\nwait 2\nclick \"UI Root/ArenaFace(Clone)/arena_go/scroll/OppGridScrollView_pn/OpponentGrid_go/OpponentItem[3]/KSChallengebtn\"\nwait 1\n"
+            + "show \"UI Root/ArenaFinishFace(Clone)/Other_list_pn\"\n",
+            replies => File.WriteAllText(Path.Combine(replies, "10819.json"), File.ReadAllText(Path.Combine(replies, "10819.json")).Replace(",\"itemList\":[{\"itemID\":1140001,\"itemNum\":1}]", "")));
+        AssertShown(run, "name_txt label=\"Page\"", "value_txt label=\"+2\"");
+    }
+}
+
 public class ArenaActionCrossRankWorshipTests
 {
     [Fact]
