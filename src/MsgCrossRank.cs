@@ -102,7 +102,7 @@ public class MsgCrossRank
             Response10871 _msgBody = (Response10871)serverMsg.msgBody;
 
             ALDAREX.GameDataMgr.propData.ClearRewardsList();
-            for (int i = 0; _msgBody.itemList != null && i < _msgBody.itemList.Length; i++)
+            for (int i = 0; _msgBody != null && _msgBody.itemList != null && i < _msgBody.itemList.Length; i++)
             {
                 PropUnit _prop = new PropUnit();
                 _prop.id = _msgBody.itemList[i].itemID;

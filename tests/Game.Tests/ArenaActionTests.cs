@@ -104,6 +104,18 @@ public class ArenaActionCrossRankWorshipTests
         AssertShown(run, "Ensure_go");
         Assert.Contains("request 10865 ", run.Server.Substring(run.Server.IndexOf("request 10869 ")));
     }
+
+    [Fact]
+    public void AClaimWhoseReplyIsEmptyOpensTheRewardsAndAsksTheRankAgain()
+    {
+        // 10871.json with an empty body: a claim that gives no items.
+        Played run = Play("click \"UI Root/MainFace(Clone)/Obj_left_go/Button_more_go\"\nwait 1\n"
+            + "click \"UI Root/MainFace(Clone)/Panel_zhedang_pn/Sprite_more_sp/Grid_more_grd/Button_CrossRank_go\"\nwait 2\n"
+            + "click \"UI Root/CrossRankFace(Clone)/ObjPublic/Reward_go\"\nwait 2\nshow \"UI Root/RewardsBaoXiangFace(Clone)/Ensure_go\"\n",
+            replies => File.WriteAllText(Path.Combine(replies, "10871.json"), "{\"code\":0,\"body\":{}}"));
+        AssertShown(run, "Ensure_go");
+        Assert.Contains("request 10865 ", run.Server.Substring(run.Server.IndexOf("request 10871 ")));
+    }
 }
 
 public class ArenaActionTaskMailTests
