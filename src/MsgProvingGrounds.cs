@@ -483,8 +483,13 @@ using System.Collections.Generic;
         // 神话修罗场上阵下阵
         public void Req14041(uint[] heroId, bool isHero = true)
         {
-            var msg = new Request14041();
-            JsClient.instance.Request("14041", msg);
+            // The request names one hero, so each id is sent on its own.
+            for (int i = 0; i < heroId.Length; i++)
+            {
+                var msg = new Request14041();
+                msg.heroID = heroId[i];
+                JsClient.instance.Request("14041", msg);
+            }
         }
 
         public void Res14041(ServerMessage serverMsg)

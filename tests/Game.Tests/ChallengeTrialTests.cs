@@ -88,3 +88,24 @@ public class ProvingGroundsMonsterTests
             .Replace("\"monsterList\":[]", "\"monsterList\":[{\"monsterID\":20002,\"hp\":70,\"anger\":20}]")));
     }
 }
+
+// In this process (GameRun.WithMainScreen): nothing on the tower's screens sends a deploy yet.
+[Collection("Game")]
+public class ProvingGroundsDeployTests
+{
+    [Fact]
+    public void TheDeployRequestNamesEachHeroAndItsReplyMarksThem()
+    {
+        WithMainScreen(() =>
+        {
+            Click("MainFace(Clone)/Obj_right_down_go/Button_challenge_go");
+            Assert.True(FramesUntil(() => Find("ChallengeFace(Clone)/Grid_go") != null && Find("ChallengeFace(Clone)/Grid_go").transform.childCount > 3));
+            UICamera.Click(Find("ChallengeFace(Clone)/Grid_go").transform.GetChild(3).Find("ProvingGrounps").gameObject);
+            Assert.True(FramesUntil(() => ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic.Count == 4));
+            MsgProvingGrounds.Instance.Req14041(new uint[] { 2, 3 });
+            Assert.True(FramesUntil(() => ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[2].state == 1
+                && ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[3].state == 1));
+            Assert.Equal(0u, ALDAREX.GameDataMgr.provingGroundsData.provingGroundsHeroUnitDic[1].state);
+        });
+    }
+}
