@@ -332,7 +332,7 @@ using System.Collections.Generic;
                                 hallowsUnit.hallowsRewardUnit = hallowsReward;
                                 hallowsUnit.hallowsID = hallowsReward.hallowsID;
                                 hallowsUnit.soulJadeUnitList.Clear();
-                                for (int k = 0; k < hallowsInfo[j].soulJade.Length; k++)
+                                for (int k = 0; hallowsInfo[j].soulJade != null && k < hallowsInfo[j].soulJade.Length; k++)
                                 {
                                     var soulJade = new SoulJadeUnit()
                                     {
