@@ -610,10 +610,9 @@ public static class JSUtil
         int m = JSDateUtil.GetMinute(ZMG.TimeMgr.serverStartTime);
         int s = JSDateUtil.GetSecond(ZMG.TimeMgr.serverStartTime);
         // Steps back to the start of the week that contains the server start time, taking Monday
-        // as day one. Sunday is enum value 0, so it lands six days later rather than earlier.
-        int seconds = ((int)week - 1) * 86400 + h * 3600 + m * 60 + s;
+        // as day one, so a Sunday start steps back six days.
+        int seconds = (((int)week + 6) % 7) * 86400 + h * 3600 + m * 60 + s;
         double t1 = ZMG.TimeMgr.serverStartTime - seconds;
-        // Casting to uint wraps if server time is earlier than the computed week start.
         uint c = (uint)(ZMG.TimeMgr.serverTime - t1);
         // Weeks counted from that week start are one-based, so the opening week is 1.
         uint r = (c / 60 / 60 / 24 / 7) + 1;

@@ -71,4 +71,17 @@ public class FrameworkTests : IDisposable
         Assert.NotSame(go, mdt.go);
         Assert.NotNull(mdt.view.NameInput_txt);
     }
+
+    [Fact]
+    public void AServerStartedOnASundayIsInItsSecondWeekOnTheMondayAfter()
+    {
+        double start = ZMG.TimeMgr.serverStartTime, now = ZMG.TimeMgr.serverTime;
+        // Sunday 7 January 2024, 10:00 in the game's time zone, and Monday 01:00.
+        ZMG.TimeMgr.SetServerStarTime(1704621600 - JSUtil.GetTimeZoneOffset());
+        ZMG.TimeMgr.SetServerTime(ZMG.TimeMgr.serverStartTime + 15 * 3600);
+        uint week = JSUtil.GetCurStartServiceWeek();
+        ZMG.TimeMgr.SetServerStarTime(start);
+        ZMG.TimeMgr.SetServerTime(now);
+        Assert.Equal(2u, week);
+    }
 }
