@@ -2006,11 +2006,14 @@ public static class JSUtil
         {
             for (int i = 0; i < v1.Length; i++)
             {
-                // Returns false once any part is newer than the client. An older earlier part does
-                // not stop the loop, so 1.9 against 2.0 still fails on the second part.
+                // The first part that differs decides: newer than the client fails, older passes.
                 if (int.Parse(v1[i]) > int.Parse(v2[i]))
                 {
                     return false;
+                }
+                if (int.Parse(v1[i]) < int.Parse(v2[i]))
+                {
+                    return true;
                 }
             }
         }

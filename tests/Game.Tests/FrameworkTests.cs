@@ -84,4 +84,13 @@ public class FrameworkTests : IDisposable
         ZMG.TimeMgr.SetServerTime(now);
         Assert.Equal(2u, week);
     }
+
+    [Fact]
+    public void AMailOfAnOlderVersionWithALargerLaterPartNeedsNoNewerClient()
+    {
+        string[] client = Application.version.Split('.');
+        client[0] = (int.Parse(client[0]) - 1).ToString();
+        client[1] = (int.Parse(client[1]) + 1).ToString();
+        Assert.True(JSUtil.JudgeVersion(string.Join(".", client)), Application.version);
+    }
 }
