@@ -121,8 +121,8 @@ public class JSMUIWrapContent
             Transform t = mChildren[i];
             if (noResetPosition==false)
             {
-                // Column is i % LieShu. Rows are placed downward, which is why GetY is negated.
-                t.localPosition = new Vector3(cellWidth * (i % LieShu), -GetY(i), t.localPosition.z);
+                // Column is i % LieShu and row i / LieShu. Rows are placed downward, which is why GetY is negated.
+                t.localPosition = new Vector3(cellWidth * (i % LieShu), -GetY((int)(i / LieShu)), t.localPosition.z);
             }
             UpdateItem(t, i);
         }
@@ -144,11 +144,11 @@ public class JSMUIWrapContent
             // 0. Otherwise the slots take the last positions so the list appears at its bottom.
             if (heightList.Count < mChildren.Count)
             {
-                t.localPosition = new Vector3(cellWidth * (i % LieShu), -GetY(i), t.localPosition.z);
+                t.localPosition = new Vector3(cellWidth * (i % LieShu), -GetY((int)(i / LieShu)), t.localPosition.z);
             }
             else
             {
-                t.localPosition = new Vector3(cellWidth * (i % LieShu), -GetY(heightList.Count - (mChildren.Count) + i), t.localPosition.z);
+                t.localPosition = new Vector3(cellWidth * (i % LieShu), -GetY((int)(heightList.Count - (mChildren.Count - i) / LieShu)), t.localPosition.z);
             }
             UpdateItem(t, i);
         }
@@ -276,9 +276,9 @@ public class JSMUIWrapContent
             {
                 Vector3 pos = t.localPosition;
                 int currIdx = GetIndex(pos.y);//获取当前Item在列表中的索引
-                // Moves the slot a full slot count further on. With 8 slots, a slot at index 3
-                // becomes index 11, and its y comes from GetY(11).
-                currIdx += mChildren.Count;
+                // Moves the slot on by the rows that the slots fill. With 8 slots in one column, a
+                // slot at index 3 becomes index 11, and its y comes from GetY(11).
+                currIdx += (int)(mChildren.Count / LieShu);
                 pos.y = GetY(currIdx);        //更改当前item的索引为加上数量后的索引
                 localY = pos.y - center.y;
                 var realIdx = currIdx;        //获取该索引
@@ -298,7 +298,7 @@ public class JSMUIWrapContent
             {
                 Vector3 pos = t.localPosition;
                 int currIdx = GetIndex(pos.y);//获取当前Item在列表中的索引
-                currIdx -= mChildren.Count;
+                currIdx -= (int)(mChildren.Count / LieShu);
                 pos.y = GetY(currIdx);        //更改当前item的索引为减去数量后的索引
                 localY = pos.y - center.y;
                 var realIdx = currIdx;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -47,5 +48,29 @@ public class WrapContentTests
         Assert.True(rows.GetChild(0).gameObject.activeSelf);
         Assert.Equal("S12 Elm", rows.GetChild(0).Find("ServerName/ServerName_txt").GetComponent<UILabel>().text);
         Assert.False(rows.GetChild(1).gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void AListOfTwoColumnsPutsTwoSlotsOnEachRowAndHandsEachItsRow()
+    {
+        GameObject panel = new GameObject("Panel");
+        panel.AddComponent<UIPanel>();
+        panel.AddComponent<UIScrollView>().movement = UIScrollView.Movement.Vertical;
+        GameObject grid = new GameObject("Grid");
+        grid.transform.SetParent(panel.transform, false);
+        for (int i = 0; i < 4; i++)
+        {
+            new GameObject("Slot" + i).transform.SetParent(grid.transform, false);
+        }
+        var rows = new List<int>();
+        JSMUIWrapContent wrap = new JSMUIWrapContent { cellWidth = 200, cellHeight = 50, LieShu = 2 };
+        wrap.onInitializeItem = (go, wrapIndex, realIndex) => rows.Add(realIndex);
+        // Each row is 50 high plus its extra height: 10 for the first.
+        wrap.OnAwake(grid, panel.GetComponent<UIScrollView>(), new List<int> { 10, 20 });
+
+        Assert.Equal(new Vector3(200, 0, 0), grid.transform.GetChild(1).localPosition);
+        Assert.Equal(new Vector3(0, -60, 0), grid.transform.GetChild(2).localPosition);
+        Assert.Equal(new Vector3(200, -60, 0), grid.transform.GetChild(3).localPosition);
+        Assert.Equal(new[] { 0, 0, -1, -1 }, rows);
     }
 }
