@@ -1612,9 +1612,8 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
     {
         if (ChatType.World == chatData.uiTogType || ChatType.CrossChat == chatData.uiTogType)
         {
-            // The voice button is blocked here only when both the world check and the cross-server
-            // check fail. Each ChatLimit call can float its own message.
-            if (!ChatLimit(ChatType.World) && !ChatLimit(ChatType.CrossChat))
+            // The open tab's own channel is checked; ChatLimit floats its own message.
+            if (!ChatLimit(chatData.uiTogType))
             {
                 return;
             }
