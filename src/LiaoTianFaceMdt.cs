@@ -1511,6 +1511,9 @@ public class LiaoTianFaceMdt : MediatorBase<LiaoTianFaceView>, IZUpdate
                 case ChatType.CrossChat:
                     MsgLiaoTian.Instance.ReqCrossChat(JSUtil.FormatUIString(58002), 1, onlyId, yyTimeLong, ev.arg1.ToString());
                     break;
+                case ChatType.GveTeam:
+                    MsgLiaoTian.Instance.ReqGveChat(JSUtil.FormatUIString(58002), 1, onlyId, yyTimeLong, ev.arg1.ToString());
+                    break;
             }
         }
         // onlyId is cleared after either outcome, so a later upload result cannot reuse this
