@@ -61,6 +61,8 @@ public class CrossBossMainFaceMdt : UI.MediatorBase<CrossBossMainFaceView>,IZUpd
         SetMusicMute();
         OnOpenReset();
         SetUIByState();
+        // A state that closes the face has already run OnClose; nothing more is started.
+        if (!isOpen) return;
         LoadBossMode();
         SetHPFlag();
         AllUpdate.AddUpdate(this);
