@@ -412,9 +412,12 @@ public class ArenaResultFaceMdt : MediatorBase<ArenaResultFaceView>
             view.win_go.SetActive(true);
             view.lose_go.SetActive(false);
 
-            // The experience group moves under the visible win or lose root so it shows with that
-            // result.
+            // The experience group and the buttons move under the visible win or lose root so they
+            // show with that result.
             view.TeamAddEXP_go.transform.parent = view.win_go.transform;
+            view.BackBtn_sp.transform.parent = view.win_go.transform;
+            view.TatisticsBtn_sp.transform.parent = view.win_go.transform;
+            view.ShareBtn_sp.transform.parent = view.win_go.transform;
             view.player01_win_txt.text = ALDAREX.GameDataMgr.playerData.Name;
             view.player01_lose_txt.text = string.Empty;
             view.player02_txt.text = ALDAREX.GameDataMgr.playerData.currentOtherPlayer.name;
@@ -443,12 +446,13 @@ public class ArenaResultFaceMdt : MediatorBase<ArenaResultFaceView>
             view.TatisticsBtn_sp.transform.parent = view.lose_go.transform;
             view.ShareBtn_sp.transform.parent = view.lose_go.transform;
             view.lose_go.SetActive(true);
-            // On a loss the scale tweens are removed and scales set to 1, so the buttons and
-            // experience group show at full size without the pop-in.
+            // On a loss the buttons' scale tweens are removed and the experience group's is
+            // stopped (a later win plays it), with scales set to 1, so they show at full size
+            // without the pop-in.
             TweenScale tweenScale_ = view.TeamAddEXP_go.GetComponent<TweenScale>();
             if (tweenScale_ != null)
             {
-                GameObject.Destroy(tweenScale_);
+                tweenScale_.enabled = false;
             }
             view.TeamAddEXP_go.transform.localScale = Vector3.one;
             view.TeamAddEXP_go.transform.parent = view.lose_go.transform;
