@@ -170,13 +170,17 @@ public class CampFightRankingFaceMdt : MediatorBase<CampFightRankingUIPanel>
 
 		//汇总
 		List<CFPlayerUnit> thronList = new List<CFPlayerUnit>();
-		// Element 0 is the top scorer only because each list was sorted by score just above. Each
-		// country list needs at least one player here.
-		thronList.Add(weiList[0]);
-		thronList.Add(shuList[0]);
-		thronList.Add(wuList[0]);
-		thronList.Add(qunList[0]);
+		// Element 0 is the top scorer only because each list was sorted by score just above. A
+		// country with no player in the city has no row, and the rows left over are hidden.
+		if (weiList.Count > 0) thronList.Add(weiList[0]);
+		if (shuList.Count > 0) thronList.Add(shuList[0]);
+		if (wuList.Count > 0) thronList.Add(wuList[0]);
+		if (qunList.Count > 0) thronList.Add(qunList[0]);
 		thronList.Sort(CampFightData.SortByScore);
+		for (int i = 0; i < cityItemList.Count; i++)
+		{
+			cityItemList[i].gameObject.SetActive(i < thronList.Count);
+		}
 		// The rank is zero-based, with shared ranks on ties and gaps after them. Scores 10, 10, 8,
 		// 5 give 0, 0, 2, 3. Scores 10, 8, 8, 5 give 0, 1, 1, 3.
 		int rank = 0;		// 同分才共名次

@@ -69,6 +69,21 @@ public class CampFightTests
     }
 
     [Fact]
+    public void TheCityRankingShowsARowForEachCountryWithAPlayerInTheCity()
+    {
+        const string rank = "\"UI Root/CampFightRankingFace(Clone)/";
+        const string rows = "show " + rank + "Obj_cityRewards_go/Grid_cityRewards_grd\"\n";
+        // 13217 with Flint, of Qun, in Chang'an: Luoyang has no Qun player, and Chang'an only him.
+        GameRun.Played run = GameRun.Play(Open + "click " + Main + "Button_rankingList_go\"\nwait 1\nclick " + rank + "Grid_tog/Button_cityReward_go\"\n"
+            + rows + "click " + rank + "Obj_cityRewards_go/Grid_city/Button_changan_go\"\n" + rows,
+            Heroes.Replace("13217", "\"score\":30,\"city\":1", "\"score\":30,\"city\":2"));
+        GameRun.AssertShown(run, "Label_name label=\"Reed\"\n    Label_power_tile\n      Label_power label=\"3000\"\n"
+            + "    Label_score_tile\n      Label_score label=\"60\"\n    Label_ranking label=\"Rank 3\"\nGrid_cityRewards_grd\n"
+            + "  Grid_cityRewards_grd0\n    Label_country label=\"[Qun]\"\n    Label_name label=\"Flint\"");
+        Assert.DoesNotContain("Grid_cityRewards_grd1", run.Output.Substring(run.Output.IndexOf("Flint")));
+    }
+
+    [Fact]
     public void OnTheJoiningNightACityIsSignedUpAndJoined()
     {
         const string sign = "\"UI Root/CampFightSignCityFace(Clone)/";
