@@ -213,9 +213,9 @@ public class EmbattleNodeItem : ItemBase
                                                             embattleNodeCfg.addacount, // 增加多少
                                                             itemNameStr);//消耗符印
          
-        // Only unlocked nodes below the cap take a preview level. Clicks on locked or maxed nodes
-        // do nothing.
-        if (!isLock && preloadingLevelUpNum < embattleNodeCfg.addtimes)
+        // Only unlocked nodes that the formation holds, below the cap, take a preview level. Clicks
+        // on locked, missing or maxed nodes do nothing.
+        if (!isLock && embattleNode != null && preloadingLevelUpNum < embattleNodeCfg.addtimes)
         {
             CEvent.ZEventCenter.DispatchEvent(new CEvent.ZEvent("Embattle_SetLiZi", true));
             ALDAREX.GameDataMgr.embattleData.nodeLiZiActiveList[embattleNodeCfgId] = true;

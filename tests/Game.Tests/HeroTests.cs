@@ -188,6 +188,15 @@ public class FormationTests
             "NodeLevel_txt label=\"0/5\"\ncount_txt label=\"100\"", "FloatText label=\"Opens at level 40\"",
             "NodeLevel_txt label=\"1/5\"\ncount_txt label=\"85\"");
     }
+
+    [Fact]
+    public void ANodeThatTheFormationsReplyLeavesOutTakesNoPreviewLevel()
+    {
+        // 10701 without node 100101: it stands at level 0, open, and a click on it does nothing.
+        Heroes.Shows(Heroes.Train + "Button_bazhentu_go\"\nwait 3\nclick \"UI Root/EmbattleFace(Clone)/Nodes_go/embattle100101\"\nwait 1\n"
+            + "show \"UI Root/EmbattleFace(Clone)/Nodes_go/embattle100101/Icon/NodeLevel_txt\"\n",
+            Heroes.Replace("10701", "{\"embattleNodeID\":100101,\"nodeLevel\":1},", ""), "NodeLevel_txt label=\"0/5\"");
+    }
 }
 
 public class TotemTests
