@@ -81,7 +81,8 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
     {
         // Two null arguments mean "open with defaults". It uses the first owned totem and rebuilds
         // its rune list in the order of the config's armory ids. Any id without an owned rune is
-        // skipped, so list positions can drift from the icon slots.
+        // skipped, so list positions can drift from the icon slots; GetSlotRune finds a slot's rune
+        // by its id.
         if (datas[0] == null && datas[1] == null)
         {
             if (ALDAREX.GameDataMgr.totemData.m_TotemList == null)
@@ -103,7 +104,7 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
                     }
                 }
             }
-            Rune = Totem.runeList[0];
+            Rune = GetSlotRune(0);
             selectRuneIndex = 0;
             return;
         }
@@ -286,8 +287,16 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
 
     void UpdateCurRune()
     {
-        Rune = Totem.runeList[0];
+        Rune = GetSlotRune(0);
         selectRuneShow(0);
+    }
+
+    // The totem's rune of the config's armory id at this slot, or one at level 0 (not awakened)
+    // when that rune is not owned.
+    Rune_Item GetSlotRune(int index)
+    {
+        int id = int.Parse(CfgMgr.Instance.GetTotemCfg(Totem.id).armoryid.Split(',')[index]);
+        return Totem.runeList.Find(rune => rune.id == id) ?? new Rune_Item() { id = id };
     }
 
     void UpdateTotemSpShow()
@@ -347,8 +356,8 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
         string[] runeId = totemCfg.armoryid.Split(',');
         for (int i = 0; i < iconList.Length; i++)
         {
-            // Slots from totemsuitnum up are hidden. Slots below it index both the armory id list
-            // and Totem.runeList by the same position.
+            // Slots from totemsuitnum up are hidden. Slots below it show the rune of the armory
+            // id at the same position.
             if (i >= totemCfg.totemsuitnum)
             {
                 iconList[i].mTransform.gameObject.SetActive(false);
@@ -361,9 +370,9 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
                         JSCTotemArmoryCfg cfg = CfgMgr.Instance.GetTotemArmoryCfg(int.Parse(runeId[ii]));
                         iconList[ii].GoodsIcon.Initialize((uint)cfg.relate_itemid);
                         iconList[ii].GoodsIcon.mTransform.name = runeId[ii].ToString();
-                        iconList[ii].GoodsIcon.SetGoodNum("+" + (uint)Totem.runeList[ii].level);
+                        iconList[ii].GoodsIcon.SetGoodNum("+" + (uint)GetSlotRune(ii).level);
                         iconList[ii].GoodsIcon.SetTipsFace(false);
-                        view.runeNotifyList[ii].SetActive(ALDAREX.GameDataMgr.totemData.JudgeRuneLevelUp(Totem.runeList[ii]));
+                        view.runeNotifyList[ii].SetActive(ALDAREX.GameDataMgr.totemData.JudgeRuneLevelUp(GetSlotRune(ii)));
                     });
             }
         }
@@ -745,7 +754,7 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
                 index = 0;
                 break;
         }
-        Rune = Totem.runeList[index];
+        Rune = GetSlotRune(index);
         selectRuneShow(index);
     }
 

@@ -66,4 +66,25 @@ public class TotemRuneTests
             "Fang+4\"", "label=\"Attack:40\\n\"\n  addPro_txt label=\"\"\n  Next_go", "NextPro_txt label=\"Attack:50\\n\"", "levelUpMoney_txt label=\"[5AFF00]5000[-]\"",
             "Fang+5\"", "label=\"Attack:50\\n\"\n  addPro_txt label=\"\"\n  fullLv_txt");
     }
+
+    // Opened with no totem given (as a jump to it does), the screen takes the wolf: 15901 without the fang
+    // rune, its first slot shows the fang not awakened, each other slot (and a click on it) its own rune.
+    [Fact]
+    public void OpenedWithoutATotemTheScreenShowsEachRuneInItsSlotAndAnUnownedOneNotAwakened()
+    {
+        const string slot = "RuneLevelUpFace(Clone)/runeTable_grd/runeItem";
+        GameRun.WithMainScreen(() =>
+        {
+            MsgTotem.Instance.ReqTotemInfo();
+            Assert.True(GameRun.FramesUntil(() => ALDAREX.GameDataMgr.totemData.m_runeList.Count > 0));
+            ALDAREX.FaceCenter.OpenRuneLevelUpFace(null, null, 0);
+            System.DateTime loaded = System.DateTime.Now.AddSeconds(2);
+            GameRun.FramesUntil(() => System.DateTime.Now > loaded);
+            Assert.Equal("Fang (not awakened)", GameRun.Label("RuneLevelUpFace(Clone)/propGo/RuneName_txt"));
+            Assert.Equal("+0 +2 +2", GameRun.Label(slot + "1_go/1/LabelNum") + " " + GameRun.Label(slot + "2_go/2/LabelNum") + " " + GameRun.Label(slot + "3_go/3/LabelNum"));
+            GameRun.Click(slot + "2_go");
+            Assert.Equal("Claw+2", GameRun.Label("RuneLevelUpFace(Clone)/propGo/RuneName_txt"));
+            Assert.DoesNotContain("Exception", GameRun.Log.ToString());
+        }, Heroes.Replace("15901", "{\"armoryID\":1,\"armoryLv\":2},", ""));
+    }
 }
