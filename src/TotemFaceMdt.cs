@@ -481,7 +481,7 @@ public class TotemFaceMdt : UI.MediatorBase<TotemFaceView> {
 
 
         // The view has six rune slots; the first totemsuitnum are shown and need a matching
-        // position entry and a runeList entry each.
+        // position entry each, and show the rune of the armory id at their position.
         for (int i = 0; i < 6; i++)
         {
             if (i < totemCfg.totemsuitnum)
@@ -489,17 +489,25 @@ public class TotemFaceMdt : UI.MediatorBase<TotemFaceView> {
                 view.runeObjectList[i].SetActive(true);
                 // Only the y position comes from config; each slot keeps its x from the layout.
                 view.runeObjectList[i].transform.localPosition = new Vector3(view.runeObjectList[i].transform.localPosition.x, float.Parse(runePost[i], System.Globalization.CultureInfo.InvariantCulture), 0);
-                JSCTotemArmoryCfg cfg = CfgMgr.Instance.GetTotemArmoryCfg(curTotemItem.runeList[i].id);
+                JSCTotemArmoryCfg cfg = CfgMgr.Instance.GetTotemArmoryCfg(GetSlotRune(i).id);
                 view.runeSpList[i].spriteName = CfgMgr.Instance.GetItemCfg(cfg.relate_itemid).icon;
-                view.runeLabList[i].text = curTotemItem.runeList[i].level.ToString();
+                view.runeLabList[i].text = GetSlotRune(i).level.ToString();
                 view.runeQualityList[i].spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)CfgMgr.Instance.GetItemCfg(cfg.relate_itemid).level);
-                view.runeNotifyList[i].SetActive(data.JudgeRuneLevelUp(curTotemItem.runeList[i]));
+                view.runeNotifyList[i].SetActive(data.JudgeRuneLevelUp(GetSlotRune(i)));
             }
             else
             {
                 view.runeObjectList[i].SetActive(false);
             }
         }
+    }
+
+    // The current totem's rune of the config's armory id at this slot, or one at level 0 (not
+    // awakened) when that rune is not owned.
+    Rune_Item GetSlotRune(int index)
+    {
+        int id = int.Parse(CfgMgr.Instance.GetTotemCfg(curTotemItem.id).armoryid.Split(',')[index]);
+        return curTotemItem.runeList.Find(rune => rune.id == id) ?? new Rune_Item() { id = id };
     }
 
     /// <summary>
@@ -686,11 +694,11 @@ public class TotemFaceMdt : UI.MediatorBase<TotemFaceView> {
                 break;
         }
 
-        // Count > 0 does not ensure the index exists; a click on a slot past the end of runeList
-        // throws.
+        // The slot's rune is found by its armory id, so a rune the totem does not own opens at
+        // level 0.
         if (curTotemItem != null&&curTotemItem.runeList != null&&curTotemItem.runeList.Count>0)
         {
-            ALDAREX.FaceCenter.OpenRuneLevelUpFace(curTotemItem, curTotemItem.runeList[runeItemIndex], runeItemIndex);
+            ALDAREX.FaceCenter.OpenRuneLevelUpFace(curTotemItem, GetSlotRune(runeItemIndex), runeItemIndex);
         }
     }
 

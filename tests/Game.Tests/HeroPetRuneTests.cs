@@ -67,6 +67,17 @@ public class TotemRuneTests
             "Fang+5\"", "label=\"Attack:50\\n\"\n  addPro_txt label=\"\"\n  fullLv_txt");
     }
 
+    // 15901 without the fang rune: the totem screen shows the fang's slot at 0 and the hide's at 2, and the
+    // fang's slot opens the fang not awakened.
+    [Fact]
+    public void TheTotemScreenShowsAnUnownedRuneInItsOwnSlotAndOpensIt()
+    {
+        Heroes.Shows(Heroes.Train + "Button_Totem_go\"\nwait 3\nshow \"UI Root/TotemFace(Clone)/Rune_go/Left_go\"\n"
+            + "click \"UI Root/TotemFace(Clone)/Rune_go/Left_go/runeItem1_go\"\nwait 2\nshow \"UI Root/RuneLevelUpFace(Clone)/propGo/RuneName_txt\"\n",
+            Heroes.Replace("15901", "{\"armoryID\":1,\"armoryLv\":2},", ""),
+            "runeIcon1_txt label=\"0\"", "runeIcon3_txt label=\"2\"", "RuneName_txt label=\"Fang (not awakened)\"");
+    }
+
     // Opened with no totem given (as a jump to it does), the screen takes the wolf: 15901 without the fang
     // rune, its first slot shows the fang not awakened, each other slot (and a click on it) its own rune.
     [Fact]
