@@ -81,8 +81,8 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
     {
         // Two null arguments mean "open with defaults". It uses the first owned totem and rebuilds
         // its rune list in the order of the config's armory ids. Any id without an owned rune is
-        // skipped, so list positions can drift from the icon slots; GetSlotRune finds a slot's rune
-        // by its id.
+        // skipped, so list positions can drift from the icon slots; TotemData.GetSlotRune finds a
+        // slot's rune by its id.
         if (datas[0] == null && datas[1] == null)
         {
             if (ALDAREX.GameDataMgr.totemData.m_TotemList == null)
@@ -104,7 +104,7 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
                     }
                 }
             }
-            Rune = GetSlotRune(0);
+            Rune = ALDAREX.GameDataMgr.totemData.GetSlotRune(Totem, 0);
             selectRuneIndex = 0;
             return;
         }
@@ -287,16 +287,8 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
 
     void UpdateCurRune()
     {
-        Rune = GetSlotRune(0);
+        Rune = ALDAREX.GameDataMgr.totemData.GetSlotRune(Totem, 0);
         selectRuneShow(0);
-    }
-
-    // The totem's rune of the config's armory id at this slot, or one at level 0 (not awakened)
-    // when that rune is not owned.
-    Rune_Item GetSlotRune(int index)
-    {
-        int id = int.Parse(CfgMgr.Instance.GetTotemCfg(Totem.id).armoryid.Split(',')[index]);
-        return Totem.runeList.Find(rune => rune.id == id) ?? new Rune_Item() { id = id };
     }
 
     void UpdateTotemSpShow()
@@ -370,9 +362,10 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
                         JSCTotemArmoryCfg cfg = CfgMgr.Instance.GetTotemArmoryCfg(int.Parse(runeId[ii]));
                         iconList[ii].GoodsIcon.Initialize((uint)cfg.relate_itemid);
                         iconList[ii].GoodsIcon.mTransform.name = runeId[ii].ToString();
-                        iconList[ii].GoodsIcon.SetGoodNum("+" + (uint)GetSlotRune(ii).level);
+                        Rune_Item rune = ALDAREX.GameDataMgr.totemData.GetSlotRune(Totem, ii);
+                        iconList[ii].GoodsIcon.SetGoodNum("+" + (uint)rune.level);
                         iconList[ii].GoodsIcon.SetTipsFace(false);
-                        view.runeNotifyList[ii].SetActive(ALDAREX.GameDataMgr.totemData.JudgeRuneLevelUp(GetSlotRune(ii)));
+                        view.runeNotifyList[ii].SetActive(ALDAREX.GameDataMgr.totemData.JudgeRuneLevelUp(rune));
                     });
             }
         }
@@ -754,7 +747,7 @@ public class RuneLevelUpFaceMdt : UI.MediatorBase<RuneLevelUpFaceView>
                 index = 0;
                 break;
         }
-        Rune = GetSlotRune(index);
+        Rune = ALDAREX.GameDataMgr.totemData.GetSlotRune(Totem, index);
         selectRuneShow(index);
     }
 

@@ -348,6 +348,14 @@ public class TotemData
 		}
 		ALDAREX.NotifyMgr.Notify(NotifyType.NotifyTip_RUNE, false);
 	}
+	// The totem's rune of the config's armory id at this slot, or one at level 0 (not awakened)
+	// when that rune is not owned.
+	public Rune_Item GetSlotRune(Totem_Item totem, int index)
+	{
+		int id = int.Parse(CfgMgr.Instance.GetTotemCfg(totem.id).armoryid.Split(',')[index]);
+		return totem.runeList.Find(rune => rune.id == id) ?? new Rune_Item() { id = id };
+	}
+
 	//当前符文是否可升级
 	public bool JudgeRuneLevelUp(Rune_Item info)
 	{

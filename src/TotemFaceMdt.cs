@@ -489,25 +489,18 @@ public class TotemFaceMdt : UI.MediatorBase<TotemFaceView> {
                 view.runeObjectList[i].SetActive(true);
                 // Only the y position comes from config; each slot keeps its x from the layout.
                 view.runeObjectList[i].transform.localPosition = new Vector3(view.runeObjectList[i].transform.localPosition.x, float.Parse(runePost[i], System.Globalization.CultureInfo.InvariantCulture), 0);
-                JSCTotemArmoryCfg cfg = CfgMgr.Instance.GetTotemArmoryCfg(GetSlotRune(i).id);
+                Rune_Item rune = data.GetSlotRune(curTotemItem, i);
+                JSCTotemArmoryCfg cfg = CfgMgr.Instance.GetTotemArmoryCfg(rune.id);
                 view.runeSpList[i].spriteName = CfgMgr.Instance.GetItemCfg(cfg.relate_itemid).icon;
-                view.runeLabList[i].text = GetSlotRune(i).level.ToString();
+                view.runeLabList[i].text = rune.level.ToString();
                 view.runeQualityList[i].spriteName = ALDAREX.GameDataMgr.propData.GetIconQuatily((PROP_QUATILY)CfgMgr.Instance.GetItemCfg(cfg.relate_itemid).level);
-                view.runeNotifyList[i].SetActive(data.JudgeRuneLevelUp(GetSlotRune(i)));
+                view.runeNotifyList[i].SetActive(data.JudgeRuneLevelUp(rune));
             }
             else
             {
                 view.runeObjectList[i].SetActive(false);
             }
         }
-    }
-
-    // The current totem's rune of the config's armory id at this slot, or one at level 0 (not
-    // awakened) when that rune is not owned.
-    Rune_Item GetSlotRune(int index)
-    {
-        int id = int.Parse(CfgMgr.Instance.GetTotemCfg(curTotemItem.id).armoryid.Split(',')[index]);
-        return curTotemItem.runeList.Find(rune => rune.id == id) ?? new Rune_Item() { id = id };
     }
 
     /// <summary>
@@ -698,7 +691,7 @@ public class TotemFaceMdt : UI.MediatorBase<TotemFaceView> {
         // level 0.
         if (curTotemItem != null&&curTotemItem.runeList != null&&curTotemItem.runeList.Count>0)
         {
-            ALDAREX.FaceCenter.OpenRuneLevelUpFace(curTotemItem, GetSlotRune(runeItemIndex), runeItemIndex);
+            ALDAREX.FaceCenter.OpenRuneLevelUpFace(curTotemItem, data.GetSlotRune(curTotemItem, runeItemIndex), runeItemIndex);
         }
     }
 
