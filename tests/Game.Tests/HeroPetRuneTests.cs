@@ -77,7 +77,12 @@ public class TotemRuneTests
             Heroes.Replace("15901", "{\"armoryID\":1,\"armoryLv\":2},", ""),
             "runeIcon1_txt label=\"0\"", "runeIcon3_txt label=\"2\"", "RuneName_txt label=\"Fang (not awakened)\"");
     }
+}
 
+// In this process (GameRun.WithMainScreen), one game at a time: no click path opens the screen without a totem.
+[Collection("Game")]
+public class RuneLevelUpDefaultOpenTests
+{
     // Opened with no totem given (as a jump to it does), the screen takes the wolf: 15901 without the fang
     // rune, its first slot shows the fang not awakened, each other slot (and a click on it) its own rune.
     [Fact]
