@@ -440,13 +440,12 @@ public static class JSUtil
         // any scaling.
         long l = StringToLong(parts[0]);
         if (l >= 100000000) {
-            // The division here is integer division on long, so the fraction is lost before
-            // rounding, e.g. 250000000 gives 2, not 2.5.
-            return Math.Round((double)(l / 100000000), 1) + FormatUIString(40108);
+            // The division is on double, so one decimal is kept, e.g. 250000000 gives 2.5.
+            return Math.Round((double)l / 100000000, 1) + FormatUIString(40108);
         } else if (l >= 1000000) {
             // The threshold is a million but the divisor is ten thousand, e.g. 1500000 gives 150
             // followed by the text for key 40109.
-            return Math.Round((double)(l / 10000), 1) + FormatUIString(40109);
+            return Math.Round((double)l / 10000, 1) + FormatUIString(40109);
         } else {
             return "" + l;
         }

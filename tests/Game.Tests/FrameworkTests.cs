@@ -86,6 +86,12 @@ public class FrameworkTests : IDisposable
     }
 
     [Fact]
+    public void AValueOfHundredsOfMillionsKeepsItsDecimal()
+    {
+        Assert.StartsWith("2.5", JSUtil.FormatDoubleToLongToString(250000000));
+    }
+
+    [Fact]
     public void AMailOfAnOlderVersionWithALargerLaterPartNeedsNoNewerClient()
     {
         string[] client = Application.version.Split('.');
