@@ -921,6 +921,8 @@ public class Login : UI.MediatorBase<LoginUIPanel>, IZUpdate
 
         CEvent.ZEventCenter.RemoveEventListener(Login.USER_LOGIN_SUCCESS, OnLoginSuccess);
         CEvent.ZEventCenter.RemoveEventListener("EV_SELECTHISTORYACC", SelectHistoryAcc);
+        ZEventCenter.RemoveEventListener("EV_FAST_LOGIN", OnFastLoginBack);
+        ZEventCenter.RemoveEventListener("EV_CHANGE_PASSWORD", OnChangePassWordBack);
 
         ZEventCenter.RemoveEventListener("GETSECURITYCODE_FAILURE", EventRegVerificationFailure);
         ZEventCenter.RemoveEventListener("BINDINGIPHONE_SUCCESS", EventBindPhoneSuccess);

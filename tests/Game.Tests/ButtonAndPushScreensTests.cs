@@ -1,3 +1,4 @@
+using CEvent;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -296,5 +297,16 @@ public class LoginPopupTests
             Assert.True(FramesUntil(() => Label("StopBulletinFace(Clone)/Content_pn/ContentDes_txt") == "The server is under maintenance. Please try again later."));
             Assert.False(Log.ToString().Contains("Exception"), Log.ToString());
         }, Heroes.Replace(Path.Combine("login", "6003"), "\"isRecommend\":1,\"state\":1", "\"isRecommend\":1,\"state\":0"));
+    }
+
+    [Fact]
+    public void AnAccountAnswerThatComesOnceTheLoginScreenIsGoneReachesItNoMore()
+    {
+        WithMainScreen(() =>
+        {
+            Assert.Null(ALDAREX.FaceCenter.loginMdt.go);
+            ZEventCenter.DispatchEvent(new ZEvent("EV_CHANGE_PASSWORD", "{\"code\":0}"));
+            ZEventCenter.DispatchEvent(new ZEvent("EV_FAST_LOGIN", "{\"code\":0,\"data\":{\"username\":\"guest1\",\"password\":\"\"}}"));
+        });
     }
 }
