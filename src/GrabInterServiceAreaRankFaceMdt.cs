@@ -8,7 +8,7 @@ using Ixlarel.Asset;
 /// 该文件自动生成不可编辑
 /// 实例化面板的管理器，注冊事件监听
 /// </summary>
-public class GrabInterServiceAreaRankFaceMdt : UI.MediatorBase<GrabInterServiceRankFaceView>
+public class GrabInterServiceAreaRankFaceMdt : UI.MediatorBase<GrabInterServiceAreaRankFaceView>
 {
 
   public override PanelVO uiData
